@@ -1,0 +1,13 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// None is 0, so a zeroed setting means no backup.
+	/// </summary>
+	public enum BackupConnectionType
+	{
+		None = 0,
+		File = 1,
+		Html = 2,
+		Online = 3
+	}
+}

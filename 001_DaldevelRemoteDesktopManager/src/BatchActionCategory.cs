@@ -1,0 +1,15 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// General is 0, the category for an unset action. Template is 4.
+	/// </summary>
+	public enum BatchActionCategory
+	{
+		General = 0,
+
+		Web = 1,
+		ConvertTo = 2,
+		Extractors = 3,
+		Template = 4
+	}
+}

@@ -1,0 +1,12 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// Unknown is 0, so a result that is never set is neither Success nor Error.
+	/// </summary>
+	public enum BatchActionResultStatus
+	{
+		Unknown = 0,
+		Success = 1,
+		Error = 2
+	}
+}

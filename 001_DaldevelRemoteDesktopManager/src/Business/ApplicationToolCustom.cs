@@ -1,0 +1,9 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    public class ApplicationToolCustom : BaseApplicationTool
+    {
+        public override void Execute()
+        {
+        }
+    }
+}

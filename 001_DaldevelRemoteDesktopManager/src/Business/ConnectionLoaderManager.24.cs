@@ -1,0 +1,641 @@
+using System.Collections.Generic;
+using System.Xml;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+	public static partial class ConnectionLoaderManager
+	{
+
+		private static void SetPropertiesRDPConnection(RDPConnection obj, XmlReader reader)
+		{
+			// Capture the name before reading the content. Reading the content advances the
+			// reader, so Name would then describe a different node.
+			var name = reader.Name;
+			var list = StringArrayXml(reader);
+
+			switch (name)
+			{
+				case "RedirectedDrives":
+					obj.RedirectedDrives = list;
+					break;
+				
+				case "RedirectedDrivesAndroid":
+					obj.RedirectedDrivesAndroid = list;
+					break;
+				
+				case "RedirectedDrivesIOS":
+					obj.RedirectedDrivesIOS = list;
+					break;
+				
+				case "RedirectedDrivesMac":
+					obj.RedirectedDrivesMac = list;
+					break;				
+			}
+		}
+
+		/// <summary>
+		/// Fills an RDPConnection from the element the reader is positioned on, and stops at the
+		/// matching end tag. The end name can be overridden when the same shape is stored under a
+		/// different tag. Only the name is compared, so a nested element with the same name would
+		/// end the loop early.
+		/// </summary>
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RDPConnection obj, string endElementName = "RDPConnection")
+		{
+			// A self-closing element has no EndElement node. Without this return, the loop would
+			// keep reading into the siblings that follow.
+			if (reader.IsEmptyElement) return;
+
+			var done = false;
+			while (!done && reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						// The lookup table decides which setter group handles this tag. The group
+						// must match how the setter reads the value: text for scalar values, child
+						// elements for arrays and complex values.
+						switch (GetPropertyType(cd1b6350b247cc0183d9339d9692ea27a, reader.Name))
+						{
+							case ConnectionLoaderPropertyType.Bool:
+								SetPropertiesRDPConnection2(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Enum:
+								SetPropertiesRDPConnection3(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Int:
+								SetPropertiesRDPConnection4(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.StringArray:
+								SetPropertiesRDPConnection(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.String:
+								SetPropertiesRDPConnection5(obj, reader);
+								break;
+
+							// Skip consumes the whole unknown subtree, children included, so the
+							// nested tags inside it are not mistaken for properties of this
+							// object.
+							default:
+								LogUnknownProperty(reader.Name);
+								reader.Skip();
+								break;
+						}
+						break;
+
+					// End tags of nested property elements arrive here too. They are ignored
+					// unless they match the object's own end tag.
+					case XmlNodeType.EndElement:
+						if (reader.Name == endElementName) done = true;
+						break;
+				}
+			}
+		}
+
+		private static void SetPropertiesRemoteAssistanceConnection(RemoteAssistanceConnection obj, XmlReader reader)
+		{
+			// The name must be taken before ReadElementContentAsString. That call consumes the
+			// element through its end tag and leaves the reader on the following node.
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			// A name that the lookup classifies under this group but that is not listed below is
+			// read and silently discarded; it is not logged.
+			switch (name)
+			{
+				case "Mode":
+					obj.Mode = StringToEnum<RemoteAssistanceType>(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesRemoteAssistanceConnection2(RemoteAssistanceConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "Host":
+					obj.Host = value;
+					break;				
+			}
+		}
+
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RemoteAssistanceConnection obj, string endElementName = "RemoteAssistanceConnection")
+		{
+			if (reader.IsEmptyElement) return;
+
+			var done = false;
+			while (!done && reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						switch (GetPropertyType(ca7b4776c396301ee959a4cef2a4d8389, reader.Name))
+						{
+							case ConnectionLoaderPropertyType.Enum:
+								SetPropertiesRemoteAssistanceConnection(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.String:
+								SetPropertiesRemoteAssistanceConnection2(obj, reader);
+								break;
+
+							default:
+								LogUnknownProperty(reader.Name);
+								reader.Skip();
+								break;
+						}
+						break;
+
+					case XmlNodeType.EndElement:
+						if (reader.Name == endElementName) done = true;
+						break;
+				}
+			}
+		}
+
+		private static void SetPropertiesRemoteCommandConnection(RemoteCommandConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "Mode":
+					obj.Mode = StringToEnum<RemoteCommandMode>(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesRemoteCommandConnection2(RemoteCommandConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "CustomProxyServerPort":
+					obj.CustomProxyServerPort = StringToInt(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesRemoteCommandConnection3(RemoteCommandConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "ExistingProxyServerConnectionId":
+					obj.ExistingProxyServerConnectionId = StringToGuid(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesRemoteCommandConnection4(RemoteCommandConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "CustomProxyServerHost":
+					obj.CustomProxyServerHost = value;
+					break;				
+			}
+		}
+
+		/// <summary>
+		/// The same loop shape is used for each connection type. Only the table and setter groups
+		/// differ, and an unknown tag is logged and skipped instead of stopping the read.
+		/// </summary>
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RemoteCommandConnection obj, string endElementName = "RemoteCommandConnection")
+		{
+			if (reader.IsEmptyElement) return;
+
+			var done = false;
+			while (!done && reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						switch (GetPropertyType(c26dd4f5e2b2e63383bf1172ba4551cb6, reader.Name))
+						{
+							case ConnectionLoaderPropertyType.Enum:
+								SetPropertiesRemoteCommandConnection(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Int:
+								SetPropertiesRemoteCommandConnection2(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Guid:
+								SetPropertiesRemoteCommandConnection3(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.String:
+								SetPropertiesRemoteCommandConnection4(obj, reader);
+								break;
+
+							default:
+								LogUnknownProperty(reader.Name);
+								reader.Skip();
+								break;
+						}
+						break;
+
+					case XmlNodeType.EndElement:
+						if (reader.Name == endElementName) done = true;
+						break;
+				}
+			}
+		}
+
+		private static void SetPropertiesReportToolConnection(ReportToolConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "ScriptMode":
+					obj.ScriptMode = StringToEnum<CustomCredentialMode>(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesReportToolConnection2(ReportToolConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "Timeout":
+					obj.Timeout = StringToInt(value);
+					break;				
+			}
+		}
+
+		/// <summary>
+		/// Script text and its five parameters are stored as the raw element text, with no
+		/// conversion applied.
+		/// </summary>
+		private static void SetPropertiesReportToolConnection3(ReportToolConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "Script":
+					obj.Script = value;
+					break;
+				
+				case "ScriptLinkID":
+					obj.ScriptLinkID = value;
+					break;
+				
+				case "ScriptParameter1":
+					obj.ScriptParameter1 = value;
+					break;
+				
+				case "ScriptParameter2":
+					obj.ScriptParameter2 = value;
+					break;
+				
+				case "ScriptParameter3":
+					obj.ScriptParameter3 = value;
+					break;
+				
+				case "ScriptParameter4":
+					obj.ScriptParameter4 = value;
+					break;
+				
+				case "ScriptParameter5":
+					obj.ScriptParameter5 = value;
+					break;				
+			}
+		}
+
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, ReportToolConnection obj, string endElementName = "ReportToolConnection")
+		{
+			if (reader.IsEmptyElement) return;
+
+			var done = false;
+			while (!done && reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						switch (GetPropertyType(c649977f04d44ccd63bbdbf397f2ebad6, reader.Name))
+						{
+							case ConnectionLoaderPropertyType.Enum:
+								SetPropertiesReportToolConnection(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Int:
+								SetPropertiesReportToolConnection2(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.String:
+								SetPropertiesReportToolConnection3(obj, reader);
+								break;
+
+							default:
+								LogUnknownProperty(reader.Name);
+								reader.Skip();
+								break;
+						}
+						break;
+
+					case XmlNodeType.EndElement:
+						if (reader.Name == endElementName) done = true;
+						break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Reads one list element whose children are each a HandbookStyleSheet. The first
+		/// EndElement met at this level is the list's own closing tag, because each item's
+		/// converter reads through to the item's end tag; that is why returning there is correct. A
+		/// self-closing list gives a zero-length array, never null.
+		/// </summary>
+		private static HandbookStyleSheet[] HandbookStyleSheetsListXml(XmlReader reader)
+		{
+			if (reader.IsEmptyElement) return new HandbookStyleSheet[0];
+
+			var list = new List<HandbookStyleSheet>();
+			while (reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						var item = new HandbookStyleSheet();
+						// The item converter is given the item tag explicitly so that it stops at
+						// the item's end tag and not at a default name.
+						ConvertXmlToConnectionLoaderObject(reader, item, "HandbookStyleSheet");
+						list.Add(item);
+						break;
+
+					case XmlNodeType.EndElement:
+						return list.ToArray();
+				}
+			}
+			return list.ToArray();
+		}
+
+		private static HandbookTemplate[] HandbookTemplatesListXml(XmlReader reader)
+		{
+			if (reader.IsEmptyElement) return new HandbookTemplate[0];
+
+			var list = new List<HandbookTemplate>();
+			while (reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						var item = new HandbookTemplate();
+						ConvertXmlToConnectionLoaderObject(reader, item, "HandbookTemplate");
+						list.Add(item);
+						break;
+
+					case XmlNodeType.EndElement:
+						return list.ToArray();
+				}
+			}
+			return list.ToArray();
+		}
+
+		private static DataSourcePermission[] DataSourcePermissionListXml(XmlReader reader)
+		{
+			if (reader.IsEmptyElement) return new DataSourcePermission[0];
+
+			var list = new List<DataSourcePermission>();
+			while (reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						var item = new DataSourcePermission();
+						// Items in this list are stored under the tag "Permission", not under the
+						// type's name. The end name passed here has to match that tag.
+						ConvertXmlToConnectionLoaderObject(reader, item, "Permission");
+						list.Add(item);
+						break;
+
+					case XmlNodeType.EndElement:
+						return list.ToArray();
+				}
+			}
+			return list.ToArray();
+		}
+
+		/// <summary>
+		/// Boolean flags are parsed from text. How an empty or malformed value converts depends on
+		/// StringToBool.
+		/// </summary>
+		private static void SetPropertiesRootConnection(RootConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "AllowClearPasswordHistory":
+					obj.AllowClearPasswordHistory = StringToBool(value);
+					break;
+				
+				case "AllowDataEntryMultiSelect":
+					obj.AllowDataEntryMultiSelect = StringToBool(value);
+					break;
+				
+				case "AllowInformationNote":
+					obj.AllowInformationNote = StringToBool(value);
+					break;
+				
+				case "AllowRTF":
+					obj.AllowRTF = StringToBool(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesRootConnection2(RootConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "HandbookTemplateType":
+					obj.HandbookTemplateType = StringToEnum<HandbookTemplateType>(value);
+					break;				
+			}
+		}
+
+		/// <summary>
+		/// DataVersion and the proxy port share the integer group. Both go through StringToInt, so
+		/// they are parsed by the same rules.
+		/// </summary>
+		private static void SetPropertiesRootConnection3(RootConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "CustomProxyServerPort":
+					obj.CustomProxyServerPort = StringToInt(value);
+					break;
+				
+				case "DataVersion":
+					obj.DataVersion = StringToInt(value);
+					break;				
+			}
+		}
+
+		private static void SetPropertiesRootConnection4(RootConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "CustomProxyServerHost":
+					obj.CustomProxyServerHost = value;
+					break;
+				
+				case "Domain":
+					obj.Domain = value;
+					break;
+				
+				case "HandbookDefaultCustomTemplateID":
+					obj.HandbookDefaultCustomTemplateID = value;
+					break;
+				
+				case "SafePassword":
+					obj.SafePassword = value;
+					break;
+				
+				case "TreeViewCustomField1ColumnLabel":
+					obj.TreeViewCustomField1ColumnLabel = value;
+					break;
+				
+				case "TreeViewCustomField2ColumnLabel":
+					obj.TreeViewCustomField2ColumnLabel = value;
+					break;
+				
+				case "TreeViewCustomField3ColumnLabel":
+					obj.TreeViewCustomField3ColumnLabel = value;
+					break;
+				
+				case "UserName":
+					obj.UserName = value;
+					break;				
+			}
+		}
+
+		/// <summary>
+		/// Complex properties are read child by child rather than as text. A self-closing element
+		/// leaves the existing property value untouched; it is not replaced with an empty array.
+		/// The switch then falls through, and the caller's next Read moves past the element.
+		/// </summary>
+		private static void SetPropertiesRootConnection5(RootConnection obj, XmlReader reader)
+		{
+			if (reader.IsEmptyElement) return;
+
+			var name = reader.Name;
+
+			switch (name)
+			{
+				case "HandbookStyleSheets":
+					obj.HandbookStyleSheets = HandbookStyleSheetsListXml(reader);
+					break;
+				
+				case "HandbookTemplates":
+					obj.HandbookTemplates = HandbookTemplatesListXml(reader);
+					break;
+				
+				case "Permissions":
+					obj.Permissions = DataSourcePermissionListXml(reader);
+					break;				
+			}
+		}
+
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RootConnection obj, string endElementName = "RootConnection")
+		{
+			if (reader.IsEmptyElement) return;
+
+			var done = false;
+			while (!done && reader.Read())
+			{
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element:
+						switch (GetPropertyType(c667c75bde0d28ed03404195c1603062a, reader.Name))
+						{
+							case ConnectionLoaderPropertyType.Bool:
+								SetPropertiesRootConnection(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Enum:
+								SetPropertiesRootConnection2(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.Int:
+								SetPropertiesRootConnection3(obj, reader);
+								break;
+
+							// Complex values are the handbook lists and permissions. They are read
+							// through their own list readers, which consume the child elements.
+							case ConnectionLoaderPropertyType.Complex:
+								SetPropertiesRootConnection5(obj, reader);
+								break;
+
+							case ConnectionLoaderPropertyType.String:
+								SetPropertiesRootConnection4(obj, reader);
+								break;
+
+							default:
+								LogUnknownProperty(reader.Name);
+								reader.Skip();
+								break;
+						}
+						break;
+
+					case XmlNodeType.EndElement:
+						if (reader.Name == endElementName) done = true;
+						break;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Run-as flags are read as text and converted with StringToBool. Any other tag routed to
+		/// this group is consumed and dropped.
+		/// </summary>
+		private static void SetPropertiesRunAsConnection(RunAsConnection obj, XmlReader reader)
+		{
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
+
+			switch (name)
+			{
+				case "NetOnly":
+					obj.NetOnly = StringToBool(value);
+					break;
+				
+				case "PromptForCredentials":
+					obj.PromptForCredentials = StringToBool(value);
+					break;				
+			}
+		}
+	}
+}

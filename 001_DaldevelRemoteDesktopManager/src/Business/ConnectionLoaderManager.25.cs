@@ -1,0 +1,612 @@
+using System;
+using System.Linq;
+using System.Xml;
+using System.Diagnostics;
+using System.Collections.Concurrent;
+using System.IO;
+
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    public static partial class ConnectionLoaderManager
+    {
+        #region Read RunAs connection
+
+        /// <summary>
+        /// Reads one RunAs element whose map entry is Enum. The name is captured before the read,
+        /// because ReadElementContentAsString moves the reader past the end tag, after which Name
+        /// belongs to the next node.
+        /// </summary>
+        private static void ReadCredentialSource(RunAsConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            // Consumes the whole element, so the caller's loop resumes at the following sibling
+            // without an extra Read. Throws if the element holds child elements rather than text.
+            string content = item.ReadElementContentAsString();
+
+            // An Enum-mapped element with any other name is read and dropped without a log entry,
+            // unlike unknown names in the dispatch loop, which are logged.
+            if (name == "CredentialSource")
+            {
+                connection.CredentialSource = EnumHelper.StringToEnum<RunAsCredentialSource>(content);
+            }
+        }
+        
+        /// <summary>
+        /// Each name is stored verbatim. An empty element yields an empty string, never null, so a
+        /// property that was null before loading becomes empty.
+        /// </summary>
+        private static void ReadString(RunAsConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+
+            if (name == "CredentialConnectionID")
+            {
+                connection.CredentialConnectionID = content;
+            }
+            else if (name == "Domain")
+            {
+                connection.Domain = content;
+            }
+            else if (name == "SafePassword")
+            {
+                connection.SafePassword = content;
+            }
+            else if (name == "UserName")
+            {
+                connection.UserName = content;
+            }
+        }
+
+        /// <summary>
+        /// Fills the connection from the children of the current element. The reader must sit on
+        /// the start tag, and on return it rests on the matching end tag, or at end of input if
+        /// that tag is never found.
+        /// </summary>
+        private static void ReadRunAsConnection(XmlReader reader, RunAsConnection connection, string name = "RunAsConnection")
+        {
+            // A self-closing element has no EndElement node. Reading on would walk into the
+            // parent's siblings before any end tag named after this element could stop the loop.
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
+
+            bool done = false;
+            // Read comes after the done test, so once the end tag is seen the reader is not moved
+            // again and the caller sees the end tag as the current node.
+            while (!done && reader.Read())
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        // The lookup uses the map indexer directly. A name missing from the map
+                        // throws rather than reaching the default branch, so default only catches
+                        // names mapped to a kind this connection has no reader for, such as Int
+                        // here.
+                        switch (c4be9174cc3e841e977f30bc212b3421d[reader.Name])
+                        {
+                            case ConnectionLoaderPropertyType.Bool:
+                                {
+                                    // Bool elements go to a ReadBoolean overload taking
+                                    // RunAsConnection.
+                                    ReadBoolean(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.Enum:
+                                {
+                                    ReadCredentialSource(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.String:
+                                {
+                                    ReadString(connection, reader);
+                                }
+                                break;
+                            default:
+                                // Logs the name and then skips. Skip must come after logging,
+                                // because it moves the reader and Name would then report the next
+                                // node.
+                                Debug.WriteLine(reader.Name);
+                                // Skip moves past the whole subtree, so nested elements under an
+                                // unhandled name are never dispatched on their own.
+                                reader.Skip();
+                                break;
+                        }
+                        break;
+                    case XmlNodeType.EndElement:
+                        {
+                            // Matches on name only, with no depth count. A nested descendant
+                            // element with the same name as this one would end the loop early and
+                            // leave the rest unread.
+                            if (reader.Name == name)
+                            {
+                                done = true;
+                            }
+                        }
+                        break;
+                }
+            }
+        }
+        #endregion
+
+        #region Read S3 connection
+
+        /// <summary>
+        /// Same capture-then-consume pattern as the RunAs readers. ConvertToBool runs before the
+        /// name test, so the text of every Bool-mapped element is converted even when the name
+        /// matches no property.
+        /// </summary>
+        private static void ReadBoolean(S3Connection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+            bool b = ConvertToBool(content);
+
+            if (name == "LargeIconsForRoot")
+            {
+                connection.LargeIconsForRoot = b;
+            }
+            else if (name == "ShowFilesInTreeView")
+            {
+                connection.ShowFilesInTreeView = b;
+            }
+            else if (name == "ShowLocalFiles")
+            {
+                connection.ShowLocalFiles = b;
+            }
+        }
+
+        /// <summary>
+        /// Enum text goes through EnumHelper.StringToEnum for each target type. An element with a
+        /// name outside this chain is consumed and ignored.
+        /// </summary>
+        private static void ReadEnum(S3Connection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+
+            if (name == "AmazonRegionEndpoint")
+            {
+                connection.AmazonRegionEndpoint = EnumHelper.StringToEnum<AmazonRegionEndpoint>(content);
+            }
+            else if (name == "S3Provider")
+            {
+                connection.S3Provider = EnumHelper.StringToEnum<S3ProviderType>(content);
+            }
+        }
+
+        /// <summary>
+        /// The Safe-prefixed value is stored as read from the file, unchanged, like every other
+        /// string here.
+        /// </summary>
+        private static void ReadString(S3Connection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+
+            if (name == "AccessKeyId")
+            {
+                connection.AccessKeyId = content;
+            }
+            else if (name == "EndpointName")
+            {
+                connection.EndpointName = content;
+            }
+            else if (name == "ForcedBucket")
+            {
+                connection.ForcedBucket = content;
+            }
+            else if (name == "LocalPath")
+            {
+                connection.LocalPath = content;
+            }
+            else if (name == "SafeSecretAccessKeyID")
+            {
+                connection.SafeSecretAccessKeyID = content;
+            }
+            else if (name == "ServiceURL")
+            {
+                connection.ServiceURL = content;
+            }
+        }
+
+        /// <summary>
+        /// Same loop contract as ReadRunAsConnection: start on the opening tag, stop on the
+        /// matching closing tag, and return at once for a self-closing element.
+        /// </summary>
+        private static void ReadS3Connection(XmlReader reader, S3Connection connection, string name = "S3Connection")
+        {
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
+
+            bool done = false;
+            while (!done && reader.Read())
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        // This uses the S3 name map. A name absent from it throws instead of being
+                        // logged and skipped.
+                        switch (c8a784350944bd51fb98bc7ec3b4d3d61[reader.Name])
+                        {
+                            case ConnectionLoaderPropertyType.Bool:
+                                {
+                                    ReadBoolean(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.Enum:
+                                {
+                                    ReadEnum(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.String:
+                                {
+                                    ReadString(connection, reader);
+                                }
+                                break;
+                            default:
+                                Debug.WriteLine(reader.Name);
+                                reader.Skip();
+                                break;
+                        }
+                        break;
+                    case XmlNodeType.EndElement:
+                        {
+                            if (reader.Name == name)
+                            {
+                                done = true;
+                            }
+                        }
+                        break;
+                }
+            }
+        }
+
+        #endregion
+
+        #region Read Scp connection
+        /// <summary>
+        /// The name is taken before the content read consumes the element. Fifteen flags share one
+        /// conversion, and an unmatched Bool name is read and dropped without a log entry.
+        /// </summary>
+        private static void ReadBoolean(ScpConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+            bool b = ConvertToBool(content);
+
+            if (name == "AllowCopy")
+            {
+                connection.AllowCopy = b;
+            }
+            else if (name == "AlwaysAskForPassword")
+            {
+                connection.AlwaysAskForPassword = b;
+            }
+            else if (name == "Anonymous")
+            {
+                connection.Anonymous = b;
+            }
+            else if (name == "ClearCommandChannel")
+            {
+                connection.ClearCommandChannel = b;
+            }
+            else if (name == "LogToFile")
+            {
+                connection.LogToFile = b;
+            }
+            else if (name == "PassiveMode")
+            {
+                connection.PassiveMode = b;
+            }
+            else if (name == "PrivateKeyPromptForPassPhrase")
+            {
+                connection.PrivateKeyPromptForPassPhrase = b;
+            }
+            else if (name == "ProxyBypassOnLocal")
+            {
+                connection.ProxyBypassOnLocal = b;
+            }
+            else if (name == "SecureTransfers")
+            {
+                connection.SecureTransfers = b;
+            }
+            else if (name == "ShowFilesInTreeView")
+            {
+                connection.ShowFilesInTreeView = b;
+            }
+            else if (name == "ShowHiddenFiles")
+            {
+                connection.ShowHiddenFiles = b;
+            }
+            else if (name == "ShowLocalFiles")
+            {
+                connection.ShowLocalFiles = b;
+            }
+            else if (name == "ShowLogs")
+            {
+                connection.ShowLogs = b;
+            }
+            else if (name == "UseProxy")
+            {
+                connection.UseProxy = b;
+            }
+            else if (name == "UseSshAuthenticationAgent")
+            {
+                connection.UseSshAuthenticationAgent = b;
+            }
+        }
+
+        private static void ReadEnum(ScpConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+
+            if (name == "PrivateKeyType")
+            {
+                connection.PrivateKeyType = EnumHelper.StringToEnum<PrivateKeyType>(content);
+            }
+            else if (name == "ProxyAuthentication")
+            {
+                connection.ProxyAuthentication = EnumHelper.StringToEnum<ProxyAuthenticationType>(content);
+            }
+            else if (name == "ProxyType")
+            {
+                connection.ProxyType = EnumHelper.StringToEnum<ProxyTunnelType>(content);
+            }
+        }
+
+        /// <summary>
+        /// Port, ProxyPort and VerboseLevel all come from ConvertToInt. They are assigned as
+        /// converted, with no range check in this method, so for example a Port of 70000 is stored
+        /// as is.
+        /// </summary>
+        private static void ReadInt(ScpConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+            int num = ConvertToInt(content);
+
+            if (name == "Port")
+            {
+                connection.Port = num;
+            }
+            else if (name == "ProxyPort")
+            {
+                connection.ProxyPort = num;
+            }
+            else if (name == "VerboseLevel")
+            {
+                connection.VerboseLevel = num;
+            }
+        }
+
+        private static void ReadString(ScpConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+
+            if (name == "CertificatePath")
+            {
+                connection.CertificatePath = content;
+            }
+            else if (name == "ProxyUrl")
+            {
+                connection.ProxyUrl = content;
+            }
+            else if (name == "Directory")
+            {
+                connection.Directory = content;
+            }
+            else if (name == "HomeDirectory")
+            {
+                connection.HomeDirectory = content;
+            }
+            else if (name == "Host")
+            {
+                connection.Host = content;
+            }
+            else if (name == "LocalPath")
+            {
+                connection.LocalPath = content;
+            }
+            else if (name == "LogPath")
+            {
+                connection.LogPath = content;
+            }
+            else if (name == "OtherParams")
+            {
+                connection.OtherParams = content;
+            }
+            else if (name == "PrivateKeyFileName")
+            {
+                connection.PrivateKeyFileName = content;
+            }
+            else if (name == "PrivateKeyOverrideUsername")
+            {
+                // Both PrivateKeyOverrideUsername and PrivateKeyUsernameOverride are accepted.
+                // Each fills its own property, and neither value is copied into the other.
+                connection.PrivateKeyOverrideUsername = content;
+            }
+            else if (name == "PrivateKeyUsernameOverride")
+            {
+                connection.PrivateKeyUsernameOverride = content;
+            }
+            else if (name == "ProxyDomain")
+            {
+                connection.ProxyDomain = content;
+            }
+            else if (name == "ProxyHost")
+            {
+                connection.ProxyHost = content;
+            }
+            else if (name == "ProxyUserName")
+            {
+                connection.ProxyUserName = content;
+            }
+            else if (name == "SafePassword")
+            {
+                connection.SafePassword = content;
+            }
+            else if (name == "SafePrivateKeyData")
+            {
+                connection.SafePrivateKeyData = content;
+            }
+            else if (name == "SafePrivateKeyOverridePassword")
+            {
+                connection.SafePrivateKeyOverridePassword = content;
+            }
+            else if (name == "SafePrivateKeyPassPhrase")
+            {
+                connection.SafePrivateKeyPassPhrase = content;
+            }
+            else if (name == "SafeProxyPassword")
+            {
+                connection.SafeProxyPassword = content;
+            }
+            else if (name == "UserName")
+            {
+                connection.UserName = content;
+            }
+        }
+
+        /// <summary>
+        /// Same loop contract as the other readers. This is the only one whose dispatch handles
+        /// Int, so the element kinds each reader supports differ.
+        /// </summary>
+        private static void ReadScpConnection(XmlReader reader, ScpConnection connection, string name = "ScpConnection")
+        {
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
+
+            bool done = false;
+            while (!done && reader.Read())
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        // This uses the SCP name map. A missing key throws, and a key mapped to an
+                        // unhandled kind falls to the logged skip.
+                        switch (cf0044fbd91b8c8e381a20b6ec11c50c7[reader.Name])
+                        {
+                            case ConnectionLoaderPropertyType.Bool:
+                                {
+                                    ReadBoolean(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.Enum:
+                                {
+                                    ReadEnum(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.Int:
+                                {
+                                    ReadInt(connection, reader);
+                                }
+                                break;
+                            case ConnectionLoaderPropertyType.String:
+                                {
+                                    ReadString(connection, reader);
+                                }
+                                break;
+                            default:
+                                Debug.WriteLine(reader.Name);
+                                reader.Skip();
+                                break;
+                        }
+                        break;
+                    case XmlNodeType.EndElement:
+                        {
+                            if (reader.Name == name)
+                            {
+                                done = true;
+                            }
+                        }
+                        break;
+                }
+            }
+        }
+
+        #endregion
+        #region Read ScreenConnect connection
+
+        /// <summary>
+        /// ScreenConnect Bool elements, read with the same capture-then-consume order. Unmatched
+        /// names are consumed silently.
+        /// </summary>
+        private static void ReadBoolean(ScreenConnectConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+            bool b = ConvertToBool(content);
+
+            if (name == "AlwaysAskForPassword")
+            {
+                connection.AlwaysAskForPassword = b;
+            }
+            else if (name == "AlwaysAskForSession")
+            {
+                connection.AlwaysAskForSession = b;
+            }
+            else if (name == "AutoCreateSession")
+            {
+                connection.AutoCreateSession = b;
+            }
+            else if (name == "SessionNameAsFilter")
+            {
+                connection.SessionNameAsFilter = b;
+            }
+            else if (name == "TrustThisDevice")
+            {
+                connection.TrustThisDevice = b;
+            }
+            else if (name == "UseOneTimePassword")
+            {
+                connection.UseOneTimePassword = b;
+            }
+        }
+
+        /// <summary>
+        /// Version is parsed as an enum through StringToEnum, like every other name in this chain.
+        /// </summary>
+        private static void ReadEnum(ScreenConnectConnection connection, XmlReader item)
+        {
+            string name = item.Name;
+            string content = item.ReadElementContentAsString();
+
+            if (name == "Action")
+            {
+                connection.Action = EnumHelper.StringToEnum<ScreenConnectAction>(content);
+            }
+            else if (name == "ConnectionType")
+            {
+                connection.ConnectionType = EnumHelper.StringToEnum<ScreenConnectConnectionType>(content);
+            }
+            else if (name == "SessionGroup")
+            {
+                connection.SessionGroup = EnumHelper.StringToEnum<ScreenConnectSessionGroup>(content);
+            }
+            else if (name == "SessionType")
+            {
+                connection.SessionType = EnumHelper.StringToEnum<ScreenConnectSessionType>(content);
+            }
+            else if (name == "UserDisplayName")
+            {
+                connection.UserDisplayName = EnumHelper.StringToEnum<ScreenConnectUserDisplayName>(content);
+            }
+            else if (name == "Version")
+            {
+                connection.Version = EnumHelper.StringToEnum<ScreenConnectVersion>(content);
+            }
+        }
+        #endregion
+    }
+}

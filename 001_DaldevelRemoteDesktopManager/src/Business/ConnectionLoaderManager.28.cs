@@ -1,0 +1,478 @@
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using Daldevel.RemoteDesktopManager.Data;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    public static partial class ConnectionLoaderManager
+    {
+        /// <summary>
+        /// Sets text properties on a Spiceworks entry from the current element. The element content
+        /// is always read, even for unmatched names, so the reader moves past the element whatever
+        /// its name. Values are stored as read; an empty element gives an empty string.
+        /// </summary>
+        private static void c7f6f99d7e6542fd23e1277c94b512b81(SpiceworksConnection connection, XmlReader reader)
+        {
+            string propertyName = reader.Name;
+            // ReadElementContentAsString consumes the whole element and leaves the reader on the
+            // following node. The name must therefore be captured first.
+            string value = reader.ReadElementContentAsString();
+
+            if (propertyName == "DeviceName")
+            {
+                connection.DeviceName = value;
+            }
+            else if (propertyName == "GroupName")
+            {
+                connection.GroupName = value;
+            }
+            else if (propertyName == "Host")
+            {
+                connection.Host = value;
+            }
+            else if (propertyName == "CustomJavaScript")
+            {
+                connection.CustomJavaScript = value;
+            }
+            else if (propertyName == "Domain")
+            {
+                connection.Domain = value;
+            }
+            else if (propertyName == "DomainControlId")
+            {
+                connection.DomainControlId = value;
+            }
+            else if (propertyName == "FormId")
+            {
+                connection.FormId = value;
+            }
+            else if (propertyName == "LanguageCode")
+            {
+                connection.LanguageCode = value;
+            }
+            else if (propertyName == "MobileDomainControlId")
+            {
+                connection.MobileDomainControlId = value;
+            }
+            else if (propertyName == "MobileFormId")
+            {
+                connection.MobileFormId = value;
+            }
+            else if (propertyName == "MobileOTPControlId")
+            {
+                connection.MobileOTPControlId = value;
+            }
+            else if (propertyName == "MobilePasswordControlId")
+            {
+                connection.MobilePasswordControlId = value;
+            }
+            else if (propertyName == "MobileSubmitControlId")
+            {
+                connection.MobileSubmitControlId = value;
+            }
+            else if (propertyName == "MobileUserNameControlId")
+            {
+                connection.MobileUserNameControlId = value;
+            }
+            else if (propertyName == "OTPControlId")
+            {
+                connection.OTPControlId = value;
+            }
+            else if (propertyName == "OTPCredentialId")
+            {
+                connection.OTPCredentialId = value;
+            }
+            else if (propertyName == "PasswordControlId")
+            {
+                connection.PasswordControlId = value;
+            }
+            else if (propertyName == "ProxyCredentialConnectionGroup")
+            {
+                connection.ProxyCredentialConnectionGroup = value;
+            }
+            else if (propertyName == "ProxyCredentialConnectionID")
+            {
+                connection.ProxyCredentialConnectionID = value;
+            }
+            else if (propertyName == "ProxyCredentialDynamicDescription")
+            {
+                connection.ProxyCredentialDynamicDescription = value;
+            }
+            else if (propertyName == "ProxyCredentialDynamicValue")
+            {
+                connection.ProxyCredentialDynamicValue = value;
+            }
+            else if (propertyName == "ProxyDomain")
+            {
+                connection.ProxyDomain = value;
+            }
+            else if (propertyName == "ProxyExcludedList")
+            {
+                connection.ProxyExcludedList = value;
+            }
+            else if (propertyName == "ProxyUrl")
+            {
+                connection.ProxyUrl = value;
+            }
+            else if (propertyName == "ProxyUsername")
+            {
+                connection.ProxyUsername = value;
+            }
+            else if (propertyName == "RegularExpression")
+            {
+                connection.RegularExpression = value;
+            }
+            else if (propertyName == "SafeOTPKey")
+            {
+                connection.SafeOTPKey = value;
+            }
+            else if (propertyName == "SafePassword")
+            {
+                connection.SafePassword = value;
+            }
+            else if (propertyName == "SafeProxyPassword")
+            {
+                connection.SafeProxyPassword = value;
+            }
+            else if (propertyName == "SubmitControlId")
+            {
+                connection.SubmitControlId = value;
+            }
+            else if (propertyName == "UserName")
+            {
+                connection.UserName = value;
+            }
+            else if (propertyName == "UserNameControlId")
+            {
+                connection.UserNameControlId = value;
+            }
+        }
+
+        /// <summary>
+        /// Handles nested list properties. An empty element returns before any read so the reader
+        /// does not walk into the parent's remaining content.
+        /// </summary>
+        private static void c3fe0a132a6c7ef07a3923e88cf7f199b(SpiceworksConnection connection, XmlReader reader)
+        {
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
+
+            // Any other complex name is neither read nor skipped here. The outer loop then
+            // continues reading inside it.
+            if (reader.Name == "CustomAutoFillHtmlItems")
+            {
+                connection.CustomAutoFillHtmlItems = cc82be1792b9a7c456a76d2257688e240(reader);
+            }
+
+        }
+
+        /// <summary>
+        /// Reads child elements of a connection element until the end tag named endElementName,
+        /// defaulting to "SpiceworksConnection". Each child is routed by the property type the
+        /// lookup reports. Nested end tags with other names are passed over, so reading stops only
+        /// at the matching close.
+        /// </summary>
+        private static void cc9f4597e278b1c76c53f03e4c3d3861a(XmlReader reader, SpiceworksConnection connection, string endElementName = "SpiceworksConnection")
+        {
+            // A self-closing connection element has no children. Calling Read here would move past
+            // it into the next sibling's content, so the method returns with the connection left
+            // unchanged.
+            if (reader.IsEmptyElement)
+            {
+                return;
+            }
+
+            bool done = false;
+
+            while (!done && reader.Read())
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        // The lookup decides which setter family handles the name. A name it
+                        // reports under the wrong type reaches a setter chain with no matching
+                        // branch. That element's content is still consumed but nothing is
+                        // assigned.
+                        ConnectionLoaderPropertyType propType = c71c5853227761e60b9c0d475d198ce2c(c8056502692e4f6d99559aac178a98e2c, reader.Name);
+
+                        switch (propType)
+                        {
+                            case ConnectionLoaderPropertyType.Bool:
+                                ca2fae5082d5f6187fab743c41bf41c6d(connection, reader);
+                                break;
+                            case ConnectionLoaderPropertyType.Enum:
+                                c43fdfdcba4f92f779e568491258f09d0(connection, reader);
+                                break;
+                            case ConnectionLoaderPropertyType.Int:
+                                ce7293566a79072f6d363ab77b7b02cbf(connection, reader);
+                                break;
+                            case ConnectionLoaderPropertyType.Complex:
+                                c3fe0a132a6c7ef07a3923e88cf7f199b(connection, reader);
+                                break;
+                            case ConnectionLoaderPropertyType.String:
+                                c7f6f99d7e6542fd23e1277c94b512b81(connection, reader);
+                                break;
+                            // Unknown names are reported and then skipped as a whole subtree. Skip
+                            // leaves the reader on the node after the element, so the next Read
+                            // does not step into its children.
+                            default:
+                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                reader.Skip();
+                                break;
+                        }
+                        // Every branch either consumed the element or skipped it. Continuing lets
+                        // the outer Read advance from the node after that element.
+                        continue;
+                    case XmlNodeType.EndElement:
+                        // Only the matching end tag ends the loop. End tags of other names, such
+                        // as a nested list's close, are ignored here.
+                        if (reader.Name == endElementName)
+                        {
+                            done = true;
+                        }
+                        continue;
+                    default:
+                        continue;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Collects auto-fill items until the first end tag. An empty list element gives a
+        /// zero-length array, not null. Each child element is filled by a reader that stops at the
+        /// "WebCustomAutoFillHtmlItem" end tag.
+        /// </summary>
+        private static WebCustomAutoFillHtmlItem[] c9f52731e373b151af4b62ad96fdcdc75(XmlReader reader)
+        {
+            if (reader.IsEmptyElement)
+            {
+                return new WebCustomAutoFillHtmlItem[]{};
+            }
+
+            List<WebCustomAutoFillHtmlItem> ret = new List<WebCustomAutoFillHtmlItem>();
+
+            while (reader.Read())
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        WebCustomAutoFillHtmlItem item = new WebCustomAutoFillHtmlItem();
+                        // The item reader consumes through the item's own end tag. The next
+                        // EndElement seen here is therefore the list's close.
+                        c630fa69995b4b77876eb734138ee2a78(reader, item, "WebCustomAutoFillHtmlItem");
+                        ret.Add(item);
+                        break;
+                    case XmlNodeType.EndElement:
+                        // The first end tag ends the list, so items must not leave unconsumed end
+                        // tags behind. Otherwise later items would be cut off.
+                        return ret.ToArray();
+                }
+            }
+
+            // Reached only if the document ends inside the list. The items gathered so far are
+            // returned.
+            return ret.ToArray();
+        }
+
+        /// <summary>
+        /// Sets on/off properties of a Splunk entry through the shared text-to-bool conversion. How
+        /// invalid or empty text is treated depends on that conversion. The element is consumed
+        /// even when no name matches.
+        /// </summary>
+        private static void c8d2dc475543be79f0bf76c0241c39a1e(SplunkConnection connection, XmlReader reader)
+        {
+            string propertyName = reader.Name;
+            string value = reader.ReadElementContentAsString();
+
+            if (propertyName == "AlwaysLaunchOnProtocolRequest")
+            {
+                connection.AlwaysLaunchOnProtocolRequest = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "AutoFillLogin")
+            {
+                connection.AutoFillLogin = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "AutomaticRefresh")
+            {
+                connection.AutomaticRefresh = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "AutoSubmit")
+            {
+                connection.AutoSubmit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "DisableAutomation")
+            {
+                connection.DisableAutomation = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "DisableAutoSubmit")
+            {
+                connection.DisableAutoSubmit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "EnableKeyboardShortcuts")
+            {
+                connection.EnableKeyboardShortcuts = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "EnableWebBrowserExtension")
+            {
+                connection.EnableWebBrowserExtension = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "Force32Bit")
+            {
+                connection.Force32Bit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "ForceHttps")
+            {
+                connection.ForceHttps = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "IgnoreCertificateAuthentication")
+            {
+                connection.IgnoreCertificateAuthentication = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "IgnoreCertificateErrors")
+            {
+                connection.IgnoreCertificateErrors = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "NoMerge")
+            {
+                connection.NoMerge = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "PrivateSession")
+            {
+                connection.PrivateSession = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "PromptForCredentials")
+            {
+                connection.PromptForCredentials = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "ProxyPromptForCredentials")
+            {
+                connection.ProxyPromptForCredentials = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "ScriptErrorsSuppressed")
+            {
+                connection.ScriptErrorsSuppressed = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "ShowFavicon")
+            {
+                connection.ShowFavicon = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "ShowToolbar")
+            {
+                connection.ShowToolbar = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "ShowUrl")
+            {
+                connection.ShowUrl = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "SubmitWithoutUserName")
+            {
+                connection.SubmitWithoutUserName = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "UrlEncodeBasicAuthentication")
+            {
+                connection.UrlEncodeBasicAuthentication = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "UseBasicAuthentication")
+            {
+                connection.UseBasicAuthentication = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+            else if (propertyName == "UseRegularExpression")
+            {
+                connection.UseRegularExpression = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+            }
+        }
+
+        /// <summary>
+        /// Sets choice properties by converting the text to the named enum type. The generic
+        /// argument must match each property's type. Unmatched names are consumed and dropped.
+        /// </summary>
+        private static void ce5bfe2949cea5f6960b5beec146409f8(SplunkConnection connection, XmlReader reader)
+        {
+            string propertyName = reader.Name;
+            string value = reader.ReadElementContentAsString();
+
+            if (propertyName == "AuthenticationMode")
+            {
+                connection.AuthenticationMode = c208bb4e16cfecc314272b5d352254866<WebBrowserAuthenticationMode>(value);
+            }
+            else if (propertyName == "BrowserExtensionLinkerCompareType")
+            {
+                connection.BrowserExtensionLinkerCompareType = c208bb4e16cfecc314272b5d352254866<BrowserExtensionLinkerCompareType>(value);
+            }
+            else if (propertyName == "ChromeProxyType")
+            {
+                connection.ChromeProxyType = c208bb4e16cfecc314272b5d352254866<ChromeProxyType>(value);
+            }
+            else if (propertyName == "MozillaManualProxyConfigurationProxyType")
+            {
+                connection.MozillaManualProxyConfigurationProxyType = c208bb4e16cfecc314272b5d352254866<MozillaManualProxyConfigurationProxyType>(value);
+            }
+            else if (propertyName == "MozillaProxyType")
+            {
+                connection.MozillaProxyType = c208bb4e16cfecc314272b5d352254866<MozillaNetworkProxyType>(value);
+            }
+            else if (propertyName == "OTPCodeSize")
+            {
+                connection.OTPCodeSize = c208bb4e16cfecc314272b5d352254866<OTPCodeSize>(value);
+            }
+            else if (propertyName == "OTPHashAlgorithm")
+            {
+                connection.OTPHashAlgorithm = c208bb4e16cfecc314272b5d352254866<OTPHashAlgorithm>(value);
+            }
+            else if (propertyName == "ProxyCredentialSource")
+            {
+                connection.ProxyCredentialSource = c208bb4e16cfecc314272b5d352254866<CredentialSourceMode>(value);
+            }
+            else if (propertyName == "TabPageMode")
+            {
+                connection.TabPageMode = c208bb4e16cfecc314272b5d352254866<WebTabPageMode>(value);
+            }
+            else if (propertyName == "UseLegacyClick")
+            {
+                connection.UseLegacyClick = c208bb4e16cfecc314272b5d352254866<DefaultBoolean>(value);
+            }
+            else if (propertyName == "WebBrowserSubApplication")
+            {
+                connection.WebBrowserSubApplication = c208bb4e16cfecc314272b5d352254866<WebBrowserSubApplication>(value);
+            }
+        }
+
+        /// <summary>
+        /// Sets number properties through the shared text-to-int conversion. Unmatched names are
+        /// consumed and dropped.
+        /// </summary>
+        private static void c50378536ff6aac38f3774a91cfd9a19f(SplunkConnection connection, XmlReader reader)
+        {
+            string propertyName = reader.Name;
+            string value = reader.ReadElementContentAsString();
+
+            if (propertyName == "AutomaticRefreshTime")
+            {
+                connection.AutomaticRefreshTime = cd35cd09c077e9ac23d229ce3d30da865(value);
+            }
+            else if (propertyName == "DelayedRefreshTime")
+            {
+                connection.DelayedRefreshTime = cd35cd09c077e9ac23d229ce3d30da865(value);
+            }
+            else if (propertyName == "OTPTimeStep")
+            {
+                connection.OTPTimeStep = cd35cd09c077e9ac23d229ce3d30da865(value);
+            }
+            else if (propertyName == "ProxyPort")
+            {
+                connection.ProxyPort = cd35cd09c077e9ac23d229ce3d30da865(value);
+            }
+            else if (propertyName == "ResubmitTimeout")
+            {
+                connection.ResubmitTimeout = cd35cd09c077e9ac23d229ce3d30da865(value);
+            }
+            else if (propertyName == "ZoomFactor")
+            {
+                connection.ZoomFactor = cd35cd09c077e9ac23d229ce3d30da865(value);
+            }
+        }
+    }
+}

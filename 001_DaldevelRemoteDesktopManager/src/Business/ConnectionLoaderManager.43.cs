@@ -1,0 +1,351 @@
+using System;
+using System.Linq;
+using Daldevel.RemoteDesktopManager.Addon;
+using System.Xml;
+using Daldevel.RemoteDesktopManager.Business.Kernel;
+using Daldevel.RemoteDesktopManager.Data;
+using Daldevel.RemoteDesktopManager.Data.Shared;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    public static partial class ConnectionLoaderManager
+    {
+        /// <summary>
+        /// Handles the properties classed as Int; Delay is the only one it assigns.
+        /// </summary>
+        private static void FillVPNConnectionCommand(VPNConnectionCommand command, XmlReader reader)
+        {
+            var currentPropertyName = reader.Name;
+            // ReadElementContentAsString moves the reader past this element's end tag, so the
+            // caller's Read loop continues at the next sibling; reading the name first is required
+            // because the reader no longer points at it afterwards.
+            var value = reader.ReadElementContentAsString();
+
+            if (currentPropertyName == "Delay")
+            {
+                command.Delay = ParseInt(value);
+            }
+        }
+        
+        /// <summary>
+        /// Handles the properties classed as String; each value is kept as the raw text, including
+        /// an empty string for an empty element.
+        /// </summary>
+        private static void FillVPNConnectionCommand2(VPNConnectionCommand command, XmlReader reader)
+        {
+            var currentPropertyName = reader.Name;
+            // The element is consumed here even when its name matches none of the branches below,
+            // so an unmatched string property is dropped silently instead of being logged.
+            var value = reader.ReadElementContentAsString();
+
+            if (currentPropertyName == "AfterConnect")
+            {
+                command.AfterConnect = value;
+            }
+
+            if (currentPropertyName == "BeforeDisconnect")
+            {
+                command.BeforeDisconnect = value;
+            }
+
+            if (currentPropertyName == "Name")
+            {
+                command.Name = value;
+            }
+
+            if (currentPropertyName == "RouteGateway")
+            {
+                command.RouteGateway = value;
+            }
+
+            if (currentPropertyName == "RouteIP")
+            {
+                command.RouteIP = value;
+            }
+
+            if (currentPropertyName == "RouteInterface")
+            {
+                command.RouteInterface = value;
+            }
+
+            if (currentPropertyName == "RouteMask")
+            {
+                command.RouteMask = value;
+            }
+
+            if (currentPropertyName == "RouteMetric")
+            {
+                command.RouteMetric = value;
+            }
+        }
+        
+        /// <summary>
+        /// Reads the child elements of one VPN command element into command, starting with the
+        /// reader on that element's start tag and ending with it on the matching end tag.
+        /// </summary>
+        private static void LoadVPNConnectionCommand(XmlReader xmlReader, VPNConnectionCommand command, string rootNodeName = "VPNConnectionCommand")
+        {
+            // An empty root element has no end tag to wait for, so reading on would run into the
+            // siblings that follow; the command keeps its current values.
+            if (xmlReader.IsEmptyElement)
+            {
+                return;
+            }
+
+            var isRead = false;
+
+            // Stops at the first EndElement whose name equals rootNodeName, so a nested property
+            // element with the same name as the root would end the loop early; callers pass a
+            // different root name when the command is stored under another element.
+            while (!isRead && xmlReader.Read())
+            {
+                switch (xmlReader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        // The property's declared type in the lookup table picks the Fill method;
+                        // a name absent from the table falls to the default branch, which logs it
+                        // and skips its whole subtree so that child elements are not read as
+                        // properties of this command.
+                        switch (GetPropertyType(c2eba5341bccf06c1f26c2af38a2b06b0, xmlReader.Name))
+                        {
+                            case ConnectionLoaderPropertyType.Bool:
+                                FillVPNConnectionCommandBool(command, xmlReader);
+                                break;
+                            case ConnectionLoaderPropertyType.Enum:
+                                FillVPNConnectionCommandEnum(command, xmlReader);
+                                break;
+                            case ConnectionLoaderPropertyType.Int:
+                                FillVPNConnectionCommand(command, xmlReader);
+                                break;
+                            case ConnectionLoaderPropertyType.String:
+                                FillVPNConnectionCommand2(command, xmlReader);
+                                break;
+                            default:
+                                LogUnsupportedProperty(xmlReader.Name);
+                                // Skip moves past the entire element including its end tag, which
+                                // keeps the loop from seeing an unknown element's EndElement as
+                                // the end of this command.
+                                xmlReader.Skip();
+                                break;
+                        }
+                        break;
+                    case XmlNodeType.EndElement:
+                        if (xmlReader.Name == rootNodeName)
+                        {
+                            isRead = true;
+                        }
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// Handles the properties classed as Enum; only OpenConnectionMode is assigned.
+        /// </summary>
+        private static void FillConnectionPlayListItem(ConnectionPlayListItem command, XmlReader reader)
+        {
+            var currentPropertyName = reader.Name;
+            var value = reader.ReadElementContentAsString();
+
+            if (currentPropertyName == "OpenConnectionMode")
+            {
+                command.OpenConnectionMode = ParseEnum<OpenConnectionMode>(value);
+            }
+        }
+        
+        /// <summary>
+        /// Handles the properties classed as Guid; ConnectionID and DataSourceID are both converted
+        /// with ParseGuid.
+        /// </summary>
+        private static void FillConnectionPlayListItem2(ConnectionPlayListItem command, XmlReader reader)
+        {
+            var currentPropertyName = reader.Name;
+            var value = reader.ReadElementContentAsString();
+
+            if (currentPropertyName == "ConnectionID")
+            {
+                command.ConnectionID = ParseGuid(value);
+            }
+
+            if (currentPropertyName == "DataSourceID")
+            {
+                command.DataSourceID = ParseGuid(value);
+            }
+        }
+        
+        /// <summary>
+        /// Handles the properties classed as String; only GroupMain is assigned.
+        /// </summary>
+        private static void FillConnectionPlayListItem3(ConnectionPlayListItem command, XmlReader reader)
+        {
+            var currentPropertyName = reader.Name;
+            var value = reader.ReadElementContentAsString();
+
+            if (currentPropertyName == "GroupMain")
+            {
+                command.GroupMain = value;
+            }
+
+        }
+        
+        /// <summary>
+        /// Same reading loop as LoadVPNConnectionCommand, with the playlist item's own property
+        /// table and Fill methods.
+        /// </summary>
+        private static void LoadConnectionPlayListItem(XmlReader xmlReader, ConnectionPlayListItem command, string rootNodeName = "ConnectionPlayListItem")
+        {
+            if (xmlReader.IsEmptyElement)
+            {
+                return;
+            }
+
+            var isRead = false;
+
+            while (!isRead && xmlReader.Read())
+            {
+                switch (xmlReader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        // The Guid branch lets ConnectionID and DataSourceID be converted, while
+                        // names not found in the table are logged and skipped.
+                        switch (GetPropertyType(cc65cc9ab8f0296935280974c0d51c447, xmlReader.Name))
+                        {
+                            case ConnectionLoaderPropertyType.Enum:
+                                FillConnectionPlayListItem(command, xmlReader);
+                                break;
+                            case ConnectionLoaderPropertyType.Guid:
+                                FillConnectionPlayListItem2(command, xmlReader);
+                                break;
+                            case ConnectionLoaderPropertyType.String:
+                                FillConnectionPlayListItem3(command, xmlReader);
+                                break;
+                            default:
+                                LogUnsupportedProperty(xmlReader.Name);
+                                xmlReader.Skip();
+                                break;
+                        }
+                        break;
+                    case XmlNodeType.EndElement:
+                        // Only the end tag named rootNodeName ends the loop; end tags of the
+                        // property elements never reach here because ReadElementContentAsString
+                        // and Skip already consume them.
+                        if (xmlReader.Name == rootNodeName)
+                        {
+                            isRead = true;
+                        }
+                        break;
+                } 
+            }
+        }
+
+        /// <summary>
+        /// Fills every property type table used by GetPropertyType; the Load methods depend on
+        /// these tables, so this has to run before any of them is called.
+        /// </summary>
+        private static void InitializePropertyTypeDictionaries()
+        {
+            InitializePropertyTypes001();
+            InitializePropertyTypes002();
+            InitializePropertyTypes003();
+            InitializePropertyTypes004();
+            InitializePropertyTypes005();
+            InitializePropertyTypes006();
+            InitializePropertyTypes007();
+            InitializePropertyTypes008();
+            InitializePropertyTypes009();
+            InitializePropertyTypes010();
+            InitializePropertyTypes011();
+            InitializePropertyTypes012();
+            InitializePropertyTypes013();
+            InitializePropertyTypes014();
+            InitializePropertyTypes015();
+            InitializePropertyTypes016();
+            InitializePropertyTypes017();
+            InitializePropertyTypes018();
+            InitializePropertyTypes019();
+            InitializePropertyTypes020();
+            InitializePropertyTypes021();
+            InitializePropertyTypes022();
+            InitializePropertyTypes023();
+            InitializePropertyTypes024();
+            InitializePropertyTypes025();
+            InitializePropertyTypes026();
+            InitializePropertyTypes027();
+            InitializePropertyTypes028();
+            InitializePropertyTypes029();
+            InitializePropertyTypes030();
+            InitializePropertyTypes031();
+            InitializePropertyTypes032();
+            InitializePropertyTypes033();
+            InitializePropertyTypes034();
+            InitializePropertyTypes035();
+            InitializePropertyTypes036();
+            InitializePropertyTypes037();
+            InitializePropertyTypes038();
+            InitializePropertyTypes039();
+            InitializePropertyTypes040();
+            InitializePropertyTypes041();
+            InitializePropertyTypes042();
+            InitializePropertyTypes043();
+            InitializePropertyTypes044();
+            InitializePropertyTypes045();
+            InitializePropertyTypes046();
+            InitializePropertyTypes047();
+            InitializePropertyTypes048();
+            InitializePropertyTypes049();
+            InitializePropertyTypes050();
+            InitializePropertyTypes051();
+            InitializePropertyTypes052();
+            InitializePropertyTypes053();
+            InitializePropertyTypes054();
+            InitializePropertyTypes055();
+            InitializePropertyTypes056();
+            InitializePropertyTypes057();
+            InitializePropertyTypes058();
+            InitializePropertyTypes059();
+            InitializePropertyTypes060();
+            InitializePropertyTypes061();
+            InitializePropertyTypes062();
+            InitializePropertyTypes063();
+            InitializePropertyTypes064();
+            InitializePropertyTypes065();
+            InitializePropertyTypes066();
+            InitializePropertyTypes067();
+            InitializePropertyTypes068();
+            InitializePropertyTypes069();
+            InitializePropertyTypes070();
+            InitializePropertyTypes071();
+            InitializePropertyTypes072();
+            InitializePropertyTypes073();
+            InitializePropertyTypes074();
+            InitializePropertyTypes075();
+            InitializePropertyTypes076();
+            InitializePropertyTypes077();
+            InitializePropertyTypes078();
+            InitializePropertyTypes079();
+            InitializePropertyTypes080();
+            InitializePropertyTypes081();
+            InitializePropertyTypes082();
+            InitializePropertyTypes083();
+            InitializePropertyTypes084();
+            InitializePropertyTypes085();
+            InitializePropertyTypes086();
+            InitializePropertyTypes087();
+            InitializePropertyTypes088();
+            InitializePropertyTypes089();
+            InitializePropertyTypes090();
+            InitializePropertyTypes091();
+            InitializePropertyTypes092();
+            InitializePropertyTypes093();
+            InitializePropertyTypes094();
+            InitializePropertyTypes095();
+            InitializePropertyTypes096();
+            InitializePropertyTypes097();
+            InitializePropertyTypes098();
+            InitializePropertyTypes099();
+            InitializePropertyTypes100();
+            InitializePropertyTypes101();
+            InitializePropertyTypes102();
+            InitializePropertyTypes103();
+        }
+    }
+}

@@ -1,0 +1,228 @@
+using System;
+using Daldevel.RemoteDesktopManager.Business.Managers;
+using Daldevel.RemoteDesktopManager.DataAccess;
+using Daldevel.RemoteDesktopManager.Model;
+using Daldevel.RemoteDesktopManager.Model.Managers;
+using Daldevel.RemoteDesktopManager.Utils;
+using System.Web;
+using Daldevel.RemoteDesktopManager.Business.Utils;
+using Daldevel.RemoteDesktopManager.Model.Managers.Jumplist;
+#if NET5_0_OR_GREATER
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+#endif
+
+#if __MAC__
+using AppKit;
+using Foundation;
+#endif
+
+#if __IOS__ 
+using UIKit;
+using Foundation;
+#endif
+
+#if __ANDROID__
+using Daldevel.Utils.Android;
+#endif
+
+
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    public static partial class ConnectionLoaderManager
+    {
+        
+        static void loadmapping()
+		{
+			mapping.Add("Timestamp", ConnectionLoaderPropertyType.Int);
+			mapping.Add("AWSAccessKey", ConnectionLoaderPropertyType.String);
+			mapping.Add("AWSSecretKey", ConnectionLoaderPropertyType.String);
+			mapping.Add("AWSRegion", ConnectionLoaderPropertyType.String);
+			mapping.Add("AWSSessionToken", ConnectionLoaderPropertyType.String);
+			mapping.Add("AWSEC2IPType", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("AddCredentialsOnRegisterHost", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("AddShellv2TflagForSendingUsernameAndPasswordFromRDM", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("AgentForward", ConnectionLoaderPropertyType.Int);
+			mapping.Add("AlwaysShowAuthPromptFlag", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("ApacheGuacamoleAdditionalParameters", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleColorDepth", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleEncoding", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleRemoteAppCommandLine", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleRemoteAppDirectory", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleRemoteAppName", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleResizingMethod", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleScreenSizeType", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleSecurityMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleType", ConnectionLoaderPropertyType.String);
+			mapping.Add("ApacheGuacamoleUsedDefinedScreenSize", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("AppArgument", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("AppArgumentsEncodingType", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("AppExecutable", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("AppExecutableType", ConnectionLoaderPropertyType.String);
+			mapping.Add("AppName", ConnectionLoaderPropertyType.Complex);
+			mapping.Add("AppPath", ConnectionLoaderPropertyType.String);
+			mapping.Add("AppShellControlPipe", ConnectionLoaderPropertyType.String);
+			mapping.Add("AppType", ConnectionLoaderPropertyType.String);
+			mapping.Add("ArdUserAsPasswordOption", ConnectionLoaderPropertyType.String);
+			mapping.Add("AudioPlaybackMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("AudioRecordingMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("AutoCloseIfDisconnectedFlag", ConnectionLoaderPropertyType.String);
+			mapping.Add("AutomaticHostReconnection", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("BlobId", ConnectionLoaderPropertyType.String);
+			mapping.Add("BlobSubFolder", ConnectionLoaderPropertyType.String);
+			mapping.Add("BlobUri", ConnectionLoaderPropertyType.String);
+			mapping.Add("CharacterEncoding", ConnectionLoaderPropertyType.String);
+			mapping.Add("CharacterEncodingNEW", ConnectionLoaderPropertyType.String);
+			mapping.Add("CheckAgentAddFlag", ConnectionLoaderPropertyType.String);
+			mapping.Add("CiphersToDisableEntries", ConnectionLoaderPropertyType.String);
+			mapping.Add("ColorDepth", ConnectionLoaderPropertyType.Complex);
+			mapping.Add("Colors", ConnectionLoaderPropertyType.String);
+			mapping.Add("ConnectionHistoryEntry", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("ConnectionType", ConnectionLoaderPropertyType.Int);
+			mapping.Add("DecorationFlags", ConnectionLoaderPropertyType.String);
+			mapping.Add("DefaultFolder", ConnectionLoaderPropertyType.String);
+			mapping.Add("Description", ConnectionLoaderPropertyType.String);
+			mapping.Add("DesktopSize", ConnectionLoaderPropertyType.String);
+			mapping.Add("DomainName", ConnectionLoaderPropertyType.String);
+			mapping.Add("DuplicateMasterPasswordAction", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("BrarovanEntryDescription", ConnectionLoaderPropertyType.String);
+			mapping.Add("BrarovanEntryIsPersonal", ConnectionLoaderPropertyType.String);
+			mapping.Add("BrarovanEntryName", ConnectionLoaderPropertyType.Int);
+			mapping.Add("BrarovanRdmParams", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("EntryChangedCount", ConnectionLoaderPropertyType.String);
+			mapping.Add("EntryDisabledSecondFactor", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("Favorite", ConnectionLoaderPropertyType.String);
+			mapping.Add("FileTransferMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("FileTransferPath", ConnectionLoaderPropertyType.Int);
+			mapping.Add("ForceCLI", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("ForeColor", ConnectionLoaderPropertyType.String);
+			mapping.Add("FTPSPassword", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("FTPSPath", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("FTPSPort", ConnectionLoaderPropertyType.String);
+			mapping.Add("FTPSUser", ConnectionLoaderPropertyType.String);
+			mapping.Add("GatewayAdditionalSettings", ConnectionLoaderPropertyType.Int);
+			mapping.Add("GatewayDomain", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("GatewayHostname", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("GatewayKeepX224", ConnectionLoaderPropertyType.String);
+			mapping.Add("GatewayKerberosCredenitalsCachePath", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("GatewayPassedCredentials", ConnectionLoaderPropertyType.String);
+			mapping.Add("GatewayPassword", ConnectionLoaderPropertyType.String);
+			mapping.Add("GatewaySCPromptBehavior", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("GatewaySCReaderName", ConnectionLoaderPropertyType.String);
+			mapping.Add("GatewayUsageMethod", ConnectionLoaderPropertyType.String);
+			mapping.Add("GatewayUserName", ConnectionLoaderPropertyType.String);
+			mapping.Add("Group", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("HostInfoFlags", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("Icon", ConnectionLoaderPropertyType.String);
+			mapping.Add("ID", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("IgnoreInheritedCredentialDomain", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("LastConfigID", ConnectionLoaderPropertyType.String);
+			mapping.Add("LastModifier", ConnectionLoaderPropertyType.String);
+			mapping.Add("LastModifierWhen", ConnectionLoaderPropertyType.DateTime);
+			mapping.Add("LDAPSecurity", ConnectionLoaderPropertyType.String);
+			mapping.Add("LoadBalanceInfo", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("LoginLang", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacAddress", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacAutomaticClipboardSyncMode", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("MacKeyboardSpeed", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacKeyboardType", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9AppearanceColor", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("MacOs9AutomaticClipboardSyncMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9DisableCnxSharing", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9GuestAccount", ConnectionLoaderPropertyType.Int);
+			mapping.Add("MacOs9NetworkStateReceptionTimeoutEnabled", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9Password", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9Protocol", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9ProtocolFlags", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9Server", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9SoundCapture", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOs9SoundReproduction", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacOsLockScreenOnDisconnect", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacType", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacUser", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacUserProtocolName", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacUsingATXServer", ConnectionLoaderPropertyType.String);
+			mapping.Add("MacWakeOnLanMacAddress", ConnectionLoaderPropertyType.String);
+			mapping.Add("Name", ConnectionLoaderPropertyType.String);
+			mapping.Add("NetworkProtocol", ConnectionLoaderPropertyType.String);
+			mapping.Add("OpenConnectionInNewWindow", ConnectionLoaderPropertyType.String);
+			mapping.Add("OpenGLMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("OpenGLModeNEW", ConnectionLoaderPropertyType.String);
+			mapping.Add("Organization", ConnectionLoaderPropertyType.String);
+			mapping.Add("Panel", ConnectionLoaderPropertyType.String);
+			mapping.Add("PortNumber", ConnectionLoaderPropertyType.String);
+			mapping.Add("Prefix", ConnectionLoaderPropertyType.String);
+			mapping.Add("ProtocolVersion", ConnectionLoaderPropertyType.String);
+			mapping.Add("ProtocolVersionNEW", ConnectionLoaderPropertyType.String);
+			mapping.Add("ProtocolVersionRDP", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectedDisks", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RedirectionAudioCapturing", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RedirectionAudioPlayback", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("RedirectionBloombergKeyboard", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionBloombergKeyboardIndex", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionClipboard", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionCOMPorts", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionDefaultLptPorts", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionDevices", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionDrivePath", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionDynamicDrives", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionKeyCombinaison", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionKeyCombine", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionKeyCombineActive", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RedirectionKeyCombineActiveForFullScreenMode", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RedirectionKeyCombineActiveIsOverriden", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionKeyCombineForFullScreenMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionPrinters", ConnectionLoaderPropertyType.String);
+			mapping.Add("RedirectionSmartCards", ConnectionLoaderPropertyType.NullableDateTime);
+			mapping.Add("RedirectionSoundMode", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RedirectionSpecialFolders", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RedirectionUSBDevices", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteCommand", ConnectionLoaderPropertyType.Int);
+			mapping.Add("RemoteCommandEnabled", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementAllowDesktopComposition", ConnectionLoaderPropertyType.NullableDateTime);
+			mapping.Add("RemoteDesktopEnhancementAllowFontSmoothing", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementForceUsingCredSSP", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementLoadBalanceInfo", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementRdp8Mode3DRenderer", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementRdpCacheVersion", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementRDPColors", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementRDPDecorations", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RemoteDesktopEnhancementRDPHardwareAcceleration", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("RemoteDesktopEnhancementRDPKeys", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopEnhancementRDPMode", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RemoteDesktopEnhancementUseRDPCredentialsForRDSGateway", ConnectionLoaderPropertyType.String);
+			mapping.Add("RemoteDesktopMultipleMonitors", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RemoteDesktopVerboseMode", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("RemoteId", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("RequestPassword", ConnectionLoaderPropertyType.String);
+			mapping.Add("ScaleFactor", ConnectionLoaderPropertyType.String);
+			mapping.Add("ScreenMode", ConnectionLoaderPropertyType.String);
+			mapping.Add("SessionID", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("SettingsOverride", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("StartProgram", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("Status", ConnectionLoaderPropertyType.String);
+			mapping.Add("SupportedAuthenticationTypes", ConnectionLoaderPropertyType.String);
+			mapping.Add("TabHandlerClassName", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("TeamVersion", ConnectionLoaderPropertyType.String);
+			mapping.Add("TelnetLoginPrompt", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("TelnetPasswordPrompt", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("TelnetTerminalType", ConnectionLoaderPropertyType.String);
+			mapping.Add("Timeout", ConnectionLoaderPropertyType.Int);
+			mapping.Add("TimeStampFormat", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("UserName", ConnectionLoaderPropertyType.String);
+			mapping.Add("VNCAdditionalParameters", ConnectionLoaderPropertyType.String);
+			mapping.Add("VNCEncoding", ConnectionLoaderPropertyType.String);
+			mapping.Add("VNCShared", ConnectionLoaderPropertyType.Bool);
+			mapping.Add("VNCSharedFlag", ConnectionLoaderPropertyType.String);
+			mapping.Add("VNCViewOnlyFlag", ConnectionLoaderPropertyType.String);
+			mapping.Add("VSphereAPIVersion", ConnectionLoaderPropertyType.String);
+			mapping.Add("VSphereConsolePrefix", ConnectionLoaderPropertyType.String);
+			mapping.Add("VSphereFault", ConnectionLoaderPropertyType.String);
+			mapping.Add("VSphereFolderPath", ConnectionLoaderPropertyType.String);
+			mapping.Add("VSphereMoRef", ConnectionLoaderPropertyType.String);
+			mapping.Add("WakeOnLanBroadcastAddress", ConnectionLoaderPropertyType.Enum);
+			mapping.Add("WakeOnLanTimeout", ConnectionLoaderPropertyType.Int);
+        }
+	}
+}

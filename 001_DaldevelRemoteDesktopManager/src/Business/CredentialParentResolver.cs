@@ -1,0 +1,57 @@
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+	/// <summary>
+	/// Fills the shared credential fields from the owner's parent folder, resolving the parent's
+	/// inherited settings when it has no credential entry of its own.
+	/// </summary>
+	public class CredentialParentResolver : CredentialResolver
+	{
+		public CredentialParentResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Real) { }
+
+		public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
+		{
+			var parent = EngineCurrencyManager.DataSourceEngine.FindConnectionParent(owner);
+
+			if (parent == null)
+			{
+				return false;
+			}
+
+			// Works on a copy so that resolving inheritance and preparing credentials never alter
+			// the parent held by the data source.
+			Connection copyConnection = parent.Copy();
+
+			if (string.IsNullOrEmpty(copyConnection.CredentialConnectionID))
+			{
+				// Inheritance is resolved only when the parent names no credential entry itself.
+				InheritanceManager.ResolveInheritedSettings(copyConnection, OverrideMode.Credentials, true);
+			}
+
+			CredentialTypeManager.PrepareCredentials(copyConnection, copyConnection.CredentialConnectionID, CredentialRepositoryDestination.Real, null, CredentialResolveMode);
+
+			UserName = Credentials.GetUserName(copyConnection);
+			Domain = Credentials.GetDomain(copyConnection);
+			Password = Credentials.GetPassword(copyConnection);
+			AssociatedEmail = copyConnection.MetaInformation.AssociatedEmail;
+			UPN = copyConnection.MetaInformation.UPN;
+			CanUseInsecure = copyConnection.Credentials.CanUseInsecure;
+
+			return true;
+		}
+
+		public override bool HasPromptForCredentials(Connection connection)
+		{
+			var parent = EngineCurrencyManager.DataSourceEngine.FindConnectionParent(connection);
+
+			// The loop body always returns, so only the direct parent is ever checked.
+			while(parent != null)
+			{
+				return CredentialManager.IsThereCredentialPromptInParent(parent);
+			}
+
+			return false;
+		}
+	}
+}

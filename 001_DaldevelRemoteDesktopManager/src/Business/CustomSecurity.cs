@@ -1,0 +1,147 @@
+using System;
+using System.Xml.Serialization;
+
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.Utils;
+
+using System.ComponentModel;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Data source security settings. The constructor fills every field, then applies Grant.
+    /// </summary>
+    [Serializable]
+    [XmlSerializerAssemblyAttribute("Core.XmlSerializers")]
+    [AngularModelGenerator]
+    public class CustomSecurity : BaseCustomSecurity
+    {
+        DataSourceUserSettings userSettingInstance;
+
+        public CustomSecurity() : this (true)
+        {
+        }
+
+        public CustomSecurity(bool grantAccess)
+        {
+		    // UserSettings is parsed lazily from this string.
+		    UserSettingsValue = string.Empty;
+
+            DenyEdit = ArrayUtils.Empty;
+            DenyDelete = ArrayUtils.Empty;
+            DenyAdd = ArrayUtils.Empty;
+            DenyReveal = ArrayUtils.Empty;
+            AllowPersonalConnection = true;
+            IntegratedSecurity = false;
+            AllowOfflineCaching = true;
+            AllowOfflineMode = true;
+
+            CustomRoles = ArrayUtils.Empty;
+
+            // Grant runs last, so it can override any value set above it.
+            Grant(grantAccess);
+        }
+
+        /// <summary>
+        /// Parsed once and cached. Later changes to UserSettingsValue are not picked up.
+        /// </summary>
+        public DataSourceUserSettings UserSettings
+        {
+            get
+            {
+                if (userSettingInstance == null)
+                {
+                    userSettingInstance = SerializationManager.LoadObjectFromString<DataSourceUserSettings>(UserSettingsValue, true);
+                }
+
+                return userSettingInstance;
+            }
+        }
+
+        [DefaultValue(true)]
+        public bool AllowPersonalConnection { get; set; }
+
+        /// <summary>
+        /// Derived from the three Allow flags, with the strongest one winning. For example,
+        /// Edit=false, Mode=true gives ReadOnly. It is not serialized itself, since the flags carry
+        /// the state.
+        /// </summary>
+        [XmlIgnore]
+        [DefaultValue(OfflineMode.ReadOnly)]
+        public OfflineMode OfflineMode
+        {
+            get
+            {
+                if (AllowOfflineEdit)
+                {
+                    return OfflineMode.ReadWrite;
+                }
+
+                if (AllowOfflineMode)
+                {
+                    return OfflineMode.ReadOnly;
+                }
+
+                if (AllowOfflineCaching)
+                {
+                    return OfflineMode.Cache;
+                }
+
+                return OfflineMode.Disabled;
+            }
+            set
+            {
+                // Each level includes the lower ones: ReadWrite sets all three flags, Disabled
+                // clears them all. Values outside the enum leave the flags unchanged.
+                switch (value)
+                {
+                    case OfflineMode.Disabled:
+                        AllowOfflineCaching = false;
+                        AllowOfflineMode = false;
+                        AllowOfflineEdit = false;
+                        break;
+                    case OfflineMode.Cache:
+                        AllowOfflineCaching = true;
+                        AllowOfflineMode = false;
+                        AllowOfflineEdit = false;
+                        break;
+                    case OfflineMode.ReadOnly:
+                        AllowOfflineCaching = true;
+                        AllowOfflineMode = true;
+                        AllowOfflineEdit = false;
+                        break;
+                    case OfflineMode.ReadWrite:
+                        AllowOfflineCaching = true;
+                        AllowOfflineMode = true;
+                        AllowOfflineEdit = true;
+                        break;
+                }
+            }
+        }
+
+        [DefaultValue(TlsOption.NotSpecified)]
+        public TlsOption TlsOption { get; set; }
+
+        /// <summary>
+        /// A deep copy made by an XML round trip. Members marked XmlIgnore, such as Invalidated,
+        /// are not copied.
+        /// </summary>
+        public CustomSecurity Clone()
+        {
+            return SerializationManager.LoadObjectFromString<CustomSecurity>(ToXml(), false);
+        }
+
+        [XmlIgnore]
+        public bool Invalidated { get; set; }
+
+        public void SetAsAdministrator()
+        {
+            Grant(true);
+        }
+
+        public string ToXml()
+        {
+            return SerializationManager.SaveObjectToString(this); 
+        }
+    }
+}

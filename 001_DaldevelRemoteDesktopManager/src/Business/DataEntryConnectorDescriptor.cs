@@ -1,0 +1,17 @@
+using Daldevel.RemoteDesktopManager.Business.Connectors;
+using Daldevel.RemoteDesktopManager.Properties;
+using Core;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Connector descriptor for data entries. It relies entirely on the base class.
+    /// </summary>
+    public class DataEntryConnectorDescriptor : ConnectionConnectorDescriptor
+    {
+        public DataEntryConnectorDescriptor()
+        {
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using Daldevel;
+using Daldevel.RemoteDesktopManager.Resources.Language;
+using Daldevel.RemoteDesktopManager.Services;
+using Daldevel.RemoteDesktopManager.Helpers;
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Security;
+#pragma warning disable 0612
+
+namespace Daldevel.RemoteDesktopManager.Business 
+{
+	[Serializable]
+	[XmlSerializerAssembly("Core.XmlSerializers")]
+	public class DataPrivateKey
+	{
+		public DataPrivateKey()
+		{
+			PrivateKeyFileName = string.Empty;
+			PrivateKeyOverrideUsername = string.Empty;
+			PrivateKeyOverridePassword = string.Empty;
+
+			SafePrivateKeyData = string.Empty;
+			SafePrivateKeyPassPhrase = string.Empty;
+
+			PrivateKeyPromptForPassPhrase = true;
+			PrivateKeyConnectionID = string.Empty;
+		}
+
+		[XmlIgnore]
+		public string PrivateKeyConnectionID { get; set; }
+
+		[XmlIgnore]
+		public string PrivateKeyData
+		{
+			get { return string.IsNullOrEmpty(this.SafePrivateKeyData) ? string.Empty : BusinessManager.EncryptionService.DecryptBasic(this.SafePrivateKeyData, SuperSecret); }
+			set { this.SafePrivateKeyData = string.IsNullOrEmpty(value) ? string.Empty : BusinessManager.EncryptionService.EncryptBasic(value, SuperSecret); }
+		}
+
+		[DefaultValue("")]
+		public string PrivateKeyFileName { get; set; }
+
+		[XmlIgnore]
+		public string PrivateKeyOverridePassword
+		{
+			get { return string.IsNullOrEmpty(this.SafePrivateKeyOverridePassword) ? string.Empty : BusinessManager.EncryptionService.DecryptBasic(this.SafePrivateKeyOverridePassword, SuperSecret); }
+			set { this.SafePrivateKeyOverridePassword = string.IsNullOrEmpty(value) ? string.Empty : BusinessManager.EncryptionService.EncryptBasic(value, SuperSecret); }
+		}
+
+		[DefaultValue("")]
+		public string PrivateKeyOverrideUsername { get; set; }
+
+		[XmlIgnore]
+		public string PrivateKeyPassPhrase
+		{
+			get { return string.IsNullOrEmpty(this.SafePrivateKeyPassPhrase) ? string.Empty : BusinessManager.EncryptionService.DecryptBasic(this.SafePrivateKeyPassPhrase, SuperSecret); }
+			set { this.SafePrivateKeyPassPhrase = string.IsNullOrEmpty(value) ? string.Empty : BusinessManager.EncryptionService.EncryptBasic(value, SuperSecret); }
+		}
+
+		[DefaultValue(true)]
+		public bool PrivateKeyPromptForPassPhrase { get; set; }
+
+		[DefaultValue(PrivateKeyType.NoKey)]
+		public PrivateKeyType PrivateKeyType { get; set; }
+        
+		[DefaultValue("")]
+		public string SafePrivateKeyData { get; set; }
+
+		[DefaultValue("")]
+		public string SafePrivateKeyOverridePassword { get; set; }
+
+		[DefaultValue("")]
+		public string SafePrivateKeyPassPhrase { get; set; }
+
+        public static bool IsEqual(DataPrivateKey parameter1, DataPrivateKey parameter2)
+        {
+            if (parameter1 == null)
+            {
+                if (parameter2 == null)
+                {
+                    return true;
+                }
+            }
+
+            if (parameter1 == null)
+            {
+                return false;
+            }
+
+            if (parameter2 == null)
+            {
+                return false;
+            }
+
+
+            if (parameter1.PrivateKeyPromptForPassPhrase != parameter2.PrivateKeyPromptForPassPhrase)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyData != parameter2.PrivateKeyData)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyFileName != parameter2.PrivateKeyFileName)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyConnectionID != parameter2.PrivateKeyConnectionID)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyOverridePassword != parameter2.PrivateKeyOverridePassword)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyOverrideUsername != parameter2.PrivateKeyOverrideUsername)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyPassPhrase != parameter2.PrivateKeyPassPhrase)
+            {
+                return false;
+            }
+
+            if (parameter1.PrivateKeyType != parameter2.PrivateKeyType)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        static string SuperSecret
+        {
+            get { return "022710DF-C7C3-4F12-8312-122D4C007ACB"; }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Linq;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using Newtonsoft.Json;
+using Daldevel.Utils;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Role-based right on the data source. It follows the same rules as ConnectionPermission, with
+    /// a data source right.
+    /// </summary>
+    [Serializable]
+    [AngularModelGenerator]
+    public class DataSourcePermission
+    {
+        public DataSourcePermission()
+        {
+            Roles = ArrayUtils.Empty;
+        }
+
+        /// <summary>
+        /// Empty means no roles and the default override, whatever Right is set to.
+        /// </summary>
+        public bool IsEmpty
+        {
+            get { return ArrayUtils.IsNullOrEmpty(Roles) && (Override == SecurityRoleOverride.Default); }
+        }
+
+        [DefaultValue(SecurityRoleOverride.Default)]
+        public SecurityRoleOverride Override { get; set; }
+
+        [DefaultValue(SecurityRoleDataSourceRight.User)]
+        public SecurityRoleDataSourceRight Right { get; set; }
+
+        [XmlIgnore]
+        public string[] Roles { get; set; }
+
+        /// <summary>
+        /// Serialized only for Custom overrides, as a case-insensitively sorted, ';'-joined list.
+        /// </summary>
+        [JsonIgnore]
+        [DefaultValue("")]
+        public string RoleValues
+        {
+            get
+            {
+                if (Override != SecurityRoleOverride.Custom || Roles == null)
+                {
+                    return string.Empty;
+                }
+
+                return StringUtils.Concat(Roles.OrderBy(i => i, StringComparer.OrdinalIgnoreCase).ToArray() , ";");
+            }
+            set
+            {
+                // An empty string sets Roles to null. Blank segments are dropped.
+                if (string.IsNullOrEmpty(value))
+                {
+                    Roles = null;
+                    return;
+                }
+                Roles = value.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            }
+        }
+
+        /// <summary>
+        /// A shallow copy that shares the Roles array.
+        /// </summary>
+        public DataSourcePermission Clone()
+        {
+            return MemberwiseClone() as DataSourcePermission;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Daldevel.RemoteDesktopManager.Business.DataSources.MySQL
+{
+    public class MySQLTodoSubDataSource : DatabaseTodoSubDataSource
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Daldevel.RemoteDesktopManager.Business.DataSources.RDMO
+{
+    public class RDMOTodoSubDataSource : TodoSubDataSource
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Daldevel.RemoteDesktopManager.Business.DataSources.SQLServer
+{
+    public class SQLServerHandbookSubDataSource : DatabaseHandbookSubDataSource
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Daldevel.RemoteDesktopManager.Business.DataSources.SQLite
+{
+    public class SQLiteTodoSubDataSource : DatabaseTodoSubDataSource
+    {
+    }
+}

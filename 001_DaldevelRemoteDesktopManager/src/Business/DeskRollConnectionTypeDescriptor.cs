@@ -1,0 +1,38 @@
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Properties;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Descriptor for the DeskRoll kind. It writes credentials through the DeskRoll part cast to
+    /// WebConnection.
+    /// </summary>
+    public class DeskRollConnectionTypeDescriptor : ConnectionTypeDescriptor
+    {
+        public DeskRollConnectionTypeDescriptor()
+            : base(BusinessResources.ConnectionType_DeskRoll, ConnectionType.DeskRoll, SvgNames.DeskRoll)
+        {
+            SupportEmbedded = true;
+            SupportExternal = false;
+            ConnectionCategory = ConnectionCategory.Remote;
+            SupportCredentials = true;
+            SupportCredentialRepository = true;
+            SupportConnectionOverrides = true;
+        }
+        
+        /// <summary>
+        /// There is no null check, and the method always returns true. The cast throws if the
+        /// DeskRoll part is not a WebConnection.
+        /// </summary>
+        public override bool SetHostPassword(Connection connection, string password)
+        {
+            ((WebConnection)connection.DeskRoll).Password = password;
+            return true;
+        }
+
+        public override void SetHostUserName(Connection connection, string userName)
+        {
+            ((WebConnection)connection.DeskRoll).UserName = userName;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+	public class GoOfflineException : TryGoOfflineException
+	{
+		public GoOfflineException()
+			: base()
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using Daldevel.RemoteDesktopManager.Business.Connectors;
+using Daldevel.RemoteDesktopManager.Properties;
+using Core;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Connector descriptor for the GoToAssist kind. It adds nothing to the base behaviour.
+    /// </summary>
+    public class GoToAssistConnectionConnectorDescriptor : ConnectionConnectorDescriptor
+    {
+        public GoToAssistConnectionConnectorDescriptor()
+        {
+        }
+    }
+}

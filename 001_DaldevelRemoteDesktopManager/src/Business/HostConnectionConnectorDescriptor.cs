@@ -1,0 +1,16 @@
+using Daldevel.RemoteDesktopManager.Business.Connectors;
+using Core;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Connector descriptor for the host kind. It adds nothing to the base behaviour.
+    /// </summary>
+    public class HostConnectionConnectorDescriptor : ConnectionConnectorDescriptor
+    {
+        public HostConnectionConnectorDescriptor()
+        {
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Core.Graphics;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Kernel;
+using System.IO;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    public class InstallationPathInfo
+    {
+        public InstallationPathInfo(string description, string name, ConnectionType connectionType, string optionPropertyName, string[] defaultPaths, string[] checkFileNames,
+            string title, string groupName, string downloadUrl, IImage smallImage, IImage largeImage, bool disableWow64 = false, bool supportExecutableOverride = false, bool supportMultiplePaths = false, string chocolateyName = null)
+        {
+            this.Description = description;
+            this.Name = name;
+            this.ConnectionType = connectionType;
+            this.DefaultPaths = defaultPaths;
+            this.OptionPropertyName = optionPropertyName;
+            this.Title = title;
+            this.Group = groupName;
+            this.LargeImage = largeImage;
+            this.SmallImage = smallImage;
+            this.DownloadUrl = downloadUrl;
+            this.DisableWow64 = disableWow64;
+            this.SupportExecutableOverride = supportExecutableOverride;
+            this.SupportMultiplePaths = supportMultiplePaths;
+            this.CheckFileNames = checkFileNames;
+            this.ChocolateyName = chocolateyName;
+        }
+
+        public string[] CheckFileNames { get; private set; }
+        public string ChocolateyName { get; private set; }
+        public ConnectionType ConnectionType { get; private set; }
+        public string[] DefaultPaths { get; private set; }
+        public string Description { get; private set; }
+        public bool DisableWow64 { get; private set; } = false;
+        public string DownloadUrl { get; private set; }
+        public string Group { get; private set; }
+        public IImage LargeImage { get; private set; }
+        public string Name { get; private set; }
+        public string OptionPropertyName { get; private set; }
+        public string[] Path { get => Kernel.InstallationPathService.GetPaths(this, false, true); }
+        /// <summary>
+        /// Return the definitive assigned path
+        /// </summary>
+        public string[] PathValue { get => Kernel.InstallationPathService.GetPaths(this, false, false); }
+
+        public IImage SmallImage { get; private set; }
+        public bool SupportExecutableOverride { get; set; } = false;
+        public bool SupportMultiplePaths { get; set; } = false;
+        public string Title { get; private set; }
+    }
+}

@@ -1,0 +1,17 @@
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Properties;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Office descriptor with a PowerPoint filter, kept only as deprecated.
+    /// </summary>
+    public class PowerPointDocumentTypeDescriptor : OfficeDocumentTypeDescriptor
+    {
+        public PowerPointDocumentTypeDescriptor() : base(DocumentConnectionTypeNames.PowerPoint, DocumentConnectionType.PowerPoint, SvgNames.PowerPoint)
+        {
+            Filter = FilterConsts.POWERPOINT_FILTER;
+            IsDeprecated = true;
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System.Collections.Generic;
+
+namespace Daldevel.RemoteDesktopManager.Business.Reports
+{
+    /// <summary>
+    /// Holds the sections of a connection information report, each a list of string rows, taken
+    /// from and handed back at fixed slots of a sparse array.
+    /// </summary>
+    public class ConnectionInformation
+    {
+        /// <summary>
+        /// The array must have at least 28 entries; a shorter one throws IndexOutOfRangeException.
+        /// Slots not read here are ignored, and a null slot is stored as null.
+        /// </summary>
+        public ConnectionInformation(List<string[]>[] list)
+        {
+            TitleSectionValue = list[0];
+            ComputerList1Value = list[1];
+            // Slot order is not property order: links sit at 4, the second computer list at 10,
+            // contacts at 9, 15 and 16, statistics at 23.
+            ComputerLinksValue = list[4];
+            ComputerList2Value = list[10];
+            ContactListValue = list[9];
+            ContactPhonesValue = list[16];
+            ContactLinksValue = list[15];
+            PurchaseListValue = list[24];
+            NotesListValue = list[25];
+            CustomListValue = list[26];
+            DriveListValue = list[27];
+            StatisticsListValue = list[23];
+        }
+
+        private readonly List<string[]> ComputerLinksValue;
+
+        public List<string[]> ComputerLinks
+        {
+            get { return ComputerLinksValue; }
+        }
+	
+        private readonly List<string[]> ComputerList1Value;
+	
+        public List<string[]> ComputerList1
+        {
+            get { return ComputerList1Value; }
+        }
+	
+        private readonly List<string[]> ComputerList2Value;
+	
+        public List<string[]> ComputerList2
+        {
+            get { return ComputerList2Value; }
+        }
+
+        private readonly List<string[]> ContactLinksValue;
+	
+        public List<string[]> ContactLinks
+        {
+            get { return ContactLinksValue; }
+        }	
+	
+        private readonly List<string[]> ContactListValue;
+	
+        public List<string[]> ContactList
+        {
+            get { return ContactListValue; }
+        }
+	
+        private readonly List<string[]> ContactPhonesValue;
+	
+        public List<string[]> ContactPhones
+        {
+            get { return ContactPhonesValue; }
+        }
+
+        private readonly List<string[]> CustomListValue;
+	
+        public List<string[]> CustomList
+        {
+            get { return CustomListValue; }
+        }
+
+        private readonly List<string[]> DriveListValue;
+	
+        public List<string[]> DriveList
+        {
+            get { return DriveListValue; }
+        }
+
+        private readonly List<string[]> NotesListValue;
+	
+        public List<string[]> NotesList
+        {
+            get { return NotesListValue; }
+        }
+
+        private readonly List<string[]> PurchaseListValue;
+	
+        public List<string[]> PurchaseList
+        {
+            get { return PurchaseListValue; }
+        }
+	
+        private readonly List<string[]> StatisticsListValue;
+	
+        public List<string[]> StatisticsList
+        {
+            get { return StatisticsListValue; }
+        }
+
+        private readonly List<string[]> TitleSectionValue;
+	
+        public List<string[]> TitleSection
+        {
+            get { return TitleSectionValue; }
+        }
+
+        /// <summary>
+        /// Builds a new 70-slot array with each section at the slot the constructor read it from,
+        /// so passing the result back to the constructor gives the same sections.
+        /// </summary>
+        public List<string[]>[] GetAll()
+        {
+            // Only twelve slots are filled; every other entry stays null, and callers must skip
+            // nulls when walking the array.
+            List<string[]>[] list = new List<string[]>[70];
+            // The lists are the same instances held by this object, not copies, so changes to
+            // their rows show up in both.
+            list[0] = TitleSection;
+            list[1] = ComputerList1;
+            list[4] = ComputerLinks;
+            list[10] = ComputerList2;
+            list[9] = ContactList;
+            list[16] = ContactPhones;
+            list[15] = ContactLinks;
+            list[24] = PurchaseList;
+            list[25] = NotesList;
+            list[26] = CustomList;
+            list[27] = DriveList;
+            list[23] = StatisticsList;
+            return list;
+        }
+    }
+}

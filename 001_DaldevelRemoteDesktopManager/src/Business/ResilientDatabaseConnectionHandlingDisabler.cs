@@ -1,0 +1,31 @@
+using System;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Business;
+
+/// <summary>
+/// Counted switch: each instance raises the shared counter, so handling stays off until every
+/// instance is disposed. Use with using.
+/// </summary>
+public class ResilientDatabaseConnectionHandlingDisabler : IDisposable
+{
+    public ResilientDatabaseConnectionHandlingDisabler()
+    {
+        SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_++;
+    }
+
+    public void Dispose()
+    {
+        SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_--;
+        // Clamps at zero so an extra Dispose cannot leave the counter negative and offset a later
+        // instance.
+        if (SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_ < 0)
+        {
+            SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_ = 0;
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using Daldevel.RemoteDesktopManager.Properties;
+using System;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+	/// <summary>
+	/// TypeDescriptor use for Spiceworks 
+	/// </summary>
+	public class SpiceworksConnectionTypeDescriptor : ConnectionTypeDescriptor
+	{
+		/// <summary>
+		/// Class for spiceworks connection type descriptor
+		/// </summary>
+		public SpiceworksConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_Spiceworks, ConnectionType.Spiceworks,
+					SvgNames.Spiceworks)
+		{
+			// Spiceworks entries open embedded only. External mode is off, and credentials may
+			// come from the entry or from the repository.
+			this.SupportEmbedded = true;
+			this.SupportCredentials = true;
+			this.ConnectionCategory = ConnectionCategory.Tools;
+			this.SupportConnectionOverrides = true;
+			this.SupportExternal = false;
+			this.SupportCredentials = true;
+			this.SupportCredentialRepository = true;
+		}
+
+		/// <summary>
+		/// Gets the host password based on the specified connection.
+		/// </summary>
+		/// <param name="connection">The connection.</param>
+		/// <param name="resolving">If true, will attempt to resolve dynamic values. ie RDM:///su:U3BsdW5rIEFkbWlu:pw:1234554</param>
+		/// <returns></returns>
+		public override string GetHostPassword(Connection connection, bool resolving = true)
+		{
+			// There is no null guard. The connection and its Spiceworks settings must exist, and
+			// the resolving flag is not used.
+			return connection.Spiceworks.Password;
+		}
+
+		/// <summary>
+		/// Gets the username based on the specified connection.
+		/// </summary>
+		/// <param name="connection">The connection.</param>
+		/// <returns></returns>
+		public override string GetHostUserName(Connection connection)
+		{
+			// Reads the user name from the Spiceworks settings, with the same non-null
+			// precondition.
+			return connection.Spiceworks.UserName;
+		}
+
+		/// <summary>
+		/// Sets the host password.
+		/// </summary>
+		/// <param name="connection">The node.</param>
+		/// <param name="password">The password.</param>
+		public override bool SetHostPassword(Connection connection, String password)
+		{
+			// Always reports success. It throws if the connection is null.
+			connection.Spiceworks.Password = password;
+			return true;
+		}
+
+		/// <summary>
+		/// Sets the host username .
+		/// </summary>
+		/// <param name="connection">The node.</param>
+		/// <param name="userName">Name of the user.</param>
+		public override void SetHostUserName(Connection connection, String userName)
+		{
+			// The connection must be non-null. The user name is stored only in the Spiceworks
+			// settings.
+			connection.Spiceworks.UserName = userName;
+		}
+	}
+}

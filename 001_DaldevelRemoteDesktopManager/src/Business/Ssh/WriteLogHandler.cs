@@ -1,0 +1,7 @@
+namespace Daldevel.RemoteDesktopManager.Business.Ssh
+{
+	/// <summary>
+	/// Callback that receives one log message string per call.
+	/// </summary>
+	public delegate void WriteLogHandler (string message);
+}

@@ -1,0 +1,13 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Adds nothing beyond the base security settings.
+    /// </summary>
+    public class SubDataSourceCustomSecurity : BaseCustomSecurity
+    {
+        public SubDataSourceCustomSecurity() : base()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
+
+namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
+  /// <summary>
+  /// Device authorization reply, filled by Json.NET through the JsonProperty names. The user enters
+  /// UserCode at VerificationURI, while DeviceCode identifies this login in later token requests.
+  /// </summary>
+  public class DeviceAuthenticationResult {
+    private string a;
+    private DateTimeOffset b;
+    private int c;
+    private string d;
+    private string e;
+
+    [JsonProperty("device_code")]
+    public string DeviceCode {
+      get {
+        return this.a;
+      }
+      set {
+        this.a = value;
+      }
+    }
+
+    [JsonConverter(typeof (UnixDateTimeConverter))]
+    [JsonProperty("expires_in")]
+    public DateTimeOffset ExpiresIn {
+      get {
+        return this.b;
+      }
+      set {
+        this.b = value;
+      }
+    }
+
+    [JsonProperty("interval")]
+    public int Interval {
+      get {
+        return this.c;
+      }
+      set {
+        this.c = value;
+      }
+    }
+
+    [JsonProperty("user_code")]
+    public string UserCode {
+      get {
+        return this.d;
+      }
+      set {
+        this.d = value;
+      }
+    }
+
+    [JsonProperty("verification_uri")]
+    public string VerificationURI {
+      get {
+        return this.e;
+      }
+      set {
+        this.e = value;
+      }
+    }
+  }
+}

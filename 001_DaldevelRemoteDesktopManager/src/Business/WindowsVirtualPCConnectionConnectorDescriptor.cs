@@ -1,0 +1,11 @@
+using Core;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+ /// <summary>
+ /// Adds nothing to the base descriptor.
+ /// </summary>
+ public class WindowsVirtualPCConnectionConnectorDescriptor : ConnectionConnectorDescriptor
+ {
+ }
+}

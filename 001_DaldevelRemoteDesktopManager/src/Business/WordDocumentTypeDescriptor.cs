@@ -1,0 +1,17 @@
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Properties;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Office descriptor with a Word filter, kept only as deprecated.
+    /// </summary>
+    public class WordDocumentTypeDescriptor : OfficeDocumentTypeDescriptor
+    {
+        public WordDocumentTypeDescriptor() : base(DocumentConnectionTypeNames.Word, DocumentConnectionType.Word, SvgNames.Word)
+        {
+            Filter = FilterConsts.WORD_FILTER;
+            IsDeprecated = true;
+        }
+    }
+}

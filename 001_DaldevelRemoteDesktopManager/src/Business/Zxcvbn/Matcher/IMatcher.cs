@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Daldevel.RemoteDesktopManager.Business.Zxcvbn.Matcher
+{
+	/// <summary>
+	/// Returns every match found in the given password; an implementation may return none.
+	/// </summary>
+	public interface IMatcher
+	{
+		IEnumerable<Match> MatchPassword (string password);
+	}
+}

@@ -1,0 +1,12 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// None is 0. Custom is 2 and sits beside plain ClearText.
+	/// </summary>
+	public enum ClearTextPasswordMode
+	{
+		None = 0,
+		ClearText = 1,
+		Custom = 2
+	}
+}

@@ -1,0 +1,15 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// RemoteConnection is 0. Document is 5, the last value.
+	/// </summary>
+	public enum ConnectionCategory
+	{
+		RemoteConnection = 0,
+		Virtualization = 1,
+		Other = 2,
+		System = 3,
+		CloudExplorer = 4,
+		Document = 5
+	}
+}

@@ -1,0 +1,12 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// Default is 0. PrivateVault is 2.
+	/// </summary>
+	public enum ConnectionDataSourceDestination
+	{
+		Default,
+		DataSource,
+		PrivateVault
+	}
+}

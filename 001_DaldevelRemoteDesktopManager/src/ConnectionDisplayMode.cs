@@ -1,0 +1,20 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum ConnectionDisplayMode
+	{
+		/// <summary>
+		/// External just before it will be final one.
+		/// Right now is embedded.
+		/// This code will remove all Embedded.
+		/// So we need to have something more convenient.
+		/// </summary>
+		External = 0,
+		Embedded = 1,
+		Default = 2,
+		Unknown = 3,
+		Undocked = 4
+	}
+}

@@ -1,0 +1,71 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum ConnectionLogMessage
+	{
+		Unknown,
+		Info,
+		Warning,
+		Error,
+		OpenConnection,
+		AddConnection,
+		EditConnection,
+		DeleteConnection,
+
+		OpenVPN,
+		CloseVPN,
+
+		CredentialsSentToPlugin,
+
+		Comment,
+
+		ExportedConnection,
+		UserAdded,
+		UserDeleted,
+		UserEdited,
+
+		SecurityGroupAdded,
+		SecurityGroupDeleted,
+		SecurityGroupEdited,
+
+		RoleAdded,
+		RoleDeleted,
+		RoleEdited,
+
+		MacroScriptTool,
+		ExportedDocuments,
+		KeyAgentKeyUsed,
+
+		ReportOpened,
+
+		RepositoryAdded,
+		RepositoryDeleted,
+		RepositoryEdited,
+
+		AttachmentAdded,
+		AttachmentDeleted,
+		AttachmentEdited,
+		AttachmentFileUploaded,
+		AttachmentFileOpened,
+		/// <summary>
+		/// The explicit 44 leaves 34 to 43 unused. AttachmentOpened is then 45 and
+		/// PasswordHistoredCleared is 46.
+		/// </summary>
+		PasswordChanged = 44,
+
+		AttachmentOpened,
+		PasswordHistoredCleared,
+		/// <summary>
+		/// Jumps to 53, which makes Checkout 54, Checkin 55, PermissionChanged 56 and Validation
+		/// 57.
+		/// </summary>
+		ResetPassword = 53,
+		Checkout,
+		Checkin,
+		PermissionChanged,
+
+		Validation
+	}
+}

@@ -1,0 +1,12 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum CredentialInheritedMode
+	{
+		Default = 0,
+		Parent = 1,
+		Folder = 2
+	}
+}

@@ -1,0 +1,22 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// Credential Destination
+	/// </summary>
+	public enum CredentialRepositoryDestination
+	{
+		/// <summary>
+		/// Session is 0. The values are explicit, from 0 to 9.
+		/// </summary>
+		Session = 0,
+		VPN = 1,
+		RemoteDesktopGateway = 2,
+		DataEntry = 3,
+		LogMeIn = 4,
+		Domain = 5,
+		Proxy = 6,
+		Tools = 7, //credential repository task
+		DataEntrySendKey = 8,
+		Terminal = 9
+	}
+}

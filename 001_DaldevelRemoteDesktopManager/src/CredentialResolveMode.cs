@@ -1,0 +1,12 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// NotResolve is 0, so an unset mode skips resolving.
+	/// </summary>
+	public enum CredentialResolveMode
+	{
+		NotResolve = 0,
+		Resolve = 1,
+		ResolveSilently = 2
+	}
+}

@@ -1,0 +1,22 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum CredentialSourceMode
+	{
+		SessionSpecific = 0,
+		CredentialEntry = 1,
+		Embedded = 2,
+		Parent = 3,
+		Inherited = 4,
+		MyDefault = 5,
+		Personal = 6,
+		None = 7,
+		Prompt = 8,
+		CurrentSession = 9,
+		SameAsManagement = 10,
+		PrivateVaultSearch = 11,
+		SpecifyAtExecution = 12
+	}
+}

@@ -1,0 +1,7 @@
+namespace Daldevel.Hub.DTOs
+{
+    public interface IThumbnailContainer
+    {
+        byte[] Thumbnail { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Xml.Serialization;
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.Hub.DTOs
+{
+	/// <summary>
+	/// Query options for updating a folder. A null flag is left out of the query.
+	/// </summary>
+	[Serializable]
+	[AngularModelGenerator]
+	[XmlSerializerAssembly("Core.XmlSerializers")]
+	public class UpdateFolderQueryArguments : QueryArguments
+	{
+		public UpdateFolderQueryArguments()
+		{
+		}
+		public bool? IgnoreWarnings { get; set; }
+	}
+}

@@ -1,0 +1,17 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	/// <summary>
+	/// Implicit numbering: Percentage is 0 and Unlimited is 4.
+	/// </summary>
+	public enum DataSourceInfoUnitDisplayType
+	{
+		/// <summary>
+		/// Percentage of Bytes
+		/// </summary>
+		Percentage,
+		Bytes,
+		PercentageAndBytes,
+		None,
+		Unlimited
+	}
+}

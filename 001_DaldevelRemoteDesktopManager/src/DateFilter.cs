@@ -1,0 +1,20 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum DateFilter
+	{
+		LastWeek,
+		Today,
+		Yesterday,
+		Custom,
+		LastMonth,
+		CurrentMonth,
+		Last7Days,
+		Last30Days,
+		Last31Days,
+		Last60Days,
+		Last90Days
+	}
+}

@@ -1,0 +1,29 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum DocumentConnectionType
+	{
+		Default = 0,
+		Word = 1,
+		Excel = 2,
+		PowerPoint = 3,
+		Image = 4,
+		Visio = 5,
+		OneNote = 6,
+		PDF = 7,
+		Certificate = 8,
+		Text = 9,
+		PhoneBook = 10,
+		PrivateKey = 11,
+		Email = 12,
+		Spreadsheet = 13,
+		RichText = 14,
+		Video = 15,
+		Html = 16,
+		HtmlEditor = 17,
+		DataSourceConfiguration = 18,
+		TextPlain = 19
+	}
+}

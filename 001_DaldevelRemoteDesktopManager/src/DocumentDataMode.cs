@@ -1,0 +1,13 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager
+{
+	[AngularModelGenerator]
+	public enum DocumentDataMode
+	{
+		Link = 0,
+		EmbeddedInConnection = 1,
+		EmbeddedInAttachment = 2,
+		Url = 3
+	}
+}

@@ -1,0 +1,83 @@
+using System.Linq;
+using Daldevel.RemoteDesktopManager.Business;
+using System;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    /// <summary>
+    /// Keeps account settings either in the data source's own user settings or in an
+    /// application-wide list keyed by data source and user.
+    /// </summary>
+    public static class MyAccountSettingsManager
+    {
+        public static DataSourceUserSettings LocalUserSettings
+        {
+            get 
+            {
+                var user = DataSourceManager.DataSource?.Engine?.User;
+                string id = user?.ID.ToString();
+                // The key is the data source key followed by the user ID, lowercased; with no
+                // user, the key is the data source key alone.
+                id = (DataSourceManager.DataSourceKey + (id ?? string.Empty)).ToLower();
+
+                if (Application.Settings.LocalUserSettings.Any(x => string.Equals(x.Item1, id)))
+                {
+                    return Application.Settings.LocalUserSettings.FirstOrDefault(x => string.Equals(x.Item1, id)).Item2;
+                }
+
+                // A missing key is added with fresh settings, so this getter changes application
+                // settings the first time it is read.
+                var values = Application.Settings.LocalUserSettings.ToList();
+                values.Add((id, new DataSourceUserSettings()));
+                Application.Settings.LocalUserSettings = values.ToArray();
+                return Application.Settings.LocalUserSettings.FirstOrDefault(x => string.Equals(x.Item1, id)).Item2;
+            }
+        }
+
+        public static MyAccountSettingsSaveLocation GetSaveLocation(MyAccountSettingsSaveLocation saveLocation)
+        {
+            // Default resolves to the location last chosen in MigrateData.
+            if (saveLocation == MyAccountSettingsSaveLocation.Default)
+            {
+                return DataSourceManager.LocalUserSettings.GlobalSaveLocation;
+            }
+
+            return saveLocation;
+        }
+
+        public static DataSourceUserSettings GetUserSettings(MyAccountSettingsSaveLocation saveLocation)
+        {
+            // Any location other than Global, including a Default that resolves to Local, gives
+            // the data source's settings.
+            if (MyAccountSettingsManager.GetSaveLocation(saveLocation) != MyAccountSettingsSaveLocation.Global)
+                return DataSourceManager.LocalUserSettings;
+
+            return MyAccountSettingsManager.LocalUserSettings;
+        }
+
+        public static void MigrateData(MyAccountSettingsSaveLocation destination)
+        {
+            switch (destination)
+            {
+                case MyAccountSettingsSaveLocation.Local:
+                    {
+                        // Credentials are copied to the destination before the source is cleared;
+                        // reversing the order would lose them.
+                        DataSourceManager.LocalUserSettings.FillMASCredentials(LocalUserSettings, DataSourceManager.LocalUserSettings);
+                        LocalUserSettings?.ClearMASCredentials(DataSourceManager.LocalUserSettings);
+                        break;
+                    }
+                case MyAccountSettingsSaveLocation.Global:
+                    {
+                        LocalUserSettings?.FillMASCredentials(DataSourceManager.LocalUserSettings, DataSourceManager.LocalUserSettings);
+                        DataSourceManager.LocalUserSettings.ClearMASCredentials(DataSourceManager.LocalUserSettings);
+                        break;
+                    }
+            }
+
+            // The new location is recorded and saved only after the credentials have moved.
+            DataSourceManager.LocalUserSettings.GlobalSaveLocation = destination;
+            DataSourceManager.Save();
+        }
+    }
+}

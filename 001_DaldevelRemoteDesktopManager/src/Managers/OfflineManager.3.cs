@@ -1,0 +1,325 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Properties;
+using Daldevel.Utils;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    public static partial class OfflineManager
+    {
+        /// <summary>
+        /// Offers to switch the current data source to offline after a failed server call. Returns
+        /// true when already offline or when the user accepts; false when offline is unsupported,
+        /// there is no engine, the server still answers a ping, or two-factor must be prompted
+        /// first.
+        /// </summary>
+        public static bool GoOfflineFromException()
+        {
+            if (IsOffline)
+            {
+                return true;
+            }
+
+            if (!IsSupported)
+            {
+                return false;
+            }
+
+            var dataSource = Engine;
+            var engine = dataSource?.Engine;
+
+            if (engine == null)
+            {
+                return false;
+            }
+            
+            // A successful ping means the failure was not a lost connection, so going offline is
+            // not offered.
+            if (dataSource.SupportPingOnline)
+            {
+                if (dataSource.PingOnline())
+                {
+                    return false;
+                }
+            }
+            
+            var twoFactorInfo = dataSource.GetResolvedTwoFactorInfo();
+            // When the data source uses two-factor authentication and its settings ask for the
+            // prompt before going offline, this path declines instead of switching silently.
+            if (twoFactorInfo != null && twoFactorInfo.AuthenticationType != TwoFactorAuthenticationType.None && engine.DataSourceSettings.PromptForTwoFactorBeforeGoingOffline)
+            {
+                return false;
+            }
+
+            // Going offline happens only after the user confirms the question.
+            if (MessageBox.Question(MsgResources.UnableToConnectGoOffline))
+            {
+                GoOffline(engine, true);
+
+                return true;
+            }
+            
+            return false;
+        }
+        public static bool HasEngine(BaseConnectionDataSource dataSource)
+        {
+            return dataSource?.OfflineEngine?.Exists ?? false;
+        }
+
+        /// <summary>
+        /// Loads the offline security rights for the data source and applies them. Returns true
+        /// without loading for private vault mode and custom offline data sources, and false when
+        /// the server returns no security info or the offline copy has expired.
+        /// </summary>
+        public static bool LoadSecurity(BaseConnectionDataSource dataSource)
+        {
+            if (dataSource == null)
+                return false;
+
+            if (dataSource.PrivateVaultMode)
+                return true;
+
+            if (dataSource.IsCustomOffline)
+                return true;
+
+            PrepareSecurity(dataSource);
+
+            var securityInfo = GetSecurity(dataSource);
+
+            if (securityInfo == null)
+            {
+                if (ConnectionEngine.Profiler.IsDebugLevel(DebugLevel.Offline))
+                    ConnectionEngine.Profiler.Add("SecurityInfo empty from server", ProfilerLevel.Verbose);
+
+                return false;
+            }
+
+            if (ConnectionEngine.Profiler.IsDebugLevel(DebugLevel.Offline))
+            {
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("SecurityInfo loaded from server"), ProfilerLevel.Verbose);
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
+
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanAdd: {0}", securityInfo.CanAdd), ProfilerLevel.Verbose);
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanDelete: {0}", securityInfo.CanDelete), ProfilerLevel.Verbose);
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanEdit: {0}", securityInfo.CanEdit), ProfilerLevel.Verbose);
+
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.GroupInfos:"), ProfilerLevel.Verbose);
+
+                if (!ArrayUtils.IsNullOrEmpty(securityInfo.GroupInfos))
+                {
+                    securityInfo.GroupInfos.ForEach(x => ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
+                }
+
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.IsAdministrator: {0}", securityInfo.IsAdministrator), ProfilerLevel.Verbose);
+                // The offline hash is masked so its value never reaches the profiler log.
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.OfflineHash: {0}", securityInfo.OfflineHash != null ? "********" : "(null)"), ProfilerLevel.Verbose);
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.OfflineUser: {0}", securityInfo.OfflineUser), ProfilerLevel.Verbose);
+
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.SecurityValues:"), ProfilerLevel.Verbose);
+
+                if (!ArrayUtils.IsNullOrEmpty(securityInfo.SecurityValues))
+                {
+                    securityInfo.SecurityValues.ForEach(x => ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
+                }
+
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.UserInfoID: {0}", securityInfo.UserInfoID), ProfilerLevel.Verbose);
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.UserOverrideString: {0}", securityInfo.UserOverrideString), ProfilerLevel.Verbose);
+
+                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
+            }
+
+            // The hash and user name are copied onto the offline engine before the rights are
+            // applied, so the offline store matches the server's answer.
+            if (dataSource.OfflineEngine != null)
+            {
+                dataSource.OfflineEngine.OfflineHash = securityInfo.OfflineHash;
+                dataSource.OfflineEngine.OfflineUserName = securityInfo.OfflineUser;
+            }
+
+            // The flag is set only while the rights are applied and is reset in the finally block,
+            // so an exception from SetOfflineSecurityInfo cannot leave it set.
+            hwn = true;
+
+            try
+            {
+                SecurityManager.SetOfflineSecurityInfo(securityInfo);
+            }
+            finally
+            {
+                hwn = false;
+            }
+
+            // An expired offline copy is deleted after the rights are applied, and the method then
+            // reports failure.
+            if (dataSource.OfflineEngine != null && dataSource.OfflineEngine.IsExpired)
+            {
+                ClearOfflineFile(dataSource);
+
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Each log method queues its event for the offline store only when custom offline is
+        /// allowed; otherwise the event is dropped here.
+        /// </summary>
+        public static void LogConnectionClosed(LogConnectionClosedInfo logConnectionClosedInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+            
+            Perform(NewOpenClose(logConnectionClosedInfo));
+        }
+
+        public static void LogConnectionInformation(LogConnectionInformationInfo logConnectionInformationInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+
+            Perform(NewOpenClose(logConnectionInformationInfo));
+        }
+
+        public static void LogConnectionOpened(LogConnectionOpenedInfo logConnectionOpenedInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+
+            Perform(NewOpenClose(logConnectionOpenedInfo));
+        }
+
+        public static void LogCredentialsSentToPlugin(LogCredentialsSentToPluginInfo logCredentialsSentToPluginInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+
+            Perform(NewOpenClose(logCredentialsSentToPluginInfo));
+        }
+
+        public static void LogMacroScriptToolExecution(LogMacroScriptToolExecutionInfo logMacroScriptToolExecutionInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+
+            Perform(NewOpenClose(logMacroScriptToolExecutionInfo));
+        }
+
+        public static void LogVPNClosed(LogVPNClosedInfo logVpnClosedInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+
+            Perform(NewOpenClose(logVpnClosedInfo));
+        }
+
+        public static void LogVPNOpened(LogVPNOpenedInfo logVpnOpenedInfo)
+        {
+            if (!AllowOffline(OfflineMode.CustomOffline))
+                return;
+
+            Perform(NewOpenClose(logVpnOpenedInfo));
+        }
+
+        /// <summary>
+        /// Queues a batch of entries to be merged into the offline store. Does nothing for a null
+        /// or empty array, a missing engine or data source, a custom offline data source, or when
+        /// offline is not allowed.
+        /// </summary>
+        public static void Merge(ConnectionEngine engine, Connection[] connections)
+        {
+            if (ArrayUtils.IsNullOrEmpty(connections))
+                return;
+
+            if (engine == null)
+                return;
+
+            if (engine.DataSource == null)
+                return;
+
+            if (engine.DataSource.IsCustomOffline)
+                return;
+
+            if (!AllowOffline(engine.DataSource, OfflineMode.CustomOffline, true))
+                return;
+
+            // The offline engine is initialized before queuing so the queued work has a store to
+            // write to.
+            engine.DataSource.OfflineEngine.Initialize(false);
+
+            // A new array is built so the queued entry does not share the caller's array; the
+            // entries themselves are the same objects.
+            connections = connections.Select(x => x).ToArray();
+
+            var blockingQueueEntries = new OpenClose();
+
+            blockingQueueEntries.Connections = connections;
+            blockingQueueEntries.Engine = engine;
+
+            hwm.Enqueue(blockingQueueEntries);
+        }
+
+        /// <summary>
+        /// Single-entry form of Merge with the same guards; here the entry itself is copied, so
+        /// later changes by the caller do not reach the queued item.
+        /// </summary>
+        public static void Merge(ConnectionEngine engine, Connection connection)
+        {
+            if (connection == null)
+                return;
+
+            if (engine == null)
+                return;
+
+            if (engine.DataSource == null)
+                return;
+
+            if (engine.DataSource.IsCustomOffline)
+                return;
+
+            if (!AllowOffline(engine.DataSource, OfflineMode.CustomOffline, true))
+                return;
+
+            engine.DataSource.OfflineEngine.Initialize(false);
+
+            connection = connection.Copy();
+
+            var blockingQueueEntry = new OpenClose();
+            blockingQueueEntry.Connections = new[] { connection };
+            blockingQueueEntry.Engine = engine;
+
+            hwm.Enqueue(blockingQueueEntry);
+        }
+
+        public static bool OfflineFileExists(BaseOfflineEngine offlineEngine)
+        {
+            return File.Exists(OfflineFileName(offlineEngine));
+        }
+
+        public static string OfflineFileName(BaseConnectionDataSource dataSource)
+        {
+            if (dataSource == null)
+                return null;
+            
+            return OfflineFileName(dataSource.OfflineEngine);
+        }
+
+        /// <summary>
+        /// Returns 0 for a null data source or when custom offline is not allowed, rather than a
+        /// size from the file.
+        /// </summary>
+        public static long OfflineFileSize(BaseConnectionDataSource dataSource)
+        {
+            if (dataSource == null)
+                return 0;
+
+            if (!AllowOffline(dataSource, OfflineMode.CustomOffline, true))
+                return 0;
+
+            return FileUtils.GetFileSize(OfflineFileName(dataSource.OfflineEngine));
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.Utils;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+	public static class SoftwareManager
+	{
+		public static string[] GetAllSoftwareLanguages(Connection[] connections, string[] usedSoftwareLanguages)
+		{
+			// Null or empty input gives an empty array rather than null.
+			if (ArrayUtils.IsNullOrEmpty(connections))
+			{
+				return ArrayUtils.Empty;
+			}
+
+			var list = new List<string>();
+			// Only VNC connections with a type name count; languages already in
+			// usedSoftwareLanguages are left out, so that array must not be null.
+			foreach (var czm in connections.Where(czm => czm.ConnectionType == ConnectionType.VNC && czm.ConnectionTypeName != string.Empty).Where(czm => czm.DataEntry.SoftwareLanguage != string.Empty && !usedSoftwareLanguages.Contains(czm.DataEntry.SoftwareLanguage)))
+			{
+				list.Add(czm.DataEntry.SoftwareLanguage);
+			}
+			// Duplicates are removed while keeping the order of first appearance.
+			return list.Distinct().ToArray();
+		}
+
+		public static string[] GetAllSoftwareNames(Connection[] connections)
+		{
+			if (ArrayUtils.IsNullOrEmpty(connections))
+			{
+				return ArrayUtils.Empty;
+			}
+
+			var list = new List<string>();
+			foreach (var czn in connections.Where(czn => czn.ConnectionType == ConnectionType.VNC && czn.ConnectionTypeName != string.Empty))
+			{
+				// Only the empty string is skipped; a null Software value is still added.
+				if (czn.DataEntry.Software == string.Empty) continue;
+				list.Add(czn.DataEntry.Software);
+			}
+			return list.Distinct().ToArray();
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using Daldevel.RemoteDesktopManager.Kernel;
+using Color = Daldevel.Drawing.Color;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    /// <summary>
+    /// Shared colours and the theme used for drawing text.
+    /// </summary>
+    public static class ThemeManager
+    {
+        public static Color InfoForeColor => Color.FromArgb(35, 126, 180);
+        /// <summary>
+        /// Black on Electric, WhiteSmoke otherwise, so text contrasts with the theme background.
+        /// </summary>
+        public static Color TextForeColor => Theme == WindowsUITheme.Electric ? Color.Black : Color.WhiteSmoke;
+
+        public static Color ColorBlue { get; private set; }
+        public static Color ColorBrown { get; private set; }
+        public static Color ColorGray { get; private set; }
+        public static Color ColorGreen { get; private set; }
+        public static Color ColorOrange { get; private set; }
+        public static Color ColorRed { get; private set; }
+
+        /// <summary>
+        /// Android named colours are converted once into the shared Color type, so all screens use
+        /// the same values.
+        /// </summary>
+        static ThemeManager()
+        {
+            ColorBlue = (Color)Android.Graphics.Color.Blue;
+            ColorBrown = (Color)Android.Graphics.Color.Maroon;
+            ColorGray = (Color)Android.Graphics.Color.Gray;
+            ColorGreen = (Color)Android.Graphics.Color.Green;
+            ColorOrange = (Color)Android.Graphics.Color.Orange;
+            ColorRed = (Color)Android.Graphics.Color.Red;
+        }
+
+        /// <summary>
+        /// Returns the opposite of the UI theme: Metro when the UI is Electric, Electric for any
+        /// other UI theme.
+        /// </summary>
+        public static WindowsUITheme Theme =>
+            UIService.Theme == WindowsUITheme.Electric ? WindowsUITheme.Metro : WindowsUITheme.Electric;
+    }
+}

@@ -1,0 +1,89 @@
+namespace Daldevel.RemoteDesktopManager
+{
+	using System.Collections.Generic;
+	using Daldevel.RemoteDesktopManager.Managers;
+
+	public class NotificationExpiredConnectionDescriptor : NotificationInfoDescriptor
+	{
+
+
+		public NotificationExpiredConnectionDescriptor() : base("NotificationExpiredConnectionDescriptor", null, null)
+		{
+		}
+
+		public override NotificationInfo[] Refresh()
+		{
+			ConnectionEngine dataSourceEngine;
+			List<NotificationInfo> notiInfoList = new List<NotificationInfo>();
+
+
+			dataSourceEngine = EngineCurrencyManager.DataSourceEngine;
+
+			// Entries are scanned only when private vaults are supported; otherwise the list stays
+			// empty, even for the main repository.
+			if (dataSourceEngine.DataSource.Security.IsPrivateVaultSupported)
+			{
+				this.FillNotificationInfo(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.Repository, notiInfoList);
+
+				// The vault may not be open, so its cache is scanned only when an engine exists.
+				if (EngineCurrencyManager.PrivateVaultEngine != null)
+				{
+					this.FillNotificationInfo(EngineCurrencyManager.PrivateVaultEngine.ConnectionsCache, ConnectionDataSourceDestination.Vault, notiInfoList);
+				}
+			}
+
+
+			return notiInfoList.ToArray();
+		}
+
+		public override bool View(NotificationInfo notification)
+		{
+			// Selection is by the entry ID in string form.
+			Kernel.ActionService.SelectConnection(notification.Connection.ID.ToString());
+			return true;
+		}
+
+
+
+		private void FillNotificationInfo(Connection[] connections, ConnectionDataSourceDestination dest, List<NotificationInfo> notiInfoList)
+		{
+			for (int i = 0; i < connections.Length; i++)
+			{
+				Connection con = connections[i];
+				NotificationInfo noti = null;
+
+				if (con == null)
+				{
+					continue;
+				}
+
+				// Expired is checked first, so an entry that is both expired and expiring yields
+				// only the critical alert.
+				if (ConnectionStatusManager.IsExpired(con) || con.IsExpired)
+				{
+					noti = this.CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredEntry, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, Kernel.ImageService.GetSmallImage(con));
+				}
+				else if (ConnectionStatusManager.IsExpiring(con))
+				{
+					noti = this.CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringEntry, NotificationInfoType.Expiration, NotificationInfoLevel.Info, Kernel.ImageService.GetSmallImage(con));
+					// Only the expiring alert carries a day count; expired alerts leave Days
+					// unset.
+					noti.Days = ConnectionStatusManager.GetExpirationDays(con);
+				}
+
+				// Entries neither expired nor expiring get no alert.
+				if (noti == null)
+				{
+					continue;
+				}
+
+				noti.Date = con.MetaInformation.Expiration;
+				noti.SourceName = con.NameFormatted;
+				noti.Connection = con;
+				noti.SourceDestination = dest;
+				notiInfoList.Add(noti);
+			}
+
+		}
+	}
+}

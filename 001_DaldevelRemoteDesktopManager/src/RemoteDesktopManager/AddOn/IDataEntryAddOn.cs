@@ -1,0 +1,10 @@
+namespace RemoteDesktopManager.AddOn
+{
+	/// <summary>
+	/// Data-entry add-on that supplies its own editor.
+	/// </summary>
+	public interface IDataEntryAddOn : IAddOn
+	{
+		IDataEntryEditorUserControl CreateEditor();
+	}
+}

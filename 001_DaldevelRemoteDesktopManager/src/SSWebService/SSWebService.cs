@@ -1,0 +1,283 @@
+namespace Daldevel.RemoteDesktopManager.SSWebService {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="SSWebServiceSoap", Namespace="urn:thesecretserver.com")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GenericResult))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SqlScriptArgument[]))]
+    public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback ApproveSecretAccessRequestOperationCompleted;
+
+        private System.Threading.SendOrPostCallback DenySecretAccessRequestOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AuthenticateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AuthenticateRADIUSOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetTokenIsValidOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretLegacyOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetCheckOutStatusOperationCompleted;
+
+        private System.Threading.SendOrPostCallback ChangePasswordOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretsByFieldValueOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchSecretsByFieldValueOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AddUserOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchSecretsOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchSecretsLegacyOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchSecretsByFolderOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchSecretsByFolderLegacyOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetFavoritesOperationCompleted;
+
+        private System.Threading.SendOrPostCallback UpdateIsFavoriteOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AddSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AddNewSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetNewSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretTemplateFieldsOperationCompleted;
+
+        private System.Threading.SendOrPostCallback UpdateSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretTemplatesOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GeneratePasswordOperationCompleted;
+
+        private System.Threading.SendOrPostCallback DeactivateSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback VersionGetOperationCompleted;
+
+        private System.Threading.SendOrPostCallback FolderGetOperationCompleted;
+
+        private System.Threading.SendOrPostCallback FolderUpdateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback FolderGetAllChildrenOperationCompleted;
+
+        private System.Threading.SendOrPostCallback FolderCreateOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchFoldersOperationCompleted;
+
+        private System.Threading.SendOrPostCallback DownloadFileAttachmentOperationCompleted;
+
+        private System.Threading.SendOrPostCallback DownloadFileAttachmentByItemIdOperationCompleted;
+
+        private System.Threading.SendOrPostCallback UploadFileAttachmentOperationCompleted;
+
+        private System.Threading.SendOrPostCallback UploadFileAttachmentByItemIdOperationCompleted;
+
+        private System.Threading.SendOrPostCallback ExpireSecretOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SetCheckOutEnabledOperationCompleted;
+
+        private System.Threading.SendOrPostCallback ImportXMLOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretAuditOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AddDependencyOperationCompleted;
+
+        private System.Threading.SendOrPostCallback RemoveDependencyOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetDependenciesOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetAgentsOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AssignAgentOperationCompleted;
+
+        private System.Threading.SendOrPostCallback CheckInOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AddSecretCustomAuditOperationCompleted;
+
+        private System.Threading.SendOrPostCallback UpdateSecretPermissionOperationCompleted;
+
+        private System.Threading.SendOrPostCallback CheckInByKeyOperationCompleted;
+
+        private System.Threading.SendOrPostCallback WhoAmIOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetAllGroupsOperationCompleted;
+
+        private System.Threading.SendOrPostCallback AssignUserToGroupOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSSHLoginCredentialsOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSSHLoginCredentialsWithMachineOperationCompleted;
+
+        private System.Threading.SendOrPostCallback SearchUsersOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetUserOperationCompleted;
+
+        private System.Threading.SendOrPostCallback UpdateUserOperationCompleted;
+
+        private System.Threading.SendOrPostCallback GetSecretItemHistoryByFieldNameOperationCompleted;
+        
+        private bool useDefaultCredentialsSetExplicitly;
+        
+        public SSWebService() {
+            if ((bg(this.Url) == true)) {
+                this.UseDefaultCredentials = true;
+                this.useDefaultCredentialsSetExplicitly = false;
+            }
+            else {
+                this.useDefaultCredentialsSetExplicitly = true;
+            }
+        }
+        
+        public new string Url {
+            get {
+                return base.Url;
+            }
+            set {
+                if ((((bg(base.Url) == true) 
+                            && (this.useDefaultCredentialsSetExplicitly == false)) 
+                            && (bg(value) == false))) {
+                    this.UseDefaultCredentials = false;
+                }
+                base.Url = value;
+            }
+        }
+        
+        public new bool UseDefaultCredentials {
+            get {
+                return base.UseDefaultCredentials;
+            }
+            set {
+                base.UseDefaultCredentials = value;
+                this.useDefaultCredentialsSetExplicitly = true;
+            }
+        }
+        
+        public event ApproveSecretAccessRequestCompletedEventHandler ApproveSecretAccessRequestCompleted;
+        
+        public event DenySecretAccessRequestCompletedEventHandler DenySecretAccessRequestCompleted;
+        
+        public event AuthenticateCompletedEventHandler AuthenticateCompleted;
+        
+        public event AuthenticateRADIUSCompletedEventHandler AuthenticateRADIUSCompleted;
+
+        public event GetTokenIsValidCompletedEventHandler GetTokenIsValidCompleted;
+        
+        public event GetSecretLegacyCompletedEventHandler GetSecretLegacyCompleted;
+        
+        public event GetSecretCompletedEventHandler GetSecretCompleted;
+        
+        public event GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompleted;
+        
+        public event ChangePasswordCompletedEventHandler ChangePasswordCompleted;
+        
+        public event GetSecretsByFieldValueCompletedEventHandler GetSecretsByFieldValueCompleted;
+        
+        public event SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompleted;
+        
+        public event AddUserCompletedEventHandler AddUserCompleted;
+        
+        public event SearchSecretsCompletedEventHandler SearchSecretsCompleted;
+        
+        public event SearchSecretsLegacyCompletedEventHandler SearchSecretsLegacyCompleted;
+        
+        public event SearchSecretsByFolderCompletedEventHandler SearchSecretsByFolderCompleted;
+        
+        public event SearchSecretsByFolderLegacyCompletedEventHandler SearchSecretsByFolderLegacyCompleted;
+        
+        public event GetFavoritesCompletedEventHandler GetFavoritesCompleted;
+        
+        public event UpdateIsFavoriteCompletedEventHandler UpdateIsFavoriteCompleted;
+        
+        public event AddSecretCompletedEventHandler AddSecretCompleted;
+        
+        public event AddNewSecretCompletedEventHandler AddNewSecretCompleted;
+        
+        public event GetNewSecretCompletedEventHandler GetNewSecretCompleted;
+        
+        public event GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompleted;
+        
+        public event UpdateSecretCompletedEventHandler UpdateSecretCompleted;
+        
+        public event GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompleted;
+        
+        public event GeneratePasswordCompletedEventHandler GeneratePasswordCompleted;
+        
+        public event DeactivateSecretCompletedEventHandler DeactivateSecretCompleted;
+        
+        public event VersionGetCompletedEventHandler VersionGetCompleted;
+        
+        public event FolderGetCompletedEventHandler FolderGetCompleted;
+        
+        public event FolderUpdateCompletedEventHandler FolderUpdateCompleted;
+        
+        public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted;
+        
+        public event FolderCreateCompletedEventHandler FolderCreateCompleted;
+        
+        public event SearchFoldersCompletedEventHandler SearchFoldersCompleted;
+        
+        public event DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted;
+        
+        public event DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
+        
+        public event UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
+        
+        public event UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
+        
+        public event ExpireSecretCompletedEventHandler ExpireSecretCompleted;
+        
+        public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
+
+        public event ImportXMLCompletedEventHandler ImportXMLCompleted;
+        
+        public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted;
+        
+        public event AddDependencyCompletedEventHandler AddDependencyCompleted;
+        
+        public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted;
+        
+        public event GetDependenciesCompletedEventHandler GetDependenciesCompleted;
+        
+        public event GetAgentsCompletedEventHandler GetAgentsCompleted;
+        
+        public event AssignAgentCompletedEventHandler AssignAgentCompleted;
+        
+        public event CheckInCompletedEventHandler CheckInCompleted;
+        
+        public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted;
+
+        public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted;
+
+        public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted;
+
+        public event WhoAmICompletedEventHandler WhoAmICompleted;
+
+        public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted;
+
+        public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted;
+
+        public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted;
+        
+        public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted;
+        
+        public event SearchUsersCompletedEventHandler SearchUsersCompleted;
+        
+        public event GetUserCompletedEventHandler GetUserCompleted;
+        
+        public event UpdateUserCompletedEventHandler UpdateUserCompleted;
+        
+        public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted;
+    }
+}

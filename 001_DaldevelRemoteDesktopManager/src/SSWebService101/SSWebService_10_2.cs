@@ -1,0 +1,31 @@
+using System.Web.Services;
+using System.Diagnostics;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using System.ComponentModel;
+namespace Daldevel.RemoteDesktopManager.SSWebService101 {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1586.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="SSWebServiceSoap", Namespace="urn:thesecretserver.com")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(FolderExtendedResultBase))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(GenericResult))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SqlScriptArgument2[]))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(UserScript[]))]
+    public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public event FolderGetCompletedEventHandler FolderGetCompleted;
+        
+        public event FolderUpdateCompletedEventHandler FolderUpdateCompleted;
+        
+        public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted;
+        
+        public event FolderCreateCompletedEventHandler FolderCreateCompleted;
+        
+        public event FolderExtendedCreateCompletedEventHandler FolderExtendedCreateCompleted;
+        
+        public event FolderExtendedGetCompletedEventHandler FolderExtendedGetCompleted;
+        
+        public event FolderExtendedUpdateCompletedEventHandler FolderExtendedUpdateCompleted;
+    }
+}

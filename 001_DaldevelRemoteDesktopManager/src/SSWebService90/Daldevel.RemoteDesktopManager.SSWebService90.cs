@@ -1,0 +1,205 @@
+namespace Daldevel.RemoteDesktopManager.SSWebService90 {
+    
+    
+    public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// Each event here keeps its handler list in a private field and updates it lock-free, so
+        /// subscribers on different threads can add or remove at the same time without losing each
+        /// other's handlers. This event uses the field cu.
+        /// </summary>
+        public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted {
+            add {
+                GetSecretAuditCompletedEventHandler handler = this.cu;
+                GetSecretAuditCompletedEventHandler comparand;
+                // The loop retries until no other thread changed the field between reading it and
+                // writing it. On a retry, the value CompareExchange returned becomes the fresh
+                // snapshot, so the field is not read again.
+                do {
+                    comparand = handler;
+                    // Delegate.Combine builds a new delegate and leaves the snapshot untouched.
+                    // Combining with a null field yields the handler alone, and adding a null
+                    // handler leaves the list as it was.
+                    GetSecretAuditCompletedEventHandler updated = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    // CompareExchange stores the new list only if the field still holds the
+                    // snapshot taken at the top of this pass. It returns whatever the field held,
+                    // so a concurrent change shows up as a value different from the snapshot.
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cu, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                GetSecretAuditCompletedEventHandler handler = this.cu;
+                GetSecretAuditCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    // Delegate.Remove takes out only the last occurrence of the handler. A handler
+                    // subscribed twice stays subscribed once. Removing a handler that is not in
+                    // the list, or removing the only one, leaves the list unchanged or null
+                    // respectively, without throwing.
+                    GetSecretAuditCompletedEventHandler updated = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cu, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+        
+        /// <summary>
+        /// The same lock-free add and remove pattern as GetSecretAuditCompleted, backed by the
+        /// field cv.
+        /// </summary>
+        public event AddDependencyCompletedEventHandler AddDependencyCompleted {
+            add {
+                AddDependencyCompletedEventHandler handler = this.cv;
+                AddDependencyCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    AddDependencyCompletedEventHandler updated = ((AddDependencyCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cv, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                AddDependencyCompletedEventHandler handler = this.cv;
+                AddDependencyCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    AddDependencyCompletedEventHandler updated = ((AddDependencyCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cv, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+        
+        /// <summary>
+        /// The same lock-free add and remove pattern, backed by the field cw.
+        /// </summary>
+        public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted {
+            add {
+                RemoveDependencyCompletedEventHandler handler = this.cw;
+                RemoveDependencyCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    RemoveDependencyCompletedEventHandler updated = ((RemoveDependencyCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cw, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                RemoveDependencyCompletedEventHandler handler = this.cw;
+                RemoveDependencyCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    RemoveDependencyCompletedEventHandler updated = ((RemoveDependencyCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cw, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+        
+        /// <summary>
+        /// The same lock-free add and remove pattern, backed by the field cx.
+        /// </summary>
+        public event GetDependenciesCompletedEventHandler GetDependenciesCompleted {
+            add {
+                GetDependenciesCompletedEventHandler handler = this.cx;
+                GetDependenciesCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    GetDependenciesCompletedEventHandler updated = ((GetDependenciesCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cx, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                GetDependenciesCompletedEventHandler handler = this.cx;
+                GetDependenciesCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    GetDependenciesCompletedEventHandler updated = ((GetDependenciesCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cx, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+        
+        /// <summary>
+        /// The same lock-free add and remove pattern, backed by the field cy.
+        /// </summary>
+        public event GetAgentsCompletedEventHandler GetAgentsCompleted {
+            add {
+                GetAgentsCompletedEventHandler handler = this.cy;
+                GetAgentsCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    GetAgentsCompletedEventHandler updated = ((GetAgentsCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cy, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                GetAgentsCompletedEventHandler handler = this.cy;
+                GetAgentsCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    GetAgentsCompletedEventHandler updated = ((GetAgentsCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cy, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+        
+        /// <summary>
+        /// The same lock-free add and remove pattern, backed by the field cz.
+        /// </summary>
+        public event AssignAgentCompletedEventHandler AssignAgentCompleted {
+            add {
+                AssignAgentCompletedEventHandler handler = this.cz;
+                AssignAgentCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    AssignAgentCompletedEventHandler updated = ((AssignAgentCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cz, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                AssignAgentCompletedEventHandler handler = this.cz;
+                AssignAgentCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    AssignAgentCompletedEventHandler updated = ((AssignAgentCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.cz, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+        
+        /// <summary>
+        /// The same lock-free add and remove pattern, backed by the field da. Each event owns its
+        /// own field, so changing one event's subscribers never contends with another's.
+        /// </summary>
+        public event CheckInCompletedEventHandler CheckInCompleted {
+            add {
+                CheckInCompletedEventHandler handler = this.da;
+                CheckInCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    CheckInCompletedEventHandler updated = ((CheckInCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.da, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+            remove {
+                CheckInCompletedEventHandler handler = this.da;
+                CheckInCompletedEventHandler comparand;
+                do {
+                    comparand = handler;
+                    CheckInCompletedEventHandler updated = ((CheckInCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.da, updated, comparand);
+                }
+                while ((object.ReferenceEquals(handler, comparand) != true));
+            }
+        }
+    }
+}

@@ -1,0 +1,207 @@
+namespace Daldevel.RemoteDesktopManager.SSWebService90 {
+    using System.Xml.Serialization;
+    using System;
+    using System.Threading;
+    using System.Web.Services.Protocols;
+    using System.Web.Services;
+    
+    
+    public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+    /// <remarks/>
+        public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
+            add {
+                // Snapshot of the current list; the loop repeats until no other subscriber changed
+                // db between this read and the write.
+                AddSecretCustomAuditCompletedEventHandler addSecretCustomAuditCompletedHandler = this.db;
+                AddSecretCustomAuditCompletedEventHandler obj;
+                do {
+                    obj = addSecretCustomAuditCompletedHandler;
+                    // Delegate.Combine never alters obj but builds a new invocation list with
+                    // value appended. A null db yields just value, and a null value leaves the
+                    // list as it was.
+                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // Publishes value2 only if db still holds the snapshot obj. CompareExchange
+                    // returns what db held, so a mismatch means another add or remove got in
+                    // first, and the loop retries on that newer list rather than overwriting it
+                    // and dropping its handler.
+                    addSecretCustomAuditCompletedHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.db, value2, obj);
+                }
+                while (addSecretCustomAuditCompletedHandler != obj);
+            }
+            remove {
+                AddSecretCustomAuditCompletedEventHandler completedEventHandler = this.db;
+                AddSecretCustomAuditCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    // Delegate.Remove drops only the last occurrence of value, so a handler added
+                    // twice stays subscribed once. Removing the only handler gives null, and
+                    // removing one never added returns the list unchanged, which the exchange then
+                    // writes back as is.
+                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    // Same retry rule as in add: a lost race re-runs the removal on the list the
+                    // other thread wrote.
+                    completedEventHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.db, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+
+        /// <remarks/>
+        public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
+            add {
+                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.dc;
+                UpdateSecretPermissionCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // Same compare-and-retry as for AddSecretCustomAuditCompleted, rebuilding the
+                    // combined list from the newest dc whenever another thread changed it first.
+                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.dc, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+            remove {
+                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.dc;
+                UpdateSecretPermissionCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.dc, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+
+        /// <remarks/>
+        public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
+            add {
+                CheckInByKeyCompletedEventHandler completedEventHandler = this.dd;
+                CheckInByKeyCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // As above for dd: only a write that finds the snapshot unchanged ends the
+                    // loop.
+                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.dd, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+            remove {
+                CheckInByKeyCompletedEventHandler completedEventHandler = this.dd;
+                CheckInByKeyCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.dd, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+
+        /// <remarks/>
+        public event WhoAmICompletedEventHandler WhoAmICompleted {
+            add {
+                WhoAmICompletedEventHandler completedEventHandler = this.de;
+                WhoAmICompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // As above for de; a handler added twice here is invoked twice per completion.
+                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.de, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+            remove {
+                WhoAmICompletedEventHandler completedEventHandler = this.de;
+                WhoAmICompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.de, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+
+        /// <remarks/>
+        public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
+            add {
+                GetAllGroupsCompletedEventHandler completedEventHandler = this.df;
+                GetAllGroupsCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // As above for df: combine on the latest list, retry if the exchange saw a
+                    // different one.
+                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.df, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+            remove {
+                GetAllGroupsCompletedEventHandler completedEventHandler = this.df;
+                GetAllGroupsCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.df, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+
+        /// <remarks/>
+        public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
+            add {
+                AssignUserToGroupCompletedEventHandler completedEventHandler = this.dg;
+                AssignUserToGroupCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // As above for dg: a concurrent change forces another pass instead of losing a
+                    // subscriber.
+                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.dg, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+            remove {
+                AssignUserToGroupCompletedEventHandler completedEventHandler = this.dg;
+                AssignUserToGroupCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.dg, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+        
+        /// <remarks/>
+        public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
+            add {
+                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.dh;
+                GetSSHLoginCredentialsCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    // As above for dh: combine on the latest list, retry if the exchange saw a
+                    // different one.
+                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.dh, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+            remove {
+                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.dh;
+                GetSSHLoginCredentialsCompletedEventHandler obj;
+                do {
+                    obj = completedEventHandler;
+                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    // Removal follows the same rule as for AddSecretCustomAuditCompleted: last
+                    // occurrence only, and null once no handler remains.
+                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.dh, value2, obj);
+                }
+                while (completedEventHandler != obj);
+            }
+        }
+    }
+}

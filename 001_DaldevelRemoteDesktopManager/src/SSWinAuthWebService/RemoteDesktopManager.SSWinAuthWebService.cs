@@ -1,0 +1,223 @@
+namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
+    public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// Every event in this class uses the same lock-free pattern: build a new delegate list
+        /// from a snapshot of the backing field and publish it only if the field still holds that
+        /// snapshot. Delegates are immutable, so readers that already copied the field keep
+        /// invoking the old list safely.
+        /// </summary>
+        public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted {
+            add {
+                // previousHandler and newHandler are reassigned on every pass; only currentHandler
+                // carries state from one attempt to the next.
+                SetCheckOutEnabledCompletedEventHandler previousHandler = null;
+                // The first read of the field may already be stale; the loop, not this read,
+                // guarantees correctness.
+                SetCheckOutEnabledCompletedEventHandler currentHandler = cq;
+                SetCheckOutEnabledCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    // Combine with a null value returns the existing list unchanged, and Combine
+                    // onto a null field returns value alone, so the first subscriber needs no
+                    // special case.
+                    newHandler = ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    // CompareExchange returns the value the field held at the moment of the
+                    // attempt. If another thread changed the field after the snapshot was taken,
+                    // that returned value differs from previousHandler, nothing is written, and
+                    // the loop retries with the fresh value so neither subscription is lost.
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cq, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                SetCheckOutEnabledCompletedEventHandler previousHandler = null;
+                SetCheckOutEnabledCompletedEventHandler currentHandler = cq;
+                SetCheckOutEnabledCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    // Remove drops the last occurrence of value from the invocation list. If the
+                    // handler was subscribed twice, one removal leaves one copy; if it was never
+                    // subscribed, the list comes back unchanged and the exchange still succeeds.
+                    // Removing the only handler leaves the field null.
+                    newHandler = ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    // Same retry rule as in add: a concurrent subscribe or unsubscribe between the
+                    // snapshot and this exchange forces another pass rather than overwriting the
+                    // other thread's change.
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cq, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap subscription pattern as SetCheckOutEnabledCompleted, backed by cr.
+        /// </summary>
+        public event GetAgentsCompletedEventHandler GetAgentsCompleted {
+            add {
+                GetAgentsCompletedEventHandler previousHandler = null;
+                GetAgentsCompletedEventHandler currentHandler = cr;
+                GetAgentsCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((GetAgentsCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cr, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                GetAgentsCompletedEventHandler previousHandler = null;
+                GetAgentsCompletedEventHandler currentHandler = cr;
+                GetAgentsCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((GetAgentsCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cr, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backed by cs.
+        /// </summary>
+        public event AssignAgentCompletedEventHandler AssignAgentCompleted {
+            add {
+                AssignAgentCompletedEventHandler previousHandler = null;
+                AssignAgentCompletedEventHandler currentHandler = cs;
+                AssignAgentCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((AssignAgentCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cs, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                AssignAgentCompletedEventHandler previousHandler = null;
+                AssignAgentCompletedEventHandler currentHandler = cs;
+                AssignAgentCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((AssignAgentCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cs, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backed by ct.
+        /// </summary>
+        public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
+            add {
+                AddSecretCustomAuditCompletedEventHandler previousHandler = null;
+                AddSecretCustomAuditCompletedEventHandler currentHandler = ct;
+                AddSecretCustomAuditCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref ct, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                AddSecretCustomAuditCompletedEventHandler previousHandler = null;
+                AddSecretCustomAuditCompletedEventHandler currentHandler = ct;
+                AddSecretCustomAuditCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref ct, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backed by cu.
+        /// </summary>
+        public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
+            add {
+                UpdateSecretPermissionCompletedEventHandler previousHandler = null;
+                UpdateSecretPermissionCompletedEventHandler currentHandler = cu;
+                UpdateSecretPermissionCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cu, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                UpdateSecretPermissionCompletedEventHandler previousHandler = null;
+                UpdateSecretPermissionCompletedEventHandler currentHandler = cu;
+                UpdateSecretPermissionCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cu, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backed by cv.
+        /// </summary>
+        public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
+            add {
+                CheckInByKeyCompletedEventHandler previousHandler = null;
+                CheckInByKeyCompletedEventHandler currentHandler = cv;
+                CheckInByKeyCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cv, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                CheckInByKeyCompletedEventHandler previousHandler = null;
+                CheckInByKeyCompletedEventHandler currentHandler = cv;
+                CheckInByKeyCompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cv, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap subscription pattern, backed by cw. Each event must keep its own
+        /// field: sharing one would mix handlers of different delegate types and make the casts
+        /// fail.
+        /// </summary>
+        public event WhoAmICompletedEventHandler WhoAmICompleted {
+            add {
+                WhoAmICompletedEventHandler previousHandler = null;
+                WhoAmICompletedEventHandler currentHandler = cw;
+                WhoAmICompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((WhoAmICompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cw, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+            remove {
+                WhoAmICompletedEventHandler previousHandler = null;
+                WhoAmICompletedEventHandler currentHandler = cw;
+                WhoAmICompletedEventHandler newHandler = default;
+                do
+                {
+                    previousHandler = currentHandler;
+                    newHandler = ((WhoAmICompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cw, newHandler, previousHandler);
+                } while (((object)currentHandler == (object)previousHandler) == false);
+            }
+        }
+    }
+}

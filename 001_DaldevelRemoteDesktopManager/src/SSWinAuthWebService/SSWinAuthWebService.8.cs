@@ -1,0 +1,464 @@
+namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
+    using System;
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/SetCheckOutEnabled", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceResult SetCheckOutEnabled(int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<int> checkOutInterval) {
+            // With no asynchronous state, Invoke blocks the calling thread until the SOAP response
+            // arrives. A SOAP fault surfaces here as an exception, not as a result value.
+            object[] results = this.Invoke("SetCheckOutEnabled", new object[] {
+                        secretId,
+                        setCheckOut,
+                        setPasswordChangeOnCheckIn,
+                        checkOutInterval});
+            // The wrapped response has a single return value, so results holds one element. The
+            // cast fails if the server returns a different type.
+            return ((WebServiceResult)(results[0]));
+        }
+        
+        public void SetCheckOutEnabledAsync(int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, System.Nullable<int> checkOutInterval) {
+            this.SetCheckOutEnabledAsync(secretId, setCheckOut, setPasswordChangeOnCheckIn, checkOutInterval, null);
+        }
+        
+        public void SetCheckOutEnabledAsync(int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, System.Nullable<int> checkOutInterval, object userState) {
+            // The completion delegate is created lazily on the first async call and cached in hig.
+            // Later calls reuse it, so every pending SetCheckOutEnabled call reports through the
+            // same handler.
+            if ((this.hig == null)) {
+                this.hig = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
+            }
+            // InvokeAsync uses the argument order of the synchronous call. This array must stay in
+            // the same order as the method's parameters, because the SOAP serializer maps values
+            // to request elements by position, not by name.
+            this.InvokeAsync("SetCheckOutEnabled", new object[] {
+                        secretId,
+                        setCheckOut,
+                        setPasswordChangeOnCheckIn,
+                        checkOutInterval}, this.hig, userState);
+        }
+        
+        /// <summary>
+        /// This runs when the async call finishes, with the InvokeCompletedEventArgs that
+        /// InvokeAsync supplies. If nothing has subscribed through cq, the result is dropped
+        /// without error. An exception from the server is not thrown here; it is carried in Error
+        /// for the subscriber to check.
+        /// </summary>
+        private void OnSetCheckOutEnabledOperationCompleted(object arg) {
+            // cq is tested for null because there may be no subscriber. It is read twice, so a
+            // subscriber removed between the check and the call would make the second read null.
+            if ((this.cq != null)) {
+                // This cast holds only because the delegate is invoked solely by InvokeAsync,
+                // which always passes InvokeCompletedEventArgs.
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cq(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetAgents", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public GetAgentsResult GetAgents() {
+            // An empty argument array sends a request element with no children.
+            object[] results = this.Invoke("GetAgents", new object[0]);
+            return ((GetAgentsResult)(results[0]));
+        }
+        
+        public void GetAgentsAsync() {
+            this.GetAgentsAsync(null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hih the same way as the other async methods, and completion is
+        /// raised through cr.
+        /// </summary>
+        public void GetAgentsAsync(object userState) {
+            if ((this.hih == null)) {
+                this.hih = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
+            }
+            this.InvokeAsync("GetAgents", new object[0], this.hih, userState);
+        }
+        
+        private void OnGetAgentsOperationCompleted(object arg) {
+            if ((this.cr != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cr(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AssignAgent", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceResult AssignAgent(int secretId, int agentId) {
+            object[] results = this.Invoke("AssignAgent", new object[] {
+                        secretId,
+                        agentId});
+            return ((WebServiceResult)(results[0]));
+        }
+        
+        public void AssignAgentAsync(int secretId, int agentId) {
+            this.AssignAgentAsync(secretId, agentId, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hii, and completion is raised through cs.
+        /// </summary>
+        public void AssignAgentAsync(int secretId, int agentId, object userState) {
+            if ((this.hii == null)) {
+                this.hii = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
+            }
+            this.InvokeAsync("AssignAgent", new object[] {
+                        secretId,
+                        agentId}, this.hii, userState);
+        }
+        
+        private void OnAssignAgentOperationCompleted(object arg) {
+            if ((this.cs != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cs(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AddSecretCustomAudit", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceResult AddSecretCustomAudit(int secretId, string notes, string ipAddress, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] System.Nullable<int> referenceId, string ticketNumber, int userId) {
+            // The six values must stay in parameter order: secretId, notes, ipAddress,
+            // referenceId, ticketNumber, userId.
+            object[] results = this.Invoke("AddSecretCustomAudit", new object[] {
+                        secretId,
+                        notes,
+                        ipAddress,
+                        referenceId,
+                        ticketNumber,
+                        userId});
+            return ((WebServiceResult)(results[0]));
+        }
+        
+        public void AddSecretCustomAuditAsync(int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId) {
+            this.AddSecretCustomAuditAsync(secretId, notes, ipAddress, referenceId, ticketNumber, userId, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hij, and completion is raised through ct.
+        /// </summary>
+        public void AddSecretCustomAuditAsync(int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState) {
+            if ((this.hij == null)) {
+                this.hij = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+            }
+            this.InvokeAsync("AddSecretCustomAudit", new object[] {
+                        secretId,
+                        notes,
+                        ipAddress,
+                        referenceId,
+                        ticketNumber,
+                        userId}, this.hij, userState);
+        }
+        
+        private void OnAddSecretCustomAuditOperationCompleted(object arg) {
+            if ((this.ct != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ct(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/UpdateSecretPermission", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceResult UpdateSecretPermission(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner) {
+            // The three flags are sent independently. The client does not check for combinations
+            // such as owner without view; that is left to the server.
+            object[] results = this.Invoke("UpdateSecretPermission", new object[] {
+                        secretId,
+                        groupOrUserRecord,
+                        view,
+                        edit,
+                        owner});
+            return ((WebServiceResult)(results[0]));
+        }
+        
+        public void UpdateSecretPermissionAsync(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner) {
+            this.UpdateSecretPermissionAsync(secretId, groupOrUserRecord, view, edit, owner, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hik, and completion is raised through cu.
+        /// </summary>
+        public void UpdateSecretPermissionAsync(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState) {
+            if ((this.hik == null)) {
+                this.hik = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+            }
+            this.InvokeAsync("UpdateSecretPermission", new object[] {
+                        secretId,
+                        groupOrUserRecord,
+                        view,
+                        edit,
+                        owner}, this.hik, userState);
+        }
+        
+        private void OnUpdateSecretPermissionOperationCompleted(object arg) {
+            if ((this.cu != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cu(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/CheckInByKey", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceResult CheckInByKey(string sessionKey) {
+            object[] results = this.Invoke("CheckInByKey", new object[] {
+                        sessionKey});
+            return ((WebServiceResult)(results[0]));
+        }
+        
+        public void CheckInByKeyAsync(string sessionKey) {
+            this.CheckInByKeyAsync(sessionKey, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hil, and completion is raised through cv.
+        /// </summary>
+        public void CheckInByKeyAsync(string sessionKey, object userState) {
+            if ((this.hil == null)) {
+                this.hil = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+            }
+            this.InvokeAsync("CheckInByKey", new object[] {
+                        sessionKey}, this.hil, userState);
+        }
+        
+        private void OnCheckInByKeyOperationCompleted(object arg) {
+            if ((this.cv != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cv(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/WhoAmI", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public UserInfoResult WhoAmI() {
+            object[] results = this.Invoke("WhoAmI", new object[0]);
+            return ((UserInfoResult)(results[0]));
+        }
+        
+        public void WhoAmIAsync() {
+            this.WhoAmIAsync(null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in him, and completion is raised through cw.
+        /// </summary>
+        public void WhoAmIAsync(object userState) {
+            if ((this.him == null)) {
+                this.him = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
+            }
+            this.InvokeAsync("WhoAmI", new object[0], this.him, userState);
+        }
+        
+        private void OnWhoAmIOperationCompleted(object arg) {
+            if ((this.cw != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cw(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetAllGroups", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public GetAllGroupsResult GetAllGroups() {
+            object[] results = this.Invoke("GetAllGroups", new object[0]);
+            return ((GetAllGroupsResult)(results[0]));
+        }
+        
+        public void GetAllGroupsAsync() {
+            this.GetAllGroupsAsync(null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hin, and completion is raised through cx.
+        /// </summary>
+        public void GetAllGroupsAsync(object userState) {
+            if ((this.hin == null)) {
+                this.hin = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
+            }
+            this.InvokeAsync("GetAllGroups", new object[0], this.hin, userState);
+        }
+        
+        private void OnGetAllGroupsOperationCompleted(object arg) {
+            if ((this.cx != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cx(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AssignUserToGroup", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public WebServiceResult AssignUserToGroup(int userId, int groupId) {
+            object[] results = this.Invoke("AssignUserToGroup", new object[] {
+                        userId,
+                        groupId});
+            return ((WebServiceResult)(results[0]));
+        }
+        
+        public void AssignUserToGroupAsync(int userId, int groupId) {
+            this.AssignUserToGroupAsync(userId, groupId, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hio, and completion is raised through cy.
+        /// </summary>
+        public void AssignUserToGroupAsync(int userId, int groupId, object userState) {
+            if ((this.hio == null)) {
+                this.hio = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
+            }
+            this.InvokeAsync("AssignUserToGroup", new object[] {
+                        userId,
+                        groupId}, this.hio, userState);
+        }
+        
+        private void OnAssignUserToGroupOperationCompleted(object arg) {
+            if ((this.cy != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cy(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetSSHLoginCredentials", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public SSHCredentialsResult GetSSHLoginCredentials(int secretId) {
+            object[] results = this.Invoke("GetSSHLoginCredentials", new object[] {
+                        secretId});
+            return ((SSHCredentialsResult)(results[0]));
+        }
+        
+        public void GetSSHLoginCredentialsAsync(int secretId) {
+            this.GetSSHLoginCredentialsAsync(secretId, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hip, and completion is raised through cz.
+        /// </summary>
+        public void GetSSHLoginCredentialsAsync(int secretId, object userState) {
+            if ((this.hip == null)) {
+                this.hip = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
+            }
+            this.InvokeAsync("GetSSHLoginCredentials", new object[] {
+                        secretId}, this.hip, userState);
+        }
+        
+        private void OnGetSSHLoginCredentialsOperationCompleted(object arg) {
+            if ((this.cz != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.cz(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetSSHLoginCredentialsWithMachine", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public SSHCredentialsResult GetSSHLoginCredentialsWithMachine(int secretId, string machine) {
+            object[] results = this.Invoke("GetSSHLoginCredentialsWithMachine", new object[] {
+                        secretId,
+                        machine});
+            return ((SSHCredentialsResult)(results[0]));
+        }
+        
+        public void GetSSHLoginCredentialsWithMachineAsync(int secretId, string machine) {
+            this.GetSSHLoginCredentialsWithMachineAsync(secretId, machine, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hiq, and completion is raised through da. This delegate is
+        /// separate from the one used by GetSSHLoginCredentialsAsync, so their completions do not
+        /// mix.
+        /// </summary>
+        public void GetSSHLoginCredentialsWithMachineAsync(int secretId, string machine, object userState) {
+            if ((this.hiq == null)) {
+                this.hiq = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
+            }
+            this.InvokeAsync("GetSSHLoginCredentialsWithMachine", new object[] {
+                        secretId,
+                        machine}, this.hiq, userState);
+        }
+        
+        private void OnGetSSHLoginCredentialsWithMachineOperationCompleted(object arg) {
+            if ((this.da != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.da(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/SearchUsers", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public GetUsersResult SearchUsers(string searchTerm, bool includeInactiveUsers) {
+            object[] results = this.Invoke("SearchUsers", new object[] {
+                        searchTerm,
+                        includeInactiveUsers});
+            return ((GetUsersResult)(results[0]));
+        }
+        
+        public void SearchUsersAsync(string searchTerm, bool includeInactiveUsers) {
+            this.SearchUsersAsync(searchTerm, includeInactiveUsers, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in hir, and completion is raised through db.
+        /// </summary>
+        public void SearchUsersAsync(string searchTerm, bool includeInactiveUsers, object userState) {
+            if ((this.hir == null)) {
+                this.hir = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
+            }
+            this.InvokeAsync("SearchUsers", new object[] {
+                        searchTerm,
+                        includeInactiveUsers}, this.hir, userState);
+        }
+        
+        private void OnSearchUsersOperationCompleted(object arg) {
+            if ((this.db != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.db(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetUser", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public GetUserResult GetUser(int userId) {
+            object[] results = this.Invoke("GetUser", new object[] {
+                        userId});
+            return ((GetUserResult)(results[0]));
+        }
+        
+        public void GetUserAsync(int userId) {
+            this.GetUserAsync(userId, null);
+        }
+        
+        /// <summary>
+        /// The callback is cached in his, and completion is raised through dc.
+        /// </summary>
+        public void GetUserAsync(int userId, object userState) {
+            if ((this.his == null)) {
+                this.his = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
+            }
+            this.InvokeAsync("GetUser", new object[] {
+                        userId}, this.his, userState);
+        }
+        
+        private void OnGetUserOperationCompleted(object arg) {
+            if ((this.dc != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.dc(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/UpdateUser", RequestNamespace="urn:thesecretserver.com", ResponseNamespace="urn:thesecretserver.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public UpdateUserResult UpdateUser(User user) {
+            object[] results = this.Invoke("UpdateUser", new object[] {
+                        user});
+            return ((UpdateUserResult)(results[0]));
+        }
+        
+        public void UpdateUserAsync(User user) {
+            this.UpdateUserAsync(user, null);
+        }
+        
+        /// <summary>
+        /// The UpdateUser callback is created on first use and cached in hit, so every later
+        /// UpdateUserAsync call reuses the same delegate. The delegate wraps ba rather than a named
+        /// completion handler, so any change to how UpdateUser completions are raised must be made
+        /// in ba.
+        /// </summary>
+        public void UpdateUserAsync(User user, object userState) {
+            if ((this.hit == null)) {
+                this.hit = new System.Threading.SendOrPostCallback(this.ba);
+            }
+            this.InvokeAsync("UpdateUser", new object[] {
+                        user}, this.hit, userState);
+        }
+    }
+}

@@ -1,0 +1,207 @@
+namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
+    public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        /// <summary>
+        /// Lock-free subscription: each accessor reads the backing delegate, builds a new combined
+        /// or reduced delegate, and publishes it with CompareExchange only if no other thread
+        /// changed the field in between; otherwise it retries with the value it just observed.
+        /// </summary>
+        public event GetNewSecretPolicyCompletedEventHandler GetNewSecretPolicyCompleted {
+            add {
+                // Delegates are immutable, so a new instance is built on every attempt and the
+                // stored one is never mutated in place.
+                GetNewSecretPolicyCompletedEventHandler updated = null;
+                GetNewSecretPolicyCompletedEventHandler current = fb;
+                while (true) {
+                    GetNewSecretPolicyCompletedEventHandler previous = current;
+                    // Delegate.Combine with a null previous returns value itself, so the first
+                    // subscriber needs no special case; combining with a null value leaves the
+                    // list unchanged.
+                    updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    // CompareExchange returns what fb held before the call, so that value is fed
+                    // straight back as the next attempt's starting point without rereading the
+                    // field.
+                    current = System.Threading.Interlocked.CompareExchange(ref fb, updated, previous);
+                    // Reference comparison is required: delegate equality compares invocation
+                    // lists, so a list another thread rebuilt with the same targets would pass an
+                    // equality test and its update would be overwritten.
+                    if ((object)current == (object)previous) {
+                        return;
+                    }
+                }
+            }
+            // Same retry loop as add, with the loop ending through break instead of return; both
+            // leave the accessor once the swap succeeds.
+            remove {
+                GetNewSecretPolicyCompletedEventHandler updated = null;
+                GetNewSecretPolicyCompletedEventHandler current = fb;
+                while (true) {
+                    GetNewSecretPolicyCompletedEventHandler previous = current;
+                    // Delegate.Remove drops only the last occurrence of value, so a handler added
+                    // twice stays subscribed once. Removing a handler that is not present, or
+                    // removing from null, returns previous unchanged and the swap still succeeds,
+                    // so no exception is thrown.
+                    updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    // Removing the only subscriber yields null, which returns the field to its
+                    // initial no-subscriber state.
+                    current = System.Threading.Interlocked.CompareExchange(ref fb, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap pattern as GetNewSecretPolicyCompleted, over fc.
+        /// </summary>
+        public event GetSSHCommandMenuCompletedEventHandler GetSSHCommandMenuCompleted {
+            add {
+                GetSSHCommandMenuCompletedEventHandler updated = null;
+                GetSSHCommandMenuCompletedEventHandler current = fc;
+                while (true) {
+                    GetSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fc, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+            remove {
+                GetSSHCommandMenuCompletedEventHandler updated = null;
+                GetSSHCommandMenuCompletedEventHandler current = fc;
+                while (true) {
+                    GetSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fc, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap pattern, over fd.
+        /// </summary>
+        public event SaveSSHCommandMenuCompletedEventHandler SaveSSHCommandMenuCompleted {
+            add {
+                SaveSSHCommandMenuCompletedEventHandler updated = null;
+                SaveSSHCommandMenuCompletedEventHandler current = fd;
+                while (true) {
+                    SaveSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fd, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+            remove {
+                SaveSSHCommandMenuCompletedEventHandler updated = null;
+                SaveSSHCommandMenuCompletedEventHandler current = fd;
+                while (true) {
+                    SaveSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fd, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap pattern, over fe.
+        /// </summary>
+        public event GetAllSSHCommandMenusCompletedEventHandler GetAllSSHCommandMenusCompleted {
+            add {
+                GetAllSSHCommandMenusCompletedEventHandler updated = null;
+                GetAllSSHCommandMenusCompletedEventHandler current = fe;
+                while (true) {
+                    GetAllSSHCommandMenusCompletedEventHandler previous = current;
+                    updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fe, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+            remove {
+                GetAllSSHCommandMenusCompletedEventHandler updated = null;
+                GetAllSSHCommandMenusCompletedEventHandler current = fe;
+                while (true) {
+                    GetAllSSHCommandMenusCompletedEventHandler previous = current;
+                    updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fe, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap pattern, over ff.
+        /// </summary>
+        public event DeleteSSHCommandMenuCompletedEventHandler DeleteSSHCommandMenuCompleted {
+            add {
+                DeleteSSHCommandMenuCompletedEventHandler updated = null;
+                DeleteSSHCommandMenuCompletedEventHandler current = ff;
+                while (true) {
+                    DeleteSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref ff, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+            remove {
+                DeleteSSHCommandMenuCompletedEventHandler updated = null;
+                DeleteSSHCommandMenuCompletedEventHandler current = ff;
+                while (true) {
+                    DeleteSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref ff, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Same compare-and-swap pattern, over fg. Each event must keep its own backing field;
+        /// pointing two accessors at one field would mix subscribers of different completion
+        /// notices.
+        /// </summary>
+        public event RestoreSSHCommandMenuCompletedEventHandler RestoreSSHCommandMenuCompleted {
+            add {
+                RestoreSSHCommandMenuCompletedEventHandler updated = null;
+                RestoreSSHCommandMenuCompletedEventHandler current = fg;
+                while (true) {
+                    RestoreSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fg, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+            remove {
+                RestoreSSHCommandMenuCompletedEventHandler updated = null;
+                RestoreSSHCommandMenuCompletedEventHandler current = fg;
+                while (true) {
+                    RestoreSSHCommandMenuCompletedEventHandler previous = current;
+                    updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    current = System.Threading.Interlocked.CompareExchange(ref fg, updated, previous);
+                    if ((object)current == (object)previous) {
+                        break;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager.Services
+{
+    public class BusinessHelperService
+    {
+        /// <summary>
+        /// Returns defaultValue, -1 unless given, when the address carries no port.
+        /// </summary>
+        public int ExtractPort(string address, int defaultValue = -1)
+        {
+            return Daldevel.RemoteDesktopManager.Business.BusinessHelper.ExtractPort(address, defaultValue);
+        }
+
+        public string ExtractUrl(string url)
+        {
+            return Kernel.WebBrowserService.ExtractUrl(url);
+        }
+
+        /// <summary>
+        /// Counterpart of ExtractPort; yields the address without its port part.
+        /// </summary>
+        public string TrimPort(string address)
+        {
+            return Daldevel.RemoteDesktopManager.Business.BusinessHelper.TrimPort(address);
+        }
+    }
+}

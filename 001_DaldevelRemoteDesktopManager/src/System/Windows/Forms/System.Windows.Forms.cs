@@ -1,0 +1,10 @@
+namespace System.Windows.Forms
+{
+    public class Application
+    {
+        public static void DoEvents()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,9 @@
+using System.Xml.Serialization;
+
+namespace Daldevel.RemoteDesktopManager.Business.Options
+{
+    public partial class Option : IOption, IAppConfigOptions
+    {
+      
+    }
+}

@@ -1,0 +1,28 @@
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.Utils;
+
+namespace Daldevel.RemoteManagement
+{
+    public static class WmiManager
+    {
+        # region Methods
+        /// <summary>
+        /// Always false, whatever ids are passed.
+        /// </summary>
+        public static bool ContainsCameraID(string ids)
+        {
+            return false;
+        }
+        # endregion
+
+        #region Private Methods
+        /// <summary>
+        /// Returns an array with one empty string in it, not an empty array.
+        /// </summary>
+        internal static string[] GetEmptyIds()
+        {
+            return ExtensionUtils.ToSingleArray<string>(string.Empty);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,42 @@
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager.Managers.Migrate
+{
+    public class MigrateAlarmAndCustomAction : MigrateConnectionAction
+    {
+        /// <summary>
+        /// Returns true only when the connection was changed and needs saving.
+        /// </summary>
+        public override bool Migrate(Connection connection)
+        {
+            var lIsModified = false;
+
+            // Only RDP connections carry the old data.
+            if (connection.ConnectionType == ConnectionType.RDP)
+            {
+                var lAlarmInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteRDP);
+                var lActionInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteApp);
+
+                if (lAlarmInfo != null && !string.IsNullOrEmpty(lAlarmInfo.SafeData))
+                {
+                    // The new field is filled before the old slot is cleared; reversing the order
+                    // would lose the old values.
+                    connection.DataEntry.Alarms = connection.DataEntry.GetDataEntryAlarmValues();
+                    // Clearing the old value makes a repeat run find nothing to migrate and return
+                    // false.
+                    lAlarmInfo.SafeData = string.Empty;
+                    lIsModified = true;
+                }
+
+                if (lActionInfo != null && !string.IsNullOrEmpty(lActionInfo.SafeData))
+                {
+                    connection.DataEntry.Others = connection.DataEntry.GetDataEntryOtherValues();
+                    lActionInfo.SafeData = string.Empty;
+                    lIsModified = true;
+                }
+            }
+
+            return lIsModified;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Daldevel.Android.Core;
+using Daldevel.Kernel.SharedBusiness;
+using Daldevel.RemoteDesktopManager.Kernel;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    /// <summary>
+    /// Static entry point that leaves all screen handling to UIService.
+    /// </summary>
+    public static class PackDataSourceManager
+    {
+        public static void ShowPackDataSource()
+        {
+            UIService.ShowPackDataSource();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+#if !RDM_REBRAND 
+
+using Daldevel.RemoteDesktopManager.Kernel;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    internal static class ScreenHelperFacade
+    {
+        internal static Core.IScreen GetDestinationScreen(DisplayMonitor displayMonitor)
+        {
+            return ScreenHelperService.GetDestinationScreen(displayMonitor);
+        }
+    }
+}
+#endif

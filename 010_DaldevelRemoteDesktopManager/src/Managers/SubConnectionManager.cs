@@ -1,0 +1,29 @@
+using Android.OS;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.SharedMembers;
+using Daldevel.Utils;
+using static Daldevel.RemoteDesktopManager.Business.ConnectionExtension;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    public static class SubConnectionManager
+    {
+        /// <summary>
+        /// The free edition never allows sub-entries; otherwise the data source setting decides,
+        /// and Unspecified counts as allowed.
+        /// </summary>
+        public static bool IsSupported
+        {
+            get
+            {
+                if (RegistrationManager.IsFreeEdition)
+                    return false;
+
+                if (ConnectionManager.DataSourceSettings.AllowSubConnection != DefaultBoolean.Unspecified)
+                    return ConnectionManager.DataSourceSettings.AllowSubConnection != DefaultBoolean.False;
+
+                return true;
+            }
+        }
+    }
+}

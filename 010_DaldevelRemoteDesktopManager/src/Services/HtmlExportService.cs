@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Services
+{
+    /// <summary>
+    /// Forwards HTML export building to the shared export manager, apart from ToDateString which is
+    /// done here.
+    /// </summary>
+    public class HtmlExportService : IHtmlExportService
+    {
+        public string ServiceName
+        {
+            get { return "HtmlExportService"; }
+        }
+
+        public string Export(List<Connection> connections, string title, HtmlExportParameters parameters)
+        {
+            return HtmlExportManager.Export(connections, title, parameters);
+        }
+
+        public string GetImageFromConnection(Connection connection)
+        {
+            return HtmlExportManager.GetImageFromConnection(connection);
+        }
+
+        /// <summary>
+        /// showWhenNoData defaults to false; what an empty row set produces is up to the manager.
+        /// </summary>
+        public string GetRowTable(string[] cols, string[][] rows, bool showWhenNoData = false)
+        {
+            return HtmlExportManager.GetRowTable(cols, rows, showWhenNoData);
+        }
+
+        public string GetRowValueDate(DateTime? dateTime, bool longDateFormat = false)
+        {
+            return HtmlExportManager.GetRowValueDate(dateTime, longDateFormat);
+        }
+
+        /// <summary>
+        /// A null date gives an empty string; otherwise the date uses the format from
+        /// FormatManager.
+        /// </summary>
+        public string ToDateString(DateTime? dateTime)
+        {
+            return !dateTime.HasValue ? string.Empty : dateTime.Value.ToString(FormatManager.GetDateFormat());
+        }
+
+        public void WriteItemContentEnd(StringBuilder div)
+        {
+            HtmlExportManager.WriteItemContentEnd(div);
+        }
+
+        /// <summary>
+        /// Call before WriteItemContentEnd on the same builder so each item's content start is
+        /// closed.
+        /// </summary>
+        public void WriteItemContentStart(string htmlStyleName, StringBuilder div)
+        {
+            HtmlExportManager.WriteItemContentStart(htmlStyleName, div);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Daldevel.RemoteDesktopManager.Services
+{
+    /// <summary>
+    /// Raised every time service endpoint is started
+    /// </summary>
+    public delegate void ServiceStartedHandler(ServiceStartedArgs args);
+}
