@@ -2,6 +2,17 @@
 // uses (the rest of the larger program put its classes there). Declaring them lets those
 // using directives resolve; a missing class that belongs in one of them goes beside its
 // siblings in the parts, not here.
+namespace Android.Locations { }
+namespace Android.Media { }
+namespace Android.OS.Storage { }
+namespace Android.Preferences { }
+namespace Android.Renderscripts { }
+namespace Android.Support.V4.Widget { }
+namespace Android.Text { }
+namespace Android.Text.Format { }
+namespace Android.Views { }
+namespace Android.Views.InputMethods { }
+namespace AndroidX.Core.Graphics.Drawable { }
 namespace Com.Daldevel.Remote.Client.Bitmap { }
 namespace Core.Enum { }
 namespace Core.Exceptions { }
@@ -15,10 +26,6 @@ namespace Daldevel.Analytics.ErrorHandling { }
 namespace Daldevel.Analytics.EventInfos.Connection { }
 namespace Daldevel.Analytics.EventInfos.DataSource { }
 namespace Daldevel.Analytics.EventInfos.System { }
-namespace Daldevel.Android.Controls { }
-namespace Daldevel.Android.Core { }
-namespace Daldevel.Android.Helpers { }
-namespace Daldevel.Android.Utils { }
 namespace Daldevel.Box { }
 namespace Daldevel.Cloud.ApiWrapper.Authentication { }
 namespace Daldevel.Cloud.ApiWrapper.Managers { }
@@ -75,8 +82,6 @@ namespace Daldevel.RemoteDesktopManager.Activities { }
 namespace Daldevel.RemoteDesktopManager.AddOn.Client { }
 namespace Daldevel.RemoteDesktopManager.AddOn.Interface { }
 namespace Daldevel.RemoteDesktopManager.Addon { }
-namespace Daldevel.RemoteDesktopManager.Android.AddOn { }
-namespace Daldevel.RemoteDesktopManager.Android.Lib { }
 namespace Daldevel.RemoteDesktopManager.AppLogic { }
 namespace Daldevel.RemoteDesktopManager.Architecture { }
 namespace Daldevel.RemoteDesktopManager.AssetsModelGenerator { }
@@ -344,7 +349,6 @@ namespace Daldevel.RemoteDesktopManager.Integrations { }
 namespace Daldevel.RemoteDesktopManager.Interfaces.Business.DataSources { }
 namespace Daldevel.RemoteDesktopManager.Interfaces.Exceptions.API { }
 namespace Daldevel.RemoteDesktopManager.Interop { }
-namespace Daldevel.RemoteDesktopManager.Java { }
 namespace Daldevel.RemoteDesktopManager.Javascript { }
 namespace Daldevel.RemoteDesktopManager.KeepassManagement { }
 namespace Daldevel.RemoteDesktopManager.Langue { }
@@ -479,6 +483,10 @@ namespace Daldevel.Windows.Presentation.Data { }
 namespace Daldevel.Windows.RemoteSsh { }
 namespace Daldevel.ZohoVaultManagement { }
 namespace Hub.Core.Resources.Resx { }
+namespace Java.Interop { }
+namespace Java.Nio.Channels { }
+namespace Java.Security { }
+namespace Java.Util.Concurrent { }
 namespace OnePasswordManagement { }
 namespace PasswordBoxManagement { }
 namespace Rdm.Localization { }

@@ -1,4 +1,3 @@
-using Daldevel.RemoteDesktopManager.Java;
 using Daldevel.RemoteDesktopManager.Properties;
 
 namespace Daldevel.RemoteDesktopManager.Business

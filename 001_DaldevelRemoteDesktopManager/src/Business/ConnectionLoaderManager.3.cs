@@ -1,4 +1,3 @@
-using Daldevel.RemoteDesktopManager.Android.AddOn;
 using Java.Security;
 using System.Security.Cryptography;
 using System.Xml;

@@ -1,4 +1,3 @@
-using Daldevel.Android.Helpers;
 using Daldevel.RemoteDesktopManager.CoreUtils;
 using Daldevel.RemoteDesktopManager.CoreUtils.AddOns.Protocols;
 using Daldevel.RemoteDesktopManager.UI;

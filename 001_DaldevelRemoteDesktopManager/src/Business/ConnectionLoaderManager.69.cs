@@ -1,5 +1,4 @@
 using System;
-using Daldevel.Android.Utils;
 using Daldevel.RemoteDesktopManager.Business.CredentialEntryProvider;
 using Daldevel.RemoteDesktopManager.Data;
 using Daldevel.RemoteDesktopManager.Shared;

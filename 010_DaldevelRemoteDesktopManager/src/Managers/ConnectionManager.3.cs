@@ -1,7 +1,6 @@
 using Android.App;
 using AndroidX.Fragment.App;
 using Daldevel.Analytics;
-using Daldevel.Android.Controls;
 using Daldevel.Images;
 using Daldevel.IO;
 using Daldevel.RemoteDesktopManager.Business;

@@ -6,7 +6,6 @@ using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.Utils;
-using Daldevel.RemoteDesktopManager.Android.Lib;
 using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 

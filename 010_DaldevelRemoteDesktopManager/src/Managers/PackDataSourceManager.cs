@@ -1,4 +1,3 @@
-using Daldevel.Android.Core;
 using Daldevel.Kernel.SharedBusiness;
 using Daldevel.RemoteDesktopManager.Kernel;
 

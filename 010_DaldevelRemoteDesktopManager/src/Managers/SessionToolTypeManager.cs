@@ -1,5 +1,4 @@
 using Android.Media;
-using Daldevel.Android.Core;
 using Daldevel.Crypto;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Services;

@@ -1,0 +1,9 @@
+// Stand-in for the Android.Content.Res namespace of the Android runtime for C# (Mono.Android): the app's
+// packed resources, of which there are none on this machine.
+namespace Android.Content.Res
+{
+    public class Resources : Java.Lang.Object
+    {
+        public static Resources System { get; } = new Resources();
+    }
+}
