@@ -182,7 +182,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Offline.Changelog.ProcessResult
 namespace Daldevel.RemoteDesktopManager.Business.OfflineModeEntries { }
 namespace Daldevel.RemoteDesktopManager.Business.OtherConnection.Credentials.Contracts { }
 namespace Daldevel.RemoteDesktopManager.Business.PasswordLists { }
-namespace Daldevel.RemoteDesktopManager.Business.Passwords { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugin { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugins { }
 namespace Daldevel.RemoteDesktopManager.Business.Properties { }

@@ -1,7 +1,7 @@
 using System;
 using ConnectionTypeIcon = Daldevel.RemoteDesktopManager.Managers.SvgNames;
 using Daldevel.RemoteDesktopManager.Managers;
-using Daldevel.RemoteDesktopManager.Managers.BusinessManager;
+using static Daldevel.RemoteDesktopManager.Managers.BusinessManager;
 using Daldevel.RemoteDesktopManager.Properties;
 
 #if USES_XAMARIN_FORMS

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Props;
-using Daldevel.RemoteDesktopManager.Managers.BusinessManager;
+using static Daldevel.RemoteDesktopManager.Managers.BusinessManager;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

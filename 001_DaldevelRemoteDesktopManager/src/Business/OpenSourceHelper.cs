@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static string ZxcvbnVersion()
         {
-            return typeof(Daldevel.Zxcvbn.Zxcvbn).Assembly.GetName().Version.ToString();
+            return typeof(global::Zxcvbn.Zxcvbn).Assembly.GetName().Version.ToString();
         }
     }
 }

@@ -18,5 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
         public int RemainingSeconds { get; set; }
+        public OTPResultStatus Status { get; set; }
+        public OTPInfo OTPInfo { get; set; }
     }
 }

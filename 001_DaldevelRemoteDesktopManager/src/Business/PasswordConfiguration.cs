@@ -276,21 +276,21 @@ namespace Daldevel.RemoteDesktopManager.Business
         public PasswordCharSet BuildCharSet()
         {
             PasswordCharSet result = new PasswordCharSet();
-            if (IncludeUpperCase) result.Add(Strings.UpperCaseChars);
-            if (IncludeLowerCase) result.Add(Strings.LowerCaseChars);
-            if (IncludeDigits) result.Add(Strings.DigitChars);
+            if (IncludeUpperCase) result.Add(Constants.UpperCaseChars);
+            if (IncludeLowerCase) result.Add(Constants.LowerCaseChars);
+            if (IncludeDigits) result.Add(Constants.Digits);
             if (IncludeSpecialChar) result.Add(PasswordCharSet.SpecialChars);
             if (IncludeHighAnsi) result.Add(PasswordCharSet.HighAnsiChars);
             if (IncludeMinus) result.Add('-');
             if (IncludeUnderline) result.Add('_');
             if (IncludeSpace) result.Add(' ');
-            if (IncludeBrackets) result.Add(Strings.BracketsChar);
+            if (IncludeBrackets) result.Add(Constants.Brackets);
             result.Add(CustomCharacters);
 
-            result.Remove(Strings.SimilarChars);
+            result.Remove(Constants.CharsToExcludeFromPasswordCharSet);
 
             // Exclude "Look alike" characters.
-            if (ExcludeLookAlike) result.Remove(Strings.LookAlikeChars);
+            if (ExcludeLookAlike) result.Remove(Constants.CharsToExcludeFromPasswordCharSetLookAlike);
 
             // Exclude characters.
             if (ExcludeCharacters.Length > 0) result.Remove(ExcludeCharacters);

@@ -602,7 +602,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // The caller's configuration is ignored. Only the fixed pattern and shuffling are set,
             // and everything else keeps PasswordConfiguration defaults.
-            return GeneratePatternBasedPassword(new PasswordConfiguration() { PatternShuffleCharacters = true, Pattern = Core.Constants.GenerateStrongPasswordPattern, Mode = PasswordGeneratorMode.Pattern });
+            return GeneratePatternBasedPassword(new PasswordConfiguration() { PatternShuffleCharacters = true, Pattern = Constants.GenerateStrongPasswordPattern, Mode = PasswordGeneratorMode.Pattern });
         }
 
         private static bool GetPhoneticRepresentationOfChar(char c, out string result)

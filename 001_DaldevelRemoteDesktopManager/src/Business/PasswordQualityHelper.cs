@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Base;
 using Daldevel.RemoteDesktopManager.Business.Passwords;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 using Daldevel.RemoteDesktopManager.Properties;
 
@@ -17,12 +17,12 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         public static int EstimatePasswordWithGoogleMethod(string password)
         {
-            return PasswordStrengthCalculator.GetPasswordStrengthScoreBasedOnGoogle(password, GenerateForbiddenPasswordOptions());
+            return Passwords.PasswordStrengthCalculator.GetPasswordStrengthScoreBasedOnGoogle(password, GenerateForbiddenPasswordOptions());
         }
 
         public static int EstimatePasswordWithZxcvbnMethod(string password)
         {
-            return PasswordStrengthCalculator.GetPasswordStrengthScoreBasedOnZxcvbn(password, GenerateForbiddenPasswordOptions());
+            return Passwords.PasswordStrengthCalculator.GetPasswordStrengthScoreBasedOnZxcvbn(password, GenerateForbiddenPasswordOptions());
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static bool IsForbiddenPassword(string password)
         {
-            return PasswordStrengthCalculator.IsForbiddenPassword(password, GenerateForbiddenPasswordOptions());
+            return Passwords.PasswordStrengthCalculator.IsForbiddenPassword(password, GenerateForbiddenPasswordOptions());
         }
 
         /// <summary>

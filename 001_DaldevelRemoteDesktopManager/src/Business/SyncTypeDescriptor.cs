@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Daldevel.Drawing;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
 

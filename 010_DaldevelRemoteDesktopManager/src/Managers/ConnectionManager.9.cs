@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Inherit is resolved through the parent chain, so the checks below act on the
                 // effective mode rather than on Inherit itself.
-                combineMode = OtpHelper.GetInheritedOTPCombineMode(connection, explicitDisable: false);
+                combineMode = OtpHelper.GetInheritedOTPCombineMode(connection, isNewEntry: false);
             }
 
             // Only Append and Prepend combine a code into the host password; any other mode,
@@ -43,13 +43,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // to connection.
             if (!OtpHelper.TryResolveConnectionOTPInfo(effection, out otp, out result))
             {
-                // Canceled and Locked stop the connection; any other failure status returns
+                // Cancelled and Denied stop the connection; any other failure status returns
                 // quietly and the host password is left as it was.
                 switch (result)
                 {
-                    case OTPResultStatus.Canceled:
+                    case OTPResultStatus.Cancelled:
                         throw new UserCancelConnectionException();
-                    case OTPResultStatus.Locked:
+                    case OTPResultStatus.Denied:
                         UI.Show(string.Format(MsgResources.UnableToResolveTheOTPMakeSureYouHaveTheXPermission, BusinessResources.SecurityRoleRight_Execute));
                         throw new UserCancelConnectionException();
                     default:
@@ -93,15 +93,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     case OTPResultStatus.KeyInvalid:
                         UI.Show(MsgResources.TheKeyIsEitherEmptyOrContainsInvalidCharacters);
                         throw new UserCancelConnectionException();
-                    case OTPResultStatus.UnknownError:
+                    case OTPResultStatus.CodeCouldNotBeGenerated:
                         UI.Show(MsgResources.ThereWasAnErrorGeneratingTheCode);
                         throw new UserCancelConnectionException();
-                    case OTPResultStatus.Canceled:
+                    case OTPResultStatus.Cancelled:
                         throw new UserCancelConnectionException();
-                    case OTPResultStatus.CredentialEntryNotFound:
+                    case OTPResultStatus.SourceNotFound:
                         UI.Show(MsgResources.TheOTPAttachedToThisRecordCouldNotBeFound);
                         throw new UserCancelConnectionException();
-                    case OTPResultStatus.OTPInfoInvalid:
+                    case OTPResultStatus.ClientExecutionFailed:
                         UI.Show(MsgResources.ThereWasAnErrorParsingTheOTPData);
                         throw new UserCancelConnectionException();
                     default:

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Zxcvbn;
 
 namespace Daldevel.RemoteDesktopManager.Business.Zxcvbn.Matcher
 {
