@@ -7,7 +7,7 @@ using System.IO;
 using RemoteDesktopManager.AddOn;
 using System.Timers;
 using Daldevel.RemoteDesktopManager.Properties;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

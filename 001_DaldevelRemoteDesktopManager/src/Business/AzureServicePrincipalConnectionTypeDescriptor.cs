@@ -1,6 +1,6 @@
 namespace Daldevel.RemoteDesktopManager.Business
 {
-    using Daldevel.RemoteDesktopManager.Kernel;
+    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.RemoteDesktopManager.Properties;
 

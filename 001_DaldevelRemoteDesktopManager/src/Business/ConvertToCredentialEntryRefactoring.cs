@@ -9,7 +9,7 @@ using Daldevel.Resources.Language;
 using Daldevel.Utils;
 using System;
 using System.Linq;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 // ReSharper disable once CheckNamespace
 namespace Daldevel.RemoteDesktopManager.Business

@@ -1,6 +1,6 @@
 using Core;
 using Daldevel.RemoteDesktopManager.Business.Logger;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using PasswordManagerAccess.StickyPassword;
 using Core;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ConnectionTypeIcon = Daldevel.RemoteDesktopManager.Managers.SvgNames;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using System.Xml.Serialization;

@@ -6,7 +6,7 @@ using System.Text;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.DataSource;
 using Daldevel.RemoteDesktopManager.Attributes;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.IO;
 using Daldevel.RemoteDesktopManager.DataSourceTask;
 using Daldevel.RemoteDesktopManager.Utils;

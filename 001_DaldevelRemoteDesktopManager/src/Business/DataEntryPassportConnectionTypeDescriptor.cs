@@ -1,6 +1,6 @@
 using System.Text;
 using Daldevel.RemoteDesktopManager.DataSourceTask;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Utils;

@@ -1,5 +1,5 @@
 using Daldevel.RemoteDesktopManager.DataSourceTask;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using System.Text;
 using Daldevel.RemoteDesktopManager.Properties;

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Daldevel.Drawing;
 using Daldevel.RemoteDesktopManager.Business.Connectors;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;

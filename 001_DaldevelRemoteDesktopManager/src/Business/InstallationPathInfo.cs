@@ -1,6 +1,6 @@
 using Core.Graphics;
 using Daldevel.RemoteDesktopManager.Business;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using System.IO;
 
 namespace Daldevel.RemoteDesktopManager.Business

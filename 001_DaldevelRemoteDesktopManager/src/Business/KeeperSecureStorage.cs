@@ -1,5 +1,5 @@
 using KeeperSecurity.Sdk;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using System;
 using System.Collections.Generic;

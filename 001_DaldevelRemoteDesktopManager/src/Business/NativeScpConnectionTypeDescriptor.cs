@@ -1,6 +1,6 @@
 using Daldevel.RemoteDesktopManager.Business.Connectors;
 using Daldevel.RemoteDesktopManager.Common.Attributes.Descriptor;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Windows.Presentation.Data;
 using Daldevel.Data.Business.DatabaseManagementService;
 using Daldevel.RemoteDesktopManager.Managers;

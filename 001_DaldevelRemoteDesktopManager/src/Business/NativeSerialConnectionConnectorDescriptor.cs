@@ -2,7 +2,7 @@ using Core;
 using Daldevel.Connectors.Core;
 using Daldevel.RemoteDesktopManager.Business.Connectors;
 using Daldevel.RemoteDesktopManager.Common.Attributes.Descriptor;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Windows.Presentation.Data;
 
 namespace Daldevel.RemoteDesktopManager.Business

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Base;
 using Daldevel.RemoteDesktopManager.Business.Passwords;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 using Daldevel.RemoteDesktopManager.Properties;
 

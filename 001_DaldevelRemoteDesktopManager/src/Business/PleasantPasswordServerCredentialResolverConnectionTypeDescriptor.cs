@@ -3,7 +3,7 @@ using Core.Resources;
 using Daldevel.FontAwesome;
 using Daldevel.RemoteDesktopManager.Available;
 using Daldevel.RemoteDesktopManager.Business.Editor;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 

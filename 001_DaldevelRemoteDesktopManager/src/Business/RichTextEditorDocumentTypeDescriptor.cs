@@ -1,6 +1,6 @@
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business.Connectors;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 

@@ -9,7 +9,7 @@ using Android.Net;
 using Android.OS;
 using Android.Provider;
 using AndroidX.Fragment.App;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Java.IO;
 using File = Java.IO.File;

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using Daldevel.RemoteDesktopManager.Base;
 using Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;

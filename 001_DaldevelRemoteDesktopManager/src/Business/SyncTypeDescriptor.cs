@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Daldevel.Drawing;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors;
 
 #pragma warning disable 1591

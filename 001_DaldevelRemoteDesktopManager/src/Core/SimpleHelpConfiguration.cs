@@ -2,7 +2,7 @@ using System.IO;
 using System.Text;
 using System.Xml.Serialization;
 
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Core
 {

@@ -1,6 +1,6 @@
 using Daldevel.RemoteDesktopManager;
     using Daldevel.RemoteDesktopManager.Properties;
-    using Daldevel.RemoteDesktopManager.Kernel;
+    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

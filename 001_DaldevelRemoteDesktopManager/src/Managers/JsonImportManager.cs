@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Daldevel.RemoteDesktopManager.Presentation;
 using Newtonsoft.Json;
 using Daldevel.RemoteDesktopManager.AppLogic;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 

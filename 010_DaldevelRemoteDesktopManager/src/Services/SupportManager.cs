@@ -1,6 +1,6 @@
 using Daldevel.RemoteDesktopManager;
 using Daldevel.RemoteDesktopManager.Business;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using RemoteDesktopManager.AddOn;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     using System;
     using System.Diagnostics;
     using Business.Connectors.Results;
-    using Daldevel.RemoteDesktopManager.Kernel;
+    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.RemoteDesktopManager.Properties;
 

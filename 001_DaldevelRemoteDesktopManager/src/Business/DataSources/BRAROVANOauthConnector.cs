@@ -1,6 +1,6 @@
 #nullable enable
 using Daldevel.RemoteDesktopManager.Interfaces;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources;
 

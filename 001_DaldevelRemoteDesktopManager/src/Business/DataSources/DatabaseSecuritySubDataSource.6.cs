@@ -6,7 +6,7 @@ using System.Linq;
 using Daldevel.RemoteDesktopManager.Managers;
 using System.Security.Cryptography;
 using Daldevel.RemoteDesktopManager.Properties;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using System.Web.Services.Ext;
 using Daldevel.Utils;
 using System.Collections.Concurrent;

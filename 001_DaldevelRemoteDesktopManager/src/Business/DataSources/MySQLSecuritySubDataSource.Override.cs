@@ -9,7 +9,7 @@ using Daldevel.RemoteDesktopManager.Business.CredentialManager.Managers;
 using Daldevel.RemoteDesktopManager.Business.DataSources.Security.Fields;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Business.Importers;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Localization;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;

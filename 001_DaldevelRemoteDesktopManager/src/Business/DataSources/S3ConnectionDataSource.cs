@@ -14,7 +14,7 @@ using Amazon.S3.Model;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Daldevel.RemoteDesktopManager.AddOn.Controls;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Amazon;
 using Daldevel.Drawing;
 

@@ -1,7 +1,7 @@
 using Android.Accounts;
 using Daldevel.Drawing;
 using Daldevel.Protocols;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using System;

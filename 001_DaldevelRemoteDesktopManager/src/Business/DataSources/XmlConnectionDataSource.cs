@@ -6,7 +6,7 @@ using System.Security;
 using System.Xml.Serialization;
 using Daldevel.RemoteDesktopManager.Business.Importers.RoyalTSV3;
 using Daldevel.Utils;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Business.Importers;
 using Daldevel.RemoteDesktopManager.Properties;

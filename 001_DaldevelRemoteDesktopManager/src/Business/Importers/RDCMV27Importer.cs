@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
 using static Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager;
 

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Daldevel.RemoteDesktopManager.Kernel;
+    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.RemoteDesktopManager.Properties;
 

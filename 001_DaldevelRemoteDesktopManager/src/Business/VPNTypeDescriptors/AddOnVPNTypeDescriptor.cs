@@ -1,7 +1,7 @@
 using System;
 using Daldevel.Drawing;
 using Daldevel.RemoteDesktopManager.Business.VPNOpeners;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors

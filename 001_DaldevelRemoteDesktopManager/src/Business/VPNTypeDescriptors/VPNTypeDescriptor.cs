@@ -4,7 +4,7 @@ using Daldevel.Cryptography;
 using Daldevel.RemoteDesktopManager.Business.VPNOpeners;
 using Daldevel.RemoteDesktopManager.Controls;
 using Daldevel.RemoteDesktopManager.Managers;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.Drawing;

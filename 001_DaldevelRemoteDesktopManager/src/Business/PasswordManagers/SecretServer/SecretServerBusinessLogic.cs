@@ -3,7 +3,7 @@ using System.Linq;
 using RemoteDesktopManager.AddOn.SecretServerAddOn;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
-using Daldevel.RemoteDesktopManager.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 {
