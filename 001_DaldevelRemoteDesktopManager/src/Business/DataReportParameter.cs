@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             ParameterNumber = 0;
         }
 
-        [DefaultValue(Business.DataReportParamDataType.Unused)]
+        [DefaultValue(DataReportParamDataType.Unused)]
         public DataReportParamDataType ParameterDataType { get; set; }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Null, not an empty array, to match DefaultValue(null). An empty array would differ
             // from the default and be written out.
             this.PhonebookEmbeddedBytes = null;
-            this.PhoneBookType = Business.PhonebookTypeList.Default;
+            this.PhoneBookType = PhonebookTypeList.Default;
             this.RasPhoneNumber = string.Empty;
             this.SafeSonicPassword = string.Empty;
             this.SonicProfile = string.Empty;
@@ -452,8 +452,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         [System.ComponentModel.DefaultValueAttribute("")]
         public string PhonebookEmbeddedData { get; set; }
 
-        [System.ComponentModel.DefaultValueAttribute(Business.PhonebookTypeList.Default)]
-        public Business.PhonebookTypeList PhoneBookType { get; set; }
+        [System.ComponentModel.DefaultValueAttribute(PhonebookTypeList.Default)]
+        public PhonebookTypeList PhoneBookType { get; set; }
 
         [System.ComponentModel.DefaultValueAttribute("")]
         public string PingCustomHost { get; set; }
@@ -578,7 +578,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         [System.ComponentModel.DefaultValueAttribute(DefaultBoolean.Default)]
         public DefaultBoolean Visibility { get; set; }
 
-        public RemoteDesktopManager.VPNConnectionCommand[] VPNConnectionCommands { get; set; }
+        public VPNConnectionCommand[] VPNConnectionCommands { get; set; }
 
         /// <summary>
         /// The command array is written only when it is non-null and has at least one element. Null

@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string VMPathAndFile { get; set; }
 
-        [DefaultValue(Business.VMWareConsoleType.Default)]
+        [DefaultValue(VMWareConsoleType.Default)]
         public VMWareConsoleType VMWareConsole { get; set; }
 
 

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
         }
 
 
-        public override Business.VPNApplication Application
+        public override VPNApplication Application
         {
             get { return VPNApplication.SSHNative; }
         }
