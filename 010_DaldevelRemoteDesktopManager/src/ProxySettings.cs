@@ -1,4 +1,4 @@
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;

@@ -17,10 +17,9 @@ using RestSharp;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
-	public static class DaldevelServerManager
+	public static partial class DaldevelServerManager
 	{
-		private static readonly Version MinSupportedServerVersion = new Version(80, 1, 0, 0);
-		private static readonly Version MinRequiredServerVersion = new Version(80, 1, 0, 0);
+		// The server version check stands in the other part of this class (010 Managers), beside its caller.
 
 		/// <summary>
 		/// Shared by the whole process and held only in memory.
@@ -42,32 +41,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Keys are lower-cased, so the same server and user in another letter case share one
 			// entry, and a later token replaces the earlier one.
 			RefreshTokens[(server.ToLower(), username.ToLower())] = token;
-		}
-
-		public static bool CheckServerVersion(RDMSConnectionDataSource dataSource)
-		{
-			if (dataSource == null || string.IsNullOrEmpty(dataSource.ServerVersion))
-				return true;
-
-			string serverVersionText = dataSource.ServerVersion;
-			// A missing or unparseable version lets the connection go ahead instead of blocking
-			// it.
-			if (!Daldevel.Utils.VersionUtils.IsValid(serverVersionText))
-				return true;
-
-			Version serverVersion = new Version(serverVersionText);
-			if (string.IsNullOrEmpty(serverVersionText) || serverVersion >= MinRequiredServerVersion)
-				return true;
-
-			// The warning is shown for any version below the required one, before deciding whether
-			// to refuse it. A server between the supported and required minimums is warned about
-			// but still accepted.
-			MessageManager.ShowMessage(string.Format(MsgResources.DataSourceServerVersionCheckFailled, MinRequiredServerVersion));
-
-			if (serverVersion < MinSupportedServerVersion)
-				return false;
-
-			return true;
 		}
 
 		public static void ClearRefreshToken(string server, string username)

@@ -81,6 +81,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		}
 		
 		/// <summary>
+		/// Only an OK result sends the check-in status; the dashboard is reloaded whatever the
+		/// result.
+		/// </summary>
+		public static void CheckInPAM(PamCheckout pamCheckout, RDMSConnectionDataSource dataSource)
+		{
+			IPamCheckOutApprovalResult result = UIService.PromptPamCheckoutApproval(pamCheckout, true);
+			if (result.Result == DialogResult.OK)
+			{
+				pamCheckout.CheckoutDateTime = DateTime.UtcNow;
+				SetCheckoutStatus(pamCheckout, CheckoutStatus.CheckInApproved, dataSource);
+			}
+			EmbeddedViewService.LoadRootDashboardHtml(false);
+		}
+
+		/// <summary>
 		/// Returns the action only when the connection may go on; every refusal or cancel shows a
 		/// message, if any, and throws UserCancelConnectionException.
 		/// </summary>

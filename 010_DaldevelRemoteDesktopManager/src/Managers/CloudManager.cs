@@ -3,7 +3,7 @@ using Daldevel.Cloud.ApiWrapper;
 using Daldevel.IdentityModel;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.RDMOProxy;
 using Daldevel.Utils.Cryptography;
 

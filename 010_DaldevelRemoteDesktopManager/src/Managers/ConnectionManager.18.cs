@@ -10,7 +10,7 @@ using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Entities;
 using Daldevel.RemoteDesktopManager.Utils.EncryptionManager;
 using Daldevel.Cloud.ApiWrapper.Managers;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Managers

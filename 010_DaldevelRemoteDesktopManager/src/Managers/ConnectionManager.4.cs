@@ -5,7 +5,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     using System.Linq;
     using Daldevel.RemoteDesktopManager.Business;
     using Daldevel.RemoteDesktopManager.Business.Options;
-    using Daldevel.RemoteDesktopManager.Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Services;
     using Daldevel.Utils;
 

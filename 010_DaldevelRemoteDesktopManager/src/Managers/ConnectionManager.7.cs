@@ -5,7 +5,7 @@ using Daldevel.IdentityModel;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Properties;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using System.IO;
 using RemoteDesktopManager.AddOn;
 using Daldevel.RemoteDesktopManager.Business;

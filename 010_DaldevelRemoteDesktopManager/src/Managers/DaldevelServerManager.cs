@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Net.Mail;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Session;
 
 namespace Daldevel.RemoteDesktopManager.Managers
@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     /// Static helpers for a server data source: server version gate, two-factor code delivery by
     /// e-mail or SMS, and SQL Server connection and schema tests.
     /// </summary>
-    public static class DaldevelServerManager
+    public static partial class DaldevelServerManager
     {
         /// <summary>
         /// Minimum and maximum are both 2020.1.0.0, so only that exact version passes the range

@@ -1,7 +1,7 @@
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Options;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers.CredentialManagement;
 using Daldevel.RemoteDesktopManager.Managers.DataSources;
 using Daldevel.RemoteDesktopManager.Managers.Migrate;

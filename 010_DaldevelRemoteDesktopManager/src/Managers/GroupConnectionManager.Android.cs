@@ -461,13 +461,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Trims only a single trailing "/", so "A/B/" becomes "A/B" and "A/B" is unchanged.
+        /// Trims only a single trailing group separator "\", so "A\B\" becomes "A\B" and "A\B" is
+        /// unchanged.
         /// </summary>
         private static string RemoveLastSlash(string value)
         {
             if (!String.IsNullOrEmpty(value))
             {
-                if (value.EndsWith(@"/"))
+                if (value.EndsWith(@"\"))
                 {
                     return value.Substring(0, value.Length - 1);
                 }

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
     using Daldevel.RemoteDesktopManager.Business.Common;
 
-    using Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
 
     using PasswordManagerAccess.LastPass;
 

@@ -5,7 +5,7 @@ using System.Linq;
 using Android.Content;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.PasswordManagers;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Newtonsoft.Json;
 using RestSharp;
 using Uri = System.Uri;

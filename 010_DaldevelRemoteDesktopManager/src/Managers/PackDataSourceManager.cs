@@ -1,6 +1,6 @@
 using Daldevel.Android.Core;
 using Daldevel.Kernel.SharedBusiness;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

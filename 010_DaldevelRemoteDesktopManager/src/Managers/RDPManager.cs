@@ -3,7 +3,7 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 	using Daldevel.RemoteDesktopManager;
 	using Daldevel.RemoteDesktopManager.Business;
 	using Daldevel.RemoteDesktopManager.Properties;
-	using Daldevel.RemoteDesktopManager.Kernel;
+	using static Daldevel.RemoteDesktopManager.Kernel;
 	using Daldevel.Utils;
 	using Daldevel.RemoteDesktopManager.Services;
 

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Forms;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Image = Daldevel.Drawing.Image;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 

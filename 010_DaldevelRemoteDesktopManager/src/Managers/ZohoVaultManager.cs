@@ -1,7 +1,7 @@
 using System;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.RDMOProxy;
 using Daldevel.Utils.Logging;
 using Newtonsoft.Json.Linq;
