@@ -19,9 +19,7 @@ using Daldevel.Utils.Tracking;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
-    [Serializable]
-    [XmlSerializerAssembly("RemoteDesktopManager.Core.XmlSerializers")]
-    public class SQLServerConnectionDataSource : DatabaseConnectionDataSource
+    public partial class SQLServerConnectionDataSource : DatabaseConnectionDataSource
     {
         private static readonly int[] TRANSIENT_ERROR_NUMBERS;
 
@@ -241,11 +239,6 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
 
         #region Field
 
-        /// <summary>
-        /// This value is passed as the start time when each backup is recorded in the audit trail.
-        /// </summary>
-        private DateTime roundedDownDateTime;
-
         private string[] indexes;
 
         private bool? isBRAROVANEncryptedDatabase;
@@ -253,14 +246,6 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
         private bool validatedSQLAzureAuthentication;
 
         #endregion Field
-
-        #region Properties
-
-        public override string ConnectionString { get; }
-
-        public string WebAppPhysicalPath { get; set; }
-
-        #endregion Properties
 
         #region Methods
 
