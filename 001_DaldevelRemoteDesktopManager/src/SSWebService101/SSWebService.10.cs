@@ -7,12 +7,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
     public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
+        private SearchSecretPoliciesCompletedEventHandler SearchSecretPoliciesCompletedEvent;
+        
         public event SearchSecretPoliciesCompletedEventHandler SearchSecretPoliciesCompleted {
             // Lock-free add: snapshot the handler list, build a new combined delegate, and publish
             // it only if the field still holds the snapshot. Delegates are immutable, so Combine
             // never alters the list other threads may be reading or invoking.
             add {
-                SearchSecretPoliciesCompletedEventHandler current = fg;
+                SearchSecretPoliciesCompletedEventHandler current = SearchSecretPoliciesCompletedEvent;
                 SearchSecretPoliciesCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -21,43 +23,45 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
                     // thread changed the field after the snapshot, that value differs from the
                     // snapshot, nothing is written, and the loop retries with it, so neither
                     // thread's change is lost.
-                    current = System.Threading.Interlocked.CompareExchange(ref fg, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SearchSecretPoliciesCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             // Remove mirrors add with the same compare-and-retry loop. Removing a handler that was
             // never added leaves the list unchanged, and removing the last handler sets the field
             // to null.
             remove {
-                SearchSecretPoliciesCompletedEventHandler current = fg;
+                SearchSecretPoliciesCompletedEventHandler current = SearchSecretPoliciesCompletedEvent;
                 SearchSecretPoliciesCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Delegate.Remove takes out the last occurrence of value only. A handler added
                     // twice must be removed twice before it stops being called.
                     SearchSecretPoliciesCompletedEventHandler reduced = (SearchSecretPoliciesCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fg, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SearchSecretPoliciesCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
 
         /// <remarks/>
+        private RunActiveDirectorySynchronizationCompletedEventHandler RunActiveDirectorySynchronizationCompletedEvent;
+        
         public event RunActiveDirectorySynchronizationCompletedEventHandler RunActiveDirectorySynchronizationCompleted {
             // Same lock-free add as the other events, applied to the field for this event. Each
             // event keeps its own field, so contention on one never forces another event's loop to
             // retry.
             add {
-                RunActiveDirectorySynchronizationCompletedEventHandler current = fh;
+                RunActiveDirectorySynchronizationCompletedEventHandler current = RunActiveDirectorySynchronizationCompletedEvent;
                 RunActiveDirectorySynchronizationCompletedEventHandler previous;
                 do {
                     previous = current;
                     RunActiveDirectorySynchronizationCompletedEventHandler combined = (RunActiveDirectorySynchronizationCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // The loop ends only when the field held the snapshot at the moment of the
                     // swap, which guarantees the published list was built from the latest value.
-                    current = System.Threading.Interlocked.CompareExchange(ref fh, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref RunActiveDirectorySynchronizationCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                RunActiveDirectorySynchronizationCompletedEventHandler current = fh;
+                RunActiveDirectorySynchronizationCompletedEventHandler current = RunActiveDirectorySynchronizationCompletedEvent;
                 RunActiveDirectorySynchronizationCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -65,111 +69,121 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
                     // The casts to object compare references, not delegate contents. A different
                     // list that happens to hold the same handlers still counts as a change and
                     // forces a retry.
-                    current = System.Threading.Interlocked.CompareExchange(ref fh, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref RunActiveDirectorySynchronizationCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
 
         /// <remarks/>
+        private AddGroupToActiveDirectorySynchronizationCompletedEventHandler AddGroupToActiveDirectorySynchronizationCompletedEvent;
+        
         public event AddGroupToActiveDirectorySynchronizationCompletedEventHandler AddGroupToActiveDirectorySynchronizationCompleted {
             add {
-                AddGroupToActiveDirectorySynchronizationCompletedEventHandler current = fi;
+                AddGroupToActiveDirectorySynchronizationCompletedEventHandler current = AddGroupToActiveDirectorySynchronizationCompletedEvent;
                 AddGroupToActiveDirectorySynchronizationCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddGroupToActiveDirectorySynchronizationCompletedEventHandler combined = (AddGroupToActiveDirectorySynchronizationCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // Combine with a null snapshot returns value itself, so the first handler
                     // added becomes the whole list.
-                    current = System.Threading.Interlocked.CompareExchange(ref fi, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddGroupToActiveDirectorySynchronizationCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                AddGroupToActiveDirectorySynchronizationCompletedEventHandler current = fi;
+                AddGroupToActiveDirectorySynchronizationCompletedEventHandler current = AddGroupToActiveDirectorySynchronizationCompletedEvent;
                 AddGroupToActiveDirectorySynchronizationCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddGroupToActiveDirectorySynchronizationCompletedEventHandler reduced = (AddGroupToActiveDirectorySynchronizationCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fi, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddGroupToActiveDirectorySynchronizationCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
 
         /// <remarks/>
+        private AddSecretPolicyCompletedEventHandler AddSecretPolicyCompletedEvent;
+        
         public event AddSecretPolicyCompletedEventHandler AddSecretPolicyCompleted {
             add {
-                AddSecretPolicyCompletedEventHandler current = fj;
+                AddSecretPolicyCompletedEventHandler current = AddSecretPolicyCompletedEvent;
                 AddSecretPolicyCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddSecretPolicyCompletedEventHandler combined = (AddSecretPolicyCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // A null value passed to add or remove leaves the list as it was. The swap
                     // still happens and simply writes back the same reference.
-                    current = System.Threading.Interlocked.CompareExchange(ref fj, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddSecretPolicyCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                AddSecretPolicyCompletedEventHandler current = fj;
+                AddSecretPolicyCompletedEventHandler current = AddSecretPolicyCompletedEvent;
                 AddSecretPolicyCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddSecretPolicyCompletedEventHandler reduced = (AddSecretPolicyCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fj, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddSecretPolicyCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
 
         /// <remarks/>
+        private GetNewSecretPolicyCompletedEventHandler GetNewSecretPolicyCompletedEvent;
+        
         public event GetNewSecretPolicyCompletedEventHandler GetNewSecretPolicyCompleted {
             add {
-                GetNewSecretPolicyCompletedEventHandler current = fk;
+                GetNewSecretPolicyCompletedEventHandler current = GetNewSecretPolicyCompletedEvent;
                 GetNewSecretPolicyCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetNewSecretPolicyCompletedEventHandler combined = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // Each swap is atomic, but a raiser that reads the field just before an add or
                     // remove may invoke the older list once.
-                    current = System.Threading.Interlocked.CompareExchange(ref fk, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretPolicyCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetNewSecretPolicyCompletedEventHandler current = fk;
+                GetNewSecretPolicyCompletedEventHandler current = GetNewSecretPolicyCompletedEvent;
                 GetNewSecretPolicyCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetNewSecretPolicyCompletedEventHandler reduced = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fk, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretPolicyCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
 
         /// <remarks/>
+        private GetSSHCommandMenuCompletedEventHandler GetSSHCommandMenuCompletedEvent;
+        
         public event GetSSHCommandMenuCompletedEventHandler GetSSHCommandMenuCompleted {
             add {
-                GetSSHCommandMenuCompletedEventHandler current = fl;
+                GetSSHCommandMenuCompletedEventHandler current = GetSSHCommandMenuCompletedEvent;
                 GetSSHCommandMenuCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHCommandMenuCompletedEventHandler combined = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // Handlers run in the order they were added, because Combine appends value to
                     // the end of the current list.
-                    current = System.Threading.Interlocked.CompareExchange(ref fl, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHCommandMenuCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSSHCommandMenuCompletedEventHandler current = fl;
+                GetSSHCommandMenuCompletedEventHandler current = GetSSHCommandMenuCompletedEvent;
                 GetSSHCommandMenuCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHCommandMenuCompletedEventHandler reduced = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fl, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHCommandMenuCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
 
         /// <remarks/>
+        private SaveSSHCommandMenuCompletedEventHandler SaveSSHCommandMenuCompletedEvent;
+        
         public event SaveSSHCommandMenuCompletedEventHandler SaveSSHCommandMenuCompleted {
             add {
-                SaveSSHCommandMenuCompletedEventHandler current = fm;
+                SaveSSHCommandMenuCompletedEventHandler current = SaveSSHCommandMenuCompletedEvent;
                 SaveSSHCommandMenuCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -177,16 +191,16 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
                     // Any change to these accessors must keep the read, rebuild and
                     // compare-exchange steps together. Assigning the field directly would let
                     // concurrent subscribers overwrite each other's changes.
-                    current = System.Threading.Interlocked.CompareExchange(ref fm, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SaveSSHCommandMenuCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                SaveSSHCommandMenuCompletedEventHandler current = fm;
+                SaveSSHCommandMenuCompletedEventHandler current = SaveSSHCommandMenuCompletedEvent;
                 SaveSSHCommandMenuCompletedEventHandler previous;
                 do {
                     previous = current;
                     SaveSSHCommandMenuCompletedEventHandler reduced = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fm, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SaveSSHCommandMenuCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }

@@ -10,11 +10,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		/// Each event is backed by its own field, and all seven use the same compare-exchange
 		/// pattern, so subscribers on different threads never need a lock.
 		/// </summary>
+		private GetAllSSHCommandMenusCompletedEventHandler GetAllSSHCommandMenusCompletedEvent;
+		
 		public event GetAllSSHCommandMenusCompletedEventHandler GetAllSSHCommandMenusCompleted
 		{
 			add
 			{
-				GetAllSSHCommandMenusCompletedEventHandler current = fn, previous;
+				GetAllSSHCommandMenusCompletedEventHandler current = GetAllSSHCommandMenusCompletedEvent, previous;
 				do
 				{
 					previous = current;
@@ -22,164 +24,176 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 					// the read and the swap, so a concurrent add or remove is never lost.
 					// Delegate.Combine builds a new list, so a failed swap throws nothing away but
 					// that attempt.
-					current = Interlocked.CompareExchange(ref fn, (GetAllSSHCommandMenusCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref GetAllSSHCommandMenusCompletedEvent, (GetAllSSHCommandMenusCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				GetAllSSHCommandMenusCompletedEventHandler current = fn, previous;
+				GetAllSSHCommandMenusCompletedEventHandler current = GetAllSSHCommandMenusCompletedEvent, previous;
 				do
 				{
 					previous = current;
 					// Removing a handler that is not subscribed leaves the list unchanged, the
 					// swap succeeds and the loop ends after one pass; removing the last handler
 					// stores null.
-					current = Interlocked.CompareExchange(ref fn, (GetAllSSHCommandMenusCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref GetAllSSHCommandMenusCompletedEvent, (GetAllSSHCommandMenusCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}
 		}
 
+		private DeleteSSHCommandMenuCompletedEventHandler DeleteSSHCommandMenuCompletedEvent;
+		
 		public event DeleteSSHCommandMenuCompletedEventHandler DeleteSSHCommandMenuCompleted
 		{
 			add
 			{
-				DeleteSSHCommandMenuCompletedEventHandler current = fo, previous;
+				DeleteSSHCommandMenuCompletedEventHandler current = DeleteSSHCommandMenuCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fo, (DeleteSSHCommandMenuCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref DeleteSSHCommandMenuCompletedEvent, (DeleteSSHCommandMenuCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				DeleteSSHCommandMenuCompletedEventHandler current = fo, previous;
+				DeleteSSHCommandMenuCompletedEventHandler current = DeleteSSHCommandMenuCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fo, (DeleteSSHCommandMenuCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref DeleteSSHCommandMenuCompletedEvent, (DeleteSSHCommandMenuCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}
 		}
 
+		private RestoreSSHCommandMenuCompletedEventHandler RestoreSSHCommandMenuCompletedEvent;
+		
 		public event RestoreSSHCommandMenuCompletedEventHandler RestoreSSHCommandMenuCompleted
 		{
 			add
 			{
-				RestoreSSHCommandMenuCompletedEventHandler current = fp, previous;
+				RestoreSSHCommandMenuCompletedEventHandler current = RestoreSSHCommandMenuCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fp, (RestoreSSHCommandMenuCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref RestoreSSHCommandMenuCompletedEvent, (RestoreSSHCommandMenuCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				RestoreSSHCommandMenuCompletedEventHandler current = fp, previous;
+				RestoreSSHCommandMenuCompletedEventHandler current = RestoreSSHCommandMenuCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fp, (RestoreSSHCommandMenuCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref RestoreSSHCommandMenuCompletedEvent, (RestoreSSHCommandMenuCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}
 		}
 
+		private AddScriptCompletedEventHandler AddScriptCompletedEvent;
+		
 		public event AddScriptCompletedEventHandler AddScriptCompleted
 		{
 			add
 			{
-				AddScriptCompletedEventHandler current = fq, previous;
+				AddScriptCompletedEventHandler current = AddScriptCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fq, (AddScriptCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref AddScriptCompletedEvent, (AddScriptCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				AddScriptCompletedEventHandler current = fq, previous;
+				AddScriptCompletedEventHandler current = AddScriptCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fq, (AddScriptCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref AddScriptCompletedEvent, (AddScriptCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}
 		}
 
+		private GetAllScriptsCompletedEventHandler GetAllScriptsCompletedEvent;
+		
 		public event GetAllScriptsCompletedEventHandler GetAllScriptsCompleted
 		{
 			add
 			{
-				GetAllScriptsCompletedEventHandler current = fr, previous;
+				GetAllScriptsCompletedEventHandler current = GetAllScriptsCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fr, (GetAllScriptsCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref GetAllScriptsCompletedEvent, (GetAllScriptsCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				GetAllScriptsCompletedEventHandler current = fr, previous;
+				GetAllScriptsCompletedEventHandler current = GetAllScriptsCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fr, (GetAllScriptsCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref GetAllScriptsCompletedEvent, (GetAllScriptsCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}
 		}
 
+		private GetScriptCompletedEventHandler GetScriptCompletedEvent;
+		
 		public event GetScriptCompletedEventHandler GetScriptCompleted
 		{
 			add
 			{
-				GetScriptCompletedEventHandler current = fs, previous;
+				GetScriptCompletedEventHandler current = GetScriptCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fs, (GetScriptCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref GetScriptCompletedEvent, (GetScriptCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				GetScriptCompletedEventHandler current = fs, previous;
+				GetScriptCompletedEventHandler current = GetScriptCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref fs, (GetScriptCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref GetScriptCompletedEvent, (GetScriptCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}
 		}
 
+		private UpdateScriptCompletedEventHandler UpdateScriptCompletedEvent;
+		
 		public event UpdateScriptCompletedEventHandler UpdateScriptCompleted
 		{
 			add
 			{
-				UpdateScriptCompletedEventHandler current = ft, previous;
+				UpdateScriptCompletedEventHandler current = UpdateScriptCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref ft, (UpdateScriptCompletedEventHandler)Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref UpdateScriptCompletedEvent, (UpdateScriptCompletedEventHandler)Delegate.Combine(previous, value), previous);
 				}
 				while (current != previous);
 			}
 			remove
 			{
-				UpdateScriptCompletedEventHandler current = ft, previous;
+				UpdateScriptCompletedEventHandler current = UpdateScriptCompletedEvent, previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref ft, (UpdateScriptCompletedEventHandler)Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref UpdateScriptCompletedEvent, (UpdateScriptCompletedEventHandler)Delegate.Remove(previous, value), previous);
 				}
 				while (current != previous);
 			}

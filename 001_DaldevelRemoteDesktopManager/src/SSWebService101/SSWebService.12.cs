@@ -6,9 +6,6 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
     using System.ComponentModel;
     using System.Xml.Serialization;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1586.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="SSWebServiceSoap", Namespace="urn:thesecretserver.com")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FolderExtendedResultBase))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GenericResult))]
@@ -17,19 +14,19 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
     public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void ApproveSecretAccessRequestAsync(string approvalId, string hours, bool userOverride, object userState) {
-            if ((this.hol == null)) {
-                this.hol = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
+            if ((this.ApproveSecretAccessRequestOperationCompleted == null)) {
+                this.ApproveSecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
             }
             this.InvokeAsync("ApproveSecretAccessRequest", new object[] {
                         approvalId,
                         hours,
-                        userOverride}, this.hol, userState);
+                        userOverride}, this.ApproveSecretAccessRequestOperationCompleted, userState);
         }
         
         private void OnApproveSecretAccessRequestOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.ApproveSecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApproveSecretAccessRequestCompleted(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -46,18 +43,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
-            if ((this.hom == null)) {
-                this.hom = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
+            if ((this.DenySecretAccessRequestOperationCompleted == null)) {
+                this.DenySecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
             }
             this.InvokeAsync("DenySecretAccessRequest", new object[] {
                         approvalId,
-                        userOverride}, this.hom, userState);
+                        userOverride}, this.DenySecretAccessRequestOperationCompleted, userState);
         }
 
         private void OnDenySecretAccessRequestOperationCompleted(object arg) {
-            if ((this.cl != null)) {
+            if ((this.DenySecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DenySecretAccessRequestCompleted(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -76,20 +73,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
 
         public void AuthenticateAsync(string username, string password, string organization, string domain, object userState) {
-            if ((this.hon == null)) {
-                this.hon = new System.Threading.SendOrPostCallback(this.OnAuthenticateOperationCompleted);
+            if ((this.AuthenticateOperationCompleted == null)) {
+                this.AuthenticateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateOperationCompleted);
             }
             this.InvokeAsync("Authenticate", new object[] {
                         username,
                         password,
                         organization,
-                        domain}, this.hon, userState);
+                        domain}, this.AuthenticateOperationCompleted, userState);
         }
         
         private void OnAuthenticateOperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.AuthenticateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AuthenticateCompleted(this, new AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -108,20 +105,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void ImpersonateUserAsync(string token, string username, string organization, string domain, object userState) {
-            if ((this.hoo == null)) {
-                this.hoo = new System.Threading.SendOrPostCallback(this.OnImpersonateUserOperationCompleted);
+            if ((this.ImpersonateUserOperationCompleted == null)) {
+                this.ImpersonateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnImpersonateUserOperationCompleted);
             }
             this.InvokeAsync("ImpersonateUser", new object[] {
                         token,
                         username,
                         organization,
-                        domain}, this.hoo, userState);
+                        domain}, this.ImpersonateUserOperationCompleted, userState);
         }
         
         private void OnImpersonateUserOperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.ImpersonateUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new ImpersonateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImpersonateUserCompleted(this, new ImpersonateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -141,21 +138,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void AuthenticateRADIUSAsync(string username, string password, string organization, string domain, string radiusPassword, object userState) {
-            if ((this.hop == null)) {
-                this.hop = new System.Threading.SendOrPostCallback(this.OnAuthenticateRADIUSOperationCompleted);
+            if ((this.AuthenticateRADIUSOperationCompleted == null)) {
+                this.AuthenticateRADIUSOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateRADIUSOperationCompleted);
             }
             this.InvokeAsync("AuthenticateRADIUS", new object[] {
                         username,
                         password,
                         organization,
                         domain,
-                        radiusPassword}, this.hop, userState);
+                        radiusPassword}, this.AuthenticateRADIUSOperationCompleted, userState);
         }
         
         private void OnAuthenticateRADIUSOperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.AuthenticateRADIUSCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AuthenticateRADIUSCompleted(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -171,17 +168,17 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void GetTokenIsValidAsync(string token, object userState) {
-            if ((this.hoq == null)) {
-                this.hoq = new System.Threading.SendOrPostCallback(this.OnGetTokenIsValidOperationCompleted);
+            if ((this.GetTokenIsValidOperationCompleted == null)) {
+                this.GetTokenIsValidOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTokenIsValidOperationCompleted);
             }
             this.InvokeAsync("GetTokenIsValid", new object[] {
-                        token}, this.hoq, userState);
+                        token}, this.GetTokenIsValidOperationCompleted, userState);
         }
         
         private void OnGetTokenIsValidOperationCompleted(object arg) {
-            if ((this.cp != null)) {
+            if ((this.GetTokenIsValidCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new GetTokenIsValidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTokenIsValidCompleted(this, new GetTokenIsValidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -198,18 +195,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void GetSecretLegacyAsync(string token, int secretId, object userState) {
-            if ((this.hor == null)) {
-                this.hor = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
+            if ((this.GetSecretLegacyOperationCompleted == null)) {
+                this.GetSecretLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
             }
             this.InvokeAsync("GetSecretLegacy", new object[] {
                         token,
-                        secretId}, this.hor, userState);
+                        secretId}, this.GetSecretLegacyOperationCompleted, userState);
         }
         
         private void OnGetSecretLegacyOperationCompleted(object arg) {
-            if ((this.cq != null)) {
+            if ((this.GetSecretLegacyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretLegacyCompleted(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -228,20 +225,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void GetSecretAsync(string token, int secretId, System.Nullable<bool> loadSettingsAndPermissions, CodeResponse[] codeResponses, object userState) {
-            if ((this.hos == null)) {
-                this.hos = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
+            if ((this.GetSecretOperationCompleted == null)) {
+                this.GetSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
             }
             this.InvokeAsync("GetSecret", new object[] {
                         token,
                         secretId,
                         loadSettingsAndPermissions,
-                        codeResponses}, this.hos, userState);
+                        codeResponses}, this.GetSecretOperationCompleted, userState);
         }
         
         private void OnGetSecretOperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.GetSecretCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretCompleted(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -258,18 +255,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void GetCheckOutStatusAsync(string token, int secretId, object userState) {
-            if ((this.hot == null)) {
-                this.hot = new System.Threading.SendOrPostCallback(this.OnGetCheckOutStatusOperationCompleted);
+            if ((this.GetCheckOutStatusOperationCompleted == null)) {
+                this.GetCheckOutStatusOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetCheckOutStatusOperationCompleted);
             }
             this.InvokeAsync("GetCheckOutStatus", new object[] {
                         token,
-                        secretId}, this.hot, userState);
+                        secretId}, this.GetCheckOutStatusOperationCompleted, userState);
         }
         
         private void OnGetCheckOutStatusOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.GetCheckOutStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new GetCheckOutStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCheckOutStatusCompleted(this, new GetCheckOutStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,19 +284,19 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void ChangePasswordAsync(string token, string currentPassword, string newPassword, object userState) {
-            if ((this.hou == null)) {
-                this.hou = new System.Threading.SendOrPostCallback(this.OnChangePasswordOperationCompleted);
+            if ((this.ChangePasswordOperationCompleted == null)) {
+                this.ChangePasswordOperationCompleted = new System.Threading.SendOrPostCallback(this.OnChangePasswordOperationCompleted);
             }
             this.InvokeAsync("ChangePassword", new object[] {
                         token,
                         currentPassword,
-                        newPassword}, this.hou, userState);
+                        newPassword}, this.ChangePasswordOperationCompleted, userState);
         }
         
         private void OnChangePasswordOperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.ChangePasswordCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new ChangePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ChangePasswordCompleted(this, new ChangePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -318,20 +315,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void GetSecretsByFieldValueAsync(string token, string fieldName, string searchTerm, bool showDeleted, object userState) {
-            if ((this.hov == null)) {
-                this.hov = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
+            if ((this.GetSecretsByFieldValueOperationCompleted == null)) {
+                this.GetSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("GetSecretsByFieldValue", new object[] {
                         token,
                         fieldName,
                         searchTerm,
-                        showDeleted}, this.hov, userState);
+                        showDeleted}, this.GetSecretsByFieldValueOperationCompleted, userState);
         }
         
         private void OnGetSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.cu != null)) {
+            if ((this.GetSecretsByFieldValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretsByFieldValueCompleted(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,21 +348,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void SearchSecretsByFieldValueAsync(string token, string fieldName, string searchTerm, bool showDeleted, bool showRestricted, object userState) {
-            if ((this.how == null)) {
-                this.how = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
+            if ((this.SearchSecretsByFieldValueOperationCompleted == null)) {
+                this.SearchSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsByFieldValue", new object[] {
                         token,
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showRestricted}, this.how, userState);
+                        showRestricted}, this.SearchSecretsByFieldValueOperationCompleted, userState);
         }
         
         private void OnSearchSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.cv != null)) {
+            if ((this.SearchSecretsByFieldValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFieldValueCompleted(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -385,15 +382,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         public void GetSecretsByExposedFieldValueAsync(string token, string fieldName, string searchTerm, bool showDeleted, bool showPartialMatches, object userState) {
-            if ((this.hox == null)) {
-                this.hox = new System.Threading.SendOrPostCallback(this.OnGetSecretsByExposedFieldValueOperationCompleted);
+            if ((this.GetSecretsByExposedFieldValueOperationCompleted == null)) {
+                this.GetSecretsByExposedFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByExposedFieldValueOperationCompleted);
             }
             this.InvokeAsync("GetSecretsByExposedFieldValue", new object[] {
                         token,
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showPartialMatches}, this.hox, userState);
+                        showPartialMatches}, this.GetSecretsByExposedFieldValueOperationCompleted, userState);
         }
         
     }

@@ -209,9 +209,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnSearchSecretsLegacyOperationCompleted(object arg) {
-            if ((this.SearchSecretsLegacyCompleted != null)) {
+            if ((this.SearchSecretsLegacyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SearchSecretsLegacyCompleted(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsLegacyCompletedEvent(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -249,9 +249,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnSearchSecretsByFolderOperationCompleted(object arg) {
-            if ((this.SearchSecretsByFolderCompleted != null)) {
+            if ((this.SearchSecretsByFolderCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SearchSecretsByFolderCompleted(this, new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFolderCompletedEvent(this, new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -285,9 +285,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnSearchSecretsByFolderLegacyOperationCompleted(object arg) {
-            if ((this.SearchSecretsByFolderLegacyCompleted != null)) {
+            if ((this.SearchSecretsByFolderLegacyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SearchSecretsByFolderLegacyCompleted(this, new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFolderLegacyCompletedEvent(this, new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,9 +317,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnGetFavoritesOperationCompleted(object arg) {
-            if ((this.GetFavoritesCompleted != null)) {
+            if ((this.GetFavoritesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFavoritesCompleted(this, new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFavoritesCompletedEvent(this, new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,9 +351,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnUpdateIsFavoriteOperationCompleted(object arg) {
-            if ((this.UpdateIsFavoriteCompleted != null)) {
+            if ((this.UpdateIsFavoriteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateIsFavoriteCompleted(this, new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateIsFavoriteCompletedEvent(this, new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -394,9 +394,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnAddSecretOperationCompleted(object arg) {
-            if ((this.AddSecretCompleted != null)) {
+            if ((this.AddSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddSecretCompleted(this, new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCompletedEvent(this, new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -426,9 +426,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         }
         
         private void OnAddNewSecretOperationCompleted(object arg) {
-            if ((this.AddNewSecretCompleted != null)) {
+            if ((this.AddNewSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddNewSecretCompleted(this, new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddNewSecretCompletedEvent(this, new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

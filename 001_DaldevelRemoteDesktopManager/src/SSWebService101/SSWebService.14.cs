@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		{
 			// Completion is raised only when a handler is attached; with no subscriber the
 			// finished call is dropped silently, including any error it carried.
-			if ((this.ej != null))
+			if ((this.GetDependenciesCompletedEvent != null))
 			{
 				// The callback argument is always the InvokeCompletedEventArgs built by
 				// InvokeAsync, so this cast holds as long as the callback is only passed to
@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
 				// Error, Cancelled and UserState are forwarded unchanged, so a handler must check
 				// Error before reading the typed result, which throws when the call failed.
-				this.ej(this, new GetDependenciesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetDependenciesCompletedEvent(this, new GetDependenciesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -44,15 +44,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		{
 			// The callback delegate is created once and reused by every later call of this
 			// operation; lazy creation avoids allocating delegates for operations never used.
-			if ((this.hqk == null))
+			if ((this.CreateDependencyGroupForSecretOperationCompleted == null))
 			{
-				this.hqk = new global::System.Threading.SendOrPostCallback(this.OnCreateDependencyGroupForSecretOperationCompleted);
+				this.CreateDependencyGroupForSecretOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnCreateDependencyGroupForSecretOperationCompleted);
 			}
 			// InvokeAsync posts completion through the synchronization context captured at this
 			// call, so on Android the handler runs on the thread that started the request.
 			this.InvokeAsync("CreateDependencyGroupForSecret", new object[] {
 						token,
-						dependencyGroup}, this.hqk, userState);
+						dependencyGroup}, this.CreateDependencyGroupForSecretOperationCompleted, userState);
 		}
 
 		/// <summary>
@@ -60,10 +60,10 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		/// </summary>
 		private void OnCreateDependencyGroupForSecretOperationCompleted(object arg)
 		{
-			if ((this.ek != null))
+			if ((this.CreateDependencyGroupForSecretCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.ek(this, new CreateDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.CreateDependencyGroupForSecretCompletedEvent(this, new CreateDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -83,21 +83,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void GetDependencyGroupsForSecretAsync(string token, int secretId, object userState)
 		{
-			if ((this.hql == null))
+			if ((this.GetDependencyGroupsForSecretOperationCompleted == null))
 			{
-				this.hql = new global::System.Threading.SendOrPostCallback(this.OnGetDependencyGroupsForSecretOperationCompleted);
+				this.GetDependencyGroupsForSecretOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnGetDependencyGroupsForSecretOperationCompleted);
 			}
 			this.InvokeAsync("GetDependencyGroupsForSecret", new object[] {
 						token,
-						secretId}, this.hql, userState);
+						secretId}, this.GetDependencyGroupsForSecretOperationCompleted, userState);
 		}
 
 		private void OnGetDependencyGroupsForSecretOperationCompleted(object arg)
 		{
-			if ((this.el != null))
+			if ((this.GetDependencyGroupsForSecretCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.el(this, new GetDependencyGroupsForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetDependencyGroupsForSecretCompletedEvent(this, new GetDependencyGroupsForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -117,21 +117,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void UpdateDependencyGroupForSecretAsync(string token, DependencyGroup dependencyGroup, object userState)
 		{
-			if ((this.hqm == null))
+			if ((this.UpdateDependencyGroupForSecretOperationCompleted == null))
 			{
-				this.hqm = new global::System.Threading.SendOrPostCallback(this.OnUpdateDependencyGroupForSecretOperationCompleted);
+				this.UpdateDependencyGroupForSecretOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnUpdateDependencyGroupForSecretOperationCompleted);
 			}
 			this.InvokeAsync("UpdateDependencyGroupForSecret", new object[] {
 						token,
-						dependencyGroup}, this.hqm, userState);
+						dependencyGroup}, this.UpdateDependencyGroupForSecretOperationCompleted, userState);
 		}
 
 		private void OnUpdateDependencyGroupForSecretOperationCompleted(object arg)
 		{
-			if ((this.em != null))
+			if ((this.UpdateDependencyGroupForSecretCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.em(this, new UpdateDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.UpdateDependencyGroupForSecretCompletedEvent(this, new UpdateDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -151,21 +151,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void RemoveDependencyGroupForSecretAsync(string token, int dependencyGroupId, object userState)
 		{
-			if ((this.hqn == null))
+			if ((this.RemoveDependencyGroupForSecretOperationCompleted == null))
 			{
-				this.hqn = new global::System.Threading.SendOrPostCallback(this.OnRemoveDependencyGroupForSecretOperationCompleted);
+				this.RemoveDependencyGroupForSecretOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnRemoveDependencyGroupForSecretOperationCompleted);
 			}
 			this.InvokeAsync("RemoveDependencyGroupForSecret", new object[] {
 						token,
-						dependencyGroupId}, this.hqn, userState);
+						dependencyGroupId}, this.RemoveDependencyGroupForSecretOperationCompleted, userState);
 		}
 
 		private void OnRemoveDependencyGroupForSecretOperationCompleted(object arg)
 		{
-			if ((this.en != null))
+			if ((this.RemoveDependencyGroupForSecretCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.en(this, new RemoveDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.RemoveDependencyGroupForSecretCompletedEvent(this, new RemoveDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -189,20 +189,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		/// </summary>
 		public void GetDistributedEnginesAsync(string token, object userState)
 		{
-			if ((this.hqo == null))
+			if ((this.GetDistributedEnginesOperationCompleted == null))
 			{
-				this.hqo = new global::System.Threading.SendOrPostCallback(this.OnGetDistributedEnginesOperationCompleted);
+				this.GetDistributedEnginesOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnGetDistributedEnginesOperationCompleted);
 			}
 			this.InvokeAsync("GetDistributedEngines", new object[] {
-						token}, this.hqo, userState);
+						token}, this.GetDistributedEnginesOperationCompleted, userState);
 		}
 
 		private void OnGetDistributedEnginesOperationCompleted(object arg)
 		{
-			if ((this.eo != null))
+			if ((this.GetDistributedEnginesCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.eo(this, new GetDistributedEnginesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetDistributedEnginesCompletedEvent(this, new GetDistributedEnginesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -220,20 +220,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void GetTicketSystemsAsync(string token, object userState)
 		{
-			if ((this.hqp == null))
+			if ((this.GetTicketSystemsOperationCompleted == null))
 			{
-				this.hqp = new global::System.Threading.SendOrPostCallback(this.OnGetTicketSystemsOperationCompleted);
+				this.GetTicketSystemsOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnGetTicketSystemsOperationCompleted);
 			}
 			this.InvokeAsync("GetTicketSystems", new object[] {
-						token}, this.hqp, userState);
+						token}, this.GetTicketSystemsOperationCompleted, userState);
 		}
 
 		private void OnGetTicketSystemsOperationCompleted(object arg)
 		{
-			if ((this.ep != null))
+			if ((this.GetTicketSystemsCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.ep(this, new GetTicketSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetTicketSystemsCompletedEvent(this, new GetTicketSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -253,22 +253,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void AssignSiteAsync(string token, int secretId, int siteId, object userState)
 		{
-			if ((this.hqq == null))
+			if ((this.AssignSiteOperationCompleted == null))
 			{
-				this.hqq = new global::System.Threading.SendOrPostCallback(this.OnAssignSiteOperationCompleted);
+				this.AssignSiteOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnAssignSiteOperationCompleted);
 			}
 			this.InvokeAsync("AssignSite", new object[] {
 						token,
 						secretId,
-						siteId}, this.hqq, userState);
+						siteId}, this.AssignSiteOperationCompleted, userState);
 		}
 
 		private void OnAssignSiteOperationCompleted(object arg)
 		{
-			if ((this.eq != null))
+			if ((this.AssignSiteCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.eq(this, new AssignSiteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.AssignSiteCompletedEvent(this, new AssignSiteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -288,21 +288,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void CheckInAsync(string token, int secretId, object userState)
 		{
-			if ((this.hqr == null))
+			if ((this.CheckInOperationCompleted == null))
 			{
-				this.hqr = new global::System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
+				this.CheckInOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
 			}
 			this.InvokeAsync("CheckIn", new object[] {
 						token,
-						secretId}, this.hqr, userState);
+						secretId}, this.CheckInOperationCompleted, userState);
 		}
 
 		private void OnCheckInOperationCompleted(object arg)
 		{
-			if ((this.er != null))
+			if ((this.CheckInCompletedEvent != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.er(this, new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.CheckInCompletedEvent(this, new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -322,9 +322,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void AddSecretCustomAuditAsync(string token, int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState)
 		{
-			if ((this.hqs == null))
+			if ((this.AddSecretCustomAuditOperationCompleted == null))
 			{
-				this.hqs = new global::System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+				this.AddSecretCustomAuditOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
 			}
 			// Same order as the blocking form; both lists must change together.
 			this.InvokeAsync("AddSecretCustomAudit", new object[] {
@@ -334,15 +334,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 						ipAddress,
 						referenceId,
 						ticketNumber,
-						userId}, this.hqs, userState);
+						userId}, this.AddSecretCustomAuditOperationCompleted, userState);
 		}
 
 		private void OnAddSecretCustomAuditOperationCompleted(object arg)
 		{
-			if ((this.es != null))
+			if ((this.AddSecretCustomAuditCompleted != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.es(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.AddSecretCustomAuditCompleted(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -363,9 +363,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void UpdateSecretPermissionAsync(string token, int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState)
 		{
-			if ((this.hqt == null))
+			if ((this.UpdateSecretPermissionOperationCompleted == null))
 			{
-				this.hqt = new global::System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+				this.UpdateSecretPermissionOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
 			}
 			this.InvokeAsync("UpdateSecretPermission", new object[] {
 						token,
@@ -373,15 +373,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 						groupOrUserRecord,
 						view,
 						edit,
-						owner}, this.hqt, userState);
+						owner}, this.UpdateSecretPermissionOperationCompleted, userState);
 		}
 
 		private void OnUpdateSecretPermissionOperationCompleted(object arg)
 		{
-			if ((this.et != null))
+			if ((this.UpdateSecretPermissionCompleted != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.et(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.UpdateSecretPermissionCompleted(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -403,20 +403,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		{
 			// The null check is not synchronized; two threads racing here may each create a
 			// delegate, which is harmless because both point to the same handler.
-			if ((this.hqu == null))
+			if ((this.CheckInByKeyOperationCompleted == null))
 			{
-				this.hqu = new global::System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+				this.CheckInByKeyOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
 			}
 			this.InvokeAsync("CheckInByKey", new object[] {
-						sessionKey}, this.hqu, userState);
+						sessionKey}, this.CheckInByKeyOperationCompleted, userState);
 		}
 
 		private void OnCheckInByKeyOperationCompleted(object arg)
 		{
-			if ((this.eu != null))
+			if ((this.CheckInByKeyCompleted != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.eu(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.CheckInByKeyCompleted(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -436,12 +436,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void WhoAmIAsync(string token, object userState)
 		{
-			if ((this.hqv == null))
+			if ((this.WhoAmIOperationCompleted == null))
 			{
-				this.hqv = new global::System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
+				this.WhoAmIOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
 			}
 			this.InvokeAsync("WhoAmI", new object[] {
-						token}, this.hqv, userState);
+						token}, this.WhoAmIOperationCompleted, userState);
 		}
 
 		/// <summary>
@@ -450,10 +450,10 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 		/// </summary>
 		private void OnWhoAmIOperationCompleted(object arg)
 		{
-			if ((this.ev != null))
+			if ((this.WhoAmICompleted != null))
 			{
 				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.ev(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.WhoAmICompleted(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -472,14 +472,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
 
 		public void GetAllGroupsAsync(string token, object userState)
 		{
-			if ((this.hqw == null))
+			if ((this.GetAllGroupsOperationCompleted == null))
 			{
-				this.hqw = new global::System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
+				this.GetAllGroupsOperationCompleted = new global::System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
 			}
-			// Unlike the other operations, this one has no completion handler shown in this part
-			// of the class.
 			this.InvokeAsync("GetAllGroups", new object[] {
-						token}, this.hqw, userState);
+						token}, this.GetAllGroupsOperationCompleted, userState);
+		}
+
+		private void OnGetAllGroupsOperationCompleted(object arg)
+		{
+			if ((this.GetAllGroupsCompleted != null))
+			{
+				global::System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((global::System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+				this.GetAllGroupsCompleted(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+			}
 		}
 	}
 }

@@ -27,5 +27,19 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
         public event GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompleted;
         
         public event ChangePasswordCompletedEventHandler ChangePasswordCompleted;
+        
+        public event GetSecretsByFieldValueCompletedEventHandler GetSecretsByFieldValueCompleted;
+        
+        public event SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompleted;
+        
+        public event GetSecretsByExposedFieldValueCompletedEventHandler GetSecretsByExposedFieldValueCompleted;
+        
+        public event SearchSecretsByExposedFieldValueCompletedEventHandler SearchSecretsByExposedFieldValueCompleted;
+        
+        public event SearchSecretsByExposedValuesCompletedEventHandler SearchSecretsByExposedValuesCompleted;
+        
+        public event AddUserCompletedEventHandler AddUserCompleted;
+        
+        public event SearchSecretsCompletedEventHandler SearchSecretsCompleted;
     }
 }

@@ -4,9 +4,6 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.ComponentModel;
 namespace Daldevel.RemoteDesktopManager.SSWebService101 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1586.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="SSWebServiceSoap", Namespace="urn:thesecretserver.com")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FolderExtendedResultBase))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GenericResult))]
