@@ -669,13 +669,13 @@ namespace Daldevel.Rdp
 
 			switch (button)
             {
-				case MouseButton.LeftButton:
+				case MouseButton.Left:
 					mask = NativeRdp.PTRFLAGS_LBUTTON;
 					break;
-				case MouseButton.RightButton:
+				case MouseButton.Right:
 					mask = NativeRdp.PTRFLAGS_RBUTTON;
 					break;
-				case MouseButton.MiddleButton:
+				case MouseButton.Middle:
 					mask = NativeRdp.PTRFLAGS_MBUTTON;
 					break;
 				default:

@@ -93,7 +93,7 @@ namespace Daldevel.SpiceworksManagement
 				if (data.StartsWith("<?xml"))
 				{
 
-					XmlSerializer serializer = new XmlSerializer(typeof(Business.SpiceworksGroup));
+					XmlSerializer serializer = new XmlSerializer(typeof(Business.SpiceworksGroups));
 					StringReader reader = new StringReader(data);
 					SpiceworksGroups result = serializer.Deserialize(reader) as SpiceworksGroups;
 					return new SpiceworksGroupsResult(result);

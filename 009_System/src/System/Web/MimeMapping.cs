@@ -1,3 +1,4 @@
+using Daldevel.RemoteDesktopManager;
 using System.Collections.Concurrent;
 
 namespace System.Web
