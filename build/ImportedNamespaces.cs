@@ -3,14 +3,20 @@
 // using directives resolve; a missing class that belongs in one of them goes beside its
 // siblings in the parts, not here.
 namespace Com.Daldevel.Remote.Client.Bitmap { }
+namespace Core.ConnectionTypeDescriptors.AddOns { }
 namespace Core.Enum { }
+namespace Core.Enums { }
 namespace Core.Exceptions { }
+namespace Core.Helpers { }
 namespace Core.Interface { }
 namespace Core.Linq { }
 namespace Core.Managers { }
 namespace Core.Models.Session { }
 namespace Core.Presentation.Eventing { }
+namespace Core.Properties { }
 namespace Core.Resources { }
+namespace Core.Types { }
+namespace Core.Xml { }
 namespace Daldevel.Analytics.ErrorHandling { }
 namespace Daldevel.Analytics.EventInfos.Connection { }
 namespace Daldevel.Analytics.EventInfos.DataSource { }
@@ -246,13 +252,6 @@ namespace Daldevel.RemoteDesktopManager.Configuration { }
 namespace Daldevel.RemoteDesktopManager.Connections { }
 namespace Daldevel.RemoteDesktopManager.Containers { }
 namespace Daldevel.RemoteDesktopManager.Controllers { }
-namespace Daldevel.RemoteDesktopManager.Core.ConnectionTypeDescriptors.AddOns { }
-namespace Daldevel.RemoteDesktopManager.Core.Enums { }
-namespace Daldevel.RemoteDesktopManager.Core.Graphics { }
-namespace Daldevel.RemoteDesktopManager.Core.Helpers { }
-namespace Daldevel.RemoteDesktopManager.Core.Properties { }
-namespace Daldevel.RemoteDesktopManager.Core.Types { }
-namespace Daldevel.RemoteDesktopManager.Core.Xml { }
 namespace Daldevel.RemoteDesktopManager.CoreUtils.AddOns.Protocols { }
 namespace Daldevel.RemoteDesktopManager.Credential { }
 namespace Daldevel.RemoteDesktopManager.CredentialEventArgs { }

@@ -1,6 +1,6 @@
 using Daldevel.RemoteDesktopManager.Business;
-using Daldevel.RemoteDesktopManager.Core;
-using Daldevel.RemoteDesktopManager.Core.Graphics;
+using Core;
+using Core.Graphics;
 using Daldevel.RemoteDesktopManager.Services;
 
 namespace Daldevel.RemoteDesktopManager

@@ -9,7 +9,7 @@ using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
-	public partial class Connection : BaseConnection, RemoteDesktopManager.AddOn.ISessionDataEntry, RemoteDesktopManager.AddOn.ISession2
+	public partial class Connection : BaseConnection, global::RemoteDesktopManager.AddOn.ISessionDataEntry, global::RemoteDesktopManager.AddOn.ISession2
 	{
 		public void RemoveChild(Connection connection)
 		{

@@ -1,10 +1,10 @@
 using System;
 using System.Xml;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Daldevel.RemoteDesktopManager.Core;
-using Daldevel.RemoteDesktopManager.Core.Enums;
-using Daldevel.RemoteDesktopManager.Core.Helpers;
-using Daldevel.RemoteDesktopManager.Core.Xml;
+using Core;
+using Core.Enums;
+using Core.Helpers;
+using Core.Xml;
 using Daldevel.RemoteDesktopManager.Data;
 using Daldevel.RemoteDesktopManager.Utils;
 

@@ -1,4 +1,4 @@
-using Daldevel.RemoteDesktopManager.Core.Properties;
+using Core.Properties;
 
 
 namespace Daldevel.RemoteDesktopManager.Business
