@@ -7,7 +7,7 @@ using System.IO;
 
 namespace Daldevel.Drawing
 {
-    public class Image : Core.Graphics.IImage
+    public class Image : global::Core.Graphics.IImage
     {
         private readonly byte[] data;
 
@@ -38,7 +38,7 @@ namespace Daldevel.Drawing
             return new Image(data, Width, Height) { ImageName = ImageName };
         }
 
-        Core.Graphics.IImage Core.Graphics.IImage.Copy()
+        global::Core.Graphics.IImage global::Core.Graphics.IImage.Copy()
         {
             return Copy();
         }
