@@ -1,14 +1,13 @@
 using Android.App;
 using AndroidX.Fragment.App;
 using Daldevel.Analytics;
-using Daldevel.Android.Controls;
 using Daldevel.Images;
 using Daldevel.IO;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Security;
 using Daldevel.RemoteDesktopManager.Business.Security.InsecureSecret;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.KeepassManagement;
 using Daldevel.RemoteDesktopManager.Options;
 using Daldevel.RemoteDesktopManager.Services;
