@@ -1,0 +1,19 @@
+using Daldevel.RemoteDesktopManager.Managers;
+using RemoteDesktopManager.Business.Shared.Managers;
+using System;
+
+namespace Daldevel.RemoteDesktopManager.Services
+{
+    /// <summary>
+    /// Contract for the Lock service, as the callers reach it through Kernel.
+    /// </summary>
+    public interface ILockService : IService
+    {
+        string DuoAuthenticationAccountName { get; set; }
+        bool EnsureApplicationUnlocked(string password, bool localKeyAlreadyObtained = false);
+        string GoogleAuthenticatorKey { get; set; }
+        bool IsEncryptionSupported { get; }
+        bool IsLocked { get; }
+        string Yubikey { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Services
+{
+    /// <summary>
+    /// Contract for the PrivateKey service, as the callers reach it through Kernel.
+    /// </summary>
+    public interface IPrivateKeyService : IService
+    {
+        DataPrivateKey ResolvePrivateKey(Connection connection);
+    }
+}

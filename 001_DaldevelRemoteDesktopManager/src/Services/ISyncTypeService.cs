@@ -1,0 +1,15 @@
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Services;
+using Daldevel.RemoteDesktopManager.Managers;
+
+namespace Daldevel.RemoteDesktopManager.Services
+{
+    /// <summary>
+    /// Contract for the SyncType service, as the callers reach it through Kernel.
+    /// </summary>
+    public interface ISyncTypeService : IBaseConnectionTypeService<SyncConnectionType, SyncTypeDescriptor>
+    {
+        string GetTypeID(SyncConnectionType connectionType, string connectionSubType);
+        Connection[] SyncConnections { get; }
+    }
+}
