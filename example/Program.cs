@@ -1,0 +1,27 @@
+using System;
+using Android.Runtime;
+using Daldevel.RemoteDesktopManager;
+using Daldevel.RemoteDesktopManager.Managers;
+using Application = Daldevel.RemoteDesktopManager.Services.Application;
+
+namespace Daldevel.RemoteDesktopManager.Example
+{
+    /// <summary>
+    /// Plays the Android host: it creates the app's application class and calls OnCreate as the
+    /// host would, shows which client is running, and shuts the program down.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main()
+        {
+            var app = new RemoteDesktopManagerApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+            app.OnCreate();
+
+            var client = Application.ActiveClient;
+            Console.WriteLine($"{client.ApplicationDescriptor.ApplicationName} {ApplicationManager.Version}");
+
+            Application.Shutdown();
+            return 0;
+        }
+    }
+}
