@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             Assert.Equal("Connection type", UIResources.lblConnectionType);
             Assert.Equal("Connection type spiceworks", BusinessResources.ConnectionType_Spiceworks);
-            Assert.Equal("SessionTelnetTerminalSmall", Resources.SessionTelnetTerminalSmall);
+            Assert.Equal("SessionTelnetTerminalSmall", Properties.Resources.SessionTelnetTerminalSmall);
             // The import summary fills two placeholders.
             Assert.Equal("X connections were y: 3, pasted", string.Format(MsgResources.XConnectionsWereY, 3, "pasted"));
         }
