@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
+using Environment = System.Environment;
 
 namespace Daldevel.Utils
 {

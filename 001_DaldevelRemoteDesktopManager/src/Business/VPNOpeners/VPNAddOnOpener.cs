@@ -36,14 +36,14 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
 
         public override VpnResult Open(Connection vpn)
         {
-            VpnResult vpnResult = AddOn.Open(vpn.VPN.AddOn.Properties);
+            VPNOpenResult vpnResult = AddOn.Open(vpn.VPN.AddOn.Properties, null);
             // A null from the add-on is passed on as null rather than as a failed result.
             if (vpnResult == null)
                 return null;
 
             // Only Name, Opened and Process come from the add-on result; the connection,
             // application and sub-type come from vpn.
-            return new VpnResult(vpn, vpn, vpnResult.Name, vpnResult.Opened, vpnResult.Process, VPNApplication.AddOn, vpn.VPN.ApplicationSubType, false);
+            return new VpnResult(vpn, vpn, vpnResult.VPNName, vpnResult.IsOpened, vpnResult.Process, VPNApplication.AddOn, vpn.VPN.ApplicationSubType, false);
         }
     }
 }

@@ -123,6 +123,10 @@ namespace RemoteDesktopManager.AddOn
 
         public virtual Image SmallImage => null;
 
+        Core.Graphics.IImage IAddOn.LargeImage => LargeImage;
+
+        Core.Graphics.IImage IAddOn.SmallImage => SmallImage;
+
         public virtual bool SupportBatchEdit
         {
             get => false;

@@ -37,11 +37,11 @@ namespace RemoteDesktopManager.AddOn
 
 		public abstract Guid AddOnID { get; }
 
-		public abstract Image LargeImage { get; }
+		public abstract Core.Graphics.IImage LargeImage { get; }
 
 		public abstract string Name { get; }
 
-		public abstract Image SmallImage { get; }
+		public abstract Core.Graphics.IImage SmallImage { get; }
 
 		public abstract ISession[] Import(string currentGroup, ImportItem[] items);
 

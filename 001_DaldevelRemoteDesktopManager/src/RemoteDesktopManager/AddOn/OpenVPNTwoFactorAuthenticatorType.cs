@@ -1,0 +1,13 @@
+namespace Daldevel.RemoteDesktopManager
+{
+    /// <summary>
+    /// How a VPN add-on's profile asks for its second factor.
+    /// </summary>
+    public enum OpenVPNTwoFactorAuthenticatorType
+    {
+        Unspecified,
+        None,
+        DoNotUse,
+        OTPDefinedAtLogin
+    }
+}
