@@ -258,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 			this.ID = string.Empty;
 			this.Name = string.Empty;
 			this.Keyword = string.Empty;
-			this.ForegroundColor = TerminalSyntaxHighlightingColorValue.BrightWhite;
+			this.ForegroundColor = TerminalSyntaxHighlightingColorValue.WhiteBold;
 			this.IsCompleteWord = true;
 			this.BackgroundColor = TerminalSyntaxHighlightingColorValue.Black;
 
@@ -275,7 +275,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 		/// </summary>
 		[System.Xml.Serialization.XmlIgnore]
 		public string BackgroundString => RemoteDesktopManager.Kernel.LocalizationService.GetEnumText(this.BackgroundColor);
-		[System.ComponentModel.DefaultValue(TerminalSyntaxHighlightingColorValue.BrightWhite)]
+		[System.ComponentModel.DefaultValue(TerminalSyntaxHighlightingColorValue.WhiteBold)]
 		public TerminalSyntaxHighlightingColorValue ForegroundColor { get; set; }
 		[System.Xml.Serialization.XmlIgnore]
 		public string ForegroundString =>  RemoteDesktopManager.Kernel.LocalizationService.GetEnumText( this.ForegroundColor );
