@@ -115,7 +115,6 @@ namespace Daldevel.RemoteDesktopManager.Business.ConnectionLoaders { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionProxy { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeDescriptors { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeSettings.VPN { }
-namespace Daldevel.RemoteDesktopManager.Business.Connections.Attributes { }
 namespace Daldevel.RemoteDesktopManager.Business.Connector.ImmyBot { }
 namespace Daldevel.RemoteDesktopManager.Business.Connector.Synology { }
 namespace Daldevel.RemoteDesktopManager.Business.Connectors.FileTransfer { }
@@ -178,7 +177,6 @@ namespace Daldevel.RemoteDesktopManager.Business.HubService { }
 namespace Daldevel.RemoteDesktopManager.Business.ImportExport { }
 namespace Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager { }
 namespace Daldevel.RemoteDesktopManager.Business.InstallerUpdate { }
-namespace Daldevel.RemoteDesktopManager.Business.Interfaces { }
 namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }
 namespace Daldevel.RemoteDesktopManager.Business.Logger { }

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public static class DataRowHelper
     {
-        public static byte[] GetBinaryField(DataRow dataRow, string fieldName)
+        public static byte[] GetBinaryField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return (byte[])dataRow[fieldName];
         }
 
-        public static bool GetBoolField(DataRow dataRow, string fieldName, bool defaultValue = false)
+        public static bool GetBoolField(this DataRow dataRow, string fieldName, bool defaultValue = false)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// DateTime.MinValue stands for "no value". Use GetNullableDateTimeField where an absent
         /// date must be told apart from a stored one.
         /// </summary>
-        public static DateTime GetDateTimeField(DataRow dataRow, string fieldName)
+        public static DateTime GetDateTimeField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return (DateTime)dataRow[fieldName];
         }
 
-        public static decimal GetDecimalField(DataRow dataRow, string fieldName, decimal defaultValue = 0)
+        public static decimal GetDecimalField(this DataRow dataRow, string fieldName, decimal defaultValue = 0)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return Convert.ToDecimal(dataRow[fieldName]);
         }
 
-        public static double GetDoubleField(DataRow dataRow, string fieldName, double defaultValue = 0)
+        public static double GetDoubleField(this DataRow dataRow, string fieldName, double defaultValue = 0)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return Convert.ToDouble(dataRow[fieldName]);
         }
 
-        public static Guid GetGuidField(DataRow dataRow, string fieldName)
+        public static Guid GetGuidField(this DataRow dataRow, string fieldName)
         {
             // Unlike the other readers, this one has no DBNull test, so a null Guid column throws
             // on the cast below.
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return (Guid)dataRow[fieldName];
         }
 
-        public static int GetIntField(DataRow dataRow, string fieldName, int defaultValue = 0)
+        public static int GetIntField(this DataRow dataRow, string fieldName, int defaultValue = 0)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return Convert.ToInt32(dataRow[fieldName]);
         }
 
-        public static long GetLongField(DataRow dataRow, string fieldName, long defaultValue = 0)
+        public static long GetLongField(this DataRow dataRow, string fieldName, long defaultValue = 0)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return Convert.ToInt64(dataRow[fieldName]);
         }
 
-        public static bool? GetNullableBoolField(DataRow dataRow, string fieldName)
+        public static bool? GetNullableBoolField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return GetBoolField(dataRow, fieldName);
         }
 
-        public static DateTime? GetNullableDateTimeField(DataRow dataRow, string fieldName)
+        public static DateTime? GetNullableDateTimeField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return (DateTime)dataRow[fieldName];
         }
 
-        public static decimal? GetNullableDecimalField(DataRow dataRow, string fieldName)
+        public static decimal? GetNullableDecimalField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return GetDecimalField(dataRow, fieldName);
         }
 
-        public static double? GetNullableDoubleField(DataRow dataRow, string fieldName)
+        public static double? GetNullableDoubleField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return GetDoubleField(dataRow, fieldName);
         }
 
-        public static Guid? GetNullableGuidField(DataRow dataRow, string fieldName)
+        public static Guid? GetNullableGuidField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return (Guid)dataRow[fieldName];
         }
 
-        public static int? GetNullableIntField(DataRow dataRow, string fieldName)
+        public static int? GetNullableIntField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -167,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return GetIntField(dataRow, fieldName);
         }
 
-        public static long? GetNullableLongField(DataRow dataRow, string fieldName)
+        public static long? GetNullableLongField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return GetLongField(dataRow, fieldName);
         }
 
-        public static string GetStringField(DataRow dataRow, string fieldName)
+        public static string GetStringField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -191,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Does exactly the same as the two-argument GetStringField.
         /// </summary>
-        public static string GetNullableStringField(DataRow dataRow, string fieldName)
+        public static string GetNullableStringField(this DataRow dataRow, string fieldName)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// A row with no such version throws when the indexer is read. A deleted row still returns
         /// null here, even though its Original values exist.
         /// </summary>
-        public static string GetStringField(DataRow dataRow, string fieldName, DataRowVersion version)
+        public static string GetStringField(this DataRow dataRow, string fieldName, DataRowVersion version)
         {
             if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName, version] == DBNull.Value)
             {

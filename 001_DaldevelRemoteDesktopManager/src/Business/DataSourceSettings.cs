@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     [XmlSerializerAssemblyAttribute("Core.XmlSerializers")]
     [AngularModelGenerator(Excludes = new [] {AngularModelGenerator.InternalExcludes.GenericTypes})]
     [Serializable]
-    public class DataSourceSettings
+    public class DataSourceSettings : Interfaces.IPermissionsProvider
     {
         private string jumpSerial;
         private string serial;

@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
       List<Connection> allConnections)
     {
       this.ProfileLoadedConnections(connectionInformations);
-      DatabaseConnectionInformation.DecryptAndDeserializeData((IDatabaseUpdater) this, connectionInformations);
+      DatabaseConnectionInformation.DecryptAndDeserializeData(this, connectionInformations);
       ConnectionEngine engine = this.Engine;
       foreach (DatabaseConnectionInformation connectionInformation in connectionInformations)
       {

@@ -6,6 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         Guid ID { get; set; }
         string Name { get; set; }
+        IConnectionEngine Engine { get; }
         bool DeleteConnection(Connection connection);
         Connection[] GetConnections();
         /// <summary>

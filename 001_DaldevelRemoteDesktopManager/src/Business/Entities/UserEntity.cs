@@ -79,6 +79,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public Guid Key { get { return UserSecurity.ID; } }
 
         /// <summary>
+        /// The user's id, which the account, security and profile records share.
+        /// </summary>
+        [XmlIgnore]
+        public Guid ID { get { return UserSecurity.ID; } }
+
+        /// <summary>
         /// Gets and sets the roles groups of the user
         /// </summary>
         public string[] RoleGroups { get; set; }
