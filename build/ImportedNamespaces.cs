@@ -481,6 +481,10 @@ namespace Daldevel.ZohoVaultManagement { }
 namespace Hub.Core.Resources.Resx { }
 namespace OnePasswordManagement { }
 namespace PasswordBoxManagement { }
+namespace PasswordManagerAccess { }
+namespace PasswordManagerAccess.BitwardenAuthenticator { }
+namespace PasswordManagerAccess.TrueKey.Ui { }
+namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }

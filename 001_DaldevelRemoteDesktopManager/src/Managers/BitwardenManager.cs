@@ -10,6 +10,9 @@ using Daldevel.Utils;
 using PasswordManagerAccess.Bitwarden;
 using PasswordManagerAccess.Bitwarden.Ui;
 using PasswordManagerAccess.Common;
+using DuoDevice = PasswordManagerAccess.Common.DuoDevice;
+using DuoStatus = PasswordManagerAccess.Common.DuoStatus;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

@@ -7,6 +7,7 @@ using Daldevel.RemoteDesktopManager.Data;
 using Daldevel.RemoteDesktopManager.Data.Android;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 #if __ANDROID__
 namespace Daldevel.RemoteDesktopManager.Managers

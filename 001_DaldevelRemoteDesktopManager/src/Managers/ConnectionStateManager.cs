@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.ClientServices;
 using Daldevel.RemoteDesktopManager.Business.Factories;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Business.Results;
 using Daldevel.RemoteDesktopManager.Business.GroupManager;
 using Daldevel.RemoteDesktopManager.Helpers;

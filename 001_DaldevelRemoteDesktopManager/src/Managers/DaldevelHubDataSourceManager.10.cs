@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Business.Results;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Services;
 
 namespace Daldevel.RemoteDesktopManager.Managers;

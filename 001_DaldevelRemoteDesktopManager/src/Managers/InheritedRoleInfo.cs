@@ -1,6 +1,6 @@
 using Daldevel.RemoteDesktopManager;
     using Daldevel.RemoteDesktopManager.Properties;
-    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

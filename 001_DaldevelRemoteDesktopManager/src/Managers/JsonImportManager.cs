@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Daldevel.RemoteDesktopManager.Presentation;
 using Newtonsoft.Json;
 using Daldevel.RemoteDesktopManager.AppLogic;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 

@@ -5,7 +5,7 @@ using System;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Helpers;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Kernel.ConnectionService;
 using Daldevel.RemoteDesktopManager.Localization;
 using Daldevel.RemoteDesktopManager.Services;

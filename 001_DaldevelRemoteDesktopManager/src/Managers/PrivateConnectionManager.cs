@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     using Daldevel.RemoteDesktopManager.Business;
     using Daldevel.RemoteDesktopManager.Business.DataSources;
     using Daldevel.RemoteDesktopManager.Business.Entities;
-    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.Utils;
     using System;

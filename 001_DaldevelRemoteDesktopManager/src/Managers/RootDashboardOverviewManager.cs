@@ -3,7 +3,7 @@ using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Business.Filters.Selections;
 using Daldevel.RemoteDesktopManager.Business.Licenses;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Server.Managers.Pam;
 using Daldevel.Server.Managers.Pam.Enums;

@@ -10,7 +10,7 @@ using Amazon.S3.Model;
 using Amazon.S3.Transfer;
 using Daldevel.RemoteDesktopManager.AddOn.Controls;
 using Daldevel.RemoteDesktopManager.Business;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using RemoteDesktopManager.Business;
 

@@ -1,5 +1,5 @@
 using Daldevel.RemoteDesktopManager.Business;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Color = Daldevel.Drawing.Color;
 
 namespace Daldevel.RemoteDesktopManager.Managers
