@@ -105,6 +105,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static ConnectionEngine Engine => EngineCurrencyManager.PrivateVaultEngine;
 
+        /// <summary>
+        /// True while the screens show the private vault (the personal view).
+        /// </summary>
+        public static bool IsCurrent => UIService.ViewMode == ViewMode.PersonalConnectionView;
+
         public static bool IsLoaded
         {
             get
