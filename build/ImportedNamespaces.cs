@@ -485,6 +485,10 @@ namespace Java.Security { }
 namespace Java.Util.Concurrent { }
 namespace OnePasswordManagement { }
 namespace PasswordBoxManagement { }
+namespace PasswordManagerAccess { }
+namespace PasswordManagerAccess.BitwardenAuthenticator { }
+namespace PasswordManagerAccess.TrueKey.Ui { }
+namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }
