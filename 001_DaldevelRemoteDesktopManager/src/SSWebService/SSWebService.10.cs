@@ -33,12 +33,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// the result and any error are silently dropped, and no exception is raised.
         /// </summary>
         private void OnFolderGetAllChildrenOperationCompleted(object arg) {
-            if ((this.FolderGetAllChildrenCompleted != null)) {
+            if ((this.FolderGetAllChildrenCompletedEvent != null)) {
                 // The argument is always the InvokeCompletedEventArgs that InvokeAsync produced.
                 // Results, Error and Cancelled are passed on unchanged, so a fault shows up in
                 // Error and is not thrown here.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FolderGetAllChildrenCompleted(this, new FolderGetAllChildrenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderGetAllChildrenCompletedEvent(this, new FolderGetAllChildrenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -85,9 +85,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// throws, so check Error and Cancelled first.
         /// </summary>
         private void OnFolderCreateOperationCompleted(object arg) {
-            if ((this.FolderCreateCompleted != null)) {
+            if ((this.FolderCreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.FolderCreateCompleted(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderCreateCompletedEvent(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -116,9 +116,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnSearchFoldersOperationCompleted(object arg) {
-            if ((this.SearchFoldersCompleted != null)) {
+            if ((this.SearchFoldersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SearchFoldersCompleted(this, new SearchFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchFoldersCompletedEvent(this, new SearchFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -148,9 +148,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnDownloadFileAttachmentOperationCompleted(object arg) {
-            if ((this.DownloadFileAttachmentCompleted != null)) {
+            if ((this.DownloadFileAttachmentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DownloadFileAttachmentCompleted(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFileAttachmentCompletedEvent(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -182,9 +182,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnDownloadFileAttachmentByItemIdOperationCompleted(object arg) {
-            if ((this.DownloadFileAttachmentByItemIdCompleted != null)) {
+            if ((this.DownloadFileAttachmentByItemIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DownloadFileAttachmentByItemIdCompleted(this, new DownloadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFileAttachmentByItemIdCompletedEvent(this, new DownloadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -226,9 +226,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnUploadFileAttachmentOperationCompleted(object arg) {
-            if ((this.UploadFileAttachmentCompleted != null)) {
+            if ((this.UploadFileAttachmentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UploadFileAttachmentCompleted(this, new UploadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileAttachmentCompletedEvent(this, new UploadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -264,9 +264,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnUploadFileAttachmentByItemIdOperationCompleted(object arg) {
-            if ((this.UploadFileAttachmentByItemIdCompleted != null)) {
+            if ((this.UploadFileAttachmentByItemIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UploadFileAttachmentByItemIdCompleted(this, new UploadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileAttachmentByItemIdCompletedEvent(this, new UploadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -296,9 +296,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnExpireSecretOperationCompleted(object arg) {
-            if ((this.ExpireSecretCompleted != null)) {
+            if ((this.ExpireSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ExpireSecretCompleted(this, new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ExpireSecretCompletedEvent(this, new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -341,9 +341,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnSetCheckOutEnabledOperationCompleted(object arg) {
-            if ((this.SetCheckOutEnabledCompleted != null)) {
+            if ((this.SetCheckOutEnabledCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SetCheckOutEnabledCompleted(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetCheckOutEnabledCompletedEvent(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -373,9 +373,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnImportXMLOperationCompleted(object arg) {
-            if ((this.ImportXMLCompleted != null)) {
+            if ((this.ImportXMLCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ImportXMLCompleted(this, new ImportXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportXMLCompletedEvent(this, new ImportXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -405,9 +405,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnGetSecretAuditOperationCompleted(object arg) {
-            if ((this.GetSecretAuditCompleted != null)) {
+            if ((this.GetSecretAuditCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSecretAuditCompleted(this, new GetSecretAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretAuditCompletedEvent(this, new GetSecretAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -437,9 +437,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnAddDependencyOperationCompleted(object arg) {
-            if ((this.AddDependencyCompleted != null)) {
+            if ((this.AddDependencyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddDependencyCompleted(this, new AddDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddDependencyCompletedEvent(this, new AddDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -474,9 +474,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         private void OnRemoveDependencyOperationCompleted(object arg) {
-            if ((this.RemoveDependencyCompleted != null)) {
+            if ((this.RemoveDependencyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RemoveDependencyCompleted(this, new RemoveDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemoveDependencyCompletedEvent(this, new RemoveDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -10,8 +10,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// same method.
         /// </summary>
         public void GetDependenciesAsync(string token, int secretId, object userState) {
-            if ((this.hkm == null)) {
-                this.hkm = new System.Threading.SendOrPostCallback(this.OnGetDependenciesOperationCompleted);
+            if ((this.GetDependenciesOperationCompleted == null)) {
+                this.GetDependenciesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetDependenciesOperationCompleted);
             }
             // InvokeAsync finds the web method by this name. The name must therefore resolve to
             // the blocking method that carries the SOAP attribute, because the event-based methods
@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             // element name.
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(secretId));
-            this.InvokeAsync(methodName, parameters, this.hkm, userState);
+            this.InvokeAsync(methodName, parameters, this.GetDependenciesOperationCompleted, userState);
         }
 
         /// <summary>
@@ -33,12 +33,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         private void OnGetDependenciesOperationCompleted(object arg) {
             // With no subscriber the result is dropped silently, including any error. The fault is
             // not thrown here.
-            if ((this.cx != null)) {
+            if ((this.GetDependenciesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are copied into the event args rather than thrown. Handlers
                 // must check them before reading the result.
-                this.cx(this, new GetDependenciesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDependenciesCompletedEvent(this, new GetDependenciesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -62,20 +62,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// instance and then reused.
         /// </summary>
         public void GetAgentsAsync(string token, object userState) {
-            if ((this.hkn == null)) {
-                this.hkn = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
+            if ((this.GetAgentsOperationCompleted == null)) {
+                this.GetAgentsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
             }
             string methodName = global::bi.a(17477);
             object[] parameters = new object[global::bj.c(1)];
             parameters[global::bj.c(0)] = token;
-            this.InvokeAsync(methodName, parameters, this.hkn, userState);
+            this.InvokeAsync(methodName, parameters, this.GetAgentsOperationCompleted, userState);
         }
 
         private void OnGetAgentsOperationCompleted(object arg) {
-            if ((this.cy != null)) {
+            if ((this.GetAgentsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAgentsCompletedEvent(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -99,22 +99,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// request from the same method metadata.
         /// </summary>
         public void AssignAgentAsync(string token, int secretId, int agentId, object userState) {
-            if ((this.hko == null)) {
-                this.hko = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
+            if ((this.AssignAgentOperationCompleted == null)) {
+                this.AssignAgentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
             }
             string methodName = global::bi.a(17487);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(secretId));
             parameters[global::bj.c(4)] = ((object)(agentId));
-            this.InvokeAsync(methodName, parameters, this.hko, userState);
+            this.InvokeAsync(methodName, parameters, this.AssignAgentOperationCompleted, userState);
         }
 
         private void OnAssignAgentOperationCompleted(object arg) {
-            if ((this.cz != null)) {
+            if ((this.AssignAgentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cz(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignAgentCompletedEvent(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -133,21 +133,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         public void CheckInAsync(string token, int secretId, object userState) {
-            if ((this.hkp == null)) {
-                this.hkp = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
+            if ((this.CheckInOperationCompleted == null)) {
+                this.CheckInOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
             }
             string methodName = global::bi.a(17957);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(secretId));
-            this.InvokeAsync(methodName, parameters, this.hkp, userState);
+            this.InvokeAsync(methodName, parameters, this.CheckInOperationCompleted, userState);
         }
 
         private void OnCheckInOperationCompleted(object arg) {
-            if ((this.da != null)) {
+            if ((this.CheckInCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInCompletedEvent(this, new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -182,8 +182,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// one method's parameter list must be mirrored in the other.
         /// </summary>
         public void AddSecretCustomAuditAsync(string token, int secretId, string notes, string ipAddress, int? referenceId, string ticketNumber, int userId, object userState) {
-            if ((this.hkq == null)) {
-                this.hkq = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+            if ((this.AddSecretCustomAuditOperationCompleted == null)) {
+                this.AddSecretCustomAuditOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
             }
             string methodName = global::bi.a(17499);
             object[] parameters = new object[global::bj.c(24)];
@@ -194,14 +194,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             parameters[global::bj.c(9)] = ((object)(referenceId));
             parameters[global::bj.c(16)] = ticketNumber;
             parameters[global::bj.c(15)] = ((object)(userId));
-            this.InvokeAsync(methodName, parameters, this.hkq, userState);
+            this.InvokeAsync(methodName, parameters, this.AddSecretCustomAuditOperationCompleted, userState);
         }
 
         private void OnAddSecretCustomAuditOperationCompleted(object arg) {
-            if ((this.db != null)) {
+            if ((this.AddSecretCustomAuditCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCustomAuditCompletedEvent(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -226,8 +226,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         public void UpdateSecretPermissionAsync(string token, int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState) {
-            if ((this.hkr == null)) {
-                this.hkr = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+            if ((this.UpdateSecretPermissionOperationCompleted == null)) {
+                this.UpdateSecretPermissionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
             }
             string methodName = global::bi.a(17518);
             object[] parameters = new object[global::bj.c(15)];
@@ -237,14 +237,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             parameters[global::bj.c(10)] = ((object)(view));
             parameters[global::bj.c(9)] = ((object)(edit));
             parameters[global::bj.c(16)] = ((object)(owner));
-            this.InvokeAsync(methodName, parameters, this.hkr, userState);
+            this.InvokeAsync(methodName, parameters, this.UpdateSecretPermissionOperationCompleted, userState);
         }
 
         private void OnUpdateSecretPermissionOperationCompleted(object arg) {
-            if ((this.dc != null)) {
+            if ((this.UpdateSecretPermissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSecretPermissionCompletedEvent(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -266,20 +266,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// operation routes its completion to its own event.
         /// </summary>
         public void CheckInByKeyAsync(string sessionKey, object userState) {
-            if ((this.hks == null)) {
-                this.hks = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+            if ((this.CheckInByKeyOperationCompleted == null)) {
+                this.CheckInByKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
             }
             string methodName = global::bi.a(17415);
             object[] parameters = new object[global::bj.c(1)];
             parameters[global::bj.c(0)] = sessionKey;
-            this.InvokeAsync(methodName, parameters, this.hks, userState);
+            this.InvokeAsync(methodName, parameters, this.CheckInByKeyOperationCompleted, userState);
         }
 
         private void OnCheckInByKeyOperationCompleted(object arg) {
-            if ((this.dd != null)) {
+            if ((this.CheckInByKeyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInByKeyCompletedEvent(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -297,20 +297,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         public void WhoAmIAsync(string token, object userState) {
-            if ((this.hkt == null)) {
-                this.hkt = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
+            if ((this.WhoAmIOperationCompleted == null)) {
+                this.WhoAmIOperationCompleted = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
             }
             string methodName = global::bi.a(17426);
             object[] parameters = new object[global::bj.c(1)];
             parameters[global::bj.c(0)] = token;
-            this.InvokeAsync(methodName, parameters, this.hkt, userState);
+            this.InvokeAsync(methodName, parameters, this.WhoAmIOperationCompleted, userState);
         }
 
         private void OnWhoAmIOperationCompleted(object arg) {
-            if ((this.de != null)) {
+            if ((this.WhoAmICompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.de(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WhoAmICompletedEvent(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -332,20 +332,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// must subscribe to the completion event before calling, or they will miss the result.
         /// </summary>
         public void GetAllGroupsAsync(string token, object userState) {
-            if ((this.hku == null)) {
-                this.hku = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
+            if ((this.GetAllGroupsOperationCompleted == null)) {
+                this.GetAllGroupsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
             }
             string methodName = global::bi.a(17435);
             object[] parameters = new object[global::bj.c(1)];
             parameters[global::bj.c(0)] = token;
-            this.InvokeAsync(methodName, parameters, this.hku, userState);
+            this.InvokeAsync(methodName, parameters, this.GetAllGroupsOperationCompleted, userState);
         }
 
         private void OnGetAllGroupsOperationCompleted(object arg) {
-            if ((this.df != null)) {
+            if ((this.GetAllGroupsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.df(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAllGroupsCompletedEvent(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -365,22 +365,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         public void AssignUserToGroupAsync(string token, int userId, int groupId, object userState) {
-            if ((this.hkv == null)) {
-                this.hkv = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
+            if ((this.AssignUserToGroupOperationCompleted == null)) {
+                this.AssignUserToGroupOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
             }
             string methodName = global::bi.a(17446);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(userId));
             parameters[global::bj.c(4)] = ((object)(groupId));
-            this.InvokeAsync(methodName, parameters, this.hkv, userState);
+            this.InvokeAsync(methodName, parameters, this.AssignUserToGroupOperationCompleted, userState);
         }
 
         private void OnAssignUserToGroupOperationCompleted(object arg) {
-            if ((this.dg != null)) {
+            if ((this.AssignUserToGroupCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dg(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignUserToGroupCompletedEvent(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -399,21 +399,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         public void GetSSHLoginCredentialsAsync(string token, int secretId, object userState) {
-            if ((this.hkw == null)) {
-                this.hkw = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
+            if ((this.GetSSHLoginCredentialsOperationCompleted == null)) {
+                this.GetSSHLoginCredentialsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
             }
             string methodName = global::bi.a(17464);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(secretId));
-            this.InvokeAsync(methodName, parameters, this.hkw, userState);
+            this.InvokeAsync(methodName, parameters, this.GetSSHLoginCredentialsOperationCompleted, userState);
         }
 
         private void OnGetSSHLoginCredentialsOperationCompleted(object arg) {
-            if ((this.dh != null)) {
+            if ((this.GetSSHLoginCredentialsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dh(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsCompletedEvent(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -433,22 +433,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         public void GetSSHLoginCredentialsWithMachineAsync(string token, int secretId, string machine, object userState) {
-            if ((this.hkx == null)) {
-                this.hkx = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
+            if ((this.GetSSHLoginCredentialsWithMachineOperationCompleted == null)) {
+                this.GetSSHLoginCredentialsWithMachineOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
             }
             string methodName = global::bi.a(17873);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(secretId));
             parameters[global::bj.c(4)] = machine;
-            this.InvokeAsync(methodName, parameters, this.hkx, userState);
+            this.InvokeAsync(methodName, parameters, this.GetSSHLoginCredentialsWithMachineOperationCompleted, userState);
         }
 
         private void OnGetSSHLoginCredentialsWithMachineOperationCompleted(object arg) {
-            if ((this.di != null)) {
+            if ((this.GetSSHLoginCredentialsWithMachineCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.di(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsWithMachineCompletedEvent(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -472,22 +472,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// position as in the blocking SearchUsers.
         /// </summary>
         public void SearchUsersAsync(string token, string searchTerm, bool includeInactiveUsers, object userState) {
-            if ((this.hky == null)) {
-                this.hky = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
+            if ((this.SearchUsersOperationCompleted == null)) {
+                this.SearchUsersOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
             }
             string methodName = global::bi.a(17907);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = searchTerm;
             parameters[global::bj.c(4)] = ((object)(includeInactiveUsers));
-            this.InvokeAsync(methodName, parameters, this.hky, userState);
+            this.InvokeAsync(methodName, parameters, this.SearchUsersOperationCompleted, userState);
         }
 
         private void OnSearchUsersOperationCompleted(object arg) {
-            if ((this.dj != null)) {
+            if ((this.SearchUsersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs;
                 invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dj(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchUsersCompletedEvent(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -510,14 +510,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// completion events. Pass a distinct state to match each result to its request.
         /// </summary>
         public void GetUserAsync(string token, int userId, object userState) {
-            if ((this.hkz == null)) {
-                this.hkz = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
+            if ((this.GetUserOperationCompleted == null)) {
+                this.GetUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
             }
             string methodName = global::bi.a(17919);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = ((object)(userId));
-            this.InvokeAsync(methodName, parameters, this.hkz, userState);
+            this.InvokeAsync(methodName, parameters, this.GetUserOperationCompleted, userState);
         }
     }
 }

@@ -13,11 +13,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// compare-and-swap retry loop, so handlers added or removed at the same time on different
     /// threads are not lost.
     /// </summary>
+    private GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEvent;
+    
     public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted {
         add {
             // The field is read once here. Later passes reuse the value CompareExchange returned,
             // so no second plain read is needed.
-            GetSecretAuditCompletedEventHandler current = cu;
+            GetSecretAuditCompletedEventHandler current = GetSecretAuditCompletedEvent;
             GetSecretAuditCompletedEventHandler previous;
             do {
                 previous = current;
@@ -28,11 +30,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
                 // This stores combined only if the field still equals previous. If another thread
                 // changed it first, the newer list is returned instead, it differs from previous,
                 // and the loop rebuilds on top of it.
-                current = System.Threading.Interlocked.CompareExchange(ref cu, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref GetSecretAuditCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            GetSecretAuditCompletedEventHandler current = cu;
+            GetSecretAuditCompletedEventHandler current = GetSecretAuditCompletedEvent;
             GetSecretAuditCompletedEventHandler previous;
             do {
                 previous = current;
@@ -42,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
                 GetSecretAuditCompletedEventHandler remaining = (GetSecretAuditCompletedEventHandler)Delegate.Remove(previous, value);
                 // Same retry rule as add: after a lost race the removal is repeated against the
                 // list the other thread stored.
-                current = System.Threading.Interlocked.CompareExchange(ref cu, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref GetSecretAuditCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }
@@ -50,23 +52,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// <summary>
     /// Same lock-free add and remove pattern as GetSecretAuditCompleted, kept on its own field.
     /// </summary>
+    private AddDependencyCompletedEventHandler AddDependencyCompletedEvent;
+    
     public event AddDependencyCompletedEventHandler AddDependencyCompleted {
         add {
-            AddDependencyCompletedEventHandler current = cv;
+            AddDependencyCompletedEventHandler current = AddDependencyCompletedEvent;
             AddDependencyCompletedEventHandler previous;
             do {
                 previous = current;
                 AddDependencyCompletedEventHandler combined = (AddDependencyCompletedEventHandler)Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cv, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref AddDependencyCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            AddDependencyCompletedEventHandler current = cv;
+            AddDependencyCompletedEventHandler current = AddDependencyCompletedEvent;
             AddDependencyCompletedEventHandler previous;
             do {
                 previous = current;
                 AddDependencyCompletedEventHandler remaining = (AddDependencyCompletedEventHandler)Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cv, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref AddDependencyCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }
@@ -74,23 +78,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// <summary>
     /// Same lock-free pattern, on its own field.
     /// </summary>
+    private RemoveDependencyCompletedEventHandler RemoveDependencyCompletedEvent;
+    
     public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted {
         add {
-            RemoveDependencyCompletedEventHandler current = cw;
+            RemoveDependencyCompletedEventHandler current = RemoveDependencyCompletedEvent;
             RemoveDependencyCompletedEventHandler previous;
             do {
                 previous = current;
                 RemoveDependencyCompletedEventHandler combined = (RemoveDependencyCompletedEventHandler)Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cw, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref RemoveDependencyCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            RemoveDependencyCompletedEventHandler current = cw;
+            RemoveDependencyCompletedEventHandler current = RemoveDependencyCompletedEvent;
             RemoveDependencyCompletedEventHandler previous;
             do {
                 previous = current;
                 RemoveDependencyCompletedEventHandler remaining = (RemoveDependencyCompletedEventHandler)Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cw, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref RemoveDependencyCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }
@@ -98,23 +104,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// <summary>
     /// Same lock-free pattern, on its own field.
     /// </summary>
+    private GetDependenciesCompletedEventHandler GetDependenciesCompletedEvent;
+    
     public event GetDependenciesCompletedEventHandler GetDependenciesCompleted {
         add {
-            GetDependenciesCompletedEventHandler current = cx;
+            GetDependenciesCompletedEventHandler current = GetDependenciesCompletedEvent;
             GetDependenciesCompletedEventHandler previous;
             do {
                 previous = current;
                 GetDependenciesCompletedEventHandler combined = (GetDependenciesCompletedEventHandler)Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cx, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref GetDependenciesCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            GetDependenciesCompletedEventHandler current = cx;
+            GetDependenciesCompletedEventHandler current = GetDependenciesCompletedEvent;
             GetDependenciesCompletedEventHandler previous;
             do {
                 previous = current;
                 GetDependenciesCompletedEventHandler remaining = (GetDependenciesCompletedEventHandler)Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cx, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref GetDependenciesCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }
@@ -122,23 +130,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// <summary>
     /// Same lock-free pattern, on its own field.
     /// </summary>
+    private GetAgentsCompletedEventHandler GetAgentsCompletedEvent;
+    
     public event GetAgentsCompletedEventHandler GetAgentsCompleted {
         add {
-            GetAgentsCompletedEventHandler current = cy;
+            GetAgentsCompletedEventHandler current = GetAgentsCompletedEvent;
             GetAgentsCompletedEventHandler previous;
             do {
                 previous = current;
                 GetAgentsCompletedEventHandler combined = (GetAgentsCompletedEventHandler)Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cy, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref GetAgentsCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            GetAgentsCompletedEventHandler current = cy;
+            GetAgentsCompletedEventHandler current = GetAgentsCompletedEvent;
             GetAgentsCompletedEventHandler previous;
             do {
                 previous = current;
                 GetAgentsCompletedEventHandler remaining = (GetAgentsCompletedEventHandler)Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cy, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref GetAgentsCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }
@@ -146,23 +156,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// <summary>
     /// Same lock-free pattern, on its own field.
     /// </summary>
+    private AssignAgentCompletedEventHandler AssignAgentCompletedEvent;
+    
     public event AssignAgentCompletedEventHandler AssignAgentCompleted {
         add {
-            AssignAgentCompletedEventHandler current = cz;
+            AssignAgentCompletedEventHandler current = AssignAgentCompletedEvent;
             AssignAgentCompletedEventHandler previous;
             do {
                 previous = current;
                 AssignAgentCompletedEventHandler combined = (AssignAgentCompletedEventHandler)Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cz, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref AssignAgentCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            AssignAgentCompletedEventHandler current = cz;
+            AssignAgentCompletedEventHandler current = AssignAgentCompletedEvent;
             AssignAgentCompletedEventHandler previous;
             do {
                 previous = current;
                 AssignAgentCompletedEventHandler remaining = (AssignAgentCompletedEventHandler)Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref cz, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref AssignAgentCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }
@@ -170,23 +182,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService
     /// <summary>
     /// Same lock-free pattern, on its own field.
     /// </summary>
+    private CheckInCompletedEventHandler CheckInCompletedEvent;
+    
     public event CheckInCompletedEventHandler CheckInCompleted {
         add {
-            CheckInCompletedEventHandler current = da;
+            CheckInCompletedEventHandler current = CheckInCompletedEvent;
             CheckInCompletedEventHandler previous;
             do {
                 previous = current;
                 CheckInCompletedEventHandler combined = (CheckInCompletedEventHandler)Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref da, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref CheckInCompletedEvent, combined, previous);
             } while (!ReferenceEquals(current, previous));
         }
         remove {
-            CheckInCompletedEventHandler current = da;
+            CheckInCompletedEventHandler current = CheckInCompletedEvent;
             CheckInCompletedEventHandler previous;
             do {
                 previous = current;
                 CheckInCompletedEventHandler remaining = (CheckInCompletedEventHandler)Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref da, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref CheckInCompletedEvent, remaining, previous);
             } while (!ReferenceEquals(current, previous));
         }
     }

@@ -12,10 +12,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// with a lock-free compare-and-swap loop, so handlers can be added or removed from several
         /// threads without losing an update.
         /// </summary>
+        private AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompletedEvent;
+        
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
             add {
                 AddSecretCustomAuditCompletedEventHandler handler2;
-                AddSecretCustomAuditCompletedEventHandler handler = this.db;
+                AddSecretCustomAuditCompletedEventHandler handler = this.AddSecretCustomAuditCompletedEvent;
                 do {
                     handler2 = handler;
                     // Delegate.Combine builds a new invocation list and leaves handler2 unchanged,
@@ -26,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
                     // CompareExchange stores the combined list only if the field still holds the
                     // snapshot taken in handler2, and it returns the value it found; if another
                     // thread changed the field in between, the loop retries with that newer list.
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.db, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -34,14 +36,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             // event both take effect.
             remove {
                 AddSecretCustomAuditCompletedEventHandler handler2;
-                AddSecretCustomAuditCompletedEventHandler handler = this.db;
+                AddSecretCustomAuditCompletedEventHandler handler = this.AddSecretCustomAuditCompletedEvent;
                 do {
                     handler2 = handler;
                     // Delegate.Remove drops the last matching occurrence of value; if value is not
                     // in the list the same list comes back and the exchange succeeds without
                     // change. Removing the only handler leaves the field null.
                     AddSecretCustomAuditCompletedEventHandler handler3 = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.db, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -51,24 +53,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// Same compare-and-swap pattern as AddSecretCustomAuditCompleted, with the list kept in
         /// dc.
         /// </summary>
+        private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
+        
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
             add {
                 UpdateSecretPermissionCompletedEventHandler handler2;
-                UpdateSecretPermissionCompletedEventHandler handler = this.dc;
+                UpdateSecretPermissionCompletedEventHandler handler = this.UpdateSecretPermissionCompletedEvent;
                 do {
                     handler2 = handler;
                     UpdateSecretPermissionCompletedEventHandler handler3 = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dc, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove {
                 UpdateSecretPermissionCompletedEventHandler handler2;
-                UpdateSecretPermissionCompletedEventHandler handler = this.dc;
+                UpdateSecretPermissionCompletedEventHandler handler = this.UpdateSecretPermissionCompletedEvent;
                 do {
                     handler2 = handler;
                     UpdateSecretPermissionCompletedEventHandler handler3 = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dc, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -77,24 +81,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <summary>
         /// Same compare-and-swap pattern, with the list kept in dd.
         /// </summary>
+        private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
+        
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
             add {
                 CheckInByKeyCompletedEventHandler handler2;
-                CheckInByKeyCompletedEventHandler handler = this.dd;
+                CheckInByKeyCompletedEventHandler handler = this.CheckInByKeyCompletedEvent;
                 do {
                     handler2 = handler;
                     CheckInByKeyCompletedEventHandler handler3 = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dd, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove {
                 CheckInByKeyCompletedEventHandler handler2;
-                CheckInByKeyCompletedEventHandler handler = this.dd;
+                CheckInByKeyCompletedEventHandler handler = this.CheckInByKeyCompletedEvent;
                 do {
                     handler2 = handler;
                     CheckInByKeyCompletedEventHandler handler3 = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dd, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -103,24 +109,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <summary>
         /// Same compare-and-swap pattern, with the list kept in de.
         /// </summary>
+        private WhoAmICompletedEventHandler WhoAmICompletedEvent;
+        
         public event WhoAmICompletedEventHandler WhoAmICompleted {
             add {
                 WhoAmICompletedEventHandler handler2;
-                WhoAmICompletedEventHandler handler = this.de;
+                WhoAmICompletedEventHandler handler = this.WhoAmICompletedEvent;
                 do {
                     handler2 = handler;
                     WhoAmICompletedEventHandler handler3 = ((WhoAmICompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.de, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove {
                 WhoAmICompletedEventHandler handler2;
-                WhoAmICompletedEventHandler handler = this.de;
+                WhoAmICompletedEventHandler handler = this.WhoAmICompletedEvent;
                 do {
                     handler2 = handler;
                     WhoAmICompletedEventHandler handler3 = ((WhoAmICompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.de, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -129,24 +137,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <summary>
         /// Same compare-and-swap pattern, with the list kept in df.
         /// </summary>
+        private GetAllGroupsCompletedEventHandler GetAllGroupsCompletedEvent;
+        
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
             add {
                 GetAllGroupsCompletedEventHandler handler2;
-                GetAllGroupsCompletedEventHandler handler = this.df;
+                GetAllGroupsCompletedEventHandler handler = this.GetAllGroupsCompletedEvent;
                 do {
                     handler2 = handler;
                     GetAllGroupsCompletedEventHandler handler3 = ((GetAllGroupsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.df, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove {
                 GetAllGroupsCompletedEventHandler handler2;
-                GetAllGroupsCompletedEventHandler handler = this.df;
+                GetAllGroupsCompletedEventHandler handler = this.GetAllGroupsCompletedEvent;
                 do {
                     handler2 = handler;
                     GetAllGroupsCompletedEventHandler handler3 = ((GetAllGroupsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.df, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -155,24 +165,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <summary>
         /// Same compare-and-swap pattern, with the list kept in dg.
         /// </summary>
+        private AssignUserToGroupCompletedEventHandler AssignUserToGroupCompletedEvent;
+        
         public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
             add {
                 AssignUserToGroupCompletedEventHandler handler2;
-                AssignUserToGroupCompletedEventHandler handler = this.dg;
+                AssignUserToGroupCompletedEventHandler handler = this.AssignUserToGroupCompletedEvent;
                 do {
                     handler2 = handler;
                     AssignUserToGroupCompletedEventHandler handler3 = ((AssignUserToGroupCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dg, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AssignUserToGroupCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove {
                 AssignUserToGroupCompletedEventHandler handler2;
-                AssignUserToGroupCompletedEventHandler handler = this.dg;
+                AssignUserToGroupCompletedEventHandler handler = this.AssignUserToGroupCompletedEvent;
                 do {
                     handler2 = handler;
                     AssignUserToGroupCompletedEventHandler handler3 = ((AssignUserToGroupCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dg, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AssignUserToGroupCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
@@ -182,24 +194,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// Same compare-and-swap pattern, with the list kept in dh. Each event has its own field,
         /// so subscribers to one completion are never invoked for another.
         /// </summary>
+        private GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompletedEvent;
+        
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             add {
                 GetSSHLoginCredentialsCompletedEventHandler handler2;
-                GetSSHLoginCredentialsCompletedEventHandler handler = this.dh;
+                GetSSHLoginCredentialsCompletedEventHandler handler = this.GetSSHLoginCredentialsCompletedEvent;
                 do {
                     handler2 = handler;
                     GetSSHLoginCredentialsCompletedEventHandler handler3 = ((GetSSHLoginCredentialsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dh, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }
             remove {
                 GetSSHLoginCredentialsCompletedEventHandler handler2;
-                GetSSHLoginCredentialsCompletedEventHandler handler = this.dh;
+                GetSSHLoginCredentialsCompletedEventHandler handler = this.GetSSHLoginCredentialsCompletedEvent;
                 do {
                     handler2 = handler;
                     GetSSHLoginCredentialsCompletedEventHandler handler3 = ((GetSSHLoginCredentialsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.dh, handler3, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsCompletedEvent, handler3, handler2);
                 }
                 while ((object)handler != (object)handler2);
             }

@@ -12,9 +12,11 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
     /// so concurrent subscribers never lose one another's handlers; the same pattern repeats for
     /// every event below.
     /// </summary>
+    private GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompletedEvent;
+    
     public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted {
         add {
-            GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.di;
+            GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.GetSSHLoginCredentialsWithMachineCompletedEvent;
             GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
             do {
                 previous = current;
@@ -22,11 +24,11 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
                 // CompareExchange stores the new list only if the field still holds the snapshot
                 // taken before combining; otherwise it returns the newer value and the loop
                 // retries against it.
-                current = System.Threading.Interlocked.CompareExchange(ref this.di, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsWithMachineCompletedEvent, combined, previous);
             } while ((object)current != (object)previous);
         }
         remove {
-            GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.di;
+            GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.GetSSHLoginCredentialsWithMachineCompletedEvent;
             GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
             do {
                 previous = current;
@@ -34,91 +36,99 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
                 // handler that was never added leaves the list unchanged, so the loop still ends
                 // after one pass.
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler remaining = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)System.Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.di, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsWithMachineCompletedEvent, remaining, previous);
             } while ((object)current != (object)previous);
         }
     }
     
+    private SearchUsersCompletedEventHandler SearchUsersCompletedEvent;
+    
     public event SearchUsersCompletedEventHandler SearchUsersCompleted {
         add {
-            SearchUsersCompletedEventHandler current = this.dj;
+            SearchUsersCompletedEventHandler current = this.SearchUsersCompletedEvent;
             SearchUsersCompletedEventHandler previous;
             do {
                 previous = current;
                 SearchUsersCompletedEventHandler combined = (SearchUsersCompletedEventHandler)System.Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dj, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.SearchUsersCompletedEvent, combined, previous);
             } while ((object)current != (object)previous);
         }
         remove {
-            SearchUsersCompletedEventHandler current = this.dj;
+            SearchUsersCompletedEventHandler current = this.SearchUsersCompletedEvent;
             SearchUsersCompletedEventHandler previous;
             do {
                 previous = current;
                 SearchUsersCompletedEventHandler remaining = (SearchUsersCompletedEventHandler)System.Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dj, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.SearchUsersCompletedEvent, remaining, previous);
             } while ((object)current != (object)previous);
         }
     }
     
+    private GetUserCompletedEventHandler GetUserCompletedEvent;
+    
     public event GetUserCompletedEventHandler GetUserCompleted {
         add {
-            GetUserCompletedEventHandler current = this.dk;
+            GetUserCompletedEventHandler current = this.GetUserCompletedEvent;
             GetUserCompletedEventHandler previous;
             do {
                 previous = current;
                 GetUserCompletedEventHandler combined = (GetUserCompletedEventHandler)System.Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dk, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.GetUserCompletedEvent, combined, previous);
             } while ((object)current != (object)previous);
         }
         remove {
-            GetUserCompletedEventHandler current = this.dk;
+            GetUserCompletedEventHandler current = this.GetUserCompletedEvent;
             GetUserCompletedEventHandler previous;
             do {
                 previous = current;
                 GetUserCompletedEventHandler remaining = (GetUserCompletedEventHandler)System.Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dk, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.GetUserCompletedEvent, remaining, previous);
             } while ((object)current != (object)previous);
         }
     }
     
+    private UpdateUserCompletedEventHandler UpdateUserCompletedEvent;
+    
     public event UpdateUserCompletedEventHandler UpdateUserCompleted {
         add {
-            UpdateUserCompletedEventHandler current = this.dl;
+            UpdateUserCompletedEventHandler current = this.UpdateUserCompletedEvent;
             UpdateUserCompletedEventHandler previous;
             do {
                 previous = current;
                 UpdateUserCompletedEventHandler combined = (UpdateUserCompletedEventHandler)System.Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dl, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserCompletedEvent, combined, previous);
             } while ((object)current != (object)previous);
         }
         remove {
-            UpdateUserCompletedEventHandler current = this.dl;
+            UpdateUserCompletedEventHandler current = this.UpdateUserCompletedEvent;
             UpdateUserCompletedEventHandler previous;
             do {
                 previous = current;
                 UpdateUserCompletedEventHandler remaining = (UpdateUserCompletedEventHandler)System.Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dl, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserCompletedEvent, remaining, previous);
             } while ((object)current != (object)previous);
         }
     }
     
+    private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
+    
     public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted {
         add {
-            GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.dm;
+            GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
             GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
             do {
                 previous = current;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler combined = (GetSecretItemHistoryByFieldNameCompletedEventHandler)System.Delegate.Combine(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dm, combined, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, combined, previous);
             } while ((object)current != (object)previous);
         }
         remove {
-            GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.dm;
+            GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
             GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
             do {
                 previous = current;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler remaining = (GetSecretItemHistoryByFieldNameCompletedEventHandler)System.Delegate.Remove(previous, value);
-                current = System.Threading.Interlocked.CompareExchange(ref this.dm, remaining, previous);
+                current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, remaining, previous);
             } while ((object)current != (object)previous);
         }
     }
@@ -146,8 +156,8 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
     public void ApproveSecretAccessRequestAsync(string approvalId, string hours, bool userOverride, object userState) {
         // The completion callback is created once and reused for every later call, so the
         // completion handler cannot be rebound once the callback exists.
-        if ((this.hiw == null)) {
-            this.hiw = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
+        if ((this.ApproveSecretAccessRequestOperationCompleted == null)) {
+            this.ApproveSecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
         }
         // InvokeAsync returns at once; the result reaches the callback through the synchronization
         // context that was current when the call started, which on Android is usually the UI
@@ -155,17 +165,17 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
         this.InvokeAsync("ApproveSecretAccessRequest", new object[] {
                     approvalId,
                     hours,
-                    userOverride}, this.hiw, userState);
+                    userOverride}, this.ApproveSecretAccessRequestOperationCompleted, userState);
     }
     
     private void OnApproveSecretAccessRequestOperationCompleted(object arg) {
         // With no subscriber the result is dropped silently, including any error from the call.
-        if ((this.bh != null)) {
+        if ((this.ApproveSecretAccessRequestCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // Results, Error, Cancelled and UserState are passed through unchanged, so a caller
             // running several operations at once tells them apart only by the userState it
             // supplied.
-            this.bh(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.ApproveSecretAccessRequestCompleted(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -184,18 +194,18 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
     public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
         // Same once-only callback creation as for approval; this operation keeps its own field, so
         // approve and deny completions never share a handler.
-        if ((this.hix == null)) {
-            this.hix = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
+        if ((this.DenySecretAccessRequestOperationCompleted == null)) {
+            this.DenySecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
         }
         this.InvokeAsync("DenySecretAccessRequest", new object[] {
                     approvalId,
-                    userOverride}, this.hix, userState);
+                    userOverride}, this.DenySecretAccessRequestOperationCompleted, userState);
     }
     
     private void OnDenySecretAccessRequestOperationCompleted(object arg) {
-        if ((this.bi != null)) {
+        if ((this.DenySecretAccessRequestCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bi(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DenySecretAccessRequestCompleted(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -220,20 +230,20 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
     /// the caller match a reply to its request.
     /// </summary>
     public void AuthenticateAsync(string username, string password, string organization, string domain, object userState) {
-        if ((this.hiy == null)) {
-            this.hiy = new System.Threading.SendOrPostCallback(this.OnAuthenticateOperationCompleted);
+        if ((this.AuthenticateOperationCompleted == null)) {
+            this.AuthenticateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateOperationCompleted);
         }
         this.InvokeAsync("Authenticate", new object[] {
                     username,
                     password,
                     organization,
-                    domain}, this.hiy, userState);
+                    domain}, this.AuthenticateOperationCompleted, userState);
     }
     
     private void OnAuthenticateOperationCompleted(object arg) {
-        if ((this.bj != null)) {
+        if ((this.AuthenticateCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bj(this, new AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AuthenticateCompleted(this, new AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -257,15 +267,15 @@ public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClient
     /// created below must still point at a method of that exact name.
     /// </summary>
     public void AuthenticateRADIUSAsync(string username, string password, string organization, string domain, string radiusPassword, object userState) {
-        if ((this.hiz == null)) {
-            this.hiz = new System.Threading.SendOrPostCallback(this.OnAuthenticateRADIUSOperationCompleted);
+        if ((this.AuthenticateRADIUSOperationCompleted == null)) {
+            this.AuthenticateRADIUSOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateRADIUSOperationCompleted);
         }
         this.InvokeAsync("AuthenticateRADIUS", new object[] {
                     username,
                     password,
                     organization,
                     domain,
-                    radiusPassword}, this.hiz, userState);
+                    radiusPassword}, this.AuthenticateRADIUSOperationCompleted, userState);
     }
 }
 }

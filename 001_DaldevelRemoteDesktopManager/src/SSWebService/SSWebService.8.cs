@@ -27,14 +27,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             // The completion delegate is created on first use and then reused for every later
             // call. If two threads race here, each may build its own delegate, but both point to
             // the same handler, so either one works.
-            if ((this.hja == null)) {
-                this.hja = new System.Threading.SendOrPostCallback(this.OnGetTokenIsValidOperationCompleted);
+            if ((this.GetTokenIsValidOperationCompleted == null)) {
+                this.GetTokenIsValidOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTokenIsValidOperationCompleted);
             }
             // InvokeAsync returns at once. The completion callback is posted through the
             // synchronization context that was current when this call was made, so on a UI thread
             // the handler runs back on that thread.
             this.InvokeAsync("GetTokenIsValid", new object[] {
-                        token}, this.hja, userState);
+                        token}, this.GetTokenIsValidOperationCompleted, userState);
         }
         
         /// <summary>
@@ -42,13 +42,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// result, error or cancellation is dropped without notice.
         /// </summary>
         private void OnGetTokenIsValidOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.GetTokenIsValidCompleted != null)) {
                 // The base class always passes InvokeCompletedEventArgs here, so this cast holds
                 // for callbacks created by InvokeAsync.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The error and cancel flags go through unchanged. Results may be null when Error
                 // is set, so handlers should check Error before reading the result.
-                this.bl(this, new GetTokenIsValidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTokenIsValidCompleted(this, new GetTokenIsValidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -68,12 +68,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void GetSecretLegacyAsync(string token, int secretId, object userState) {
-            if ((this.hjb == null)) {
-                this.hjb = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
+            if ((this.GetSecretLegacyOperationCompleted == null)) {
+                this.GetSecretLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
             }
             this.InvokeAsync("GetSecretLegacy", new object[] {
                         token,
-                        secretId}, this.hjb, userState);
+                        secretId}, this.GetSecretLegacyOperationCompleted, userState);
         }
         
         /// <summary>
@@ -81,9 +81,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// bm holds a handler.
         /// </summary>
         private void OnGetSecretLegacyOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.GetSecretLegacyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretLegacyCompleted(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -110,14 +110,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <remarks/>
         public void GetSecretAsync(string token, int secretId, System.Nullable<bool> loadSettingsAndPermissions, CodeResponse[] codeResponses, object userState) {
             // The cached delegate for GetSecret, built once per instance, as with the other calls.
-            if ((this.hjc == null)) {
-                this.hjc = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
+            if ((this.GetSecretOperationCompleted == null)) {
+                this.GetSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
             }
             this.InvokeAsync("GetSecret", new object[] {
                         token,
                         secretId,
                         loadSettingsAndPermissions,
-                        codeResponses}, this.hjc, userState);
+                        codeResponses}, this.GetSecretOperationCompleted, userState);
         }
         
         /// <summary>
@@ -125,9 +125,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// holds a handler.
         /// </summary>
         private void OnGetSecretOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.GetSecretCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretCompleted(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -147,12 +147,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void GetCheckOutStatusAsync(string token, int secretId, object userState) {
-            if ((this.hjd == null)) {
-                this.hjd = new System.Threading.SendOrPostCallback(this.OnGetCheckOutStatusOperationCompleted);
+            if ((this.GetCheckOutStatusOperationCompleted == null)) {
+                this.GetCheckOutStatusOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetCheckOutStatusOperationCompleted);
             }
             this.InvokeAsync("GetCheckOutStatus", new object[] {
                         token,
-                        secretId}, this.hjd, userState);
+                        secretId}, this.GetCheckOutStatusOperationCompleted, userState);
         }
         
         /// <summary>
@@ -160,9 +160,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// when bo holds a handler.
         /// </summary>
         private void OnGetCheckOutStatusOperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.GetCheckOutStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new GetCheckOutStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCheckOutStatusCompleted(this, new GetCheckOutStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -185,13 +185,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void ChangePasswordAsync(string token, string currentPassword, string newPassword, object userState) {
-            if ((this.hje == null)) {
-                this.hje = new System.Threading.SendOrPostCallback(this.OnChangePasswordOperationCompleted);
+            if ((this.ChangePasswordOperationCompleted == null)) {
+                this.ChangePasswordOperationCompleted = new System.Threading.SendOrPostCallback(this.OnChangePasswordOperationCompleted);
             }
             this.InvokeAsync("ChangePassword", new object[] {
                         token,
                         currentPassword,
-                        newPassword}, this.hje, userState);
+                        newPassword}, this.ChangePasswordOperationCompleted, userState);
         }
         
         /// <summary>
@@ -199,9 +199,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// bp holds a handler.
         /// </summary>
         private void OnChangePasswordOperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.ChangePasswordCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new ChangePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ChangePasswordCompleted(this, new ChangePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -225,14 +225,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void GetSecretsByFieldValueAsync(string token, string fieldName, string searchTerm, bool showDeleted, object userState) {
-            if ((this.hjf == null)) {
-                this.hjf = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
+            if ((this.GetSecretsByFieldValueOperationCompleted == null)) {
+                this.GetSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("GetSecretsByFieldValue", new object[] {
                         token,
                         fieldName,
                         searchTerm,
-                        showDeleted}, this.hjf, userState);
+                        showDeleted}, this.GetSecretsByFieldValueOperationCompleted, userState);
         }
         
         /// <summary>
@@ -240,9 +240,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// only when bq holds a handler.
         /// </summary>
         private void OnGetSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.GetSecretsByFieldValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretsByFieldValueCompleted(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -267,15 +267,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void SearchSecretsByFieldValueAsync(string token, string fieldName, string searchTerm, bool showDeleted, bool showRestricted, object userState) {
-            if ((this.hjg == null)) {
-                this.hjg = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
+            if ((this.SearchSecretsByFieldValueOperationCompleted == null)) {
+                this.SearchSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsByFieldValue", new object[] {
                         token,
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showRestricted}, this.hjg, userState);
+                        showRestricted}, this.SearchSecretsByFieldValueOperationCompleted, userState);
         }
         
         /// <summary>
@@ -283,9 +283,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// only when br holds a handler.
         /// </summary>
         private void OnSearchSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.SearchSecretsByFieldValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFieldValueCompleted(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -307,12 +307,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void AddUserAsync(string token, User newUser, object userState) {
-            if ((this.hjh == null)) {
-                this.hjh = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
+            if ((this.AddUserOperationCompleted == null)) {
+                this.AddUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
             }
             this.InvokeAsync("AddUser", new object[] {
                         token,
-                        newUser}, this.hjh, userState);
+                        newUser}, this.AddUserOperationCompleted, userState);
         }
         
         /// <summary>
@@ -320,9 +320,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// holds a handler.
         /// </summary>
         private void OnAddUserOperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.AddUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddUserCompleted(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -346,14 +346,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void SearchSecretsAsync(string token, string searchTerm, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState) {
-            if ((this.hji == null)) {
-                this.hji = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
+            if ((this.SearchSecretsOperationCompleted == null)) {
+                this.SearchSecretsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
             }
             this.InvokeAsync("SearchSecrets", new object[] {
                         token,
                         searchTerm,
                         includeDeleted,
-                        includeRestricted}, this.hji, userState);
+                        includeRestricted}, this.SearchSecretsOperationCompleted, userState);
         }
         
         /// <summary>
@@ -361,9 +361,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// bt holds a handler.
         /// </summary>
         private void OnSearchSecretsOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.SearchSecretsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsCompleted(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -384,12 +384,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void SearchSecretsLegacyAsync(string token, string searchTerm, object userState) {
-            if ((this.hjj == null)) {
-                this.hjj = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
+            if ((this.SearchSecretsLegacyOperationCompleted == null)) {
+                this.SearchSecretsLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsLegacy", new object[] {
                         token,
-                        searchTerm}, this.hjj, userState);
+                        searchTerm}, this.SearchSecretsLegacyOperationCompleted, userState);
         }
         
         /// <summary>
@@ -397,9 +397,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// when bu holds a handler.
         /// </summary>
         private void OnSearchSecretsLegacyOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.SearchSecretsLegacyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsLegacyCompleted(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -425,8 +425,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <remarks/>
         public void SearchSecretsByFolderAsync(string token, string searchTerm, System.Nullable<int> folderId, bool includeSubFolders, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState) {
-            if ((this.hjk == null)) {
-                this.hjk = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
+            if ((this.SearchSecretsByFolderOperationCompleted == null)) {
+                this.SearchSecretsByFolderOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
             }
             // Uses the same argument order as the blocking SearchSecretsByFolder, followed by the
             // cached delegate and the caller's state.
@@ -436,7 +436,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
                         folderId,
                         includeSubFolders,
                         includeDeleted,
-                        includeRestricted}, this.hjk, userState);
+                        includeRestricted}, this.SearchSecretsByFolderOperationCompleted, userState);
         }
         
         /// <summary>
@@ -444,9 +444,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// only when bv holds a handler.
         /// </summary>
         private void OnSearchSecretsByFolderOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.SearchSecretsByFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFolderCompleted(this, new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -471,14 +471,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <remarks/>
         public void SearchSecretsByFolderLegacyAsync(string token, string searchTerm, System.Nullable<int> folderId, bool includeSubFolders, object userState) {
             // The cached delegate for SearchSecretsByFolderLegacy is built on first use.
-            if ((this.hjl == null)) {
-                this.hjl = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderLegacyOperationCompleted);
+            if ((this.SearchSecretsByFolderLegacyOperationCompleted == null)) {
+                this.SearchSecretsByFolderLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderLegacyOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsByFolderLegacy", new object[] {
                         token,
                         searchTerm,
                         folderId,
-                        includeSubFolders}, this.hjl, userState);
+                        includeSubFolders}, this.SearchSecretsByFolderLegacyOperationCompleted, userState);
         }
 
         /// <summary>
@@ -487,9 +487,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// </summary>
         private void OnAuthenticateRADIUSOperationCompleted(object arg) {
             // With no handler in bk, the completion is dropped.
-            if ((this.bk != null)) {
+            if ((this.AuthenticateRADIUSCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AuthenticateRADIUSCompleted(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -14,12 +14,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// raised.
         /// </summary>
         private void OnSearchSecretsByFolderLegacyOperationCompleted(object arg) {
-            if (this.bw != null) {
+            if (this.SearchSecretsByFolderLegacyCompleted != null) {
                 // The cast holds because InvokeAsync always hands its completion callback an
                 // InvokeCompletedEventArgs. Results stays null when Error is set or the call was
                 // cancelled, so handlers must check Error and Cancelled before reading the result.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFolderLegacyCompleted(this, new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -55,12 +55,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// because userState is the key used to track the pending call.
         /// </summary>
         public void GetFavoritesAsync(string token, bool includeRestricted, object userState) {
-            if ((this.hjm == null)) {
-                this.hjm = new System.Threading.SendOrPostCallback(this.OnGetFavoritesOperationCompleted);
+            if ((this.GetFavoritesOperationCompleted == null)) {
+                this.GetFavoritesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetFavoritesOperationCompleted);
             }
             this.InvokeAsync("GetFavorites", new object[] {
                         token,
-                        includeRestricted}, this.hjm, userState);
+                        includeRestricted}, this.GetFavoritesOperationCompleted, userState);
         }
         
         /// <summary>
@@ -68,9 +68,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// so with no subscriber the result of the call is lost.
         /// </summary>
         private void OnGetFavoritesOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.GetFavoritesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFavoritesCompleted(this, new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -97,19 +97,19 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// new delegate.
         /// </summary>
         public void UpdateIsFavoriteAsync(string token, int secretId, bool isFavorite, object userState) {
-            if ((this.hjn == null)) {
-                this.hjn = new System.Threading.SendOrPostCallback(this.OnUpdateIsFavoriteOperationCompleted);
+            if ((this.UpdateIsFavoriteOperationCompleted == null)) {
+                this.UpdateIsFavoriteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateIsFavoriteOperationCompleted);
             }
             this.InvokeAsync("UpdateIsFavorite", new object[] {
                         token,
                         secretId,
-                        isFavorite}, this.hjn, userState);
+                        isFavorite}, this.UpdateIsFavoriteOperationCompleted, userState);
         }
         
         private void OnUpdateIsFavoriteOperationCompleted(object arg) {
-            if ((this.by != null)) {
+            if ((this.UpdateIsFavoriteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.by(this, new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateIsFavoriteCompleted(this, new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,8 +138,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// request is serialized on the worker thread can change what gets sent.
         /// </summary>
         public void AddSecretAsync(string token, int secretTypeId, string secretName, int[] secretFieldIds, string[] secretItemValues, int folderId, object userState) {
-            if ((this.hjo == null)) {
-                this.hjo = new System.Threading.SendOrPostCallback(this.OnAddSecretOperationCompleted);
+            if ((this.AddSecretOperationCompleted == null)) {
+                this.AddSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretOperationCompleted);
             }
             this.InvokeAsync("AddSecret", new object[] {
                         token,
@@ -147,13 +147,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
                         secretName,
                         secretFieldIds,
                         secretItemValues,
-                        folderId}, this.hjo, userState);
+                        folderId}, this.AddSecretOperationCompleted, userState);
         }
         
         private void OnAddSecretOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.AddSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCompletedEvent(this, new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -174,18 +174,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void AddNewSecretAsync(string token, Secret secret, object userState) {
-            if ((this.hjp == null)) {
-                this.hjp = new System.Threading.SendOrPostCallback(this.OnAddNewSecretOperationCompleted);
+            if ((this.AddNewSecretOperationCompleted == null)) {
+                this.AddNewSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddNewSecretOperationCompleted);
             }
             this.InvokeAsync("AddNewSecret", new object[] {
                         token,
-                        secret}, this.hjp, userState);
+                        secret}, this.AddNewSecretOperationCompleted, userState);
         }
         
         private void OnAddNewSecretOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.AddNewSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddNewSecretCompletedEvent(this, new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -208,19 +208,19 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void GetNewSecretAsync(string token, int secretTypeId, int folderId, object userState) {
-            if ((this.hjq == null)) {
-                this.hjq = new System.Threading.SendOrPostCallback(this.OnGetNewSecretOperationCompleted);
+            if ((this.GetNewSecretOperationCompleted == null)) {
+                this.GetNewSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetNewSecretOperationCompleted);
             }
             this.InvokeAsync("GetNewSecret", new object[] {
                         token,
                         secretTypeId,
-                        folderId}, this.hjq, userState);
+                        folderId}, this.GetNewSecretOperationCompleted, userState);
         }
         
         private void OnGetNewSecretOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.GetNewSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new GetNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetNewSecretCompletedEvent(this, new GetNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -241,18 +241,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void GetSecretTemplateFieldsAsync(string token, int secretTypeId, object userState) {
-            if ((this.hjr == null)) {
-                this.hjr = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplateFieldsOperationCompleted);
+            if ((this.GetSecretTemplateFieldsOperationCompleted == null)) {
+                this.GetSecretTemplateFieldsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplateFieldsOperationCompleted);
             }
             this.InvokeAsync("GetSecretTemplateFields", new object[] {
                         token,
-                        secretTypeId}, this.hjr, userState);
+                        secretTypeId}, this.GetSecretTemplateFieldsOperationCompleted, userState);
         }
         
         private void OnGetSecretTemplateFieldsOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.GetSecretTemplateFieldsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new GetSecretTemplateFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretTemplateFieldsCompletedEvent(this, new GetSecretTemplateFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,18 +274,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void UpdateSecretAsync(string token, Secret secret, object userState) {
-            if ((this.hjs == null)) {
-                this.hjs = new System.Threading.SendOrPostCallback(this.OnUpdateSecretOperationCompleted);
+            if ((this.UpdateSecretOperationCompleted == null)) {
+                this.UpdateSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretOperationCompleted);
             }
             this.InvokeAsync("UpdateSecret", new object[] {
                         token,
-                        secret}, this.hjs, userState);
+                        secret}, this.UpdateSecretOperationCompleted, userState);
         }
         
         private void OnUpdateSecretOperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.UpdateSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new UpdateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSecretCompletedEvent(this, new UpdateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,17 +305,17 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void GetSecretTemplatesAsync(string token, object userState) {
-            if ((this.hjt == null)) {
-                this.hjt = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplatesOperationCompleted);
+            if ((this.GetSecretTemplatesOperationCompleted == null)) {
+                this.GetSecretTemplatesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplatesOperationCompleted);
             }
             this.InvokeAsync("GetSecretTemplates", new object[] {
-                        token}, this.hjt, userState);
+                        token}, this.GetSecretTemplatesOperationCompleted, userState);
         }
         
         private void OnGetSecretTemplatesOperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.GetSecretTemplatesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new GetSecretTemplatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretTemplatesCompletedEvent(this, new GetSecretTemplatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -336,18 +336,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void GeneratePasswordAsync(string token, int secretFieldId, object userState) {
-            if ((this.hju == null)) {
-                this.hju = new System.Threading.SendOrPostCallback(this.OnGeneratePasswordOperationCompleted);
+            if ((this.GeneratePasswordOperationCompleted == null)) {
+                this.GeneratePasswordOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGeneratePasswordOperationCompleted);
             }
             this.InvokeAsync("GeneratePassword", new object[] {
                         token,
-                        secretFieldId}, this.hju, userState);
+                        secretFieldId}, this.GeneratePasswordOperationCompleted, userState);
         }
         
         private void OnGeneratePasswordOperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.GeneratePasswordCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new GeneratePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GeneratePasswordCompletedEvent(this, new GeneratePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -367,18 +367,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void DeactivateSecretAsync(string token, int secretId, object userState) {
-            if ((this.hjv == null)) {
-                this.hjv = new System.Threading.SendOrPostCallback(this.OnDeactivateSecretOperationCompleted);
+            if ((this.DeactivateSecretOperationCompleted == null)) {
+                this.DeactivateSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeactivateSecretOperationCompleted);
             }
             this.InvokeAsync("DeactivateSecret", new object[] {
                         token,
-                        secretId}, this.hjv, userState);
+                        secretId}, this.DeactivateSecretOperationCompleted, userState);
         }
         
         private void OnDeactivateSecretOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.DeactivateSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new DeactivateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeactivateSecretCompletedEvent(this, new DeactivateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -401,16 +401,16 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// pending calls never share their argument arrays.
         /// </summary>
         public void VersionGetAsync(object userState) {
-            if ((this.hjw == null)) {
-                this.hjw = new System.Threading.SendOrPostCallback(this.OnVersionGetOperationCompleted);
+            if ((this.VersionGetOperationCompleted == null)) {
+                this.VersionGetOperationCompleted = new System.Threading.SendOrPostCallback(this.OnVersionGetOperationCompleted);
             }
-            this.InvokeAsync("VersionGet", new object[0], this.hjw, userState);
+            this.InvokeAsync("VersionGet", new object[0], this.VersionGetOperationCompleted, userState);
         }
         
         private void OnVersionGetOperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.VersionGetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new VersionGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.VersionGetCompletedEvent(this, new VersionGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -431,18 +431,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void FolderGetAsync(string token, int folderId, object userState) {
-            if ((this.hjx == null)) {
-                this.hjx = new System.Threading.SendOrPostCallback(this.OnFolderGetOperationCompleted);
+            if ((this.FolderGetOperationCompleted == null)) {
+                this.FolderGetOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderGetOperationCompleted);
             }
             this.InvokeAsync("FolderGet", new object[] {
                         token,
-                        folderId}, this.hjx, userState);
+                        folderId}, this.FolderGetOperationCompleted, userState);
         }
         
         private void OnFolderGetOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.FolderGetCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new FolderGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderGetCompletedEvent(this, new FolderGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -462,18 +462,18 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         public void FolderUpdateAsync(string token, Folder modifiedFolder, object userState) {
-            if ((this.hjy == null)) {
-                this.hjy = new System.Threading.SendOrPostCallback(this.OnFolderUpdateOperationCompleted);
+            if ((this.FolderUpdateOperationCompleted == null)) {
+                this.FolderUpdateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderUpdateOperationCompleted);
             }
             this.InvokeAsync("FolderUpdate", new object[] {
                         token,
-                        modifiedFolder}, this.hjy, userState);
+                        modifiedFolder}, this.FolderUpdateOperationCompleted, userState);
         }
         
         private void OnFolderUpdateOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.FolderUpdateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new FolderUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderUpdateCompletedEvent(this, new FolderUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

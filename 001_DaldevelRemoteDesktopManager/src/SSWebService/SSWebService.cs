@@ -171,20 +171,6 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         public event AuthenticateCompletedEventHandler AuthenticateCompleted;
         
         public event AuthenticateRADIUSCompletedEventHandler AuthenticateRADIUSCompleted;
-
-        public event GetTokenIsValidCompletedEventHandler GetTokenIsValidCompleted;
-        
-        public event GetSecretLegacyCompletedEventHandler GetSecretLegacyCompleted;
-        
-        public event GetSecretCompletedEventHandler GetSecretCompleted;
-        
-        public event GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompleted;
-        
-        public event ChangePasswordCompletedEventHandler ChangePasswordCompleted;
-        
-        public event GetSecretsByFieldValueCompletedEventHandler GetSecretsByFieldValueCompleted;
-        
-        public event SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompleted;
         
         public event AddUserCompletedEventHandler AddUserCompleted;
         
@@ -199,85 +185,5 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         public event GetFavoritesCompletedEventHandler GetFavoritesCompleted;
         
         public event UpdateIsFavoriteCompletedEventHandler UpdateIsFavoriteCompleted;
-        
-        public event AddSecretCompletedEventHandler AddSecretCompleted;
-        
-        public event AddNewSecretCompletedEventHandler AddNewSecretCompleted;
-        
-        public event GetNewSecretCompletedEventHandler GetNewSecretCompleted;
-        
-        public event GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompleted;
-        
-        public event UpdateSecretCompletedEventHandler UpdateSecretCompleted;
-        
-        public event GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompleted;
-        
-        public event GeneratePasswordCompletedEventHandler GeneratePasswordCompleted;
-        
-        public event DeactivateSecretCompletedEventHandler DeactivateSecretCompleted;
-        
-        public event VersionGetCompletedEventHandler VersionGetCompleted;
-        
-        public event FolderGetCompletedEventHandler FolderGetCompleted;
-        
-        public event FolderUpdateCompletedEventHandler FolderUpdateCompleted;
-        
-        public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted;
-        
-        public event FolderCreateCompletedEventHandler FolderCreateCompleted;
-        
-        public event SearchFoldersCompletedEventHandler SearchFoldersCompleted;
-        
-        public event DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted;
-        
-        public event DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
-        
-        public event UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
-        
-        public event UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
-        
-        public event ExpireSecretCompletedEventHandler ExpireSecretCompleted;
-        
-        public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
-
-        public event ImportXMLCompletedEventHandler ImportXMLCompleted;
-        
-        public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted;
-        
-        public event AddDependencyCompletedEventHandler AddDependencyCompleted;
-        
-        public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted;
-        
-        public event GetDependenciesCompletedEventHandler GetDependenciesCompleted;
-        
-        public event GetAgentsCompletedEventHandler GetAgentsCompleted;
-        
-        public event AssignAgentCompletedEventHandler AssignAgentCompleted;
-        
-        public event CheckInCompletedEventHandler CheckInCompleted;
-        
-        public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted;
-
-        public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted;
-
-        public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted;
-
-        public event WhoAmICompletedEventHandler WhoAmICompleted;
-
-        public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted;
-
-        public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted;
-
-        public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted;
-        
-        public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted;
-        
-        public event SearchUsersCompletedEventHandler SearchUsersCompleted;
-        
-        public event GetUserCompletedEventHandler GetUserCompleted;
-        
-        public event UpdateUserCompletedEventHandler UpdateUserCompleted;
-        
-        public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted;
     }
 }

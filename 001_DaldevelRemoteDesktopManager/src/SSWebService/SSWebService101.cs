@@ -14,72 +14,86 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// Each event below stores its handlers in its own delegate field through explicit add and
         /// remove accessors, and the same rules hold for all seven.
         /// </summary>
+        private DeactivateSecretCompletedEventHandler DeactivateSecretCompletedEvent;
+        
         public event DeactivateSecretCompletedEventHandler DeactivateSecretCompleted {
             add {
                 // Delegate.Combine returns the other argument when one side is null, so the first
                 // subscriber needs no setup. Adding the same handler twice makes it run twice. The
                 // cast is required because Combine returns Delegate.
-                this.cg = (DeactivateSecretCompletedEventHandler)Delegate.Combine(this.cg, value);
+                this.DeactivateSecretCompletedEvent = (DeactivateSecretCompletedEventHandler)Delegate.Combine(this.DeactivateSecretCompletedEvent, value);
             }
             remove {
                 // Delegate.Remove drops only the last matching occurrence and leaves the list
                 // unchanged for a handler never added. It yields null once the final handler goes,
                 // so invoking the field needs a null check.
-                this.cg = (DeactivateSecretCompletedEventHandler)Delegate.Remove(this.cg, value);
+                this.DeactivateSecretCompletedEvent = (DeactivateSecretCompletedEventHandler)Delegate.Remove(this.DeactivateSecretCompletedEvent, value);
             }
         }
         
+        private VersionGetCompletedEventHandler VersionGetCompletedEvent;
+        
         public event VersionGetCompletedEventHandler VersionGetCompleted {
             add {
-                this.ch = (VersionGetCompletedEventHandler)Delegate.Combine(this.ch, value);
+                this.VersionGetCompletedEvent = (VersionGetCompletedEventHandler)Delegate.Combine(this.VersionGetCompletedEvent, value);
             }
             remove {
-                this.ch = (VersionGetCompletedEventHandler)Delegate.Remove(this.ch, value);
+                this.VersionGetCompletedEvent = (VersionGetCompletedEventHandler)Delegate.Remove(this.VersionGetCompletedEvent, value);
             }
         }
 
+        private FolderGetCompletedEventHandler FolderGetCompletedEvent;
+        
         public event FolderGetCompletedEventHandler FolderGetCompleted {
             add {
-                this.ci = (FolderGetCompletedEventHandler)Delegate.Combine(this.ci, value);
+                this.FolderGetCompletedEvent = (FolderGetCompletedEventHandler)Delegate.Combine(this.FolderGetCompletedEvent, value);
             }
             remove {
-                this.ci = (FolderGetCompletedEventHandler)Delegate.Remove(this.ci, value);
+                this.FolderGetCompletedEvent = (FolderGetCompletedEventHandler)Delegate.Remove(this.FolderGetCompletedEvent, value);
             }
         }
 
+        private FolderUpdateCompletedEventHandler FolderUpdateCompletedEvent;
+        
         public event FolderUpdateCompletedEventHandler FolderUpdateCompleted {
             add {
-                this.cj = (FolderUpdateCompletedEventHandler)Delegate.Combine(this.cj, value);
+                this.FolderUpdateCompletedEvent = (FolderUpdateCompletedEventHandler)Delegate.Combine(this.FolderUpdateCompletedEvent, value);
             }
             remove {
-                this.cj = (FolderUpdateCompletedEventHandler)Delegate.Remove(this.cj, value);
+                this.FolderUpdateCompletedEvent = (FolderUpdateCompletedEventHandler)Delegate.Remove(this.FolderUpdateCompletedEvent, value);
             }
         }
 
+        private FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEvent;
+        
         public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted {
             add {
-                this.ck = (FolderGetAllChildrenCompletedEventHandler)Delegate.Combine(this.ck, value);
+                this.FolderGetAllChildrenCompletedEvent = (FolderGetAllChildrenCompletedEventHandler)Delegate.Combine(this.FolderGetAllChildrenCompletedEvent, value);
             }
             remove {
-                this.ck = (FolderGetAllChildrenCompletedEventHandler)Delegate.Remove(this.ck, value);
+                this.FolderGetAllChildrenCompletedEvent = (FolderGetAllChildrenCompletedEventHandler)Delegate.Remove(this.FolderGetAllChildrenCompletedEvent, value);
             }
         }
 
+        private FolderCreateCompletedEventHandler FolderCreateCompletedEvent;
+        
         public event FolderCreateCompletedEventHandler FolderCreateCompleted {
             add {
-                this.cl = (FolderCreateCompletedEventHandler)Delegate.Combine(this.cl, value);
+                this.FolderCreateCompletedEvent = (FolderCreateCompletedEventHandler)Delegate.Combine(this.FolderCreateCompletedEvent, value);
             }
             remove {
-                this.cl = (FolderCreateCompletedEventHandler)Delegate.Remove(this.cl, value);
+                this.FolderCreateCompletedEvent = (FolderCreateCompletedEventHandler)Delegate.Remove(this.FolderCreateCompletedEvent, value);
             }
         }
 
+        private SearchFoldersCompletedEventHandler SearchFoldersCompletedEvent;
+        
         public event SearchFoldersCompletedEventHandler SearchFoldersCompleted {
             add {
-                this.cm = (SearchFoldersCompletedEventHandler)Delegate.Combine(this.cm, value);
+                this.SearchFoldersCompletedEvent = (SearchFoldersCompletedEventHandler)Delegate.Combine(this.SearchFoldersCompletedEvent, value);
             }
             remove {
-                this.cm = (SearchFoldersCompletedEventHandler)Delegate.Remove(this.cm, value);
+                this.SearchFoldersCompletedEvent = (SearchFoldersCompletedEventHandler)Delegate.Remove(this.SearchFoldersCompletedEvent, value);
             }
         }
     }

@@ -8,9 +8,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// subscribers on different threads can add or remove at the same time without losing each
         /// other's handlers. This event uses the field cu.
         /// </summary>
+        private GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEvent;
+        
         public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted {
             add {
-                GetSecretAuditCompletedEventHandler handler = this.cu;
+                GetSecretAuditCompletedEventHandler handler = this.GetSecretAuditCompletedEvent;
                 GetSecretAuditCompletedEventHandler comparand;
                 // The loop retries until no other thread changed the field between reading it and
                 // writing it. On a retry, the value CompareExchange returned becomes the fresh
@@ -24,12 +26,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // CompareExchange stores the new list only if the field still holds the
                     // snapshot taken at the top of this pass. It returns whatever the field held,
                     // so a concurrent change shows up as a value different from the snapshot.
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cu, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetSecretAuditCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                GetSecretAuditCompletedEventHandler handler = this.cu;
+                GetSecretAuditCompletedEventHandler handler = this.GetSecretAuditCompletedEvent;
                 GetSecretAuditCompletedEventHandler comparand;
                 do {
                     comparand = handler;
@@ -38,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // the list, or removing the only one, leaves the list unchanged or null
                     // respectively, without throwing.
                     GetSecretAuditCompletedEventHandler updated = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cu, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetSecretAuditCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
@@ -48,24 +50,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// The same lock-free add and remove pattern as GetSecretAuditCompleted, backed by the
         /// field cv.
         /// </summary>
+        private AddDependencyCompletedEventHandler AddDependencyCompletedEvent;
+        
         public event AddDependencyCompletedEventHandler AddDependencyCompleted {
             add {
-                AddDependencyCompletedEventHandler handler = this.cv;
+                AddDependencyCompletedEventHandler handler = this.AddDependencyCompletedEvent;
                 AddDependencyCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     AddDependencyCompletedEventHandler updated = ((AddDependencyCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cv, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                AddDependencyCompletedEventHandler handler = this.cv;
+                AddDependencyCompletedEventHandler handler = this.AddDependencyCompletedEvent;
                 AddDependencyCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     AddDependencyCompletedEventHandler updated = ((AddDependencyCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cv, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
@@ -74,24 +78,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// The same lock-free add and remove pattern, backed by the field cw.
         /// </summary>
+        private RemoveDependencyCompletedEventHandler RemoveDependencyCompletedEvent;
+        
         public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted {
             add {
-                RemoveDependencyCompletedEventHandler handler = this.cw;
+                RemoveDependencyCompletedEventHandler handler = this.RemoveDependencyCompletedEvent;
                 RemoveDependencyCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     RemoveDependencyCompletedEventHandler updated = ((RemoveDependencyCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cw, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                RemoveDependencyCompletedEventHandler handler = this.cw;
+                RemoveDependencyCompletedEventHandler handler = this.RemoveDependencyCompletedEvent;
                 RemoveDependencyCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     RemoveDependencyCompletedEventHandler updated = ((RemoveDependencyCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cw, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
@@ -100,24 +106,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// The same lock-free add and remove pattern, backed by the field cx.
         /// </summary>
+        private GetDependenciesCompletedEventHandler GetDependenciesCompletedEvent;
+        
         public event GetDependenciesCompletedEventHandler GetDependenciesCompleted {
             add {
-                GetDependenciesCompletedEventHandler handler = this.cx;
+                GetDependenciesCompletedEventHandler handler = this.GetDependenciesCompletedEvent;
                 GetDependenciesCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     GetDependenciesCompletedEventHandler updated = ((GetDependenciesCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cx, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                GetDependenciesCompletedEventHandler handler = this.cx;
+                GetDependenciesCompletedEventHandler handler = this.GetDependenciesCompletedEvent;
                 GetDependenciesCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     GetDependenciesCompletedEventHandler updated = ((GetDependenciesCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cx, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
@@ -126,24 +134,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// The same lock-free add and remove pattern, backed by the field cy.
         /// </summary>
+        private GetAgentsCompletedEventHandler GetAgentsCompletedEvent;
+        
         public event GetAgentsCompletedEventHandler GetAgentsCompleted {
             add {
-                GetAgentsCompletedEventHandler handler = this.cy;
+                GetAgentsCompletedEventHandler handler = this.GetAgentsCompletedEvent;
                 GetAgentsCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     GetAgentsCompletedEventHandler updated = ((GetAgentsCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cy, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetAgentsCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                GetAgentsCompletedEventHandler handler = this.cy;
+                GetAgentsCompletedEventHandler handler = this.GetAgentsCompletedEvent;
                 GetAgentsCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     GetAgentsCompletedEventHandler updated = ((GetAgentsCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cy, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetAgentsCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
@@ -152,24 +162,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// The same lock-free add and remove pattern, backed by the field cz.
         /// </summary>
+        private AssignAgentCompletedEventHandler AssignAgentCompletedEvent;
+        
         public event AssignAgentCompletedEventHandler AssignAgentCompleted {
             add {
-                AssignAgentCompletedEventHandler handler = this.cz;
+                AssignAgentCompletedEventHandler handler = this.AssignAgentCompletedEvent;
                 AssignAgentCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     AssignAgentCompletedEventHandler updated = ((AssignAgentCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cz, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AssignAgentCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                AssignAgentCompletedEventHandler handler = this.cz;
+                AssignAgentCompletedEventHandler handler = this.AssignAgentCompletedEvent;
                 AssignAgentCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     AssignAgentCompletedEventHandler updated = ((AssignAgentCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.cz, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.AssignAgentCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
@@ -179,24 +191,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// The same lock-free add and remove pattern, backed by the field da. Each event owns its
         /// own field, so changing one event's subscribers never contends with another's.
         /// </summary>
+        private CheckInCompletedEventHandler CheckInCompletedEvent;
+        
         public event CheckInCompletedEventHandler CheckInCompleted {
             add {
-                CheckInCompletedEventHandler handler = this.da;
+                CheckInCompletedEventHandler handler = this.CheckInCompletedEvent;
                 CheckInCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     CheckInCompletedEventHandler updated = ((CheckInCompletedEventHandler)(System.Delegate.Combine(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.da, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.CheckInCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }
             remove {
-                CheckInCompletedEventHandler handler = this.da;
+                CheckInCompletedEventHandler handler = this.CheckInCompletedEvent;
                 CheckInCompletedEventHandler comparand;
                 do {
                     comparand = handler;
                     CheckInCompletedEventHandler updated = ((CheckInCompletedEventHandler)(System.Delegate.Remove(comparand, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.da, updated, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.CheckInCompletedEvent, updated, comparand);
                 }
                 while ((object.ReferenceEquals(handler, comparand) != true));
             }

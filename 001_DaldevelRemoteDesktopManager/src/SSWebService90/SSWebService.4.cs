@@ -9,11 +9,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
     public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
     /// <remarks/>
+        private AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompletedEvent;
+        
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
             add {
                 // Snapshot of the current list; the loop repeats until no other subscriber changed
                 // db between this read and the write.
-                AddSecretCustomAuditCompletedEventHandler addSecretCustomAuditCompletedHandler = this.db;
+                AddSecretCustomAuditCompletedEventHandler addSecretCustomAuditCompletedHandler = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler obj;
                 do {
                     obj = addSecretCustomAuditCompletedHandler;
@@ -25,12 +27,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // returns what db held, so a mismatch means another add or remove got in
                     // first, and the loop retries on that newer list rather than overwriting it
                     // and dropping its handler.
-                    addSecretCustomAuditCompletedHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.db, value2, obj);
+                    addSecretCustomAuditCompletedHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, value2, obj);
                 }
                 while (addSecretCustomAuditCompletedHandler != obj);
             }
             remove {
-                AddSecretCustomAuditCompletedEventHandler completedEventHandler = this.db;
+                AddSecretCustomAuditCompletedEventHandler completedEventHandler = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
@@ -41,164 +43,176 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
                     // Same retry rule as in add: a lost race re-runs the removal on the list the
                     // other thread wrote.
-                    completedEventHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.db, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
         }
 
         /// <remarks/>
+        private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
+        
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
             add {
-                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.dc;
+                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
                     // Same compare-and-retry as for AddSecretCustomAuditCompleted, rebuilding the
                     // combined list from the newest dc whenever another thread changed it first.
-                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.dc, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
             remove {
-                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.dc;
+                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
-                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.dc, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
         }
 
         /// <remarks/>
+        private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
+        
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
             add {
-                CheckInByKeyCompletedEventHandler completedEventHandler = this.dd;
+                CheckInByKeyCompletedEventHandler completedEventHandler = this.CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
                     // As above for dd: only a write that finds the snapshot unchanged ends the
                     // loop.
-                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.dd, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
             remove {
-                CheckInByKeyCompletedEventHandler completedEventHandler = this.dd;
+                CheckInByKeyCompletedEventHandler completedEventHandler = this.CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
-                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.dd, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
         }
 
         /// <remarks/>
+        private WhoAmICompletedEventHandler WhoAmICompletedEvent;
+        
         public event WhoAmICompletedEventHandler WhoAmICompleted {
             add {
-                WhoAmICompletedEventHandler completedEventHandler = this.de;
+                WhoAmICompletedEventHandler completedEventHandler = this.WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
                     // As above for de; a handler added twice here is invoked twice per completion.
-                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.de, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
             remove {
-                WhoAmICompletedEventHandler completedEventHandler = this.de;
+                WhoAmICompletedEventHandler completedEventHandler = this.WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
-                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.de, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
         }
 
         /// <remarks/>
+        private GetAllGroupsCompletedEventHandler GetAllGroupsCompletedEvent;
+        
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
             add {
-                GetAllGroupsCompletedEventHandler completedEventHandler = this.df;
+                GetAllGroupsCompletedEventHandler completedEventHandler = this.GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
                     // As above for df: combine on the latest list, retry if the exchange saw a
                     // different one.
-                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.df, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
             remove {
-                GetAllGroupsCompletedEventHandler completedEventHandler = this.df;
+                GetAllGroupsCompletedEventHandler completedEventHandler = this.GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
-                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.df, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
         }
 
         /// <remarks/>
+        private AssignUserToGroupCompletedEventHandler AssignUserToGroupCompletedEvent;
+        
         public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
             add {
-                AssignUserToGroupCompletedEventHandler completedEventHandler = this.dg;
+                AssignUserToGroupCompletedEventHandler completedEventHandler = this.AssignUserToGroupCompletedEvent;
                 AssignUserToGroupCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
                     // As above for dg: a concurrent change forces another pass instead of losing a
                     // subscriber.
-                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.dg, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
             remove {
-                AssignUserToGroupCompletedEventHandler completedEventHandler = this.dg;
+                AssignUserToGroupCompletedEventHandler completedEventHandler = this.AssignUserToGroupCompletedEvent;
                 AssignUserToGroupCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
-                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.dg, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
         }
         
         /// <remarks/>
+        private GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompletedEvent;
+        
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             add {
-                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.dh;
+                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
                     // As above for dh: combine on the latest list, retry if the exchange saw a
                     // different one.
-                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.dh, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }
             remove {
-                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.dh;
+                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
                     GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
                     // Removal follows the same rule as for AddSecretCustomAuditCompleted: last
                     // occurrence only, and null once no handler remains.
-                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.dh, value2, obj);
+                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
             }

@@ -5,9 +5,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// Custom add/remove accessors keep the delegate field di updated without a lock; delegates
         /// are immutable, so each change builds a new invocation list and swaps it in atomically.
         /// </summary>
+        private GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompletedEvent;
+        
         public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted {
             add {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.di;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -16,11 +18,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // holds the value read; if another thread subscribed or unsubscribed in
                     // between, the loop retries with the newer list, so no concurrent subscription
                     // is lost.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.di, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsWithMachineCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.di;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = this.GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -28,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // swap still succeeds, so the loop ends after one pass; removing the last
                     // handler leaves the field null.
                     GetSSHLoginCredentialsWithMachineCompletedEventHandler updated = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.di, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsWithMachineCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -37,23 +39,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// Same lock-free add/remove pattern as above, over the field dj; a handler added twice is
         /// invoked twice and must be removed twice.
         /// </summary>
+        private SearchUsersCompletedEventHandler SearchUsersCompletedEvent;
+        
         public event SearchUsersCompletedEventHandler SearchUsersCompleted {
             add {
-                SearchUsersCompletedEventHandler current = this.dj;
+                SearchUsersCompletedEventHandler current = this.SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
                 do {
                     previous = current;
                     SearchUsersCompletedEventHandler updated = (SearchUsersCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dj, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchUsersCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                SearchUsersCompletedEventHandler current = this.dj;
+                SearchUsersCompletedEventHandler current = this.SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
                 do {
                     previous = current;
                     SearchUsersCompletedEventHandler updated = (SearchUsersCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dj, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchUsersCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -61,23 +65,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// Same lock-free add/remove pattern, over the field dk.
         /// </summary>
+        private GetUserCompletedEventHandler GetUserCompletedEvent;
+        
         public event GetUserCompletedEventHandler GetUserCompleted {
             add {
-                GetUserCompletedEventHandler current = this.dk;
+                GetUserCompletedEventHandler current = this.GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserCompletedEventHandler updated = (GetUserCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dk, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetUserCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetUserCompletedEventHandler current = this.dk;
+                GetUserCompletedEventHandler current = this.GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserCompletedEventHandler updated = (GetUserCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dk, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetUserCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -85,23 +91,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// Same lock-free add/remove pattern, over the field dl.
         /// </summary>
+        private UpdateUserCompletedEventHandler UpdateUserCompletedEvent;
+        
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
             add {
-                UpdateUserCompletedEventHandler current = this.dl;
+                UpdateUserCompletedEventHandler current = this.UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserCompletedEventHandler updated = (UpdateUserCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dl, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                UpdateUserCompletedEventHandler current = this.dl;
+                UpdateUserCompletedEventHandler current = this.UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserCompletedEventHandler updated = (UpdateUserCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dl, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -109,23 +117,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// Same lock-free add/remove pattern, over the field dm.
         /// </summary>
+        private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
+        
         public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted {
             add {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.dm;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretItemHistoryByFieldNameCompletedEventHandler updated = (GetSecretItemHistoryByFieldNameCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dm, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.dm;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretItemHistoryByFieldNameCompletedEventHandler updated = (GetSecretItemHistoryByFieldNameCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.dm, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, updated, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -156,15 +166,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// async calls reuse the same delegate.
         /// </summary>
         public void ApproveSecretAccessRequestAsync(string approvalId, string hours, bool userOverride, object userState) {
-            if ((this.fiw == null)) {
-                this.fiw = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
+            if ((this.ApproveSecretAccessRequestOperationCompleted == null)) {
+                this.ApproveSecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
             }
             // userState is passed through untouched and handed back in the completion event,
             // letting a caller match results to concurrent requests.
             this.InvokeAsync("ApproveSecretAccessRequest", new object[] {
                         approvalId,
                         hours,
-                        userOverride}, this.fiw, userState);
+                        userOverride}, this.ApproveSecretAccessRequestOperationCompleted, userState);
         }
         
         /// <summary>
@@ -173,11 +183,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// silently.
         /// </summary>
         private void OnApproveSecretAccessRequestOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.ApproveSecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are forwarded rather than thrown, so subscribers must check
                 // them before reading the result.
-                this.bh(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApproveSecretAccessRequestCompleted(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -200,21 +210,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// Callback is cached in fix on first use, like the approve path.
         /// </summary>
         public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
-            if ((this.fix == null)) {
-                this.fix = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
+            if ((this.DenySecretAccessRequestOperationCompleted == null)) {
+                this.DenySecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
             }
             this.InvokeAsync("DenySecretAccessRequest", new object[] {
                         approvalId,
-                        userOverride}, this.fix, userState);
+                        userOverride}, this.DenySecretAccessRequestOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raises the deny completion through bi only when a handler is attached.
         /// </summary>
         private void OnDenySecretAccessRequestOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.DenySecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DenySecretAccessRequestCompleted(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,23 +250,23 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// Callback is cached in fiy on first use.
         /// </summary>
         public void AuthenticateAsync(string username, string password, string organization, string domain, object userState) {
-            if ((this.fiy == null)) {
-                this.fiy = new System.Threading.SendOrPostCallback(this.OnAuthenticateOperationCompleted);
+            if ((this.AuthenticateOperationCompleted == null)) {
+                this.AuthenticateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateOperationCompleted);
             }
             this.InvokeAsync("Authenticate", new object[] {
                         username,
                         password,
                         organization,
-                        domain}, this.fiy, userState);
+                        domain}, this.AuthenticateOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raises the authenticate completion through bj only when a handler is attached.
         /// </summary>
         private void OnAuthenticateOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.AuthenticateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AuthenticateCompleted(this, new AuthenticateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -283,15 +293,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// Callback is cached in fiz on first use.
         /// </summary>
         public void AuthenticateRADIUSAsync(string username, string password, string organization, string domain, string radiusPassword, object userState) {
-            if ((this.fiz == null)) {
-                this.fiz = new System.Threading.SendOrPostCallback(this.OnAuthenticateRADIUSOperationCompleted);
+            if ((this.AuthenticateRADIUSOperationCompleted == null)) {
+                this.AuthenticateRADIUSOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateRADIUSOperationCompleted);
             }
             this.InvokeAsync("AuthenticateRADIUS", new object[] {
                         username,
                         password,
                         organization,
                         domain,
-                        radiusPassword}, this.fiz, userState);
+                        radiusPassword}, this.AuthenticateRADIUSOperationCompleted, userState);
         }
         
         /// <summary>
@@ -299,9 +309,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// AuthenticateResult shape of the plain sign-in.
         /// </summary>
         private void OnAuthenticateRADIUSOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.AuthenticateRADIUSCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AuthenticateRADIUSCompleted(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

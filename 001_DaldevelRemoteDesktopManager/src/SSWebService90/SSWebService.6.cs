@@ -14,9 +14,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         public void FolderCreateAsync(string token, string folderName, int parentFolderId, int folderTypeId, object userState)
         {
-            if ((this.fka == null))
+            if ((this.FolderCreateOperationCompleted == null))
             {
-                this.fka = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
+                this.FolderCreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
             }
             // The string must match the name of a method on this client that carries
             // SoapDocumentMethodAttribute, because InvokeAsync finds the SOAP action and
@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                         token,
                         folderName,
                         parentFolderId,
-                        folderTypeId}, this.fka, userState);
+                        folderTypeId}, this.FolderCreateOperationCompleted, userState);
         }
 
         /// <summary>
@@ -37,14 +37,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         {
             // The handler is read twice, once for the null check and once for the call. A handler
             // removed on another thread between the two reads could leave the second read null.
-            if ((this.cl != null))
+            if ((this.FolderCreateCompletedEvent != null))
             {
                 // The cast holds because InvokeAsync always passes an InvokeCompletedEventArgs to
                 // the callback registered with it.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. When Error is
                 // set or Cancelled is true, the handler must not read the result from these args.
-                this.cl(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderCreateCompletedEvent(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -80,13 +80,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         {
             // The delegate is created lazily on first use and reused after that. The fka through
             // fkn fields each belong to exactly one operation.
-            if ((this.fkb == null))
+            if ((this.SearchFoldersOperationCompleted == null))
             {
-                this.fkb = new System.Threading.SendOrPostCallback(this.OnSearchFoldersOperationCompleted);
+                this.SearchFoldersOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchFoldersOperationCompleted);
             }
             this.InvokeAsync("SearchFolders", new object[] {
                         token,
-                        folderName}, this.fkb, userState);
+                        folderName}, this.SearchFoldersOperationCompleted, userState);
         }
 
         /// <summary>
@@ -94,10 +94,10 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         private void OnSearchFoldersOperationCompleted(object arg)
         {
-            if ((this.cm != null))
+            if ((this.SearchFoldersCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new SearchFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchFoldersCompletedEvent(this, new SearchFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -125,21 +125,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         public void DownloadFileAttachmentAsync(string token, int secretId, object userState)
         {
-            if ((this.fkc == null))
+            if ((this.DownloadFileAttachmentOperationCompleted == null))
             {
-                this.fkc = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentOperationCompleted);
+                this.DownloadFileAttachmentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentOperationCompleted);
             }
             this.InvokeAsync("DownloadFileAttachment", new object[] {
                         token,
-                        secretId}, this.fkc, userState);
+                        secretId}, this.DownloadFileAttachmentOperationCompleted, userState);
         }
 
         private void OnDownloadFileAttachmentOperationCompleted(object arg)
         {
-            if ((this.cn != null))
+            if ((this.DownloadFileAttachmentCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFileAttachmentCompletedEvent(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -164,22 +164,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void DownloadFileAttachmentByItemIdAsync(string token, int secretId, int secretItemId, object userState)
         {
-            if ((this.fkd == null))
+            if ((this.DownloadFileAttachmentByItemIdOperationCompleted == null))
             {
-                this.fkd = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentByItemIdOperationCompleted);
+                this.DownloadFileAttachmentByItemIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentByItemIdOperationCompleted);
             }
             this.InvokeAsync("DownloadFileAttachmentByItemId", new object[] {
                         token,
                         secretId,
-                        secretItemId}, this.fkd, userState);
+                        secretItemId}, this.DownloadFileAttachmentByItemIdOperationCompleted, userState);
         }
 
         private void OnDownloadFileAttachmentByItemIdOperationCompleted(object arg)
         {
-            if ((this.co != null))
+            if ((this.DownloadFileAttachmentByItemIdCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new DownloadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFileAttachmentByItemIdCompletedEvent(this, new DownloadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -213,23 +213,23 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         public void UploadFileAttachmentAsync(string token, int secretId, byte[] fileData, string fileName, object userState)
         {
-            if ((this.fke == null))
+            if ((this.UploadFileAttachmentOperationCompleted == null))
             {
-                this.fke = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentOperationCompleted);
+                this.UploadFileAttachmentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentOperationCompleted);
             }
             this.InvokeAsync("UploadFileAttachment", new object[] {
                         token,
                         secretId,
                         fileData,
-                        fileName}, this.fke, userState);
+                        fileName}, this.UploadFileAttachmentOperationCompleted, userState);
         }
 
         private void OnUploadFileAttachmentOperationCompleted(object arg)
         {
-            if ((this.cp != null))
+            if ((this.UploadFileAttachmentCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new UploadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileAttachmentCompletedEvent(this, new UploadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -257,24 +257,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void UploadFileAttachmentByItemIdAsync(string token, int secretId, int secretItemId, byte[] fileData, string fileName, object userState)
         {
-            if ((this.fkf == null))
+            if ((this.UploadFileAttachmentByItemIdOperationCompleted == null))
             {
-                this.fkf = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentByItemIdOperationCompleted);
+                this.UploadFileAttachmentByItemIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentByItemIdOperationCompleted);
             }
             this.InvokeAsync("UploadFileAttachmentByItemId", new object[] {
                         token,
                         secretId,
                         secretItemId,
                         fileData,
-                        fileName}, this.fkf, userState);
+                        fileName}, this.UploadFileAttachmentByItemIdOperationCompleted, userState);
         }
 
         private void OnUploadFileAttachmentByItemIdOperationCompleted(object arg)
         {
-            if ((this.cq != null))
+            if ((this.UploadFileAttachmentByItemIdCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new UploadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileAttachmentByItemIdCompletedEvent(this, new UploadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -298,21 +298,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void ExpireSecretAsync(string token, int secretId, object userState)
         {
-            if ((this.fkg == null))
+            if ((this.ExpireSecretOperationCompleted == null))
             {
-                this.fkg = new System.Threading.SendOrPostCallback(this.OnExpireSecretOperationCompleted);
+                this.ExpireSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExpireSecretOperationCompleted);
             }
             this.InvokeAsync("ExpireSecret", new object[] {
                         token,
-                        secretId}, this.fkg, userState);
+                        secretId}, this.ExpireSecretOperationCompleted, userState);
         }
 
         private void OnExpireSecretOperationCompleted(object arg)
         {
-            if ((this.cr != null))
+            if ((this.ExpireSecretCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ExpireSecretCompletedEvent(this, new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -347,24 +347,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         public void SetCheckOutEnabledAsync(string token, int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, System.Nullable<int> checkOutInterval, object userState)
         {
-            if ((this.fkh == null))
+            if ((this.SetCheckOutEnabledOperationCompleted == null))
             {
-                this.fkh = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
+                this.SetCheckOutEnabledOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
             }
             this.InvokeAsync("SetCheckOutEnabled", new object[] {
                         token,
                         secretId,
                         setCheckOut,
                         setPasswordChangeOnCheckIn,
-                        checkOutInterval}, this.fkh, userState);
+                        checkOutInterval}, this.SetCheckOutEnabledOperationCompleted, userState);
         }
 
         private void OnSetCheckOutEnabledOperationCompleted(object arg)
         {
-            if ((this.cs != null))
+            if ((this.SetCheckOutEnabledCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetCheckOutEnabledCompletedEvent(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -388,21 +388,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void ImportXMLAsync(string token, string xml, object userState)
         {
-            if ((this.fki == null))
+            if ((this.ImportXMLOperationCompleted == null))
             {
-                this.fki = new System.Threading.SendOrPostCallback(this.OnImportXMLOperationCompleted);
+                this.ImportXMLOperationCompleted = new System.Threading.SendOrPostCallback(this.OnImportXMLOperationCompleted);
             }
             this.InvokeAsync("ImportXML", new object[] {
                         token,
-                        xml}, this.fki, userState);
+                        xml}, this.ImportXMLOperationCompleted, userState);
         }
 
         private void OnImportXMLOperationCompleted(object arg)
         {
-            if ((this.ct != null))
+            if ((this.ImportXMLCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new ImportXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportXMLCompletedEvent(this, new ImportXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -425,21 +425,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void GetSecretAuditAsync(string token, int secretId, object userState)
         {
-            if ((this.fkj == null))
+            if ((this.GetSecretAuditOperationCompleted == null))
             {
-                this.fkj = new System.Threading.SendOrPostCallback(this.OnGetSecretAuditOperationCompleted);
+                this.GetSecretAuditOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretAuditOperationCompleted);
             }
             this.InvokeAsync("GetSecretAudit", new object[] {
                         token,
-                        secretId}, this.fkj, userState);
+                        secretId}, this.GetSecretAuditOperationCompleted, userState);
         }
 
         private void OnGetSecretAuditOperationCompleted(object arg)
         {
-            if ((this.cu != null))
+            if ((this.GetSecretAuditCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new GetSecretAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretAuditCompletedEvent(this, new GetSecretAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -463,21 +463,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void AddDependencyAsync(string token, Dependency dependency, object userState)
         {
-            if ((this.fkk == null))
+            if ((this.AddDependencyOperationCompleted == null))
             {
-                this.fkk = new System.Threading.SendOrPostCallback(this.OnAddDependencyOperationCompleted);
+                this.AddDependencyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddDependencyOperationCompleted);
             }
             this.InvokeAsync("AddDependency", new object[] {
                         token,
-                        dependency}, this.fkk, userState);
+                        dependency}, this.AddDependencyOperationCompleted, userState);
         }
 
         private void OnAddDependencyOperationCompleted(object arg)
         {
-            if ((this.cv != null))
+            if ((this.AddDependencyCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new AddDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddDependencyCompletedEvent(this, new AddDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -502,22 +502,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void RemoveDependencyAsync(string token, int dependencyId, int secretId, object userState)
         {
-            if ((this.fkl == null))
+            if ((this.RemoveDependencyOperationCompleted == null))
             {
-                this.fkl = new System.Threading.SendOrPostCallback(this.OnRemoveDependencyOperationCompleted);
+                this.RemoveDependencyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRemoveDependencyOperationCompleted);
             }
             this.InvokeAsync("RemoveDependency", new object[] {
                         token,
                         dependencyId,
-                        secretId}, this.fkl, userState);
+                        secretId}, this.RemoveDependencyOperationCompleted, userState);
         }
 
         private void OnRemoveDependencyOperationCompleted(object arg)
         {
-            if ((this.cw != null))
+            if ((this.RemoveDependencyCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cw(this, new RemoveDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemoveDependencyCompletedEvent(this, new RemoveDependencyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -540,21 +540,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void GetDependenciesAsync(string token, int secretId, object userState)
         {
-            if ((this.fkm == null))
+            if ((this.GetDependenciesOperationCompleted == null))
             {
-                this.fkm = new System.Threading.SendOrPostCallback(this.OnGetDependenciesOperationCompleted);
+                this.GetDependenciesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetDependenciesOperationCompleted);
             }
             this.InvokeAsync("GetDependencies", new object[] {
                         token,
-                        secretId}, this.fkm, userState);
+                        secretId}, this.GetDependenciesOperationCompleted, userState);
         }
 
         private void OnGetDependenciesOperationCompleted(object arg)
         {
-            if ((this.cx != null))
+            if ((this.GetDependenciesCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cx(this, new GetDependenciesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDependenciesCompletedEvent(this, new GetDependenciesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -580,12 +580,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         public void GetAgentsAsync(string token, object userState)
         {
-            if ((this.fkn == null))
+            if ((this.GetAgentsOperationCompleted == null))
             {
-                this.fkn = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
+                this.GetAgentsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
             }
             this.InvokeAsync("GetAgents", new object[] {
-                        token}, this.fkn, userState);
+                        token}, this.GetAgentsOperationCompleted, userState);
         }
     }
 }

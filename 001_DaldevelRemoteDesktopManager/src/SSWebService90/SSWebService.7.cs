@@ -12,10 +12,10 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
     {
         private void OnGetAgentsOperationCompleted(object arg)
         {
-            if ((this.cy != null))
+            if ((this.GetAgentsCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAgentsCompletedEvent(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -53,9 +53,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             // The callback delegate is created lazily and then reused for every later AssignAgent
             // call on this instance. This check-then-assign is not synchronized, so two threads
             // starting at once may each build a delegate, though either one works.
-            if ((this.fko == null))
+            if ((this.AssignAgentOperationCompleted == null))
             {
-                this.fko = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
+                this.AssignAgentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
             }
             // InvokeAsync returns at once, and the result arrives through
             // OnAssignAgentOperationCompleted via fko. The argument order must match the blocking
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             this.InvokeAsync("AssignAgent", new object[] {
                         token,
                         secretId,
-                        agentId}, this.fko, userState);
+                        agentId}, this.AssignAgentOperationCompleted, userState);
         }
 
         /// <summary>
@@ -72,13 +72,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         private void OnAssignAgentOperationCompleted(object arg)
         {
-            if ((this.cz != null))
+            if ((this.AssignAgentCompletedEvent != null))
             {
                 // The cast holds because the base protocol always posts InvokeCompletedEventArgs
                 // to callbacks it is given. Results may be null when Error is set or the call was
                 // cancelled.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cz(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignAgentCompletedEvent(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -101,21 +101,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         {
             // This follows the same lazy, unsynchronized delegate caching as AssignAgentAsync,
             // using its own field so the completion events for different operations do not mix.
-            if ((this.fkp == null))
+            if ((this.CheckInOperationCompleted == null))
             {
-                this.fkp = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
+                this.CheckInOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
             }
             this.InvokeAsync("CheckIn", new object[] {
                         token,
-                        secretId}, this.fkp, userState);
+                        secretId}, this.CheckInOperationCompleted, userState);
         }
 
         private void OnCheckInOperationCompleted(object arg)
         {
-            if ((this.da != null))
+            if ((this.CheckInCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInCompletedEvent(this, new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -148,9 +148,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void AddSecretCustomAuditAsync(string token, int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState)
         {
-            if ((this.fkq == null))
+            if ((this.AddSecretCustomAuditOperationCompleted == null))
             {
-                this.fkq = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+                this.AddSecretCustomAuditOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
             }
             // The argument order must match AddSecretCustomAudit exactly. A mistake would put
             // ticketNumber or notes into the wrong element without any error at compile time.
@@ -161,15 +161,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                         ipAddress,
             referenceId,
                         ticketNumber,
-                        userId}, this.fkq, userState);
+                        userId}, this.AddSecretCustomAuditOperationCompleted, userState);
         }
 
         private void OnAddSecretCustomAuditOperationCompleted(object arg)
         {
-            if ((this.db != null))
+            if ((this.AddSecretCustomAuditCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCustomAuditCompletedEvent(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -197,9 +197,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void UpdateSecretPermissionAsync(string token, int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState)
         {
-            if ((this.fkr == null))
+            if ((this.UpdateSecretPermissionOperationCompleted == null))
             {
-                this.fkr = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+                this.UpdateSecretPermissionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
             }
             // The array must keep the same view, edit, owner order as the blocking call.
             this.InvokeAsync("UpdateSecretPermission", new object[] {
@@ -208,15 +208,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                         groupOrUserRecord,
                         view,
                         edit,
-                        owner}, this.fkr, userState);
+                        owner}, this.UpdateSecretPermissionOperationCompleted, userState);
         }
 
         private void OnUpdateSecretPermissionOperationCompleted(object arg)
         {
-            if ((this.dc != null))
+            if ((this.UpdateSecretPermissionCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSecretPermissionCompletedEvent(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -236,20 +236,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void CheckInByKeyAsync(string sessionKey, object userState)
         {
-            if ((this.fks == null))
+            if ((this.CheckInByKeyOperationCompleted == null))
             {
-                this.fks = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+                this.CheckInByKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
             }
             this.InvokeAsync("CheckInByKey", new object[] {
-                        sessionKey}, this.fks, userState);
+                        sessionKey}, this.CheckInByKeyOperationCompleted, userState);
         }
 
         private void OnCheckInByKeyOperationCompleted(object arg)
         {
-            if ((this.dd != null))
+            if ((this.CheckInByKeyCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInByKeyCompletedEvent(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -270,20 +270,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void WhoAmIAsync(string token, object userState)
         {
-            if ((this.fkt == null))
+            if ((this.WhoAmIOperationCompleted == null))
             {
-                this.fkt = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
+                this.WhoAmIOperationCompleted = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
             }
             this.InvokeAsync("WhoAmI", new object[] {
-                        token}, this.fkt, userState);
+                        token}, this.WhoAmIOperationCompleted, userState);
         }
 
         private void OnWhoAmIOperationCompleted(object arg)
         {
-            if ((this.de != null))
+            if ((this.WhoAmICompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.de(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WhoAmICompletedEvent(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -304,20 +304,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void GetAllGroupsAsync(string token, object userState)
         {
-            if ((this.fku == null))
+            if ((this.GetAllGroupsOperationCompleted == null))
             {
-                this.fku = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
+                this.GetAllGroupsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
             }
             this.InvokeAsync("GetAllGroups", new object[] {
-                        token}, this.fku, userState);
+                        token}, this.GetAllGroupsOperationCompleted, userState);
         }
 
         private void OnGetAllGroupsOperationCompleted(object arg)
         {
-            if ((this.df != null))
+            if ((this.GetAllGroupsCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.df(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAllGroupsCompletedEvent(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -340,22 +340,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void AssignUserToGroupAsync(string token, int userId, int groupId, object userState)
         {
-            if ((this.fkv == null))
+            if ((this.AssignUserToGroupOperationCompleted == null))
             {
-                this.fkv = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
+                this.AssignUserToGroupOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
             }
             this.InvokeAsync("AssignUserToGroup", new object[] {
                         token,
                         userId,
-                        groupId}, this.fkv, userState);
+                        groupId}, this.AssignUserToGroupOperationCompleted, userState);
         }
 
         private void OnAssignUserToGroupOperationCompleted(object arg)
         {
-            if ((this.dg != null))
+            if ((this.AssignUserToGroupCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dg(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignUserToGroupCompletedEvent(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -377,21 +377,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void GetSSHLoginCredentialsAsync(string token, int secretId, object userState)
         {
-            if ((this.fkw == null))
+            if ((this.GetSSHLoginCredentialsOperationCompleted == null))
             {
-                this.fkw = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
+                this.GetSSHLoginCredentialsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
             }
             this.InvokeAsync("GetSSHLoginCredentials", new object[] {
                         token,
-                        secretId}, this.fkw, userState);
+                        secretId}, this.GetSSHLoginCredentialsOperationCompleted, userState);
         }
 
         private void OnGetSSHLoginCredentialsOperationCompleted(object arg)
         {
-            if ((this.dh != null))
+            if ((this.GetSSHLoginCredentialsCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dh(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsCompletedEvent(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -414,22 +414,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void GetSSHLoginCredentialsWithMachineAsync(string token, int secretId, string machine, object userState)
         {
-            if ((this.fkx == null))
+            if ((this.GetSSHLoginCredentialsWithMachineOperationCompleted == null))
             {
-                this.fkx = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
+                this.GetSSHLoginCredentialsWithMachineOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
             }
             this.InvokeAsync("GetSSHLoginCredentialsWithMachine", new object[] {
                         token,
                         secretId,
-                        machine}, this.fkx, userState);
+                        machine}, this.GetSSHLoginCredentialsWithMachineOperationCompleted, userState);
         }
 
         private void OnGetSSHLoginCredentialsWithMachineOperationCompleted(object arg)
         {
-            if ((this.di != null))
+            if ((this.GetSSHLoginCredentialsWithMachineCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.di(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsWithMachineCompletedEvent(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -452,22 +452,22 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void SearchUsersAsync(string token, string searchTerm, bool includeInactiveUsers, object userState)
         {
-            if ((this.fky == null))
+            if ((this.SearchUsersOperationCompleted == null))
             {
-                this.fky = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
+                this.SearchUsersOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
             }
             this.InvokeAsync("SearchUsers", new object[] {
                         token,
                         searchTerm,
-                        includeInactiveUsers}, this.fky, userState);
+                        includeInactiveUsers}, this.SearchUsersOperationCompleted, userState);
         }
 
         private void OnSearchUsersOperationCompleted(object arg)
         {
-            if ((this.dj != null))
+            if ((this.SearchUsersCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dj(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchUsersCompletedEvent(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -489,21 +489,21 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void GetUserAsync(string token, int userId, object userState)
         {
-            if ((this.fkz == null))
+            if ((this.GetUserOperationCompleted == null))
             {
-                this.fkz = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
+                this.GetUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
             }
             this.InvokeAsync("GetUser", new object[] {
                         token,
-                        userId}, this.fkz, userState);
+                        userId}, this.GetUserOperationCompleted, userState);
         }
 
         private void OnGetUserOperationCompleted(object arg)
         {
-            if ((this.dk != null))
+            if ((this.GetUserCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dk(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetUserCompletedEvent(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -527,23 +527,23 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         {
             // fla completes the series of per-operation callback fields. Each one is bound to
             // exactly one completion handler and must not be shared between operations.
-            if ((this.fla == null))
+            if ((this.UpdateUserOperationCompleted == null))
             {
-                this.fla = new System.Threading.SendOrPostCallback(this.OnUpdateUserOperationCompleted);
+                this.UpdateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateUserOperationCompleted);
             }
             this.InvokeAsync("UpdateUser", new object[] {
                         token,
-                        user}, this.fla, userState);
+                        user}, this.UpdateUserOperationCompleted, userState);
         }
 
         private void OnUpdateUserOperationCompleted(object arg)
         {
             // dl is the event for UpdateUser completions. Subscribers must check Error and
             // Cancelled before reading the result.
-            if ((this.dl != null))
+            if ((this.UpdateUserCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dl(this, new UpdateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateUserCompletedEvent(this, new UpdateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

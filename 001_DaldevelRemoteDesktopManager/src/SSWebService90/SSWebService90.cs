@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// Add and remove follow a lock-free copy-and-swap pattern over cn. The other events below
         /// repeat it, each over its own field.
         /// </summary>
+        private DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompletedEvent;
+        
         public event DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted
         {
             add
@@ -16,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                 DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted;
                 // Take one snapshot of cn. Every pass after this reuses the value handed back by
                 // CompareExchange instead of reading the field again.
-                DownloadFileAttachmentCompletedEventHandler current = cn;
+                DownloadFileAttachmentCompletedEventHandler current = DownloadFileAttachmentCompletedEvent;
                 // The loop retries until a swap succeeds. Each pass rebuilds from the latest
                 // value, so concurrent adds never overwrite one another. No lock is taken, so a
                 // subscriber must not rely on ordering with threads that raise the event.
@@ -30,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                     // Publish the combined list only if cn still holds the exact delegate it was
                     // built from. If another thread changed cn in between, the swap is skipped and
                     // the value it found comes back in current.
-                    current = System.Threading.Interlocked.CompareExchange(ref cn, DownloadFileAttachmentCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DownloadFileAttachmentCompletedEvent, DownloadFileAttachmentCompleted, previous);
                     // This is a reference comparison on purpose. Delegate equality compares
                     // invocation lists, so two distinct but equal lists would look unchanged and
                     // lose a concurrent subscriber.
@@ -42,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted;
                 // Removal starts from the same single read as add and retries on contention.
-                DownloadFileAttachmentCompletedEventHandler current = cn;
+                DownloadFileAttachmentCompletedEventHandler current = DownloadFileAttachmentCompletedEvent;
                 while (true)
                 {
                     DownloadFileAttachmentCompletedEventHandler previous = current;
@@ -53,13 +55,15 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                     DownloadFileAttachmentCompleted = (DownloadFileAttachmentCompletedEventHandler)System.Delegate.Remove(previous, value);
                     // This uses the same compare-and-swap as add, so a remove racing an add on cn
                     // cannot drop the other change.
-                    current = System.Threading.Interlocked.CompareExchange(ref cn, DownloadFileAttachmentCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DownloadFileAttachmentCompletedEvent, DownloadFileAttachmentCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
             }
         }
 
+        private DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompletedEvent;
+        
         public event DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted
         {
             add
@@ -67,12 +71,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                 DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
                 // This follows the same retry-until-swap rule as DownloadFileAttachmentCompleted,
                 // applied to co.
-                DownloadFileAttachmentByItemIdCompletedEventHandler current = co;
+                DownloadFileAttachmentByItemIdCompletedEventHandler current = DownloadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
                     DownloadFileAttachmentByItemIdCompletedEventHandler previous = current;
                     DownloadFileAttachmentByItemIdCompleted = (DownloadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref co, DownloadFileAttachmentByItemIdCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DownloadFileAttachmentByItemIdCompletedEvent, DownloadFileAttachmentByItemIdCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
@@ -82,30 +86,32 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                 DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
                 // This removes the last matching occurrence from co, retrying if another thread
                 // changed co first.
-                DownloadFileAttachmentByItemIdCompletedEventHandler current = co;
+                DownloadFileAttachmentByItemIdCompletedEventHandler current = DownloadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
                     DownloadFileAttachmentByItemIdCompletedEventHandler previous = current;
                     DownloadFileAttachmentByItemIdCompleted = (DownloadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref co, DownloadFileAttachmentByItemIdCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DownloadFileAttachmentByItemIdCompletedEvent, DownloadFileAttachmentByItemIdCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
             }
         }
 
+        private UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompletedEvent;
+        
         public event UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted
         {
             add
             {
                 UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
                 // This uses the same lock-free add as above, over cp.
-                UploadFileAttachmentCompletedEventHandler current = cp;
+                UploadFileAttachmentCompletedEventHandler current = UploadFileAttachmentCompletedEvent;
                 while (true)
                 {
                     UploadFileAttachmentCompletedEventHandler previous = current;
                     UploadFileAttachmentCompleted = (UploadFileAttachmentCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cp, UploadFileAttachmentCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UploadFileAttachmentCompletedEvent, UploadFileAttachmentCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
@@ -114,30 +120,32 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
                 // This uses the same lock-free remove as above, over cp.
-                UploadFileAttachmentCompletedEventHandler current = cp;
+                UploadFileAttachmentCompletedEventHandler current = UploadFileAttachmentCompletedEvent;
                 while (true)
                 {
                     UploadFileAttachmentCompletedEventHandler previous = current;
                     UploadFileAttachmentCompleted = (UploadFileAttachmentCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cp, UploadFileAttachmentCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UploadFileAttachmentCompletedEvent, UploadFileAttachmentCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
             }
         }
 
+        private UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompletedEvent;
+        
         public event UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted
         {
             add
             {
                 UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
                 // This uses the same lock-free add as above, over cq.
-                UploadFileAttachmentByItemIdCompletedEventHandler current = cq;
+                UploadFileAttachmentByItemIdCompletedEventHandler current = UploadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
                     UploadFileAttachmentByItemIdCompletedEventHandler previous = current;
                     UploadFileAttachmentByItemIdCompleted = (UploadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cq, UploadFileAttachmentByItemIdCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UploadFileAttachmentByItemIdCompletedEvent, UploadFileAttachmentByItemIdCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
@@ -146,30 +154,32 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
                 // This uses the same lock-free remove as above, over cq.
-                UploadFileAttachmentByItemIdCompletedEventHandler current = cq;
+                UploadFileAttachmentByItemIdCompletedEventHandler current = UploadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
                     UploadFileAttachmentByItemIdCompletedEventHandler previous = current;
                     UploadFileAttachmentByItemIdCompleted = (UploadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cq, UploadFileAttachmentByItemIdCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UploadFileAttachmentByItemIdCompletedEvent, UploadFileAttachmentByItemIdCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
             }
         }
 
+        private ExpireSecretCompletedEventHandler ExpireSecretCompletedEvent;
+        
         public event ExpireSecretCompletedEventHandler ExpireSecretCompleted
         {
             add
             {
                 ExpireSecretCompletedEventHandler ExpireSecretCompleted;
                 // This uses the same lock-free add as above, over cr.
-                ExpireSecretCompletedEventHandler current = cr;
+                ExpireSecretCompletedEventHandler current = ExpireSecretCompletedEvent;
                 while (true)
                 {
                     ExpireSecretCompletedEventHandler previous = current;
                     ExpireSecretCompleted = (ExpireSecretCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cr, ExpireSecretCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref ExpireSecretCompletedEvent, ExpireSecretCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
@@ -178,30 +188,32 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 ExpireSecretCompletedEventHandler ExpireSecretCompleted;
                 // This uses the same lock-free remove as above, over cr.
-                ExpireSecretCompletedEventHandler current = cr;
+                ExpireSecretCompletedEventHandler current = ExpireSecretCompletedEvent;
                 while (true)
                 {
                     ExpireSecretCompletedEventHandler previous = current;
                     ExpireSecretCompleted = (ExpireSecretCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cr, ExpireSecretCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref ExpireSecretCompletedEvent, ExpireSecretCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
             }
         }
 
+        private SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompletedEvent;
+        
         public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted
         {
             add
             {
                 SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
                 // This uses the same lock-free add as above, over cs.
-                SetCheckOutEnabledCompletedEventHandler current = cs;
+                SetCheckOutEnabledCompletedEventHandler current = SetCheckOutEnabledCompletedEvent;
                 while (true)
                 {
                     SetCheckOutEnabledCompletedEventHandler previous = current;
                     SetCheckOutEnabledCompleted = (SetCheckOutEnabledCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cs, SetCheckOutEnabledCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetCheckOutEnabledCompletedEvent, SetCheckOutEnabledCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
@@ -210,30 +222,32 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
                 // This uses the same lock-free remove as above, over cs.
-                SetCheckOutEnabledCompletedEventHandler current = cs;
+                SetCheckOutEnabledCompletedEventHandler current = SetCheckOutEnabledCompletedEvent;
                 while (true)
                 {
                     SetCheckOutEnabledCompletedEventHandler previous = current;
                     SetCheckOutEnabledCompleted = (SetCheckOutEnabledCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cs, SetCheckOutEnabledCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetCheckOutEnabledCompletedEvent, SetCheckOutEnabledCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
             }
         }
 
+        private ImportXMLCompletedEventHandler ImportXMLCompletedEvent;
+        
         public event ImportXMLCompletedEventHandler ImportXMLCompleted
         {
             add
             {
                 ImportXMLCompletedEventHandler ImportXMLCompleted;
                 // This uses the same lock-free add as above, over ct.
-                ImportXMLCompletedEventHandler current = ct;
+                ImportXMLCompletedEventHandler current = ImportXMLCompletedEvent;
                 while (true)
                 {
                     ImportXMLCompletedEventHandler previous = current;
                     ImportXMLCompleted = (ImportXMLCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ct, ImportXMLCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref ImportXMLCompletedEvent, ImportXMLCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }
@@ -242,12 +256,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 ImportXMLCompletedEventHandler ImportXMLCompleted;
                 // This uses the same lock-free remove as above, over ct.
-                ImportXMLCompletedEventHandler current = ct;
+                ImportXMLCompletedEventHandler current = ImportXMLCompletedEvent;
                 while (true)
                 {
                     ImportXMLCompletedEventHandler previous = current;
                     ImportXMLCompleted = (ImportXMLCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ct, ImportXMLCompleted, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref ImportXMLCompletedEvent, ImportXMLCompleted, previous);
                     if ((object)current == (object)previous)
                         break;
                 }

@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// snapshot. Delegates are immutable, so readers that already copied the field keep
         /// invoking the old list safely.
         /// </summary>
+        private SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompletedEvent;
+        
         public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted {
             add {
                 // previousHandler and newHandler are reassigned on every pass; only currentHandler
@@ -14,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                 SetCheckOutEnabledCompletedEventHandler previousHandler = null;
                 // The first read of the field may already be stale; the loop, not this read,
                 // guarantees correctness.
-                SetCheckOutEnabledCompletedEventHandler currentHandler = cq;
+                SetCheckOutEnabledCompletedEventHandler currentHandler = SetCheckOutEnabledCompletedEvent;
                 SetCheckOutEnabledCompletedEventHandler newHandler = default;
                 do
                 {
@@ -27,12 +29,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // attempt. If another thread changed the field after the snapshot was taken,
                     // that returned value differs from previousHandler, nothing is written, and
                     // the loop retries with the fresh value so neither subscription is lost.
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cq, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref SetCheckOutEnabledCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 SetCheckOutEnabledCompletedEventHandler previousHandler = null;
-                SetCheckOutEnabledCompletedEventHandler currentHandler = cq;
+                SetCheckOutEnabledCompletedEventHandler currentHandler = SetCheckOutEnabledCompletedEvent;
                 SetCheckOutEnabledCompletedEventHandler newHandler = default;
                 do
                 {
@@ -45,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // Same retry rule as in add: a concurrent subscribe or unsubscribe between the
                     // snapshot and this exchange forces another pass rather than overwriting the
                     // other thread's change.
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cq, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref SetCheckOutEnabledCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }
@@ -53,27 +55,29 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same compare-and-swap subscription pattern as SetCheckOutEnabledCompleted, backed by cr.
         /// </summary>
+        private GetAgentsCompletedEventHandler GetAgentsCompletedEvent;
+        
         public event GetAgentsCompletedEventHandler GetAgentsCompleted {
             add {
                 GetAgentsCompletedEventHandler previousHandler = null;
-                GetAgentsCompletedEventHandler currentHandler = cr;
+                GetAgentsCompletedEventHandler currentHandler = GetAgentsCompletedEvent;
                 GetAgentsCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((GetAgentsCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cr, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref GetAgentsCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 GetAgentsCompletedEventHandler previousHandler = null;
-                GetAgentsCompletedEventHandler currentHandler = cr;
+                GetAgentsCompletedEventHandler currentHandler = GetAgentsCompletedEvent;
                 GetAgentsCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((GetAgentsCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cr, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref GetAgentsCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }
@@ -81,27 +85,29 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same compare-and-swap subscription pattern, backed by cs.
         /// </summary>
+        private AssignAgentCompletedEventHandler AssignAgentCompletedEvent;
+        
         public event AssignAgentCompletedEventHandler AssignAgentCompleted {
             add {
                 AssignAgentCompletedEventHandler previousHandler = null;
-                AssignAgentCompletedEventHandler currentHandler = cs;
+                AssignAgentCompletedEventHandler currentHandler = AssignAgentCompletedEvent;
                 AssignAgentCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((AssignAgentCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cs, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref AssignAgentCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 AssignAgentCompletedEventHandler previousHandler = null;
-                AssignAgentCompletedEventHandler currentHandler = cs;
+                AssignAgentCompletedEventHandler currentHandler = AssignAgentCompletedEvent;
                 AssignAgentCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((AssignAgentCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cs, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref AssignAgentCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }
@@ -109,27 +115,29 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same compare-and-swap subscription pattern, backed by ct.
         /// </summary>
+        private AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompletedEvent;
+        
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
             add {
                 AddSecretCustomAuditCompletedEventHandler previousHandler = null;
-                AddSecretCustomAuditCompletedEventHandler currentHandler = ct;
+                AddSecretCustomAuditCompletedEventHandler currentHandler = AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref ct, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref AddSecretCustomAuditCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 AddSecretCustomAuditCompletedEventHandler previousHandler = null;
-                AddSecretCustomAuditCompletedEventHandler currentHandler = ct;
+                AddSecretCustomAuditCompletedEventHandler currentHandler = AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref ct, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref AddSecretCustomAuditCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }
@@ -137,27 +145,29 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same compare-and-swap subscription pattern, backed by cu.
         /// </summary>
+        private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
+        
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
             add {
                 UpdateSecretPermissionCompletedEventHandler previousHandler = null;
-                UpdateSecretPermissionCompletedEventHandler currentHandler = cu;
+                UpdateSecretPermissionCompletedEventHandler currentHandler = UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cu, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref UpdateSecretPermissionCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 UpdateSecretPermissionCompletedEventHandler previousHandler = null;
-                UpdateSecretPermissionCompletedEventHandler currentHandler = cu;
+                UpdateSecretPermissionCompletedEventHandler currentHandler = UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cu, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref UpdateSecretPermissionCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }
@@ -165,27 +175,29 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same compare-and-swap subscription pattern, backed by cv.
         /// </summary>
+        private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
+        
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
             add {
                 CheckInByKeyCompletedEventHandler previousHandler = null;
-                CheckInByKeyCompletedEventHandler currentHandler = cv;
+                CheckInByKeyCompletedEventHandler currentHandler = CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cv, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref CheckInByKeyCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 CheckInByKeyCompletedEventHandler previousHandler = null;
-                CheckInByKeyCompletedEventHandler currentHandler = cv;
+                CheckInByKeyCompletedEventHandler currentHandler = CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cv, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref CheckInByKeyCompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }
@@ -195,27 +207,29 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// field: sharing one would mix handlers of different delegate types and make the casts
         /// fail.
         /// </summary>
+        private WhoAmICompletedEventHandler WhoAmICompletedEvent;
+        
         public event WhoAmICompletedEventHandler WhoAmICompleted {
             add {
                 WhoAmICompletedEventHandler previousHandler = null;
-                WhoAmICompletedEventHandler currentHandler = cw;
+                WhoAmICompletedEventHandler currentHandler = WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((WhoAmICompletedEventHandler)(System.Delegate.Combine(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cw, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref WhoAmICompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
             remove {
                 WhoAmICompletedEventHandler previousHandler = null;
-                WhoAmICompletedEventHandler currentHandler = cw;
+                WhoAmICompletedEventHandler currentHandler = WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler newHandler = default;
                 do
                 {
                     previousHandler = currentHandler;
                     newHandler = ((WhoAmICompletedEventHandler)(System.Delegate.Remove(previousHandler, value)));
-                    currentHandler = System.Threading.Interlocked.CompareExchange(ref cw, newHandler, previousHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref WhoAmICompletedEvent, newHandler, previousHandler);
                 } while (((object)currentHandler == (object)previousHandler) == false);
             }
         }

@@ -5,11 +5,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// lock. Each change builds a new delegate and stores it only if no other thread changed
         /// the stored one in the meantime. Otherwise it tries again.
         /// </summary>
+        private GetNewSecretCompletedEventHandler GetNewSecretCompletedEvent;
+        
         public event GetNewSecretCompletedEventHandler GetNewSecretCompleted {
             add {
                 // A stale read here only costs one more pass of the loop, because the swap below
                 // checks what is actually stored.
-                GetNewSecretCompletedEventHandler current = bv;
+                GetNewSecretCompletedEventHandler current = GetNewSecretCompletedEvent;
                 GetNewSecretCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -21,13 +23,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // test casts to object so that it compares reference identity, as
                     // CompareExchange does. Delegate == compares invocation lists, so it could end
                     // the loop on an equal list written by another thread and drop this change.
-                    current = System.Threading.Interlocked.CompareExchange(ref bv, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             // Removal uses the same retry loop, so a concurrent add or remove is never
             // overwritten.
             remove {
-                GetNewSecretCompletedEventHandler current = bv;
+                GetNewSecretCompletedEventHandler current = GetNewSecretCompletedEvent;
                 GetNewSecretCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -35,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // is not attached leaves the list as it is. Removing the only handler leaves
                     // null, so code raising the event must check for null first.
                     GetNewSecretCompletedEventHandler removed = (GetNewSecretCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bv, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -43,23 +45,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// Same compare-and-swap pattern as GetNewSecretCompleted, on this event's own stored
         /// delegate.
         /// </summary>
+        private GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompletedEvent;
+        
         public event GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompleted {
             add {
-                GetSecretTemplateFieldsCompletedEventHandler current = bw;
+                GetSecretTemplateFieldsCompletedEventHandler current = GetSecretTemplateFieldsCompletedEvent;
                 GetSecretTemplateFieldsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretTemplateFieldsCompletedEventHandler combined = (GetSecretTemplateFieldsCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bw, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSecretTemplateFieldsCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSecretTemplateFieldsCompletedEventHandler current = bw;
+                GetSecretTemplateFieldsCompletedEventHandler current = GetSecretTemplateFieldsCompletedEvent;
                 GetSecretTemplateFieldsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretTemplateFieldsCompletedEventHandler removed = (GetSecretTemplateFieldsCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bw, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSecretTemplateFieldsCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -67,115 +71,125 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// Same pattern. Each event keeps a separate stored delegate, so a handler attached here
         /// never runs for another operation.
         /// </summary>
+        private UpdateSecretCompletedEventHandler UpdateSecretCompletedEvent;
+        
         public event UpdateSecretCompletedEventHandler UpdateSecretCompleted {
             add {
-                UpdateSecretCompletedEventHandler current = bx;
+                UpdateSecretCompletedEventHandler current = UpdateSecretCompletedEvent;
                 UpdateSecretCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateSecretCompletedEventHandler combined = (UpdateSecretCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bx, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdateSecretCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                UpdateSecretCompletedEventHandler current = bx;
+                UpdateSecretCompletedEventHandler current = UpdateSecretCompletedEvent;
                 UpdateSecretCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateSecretCompletedEventHandler removed = (UpdateSecretCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bx, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdateSecretCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }
         /// <summary>
         /// Same retry loop as the events above.
         /// </summary>
+        private GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompletedEvent;
+        
         public event GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompleted {
             add {
-                GetSecretTemplatesCompletedEventHandler current = by;
+                GetSecretTemplatesCompletedEventHandler current = GetSecretTemplatesCompletedEvent;
                 GetSecretTemplatesCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretTemplatesCompletedEventHandler combined = (GetSecretTemplatesCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref by, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSecretTemplatesCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSecretTemplatesCompletedEventHandler current = by;
+                GetSecretTemplatesCompletedEventHandler current = GetSecretTemplatesCompletedEvent;
                 GetSecretTemplatesCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretTemplatesCompletedEventHandler removed = (GetSecretTemplatesCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref by, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSecretTemplatesCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }
         /// <summary>
         /// Same retry loop as the events above.
         /// </summary>
+        private GeneratePasswordCompletedEventHandler GeneratePasswordCompletedEvent;
+        
         public event GeneratePasswordCompletedEventHandler GeneratePasswordCompleted {
             add {
-                GeneratePasswordCompletedEventHandler current = bz;
+                GeneratePasswordCompletedEventHandler current = GeneratePasswordCompletedEvent;
                 GeneratePasswordCompletedEventHandler previous;
                 do {
                     previous = current;
                     GeneratePasswordCompletedEventHandler combined = (GeneratePasswordCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bz, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GeneratePasswordCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GeneratePasswordCompletedEventHandler current = bz;
+                GeneratePasswordCompletedEventHandler current = GeneratePasswordCompletedEvent;
                 GeneratePasswordCompletedEventHandler previous;
                 do {
                     previous = current;
                     GeneratePasswordCompletedEventHandler removed = (GeneratePasswordCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref bz, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GeneratePasswordCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }
         /// <summary>
         /// Same retry loop as the events above.
         /// </summary>
+        private DeactivateSecretCompletedEventHandler DeactivateSecretCompletedEvent;
+        
         public event DeactivateSecretCompletedEventHandler DeactivateSecretCompleted {
             add {
-                DeactivateSecretCompletedEventHandler current = ca;
+                DeactivateSecretCompletedEventHandler current = DeactivateSecretCompletedEvent;
                 DeactivateSecretCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeactivateSecretCompletedEventHandler combined = (DeactivateSecretCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ca, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeactivateSecretCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                DeactivateSecretCompletedEventHandler current = ca;
+                DeactivateSecretCompletedEventHandler current = DeactivateSecretCompletedEvent;
                 DeactivateSecretCompletedEventHandler previous;
                 do {
                     previous = current;
                     DeactivateSecretCompletedEventHandler removed = (DeactivateSecretCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ca, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeactivateSecretCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }
         /// <summary>
         /// Same retry loop as the events above.
         /// </summary>
+        private VersionGetCompletedEventHandler VersionGetCompletedEvent;
+        
         public event VersionGetCompletedEventHandler VersionGetCompleted {
             add {
-                VersionGetCompletedEventHandler current = cb;
+                VersionGetCompletedEventHandler current = VersionGetCompletedEvent;
                 VersionGetCompletedEventHandler previous;
                 do {
                     previous = current;
                     VersionGetCompletedEventHandler combined = (VersionGetCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cb, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref VersionGetCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                VersionGetCompletedEventHandler current = cb;
+                VersionGetCompletedEventHandler current = VersionGetCompletedEvent;
                 VersionGetCompletedEventHandler previous;
                 do {
                     previous = current;
                     VersionGetCompletedEventHandler removed = (VersionGetCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref cb, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref VersionGetCompletedEvent, removed, previous);
                 } while ((object)current != (object)previous);
             }
         }

@@ -12,11 +12,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// Each accessor pair updates its event's backing field without a lock. Handlers can be
         /// added or removed from any thread, including while a completion is being raised.
         /// </summary>
+        private GetAllGroupsCompletedEventHandler GetAllGroupsCompletedEvent;
+        
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
             add {
                 // The field is read only once here. Each retry starts from the value
                 // CompareExchange returned rather than a fresh read.
-                GetAllGroupsCompletedEventHandler current = cx;
+                GetAllGroupsCompletedEventHandler current = GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -31,11 +33,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // casts to object so it compares references, as CompareExchange does. The
                     // delegate == operator compares invocation lists by value, so it could end the
                     // loop even though the store did not happen.
-                    current = Interlocked.CompareExchange(ref cx, combined, previous);
+                    current = Interlocked.CompareExchange(ref GetAllGroupsCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetAllGroupsCompletedEventHandler current = cx;
+                GetAllGroupsCompletedEventHandler current = GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -43,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // list comes back unchanged and the exchange still succeeds. Removing the only
                     // handler leaves the field null.
                     GetAllGroupsCompletedEventHandler reduced = (GetAllGroupsCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref cx, reduced, previous);
+                    current = Interlocked.CompareExchange(ref GetAllGroupsCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -52,23 +54,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// Same lock-free add and remove as GetAllGroupsCompleted, on this event's own backing
         /// field.
         /// </summary>
+        private AssignUserToGroupCompletedEventHandler AssignUserToGroupCompletedEvent;
+        
         public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
             add {
-                AssignUserToGroupCompletedEventHandler current = cy;
+                AssignUserToGroupCompletedEventHandler current = AssignUserToGroupCompletedEvent;
                 AssignUserToGroupCompletedEventHandler previous;
                 do {
                     previous = current;
                     AssignUserToGroupCompletedEventHandler combined = (AssignUserToGroupCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref cy, combined, previous);
+                    current = Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                AssignUserToGroupCompletedEventHandler current = cy;
+                AssignUserToGroupCompletedEventHandler current = AssignUserToGroupCompletedEvent;
                 AssignUserToGroupCompletedEventHandler previous;
                 do {
                     previous = current;
                     AssignUserToGroupCompletedEventHandler reduced = (AssignUserToGroupCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref cy, reduced, previous);
+                    current = Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -76,23 +80,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same lock-free pattern, on this event's own backing field.
         /// </summary>
+        private GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompletedEvent;
+        
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             add {
-                GetSSHLoginCredentialsCompletedEventHandler current = cz;
+                GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsCompletedEventHandler combined = (GetSSHLoginCredentialsCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref cz, combined, previous);
+                    current = Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSSHLoginCredentialsCompletedEventHandler current = cz;
+                GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsCompletedEventHandler reduced = (GetSSHLoginCredentialsCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref cz, reduced, previous);
+                    current = Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -100,23 +106,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same lock-free pattern, on this event's own backing field.
         /// </summary>
+        private GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompletedEvent;
+        
         public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted {
             add {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = da;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsWithMachineCompletedEventHandler combined = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref da, combined, previous);
+                    current = Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = da;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsWithMachineCompletedEventHandler reduced = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref da, reduced, previous);
+                    current = Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -124,23 +132,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same lock-free pattern, on this event's own backing field.
         /// </summary>
+        private SearchUsersCompletedEventHandler SearchUsersCompletedEvent;
+        
         public event SearchUsersCompletedEventHandler SearchUsersCompleted {
             add {
-                SearchUsersCompletedEventHandler current = db;
+                SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
                 do {
                     previous = current;
                     SearchUsersCompletedEventHandler combined = (SearchUsersCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref db, combined, previous);
+                    current = Interlocked.CompareExchange(ref SearchUsersCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                SearchUsersCompletedEventHandler current = db;
+                SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
                 do {
                     previous = current;
                     SearchUsersCompletedEventHandler reduced = (SearchUsersCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref db, reduced, previous);
+                    current = Interlocked.CompareExchange(ref SearchUsersCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -148,23 +158,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same lock-free pattern, on this event's own backing field.
         /// </summary>
+        private GetUserCompletedEventHandler GetUserCompletedEvent;
+        
         public event GetUserCompletedEventHandler GetUserCompleted {
             add {
-                GetUserCompletedEventHandler current = dc;
+                GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserCompletedEventHandler combined = (GetUserCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref dc, combined, previous);
+                    current = Interlocked.CompareExchange(ref GetUserCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                GetUserCompletedEventHandler current = dc;
+                GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserCompletedEventHandler reduced = (GetUserCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref dc, reduced, previous);
+                    current = Interlocked.CompareExchange(ref GetUserCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }
@@ -172,23 +184,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Same lock-free pattern, on this event's own backing field.
         /// </summary>
+        private UpdateUserCompletedEventHandler UpdateUserCompletedEvent;
+        
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
             add {
-                UpdateUserCompletedEventHandler current = dd;
+                UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserCompletedEventHandler combined = (UpdateUserCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref dd, combined, previous);
+                    current = Interlocked.CompareExchange(ref UpdateUserCompletedEvent, combined, previous);
                 } while ((object)current != (object)previous);
             }
             remove {
-                UpdateUserCompletedEventHandler current = dd;
+                UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserCompletedEventHandler reduced = (UpdateUserCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref dd, reduced, previous);
+                    current = Interlocked.CompareExchange(ref UpdateUserCompletedEvent, reduced, previous);
                 } while ((object)current != (object)previous);
             }
         }

@@ -54,13 +54,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         public void SearchSecretsByFolderLegacyAsync(string searchTerm, System.Nullable<int> folderId, bool includeSubFolders, object userState) {
             // The callback delegate is created on first use and cached in a field. Later async
             // calls reuse it instead of allocating a new one each time.
-            if ((this.hhe == null)) {
-                this.hhe = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderLegacyOperationCompleted);
+            if ((this.SearchSecretsByFolderLegacyOperationCompleted == null)) {
+                this.SearchSecretsByFolderLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderLegacyOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18012), new object[] {
                         searchTerm,
                         folderId,
-                        includeSubFolders}, this.hhe, userState);
+                        includeSubFolders}, this.SearchSecretsByFolderLegacyOperationCompleted, userState);
         }
 
         /// <summary>
@@ -93,11 +93,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// operation's event.
         /// </summary>
         public void ExpireSecretAsync(int secretId, object userState) {
-            if ((this.hhf == null)) {
-                this.hhf = new System.Threading.SendOrPostCallback(this.OnExpireSecretOperationCompleted);
+            if ((this.ExpireSecretOperationCompleted == null)) {
+                this.ExpireSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExpireSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18040), new object[] {
-                        secretId}, this.hhf, userState);
+                        secretId}, this.ExpireSecretOperationCompleted, userState);
         }
 
         private void OnExpireSecretOperationCompleted(object arg) {
@@ -122,12 +122,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetFavoritesAsync(object userState) {
-            if ((this.hhg == null)) {
-                this.hhg = new System.Threading.SendOrPostCallback(this.OnGetFavoritesOperationCompleted);
+            if ((this.GetFavoritesOperationCompleted == null)) {
+                this.GetFavoritesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetFavoritesOperationCompleted);
             }
             // Must use the same operation key and argument shape as the blocking GetFavorites
             // above, or the two variants diverge.
-            this.InvokeAsync(global::bi.a(17927), new object[global::bj.c(0)], this.hhg, userState);
+            this.InvokeAsync(global::bi.a(17927), new object[global::bj.c(0)], this.GetFavoritesOperationCompleted, userState);
         }
 
         private void OnGetFavoritesOperationCompleted(object arg) {
@@ -158,12 +158,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// state.
         /// </summary>
         public void UpdateIsFavoriteAsync(int secretId, bool isFavorite, object userState) {
-            if ((this.hhh == null)) {
-                this.hhh = new System.Threading.SendOrPostCallback(this.OnUpdateIsFavoriteOperationCompleted);
+            if ((this.UpdateIsFavoriteOperationCompleted == null)) {
+                this.UpdateIsFavoriteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateIsFavoriteOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17938), new object[] {
                         secretId,
-                        isFavorite}, this.hhh, userState);
+                        isFavorite}, this.UpdateIsFavoriteOperationCompleted, userState);
         }
 
         private void OnUpdateIsFavoriteOperationCompleted(object arg) {
@@ -189,11 +189,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void CheckInAsync(int secretId, object userState) {
-            if ((this.hhi == null)) {
-                this.hhi = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
+            if ((this.CheckInOperationCompleted == null)) {
+                this.CheckInOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17957), new object[] {
-                        secretId}, this.hhi, userState);
+                        secretId}, this.CheckInOperationCompleted, userState);
         }
 
         private void OnCheckInOperationCompleted(object arg) {
@@ -228,15 +228,15 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// serializer, not checked here.
         /// </summary>
         public void AddSecretAsync(int secretTypeId, string secretName, int[] secretFieldIds, string[] secretItemValues, int folderId, object userState) {
-            if ((this.hhj == null)) {
-                this.hhj = new System.Threading.SendOrPostCallback(this.OnAddSecretOperationCompleted);
+            if ((this.AddSecretOperationCompleted == null)) {
+                this.AddSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17965), new object[] {
                         secretTypeId,
                         secretName,
                         secretFieldIds,
                         secretItemValues,
-                        folderId}, this.hhj, userState);
+                        folderId}, this.AddSecretOperationCompleted, userState);
         }
 
         private void OnAddSecretOperationCompleted(object arg) {
@@ -262,11 +262,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void AddNewSecretAsync(Secret secret, object userState) {
-            if ((this.hhk == null)) {
-                this.hhk = new System.Threading.SendOrPostCallback(this.OnAddNewSecretOperationCompleted);
+            if ((this.AddNewSecretOperationCompleted == null)) {
+                this.AddNewSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddNewSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17975), new object[] {
-                        secret}, this.hhk, userState);
+                        secret}, this.AddNewSecretOperationCompleted, userState);
         }
 
         private void OnAddNewSecretOperationCompleted(object arg) {
@@ -292,12 +292,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetNewSecretAsync(int secretTypeId, int folderId, object userState) {
-            if ((this.hhl == null)) {
-                this.hhl = new System.Threading.SendOrPostCallback(this.OnGetNewSecretOperationCompleted);
+            if ((this.GetNewSecretOperationCompleted == null)) {
+                this.GetNewSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetNewSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18370), new object[] {
                         secretTypeId,
-                        folderId}, this.hhl, userState);
+                        folderId}, this.GetNewSecretOperationCompleted, userState);
         }
 
         private void OnGetNewSecretOperationCompleted(object arg) {
@@ -323,11 +323,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetSecretTemplateFieldsAsync(int secretTypeId, object userState) {
-            if ((this.hhm == null)) {
-                this.hhm = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplateFieldsOperationCompleted);
+            if ((this.GetSecretTemplateFieldsOperationCompleted == null)) {
+                this.GetSecretTemplateFieldsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplateFieldsOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18385), new object[] {
-                        secretTypeId}, this.hhm, userState);
+                        secretTypeId}, this.GetSecretTemplateFieldsOperationCompleted, userState);
         }
 
         private void OnGetSecretTemplateFieldsOperationCompleted(object arg) {
@@ -353,11 +353,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void UpdateSecretAsync(Secret secret, object userState) {
-            if ((this.hhn == null)) {
-                this.hhn = new System.Threading.SendOrPostCallback(this.OnUpdateSecretOperationCompleted);
+            if ((this.UpdateSecretOperationCompleted == null)) {
+                this.UpdateSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18409), new object[] {
-                        secret}, this.hhn, userState);
+                        secret}, this.UpdateSecretOperationCompleted, userState);
         }
 
         private void OnUpdateSecretOperationCompleted(object arg) {
@@ -381,10 +381,10 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetSecretTemplatesAsync(object userState) {
-            if ((this.hho == null)) {
-                this.hho = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplatesOperationCompleted);
+            if ((this.GetSecretTemplatesOperationCompleted == null)) {
+                this.GetSecretTemplatesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplatesOperationCompleted);
             }
-            this.InvokeAsync(global::bi.a(18420), new object[global::bj.c(0)], this.hho, userState);
+            this.InvokeAsync(global::bi.a(18420), new object[global::bj.c(0)], this.GetSecretTemplatesOperationCompleted, userState);
         }
 
         private void OnGetSecretTemplatesOperationCompleted(object arg) {
@@ -410,11 +410,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GeneratePasswordAsync(int secretFieldId, object userState) {
-            if ((this.hhp == null)) {
-                this.hhp = new System.Threading.SendOrPostCallback(this.OnGeneratePasswordOperationCompleted);
+            if ((this.GeneratePasswordOperationCompleted == null)) {
+                this.GeneratePasswordOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGeneratePasswordOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18313), new object[] {
-                        secretFieldId}, this.hhp, userState);
+                        secretFieldId}, this.GeneratePasswordOperationCompleted, userState);
         }
 
         private void OnGeneratePasswordOperationCompleted(object arg) {
@@ -440,11 +440,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void DeactivateSecretAsync(int secretId, object userState) {
-            if ((this.hhq == null)) {
-                this.hhq = new System.Threading.SendOrPostCallback(this.OnDeactivateSecretOperationCompleted);
+            if ((this.DeactivateSecretOperationCompleted == null)) {
+                this.DeactivateSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeactivateSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18328), new object[] {
-                        secretId}, this.hhq, userState);
+                        secretId}, this.DeactivateSecretOperationCompleted, userState);
         }
 
         private void OnDeactivateSecretOperationCompleted(object arg) {
@@ -473,10 +473,10 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// userState passed here comes back unchanged in the event arguments.
         /// </summary>
         public void VersionGetAsync(object userState) {
-            if ((this.hhr == null)) {
-                this.hhr = new System.Threading.SendOrPostCallback(this.OnVersionGetOperationCompleted);
+            if ((this.VersionGetOperationCompleted == null)) {
+                this.VersionGetOperationCompleted = new System.Threading.SendOrPostCallback(this.OnVersionGetOperationCompleted);
             }
-            this.InvokeAsync(global::bi.a(18347), new object[global::bj.c(0)], this.hhr, userState);
+            this.InvokeAsync(global::bi.a(18347), new object[global::bj.c(0)], this.VersionGetOperationCompleted, userState);
         }
 
         private void OnVersionGetOperationCompleted(object arg) {

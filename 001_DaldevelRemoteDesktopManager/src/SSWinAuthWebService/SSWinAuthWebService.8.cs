@@ -30,8 +30,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
             // The completion delegate is created lazily on the first async call and cached in hig.
             // Later calls reuse it, so every pending SetCheckOutEnabled call reports through the
             // same handler.
-            if ((this.hig == null)) {
-                this.hig = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
+            if ((this.SetCheckOutEnabledOperationCompleted == null)) {
+                this.SetCheckOutEnabledOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
             }
             // InvokeAsync uses the argument order of the synchronous call. This array must stay in
             // the same order as the method's parameters, because the SOAP serializer maps values
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                         secretId,
                         setCheckOut,
                         setPasswordChangeOnCheckIn,
-                        checkOutInterval}, this.hig, userState);
+                        checkOutInterval}, this.SetCheckOutEnabledOperationCompleted, userState);
         }
         
         /// <summary>
@@ -52,11 +52,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         private void OnSetCheckOutEnabledOperationCompleted(object arg) {
             // cq is tested for null because there may be no subscriber. It is read twice, so a
             // subscriber removed between the check and the call would make the second read null.
-            if ((this.cq != null)) {
+            if ((this.SetCheckOutEnabledCompletedEvent != null)) {
                 // This cast holds only because the delegate is invoked solely by InvokeAsync,
                 // which always passes InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetCheckOutEnabledCompletedEvent(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -76,16 +76,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// raised through cr.
         /// </summary>
         public void GetAgentsAsync(object userState) {
-            if ((this.hih == null)) {
-                this.hih = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
+            if ((this.GetAgentsOperationCompleted == null)) {
+                this.GetAgentsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
             }
-            this.InvokeAsync("GetAgents", new object[0], this.hih, userState);
+            this.InvokeAsync("GetAgents", new object[0], this.GetAgentsOperationCompleted, userState);
         }
         
         private void OnGetAgentsOperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.GetAgentsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAgentsCompletedEvent(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -105,18 +105,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hii, and completion is raised through cs.
         /// </summary>
         public void AssignAgentAsync(int secretId, int agentId, object userState) {
-            if ((this.hii == null)) {
-                this.hii = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
+            if ((this.AssignAgentOperationCompleted == null)) {
+                this.AssignAgentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
             }
             this.InvokeAsync("AssignAgent", new object[] {
                         secretId,
-                        agentId}, this.hii, userState);
+                        agentId}, this.AssignAgentOperationCompleted, userState);
         }
         
         private void OnAssignAgentOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.AssignAgentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignAgentCompletedEvent(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -142,8 +142,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hij, and completion is raised through ct.
         /// </summary>
         public void AddSecretCustomAuditAsync(int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState) {
-            if ((this.hij == null)) {
-                this.hij = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+            if ((this.AddSecretCustomAuditOperationCompleted == null)) {
+                this.AddSecretCustomAuditOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
             }
             this.InvokeAsync("AddSecretCustomAudit", new object[] {
                         secretId,
@@ -151,13 +151,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                         ipAddress,
                         referenceId,
                         ticketNumber,
-                        userId}, this.hij, userState);
+                        userId}, this.AddSecretCustomAuditOperationCompleted, userState);
         }
         
         private void OnAddSecretCustomAuditOperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.AddSecretCustomAuditCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCustomAuditCompletedEvent(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -182,21 +182,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hik, and completion is raised through cu.
         /// </summary>
         public void UpdateSecretPermissionAsync(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState) {
-            if ((this.hik == null)) {
-                this.hik = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+            if ((this.UpdateSecretPermissionOperationCompleted == null)) {
+                this.UpdateSecretPermissionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
             }
             this.InvokeAsync("UpdateSecretPermission", new object[] {
                         secretId,
                         groupOrUserRecord,
                         view,
                         edit,
-                        owner}, this.hik, userState);
+                        owner}, this.UpdateSecretPermissionOperationCompleted, userState);
         }
         
         private void OnUpdateSecretPermissionOperationCompleted(object arg) {
-            if ((this.cu != null)) {
+            if ((this.UpdateSecretPermissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSecretPermissionCompletedEvent(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -215,17 +215,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hil, and completion is raised through cv.
         /// </summary>
         public void CheckInByKeyAsync(string sessionKey, object userState) {
-            if ((this.hil == null)) {
-                this.hil = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+            if ((this.CheckInByKeyOperationCompleted == null)) {
+                this.CheckInByKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
             }
             this.InvokeAsync("CheckInByKey", new object[] {
-                        sessionKey}, this.hil, userState);
+                        sessionKey}, this.CheckInByKeyOperationCompleted, userState);
         }
         
         private void OnCheckInByKeyOperationCompleted(object arg) {
-            if ((this.cv != null)) {
+            if ((this.CheckInByKeyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInByKeyCompletedEvent(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -243,16 +243,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in him, and completion is raised through cw.
         /// </summary>
         public void WhoAmIAsync(object userState) {
-            if ((this.him == null)) {
-                this.him = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
+            if ((this.WhoAmIOperationCompleted == null)) {
+                this.WhoAmIOperationCompleted = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
             }
-            this.InvokeAsync("WhoAmI", new object[0], this.him, userState);
+            this.InvokeAsync("WhoAmI", new object[0], this.WhoAmIOperationCompleted, userState);
         }
         
         private void OnWhoAmIOperationCompleted(object arg) {
-            if ((this.cw != null)) {
+            if ((this.WhoAmICompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cw(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WhoAmICompletedEvent(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,16 +270,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hin, and completion is raised through cx.
         /// </summary>
         public void GetAllGroupsAsync(object userState) {
-            if ((this.hin == null)) {
-                this.hin = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
+            if ((this.GetAllGroupsOperationCompleted == null)) {
+                this.GetAllGroupsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
             }
-            this.InvokeAsync("GetAllGroups", new object[0], this.hin, userState);
+            this.InvokeAsync("GetAllGroups", new object[0], this.GetAllGroupsOperationCompleted, userState);
         }
         
         private void OnGetAllGroupsOperationCompleted(object arg) {
-            if ((this.cx != null)) {
+            if ((this.GetAllGroupsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cx(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAllGroupsCompletedEvent(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,18 +299,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hio, and completion is raised through cy.
         /// </summary>
         public void AssignUserToGroupAsync(int userId, int groupId, object userState) {
-            if ((this.hio == null)) {
-                this.hio = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
+            if ((this.AssignUserToGroupOperationCompleted == null)) {
+                this.AssignUserToGroupOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
             }
             this.InvokeAsync("AssignUserToGroup", new object[] {
                         userId,
-                        groupId}, this.hio, userState);
+                        groupId}, this.AssignUserToGroupOperationCompleted, userState);
         }
         
         private void OnAssignUserToGroupOperationCompleted(object arg) {
-            if ((this.cy != null)) {
+            if ((this.AssignUserToGroupCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignUserToGroupCompletedEvent(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -329,17 +329,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hip, and completion is raised through cz.
         /// </summary>
         public void GetSSHLoginCredentialsAsync(int secretId, object userState) {
-            if ((this.hip == null)) {
-                this.hip = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
+            if ((this.GetSSHLoginCredentialsOperationCompleted == null)) {
+                this.GetSSHLoginCredentialsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
             }
             this.InvokeAsync("GetSSHLoginCredentials", new object[] {
-                        secretId}, this.hip, userState);
+                        secretId}, this.GetSSHLoginCredentialsOperationCompleted, userState);
         }
         
         private void OnGetSSHLoginCredentialsOperationCompleted(object arg) {
-            if ((this.cz != null)) {
+            if ((this.GetSSHLoginCredentialsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cz(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsCompletedEvent(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -361,18 +361,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// mix.
         /// </summary>
         public void GetSSHLoginCredentialsWithMachineAsync(int secretId, string machine, object userState) {
-            if ((this.hiq == null)) {
-                this.hiq = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
+            if ((this.GetSSHLoginCredentialsWithMachineOperationCompleted == null)) {
+                this.GetSSHLoginCredentialsWithMachineOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
             }
             this.InvokeAsync("GetSSHLoginCredentialsWithMachine", new object[] {
                         secretId,
-                        machine}, this.hiq, userState);
+                        machine}, this.GetSSHLoginCredentialsWithMachineOperationCompleted, userState);
         }
         
         private void OnGetSSHLoginCredentialsWithMachineOperationCompleted(object arg) {
-            if ((this.da != null)) {
+            if ((this.GetSSHLoginCredentialsWithMachineCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsWithMachineCompletedEvent(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -392,18 +392,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in hir, and completion is raised through db.
         /// </summary>
         public void SearchUsersAsync(string searchTerm, bool includeInactiveUsers, object userState) {
-            if ((this.hir == null)) {
-                this.hir = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
+            if ((this.SearchUsersOperationCompleted == null)) {
+                this.SearchUsersOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
             }
             this.InvokeAsync("SearchUsers", new object[] {
                         searchTerm,
-                        includeInactiveUsers}, this.hir, userState);
+                        includeInactiveUsers}, this.SearchUsersOperationCompleted, userState);
         }
         
         private void OnSearchUsersOperationCompleted(object arg) {
-            if ((this.db != null)) {
+            if ((this.SearchUsersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchUsersCompletedEvent(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -422,17 +422,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// The callback is cached in his, and completion is raised through dc.
         /// </summary>
         public void GetUserAsync(int userId, object userState) {
-            if ((this.his == null)) {
-                this.his = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
+            if ((this.GetUserOperationCompleted == null)) {
+                this.GetUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
             }
             this.InvokeAsync("GetUser", new object[] {
-                        userId}, this.his, userState);
+                        userId}, this.GetUserOperationCompleted, userState);
         }
         
         private void OnGetUserOperationCompleted(object arg) {
-            if ((this.dc != null)) {
+            if ((this.GetUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetUserCompletedEvent(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

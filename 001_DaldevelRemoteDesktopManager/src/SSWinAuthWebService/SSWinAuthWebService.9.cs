@@ -34,22 +34,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         public void GetSecretItemHistoryByFieldNameAsync(int secretId, string fieldDisplayName, object userState) {
             // The completion callback is created on the first asynchronous call and then reused by
             // later calls.
-            if ((this.hiu == null)) {
-                this.hiu = new System.Threading.SendOrPostCallback(this.OngetSecretItemHistoryByFieldNameOperationCompleted);
+            if ((this.getSecretItemHistoryByFieldNameOperationCompleted == null)) {
+                this.getSecretItemHistoryByFieldNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSecretItemHistoryByFieldNameOperationCompleted);
             }
             this.InvokeAsync("GetSecretItemHistoryByFieldName", new object[] {
                         secretId,
-                        fieldDisplayName}, this.hiu, userState);
+                        fieldDisplayName}, this.getSecretItemHistoryByFieldNameOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raises the history-completed event only when a handler is attached.
         /// </summary>
         private void OngetSecretItemHistoryByFieldNameOperationCompleted(object arg) {
-            GetSecretItemHistoryByFieldNameCompletedEventHandler eArgs = this.de; 
+            GetSecretItemHistoryByFieldNameCompletedEventHandler eArgs = this.getSecretItemHistoryByFieldNameCompleted; 
             if ((eArgs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs appHandler = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.de(this, new GetSecretItemHistoryByFieldNameCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
+                this.getSecretItemHistoryByFieldNameCompleted(this, new GetSecretItemHistoryByFieldNameCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
             }
         }
         

@@ -13,11 +13,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// Custom add and remove keep subscription lock-free. Each accessor stores a new delegate
         /// only if the field still holds the value that delegate was built from.
         /// </summary>
+        private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
+        
         public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted {
             add {
                 // Delegates are immutable, so combining builds a new invocation list and leaves
                 // this snapshot unchanged for the comparison below.
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.de;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -26,18 +28,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
                     // another thread subscribed or unsubscribed in the meantime, that value
                     // differs from previous, and the loop retries from it so neither change is
                     // lost.
-                    current = System.Threading.Interlocked.CompareExchange<GetSecretItemHistoryByFieldNameCompletedEventHandler>(ref this.de, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange<GetSecretItemHistoryByFieldNameCompletedEventHandler>(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, combined, previous);
                 } while (((object)(current) != (object)(previous)));
             }
             remove {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.de;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Removing a handler that was never added leaves the list as it was, and
                     // removing the last handler yields null.
                     GetSecretItemHistoryByFieldNameCompletedEventHandler reduced = ((GetSecretItemHistoryByFieldNameCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<GetSecretItemHistoryByFieldNameCompletedEventHandler>(ref this.de, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange<GetSecretItemHistoryByFieldNameCompletedEventHandler>(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, reduced, previous);
                 } while (((object)(current) != (object)(previous)));
             }
         }
@@ -74,15 +76,15 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         public void ApproveSecretAccessRequestAsync(string approvalId, string hours, bool userOverride, object userState) {
             // The callback is created on the first asynchronous call of this operation and then
             // reused by every later call.
-            if ((this.hgt == null)) {
-                this.hgt = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
+            if ((this.ApproveSecretAccessRequestOperationCompleted == null)) {
+                this.ApproveSecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
             }
             // This returns at once. The result, the error or the cancellation arrives later
             // through the callback, and none of them is thrown here.
             this.InvokeAsync("ApproveSecretAccessRequest", new object[] {
                         approvalId,
                         hours,
-                        userOverride}, this.hgt, userState);
+                        userOverride}, this.ApproveSecretAccessRequestOperationCompleted, userState);
         }
         
         /// <summary>
@@ -90,11 +92,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// was called. When nothing has subscribed, the outcome of the call is dropped.
         /// </summary>
         private void OnApproveSecretAccessRequestOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.ApproveSecretAccessRequestCompleted != null)) {
                 // InvokeAsync hands its callback an InvokeCompletedEventArgs, so this cast holds
                 // for every completion, failed or cancelled ones included.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApproveSecretAccessRequestCompleted(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -111,18 +113,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
-            if ((this.hgu == null)) {
-                this.hgu = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
+            if ((this.DenySecretAccessRequestOperationCompleted == null)) {
+                this.DenySecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
             }
             this.InvokeAsync("DenySecretAccessRequest", new object[] {
                         approvalId,
-                        userOverride}, this.hgu, userState);
+                        userOverride}, this.DenySecretAccessRequestOperationCompleted, userState);
         }
         
         private void OnDenySecretAccessRequestOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.DenySecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DenySecretAccessRequestCompleted(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,17 +140,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void AddUserAsync(User newUser, object userState) {
-            if ((this.hgv == null)) {
-                this.hgv = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
+            if ((this.AddUserOperationCompleted == null)) {
+                this.AddUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
             }
             this.InvokeAsync("AddUser", new object[] {
-                        newUser}, this.hgv, userState);
+                        newUser}, this.AddUserOperationCompleted, userState);
         }
         
         private void OnAddUserOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.AddUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddUserCompleted(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -166,19 +168,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void FolderCreateAsync(string folderName, int parentFolderId, int folderTypeId, object userState) {
-            if ((this.hgw == null)) {
-                this.hgw = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
+            if ((this.FolderCreateOperationCompleted == null)) {
+                this.FolderCreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
             }
             this.InvokeAsync("FolderCreate", new object[] {
                         folderName,
                         parentFolderId,
-                        folderTypeId}, this.hgw, userState);
+                        folderTypeId}, this.FolderCreateOperationCompleted, userState);
         }
         
         private void OnFolderCreateOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.FolderCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderCreateCompleted(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -194,17 +196,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void GetSecretLegacyAsync(int secretId, object userState) {
-            if ((this.hgx == null)) {
-                this.hgx = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
+            if ((this.GetSecretLegacyOperationCompleted == null)) {
+                this.GetSecretLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
             }
             this.InvokeAsync("GetSecretLegacy", new object[] {
-                        secretId}, this.hgx, userState);
+                        secretId}, this.GetSecretLegacyOperationCompleted, userState);
         }
         
         private void OnGetSecretLegacyOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.GetSecretLegacyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretLegacyCompleted(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -226,19 +228,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void GetSecretAsync(int secretId, System.Nullable<bool> loadSettingsAndPermissions, CodeResponse[] codeResponses, object userState) {
-            if ((this.hgy == null)) {
-                this.hgy = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
+            if ((this.GetSecretOperationCompleted == null)) {
+                this.GetSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
             }
             this.InvokeAsync("GetSecret", new object[] {
                         secretId,
                         loadSettingsAndPermissions,
-                        codeResponses}, this.hgy, userState);
+                        codeResponses}, this.GetSecretOperationCompleted, userState);
         }
         
         private void OnGetSecretOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.GetSecretCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretCompleted(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -256,19 +258,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void GetSecretsByFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, object userState) {
-            if ((this.hgz == null)) {
-                this.hgz = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
+            if ((this.GetSecretsByFieldValueOperationCompleted == null)) {
+                this.GetSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("GetSecretsByFieldValue", new object[] {
                         fieldName,
                         searchTerm,
-                        showDeleted}, this.hgz, userState);
+                        showDeleted}, this.GetSecretsByFieldValueOperationCompleted, userState);
         }
         
         private void OnGetSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.GetSecretsByFieldValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretsByFieldValueCompleted(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,20 +289,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void SearchSecretsByFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, bool showRestricted, object userState) {
-            if ((this.hha == null)) {
-                this.hha = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
+            if ((this.SearchSecretsByFieldValueOperationCompleted == null)) {
+                this.SearchSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsByFieldValue", new object[] {
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showRestricted}, this.hha, userState);
+                        showRestricted}, this.SearchSecretsByFieldValueOperationCompleted, userState);
         }
         
         private void OnSearchSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.SearchSecretsByFieldValueCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFieldValueCompleted(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -322,19 +324,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void SearchSecretsAsync(string searchTerm, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState) {
-            if ((this.hhb == null)) {
-                this.hhb = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
+            if ((this.SearchSecretsOperationCompleted == null)) {
+                this.SearchSecretsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
             }
             this.InvokeAsync("SearchSecrets", new object[] {
                         searchTerm,
                         includeDeleted,
-                        includeRestricted}, this.hhb, userState);
+                        includeRestricted}, this.SearchSecretsOperationCompleted, userState);
         }
         
         private void OnSearchSecretsOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.SearchSecretsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsCompleted(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -350,17 +352,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void SearchSecretsLegacyAsync(string searchTerm, object userState) {
-            if ((this.hhc == null)) {
-                this.hhc = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
+            if ((this.SearchSecretsLegacyOperationCompleted == null)) {
+                this.SearchSecretsLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsLegacy", new object[] {
-                        searchTerm}, this.hhc, userState);
+                        searchTerm}, this.SearchSecretsLegacyOperationCompleted, userState);
         }
         
         private void OnSearchSecretsLegacyOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.SearchSecretsLegacyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsLegacyCompleted(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -384,15 +386,15 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void SearchSecretsByFolderAsync(string searchTerm, System.Nullable<int> folderId, bool includeSubFolders, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState) {
-            if ((this.hhd == null)) {
-                this.hhd = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
+            if ((this.SearchSecretsByFolderOperationCompleted == null)) {
+                this.SearchSecretsByFolderOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsByFolder", new object[] {
                         searchTerm,
                         folderId,
                         includeSubFolders,
                         includeDeleted,
-                        includeRestricted}, this.hhd, userState);
+                        includeRestricted}, this.SearchSecretsByFolderOperationCompleted, userState);
         }
     }
 }

@@ -13,11 +13,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// backing field is named ea here, and eb through eg for the events that follow, in the
         /// order they appear.
         /// </summary>
+        private DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompletedEvent;
+        
         public event DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted {
             add {
                 // Take a snapshot of the backing field. Delegates are immutable, so the snapshot
                 // never changes even if another thread subscribes meanwhile.
-                DownloadFileAttachmentCompletedEventHandler current = this.ea;
+                DownloadFileAttachmentCompletedEventHandler current = this.DownloadFileAttachmentCompletedEvent;
                 DownloadFileAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -30,14 +32,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // it returns whatever was there. If another thread changed the field first,
                     // current differs from previous. The loop then retries on that newer list, so
                     // the other thread's change is kept rather than overwritten.
-                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentCompletedEventHandler>(ref this.ea, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentCompletedEventHandler>(ref this.DownloadFileAttachmentCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             // Removal follows the same retry pattern as add. A plain read-modify-write here could
             // resurrect a handler that a racing add or remove had just changed.
             remove {
-                DownloadFileAttachmentCompletedEventHandler current = this.ea;
+                DownloadFileAttachmentCompletedEventHandler current = this.DownloadFileAttachmentCompletedEvent;
                 DownloadFileAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -47,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // succeeds without effect. Removing the last handler sets the field back to
                     // null.
                     DownloadFileAttachmentCompletedEventHandler updated = ((DownloadFileAttachmentCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentCompletedEventHandler>(ref this.ea, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentCompletedEventHandler>(ref this.DownloadFileAttachmentCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
@@ -57,24 +59,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// This uses the same lock-free add and remove pattern as DownloadFileAttachmentCompleted,
         /// on field eb.
         /// </summary>
+        private DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompletedEvent;
+        
         public event DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted {
             add {
-                DownloadFileAttachmentByItemIdCompletedEventHandler current = this.eb;
+                DownloadFileAttachmentByItemIdCompletedEventHandler current = this.DownloadFileAttachmentByItemIdCompletedEvent;
                 DownloadFileAttachmentByItemIdCompletedEventHandler previous;
                 do {
                     previous = current;
                     DownloadFileAttachmentByItemIdCompletedEventHandler updated = ((DownloadFileAttachmentByItemIdCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentByItemIdCompletedEventHandler>(ref this.eb, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentByItemIdCompletedEventHandler>(ref this.DownloadFileAttachmentByItemIdCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                DownloadFileAttachmentByItemIdCompletedEventHandler current = this.eb;
+                DownloadFileAttachmentByItemIdCompletedEventHandler current = this.DownloadFileAttachmentByItemIdCompletedEvent;
                 DownloadFileAttachmentByItemIdCompletedEventHandler previous;
                 do {
                     previous = current;
                     DownloadFileAttachmentByItemIdCompletedEventHandler updated = ((DownloadFileAttachmentByItemIdCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentByItemIdCompletedEventHandler>(ref this.eb, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<DownloadFileAttachmentByItemIdCompletedEventHandler>(ref this.DownloadFileAttachmentByItemIdCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
@@ -83,24 +87,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// This uses the same lock-free add and remove pattern, on field ec.
         /// </summary>
+        private UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompletedEvent;
+        
         public event UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted {
             add {
-                UploadFileAttachmentCompletedEventHandler current = this.ec;
+                UploadFileAttachmentCompletedEventHandler current = this.UploadFileAttachmentCompletedEvent;
                 UploadFileAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     UploadFileAttachmentCompletedEventHandler updated = ((UploadFileAttachmentCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentCompletedEventHandler>(ref this.ec, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentCompletedEventHandler>(ref this.UploadFileAttachmentCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                UploadFileAttachmentCompletedEventHandler current = this.ec;
+                UploadFileAttachmentCompletedEventHandler current = this.UploadFileAttachmentCompletedEvent;
                 UploadFileAttachmentCompletedEventHandler previous;
                 do {
                     previous = current;
                     UploadFileAttachmentCompletedEventHandler updated = ((UploadFileAttachmentCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentCompletedEventHandler>(ref this.ec, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentCompletedEventHandler>(ref this.UploadFileAttachmentCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
@@ -109,24 +115,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// This uses the same lock-free add and remove pattern, on field ed.
         /// </summary>
+        private UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompletedEvent;
+        
         public event UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted {
             add {
-                UploadFileAttachmentByItemIdCompletedEventHandler current = this.ed;
+                UploadFileAttachmentByItemIdCompletedEventHandler current = this.UploadFileAttachmentByItemIdCompletedEvent;
                 UploadFileAttachmentByItemIdCompletedEventHandler previous;
                 do {
                     previous = current;
                     UploadFileAttachmentByItemIdCompletedEventHandler updated = ((UploadFileAttachmentByItemIdCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentByItemIdCompletedEventHandler>(ref this.ed, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentByItemIdCompletedEventHandler>(ref this.UploadFileAttachmentByItemIdCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                UploadFileAttachmentByItemIdCompletedEventHandler current = this.ed;
+                UploadFileAttachmentByItemIdCompletedEventHandler current = this.UploadFileAttachmentByItemIdCompletedEvent;
                 UploadFileAttachmentByItemIdCompletedEventHandler previous;
                 do {
                     previous = current;
                     UploadFileAttachmentByItemIdCompletedEventHandler updated = ((UploadFileAttachmentByItemIdCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentByItemIdCompletedEventHandler>(ref this.ed, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<UploadFileAttachmentByItemIdCompletedEventHandler>(ref this.UploadFileAttachmentByItemIdCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
@@ -135,24 +143,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// This uses the same lock-free add and remove pattern, on field ee.
         /// </summary>
+        private ImportXMLCompletedEventHandler ImportXMLCompletedEvent;
+        
         public event ImportXMLCompletedEventHandler ImportXMLCompleted {
             add {
-                ImportXMLCompletedEventHandler current = this.ee;
+                ImportXMLCompletedEventHandler current = this.ImportXMLCompletedEvent;
                 ImportXMLCompletedEventHandler previous;
                 do {
                     previous = current;
                     ImportXMLCompletedEventHandler updated = ((ImportXMLCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<ImportXMLCompletedEventHandler>(ref this.ee, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<ImportXMLCompletedEventHandler>(ref this.ImportXMLCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                ImportXMLCompletedEventHandler current = this.ee;
+                ImportXMLCompletedEventHandler current = this.ImportXMLCompletedEvent;
                 ImportXMLCompletedEventHandler previous;
                 do {
                     previous = current;
                     ImportXMLCompletedEventHandler updated = ((ImportXMLCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<ImportXMLCompletedEventHandler>(ref this.ee, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<ImportXMLCompletedEventHandler>(ref this.ImportXMLCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
@@ -161,24 +171,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// This uses the same lock-free add and remove pattern, on field ef.
         /// </summary>
+        private SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompletedEvent;
+        
         public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted {
             add {
-                SetCheckOutEnabledCompletedEventHandler current = this.ef;
+                SetCheckOutEnabledCompletedEventHandler current = this.SetCheckOutEnabledCompletedEvent;
                 SetCheckOutEnabledCompletedEventHandler previous;
                 do {
                     previous = current;
                     SetCheckOutEnabledCompletedEventHandler updated = ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<SetCheckOutEnabledCompletedEventHandler>(ref this.ef, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<SetCheckOutEnabledCompletedEventHandler>(ref this.SetCheckOutEnabledCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                SetCheckOutEnabledCompletedEventHandler current = this.ef;
+                SetCheckOutEnabledCompletedEventHandler current = this.SetCheckOutEnabledCompletedEvent;
                 SetCheckOutEnabledCompletedEventHandler previous;
                 do {
                     previous = current;
                     SetCheckOutEnabledCompletedEventHandler updated = ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<SetCheckOutEnabledCompletedEventHandler>(ref this.ef, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<SetCheckOutEnabledCompletedEventHandler>(ref this.SetCheckOutEnabledCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
@@ -187,24 +199,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// This uses the same lock-free add and remove pattern, on field eg.
         /// </summary>
+        private GetDistributedEnginesCompletedEventHandler GetDistributedEnginesCompletedEvent;
+        
         public event GetDistributedEnginesCompletedEventHandler GetDistributedEnginesCompleted {
             add {
-                GetDistributedEnginesCompletedEventHandler current = this.eg;
+                GetDistributedEnginesCompletedEventHandler current = this.GetDistributedEnginesCompletedEvent;
                 GetDistributedEnginesCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetDistributedEnginesCompletedEventHandler updated = ((GetDistributedEnginesCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<GetDistributedEnginesCompletedEventHandler>(ref this.eg, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<GetDistributedEnginesCompletedEventHandler>(ref this.GetDistributedEnginesCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                GetDistributedEnginesCompletedEventHandler current = this.eg;
+                GetDistributedEnginesCompletedEventHandler current = this.GetDistributedEnginesCompletedEvent;
                 GetDistributedEnginesCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetDistributedEnginesCompletedEventHandler updated = ((GetDistributedEnginesCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange<GetDistributedEnginesCompletedEventHandler>(ref this.eg, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange<GetDistributedEnginesCompletedEventHandler>(ref this.GetDistributedEnginesCompletedEvent, updated, previous);
                 }
                 while ((current != previous));
             }

@@ -29,15 +29,15 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
             // The completion callback is built once, on the first async call, and then reused.
             // Every later FolderExtendedCreateAsync call on this client shares the same delegate
             // instance.
-            if ((this.hlh == null))
+            if ((this.FolderExtendedCreateOperationCompleted == null))
             {
-                this.hlh = new System.Threading.SendOrPostCallback(this.OnFolderExtendedCreateOperationCompleted);
+                this.FolderExtendedCreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderExtendedCreateOperationCompleted);
             }
             // InvokeAsync returns at once. The completion handler runs later, posted through the
             // synchronization context captured at call time. On a UI thread it therefore runs on
             // that thread.
             this.InvokeAsync("FolderExtendedCreate", new object[] {
-                        folder}, this.hlh, userState);
+                        folder}, this.FolderExtendedCreateOperationCompleted, userState);
         }
 
         /// <summary>
@@ -49,12 +49,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
             // If nothing is attached when the call finishes, the result and any error are dropped
             // without notice. An exception from a failed request is carried in Error rather than
             // thrown here.
-            if ((this.ck != null))
+            if ((this.FolderExtendedCreateCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The Results array is passed through unconverted. The typed event args are
                 // expected to cast element 0 to the result type when it is read.
-                this.ck(this, new FolderExtendedCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderExtendedCreateCompletedEvent(this, new FolderExtendedCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -77,20 +77,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
         {
             // Same one-time, lazy creation of the callback as the other async methods. Its field
             // is separate, so each operation keeps its own delegate.
-            if ((this.hli == null))
+            if ((this.FolderExtendedGetOperationCompleted == null))
             {
-                this.hli = new System.Threading.SendOrPostCallback(this.OnFolderExtendedGetOperationCompleted);
+                this.FolderExtendedGetOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderExtendedGetOperationCompleted);
             }
             this.InvokeAsync("FolderExtendedGet", new object[] {
-                        folderId}, this.hli, userState);
+                        folderId}, this.FolderExtendedGetOperationCompleted, userState);
         }
 
         private void OnFolderExtendedGetOperationCompleted(object arg)
         {
-            if ((this.cl != null))
+            if ((this.FolderExtendedGetCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new FolderExtendedGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderExtendedGetCompletedEvent(this, new FolderExtendedGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -111,20 +111,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void FolderExtendedUpdateAsync(FolderExtended folder, object userState)
         {
-            if ((this.hlj == null))
+            if ((this.FolderExtendedUpdateOperationCompleted == null))
             {
-                this.hlj = new System.Threading.SendOrPostCallback(this.OnFolderExtendedUpdateOperationCompleted);
+                this.FolderExtendedUpdateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderExtendedUpdateOperationCompleted);
             }
             this.InvokeAsync("FolderExtendedUpdate", new object[] {
-                        folder}, this.hlj, userState);
+                        folder}, this.FolderExtendedUpdateOperationCompleted, userState);
         }
 
         private void OnFolderExtendedUpdateOperationCompleted(object arg)
         {
-            if ((this.cm != null))
+            if ((this.FolderExtendedUpdateCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new FolderExtendedUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderExtendedUpdateCompletedEvent(this, new FolderExtendedUpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -144,20 +144,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void FolderExtendedGetNewAsync(FolderExtendedGetNewRequest folderExtendedGetNewRequest, object userState)
         {
-            if ((this.hlk == null))
+            if ((this.FolderExtendedGetNewOperationCompleted == null))
             {
-                this.hlk = new System.Threading.SendOrPostCallback(this.OnFolderExtendedGetNewOperationCompleted);
+                this.FolderExtendedGetNewOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderExtendedGetNewOperationCompleted);
             }
             this.InvokeAsync("FolderExtendedGetNew", new object[] {
-                        folderExtendedGetNewRequest}, this.hlk, userState);
+                        folderExtendedGetNewRequest}, this.FolderExtendedGetNewOperationCompleted, userState);
         }
 
         private void OnFolderExtendedGetNewOperationCompleted(object arg)
         {
-            if ((this.cn != null))
+            if ((this.FolderExtendedGetNewCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new FolderExtendedGetNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderExtendedGetNewCompletedEvent(this, new FolderExtendedGetNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -177,20 +177,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void GetSecretLegacyAsync(int secretId, object userState)
         {
-            if ((this.hll == null))
+            if ((this.GetSecretLegacyOperationCompleted == null))
             {
-                this.hll = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
+                this.GetSecretLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
             }
             this.InvokeAsync("GetSecretLegacy", new object[] {
-                        secretId}, this.hll, userState);
+                        secretId}, this.GetSecretLegacyOperationCompleted, userState);
         }
 
         private void OnGetSecretLegacyOperationCompleted(object arg)
         {
-            if ((this.co != null))
+            if ((this.GetSecretLegacyCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretLegacyCompletedEvent(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -214,24 +214,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void GetSecretAsync(int secretId, System.Nullable<bool> loadSettingsAndPermissions, CodeResponse[] codeResponses, object userState)
         {
-            if ((this.hlm == null))
+            if ((this.GetSecretOperationCompleted == null))
             {
-                this.hlm = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
+                this.GetSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
             }
             // The array order must match the synchronous GetSecret so that both paths send
             // identical messages.
             this.InvokeAsync("GetSecret", new object[] {
                         secretId,
                         loadSettingsAndPermissions,
-                        codeResponses}, this.hlm, userState);
+                        codeResponses}, this.GetSecretOperationCompleted, userState);
         }
 
         private void OnGetSecretOperationCompleted(object arg)
         {
-            if ((this.cp != null))
+            if ((this.GetSecretCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretCompletedEvent(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -254,23 +254,23 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void GetSecretsByFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, object userState)
         {
-            if ((this.hln == null))
+            if ((this.GetSecretsByFieldValueOperationCompleted == null))
             {
-                this.hln = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
+                this.GetSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
             }
             // Order must match the synchronous GetSecretsByFieldValue call.
             this.InvokeAsync("GetSecretsByFieldValue", new object[] {
                         fieldName,
                         searchTerm,
-                        showDeleted}, this.hln, userState);
+                        showDeleted}, this.GetSecretsByFieldValueOperationCompleted, userState);
         }
 
         private void OnGetSecretsByFieldValueOperationCompleted(object arg)
         {
-            if ((this.cq != null))
+            if ((this.GetSecretsByFieldValueCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretsByFieldValueCompletedEvent(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -294,24 +294,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void SearchSecretsByFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, bool showRestricted, object userState)
         {
-            if ((this.hlo == null))
+            if ((this.SearchSecretsByFieldValueOperationCompleted == null))
             {
-                this.hlo = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
+                this.SearchSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
             }
             // Order must match the synchronous SearchSecretsByFieldValue call.
             this.InvokeAsync("SearchSecretsByFieldValue", new object[] {
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showRestricted}, this.hlo, userState);
+                        showRestricted}, this.SearchSecretsByFieldValueOperationCompleted, userState);
         }
 
         private void OnSearchSecretsByFieldValueOperationCompleted(object arg)
         {
-            if ((this.cr != null))
+            if ((this.SearchSecretsByFieldValueCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFieldValueCompletedEvent(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -335,24 +335,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void GetSecretsByExposedFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, bool showPartialMatches, object userState)
         {
-            if ((this.hlp == null))
+            if ((this.GetSecretsByExposedFieldValueOperationCompleted == null))
             {
-                this.hlp = new System.Threading.SendOrPostCallback(this.OnGetSecretsByExposedFieldValueOperationCompleted);
+                this.GetSecretsByExposedFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByExposedFieldValueOperationCompleted);
             }
             // Order must match the synchronous GetSecretsByExposedFieldValue call.
             this.InvokeAsync("GetSecretsByExposedFieldValue", new object[] {
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showPartialMatches}, this.hlp, userState);
+                        showPartialMatches}, this.GetSecretsByExposedFieldValueOperationCompleted, userState);
         }
 
         private void OnGetSecretsByExposedFieldValueOperationCompleted(object arg)
         {
-            if ((this.cs != null))
+            if ((this.GetSecretsByExposedFieldValueCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new GetSecretsByExposedFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretsByExposedFieldValueCompletedEvent(this, new GetSecretsByExposedFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -377,9 +377,9 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void SearchSecretsByExposedFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, bool showRestricted, bool showPartialMatches, object userState)
         {
-            if ((this.hlq == null))
+            if ((this.SearchSecretsByExposedFieldValueOperationCompleted == null))
             {
-                this.hlq = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByExposedFieldValueOperationCompleted);
+                this.SearchSecretsByExposedFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByExposedFieldValueOperationCompleted);
             }
             // Order must match the synchronous SearchSecretsByExposedFieldValue call.
             this.InvokeAsync("SearchSecretsByExposedFieldValue", new object[] {
@@ -387,15 +387,15 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
                         searchTerm,
                         showDeleted,
                         showRestricted,
-                        showPartialMatches}, this.hlq, userState);
+                        showPartialMatches}, this.SearchSecretsByExposedFieldValueOperationCompleted, userState);
         }
 
         private void OnSearchSecretsByExposedFieldValueOperationCompleted(object arg)
         {
-            if ((this.ct != null))
+            if ((this.SearchSecretsByExposedFieldValueCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new SearchSecretsByExposedFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByExposedFieldValueCompletedEvent(this, new SearchSecretsByExposedFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -419,24 +419,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void SearchSecretsByExposedValuesAsync(string searchTerm, bool showDeleted, bool showRestricted, bool showPartialMatches, object userState)
         {
-            if ((this.hlr == null))
+            if ((this.SearchSecretsByExposedValuesOperationCompleted == null))
             {
-                this.hlr = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByExposedValuesOperationCompleted);
+                this.SearchSecretsByExposedValuesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByExposedValuesOperationCompleted);
             }
             // Order must match the synchronous SearchSecretsByExposedValues call.
             this.InvokeAsync("SearchSecretsByExposedValues", new object[] {
                         searchTerm,
                         showDeleted,
                         showRestricted,
-                        showPartialMatches}, this.hlr, userState);
+                        showPartialMatches}, this.SearchSecretsByExposedValuesOperationCompleted, userState);
         }
 
         private void OnSearchSecretsByExposedValuesOperationCompleted(object arg)
         {
-            if ((this.cu != null))
+            if ((this.SearchSecretsByExposedValuesCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new SearchSecretsByExposedValuesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByExposedValuesCompletedEvent(this, new SearchSecretsByExposedValuesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -459,24 +459,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
         public void SearchSecretsAsync(string searchTerm, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState)
         {
-            if ((this.hls == null))
+            if ((this.SearchSecretsOperationCompleted == null))
             {
-                this.hls = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
+                this.SearchSecretsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
             }
             // The nullable flags are passed boxed. A null value stays null and is serialized as
             // nil.
             this.InvokeAsync("SearchSecrets", new object[] {
                         searchTerm,
                         includeDeleted,
-                        includeRestricted}, this.hls, userState);
+                        includeRestricted}, this.SearchSecretsOperationCompleted, userState);
         }
 
         private void OnSearchSecretsOperationCompleted(object arg)
         {
-            if ((this.cv != null))
+            if ((this.SearchSecretsCompletedEvent != null))
             {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsCompletedEvent(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -495,6 +495,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
             // Passes a null userState, so completions from calls made through this overload cannot
             // be told apart by state.
             this.SearchSecretsLegacyAsync(searchTerm, null);
+        }
+
+        public void SearchSecretsLegacyAsync(string searchTerm, object userState)
+        {
+            if ((this.SearchSecretsLegacyOperationCompleted == null))
+            {
+                this.SearchSecretsLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
+            }
+            this.InvokeAsync("SearchSecretsLegacy", new object[] {
+                    searchTerm}, this.SearchSecretsLegacyOperationCompleted, userState);
+        }
+
+        private void OnSearchSecretsLegacyOperationCompleted(object arg)
+        {
+            if ((this.SearchSecretsLegacyCompletedEvent != null))
+            {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.SearchSecretsLegacyCompletedEvent(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

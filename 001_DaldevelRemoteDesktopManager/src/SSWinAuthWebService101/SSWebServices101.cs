@@ -36,14 +36,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 			// The completion delegate is created once on first use and then reused by every later
 			// call on this instance; each operation keeps its own cached field so completions are
 			// never routed to the wrong handler.
-			if ((this.hnw == null))
+			if ((this.AddSecretPolicyOperationCompleted == null))
 			{
-				this.hnw = new System.Threading.SendOrPostCallback(this.OnAddSecretPolicyOperationCompleted);
+				this.AddSecretPolicyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretPolicyOperationCompleted);
 			}
 			// The operation name passed here must match the SOAP method name in the attribute
 			// above AddSecretPolicy, since InvokeAsync finds the method by name on this class.
 			this.InvokeAsync("AddSecretPolicy", new object[] {
-                        secretPolicy}, this.hnw, userState);
+                        secretPolicy}, this.AddSecretPolicyOperationCompleted, userState);
 		}
 		
 		/// <summary>
@@ -53,12 +53,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 		/// </summary>
 		private void OnAddSecretPolicyOperationCompleted(object arg)
 		{
-			if ((this.fa != null))
+			if ((this.AddSecretPolicyCompletedEvent != null))
 			{
 				// The argument is always the InvokeCompletedEventArgs built by the base protocol
 				// class; the direct cast relies on that.
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fa(this, new AddSecretPolicyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.AddSecretPolicyCompletedEvent(this, new AddSecretPolicyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 		
@@ -78,19 +78,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 		
 		public void GetNewSecretPolicyAsync(object userState)
 		{
-			if ((this.hnx == null))
+			if ((this.GetNewSecretPolicyOperationCompleted == null))
 			{
-				this.hnx = new System.Threading.SendOrPostCallback(this.OnGetNewSecretPolicyOperationCompleted);
+				this.GetNewSecretPolicyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetNewSecretPolicyOperationCompleted);
 			}
-			this.InvokeAsync("GetNewSecretPolicy", new object[0], this.hnx, userState);
+			this.InvokeAsync("GetNewSecretPolicy", new object[0], this.GetNewSecretPolicyOperationCompleted, userState);
 		}
 		
 		private void OnGetNewSecretPolicyOperationCompleted(object arg)
 		{
-			if ((this.fb != null))
+			if ((this.GetNewSecretPolicyCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fb(this, new GetNewSecretPolicyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetNewSecretPolicyCompletedEvent(this, new GetNewSecretPolicyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -112,20 +112,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void GetSSHCommandMenuAsync(int sshCommandMenuId, object userState)
 		{
-			if ((this.hny == null))
+			if ((this.GetSSHCommandMenuOperationCompleted == null))
 			{
-				this.hny = new System.Threading.SendOrPostCallback(this.OnGetSSHCommandMenuOperationCompleted);
+				this.GetSSHCommandMenuOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHCommandMenuOperationCompleted);
 			}
 			this.InvokeAsync("GetSSHCommandMenu", new object[] {
-						sshCommandMenuId}, this.hny, userState);
+						sshCommandMenuId}, this.GetSSHCommandMenuOperationCompleted, userState);
 		}
 
 		private void OnGetSSHCommandMenuOperationCompleted(object arg)
 		{
-			if ((this.fc != null))
+			if ((this.GetSSHCommandMenuCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fc(this, new GetSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetSSHCommandMenuCompletedEvent(this, new GetSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -152,22 +152,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void SaveSSHCommandMenuAsync(SshCommandMenu sshCommandMenu, string commandsText, bool deleteCommands, object userState)
 		{
-			if ((this.hnz == null))
+			if ((this.SaveSSHCommandMenuOperationCompleted == null))
 			{
-				this.hnz = new System.Threading.SendOrPostCallback(this.OnSaveSSHCommandMenuOperationCompleted);
+				this.SaveSSHCommandMenuOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSaveSSHCommandMenuOperationCompleted);
 			}
 			this.InvokeAsync("SaveSSHCommandMenu", new object[] {
 						sshCommandMenu,
 						commandsText,
-						deleteCommands}, this.hnz, userState);
+						deleteCommands}, this.SaveSSHCommandMenuOperationCompleted, userState);
 		}
 
 		private void OnSaveSSHCommandMenuOperationCompleted(object arg)
 		{
-			if ((this.fd != null))
+			if ((this.SaveSSHCommandMenuCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fd(this, new SaveSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.SaveSSHCommandMenuCompletedEvent(this, new SaveSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -191,20 +191,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void GetAllSSHCommandMenusAsync(System.Nullable<bool> includeInactive, object userState)
 		{
-			if ((this.hoa == null))
+			if ((this.GetAllSSHCommandMenusOperationCompleted == null))
 			{
-				this.hoa = new System.Threading.SendOrPostCallback(this.OnGetAllSSHCommandMenusOperationCompleted);
+				this.GetAllSSHCommandMenusOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllSSHCommandMenusOperationCompleted);
 			}
 			this.InvokeAsync("GetAllSSHCommandMenus", new object[] {
-						includeInactive}, this.hoa, userState);
+						includeInactive}, this.GetAllSSHCommandMenusOperationCompleted, userState);
 		}
 
 		private void OnGetAllSSHCommandMenusOperationCompleted(object arg)
 		{
-			if ((this.fe != null))
+			if ((this.GetAllSSHCommandMenusCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fe(this, new GetAllSSHCommandMenusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetAllSSHCommandMenusCompletedEvent(this, new GetAllSSHCommandMenusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -223,20 +223,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void DeleteSSHCommandMenuAsync(int sshCommandMenuId, object userState)
 		{
-			if ((this.hob == null))
+			if ((this.DeleteSSHCommandMenuOperationCompleted == null))
 			{
-				this.hob = new System.Threading.SendOrPostCallback(this.OnDeleteSSHCommandMenuOperationCompleted);
+				this.DeleteSSHCommandMenuOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeleteSSHCommandMenuOperationCompleted);
 			}
 			this.InvokeAsync("DeleteSSHCommandMenu", new object[] {
-						sshCommandMenuId}, this.hob, userState);
+						sshCommandMenuId}, this.DeleteSSHCommandMenuOperationCompleted, userState);
 		}
 
 		private void OnDeleteSSHCommandMenuOperationCompleted(object arg)
 		{
-			if ((this.ff != null))
+			if ((this.DeleteSSHCommandMenuCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.ff(this, new DeleteSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.DeleteSSHCommandMenuCompletedEvent(this, new DeleteSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -255,20 +255,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void RestoreSSHCommandMenuAsync(int sshCommandMenuId, object userState)
 		{
-			if ((this.hoc == null))
+			if ((this.RestoreSSHCommandMenuOperationCompleted == null))
 			{
-				this.hoc = new System.Threading.SendOrPostCallback(this.OnRestoreSSHCommandMenuOperationCompleted);
+				this.RestoreSSHCommandMenuOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRestoreSSHCommandMenuOperationCompleted);
 			}
 			this.InvokeAsync("RestoreSSHCommandMenu", new object[] {
-						sshCommandMenuId}, this.hoc, userState);
+						sshCommandMenuId}, this.RestoreSSHCommandMenuOperationCompleted, userState);
 		}
 
 		private void OnRestoreSSHCommandMenuOperationCompleted(object arg)
 		{
-			if ((this.fg != null))
+			if ((this.RestoreSSHCommandMenuCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fg(this, new RestoreSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.RestoreSSHCommandMenuCompletedEvent(this, new RestoreSSHCommandMenuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -291,20 +291,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void ValidateTwoFactorAsync(string pinCode, object userState)
 		{
-			if ((this.hod == null))
+			if ((this.ValidateTwoFactorOperationCompleted == null))
 			{
-				this.hod = new System.Threading.SendOrPostCallback(this.OnValidateTwoFactorOperationCompleted);
+				this.ValidateTwoFactorOperationCompleted = new System.Threading.SendOrPostCallback(this.OnValidateTwoFactorOperationCompleted);
 			}
 			this.InvokeAsync("ValidateTwoFactor", new object[] {
-						pinCode}, this.hod, userState);
+						pinCode}, this.ValidateTwoFactorOperationCompleted, userState);
 		}
 
 		private void OnValidateTwoFactorOperationCompleted(object arg)
 		{
-			if ((this.fh != null))
+			if ((this.ValidateTwoFactorCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fh(this, new ValidateTwoFactorCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.ValidateTwoFactorCompletedEvent(this, new ValidateTwoFactorCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -323,20 +323,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void AddScriptAsync(UserScript newUserScript, object userState)
 		{
-			if ((this.hoe == null))
+			if ((this.AddScriptOperationCompleted == null))
 			{
-				this.hoe = new System.Threading.SendOrPostCallback(this.OnAddScriptOperationCompleted);
+				this.AddScriptOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddScriptOperationCompleted);
 			}
 			this.InvokeAsync("AddScript", new object[] {
-						newUserScript}, this.hoe, userState);
+						newUserScript}, this.AddScriptOperationCompleted, userState);
 		}
 
 		private void OnAddScriptOperationCompleted(object arg)
 		{
-			if ((this.fi != null))
+			if ((this.AddScriptCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fi(this, new AddScriptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.AddScriptCompletedEvent(this, new AddScriptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -359,20 +359,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void GetAllScriptsAsync(bool includeInactiveUserScripts, object userState)
 		{
-			if ((this.hof == null))
+			if ((this.GetAllScriptsOperationCompleted == null))
 			{
-				this.hof = new System.Threading.SendOrPostCallback(this.OnGetAllScriptsOperationCompleted);
+				this.GetAllScriptsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllScriptsOperationCompleted);
 			}
 			this.InvokeAsync("GetAllScripts", new object[] {
-						includeInactiveUserScripts}, this.hof, userState);
+						includeInactiveUserScripts}, this.GetAllScriptsOperationCompleted, userState);
 		}
 
 		private void OnGetAllScriptsOperationCompleted(object arg)
 		{
-			if ((this.fj != null))
+			if ((this.GetAllScriptsCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fj(this, new GetAllScriptsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetAllScriptsCompletedEvent(this, new GetAllScriptsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -391,20 +391,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void GetScriptAsync(int userScriptId, object userState)
 		{
-			if ((this.hog == null))
+			if ((this.GetScriptOperationCompleted == null))
 			{
-				this.hog = new System.Threading.SendOrPostCallback(this.OnGetScriptOperationCompleted);
+				this.GetScriptOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetScriptOperationCompleted);
 			}
 			this.InvokeAsync("GetScript", new object[] {
-						userScriptId}, this.hog, userState);
+						userScriptId}, this.GetScriptOperationCompleted, userState);
 		}
 
 		private void OnGetScriptOperationCompleted(object arg)
 		{
-			if ((this.fk != null))
+			if ((this.GetScriptCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fk(this, new GetScriptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.GetScriptCompletedEvent(this, new GetScriptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 
@@ -423,20 +423,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
 
 		public void UpdateScriptAsync(UserScript userScript, object userState)
 		{
-			if ((this.hoh == null))
+			if ((this.UpdateScriptOperationCompleted == null))
 			{
-				this.hoh = new System.Threading.SendOrPostCallback(this.OnUpdateScriptOperationCompleted);
+				this.UpdateScriptOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateScriptOperationCompleted);
 			}
 			this.InvokeAsync("UpdateScript", new object[] {
-						userScript}, this.hoh, userState);
+						userScript}, this.UpdateScriptOperationCompleted, userState);
 		}
 
 		private void OnUpdateScriptOperationCompleted(object arg)
 		{
-			if ((this.fl != null))
+			if ((this.UpdateScriptCompletedEvent != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.fl(this, new UpdateScriptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.UpdateScriptCompletedEvent(this, new UpdateScriptCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 

@@ -13,27 +13,27 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             // The callback is created on first use and cached in hmv, so later calls reuse one
             // delegate. Two threads racing here may each build one, which is harmless because both
             // wrap the same method.
-            if ((this.hmv == null)) {
-                this.hmv = new System.Threading.SendOrPostCallback(this.OnRemoveDependencyGroupForSecretOperationCompleted);
+            if ((this.RemoveDependencyGroupForSecretOperationCompleted == null)) {
+                this.RemoveDependencyGroupForSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRemoveDependencyGroupForSecretOperationCompleted);
             }
             // The operation name must match the method name that carries the SoapDocumentMethod
             // attribute, because InvokeAsync finds the message description by that name. The array
             // order must match that method's parameter order, since values are bound by position.
             this.InvokeAsync("RemoveDependencyGroupForSecret", new object[] {
                         token,
-                        dependencyGroupId}, this.hmv, userState);
+                        dependencyGroupId}, this.RemoveDependencyGroupForSecretOperationCompleted, userState);
         }
         
         private void OnRemoveDependencyGroupForSecretOperationCompleted(object arg) {
             // When dz is null, nothing is raised and the outcome of the call is dropped, including
             // any error.
-            if ((this.dz != null)) {
+            if ((this.RemoveDependencyGroupForSecretCompletedEvent != null)) {
                 // The cast holds because InvokeAsync hands this method the
                 // InvokeCompletedEventArgs built for the call. Results, Error, Cancelled and
                 // UserState are copied into the typed args unchanged, so a failed call still
                 // reaches the handler, with Error set.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dz(this, new RemoveDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemoveDependencyGroupForSecretCompletedEvent(this, new RemoveDependencyGroupForSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -63,19 +63,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public void DownloadFileAttachmentAsync(string token, int secretId, object userState) {
             // This uses the same lazy caching as the other async methods. Each operation keeps its
             // own field, so the completion handlers are never mixed up.
-            if ((this.hmw == null)) {
-                this.hmw = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentOperationCompleted);
+            if ((this.DownloadFileAttachmentOperationCompleted == null)) {
+                this.DownloadFileAttachmentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentOperationCompleted);
             }
             this.InvokeAsync("DownloadFileAttachment", new object[] {
                         token,
-                        secretId}, this.hmw, userState);
+                        secretId}, this.DownloadFileAttachmentOperationCompleted, userState);
         }
         
         private void OnDownloadFileAttachmentOperationCompleted(object arg) {
             // When ea is null, the download result is discarded on completion.
-            if ((this.ea != null)) {
+            if ((this.DownloadFileAttachmentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ea(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFileAttachmentCompletedEvent(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -99,19 +99,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void DownloadFileAttachmentByItemIdAsync(string token, int secretId, int secretItemId, object userState) {
-            if ((this.hmx == null)) {
-                this.hmx = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentByItemIdOperationCompleted);
+            if ((this.DownloadFileAttachmentByItemIdOperationCompleted == null)) {
+                this.DownloadFileAttachmentByItemIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDownloadFileAttachmentByItemIdOperationCompleted);
             }
             this.InvokeAsync("DownloadFileAttachmentByItemId", new object[] {
                         token,
                         secretId,
-                        secretItemId}, this.hmx, userState);
+                        secretItemId}, this.DownloadFileAttachmentByItemIdOperationCompleted, userState);
         }
         
         private void OnDownloadFileAttachmentByItemIdOperationCompleted(object arg) {
-            if ((this.eb != null)) {
+            if ((this.DownloadFileAttachmentByItemIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eb(this, new DownloadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DownloadFileAttachmentByItemIdCompletedEvent(this, new DownloadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,8 +138,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void UploadFileAttachmentAsync(string token, int secretId, byte[] fileData, string fileName, object userState) {
-            if ((this.hmy == null)) {
-                this.hmy = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentOperationCompleted);
+            if ((this.UploadFileAttachmentOperationCompleted == null)) {
+                this.UploadFileAttachmentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentOperationCompleted);
             }
             // The async path serializes fileData through the same base64 mapping declared on the
             // blocking method, because the mapping is read from that method's signature.
@@ -147,13 +147,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                         token,
                         secretId,
                         fileData,
-                        fileName}, this.hmy, userState);
+                        fileName}, this.UploadFileAttachmentOperationCompleted, userState);
         }
         
         private void OnUploadFileAttachmentOperationCompleted(object arg) {
-            if ((this.ec != null)) {
+            if ((this.UploadFileAttachmentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ec(this, new UploadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileAttachmentCompletedEvent(this, new UploadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,21 +180,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public void UploadFileAttachmentByItemIdAsync(string token, int secretId, int secretItemId, byte[] fileData, string fileName, object userState) {
             // This uses the same lazy caching, kept in hmz, separate from the upload without an
             // item id.
-            if ((this.hmz == null)) {
-                this.hmz = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentByItemIdOperationCompleted);
+            if ((this.UploadFileAttachmentByItemIdOperationCompleted == null)) {
+                this.UploadFileAttachmentByItemIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentByItemIdOperationCompleted);
             }
             this.InvokeAsync("UploadFileAttachmentByItemId", new object[] {
                         token,
                         secretId,
                         secretItemId,
                         fileData,
-                        fileName}, this.hmz, userState);
+                        fileName}, this.UploadFileAttachmentByItemIdOperationCompleted, userState);
         }
         
         private void OnUploadFileAttachmentByItemIdOperationCompleted(object arg) {
-            if ((this.ed != null)) {
+            if ((this.UploadFileAttachmentByItemIdCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ed(this, new UploadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileAttachmentByItemIdCompletedEvent(this, new UploadFileAttachmentByItemIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -215,17 +215,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void ImportXMLAsync(string xml, object userState) {
-            if ((this.hna == null)) {
-                this.hna = new System.Threading.SendOrPostCallback(this.OnImportXMLOperationCompleted);
+            if ((this.ImportXMLOperationCompleted == null)) {
+                this.ImportXMLOperationCompleted = new System.Threading.SendOrPostCallback(this.OnImportXMLOperationCompleted);
             }
             this.InvokeAsync("ImportXML", new object[] {
-                        xml}, this.hna, userState);
+                        xml}, this.ImportXMLOperationCompleted, userState);
         }
         
         private void OnImportXMLOperationCompleted(object arg) {
-            if ((this.ee != null)) {
+            if ((this.ImportXMLCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ee(this, new ImportXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ImportXMLCompletedEvent(this, new ImportXMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,20 +250,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void SetCheckOutEnabledAsync(int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, System.Nullable<int> checkOutInterval, object userState) {
-            if ((this.hnb == null)) {
-                this.hnb = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
+            if ((this.SetCheckOutEnabledOperationCompleted == null)) {
+                this.SetCheckOutEnabledOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
             }
             this.InvokeAsync("SetCheckOutEnabled", new object[] {
                         secretId,
                         setCheckOut,
                         setPasswordChangeOnCheckIn,
-                        checkOutInterval}, this.hnb, userState);
+                        checkOutInterval}, this.SetCheckOutEnabledOperationCompleted, userState);
         }
         
         private void OnSetCheckOutEnabledOperationCompleted(object arg) {
-            if ((this.ef != null)) {
+            if ((this.SetCheckOutEnabledCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ef(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetCheckOutEnabledCompletedEvent(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -284,17 +284,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void GetDistributedEnginesAsync(object userState) {
-            if ((this.hnc == null)) {
-                this.hnc = new System.Threading.SendOrPostCallback(this.OnGetDistributedEnginesOperationCompleted);
+            if ((this.GetDistributedEnginesOperationCompleted == null)) {
+                this.GetDistributedEnginesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetDistributedEnginesOperationCompleted);
             }
             // An empty argument array is used here for the same reason as in the blocking call.
-            this.InvokeAsync("GetDistributedEngines", new object[0], this.hnc, userState);
+            this.InvokeAsync("GetDistributedEngines", new object[0], this.GetDistributedEnginesOperationCompleted, userState);
         }
         
         private void OnGetDistributedEnginesOperationCompleted(object arg) {
-            if ((this.eg != null)) {
+            if ((this.GetDistributedEnginesCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new GetDistributedEnginesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetDistributedEnginesCompletedEvent(this, new GetDistributedEnginesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -313,17 +313,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void GetTicketSystemsAsync(object userState) {
-            if ((this.hnd == null)) {
-                this.hnd = new System.Threading.SendOrPostCallback(this.OnGetTicketSystemsOperationCompleted);
+            if ((this.GetTicketSystemsOperationCompleted == null)) {
+                this.GetTicketSystemsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTicketSystemsOperationCompleted);
             }
             // An empty argument array with a per-operation callback cached in hnd.
-            this.InvokeAsync("GetTicketSystems", new object[0], this.hnd, userState);
+            this.InvokeAsync("GetTicketSystems", new object[0], this.GetTicketSystemsOperationCompleted, userState);
         }
         
         private void OnGetTicketSystemsOperationCompleted(object arg) {
-            if ((this.eh != null)) {
+            if ((this.GetTicketSystemsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eh(this, new GetTicketSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTicketSystemsCompletedEvent(this, new GetTicketSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -343,18 +343,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void AssignSiteAsync(int secretId, int siteId, object userState) {
-            if ((this.hne == null)) {
-                this.hne = new System.Threading.SendOrPostCallback(this.OnAssignSiteOperationCompleted);
+            if ((this.AssignSiteOperationCompleted == null)) {
+                this.AssignSiteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignSiteOperationCompleted);
             }
             this.InvokeAsync("AssignSite", new object[] {
                         secretId,
-                        siteId}, this.hne, userState);
+                        siteId}, this.AssignSiteOperationCompleted, userState);
         }
         
         private void OnAssignSiteOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.AssignSiteCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new AssignSiteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignSiteCompletedEvent(this, new AssignSiteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -380,8 +380,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void AddSecretCustomAuditAsync(int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState) {
-            if ((this.hnf == null)) {
-                this.hnf = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+            if ((this.AddSecretCustomAuditOperationCompleted == null)) {
+                this.AddSecretCustomAuditOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
             }
             // The order must follow the signature exactly, because the two nullable or string
             // slots around it would still serialize if shifted.
@@ -391,13 +391,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                         ipAddress,
                         referenceId,
                         ticketNumber,
-                        userId}, this.hnf, userState);
+                        userId}, this.AddSecretCustomAuditOperationCompleted, userState);
         }
         
         private void OnAddSecretCustomAuditOperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.AddSecretCustomAuditCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCustomAuditCompletedEvent(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -422,8 +422,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void UpdateSecretPermissionAsync(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState) {
-            if ((this.hng == null)) {
-                this.hng = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+            if ((this.UpdateSecretPermissionOperationCompleted == null)) {
+                this.UpdateSecretPermissionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
             }
             // The argument order is secretId, record, view, edit, owner. The three bools are
             // indistinguishable by type, so an order slip compiles silently.
@@ -432,13 +432,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                         groupOrUserRecord,
                         view,
                         edit,
-                        owner}, this.hng, userState);
+                        owner}, this.UpdateSecretPermissionOperationCompleted, userState);
         }
         
         private void OnUpdateSecretPermissionOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.UpdateSecretPermissionCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSecretPermissionCompletedEvent(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -458,18 +458,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void CheckInByKeyAsync(string sessionKey, object userState) {
-            if ((this.hnh == null)) {
-                this.hnh = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+            if ((this.CheckInByKeyOperationCompleted == null)) {
+                this.CheckInByKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
             }
             // A single argument with its callback cached in hnh, like the other async methods.
             this.InvokeAsync("CheckInByKey", new object[] {
-                        sessionKey}, this.hnh, userState);
+                        sessionKey}, this.CheckInByKeyOperationCompleted, userState);
         }
         
         private void OnCheckInByKeyOperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.CheckInByKeyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInByKeyCompletedEvent(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

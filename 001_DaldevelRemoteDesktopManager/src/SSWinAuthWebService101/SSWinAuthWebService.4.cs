@@ -8,6 +8,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
+        private GetTicketSystemsCompletedEventHandler GetTicketSystemsCompletedEvent;
+        
         public event GetTicketSystemsCompletedEventHandler GetTicketSystemsCompleted {
             // Lock-free add: Delegate.Combine builds a new invocation list, and CompareExchange
             // publishes it only if the field still holds the snapshot taken; otherwise the loop
@@ -15,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             add {
                 // The snapshot may be stale by the time the swap runs; the retry loop absorbs that
                 // instead of a lock.
-                GetTicketSystemsCompletedEventHandler current = this.eh;
+                GetTicketSystemsCompletedEventHandler current = this.GetTicketSystemsCompletedEvent;
                 GetTicketSystemsCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -24,166 +26,178 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     GetTicketSystemsCompletedEventHandler combined = (GetTicketSystemsCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // CompareExchange returns the value the field held before the call; equality
                     // with the snapshot means the swap happened and the loop ends.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.eh, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetTicketSystemsCompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Lock-free remove mirrors add. Removing a handler that is not subscribed leaves the
             // list unchanged, and removing the last one leaves the field null, so raisers must
             // check for null.
             remove {
-                GetTicketSystemsCompletedEventHandler current = this.eh;
+                GetTicketSystemsCompletedEventHandler current = this.GetTicketSystemsCompletedEvent;
                 GetTicketSystemsCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Delegate.Remove takes out only the last matching occurrence, so a handler
                     // added twice stays subscribed once after a single removal.
                     GetTicketSystemsCompletedEventHandler reduced = (GetTicketSystemsCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.eh, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetTicketSystemsCompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }
         
         /// <remarks/>
+        private AssignSiteCompletedEventHandler AssignSiteCompletedEvent;
+        
         public event AssignSiteCompletedEventHandler AssignSiteCompleted {
             // Same compare-and-swap pattern as GetTicketSystemsCompleted, on field ei.
             add {
-                AssignSiteCompletedEventHandler current = this.ei;
+                AssignSiteCompletedEventHandler current = this.AssignSiteCompletedEvent;
                 AssignSiteCompletedEventHandler previous;
                 do {
                     previous = current;
                     AssignSiteCompletedEventHandler combined = (AssignSiteCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ei, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AssignSiteCompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Same retrying removal, on field ei.
             remove {
-                AssignSiteCompletedEventHandler current = this.ei;
+                AssignSiteCompletedEventHandler current = this.AssignSiteCompletedEvent;
                 AssignSiteCompletedEventHandler previous;
                 do {
                     previous = current;
                     AssignSiteCompletedEventHandler reduced = (AssignSiteCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ei, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AssignSiteCompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }
         
         /// <remarks/>
+        private AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompletedEvent;
+        
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
             // Same compare-and-swap pattern, on field ej.
             add {
-                AddSecretCustomAuditCompletedEventHandler current = this.ej;
+                AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddSecretCustomAuditCompletedEventHandler combined = (AddSecretCustomAuditCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ej, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Same retrying removal, on field ej.
             remove {
-                AddSecretCustomAuditCompletedEventHandler current = this.ej;
+                AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler previous;
                 do {
                     previous = current;
                     AddSecretCustomAuditCompletedEventHandler reduced = (AddSecretCustomAuditCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ej, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }
         
         /// <remarks/>
+        private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
+        
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
             // Same compare-and-swap pattern, on field ek.
             add {
-                UpdateSecretPermissionCompletedEventHandler current = this.ek;
+                UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateSecretPermissionCompletedEventHandler combined = (UpdateSecretPermissionCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ek, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Same retrying removal, on field ek.
             remove {
-                UpdateSecretPermissionCompletedEventHandler current = this.ek;
+                UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateSecretPermissionCompletedEventHandler reduced = (UpdateSecretPermissionCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.ek, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }
         
         /// <remarks/>
+        private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
+        
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
             // Same compare-and-swap pattern, on field el.
             add {
-                CheckInByKeyCompletedEventHandler current = this.el;
+                CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler previous;
                 do {
                     previous = current;
                     CheckInByKeyCompletedEventHandler combined = (CheckInByKeyCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.el, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Same retrying removal, on field el.
             remove {
-                CheckInByKeyCompletedEventHandler current = this.el;
+                CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler previous;
                 do {
                     previous = current;
                     CheckInByKeyCompletedEventHandler reduced = (CheckInByKeyCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.el, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }
         
         /// <remarks/>
+        private WhoAmICompletedEventHandler WhoAmICompletedEvent;
+        
         public event WhoAmICompletedEventHandler WhoAmICompleted {
             // Same compare-and-swap pattern, on field em.
             add {
-                WhoAmICompletedEventHandler current = this.em;
+                WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler previous;
                 do {
                     previous = current;
                     WhoAmICompletedEventHandler combined = (WhoAmICompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.em, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Same retrying removal, on field em.
             remove {
-                WhoAmICompletedEventHandler current = this.em;
+                WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler previous;
                 do {
                     previous = current;
                     WhoAmICompletedEventHandler reduced = (WhoAmICompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.em, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }
 
         /// <remarks/>
+        private GetAllGroupsCompletedEventHandler GetAllGroupsCompletedEvent;
+        
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
             // Same compare-and-swap pattern, on field en; each event keeps its own field, so
             // changing one never contends with another.
             add {
-                GetAllGroupsCompletedEventHandler current = this.en;
+                GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetAllGroupsCompletedEventHandler combined = (GetAllGroupsCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.en, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, combined, previous);
                 } while (current != previous);
             }
             // Same retrying removal, on field en.
             remove {
-                GetAllGroupsCompletedEventHandler current = this.en;
+                GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetAllGroupsCompletedEventHandler reduced = (GetAllGroupsCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.en, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, reduced, previous);
                 } while (current != previous);
             }
         }

@@ -8,12 +8,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
+        private AssignUserToGroupCompletedEventHandler AssignUserToGroupCompletedEvent;
+        
         public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
             // Lock-free add: read the backing field, build a new combined delegate, and publish it
             // only if no other thread replaced the field in the meantime; otherwise retry with the
             // value that won.
             add {
-                AssignUserToGroupCompletedEventHandler current = eo;
+                AssignUserToGroupCompletedEventHandler current = AssignUserToGroupCompletedEvent;
                 AssignUserToGroupCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -23,13 +25,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     AssignUserToGroupCompletedEventHandler combined = (AssignUserToGroupCompletedEventHandler)Delegate.Combine(previous, value);
                     // CompareExchange returns the field's value before the swap, so equality with
                     // previous means this thread's combined delegate was stored.
-                    current = System.Threading.Interlocked.CompareExchange(ref eo, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Same retry loop as add, so a concurrent subscribe is never lost by an overwrite from
             // an unsubscribe.
             remove {
-                AssignUserToGroupCompletedEventHandler current = eo;
+                AssignUserToGroupCompletedEventHandler current = AssignUserToGroupCompletedEvent;
                 AssignUserToGroupCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -39,153 +41,165 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     AssignUserToGroupCompletedEventHandler removed = (AssignUserToGroupCompletedEventHandler)Delegate.Remove(previous, value);
                     // Comparison is by reference, not delegate equality, because an equal but
                     // different instance stored by another thread must still force a retry.
-                    current = System.Threading.Interlocked.CompareExchange(ref eo, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
+        private GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompletedEvent;
+        
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             // Same lock-free subscribe pattern as AssignUserToGroupCompleted, on its own backing
             // field ep.
             add {
-                GetSSHLoginCredentialsCompletedEventHandler current = ep;
+                GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsCompletedEventHandler combined = (GetSSHLoginCredentialsCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ep, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Lock-free unsubscribe on ep; retries until no other thread changed the field between
             // read and swap.
             remove {
-                GetSSHLoginCredentialsCompletedEventHandler current = ep;
+                GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsCompletedEventHandler removed = (GetSSHLoginCredentialsCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ep, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
+        private GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompletedEvent;
+        
         public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted {
             // Same lock-free subscribe pattern, on backing field eq.
             add {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = eq;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsWithMachineCompletedEventHandler combined = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref eq, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Lock-free unsubscribe on eq.
             remove {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = eq;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSSHLoginCredentialsWithMachineCompletedEventHandler removed = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref eq, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
+        private SearchUsersCompletedEventHandler SearchUsersCompletedEvent;
+        
         public event SearchUsersCompletedEventHandler SearchUsersCompleted {
             // Same lock-free subscribe pattern, on backing field er.
             add {
-                SearchUsersCompletedEventHandler current = er;
+                SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
                 do {
                     previous = current;
                     SearchUsersCompletedEventHandler combined = (SearchUsersCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref er, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Lock-free unsubscribe on er.
             remove {
-                SearchUsersCompletedEventHandler current = er;
+                SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
                 do {
                     previous = current;
                     SearchUsersCompletedEventHandler removed = (SearchUsersCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref er, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
+        private GetUserCompletedEventHandler GetUserCompletedEvent;
+        
         public event GetUserCompletedEventHandler GetUserCompleted {
             // Same lock-free subscribe pattern, on backing field es.
             add {
-                GetUserCompletedEventHandler current = es;
+                GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserCompletedEventHandler combined = (GetUserCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref es, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Lock-free unsubscribe on es.
             remove {
-                GetUserCompletedEventHandler current = es;
+                GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetUserCompletedEventHandler removed = (GetUserCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref es, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
+        private UpdateUserCompletedEventHandler UpdateUserCompletedEvent;
+        
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
             // Same lock-free subscribe pattern, on backing field et.
             add {
-                UpdateUserCompletedEventHandler current = et;
+                UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserCompletedEventHandler combined = (UpdateUserCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref et, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Lock-free unsubscribe on et.
             remove {
-                UpdateUserCompletedEventHandler current = et;
+                UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
                 do {
                     previous = current;
                     UpdateUserCompletedEventHandler removed = (UpdateUserCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref et, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
+        private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
+        
         public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted {
             // Same lock-free subscribe pattern, on backing field eu.
             add {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = eu;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretItemHistoryByFieldNameCompletedEventHandler combined = (GetSecretItemHistoryByFieldNameCompletedEventHandler)Delegate.Combine(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref eu, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSecretItemHistoryByFieldNameCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Lock-free unsubscribe on eu.
             remove {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = eu;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
                     GetSecretItemHistoryByFieldNameCompletedEventHandler removed = (GetSecretItemHistoryByFieldNameCompletedEventHandler)Delegate.Remove(previous, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref eu, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSecretItemHistoryByFieldNameCompletedEvent, removed, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }

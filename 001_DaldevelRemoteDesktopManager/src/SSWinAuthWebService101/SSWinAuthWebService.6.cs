@@ -7,44 +7,56 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
+        private GetSecretPolicyForSecretCompletedEventHandler GetSecretPolicyForSecretCompletedEvent;
+        
         public event GetSecretPolicyForSecretCompletedEventHandler GetSecretPolicyForSecretCompleted {
             // Explicit accessors route subscriptions to the backing delegate ev, so whatever
             // raises this event must invoke ev; subscribing the same handler twice adds it twice.
-            add { ev += value; }
+            add { GetSecretPolicyForSecretCompletedEvent += value; }
             // Removing a handler that was never added leaves ev unchanged and throws nothing.
-            remove { ev -= value; }
+            remove { GetSecretPolicyForSecretCompletedEvent -= value; }
         }
         
         /// <remarks/>
+        private AssignSecretPolicyForSecretCompletedEventHandler AssignSecretPolicyForSecretCompletedEvent;
+        
         public event AssignSecretPolicyForSecretCompletedEventHandler AssignSecretPolicyForSecretCompleted {
             // Each event has its own backing field (ew here), so handlers on one operation never
             // fire for another.
-            add { ew += value; }
-            remove { ew -= value; }
+            add { AssignSecretPolicyForSecretCompletedEvent += value; }
+            remove { AssignSecretPolicyForSecretCompletedEvent -= value; }
         }
         
         /// <remarks/>
+        private SearchSecretPoliciesCompletedEventHandler SearchSecretPoliciesCompletedEvent;
+        
         public event SearchSecretPoliciesCompletedEventHandler SearchSecretPoliciesCompleted {
-            add { ex += value; }
-            remove { ex -= value; }
+            add { SearchSecretPoliciesCompletedEvent += value; }
+            remove { SearchSecretPoliciesCompletedEvent -= value; }
         }
         
         /// <remarks/>
+        private RunActiveDirectorySynchronizationCompletedEventHandler RunActiveDirectorySynchronizationCompletedEvent;
+        
         public event RunActiveDirectorySynchronizationCompletedEventHandler RunActiveDirectorySynchronizationCompleted {
-            add { ey += value; }
-            remove { ey -= value; }
+            add { RunActiveDirectorySynchronizationCompletedEvent += value; }
+            remove { RunActiveDirectorySynchronizationCompletedEvent -= value; }
         }
         
         /// <remarks/>
+        private AddGroupToActiveDirectorySynchronizationCompletedEventHandler AddGroupToActiveDirectorySynchronizationCompletedEvent;
+        
         public event AddGroupToActiveDirectorySynchronizationCompletedEventHandler AddGroupToActiveDirectorySynchronizationCompleted {
-            add { ez += value; }
-            remove { ez -= value; }
+            add { AddGroupToActiveDirectorySynchronizationCompletedEvent += value; }
+            remove { AddGroupToActiveDirectorySynchronizationCompletedEvent -= value; }
         }
         
         /// <remarks/>
+        private AddSecretPolicyCompletedEventHandler AddSecretPolicyCompletedEvent;
+        
         public event AddSecretPolicyCompletedEventHandler AddSecretPolicyCompleted {
-            add { fa += value; }
-            remove { fa -= value; }
+            add { AddSecretPolicyCompletedEvent += value; }
+            remove { AddSecretPolicyCompletedEvent -= value; }
         }
     }
 }

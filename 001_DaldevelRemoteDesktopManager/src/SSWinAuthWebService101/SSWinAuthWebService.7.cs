@@ -6,12 +6,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// or reduced delegate, and publishes it with CompareExchange only if no other thread
         /// changed the field in between; otherwise it retries with the value it just observed.
         /// </summary>
+        private GetNewSecretPolicyCompletedEventHandler GetNewSecretPolicyCompletedEvent;
+        
         public event GetNewSecretPolicyCompletedEventHandler GetNewSecretPolicyCompleted {
             add {
                 // Delegates are immutable, so a new instance is built on every attempt and the
                 // stored one is never mutated in place.
                 GetNewSecretPolicyCompletedEventHandler updated = null;
-                GetNewSecretPolicyCompletedEventHandler current = fb;
+                GetNewSecretPolicyCompletedEventHandler current = GetNewSecretPolicyCompletedEvent;
                 while (true) {
                     GetNewSecretPolicyCompletedEventHandler previous = current;
                     // Delegate.Combine with a null previous returns value itself, so the first
@@ -21,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // CompareExchange returns what fb held before the call, so that value is fed
                     // straight back as the next attempt's starting point without rereading the
                     // field.
-                    current = System.Threading.Interlocked.CompareExchange(ref fb, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretPolicyCompletedEvent, updated, previous);
                     // Reference comparison is required: delegate equality compares invocation
                     // lists, so a list another thread rebuilt with the same targets would pass an
                     // equality test and its update would be overwritten.
@@ -34,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             // leave the accessor once the swap succeeds.
             remove {
                 GetNewSecretPolicyCompletedEventHandler updated = null;
-                GetNewSecretPolicyCompletedEventHandler current = fb;
+                GetNewSecretPolicyCompletedEventHandler current = GetNewSecretPolicyCompletedEvent;
                 while (true) {
                     GetNewSecretPolicyCompletedEventHandler previous = current;
                     // Delegate.Remove drops only the last occurrence of value, so a handler added
@@ -44,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
                     // Removing the only subscriber yields null, which returns the field to its
                     // initial no-subscriber state.
-                    current = System.Threading.Interlocked.CompareExchange(ref fb, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretPolicyCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -55,14 +57,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Same compare-and-swap pattern as GetNewSecretPolicyCompleted, over fc.
         /// </summary>
+        private GetSSHCommandMenuCompletedEventHandler GetSSHCommandMenuCompletedEvent;
+        
         public event GetSSHCommandMenuCompletedEventHandler GetSSHCommandMenuCompleted {
             add {
                 GetSSHCommandMenuCompletedEventHandler updated = null;
-                GetSSHCommandMenuCompletedEventHandler current = fc;
+                GetSSHCommandMenuCompletedEventHandler current = GetSSHCommandMenuCompletedEvent;
                 while (true) {
                     GetSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fc, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -70,11 +74,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             }
             remove {
                 GetSSHCommandMenuCompletedEventHandler updated = null;
-                GetSSHCommandMenuCompletedEventHandler current = fc;
+                GetSSHCommandMenuCompletedEventHandler current = GetSSHCommandMenuCompletedEvent;
                 while (true) {
                     GetSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fc, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -85,14 +89,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Same compare-and-swap pattern, over fd.
         /// </summary>
+        private SaveSSHCommandMenuCompletedEventHandler SaveSSHCommandMenuCompletedEvent;
+        
         public event SaveSSHCommandMenuCompletedEventHandler SaveSSHCommandMenuCompleted {
             add {
                 SaveSSHCommandMenuCompletedEventHandler updated = null;
-                SaveSSHCommandMenuCompletedEventHandler current = fd;
+                SaveSSHCommandMenuCompletedEventHandler current = SaveSSHCommandMenuCompletedEvent;
                 while (true) {
                     SaveSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fd, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SaveSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -100,11 +106,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             }
             remove {
                 SaveSSHCommandMenuCompletedEventHandler updated = null;
-                SaveSSHCommandMenuCompletedEventHandler current = fd;
+                SaveSSHCommandMenuCompletedEventHandler current = SaveSSHCommandMenuCompletedEvent;
                 while (true) {
                     SaveSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fd, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref SaveSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -115,14 +121,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Same compare-and-swap pattern, over fe.
         /// </summary>
+        private GetAllSSHCommandMenusCompletedEventHandler GetAllSSHCommandMenusCompletedEvent;
+        
         public event GetAllSSHCommandMenusCompletedEventHandler GetAllSSHCommandMenusCompleted {
             add {
                 GetAllSSHCommandMenusCompletedEventHandler updated = null;
-                GetAllSSHCommandMenusCompletedEventHandler current = fe;
+                GetAllSSHCommandMenusCompletedEventHandler current = GetAllSSHCommandMenusCompletedEvent;
                 while (true) {
                     GetAllSSHCommandMenusCompletedEventHandler previous = current;
                     updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fe, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetAllSSHCommandMenusCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -130,11 +138,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             }
             remove {
                 GetAllSSHCommandMenusCompletedEventHandler updated = null;
-                GetAllSSHCommandMenusCompletedEventHandler current = fe;
+                GetAllSSHCommandMenusCompletedEventHandler current = GetAllSSHCommandMenusCompletedEvent;
                 while (true) {
                     GetAllSSHCommandMenusCompletedEventHandler previous = current;
                     updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fe, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetAllSSHCommandMenusCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -145,14 +153,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Same compare-and-swap pattern, over ff.
         /// </summary>
+        private DeleteSSHCommandMenuCompletedEventHandler DeleteSSHCommandMenuCompletedEvent;
+        
         public event DeleteSSHCommandMenuCompletedEventHandler DeleteSSHCommandMenuCompleted {
             add {
                 DeleteSSHCommandMenuCompletedEventHandler updated = null;
-                DeleteSSHCommandMenuCompletedEventHandler current = ff;
+                DeleteSSHCommandMenuCompletedEventHandler current = DeleteSSHCommandMenuCompletedEvent;
                 while (true) {
                     DeleteSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ff, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeleteSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -160,11 +170,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             }
             remove {
                 DeleteSSHCommandMenuCompletedEventHandler updated = null;
-                DeleteSSHCommandMenuCompletedEventHandler current = ff;
+                DeleteSSHCommandMenuCompletedEventHandler current = DeleteSSHCommandMenuCompletedEvent;
                 while (true) {
                     DeleteSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref ff, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeleteSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -177,14 +187,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// pointing two accessors at one field would mix subscribers of different completion
         /// notices.
         /// </summary>
+        private RestoreSSHCommandMenuCompletedEventHandler RestoreSSHCommandMenuCompletedEvent;
+        
         public event RestoreSSHCommandMenuCompletedEventHandler RestoreSSHCommandMenuCompleted {
             add {
                 RestoreSSHCommandMenuCompletedEventHandler updated = null;
-                RestoreSSHCommandMenuCompletedEventHandler current = fg;
+                RestoreSSHCommandMenuCompletedEventHandler current = RestoreSSHCommandMenuCompletedEvent;
                 while (true) {
                     RestoreSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fg, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref RestoreSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }
@@ -192,11 +204,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             }
             remove {
                 RestoreSSHCommandMenuCompletedEventHandler updated = null;
-                RestoreSSHCommandMenuCompletedEventHandler current = fg;
+                RestoreSSHCommandMenuCompletedEventHandler current = RestoreSSHCommandMenuCompletedEvent;
                 while (true) {
                     RestoreSSHCommandMenuCompletedEventHandler previous = current;
                     updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fg, updated, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref RestoreSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
                     }

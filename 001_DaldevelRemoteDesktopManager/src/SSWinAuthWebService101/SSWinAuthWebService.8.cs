@@ -9,126 +9,136 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
+        private ValidateTwoFactorCompletedEventHandler ValidateTwoFactorCompletedEvent;
+        
         public event ValidateTwoFactorCompletedEventHandler ValidateTwoFactorCompleted {
             // Lock-free subscribe. Read the current handler list, build a combined list, and
             // publish it only if the field still holds what was read. If another thread changed it
             // in between, CompareExchange returns the newer value and the loop retries from that
             // value, so no concurrent subscription is lost.
             add {
-                ValidateTwoFactorCompletedEventHandler current = this.fh;
+                ValidateTwoFactorCompletedEventHandler current = this.ValidateTwoFactorCompletedEvent;
                 ValidateTwoFactorCompletedEventHandler original;
                 do {
                     original = current;
                     // Combine with a null list yields just the new handler, so the first
                     // subscriber needs no special case.
                     ValidateTwoFactorCompletedEventHandler combined = (ValidateTwoFactorCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fh, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ValidateTwoFactorCompletedEvent, combined, original);
                 } while (current != original);
             }
             // Mirror of add. Removing a handler that was never added returns the same list, so the
             // exchange succeeds on the first pass and nothing changes.
             remove {
-                ValidateTwoFactorCompletedEventHandler current = this.fh;
+                ValidateTwoFactorCompletedEventHandler current = this.ValidateTwoFactorCompletedEvent;
                 ValidateTwoFactorCompletedEventHandler original;
                 do {
                     original = current;
                     // If this was the last handler, Remove yields null and the field is cleared.
                     ValidateTwoFactorCompletedEventHandler reduced = (ValidateTwoFactorCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fh, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ValidateTwoFactorCompletedEvent, reduced, original);
                 } while (current != original);
             }
         }
         
         /// <remarks/>
+        private AddScriptCompletedEventHandler AddScriptCompletedEvent;
+        
         public event AddScriptCompletedEventHandler AddScriptCompleted {
             // Same compare-and-swap loop as above, on a separate field, so subscribers to
             // different events never contend with each other.
             add {
-                AddScriptCompletedEventHandler current = this.fi;
+                AddScriptCompletedEventHandler current = this.AddScriptCompletedEvent;
                 AddScriptCompletedEventHandler original;
                 do {
                     original = current;
                     AddScriptCompletedEventHandler combined = (AddScriptCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fi, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddScriptCompletedEvent, combined, original);
                 } while (current != original);
             }
             // Retries until the field still equals the value the reduced list was built from.
             remove {
-                AddScriptCompletedEventHandler current = this.fi;
+                AddScriptCompletedEventHandler current = this.AddScriptCompletedEvent;
                 AddScriptCompletedEventHandler original;
                 do {
                     original = current;
                     AddScriptCompletedEventHandler reduced = (AddScriptCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fi, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddScriptCompletedEvent, reduced, original);
                 } while (current != original);
             }
         }
         
         /// <remarks/>
+        private GetAllScriptsCompletedEventHandler GetAllScriptsCompletedEvent;
+        
         public event GetAllScriptsCompletedEventHandler GetAllScriptsCompleted {
             // Same retry pattern. Each event keeps its own backing field.
             add {
-                GetAllScriptsCompletedEventHandler current = this.fj;
+                GetAllScriptsCompletedEventHandler current = this.GetAllScriptsCompletedEvent;
                 GetAllScriptsCompletedEventHandler original;
                 do {
                     original = current;
                     GetAllScriptsCompletedEventHandler combined = (GetAllScriptsCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fj, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllScriptsCompletedEvent, combined, original);
                 } while (current != original);
             }
             remove {
-                GetAllScriptsCompletedEventHandler current = this.fj;
+                GetAllScriptsCompletedEventHandler current = this.GetAllScriptsCompletedEvent;
                 GetAllScriptsCompletedEventHandler original;
                 do {
                     original = current;
                     GetAllScriptsCompletedEventHandler reduced = (GetAllScriptsCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fj, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllScriptsCompletedEvent, reduced, original);
                 } while (current != original);
             }
         }
         
         /// <remarks/>
+        private GetScriptCompletedEventHandler GetScriptCompletedEvent;
+        
         public event GetScriptCompletedEventHandler GetScriptCompleted {
             // Same retry pattern. Each event keeps its own backing field.
             add {
-                GetScriptCompletedEventHandler current = this.fk;
+                GetScriptCompletedEventHandler current = this.GetScriptCompletedEvent;
                 GetScriptCompletedEventHandler original;
                 do {
                     original = current;
                     GetScriptCompletedEventHandler combined = (GetScriptCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fk, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetScriptCompletedEvent, combined, original);
                 } while (current != original);
             }
             remove {
-                GetScriptCompletedEventHandler current = this.fk;
+                GetScriptCompletedEventHandler current = this.GetScriptCompletedEvent;
                 GetScriptCompletedEventHandler original;
                 do {
                     original = current;
                     GetScriptCompletedEventHandler reduced = (GetScriptCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fk, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetScriptCompletedEvent, reduced, original);
                 } while (current != original);
             }
         }
         
         /// <remarks/>
+        private UpdateScriptCompletedEventHandler UpdateScriptCompletedEvent;
+        
         public event UpdateScriptCompletedEventHandler UpdateScriptCompleted {
             // Same retry pattern. Each event keeps its own backing field.
             add {
-                UpdateScriptCompletedEventHandler current = this.fl;
+                UpdateScriptCompletedEventHandler current = this.UpdateScriptCompletedEvent;
                 UpdateScriptCompletedEventHandler original;
                 do {
                     original = current;
                     UpdateScriptCompletedEventHandler combined = (UpdateScriptCompletedEventHandler)System.Delegate.Combine(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fl, combined, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateScriptCompletedEvent, combined, original);
                 } while (current != original);
             }
             remove {
-                UpdateScriptCompletedEventHandler current = this.fl;
+                UpdateScriptCompletedEventHandler current = this.UpdateScriptCompletedEvent;
                 UpdateScriptCompletedEventHandler original;
                 do {
                     original = current;
                     UpdateScriptCompletedEventHandler reduced = (UpdateScriptCompletedEventHandler)System.Delegate.Remove(original, value);
-                    current = System.Threading.Interlocked.CompareExchange(ref this.fl, reduced, original);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateScriptCompletedEvent, reduced, original);
                 } while (current != original);
             }
         }
@@ -160,8 +170,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public void ApproveSecretAccessRequestAsync(string approvalId, string hours, bool userOverride, object userState) {
             // The completion callback is created on the first async call and reused afterwards,
             // rather than allocated on every call.
-            if ((this.hld == null)) {
-                this.hld = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
+            if ((this.ApproveSecretAccessRequestOperationCompleted == null)) {
+                this.ApproveSecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
             }
             // Returns at once. The result arrives through
             // OnApproveSecretAccessRequestOperationCompleted on the context captured by
@@ -169,19 +179,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             this.InvokeAsync("ApproveSecretAccessRequest", new object[] {
                         approvalId,
                         hours,
-                        userOverride}, this.hld, userState);
+                        userOverride}, this.ApproveSecretAccessRequestOperationCompleted, userState);
         }
         
         /// <summary>
         /// The argument is always the InvokeCompletedEventArgs that InvokeAsync posts back.
         /// </summary>
         private void OnApproveSecretAccessRequestOperationCompleted(object arg) {
-            // If this.cg is null, the result, including any error, is dropped without notice.
-            if ((this.cg != null)) {
+            // If this.ApproveSecretAccessRequestCompleted is null, the result, including any error, is dropped without notice.
+            if ((this.ApproveSecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed on unchanged. Reading the result on the event
                 // args when Error is set is expected to throw rather than return a value.
-                this.cg(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApproveSecretAccessRequestCompleted(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,19 +216,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
             // This uses its own cached callback, so approve and deny completions are never routed
             // to each other's handler.
-            if ((this.hle == null)) {
-                this.hle = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
+            if ((this.DenySecretAccessRequestOperationCompleted == null)) {
+                this.DenySecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
             }
             this.InvokeAsync("DenySecretAccessRequest", new object[] {
                         approvalId,
-                        userOverride}, this.hle, userState);
+                        userOverride}, this.DenySecretAccessRequestOperationCompleted, userState);
         }
         
         private void OnDenySecretAccessRequestOperationCompleted(object arg) {
-            // With no subscriber on this.ch, completion is silent.
-            if ((this.ch != null)) {
+            // With no subscriber on this.DenySecretAccessRequestCompleted, completion is silent.
+            if ((this.DenySecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DenySecretAccessRequestCompleted(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -241,18 +251,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <remarks/>
         public void AddUserAsync(User newUser, object userState) {
             // The callback is created lazily and reused for every AddUserAsync call.
-            if ((this.hlf == null)) {
-                this.hlf = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
+            if ((this.AddUserOperationCompleted == null)) {
+                this.AddUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
             }
             this.InvokeAsync("AddUser", new object[] {
-                        newUser}, this.hlf, userState);
+                        newUser}, this.AddUserOperationCompleted, userState);
         }
         
         private void OnAddUserOperationCompleted(object arg) {
-            // A completion is reported only when this.ci has a handler.
-            if ((this.ci != null)) {
+            // A completion is reported only when this.AddUserCompleted has a handler.
+            if ((this.AddUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddUserCompleted(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -277,21 +287,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <remarks/>
         public void FolderCreateAsync(string folderName, int parentFolderId, int folderTypeId, object userState) {
             // The callback is created lazily and reused for every FolderCreateAsync call.
-            if ((this.hlg == null)) {
-                this.hlg = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
+            if ((this.FolderCreateOperationCompleted == null)) {
+                this.FolderCreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
             }
             this.InvokeAsync("FolderCreate", new object[] {
                         folderName,
                         parentFolderId,
-                        folderTypeId}, this.hlg, userState);
+                        folderTypeId}, this.FolderCreateOperationCompleted, userState);
         }
         
         private void OnFolderCreateOperationCompleted(object arg) {
-            // A completion is reported only when this.cj has a handler. Otherwise the created
+            // A completion is reported only when this.FolderCreateCompletedEvent has a handler. Otherwise the created
             // folder's result is not seen by the caller.
-            if ((this.cj != null)) {
+            if ((this.FolderCreateCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderCreateCompletedEvent(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -13,11 +13,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// because each change is a compare-and-swap loop on the field instead of a plain
         /// read-modify-write.
         /// </summary>
+        private VersionGetCompletedEventHandler VersionGetCompletedEvent;
+        
         public event VersionGetCompletedEventHandler VersionGetCompleted {
             add {
                 // The field is read once before the loop; each retry starts from the value
                 // CompareExchange handed back rather than rereading the field.
-                VersionGetCompletedEventHandler VersionGetCompletedEventHandler1 = this.dl;
+                VersionGetCompletedEventHandler VersionGetCompletedEventHandler1 = this.VersionGetCompletedEvent;
                 VersionGetCompletedEventHandler VersionGetCompletedEventHandler2 = default;
                 do {
                     VersionGetCompletedEventHandler2 = VersionGetCompletedEventHandler1;
@@ -31,12 +33,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // built from; CompareExchange returns what the field held before the call, so
                     // a concurrent add or remove shows up as a different reference and the loop
                     // retries with that newer value.
-                    VersionGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.dl, VersionGetCompletedEventHandler3, VersionGetCompletedEventHandler2);
+                    VersionGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.VersionGetCompletedEvent, VersionGetCompletedEventHandler3, VersionGetCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(VersionGetCompletedEventHandler1, VersionGetCompletedEventHandler2) == false));
             }
             remove {
-                VersionGetCompletedEventHandler VersionGetCompletedEventHandler1 = this.dl;
+                VersionGetCompletedEventHandler VersionGetCompletedEventHandler1 = this.VersionGetCompletedEvent;
                 VersionGetCompletedEventHandler VersionGetCompletedEventHandler2 = default;
                 do {
                     VersionGetCompletedEventHandler2 = VersionGetCompletedEventHandler1;
@@ -48,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // Same retry rule as in add: the loop ends only when no other thread changed
                     // the field between the read and the swap, so two removals racing against each
                     // other both take effect.
-                    VersionGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.dl, VersionGetCompletedEventHandler3, VersionGetCompletedEventHandler2);
+                    VersionGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.VersionGetCompletedEvent, VersionGetCompletedEventHandler3, VersionGetCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(VersionGetCompletedEventHandler1, VersionGetCompletedEventHandler2) == false));
             }
@@ -58,28 +60,30 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// Check-out status completion event on field dm, with the same compare-and-swap add and
         /// remove as VersionGetCompleted.
         /// </summary>
+        private GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEvent;
+        
         public event GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompleted {
             add {
-                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler1 = this.dm;
+                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler1 = this.GetCheckOutStatusCompletedEvent;
                 GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler2 = default;
                 do {
                     GetCheckOutStatusCompletedEventHandler2 = GetCheckOutStatusCompletedEventHandler1;
                     // Builds a new combined list every pass; the old list stays valid for any
                     // thread reading it concurrently.
                     GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler3 = ((GetCheckOutStatusCompletedEventHandler)(System.Delegate.Combine(GetCheckOutStatusCompletedEventHandler2, value)));
-                    GetCheckOutStatusCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.dm, GetCheckOutStatusCompletedEventHandler3, GetCheckOutStatusCompletedEventHandler2);
+                    GetCheckOutStatusCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.GetCheckOutStatusCompletedEvent, GetCheckOutStatusCompletedEventHandler3, GetCheckOutStatusCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(GetCheckOutStatusCompletedEventHandler1, GetCheckOutStatusCompletedEventHandler2) == false));
             }
             remove {
-                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler1 = this.dm;
+                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler1 = this.GetCheckOutStatusCompletedEvent;
                 GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler2 = default;
                 do {
                     GetCheckOutStatusCompletedEventHandler2 = GetCheckOutStatusCompletedEventHandler1;
                     // No effect when value is absent; the field becomes null once the last handler
                     // is removed.
                     GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler3 = ((GetCheckOutStatusCompletedEventHandler)(System.Delegate.Remove(GetCheckOutStatusCompletedEventHandler2, value)));
-                    GetCheckOutStatusCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.dm, GetCheckOutStatusCompletedEventHandler3, GetCheckOutStatusCompletedEventHandler2);
+                    GetCheckOutStatusCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.GetCheckOutStatusCompletedEvent, GetCheckOutStatusCompletedEventHandler3, GetCheckOutStatusCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(GetCheckOutStatusCompletedEventHandler1, GetCheckOutStatusCompletedEventHandler2) == false));
             }
@@ -88,26 +92,28 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Secret audit completion event on field dn, using the same lock-free pattern.
         /// </summary>
+        private GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEvent;
+        
         public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted {
             add {
-                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler1 = this.dn;
+                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler1 = this.GetSecretAuditCompletedEvent;
                 GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler2 = default;
                 do {
                     GetSecretAuditCompletedEventHandler2 = GetSecretAuditCompletedEventHandler1;
                     GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler3 = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(GetSecretAuditCompletedEventHandler2, value)));
                     // The swap fails and retries whenever another thread changed dn after it was
                     // read.
-                    GetSecretAuditCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.dn, GetSecretAuditCompletedEventHandler3, GetSecretAuditCompletedEventHandler2);
+                    GetSecretAuditCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, GetSecretAuditCompletedEventHandler3, GetSecretAuditCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(GetSecretAuditCompletedEventHandler1, GetSecretAuditCompletedEventHandler2) == false));
             }
             remove {
-                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler1 = this.dn;
+                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler1 = this.GetSecretAuditCompletedEvent;
                 GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler2 = default;
                 do {
                     GetSecretAuditCompletedEventHandler2 = GetSecretAuditCompletedEventHandler1;
                     GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler3 = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(GetSecretAuditCompletedEventHandler2, value)));
-                    GetSecretAuditCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.dn, GetSecretAuditCompletedEventHandler3, GetSecretAuditCompletedEventHandler2);
+                    GetSecretAuditCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, GetSecretAuditCompletedEventHandler3, GetSecretAuditCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(GetSecretAuditCompletedEventHandler1, GetSecretAuditCompletedEventHandler2) == false));
             }
@@ -116,25 +122,27 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Folder get completion event on field dp, using the same lock-free pattern.
         /// </summary>
+        private FolderGetCompletedEventHandler FolderGetCompletedEvent;
+        
         public event FolderGetCompletedEventHandler FolderGetCompleted {
             add {
-                FolderGetCompletedEventHandler FolderGetCompletedEventHandler1 = this.dp;
+                FolderGetCompletedEventHandler FolderGetCompletedEventHandler1 = this.FolderGetCompletedEvent;
                 FolderGetCompletedEventHandler FolderGetCompletedEventHandler2 = default;
                 do {
                     FolderGetCompletedEventHandler2 = FolderGetCompletedEventHandler1;
                     FolderGetCompletedEventHandler FolderGetCompletedEventHandler3 = ((FolderGetCompletedEventHandler)(System.Delegate.Combine(FolderGetCompletedEventHandler2, value)));
                     // Retries until dp still holds the list this pass combined from.
-                    FolderGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.dp, FolderGetCompletedEventHandler3, FolderGetCompletedEventHandler2);
+                    FolderGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, FolderGetCompletedEventHandler3, FolderGetCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(FolderGetCompletedEventHandler1, FolderGetCompletedEventHandler2) == false));
             }
             remove {
-                FolderGetCompletedEventHandler FolderGetCompletedEventHandler1 = this.dp;
+                FolderGetCompletedEventHandler FolderGetCompletedEventHandler1 = this.FolderGetCompletedEvent;
                 FolderGetCompletedEventHandler FolderGetCompletedEventHandler2 = default;
                 do {
                     FolderGetCompletedEventHandler2 = FolderGetCompletedEventHandler1;
                     FolderGetCompletedEventHandler FolderGetCompletedEventHandler3 = ((FolderGetCompletedEventHandler)(System.Delegate.Remove(FolderGetCompletedEventHandler2, value)));
-                    FolderGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.dp, FolderGetCompletedEventHandler3, FolderGetCompletedEventHandler2);
+                    FolderGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, FolderGetCompletedEventHandler3, FolderGetCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(FolderGetCompletedEventHandler1, FolderGetCompletedEventHandler2) == false));
             }
@@ -143,25 +151,27 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Folder update completion event on field dq, using the same lock-free pattern.
         /// </summary>
+        private FolderUpdateCompletedEventHandler FolderUpdateCompletedEvent;
+        
         public event FolderUpdateCompletedEventHandler FolderUpdateCompleted {
             add {
-                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler1 = this.dq;
+                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler1 = this.FolderUpdateCompletedEvent;
                 FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler2 = default;
                 do {
                     FolderUpdateCompletedEventHandler2 = FolderUpdateCompletedEventHandler1;
                     FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler3 = ((FolderUpdateCompletedEventHandler)(System.Delegate.Combine(FolderUpdateCompletedEventHandler2, value)));
                     // Retries until dq still holds the list this pass combined from.
-                    FolderUpdateCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.dq, FolderUpdateCompletedEventHandler3, FolderUpdateCompletedEventHandler2);
+                    FolderUpdateCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, FolderUpdateCompletedEventHandler3, FolderUpdateCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(FolderUpdateCompletedEventHandler1, FolderUpdateCompletedEventHandler2) == false));
             }
             remove {
-                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler1 = this.dq;
+                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler1 = this.FolderUpdateCompletedEvent;
                 FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler2 = default;
                 do {
                     FolderUpdateCompletedEventHandler2 = FolderUpdateCompletedEventHandler1;
                     FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler3 = ((FolderUpdateCompletedEventHandler)(System.Delegate.Remove(FolderUpdateCompletedEventHandler2, value)));
-                    FolderUpdateCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.dq, FolderUpdateCompletedEventHandler3, FolderUpdateCompletedEventHandler2);
+                    FolderUpdateCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, FolderUpdateCompletedEventHandler3, FolderUpdateCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(FolderUpdateCompletedEventHandler1, FolderUpdateCompletedEventHandler2) == false));
             }
@@ -171,25 +181,27 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// Completion event for listing a folder's children, on field dr, using the same lock-free
         /// pattern.
         /// </summary>
+        private FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEvent;
+        
         public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted {
             add {
-                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler1 = this.dr;
+                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler1 = this.FolderGetAllChildrenCompletedEvent;
                 FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler2 = default;
                 do {
                     FolderGetAllChildrenCompletedEventHandler2 = FolderGetAllChildrenCompletedEventHandler1;
                     FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler3 = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Combine(FolderGetAllChildrenCompletedEventHandler2, value)));
                     // Retries until dr still holds the list this pass combined from.
-                    FolderGetAllChildrenCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.dr, FolderGetAllChildrenCompletedEventHandler3, FolderGetAllChildrenCompletedEventHandler2);
+                    FolderGetAllChildrenCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, FolderGetAllChildrenCompletedEventHandler3, FolderGetAllChildrenCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(FolderGetAllChildrenCompletedEventHandler1, FolderGetAllChildrenCompletedEventHandler2) == false));
             }
             remove {
-                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler1 = this.dr;
+                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler1 = this.FolderGetAllChildrenCompletedEvent;
                 FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler2 = default;
                 do {
                     FolderGetAllChildrenCompletedEventHandler2 = FolderGetAllChildrenCompletedEventHandler1;
                     FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler3 = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Remove(FolderGetAllChildrenCompletedEventHandler2, value)));
-                    FolderGetAllChildrenCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.dr, FolderGetAllChildrenCompletedEventHandler3, FolderGetAllChildrenCompletedEventHandler2);
+                    FolderGetAllChildrenCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, FolderGetAllChildrenCompletedEventHandler3, FolderGetAllChildrenCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(FolderGetAllChildrenCompletedEventHandler1, FolderGetAllChildrenCompletedEventHandler2) == false));
             }
@@ -199,26 +211,28 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// Folder search completion event on field ds, using the same lock-free pattern. Each event
         /// has its own backing field, so subscribing to one never contends with the others.
         /// </summary>
+        private SearchFoldersCompletedEventHandler SearchFoldersCompletedEvent;
+        
         public event SearchFoldersCompletedEventHandler SearchFoldersCompleted {
             add {
-                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler1 = this.ds;
+                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler1 = this.SearchFoldersCompletedEvent;
                 SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler2 = default;
                 do {
                     SearchFoldersCompletedEventHandler2 = SearchFoldersCompletedEventHandler1;
                     SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler3 = ((SearchFoldersCompletedEventHandler)(System.Delegate.Combine(SearchFoldersCompletedEventHandler2, value)));
                     // Retries until ds still holds the list this pass combined from.
-                    SearchFoldersCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.ds, SearchFoldersCompletedEventHandler3, SearchFoldersCompletedEventHandler2);
+                    SearchFoldersCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, SearchFoldersCompletedEventHandler3, SearchFoldersCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(SearchFoldersCompletedEventHandler1, SearchFoldersCompletedEventHandler2) == false));
             }
             remove {
-                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler1 = this.ds;
+                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler1 = this.SearchFoldersCompletedEvent;
                 SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler2 = default;
                 do {
                     SearchFoldersCompletedEventHandler2 = SearchFoldersCompletedEventHandler1;
                     SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler3 = ((SearchFoldersCompletedEventHandler)(System.Delegate.Remove(SearchFoldersCompletedEventHandler2, value)));
                     // Removal retries the same way; an unknown handler leaves ds unchanged.
-                    SearchFoldersCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.ds, SearchFoldersCompletedEventHandler3, SearchFoldersCompletedEventHandler2);
+                    SearchFoldersCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, SearchFoldersCompletedEventHandler3, SearchFoldersCompletedEventHandler2);
                 }
                 while ((object.ReferenceEquals(SearchFoldersCompletedEventHandler1, SearchFoldersCompletedEventHandler2) == false));
             }

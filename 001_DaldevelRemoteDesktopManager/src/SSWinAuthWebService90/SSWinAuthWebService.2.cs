@@ -3,45 +3,59 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
+        private GetSecretLegacyCompletedEventHandler GetSecretLegacyCompletedEvent;
+        
         public event GetSecretLegacyCompletedEventHandler GetSecretLegacyCompleted {
             // All event accessors share one helper, so add and remove on each backing field are
             // atomic with respect to other threads.
-            add { UpdateHandler(ref bh, value, true); }
-            remove { UpdateHandler(ref bh, value, false); }
+            add { UpdateHandler(ref GetSecretLegacyCompletedEvent, value, true); }
+            remove { UpdateHandler(ref GetSecretLegacyCompletedEvent, value, false); }
         }
         
         /// <remarks/>
+        private GetSecretCompletedEventHandler GetSecretCompletedEvent;
+        
         public event GetSecretCompletedEventHandler GetSecretCompleted {
-            add { UpdateHandler(ref bi, value, true); }
-            remove { UpdateHandler(ref bi, value, false); }
+            add { UpdateHandler(ref GetSecretCompletedEvent, value, true); }
+            remove { UpdateHandler(ref GetSecretCompletedEvent, value, false); }
         }
 
         /// <remarks/>
+        private GetSecretsByFieldValueCompletedEventHandler GetSecretsByFieldValueCompletedEvent;
+        
         public event GetSecretsByFieldValueCompletedEventHandler GetSecretsByFieldValueCompleted {
-            add { UpdateHandler(ref bj, value, true); }
-            remove { UpdateHandler(ref bj, value, false); }
+            add { UpdateHandler(ref GetSecretsByFieldValueCompletedEvent, value, true); }
+            remove { UpdateHandler(ref GetSecretsByFieldValueCompletedEvent, value, false); }
         }
         
         /// <remarks/>
+        private SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompletedEvent;
+        
         public event SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompleted {
-            add { UpdateHandler(ref bk, value, true); }
-            remove { UpdateHandler(ref bk, value, false); }
+            add { UpdateHandler(ref SearchSecretsByFieldValueCompletedEvent, value, true); }
+            remove { UpdateHandler(ref SearchSecretsByFieldValueCompletedEvent, value, false); }
         }
         
         /// <remarks/>
+        private SearchSecretsCompletedEventHandler SearchSecretsCompletedEvent;
+        
         public event SearchSecretsCompletedEventHandler SearchSecretsCompleted {
-            add { UpdateHandler(ref bl, value, true); }
-            remove { UpdateHandler(ref bl, value, false); }
+            add { UpdateHandler(ref SearchSecretsCompletedEvent, value, true); }
+            remove { UpdateHandler(ref SearchSecretsCompletedEvent, value, false); }
         }
         /// <remarks/>
+        private SearchSecretsLegacyCompletedEventHandler SearchSecretsLegacyCompletedEvent;
+        
         public event SearchSecretsLegacyCompletedEventHandler SearchSecretsLegacyCompleted {
-            add { UpdateHandler(ref bm, value, true); }
-            remove { UpdateHandler(ref bm, value, false); }
+            add { UpdateHandler(ref SearchSecretsLegacyCompletedEvent, value, true); }
+            remove { UpdateHandler(ref SearchSecretsLegacyCompletedEvent, value, false); }
         }
         /// <remarks/>
+        private SearchSecretsByFolderCompletedEventHandler SearchSecretsByFolderCompletedEvent;
+        
         public event SearchSecretsByFolderCompletedEventHandler SearchSecretsByFolderCompleted {
-            add { UpdateHandler(ref bn, value, true); }
-            remove { UpdateHandler(ref bn, value, false); }
+            add { UpdateHandler(ref SearchSecretsByFolderCompletedEvent, value, true); }
+            remove { UpdateHandler(ref SearchSecretsByFolderCompletedEvent, value, false); }
         }
         
         /// <summary>

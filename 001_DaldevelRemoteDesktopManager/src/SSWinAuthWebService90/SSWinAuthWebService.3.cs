@@ -13,9 +13,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// build a new combined or reduced delegate, and publish it with a compare-and-swap. No
         /// lock is taken, so subscribers on any thread can attach or detach while calls complete.
         /// </summary>
+        private GetNewSecretCompletedEventHandler GetNewSecretCompletedEvent;
+        
         public event GetNewSecretCompletedEventHandler GetNewSecretCompleted {
             add {
-                GetNewSecretCompletedEventHandler current = bv;
+                GetNewSecretCompletedEventHandler current = GetNewSecretCompletedEvent;
                 GetNewSecretCompletedEventHandler original;
                 do {
                     original = current;
@@ -27,11 +29,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                     // always returns what bv held. A different result means another thread changed
                     // the list first, so the loop retries with that newer value instead of
                     // overwriting its change.
-                    current = Interlocked.CompareExchange(ref bv, combined, original);
+                    current = Interlocked.CompareExchange(ref GetNewSecretCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                GetNewSecretCompletedEventHandler current = bv;
+                GetNewSecretCompletedEventHandler current = GetNewSecretCompletedEvent;
                 GetNewSecretCompletedEventHandler original;
                 do {
                     original = current;
@@ -42,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                     // A failed swap here has the same meaning as in add: retry against the list
                     // another thread just published, so a concurrent add is never lost by this
                     // removal.
-                    current = Interlocked.CompareExchange(ref bv, removed, original);
+                    current = Interlocked.CompareExchange(ref GetNewSecretCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }
@@ -51,23 +53,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// Backed by bw; add and remove follow the same compare-and-swap retry loop as
         /// GetNewSecretCompleted.
         /// </summary>
+        private GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompletedEvent;
+        
         public event GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompleted {
             add {
-                GetSecretTemplateFieldsCompletedEventHandler current = bw;
+                GetSecretTemplateFieldsCompletedEventHandler current = GetSecretTemplateFieldsCompletedEvent;
                 GetSecretTemplateFieldsCompletedEventHandler original;
                 do {
                     original = current;
                     GetSecretTemplateFieldsCompletedEventHandler combined = (GetSecretTemplateFieldsCompletedEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange(ref bw, combined, original);
+                    current = Interlocked.CompareExchange(ref GetSecretTemplateFieldsCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                GetSecretTemplateFieldsCompletedEventHandler current = bw;
+                GetSecretTemplateFieldsCompletedEventHandler current = GetSecretTemplateFieldsCompletedEvent;
                 GetSecretTemplateFieldsCompletedEventHandler original;
                 do {
                     original = current;
                     GetSecretTemplateFieldsCompletedEventHandler removed = (GetSecretTemplateFieldsCompletedEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange(ref bw, removed, original);
+                    current = Interlocked.CompareExchange(ref GetSecretTemplateFieldsCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }
@@ -75,23 +79,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// <summary>
         /// Backed by bx with the same compare-and-swap retry loop.
         /// </summary>
+        private UpdateSecretCompletedEventHandler UpdateSecretCompletedEvent;
+        
         public event UpdateSecretCompletedEventHandler UpdateSecretCompleted {
             add {
-                UpdateSecretCompletedEventHandler current = bx;
+                UpdateSecretCompletedEventHandler current = UpdateSecretCompletedEvent;
                 UpdateSecretCompletedEventHandler original;
                 do {
                     original = current;
                     UpdateSecretCompletedEventHandler combined = (UpdateSecretCompletedEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange(ref bx, combined, original);
+                    current = Interlocked.CompareExchange(ref UpdateSecretCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                UpdateSecretCompletedEventHandler current = bx;
+                UpdateSecretCompletedEventHandler current = UpdateSecretCompletedEvent;
                 UpdateSecretCompletedEventHandler original;
                 do {
                     original = current;
                     UpdateSecretCompletedEventHandler removed = (UpdateSecretCompletedEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange(ref bx, removed, original);
+                    current = Interlocked.CompareExchange(ref UpdateSecretCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }
@@ -99,23 +105,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// <summary>
         /// Backed by by with the same compare-and-swap retry loop.
         /// </summary>
+        private GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompletedEvent;
+        
         public event GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompleted {
             add {
-                GetSecretTemplatesCompletedEventHandler current = by;
+                GetSecretTemplatesCompletedEventHandler current = GetSecretTemplatesCompletedEvent;
                 GetSecretTemplatesCompletedEventHandler original;
                 do {
                     original = current;
                     GetSecretTemplatesCompletedEventHandler combined = (GetSecretTemplatesCompletedEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange(ref by, combined, original);
+                    current = Interlocked.CompareExchange(ref GetSecretTemplatesCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                GetSecretTemplatesCompletedEventHandler current = by;
+                GetSecretTemplatesCompletedEventHandler current = GetSecretTemplatesCompletedEvent;
                 GetSecretTemplatesCompletedEventHandler original;
                 do {
                     original = current;
                     GetSecretTemplatesCompletedEventHandler removed = (GetSecretTemplatesCompletedEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange(ref by, removed, original);
+                    current = Interlocked.CompareExchange(ref GetSecretTemplatesCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }
@@ -123,23 +131,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// <summary>
         /// Backed by bz with the same compare-and-swap retry loop.
         /// </summary>
+        private GeneratePasswordCompletedEventHandler GeneratePasswordCompletedEvent;
+        
         public event GeneratePasswordCompletedEventHandler GeneratePasswordCompleted {
             add {
-                GeneratePasswordCompletedEventHandler current = bz;
+                GeneratePasswordCompletedEventHandler current = GeneratePasswordCompletedEvent;
                 GeneratePasswordCompletedEventHandler original;
                 do {
                     original = current;
                     GeneratePasswordCompletedEventHandler combined = (GeneratePasswordCompletedEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange(ref bz, combined, original);
+                    current = Interlocked.CompareExchange(ref GeneratePasswordCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                GeneratePasswordCompletedEventHandler current = bz;
+                GeneratePasswordCompletedEventHandler current = GeneratePasswordCompletedEvent;
                 GeneratePasswordCompletedEventHandler original;
                 do {
                     original = current;
                     GeneratePasswordCompletedEventHandler removed = (GeneratePasswordCompletedEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange(ref bz, removed, original);
+                    current = Interlocked.CompareExchange(ref GeneratePasswordCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }
@@ -147,23 +157,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// <summary>
         /// Backed by ca with the same compare-and-swap retry loop.
         /// </summary>
+        private DeactivateSecretCompletedEventHandler DeactivateSecretCompletedEvent;
+        
         public event DeactivateSecretCompletedEventHandler DeactivateSecretCompleted {
             add {
-                DeactivateSecretCompletedEventHandler current = ca;
+                DeactivateSecretCompletedEventHandler current = DeactivateSecretCompletedEvent;
                 DeactivateSecretCompletedEventHandler original;
                 do {
                     original = current;
                     DeactivateSecretCompletedEventHandler combined = (DeactivateSecretCompletedEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange(ref ca, combined, original);
+                    current = Interlocked.CompareExchange(ref DeactivateSecretCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                DeactivateSecretCompletedEventHandler current = ca;
+                DeactivateSecretCompletedEventHandler current = DeactivateSecretCompletedEvent;
                 DeactivateSecretCompletedEventHandler original;
                 do {
                     original = current;
                     DeactivateSecretCompletedEventHandler removed = (DeactivateSecretCompletedEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange(ref ca, removed, original);
+                    current = Interlocked.CompareExchange(ref DeactivateSecretCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }
@@ -171,23 +183,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// <summary>
         /// Backed by cb with the same compare-and-swap retry loop.
         /// </summary>
+        private VersionGetCompletedEventHandler VersionGetCompletedEvent;
+        
         public event VersionGetCompletedEventHandler VersionGetCompleted {
             add {
-                VersionGetCompletedEventHandler current = cb;
+                VersionGetCompletedEventHandler current = VersionGetCompletedEvent;
                 VersionGetCompletedEventHandler original;
                 do {
                     original = current;
                     VersionGetCompletedEventHandler combined = (VersionGetCompletedEventHandler)Delegate.Combine(original, value);
-                    current = Interlocked.CompareExchange(ref cb, combined, original);
+                    current = Interlocked.CompareExchange(ref VersionGetCompletedEvent, combined, original);
                 } while ((object)current != (object)original);
             }
             remove {
-                VersionGetCompletedEventHandler current = cb;
+                VersionGetCompletedEventHandler current = VersionGetCompletedEvent;
                 VersionGetCompletedEventHandler original;
                 do {
                     original = current;
                     VersionGetCompletedEventHandler removed = (VersionGetCompletedEventHandler)Delegate.Remove(original, value);
-                    current = Interlocked.CompareExchange(ref cb, removed, original);
+                    current = Interlocked.CompareExchange(ref VersionGetCompletedEvent, removed, original);
                 } while ((object)current != (object)original);
             }
         }

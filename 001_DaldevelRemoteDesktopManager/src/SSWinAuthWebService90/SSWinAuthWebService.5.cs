@@ -12,13 +12,15 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
+        private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
+        
         public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted {
             // The add accessor is lock-free. It reads the field, builds the combined delegate,
             // then swaps it in only if the field still holds what was read. If another thread
             // added or removed a handler in between, CompareExchange returns the newer value and
             // the loop retries with it, so no subscription is lost.
             add {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.de;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -28,13 +30,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                     GetSecretItemHistoryByFieldNameCompletedEventHandler combined = ((GetSecretItemHistoryByFieldNameCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // CompareExchange returns the value it found in the field. The loop ends only
                     // when that equals previous, which means our combined delegate was stored.
-                    current = System.Threading.Interlocked.CompareExchange(ref this.de, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, combined, previous);
                 } while ((current != previous));
             }
             // Mirrors the add loop. Removing a handler that was never added leaves the list
             // unchanged and does not throw.
             remove {
-                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.de;
+                GetSecretItemHistoryByFieldNameCompletedEventHandler current = this.GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
                 do {
                     previous = current;
@@ -42,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                     // twice therefore needs two removals before it stops firing. Removing the last
                     // handler yields null.
                     GetSecretItemHistoryByFieldNameCompletedEventHandler removed = ((GetSecretItemHistoryByFieldNameCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    current = System.Threading.Interlocked.CompareExchange(ref this.de, removed, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretItemHistoryByFieldNameCompletedEvent, removed, previous);
                 } while ((current != previous));
             }
         }
@@ -74,8 +76,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             // The callback delegate is created once and then reused for every later call. The
             // check is not synchronized, so two threads may each create one. Either works, because
             // both point to the same completion method.
-            if ((this.fcm == null)) {
-                this.fcm = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
+            if ((this.ApproveSecretAccessRequestOperationCompleted == null)) {
+                this.ApproveSecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnApproveSecretAccessRequestOperationCompleted);
             }
             // InvokeAsync returns at once. The callback is later posted through the
             // SynchronizationContext captured here, so handlers run on the caller's context (for
@@ -83,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             this.InvokeAsync("ApproveSecretAccessRequest", new object[] {
                         approvalId,
                         hours,
-                        userOverride}, this.fcm, userState);
+                        userOverride}, this.ApproveSecretAccessRequestOperationCompleted, userState);
         }
         
         /// <summary>
@@ -92,14 +94,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// </summary>
         private void OnApproveSecretAccessRequestOperationCompleted(object arg) {
             // When nobody is subscribed, the result is dropped without building event args.
-            if ((this.bd != null)) {
+            if ((this.ApproveSecretAccessRequestCompleted != null)) {
                 // The protocol always posts InvokeCompletedEventArgs to this callback, so the cast
                 // holds.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. Reading
                 // Result on the new args when Error is set or Cancelled is true throws, so
                 // handlers should check those first.
-                this.bd(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ApproveSecretAccessRequestCompleted(this, new ApproveSecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -120,21 +122,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
-            if ((this.fcn == null)) {
-                this.fcn = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
+            if ((this.DenySecretAccessRequestOperationCompleted == null)) {
+                this.DenySecretAccessRequestOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDenySecretAccessRequestOperationCompleted);
             }
             this.InvokeAsync("DenySecretAccessRequest", new object[] {
                         approvalId,
-                        userOverride}, this.fcn, userState);
+                        userOverride}, this.DenySecretAccessRequestOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern as the approve handler, with deny-specific args.
         /// </summary>
         private void OnDenySecretAccessRequestOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.DenySecretAccessRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DenySecretAccessRequestCompleted(this, new DenySecretAccessRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -155,20 +157,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void AddUserAsync(User newUser, object userState) {
-            if ((this.fco == null)) {
-                this.fco = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
+            if ((this.AddUserOperationCompleted == null)) {
+                this.AddUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddUserOperationCompleted);
             }
             this.InvokeAsync("AddUser", new object[] {
-                        newUser}, this.fco, userState);
+                        newUser}, this.AddUserOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern. The user result is exposed through AddUserCompletedEventArgs.
         /// </summary>
         private void OnAddUserOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.AddUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddUserCompleted(this, new AddUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -191,22 +193,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void FolderCreateAsync(string folderName, int parentFolderId, int folderTypeId, object userState) {
-            if ((this.fcp == null)) {
-                this.fcp = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
+            if ((this.FolderCreateOperationCompleted == null)) {
+                this.FolderCreateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnFolderCreateOperationCompleted);
             }
             this.InvokeAsync("FolderCreate", new object[] {
                         folderName,
                         parentFolderId,
-                        folderTypeId}, this.fcp, userState);
+                        folderTypeId}, this.FolderCreateOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for folder creation.
         /// </summary>
         private void OnFolderCreateOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.FolderCreateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FolderCreateCompleted(this, new FolderCreateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -226,20 +228,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void GetSecretLegacyAsync(int secretId, object userState) {
-            if ((this.fcq == null)) {
-                this.fcq = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
+            if ((this.GetSecretLegacyOperationCompleted == null)) {
+                this.GetSecretLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretLegacyOperationCompleted);
             }
             this.InvokeAsync("GetSecretLegacy", new object[] {
-                        secretId}, this.fcq, userState);
+                        secretId}, this.GetSecretLegacyOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for the legacy single-secret fetch.
         /// </summary>
         private void OnGetSecretLegacyOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.GetSecretLegacyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretLegacyCompletedEvent(this, new GetSecretLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,22 +264,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void GetSecretAsync(int secretId, System.Nullable<bool> loadSettingsAndPermissions, CodeResponse[] codeResponses, object userState) {
-            if ((this.fcr == null)) {
-                this.fcr = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
+            if ((this.GetSecretOperationCompleted == null)) {
+                this.GetSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretOperationCompleted);
             }
             this.InvokeAsync("GetSecret", new object[] {
                         secretId,
                         loadSettingsAndPermissions,
-                        codeResponses}, this.fcr, userState);
+                        codeResponses}, this.GetSecretOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for GetSecret.
         /// </summary>
         private void OnGetSecretOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.GetSecretCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretCompletedEvent(this, new GetSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,22 +301,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void GetSecretsByFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, object userState) {
-            if ((this.fcs == null)) {
-                this.fcs = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
+            if ((this.GetSecretsByFieldValueOperationCompleted == null)) {
+                this.GetSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("GetSecretsByFieldValue", new object[] {
                         fieldName,
                         searchTerm,
-                        showDeleted}, this.fcs, userState);
+                        showDeleted}, this.GetSecretsByFieldValueOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for the field-value lookup.
         /// </summary>
         private void OnGetSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.GetSecretsByFieldValueCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSecretsByFieldValueCompletedEvent(this, new GetSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -338,23 +340,23 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void SearchSecretsByFieldValueAsync(string fieldName, string searchTerm, bool showDeleted, bool showRestricted, object userState) {
-            if ((this.fct == null)) {
-                this.fct = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
+            if ((this.SearchSecretsByFieldValueOperationCompleted == null)) {
+                this.SearchSecretsByFieldValueOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFieldValueOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsByFieldValue", new object[] {
                         fieldName,
                         searchTerm,
                         showDeleted,
-                        showRestricted}, this.fct, userState);
+                        showRestricted}, this.SearchSecretsByFieldValueOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for the field-value search.
         /// </summary>
         private void OnSearchSecretsByFieldValueOperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.SearchSecretsByFieldValueCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsByFieldValueCompletedEvent(this, new SearchSecretsByFieldValueCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,22 +379,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void SearchSecretsAsync(string searchTerm, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState) {
-            if ((this.fcu == null)) {
-                this.fcu = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
+            if ((this.SearchSecretsOperationCompleted == null)) {
+                this.SearchSecretsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsOperationCompleted);
             }
             this.InvokeAsync("SearchSecrets", new object[] {
                         searchTerm,
                         includeDeleted,
-                        includeRestricted}, this.fcu, userState);
+                        includeRestricted}, this.SearchSecretsOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for SearchSecrets.
         /// </summary>
         private void OnSearchSecretsOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.SearchSecretsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsCompletedEvent(this, new SearchSecretsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -413,20 +415,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         
         /// <remarks/>
         public void SearchSecretsLegacyAsync(string searchTerm, object userState) {
-            if ((this.fcv == null)) {
-                this.fcv = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
+            if ((this.SearchSecretsLegacyOperationCompleted == null)) {
+                this.SearchSecretsLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsLegacyOperationCompleted);
             }
             this.InvokeAsync("SearchSecretsLegacy", new object[] {
-                        searchTerm}, this.fcv, userState);
+                        searchTerm}, this.SearchSecretsLegacyOperationCompleted, userState);
         }
         
         /// <summary>
         /// Same completion pattern for the legacy search.
         /// </summary>
         private void OnSearchSecretsLegacyOperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.SearchSecretsLegacyCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchSecretsLegacyCompletedEvent(this, new SearchSecretsLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -454,8 +456,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public void SearchSecretsByFolderAsync(string searchTerm, System.Nullable<int> folderId, bool includeSubFolders, System.Nullable<bool> includeDeleted, System.Nullable<bool> includeRestricted, object userState) {
             // Each operation caches its own callback field, so completions of different operations
             // never reach the wrong handler.
-            if ((this.fcw == null)) {
-                this.fcw = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
+            if ((this.SearchSecretsByFolderOperationCompleted == null)) {
+                this.SearchSecretsByFolderOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
             }
             // The async search has no completion method in view, so its result reaches callers
             // only through whatever that callback delivers.
@@ -464,7 +466,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                         folderId,
                         includeSubFolders,
                         includeDeleted,
-                        includeRestricted}, this.fcw, userState);
+                        includeRestricted}, this.SearchSecretsByFolderOperationCompleted, userState);
         }
     }
 }

@@ -150,6 +150,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90
             }
         }
         
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
+        
         public new bool UseDefaultCredentials {
             get {
                 return base.UseDefaultCredentials;

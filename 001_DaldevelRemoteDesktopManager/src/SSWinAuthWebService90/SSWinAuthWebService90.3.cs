@@ -46,8 +46,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public void SetCheckOutEnabledAsync(int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, System.Nullable<int> checkOutInterval, object userState) {
             // The callback delegate is built on first use and then reused for every later call of
             // this operation.
-            if ((this.fdz == null)) {
-                this.fdz = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
+            if ((this.SetCheckOutEnabledOperationCompleted == null)) {
+                this.SetCheckOutEnabledOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSetCheckOutEnabledOperationCompleted);
             }
             // The operation name and argument order must match the blocking form exactly. The
             // completion is posted back through the callback, not returned here.
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                         secretId,
                         setCheckOut,
                         setPasswordChangeOnCheckIn,
-                        checkOutInterval}, this.fdz, userState);
+                        checkOutInterval}, this.SetCheckOutEnabledOperationCompleted, userState);
         }
         
         /// <summary>
@@ -64,11 +64,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// </summary>
         private void OnSetCheckOutEnabledOperationCompleted(object arg) {
             // With cq null, the outcome is dropped, and so is any error. Nothing is thrown.
-            if ((this.cq != null)) {
+            if ((this.SetCheckOutEnabledCompleted != null)) {
                 // InvokeAsync always hands this callback an InvokeCompletedEventArgs, so the cast
                 // holds.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetCheckOutEnabledCompleted(this, new SetCheckOutEnabledCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -87,18 +87,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void GetAgentsAsync(object userState) {
-            if ((this.fea == null)) {
-                this.fea = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
+            if ((this.GetAgentsOperationCompleted == null)) {
+                this.GetAgentsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
             }
             // This uses its own cached callback, fea. Sharing a callback across operations would
             // raise the wrong completion event.
-            this.InvokeAsync("GetAgents", new object[0], this.fea, userState);
+            this.InvokeAsync("GetAgents", new object[0], this.GetAgentsOperationCompleted, userState);
         }
         
         private void OnGetAgentsOperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.GetAgentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAgentsCompleted(this, new GetAgentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -115,18 +115,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void AssignAgentAsync(int secretId, int agentId, object userState) {
-            if ((this.feb == null)) {
-                this.feb = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
+            if ((this.AssignAgentOperationCompleted == null)) {
+                this.AssignAgentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
             }
             this.InvokeAsync("AssignAgent", new object[] {
                         secretId,
-                        agentId}, this.feb, userState);
+                        agentId}, this.AssignAgentOperationCompleted, userState);
         }
         
         private void OnAssignAgentOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.AssignAgentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignAgentCompleted(this, new AssignAgentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -158,8 +158,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void AddSecretCustomAuditAsync(int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState) {
-            if ((this.fec == null)) {
-                this.fec = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
+            if ((this.AddSecretCustomAuditOperationCompleted == null)) {
+                this.AddSecretCustomAuditOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretCustomAuditOperationCompleted);
             }
             this.InvokeAsync("AddSecretCustomAudit", new object[] {
                         secretId,
@@ -167,16 +167,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                         ipAddress,
                         referenceId,
                         ticketNumber,
-                        userId}, this.fec, userState);
+                        userId}, this.AddSecretCustomAuditOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raises the audit completion only when ct is set.
         /// </summary>
         private void OnAddSecretCustomAuditOperationCompleted(object arg) {
-            if ((this.ct != null)) {
+            if ((this.AddSecretCustomAuditCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ct(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddSecretCustomAuditCompleted(this, new AddSecretCustomAuditCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,24 +203,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void UpdateSecretPermissionAsync(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState) {
-            if ((this.fed == null)) {
-                this.fed = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
+            if ((this.UpdateSecretPermissionOperationCompleted == null)) {
+                this.UpdateSecretPermissionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretPermissionOperationCompleted);
             }
             this.InvokeAsync("UpdateSecretPermission", new object[] {
                         secretId,
                         groupOrUserRecord,
                         view,
                         edit,
-                        owner}, this.fed, userState);
+                        owner}, this.UpdateSecretPermissionOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raised only when cu is non-null. Otherwise the outcome is discarded.
         /// </summary>
         private void OnUpdateSecretPermissionOperationCompleted(object arg) {
-            if ((this.cu != null)) {
+            if ((this.UpdateSecretPermissionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cu(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateSecretPermissionCompleted(this, new UpdateSecretPermissionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -243,17 +243,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void CheckInByKeyAsync(string sessionKey, object userState) {
-            if ((this.fee == null)) {
-                this.fee = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
+            if ((this.CheckInByKeyOperationCompleted == null)) {
+                this.CheckInByKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
             }
             this.InvokeAsync("CheckInByKey", new object[] {
-                        sessionKey}, this.fee, userState);
+                        sessionKey}, this.CheckInByKeyOperationCompleted, userState);
         }
         
         private void OnCheckInByKeyOperationCompleted(object arg) {
-            if ((this.cv != null)) {
+            if ((this.CheckInByKeyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cv(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CheckInByKeyCompleted(this, new CheckInByKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -271,19 +271,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void WhoAmIAsync(object userState) {
-            if ((this.fef == null)) {
-                this.fef = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
+            if ((this.WhoAmIOperationCompleted == null)) {
+                this.WhoAmIOperationCompleted = new System.Threading.SendOrPostCallback(this.OnWhoAmIOperationCompleted);
             }
-            this.InvokeAsync("WhoAmI", new object[0], this.fef, userState);
+            this.InvokeAsync("WhoAmI", new object[0], this.WhoAmIOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raised only when cw is non-null.
         /// </summary>
         private void OnWhoAmIOperationCompleted(object arg) {
-            if ((this.cw != null)) {
+            if ((this.WhoAmICompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cw(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.WhoAmICompleted(this, new WhoAmICompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,16 +301,16 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void GetAllGroupsAsync(object userState) {
-            if ((this.feg == null)) {
-                this.feg = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
+            if ((this.GetAllGroupsOperationCompleted == null)) {
+                this.GetAllGroupsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAllGroupsOperationCompleted);
             }
-            this.InvokeAsync("GetAllGroups", new object[0], this.feg, userState);
+            this.InvokeAsync("GetAllGroups", new object[0], this.GetAllGroupsOperationCompleted, userState);
         }
         
         private void OnGetAllGroupsOperationCompleted(object arg) {
-            if ((this.cx != null)) {
+            if ((this.GetAllGroupsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cx(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetAllGroupsCompletedEvent(this, new GetAllGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,18 +331,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void AssignUserToGroupAsync(int userId, int groupId, object userState) {
-            if ((this.feh == null)) {
-                this.feh = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
+            if ((this.AssignUserToGroupOperationCompleted == null)) {
+                this.AssignUserToGroupOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignUserToGroupOperationCompleted);
             }
             this.InvokeAsync("AssignUserToGroup", new object[] {
                         userId,
-                        groupId}, this.feh, userState);
+                        groupId}, this.AssignUserToGroupOperationCompleted, userState);
         }
         
         private void OnAssignUserToGroupOperationCompleted(object arg) {
-            if ((this.cy != null)) {
+            if ((this.AssignUserToGroupCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AssignUserToGroupCompletedEvent(this, new AssignUserToGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -362,20 +362,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void GetSSHLoginCredentialsAsync(int secretId, object userState) {
-            if ((this.fei == null)) {
-                this.fei = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
+            if ((this.GetSSHLoginCredentialsOperationCompleted == null)) {
+                this.GetSSHLoginCredentialsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsOperationCompleted);
             }
             this.InvokeAsync("GetSSHLoginCredentials", new object[] {
-                        secretId}, this.fei, userState);
+                        secretId}, this.GetSSHLoginCredentialsOperationCompleted, userState);
         }
         
         /// <summary>
         /// The event args carry the credential result to every subscriber of cz.
         /// </summary>
         private void OnGetSSHLoginCredentialsOperationCompleted(object arg) {
-            if ((this.cz != null)) {
+            if ((this.GetSSHLoginCredentialsCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cz(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsCompletedEvent(this, new GetSSHLoginCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,18 +397,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void GetSSHLoginCredentialsWithMachineAsync(int secretId, string machine, object userState) {
-            if ((this.fej == null)) {
-                this.fej = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
+            if ((this.GetSSHLoginCredentialsWithMachineOperationCompleted == null)) {
+                this.GetSSHLoginCredentialsWithMachineOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSSHLoginCredentialsWithMachineOperationCompleted);
             }
             this.InvokeAsync("GetSSHLoginCredentialsWithMachine", new object[] {
                         secretId,
-                        machine}, this.fej, userState);
+                        machine}, this.GetSSHLoginCredentialsWithMachineOperationCompleted, userState);
         }
         
         private void OnGetSSHLoginCredentialsWithMachineOperationCompleted(object arg) {
-            if ((this.da != null)) {
+            if ((this.GetSSHLoginCredentialsWithMachineCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSSHLoginCredentialsWithMachineCompletedEvent(this, new GetSSHLoginCredentialsWithMachineCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -429,18 +429,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void SearchUsersAsync(string searchTerm, bool includeInactiveUsers, object userState) {
-            if ((this.fek == null)) {
-                this.fek = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
+            if ((this.SearchUsersOperationCompleted == null)) {
+                this.SearchUsersOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchUsersOperationCompleted);
             }
             this.InvokeAsync("SearchUsers", new object[] {
                         searchTerm,
-                        includeInactiveUsers}, this.fek, userState);
+                        includeInactiveUsers}, this.SearchUsersOperationCompleted, userState);
         }
         
         private void OnSearchUsersOperationCompleted(object arg) {
-            if ((this.db != null)) {
+            if ((this.SearchUsersCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchUsersCompletedEvent(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -459,17 +459,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         public void GetUserAsync(int userId, object userState) {
-            if ((this.fel == null)) {
-                this.fel = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
+            if ((this.GetUserOperationCompleted == null)) {
+                this.GetUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUserOperationCompleted);
             }
             this.InvokeAsync("GetUser", new object[] {
-                        userId}, this.fel, userState);
+                        userId}, this.GetUserOperationCompleted, userState);
         }
         
         private void OnGetUserOperationCompleted(object arg) {
-            if ((this.dc != null)) {
+            if ((this.GetUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetUserCompletedEvent(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -495,20 +495,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// pending could change what is sent.
         /// </summary>
         public void UpdateUserAsync(User user, object userState) {
-            if ((this.fem == null)) {
-                this.fem = new System.Threading.SendOrPostCallback(this.OnUpdateUserOperationCompleted);
+            if ((this.UpdateUserOperationCompleted == null)) {
+                this.UpdateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateUserOperationCompleted);
             }
             this.InvokeAsync("UpdateUser", new object[] {
-                        user}, this.fem, userState);
+                        user}, this.UpdateUserOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raised only when dd is non-null. The result, or its error, is otherwise lost.
         /// </summary>
         private void OnUpdateUserOperationCompleted(object arg) {
-            if ((this.dd != null)) {
+            if ((this.UpdateUserCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new UpdateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateUserCompletedEvent(this, new UpdateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

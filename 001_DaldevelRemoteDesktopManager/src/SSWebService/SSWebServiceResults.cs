@@ -1,0 +1,174 @@
+// The data types of the vault's SOAP service that the proxy's calls send and receive, with the
+// members that the readers use.
+namespace Daldevel.RemoteDesktopManager.SSWebService
+{
+[System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class AddSecretResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class AuthenticateResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class CodeResponse
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class CreateFolderResult : WebServiceResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class Dependency
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class FileDownloadResult : WebServiceResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class Folder
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GeneratePasswordResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GenericResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetAgentsResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetAllGroupsResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetDependenciesResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetFavoritesResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetFolderResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetFoldersResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetSecretAuditResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetSecretResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetSecretTemplateFieldsResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetSecretTemplatesResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetSecretsByFieldValueResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetUserResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class GetUsersResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class Permission
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class RequestApprovalResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SSHCredentialsResult : WebServiceResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SearchFolderResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SearchSecretsResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SecretItem
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SqlScriptArgument
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class TokenIsValidResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class User
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class UserInfoResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class VersionGetResult
+    {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class WebServiceResult
+    {
+    }
+}
