@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager
             return connection.BeyondTrustPasswordSafeConsole.Domain;
         }
 
-        public override string GetHostPassword(Connection connection)
+        public override string GetHostPassword(Connection connection, bool resolving = true)
         {
             if (connection == null)
                 return string.Empty;

@@ -139,6 +139,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		/// <summary>
+		/// The colour set the type's images are drawn in; each kind of entry overrides it.
+		/// </summary>
+		public virtual Managers.ImagePaletteType ImagePaletteType
+		{
+			get { return Managers.ImagePaletteType.Session; }
+		}
+
+		/// <summary>
 		/// Returns a copy, so callers cannot change the list.
 		/// </summary>
 		public InstallationPathInfo[] InstallationPathInfos

@@ -409,7 +409,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return GetHostWithPort(connection);
         }
 
-        public virtual string GetHostPassword(Connection connection)
+        public virtual string GetHostPassword(Connection connection, bool resolving = true)
         {
             return string.Empty;
         }

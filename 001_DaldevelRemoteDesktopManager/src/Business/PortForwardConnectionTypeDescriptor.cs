@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return connection.Terminal.Host;
         }
 
-        public override string GetHostPassword(Connection connection)
+        public override string GetHostPassword(Connection connection, bool resolving = true)
         {
             return connection.Terminal.Password;
         }

@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return connection.Ftp.Host;
         }
 
-        public override string GetHostPassword(Connection connection)
+        public override string GetHostPassword(Connection connection, bool resolving = true)
         {
             // Anonymous sessions report no password and no user name, whatever is stored.
             if (connection == null || connection.Ftp.Anonymous)

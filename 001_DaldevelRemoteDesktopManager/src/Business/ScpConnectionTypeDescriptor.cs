@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Anonymous sessions report no password even if one is stored.
         /// </summary>
-        public override string GetHostPassword(Connection connection)
+        public override string GetHostPassword(Connection connection, bool resolving = true)
         {
             if (connection == null || connection.Scp.Anonymous)
             {

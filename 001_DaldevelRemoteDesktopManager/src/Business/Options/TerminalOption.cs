@@ -69,28 +69,28 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.Font = string.Empty;
             this.FontHeight = 10;
             
-            this.DisableKeypadMode = DefaultBoolean.No;
-            this.DisconnectAction = TerminalDisconnectAction.KeepSessionAndDestroyOutputWindow;
-            this.ErrorDisplayMode = DefaultBoolean.Yes;
-            this.KeypadMode = TerminalKeypadMode.Xterm;
-            this.MouseClickMode = TerminalMouseClickMode.None;
-            this.CursorBlink = TerminalCursorBlink.No;
+            this.DisableKeypadMode = DefaultBoolean.False;
+            this.DisconnectAction = TerminalDisconnectAction.KeepOpen;
+            this.ErrorDisplayMode = DefaultBoolean.True;
+            this.KeypadMode = TerminalKeypadMode.Enable;
+            this.MouseClickMode = TerminalMouseClickMode.Windows;
+            this.CursorBlink = TerminalCursorBlink.Off;
             this.BackspaceKeyMode = TerminalBackspaceKeyMode.Default;
             
-            this.ForceScrollHistory = DefaultBoolean.Yes;
-            this.AlwaysAcceptFingerprint = DefaultBoolean.No;
-            this.InteractiveAuthOnTerminal = DefaultBoolean.No;
-            this.ResetScrollOnDisplay = DefaultBoolean.Yes;
+            this.ForceScrollHistory = DefaultBoolean.True;
+            this.AlwaysAcceptFingerprint = DefaultBoolean.False;
+            this.InteractiveAuthOnTerminal = DefaultBoolean.False;
+            this.ResetScrollOnDisplay = DefaultBoolean.True;
 
             this.ShowToolbar = true;
             this.DoubleClickDelimiters = string.Empty;
 
             this.LogPath = string.Empty;
-            this.LogOverwriteMode = TerminalLogOverwriteMode.Warn;
+            this.LogOverwriteMode = TerminalLogOverwriteMode.Prompt;
             
             this.X11AuthorityFilePath = string.Empty;
             this.X11DisplayLocation = string.Empty;
-            this.EnableX11Forwarding = DefaultBoolean.No;
+            this.EnableX11Forwarding = DefaultBoolean.False;
             
             this.TextSearchType = SSHTerminalSearchType.FindNext;
             this.TextSearchDirection = SSHTerminalSearchDirection.Up;
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(SSHTerminalSearchType.FindNext)]
         public SSHTerminalSearchType TextSearchType { get; set; }
 
-        [DefaultValue(DefaultBoolean.No)]
+        [DefaultValue(DefaultBoolean.False)]
         public DefaultBoolean AlwaysAcceptFingerprint { get; set; }
 
         [DefaultValue(TerminalBackspaceKeyMode.Default)]
@@ -180,25 +180,25 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("#BBBBBB")]
         public string ColorDefaultForeground { get; set; }
 
-        [DefaultValue(TerminalCursorBlink.No)]
+        [DefaultValue(TerminalCursorBlink.Off)]
         public TerminalCursorBlink CursorBlink { get; set; }
 
         [DefaultValue(TerminalCursorType.Block)]
         public TerminalCursorType CursorType { get; set; }
 
-        [DefaultValue(DefaultBoolean.No)]
+        [DefaultValue(DefaultBoolean.False)]
         public DefaultBoolean DisableKeypadMode { get; set; }
 
-        [DefaultValue(TerminalDisconnectAction.KeepSessionAndDestroyOutputWindow)]
+        [DefaultValue(TerminalDisconnectAction.KeepOpen)]
         public TerminalDisconnectAction DisconnectAction { get; set; }
 
         [DefaultValue("")]
         public string DoubleClickDelimiters { get; set; }
 
-        [DefaultValue(DefaultBoolean.No)]
+        [DefaultValue(DefaultBoolean.False)]
         public DefaultBoolean EnableX11Forwarding { get; set; }
 
-        [DefaultValue(DefaultBoolean.Yes)]
+        [DefaultValue(DefaultBoolean.True)]
         public DefaultBoolean ErrorDisplayMode { get; set; }
 
         [DefaultValue("")]
@@ -213,22 +213,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(TerminalFontQuality.Default)]
         public TerminalFontQuality FontQuality { get; set; }
 
-        [DefaultValue(DefaultBoolean.Yes)]
+        [DefaultValue(DefaultBoolean.True)]
         public DefaultBoolean ForceScrollHistory { get; set; }
 
-        [DefaultValue(DefaultBoolean.No)]
+        [DefaultValue(DefaultBoolean.False)]
         public DefaultBoolean InteractiveAuthOnTerminal { get; set; }
 
-        [DefaultValue(TerminalKeypadMode.Xterm)]
+        [DefaultValue(TerminalKeypadMode.Enable)]
         public TerminalKeypadMode KeypadMode { get; set; }
 
-        [DefaultValue(TerminalLogOverwriteMode.Warn)]
+        [DefaultValue(TerminalLogOverwriteMode.Prompt)]
         public TerminalLogOverwriteMode LogOverwriteMode { get; set; }
 
         [DefaultValue("")]
         public string LogPath { get; set; }
 
-        [DefaultValue(TerminalMouseClickMode.None)]
+        [DefaultValue(TerminalMouseClickMode.Windows)]
         public TerminalMouseClickMode MouseClickMode { get; set; }
 
         [DefaultValue(false)]
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool OverrideFont { get; set; }
 
-        [DefaultValue(DefaultBoolean.Yes)]
+        [DefaultValue(DefaultBoolean.True)]
         public DefaultBoolean ResetScrollOnDisplay { get; set; }
 
         [DefaultValue(true)]
@@ -284,7 +284,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// Not assigned in the constructor, so the attribute value has to be the enum's zero member
         /// for the default to hold.
         /// </summary>
-        [DefaultValue(X11AuthenticationProtocol.MitMagicCookie1)]
+        [DefaultValue(X11AuthenticationProtocol.Default)]
         public X11AuthenticationProtocol X11Protocol { get; set; }
 
         /// <summary>
