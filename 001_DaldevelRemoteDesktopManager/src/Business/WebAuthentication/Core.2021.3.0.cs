@@ -4,7 +4,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
 	/// Adds the key and user id that web authentication needs on top of the login credentials. The
 	/// key is kept as a base64url string.
 	/// </summary>
-	public class WebAuthenticationUser : Cloud.ApiWrapper.DaldevelLoginCredentials
+	public class WebAuthenticationUser : Daldevel.Cloud.ApiWrapper.DaldevelLoginCredentials
 	{
 		string privateKeyBase64Url;
 		string userId;
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 			this.Name = name;
 		}
 
-		[System.ComponentModel.DefaultValue(RemoteDesktopManager.ShortcutMappingMode.Ignore)]
+		[System.ComponentModel.DefaultValue(RemoteDesktopManager.ShortcutMappingMode.Default)]
 		public RemoteDesktopManager.ShortcutMappingMode Mode { get; set; }
 		[System.ComponentModel.DefaultValue("")]
 		public string Shortcut { get; set; }
