@@ -114,7 +114,6 @@ namespace Daldevel.RemoteDesktopManager.Business.ConnectionLoaders { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionProxy { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeDescriptors { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeSettings.VPN { }
-namespace Daldevel.RemoteDesktopManager.Business.Connections.Attributes { }
 namespace Daldevel.RemoteDesktopManager.Business.Connector.ImmyBot { }
 namespace Daldevel.RemoteDesktopManager.Business.Connector.Synology { }
 namespace Daldevel.RemoteDesktopManager.Business.Connectors.FileTransfer { }
@@ -177,7 +176,6 @@ namespace Daldevel.RemoteDesktopManager.Business.HubService { }
 namespace Daldevel.RemoteDesktopManager.Business.ImportExport { }
 namespace Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager { }
 namespace Daldevel.RemoteDesktopManager.Business.InstallerUpdate { }
-namespace Daldevel.RemoteDesktopManager.Business.Interfaces { }
 namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }
 namespace Daldevel.RemoteDesktopManager.Business.Logger { }
@@ -486,6 +484,10 @@ namespace Java.Security { }
 namespace Java.Util.Concurrent { }
 namespace OnePasswordManagement { }
 namespace PasswordBoxManagement { }
+namespace PasswordManagerAccess { }
+namespace PasswordManagerAccess.BitwardenAuthenticator { }
+namespace PasswordManagerAccess.TrueKey.Ui { }
+namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }

@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     using Daldevel.RemoteDesktopManager.Business;
     using Daldevel.RemoteDesktopManager.Business.DataSources;
     using Daldevel.RemoteDesktopManager.Business.Entities;
-    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.Utils;
     using System;
@@ -104,6 +104,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         public static ConnectionEngine Engine => EngineCurrencyManager.PrivateVaultEngine;
+
+        /// <summary>
+        /// True while the screens show the private vault (the personal view).
+        /// </summary>
+        public static bool IsCurrent => UIService.ViewMode == ViewMode.PersonalConnectionView;
 
         public static bool IsLoaded
         {
