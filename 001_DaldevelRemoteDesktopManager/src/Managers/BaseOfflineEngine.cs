@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public bool IsMeta { get; set; }
 
-        public virtual string OfflineFileName => FileService.GetOfflineFileName(this.DataSource, null, this.IsMeta);
+        public virtual string OfflineFileName => Kernel.FileService.GetOfflineFileName(this.DataSource, null, this.IsMeta);
 
         public string OfflineHash
         {
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         LogManager.LogDebug(ex);
                         //if we are in dev mode we want to know about this
-                        if (SystemService.IsDevelopmentComputer)
+                        if (Kernel.SystemService.IsDevelopmentComputer)
                         {
                             LogManager.LogDebug(this.SecurityInfo, DebugLevel.Error);
                         }
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     LogManager.LogDebug(ex);
 
-                    if (SystemService.IsDevelopmentComputer)
+                    if (Kernel.SystemService.IsDevelopmentComputer)
                     {
                         LogManager.LogDebug(this.StatsInfo, DebugLevel.Error);
                     }
@@ -1034,17 +1034,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 switch (offline.OfflineAction)
                 {
                     case OfflineAction.Merge:
-                        ConnectionService.DoMergeConnections(this.ConnectionEngine, new[] { change.Offline }, false);
+                        Kernel.ConnectionService.DoMergeConnections(this.ConnectionEngine, new[] { change.Offline }, false);
                         this.AddOrUpdate(change.Offline, change.Offline.OfflineAction, change.OriginalXml);
                         break;
 
                     case OfflineAction.New:
-                        ConnectionService.DoMergeConnections(this.ConnectionEngine, new[] { change.Offline }, false);
+                        Kernel.ConnectionService.DoMergeConnections(this.ConnectionEngine, new[] { change.Offline }, false);
                         this.AddOrUpdate(change.Offline, change.Offline.OfflineAction, change.OriginalXml);
                         break;
 
                     case OfflineAction.SetToNew:
-                        ConnectionService.RemoveConnectionByID(offline.ID);
+                        Kernel.ConnectionService.RemoveConnectionByID(offline.ID);
                         this.AddOrUpdate(change.Offline, change.Offline.OfflineAction, change.OriginalXml);
                         break;
                 }

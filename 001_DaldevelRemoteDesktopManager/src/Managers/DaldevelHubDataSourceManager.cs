@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         // Properties
         //-----------------
-        public static bool IsCurrentDataSource => DataSourceManager.CurrentDataSource is HubConnectionDataSource;
+        public static bool IsCurrentDataSource => ConnectionManager.DataSource is HubConnectionDataSource;
 
         // Hub Dedicated Methods
         //-----------------

@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static readonly Dictionary<Guid, byte[]> DataKeys = new Dictionary<Guid, byte[]>();
         private static readonly Dictionary<Guid, HubPersonalClient> Clients = new Dictionary<Guid, HubPersonalClient>();
 
-        public static bool IsCurrentDataSource => DataSourceManager.CurrentDataSource is HubPersonalConnectionDataSource;
+        public static bool IsCurrentDataSource => ConnectionManager.DataSource is HubPersonalConnectionDataSource;
 
         // Connection
 

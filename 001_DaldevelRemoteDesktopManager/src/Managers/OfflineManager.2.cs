@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void ClearOfflineFile(BaseConnectionDataSource dataSource = null)
         {
-            dataSource ??= DataSourceManager.CurrentDataSource;
+            dataSource ??= ConnectionManager.DataSource;
 
             // Clears the given source, then its private vault source; the loop stops after a
             // private-vault source or when no private source exists.

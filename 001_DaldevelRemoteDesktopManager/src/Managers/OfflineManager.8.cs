@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					{
 						throw;
 					}
-					ConnectionService.IsReady = true;
+					Kernel.ConnectionService.IsReady = true;
 					engine.DataSource.IsOffline = true;
 					UIService.RefreshDataSources();
 					return true;
@@ -88,14 +88,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 							{
 								if (!engineBlamed.DataSource.PrivateVaultParentDataSource.IsLogged)
 								{
-									ConnectionService.RefreshConnections(engineBlamed.DataSource.PrivateVaultParentDataSource.Engine);
+									Kernel.ConnectionService.RefreshConnections(engineBlamed.DataSource.PrivateVaultParentDataSource.Engine);
 									if (OfflineManager.IsOffline)
 									{
 										return true;
 									}
 								}
 							}
-							ConnectionService.RefreshConnections(engineBlamed);
+							Kernel.ConnectionService.RefreshConnections(engineBlamed);
 						}
 						// A refresh can switch the session offline; syncing stops there and still
 						// returns true.
@@ -111,14 +111,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 							{
 								if (!engineBlamed.DataSource.PrivateVaultParentDataSource.IsLogged)
 								{
-									ConnectionService.RefreshConnections(engineBlamed.DataSource.PrivateVaultParentDataSource.Engine);
+									Kernel.ConnectionService.RefreshConnections(engineBlamed.DataSource.PrivateVaultParentDataSource.Engine);
 									if (OfflineManager.IsOffline)
 									{
 										return true;
 									}
 								}
 							}
-							ConnectionService.RefreshConnections(engineBlamed);
+							Kernel.ConnectionService.RefreshConnections(engineBlamed);
 							cachedConnections = engineBlamed.Connections;
 						}
 						if (!ArrayUtils.IsNullOrEmpty<OfflineChange>(changes))
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						{
 							blame.Key.DataSource.AllowOfflineCaching = true;
 						});
-						ConnectionService.RefreshConnections(null);
+						Kernel.ConnectionService.RefreshConnections(null);
 					}
 				}
 				OfflineManager.IsSyncingChanges = false;

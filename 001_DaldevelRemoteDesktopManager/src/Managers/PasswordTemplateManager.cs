@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return false;
 				}
 
-				var settings = DataSourceManager.DataSourceSettings;
+				var settings = ConnectionManager.DataSourceSettings;
 				if (settings == null)
 				{
 					return false;
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			get
 			{
-				var settings = DataSourceManager.DataSourceSettings;
+				var settings = ConnectionManager.DataSourceSettings;
 				if (settings == null)
 				{
 					return false;
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		        if (DataSourceManager.DataSource == null)
 			        return false;
 
-		        var settings = DataSourceManager.DataSourceSettings;
+		        var settings = ConnectionManager.DataSourceSettings;
 		        if (settings == null)
 			        return false;
 

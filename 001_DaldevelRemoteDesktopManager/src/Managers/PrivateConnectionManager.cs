@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     return false;
                 }
-                if (!DataSourceManager.IsConnected)
+                if (!DataSourceManager.IsReady)
                 {
                     return false;
                 }
@@ -148,15 +148,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
                 // When the main data source is this online type, its login state decides, not the
                 // private source's.
-                if (DataSourceManager.DS is RDMOConnectionDataSource)
+                if (ConnectionManager.DataSource is RDMOConnectionDataSource)
                 {
-                    return DataSourceManager.DS.IsLogged;
+                    return ConnectionManager.DataSource.IsLogged;
                 }
                 return source.IsLogged;
             }
         }
 
-        public static BaseConnectionDataSource PrivateDataSource => GetPrivateDataSource(DataSourceManager.DS);
+        public static BaseConnectionDataSource PrivateDataSource => GetPrivateDataSource(ConnectionManager.DataSource);
 
         public static Image RepositoryImage
         {
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         public static string GetPrivateConnectionCacheID() =>
-            OfflineManager.IsOffline ? OfflineManager.PrivateConnectionCacheID : DataSourceManager.DS.Security.GetPrivateConnectionCacheID();
+            OfflineManager.IsOffline ? OfflineManager.PrivateConnectionCacheID : ConnectionManager.DataSource.Security.GetPrivateConnectionCacheID();
 
         public static BaseConnectionDataSource GetPrivateDataSource(BaseConnectionDataSource dataSource)
         {
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (dataSource == null)
             {
-                dataSource = DataSourceManager.DS;
+                dataSource = ConnectionManager.DataSource;
             }
             if (dataSource == null)
             {
@@ -320,7 +320,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Without offline fallback the server is always asked and nothing is cached.
             if (!OfflineManager.AllowOffline(OfflineMode.WhenDSConnectionFailed))
             {
-                return DataSourceManager.DS.Security.GetPrivateConnections();
+                return ConnectionManager.DataSource.Security.GetPrivateConnections();
             }
             string privateConnectionCacheID = OfflineManager.PrivateConnectionCacheID;
             // When the cache ID matches, cached content is returned, or null if the caller only
@@ -338,7 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
                 LogManager.LogDebug("PrivateConnections loaded from Offline Cache", DebugLevel.Warning);
             }
-            string content = DataSourceManager.DS.Security.GetPrivateConnections();
+            string content = ConnectionManager.DataSource.Security.GetPrivateConnections();
             OfflineManager.SetPrivateConnections(content, cacheID, null);
             return content;
         }
@@ -395,7 +395,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             }
                             if (dataSource.IsOffline)
                             {
-                                DataSourceManager.LoadConnections(dataSource);
+                                Kernel.ConnectionService.LoadConnections(dataSource);
                                 isLoaded = true;
                                 return;
                             }
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             {
                                 return;
                             }
-                            loadImages = DataSourceManager.LoadConnections(dataSource);
+                            loadImages = Kernel.ConnectionService.LoadConnections(dataSource);
                             isLoaded = true;
                             // The cache ID is taken after the load so the offline copy saved next
                             // matches what was loaded.
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // migration.
                             if (migrated || engineMigrated)
                             {
-                                loadImages = DataSourceManager.LoadConnections(dataSource);
+                                loadImages = Kernel.ConnectionService.LoadConnections(dataSource);
                                 if (migrated)
                                 {
                                     dataSource.ConnectionCacheID = dataSource.GetConnectionCacheID();
@@ -462,7 +462,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (!OfflineManager.IsOffline)
                 {
-                    DataSourceManager.DS.Security.SavePersonalConnections(content);
+                    ConnectionManager.DataSource.Security.SavePersonalConnections(content);
                 }
                 // The offline copy is always updated, so edits made offline remain available. They
                 // reach the server only when saved while online.

@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // The requested flag is kept only when the current data source is ready and not
                 // offline.
                 getPamCheckOuts = getPamCheckOuts
-                    && (DataSourceManager.CurrentDataSource.IsReady && (DataSourceManager.CurrentDataSource.IsOffline == false));
+                    && (ConnectionManager.DataSource.IsReady && (ConnectionManager.DataSource.IsOffline == false));
             }
 
             // Entries flagged ExcludeFromNotifications are left out of both the expired and the
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The HTTP and SQLite warnings are added even when license warnings are turned off.
             if (DataSourceManager.CurrentDataSourceType == ConnectionDataSource.Enums.DataSourceType.SQLServer)
             {
-                if ((DataSourceManager.CurrentDataSource as RDMSConnectionDataSource) is RDMSConnectionDataSource c)
+                if ((ConnectionManager.DataSource as RDMSConnectionDataSource) is RDMSConnectionDataSource c)
                 {
                     if (c.Server != null && c.Server.StartsWith("http://"))
                         result.Add(new DashboardWarning
@@ -447,7 +447,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (DataSourceManager.CurrentDataSourceType == ConnectionDataSource.Enums.DataSourceType.SQLite)
             {
-                if ((DataSourceManager.CurrentDataSource as SQLiteConnectionDataSource) is SQLiteConnectionDataSource c)
+                if ((ConnectionManager.DataSource as SQLiteConnectionDataSource) is SQLiteConnectionDataSource c)
                 {
                     // The path is expanded and made full first, so a relative path is checked
                     // against the drive it really resolves to.
@@ -460,7 +460,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
             }
 
-            var ds = DataSourceManager.CurrentDataSource;
+            var ds = ConnectionManager.DataSource;
             // Offline warnings set DisableHideWarning, so the user cannot dismiss them.
             if (ds.IsOffline)
             {

@@ -34,16 +34,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                if (DataSourceManager.Current != null)
+                if (ConnectionManager.DataSource != null)
                 {
-                    if (DataSourceManager.Current.Security.IsRoleSupported)
+                    if (ConnectionManager.DataSource.Security.IsRoleSupported)
                     {
                         return true;
                     }
 
-                    if (DataSourceManager.Current.DataSourceType == DataSourceType.LocalStandard)
+                    if (ConnectionManager.DataSource.DataSourceType == DataSourceType.LocalStandard)
                     {
-                        return DataSourceManager.Current.Security.IsUserSupported;
+                        return ConnectionManager.DataSource.Security.IsUserSupported;
                     }
 
                     return false;
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (ArrayUtils.IsNullOrEmpty(roles))
             {
-                if (DataSourceManager.Current.Security.IsRoleSupported)
+                if (ConnectionManager.DataSource.Security.IsRoleSupported)
                 {
                     return MsgResources.SelectRolesOrUsers;
                 }
@@ -386,7 +386,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (IsSupported)
             {
-                PermissionDataSourceSecurityRoleInfo info = GetPermissions(DataSourceManager.Settings, right);
+                PermissionDataSourceSecurityRoleInfo info = GetPermissions(ConnectionManager.DataSourceSettings, right);
 
                 switch (info.Override)
                 {
@@ -433,14 +433,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case SecurityRoleDataSourceRight.Export:
                     if (SecurityManager.CustomSecurity.CanExport)
                     {
-                        return DataSourceManager.Settings.UseLegacySecurity;
+                        return ConnectionManager.DataSourceSettings.UseLegacySecurity;
                     }
                     return false;
 
                 case SecurityRoleDataSourceRight.Import:
                     if (SecurityManager.CustomSecurity.CanImport)
                     {
-                        return DataSourceManager.Settings.UseLegacySecurity;
+                        return ConnectionManager.DataSourceSettings.UseLegacySecurity;
                     }
                     return false;
 
@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     bool canViewGlobalLogs = SecurityManager.CustomSecurity.CanViewGlobalLogs;
                     if (canViewGlobalLogs)
                     {
-                        return DataSourceManager.Settings.UseLegacySecurity;
+                        return ConnectionManager.DataSourceSettings.UseLegacySecurity;
                     }
                     return false;
             }
@@ -525,7 +525,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (RootConnectionManager.HasRootConnection)
                 {
-                    PermissionDataSourceSecurityRoleInfo permission = GetPermissions(DataSourceManager.Settings, right);
+                    PermissionDataSourceSecurityRoleInfo permission = GetPermissions(ConnectionManager.DataSourceSettings, right);
                     if (permission.Override == SecurityRoleOverride.Default)
                     {
                         permission = GetPermissions(RootConnectionManager.RootConnection.Root, right);
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                     continue;
                                 }
 
-                                var ds = DataSourceManager.Current;
+                                var ds = ConnectionManager.DataSource;
                                 // When the data source cannot hold system settings permissions,
                                 // vault settings are skipped and the walk goes on. If nothing
                                 // answers, the right's default is returned after the loop.
@@ -692,7 +692,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static InheritedRoleInfo GetVaultAccessInfo(SecurityRoleRight right)
         {
-            PermissionSecurityRoleInfo vaultPermission = DataSourceManager.Settings.GetVaultPermissions(right);
+            PermissionSecurityRoleInfo vaultPermission = ConnectionManager.DataSourceSettings.GetVaultPermissions(right);
 
             switch (vaultPermission.Override)
             {
@@ -735,7 +735,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static bool ConditionalGetDefaultValue(SecurityRoleRight right, bool defaultValue)
         {
-            PermissionSecurityRoleInfo vaultPermission = DataSourceManager.Settings.GetVaultPermissions(right);
+            PermissionSecurityRoleInfo vaultPermission = ConnectionManager.DataSourceSettings.GetVaultPermissions(right);
 
             switch (vaultPermission.Override)
             {
