@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// OAuth logs in by enterprise domain with an empty password; other login types use an
 			// account username and password.
-			if (credentials.Credentials.KeeperLoginType == KeeperLoginType.Oauth)
+			if (credentials.Credentials.KeeperLoginType == KeeperLoginType.SSO)
 			{
 				username = credentials.Credentials.KeeperEnterpriseDomain;
 				password = string.Empty;

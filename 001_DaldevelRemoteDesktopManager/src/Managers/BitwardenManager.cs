@@ -11,7 +11,6 @@ using PasswordManagerAccess.Bitwarden;
 using PasswordManagerAccess.Bitwarden.Ui;
 using PasswordManagerAccess.Common;
 using DuoDevice = PasswordManagerAccess.Common.DuoDevice;
-using DuoStatus = PasswordManagerAccess.Common.DuoStatus;
 using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Managers
@@ -160,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			    return ProvidePasscode(PasswordManagerAccessTwoFactorMode.YubiKey);
 		    }
 
-		    public void UpdateDuoStatus(DuoStatus status, string text)
+		    public void UpdateDuoStatus(PasswordManagerAccess.Common.DuoStatus status, string text)
 		    {
                 // Nothing to show on android
 		    }

@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static async System.Threading.Tasks.Task<KeeperSecurity.Vault.VaultOnline> Login(KeeperSecurity.Authentication.Async.Auth auth, KeeperLoginType loginType, string username, string password)
         {
-            if (loginType == (KeeperLoginType.Sso))
+            if (loginType == (KeeperLoginType.SSO))
             {
                 using (var stopwatch = DebugStopwatchManager.Create("login", true, ProfilerLevel.Verbose))
                 {
