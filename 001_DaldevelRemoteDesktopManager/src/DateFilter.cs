@@ -15,6 +15,7 @@ namespace Daldevel.RemoteDesktopManager
 		Last30Days,
 		Last31Days,
 		Last60Days,
-		Last90Days
+		Last90Days,
+		All
 	}
 }

@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Name comparison is exact and case-sensitive.
             while (source.Count(x => x.Name == copyName) != 0)
             {
-                if (OptionManager.Options.DuplicateEntrySuffixMethod == DuplicateSuffix.AlwaysSuffixStart)
+                if (OptionManager.Options.DuplicateEntrySuffixMethod == DuplicateEntrySuffixMethod.AlwaysSuffixStart)
                 {
                     // In this mode each pass prepends to the previous candidate, so names grow
                     // with every collision and the counter is never used.

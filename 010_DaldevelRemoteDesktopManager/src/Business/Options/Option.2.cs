@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.CopyOptionParameters = new ConnectionCopyParameters();
             this.ContextMenuIncludeFavorite = false;
             this.ContextMenuIncludePlayList = false;
-            this.PasswordManagerProFilterMode = PasswordManagerProFilterMode.All;
+            this.PasswordManagerProFilterMode = PasswordManagerProFilterMode.Both;
             this.LastPassIsDesktopMode  = false;
             this.ServerRemoteManagementWebBrowserEmbedded = false;
             this.CurrentLanguage = string.Empty;
@@ -102,14 +102,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.LogConnection = LogConnectionType.None;
             this.PingTimeout = 1000;
             this.PingContinuousWaitTime = 1000;
-            this.PingConnectionMethod = PingConnectionMethod.Software;
+            this.PingConnectionMethod = PingConnectionMethod.Ping;
             this.CheckForUpdateAtStartup = false;
             this.PingConnectionMode  = PingConnectionMode.Off;
             this.WakeOnLanPort = 42;
             this.WakeOnLanAutoCloseMessageSeconds = 5;
             this.WakeOnLanAutoCloseMessage  = false;
             this.PortScanTimeout = 200;
-            this.IntelAMTKVMRedirectionType = IntelAMTKVMRedirectionType.Tcp;
+            this.IntelAMTKVMRedirectionType = IntelAMTKVMRedirectionType.TCPRedirection;
             this.OpenSessionShortcutSilent = false;
             this.StandardRegistrationEmail = String.Empty;
             this.StandardRegistrationTag = String.Empty;
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.ClipboardSecureCopyDelay = 30;
             this.ClipboardCopy = ClipboardCopyMethod.KeepFormatting;
             this.CredentialCopyOption = CredentialCopyOptionMode.None;
-            this.DefaultConnectionTabVisibility = DefaultBoolean.None;
+            this.DefaultConnectionTabVisibility = DefaultBoolean.Default;
             this.LocalLogDateFilter = DateFilter.Today;
             this.LocalLogDateUsed = false;
             this.LocalLogVersion = string.Empty;
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.RDMOUrl = string.Empty;
             this.KeePassDelay = 60;
             this.KeePassNameFilteringMode = KeePassNameFilteringMode.Exact;
-            this.KeePassNameFilteringCaseSensitive = DefaultBoolean.None;
+            this.KeePassNameFilteringCaseSensitive = DefaultBoolean.Default;
             this.KeePassFileChecking = TriStateBoolean.Undefined;
             this.TreeViewFullRowSelect = false;
             // 65001 is the Windows code page number for UTF-8.
@@ -171,11 +171,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.DuplicateEntrySuffixMethod = DuplicateEntrySuffixMethod.Default;
             this.DuplicateEntryStartAtFormat = string.Empty;
             this.WakeOnLANBroadcastIPAddress = string.Empty;
-            this.NavBarDefaultOpenConnectionMode = OpenConnectionMode.Undefined;
+            this.NavBarDefaultOpenConnectionMode = OpenConnectionMode.Default;
             this.CapitalizeRibbonTitles = false;
-            this.RemoteEventLog = RemoteEventLog.Applications;
+            this.RemoteEventLog = RemoteEventLog.Application;
             this.RemoteEventType = RemoteEventType.Information;
-            this.RemoteEventDateFilter = DateFilter.None;
+            this.RemoteEventDateFilter = DateFilter.All;
             this.EmbeddedDelay = 1000;
             this.UseBoldFontInTreeView = false;
             this.CheckOpenedConnectionOnClose = false;
@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.RDPLogOffMacroType = RDPLogOffMacroType.Default;
             this.KeepOpenedOnDisconnectPingWait = 15;
             this.OfflineSafePassword = string.Empty;
-            this.OfflineSecurity = OfflineSecurity.None;
+            this.OfflineSecurity = OfflineSecurity.Default;
             this.PlayListConfirmationAtStartup = false;
             this.EmbeddedSplitterDistance = 20;
             this.TrayiconIncludeDataSources = false;
@@ -210,7 +210,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.ResetFilterSettings = false;
             this.ResetQuickAccessToolBarLayout = false;
             this.ResetWindowsLayout = false;
-            this.RDPLogOffWhenDisconnecting = DefaultBoolean.None;
+            this.RDPLogOffWhenDisconnecting = DefaultBoolean.Default;
             this.RDPKeyboardLayout = string.Empty;
             this.UseSmartReconnectAction = false;
             this.VPNExistingSessionWaitTime = 15;
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.DefaultMailToSubject = string.Empty;
             this.DefaultMailToBody = string.Empty;
             this.DefaultPlayList = string.Empty;
-            this.TaskbarVisibility = UIElementVisibility.Always;
+            this.TaskbarVisibility = UIElementVisibility.AlwaysVisible;
             this.TrayiconVisibility = UIElementVisibility.Never;
             this.BroadcastCopyMessage = false;
             this.AutoLockTimeOut = 15;
@@ -232,10 +232,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.RibbonExpanded = false;
             this.DefaultOpenEmbedded = false;
             this.ShowCredentialInTrayIcon = false;
-            this.SelectedNewEntryNode = ItemTypeEnum.Unknown;
+            this.SelectedNewEntryNode = ItemTypeEnum.All;
             this.DefaultDataEntryDisplayMode = ConnectionDisplayMode.Tab;
             this.DataSourceLocation = DataSourceLocation.DataEntry;
-            this.RepositoryLocation = RepositoryLocation.DataEntry;
+            this.RepositoryLocation = RepositoryLocation.Default;
             this.TreeViewItemHeight = 25;
             this.UseConnectionColorInTabText = false;
             this.ShowWelcomePage = false;
@@ -248,10 +248,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.ErrorCompany = string.Empty;
             this.ErrorEmail = string.Empty;
             this.ErrorIncludeDiagnostic = false;
-            this.ForceLocalhostWithDynamicPort = DefaultBoolean.None;
+            this.ForceLocalhostWithDynamicPort = DefaultBoolean.Default;
             this.SSHEngine = SSHEngine.Daldevel;
-            this.PowerShellExecutionMode = PowerShellExecutionMode.Console;
-            this.PowerShellMode = PowerShellMode.Auto;
+            this.PowerShellExecutionMode = PowerShellExecutionMode.Default;
+            this.PowerShellMode = PowerShellMode.Default;
             this.TerminalColorBackground = TelnetColors.Black;
             this.TerminalColorForeground = TelnetColors.White;
             this.TerminalColorBold = TelnetColors.White;
@@ -275,11 +275,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             // own copies rather than sharing them.
             Terminal = new TerminalOption();
             Inventory = new InventoryOption();
-            this.VideoRecorderFrameSize = VideoRecorderFrameSize.None;
+            this.VideoRecorderFrameSize = VideoRecorderFrameSize.Default;
             this.VideoRecorderFrameRate = 3;
             this.VideoRecorderShowCursor = true;
             this.VideoRecorderOpenFileLocation = true;
-            this.VideoRecorderSource = VideoRecorderSource.Window;
+            this.VideoRecorderSource = VideoRecorderSource.Application;
             this.LastOpenedPlayList = string.Empty;
             this.RDMOUserName = string.Empty;
             this.SelectedNewEntryItem = string.Empty;
@@ -310,23 +310,23 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.GoogleAuthenticatorAccountNameOverride = string.Empty;
             this.RoboFormDevideId = string.Empty;
             this.DisableUserGravatar = false;
-            this.AMTKVMDisplayMode = ConnectionDisplayMode.Dialog;
+            this.AMTKVMDisplayMode = ConnectionDisplayMode.Default;
             this.AMTKVMVNCType = VNCType.UltraVNC;
-            this.AMTKVMRedirectionType = IntelAMTKVMRedirectionType.Tcp;
+            this.AMTKVMRedirectionType = IntelAMTKVMRedirectionType.TCPRedirection;
             this.DefaultVNCSelectDisplayMode = VNCSelectDisplayMode.BuiltinViewer;
             this.AllowEmptyRDPPassword = false;
             this.DefaultRDPClientSpec = RDPClientSpec.Default;
-            this.RDPDisplayMode = ConnectionDisplayMode.Dialog;
-            this.RDPDisplayMonitor = DisplayMonitor.None;
-            this.RDPApplicationIntegrationMode = ApplicationIntegrationMode.Unknown;
-            this.RDPLoadAddOnsMode = DefaultBoolean.None;
+            this.RDPDisplayMode = ConnectionDisplayMode.Default;
+            this.RDPDisplayMonitor = DisplayMonitor.Default;
+            this.RDPApplicationIntegrationMode = ApplicationIntegrationMode.Default;
+            this.RDPLoadAddOnsMode = DefaultBoolean.Default;
             this.RDPReconnectOnWorkAreaMonitorChange = false;
             this.FreeRDPGatewayTransport = FreeRDPGatewayTransport.Auto;
             this.FreeRDPCodecLevel = FreeRDPCodecLevel.None;
-            this.RDPSendInputAsUnicode = DefaultBoolean.None;
+            this.RDPSendInputAsUnicode = DefaultBoolean.Default;
             this.RDPCustomWidth = 0;
             this.RDPCustomHeight = 0;
-            this.AudioQualityMode = RDPAudioQualityMode.None;
+            this.AudioQualityMode = RDPAudioQualityMode.Dynamic;
             this.LogGlobalMachineName = string.Empty;
             this.LogGlobalMessage = string.Empty;
             this.LogGlobalOnOpenComments = string.Empty;
@@ -338,7 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.KeepSelectionOnClearFilter = false;
             this.LogMeInProcessTime = 30000;
             this.DefaultCertificateCommonName = String.Empty;
-            this.DefaultCertificateKeySize = CertificateKeySize.Size2048;
+            this.DefaultCertificateKeySize = CertificateKeySize.K2048;
             // 5 * 60 = 300.
             this.TodoRefreshDelay = 5 * 60;
             this.RDPTcpAcknowledgementTimeout = 0;
@@ -357,8 +357,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.PowerShellWindowSizeRows = 9000;
             this.PowerShellWindowSizeCols = 120;
             this.UseDirectXRenderingInVNC = false;
-            this.AMTDisplayMode = ConnectionDisplayMode.Dialog;
-            this.AMTWebSecurityType = IntelAMTWebSecurityType.Weak;
+            this.AMTDisplayMode = ConnectionDisplayMode.Default;
+            this.AMTWebSecurityType = IntelAMTWebSecurityType.Default;
             this.AMTWebAuthMethodType = IntelAMTAuthMethodType.APM;
             this.ShareUsageData = false;
             this.DefaultAWSConsoleRegion = AmazonRegionEndpoint.UsEast1;
@@ -450,13 +450,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool AlwaysShowGoOfflineButton { get; set; }
 
-        [DefaultValue(ConnectionDisplayMode.Dialog)]
+        [DefaultValue(ConnectionDisplayMode.Default)]
         public ConnectionDisplayMode AMTDisplayMode { get; set; }
 
-        [DefaultValue(ConnectionDisplayMode.Dialog)]
+        [DefaultValue(ConnectionDisplayMode.Default)]
         public ConnectionDisplayMode AMTKVMDisplayMode { get; set; }
 
-        [DefaultValue(IntelAMTKVMRedirectionType.Tcp)]
+        [DefaultValue(IntelAMTKVMRedirectionType.TCPRedirection)]
         public IntelAMTKVMRedirectionType AMTKVMRedirectionType { get; set; }
 
         [DefaultValue(VNCType.UltraVNC)]
@@ -466,10 +466,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// The attribute says Native while the constructor assigns APM. The value Native is left
         /// out when saving, and on load it comes back as APM.
         /// </summary>
-        [DefaultValue(IntelAMTAuthMethodType.Native)]
+        [DefaultValue(IntelAMTAuthMethodType.Default)]
         public IntelAMTAuthMethodType AMTWebAuthMethodType { get; set; }
 
-        [DefaultValue(IntelAMTWebSecurityType.Weak)]
+        [DefaultValue(IntelAMTWebSecurityType.Default)]
         public IntelAMTWebSecurityType AMTWebSecurityType { get; set; }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [XmlIgnore]
         public SecureString ApplicationPassword { get; set; }
 
-        [DefaultValue(RDPAudioQualityMode.None)]
+        [DefaultValue(RDPAudioQualityMode.Dynamic)]
         public RDPAudioQualityMode AudioQualityMode { get; set; }
 
         [DefaultValue(false)]

@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool CheckForUpdateIncludeBeta { get; set; }
 
-        [DefaultValue(AutoUpdateType.Ask)]
+        [DefaultValue(AutoUpdateType.Default)]
         public AutoUpdateType CheckForUpdateType { get; set; }
 
         [DefaultValue("")]
@@ -140,13 +140,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(true)]
         public bool ClearRDPPasswordOnDisconnect { get; set; }
 
-        [DefaultValue(ClipboardCopyMethod.CopyAndWaitNoClear)]
+        [DefaultValue(ClipboardCopyMethod.Default)]
         public ClipboardCopyMethod ClipboardCopy { get; set; }
 
         [DefaultValue(100)]
         public int ClipboardSecureCopyDelay { get; set; }
 
-        [DefaultValue(CloseAllConnectionAction.AskUser)]
+        [DefaultValue(CloseAllConnectionAction.Default)]
         public CloseAllConnectionAction CloseAllConnectionAction { get; set; }
 
         [DefaultValue(false)]
@@ -176,7 +176,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(true)]
         public bool ConfirmOnDragAndDropMove { get; set; }
 
-        [DefaultValue(ConnectionConstructorType.Classic)]
+        [DefaultValue(ConnectionConstructorType.Default)]
         public ConnectionConstructorType ConnectionConstructorType
         {
             get => this.connectionConstructorType;
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             }
         }
 
-        [DefaultValue(ConnectionDetailMode.MostRelevant)]
+        [DefaultValue(ConnectionDetailMode.Description)]
         public ConnectionDetailMode ConnectionDetailMode { get; set; }
 
         public string[] ConnectionStatusReportSelectedStatusIDs
@@ -233,7 +233,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         public DateTime CreationDate { get; set; }
 
-        [DefaultValue(CredentialCopyOptionMode.SeparateCredential)]
+        [DefaultValue(CredentialCopyOptionMode.Default)]
         public CredentialCopyOptionMode CredentialCopyOption { get; set; }
 
         [DefaultValue("en-US")]
@@ -307,46 +307,46 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [XmlIgnore]
         public SortableBindingList<BaseConnectionDataSource> DataSourceList => dataSourceList;
 
-        [DefaultValue(DataSourceLocation.All)]
+        [DefaultValue(DataSourceLocation.Default)]
         public DataSourceLocation DataSourceLocation { get; set; }
 
         [DefaultValue(0)]
         public int DebugLevel { get; set; }
 
-        [DefaultValue(AmazonRegionEndpoint.USEast1)]
+        [DefaultValue(AmazonRegionEndpoint.USEastVirginia)]
         public AmazonRegionEndpoint DefaultAWSConsoleRegion { get; set; }
 
         [DefaultValue("localhost")]
         public string DefaultCertificateCommonName { get; set; }
 
-        [DefaultValue(CertificateKeySize.Size2048)]
+        [DefaultValue(CertificateKeySize.K2048)]
         public CertificateKeySize DefaultCertificateKeySize { get; set; }
 
         [DefaultValue(DefaultBoolean.True)]
         public DefaultBoolean DefaultConnectionTabVisibility { get; set; }
 
-        [DefaultValue(CredentialEntryAction.PromptOnCustom)]
+        [DefaultValue(CredentialEntryAction.Default)]
         public CredentialEntryAction DefaultCredentialEntryAction { get; set; }
 
-        [DefaultValue(DataEntryAction.EmbeddedExternal)]
+        [DefaultValue(DataEntryAction.Default)]
         public DataEntryAction DefaultDataEntryAction { get; set; }
 
-        [DefaultValue(ConnectionDisplayMode.ByCategory)]
+        [DefaultValue(ConnectionDisplayMode.Default)]
         public ConnectionDisplayMode DefaultDataEntryDisplayMode { get; set; }
 
-        [DefaultValue(DisplayMonitor.MainScreen)]
+        [DefaultValue(DisplayMonitor.Primary)]
         public DisplayMonitor DefaultDisplayMonitor { get; set; }
 
-        [DefaultValue(FtpApplication.InternetBrowser)]
+        [DefaultValue(FtpApplication.Default)]
         public FtpApplication DefaultFtpApplication { get; set; }
 
-        [DefaultValue(GroupEntryAction.Show)]
+        [DefaultValue(GroupEntryAction.Default)]
         public GroupEntryAction DefaultGroupEntryAction { get; set; }
 
         [DefaultValue("")]
         public string DefaultImagePath { get; set; }
 
-        [DefaultValue(WebBrowserApplication.InternetBrowser)]
+        [DefaultValue(WebBrowserApplication.Default)]
         public WebBrowserApplication DefaultLogMeInApplication { get; set; }
 
         [DefaultValue("")]
@@ -372,7 +372,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(PuttyApplication.Putty)]
         public PuttyApplication DefaultPuttyApplication { get; set; }
 
-        [DefaultValue(RDPClientSpec.Auto)]
+        [DefaultValue(RDPClientSpec.Default)]
         public RDPClientSpec DefaultRDPClientSpec { get; set; }
 
         [DefaultValue("")]
@@ -396,10 +396,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(VNCType.TightVNC)]
         public VNCType DefaultVNCApplication { get; set; }
 
-        [DefaultValue(VNCSelectDisplayMode.Automatic)]
+        [DefaultValue(VNCSelectDisplayMode.Default)]
         public VNCSelectDisplayMode DefaultVNCSelectDisplayMode { get; set; }
 
-        [DefaultValue(WebBrowserApplication.WebBrowser)]
+        [DefaultValue(WebBrowserApplication.Default)]
         public WebBrowserApplication DefaultWebBrowserApplication { get; set; }
 
         public List<string> DeleteOnStartUp

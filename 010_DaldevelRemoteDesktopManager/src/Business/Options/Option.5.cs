@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(10)]
         public int FilterMaxItem { get; set; }
 
-        [DefaultValue(NavigationFilterMode.ProgressiveOnly)]
+        [DefaultValue(NavigationFilterMode.Default)]
         public NavigationFilterMode FilterMode { get; set; }
 
         /// <summary>
@@ -177,13 +177,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool ForceUpdate { get; set; }
 
-        [DefaultValue(ConnectionLogGridDateKind.Opened)]
+        [DefaultValue(ConnectionLogGridDateKind.OriginalTime)]
         public ConnectionLogGridDateKind FreConnectionLogListGridDateKind { get; set; }
 
-        [DefaultValue(FreeRDPCodecLevel.RDP)]
+        [DefaultValue(FreeRDPCodecLevel.Default)]
         public FreeRDPCodecLevel FreeRDPCodecLevel { get; set; }
 
-        [DefaultValue(FreeRDPGatewayTransport.FallbackToHTTP)]
+        [DefaultValue(FreeRDPGatewayTransport.Auto)]
         public FreeRDPGatewayTransport FreeRDPGatewayTransport { get; set; }
 
         [DefaultValue("")]
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(250)]
         public int GroupDashboardDisplayMax { get; set; }
 
-        [DefaultValue(GroupDashboardDisplayMode.RecursiveSessionOnly)]
+        [DefaultValue(GroupDashboardDisplayMode.Default)]
         public GroupDashboardDisplayMode GroupDashboardDisplayMode { get; set; }
 
         [DefaultValue(false)]
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// </summary>
         public string[] InstalledAddOns { get; set; }
 
-        [DefaultValue(IntelAMTKVMRedirectionType.Disk)]
+        [DefaultValue(IntelAMTKVMRedirectionType.Default)]
         public IntelAMTKVMRedirectionType IntelAMTKVMRedirectionType { get; set; }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean KeePassNameFilteringCaseSensitive { get; set; }
 
-        [DefaultValue(KeePassNameFilteringMode.AnyWords)]
+        [DefaultValue(KeePassNameFilteringMode.Default)]
         public KeePassNameFilteringMode KeePassNameFilteringMode { get; set; }
 
         [DefaultValue(TriStateBoolean.Default)]
@@ -570,7 +570,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool LocalLogMessageUsed { get; set; }
 
-        [DefaultValue(LocalLogRecordType.LogError)]
+        [DefaultValue(LocalLogRecordType.Both)]
         public LocalLogRecordType LocalLogRecord { get; set; }
 
         [DefaultValue("")]
@@ -588,7 +588,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(DateFilter.All)]
         public DateFilter LogGlobalDateFilter { get; set; }
 
-        [DefaultValue(ConnectionLogGridDateKind.Opened)]
+        [DefaultValue(ConnectionLogGridDateKind.OriginalTime)]
         public ConnectionLogGridDateKind LogGlobalDateKind { get; set; }
 
         [DefaultValue(true)]

@@ -31,8 +31,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         [DefaultValue(true)] public bool ConfirmBeforeCancellingChanges { get; set; } = true;
 
-        [DefaultValue(DarkThemePreference.System)]
-        public DarkThemePreference DarkThemePreference { get; set; } = DarkThemePreference.System;
+        [DefaultValue(DarkThemePreference.SameAsDevice)]
+        public DarkThemePreference DarkThemePreference { get; set; } = DarkThemePreference.SameAsDevice;
 
         readonly SortableBindingList<ApplicationToolCustom> customToolList = new SortableBindingList<ApplicationToolCustom>();
         
@@ -207,8 +207,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         [DefaultValue(false)] public bool RDPHorizontalScrolling { get; set; } = false;
 
-        [DefaultValue(ScreenSize.ScaleWithScreen)]
-        public ScreenSize RDPScreenSizeOverride { get; set; } = ScreenSize.ScaleWithScreen;
+        [DefaultValue(ScreenSize.CurrentScreenSize)]
+        public ScreenSize RDPScreenSizeOverride { get; set; } = ScreenSize.CurrentScreenSize;
 
         [DefaultValue(0)]
         public int RDPScreenSizeOverrideCustomHeight { get; set; } = 0;
@@ -220,8 +220,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         [DefaultValue(false)] public bool Debug { get; set; } = false;
 
-        [DefaultValue(DesktopScaleFactor.Medium100)]
-        public DesktopScaleFactor RDPDesktopScaleFactor { get; set; } = DesktopScaleFactor.Medium100;
+        [DefaultValue(DesktopScaleFactor.SF100)]
+        public DesktopScaleFactor RDPDesktopScaleFactor { get; set; } = DesktopScaleFactor.SF100;
 
         /// <summary>
         /// For Custom, the user's height is used. Any other value indexes RDP_SCREEN_HEIGHT by the
@@ -241,8 +241,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                 ? RDPScreenSizeOverrideCustomWidth
                 : Consts.RDP_SCREEN_WIDTH[(int)RDPScreenSizeOverride];
 
-        [DefaultValue(RDPSessionLogoffTimeout.Never)]
-        public RDPSessionLogoffTimeout RDPSessionLogoffTimeout { get; set; } = RDPSessionLogoffTimeout.Never;
+        [DefaultValue(RDPSessionLogoffTimeout.NoTimeout)]
+        public RDPSessionLogoffTimeout RDPSessionLogoffTimeout { get; set; } = RDPSessionLogoffTimeout.NoTimeout;
 
         readonly List<OptionSessionTool> sessionTools = new List<OptionSessionTool>();
 
@@ -274,14 +274,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool SessionOpenFullScreen { get; set; } = false;
 
-        [DefaultValue(SessionPointerSizeMode.ForceSmall)]
-        public SessionPointerSizeMode SessionPointerSizeMode { get; set; } = SessionPointerSizeMode.ForceSmall;
+        [DefaultValue(SessionPointerSizeMode.DontResize)]
+        public SessionPointerSizeMode SessionPointerSizeMode { get; set; } = SessionPointerSizeMode.DontResize;
 
         [DefaultValue(false)]
         public bool SessionShowAndroidStatusBar { get; set; } = false;
 
-        [DefaultValue(SessionTabBarDisplayMode.AllConnections)]
-        public SessionTabBarDisplayMode SessionTabBarDisplayMode { get; set; } = SessionTabBarDisplayMode.AllConnections;
+        [DefaultValue(SessionTabBarDisplayMode.Always)]
+        public SessionTabBarDisplayMode SessionTabBarDisplayMode { get; set; } = SessionTabBarDisplayMode.Always;
 
         readonly SortableBindingList<Connection> templates = new SortableBindingList<Connection>();
 

@@ -1,0 +1,11 @@
+namespace Daldevel.RemoteDesktopManager
+{
+    /// <summary>
+    /// Where the suffix goes when an entry is duplicated under a name already taken.
+    /// </summary>
+    public enum DuplicateEntrySuffixMethod
+    {
+        Auto,
+        AlwaysSuffixStart
+    }
+}

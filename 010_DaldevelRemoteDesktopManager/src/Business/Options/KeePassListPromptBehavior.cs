@@ -1,0 +1,10 @@
+namespace Daldevel.RemoteDesktopManager
+{
+    /// <summary>
+    /// How a KeePass list of matching entries is offered.
+    /// </summary>
+    public enum KeePassListPromptBehavior
+    {
+        Legacy
+    }
+}
