@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                string packageName = Xamarin.Android.DeviceManager.PackageName;
+                string packageName = Device.PackageName;
 
                 if (packageName != null)
                 {
@@ -192,7 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     if (pManager != null)
                     {
-                        Android.Content.PM.PackageInfo pInfo = pManager.GetPackageInfo(Xamarin.Android.DeviceManager.PackageName, Android.Content.PM.PackageInfoFlags.MetaData);
+                        Android.Content.PM.PackageInfo pInfo = pManager.GetPackageInfo(Device.PackageName, Android.Content.PM.PackageInfoFlags.MetaData);
                         if (pInfo != null)
                         {
                             return pInfo.VersionName;

@@ -46,20 +46,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (DataSourceManager.DataSources.Length == 0)
                     return null;
 
-                if (bbv is null)
-                    bbv = DataSourceManager.DataSources[0];
+                if (_dataSource is null)
+                    _dataSource = DataSourceManager.DataSources[0];
 
-                return bbv;
+                return _dataSource;
             }
             set
             {
                 // The timer is stopped on every assignment, including a null or unchanged value
                 // that returns straight after.
-                bbu.Enabled = false;
+                refreshTimer.Enabled = false;
 
                 // Reassigning the current source does nothing, so its select hooks and caches are
                 // not rerun.
-                if (value is null || value == bbv)
+                if (value is null || value == _dataSource)
                     return;
 
                 if (value.IsEnterpriseDataSource)
@@ -73,21 +73,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 try
                 {
-                    if (bbv != null)
+                    if (_dataSource != null)
                     {
-                        bbv.BeforeUnselect();
-                        bbv.ResetConnectionCache();
+                        _dataSource.BeforeUnselect();
+                        _dataSource.ResetConnectionCache();
                     }
 
                     // User info from the old source must not carry into the new one, so it is
                     // cleared before the swap.
                     SecurityManager.ClearUserInfo();
 
-                    bbv = value;
-                    if (bbv != null)
+                    _dataSource = value;
+                    if (_dataSource != null)
                     {
-                        bbv.LoadEngineData();
-                        bbv.AfterSelect();
+                        _dataSource.LoadEngineData();
+                        _dataSource.AfterSelect();
                     }
 
                     // Save states stay disabled only while the new source's caches are reset; the
@@ -95,9 +95,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     OptionManager.OptionExtension.DisableSaveStates();
                     try
                     {
-                        bbv.UserCancelled = false;
+                        _dataSource.UserCancelled = false;
 
-                        bbv.ResetUserCache();
+                        _dataSource.ResetUserCache();
                         RepositoryManager.ResetCache();
                     }
                     finally
@@ -109,15 +109,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // Raised in a finally so listeners hear of a switch even when unselect, load
                     // or a reset throws, and they may then see a half-switched source.
-                    DataSourceManager.InvokeDataSourceChanged(bbv, EventArgs.Empty);
+                    DataSourceManager.InvokeDataSourceChanged(_dataSource, EventArgs.Empty);
                 }
             }
         }
 
         public static bool RefreshingConnections
         {
-            get { return bcd; }
-            private set { bcd = value; }
+            get { return isRefreshing; }
+            private set { isRefreshing = value; }
         }
 
         public static void AddConnection(BaseConnectionDataSource dataSource, Connection connection, bool isSharedTemplate, bool forceSharedConnection = false,

@@ -24,12 +24,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static bool IsDataSourceHealthy(BaseConnectionDataSource dataSource)
         {
-            if (!bcc.ContainsKey(dataSource))
+            if (!dataSourceLoadedStates.ContainsKey(dataSource))
             {
-                bcc.AddOrUpdate(dataSource, true);
+                dataSourceLoadedStates.AddOrUpdate(dataSource, true);
             }
 
-            return bcc[dataSource];
+            return dataSourceLoadedStates[dataSource];
         }
 
         #endregion

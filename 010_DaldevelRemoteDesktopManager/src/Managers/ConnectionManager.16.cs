@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             try
             {
                 var refreshed = false;
-                bbu.Enabled = false;
+                refreshTimer.Enabled = false;
                 try
                 {
                     if (DataSource?.NeedsAutoRefresh == true)
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 finally
                 {
                     if (!refreshed)
-                        bbu.Enabled = true;
+                        refreshTimer.Enabled = true;
                 }
             }
             finally
@@ -54,19 +54,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static Guid LoadedDataSourceID
         {
-            get { return bce; }
-            set { bce = value; }
+            get { return loadedDataSourceID; }
+            set { loadedDataSourceID = value; }
         }
 
         public static bool Loading
         {
-            get { return bcf; }
-            private set { bcf = value; }
+            get { return loading; }
+            private set { loading = value; }
         }
 
         private static void SetNeedWriteLockForLoad(BaseConnectionDataSource dataSource, bool needWriteLockForLoad)
         {
-            bcc.AddOrUpdate(dataSource, needWriteLockForLoad);
+            dataSourceLoadedStates.AddOrUpdate(dataSource, needWriteLockForLoad);
         }
     
         private static void _ProceedTemporaryAccess(Business.Connection connection)

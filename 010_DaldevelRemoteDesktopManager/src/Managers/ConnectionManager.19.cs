@@ -156,14 +156,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// A new Guid is created on each process start, so bce differs between runs.
+        /// A new Guid is created on each process start, so loadedDataSourceID differs between runs.
         /// </summary>
         static ConnectionManager()
         {
-            bbt = new object();
-            bbu = new Timer();
-            bcc = new Dictionary<BaseConnectionDataSource, bool>();
-            bce = Guid.NewGuid();
+            refreshTimerLock = new object();
+            refreshTimer = new Timer();
+            dataSourceLoadedStates = new Dictionary<BaseConnectionDataSource, bool>();
+            loadedDataSourceID = Guid.NewGuid();
         }
     }
 }

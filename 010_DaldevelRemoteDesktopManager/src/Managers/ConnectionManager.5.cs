@@ -127,9 +127,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void InvokeConnectionChanged()
         {
-            if (bbx != null)
+            if (currentConnectionChanged != null)
             {
-                bbx();
+                currentConnectionChanged();
             }
         }
 

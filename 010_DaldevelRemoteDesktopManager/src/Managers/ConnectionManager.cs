@@ -28,6 +28,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static readonly Dictionary<BaseConnectionDataSource, bool> dataSourceLoadedStates = new Dictionary<BaseConnectionDataSource, bool>();
         private static Guid lastRefreshDataSourceID = Guid.Empty;
         private static bool isRefreshing = false;
+        private static Guid loadedDataSourceID;
+        private static bool loading;
         #endregion
 
         #region Properties
@@ -66,8 +68,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
-        public static BaseConnectionDataSource DataSource { get; set; }
-        
         public static Connection[] Connections
         {
             get
