@@ -519,5 +519,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             parameters[global::bj.c(1)] = ((object)(userId));
             this.InvokeAsync(methodName, parameters, this.GetUserOperationCompleted, userState);
         }
+
+        private void OnGetUserOperationCompleted(object arg) {
+            if ((this.GetUserCompletedEvent != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetUserCompletedEvent(this, new GetUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

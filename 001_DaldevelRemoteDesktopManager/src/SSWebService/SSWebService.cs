@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         private bool useDefaultCredentialsSetExplicitly;
         
         public SSWebService() {
-            if ((bg(this.Url) == true)) {
+            if ((IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
             }
@@ -145,13 +145,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
                 return base.Url;
             }
             set {
-                if ((((bg(base.Url) == true) 
+                if ((((IsLocalFileSystemWebService(base.Url) == true) 
                             && (this.useDefaultCredentialsSetExplicitly == false)) 
-                            && (bg(value) == false))) {
+                            && (IsLocalFileSystemWebService(value) == false))) {
                     this.UseDefaultCredentials = false;
                 }
                 base.Url = value;
             }
+        }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
         }
         
         public new bool UseDefaultCredentials {

@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
     public delegate void DownloadFileAttachmentByItemIdCompletedEventHandler(object sender, DownloadFileAttachmentByItemIdCompletedEventArgs e);
     public delegate void DownloadFileAttachmentCompletedEventHandler(object sender, DownloadFileAttachmentCompletedEventArgs e);
     public delegate void ExpireSecretCompletedEventHandler(object sender, ExpireSecretCompletedEventArgs e);
-    public delegate void FolderCreateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    public delegate void FolderCreateCompletedEventHandler(object sender, FolderCreateCompletedEventArgs e);
     public delegate void FolderGetAllChildrenCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void FolderGetCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
     public delegate void FolderUpdateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
@@ -651,6 +651,26 @@ public class AddDependencyCompletedEventArgs : System.ComponentModel.AsyncComple
             {
                 this.RaiseExceptionIfNecessary();
                 return ((UserInfoResult)(this.results[0]));
+            }
+        }
+    }
+
+    public class FolderCreateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        private readonly object[] results;
+
+        internal FolderCreateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        public CreateFolderResult Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((CreateFolderResult)(this.results[0]));
             }
         }
     }

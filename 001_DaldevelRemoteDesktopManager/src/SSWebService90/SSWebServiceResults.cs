@@ -96,4 +96,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
     public class WebServiceResult
     {
     }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class CreateFolderResult : WebServiceResult
+    {
+    }
 }

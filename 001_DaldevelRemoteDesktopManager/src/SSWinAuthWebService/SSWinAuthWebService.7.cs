@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// invokeArgs.Error goes unreported.
         /// </summary>
         private void OnSearchSecretsByFolderOperationCompleted(object arg) {
-            SearchSecretsByFolderCompletedEventHandler handler = this.bn;
+            SearchSecretsByFolderCompletedEventHandler handler = this.SearchSecretsByFolderCompleted;
             if ((handler == null)) {
                 return;
             }
@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
             // cannot fail here. Results holds the deserialized return value, or null when Error or
             // Cancelled is set.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bn((this), new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SearchSecretsByFolderCompleted((this), new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         /// <summary>
@@ -68,12 +68,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// and Cancelled before they read Result.
         /// </summary>
         private void OnSearchSecretsByFolderLegacyOperationCompleted(object arg) {
-            SearchSecretsByFolderLegacyCompletedEventHandler handler = this.bo;
+            SearchSecretsByFolderLegacyCompletedEventHandler handler = this.SearchSecretsByFolderLegacyCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bo((this), new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SearchSecretsByFolderLegacyCompletedEvent((this), new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/ExpireSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -101,12 +101,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnExpireSecretOperationCompleted(object arg) {
-            ExpireSecretCompletedEventHandler handler = this.bp;
+            ExpireSecretCompletedEventHandler handler = this.ExpireSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bp((this), new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.ExpireSecretCompletedEvent((this), new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetFavorites", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -131,12 +131,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnGetFavoritesOperationCompleted(object arg) {
-            GetFavoritesCompletedEventHandler handler = this.bq;
+            GetFavoritesCompletedEventHandler handler = this.GetFavoritesCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bq((this), new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetFavoritesCompletedEvent((this), new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/UpdateIsFavorite", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -167,12 +167,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnUpdateIsFavoriteOperationCompleted(object arg) {
-            UpdateIsFavoriteCompletedEventHandler handler = this.br;
+            UpdateIsFavoriteCompletedEventHandler handler = this.UpdateIsFavoriteCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.br((this), new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateIsFavoriteCompletedEvent((this), new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/CheckIn", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -197,12 +197,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnCheckInOperationCompleted(object arg) {
-            CheckInCompletedEventHandler handler = this.bs;
+            CheckInCompletedEventHandler handler = this.CheckInCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bs((this), new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CheckInCompletedEvent((this), new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AddSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -240,12 +240,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnAddSecretOperationCompleted(object arg) {
-            AddSecretCompletedEventHandler handler = this.bt;
+            AddSecretCompletedEventHandler handler = this.AddSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bt((this), new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AddSecretCompletedEvent((this), new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AddNewSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -270,12 +270,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnAddNewSecretOperationCompleted(object arg) {
-            AddNewSecretCompletedEventHandler handler = this.bu;
+            AddNewSecretCompletedEventHandler handler = this.AddNewSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bu((this), new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AddNewSecretCompletedEvent((this), new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetNewSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -301,12 +301,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnGetNewSecretOperationCompleted(object arg) {
-            GetNewSecretCompletedEventHandler handler = this.bv;
+            GetNewSecretCompletedEventHandler handler = this.GetNewSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bv((this), new GetNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetNewSecretCompletedEvent((this), new GetNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetSecretTemplateFields", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -331,12 +331,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnGetSecretTemplateFieldsOperationCompleted(object arg) {
-            GetSecretTemplateFieldsCompletedEventHandler handler = this.bw;
+            GetSecretTemplateFieldsCompletedEventHandler handler = this.GetSecretTemplateFieldsCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bw((this), new GetSecretTemplateFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetSecretTemplateFieldsCompletedEvent((this), new GetSecretTemplateFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/UpdateSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -361,12 +361,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnUpdateSecretOperationCompleted(object arg) {
-            UpdateSecretCompletedEventHandler handler = this.bx;
+            UpdateSecretCompletedEventHandler handler = this.UpdateSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bx((this), new UpdateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateSecretCompletedEvent((this), new UpdateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetSecretTemplates", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -388,12 +388,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnGetSecretTemplatesOperationCompleted(object arg) {
-            GetSecretTemplatesCompletedEventHandler handler = this.by;
+            GetSecretTemplatesCompletedEventHandler handler = this.GetSecretTemplatesCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.by((this), new GetSecretTemplatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetSecretTemplatesCompletedEvent((this), new GetSecretTemplatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GeneratePassword", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -418,12 +418,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnGeneratePasswordOperationCompleted(object arg) {
-            GeneratePasswordCompletedEventHandler handler = this.bz;
+            GeneratePasswordCompletedEventHandler handler = this.GeneratePasswordCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bz((this), new GeneratePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GeneratePasswordCompletedEvent((this), new GeneratePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/DeactivateSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -448,12 +448,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnDeactivateSecretOperationCompleted(object arg) {
-            DeactivateSecretCompletedEventHandler handler = this.ca;
+            DeactivateSecretCompletedEventHandler handler = this.DeactivateSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ca((this), new DeactivateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DeactivateSecretCompletedEvent((this), new DeactivateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/VersionGet", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -480,12 +480,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         private void OnVersionGetOperationCompleted(object arg) {
-            VersionGetCompletedEventHandler handler = this.cb;
+            VersionGetCompletedEventHandler handler = this.VersionGetCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cb((this), new VersionGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.VersionGetCompletedEvent((this), new VersionGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
 }

@@ -448,17 +448,17 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The UpdateUser callback is created on first use and cached in hit, so every later
-        /// UpdateUserAsync call reuses the same delegate. The delegate wraps ba rather than a named
-        /// completion handler, so any change to how UpdateUser completions are raised must be made
-        /// in ba.
+        /// The UpdateUser callback is created on first use and cached in
+        /// UpdateUserOperationCompleted, so every later UpdateUserAsync call reuses the same
+        /// delegate. The delegate wraps OnupdateUserCompleted, so any change to how UpdateUser
+        /// completions are raised must be made there.
         /// </summary>
         public void UpdateUserAsync(User user, object userState) {
-            if ((this.hit == null)) {
-                this.hit = new System.Threading.SendOrPostCallback(this.ba);
+            if ((this.UpdateUserOperationCompleted == null)) {
+                this.UpdateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnupdateUserCompleted);
             }
             this.InvokeAsync("UpdateUser", new object[] {
-                        user}, this.hit, userState);
+                        user}, this.UpdateUserOperationCompleted, userState);
         }
     }
 }

@@ -9,12 +9,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnupdateUserCompleted(object arg) {
-            UpdateUserCompletedEventHandler eArgs = this.dd; 
+            UpdateUserCompletedEventHandler eArgs = this.UpdateUserCompletedEvent; 
             if ((eArgs != null)) {
                 // The callback receives a plain object, so it is cast back to the completed-call
                 // arguments to read the results, error, cancel flag and user state.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs appHandler = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new UpdateUserCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
+                this.UpdateUserCompletedEvent(this, new UpdateUserCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
             }
         }
         
@@ -34,22 +34,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         public void GetSecretItemHistoryByFieldNameAsync(int secretId, string fieldDisplayName, object userState) {
             // The completion callback is created on the first asynchronous call and then reused by
             // later calls.
-            if ((this.getSecretItemHistoryByFieldNameOperationCompleted == null)) {
-                this.getSecretItemHistoryByFieldNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSecretItemHistoryByFieldNameOperationCompleted);
+            if ((this.GetSecretItemHistoryByFieldNameOperationCompleted == null)) {
+                this.GetSecretItemHistoryByFieldNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSecretItemHistoryByFieldNameOperationCompleted);
             }
             this.InvokeAsync("GetSecretItemHistoryByFieldName", new object[] {
                         secretId,
-                        fieldDisplayName}, this.getSecretItemHistoryByFieldNameOperationCompleted, userState);
+                        fieldDisplayName}, this.GetSecretItemHistoryByFieldNameOperationCompleted, userState);
         }
         
         /// <summary>
         /// Raises the history-completed event only when a handler is attached.
         /// </summary>
         private void OngetSecretItemHistoryByFieldNameOperationCompleted(object arg) {
-            GetSecretItemHistoryByFieldNameCompletedEventHandler eArgs = this.getSecretItemHistoryByFieldNameCompleted; 
+            GetSecretItemHistoryByFieldNameCompletedEventHandler eArgs = this.GetSecretItemHistoryByFieldNameCompletedEvent; 
             if ((eArgs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs appHandler = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.getSecretItemHistoryByFieldNameCompleted(this, new GetSecretItemHistoryByFieldNameCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
+                this.GetSecretItemHistoryByFieldNameCompletedEvent(this, new GetSecretItemHistoryByFieldNameCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
             }
         }
         

@@ -459,14 +459,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             if ((this.SearchSecretsByFolderOperationCompleted == null)) {
                 this.SearchSecretsByFolderOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderOperationCompleted);
             }
-            // The async search has no completion method in view, so its result reaches callers
-            // only through whatever that callback delivers.
             this.InvokeAsync("SearchSecretsByFolder", new object[] {
                         searchTerm,
                         folderId,
                         includeSubFolders,
                         includeDeleted,
                         includeRestricted}, this.SearchSecretsByFolderOperationCompleted, userState);
+        }
+        
+        private void OnSearchSecretsByFolderOperationCompleted(object arg) {
+            if ((this.SearchSecretsByFolderCompletedEvent != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.SearchSecretsByFolderCompletedEvent(this, new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }
