@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         private bool useDefaultCredentialsSetExplicitly;
         
         public SSWebService() {
-            if ((bg(this.Url) == true)) {
+            if ((IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
             }
@@ -145,13 +145,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
                 return base.Url;
             }
             set {
-                if ((((bg(base.Url) == true) 
+                if ((((IsLocalFileSystemWebService(base.Url) == true) 
                             && (this.useDefaultCredentialsSetExplicitly == false)) 
-                            && (bg(value) == false))) {
+                            && (IsLocalFileSystemWebService(value) == false))) {
                     this.UseDefaultCredentials = false;
                 }
                 base.Url = value;
             }
+        }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
         }
         
         public new bool UseDefaultCredentials {
@@ -171,20 +184,6 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         public event AuthenticateCompletedEventHandler AuthenticateCompleted;
         
         public event AuthenticateRADIUSCompletedEventHandler AuthenticateRADIUSCompleted;
-
-        public event GetTokenIsValidCompletedEventHandler GetTokenIsValidCompleted;
-        
-        public event GetSecretLegacyCompletedEventHandler GetSecretLegacyCompleted;
-        
-        public event GetSecretCompletedEventHandler GetSecretCompleted;
-        
-        public event GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompleted;
-        
-        public event ChangePasswordCompletedEventHandler ChangePasswordCompleted;
-        
-        public event GetSecretsByFieldValueCompletedEventHandler GetSecretsByFieldValueCompleted;
-        
-        public event SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompleted;
         
         public event AddUserCompletedEventHandler AddUserCompleted;
         
@@ -199,85 +198,5 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         public event GetFavoritesCompletedEventHandler GetFavoritesCompleted;
         
         public event UpdateIsFavoriteCompletedEventHandler UpdateIsFavoriteCompleted;
-        
-        public event AddSecretCompletedEventHandler AddSecretCompleted;
-        
-        public event AddNewSecretCompletedEventHandler AddNewSecretCompleted;
-        
-        public event GetNewSecretCompletedEventHandler GetNewSecretCompleted;
-        
-        public event GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompleted;
-        
-        public event UpdateSecretCompletedEventHandler UpdateSecretCompleted;
-        
-        public event GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompleted;
-        
-        public event GeneratePasswordCompletedEventHandler GeneratePasswordCompleted;
-        
-        public event DeactivateSecretCompletedEventHandler DeactivateSecretCompleted;
-        
-        public event VersionGetCompletedEventHandler VersionGetCompleted;
-        
-        public event FolderGetCompletedEventHandler FolderGetCompleted;
-        
-        public event FolderUpdateCompletedEventHandler FolderUpdateCompleted;
-        
-        public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted;
-        
-        public event FolderCreateCompletedEventHandler FolderCreateCompleted;
-        
-        public event SearchFoldersCompletedEventHandler SearchFoldersCompleted;
-        
-        public event DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted;
-        
-        public event DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
-        
-        public event UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
-        
-        public event UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
-        
-        public event ExpireSecretCompletedEventHandler ExpireSecretCompleted;
-        
-        public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
-
-        public event ImportXMLCompletedEventHandler ImportXMLCompleted;
-        
-        public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted;
-        
-        public event AddDependencyCompletedEventHandler AddDependencyCompleted;
-        
-        public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted;
-        
-        public event GetDependenciesCompletedEventHandler GetDependenciesCompleted;
-        
-        public event GetAgentsCompletedEventHandler GetAgentsCompleted;
-        
-        public event AssignAgentCompletedEventHandler AssignAgentCompleted;
-        
-        public event CheckInCompletedEventHandler CheckInCompleted;
-        
-        public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted;
-
-        public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted;
-
-        public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted;
-
-        public event WhoAmICompletedEventHandler WhoAmICompleted;
-
-        public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted;
-
-        public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted;
-
-        public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted;
-        
-        public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted;
-        
-        public event SearchUsersCompletedEventHandler SearchUsersCompleted;
-        
-        public event GetUserCompletedEventHandler GetUserCompleted;
-        
-        public event UpdateUserCompletedEventHandler UpdateUserCompleted;
-        
-        public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted;
     }
 }
