@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+
+namespace Daldevel.Utils
+{
+    /// <summary>
+    /// Looks through an exception and its inner exceptions.
+    /// </summary>
+    public static class ExceptionUtils
+    {
+        /// <summary>
+        /// True when the exception or one of its inner exceptions is a T; when messages are given,
+        /// its message must also contain one of them.
+        /// </summary>
+        public static bool IsException<T>(Exception exception, params string[] messages) where T : Exception
+        {
+            for (var current = exception; current != null; current = current.InnerException)
+            {
+                if (current is T && (messages == null || messages.Length == 0 || messages.Any(m => (current.Message ?? string.Empty).Contains(m))))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public static bool IsExceptionOfType<T>(Exception exception) where T : Exception => IsException<T>(exception);
+
+        /// <summary>
+        /// True when the exception or an inner one asks to go offline (its type name ends with
+        /// "OfflineException").
+        /// </summary>
+        public static bool IsOfflineException(Exception exception)
+        {
+            for (var current = exception; current != null; current = current.InnerException)
+            {
+                if (current.GetType().Name.EndsWith("OfflineException", StringComparison.Ordinal))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace Daldevel.Utils
+{
+    /// <summary>
+    /// Extension methods over collections, strings, Guids and bytes.
+    /// </summary>
+    public static class ExtensionUtils
+    {
+        /// <summary>
+        /// True for null or for a sequence without items; a string counts as its characters.
+        /// </summary>
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> items) => ArrayUtils.IsNullOrEmpty(items);
+
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            if (items == null)
+            {
+                return;
+            }
+
+            foreach (var item in items)
+            {
+                action(item);
+            }
+        }
+
+        /// <summary>
+        /// Like Enumerable.Aggregate, but an empty sequence gives defaultValue instead of throwing.
+        /// </summary>
+        public static T Aggregate<T>(this IEnumerable<T> items, Func<T, T, T> func, T defaultValue)
+        {
+            if (items == null || !items.Any())
+            {
+                return defaultValue;
+            }
+
+            return items.Aggregate(func);
+        }
+
+        /// <summary>
+        /// The first item of each key, in order.
+        /// </summary>
+        public static IEnumerable<T> DistinctBy2<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector)
+        {
+            var seen = new HashSet<TKey>();
+            foreach (var item in items ?? Enumerable.Empty<T>())
+            {
+                if (seen.Add(keySelector(item)))
+                {
+                    yield return item;
+                }
+            }
+        }
+
+        public static Guid ToGuid(this string value) => StringUtils.ToGuid(value);
+
+        public static Guid? ToGuidNullable(this string value)
+        {
+            return Guid.TryParse(value, out var guid) ? guid : (Guid?)null;
+        }
+
+        /// <summary>
+        /// Two hex digits per byte, upper case unless lowerCase is set.
+        /// </summary>
+        public static string ToHex(this byte[] bytes, bool lowerCase)
+        {
+            if (bytes == null)
+            {
+                return string.Empty;
+            }
+
+            var builder = new StringBuilder(bytes.Length * 2);
+            foreach (var b in bytes)
+            {
+                builder.Append(b.ToString(lowerCase ? "x2" : "X2"));
+            }
+            return builder.ToString();
+        }
+
+        public static T[] ToSingleArray<T>(this T item) => new[] { item };
+    }
+}
