@@ -60,6 +60,11 @@ namespace Daldevel.Sessions
 
 		private void StartUpdateThread()
 		{
+			// The token source is made before the thread starts, so a Disconnect that comes at
+			// once still finds it to cancel.
+			updateProcessCancellationToken?.Cancel();
+			updateProcessCancellationToken = new CancellationTokenSource();
+
 			// A background thread does not keep the process alive at exit.
 			var updateThread = new Thread(UpdateProcessThreadMain)
 			{
@@ -73,11 +78,6 @@ namespace Daldevel.Sessions
 		private void UpdateProcessThreadMain()
 		{
 			var serverTriggeredDisconnection = false;
-
-			// The token source is made on the new thread, so a Disconnect called before this line
-			// finds none to cancel.
-			updateProcessCancellationToken?.Cancel();
-			updateProcessCancellationToken = new CancellationTokenSource();
 
 			UpdateProcessStart();
 

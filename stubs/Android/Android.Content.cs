@@ -94,6 +94,114 @@ namespace Android.Content
         }
 
         public List<Intent> StartedActivities { get; } = new List<Intent>();
+
+        /// <summary>
+        /// The named preferences file, kept under DataRoot/shared_prefs; each name gives one shared
+        /// instance.
+        /// </summary>
+        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
+        {
+            return SharedPreferences.Open(System.IO.Path.Combine(StorageRoot("shared_prefs"), name + ".prefs"));
+        }
+    }
+
+    public enum FileCreationMode
+    {
+        Private = 0,
+    }
+
+    public interface ISharedPreferences
+    {
+        string GetString(string key, string defValue);
+
+        ISharedPreferencesEditor Edit();
+    }
+
+    public interface ISharedPreferencesEditor
+    {
+        ISharedPreferencesEditor PutString(string key, string value);
+
+        bool Commit();
+    }
+
+    /// <summary>
+    /// Preferences held in memory and written to their file, one "key=value" line each (values
+    /// Base64), on Commit.
+    /// </summary>
+    internal sealed class SharedPreferences : ISharedPreferences
+    {
+        private static readonly Dictionary<string, SharedPreferences> opened = new Dictionary<string, SharedPreferences>();
+        private readonly string path;
+        private readonly Dictionary<string, string> values = new Dictionary<string, string>();
+
+        private SharedPreferences(string path)
+        {
+            this.path = path;
+            if (System.IO.File.Exists(path))
+            {
+                foreach (var line in System.IO.File.ReadAllLines(path))
+                {
+                    int index = line.IndexOf('=');
+                    if (index > 0)
+                    {
+                        values[line.Substring(0, index)] = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(line.Substring(index + 1)));
+                    }
+                }
+            }
+        }
+
+        public static SharedPreferences Open(string path)
+        {
+            lock (opened)
+            {
+                if (!opened.TryGetValue(path, out var preferences))
+                {
+                    opened[path] = preferences = new SharedPreferences(path);
+                }
+                return preferences;
+            }
+        }
+
+        public string GetString(string key, string defValue)
+        {
+            lock (values)
+            {
+                return values.TryGetValue(key, out var value) ? value : defValue;
+            }
+        }
+
+        public ISharedPreferencesEditor Edit() => new Editor(this);
+
+        private sealed class Editor : ISharedPreferencesEditor
+        {
+            private readonly SharedPreferences owner;
+            private readonly Dictionary<string, string> changes = new Dictionary<string, string>();
+
+            public Editor(SharedPreferences owner)
+            {
+                this.owner = owner;
+            }
+
+            public ISharedPreferencesEditor PutString(string key, string value)
+            {
+                changes[key] = value;
+                return this;
+            }
+
+            public bool Commit()
+            {
+                lock (owner.values)
+                {
+                    foreach (var change in changes)
+                    {
+                        if (change.Value == null) owner.values.Remove(change.Key);
+                        else owner.values[change.Key] = change.Value;
+                    }
+                    System.IO.File.WriteAllLines(owner.path, owner.values.Select(v => v.Key + "=" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(v.Value))));
+                }
+                return true;
+            }
+        }
     }
 
     public class ContextWrapper : Context

@@ -16,4 +16,11 @@ namespace Android.Util
             return line.Length;
         }
     }
+
+    public class DisplayMetrics : Java.Lang.Object
+    {
+        public float Density { get; set; }
+        public int WidthPixels { get; set; }
+        public int HeightPixels { get; set; }
+    }
 }
