@@ -1,0 +1,38 @@
+using System.Globalization;
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Properties;
+using Xunit;
+
+namespace Daldevel.RemoteDesktopManager.Tests
+{
+    public class Part4LocalizationTests
+    {
+        [Fact]
+        public void LanguageSwitchAppliesToTheResourceClassesAndTheTranslationSource()
+        {
+            LocalizationManager.Initialize();
+            try
+            {
+                LocalizationManager.CurrentLanguage = "fr-CA";
+                Assert.Equal(new CultureInfo("fr-CA"), UIResources.Culture);
+                Assert.Equal(new CultureInfo("fr-CA"), MsgResources.Culture);
+                // No French entries are shipped: the neutral ones are read for it.
+                Assert.Equal("Credentials", LocalizationManager.Source.GetTranslation("lblCredentials"));
+            }
+            finally
+            {
+                LocalizationManager.CurrentLanguage = string.Empty;
+            }
+        }
+
+        [Fact]
+        public void TranslationFallsBackByDroppingTrailingDigitsThenToTheCode()
+        {
+            LocalizationManager.Initialize();
+            var source = LocalizationManager.Source;
+            Assert.Equal("Credentials", source.GetTranslation("lblCredentials12"));
+            Assert.Equal("NoSuchCode", source.GetTranslation("NoSuchCode"));
+            Assert.Null(source.GetTranslationWithNull("NoSuchCode"));
+        }
+    }
+}
