@@ -307,6 +307,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 		}
 
+		public virtual bool GetCustomClipboardIsPassword(Connection connection, int index)
+		{
+			return false;
+		}
+
 		public virtual IImage GetCustomClipboardLargeImage(Connection connection, int index)
 		{
 			return null;
@@ -318,6 +323,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		public virtual string GetCustomClipboardText(Connection connection, int index)
+		{
+			return null;
+		}
+
+		public virtual string GetCustomClipboardSvgName(Connection connection, int index)
 		{
 			return null;
 		}

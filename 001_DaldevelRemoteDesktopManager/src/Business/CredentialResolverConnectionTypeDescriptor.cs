@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Should return the expected row count for the export. If you overload GetCsvValues() you probably want to overload this method too.
         /// </summary>
-        public override int GetCsvRowCount(Connection connection)
+        public virtual int GetCsvRowCount(Connection connection)
         {
             return 1;
         }
