@@ -141,9 +141,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// <summary>
 		/// The colour set the type's images are drawn in; each kind of entry overrides it.
 		/// </summary>
-		public virtual Managers.ImagePaletteType ImagePaletteType
+		public virtual Daldevel.RemoteDesktopManager.Managers.ImagePaletteType ImagePaletteType
 		{
-			get { return Managers.ImagePaletteType.Session; }
+			get { return Daldevel.RemoteDesktopManager.Managers.ImagePaletteType.Session; }
 		}
 
 		/// <summary>

@@ -15,7 +15,7 @@ using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using System.Web;
 using RemoteDesktopManager.AddOn;
-using Daldevel.RemoteDesktopManager.Managers.BusinessManager;
+using static Daldevel.RemoteDesktopManager.Managers.BusinessManager;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

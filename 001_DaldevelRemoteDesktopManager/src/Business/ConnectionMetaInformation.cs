@@ -1,6 +1,7 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
+using RemoteDesktopManager.AddOn;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialApiKeyResolver : CredentialResolver
     {
-        public CredentialApiKeyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.ModelOnly)
+        public CredentialApiKeyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             CredentialResolveMode currentMode = CredentialResolveMode;
 
             // A None mode means resolution is disabled, so the stored values are never copied.
-            if (currentMode == CredentialResolveMode.None)
+            if (currentMode == CredentialResolveMode.NotResolve)
                 return false;
 
             base.Execute(credConnection, owner, destination);

@@ -2,7 +2,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialAppleKeychainResolver : CredentialResolver
     {
-        public CredentialAppleKeychainResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.ModelOnly)
+        public CredentialAppleKeychainResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             CredentialResolveMode currentMode = CredentialResolveMode;
 
-            if (currentMode == CredentialResolveMode.None)
+            if (currentMode == CredentialResolveMode.NotResolve)
                 return false;
 
             var isOk = base.Execute(credConnection, owner, destination);

@@ -5,7 +5,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialAzureServicePrincipalResolver : CredentialResolver
     {
-        public CredentialAzureServicePrincipalResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.ModelOnly)
+        public CredentialAzureServicePrincipalResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             CredentialResolveMode currentMode = CredentialResolveMode;
 
-            if (currentMode == CredentialResolveMode.None)
+            if (currentMode == CredentialResolveMode.NotResolve)
                 return false;
 
             base.Execute(credConnection, owner, destination);

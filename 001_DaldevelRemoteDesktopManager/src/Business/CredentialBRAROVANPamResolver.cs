@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialBRAROVANPamResolver : CredentialResolver
     {
-        public CredentialBRAROVANPamResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FixedDynamicValues) { }
+        public CredentialBRAROVANPamResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve) { }
 
         /// <summary>
         /// A dynamic value already present skips the prompt; otherwise the PAM

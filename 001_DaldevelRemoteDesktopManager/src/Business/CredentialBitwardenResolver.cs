@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialBitwardenResolver : CredentialResolver
     {
-        public CredentialBitwardenResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.ModelOnly)
+        public CredentialBitwardenResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
 
         }
@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 CredentialResolveMode currentMode = CredentialResolveMode;
 
-                if (currentMode == CredentialResolveMode.None)
+                if (currentMode == CredentialResolveMode.NotResolve)
                     return false;
 
                 CredentialsConnection credential = credConnection.Credentials;
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // The settings dialog is only offered in ModelOnly mode; any other mode
                         // gives up instead of prompting.
-                        if (CredentialResolveMode != CredentialResolveMode.ModelOnly)
+                        if (CredentialResolveMode != CredentialResolveMode.Resolve)
                             return false;
 
                         if (!Kernel.UIService.ShowBitwardenMyAccountSettings())
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // entry resolves nothing.
                 if (credential.BitwardenAlwaysPromptWithList)
                 {
-                    if (this.CredentialResolveMode != CredentialResolveMode.ModelOnly)
+                    if (this.CredentialResolveMode != CredentialResolveMode.Resolve)
                         return false;
 
                     var result = Kernel.UIService.ShowSelectBitwardenEntry();

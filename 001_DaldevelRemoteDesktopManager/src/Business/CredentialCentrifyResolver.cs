@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialCentrifyResolver : CredentialResolver
     {
-        public CredentialCentrifyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Prompt)
+        public CredentialCentrifyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             try
             {
-                if (CredentialResolveMode == CredentialResolveMode.None)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // Only prompt mode may open the settings screen; other modes give up
                         // quietly when no own-account username is stored.
-                        if(CredentialResolveMode != CredentialResolveMode.Prompt)
+                        if(CredentialResolveMode != CredentialResolveMode.Resolve)
                         {
                             return false;
                         }

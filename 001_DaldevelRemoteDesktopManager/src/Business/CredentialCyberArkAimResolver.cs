@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Resolver for a second vault service; starts in prompt mode.
         /// </summary>
-        public CredentialCyberArkAimResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Prompt)
+        public CredentialCyberArkAimResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
             // Insecure access is off from construction onward.
             this.CanUseInsecure = false;

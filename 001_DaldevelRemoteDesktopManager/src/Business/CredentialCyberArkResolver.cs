@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class CredentialCyberArkResolver : CredentialResolver
     {
         
-        public CredentialCyberArkResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.BeforeConnection) 
+        public CredentialCyberArkResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve) 
         {
             CanUseInsecure = false;
         }
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return false;
                 }
 
-                if (CredentialResolveMode == CredentialResolveMode.None)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }
@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // Prompting for personal settings is only allowed when resolving before
                         // the connection starts; in any other mode a missing user name makes the
                         // whole resolve fail quietly with false.
-                        if (CredentialResolveMode != CredentialResolveMode.BeforeConnection)
+                        if (CredentialResolveMode != CredentialResolveMode.Resolve)
                         {
                             return false;
                         }

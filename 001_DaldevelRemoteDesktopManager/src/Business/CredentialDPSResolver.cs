@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialDPSResolver : CredentialResolver
     {
-        public CredentialDPSResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FixedDynamicValues) { }
+        public CredentialDPSResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve) { }
 
         /// <summary>
         /// Returns true only after the chosen entry's user name, password and domain are copied; a
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The loop body always returns or throws, so this runs at most once; it acts as a
             // guard on the mode.
-            while (CredentialResolveMode == CredentialResolveMode.FixedDynamicValues)
+            while (CredentialResolveMode == CredentialResolveMode.Resolve)
             {
                 // The base call runs first so the mode checks below see whatever it sets.
                 base.Execute(credConnection, owner, destination);
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // With no account user name saved, DynamicValueOnly gives up instead of
                         // prompting for settings.
-                        if (this.CredentialResolveMode == CredentialResolveMode.DynamicValueOnly)
+                        if (this.CredentialResolveMode == CredentialResolveMode.ResolveSilently)
                         {
                             return false;
                         }
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // DynamicValueOnly always asks the user to pick an entry, whatever the
                     // configured method is.
-                    if (this.CredentialResolveMode == CredentialResolveMode.DynamicValueOnly)
+                    if (this.CredentialResolveMode == CredentialResolveMode.ResolveSilently)
                     {
                         var entry = UIService.SelectDpsEntry(dataSource, Guid.Parse(cred.DPSRepositoryID), credConnection);
 

@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	public class CredentialDaldevelHubResolver : CredentialResolver
 	{
 		
-		public CredentialDaldevelHubResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Record)
+		public CredentialDaldevelHubResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
 		{
 		}
 
@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					// The settings dialog may be shown only in Record mode. Other modes fail
 					// quietly with false.
-					if (this.CredentialResolveMode != CredentialResolveMode.Record)
+					if (this.CredentialResolveMode != CredentialResolveMode.Resolve)
 						return false;
 
 					if (Kernel.UIService.ShowHubCredentialsMyAccountSettings() == false)

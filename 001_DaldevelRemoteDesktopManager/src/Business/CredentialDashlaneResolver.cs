@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	public class CredentialDashlaneResolver : CredentialResolver
 	{
 		
-		public CredentialDashlaneResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Record)
+		public CredentialDashlaneResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
 		{
 		}
 
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					// mode. Any other mode fails instead of prompting.
 					if (authInfo.DashlaneAlwaysPromptWithList)
 					{
-						if (this.CredentialResolveMode != CredentialResolveMode.Record)
+						if (this.CredentialResolveMode != CredentialResolveMode.Resolve)
 						{
 							return false;
 						}

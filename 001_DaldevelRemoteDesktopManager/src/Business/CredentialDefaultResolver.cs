@@ -4,7 +4,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
 	public class CredentialDefaultResolver : CredentialResolver
 	{
-		public CredentialDefaultResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Record)
+		public CredentialDefaultResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
 		{
 		}
 

@@ -1,4 +1,4 @@
-namespace Daldevel.RemoteDesktopManager.Business
+namespace RemoteDesktopManager.AddOn
 {
     using System.Security;
     using Daldevel.Utils;

@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialInheritedResolver : CredentialResolver
     {
-        public CredentialInheritedResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Login) { }
+        public CredentialInheritedResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve) { }
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             newConnectionCredentialShared.PamCredentialName = baseOverride.PamCredentialName; 
             newConnectionCredentialShared.Credentials = baseOverride.Credentials;
 
-            var credentials = MultiOverrideManager.GetCredential(newConnectionCredentialShared, true, false, false, true, true, false, CredentialResolveMode.Login);
+            var credentials = MultiOverrideManager.GetCredential(newConnectionCredentialShared, true, false, false, true, true, false, CredentialResolveMode.Resolve);
 
             DataPrivateKey = credentials.Credentials.ToPrivateKey();
         }

@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialKasperskyResolver : CredentialResolver
     {
-        public CredentialKasperskyResolver(CredentialsConnection credentialsConnection):base(credentialsConnection, CredentialResolveMode.FixedDynamicValues) { }
+        public CredentialKasperskyResolver(CredentialsConnection credentialsConnection):base(credentialsConnection, CredentialResolveMode.Resolve) { }
 
         /// <summary>
         /// An existing dynamic value always skips the prompt, even if a password or master password

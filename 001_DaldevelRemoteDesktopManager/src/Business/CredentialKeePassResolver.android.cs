@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         private KeePassMode keePassMode;
 
-        public CredentialKeePassResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.CredentialOrDialog)
+        public CredentialKeePassResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
             keePassMode = KeePassMode.Internal;
         }
@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             try
             {
-                if (CredentialResolveMode == CredentialResolveMode.None)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             // mode the user is still asked, but the answer is discarded.
                             var enteredPassword = Kernel.UIService.ShowLoginPassword(BusinessResources.CredentialResolverConnectionType_KeePass, ImageResources.DashboardKeepassLarge, null);
 
-                            if (CredentialResolveMode != CredentialResolveMode.CredentialOrDialog)
+                            if (CredentialResolveMode != CredentialResolveMode.Resolve)
                             {
                                 return false;
                             }
@@ -571,7 +571,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return placeHolderValue;
         }
 
-        private static string ReplaceSpecialPlaceHolder(KeePassSettings keepassSettings, string content, CredentialResolveMode dialogMode = CredentialResolveMode.CredentialOrDialog, Vault vault = null, OTPInfo otpInfo = null)
+        private static string ReplaceSpecialPlaceHolder(KeePassSettings keepassSettings, string content, CredentialResolveMode dialogMode = CredentialResolveMode.Resolve, Vault vault = null, OTPInfo otpInfo = null)
         {
             try
             {
@@ -635,7 +635,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // empty string, not just that token.
                     if (refParsed.Contains("{REF:A@I:"))
                     {
-                        if (dialogMode == CredentialResolveMode.CredentialOrDialog)
+                        if (dialogMode == CredentialResolveMode.Resolve)
                         {
                             UIService.ShowErrorMessage(MsgResources.OnlyUUIDFieldReferenceIsSupported);
                         }
@@ -652,7 +652,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                     else
                     {
-                        if (dialogMode == CredentialResolveMode.CredentialOrDialog)
+                        if (dialogMode == CredentialResolveMode.Resolve)
                         {
                             UIService.ShowErrorMessage(MsgResources.OnlyUserNameAndPasswordFieldReferenceAreSupported);
                         }

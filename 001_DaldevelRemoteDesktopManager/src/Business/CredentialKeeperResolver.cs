@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialKeeperResolver : CredentialResolver
     {
-        public CredentialKeeperResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+        public CredentialKeeperResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // A resolver set to ALL stops here, since every path below may need to prompt the
                 // user.
-                if (CredentialResolveMode == CredentialResolveMode.ALL)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // Any path that would show UI returns false unless the mode is
                         // FROM_DATA_ENTRY_ONLY.
-                        if (CredentialResolveMode != CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+                        if (CredentialResolveMode != CredentialResolveMode.Resolve)
                         {
                             return false;
                         }
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // ends the resolve with false.
                     if (credentialConnection.KeeperAlwaysPromptForPassword)
                     {
-                        if (CredentialResolveMode != CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+                        if (CredentialResolveMode != CredentialResolveMode.Resolve)
                         {
                             return false;
                         }
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // The vault is opened before the mode check, so a login happens even when the
                     // mode then returns false.
-                    if (CredentialResolveMode != CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+                    if (CredentialResolveMode != CredentialResolveMode.Resolve)
                     {
                         return false;
                     }

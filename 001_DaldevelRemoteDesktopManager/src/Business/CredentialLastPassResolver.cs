@@ -8,13 +8,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
 	public class CredentialLastPassResolver : CredentialResolver
     {
-		public CredentialLastPassResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.ResolveLazily)
+		public CredentialLastPassResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
 		{
 		}
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
 		{
-            if (CredentialResolveMode == CredentialResolveMode.DontResolve)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 return false;
 
             if (!base.Execute(credConnection, owner, destination))

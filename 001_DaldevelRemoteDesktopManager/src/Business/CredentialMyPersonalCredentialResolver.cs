@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialMyPersonalCredentialResolver : CredentialResolver
     {
-        public CredentialMyPersonalCredentialResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+        public CredentialMyPersonalCredentialResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (myCredentials.Credentials.KeepMyPersonalCredentialInMemory)
             {
                 // Keeping values in memory may need a prompt, which the ALL mode does not allow.
-                if (CredentialResolveMode == CredentialResolveMode.ALL)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }

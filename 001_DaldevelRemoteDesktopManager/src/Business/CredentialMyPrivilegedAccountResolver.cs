@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialMyPrivilegedAccountResolver : CredentialResolver
     {
-        public CredentialMyPrivilegedAccountResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+        public CredentialMyPrivilegedAccountResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (myCredentials.Credentials.KeepMyPersonalCredentialInMemory)
             {
-                if (CredentialResolveMode == CredentialResolveMode.ALL)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }

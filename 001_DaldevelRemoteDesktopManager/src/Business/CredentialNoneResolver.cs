@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialNoneResolver : CredentialResolver
     {
-        public CredentialNoneResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FROM_DATA_ENTRY_ONLY)
+        public CredentialNoneResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 

@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class CredentialOTPResolver : CredentialResolver
     {
         public CredentialOTPResolver(CredentialsConnection credentialsConnection)
-            : base(credentialsConnection, CredentialResolveMode.All)
+            : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             try
             {
-                if (CredentialResolveMode == CredentialResolveMode.None)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                     return false;
 
                 base.Execute(credConnection, owner, destination);

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         /* ==================================== INIT ==================================== */
         public CredentialOnePasswordResolver(CredentialsConnection credentialsConnection)
-            : base(credentialsConnection, CredentialResolveMode.Force)
+            : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // A cached-database resolve never reaches the vault, so it always reports failure
             // here.
-            if (this.CredentialResolveMode == CredentialResolveMode.FromCachedDatabase)
+            if (this.CredentialResolveMode == CredentialResolveMode.NotResolve)
             {
                 return false;
             }
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             string uuid = string.Empty;
             // The entry picker is shown only when prompting is set and the mode is Force.
             // Otherwise the stored uuid is used.
-            if (credentialsConnection.PromptForCredential && this.CredentialResolveMode == CredentialResolveMode.Force)
+            if (credentialsConnection.PromptForCredential && this.CredentialResolveMode == CredentialResolveMode.Resolve)
             {
                 var selectedEntryResult = UIService.ShowSelectOnePasswordEntry(credentialsConnection.OnePasswordDatabase, keychain);
                 // A cancelled picker leaves uuid empty, so the lookup below fails and shows the
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     string.IsNullOrEmpty(userSettings.OnePasswordSecretKey) ||
                     (string.IsNullOrEmpty(userSettings.OnePasswordPassword) && !userSettings.OnePasswordKeepPasswordInMemory))
                 {
-                    if (CredentialResolveMode == CredentialResolveMode.Force)
+                    if (CredentialResolveMode == CredentialResolveMode.Resolve)
                     {
                         if (!UIService.ShowOnePasswordMyAccountSettings())
                         {
@@ -224,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // cannot ask for it, so it fails instead.
                 if (userSettings.OnePasswordKeepPasswordInMemory)
                 {
-                    if (CredentialResolveMode == CredentialResolveMode.FromCachedDatabase)
+                    if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                     {
                         return false;
                     }
@@ -249,7 +249,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // without an exception.
                 if (credentialsConnection.OnePasswordAlwaysPromptForPassword)
                 {
-                    if (this.CredentialResolveMode != CredentialResolveMode.Force)
+                    if (this.CredentialResolveMode != CredentialResolveMode.Resolve)
                     {
                         return false;
                     }

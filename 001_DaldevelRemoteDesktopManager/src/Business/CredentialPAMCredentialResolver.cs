@@ -12,13 +12,13 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class CredentialPAMCredentialResolver : CredentialResolver
     {
         public CredentialPAMCredentialResolver(CredentialsConnection credentialsConnection)
-            : base(credentialsConnection, CredentialResolveMode.All)
+            : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 return false;
 
             // Entry types without PAM support stop the launch as a user cancellation, after the

@@ -5,14 +5,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialPMProResolver : CredentialResolver
     {
-        public CredentialPMProResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Interactive)
+        public CredentialPMProResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
         public override bool Execute(Connection credConnection, Connection owner,
             CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
             {
                 return false;
             }
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
                 else if (tokens.Length > 1)
                 {
-                    if (CredentialResolveMode != CredentialResolveMode.Interactive)
+                    if (CredentialResolveMode != CredentialResolveMode.Resolve)
                     {
                         return false;
                     }
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (credentialsConnection.PromptForCredential)
             {
-                if (CredentialResolveMode != CredentialResolveMode.Interactive)
+                if (CredentialResolveMode != CredentialResolveMode.Resolve)
                 {
                     return false;
                 }

@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	/// </summary>
 	public class CredentialParentResolver : CredentialResolver
 	{
-		public CredentialParentResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Real) { }
+		public CredentialParentResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve) { }
 
 		public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
 		{

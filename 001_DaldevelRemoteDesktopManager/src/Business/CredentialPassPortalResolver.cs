@@ -10,13 +10,13 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class CredentialPassPortalResolver : CredentialResolver
     {
         public CredentialPassPortalResolver(CredentialsConnection credentialsConnection)
-            : base(credentialsConnection, CredentialResolveMode.All)
+            : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 return false;
 
             base.Execute(credConnection, owner, destination);

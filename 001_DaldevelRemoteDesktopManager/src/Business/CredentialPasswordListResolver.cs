@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public delegate PasswordListItem OnGetPresetPasswordListItem(CredentialsConnection credentialConnection);
         static public event OnGetPresetPasswordListItem GetPresetPasswordListItem;
 
-        public CredentialPasswordListResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Password)
+        public CredentialPasswordListResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 

@@ -8,11 +8,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
 	public class CredentialPasswordSafeResolver : CredentialResolver
 	{
-		public CredentialPasswordSafeResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Real) { }
+		public CredentialPasswordSafeResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve) { }
 
 		public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
 		{
-			if (CredentialResolveMode == CredentialResolveMode.None)
+			if (CredentialResolveMode == CredentialResolveMode.NotResolve)
 			{
 				return false;
 			}
@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				// Selection needs the UI, so any mode other than Real gives up here rather than
 				// prompting.
-				if (CredentialResolveMode != CredentialResolveMode.Real)
+				if (CredentialResolveMode != CredentialResolveMode.Resolve)
 				{
 					return false;
 				}

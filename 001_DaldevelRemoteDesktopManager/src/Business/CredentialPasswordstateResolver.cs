@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialPasswordstateResolver : CredentialResolver
     {
-        public CredentialPasswordstateResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Password)
+        public CredentialPasswordstateResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode != CredentialResolveMode.Password)
+            if (CredentialResolveMode != CredentialResolveMode.Resolve)
             {
                 return false;
             }

@@ -5,7 +5,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialPersonalCredentialResolver : CredentialResolver
     {
-        public CredentialPersonalCredentialResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Password)
+        public CredentialPersonalCredentialResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 

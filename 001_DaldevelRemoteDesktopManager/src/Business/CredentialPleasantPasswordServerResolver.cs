@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialPleasantPasswordServerResolver : CredentialResolver
     {
-        public CredentialPleasantPasswordServerResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Interactive)
+        public CredentialPleasantPasswordServerResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public override bool Execute(Connection credConnection, Connection owner,
             CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
             {
                 return false;
             }
@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     // Prompting is the only way to obtain an ID here; outside interactive mode the
                     // resolve fails rather than guessing.
-                    if (CredentialResolveMode != CredentialResolveMode.Interactive)
+                    if (CredentialResolveMode != CredentialResolveMode.Resolve)
                     {
                         return false;
                     }

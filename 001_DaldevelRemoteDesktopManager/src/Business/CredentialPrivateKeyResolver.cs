@@ -2,13 +2,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialPrivateKeyResolver : CredentialResolver
     {
-        public CredentialPrivateKeyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Interactive)
+        public CredentialPrivateKeyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
             {
                 return false;
             }

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class CredentialRSASecurIDResolver : CredentialResolver
     {
         public CredentialRSASecurIDResolver(CredentialsConnection credentialsConnection) : 
-            base(credentialsConnection, CredentialResolveMode.UIAndDynamicValue)
+            base(credentialsConnection, CredentialResolveMode.Resolve)
         {
 
         }
@@ -19,9 +19,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             switch (this.CredentialResolveMode)
             {
-                case CredentialResolveMode.None:
+                case CredentialResolveMode.NotResolve:
                     return false;
-                case CredentialResolveMode.UIAndDynamicValue:
+                case CredentialResolveMode.Resolve:
                     // The base result is ignored; only None and unknown modes stop resolution
                     // here.
                     base.Execute(credConnection, owner, destination);

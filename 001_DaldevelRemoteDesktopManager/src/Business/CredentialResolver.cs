@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	{
 		private System.Security.SecureString _password;
 
-		public CredentialResolver(CredentialsConnection credentialsConnection, CredentialResolveMode credentialResolveMode = CredentialResolveMode.Real)
+		public CredentialResolver(CredentialsConnection credentialsConnection, CredentialResolveMode credentialResolveMode = CredentialResolveMode.Resolve)
 		{
 			this.credentialsConnection = credentialsConnection;
 			// Every usage right starts granted, so a subclass that never sets them allows all
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			// NoPrompt mode suppresses all messages, so resolution can run without any user
 			// interaction.
-			if (CredentialResolveMode == CredentialResolveMode.NoPrompt)
+			if (CredentialResolveMode == CredentialResolveMode.ResolveSilently)
 			{
 				return;
 			}
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		protected void ShowMessage(string message)
 		{
-			if (CredentialResolveMode == CredentialResolveMode.NoPrompt)
+			if (CredentialResolveMode == CredentialResolveMode.ResolveSilently)
 			{
 				return;
 			}
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		protected void ShowWarningMessage(string message)
 		{
-			if (CredentialResolveMode == CredentialResolveMode.NoPrompt)
+			if (CredentialResolveMode == CredentialResolveMode.ResolveSilently)
 			{
 				return;
 			}

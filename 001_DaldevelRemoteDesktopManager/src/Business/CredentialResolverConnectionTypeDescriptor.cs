@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		public virtual CredentialResolver CreateResolver(CredentialsConnection credentialsConnection)
 		{
-			return new CredentialResolver(credentialsConnection, CredentialResolveMode.Strict);
+			return new CredentialResolver(credentialsConnection, CredentialResolveMode.Resolve);
 		}
 		
 		public virtual OverviewRow[] ExportToHtml(Connection connection, HtmlExportParameters parameters)

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class CredentialRoboFormResolver : CredentialResolver
     {
         public CredentialRoboFormResolver(CredentialsConnection credentialsConnection) :
-            base(credentialsConnection, CredentialResolveMode.UIAndDynamicValue)
+            base(credentialsConnection, CredentialResolveMode.Resolve)
         {
 
         }
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // Picking from the list needs UI, so in any other resolve mode the call
                         // fails instead of silently using the stored account name.
-                        if (this.CredentialResolveMode != CredentialResolveMode.UIAndDynamicValue)
+                        if (this.CredentialResolveMode != CredentialResolveMode.Resolve)
                         {
                             return false;
                         }

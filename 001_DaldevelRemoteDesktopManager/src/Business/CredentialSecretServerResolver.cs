@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	public class CredentialSecretServerResolver : CredentialResolver
 	{
 		public CredentialSecretServerResolver(CredentialsConnection credentialsConnection)
-		: base(credentialsConnection, CredentialResolveMode.Once)
+		: base(credentialsConnection, CredentialResolveMode.Resolve)
 		{
 		}
 
@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				throw new UserCancelConnectionException();
 			}
 
-			if (this.CredentialResolveMode != CredentialResolveMode.Once)
+			if (this.CredentialResolveMode != CredentialResolveMode.Resolve)
 			{
 				return false;
 			}
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				// yields null and resolution fails.
 				if (string.IsNullOrEmpty(filter) && string.IsNullOrEmpty(secretServerCredentialsConnection.SecretServerSecretId))
 				{
-					if (CredentialResolveMode != CredentialResolveMode.Once)
+					if (CredentialResolveMode != CredentialResolveMode.Resolve)
 					{
 						return false;
 					}

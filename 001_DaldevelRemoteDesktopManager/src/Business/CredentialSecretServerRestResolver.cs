@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class CredentialSecretServerRestResolver : CredentialResolver
     {
-        public CredentialSecretServerRestResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.FolderOwnTab)
+        public CredentialSecretServerRestResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             // In Force mode this resolver resolves nothing and reports false.
-            if (CredentialResolveMode == CredentialResolveMode.Force)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
             {
                 return false;
             }

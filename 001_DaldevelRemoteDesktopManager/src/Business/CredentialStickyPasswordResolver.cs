@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialStickyPasswordResolver : CredentialResolver
     {
-        public CredentialStickyPasswordResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Dynamic)
+        public CredentialStickyPasswordResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
 
         }
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     // A list selection needs user interaction, so it is refused unless the
                     // resolver runs in dynamic mode.
-                    if (CredentialResolveMode != CredentialResolveMode.Dynamic)
+                    if (CredentialResolveMode != CredentialResolveMode.Resolve)
                     {
                         return false;
                     }

@@ -10,14 +10,14 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialTeamPassResolver : CredentialResolver
     {
-        public CredentialTeamPassResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Dynamic)
+        public CredentialTeamPassResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
 
         }
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 return false;
 
 
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (creds.TeamPassAlwaysPromptWithList)
             {
-                if (CredentialResolveMode != CredentialResolveMode.Dynamic)
+                if (CredentialResolveMode != CredentialResolveMode.Resolve)
                     return false;
 
 

@@ -14,14 +14,14 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class CredentialTrueKeyResolver : CredentialResolver
     {
-        public CredentialTrueKeyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Dynamic)
+        public CredentialTrueKeyResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
 
         }
 
         public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
-            if (CredentialResolveMode == CredentialResolveMode.None)
+            if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 return false;
 
             base.Execute(credConnection, owner, destination);
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (creds.TrueKeyAlwaysPromptWithList)
             {
-                if (CredentialResolveMode != CredentialResolveMode.Dynamic)
+                if (CredentialResolveMode != CredentialResolveMode.Resolve)
                     return false;
 
                 var result = UIService.ShowSelectTrueKeyEntry(creds);

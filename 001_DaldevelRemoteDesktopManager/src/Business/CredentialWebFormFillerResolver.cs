@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private WebFormFillerCredentialResolverConnectionTypeDescriptor _descriptor;
 		
 		public CredentialWebFormFillerResolver(WebFormFillerCredentialResolverConnectionTypeDescriptor descriptor, WebBrowserApplication application, CredentialsConnection credentialsConnection)
-			: base(credentialsConnection, CredentialResolveMode.Once)
+			: base(credentialsConnection, CredentialResolveMode.Resolve)
 
 		{
 			this.Descriptor = descriptor;

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         #region Constructors
 
-        public CredentialZohoVaultResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Password)
+        public CredentialZohoVaultResolver(CredentialsConnection credentialsConnection) : base(credentialsConnection, CredentialResolveMode.Resolve)
         {
         }
 
@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             try
             {
                 // A resolver set to None produces no credentials, so nothing is contacted.
-                if (CredentialResolveMode == CredentialResolveMode.None)
+                if (CredentialResolveMode == CredentialResolveMode.NotResolve)
                 {
                     return false;
                 }

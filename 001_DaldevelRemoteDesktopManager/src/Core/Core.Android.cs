@@ -93,7 +93,7 @@ namespace Core {
     }
 
     public interface ISelectKeePassEntry {
-        global::Daldevel.RemoteDesktopManager.AddOn.CredentialInfo CustomCredentials { get; }
+        global::RemoteDesktopManager.AddOn.CredentialInfo CustomCredentials { get; }
         bool IsCustomCredentials { get; }
         global::Daldevel.RemoteDesktopManager.Business.KeePassAccount KeePassAccount { get; }
         bool Canceled { get; }

@@ -1,4 +1,5 @@
 using Daldevel.RemoteDesktopManager.Business;
+using RemoteDesktopManager.AddOn;
 using Daldevel.RemoteDesktopManager.Business.Data;
 
 namespace Daldevel.RemoteDesktopManager.Services
