@@ -1,6 +1,7 @@
 using System;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using Daldevel.RemoteDesktopManager.Business;
 
 namespace Daldevel.RemoteDesktopManager
 {

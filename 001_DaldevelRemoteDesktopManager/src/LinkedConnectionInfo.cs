@@ -1,3 +1,4 @@
+using Daldevel.RemoteDesktopManager.Business;
 namespace Daldevel.RemoteDesktopManager
 {
 	/// <summary>

@@ -1,6 +1,6 @@
 using System;
 using Daldevel.RemoteDesktopManager.Business.Connectors.Results;
-using Daldevel.RemoteDesktopManager.Business.JumpMessage;
+using static Daldevel.RemoteDesktopManager.Business.JumpMessage;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;

@@ -3,6 +3,7 @@ using System.IO;
 using Daldevel.RemoteDesktopManager.Containers;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using Daldevel.RemoteDesktopManager.Business;
 
 namespace Daldevel.RemoteDesktopManager
 {

@@ -1,3 +1,4 @@
+using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-using Daldevel.RemoteDesktopManager.Managers.VariableManager;
+using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager

@@ -20,9 +20,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             ImageSmall = Daldevel.RemoteDesktopManager.Managers.ImageResources.ReportExpiredSoftwareSmall;
             ImageLarge = Daldevel.RemoteDesktopManager.Managers.ImageResources.ReportExpiredSoftwareLarge;
             Category = ReportCategory.Security;
+            ReportID = new Guid("F687D52A-F701-45d5-8A92-B7A46E3B04ED");
         }
-
-        public override Guid ReportID { get { return new Guid("F687D52A-F701-45d5-8A92-B7A46E3B04ED"); } }
 
 
         protected override ReportResult Generate(object data, ReportParameterInfo parameter)

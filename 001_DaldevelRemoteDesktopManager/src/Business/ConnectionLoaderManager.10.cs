@@ -1,10 +1,6 @@
 using System;
 using System.Xml;
 #if __ANDROID__
-using Daldevel.RemoteDesktopManager.Android.Business;
-using Daldevel.RemoteDesktopManager.Android.UI;
-using Daldevel.RemoteDesktopManager.Android.Utils;
-using Daldevel.RemoteDesktopManager.Android.DataEntries.InternetApplication;
 #else
 using System.Drawing.Imaging;
 using Daldevel.RemoteDesktopManager.Business.ConnectionProxy;

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// matches. The reader must be positioned on that child's start tag; the method reads
         /// nothing to find it.
         /// </summary>
-        static void ReadXmlConnection(Models.Protocol.Connection connection, XmlReader reader)
+        static void ReadXmlConnection(Connection connection, XmlReader reader)
         {
             // A self-closing element such as <Rdp/> has no content and no end tag to read up to,
             // so it returns at once and leaves that section exactly as it was before the call.

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Addon;
 using System.Xml;
-using Daldevel.RemoteDesktopManager.Business.Kernel;
+using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Data;
 using Daldevel.RemoteDesktopManager.Data.Shared;
 

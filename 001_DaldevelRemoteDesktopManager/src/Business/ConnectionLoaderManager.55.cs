@@ -1,6 +1,5 @@
 using System;
 using Daldevel.RemoteDesktopManager.AddOn.Client;
-using Daldevel.RemoteDesktopManager.AddOn.Connection;
 using Daldevel.RemoteDesktopManager.Business.AddOn;
 using RemoteDesktopManager.AddOn;
 

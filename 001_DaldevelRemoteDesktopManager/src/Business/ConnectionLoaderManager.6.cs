@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using Daldevel.RemoteDesktopManager.Business.Attribute;
 using Daldevel.Shared.Business;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Business.Log;

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// value it holds. The table is built once, when the type is first used, and nothing in this
     /// class adds, removes or replaces entries afterwards.
     /// </summary>
-    public static class ConnectionLoaderManager
+    public static partial class ConnectionLoaderManager
     {
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> m_mappings = new Dictionary<string,ConnectionLoaderPropertyType>()
         {

@@ -7,7 +7,6 @@ namespace Daldevel.RemoteDesktopManager.Business
     using CodeProject.Data.StringProperty;
     using CodeProject.Manager;
     using Daldevel.RemoteDesktopManager.Data;
-    using Daldevel.RemoteDesktopManager.Data.Connection;
     using Daldevel.RemoteDesktopManager.Resources;
     using System;
     using System.Collections.Generic;
