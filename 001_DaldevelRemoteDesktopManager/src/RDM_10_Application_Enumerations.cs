@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Helpers;
-using RectJson = Daldevel.RemoteDesktopManager.Helpers.RectJson;
 using Daldevel.RemoteDesktopManager.Sinks;
 using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.RemoteDesktopManager.Data;
