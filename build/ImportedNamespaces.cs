@@ -193,7 +193,6 @@ namespace Daldevel.RemoteDesktopManager.Business.OtherConnection.Credentials.Con
 namespace Daldevel.RemoteDesktopManager.Business.PasswordLists { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugin { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugins { }
-namespace Daldevel.RemoteDesktopManager.Business.Properties { }
 namespace Daldevel.RemoteDesktopManager.Business.RDM { }
 namespace Daldevel.RemoteDesktopManager.Business.RDMSSettings { }
 namespace Daldevel.RemoteDesktopManager.Business.RDPFile { }

@@ -64,12 +64,6 @@ namespace Daldevel.RemoteDesktopManager
         _8514A = 10, XGA = 11, LinearFrameBuffer = 12, PC_98 = 160
     }
 
-    public enum InventoryVideoMemoryType
-    {
-        Other = 1, Unknown = 2, VRAM = 3, DRAM = 4, SRAM = 5, WRAM = 6, EDORAM = 7, BurstSynchronousDRAM = 8,
-        PipelinedBurstSRAM = 9, CDRAM = 10, ThreeDRAM = 11, SDRAM = 12, SGRAM = 13
-    }
-
     /// <summary>Kind of account a security identifier names.</summary>
     public enum SIDTypes
     {

@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string[] Keywords
         {
-            get { return new string[] { Business.Properties.Resources.keywordConnectionTypeGeneral, Business.Properties.Resources.keywordFamilyNative, Business.Properties.Resources.keywordSsh }; }
+            get { return new string[] { Properties.Resources.keywordConnectionTypeGeneral, Properties.Resources.keywordFamilyNative, Properties.Resources.keywordSsh }; }
         }
 
         public override int GetDefaultPort(Connection connection)

@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string[] Keywords
         {
-            get { return new string[] { Business.Properties.Resources.keywordConnectionTypeGeneral, Business.Properties.Resources.keywordFamilyNative}; }
+            get { return new string[] { Properties.Resources.keywordConnectionTypeGeneral, Properties.Resources.keywordFamilyNative}; }
         }
 
         public override int GetDefaultPort(Connection connection)

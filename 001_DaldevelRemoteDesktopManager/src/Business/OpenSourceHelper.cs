@@ -1,5 +1,5 @@
 using System;
-using Daldevel.RemoteDesktopManager.Business.Properties;
+using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business

@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // with one separator.
                 if (phoneticBuilder.Length > 0)
                 {
-                    phoneticBuilder.Append(Core.BusinessResources.Phonetic_ArgumentSeparator);
+                    phoneticBuilder.Append(Properties.BusinessResources.Phonetic_ArgumentSeparator);
                 }
 
                 if (!GetPhoneticRepresentationOfChar(c, out string phoneticResult))

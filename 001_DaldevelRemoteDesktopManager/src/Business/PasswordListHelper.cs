@@ -1,4 +1,4 @@
-using Daldevel.RemoteDesktopManager.Business.Properties;
+using Daldevel.RemoteDesktopManager.Properties;
 using System.Linq;
 
 namespace Daldevel.RemoteDesktopManager.Business
