@@ -39,7 +39,6 @@ namespace Daldevel.Collections.Generic { }
 namespace Daldevel.Compression { }
 namespace Daldevel.Connectors.Core { }
 namespace Daldevel.Controls.Managers { }
-namespace Daldevel.Core { }
 namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
