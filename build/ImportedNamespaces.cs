@@ -30,7 +30,6 @@ namespace Core.Types { }
 namespace Core.Xml { }
 namespace Daldevel.Analytics.ErrorHandling { }
 namespace Daldevel.Analytics.EventInfos.Connection { }
-namespace Daldevel.Analytics.EventInfos.DataSource { }
 namespace Daldevel.Analytics.EventInfos.System { }
 namespace Daldevel.Box { }
 namespace Daldevel.Cloud.ApiWrapper.Authentication { }

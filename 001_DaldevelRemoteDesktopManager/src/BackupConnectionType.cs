@@ -8,6 +8,9 @@ namespace Daldevel.RemoteDesktopManager
 		None = 0,
 		File = 1,
 		Html = 2,
-		Online = 3
+		Online = 3,
+		// The same kinds under the names the backup descriptors use.
+		HtmlExport = Html,
+		OnlineBackup = Online
 	}
 }

@@ -1031,7 +1031,14 @@ namespace Daldevel.RemoteDesktopManager
     {
         DisableCaching,
         SimpleCaching,
-        IntelligentCaching
+        IntelligentCaching,
+        // The same kinds under the names the data sources use for them.
+        None = DisableCaching,
+        Enabled = SimpleCaching,
+        Persistence = SimpleCaching,
+        SslChannel = SimpleCaching,
+        PersistenceWithSslChannel = SimpleCaching,
+        Intelligent = IntelligentCaching
     }
 
     public enum SessionMenuMode

@@ -252,6 +252,21 @@ namespace Daldevel.RemoteDesktopManager
 		Cache,
 		ReadOnly = 2 | Cache,
 		ReadWrite = 4 | ReadOnly,
+		// The same modes under the names the data sources and the offline manager use for them;
+		// Unknown is the "not known yet" of a data source's last known mode.
+		Unknown = -1,
+		None = Disabled,
+		Never = Disabled,
+		Disable = Disabled,
+		Enabled = Cache,
+		Enable = Cache,
+		Default = Cache,
+		OfflineCodeBehind = Cache,
+		Browser = Cache,
+		Database = Cache,
+		Full = ReadWrite,
+		FullOffline = ReadWrite,
+		Writable = ReadWrite,
 	}
 	public enum OfflineSecurity
 	{

@@ -29,6 +29,57 @@ namespace Daldevel.RemoteDesktopManager.Business
             return list.ToArray();
         }
 
+        public static AccessRequestEntity[] ToAccessRequestEntities(DataTable dataTable)
+        {
+            if (dataTable == null)
+                return new AccessRequestEntity[0];
+
+            var list = new List<AccessRequestEntity>();
+
+            foreach (DataRow dataRow in dataTable.Rows)
+            {
+                AccessRequestEntity entity = new AccessRequestEntity();
+                entity.FromDataRow(dataRow);
+                list.Add(entity);
+            }
+
+            return list.ToArray();
+        }
+
+        public static AttachmentHistoryEntity[] ToAttachmentHistoryEntities(DataTable dataTable)
+        {
+            if (dataTable == null)
+                return new AttachmentHistoryEntity[0];
+
+            var list = new List<AttachmentHistoryEntity>();
+
+            foreach (DataRow dataRow in dataTable.Rows)
+            {
+                AttachmentHistoryEntity entity = new AttachmentHistoryEntity();
+                entity.FromDataRow(dataRow);
+                list.Add(entity);
+            }
+
+            return list.ToArray();
+        }
+
+        public static ConnectionLastUsageEntity[] ToConnectionLastUsageEntities(DataTable dataTable)
+        {
+            if (dataTable == null)
+                return new ConnectionLastUsageEntity[0];
+
+            var list = new List<ConnectionLastUsageEntity>();
+
+            foreach (DataRow dataRow in dataTable.Rows)
+            {
+                ConnectionLastUsageEntity entity = new ConnectionLastUsageEntity();
+                entity.FromDataRow(dataRow);
+                list.Add(entity);
+            }
+
+            return list.ToArray();
+        }
+
         public static LogMessageEntity[] ToLogMessageEntities(DataTable dataTable)
         {
             if (dataTable == null)

@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			private set;
 		}
 
-		[DefaultValue(PingOnlineMethod.Disabled)]
+		[DefaultValue(PingOnlineMethod.None)]
 		public PingOnlineMethod PingOnlineMethod
 		{
 			get;

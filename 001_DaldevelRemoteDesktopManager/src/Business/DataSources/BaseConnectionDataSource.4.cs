@@ -19,7 +19,6 @@ using Daldevel.Server.ApiWrapper.Model;
 using Daldevel.Utils;
 using Newtonsoft.Json;
 using Daldevel.Crypto.Models.SDK.V1;
-using Style = Daldevel.RemoteDesktopManager.UI.Style;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

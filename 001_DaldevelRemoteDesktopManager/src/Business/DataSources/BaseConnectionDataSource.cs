@@ -91,7 +91,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         [DefaultValue(false)]
         public bool BackupConfirmed { get; set; }
 
-        [DefaultValue(BackupConnectionType.Both)]
+        [DefaultValue(BackupConnectionType.None)]
         public BackupConnectionType BackupConnectionType { get; set; }
 
         [DefaultValue("")]

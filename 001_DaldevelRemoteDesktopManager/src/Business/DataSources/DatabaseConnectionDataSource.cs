@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Must match the column names in ConnectionsViewName and IntelligentCacheViewName;
             // only IntelligentCache mode picks the intelligent column, every other mode uses the
             // connection column.
-            get { return this.SessionCachingType == SessionCachingMode.IntelligentCache ? "IntelligentCacheID" : "ConnectionCacheID"; }
+            get { return this.SessionCachingType == SessionCachingType.IntelligentCaching ? "IntelligentCacheID" : "ConnectionCacheID"; }
         }
 
         public override bool CachingEnabled

@@ -68,7 +68,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// Runs every step above the database's version in order. Without silent the user is asked
         /// first; false means declined or failed, and the schema stays at the last finished step.
         /// </summary>
-        public bool Upgrade(bool silent, Core.IWindow parentWindow)
+        public bool Upgrade(bool silent, global::Core.IWindow parentWindow)
         {
             int version = DatabaseVersion;
             var actions = GetUpgradeActions(Updater.ServerType).Where(a => a.Version > version).OrderBy(a => a.Version).ToList();

@@ -1371,7 +1371,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
         #region Overridden Internal Methods
 
-        internal override string aq(string username)
+        internal override string ProcessPassword(string username)
         {
             if (string.IsNullOrEmpty(username))
             {
@@ -2080,7 +2080,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
 
         #region Internal Methods
 
-        internal override bool ar(SecurityInfo securityInfo)
+        internal override bool ValidateOfflineLogin(SecurityInfo securityInfo)
         {
             const int maxCount = 3;
             for (int i = 0; i < maxCount; i++)

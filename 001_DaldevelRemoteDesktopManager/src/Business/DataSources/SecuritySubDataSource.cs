@@ -349,6 +349,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         /// <summary>
+        /// The current user's stored entry overrides as saved text; null where the data source
+        /// keeps none for its users.
+        /// </summary>
+        public virtual string GetConnectionOverrides()
+        {
+            return null;
+        }
+
+        /// <summary>
         /// Loads the current user again by its security id to read fresh connection overrides. The
         /// text and the user id are kept for later use, and the method returns a 32-bit hash of the
         /// text as a decimal string.

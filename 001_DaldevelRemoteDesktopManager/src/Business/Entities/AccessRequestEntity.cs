@@ -18,6 +18,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public AccessRequestAction Action { get; set; }
 
+        /// <summary>The same value as Action, under the name the log and dashboard texts use.</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public AccessRequestAction RequestedAction
+        {
+            get => Action;
+            set => Action = value;
+        }
+
         public AccessRequestStatus Status { get; set; }
 
         public DateTime RequestedDate { get; set; }
