@@ -38,7 +38,6 @@ namespace Daldevel.Collections.Generic { }
 namespace Daldevel.Compression { }
 namespace Daldevel.Connectors.Core { }
 namespace Daldevel.Controls.Managers { }
-namespace Daldevel.Core { }
 namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
@@ -484,6 +483,10 @@ namespace Java.Security { }
 namespace Java.Util.Concurrent { }
 namespace OnePasswordManagement { }
 namespace PasswordBoxManagement { }
+namespace PasswordManagerAccess { }
+namespace PasswordManagerAccess.BitwardenAuthenticator { }
+namespace PasswordManagerAccess.TrueKey.Ui { }
+namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }

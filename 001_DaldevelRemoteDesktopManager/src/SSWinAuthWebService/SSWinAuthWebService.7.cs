@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// invokeArgs.Error goes unreported.
         /// </summary>
         private void OnSearchSecretsByFolderOperationCompleted(object arg) {
-            SearchSecretsByFolderCompletedEventHandler handler = this.bn;
+            SearchSecretsByFolderCompletedEventHandler handler = this.SearchSecretsByFolderCompleted;
             if ((handler == null)) {
                 return;
             }
@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
             // cannot fail here. Results holds the deserialized return value, or null when Error or
             // Cancelled is set.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bn((this), new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SearchSecretsByFolderCompleted((this), new SearchSecretsByFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         /// <summary>
@@ -54,13 +54,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         public void SearchSecretsByFolderLegacyAsync(string searchTerm, System.Nullable<int> folderId, bool includeSubFolders, object userState) {
             // The callback delegate is created on first use and cached in a field. Later async
             // calls reuse it instead of allocating a new one each time.
-            if ((this.hhe == null)) {
-                this.hhe = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderLegacyOperationCompleted);
+            if ((this.SearchSecretsByFolderLegacyOperationCompleted == null)) {
+                this.SearchSecretsByFolderLegacyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchSecretsByFolderLegacyOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18012), new object[] {
                         searchTerm,
                         folderId,
-                        includeSubFolders}, this.hhe, userState);
+                        includeSubFolders}, this.SearchSecretsByFolderLegacyOperationCompleted, userState);
         }
 
         /// <summary>
@@ -68,12 +68,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// and Cancelled before they read Result.
         /// </summary>
         private void OnSearchSecretsByFolderLegacyOperationCompleted(object arg) {
-            SearchSecretsByFolderLegacyCompletedEventHandler handler = this.bo;
+            SearchSecretsByFolderLegacyCompletedEventHandler handler = this.SearchSecretsByFolderLegacyCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bo((this), new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SearchSecretsByFolderLegacyCompletedEvent((this), new SearchSecretsByFolderLegacyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/ExpireSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -93,20 +93,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// operation's event.
         /// </summary>
         public void ExpireSecretAsync(int secretId, object userState) {
-            if ((this.hhf == null)) {
-                this.hhf = new System.Threading.SendOrPostCallback(this.OnExpireSecretOperationCompleted);
+            if ((this.ExpireSecretOperationCompleted == null)) {
+                this.ExpireSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnExpireSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18040), new object[] {
-                        secretId}, this.hhf, userState);
+                        secretId}, this.ExpireSecretOperationCompleted, userState);
         }
 
         private void OnExpireSecretOperationCompleted(object arg) {
-            ExpireSecretCompletedEventHandler handler = this.bp;
+            ExpireSecretCompletedEventHandler handler = this.ExpireSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bp((this), new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.ExpireSecretCompletedEvent((this), new ExpireSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetFavorites", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -122,21 +122,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetFavoritesAsync(object userState) {
-            if ((this.hhg == null)) {
-                this.hhg = new System.Threading.SendOrPostCallback(this.OnGetFavoritesOperationCompleted);
+            if ((this.GetFavoritesOperationCompleted == null)) {
+                this.GetFavoritesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetFavoritesOperationCompleted);
             }
             // Must use the same operation key and argument shape as the blocking GetFavorites
             // above, or the two variants diverge.
-            this.InvokeAsync(global::bi.a(17927), new object[global::bj.c(0)], this.hhg, userState);
+            this.InvokeAsync(global::bi.a(17927), new object[global::bj.c(0)], this.GetFavoritesOperationCompleted, userState);
         }
 
         private void OnGetFavoritesOperationCompleted(object arg) {
-            GetFavoritesCompletedEventHandler handler = this.bq;
+            GetFavoritesCompletedEventHandler handler = this.GetFavoritesCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bq((this), new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetFavoritesCompletedEvent((this), new GetFavoritesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/UpdateIsFavorite", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -158,21 +158,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// state.
         /// </summary>
         public void UpdateIsFavoriteAsync(int secretId, bool isFavorite, object userState) {
-            if ((this.hhh == null)) {
-                this.hhh = new System.Threading.SendOrPostCallback(this.OnUpdateIsFavoriteOperationCompleted);
+            if ((this.UpdateIsFavoriteOperationCompleted == null)) {
+                this.UpdateIsFavoriteOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateIsFavoriteOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17938), new object[] {
                         secretId,
-                        isFavorite}, this.hhh, userState);
+                        isFavorite}, this.UpdateIsFavoriteOperationCompleted, userState);
         }
 
         private void OnUpdateIsFavoriteOperationCompleted(object arg) {
-            UpdateIsFavoriteCompletedEventHandler handler = this.br;
+            UpdateIsFavoriteCompletedEventHandler handler = this.UpdateIsFavoriteCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.br((this), new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateIsFavoriteCompletedEvent((this), new UpdateIsFavoriteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/CheckIn", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -189,20 +189,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void CheckInAsync(int secretId, object userState) {
-            if ((this.hhi == null)) {
-                this.hhi = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
+            if ((this.CheckInOperationCompleted == null)) {
+                this.CheckInOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17957), new object[] {
-                        secretId}, this.hhi, userState);
+                        secretId}, this.CheckInOperationCompleted, userState);
         }
 
         private void OnCheckInOperationCompleted(object arg) {
-            CheckInCompletedEventHandler handler = this.bs;
+            CheckInCompletedEventHandler handler = this.CheckInCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bs((this), new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.CheckInCompletedEvent((this), new CheckInCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AddSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -228,24 +228,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// serializer, not checked here.
         /// </summary>
         public void AddSecretAsync(int secretTypeId, string secretName, int[] secretFieldIds, string[] secretItemValues, int folderId, object userState) {
-            if ((this.hhj == null)) {
-                this.hhj = new System.Threading.SendOrPostCallback(this.OnAddSecretOperationCompleted);
+            if ((this.AddSecretOperationCompleted == null)) {
+                this.AddSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17965), new object[] {
                         secretTypeId,
                         secretName,
                         secretFieldIds,
                         secretItemValues,
-                        folderId}, this.hhj, userState);
+                        folderId}, this.AddSecretOperationCompleted, userState);
         }
 
         private void OnAddSecretOperationCompleted(object arg) {
-            AddSecretCompletedEventHandler handler = this.bt;
+            AddSecretCompletedEventHandler handler = this.AddSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bt((this), new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AddSecretCompletedEvent((this), new AddSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/AddNewSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -262,20 +262,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void AddNewSecretAsync(Secret secret, object userState) {
-            if ((this.hhk == null)) {
-                this.hhk = new System.Threading.SendOrPostCallback(this.OnAddNewSecretOperationCompleted);
+            if ((this.AddNewSecretOperationCompleted == null)) {
+                this.AddNewSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAddNewSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(17975), new object[] {
-                        secret}, this.hhk, userState);
+                        secret}, this.AddNewSecretOperationCompleted, userState);
         }
 
         private void OnAddNewSecretOperationCompleted(object arg) {
-            AddNewSecretCompletedEventHandler handler = this.bu;
+            AddNewSecretCompletedEventHandler handler = this.AddNewSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bu((this), new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.AddNewSecretCompletedEvent((this), new AddNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetNewSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -292,21 +292,21 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetNewSecretAsync(int secretTypeId, int folderId, object userState) {
-            if ((this.hhl == null)) {
-                this.hhl = new System.Threading.SendOrPostCallback(this.OnGetNewSecretOperationCompleted);
+            if ((this.GetNewSecretOperationCompleted == null)) {
+                this.GetNewSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetNewSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18370), new object[] {
                         secretTypeId,
-                        folderId}, this.hhl, userState);
+                        folderId}, this.GetNewSecretOperationCompleted, userState);
         }
 
         private void OnGetNewSecretOperationCompleted(object arg) {
-            GetNewSecretCompletedEventHandler handler = this.bv;
+            GetNewSecretCompletedEventHandler handler = this.GetNewSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bv((this), new GetNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetNewSecretCompletedEvent((this), new GetNewSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetSecretTemplateFields", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -323,20 +323,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetSecretTemplateFieldsAsync(int secretTypeId, object userState) {
-            if ((this.hhm == null)) {
-                this.hhm = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplateFieldsOperationCompleted);
+            if ((this.GetSecretTemplateFieldsOperationCompleted == null)) {
+                this.GetSecretTemplateFieldsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplateFieldsOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18385), new object[] {
-                        secretTypeId}, this.hhm, userState);
+                        secretTypeId}, this.GetSecretTemplateFieldsOperationCompleted, userState);
         }
 
         private void OnGetSecretTemplateFieldsOperationCompleted(object arg) {
-            GetSecretTemplateFieldsCompletedEventHandler handler = this.bw;
+            GetSecretTemplateFieldsCompletedEventHandler handler = this.GetSecretTemplateFieldsCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bw((this), new GetSecretTemplateFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetSecretTemplateFieldsCompletedEvent((this), new GetSecretTemplateFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/UpdateSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -353,20 +353,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void UpdateSecretAsync(Secret secret, object userState) {
-            if ((this.hhn == null)) {
-                this.hhn = new System.Threading.SendOrPostCallback(this.OnUpdateSecretOperationCompleted);
+            if ((this.UpdateSecretOperationCompleted == null)) {
+                this.UpdateSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18409), new object[] {
-                        secret}, this.hhn, userState);
+                        secret}, this.UpdateSecretOperationCompleted, userState);
         }
 
         private void OnUpdateSecretOperationCompleted(object arg) {
-            UpdateSecretCompletedEventHandler handler = this.bx;
+            UpdateSecretCompletedEventHandler handler = this.UpdateSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bx((this), new UpdateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateSecretCompletedEvent((this), new UpdateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GetSecretTemplates", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -381,19 +381,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GetSecretTemplatesAsync(object userState) {
-            if ((this.hho == null)) {
-                this.hho = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplatesOperationCompleted);
+            if ((this.GetSecretTemplatesOperationCompleted == null)) {
+                this.GetSecretTemplatesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretTemplatesOperationCompleted);
             }
-            this.InvokeAsync(global::bi.a(18420), new object[global::bj.c(0)], this.hho, userState);
+            this.InvokeAsync(global::bi.a(18420), new object[global::bj.c(0)], this.GetSecretTemplatesOperationCompleted, userState);
         }
 
         private void OnGetSecretTemplatesOperationCompleted(object arg) {
-            GetSecretTemplatesCompletedEventHandler handler = this.by;
+            GetSecretTemplatesCompletedEventHandler handler = this.GetSecretTemplatesCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.by((this), new GetSecretTemplatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetSecretTemplatesCompletedEvent((this), new GetSecretTemplatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/GeneratePassword", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -410,20 +410,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void GeneratePasswordAsync(int secretFieldId, object userState) {
-            if ((this.hhp == null)) {
-                this.hhp = new System.Threading.SendOrPostCallback(this.OnGeneratePasswordOperationCompleted);
+            if ((this.GeneratePasswordOperationCompleted == null)) {
+                this.GeneratePasswordOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGeneratePasswordOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18313), new object[] {
-                        secretFieldId}, this.hhp, userState);
+                        secretFieldId}, this.GeneratePasswordOperationCompleted, userState);
         }
 
         private void OnGeneratePasswordOperationCompleted(object arg) {
-            GeneratePasswordCompletedEventHandler handler = this.bz;
+            GeneratePasswordCompletedEventHandler handler = this.GeneratePasswordCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bz((this), new GeneratePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GeneratePasswordCompletedEvent((this), new GeneratePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/DeactivateSecret", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -440,20 +440,20 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
 
         public void DeactivateSecretAsync(int secretId, object userState) {
-            if ((this.hhq == null)) {
-                this.hhq = new System.Threading.SendOrPostCallback(this.OnDeactivateSecretOperationCompleted);
+            if ((this.DeactivateSecretOperationCompleted == null)) {
+                this.DeactivateSecretOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeactivateSecretOperationCompleted);
             }
             this.InvokeAsync(global::bi.a(18328), new object[] {
-                        secretId}, this.hhq, userState);
+                        secretId}, this.DeactivateSecretOperationCompleted, userState);
         }
 
         private void OnDeactivateSecretOperationCompleted(object arg) {
-            DeactivateSecretCompletedEventHandler handler = this.ca;
+            DeactivateSecretCompletedEventHandler handler = this.DeactivateSecretCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.ca((this), new DeactivateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DeactivateSecretCompletedEvent((this), new DeactivateSecretCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:thesecretserver.com/VersionGet", RequestNamespace = "urn:thesecretserver.com", ResponseNamespace = "urn:thesecretserver.com", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -473,19 +473,19 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// userState passed here comes back unchanged in the event arguments.
         /// </summary>
         public void VersionGetAsync(object userState) {
-            if ((this.hhr == null)) {
-                this.hhr = new System.Threading.SendOrPostCallback(this.OnVersionGetOperationCompleted);
+            if ((this.VersionGetOperationCompleted == null)) {
+                this.VersionGetOperationCompleted = new System.Threading.SendOrPostCallback(this.OnVersionGetOperationCompleted);
             }
-            this.InvokeAsync(global::bi.a(18347), new object[global::bj.c(0)], this.hhr, userState);
+            this.InvokeAsync(global::bi.a(18347), new object[global::bj.c(0)], this.VersionGetOperationCompleted, userState);
         }
 
         private void OnVersionGetOperationCompleted(object arg) {
-            VersionGetCompletedEventHandler handler = this.cb;
+            VersionGetCompletedEventHandler handler = this.VersionGetCompletedEvent;
             if ((handler == null)) {
                 return;
             }
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.cb((this), new VersionGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.VersionGetCompletedEvent((this), new VersionGetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
 }
