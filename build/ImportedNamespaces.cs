@@ -39,7 +39,6 @@ namespace Daldevel.Collections.Generic { }
 namespace Daldevel.Compression { }
 namespace Daldevel.Connectors.Core { }
 namespace Daldevel.Controls.Managers { }
-namespace Daldevel.Core { }
 namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
@@ -112,6 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business.ConnectionLinkActions { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionLinks { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionLoaderFSM { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionLoaders { }
+namespace Daldevel.RemoteDesktopManager.Business.ConnectionParameters { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionProxy { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeDescriptors { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeSettings.VPN { }
@@ -220,6 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Tools { }
 namespace Daldevel.RemoteDesktopManager.Business.Tunnel { }
 namespace Daldevel.RemoteDesktopManager.Business.Tunneling.Mitm { }
 namespace Daldevel.RemoteDesktopManager.Business.Tunnels { }
+namespace Daldevel.RemoteDesktopManager.Business.User.Enums { }
 namespace Daldevel.RemoteDesktopManager.Business.Utils { }
 namespace Daldevel.RemoteDesktopManager.Business.VPN { }
 namespace Daldevel.RemoteDesktopManager.Business.VPNConnectors { }
@@ -227,6 +228,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors.Connectors {
 namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors.Settings { }
 namespace Daldevel.RemoteDesktopManager.Business.VaultProviders { }
 namespace Daldevel.RemoteDesktopManager.Business.VersionManagement { }
+namespace Daldevel.RemoteDesktopManager.Business.Versioning { }
 namespace Daldevel.RemoteDesktopManager.Business.Wannsee { }
 namespace Daldevel.RemoteDesktopManager.Business.Wayk { }
 namespace Daldevel.RemoteDesktopManager.Business.WebDAV { }
@@ -332,6 +334,7 @@ namespace Daldevel.RemoteDesktopManager.ExtensionMethods { }
 namespace Daldevel.RemoteDesktopManager.Extensions { }
 namespace Daldevel.RemoteDesktopManager.Focus { }
 namespace Daldevel.RemoteDesktopManager.FormModules { }
+namespace Daldevel.RemoteDesktopManager.Forms.Connection { }
 namespace Daldevel.RemoteDesktopManager.Forms.FileTransfers { }
 namespace Daldevel.RemoteDesktopManager.Forms.PrintJobs { }
 namespace Daldevel.RemoteDesktopManager.Forms.QueryMessage { }
@@ -401,6 +404,7 @@ namespace Daldevel.RemoteDesktopManager.Services.Controls { }
 namespace Daldevel.RemoteDesktopManager.Services.Helper { }
 namespace Daldevel.RemoteDesktopManager.Services.SerializationHelper { }
 namespace Daldevel.RemoteDesktopManager.Services.Web.Cloud { }
+namespace Daldevel.RemoteDesktopManager.Session { }
 namespace Daldevel.RemoteDesktopManager.SessionTools { }
 namespace Daldevel.RemoteDesktopManager.Shared { }
 namespace Daldevel.RemoteDesktopManager.SharedMembers { }
@@ -429,6 +433,7 @@ namespace Daldevel.RemoteDesktopManager.Utils.Android.Protocol { }
 namespace Daldevel.RemoteDesktopManager.Utils.Cryptography.Lucid { }
 namespace Daldevel.RemoteDesktopManager.Utils.Cryptography.Org.BouncyCastle.Security { }
 namespace Daldevel.RemoteDesktopManager.Utils.Cryptography.Ucp { }
+namespace Daldevel.RemoteDesktopManager.Utils.EncryptionManager { }
 namespace Daldevel.RemoteDesktopManager.Utils.Extensions { }
 namespace Daldevel.RemoteDesktopManager.Utils.HubLucidExtension { }
 namespace Daldevel.RemoteDesktopManager.Utils.Integration { }
@@ -478,6 +483,7 @@ namespace Daldevel.WebService.Common { }
 namespace Daldevel.Windows.Presentation.Data { }
 namespace Daldevel.Windows.RemoteSsh { }
 namespace Daldevel.ZohoVaultManagement { }
+namespace GitCredentialManager { }
 namespace Hub.Core.Resources.Resx { }
 namespace Java.Interop { }
 namespace Java.Nio.Channels { }
@@ -501,4 +507,5 @@ namespace RemoteDesktopManager.Managers.Utils { }
 namespace RemoteDesktopManager.Security { }
 namespace Security.Insecure { }
 namespace ServerSecurityManagement { }
+namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }

@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		NotResolve = 0,
 		Resolve = 1,
-		ResolveSilently = 2
+		ResolveSilently = 2,
+		Default,
+		AlwaysPrompt
 	}
 }

@@ -325,7 +325,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		User,
 		Local,
-		SearchMode
+		SearchMode,
+		All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType

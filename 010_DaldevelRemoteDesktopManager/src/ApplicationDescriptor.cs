@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Security.Permissions;
-using Daldevel.RemoteDesktopManager.Business.ProductLicense;
+using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using System.Security;

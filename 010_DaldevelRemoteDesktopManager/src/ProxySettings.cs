@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         public ProxySettings()
         {
-            this.ProxySettingType = ProxySettingType.None;
+            this.ProxySettingType = ProxySettingType.NoProxy;
             this.Address = string.Empty;
             this.Port = 0;
             this.BypassOnLocal = true;
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager
         [DefaultValue(0)]
         public int Port { get; set; }
 
-        [DefaultValue(ProxySettingType.None)]
+        [DefaultValue(ProxySettingType.NoProxy)]
         public ProxySettingType ProxySettingType { get; set; }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Daldevel.RemoteDesktopManager.Business.ProductLicense;
+using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.BusinessModule;

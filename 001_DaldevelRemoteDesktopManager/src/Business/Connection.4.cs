@@ -11,7 +11,7 @@ using Daldevel.Utils;
 using RemoteDesktopManager.AddOn;
 using ConnectionKind = RemoteDesktopManager.AddOn.ConnectionKind;
 using System.Security.Cryptography;
-using Daldevel.Core;
+using Core;
 using System.Reflection;
 
 namespace Daldevel.RemoteDesktopManager.Business

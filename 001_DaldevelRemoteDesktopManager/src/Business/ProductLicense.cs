@@ -36,5 +36,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             return Name;
         }
+
+        /// <summary>
+        /// The products a licence can be for.
+        /// </summary>
+        public enum ProductNames
+        {
+            RDM,
+            RemoteDesktopManager
+        }
     }
 }

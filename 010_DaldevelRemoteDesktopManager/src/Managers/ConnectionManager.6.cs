@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="original">If new <see cref="Connection"></see>, pass <see langword="null"/> else pass the original <see cref="Connection"></see>.</param>
         /// <param name="destination">Define where to save.</param>
         /// <param name="refreshTreeWhenOffline">Ignored when DataSource is Online.</param>
-        public static void SaveConnection(BaseConnectionDataSource dataSource, Connection connection, Connection? original = null, ConnectionDataSourceDestination destination = ConnectionDataSourceDestination.None, bool refreshTreeWhenOffline = true, bool skipDataSourceDestination = false)
+        public static void SaveConnection(BaseConnectionDataSource dataSource, Connection connection, Connection? original = null, ConnectionDataSourceDestination destination = ConnectionDataSourceDestination.Default, bool refreshTreeWhenOffline = true, bool skipDataSourceDestination = false)
         {
             if (connection is null) return;
 
@@ -339,7 +339,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // private data source; other destinations keep the given one.
             if (skipDataSourceDestination == false)
             {
-                if (destination != ConnectionDataSourceDestination.None)
+                if (destination != ConnectionDataSourceDestination.Default)
                 {
                     if (destination == ConnectionDataSourceDestination.Primary)
                     {

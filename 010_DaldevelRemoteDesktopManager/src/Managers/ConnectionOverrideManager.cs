@@ -39,7 +39,7 @@ public static class ConnectionOverrideManager
                 return string.Empty;
             }
 
-            return ConnectionOverrideSaver.ToStringEncrypted(connectionLocalOverrides, OverrideMode.ConnectionSettings);
+            return ConnectionOverrideSaver.ToStringEncrypted(connectionLocalOverrides, OverrideMode.Local);
         }
 
         set
@@ -51,7 +51,7 @@ public static class ConnectionOverrideManager
                 return;
             }
 
-            ConnectionOverrideSaver.FromEncryptedString(value, OverrideMode.ConnectionSettings).Fill(connectionLocalOverrides);
+            ConnectionOverrideSaver.FromEncryptedString(value, OverrideMode.Local).Fill(connectionLocalOverrides);
         }
     }
 
@@ -100,7 +100,7 @@ public static class ConnectionOverrideManager
                 return null;
             }
 
-            return ConnectionOverrideSaver.ToStringEncrypted(connectionUserOverrides, OverrideMode.UserSettings);
+            return ConnectionOverrideSaver.ToStringEncrypted(connectionUserOverrides, OverrideMode.User);
         }
 
         set
@@ -123,7 +123,7 @@ public static class ConnectionOverrideManager
                 return;
             }
 
-            ConnectionOverrideSaver.FromEncryptedString(value, OverrideMode.UserSettings).Fill(connectionUserOverrides);
+            ConnectionOverrideSaver.FromEncryptedString(value, OverrideMode.User).Fill(connectionUserOverrides);
         }
     }
 
@@ -151,7 +151,7 @@ public static class ConnectionOverrideManager
         }
         GroupConnectionTypeManager.EnsureNonVirtualGroup(connection);
 
-        if (overrideMode == OverrideMode.UserSettings)
+        if (overrideMode == OverrideMode.User)
         {
             // Any earlier override for this entry is dropped first, so the list holds at most one
             // override per entry ID; an empty or null override therefore works as a removal.
@@ -214,12 +214,12 @@ public static class ConnectionOverrideManager
 
         var mode = ConnectionOverrideMode.CurrentSettings;
 
-        if (overrideMode == OverrideMode.UserSettings)
+        if (overrideMode == OverrideMode.User)
         {
-            mode = ConnectionOverrideMode.UserSettings;
+            mode = ConnectionOverrideMode.User;
         }
 
-        if (overrideMode == OverrideMode.ConnectionSettings)
+        if (overrideMode == OverrideMode.Local)
         {
             mode = ConnectionOverrideMode.ConnectionSettings;
         }
@@ -406,9 +406,9 @@ public static class ConnectionOverrideManager
 
             switch (mode)
             {
-                case OverrideMode.UserSettings:
+                case OverrideMode.User:
                     return userOverride;
-                case OverrideMode.ConnectionSettings:
+                case OverrideMode.Local:
                     return localOverride;
                 case OverrideMode.All:
                     // In All mode the user override wins only when the data source allows
@@ -539,7 +539,7 @@ public static class ConnectionOverrideManager
         }
 
         // user override
-        if (mode == OverrideMode.UserSettings)
+        if (mode == OverrideMode.User)
         {
             var existingOverride = RemoveConnectionOverride(currentConnection.ID, connectionUserOverrides);
 
@@ -556,7 +556,7 @@ public static class ConnectionOverrideManager
 
             SaveConnectionUserOverrides();
         }
-        else if (mode == OverrideMode.ConnectionSettings)
+        else if (mode == OverrideMode.Local)
         {
             var existingOverride = RemoveConnectionOverride(currentConnection.ID, connectionLocalOverrides);
 

@@ -566,7 +566,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return (connection.Document.DocumentDataMode == DocumentDataMode.DataStored);
         }
 
-        public static ConnectionResult Open(Connection connection, OpenConnectionMode openConnectionMode = OpenConnectionMode.None)
+        public static ConnectionResult Open(Connection connection, OpenConnectionMode openConnectionMode = OpenConnectionMode.Default)
         {
             var descriptor = Find(connection.Document.DocumentType, connection.Document.ConnectionSubType);
 

@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // continues.
                 switch (Options.DefaultProxy.ProxySettingType)
                 {
-                    case ProxySettingType.System:
+                    case ProxySettingType.Default:
                         System.Net.WebRequest.DefaultWebProxy = ProxyManager.GetDefaultWebProxy();
                         break;
                     case ProxySettingType.Custom:

@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		public static void LogDebug(string text, DebugLevel level) {
 			// Messages below the configured debug level are dropped before being forwarded.
 			if (!OptionManager.Options.IsDebugLevel(level)) { return; }
-			LogDebug(text, ProfilerLevel.Process);
+			LogDebug(text, ProfilerLevel.Other);
 		}
 
 		/// <summary>
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		/// Log for debug
 		/// </summary>
 		/// <param name="text">Text to log</param>
-		public static void LogDebug(string text, ProfilerLevel level = ProfilerLevel.Process) { }
+		public static void LogDebug(string text, ProfilerLevel level = ProfilerLevel.Other) { }
 
 		/// <summary>
 		/// Log for debug

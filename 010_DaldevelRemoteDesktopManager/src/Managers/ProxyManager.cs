@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     case ProxySettingType.NoProxy:
                         request.UseDefaultCredentials = true;
                         break;
-                    case ProxySettingType.CustomProxy:
+                    case ProxySettingType.Custom:
                         request.Proxy = GetCustomWebProxy();
                         break;
                 }
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         break;
                     }
-                case ProxySettingType.CustomProxy:
+                case ProxySettingType.Custom:
                     {
                         return GetCustomWebProxy();
                     }
