@@ -25,6 +25,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             set { excludes = value; }
         }
 
+        /// <summary>
+        /// Excludes that name no member of the model but a kind of member the generator leaves out;
+        /// they are negative so that they never equal a member's value.
+        /// </summary>
+        public static class InternalExcludes
+        {
+            public const int GenericTypes = -1;
+        }
+
         public int[] Includes
         {
             get { return includes; }

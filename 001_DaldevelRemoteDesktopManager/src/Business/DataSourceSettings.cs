@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     #region DataSourceSettings
 
     [XmlSerializerAssemblyAttribute("Core.XmlSerializers")]
-    [AngularModelGenerator(Excludes = new [] {AngularModelGenerator.InternalExcludes.GenericTypes})]
+    [AngularModelGenerator(Excludes = new [] {AngularModelGeneratorAttribute.InternalExcludes.GenericTypes})]
     [Serializable]
     public class DataSourceSettings : Interfaces.IPermissionsProvider
     {
