@@ -494,6 +494,7 @@ namespace PasswordManagerAccess.BitwardenAuthenticator { }
 namespace PasswordManagerAccess.TrueKey.Ui { }
 namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
+namespace Rebex.IO.Compression { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }
 namespace RemoteDesktopManager.Business.DataSources { }
