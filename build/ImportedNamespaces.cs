@@ -475,7 +475,6 @@ namespace Daldevel.Utils.Obfuscate { }
 namespace Daldevel.Utils.Serialization { }
 namespace Daldevel.Utils.Tracking { }
 namespace Daldevel.Wayk.Net { }
-namespace Daldevel.WaykDen.Credentials { }
 namespace Daldevel.Web.Shared.Drawing { }
 namespace Daldevel.WebService.Common { }
 namespace Daldevel.Windows.Presentation.Data { }
