@@ -481,6 +481,7 @@ namespace Daldevel.Windows.Presentation.Data { }
 namespace Daldevel.Windows.RemoteSsh { }
 namespace Daldevel.ZohoVaultManagement { }
 namespace GitCredentialManager { }
+namespace Google.Protobuf { }
 namespace Hub.Core.Resources.Resx { }
 namespace Java.Interop { }
 namespace Java.Nio.Channels { }
