@@ -500,3 +500,6 @@ namespace RemoteDesktopManager.Security { }
 namespace Security.Insecure { }
 namespace ServerSecurityManagement { }
 namespace XPlatUtils { }
+namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
+namespace System.Web.Services.Ext { }
+namespace Daldevel.RemoteDesktopManager.Utils.Resources { }

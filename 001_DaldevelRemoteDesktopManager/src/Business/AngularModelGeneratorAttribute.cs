@@ -12,20 +12,34 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Both lists start empty rather than null, so readers can enumerate them without null
         /// checks.
         /// </summary>
-        int[] excludes = new int[]{};
-        int[] includes = new int[] {};
+        // The model generator reads these as given: numbers, names, types or one of the marker
+        // enums, so they are kept as an object (an array of any of those).
+        object excludes = new int[]{};
+        object includes = new int[] {};
 
         public AngularModelGeneratorAttribute()
         {
 
         }
-        public int[] Excludes
+
+        /// <summary>How a field is generated in the models.</summary>
+        public enum ModelFieldOption
+        {
+            ForCsharpWSEntity
+        }
+
+        /// <summary>The language a model is generated in.</summary>
+        public enum TargetLanguage
+        {
+            CSharp
+        }
+        public object Excludes
         {
             get { return excludes; }
             set { excludes = value; }
         }
 
-        public int[] Includes
+        public object Includes
         {
             get { return includes; }
             set { includes = value; }

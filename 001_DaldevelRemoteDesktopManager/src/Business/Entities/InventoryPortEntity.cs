@@ -7,7 +7,7 @@ using System.Data;
 
 namespace Daldevel.RemoteDesktopManager.Business.Entities
 {
-    [AngularModelGenerator(Includes = new[] { (int)AngularModelGenerator.TargetLanguage.CSharp })]
+    [AngularModelGenerator(Includes = new[] { (int)AngularModelGeneratorAttribute.TargetLanguage.CSharp })]
     public class InventoryPortEntity : InventoryEntity, IInventoryEntity
     {
         public InventoryPortEntity(DataRow row) { FromDataRow(row); }
