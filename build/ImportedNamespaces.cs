@@ -173,7 +173,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Hub.Entities { }
 namespace Daldevel.RemoteDesktopManager.Business.Hub.LucidExtension { }
 namespace Daldevel.RemoteDesktopManager.Business.HubService { }
 namespace Daldevel.RemoteDesktopManager.Business.ImportExport { }
-namespace Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager { }
 namespace Daldevel.RemoteDesktopManager.Business.InstallerUpdate { }
 namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
-using static Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager;
+using Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager;
 
 namespace Daldevel.RemoteDesktopManager.Business.Importers
 {
