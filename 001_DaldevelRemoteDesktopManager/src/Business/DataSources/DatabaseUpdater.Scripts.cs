@@ -1,0 +1,147 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace Daldevel.RemoteDesktopManager.Business.DataSources
+{
+    // The schema that the database data sources' queries read and write, and the steps that bring
+    // an older database up to it. Tables are described once and written in the dialect of each
+    // kind of server: SQLite (File), MySQL/MariaDB (Dedicated) and SQL Server.
+    public partial class DatabaseUpdater
+    {
+        /// <summary>The version a database created by DBScriptInit starts at.</summary>
+        public const int InitVersion = 1;
+
+        // Column kinds: g = id (Guid), s = text, d = date and time, b = yes/no, i = number,
+        // l = large number, x = binary data.
+        private static readonly (string Table, string Key, (string Name, char Kind)[] Columns)[] Tables =
+        {
+            ("DatabaseInfo", null, new[] { ("DatabaseVersion", 'i') }),
+            ("Connection", "ID", new[]
+            {
+                ("ID", 'g'), ("Data", 's'), ("ConnectionType", 'i'), ("ConnectionSubType", 's'), ("Name", 's'),
+                ("Group", 's'), ("Folder", 's'), ("MetaData", 's'), ("SecurityGroup", 'g'), ("RepositoryID", 'g'),
+                ("DateCreated", 'd'), ("DateModified", 'd'), ("CreatedBy", 's'), ("ModifiedBy", 's'),
+                ("ModifiedLoggedUserName", 's'), ("UnsafePassword", 's'), ("EntryUtcTime", 'd'), ("EntryUserName", 's'),
+                ("EntryWindowsUserName", 's'), ("VersionStatus", 'i'), ("SafeParentID", 'g'), ("SafeUserName", 's'),
+                ("SafePassword", 's'), ("SafeDomain", 's')
+            }),
+            ("Setting", null, new[] { ("MetaData", 's'), ("ConnectionCacheID", 'g'), ("IntelligentCacheID", 'g') }),
+            ("Attachment", "ID", new[]
+            {
+                ("ID", 'g'), ("ConnectionID", 'g'), ("AttachmentBinary", 's'), ("Description", 's'), ("CreationDate", 'd'),
+                ("ModifiedDate", 'd'), ("CreatedBy", 's'), ("ModifiedBy", 's'), ("ModifiedUser", 's'), ("ModifiedLoggedUser", 's'),
+                ("AttachmentData", 'x'), ("Size", 'l'), ("Flags", 'i'), ("GroupName", 's'), ("SecurityGroup", 'g'),
+                ("IsPrivate", 'b'), ("HistoryID", 'g'), ("PrivateSubType", 'i')
+            }),
+            ("AttachmentDeleted", "ID", new[]
+            {
+                ("ID", 'g'), ("AttachmentID", 'g'), ("SystemDate", 'd'), ("SystemUser", 's'), ("SystemLoggedUser", 's'),
+                ("ConnectionID", 'g'), ("AttachmentBinary", 's'), ("ModifiedDate", 'd'), ("ModifiedUser", 's'),
+                ("ModifiedLoggedUser", 's'), ("Description", 's'), ("Size", 'l'), ("Flags", 'i'), ("GroupName", 's'),
+                ("SecurityGroup", 'g'), ("AttachmentData", 'x'), ("IsPrivate", 'b'), ("HistoryID", 'g'), ("PrivateSubType", 'i')
+            }),
+            ("handbook", "ID", new[]
+            {
+                ("ID", 'g'), ("connectionid", 'g'), ("name", 's'), ("data", 's'), ("sortpriority", 'i'), ("stdpriority", 'b'),
+                ("lockedby", 's'), ("locktime", 'd'), ("createdate", 'd'), ("createusername", 's'),
+                ("createloggedusername", 's'), ("modifydate", 'd'), ("modifyusername", 's'), ("modifyloggedusername", 's')
+            }),
+            ("handbook_history", "ID", new[]
+            {
+                ("ID", 'g'), ("HistoryState", 's'), ("ConnectionHandbookPageId", 'g'), ("connectionid", 'g'), ("name", 's'),
+                ("data", 's'), ("modifydate", 'd'), ("modifyusername", 's'), ("modifyloggedusername", 's')
+            }),
+            ("Todo", "ID", new[]
+            {
+                ("ID", 'g'), ("ConnectionID", 'g'), ("DueDate", 'd'), ("Name", 's'), ("Priority", 'i'), ("Data", 's'),
+                ("UserInfoID", 'g'), ("SecurityGroup", 'g'), ("ClosedDate", 'd'), ("IsPrivate", 'b'), ("CustomField1", 's'),
+                ("CustomField2", 's'), ("CustomField3", 's'), ("Comment", 's'), ("Status", 'i'), ("AssignedToUserID", 'g'),
+                ("CreationDate", 'd'), ("CreatedByUserName", 's'), ("CreatedByLoggedUserName", 's'), ("ModifiedDate", 'd'),
+                ("ModifiedUsername", 's'), ("ModifiedLoggedUserName", 's')
+            }),
+            ("ConnectionLog", "ID", new[]
+            {
+                ("ID", 'g'), ("Username", 's'), ("LoggedUserName", 's'), ("MachineName", 's'), ("Message", 's'), ("MessageType", 'i'),
+                ("ConnectionName", 's'), ("ConnectionTypeName", 's'), ("ConnectionID", 'g'), ("StartDateTime", 'd'),
+                ("EndDateTime", 'd'), ("StartDateTimeUTC", 'd'), ("EndDateTimeUTC", 'd'), ("GroupName", 's'), ("Comment", 's'),
+                ("Prompt", 's'), ("SecurityGroup", 'g'), ("Cost", 'i'), ("Data", 's'), ("UserInfoID", 'g'), ("SupportClose", 'b'),
+                ("CloseMode", 'i'), ("TicketNumber", 's'), ("RepositoryID", 'g'), ("ContextID", 'g')
+            }),
+            ("ConnectionState", "Guid", new[]
+            {
+                ("Guid", 'g'), ("ConnectionID", 'g'), ("RepositoryID", 'g'), ("UserInfoID", 'g'), ("State", 'i'), ("Comment", 's'),
+                ("ExpirationDate", 'd'), ("MachineName", 's'), ("CreationDate", 'd'), ("CreationUsername", 's'),
+                ("CreationLoggedUserName", 's')
+            }),
+            ("ConnectionHistory", "ID", new[]
+            {
+                ("ID", 'g'), ("HistoryType", 's'), ("ConnectionID", 'g'), ("SecurityGroup", 'g'), ("ConnectionType", 'i'),
+                ("ConnectionSubType", 's'), ("GroupName", 's'), ("Name", 's'), ("CreationDate", 'd'), ("Description", 's'),
+                ("ModifiedDate", 'd'), ("ModifiedUsername", 's'), ("ModifiedLoggedUserName", 's'), ("MetaData", 's'), ("Data", 's')
+            }),
+            ("SessionRecording", "ID", new[]
+            {
+                ("ID", 'g'), ("ConnectionLogID", 'g'), ("Name", 's'), ("FileName", 's'), ("FileExtension", 's'), ("FileSize", 'l'),
+                ("FileData", 'x'), ("Writer", 's'), ("IndexTrigger", 's'), ("StreamId", 's'), ("Duration", 'i'), ("RecordingDate", 'd')
+            }),
+            ("AccessRequest", "ID", new[]
+            {
+                ("ID", 'g'), ("ConnectionID", 'g'), ("Action", 'i'), ("RequestedDate", 'd'), ("RequestMessage", 's'),
+                ("RequestedExpirationDate", 'd'), ("RequestedUserID", 'g'), ("RequestedUserName", 's'),
+                ("RequestedLoggedUserName", 's'), ("RequestedToID", 's'), ("Status", 'i'), ("Version", 'i'),
+                ("AuthorizedDate", 'd'), ("AuthorizedMessage", 's'), ("AuthorizedExpirationDate", 'd'), ("AuthorizedUserID", 'g'),
+                ("AuthorizedUserName", 's'), ("AuthorizedLoggedUserName", 's'), ("IsLocked", 'b'), ("OpenedByAuthorizerUserID", 'g')
+            })
+        };
+
+        private static string GetInitScript(ServerType serverType)
+        {
+            var script = new StringBuilder();
+
+            foreach (var table in Tables)
+            {
+                if (script.Length > 0)
+                    script.Append(';');
+
+                script.Append("CREATE TABLE ").Append(Quote(serverType, "{prefix}" + table.Table)).Append(" (");
+                script.Append(string.Join(", ", table.Columns.Select(c => Quote(serverType, c.Name) + " " + TypeOf(serverType, c.Kind) + (c.Name == table.Key ? " NOT NULL PRIMARY KEY" : " NULL"))));
+                script.Append(')');
+            }
+
+            return script.ToString();
+        }
+
+        /// <summary>The steps after the first version, oldest first; none yet.</summary>
+        private static IEnumerable<DatabaseUpgradeAction> GetUpgradeActions(ServerType serverType)
+        {
+            return Enumerable.Empty<DatabaseUpgradeAction>();
+        }
+
+        private static string Quote(ServerType serverType, string name)
+        {
+            switch (serverType)
+            {
+                case ServerType.Dedicated:
+                    return "`" + name + "`";
+                case ServerType.SQLServer:
+                    return "[" + name + "]";
+                default:
+                    return "\"" + name + "\"";
+            }
+        }
+
+        private static string TypeOf(ServerType serverType, char kind)
+        {
+            switch (serverType)
+            {
+                case ServerType.Dedicated:
+                    return kind switch { 'g' => "CHAR(36)", 'd' => "DATETIME(6)", 'b' => "TINYINT(1)", 'i' => "INT", 'l' => "BIGINT", 'x' => "LONGBLOB", _ => "LONGTEXT" };
+                case ServerType.SQLServer:
+                    return kind switch { 'g' => "UNIQUEIDENTIFIER", 'd' => "DATETIME2", 'b' => "BIT", 'i' => "INT", 'l' => "BIGINT", 'x' => "VARBINARY(MAX)", _ => "NVARCHAR(MAX)" };
+                default:
+                    return kind switch { 'g' => "GUID", 'd' => "DATETIME", 'b' => "BIT", 'i' => "INT", 'l' => "INTEGER", 'x' => "BLOB", _ => "TEXT" };
+            }
+        }
+    }
+}
