@@ -79,7 +79,6 @@ namespace Daldevel.Patterns { }
 namespace Daldevel.Platform.Exceptions { }
 namespace Daldevel.Protocols.Backend { }
 namespace Daldevel.Protocols.Core.Business { }
-namespace Daldevel.Protocols.FtpClient { }
 namespace Daldevel.RDM.Business.Utils.Json { }
 namespace Daldevel.RDM.Client.Business.Color.Constants { }
 namespace Daldevel.RemoteDesktopManager.Activities { }

@@ -195,10 +195,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 using (var reader = masterCommand.ExecuteReader())
                 {
-                    ReadDatabaseConnectionsConfigurations(reader, databaseConnectionInformations);
+                    ReadConnectionsRowValues(reader, databaseConnectionInformations);
                     if (CachingEnabled)
                     {
-                        ReadConnectionGroups(reader, connections, true);
+                        ReadVaultRowValues(reader, connections, true);
                         // Records the count of connections loaded from the cache so that later
                         // reads can be told apart from cached ones.
                         originalConnectionCount = connections.Count;
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             using (var readerResource = commands.First().ExecuteReader())
             {
-                ReadDatabaseConnectionsConfigurations(readerResource, databaseConnectionInformations);
+                ReadConnectionsRowValues(readerResource, databaseConnectionInformations);
             }
 
             // Commands are consumed from the front, so each later block must run in the same order
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 using (var readerCache = commands.First().ExecuteReader())
                 {
-                    ReadConnectionGroups(readerCache, connections, false);
+                    ReadVaultRowValues(readerCache, connections, false);
                     commands.RemoveAt(0);
                     originalConnectionCount = connections.Count;
                 }

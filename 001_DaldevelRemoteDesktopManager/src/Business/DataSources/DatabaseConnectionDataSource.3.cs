@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         using (var query = DebugStopwatchManager.Create(FormatLogSQL(cmd)))
                         {
-                            databaseConnectionInformation = GetConnections(cmd, out results, out cacheVersion, out connectionStatus, out repositoryEntity);
+                            databaseConnectionInformation = ReadDatabaseConnectionInformations(cmd, out results, out cacheVersion, out connectionStatus, out repositoryEntity);
                         }
                     }
                 }

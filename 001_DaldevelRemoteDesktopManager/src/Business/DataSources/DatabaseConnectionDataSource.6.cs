@@ -327,7 +327,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// A NULL column reads as Guid.Empty, so a stored NULL cannot be told apart from an empty
         /// Guid.
         /// </summary>
-        protected static Guid ReadGuid(IDataReader dataReader, int columnIndex)
+        protected Guid ReadGuid(IDataReader dataReader, int columnIndex)
         {
             var readNullGuid = ReadNullGuid(dataReader, columnIndex);
             if (readNullGuid.HasValue)
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// A NULL column or a missing reader reads as 0, so a stored NULL cannot be told apart from
         /// zero.
         /// </summary>
-        protected static int ReadInt(IDataReader dataReader, int columnIndex)
+        protected int ReadInt(IDataReader dataReader, int columnIndex)
         {
             if (dataReader == null)
             {
@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return dataReader.GetInt32(columnIndex);
         }
 
-        protected static Guid? ReadNullGuid(IDataReader dataReader, int columnIndex)
+        protected Guid? ReadNullGuid(IDataReader dataReader, int columnIndex)
         {
             if (dataReader == null)
             {
@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return new Guid(value.ToString());
         }
 
-        protected static string ReadNullString(IDataReader dataReader, int columnIndex)
+        protected string ReadNullString(IDataReader dataReader, int columnIndex)
         {
             if (dataReader == null)
             {

@@ -12,7 +12,6 @@ using Daldevel.CrossPlatform;
 using Daldevel.RemoteDesktopManager;
 using Daldevel.Drawing;
 using Android.Accounts;
-using Language;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
@@ -62,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override bool SupportMasterKey => true;
         public override bool SupportOfflineMode => false;
         public override string SvgName => SvgNames.Ftp;
-        public override string TypeName => Language.Strings3.Ftp;
+        public override string TypeName => BusinessResources.DataSourceType_Ftp;
         public FtpConnectionDataSource()
             :
             base()
@@ -139,11 +138,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             switch (result)
             {
-                case Protocols.CompletionCode.Success:
+                case Daldevel.Protocols.CompletionCode.Success:
                     break;
-                case Protocols.CompletionCode.InvalidPassword:
+                case Daldevel.Protocols.CompletionCode.InvalidPassword:
                     throw new NetworkErrorException("Invalid password");
-                case Protocols.CompletionCode.PasswordPromptCanceled:
+                case Daldevel.Protocols.CompletionCode.PasswordPromptCanceled:
                     break;
                 default:
                     UIService.ShowMessage(MsgResources.AnErrorOccurredWhileRefreshingTheList + Environment.NewLine + Environment.NewLine + result.ToString());

@@ -139,6 +139,45 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		}
 
 		/// <summary>
+		/// Downloads the file when it changed since the last download, or was never downloaded.
+		/// True means DownloadedItem holds new data, or is null when the file doesn't exist yet
+		/// (a new data source); false means nothing changed.
+		/// </summary>
+		public bool GetConnections()
+		{
+			DateTime? modified = ((FtpClient)client).GetModifiedTime(FullFilePath);
+
+			if (DownloadedItem != null && modified != null && modified == FileModifiedDate)
+				return false;
+
+			IntPtr transferHandle = ((FtpClient)client).Download(FullFilePath);
+			IDaldevelProtocolsResult result = WaitForTransferResult(transferHandle);
+
+			if (result != null && result.Result == CompletionCode.FileNotFound)
+			{
+				DownloadedItem = null;
+				FileModifiedDate = null;
+				return true;
+			}
+
+			CheckTransferResult(result, true);
+			DownloadedItem = result.Data;
+			FileModifiedDate = modified;
+			return true;
+		}
+
+		/// <summary>
+		/// The file on the server changed since it was last downloaded.
+		/// </summary>
+		public bool NeedsRefresh()
+		{
+			if (!isConnected)
+				return false;
+
+			return ((FtpClient)client).GetModifiedTime(FullFilePath) != FileModifiedDate;
+		}
+
+		/// <summary>
 		/// Uploads the FTP item to the FTP server using the provided connection.
 		/// </summary>
 		/// <param name="byteArray"></param>

@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{ 
 			get
 			{
-				return RemoteDesktopManager.TypeName.SftpConnection;
+				return BusinessResources.DataSourceType_SFTP;
 			}
 		}
 

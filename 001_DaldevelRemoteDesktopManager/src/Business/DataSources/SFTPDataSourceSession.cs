@@ -4,7 +4,7 @@ using System.Threading;
 using Android.Accounts;
 using Android.App;
 using Daldevel.Protocols;
-using Daldevel.Protocols.FtpClient;
+using static Daldevel.Protocols.FtpClient;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
@@ -78,7 +78,55 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         #endregion Properties
 
+        #region Constructors
+
+        public SFTPDataSourceSession()
+        {
+            m_waitForAuthenticationCompleteEvent = new AutoResetEvent(false);
+        }
+
+        #endregion Constructors
+
         #region Public Methods
+
+        /// <summary>
+        /// Downloads the file when it changed since the last download, or was never downloaded.
+        /// True means DownloadedItem holds new data, or is null when the file doesn't exist yet
+        /// (a new data source); false means nothing changed.
+        /// </summary>
+        public bool GetConnections()
+        {
+            DateTime? modified = ((SftpClient)m_client).GetModifiedTime(FileAbsolutePath);
+
+            if (DownloadedItem != null && modified != null && modified == FileModifiedDate)
+                return false;
+
+            nint handle = ((SftpClient)m_client).Download(FileAbsolutePath);
+            IDaldevelProtocolsResult results = Poll(handle);
+
+            if (results != null && results.Result == CompletionCode.LS_STUB_FILE_NOT_FOUND)
+            {
+                DownloadedItem = null;
+                FileModifiedDate = null;
+                return true;
+            }
+
+            AbortTransfertIfNullOrCompleted(results, true);
+            DownloadedItem = results.Data;
+            FileModifiedDate = modified;
+            return true;
+        }
+
+        /// <summary>
+        /// The file on the server changed since it was last downloaded.
+        /// </summary>
+        public bool NeedsRefresh()
+        {
+            if (!m_isAuthenticated)
+                return false;
+
+            return ((SftpClient)m_client).GetModifiedTime(FileAbsolutePath) != FileModifiedDate;
+        }
 
         public CompletionCode Connect(FtpConnection ftpCon)
         {
@@ -99,6 +147,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The previous client, which may be null, is handed to the builder to produce the new
             // connection.
             this.m_client = new SftpClientBuilder(ftpCon).ProtocolConnection((SftpClient)this.m_client);
+            ((SftpClient)m_client).SshServerHostKeyVerificationComplete += OnSshServerHostKeyVerificationCompleteHandler;
+            ((SftpClient)m_client).SshHostKeyVerificationOnFail += OnSshHostKeyVerificationOnFailHandler;
+            ((SftpClient)m_client).SshPrivateKeyPassPhraseRequested += OnSshPrivateKeyPassPhraseRequestedHandler;
+            ((SftpClient)m_client).SshPasswordRequested += OnSshPasswordRequestedHandler;
+            ((SftpClient)m_client).SshSockSftpPasswordRequested += OnSshSockSftpPasswordRequestedHandler;
+            ((SftpClient)m_client).SshFingerPrintRequested += OnSshFingerPrintRequestedHandler;
 
             var code = m_client.Connect();
 

@@ -97,6 +97,8 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
 
         public IDaldevelProtocolsClient ProtocolConnection(FtpClient ftpClient)
         {
+            // The session passes its current client, which is null before its first connection.
+            ftpClient ??= new FtpClient();
             ftpClient.TransferBufferSize = 8192;
             ftpClient.Host = Hostname;
             ftpClient.User = Username;

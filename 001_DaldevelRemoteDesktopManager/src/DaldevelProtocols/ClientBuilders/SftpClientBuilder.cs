@@ -109,6 +109,8 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
         /// </summary>
         public IDaldevelProtocolsClient ProtocolConnection(SftpClient sftpClient)
         {
+            // The session passes its current client, which is null before its first connection.
+            sftpClient ??= new SftpClient();
             sftpClient.Host = Hostname;
             sftpClient.Port = Port;
             sftpClient.User = Username;
