@@ -79,7 +79,6 @@ namespace Daldevel.Patterns { }
 namespace Daldevel.Platform.Exceptions { }
 namespace Daldevel.Protocols.Backend { }
 namespace Daldevel.Protocols.Core.Business { }
-namespace Daldevel.Protocols.FtpClient { }
 namespace Daldevel.RDM.Business.Utils.Json { }
 namespace Daldevel.RDM.Client.Business.Color.Constants { }
 namespace Daldevel.RemoteDesktopManager.Activities { }
@@ -174,7 +173,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Hub.Entities { }
 namespace Daldevel.RemoteDesktopManager.Business.Hub.LucidExtension { }
 namespace Daldevel.RemoteDesktopManager.Business.HubService { }
 namespace Daldevel.RemoteDesktopManager.Business.ImportExport { }
-namespace Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager { }
 namespace Daldevel.RemoteDesktopManager.Business.InstallerUpdate { }
 namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }
@@ -508,3 +506,6 @@ namespace Security.Insecure { }
 namespace ServerSecurityManagement { }
 namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
+namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
+namespace System.Web.Services.Ext { }
+namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
