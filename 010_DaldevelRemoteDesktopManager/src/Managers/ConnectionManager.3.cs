@@ -23,7 +23,7 @@ using System.Linq;
 using RemoteDesktopManager.AddOn;
 
 using Daldevel.PasswordManagers;
-using static Daldevel.RemoteDesktopManager.Managers.ProxyOptionsManager;
+using static Daldevel.RemoteDesktopManager.Managers.ProxyManager;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (sessionImportAddOn == null || sessionImportAddOn.AddOnID == Guid.Empty)
                 return;
 
-            bnc.Add(sessionImportAddOn);
+            SessionImportAddOns.Add(sessionImportAddOn);
         }
 
         #region MeThod

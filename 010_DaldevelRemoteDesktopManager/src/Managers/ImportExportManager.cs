@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 UIService.ShowErrorMessage(MsgResources.AnUnexpectedErrorHasOccuredPleaseCheckTheExecutionLog);
             }
         }
-        public static ISessionImportAddOn[] ImportAddOns => bnc.ToArray();
+        public static ISessionImportAddOn[] ImportAddOns => SessionImportAddOns.ToArray();
         private static void ClearTextSecureNote(Connection connection)
         {
             connection.DataEntry.ClearTextSecureNote = string.Empty;
