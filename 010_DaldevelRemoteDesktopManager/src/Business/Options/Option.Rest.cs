@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Text;
+using Daldevel.Cryptography;
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.Utils;
 using System.Xml.Serialization;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Services;
@@ -583,6 +588,52 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public bool IsDebugLevel(DebugLevel level)
         {
             return (this.DebugLevel & (int)level) == (int)level;
+        }
+
+        /// <summary>
+        /// Refresh tokens of the sign-in service, one a user name. While an application password
+        /// protects the options they are encrypted with the local key, otherwise kept as base64.
+        /// </summary>
+        public List<SerializableKeyValuePair<string, string>> LucidRefreshTokens { get; set; } = new List<SerializableKeyValuePair<string, string>>();
+
+        private byte[] LucidRefreshTokenKey => ApplicationPasswordEncrypt ? LocalEncryptionManager.Key : null;
+
+        public string GetLucidRefreshToken(string username)
+        {
+            var entry = LucidRefreshTokens.FirstOrDefault(t => string.Equals(t.Key, username, StringComparison.OrdinalIgnoreCase));
+            return entry == null ? null : UnprotectLucidRefreshToken(entry.Value, LucidRefreshTokenKey);
+        }
+
+        public void AddLucidRefreshToken(string username, string refreshToken)
+        {
+            RemoveLucidRefreshToken(username);
+            LucidRefreshTokens.Add(new SerializableKeyValuePair<string, string>(username, ProtectLucidRefreshToken(refreshToken, LucidRefreshTokenKey)));
+        }
+
+        public void RemoveLucidRefreshToken(string username)
+        {
+            LucidRefreshTokens.RemoveAll(t => string.Equals(t.Key, username, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Re-encrypts every token from the old key to the new one; a null key means base64.
+        /// </summary>
+        public void RekeyLucidRefreshTokens(byte[] oldKey, byte[] newKey)
+        {
+            foreach (var entry in LucidRefreshTokens)
+            {
+                entry.Value = ProtectLucidRefreshToken(UnprotectLucidRefreshToken(entry.Value, oldKey), newKey);
+            }
+        }
+
+        private static string ProtectLucidRefreshToken(string token, byte[] key)
+        {
+            return key != null ? Managed.EncryptWithKeyAsBase64String(token, key, CipherTextVersion.Latest) : Encoding.UTF8.GetBytes(token).EncodeBase64();
+        }
+
+        private static string UnprotectLucidRefreshToken(string value, byte[] key)
+        {
+            return key != null ? Managed.DecryptWithKeyAsUtf8String(value, key, null) : Encoding.UTF8.GetString(value.DecodeBase64());
         }
     }
 }

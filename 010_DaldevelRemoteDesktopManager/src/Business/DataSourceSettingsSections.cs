@@ -1,0 +1,10 @@
+namespace Daldevel.RemoteDesktopManager
+{
+    /// <summary>
+    /// The page the data source settings open on.
+    /// </summary>
+    public enum DataSourceSettingsSections
+    {
+        General
+    }
+}
