@@ -30,7 +30,6 @@ namespace Core.Types { }
 namespace Core.Xml { }
 namespace Daldevel.Analytics.ErrorHandling { }
 namespace Daldevel.Analytics.EventInfos.Connection { }
-namespace Daldevel.Analytics.EventInfos.DataSource { }
 namespace Daldevel.Analytics.EventInfos.System { }
 namespace Daldevel.Box { }
 namespace Daldevel.Cloud.ApiWrapper.Authentication { }
@@ -193,7 +192,6 @@ namespace Daldevel.RemoteDesktopManager.Business.OtherConnection.Credentials.Con
 namespace Daldevel.RemoteDesktopManager.Business.PasswordLists { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugin { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugins { }
-namespace Daldevel.RemoteDesktopManager.Business.Properties { }
 namespace Daldevel.RemoteDesktopManager.Business.RDM { }
 namespace Daldevel.RemoteDesktopManager.Business.RDMSSettings { }
 namespace Daldevel.RemoteDesktopManager.Business.RDPFile { }
