@@ -402,7 +402,6 @@ namespace Daldevel.RemoteDesktopManager.Services.Controls { }
 namespace Daldevel.RemoteDesktopManager.Services.Helper { }
 namespace Daldevel.RemoteDesktopManager.Services.SerializationHelper { }
 namespace Daldevel.RemoteDesktopManager.Services.Web.Cloud { }
-namespace Daldevel.RemoteDesktopManager.Session { }
 namespace Daldevel.RemoteDesktopManager.SessionTools { }
 namespace Daldevel.RemoteDesktopManager.Shared { }
 namespace Daldevel.RemoteDesktopManager.SharedMembers { }

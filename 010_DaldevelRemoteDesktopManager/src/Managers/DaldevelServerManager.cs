@@ -11,7 +11,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using static Daldevel.RemoteDesktopManager.Kernel;
-using Daldevel.RemoteDesktopManager.Session;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {

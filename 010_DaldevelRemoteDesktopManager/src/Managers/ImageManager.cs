@@ -19,6 +19,7 @@ using Daldevel.RemoteDesktopManager.Services.Helper;
 using Daldevel.Utils;
 using IServiceProvider = System.IServiceProvider;
 using Color = Android.Graphics.Color;
+using Image = Daldevel.Drawing.Image;
 using String = System.String;
 
 namespace Daldevel.RemoteDesktopManager.Managers

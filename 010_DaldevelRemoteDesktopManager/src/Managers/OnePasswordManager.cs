@@ -5,6 +5,7 @@ using OnePasswordManagement;
 using PasswordManagerAccess.Common;
 using PasswordManagerAccess.OnePassword;
 using PasswordManagerAccess.OnePassword.Ui;
+using DuoDevice = PasswordManagerAccess.Common.DuoDevice;
 using System;
 using System.Collections.Generic;
 using System.Security;
