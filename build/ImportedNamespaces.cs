@@ -72,7 +72,6 @@ namespace Daldevel.Kernel.SharedBusiness { }
 namespace Daldevel.LicenseGenerator { }
 namespace Daldevel.Localization { }
 namespace Daldevel.MacroActions { }
-namespace Daldevel.ModelGenerator.Attributes { }
 namespace Daldevel.Net { }
 namespace Daldevel.OnePasswordManagement { }
 namespace Daldevel.PasswordBoxManagement { }
@@ -185,7 +184,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Managers { }
 namespace Daldevel.RemoteDesktopManager.Business.Menus { }
 namespace Daldevel.RemoteDesktopManager.Business.Merger { }
 namespace Daldevel.RemoteDesktopManager.Business.Meta { }
-namespace Daldevel.RemoteDesktopManager.Business.Models.DPS { }
 namespace Daldevel.RemoteDesktopManager.Business.Models.Web { }
 namespace Daldevel.RemoteDesktopManager.Business.Offline.Changelog.ProcessResult { }
 namespace Daldevel.RemoteDesktopManager.Business.OfflineModeEntries { }
@@ -452,7 +450,7 @@ namespace Daldevel.Server.ApiWrapper.Base { }
 namespace Daldevel.Server.ApiWrapper.Common { }
 namespace Daldevel.Server.ApiWrapper.Interface { }
 namespace Daldevel.Server.ApiWrapper.Model { }
-namespace Daldevel.Server.Common.Serialization { }
+namespace Daldevel.Server.Business { }
 namespace Daldevel.Server.Enums { }
 namespace Daldevel.Server.ModelGenerator { }
 namespace Daldevel.Server.Pam.Dto.Enums { }

@@ -37,7 +37,7 @@ namespace Daldevel.Server.Entities
 		[DefaultValue("")]
 		public string KeyItem { get; set; }
 
-		[DefaultValue(OTPCodeSize.Default)]
+		[DefaultValue(OTPCodeSize.Six)]
 		public OTPCodeSize CodeSize { get; set; }
 
 		[DefaultValue("")]
@@ -47,7 +47,7 @@ namespace Daldevel.Server.Entities
 
 		#region Code Code Generation Settings
 
-		[DefaultValue(OTPHashAlgorithm.Default)]
+		[DefaultValue(OTPHashAlgorithm.SHA1)]
 		public OTPHashAlgorithm HashAlgorithm { get; set; }
 
 		/// <summary>

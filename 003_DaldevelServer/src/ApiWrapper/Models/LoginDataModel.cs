@@ -10,7 +10,7 @@ namespace Daldevel.Server.ApiWrapper.Models
     /// Request body naming the single server cache element to clear.
     /// </summary>
     [Serializable]
-    [AngularModelGenerator(Includes = new int[] { (int)AngularTarget.General })]
+    [Daldevel.ModelGenerator.Attributes.AngularModelGenerator(Includes = new int[] { (int)AngularTarget.General })]
     public class InvalidateServerCacheEntity
     {
         public ServerCacheElement ElementToInvalidate { get; set; }

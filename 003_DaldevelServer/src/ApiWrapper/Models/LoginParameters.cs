@@ -7,7 +7,7 @@ using Daldevel.RemoteDesktopManager.Business;
 namespace Daldevel.Server.ApiWrapper.Models
 {
 	[Serializable]
-	[AngularModelGenerator(Excludes = new int[] { 3, 2 })]
+	[Daldevel.ModelGenerator.Attributes.AngularModelGenerator(Excludes = new int[] { 3, 2 })]
 	public class LoginParameters : ICloneable
 	{
 		// Every string except LocalMachineName, LocalUserName, Platform, PublicIPAddress and

@@ -168,12 +168,4 @@ public static class PamFolderRoleConfigurationExtensions
 		};
 	}
 }
-
-public static class PamFolderRoleContainerExtensions
-{
-	public static PamPermissionUserAccount ToPamPermissionUserAccount(this PamFolderRole pamFolderRole)
-	{
-		return new PamPermissionUserAccount { UserAccountID = pamFolderRole.UserAccountID.Value, BeginDateTime = pamFolderRole.BeginDateTime, EndDateTime = pamFolderRole.EndDateTime };
-	}
-}
 }
