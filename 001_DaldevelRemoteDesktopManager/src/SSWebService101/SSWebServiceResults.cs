@@ -10,6 +10,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class AuthenticateResult
     {
+        public string[] Errors { get; set; }
+
+        public string Token { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -30,6 +33,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class FileDownloadResult : WebServiceResult
     {
+        public byte[] FileAttachment { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -85,6 +89,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class GetSecretResult
     {
+        public string[] Errors { get; set; }
+
+        public SecretError SecretError { get; set; }
+
+        public Secret Secret { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -130,16 +139,31 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class SearchFolderResult
     {
+        public string[] Errors { get; set; }
+
+        public Folder[] Folders { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class SearchSecretsResult
     {
+        public string[] Errors { get; set; }
+
+        public SecretSummary[] SecretSummaries { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class SecretItem
     {
+        public string Value { get; set; }
+
+        public int? Id { get; set; }
+
+        public string FieldName { get; set; }
+
+        public bool IsFile { get; set; }
+
+        public bool IsPassword { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -175,6 +199,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class TokenIsValidResult
     {
+        public string[] Errors { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -195,6 +220,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class UserInfoResult
     {
+        public string[] Errors { get; set; }
+
+        public int UserId { get; set; }
+
+        public string UserName { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -205,5 +235,23 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public enum LineEnding
     {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SecretError
+    {
+        public string ErrorCode { get; set; }
+
+        public string ErrorMessage { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class Folder
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public int ParentFolderId { get; set; }
     }
 }

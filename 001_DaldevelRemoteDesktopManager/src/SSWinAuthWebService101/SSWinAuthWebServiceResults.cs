@@ -45,6 +45,9 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class GetSecretResult
     {
+        public string[] Errors { get; set; }
+
+        public Secret Secret { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -95,6 +98,9 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class SearchSecretsResult
     {
+        public string[] Errors { get; set; }
+
+        public SecretSummary[] SecretSummaries { get; set; }
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
@@ -150,5 +156,42 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class WebServiceResult
     {
+        public string[] Errors { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class Secret
+    {
+        public string Name { get; set; }
+
+        public SecretItem[] Items { get; set; }
+
+        public int Id { get; set; }
+
+        public int SecretTypeId { get; set; }
+
+        public int FolderId { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SecretItem
+    {
+        public string Value { get; set; }
+
+        public int? Id { get; set; }
+
+        public string FieldName { get; set; }
+
+        public bool IsPassword { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class Folder
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public int ParentFolderId { get; set; }
     }
 }

@@ -11,6 +11,8 @@ using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 {
+    using SSWebService = Daldevel.RemoteDesktopManager.SSWebService101.SSWebService;
+
     public class SecretServerWebReader101 : ISecretServerAdapter, IDisposable
     {
         private readonly CredentialsConnection _credentialConnection;

@@ -12,6 +12,8 @@ using System.Linq;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 {
+    using SSWebService = Daldevel.RemoteDesktopManager.SSWebService90.SSWebService;
+
     public class SecretServerWebReader90: ISecretServerAdapter, IDisposable
     {
         readonly CredentialsConnection _credentialConnection;

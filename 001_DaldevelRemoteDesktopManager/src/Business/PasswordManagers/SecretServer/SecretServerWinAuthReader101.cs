@@ -9,6 +9,8 @@ using Daldevel.RemoteDesktopManager.SSWinAuthWebService101;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 {
+    using SSWinAuthWebService = Daldevel.RemoteDesktopManager.SSWinAuthWebService101.SSWinAuthWebService;
+
     /// <summary>
     /// Adapter over the legacy SOAP service that signs in with the current Windows account. When
     /// the constructor leaves the adapter unconnected, every public method returns an empty or

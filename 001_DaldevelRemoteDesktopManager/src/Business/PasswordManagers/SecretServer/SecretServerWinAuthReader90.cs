@@ -9,6 +9,8 @@ using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 {
+    using SSWinAuthWebService = Daldevel.RemoteDesktopManager.SSWinAuthWebService90.SSWinAuthWebService;
+
     public class SecretServerWinAuthReader90 : ISecretServerAdapter, IDisposable
     {
         private readonly bool _isConnected = true;
