@@ -3,6 +3,8 @@
 // digits unchanged and bj.c gives the number itself.
 using System.Globalization;
 
+#pragma warning disable CS8981 // the routines keep their lower-case names
+
 public static class bi
 {
     public static string a(int number)
