@@ -6,6 +6,7 @@ using PasswordManagerAccess.Common;
 using PasswordManagerAccess.OnePassword;
 using PasswordManagerAccess.OnePassword.Ui;
 using DuoDevice = PasswordManagerAccess.Common.DuoDevice;
+using DuoStatus = PasswordManagerAccess.Common.DuoStatus;
 using System;
 using System.Collections.Generic;
 using System.Security;
