@@ -78,7 +78,6 @@ namespace Daldevel.Patterns { }
 namespace Daldevel.Platform.Exceptions { }
 namespace Daldevel.Protocols.Backend { }
 namespace Daldevel.Protocols.Core.Business { }
-namespace Daldevel.Protocols.FtpClient { }
 namespace Daldevel.RDM.Business.Utils.Json { }
 namespace Daldevel.RDM.Client.Business.Color.Constants { }
 namespace Daldevel.RemoteDesktopManager.Activities { }
@@ -173,7 +172,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Hub.Entities { }
 namespace Daldevel.RemoteDesktopManager.Business.Hub.LucidExtension { }
 namespace Daldevel.RemoteDesktopManager.Business.HubService { }
 namespace Daldevel.RemoteDesktopManager.Business.ImportExport { }
-namespace Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager { }
 namespace Daldevel.RemoteDesktopManager.Business.InstallerUpdate { }
 namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }
@@ -472,13 +470,13 @@ namespace Daldevel.Utils.Obfuscate { }
 namespace Daldevel.Utils.Serialization { }
 namespace Daldevel.Utils.Tracking { }
 namespace Daldevel.Wayk.Net { }
-namespace Daldevel.WaykDen.Credentials { }
 namespace Daldevel.Web.Shared.Drawing { }
 namespace Daldevel.WebService.Common { }
 namespace Daldevel.Windows.Presentation.Data { }
 namespace Daldevel.Windows.RemoteSsh { }
 namespace Daldevel.ZohoVaultManagement { }
 namespace GitCredentialManager { }
+namespace Google.Protobuf { }
 namespace Hub.Core.Resources.Resx { }
 namespace Java.Interop { }
 namespace Java.Nio.Channels { }
@@ -505,3 +503,6 @@ namespace Security.Insecure { }
 namespace ServerSecurityManagement { }
 namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
+namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
+namespace System.Web.Services.Ext { }
+namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
