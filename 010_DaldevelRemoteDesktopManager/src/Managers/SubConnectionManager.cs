@@ -2,7 +2,6 @@ using Android.OS;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.SharedMembers;
 using Daldevel.Utils;
-using static Daldevel.RemoteDesktopManager.Business.ConnectionExtension;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
@@ -10,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         /// <summary>
         /// The free edition never allows sub-entries; otherwise the data source setting decides,
-        /// and Unspecified counts as allowed.
+        /// and Default counts as allowed.
         /// </summary>
         public static bool IsSupported
         {
@@ -19,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (RegistrationManager.IsFreeEdition)
                     return false;
 
-                if (ConnectionManager.DataSourceSettings.AllowSubConnection != DefaultBoolean.Unspecified)
+                if (ConnectionManager.DataSourceSettings.AllowSubConnection != DefaultBoolean.Default)
                     return ConnectionManager.DataSourceSettings.AllowSubConnection != DefaultBoolean.False;
 
                 return true;
