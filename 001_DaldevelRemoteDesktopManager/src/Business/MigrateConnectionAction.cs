@@ -29,5 +29,21 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			return false;
 		}
+
+		/// <summary>
+		/// The step over a data source's entries; the engine is there for steps that need it.
+		/// </summary>
+		public virtual bool Migrate(Daldevel.RemoteDesktopManager.Business.DataSources.IConnectionEngine engine, Connection[] connections)
+		{
+			return Migrate(connections);
+		}
+
+		/// <summary>
+		/// Steps that also apply to the user's personal credentials override this.
+		/// </summary>
+		public virtual bool MigrateMyPersonalCredentials(Connection connection)
+		{
+			return false;
+		}
 	}
 }
