@@ -6,7 +6,6 @@ using PasswordManagerAccess.Common;
 using PasswordManagerAccess.OnePassword;
 using PasswordManagerAccess.OnePassword.Ui;
 using DuoDevice = PasswordManagerAccess.Common.DuoDevice;
-using DuoStatus = PasswordManagerAccess.Common.DuoStatus;
 using System;
 using System.Collections.Generic;
 using System.Security;
@@ -57,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             /// <summary>
             /// Left empty, so Duo progress updates are not shown to the user.
             /// </summary>
-            public void UpdateDuoStatus(DuoStatus status, string text)
+            public void UpdateDuoStatus(PasswordManagerAccess.Common.DuoStatus status, string text)
             {
             }
 
