@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
+using System.Web;
 using PassMan.Client.ServiceModels;
 using Daldevel.Utils;
 
