@@ -208,10 +208,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 stepWatch = DebugStopwatchManager.Create("ApplyOverrides", true, ProfilerLevel.Default);
                 try
                 {
-                    // The override string must be set before ApplyUserOverrides runs on each
+                    // The override string must be set before the user overrides are applied to each
                     // connection.
                     ConnectionOverrideManager.ConnectionUserOverridesSaverString = dataSource.Security.GetConnectionOverrides();
-                    dataSource.Engine.InternalConnectionList.List.ForEach(connection => ConnectionOverrideManager.ApplyUserOverrides(connection));
+                    dataSource.Engine.InternalConnectionList.List.ForEach(connection => ConnectionOverrideManager.ApplyOverride(connection, OverrideMode.User, false));
                     return true;
                 }
                 finally

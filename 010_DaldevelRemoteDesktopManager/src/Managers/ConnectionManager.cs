@@ -246,6 +246,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
         /// <summary>
+        /// Loads from the data source what the entries leave out until it is needed (their
+        /// sensitive fields and passwords), so that an export holds the whole entries.
+        /// </summary>
+        public static void AddConnectionFromDataSource(IEnumerable<Connection> connections)
+        {
+            ActionService.ResolveSensitivesAndPasswords(connections);
+        }
+
+        /// <summary>
         /// Entries that take the online-or-offline-edit path are always skipped by the checks
         /// below, because of the continue at the end of that branch.
         /// </summary>

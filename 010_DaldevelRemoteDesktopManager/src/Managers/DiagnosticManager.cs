@@ -58,6 +58,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return stringBuilder.ToString();
         }
 
+        /// <summary>
+        /// The diagnostic part of an error report: the policies in force, the vaults and the
+        /// entries of the current data source by size.
+        /// </summary>
+        public static string CreateDiagnosticReport()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.AppendLine("Policies : " + DiagnosticPolicyItems());
+            stringBuilder.Append(DiagnosticRepository());
+            stringBuilder.Append(DiagnosticConnections());
+            return stringBuilder.ToString();
+        }
+
         public static IEnumerable<Connection> AnalyseDuplicateGroups() 
         {
             // GetConnections is called again for every inner pair, so the cost grows with folders

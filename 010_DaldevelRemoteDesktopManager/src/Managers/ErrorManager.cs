@@ -399,6 +399,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// Logs the error; true when it needs no further handling (see LogManager.LogError).
+        /// </summary>
+        public static bool HandleError(Exception exception)
+        {
+            return LogManager.LogError(exception);
+        }
+
+        /// <summary>
         /// Only the outermost exception's stack trace is inspected. It is lowercased before the
         /// substring checks.
         /// </summary>

@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!ConnectionManager.IsReady || fileNames == null)
                 return;
 
-            if (!ExtractRdmAndRdpFiles(fileNames, out var rdmFiles, out var rdpFiles, forcelinkRDP))
+            if (!SelectConnectionsToImport(fileNames, out var rdmFiles, out var rdpFiles, forcelinkRDP))
                 return;
 
             var rdmImport = GetConnectionFiles(rdmFiles, currentGroup);

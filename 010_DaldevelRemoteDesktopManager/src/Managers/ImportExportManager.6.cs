@@ -242,6 +242,31 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        /// <summary>
+        /// Imports the chosen files into the current data source through the import selection:
+        /// export files (.rdm) and the RDP files whose content the user chose to import are read
+        /// into entries; the RDP files to link and the VNC files become entries that open them.
+        /// </summary>
+        public static void ImportOrLinkFiles(IEnumerable<string> fileNames, string currentGroup)
+        {
+            if (!ConnectionManager.IsReady || fileNames == null)
+                return;
+
+            if (!SelectConnectionsToImport(fileNames, out var connectionFiles, out var sessionFiles))
+                return;
+
+            var importedFiles = connectionFiles.Where(FileManager.IsRDMFile).Concat(sessionFiles.Where(FileManager.IsRDPConfigurationFile)).ToArray();
+            var linkedFiles = connectionFiles.Where(FileManager.IsRDPConfigurationFile).Concat(sessionFiles.Where(FileManager.IsVNCConfigurationFile)).ToArray();
+
+            var rdmImport = GetConnectionFiles(importedFiles, currentGroup);
+            if (rdmImport == null)
+                return;
+
+            rdmImport.Connections = (rdmImport.Connections ?? new Connection[0]).Concat(GetInitialConnectionArray(linkedFiles, currentGroup)).ToArray();
+
+            SessionMenuManager.SelectImportSessionList(rdmImport, true);
+        }
+
         private static bool SelectConnectionsToImport(IEnumerable<string> fileNames, out string[] connectionFiles, out string[] sessionFiles, bool? acceptConfigurationFile = null)
         {
             var sessionFilesList = new List<string>();

@@ -573,6 +573,28 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return false;
         }
         
+        /// <summary>
+        /// OpenVPN reads the certificate authority, the certificate and the key that its settings
+        /// name or hold; false when one of them is named but neither held nor on the device.
+        /// Entries whose VPN settings are not OpenVPN's pass.
+        /// </summary>
+        public static Boolean KeyAndCertificateCheck(Daldevel.RemoteDesktopManager.Business.Connection connection)
+        {
+            var settings = connection?.VPN?.AddOn?.Properties;
+            if (String.IsNullOrEmpty(settings) || !settings.Contains("<RemoteDesktopManager.AddOn.OpenVPNConfiguration"))
+                return true;
+
+            var configuration = global::RemoteDesktopManager.AddOn.OpenVPNConfiguration.FromXml(settings);
+            return IsKeyOrCertificatePresent(configuration.CAFileName, configuration.CAFileData)
+                && IsKeyOrCertificatePresent(configuration.CertFileName, configuration.CertFileData)
+                && IsKeyOrCertificatePresent(configuration.KeyFileName, configuration.KeyFileData);
+        }
+
+        private static Boolean IsKeyOrCertificatePresent(String fileName, Byte[] data)
+        {
+            return (data != null && data.Length > 0) || String.IsNullOrEmpty(fileName) || System.IO.File.Exists(fileName);
+        }
+
         public static Boolean IsLinkableVPN(Daldevel.RemoteDesktopManager.Business.Connection connection)
         {
             if (connection == null)
