@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			int num = 0;
 			StringBuilder stringBuilder = new StringBuilder();
-			IScreen screen = ScreenManager.GetScreen(connection.DisplayMonitor);
+			IScreen screen = ScreenHelperFacade.GetDestinationScreen(connection.DisplayMonitor);
 			if (connection.ScreenSize == ScreenSize.FullScreen)
 			{
 				stringBuilder.AppendLine(Literal.screen_mode_fullscreen);
@@ -35,9 +35,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				width = screen.Bounds.Height;
 				stringBuilder3.AppendLine(value2 + width.ToString());
 			}
-			else if (connection.ScreenSize != ScreenSize.DefaultSize)
+			else if (connection.ScreenSize != ScreenSize.Default)
 			{
-				stringBuilder.AppendLine(LanguageManager.Global.DiscouragedScreenSizeInRDP);
+				stringBuilder.AppendLine(LocalizationManager.Resources.DiscouragedScreenSizeInRDP);
 				ScreenSize screenSize = connection.ScreenSize;
 				if (screenSize == ScreenSize.Custom)
 				{
@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					num2 = connection.RDP.CustomHeight;
 					stringBuilder5.AppendLine(value4 + num2.ToString());
 				}
-				else if (screenSize == ScreenSize.DisplayDefinition)
+				else if (screenSize == ScreenSize.CurrentScreenSize)
 				{
 					StringBuilder stringBuilder8 = stringBuilder;
 					string value7 = Literal.desktopwidth;
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					width = screen.Bounds.Height;
 					stringBuilder9.AppendLine(value8 + width.ToString());
 				}
-				else if (screenSize == ScreenSize.WorkingArea)
+				else if (screenSize == ScreenSize.CurrentWorkAreaSize)
 				{
 					StringBuilder stringBuilder10 = stringBuilder;
 					string value9 = Literal.desktopwidth;
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					double num3 = width - screen.CaptionHeight;
 					stringBuilder11.AppendLine(value10 + num3.ToString());
 				}
-				else if (connection.ScreenSize != ScreenSize.DefaultSize)
+				else if (connection.ScreenSize != ScreenSize.Default)
 				{
 					StringBuilder stringBuilder6 = stringBuilder;
 					string value5 = Literal.desktopwidth;

@@ -130,6 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             public string UnableToDisconnectSonicWallVPN => MsgResources.UnableToDisconnectSonicWallVPN;
             public string UnableToOpenCommunicationSessionContinue => MsgResources.UnableToOpenCommunicationSessionContinue;
             public string UnableToOpenVPNContinue => MsgResources.UnableToOpenVPNContinue;
+            public string DiscouragedScreenSizeInRDP => MsgResources.ResourceManager.GetString("DiscouragedScreenSizeInRDP", MsgResources.Culture);
         }
     }
 }

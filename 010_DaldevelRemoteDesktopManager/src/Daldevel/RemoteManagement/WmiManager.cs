@@ -13,6 +13,14 @@ namespace Daldevel.RemoteManagement
         {
             return false;
         }
+
+        /// <summary>
+        /// The device has no WMI to list its cameras by, so the list holds one empty id.
+        /// </summary>
+        public static string[] GetHumanInterfaceDeviceCameras()
+        {
+            return GetEmptyIds();
+        }
         # endregion
 
         #region Private Methods
