@@ -28,9 +28,6 @@ namespace Core.Properties { }
 namespace Core.Resources { }
 namespace Core.Types { }
 namespace Core.Xml { }
-namespace Daldevel.Analytics.ErrorHandling { }
-namespace Daldevel.Analytics.EventInfos.Connection { }
-namespace Daldevel.Analytics.EventInfos.System { }
 namespace Daldevel.Box { }
 namespace Daldevel.Cloud.ApiWrapper.Authentication { }
 namespace Daldevel.Cloud.ApiWrapper.Managers { }
@@ -42,7 +39,6 @@ namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
 namespace Daldevel.Cryptography.Argon2 { }
-namespace Daldevel.DNSManagement { }
 namespace Daldevel.Data.Business.DatabaseManagementService { }
 namespace Daldevel.Data.Core { }
 namespace Daldevel.DatabaseUpgrade { }
