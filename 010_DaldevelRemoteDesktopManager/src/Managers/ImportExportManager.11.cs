@@ -13,6 +13,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         private sealed partial class aut
         {
+            // What one import hands on to RefreshImportedConnections: the result whose added
+            // entries are saved, the attachments that came with them, the progress callback with
+            // the entry count, and the running position.
+            internal ImportResult b;
+            internal AttachmentItem[] bne;
+            internal int c;
+            internal Action<string> d;
+            internal int e;
+
             internal void RefreshImportedConnections()
             {
                 BaseConnectionDataSource dataSource = ConnectionManager.DataSource;

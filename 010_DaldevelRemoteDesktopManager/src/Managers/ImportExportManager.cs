@@ -220,23 +220,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static void OnImportCompleted(ImportResult result, Action<string> actionProgress = null, AttachmentItem[] attachments = null)
         {
-            // progress is captured by the lambda and shared across iterations; it is reported
-            // before being incremented, so reports run from 0 to total-1.
-            int progress = 0;
-            var total = result.Added.Length;
+            // The added entries are saved to the data source with their secured fields and
+            // attachments, one batch, reporting each 1-based position through actionProgress.
+            var import = new aut { b = result, bne = attachments, d = actionProgress, e = result.Added.Length };
 
-            UIService.ShowWaitProgress(MsgResources.Importing, () =>
-            {
-                result.Added.ForEachAsync((c, i) =>
-                {
-                    if (actionProgress is null == false)
-                    {
-                        actionProgress($"{UIResources.lblProgress}: {progress}/{string.Format(MsgResources.XConnections, total)}");
-
-                        progress++;
-                    }
-                }, true);
-            });
+            UIService.ShowWaitProgress(MsgResources.Importing, import.RefreshImportedConnections);
         }
         public static Connection[] ReadConnectionsFromRDMFile(string filename, string masterkey = null)
         {
