@@ -141,9 +141,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// <summary>
 		/// The colour set the type's images are drawn in; each kind of entry overrides it.
 		/// </summary>
-		public virtual Managers.ImagePaletteType ImagePaletteType
+		public virtual Daldevel.RemoteDesktopManager.Managers.ImagePaletteType ImagePaletteType
 		{
-			get { return Managers.ImagePaletteType.Session; }
+			get { return Daldevel.RemoteDesktopManager.Managers.ImagePaletteType.Session; }
 		}
 
 		/// <summary>
@@ -307,6 +307,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 		}
 
+		public virtual bool GetCustomClipboardIsPassword(Connection connection, int index)
+		{
+			return false;
+		}
+
 		public virtual IImage GetCustomClipboardLargeImage(Connection connection, int index)
 		{
 			return null;
@@ -318,6 +323,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		public virtual string GetCustomClipboardText(Connection connection, int index)
+		{
+			return null;
+		}
+
+		public virtual string GetCustomClipboardSvgName(Connection connection, int index)
 		{
 			return null;
 		}
