@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using static Daldevel.RemoteDesktopManager.Business.BeyondTrustClient.BeyondTrustPasswordSafeReader;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

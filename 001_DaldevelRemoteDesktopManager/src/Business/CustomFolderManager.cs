@@ -2,7 +2,6 @@ using Android.Content;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
-using AssemblyInfo = Daldevel.RemoteDesktopManager.Business.AssemblyInfo;
 using Process = Android.OS.Process;
 
 namespace Daldevel.RemoteDesktopManager.Business
