@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					this.children = null;
 					return;
 				}
-				this.InitChildren();
+				this.EnsureChildIsinitialized();
 				foreach (Connection connection in value)
 				{
 					this.children.Add(connection);

@@ -1063,7 +1063,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public void AddChild(Connection connection)
 		{
-			this.EnsureChildren();
+			this.EnsureChildIsinitialized();
 
 			this.children.Add(connection);
 		}
@@ -1267,7 +1267,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				this.ClearChildren();
 
 				// Only the handler is removed. The emptied list stays assigned to the field.
-				this.children.ListChanged -= new ListChangedEventHandler(this.children_ListChanged);
+				this.children.ListChanged -= new ListChangedEventHandler(this.Connection_ListChanged);
 			}
 
             if (this.dataEntry != null)

@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// When the link is the inherited marker, the override's Credentials object
 						// is copied and the dynamic value is cleared, even if one was set just
 						// above.
-						if (this.DataEntry.CredentialConnectionID == BaseConnection.CredentialInheritedConnectionID) //Credential inherited from connection
+						if (this.DataEntry.CredentialConnectionID == Connection.InheritedCredentialConnectionID) //Credential inherited from connection
 						{
 							this.Credentials = connectionOverride.Credentials;
 							this.CredentialDynamicValue = string.Empty; //It is unused when credential id is override from parent connection
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// case.
 						this.CredentialDynamicValue = connectionOverride.CredentialDynamicValue;
 						this.CredentialDynamicDescription = connectionOverride.CredentialDynamicDescription;
-						if (this.CredentialConnectionID == BaseConnection.CredentialInheritedConnectionID) //Credential inherited from connection
+						if (this.CredentialConnectionID == Connection.InheritedCredentialConnectionID) //Credential inherited from connection
 						{
 							this.Credentials = connectionOverride.Credentials;
 							this.CredentialDynamicValue = string.Empty; //It is unused when credential id is override from parent connection
