@@ -3,7 +3,7 @@
 // System.Drawing.Color and System.Drawing.ColorTranslator.
 namespace Daldevel.Drawing
 {
-    public struct Color
+    public class Color
     {
         private readonly System.Drawing.Color color;
 

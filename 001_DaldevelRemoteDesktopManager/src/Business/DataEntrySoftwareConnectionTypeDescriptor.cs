@@ -4,7 +4,6 @@ using System.Text;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Collections.Generic;
-using Daldevel.RemoteDesktopManager.Kernel.CAPI;
 using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class NativePortForwardConnectionConnectorDescriptor : ConnectionConnectorDescriptor
     {
-        public override OverviewRow[] ExportToHtml(Connection connection, HtmlExportParameters parameters)
+        protected override OverviewRow[] ExportToHtmlCustom(Connection connection, HtmlExportParameters parameters)
         {
             // Without terminal settings or parameters there is nothing to show, so an empty array
             // is returned rather than null.

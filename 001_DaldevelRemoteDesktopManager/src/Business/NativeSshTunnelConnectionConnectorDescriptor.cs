@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class NativeSshTunnelConnectionConnectorDescriptor : ConnectionConnectorDescriptor
     {
-        public override OverviewRow[] ExportToHtml(Connection connection, HtmlExportParameters parameters)
+        protected override OverviewRow[] ExportToHtmlCustom(Connection connection, HtmlExportParameters parameters)
         {
             // A missing connection or parameters gives an empty result, not an error.
             if (connection == null || parameters == null)

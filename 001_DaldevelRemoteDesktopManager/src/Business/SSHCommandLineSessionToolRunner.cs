@@ -8,9 +8,9 @@ using RemoteDesktopManager.AddOn;
 namespace Daldevel.RemoteDesktopManager.Business
 {
     /// <summary>
-    /// Inherits all behaviour from the base runner; it adds no override of its own.
+    /// Runs as the command-line runner does; it adds no override of its own.
     /// </summary>
-    public class SSHCommandLineSessionToolRunner : BaseSessionToolRunner
+    public class SSHCommandLineSessionToolRunner : CommandLineSessionToolRunner
     {
     }
 }

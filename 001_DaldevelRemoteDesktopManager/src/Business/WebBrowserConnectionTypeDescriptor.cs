@@ -176,7 +176,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Runs last, after the flags and icons are set.
             _setInstallationPathInfoList();
         }
-        public override string ExportToXml(Connection connection, bool allowPassword)
+        public override string ExportToXml(Connection connection)
         {
             StringBuilder connectionNode = new StringBuilder();
 
@@ -204,8 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // The password is written only when revealing is not disabled everywhere and
                     // is also allowed for this entry; otherwise the credentials block holds just
-                    // user name and domain. The allowPassword argument does not take part in this
-                    // choice.
+                    // user name and domain.
                     if (!Managers.SecurityManager.RevealPasswordDisabled && Managers.SecurityManager.AllowRevealPassword(connection, false))
                         ExportXmlManager.AddXmlNode(connectionNode, "Password", 
                             ConnectionTypeService.GetHostPassword(connection, false), true);

@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             return AddOn.Close(vpnName, vpn.VPN.AddOn.Properties);
         }
 
-        public override VpnResult Open(Connection vpn)
+        public override VpnResult Open(Connection vpn, OpenConnectionParameter parameter = null)
         {
             VPNOpenResult vpnResult = AddOn.Open(vpn.VPN.AddOn.Properties, null);
             // A null from the add-on is passed on as null rather than as a failed result.

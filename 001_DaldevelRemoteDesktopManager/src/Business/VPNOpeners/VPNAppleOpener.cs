@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             }
         }
 
-        public override VpnResult Open(Connection vpn)
+        public override VpnResult Open(Connection vpn, OpenConnectionParameter parameter = null)
         {
             if (vpn.VPN.AppleVPNMethod == AppleVPNMethod.Terminal)
             {

@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             return true;
         }
 
-        public override VpnResult Open(Connection vpn)
+        public override VpnResult Open(Connection vpn, OpenConnectionParameter parameter = null)
         {
             return OpenOpenVPN(vpn);
         }

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             return true;
         }
 
-        public override VpnResult Open(Connection vpn)
+        public override VpnResult Open(Connection vpn, OpenConnectionParameter parameter = null)
         {
             return new VpnResult(vpn, vpn, vpn.Name, true, null, this.Application, this.ApplicationSubType, false);
         }

@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             return true;
         }
 
-        public override VpnResult Open(Connection vpn)
+        public override VpnResult Open(Connection vpn, OpenConnectionParameter parameter = null)
         {
             VPNConnection profile = vpn.VPN;
 

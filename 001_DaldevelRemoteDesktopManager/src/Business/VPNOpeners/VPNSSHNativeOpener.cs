@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             return false;
         }
 
-        public override VpnResult Open(Connection vpn)
+        public override VpnResult Open(Connection vpn, OpenConnectionParameter parameter = null)
         {
             VPNConnection v = (VPNConnection)vpn.VPN;
 

@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
         /// Returns null when nxgw.exe cannot be located. Otherwise the result's success flag only
         /// says whether the process could be started.
         /// </summary>
-        public override Business.VpnResult Open(Business.Connection vpn)
+        public override Business.VpnResult Open(Business.Connection vpn, OpenConnectionParameter parameter = null)
         {
             var VPN = (VPNConnection)vpn.VPN;
             #region Check if the SonicWall client is installed
