@@ -18,13 +18,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Matches the DefaultValue on ComparisonType, so a new instance serializes with no
             // explicit values.
-            ComparisonType = DuplicateEntryReportComparisonType.NameAndFolder;
+            ComparisonType = DuplicateEntryReportComparisonType.Name;
         }
 
         [DefaultValue(false)]
         public bool CaseSensitive { get; set; }
 
-        [DefaultValue(DuplicateEntryReportComparisonType.NameAndFolder)]
+        [DefaultValue(DuplicateEntryReportComparisonType.Name)]
         public DuplicateEntryReportComparisonType ComparisonType { get; set; }
 
         [DefaultValue(false)]
@@ -36,6 +36,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// True only when every setting still holds its default.
         /// </summary>
-        public bool IsEmpty => !CaseSensitive && ComparisonType == DuplicateEntryReportComparisonType.NameAndFolder && !IncludeCredentials && !IncludeEmptyHost;
+        public bool IsEmpty => !CaseSensitive && ComparisonType == DuplicateEntryReportComparisonType.Name && !IncludeCredentials && !IncludeEmptyHost;
     }
 }

@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// <summary>
 		/// DateKind
 		/// </summary>
-		[DefaultValue(ConnectionLogGridDateKind.Local)]
+		[DefaultValue(ConnectionLogGridDateKind.OriginalTime)]
 		public ConnectionLogGridDateKind DateKind { get; set; }
 		/// <summary>
 		/// EndDate

@@ -38,7 +38,7 @@ public class SearchItemData : ISearchData
     [DefaultValue("")]
     public string CustomFieldTitle { get; set; }
 
-    [DefaultValue(DateFilter.On)]
+    [DefaultValue(DateFilter.Custom)]
     public DateFilter DateFilter { get; set; }
 
     [DefaultValue((string)null)]
@@ -69,7 +69,7 @@ public class SearchItemData : ISearchData
         ExpressionLogicalOperator = SearchItemLogicalOperator.And;
         Value = string.Empty;
         CustomFieldTitle = string.Empty;
-        DateFilter = DateFilter.On;
+        DateFilter = DateFilter.Custom;
         FreeSearch = false;
         CaseSensitive = false;
         SearchItemType = SearchItemType.Name;

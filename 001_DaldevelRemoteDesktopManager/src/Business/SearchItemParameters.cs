@@ -16,7 +16,7 @@ public class SearchItemParameters
     [DefaultValue("")]
     public string Description { get; set; }
 
-    [DefaultValue(ConnectionExportType.DataSource)]
+    [DefaultValue(ConnectionExportType.Csv)]
     public ConnectionExportType ExportType { get; set; }
 
     [DefaultValue("")]

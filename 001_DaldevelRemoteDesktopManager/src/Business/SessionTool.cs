@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Tools default to visible and system-owned unless the caller overrides these.
         /// </summary>
-        public SessionTool(string name, string id, string svgName, MacroScriptToolVisibility defaultVisibility = MacroScriptToolVisibility.Visible, bool isSystem = true)
+        public SessionTool(string name, string id, string svgName, MacroScriptToolVisibility defaultVisibility = MacroScriptToolVisibility.Default, bool isSystem = true)
         {
             this.Name = name;
             this.ID = id;

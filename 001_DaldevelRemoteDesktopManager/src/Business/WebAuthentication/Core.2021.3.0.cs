@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 		public InventoryOption()
 		{
 			this.PromptForOptions = true;
-			this.Mode = RemoteDesktopManager.InventoryOptionMode.SharedConnection;
+			this.Mode = RemoteDesktopManager.InventoryOptionMode.Default;
 			this.ShowSystemInformation = true;
 			this.ShowLogicalDrive = true;
 			this.ShowNetworkAdapter = true;
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 			this.ShowStartUp = false;
 		}
 
-		[System.ComponentModel.DefaultValue(RemoteDesktopManager.InventoryOptionMode.SharedConnection)]
+		[System.ComponentModel.DefaultValue(RemoteDesktopManager.InventoryOptionMode.Default)]
 		public RemoteDesktopManager.InventoryOptionMode Mode { get; set; }
 		[System.ComponentModel.DefaultValue(true)]
 		public bool PromptForOptions { get; set; }
@@ -88,13 +88,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
 		/// <summary>
 		/// Returns true only when every option still equals the constructor default:
-		/// SharedConnection mode, the four Show flags on, the six Show flags off, and
+		/// Default mode, the four Show flags on, the six Show flags off, and
 		/// PromptForOptions on. Any single change makes this false. A new option must be added
 		/// here, or a non-default value would count as empty.
 		/// </summary>
 		public bool isEmpty()
 		{
-			if (this.Mode != RemoteDesktopManager.InventoryOptionMode.SharedConnection)
+			if (this.Mode != RemoteDesktopManager.InventoryOptionMode.Default)
 			{
 				return false;
 			}
