@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(850843),
                     A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(897335),
                     A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(897380),
-                    Environment.Version.ToString(4),
+                    Environment.Version.ToString(),
                     Environment.OSVersion.VersionString);
             }
             else
