@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             /// <summary>
             /// Left empty, so Duo progress updates are not shown to the user.
             /// </summary>
-            public void UpdateDuoStatus(DuoStatus status, string text)
+            public void UpdateDuoStatus(PasswordManagerAccess.Common.DuoStatus status, string text)
             {
             }
 
