@@ -45,6 +45,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return connectionString;
         }
 
+        /// <summary>The statement that saves a backup job; only the servers that run backup jobs have one.</summary>
+        internal virtual string BackupJobUpsertQuery => null;
+
+        /// <summary>The statement run on each new connection; none unless the server needs one.</summary>
+        internal virtual string ConnectionInitializerQuery => null;
+
+        /// <summary>The statement that records the PowerShell module version; only SQL Server has one.</summary>
+        internal virtual string GetPowerShellUpdateQuery(int dataSourceVersion = 1)
+        {
+            return string.Empty;
+        }
+
         /// <summary>The statement that reserves the next ids of a table; none unless the kind keeps an id table.</summary>
         internal virtual string FormatNextIDSSQL(int idCount = 1)
         {

@@ -487,7 +487,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // The "Master" flag asks for a connection string aimed at the master database instead
             // of the configured one.
-            var connectionString = this.AddConnectTimeout(this.ConnectionString, master ? "Master" : null, connectTimeout);
+            var connectionString = this.FormatConnectionString(this.ConnectionString, master ? "Master" : null, connectTimeout);
 
             // Reachability is refreshed on every connection created, and DatabaseVersion reads it,
             // so this must run before the version is used.

@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override int RecommendedVaultSize => 56;
 
-        [DefaultValue(SqlServerLoginMode.None)]
+        [DefaultValue(SqlServerLoginMode.Default)]
         public SqlServerLoginMode LoginMode { get => this.loginMode; set => this.loginMode = value; }
 
         /// <summary>

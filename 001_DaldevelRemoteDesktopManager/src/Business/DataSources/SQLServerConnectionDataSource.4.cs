@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
 	public partial class SQLServerConnectionDataSource : DatabaseConnectionDataSource
 	{
-		[DefaultValue(SqlServerDataSourceType.SqlServer)]
+		[DefaultValue(SqlServerDataSourceType.Default)]
 		public SqlServerDataSourceType SqlServerDataSourceType { get; set; }
 
 		public string User { get; set; }

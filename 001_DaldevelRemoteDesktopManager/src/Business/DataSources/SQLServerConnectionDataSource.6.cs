@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			};
 		}
 
-		internal override string GetConnectionString(string localConnectionString, string databaseName = null, int? connectionTimeout = new int?())
+		internal override string FormatConnectionString(string localConnectionString, string databaseName = null, int? connectionTimeout = new int?())
 		{
 			if (string.IsNullOrEmpty(localConnectionString))
 			{
