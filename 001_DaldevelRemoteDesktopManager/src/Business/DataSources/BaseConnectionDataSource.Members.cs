@@ -53,6 +53,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return subDataSource;
         }
 
+        /// <summary>
+        /// Makes the data source that holds the user's private vault; the kinds whose server keeps
+        /// one override this, the others have none beyond what is already set.
+        /// </summary>
+        public virtual BaseConnectionDataSource CreatePrivateVaultDataSource()
+        {
+            return this.PrivateVaultDataSource;
+        }
+
         protected virtual StateSubDataSource CreateStateSubDataSource()
         {
             return new StateSubDataSource();

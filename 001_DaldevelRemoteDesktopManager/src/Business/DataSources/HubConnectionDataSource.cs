@@ -774,6 +774,23 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// The result has three states: false when offline or when the entry is in the none vault,
         /// the save result on success, and null after an API error.
         /// </summary>
+        public override bool DeleteConnection(Connection connection)
+        {
+            if (IsOffline)
+                return false;
+
+            try
+            {
+                // Shared templates are deleted as templates, not from the entry's vault.
+                return connection.SharedTemplate ? DaldevelHubDataSourceManager.DeleteTemplate(ID, connection.ID) : DaldevelHubDataSourceManager.DeleteConnection(ID, Guid.Parse(connection.RepositoryID), connection.ID);
+            }
+            catch (Daldevel.Hub.Clients.ApiException ex)
+            {
+                HandleApiException(ex);
+            }
+            return false;
+        }
+
         public override bool? SaveConnection(Connection connection)
         {
             if (IsOffline)

@@ -245,6 +245,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <summary>
         /// Returns false when the API call fails. The error is still reported to Parent.
         /// </summary>
+        public override bool DeleteConnection(Connection connection)
+        {
+            try
+            {
+                return Managers.DaldevelHubDataSourceManager.DeleteConnection(ID, UserVaultId, connection.ID);
+            }
+            catch (ApiException ex)
+            {
+                Parent.HandleApiException(ex);
+
+                return false;
+            }
+        }
+
         public override bool? SaveConnection(Connection connection)
         {
             try

@@ -207,11 +207,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			ThreadManager.Invoke(TimerKeepAlive, false);
 		}
 
-		private void DeleteConnection(Connection connection)
-		{
-			Client.DeleteConnection(connection);
-		}
-
 		private void TimerKeepAlive()
 		{
 			// Skipped while offline or without internet, so a dead network does not end the
