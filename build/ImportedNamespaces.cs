@@ -501,3 +501,4 @@ namespace XPlatUtils { }
 namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
 namespace System.Web.Services.Ext { }
 namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
+namespace ComponentModel { }

@@ -69,12 +69,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /**
          * Output to RemoteAccount object.
          */
-		public JobObjects.RemoteAccount ToRemoteAccount()
+		public RemoteAccount ToRemoteAccount()
 		{
 			// A null date becomes DateTime.MinValue, because RemoteAccount cannot hold null.
 			// FromSource maps MinValue back to null, so the round trip is preserved.
 			global::System.DateTime? valueOrNull = this.InstallDateTime;
-			return new JobObjects.RemoteAccount
+			return new RemoteAccount
 			{
 				Caption = this.Caption,
 				ClassName = this.ClassName,
@@ -114,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 		{
 			// Only a RemoteAccount is accepted. Null or any other type throws
 			// InvalidInventoryParameterException.
-			JobObjects.RemoteAccount ra = source as JobObjects.RemoteAccount;
+			RemoteAccount ra = source as RemoteAccount;
 
 			if (ra == null)
 				throw new InvalidInventoryParameterException();

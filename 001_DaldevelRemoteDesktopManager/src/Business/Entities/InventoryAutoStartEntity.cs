@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         {
             // Only a RemoteStartUp is accepted. Null or any other type throws
             // InvalidInventoryParameterException.
-            JobObjects.RemoteStartUp rs = source as JobObjects.RemoteStartUp;
+            RemoteStartUp rs = source as RemoteStartUp;
 
             if (rs == null)
                 throw new InvalidInventoryParameterException();
@@ -101,9 +101,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /**
          * Output to RemoteStartUp object.
          */
-        public JobObjects.RemoteStartUp ToRemoteStartUp()
+        public RemoteStartUp ToRemoteStartUp()
         {
-            return new JobObjects.RemoteStartUp
+            return new RemoteStartUp
             {
                 Command = this.Command,
                 Location = this.Location,

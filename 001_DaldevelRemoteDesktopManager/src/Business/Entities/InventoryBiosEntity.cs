@@ -52,10 +52,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /*
          * Output to RemoteBios object.
          */
-        public JobObjects.RemoteBios ToRemoteBios()
+        public RemoteBios ToRemoteBios()
         {
             // A null release date becomes DateTime.MinValue, because RemoteBios cannot hold null.
-            return new JobObjects.RemoteBios
+            return new RemoteBios
             {
                 Caption = this.Caption,
                 Manufacturer = this.Manufacturer,
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 		{
 			// Only a RemoteBios is accepted. Null or any other type throws
 			// InvalidInventoryParameterException.
-			JobObjects.RemoteBios rb = source as JobObjects.RemoteBios;
+			RemoteBios rb = source as RemoteBios;
 
 			if (rb == null)
 				throw new InvalidInventoryParameterException();

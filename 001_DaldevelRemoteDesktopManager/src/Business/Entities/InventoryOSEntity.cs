@@ -132,9 +132,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         // InstallDateTime and LastBootUpDateTime must be set, since .Value throws on null.
         // Negative integers make the unsigned conversions throw OverflowException.
-        public RemoteManagement.RemoteOperatingSystem ToRemoteOperatingSystem()
+        public RemoteOperatingSystem ToRemoteOperatingSystem()
         {
-            return new RemoteManagement.RemoteOperatingSystem
+            return new RemoteOperatingSystem
             {
                 BuildNumber = Convert.ToUInt32(BuildNumber),
                 CSDVersion = CSDVersion,
@@ -169,9 +169,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         // Throws InvalidInventoryParameterException for any other source type, null included.
         public override void FromSource(object source)
         {
-            if (!(source is RemoteManagement.RemoteOperatingSystem))
+            if (!(source is RemoteOperatingSystem))
                 throw new InvalidInventoryParameterException();
-            var os = source as RemoteManagement.RemoteOperatingSystem;
+            var os = source as RemoteOperatingSystem;
 
             // Unsigned scan values are narrowed to int; Convert.ToInt32 throws OverflowException
             // above 2,147,483,647 rather than wrapping, for example a memory size of
