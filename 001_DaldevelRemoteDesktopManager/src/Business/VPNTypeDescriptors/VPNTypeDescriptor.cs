@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
         /// Both image arguments may be null, as the shorter constructor passes. The SVG name is set
         /// after the images.
         /// </summary>
-        protected VPNTypeDescriptor(string name, Image smallImage, Image largeImage, string svgName)
+        protected VPNTypeDescriptor(string name, Core.Graphics.IImage smallImage, Core.Graphics.IImage largeImage, string svgName)
         {
             this.Name = name;
             this.SetImages(smallImage, largeImage);
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
             get { return false; }
         }
 
-        public Image Image
+        public Core.Graphics.IImage Image
         {
             get { return DefaultSmallImage; }
         }
@@ -269,7 +269,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
             return null;
         }
 
-        public Image GetLargeImage(string connectionSubType)
+        public Core.Graphics.IImage GetLargeImage(string connectionSubType)
         {
             return DefaultLargeImage;
         }
@@ -284,7 +284,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
             return null;
         }
 
-        public Image GetSmallImage(string connectionSubType)
+        public Core.Graphics.IImage GetSmallImage(string connectionSubType)
         {
             return DefaultSmallImage;
         }
