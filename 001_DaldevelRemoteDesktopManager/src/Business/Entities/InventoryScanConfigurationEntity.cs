@@ -10,7 +10,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     using Daldevel.RemoteDesktopManager.Tools;
     using Tools;
     using Daldevel.Utils;
-    using static Tools.AndroidInventoryCounter;
 
     [AngularModelGenerator(Includes = new[] { 0 })]
     public class InventoryScanConfigurationEntity : IInventoryEntity
