@@ -70,7 +70,6 @@ namespace Daldevel.Kernel.SharedBusiness { }
 namespace Daldevel.LicenseGenerator { }
 namespace Daldevel.Localization { }
 namespace Daldevel.MacroActions { }
-namespace Daldevel.ModelGenerator.Attributes { }
 namespace Daldevel.Net { }
 namespace Daldevel.OnePasswordManagement { }
 namespace Daldevel.PasswordBoxManagement { }
@@ -109,6 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business.ConnectionLinkActions { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionLinks { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionLoaderFSM { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionLoaders { }
+namespace Daldevel.RemoteDesktopManager.Business.ConnectionParameters { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionProxy { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeDescriptors { }
 namespace Daldevel.RemoteDesktopManager.Business.ConnectionTypeSettings.VPN { }
@@ -181,7 +181,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Managers { }
 namespace Daldevel.RemoteDesktopManager.Business.Menus { }
 namespace Daldevel.RemoteDesktopManager.Business.Merger { }
 namespace Daldevel.RemoteDesktopManager.Business.Meta { }
-namespace Daldevel.RemoteDesktopManager.Business.Models.DPS { }
 namespace Daldevel.RemoteDesktopManager.Business.Models.Web { }
 namespace Daldevel.RemoteDesktopManager.Business.Offline.Changelog.ProcessResult { }
 namespace Daldevel.RemoteDesktopManager.Business.OfflineModeEntries { }
@@ -189,7 +188,6 @@ namespace Daldevel.RemoteDesktopManager.Business.OtherConnection.Credentials.Con
 namespace Daldevel.RemoteDesktopManager.Business.PasswordLists { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugin { }
 namespace Daldevel.RemoteDesktopManager.Business.Plugins { }
-namespace Daldevel.RemoteDesktopManager.Business.Properties { }
 namespace Daldevel.RemoteDesktopManager.Business.RDM { }
 namespace Daldevel.RemoteDesktopManager.Business.RDMSSettings { }
 namespace Daldevel.RemoteDesktopManager.Business.RDPFile { }
@@ -216,6 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Tools { }
 namespace Daldevel.RemoteDesktopManager.Business.Tunnel { }
 namespace Daldevel.RemoteDesktopManager.Business.Tunneling.Mitm { }
 namespace Daldevel.RemoteDesktopManager.Business.Tunnels { }
+namespace Daldevel.RemoteDesktopManager.Business.User.Enums { }
 namespace Daldevel.RemoteDesktopManager.Business.Utils { }
 namespace Daldevel.RemoteDesktopManager.Business.VPN { }
 namespace Daldevel.RemoteDesktopManager.Business.VPNConnectors { }
@@ -223,6 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors.Connectors {
 namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors.Settings { }
 namespace Daldevel.RemoteDesktopManager.Business.VaultProviders { }
 namespace Daldevel.RemoteDesktopManager.Business.VersionManagement { }
+namespace Daldevel.RemoteDesktopManager.Business.Versioning { }
 namespace Daldevel.RemoteDesktopManager.Business.Wannsee { }
 namespace Daldevel.RemoteDesktopManager.Business.Wayk { }
 namespace Daldevel.RemoteDesktopManager.Business.WebDAV { }
@@ -328,6 +328,7 @@ namespace Daldevel.RemoteDesktopManager.ExtensionMethods { }
 namespace Daldevel.RemoteDesktopManager.Extensions { }
 namespace Daldevel.RemoteDesktopManager.Focus { }
 namespace Daldevel.RemoteDesktopManager.FormModules { }
+namespace Daldevel.RemoteDesktopManager.Forms.Connection { }
 namespace Daldevel.RemoteDesktopManager.Forms.FileTransfers { }
 namespace Daldevel.RemoteDesktopManager.Forms.PrintJobs { }
 namespace Daldevel.RemoteDesktopManager.Forms.QueryMessage { }
@@ -425,6 +426,7 @@ namespace Daldevel.RemoteDesktopManager.Utils.Android.Protocol { }
 namespace Daldevel.RemoteDesktopManager.Utils.Cryptography.Lucid { }
 namespace Daldevel.RemoteDesktopManager.Utils.Cryptography.Org.BouncyCastle.Security { }
 namespace Daldevel.RemoteDesktopManager.Utils.Cryptography.Ucp { }
+namespace Daldevel.RemoteDesktopManager.Utils.EncryptionManager { }
 namespace Daldevel.RemoteDesktopManager.Utils.Extensions { }
 namespace Daldevel.RemoteDesktopManager.Utils.HubLucidExtension { }
 namespace Daldevel.RemoteDesktopManager.Utils.Integration { }
@@ -448,7 +450,7 @@ namespace Daldevel.Server.ApiWrapper.Base { }
 namespace Daldevel.Server.ApiWrapper.Common { }
 namespace Daldevel.Server.ApiWrapper.Interface { }
 namespace Daldevel.Server.ApiWrapper.Model { }
-namespace Daldevel.Server.Common.Serialization { }
+namespace Daldevel.Server.Business { }
 namespace Daldevel.Server.Enums { }
 namespace Daldevel.Server.ModelGenerator { }
 namespace Daldevel.Server.Pam.Dto.Enums { }
@@ -468,12 +470,13 @@ namespace Daldevel.Utils.Obfuscate { }
 namespace Daldevel.Utils.Serialization { }
 namespace Daldevel.Utils.Tracking { }
 namespace Daldevel.Wayk.Net { }
-namespace Daldevel.WaykDen.Credentials { }
 namespace Daldevel.Web.Shared.Drawing { }
 namespace Daldevel.WebService.Common { }
 namespace Daldevel.Windows.Presentation.Data { }
 namespace Daldevel.Windows.RemoteSsh { }
 namespace Daldevel.ZohoVaultManagement { }
+namespace GitCredentialManager { }
+namespace Google.Protobuf { }
 namespace Hub.Core.Resources.Resx { }
 namespace Java.Interop { }
 namespace Java.Nio.Channels { }
@@ -486,6 +489,7 @@ namespace PasswordManagerAccess.BitwardenAuthenticator { }
 namespace PasswordManagerAccess.TrueKey.Ui { }
 namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
+namespace Rebex.IO.Compression { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }
 namespace RemoteDesktopManager.Business.DataSources { }
@@ -497,6 +501,7 @@ namespace RemoteDesktopManager.Managers.Utils { }
 namespace RemoteDesktopManager.Security { }
 namespace Security.Insecure { }
 namespace ServerSecurityManagement { }
+namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
 namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
 namespace System.Web.Services.Ext { }

@@ -39,6 +39,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             set { excludes = value; }
         }
 
+        /// <summary>
+        /// Excludes that name no member of the model but a kind of member the generator leaves out.
+        /// </summary>
+        public enum InternalExcludes
+        {
+            GenericTypes
+        }
+
         public object Includes
         {
             get { return includes; }

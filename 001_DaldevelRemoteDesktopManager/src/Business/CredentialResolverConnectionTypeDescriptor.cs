@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		public virtual CredentialResolver CreateResolver(CredentialsConnection credentialsConnection)
 		{
-			return new CredentialResolver(credentialsConnection, CredentialResolveMode.Strict);
+			return new CredentialResolver(credentialsConnection, CredentialResolveMode.Resolve);
 		}
 		
 		public virtual OverviewRow[] ExportToHtml(Connection connection, HtmlExportParameters parameters)
@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Should return the expected row count for the export. If you overload GetCsvValues() you probably want to overload this method too.
         /// </summary>
-        public override int GetCsvRowCount(Connection connection)
+        public virtual int GetCsvRowCount(Connection connection)
         {
             return 1;
         }
