@@ -500,7 +500,6 @@ namespace RemoteDesktopManager.DotNet { }
 namespace RemoteDesktopManager.Managers.Utils { }
 namespace RemoteDesktopManager.Security { }
 namespace Security.Insecure { }
-namespace ServerSecurityManagement { }
 namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
 namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
