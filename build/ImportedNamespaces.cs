@@ -173,7 +173,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }
 namespace Daldevel.RemoteDesktopManager.Business.Logger { }
 namespace Daldevel.RemoteDesktopManager.Business.Logs.runtime { }
-namespace Daldevel.RemoteDesktopManager.Business.Managers { }
 namespace Daldevel.RemoteDesktopManager.Business.Menus { }
 namespace Daldevel.RemoteDesktopManager.Business.Merger { }
 namespace Daldevel.RemoteDesktopManager.Business.Meta { }
@@ -496,9 +495,9 @@ namespace RemoteDesktopManager.DotNet { }
 namespace RemoteDesktopManager.Managers.Utils { }
 namespace RemoteDesktopManager.Security { }
 namespace Security.Insecure { }
-namespace ServerSecurityManagement { }
 namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
 namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
 namespace System.Web.Services.Ext { }
 namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
+namespace ComponentModel { }
