@@ -82,5 +82,10 @@ namespace Daldevel.Utils
         }
 
         public static T[] ToSingleArray<T>(this T item) => new[] { item };
+
+        /// <summary>
+        /// The items in consecutive groups of at most size items, in order.
+        /// </summary>
+        public static IEnumerable<IEnumerable<T>> Batch<T>(this IEnumerable<T> items, int size) => items.Chunk(size);
     }
 }
