@@ -46,6 +46,11 @@ namespace Daldevel.Utils
             }
         }
 
+        /// <summary>
+        /// True while a debugger is attached to the process.
+        /// </summary>
+        public static bool IsDebug => System.Diagnostics.Debugger.IsAttached;
+
         public static int IntPtrSize
         {
             get
