@@ -172,8 +172,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         }
 
-        public override bool Execute(CredentialsConnection credentialConnection, Connection owner, CredentialRepositoryDestination destination)
+        public override bool Execute(Connection credConnection, Connection owner, CredentialRepositoryDestination destination)
         {
+            CredentialsConnection credentialConnection = credConnection.Credentials;
             try
             {
                 Kernel.PasswordBoxService.Init(credentialConnection);

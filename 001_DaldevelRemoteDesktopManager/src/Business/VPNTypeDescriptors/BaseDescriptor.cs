@@ -44,6 +44,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public string SvgName { get; protected set; }
 
+        /// <summary>
+        /// The vector image of the kind; a sub-type may pick another one.
+        /// </summary>
+        public virtual string GetSvgName(string connectionSubType)
+        {
+            return this.SvgName;
+        }
+
         protected void SetImages(IImage smallImage, IImage largeImage)
         {
             this.defaultSmallImage = smallImage;
