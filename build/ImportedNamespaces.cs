@@ -177,7 +177,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Licenses { }
 namespace Daldevel.RemoteDesktopManager.Business.Log { }
 namespace Daldevel.RemoteDesktopManager.Business.Logger { }
 namespace Daldevel.RemoteDesktopManager.Business.Logs.runtime { }
-namespace Daldevel.RemoteDesktopManager.Business.Managers { }
 namespace Daldevel.RemoteDesktopManager.Business.Menus { }
 namespace Daldevel.RemoteDesktopManager.Business.Merger { }
 namespace Daldevel.RemoteDesktopManager.Business.Meta { }

@@ -1,5 +1,5 @@
 using Android.Text.Format;
-using Daldevel.RemoteDesktopManager.Business.Managers;
+using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Business.Tools;
 using System;
 using System.Linq;

@@ -1,5 +1,5 @@
 using System;
-using Daldevel.RemoteDesktopManager.Business.Managers;
+using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.DataAccess;
 using Daldevel.RemoteDesktopManager.Model;
 using Daldevel.RemoteDesktopManager.Model.Managers;

@@ -12,7 +12,7 @@ using Daldevel.Drawing;
 using RemoteDesktopManager.AddOn;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Daldevel.RemoteDesktopManager.Business.Managers;
+using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Managers.Migrate;
 using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.RemoteDesktopManager.Services.Helper;

@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     using System.Xml.Schema;
     using System.Xml.Serialization;
     using Business.Entities.Database;
-    using Daldevel.RemoteDesktopManager.Business.Managers;
+    using Daldevel.RemoteDesktopManager.Managers;
     using Tools;
 
     public class InventoryScanEntity : IInventoryEntity

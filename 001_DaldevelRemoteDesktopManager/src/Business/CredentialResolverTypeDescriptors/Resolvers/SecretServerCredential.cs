@@ -9,7 +9,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using Daldevel.RemoteDesktopManager.Business.Managers;
+using Daldevel.RemoteDesktopManager.Managers;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
 using Daldevel.RemoteDesktopManager.Business.CredentialResolverTypeDescriptors.Resolvers;
