@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
@@ -8,6 +9,99 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     // piece of the class holds.
     public abstract partial class DatabaseConnectionDataSource
     {
+        /// <summary>
+        /// A value to store in an id column: a Guid, or a text holding one, becomes the Guid; a
+        /// missing or empty one becomes the default given, or NULL without one.
+        /// </summary>
+        public virtual object GetGuidValue(object value, object defaultValue = null)
+        {
+            Guid guid = value is Guid g ? g : StringUtils.ToGuid(value?.ToString());
+            if (guid != Guid.Empty)
+                return guid;
+
+            if (defaultValue != null && !(defaultValue is DBNull))
+                return GetGuidValue(defaultValue, null);
+
+            return DBNull.Value;
+        }
+
+        /// <summary>
+        /// The command that reads the entries of the data source (in the current repository, or
+        /// all of them): their id, stored data and kind, with the columns the kind supports.
+        /// </summary>
+        protected virtual IDbCommand GetRepositoryEntitiesCommand(IDbConnection dbConnection, bool allEntries)
+        {
+            var columns = new List<string> { "c.ID AS SQLDBCONNECTION_ID", "c.Data AS DATA", "c.ConnectionType AS CONNECTIONTYPEID" };
+
+            if (this.SupportAttachmentCount)
+            {
+                columns.Add($"(SELECT COUNT(*) FROM {this.SQLTablePrefix}Attachment a WHERE a.ConnectionID = c.ID AND (a.IsPrivate IS NULL OR a.IsPrivate = 0)) AS ATTACHMENTCOUNT");
+                columns.Add($"(SELECT COUNT(*) FROM {this.SQLTablePrefix}Attachment a WHERE a.ConnectionID = c.ID AND a.IsPrivate = 1) AS ATTACHMENTPRIVATECOUNT");
+            }
+
+            if (this.SupportTodoOpenCount)
+                columns.Add($"(SELECT COUNT(*) FROM {this.SQLTablePrefix}Todo t WHERE t.ConnectionID = c.ID AND t.ClosedDate IS NULL) AS TODOOPENCOUNT");
+
+            if (this.SupportHandbookCount)
+                columns.Add($"(SELECT COUNT(*) FROM {this.SQLTablePrefix}handbook h WHERE h.connectionid = c.ID) AS HANDBOOKCOUNT");
+
+            if (this.IsAdvancedDataSource)
+                columns.Add("c.SecurityGroup AS SECURITYGROUPID");
+
+            if (this.Security.IsRepositorySupported)
+                columns.Add("c.RepositoryID AS REPOSITORY_ID");
+
+            var command = this.CreateDbCommand($"SELECT {string.Join(", ", columns)} FROM {this.SQLTablePrefix}Connection c {Constants.SQLInjectRepositoryExpression}", dbConnection);
+            // The repository placeholder becomes a join, so the keyword before it is the join's.
+            string filterPrefix = " INNER";
+            this.InjectRepositorySql(command, ref filterPrefix, allEntries);
+            return command;
+        }
+
+        /// <summary>Hook run once the entries are read, before they are checked for expiry; none by default.</summary>
+        protected virtual void INTERNAL_ExecuteValidateConnectionsExpires()
+        {
+        }
+
+        /// <summary>
+        /// Turns the rows read into entries (decrypted and deserialized) and adds them to the
+        /// loaded ones.
+        /// </summary>
+        protected virtual void CreateOrGetDefaultPrivateRepository(List<DatabaseConnectionInformation> connectionInformations, List<Connection> connections)
+        {
+            this.AddLoadedConnections(connectionInformations, connections);
+        }
+
+        /// <summary>Records how many entries the read left out; nothing to do by default.</summary>
+        protected virtual void UpdateConnectionStatus(int originalConnectionCount, List<Connection> connections)
+        {
+        }
+
+        /// <summary>Completes an entry read from its row with what the row holds besides the data.</summary>
+        protected virtual void PrepareConnectionInformation(DatabaseConnectionInformation connectionInformation)
+        {
+            var connection = connectionInformation.Connection;
+            if (connection == null)
+                return;
+
+            if (!string.IsNullOrEmpty(connectionInformation.RepositoryID))
+                connection.RepositoryID = connectionInformation.RepositoryID;
+            if (connectionInformation.AttachmentCount.HasValue)
+                connection.Stats.AttachmentCount = connectionInformation.AttachmentCount.Value;
+            if (connectionInformation.AttachmentPrivateCount.HasValue)
+                connection.Stats.AttachmentPrivateCount = connectionInformation.AttachmentPrivateCount.Value;
+            if (connectionInformation.TodoOpenCount.HasValue)
+                connection.Stats.TodoOpenCount = connectionInformation.TodoOpenCount.Value;
+            if (connectionInformation.HandbookCount.HasValue)
+                connection.Stats.HandbookCount = connectionInformation.HandbookCount.Value;
+        }
+
+        /// <summary>Whether an entry read is shown; all are unless a kind filters them.</summary>
+        protected virtual bool IsConnectionInformationIncluded(DatabaseConnectionInformation connectionInformation)
+        {
+            return true;
+        }
+
         /// <summary>The clause that limits a query to its first rows; empty where the server has none to append.</summary>
         internal virtual string GetRowLimitClause(int count = 1)
         {
