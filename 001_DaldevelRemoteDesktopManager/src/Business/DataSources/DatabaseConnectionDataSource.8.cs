@@ -249,7 +249,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            string sqlUpdate = "UPDATE @@PREFIX@@connections SET f_xml_connection_data = @xml WHERE f_id = @f_id";
+            string sqlUpdate = "UPDATE @@PREFIX@@Connection SET Data = @xml WHERE ID = @f_id";
 
             List<IDbDataParameter> parameters = new List<IDbDataParameter>();
 
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (this.IsAdvancedDataSource)
             {
-                sqlUpdate = "UPDATE @@PREFIX@@connections SET f_xml_connection_data = @xml, f_protected_username = @username, f_connection_type = @type, f_connection_subtype = @subtype, f_unsafe_password = @f_unsafe_password, f_updated_by = @updated_by, f_updated_datetime = @updated_datetime, f_connection_name = @name, f_metainformation = @metainformation, f_group = @f_group, f_security_group = @f_security_group, f_removed = 0@@REPO_ID@@ WHERE f_id = @f_id@@CONDITION@@";
+                sqlUpdate = "UPDATE @@PREFIX@@Connection SET Data = @xml, ModifiedBy = @username, ConnectionType = @type, ConnectionSubType = @subtype, UnsafePassword = @f_unsafe_password, ModifiedLoggedUserName = @updated_by, DateModified = @updated_datetime, Name = @name, MetaData = @metainformation, \"Group\" = @f_group, SecurityGroup = @f_security_group@@REPO_ID@@ WHERE ID = @f_id@@CONDITION@@";
 
                 object securityGroup = connection.SecurityGroup;
 
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // clause before the repository check.
                     sqlUpdate = sqlRepositoryUpdate.Replace("@@CONDITION_REPOSITORY@@", condition).Replace("@@CONDITION@@", sqlUpdate);
 
-                    sqlUpdate = sqlUpdate.Replace("@@REPO_ID@@", string.Format(", f_repository_id = @{0}", "repository_id"));
+                    sqlUpdate = sqlUpdate.Replace("@@REPO_ID@@", string.Format(", RepositoryID = @{0}", "repository_id"));
 
                     parameters.Add(this.CreateParameter("old_repo_id", GetRepositoryID(connection, repositoryID)));
 
