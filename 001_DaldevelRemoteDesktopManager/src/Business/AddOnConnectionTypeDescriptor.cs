@@ -1,0 +1,23 @@
+using global::RemoteDesktopManager.AddOn;
+
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// The entry kind that a session add-on brings: an AddOn entry whose subtype is the add-on's
+    /// id, with the add-on's name and images, opened through the add-on.
+    /// </summary>
+    public class AddOnConnectionTypeDescriptor : ConnectionTypeDescriptor
+    {
+        public AddOnConnectionTypeDescriptor(ISessionAddOn sessionAddOn)
+            : base(sessionAddOn.Name, ConnectionType.AddOn, sessionAddOn.SmallImage, sessionAddOn.LargeImage, sessionAddOn.LargeImage)
+        {
+            SessionAddOn = sessionAddOn;
+            SubType = sessionAddOn.AddOnID.ToString();
+            SupportEmbedded = sessionAddOn.SupportEmbedded;
+            SupportExternal = sessionAddOn.SupportExternal;
+            IsAddOn = true;
+        }
+
+        public ISessionAddOn SessionAddOn { get; }
+    }
+}
