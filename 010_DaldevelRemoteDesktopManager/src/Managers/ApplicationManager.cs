@@ -31,6 +31,36 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        public static string ApplicationTag
+        {
+            get
+            {
+                return ApplicationManager.Descriptor.ApplicationTag;
+            }
+        }
+
+        /// <summary>
+        /// The active client's descriptor, under the name some callers read it by.
+        /// </summary>
+        public static ApplicationDescriptor Current
+        {
+            get
+            {
+                return ApplicationManager.Descriptor;
+            }
+        }
+
+        /// <summary>
+        /// The user's options, as OptionManager holds them.
+        /// </summary>
+        public static Daldevel.RemoteDesktopManager.Business.Options.Option Options
+        {
+            get
+            {
+                return OptionManager.Options;
+            }
+        }
+
         public static IConnectionTypeDescriptor[] ConnectionTypeDescriptors
         {
             get

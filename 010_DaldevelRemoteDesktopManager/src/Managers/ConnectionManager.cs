@@ -92,6 +92,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        public static BaseConnectionDataSource CurrentDataSource => DataSource;
+
         public static string DataSourceID => DataSource?.ID.ToString();
 
         public static Guid? DataSourceIDGuid => DataSource?.ID;

@@ -908,6 +908,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// The current data source, under the names some callers read it by.
+        /// </summary>
+        public static BaseConnectionDataSource Current => ConnectionManager.DataSource;
+
+        public static BaseConnectionDataSource CurrentDataSource => ConnectionManager.DataSource;
+
+        public static BaseConnectionDataSource GetCurrent() => ConnectionManager.DataSource;
+
+        /// <summary>
         /// Returns false when a required two-factor setup is missing or the user cancels Google
         /// Authenticator configuration; true otherwise, including when there is nothing to apply.
         /// </summary>
