@@ -524,6 +524,69 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public int WakeOnLanPort { get; set; }
 
         [DefaultValue(false)]
+        public bool NotificationDontShowExpiredAfter { get; set; }
+
+        [DefaultValue(OfflineEngineType.Default)]
+        public OfflineEngineType OfflineEngineType { get; set; }
+
+        [DefaultValue(false)]
+        public bool RDMOAutomaticSignIn { get; set; }
+
+        [DefaultValue(AuthentificationLevel.WarnMe)]
+        public AuthentificationLevel RDPAuthenticationLevel { get; set; } = AuthentificationLevel.WarnMe;
+
+        [DefaultValue(false)]
+        public bool RDPOpenPromptCredentialHandleByHost { get; set; }
+
+        [DefaultValue(false)]
+        public bool RedirectCrmToStaging { get; set; }
+
+        [DefaultValue("")]
+        public string TwoFactorDuo { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseDefaultSort { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseLegacyLoginMethod { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseZipCryptoCompression { get; set; }
+
+        /// <summary>
+        /// The local templates, kept in the options.
+        /// </summary>
+        public SortableBindingList<Connection> Templates => this.templates;
+
+        /// <summary>
+        /// The saved report settings, as an array for XmlSerializer; the setter replaces the
+        /// whole list.
+        /// </summary>
+        public OptionReport[] ReportsArray
+        {
+            get => this.reports.ToArray();
+            set
+            {
+                this.reports.Clear();
+                if (value != null)
+                    this.reports.AddRange(value);
+            }
+        }
+
+        public bool IsExludedType(string typeID)
+        {
+            return this.excludedTypes.Contains(typeID);
+        }
+
+        /// <summary>
+        /// ProfilerLevel holds the flags of the profiler levels turned on.
+        /// </summary>
+        public bool IsProfilerLevel(ProfilerLevel level)
+        {
+            return (this.ProfilerLevel & (int)level) == (int)level;
+        }
+
+        [DefaultValue(false)]
         public bool DisableRdmAgentAndJump { get; set; }
 
         [DefaultValue(false)]
@@ -591,28 +654,46 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         }
 
         /// <summary>
-        /// Refresh tokens of the sign-in service, one a user name. While an application password
-        /// protects the options they are encrypted with the local key, otherwise kept as base64.
+        /// Refresh tokens of the sign-in service, one "user name, tab, token" entry a user. While an
+        /// application password protects the options the tokens are encrypted with the local key,
+        /// otherwise kept as base64. Exposed as an array for XmlSerializer; the setter replaces
+        /// the whole list.
         /// </summary>
-        public List<SerializableKeyValuePair<string, string>> LucidRefreshTokens { get; set; } = new List<SerializableKeyValuePair<string, string>>();
+        public string[] LucidRefreshTokens
+        {
+            get => this.lucidRefreshTokens.ToArray();
+            set
+            {
+                this.lucidRefreshTokens.Clear();
+                if (value != null)
+                    this.lucidRefreshTokens.AddRange(value);
+            }
+        }
 
         private byte[] LucidRefreshTokenKey => ApplicationPasswordEncrypt ? LocalEncryptionManager.Key : null;
 
+        private int FindLucidRefreshToken(string username)
+        {
+            return this.lucidRefreshTokens.FindIndex(t => string.Equals(t.Split('\t')[0], username, StringComparison.OrdinalIgnoreCase));
+        }
+
         public string GetLucidRefreshToken(string username)
         {
-            var entry = LucidRefreshTokens.FirstOrDefault(t => string.Equals(t.Key, username, StringComparison.OrdinalIgnoreCase));
-            return entry == null ? null : UnprotectLucidRefreshToken(entry.Value, LucidRefreshTokenKey);
+            int index = FindLucidRefreshToken(username);
+            return index < 0 ? null : UnprotectLucidRefreshToken(this.lucidRefreshTokens[index].Split('\t')[1], LucidRefreshTokenKey);
         }
 
         public void AddLucidRefreshToken(string username, string refreshToken)
         {
             RemoveLucidRefreshToken(username);
-            LucidRefreshTokens.Add(new SerializableKeyValuePair<string, string>(username, ProtectLucidRefreshToken(refreshToken, LucidRefreshTokenKey)));
+            this.lucidRefreshTokens.Add(username + "\t" + ProtectLucidRefreshToken(refreshToken, LucidRefreshTokenKey));
         }
 
         public void RemoveLucidRefreshToken(string username)
         {
-            LucidRefreshTokens.RemoveAll(t => string.Equals(t.Key, username, StringComparison.OrdinalIgnoreCase));
+            int index;
+            while ((index = FindLucidRefreshToken(username)) >= 0)
+                this.lucidRefreshTokens.RemoveAt(index);
         }
 
         /// <summary>
@@ -620,9 +701,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// </summary>
         public void RekeyLucidRefreshTokens(byte[] oldKey, byte[] newKey)
         {
-            foreach (var entry in LucidRefreshTokens)
+            for (int i = 0; i < this.lucidRefreshTokens.Count; i++)
             {
-                entry.Value = ProtectLucidRefreshToken(UnprotectLucidRefreshToken(entry.Value, oldKey), newKey);
+                string[] parts = this.lucidRefreshTokens[i].Split('\t');
+                this.lucidRefreshTokens[i] = parts[0] + "\t" + ProtectLucidRefreshToken(UnprotectLucidRefreshToken(parts[1], oldKey), newKey);
             }
         }
 
