@@ -499,9 +499,9 @@ namespace RemoteDesktopManager.DotNet { }
 namespace RemoteDesktopManager.Managers.Utils { }
 namespace RemoteDesktopManager.Security { }
 namespace Security.Insecure { }
-namespace ServerSecurityManagement { }
 namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
 namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
 namespace System.Web.Services.Ext { }
 namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
+namespace ComponentModel { }
