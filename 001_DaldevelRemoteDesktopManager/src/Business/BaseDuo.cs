@@ -15,12 +15,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
         }
 
-        /// <summary>
-        /// HTTP status of the call that brought this response; not part of the JSON.
-        /// </summary>
-        [Newtonsoft.Json.JsonIgnore]
-        public System.Net.HttpStatusCode HttpStatusCode { get; set; }
-
         public DuoStatus Status
         {
             get { return _status; }

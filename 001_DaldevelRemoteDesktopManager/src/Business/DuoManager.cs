@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return AuthenticationByFactor(username, factor, deviceID, null, async);
         }
 
-        private static T ExecutePostApi<T>(string relativePath, string method) where T : BaseDuo, new()
+        private static T ExecutePostApi<T>(string relativePath, string method) where T : DuoApiResponse, new()
         {
             return ExecutePostApi<T>(relativePath, method, null);
         }
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Returns a T whose HttpStatusCode is always set; on non-OK its Response stays at the T
         /// default and must not be trusted.
         /// </summary>
-        private static T ExecutePostApi<T>(string relativePath, string method, Dictionary<string, string> urlParams) where T : BaseDuo, new()
+        private static T ExecutePostApi<T>(string relativePath, string method, Dictionary<string, string> urlParams) where T : DuoApiResponse, new()
         {
             // Swaps null for an empty dictionary so ApiCall always gets a collection.
             if (urlParams == null)

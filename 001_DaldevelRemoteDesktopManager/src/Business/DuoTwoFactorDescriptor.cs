@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public override void InitializeServerMode(string username, TwoFactorInfo info, ISecurityManager manager)
         {
             DataSource = null;
-            UsageMode = TwoFactorUsageMode.Configurable_application;
+            UsageMode = TwoFactorUsageMode.Application;
 
             if (string.IsNullOrEmpty(username))
             {
@@ -154,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             // This DuoData carries only a username. That is enough when the mode is
-            // Configurable_application, where devices come from the server client. In data-source
+            // Application, where devices come from the server client. In data-source
             // mode the key check that follows fails.
             DuoData managerData = new DuoData(LockService.DuoAuthenticationAccountName);
 
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             DuoDevice[] devices;
 
-            if (usageMode == TwoFactorUsageMode.Configurable_application)
+            if (usageMode == TwoFactorUsageMode.Application)
             {
                 // A direct cast: a data source of another type throws here instead of reaching the
                 // null check.
@@ -253,12 +253,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return false;
                 }
 
-                if (preauthresponse.DuoPreAuthResult == PreauthResponse.Result.Allow)
+                if (preauthresponse.DuoPreAuthResult == DuoPreAuthResult.Allow)
                 {
                     return true;
                 }
 
-                if (preauthresponse.DuoPreAuthResult == PreauthResponse.Result.Deny)
+                if (preauthresponse.DuoPreAuthResult == DuoPreAuthResult.Deny)
                 {
                     LogManager.LogError("2FA,Error - Duo Preauthorization has been denied");
                     return false;
