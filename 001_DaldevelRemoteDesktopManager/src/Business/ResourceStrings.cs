@@ -1,8 +1,7 @@
 namespace Daldevel.RemoteDesktopManager.Business
 {
     /// <summary>
-    /// Fixed texts: the two-factor service's answer words and error message formats, and the name
-    /// of the to-do table.
+    /// Fixed texts of the two-factor service: its answer words and error message formats.
     /// </summary>
     public static class ResourceStrings
     {
@@ -17,6 +16,5 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>{0}: the error code; {1}: the message; {2}: the message detail.</summary>
         public const string DUO_RESPONSE_EXCEPTION_MESSAGE_TEMPLATE = "Received error response {0}: {1} ({2})";
         public const string DUO_RESULT_ALLOW = "allow";
-        public const string TODO_TABLE = "Todo";
     }
 }

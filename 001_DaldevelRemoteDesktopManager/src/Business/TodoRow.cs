@@ -75,11 +75,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableGuidField(ColumnName.ASSIGNED_TO_USER_ID);
+                return GetNullableGuidField(FieldConsts.TODO_ASSIGNED_TO_USER_ID);
             }
             set
             {
-                SetNullableGuidField(ColumnName.ASSIGNED_TO_USER_ID, value);
+                SetNullableGuidField(FieldConsts.TODO_ASSIGNED_TO_USER_ID, value);
             }
         }
 
@@ -87,11 +87,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableDateTimeField(ColumnName.CLOSED_DATE);
+                return GetNullableDateTimeField(FieldConsts.TODO_CLOSED_DATE);
             }
             set
             {
-                SetNullableDateTimeField(ColumnName.CLOSED_DATE, value);
+                SetNullableDateTimeField(FieldConsts.TODO_CLOSED_DATE, value);
             }
         }
 
@@ -99,11 +99,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.COMMENT);
+                return GetStringField(FieldConsts.TODO_COMMENT);
             }
             set
             {
-                SetStringField(ColumnName.COMMENT, value);
+                SetStringField(FieldConsts.TODO_COMMENT, value);
             }
         }
 
@@ -111,11 +111,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableGuidField(ColumnName.CONNECTION_ID);
+                return GetNullableGuidField(FieldConsts.TODO_CONNECTION_ID);
             }
             set
             {
-                SetNullableGuidField(ColumnName.CONNECTION_ID, value);
+                SetNullableGuidField(FieldConsts.TODO_CONNECTION_ID, value);
             }
         }
 
@@ -123,11 +123,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.CREATED_BY_LOGGED_USER_NAME);
+                return GetStringField(FieldConsts.TODO_CREATED_BY_LOGGED_USER_NAME);
             }
             set
             {
-                SetStringField(ColumnName.CREATED_BY_LOGGED_USER_NAME, value);
+                SetStringField(FieldConsts.TODO_CREATED_BY_LOGGED_USER_NAME, value);
             }
         }
 
@@ -135,11 +135,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.CREATED_BY_USER_NAME);
+                return GetStringField(FieldConsts.TODO_CREATED_BY_USER_NAME);
             }
             set
             {
-                SetStringField(ColumnName.CREATED_BY_USER_NAME, value);
+                SetStringField(FieldConsts.TODO_CREATED_BY_USER_NAME, value);
             }
         }
 
@@ -151,11 +151,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetDateTimeField(ColumnName.CREATION_DATE);
+                return GetDateTimeField(FieldConsts.TODO_CREATION_DATE);
             }
             set
             {
-                SetDateTimeField(ColumnName.CREATION_DATE, value);
+                SetDateTimeField(FieldConsts.TODO_CREATION_DATE, value);
             }
         }
 
@@ -163,11 +163,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableGuidField(ColumnName.CUSTOMER_ID);
+                return GetNullableGuidField(FieldConsts.TODO_CUSTOMER_ID);
             }
             set
             {
-                SetNullableGuidField(ColumnName.CUSTOMER_ID, value);
+                SetNullableGuidField(FieldConsts.TODO_CUSTOMER_ID, value);
             }
         }
 
@@ -175,11 +175,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.CUSTOM_FIELD1);
+                return GetStringField(FieldConsts.TODO_CUSTOM_FIELD1);
             }
             set
             {
-                SetStringField(ColumnName.CUSTOM_FIELD1, value);
+                SetStringField(FieldConsts.TODO_CUSTOM_FIELD1, value);
             }
         }
 
@@ -187,11 +187,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.CUSTOM_FIELD2);
+                return GetStringField(FieldConsts.TODO_CUSTOM_FIELD2);
             }
             set
             {
-                SetStringField(ColumnName.CUSTOM_FIELD2, value);
+                SetStringField(FieldConsts.TODO_CUSTOM_FIELD2, value);
             }
         }
 
@@ -199,11 +199,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.CUSTOM_FIELD3);
+                return GetStringField(FieldConsts.TODO_CUSTOM_FIELD3);
             }
             set
             {
-                SetStringField(ColumnName.CUSTOM_FIELD3, value);
+                SetStringField(FieldConsts.TODO_CUSTOM_FIELD3, value);
             }
         }
 
@@ -211,11 +211,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.DATA);
+                return GetStringField(FieldConsts.TODO_DATA);
             }
             set
             {
-                SetStringField(ColumnName.DATA, value);
+                SetStringField(FieldConsts.TODO_DATA, value);
             }
         }
 
@@ -223,11 +223,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableDateTimeField(ColumnName.DUE_DATE);
+                return GetNullableDateTimeField(FieldConsts.TODO_DUE_DATE);
             }
             set
             {
-                SetNullableDateTimeField(ColumnName.DUE_DATE, value);
+                SetNullableDateTimeField(FieldConsts.TODO_DUE_DATE, value);
             }
         }
 
@@ -239,11 +239,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetGuidField(ColumnName.ID);
+                return GetGuidField(FieldConsts.TODO_ID);
             }
             set
             {
-                SetGuidField(ColumnName.ID, value);
+                SetGuidField(FieldConsts.TODO_ID, value);
             }
         }
 
@@ -251,11 +251,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetBoolField(ColumnName.IS_PRIVATE);
+                return GetBoolField(FieldConsts.TODO_IS_PRIVATE);
             }
             set
             {
-                SetBoolField(ColumnName.IS_PRIVATE, value);
+                SetBoolField(FieldConsts.TODO_IS_PRIVATE, value);
             }
         }
 
@@ -263,11 +263,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableDateTimeField(ColumnName.MODIFIED_DATE);
+                return GetNullableDateTimeField(FieldConsts.TODO_MODIFIED_DATE);
             }
             set
             {
-                SetNullableDateTimeField(ColumnName.MODIFIED_DATE, value);
+                SetNullableDateTimeField(FieldConsts.TODO_MODIFIED_DATE, value);
             }
         }
 
@@ -275,11 +275,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.MODIFIED_LOGGED_USER_NAME);
+                return GetStringField(FieldConsts.TODO_MODIFIED_LOGGED_USER_NAME);
             }
             set
             {
-                SetStringField(ColumnName.MODIFIED_LOGGED_USER_NAME, value);
+                SetStringField(FieldConsts.TODO_MODIFIED_LOGGED_USER_NAME, value);
             }
         }
 
@@ -287,11 +287,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.MODIFIED_USERNAME);
+                return GetStringField(FieldConsts.TODO_MODIFIED_USERNAME);
             }
             set
             {
-                SetStringField(ColumnName.MODIFIED_USERNAME, value);
+                SetStringField(FieldConsts.TODO_MODIFIED_USERNAME, value);
             }
         }
 
@@ -299,11 +299,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetStringField(ColumnName.NAME);
+                return GetStringField(FieldConsts.TODO_NAME);
             }
             set
             {
-                SetStringField(ColumnName.NAME, value);
+                SetStringField(FieldConsts.TODO_NAME, value);
             }
         }
 
@@ -311,11 +311,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableGuidField(ColumnName.PRIMARY_TODO_USERS_ID);
+                return GetNullableGuidField(FieldConsts.TODO_PRIMARY_TODO_USERS_ID);
             }
             set
             {
-                SetNullableGuidField(ColumnName.PRIMARY_TODO_USERS_ID, value);
+                SetNullableGuidField(FieldConsts.TODO_PRIMARY_TODO_USERS_ID, value);
             }
         }
 
@@ -326,11 +326,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableIntField(ColumnName.PRIORITY);
+                return GetNullableIntField(FieldConsts.TODO_PRIORITY);
             }
             set
             {
-                SetNullableIntField(ColumnName.PRIORITY, value);
+                SetNullableIntField(FieldConsts.TODO_PRIORITY, value);
             }
         }
 
@@ -338,11 +338,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableGuidField(ColumnName.SECURITY_GROUP);
+                return GetNullableGuidField(FieldConsts.TODO_SECURITY_GROUP);
             }
             set
             {
-                SetNullableGuidField(ColumnName.SECURITY_GROUP, value);
+                SetNullableGuidField(FieldConsts.TODO_SECURITY_GROUP, value);
             }
         }
 
@@ -350,11 +350,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableIntField(ColumnName.STATUS);
+                return GetNullableIntField(FieldConsts.TODO_STATUS);
             }
             set
             {
-                SetNullableIntField(ColumnName.STATUS, value);
+                SetNullableIntField(FieldConsts.TODO_STATUS, value);
             }
         }
 
@@ -362,11 +362,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return GetNullableGuidField(ColumnName.USER_INFO_ID);
+                return GetNullableGuidField(FieldConsts.TODO_USER_INFO_ID);
             }
             set
             {
-                SetNullableGuidField(ColumnName.USER_INFO_ID, value);
+                SetNullableGuidField(FieldConsts.TODO_USER_INFO_ID, value);
             }
         }
 
@@ -391,7 +391,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override string TableName
         {
-            get { return ResourceStrings.TODO_TABLE; }
+            get { return TableConsts.TODO; }
         }
     }
 }

@@ -37,26 +37,26 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public string Comment
         {
-            get { return GetStringField(Constants.TodoUsers.Comment); }
-            set { SetStringField(Constants.TodoUsers.Comment, value); }
+            get { return GetStringField(FieldConsts.TODO_USERS_TODO_USERS_COMMENT); }
+            set { SetStringField(FieldConsts.TODO_USERS_TODO_USERS_COMMENT, value); }
         }
 
         public System.Nullable<System.Guid> ConnectionID
         {
-            get { return GetNullableGuidField(Constants.TodoUsers.ConnectionID); }
-            set { SetNullableGuidField(Constants.TodoUsers.ConnectionID, value); }
+            get { return GetNullableGuidField(FieldConsts.TODO_USERS_TODO_USERS_CONNECTION_ID); }
+            set { SetNullableGuidField(FieldConsts.TODO_USERS_TODO_USERS_CONNECTION_ID, value); }
         }
 
         public System.DateTime CreationDate
         {
-            get { return GetDateTimeField(Constants.TodoUsers.CreationDate); }
-            set { SetDateTimeField(Constants.TodoUsers.CreationDate, value); }
+            get { return GetDateTimeField(FieldConsts.TODO_USERS_TODO_USERS_CREATION_DATE); }
+            set { SetDateTimeField(FieldConsts.TODO_USERS_TODO_USERS_CREATION_DATE, value); }
         }
 
         public System.Guid ID
         {
-            get { return GetGuidField(Constants.TodoUsers.ID); }
-            set { SetGuidField(Constants.TodoUsers.ID, value); }
+            get { return GetGuidField(FieldConsts.TODO_USERS_TODO_USERS_ID); }
+            set { SetGuidField(FieldConsts.TODO_USERS_TODO_USERS_ID, value); }
         }
 
         /// <summary>
@@ -64,31 +64,31 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public System.Nullable<System.DateTime> ModifiedDate
         {
-            get { return GetNullableDateTimeField(Constants.TodoUsers.ModifiedDate); }
-            set { SetNullableDateTimeField(Constants.TodoUsers.ModifiedDate, value); }
+            get { return GetNullableDateTimeField(FieldConsts.TODO_USERS_TODO_USERS_MODIFIED_DATE); }
+            set { SetNullableDateTimeField(FieldConsts.TODO_USERS_TODO_USERS_MODIFIED_DATE, value); }
         }
 
         public int Status
         {
-            get { return GetIntField(Constants.TodoUsers.Status); }
-            set { SetIntField(Constants.TodoUsers.Status, value); }
+            get { return GetIntField(FieldConsts.TODO_USERS_TODO_USERS_STATUS); }
+            set { SetIntField(FieldConsts.TODO_USERS_TODO_USERS_STATUS, value); }
         }
 
         public System.Guid TodoID
         {
-            get { return GetGuidField(Constants.TodoUsers.TodoID); }
-            set { SetGuidField(Constants.TodoUsers.TodoID, value); }
+            get { return GetGuidField(FieldConsts.TODO_USERS_TODO_USERS_TODO_ID); }
+            set { SetGuidField(FieldConsts.TODO_USERS_TODO_USERS_TODO_ID, value); }
         }
 
         public System.Guid UserInfoID
         {
-            get { return GetGuidField(Constants.TodoUsers.UserInfoID); }
-            set { SetGuidField(Constants.TodoUsers.UserInfoID, value); }
+            get { return GetGuidField(FieldConsts.TODO_USERS_TODO_USERS_USER_INFO_ID); }
+            set { SetGuidField(FieldConsts.TODO_USERS_TODO_USERS_USER_INFO_ID, value); }
         }
 
         public override string TableName
         {
-            get { return Constants.TableName.TodoUsers; }
+            get { return TableConsts.TODO_USERS; }
         }
 
         /// <summary>
