@@ -66,6 +66,28 @@ namespace Daldevel.RemoteDesktopManager
 		Checkin,
 		PermissionChanged,
 
-		Validation
+		Validation,
+
+		// Audit entries that the log writes beside the ones above.
+		ActivityLogCleared,
+		ConnectionHistoryVersionReset,
+		ViewedConnection,
+		DeletedEntryCleared,
+		UpdatedDocument,
+		UpdatedAttachment,
+		EntryHistoryCleared,
+		EntryResurrectionFailed,
+		OPENEXPORTALLFILE,
+		GroupAdded,
+		GroupDeleted,
+		GroupEdited,
+		LicenseAdded,
+		LicenseDeleted,
+		LicenseEdited,
+		TemporaryAccessRequestSent,
+		TemporaryAccessRequestApproved,
+		TemporaryAccessRequestDenied,
+		TemporaryAccessRequestCancelled,
+		VaultMasterPasswordChanged
 	}
 }

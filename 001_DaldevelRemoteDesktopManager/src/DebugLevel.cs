@@ -20,6 +20,31 @@ namespace Daldevel.RemoteDesktopManager
 		DaldevelOnlineDrive = 0x1000,
 		ActiveDirectory = 0x2000,
 		Documentation = 0x4000,
-		NativeMessaging = 0x8000
+		NativeMessaging = 0x8000,
+		// Names the callers give to levels of the general debug log and to categories that stand
+		// above under another name.
+		Off = 0,
+		Low = Debug,
+		Medium = Debug,
+		High = Debug,
+		Normal = Debug,
+		Info = Debug,
+		Information = Debug,
+		Warning = Debug,
+		Error = Debug,
+		Critical = Debug,
+		Verbose = Debug,
+		Trace = Debug,
+		FullDebug = Debug,
+		Development = Debug,
+		Diagnostic = Debug,
+		Offline = OfflineMode,
+		Profiler = ProfileManager,
+		Connection = LoadConnectionsDetailed,
+		DebugConnectionPrepareList = LoadConnectionsDetailed,
+		DebugConnectionPrepareObject = LoadConnectionsDetailed,
+		Security = 0x10000,
+		PasswordManagement = 0x20000,
+		All = 0x3FFFF
 	}
 }

@@ -45,5 +45,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             RDM,
             RemoteDesktopManager
         }
+
+        /// <summary>
+        /// The add-on products a licence can cover.
+        /// </summary>
+        public enum ProductTypes
+        {
+            Credentials_CyberArk,
+            GatewayEdition,
+            SecretServer
+        }
     }
 }

@@ -42,24 +42,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
             switch (type)
             {
                 case ConnectionLogMessage.UserAdded:
-                    return BusinessResources.ConnectionLogMessage_UserAdded;
+                    return BusinessResources.LogMessage_UserAdded;
                 case ConnectionLogMessage.UserDeleted:
-                    return BusinessResources.ConnectionLogMessage_UserDeleted;
+                    return BusinessResources.LogMessage_UserDeleted;
                 case ConnectionLogMessage.UserEdited:
                     return BusinessResources.ConnectionLogMessage_UserEdited;
                 case ConnectionLogMessage.SecurityGroupAdded:
-                    return BusinessResources.ConnectionLogMessage_SecurityGroupAdded;
+                    return BusinessResources.LogMessage_SecurityGroupAdded;
                 case ConnectionLogMessage.SecurityGroupDeleted:
-                    return BusinessResources.ConnectionLogMessage_SecurityGroupDeleted;
+                    return BusinessResources.LogMessage_SecurityGroupDeleted;
                 case ConnectionLogMessage.SecurityGroupEdited:
-                    return BusinessResources.ConnectionLogMessage_SecurityGroupEdited;
+                    return BusinessResources.LogMessage_SecurityGroupEdited;
                 case ConnectionLogMessage.RoleAdded:
-                    return BusinessResources.ConnectionLogMessage_RoleAdded;
+                    return BusinessResources.LogMessage_RoleAdded;
                 case ConnectionLogMessage.RoleDeleted:
-                    return BusinessResources.ConnectionLogMessage_RoleDeleted;
+                    return BusinessResources.LogMessage_RoleDeleted;
                 case ConnectionLogMessage.RoleEdited:
-                    return BusinessResources.ConnectionLogMessage_RoleEdited;
-                case ConnectionLogMessage.UserResetPassword:
+                    return BusinessResources.LogMessage_RoleEdited;
+                case ConnectionLogMessage.ResetPassword:
                     return BusinessResources.ConnectionLogMessage_UserResetPassword;
                 case ConnectionLogMessage.LicenseAdded:
                     return BusinessResources.ConnectionLogMessage_LicenseAdded;
@@ -68,11 +68,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionLogMessage.LicenseDeleted:
                     return BusinessResources.ConnectionLogMessage_LicenseDeleted;
                 case ConnectionLogMessage.RepositoryAdded:
-                    return BusinessResources.ConnectionLogMessage_RepositoryAdded;
+                    return BusinessResources.LogMessage_RepositoryAdded;
                 case ConnectionLogMessage.RepositoryDeleted:
-                    return BusinessResources.ConnectionLogMessage_RepositoryDeleted;
+                    return BusinessResources.LogMessage_RepositoryDeleted;
                 case ConnectionLogMessage.RepositoryEdited:
-                    return BusinessResources.ConnectionLogMessage_RepositoryEdited;
+                    return BusinessResources.LogMessage_RepositoryEdited;
                 case ConnectionLogMessage.ConnectionHistoryVersionReset:
                     return BusinessResources.ConnectionLogMessage_ConnectionHistoryVersionReset;
                 case ConnectionLogMessage.VaultMasterPasswordChanged:

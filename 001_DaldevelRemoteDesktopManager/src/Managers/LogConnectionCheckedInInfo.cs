@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		public LogConnectionCheckedInInfo(Connection connection, string dataSourceId, string repositoryId) : base(connection, dataSourceId, repositoryId)
 		{
 		    // Fixed check-in text, with the private-entry suffix when the connection is private.
-		    Message = FormatMessage(BusinessResources.ConnectionLogMessage_Checkin, connection);
+		    Message = FormatMessage(BusinessResources.LogMessage_EntryCheckedIn, connection);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		public LogConnectionCheckedOutInfo(Connection connection, string dataSourceId, string repositoryId) : base(connection, dataSourceId, repositoryId)
 		{
 		    // Fixed check-out text, with the private-entry suffix when the connection is private.
-		    Message = FormatMessage(BusinessResources.ConnectionLogMessage_Checkout, connection);
+		    Message = FormatMessage(BusinessResources.LogMessage_EntryCheckedOut, connection);
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// Fixed document-updated text, with the private-entry suffix appended when the
 			// connection is private.
-			Message = FormatMessage(BusinessResources.ConnectionLogMessage_DocumentUpdated, connection);
+			Message = FormatMessage(BusinessResources.LogMessage_DocumentUpdated, connection);
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// Fixed permission-changed text, with the private-entry suffix appended when the
 			// connection is private.
-			Message = FormatMessage(BusinessResources.ConnectionLogMessage_PermissionChanged, connection);
+			Message = FormatMessage(BusinessResources.LogMessage_EntryPermissionsChanged, connection);
 		}
 	}
 }

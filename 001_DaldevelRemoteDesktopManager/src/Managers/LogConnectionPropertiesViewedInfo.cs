@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// Fixed viewed text, with the private-entry suffix appended when the connection is
 			// private, despite the edited-record base.
-			Message = FormatMessage(BusinessResources.ConnectionLogMessage_ConnectionViewed, connection);
+			Message = FormatMessage(BusinessResources.LogMessage_ViewedEntry, connection);
 		}
 	}
 }

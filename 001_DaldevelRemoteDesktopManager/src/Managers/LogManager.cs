@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 FormatManager.FormatDate(connectionLogFilter.Date, false)
                 );
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.ActivityLogCleared, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.ActivityLogCleared, string.Empty, message);
 
             // The activity-log clear is written to the current repository without checking
             // IsLogEnabled or DisableLogOthers.
@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="connection"></param>
         public static void LogAttachmentAdded(Connection connection, string attachmentName)
         {
-            LogConnectionEditedDefault(ConnectionLogMessage.AddAttachment, connection, attachmentName);
+            LogConnectionEditedDefault(ConnectionLogMessage.AttachmentAdded, connection, attachmentName);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="connection"></param>
         public static void LogAttachmentDeleted(Connection connection, string attachmentName)
         {
-            LogConnectionEditedDefault(ConnectionLogMessage.DeleteAttachment, connection, attachmentName);
+            LogConnectionEditedDefault(ConnectionLogMessage.AttachmentDeleted, connection, attachmentName);
         }
         
         /// <summary>
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="connection"></param>
         public static void LogAttachmentEdited(Connection connection, string attachmentName)
         {
-            LogConnectionEditedDefault(ConnectionLogMessage.EditAttachment, connection,attachmentName);
+            LogConnectionEditedDefault(ConnectionLogMessage.AttachmentEdited, connection,attachmentName);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionAdded(new LogConnectionAddedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionAdded(new LogConnectionAddedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             var message = string.Format(
                 "{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_Checkin,
+                BusinessResources.LogMessage_EntryCheckedIn,
                 connection.ToString(),
                 GetConnectionTypeName(connection)
                 );
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionCheckedIn(new LogConnectionCheckedInInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionCheckedIn(new LogConnectionCheckedInInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         public static void LogInvalidLicense(Connection connection, ProductLicense.ProductTypes productType)
@@ -267,13 +267,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // written to the repository, or queued offline when offline or when the write fails.
             var message = RegistrationManager.GetNotLicensedWarningMessage(productType, ProductLicense.ProductNames.RDM);
 
-            var logInfo = new LogConnectionInformationInfo(connection, DataStore.LocalUser, connection.RepositoryID, message);
+            var logInfo = new LogConnectionInformationInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message);
 
             try
             {
                 if (OfflineManager.IsOffline)
                 {
-                    OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, DataStore.LocalUser, connection.RepositoryID, message));
+                    OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message));
                 }
                 else
                 {
@@ -282,7 +282,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch
             {
-                OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, DataStore.LocalUser, connection.RepositoryID, message));
+                OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message));
             }
         }
 
@@ -296,7 +296,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             var message = string.Format(
                 "{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_Checkout,
+                BusinessResources.LogMessage_EntryCheckedOut,
                 connection.ToString(),
                 GetConnectionTypeName(connection)
                 );
@@ -308,7 +308,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
 
             // The comment may be null, and then Prompt is stored as null.
-            var log = new LogConnectionCheckedOutInfo(connection, DataStore.LocalUser, connection.RepositoryID);
+            var log = new LogConnectionCheckedOutInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID);
            
             log.Prompt = comment;
 
@@ -442,7 +442,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionCopied(new LogConnectionCopiedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionCopied(new LogConnectionCopiedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (connection == null) { return; }
             var message = string.Format("{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_DeleteConnection,
+                BusinessResources.LogMessage_EntryDeleted,
                 connection.NameExpanded,
                 GetConnectionTypeName(connection));
 
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionDeleted(new LogConnectionDeletedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionDeleted(new LogConnectionDeletedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (connection == null) return;
             var message = string.Format("{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_EditConnection,
+                BusinessResources.LogMessage_EntryEdited,
                 connection.NameExpanded,
                 GetConnectionTypeName(connection));
 
@@ -480,7 +480,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionEditedInfo(connection, DataStore.LocalUser, connection.RepositoryID),
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionEditedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID),
                 ConnectionLogMessage.EditConnection
                 );
         }
@@ -494,7 +494,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             var message = string.Format(
                             "{0} {1} ({2}) - {3}",
-                            BusinessResources.ConnectionLogMessage_ExportedConnection,
+                            BusinessResources.LogMessage_ExportedEntry,
                             connection.ToString(),
                             GetConnectionTypeName(connection), connection.GroupMain);
 
@@ -503,7 +503,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionExported(new LogConnectionExportedInfo(connection, DataStore.LocalUser, connection.RepositoryID, format));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionExported(new LogConnectionExportedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, format));
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static void LogConnectionHistoryVersionReset()
         {
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.ConnectionHistoryResetVersion, BusinessResources.ConnectionLogMessage_ConnectionHistoryVersionReset, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.ConnectionHistoryVersionReset, BusinessResources.ConnectionLogMessage_ConnectionHistoryVersionReset, null);
 
             // Administrative audit entries honour DisableLogOthers. When it is set, nothing is
             // written anywhere, not even to the local file.
@@ -530,7 +530,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
 
             var message = string.Format("{0} {1}: {2}",
-                BusinessResources.ConnectionLogMessage_Info,
+                BusinessResources.ConnectionLogMessage_Information,
                 logConnectionInformationInfo.Connection.NameExpanded,
                 logConnectionInformationInfo.Message);
 
@@ -632,7 +632,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionPasswordChanged(new LogConnectionPasswordChangedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionPasswordChanged(new LogConnectionPasswordChangedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -653,7 +653,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionPasswordHistoryCleared(new LogConnectionPasswordHistoryClearedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionPasswordHistoryCleared(new LogConnectionPasswordHistoryClearedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection == null) { return; }
 
             var message = string.Format("{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_PermissionChanged,
+                BusinessResources.LogMessage_EntryPermissionsChanged,
                 connection.NameExpanded,
                 GetConnectionTypeName(connection));
 
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionPermissionsChangedInfo(connection, DataStore.LocalUser, connection.RepositoryID), ConnectionLogMessage.PermissionsChanged);
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionPermissionsChangedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID), ConnectionLogMessage.PermissionChanged);
         }
         
         /// <summary>
@@ -685,7 +685,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
 
             var message = string.Format("{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_ConnectionViewed,
+                BusinessResources.LogMessage_ViewedEntry,
                 connection.NameExpanded,
                 GetConnectionTypeName(connection));
 
@@ -694,7 +694,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionPropertiesViewedInfo(connection, DataStore.LocalUser, connection.RepositoryID), ConnectionLogMessage.ViewedConnection);
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionPropertiesViewedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID), ConnectionLogMessage.ViewedConnection);
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (connection == null) { return; }
             var message = string.Format("{0} {1} ({2}) - {3}",
-                    BusinessResources.ConnectionLogMessage_ShortcutAdded,
+                    BusinessResources.LogMessage_EntryShortcutAdded,
                     connection.ToString(),
                     GetConnectionTypeName(connection), connection.GroupMain);
 
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionShortcutAdded(new LogConnectionShortcutAddedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionShortcutAdded(new LogConnectionShortcutAddedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -723,7 +723,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (connection == null) { return; }
             var message = string.Format("{0} {1} ({2}) - {3}",
-                BusinessResources.ConnectionLogMessage_ShortcutDeleted,
+                BusinessResources.LogMessage_EntryShortcutDeleted,
                 connection.NameExpanded,
                 GetConnectionTypeName(connection), connection.GroupMain);
 
@@ -732,7 +732,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionShortcutDeleted(new LogConnectionShortcutDeletedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionShortcutDeleted(new LogConnectionShortcutDeletedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
 
         /// <summary>
@@ -760,7 +760,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The entry is marked as not supporting close, so no matching closed record is
             // expected for it. Each view gets a fresh GUID.
-            var logInfo = new LogConnectionOpenedInfo(connection, DataStore.LocalUser, connectionUsed.RepositoryID, message, string.Empty, Guid.NewGuid(), "GetDecryptedBytesFromCryptedString(connection.CryptedBytesConnectionInfo")
+            var logInfo = new LogConnectionOpenedInfo(connection, ConnectionManager.DataSourceID, connectionUsed.RepositoryID, message, string.Empty, Guid.NewGuid(), "GetDecryptedBytesFromCryptedString(connection.CryptedBytesConnectionInfo")
             {
                 SupportClose = false,
                 ConnectionLogMessage = connectionLogMessage,
@@ -836,7 +836,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // comment and ticket as the viewed entry.
                 if (credentialConnection.Events.OpenCommentPrompt == true)
                 {
-                    var connectionLogCredential = new LogConnectionOpenedInfo(credentialConnection, DataStore.LocalUser, connectionUsed.RepositoryID, logInfo.Message, logInfo.ConnectionUserName, Guid.NewGuid(), string.Empty) { Prompt = comment, TicketNumber = ticketNumber };
+                    var connectionLogCredential = new LogConnectionOpenedInfo(credentialConnection, ConnectionManager.DataSourceID, connectionUsed.RepositoryID, logInfo.Message, logInfo.ConnectionUserName, Guid.NewGuid(), string.Empty) { Prompt = comment, TicketNumber = ticketNumber };
                     try
                     {
                         if (OfflineManager.IsOffline)
@@ -877,7 +877,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            var log = new LogCredentialsSentToPluginInfo(connection, DataStore.LocalUser, connection.RepositoryID) { HandleException = handleException };
+            var log = new LogCredentialsSentToPluginInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID) { HandleException = handleException };
             try
             {
                 if (OfflineManager.IsOffline)
@@ -959,7 +959,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (dataSource == null) { return; }
 
             var message = BusinessResources.ConnectionLogMessage_DeletedEntryCleared + " : " + FormatManager.FormatDate(date, false) + ".";
-            dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.DeletedEntryCleared, string.Empty, message));
+            dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.DeletedEntryCleared, string.Empty, message));
         }
         
         public static void LogDocumentUpdated(Connection connection)
@@ -967,7 +967,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection == null) { return; }
 
             var message = string.Format("{0} {1} ({2})",
-                BusinessResources.ConnectionLogMessage_DocumentUpdated,
+                BusinessResources.LogMessage_DocumentUpdated,
                 connection.NameExpanded,
                 GetConnectionTypeName(connection));
 
@@ -976,7 +976,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionDocumentUpdatedInfo(connection, DataStore.LocalUser, connection.RepositoryID), ConnectionLogMessage.UpdatedDocument);
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionDocumentUpdatedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID), ConnectionLogMessage.UpdatedDocument);
         }
 
         public static void LogEntryHistoryCleared(BaseConnectionDataSource dataSource, DateTime date)
@@ -984,7 +984,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (dataSource == null) { return; }
 
             var message = BusinessResources.ConnectionLogMessage_EntryHistoryCleared + " : " + FormatManager.FormatDate(date, false) + ".";
-            dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.EntryHistoryCleared, string.Empty, message));
+            dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.EntryHistoryCleared, string.Empty, message));
         }
         
         public static void LogEntryResurrectionFailed(Connection connection, string reason)
@@ -997,7 +997,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 connection.NameExpanded,
                 reason);
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.EntryResurrectionFailed, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.EntryResurrectionFailed, string.Empty, message);
 
             RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
         }
@@ -1109,15 +1109,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var key = masterKeyPotected ? @", " + UIResources.lblMasterKey : string.Empty;
             var cred = includeCredentials ? @", " + UIResources.lblCredentials : string.Empty;
             var message = string.Format("{0} {1}{2}{3}", BusinessResources.ConnectionLogMessage_ExportedAllConnections, format, key, cred);
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.OPENEXPORTALLFILE, RepositoryManager.RepositoryName, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.OPENEXPORTALLFILE, RepositoryManager.RepositoryName, message);
 
             RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
         }
 
         public static void LogExportedDocuments()
         {
-            string message = BusinessResources.ConnectionLogMessage_ExportedDocuments;
-            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.ExportDocuments, string.Empty, message);
+            string message = BusinessResources.LogMessage_ExportedAllDocuments;
+            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.ExportedDocuments, string.Empty, message);
 
             if (RepositoryManager.DisableLogOthers == false)
                 ConnectionService.DataSource.Log.LogAdministrationAudit(log);
@@ -1127,7 +1127,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (groupInfo == null) { return; }
 
-            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.GroupAdded, groupInfo.Name, null);
+            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.GroupAdded, groupInfo.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 ConnectionService.DataSource.Log.LogAdministrationAudit(log);
@@ -1137,7 +1137,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (groupInfo == null) { return; }
 
-            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.GroupDeleted, groupInfo.Name, null);
+            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.GroupDeleted, groupInfo.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1147,7 +1147,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (groupInfo == null) { return; }
 
-            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.GroupEdited, groupInfo.Name, null);
+            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.GroupEdited, groupInfo.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1180,7 +1180,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void LogKeyAgentKeyUsed(string message)
         {
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.KeyAgentKeyUsed, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.KeyAgentKeyUsed, string.Empty, message);
             RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
         }
 
@@ -1203,12 +1203,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void LogLicenseDeleted(DataSourceLicense license)
         {
-            LogLicenseDefault(license, ConnectionLogMessage.LicenseRemoved);
+            LogLicenseDefault(license, ConnectionLogMessage.LicenseDeleted);
         }
 
         public static void LogLicenseEdited(DataSourceLicense license)
         {
-            LogLicenseDefault(license, ConnectionLogMessage.LicenseUpdated);
+            LogLicenseDefault(license, ConnectionLogMessage.LicenseEdited);
         }
 
         public static void LogMacroScriptToolExecution(Connection connection, Connection scriptConnection, bool viaAgent = false)
@@ -1230,7 +1230,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
 
             // No comment is attached when a macro or script tool runs through this overload.
-            LogMacroScriptToolExecution(new LogMacroScriptToolExecutionInfo(connection, DataStore.LocalUser, connection.RepositoryID, message, null));
+            LogMacroScriptToolExecution(new LogMacroScriptToolExecutionInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message, null));
         }
 
         public static void LogMacroScriptToolExecution(LogMacroScriptToolExecutionInfo logMacroScriptToolExecutionInfo)
@@ -1259,12 +1259,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (connection == null) { return; }
 
-            LogToFileIfSelected(string.Format("{0} {1}: {2}", BusinessResources.ConnectionLogMessage_MacroScriptTool, connection.NameFormatted, message));
+            LogToFileIfSelected(string.Format("{0} {1}: {2}", BusinessResources.LogMessage_MacroScriptTool, connection.NameFormatted, message));
 
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            LogMacroScriptToolExecutionInfo logMacroScriptToolExecutionInfo = new LogMacroScriptToolExecutionInfo(connection, DataStore.LocalUser, connection.RepositoryID, message, comment);
+            LogMacroScriptToolExecutionInfo logMacroScriptToolExecutionInfo = new LogMacroScriptToolExecutionInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message, comment);
             try
             {
                 if (OfflineManager.IsOffline)
@@ -1306,16 +1306,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (OfflineManager.IsOffline)
                 {
-                    OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, DataStore.LocalUser, connection.RepositoryID, BusinessResources.LogMessage_PwnedPasswordCheckTimedOut));
+                    OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, BusinessResources.LogMessage_PwnedPasswordCheckTimedOut));
                 }
                 else
                 {
-                    RepositoryManager.CurrentRepoInternal.Log.LogConnectionInformation(new LogConnectionInformationInfo(connection, DataStore.LocalUser, connection.RepositoryID, BusinessResources.LogMessage_PwnedPasswordCheckTimedOut) { HandleException = true });
+                    RepositoryManager.CurrentRepoInternal.Log.LogConnectionInformation(new LogConnectionInformationInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, BusinessResources.LogMessage_PwnedPasswordCheckTimedOut) { HandleException = true });
                 }
             }
             catch
             {
-                OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, DataStore.LocalUser, connection.RepositoryID, BusinessResources.LogMessage_PwnedPasswordCheckTimedOut));
+                OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, BusinessResources.LogMessage_PwnedPasswordCheckTimedOut));
             }
         }
 
@@ -1333,7 +1333,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            var log = new LogRemoteRecordingInterruptedInfo(connection, DataStore.LocalUser, connection.RepositoryID);
+            var log = new LogRemoteRecordingInterruptedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID);
             RepositoryManager.CurrentRepoInternal.Log.LogRemoteRecordingInterrupted(log);
         }
 
@@ -1344,7 +1344,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // descriptor must not be null: its Name is read before any check.
             string message = string.Format(BusinessResources.LogMessage_ReportOpenedX, descriptor.Name);
-            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.ReportOpened, string.Empty, message);
+            LogAdministrationAuditInfo log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.ReportOpened, string.Empty, message);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1369,7 +1369,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (role == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.RoleAdded, role.UserSecurity.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.RoleAdded, role.UserSecurity.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1379,7 +1379,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (role == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.RoleDeleted, role.UserSecurity.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.RoleDeleted, role.UserSecurity.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1389,7 +1389,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (role == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.RoleEdited, role.UserSecurity.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.RoleEdited, role.UserSecurity.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1429,7 +1429,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 request.AuthorizationMessage);
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.TemporaryAccessRequestApproved, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.TemporaryAccessRequestApproved, string.Empty, message);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1448,7 +1448,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 UIResources.lblRequestedDuration, ": ", request.RequestedDurationDisplay);
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.TemporaryAccessRequestCancelled, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.TemporaryAccessRequestCancelled, string.Empty, message);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1469,7 +1469,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 request.AuthorizationMessage);
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.TemporaryAccessRequestDenied, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.TemporaryAccessRequestDenied, string.Empty, message);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1490,7 +1490,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 request.RequestMessage);
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.TemporaryAccessRequestSent, string.Empty, message);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.TemporaryAccessRequestSent, string.Empty, message);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1502,9 +1502,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
 
             var message = string.IsNullOrEmpty(logInfo) ?
-                                string.Format("{0} {1} - {2}", BusinessResources.ConnectionLogMessage_TerminalScriptExecuted, terminalScriptType, connection.NameFormatted)
+                                string.Format("{0} {1} - {2}", BusinessResources.LogMessage_TerminalScriptExecuted, terminalScriptType, connection.NameFormatted)
                                 :
-                                string.Format("{0}: {1} - {2} - {3}", BusinessResources.ConnectionLogMessage_TerminalScriptExecuted, logInfo, terminalScriptType, connection.NameFormatted);
+                                string.Format("{0}: {1} - {2} - {3}", BusinessResources.LogMessage_TerminalScriptExecuted, logInfo, terminalScriptType, connection.NameFormatted);
 
             LogToFileIfSelected(message);
 
@@ -1565,7 +1565,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (user == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.UserAdded, user.UserSecurity.Name, details);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.UserAdded, user.UserSecurity.Name, details);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1578,7 +1578,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (user == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.UserDeleted, user.UserSecurity.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.UserDeleted, user.UserSecurity.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1591,7 +1591,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (user == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.UserEdited, user.UserSecurity.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.UserEdited, user.UserSecurity.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1606,7 +1606,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // whatever the DisableLogOthers setting.
             if (user == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.UserResetPassword, user.UserSecurity.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.ResetPassword, user.UserSecurity.Name, null);
 
             RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
         }
@@ -1627,7 +1627,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (repository == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, ConnectionLogMessage.VaultMasterPasswordChanged, repository.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, ConnectionLogMessage.VaultMasterPasswordChanged, repository.Name, null);
 
             RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
         }
@@ -1675,7 +1675,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 repositoryID = vpnConnection.RepositoryID;
             }
 
-            LogVPNClosed(new LogVPNClosedInfo(owner, DataStore.LocalUser, repositoryID));
+            LogVPNClosed(new LogVPNClosedInfo(owner, ConnectionManager.DataSourceID, repositoryID));
         }
 
         public static void LogVPNClosed(LogVPNClosedInfo logVPNClosedInfo)
@@ -1713,7 +1713,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            LogVPNOpened(new LogVPNOpenedInfo(connection, DataStore.LocalUser, connection.RepositoryID));
+            LogVPNOpened(new LogVPNOpenedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID));
         }
         
         /// <summary>
@@ -1851,7 +1851,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionAttachmentUpdatedInfo(connection, DataStore.LocalUser, connection.RepositoryID, message), connectionLogMessage);
+            RepositoryManager.CurrentRepoInternal.Log.LogConnectionEdited(new LogConnectionAttachmentUpdatedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message), connectionLogMessage);
         }
 
         private static void LogLicenseDefault(DataSourceLicense license, ConnectionLogMessage connectionLogMessage)
@@ -1861,7 +1861,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Licenses are recorded by serial, so a null serial gives an audit entry without a
             // name.
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, connectionLogMessage, license.Serial, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, connectionLogMessage, license.Serial, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);
@@ -1871,7 +1871,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (repository == null) { return; }
 
-            var log = new LogAdministrationAuditInfo(DataStore.LocalUser, connectionLogMessage, repository.Name, null);
+            var log = new LogAdministrationAuditInfo(ConnectionManager.DataSourceID, connectionLogMessage, repository.Name, null);
 
             if (RepositoryManager.DisableLogOthers == false)
                 RepositoryManager.CurrentRepoInternal.Log.LogAdministrationAudit(log);

@@ -1687,7 +1687,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     logMessage = Messages.WindowsUserHasBeenAddedAsDatabaseAdministrator;
                 }
 
-                dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(dataSource.ID.ToString(), ConnectionLogMessage.User, windowsUsername, Messages.WindowsUserHasBeenAdded + logMessage));
+                dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(dataSource.ID.ToString(), ConnectionLogMessage.UserAdded, windowsUsername, Messages.WindowsUserHasBeenAdded + logMessage));
                 return true;
             }
             catch (Exception ex)

@@ -984,5 +984,142 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("ConnectionStringDataProviderType_OleDBDataProvider", resourceCulture);
             }
         }
+        public static string ConnectionLogMessage_ActivityLogCleared {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_ActivityLogCleared", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ConnectionCopied {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_ConnectionCopied", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ConnectionHistoryVersionReset {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_ConnectionHistoryVersionReset", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_DeletedEntryCleared {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_DeletedEntryCleared", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_EntryHistoryCleared {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_EntryHistoryCleared", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_EntryResurrectionFailed {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_EntryResurrectionFailed", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ExportedAllConnections {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_ExportedAllConnections", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_LicenseAdded {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_LicenseAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_LicenseDeleted {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_LicenseDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_LicenseEdited {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_LicenseEdited", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RecordingInterrupted {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_RecordingInterrupted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestApproved {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestApproved", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestCancelled {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestCancelled", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestDenied {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestDenied", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestSent {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestSent", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_UserResetPassword {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_UserResetPassword", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_VaultMasterPasswordChanged {
+            get {
+                return ResourceManager.GetString("ConnectionLogMessage_VaultMasterPasswordChanged", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_DoorEntryCode {
+            get {
+                return ResourceManager.GetString("DataEntryConnectionType_DoorEntryCode", resourceCulture);
+            }
+        }
+
+        public static string LogMessage_PwnedPasswordCheckTimedOut {
+            get {
+                return ResourceManager.GetString("LogMessage_PwnedPasswordCheckTimedOut", resourceCulture);
+            }
+        }
+
+        public static string LogXOnY {
+            get {
+                return ResourceManager.GetString("LogXOnY", resourceCulture);
+            }
+        }
+
+        public static string SecurityRoleOverride_Allowed {
+            get {
+                return ResourceManager.GetString("SecurityRoleOverride_Allowed", resourceCulture);
+            }
+        }
+
+        public static string SecurityRoleOverride_DataSource {
+            get {
+                return ResourceManager.GetString("SecurityRoleOverride_DataSource", resourceCulture);
+            }
+        }
+
+        public static string SecurityRoleOverride_Disallowed {
+            get {
+                return ResourceManager.GetString("SecurityRoleOverride_Disallowed", resourceCulture);
+            }
+        }
     }
 }
