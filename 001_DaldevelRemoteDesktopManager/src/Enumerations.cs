@@ -117,6 +117,7 @@ namespace Daldevel.RemoteDesktopManager
 		ConnectionState,
 		WebHook,
 		Report,
+		Error,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum LogoMode
@@ -1221,6 +1222,18 @@ namespace Daldevel.RemoteDesktopManager
 		Remote = 1 << 4,
 		Other = 1 << 5,
 		Controls = 1 << 6,
+		// Names the callers give to the depth of the general profile and to areas that stand
+		// above under another name.
+		Basic = Debug,
+		Normal = Debug,
+		Detail = Debug,
+		Advanced = Debug,
+		Verbose = Debug,
+		HIGH = Debug,
+		GeneralWithDebugWindow = Debug,
+		Profiler = Debug,
+		Security = Other,
+		NetworkOps = Remote,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

@@ -1104,7 +1104,8 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Manual,
-        ApplicationClose
+        ApplicationClose,
+        ClosingOpenedSession
     }
 
     public enum LogConnectionExportedFormat

@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager
             // through ToGuid.
             this.CredentialConnectionID = credentialConnectionID;
             // Always starts as Opened; callers may change it afterwards.
-            this.ConnectionLogMessage = ConnectionLogMessage.Opened;
+            this.ConnectionLogMessage = ConnectionLogMessage.OpenConnection;
             this.ResultID = resultId;
             this.ConnectionUserName = connectionUserName;
             this.Message = this.FormatMessage(message, connection);
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager
 
             // As with closing, an untracked connection gives a null connection and an empty user
             // name.
-            ConnectionWatcher connectionWatcher = OpenedConnectionService.Find(logInformation.ConnectionID);
+            ConnectionWatcher connectionWatcher = Kernel.OpenedConnectionService.Find(logInformation.ConnectionID);
             Connection connection = connectionWatcher?.ConnectionResult?.Connection;
 
             var userName = string.Empty;
@@ -135,6 +135,34 @@ namespace Daldevel.RemoteDesktopManager
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// The opening as a jump message carries it; FromJumpMessageLogInformation reads it back.
+        /// </summary>
+        public LogInformation ToJumpMessageLogInformation()
+        {
+            var conn = this.Connection;
+
+            return new LogInformation()
+            {
+                ConnectionID = conn is not null ? conn.ID : Guid.Empty,
+                DataSourceID = conn is not null ? conn.JumpCommand.DataSourceID : null,
+                RepositoryID = conn is not null ? conn.RepositoryID : null,
+                ParentConnectionID = conn?.JumpCommand.ParentConnection != null ? conn.JumpCommand.ParentConnection.ID : Guid.Empty,
+                ResultID = ResultID?.ToString(),
+                Message = Message,
+                Comment = Comment,
+                Prompt = Prompt,
+                IsEmbedded = IsEmbedded,
+                OpenConnectionMode = OpenConnectionMode,
+                SupportClose = SupportClose,
+                StartDateTime = StartDateTime,
+                StartDateTimeUtc = StartDateTimeUtc,
+                EndDateTime = EndDateTime,
+                EndDateTimeUtc = EndDateTimeUtc,
+                JumpLogType = JumpLogType.Open
+            };
         }
 
         public ConnectionLogEntity ToConnectionLogEntity()

@@ -98,13 +98,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // empty string.
             switch (dateKind)
             {
-                case ConnectionLogGridDateKind.Default:
+                case ConnectionLogGridDateKind.OriginalTime:
                     dateTime = connectionLog.StartDateTime;
                     break;
-                case ConnectionLogGridDateKind.UTC:
-                    dateTime = connectionLog.StartDateTimeUTC.ConvertUtcToLocalTime();
+                case ConnectionLogGridDateKind.UtcToLocalTime:
+                    dateTime = DateUtils.ConvertUtcToLocalTime(connectionLog.StartDateTimeUTC);
                     break;
-                case ConnectionLogGridDateKind.NativeUTC:
+                case ConnectionLogGridDateKind.Utc:
                     dateTime = connectionLog.StartDateTimeUTC;
                     break;
                 default:
@@ -348,9 +348,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     var jumpRemoteSessionClosed = new JumpMessage
                     {
-                        Type = JumpMessageType.RemoteSessionLog,
+                        Type = JumpMessageType.Log,
                         LogInfo = logConnectionClosedInfo.ToJumpMessageLogInformation(),
-                        JumpID = connection.JumpCommand.ID.ToGuid(),
+                        JumpID = connection.JumpCommand.ID,
                         LocalDateTimeUtc = connection.JumpCommand.LocalDateTimeUtc,
                         ServerUtcDateTime = DateTime.UtcNow
                     };
@@ -584,9 +584,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     var jumpRemoteSessionOpened = new JumpMessage
                     {
-                        Type = JumpMessageType.RemoteSessionLog,
+                        Type = JumpMessageType.Log,
                         LogInfo = logConnectionOpenedInfo.ToJumpMessageLogInformation(),
-                        JumpID = connection.JumpCommand.ID.ToGuid(),
+                        JumpID = connection.JumpCommand.ID,
                         LocalDateTimeUtc = connection.JumpCommand.LocalDateTimeUtc,
                         ServerUtcDateTime = DateTime.UtcNow
                     };
@@ -744,7 +744,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
 
             var logmessage = string.Format("{0} {1} ({2})",
-                connectionLogMessage.ToUserString(),
+                LocalizationManager.GetEnumText(connectionLogMessage),
                 connection.NameExpanded,
                 GetConnectionTypeName(connection));
 
@@ -801,13 +801,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (connection.ConnectionType == ConnectionType.Host)
             {
-                // A data entry type of None takes precedence over SendKeys when a host has both.
-                if (connection.DataEntry.ConnectionTypeInfos.Any(x => x.DataEntryConnectionType == DataEntryConnectionType.None))
+                // A data entry type of Default takes precedence over ApplicationSendKey when a host has both.
+                if (connection.DataEntry.ConnectionTypeInfos.Any(x => x.DataEntryConnectionType == DataEntryConnectionType.Default))
                 {
                     credentialConnection =
                         EngineCurrencyManager.DataSourceEngine.FindConnection(connection.DataEntry.CredentialConnectionID);
                 }
-                else if (connection.DataEntry.ConnectionTypeInfos.Any(x => x.DataEntryConnectionType == DataEntryConnectionType.SendKeys))
+                else if (connection.DataEntry.ConnectionTypeInfos.Any(x => x.DataEntryConnectionType == DataEntryConnectionType.ApplicationSendKey))
                 {
                     credentialConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(connection.DataEntry.SendKeyCredentialConnectionID);
                 }
@@ -817,7 +817,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 var result =
                     PrivateConnectionService.FindConnectionIDByName(connection.CredentialPrivateVaultSearchString,
-                    ConnectionType.PrivateConnection);
+                    ConnectionType.Credential);
                 // A failed vault search passes null to FindConnection, and whatever that returns
                 // replaces any credential found earlier.
                 credentialConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(result?.GetConnectionID(false));
@@ -825,7 +825,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             
             // A private vault entry is itself the credential, so no second log line is written for
             // it.
-            if (connection.ConnectionType == ConnectionType.PrivateConnection)
+            if (connection.ConnectionType == ConnectionType.Credential)
             {
                 //we do nothing here this is the log of the private connection we want to display
             }
@@ -1080,14 +1080,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             try
             {
-                // LocalLogRecord None means writing to both the file and the local database. File
+                // LocalLogRecord Both means writing to both the file and the local database. File
                 // and Database each select only one of them.
-                if (OptionService.Options.LocalLogRecord == LocalLogRecordType.None || OptionService.Options.LocalLogRecord == LocalLogRecordType.File)
+                if (OptionService.Options.LocalLogRecord == LocalLogRecordType.Both || OptionService.Options.LocalLogRecord == LocalLogRecordType.File)
                 {
                     WriteToFile(FileService.LogFileName, logMessage);
                 }
 
-                if (OptionService.Options.LocalLogRecord == LocalLogRecordType.None || OptionService.Options.LocalLogRecord == LocalLogRecordType.Database)
+                if (OptionService.Options.LocalLogRecord == LocalLogRecordType.Both || OptionService.Options.LocalLogRecord == LocalLogRecordType.Database)
                 {
                     LocalLogManager.InsertLog(LocalLogType.Error, error);
                 }
@@ -1165,16 +1165,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (string.IsNullOrEmpty(message)) { return; }
 
             string logMessage = string.Format("{0} {1} {2}", FormatManager.FormatDate(DateTime.Now, false), FormatManager.FormatTime(DateTime.Now, true), message);
-            if (OptionService.Options.LocalLogRecord == LocalLogRecordType.None ||
+            if (OptionService.Options.LocalLogRecord == LocalLogRecordType.Both ||
                 OptionService.Options.LocalLogRecord == LocalLogRecordType.File)
             {
                 WriteToFile(FileService.LogFileName, logMessage);
             }
 
-            if (OptionService.Options.LocalLogRecord == LocalLogRecordType.None ||
+            if (OptionService.Options.LocalLogRecord == LocalLogRecordType.Both ||
                 OptionService.Options.LocalLogRecord == LocalLogRecordType.Database)
             {
-                LocalLogManager.InsertLog(LocalLogType.CustomMessage, message);
+                LocalLogManager.InsertLog(LocalLogType.Info, message);
             }
         }
 
@@ -1405,6 +1405,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return HandleError(e, true, showPrompt);
         }
 
+        /// <summary>
+        /// Writes the error text to the error log and, with showPrompt, shows it without stopping
+        /// the user.
+        /// </summary>
+        public static void LogSilentError(string message, bool showPrompt = true)
+        {
+            LogError(message);
+
+            if (showPrompt)
+                ShowSilentError(message);
+        }
+
         public static bool LogSilentErrorWithoutErrorHandling(Exception e)
         {
             // Offline exceptions are swallowed here, and other errors are logged without a prompt.
@@ -1423,7 +1435,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 UIResources.lblEntry, ": ", request.ConnectionName,
                 "\r\n",
-                UIResources.lblAction, ": ", request.RequestedAction.ToUserString(),
+                UIResources.lblAction, ": ", LocalizationManager.GetEnumText(request.RequestedAction),
                 "\r\n",
                 UIResources.lblAuthorizedDuration, ": ", request.AuthorizedDurationDisplay,
                 "\r\n",
@@ -1444,7 +1456,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 UIResources.lblEntry, ": ", request.ConnectionName,
                 "\r\n",
-                UIResources.lblAction, ": ", request.RequestedAction.ToUserString(),
+                UIResources.lblAction, ": ", LocalizationManager.GetEnumText(request.RequestedAction),
                 "\r\n",
                 UIResources.lblRequestedDuration, ": ", request.RequestedDurationDisplay);
 
@@ -1463,7 +1475,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 UIResources.lblEntry, ": ", request.ConnectionName,
                 "\r\n",
-                UIResources.lblAction, ": ", request.RequestedAction.ToUserString(),
+                UIResources.lblAction, ": ", LocalizationManager.GetEnumText(request.RequestedAction),
                 "\r\n",
                 UIResources.lblRequestedDuration, ": ", request.RequestedDurationDisplay,
                 "\r\n",
@@ -1484,7 +1496,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 "\r\n",
                 UIResources.lblEntry, ": ", request.ConnectionName,
                 "\r\n",
-                UIResources.lblAction, ": ", request.RequestedAction.ToUserString(),
+                UIResources.lblAction, ": ", LocalizationManager.GetEnumText(request.RequestedAction),
                 "\r\n",
                 UIResources.lblRequestedDuration, ": ", request.RequestedDurationDisplay,
                 "\r\n",
@@ -1646,7 +1658,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The VPN close is written to the file only when LogConnection is Full. The owner name
             // is prefixed with "- " when an owner is given.
-            if (OptionService.Options.LogConnection == LogConnectionType.Full)
+            if (OptionService.Options.LogConnection == LogConnectionType.File)
             {
                 string vpnName = string.Empty;
 
@@ -1704,7 +1716,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // connection and its VPN settings must be non-null when full connection logging is on,
             // because both are read here without a check.
-            if (OptionService.Options.LogConnection == LogConnectionType.Full)
+            if (OptionService.Options.LogConnection == LogConnectionType.File)
             {
                 string path = string.Format("{0} {1} {2} - {3} ({4})", FormatManager.FormatDate(DateTime.Now, false), FormatManager.FormatTime(DateTime.Now, true), BusinessResources.ConnectionLogMessage_OpenVPN, connection.NameExpanded, connection.VPN.VPNName);
                 WriteToFile(FileService.ConnectionLogFileName, path);
@@ -1805,13 +1817,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             switch (dateKind)
             {
-                case ConnectionLogGridDateKind.Default:
+                case ConnectionLogGridDateKind.OriginalTime:
                     dateTime = connectionLog.EndDateTime;
                     break;
-                case ConnectionLogGridDateKind.UTC:
-                    dateTime = connectionLog.EndDateTimeUTC.ConvertUtcToLocalTime();
+                case ConnectionLogGridDateKind.UtcToLocalTime:
+                    dateTime = DateUtils.ConvertUtcToLocalTime(connectionLog.EndDateTimeUTC);
                     break;
-                case ConnectionLogGridDateKind.NativeUTC:
+                case ConnectionLogGridDateKind.Utc:
                     dateTime = connectionLog.EndDateTimeUTC;
                     break;
                 default:
@@ -1840,7 +1852,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The line is the action text, then the attachment name, then the entry name in
             // parentheses. The same text is stored in the repository entry.
             var message = string.Format("{0} {1} ({2})",
-                connectionLogMessage.ToUserString(),
+                LocalizationManager.GetEnumText(connectionLogMessage),
                 fieldName,
                 connection.NameExpanded);
 
@@ -1984,7 +1996,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // The connection log file is written only when LogConnection is Full. The line is the
             // date, the time with seconds, and the text.
-            if (OptionService.Options.LogConnection != LogConnectionType.Full)
+            if (OptionService.Options.LogConnection != LogConnectionType.File)
                 return;
 
             var message = string.Format("{0} {1} {2}", FormatManager.FormatDate(DateTime.Now, false),

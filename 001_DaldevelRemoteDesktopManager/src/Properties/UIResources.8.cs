@@ -638,5 +638,17 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("lblEditAttachment", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string lblRequestedDuration {
+            get {
+                return ResourceManager.GetString("lblRequestedDuration", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblAuthorizedDuration {
+            get {
+                return ResourceManager.GetString("lblAuthorizedDuration", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }

@@ -68,6 +68,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             }
         }
 
+        /// <summary>How long the access is granted, from the authorization to its expiration.</summary>
+        public string AuthorizedDurationDisplay
+        {
+            get
+            {
+                if (!AuthorizationExpirationDate.HasValue || !AuthorizationDate.HasValue)
+                    return string.Empty;
+
+                TimeSpan duration = AuthorizationExpirationDate.Value - AuthorizationDate.Value;
+                return duration.TotalDays >= 1 ? $"{(int)duration.TotalDays}d {duration.Hours}h" : $"{duration.Hours}h {duration.Minutes}m";
+            }
+        }
+
+        /// <summary>The name of the requested entry in the current data source.</summary>
+        public string ConnectionName => Managers.EngineCurrencyManager.DataSourceEngine?.FindConnection(ConnectionID)?.Name;
+
         public void FromDataRow(DataRow row)
         {
             if (row == null)

@@ -201,5 +201,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public string Username { get; set; }
         [DefaultValue("")]
         public string Version { get; set; }
+
+        public string TicketNumber { get; set; }
+
+        public Guid? DaldevelGatewayId { get; set; }
+
+        public Guid? DaldevelGatewaySessionId { get; set; }
     }
 }
