@@ -523,6 +523,38 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(42)]
         public int WakeOnLanPort { get; set; }
 
+        [DefaultValue("")]
+        public string OptionMigrationVersion { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RegistrationEmail { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RegistrationName { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RegistrationSerial { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The licence token, obfuscated; LocalLicenseToken reads and writes it.
+        /// </summary>
+        [DefaultValue("")]
+        public string SafeLocalLicenseToken { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Once the data sources have moved to the sensitive option file, the legacy list is no
+        /// longer written to this one.
+        /// </summary>
+        public void ExcludeDataSources()
+        {
+            this.excludeDataSources = true;
+        }
+
+        public bool ShouldSerializeDataSourcesLegacy()
+        {
+            return !this.excludeDataSources;
+        }
+
         [DefaultValue(false)]
         public bool NotificationDontShowExpiredAfter { get; set; }
 
