@@ -5,18 +5,21 @@ using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
+    [Collection("Program")]
     public class Part4LocalizationTests
     {
         [Fact]
         public void LanguageSwitchAppliesToTheResourceClassesAndTheTranslationSource()
         {
-            LocalizationManager.Initialize();
+            // The start initializes the manager; until the start builds, the test does it.
+            if (LocalizationManager.Source == null) LocalizationManager.Initialize();
             try
             {
                 LocalizationManager.CurrentLanguage = "fr-CA";
                 Assert.Equal(new CultureInfo("fr-CA"), UIResources.Culture);
                 Assert.Equal(new CultureInfo("fr-CA"), MsgResources.Culture);
                 // No French entries are shipped: the neutral ones are read for it.
+                Assert.Equal("Unable to open VPN continue", LocalizationManager.Resources.UnableToOpenVPNContinue);
                 Assert.Equal("Credentials", LocalizationManager.Source.GetTranslation("lblCredentials"));
             }
             finally
@@ -28,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void TranslationFallsBackByDroppingTrailingDigitsThenToTheCode()
         {
-            LocalizationManager.Initialize();
+            if (LocalizationManager.Source == null) LocalizationManager.Initialize();
             var source = LocalizationManager.Source;
             Assert.Equal("Credentials", source.GetTranslation("lblCredentials12"));
             Assert.Equal("NoSuchCode", source.GetTranslation("NoSuchCode"));

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
+    [Collection("Program")]
     public class Part4ResourcesTests
     {
         [Fact]

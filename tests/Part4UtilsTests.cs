@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
+    [Collection("Program")]
     public class Part4UtilsTests
     {
         [Fact]
