@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Leaving early keeps the fields null, so a fresh entry in this mode allocates none of
             // the objects below.
-            if (this.ConnectionConstructorType != ConnectionConstructorType.Upfront)
+            if (Connection.ConnectionConstructorType != ConnectionConstructorType.Upfront)
                 return;
 
             // Each assignment stores a new, empty settings object of its kind; nothing here copies

@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			get
 			{
 				// Internal is stored but never exposed; readers see RDPConfigured instead.
-				if (this.connectionType == ConnectionType.Internal)
+				if (this.connectionType == ConnectionType.Undefined)
 				{
 					return ConnectionType.RDPConfigured;
 				}
@@ -839,7 +839,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return this.ConnectionType == ConnectionType.Root || (this.ConnectionType == ConnectionType.SessionTool && (this.Tools.ConnectionType == SessionToolConnectionType.Macro || this.Tools.ConnectionType == SessionToolConnectionType.AutoIT || this.Tools.ConnectionType == SessionToolConnectionType.AutoHotKey || this.Tools.ConnectionType == SessionToolConnectionType.JitBit)) || (this.ConnectionType == ConnectionType.Credential && (this.Credentials.CredentialType == CredentialResolverConnectionType.UserNameAndPassword || this.Credentials.CredentialType == CredentialResolverConnectionType.WindowsVault || this.Credentials.CredentialType == CredentialResolverConnectionType.ConnectionString || this.Credentials.CredentialType == CredentialResolverConnectionType.PrivateKey || this.Credentials.CredentialType == CredentialResolverConnectionType.PasswordList || this.Credentials.CredentialType == CredentialResolverConnectionType.OTP)) || this.ConnectionType == ConnectionType.DataEntry || this.ConnectionType == ConnectionType.Group || this.ConnectionType == ConnectionType.Document || this.ConnectionType == ConnectionType.Contact;
+				return this.ConnectionType == ConnectionType.Root || (this.ConnectionType == ConnectionType.SessionTool && (this.Tools.ConnectionType == SessionToolConnectionType.Macro || this.Tools.ConnectionType == SessionToolConnectionType.AutoIT || this.Tools.ConnectionType == SessionToolConnectionType.AutoHotKey || this.Tools.ConnectionType == SessionToolConnectionType.JitBit)) || (this.ConnectionType == ConnectionType.Credential && (this.Credentials.CredentialType == CredentialResolverConnectionType.Default || this.Credentials.CredentialType == CredentialResolverConnectionType.WindowsVault || this.Credentials.CredentialType == CredentialResolverConnectionType.ConnectionString || this.Credentials.CredentialType == CredentialResolverConnectionType.PrivateKey || this.Credentials.CredentialType == CredentialResolverConnectionType.PasswordList || this.Credentials.CredentialType == CredentialResolverConnectionType.OTP)) || this.ConnectionType == ConnectionType.DataEntry || this.ConnectionType == ConnectionType.Group || this.ConnectionType == ConnectionType.Document || this.ConnectionType == ConnectionType.Contact;
 			}
 		}
 

@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // While loading, the raw name is returned and nothing is cached, so formatting
                 // never runs on a half-loaded object.
-                if (this.IsLoading)
+                if (IsLoading)
                 {
                     return this.name;
                 }
@@ -1096,7 +1096,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// The web part is handed the same address WebBrowserUrl returns, with the HTTPS rule
 			// already applied, before it is given out.
-			Web.SetBrowserUrl(this.WebBrowserUrl);
+			Web.SetPrivateSessionUrl(this.WebBrowserUrl);
 
 			return Web;
 		}

@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			// PinEmbeddedMode has no Override flag. Any value other than Default always wins.
-			if (connectionOverride.PinEmbeddedMode != PinEmbeddedMode.Default)
+			if (connectionOverride.PinEmbeddedMode != DefaultBoolean.Default)
 			{
 				this.PinEmbeddedMode = connectionOverride.PinEmbeddedMode;
 			}
@@ -805,10 +805,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				switch (this.FavoriteStatus)
 				{
-					case FavoriteStatus.Local: return Image.ImageNamed(Resources.FavoriteLocalOverlaySmall);
-					case FavoriteStatus.Shared: return Image.ImageNamed(Resources.FavoriteOverlaySmall);
-					case FavoriteStatus.Both: return Image.ImageNamed(Resources.FavoriteBothOverlaySmall);
-					default: return Image.ImageNamed(Resources.TransparentSmall);
+					case FavoriteStatus.Local: return Core.Graphics.Image.ImageNamed(Daldevel.RemoteDesktopManager.Properties.Resources.FavoriteLocalOverlaySmall);
+					case FavoriteStatus.Shared: return Core.Graphics.Image.ImageNamed(Daldevel.RemoteDesktopManager.Properties.Resources.FavoriteOverlaySmall);
+					case FavoriteStatus.Both: return Core.Graphics.Image.ImageNamed(Daldevel.RemoteDesktopManager.Properties.Resources.FavoriteBothOverlaySmall);
+					default: return Core.Graphics.Image.ImageNamed(Daldevel.RemoteDesktopManager.Properties.Resources.TransparentSmall);
 				}
 			}
 		}
@@ -940,37 +940,37 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case ConnectionType.DataEntry:
 						var datatype = DataEntry.CommonConnectionType();
 
-						if (datatype == DataEntryConnectionType.None)
+						if (datatype == DataEntryConnectionType.Default)
 							return string.Empty;
 						else
 							return datatype.ToString();
 
 					case ConnectionType.Group:
-						if (GroupDetails.GroupType == GroupType.None)
+						if (GroupDetails.GroupType == GroupConnectionType.Folder)
 							return string.Empty;
 						else
 							return GroupDetails.GroupType.ToString();
 
 					case ConnectionType.Contact:
-						if (MetaInformation.ContactType == ContactType.None)
+						if (MetaInformation.ContactType == ContactConnectionType.Default)
 							return string.Empty;
 						else
 							return MetaInformation.ContactType.ToString();
 
 					case ConnectionType.SessionTool:
-						if (Tools.ConnectionType == SessionType.None)
+						if (Tools.ConnectionType == SessionToolConnectionType.CommandLine)
 							return string.Empty;
 						else
 							return Tools.ConnectionType.ToString();
 
 					case ConnectionType.Credential:
-						if (Credentials.CredentialType == CredentialType.None)
+						if (Credentials.CredentialType == CredentialResolverConnectionType.Default)
 							return string.Empty;
 						else
 							return Credentials.CredentialType.ToString();
 
 					case ConnectionType.Sync:
-						if (Sync.SyncType == SyncType.None)
+						if (Sync.SyncType == SyncConnectionType.None)
 							return string.Empty;
 						else
 							return Sync.SyncType.ToString();

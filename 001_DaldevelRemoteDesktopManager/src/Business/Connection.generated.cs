@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// A null tools field counts as supported, so command settings for a session tool with
 			// no tools still get written.
-			bool supportedConnectionType = this.tools == null || (this.Tools.ConnectionType == SessionToolConnectionType.CMD ||
+			bool supportedConnectionType = this.tools == null || (this.Tools.ConnectionType == SessionToolConnectionType.CommandLine ||
 				this.Tools.ConnectionType == SessionToolConnectionType.PSExec ||
 				this.Tools.ConnectionType == SessionToolConnectionType.VBScript ||
 				this.Tools.ConnectionType == SessionToolConnectionType.WASPPowerShell ||
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		
 		public bool ShouldSerializeDescriptionRtf()
 		{
-			return !string.IsNullOrEmpty(this.DescriptionRtf) && this.DescriptionRtf != Daldevel.RemoteDesktopManager.Common.Rtf.EmptyRtfWithEncoding;
+			return !string.IsNullOrEmpty(this.DescriptionRtf) && this.DescriptionRtf != Connection.EmptyRTF;
 		}
 
 		public bool ShouldSerializeDeskRoll()
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public bool ShouldSerializeILO()
 		{
-			return this.ConnectionType == ConnectionType.Ilo || (this.Tools.ManagementMode == ConnectionManagementMode.None && this.Tools.ILOIsSupported);
+			return this.ConnectionType == ConnectionType.Ilo || (this.Tools.ManagementMode == ConnectionManagementMode.ILO && this.Tools.ILOIsSupported);
 		}
 		
 		public bool ShouldSerializeImageMD5()
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public bool ShouldSerializeJump()
 		{
-			return jump != null && this.Jump.JumpType != JumpType.None;
+			return jump != null && this.Jump.JumpType != JumpType.Default;
 		}
 
 		public bool ShouldSerializeJumpCommand()
@@ -569,7 +569,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		
 		public bool ShouldSerializeRemoteCommand()
 		{
-			return RemoteCommand != null && RemoteCommand.Mode != RemoteCommandMode.None;
+			return RemoteCommand != null && RemoteCommand.Mode != RemoteCommandMode.Default;
 		}
 
 		public bool ShouldSerializeReportTool()
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		
 		public bool ShouldSerializeRunAsConnection()
 		{
-			return runAsConnection != null && this.RunAsConnection.CredentialSource != ConnectionCredentialSource.None;
+			return runAsConnection != null && this.RunAsConnection.CredentialSource != RunAsCredentialSource.None;
 		}
 
 		public bool ShouldSerializeS3()
