@@ -1674,7 +1674,17 @@ namespace Daldevel.RemoteDesktopManager
 		Custom,
 		Global,
 		LinkedOwner,
-		Macro
+		Macro,
+		// Modes that the variable lookup and the other variable descriptors name.
+		Connection,
+		Computer,
+		Folder,
+		Session,
+		ModifierGlobal,
+		ModifierConnection,
+		ProfileGlobal,
+		ProfileConnection,
+		ProfileBrowsing
 	}
 
 	/// <summary>

@@ -1,5 +1,6 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
+using static Daldevel.RemoteDesktopManager.Managers.VariableManager;
 
 namespace Daldevel.RemoteDesktopManager
 {
@@ -20,6 +21,27 @@ namespace Daldevel.RemoteDesktopManager
         public const string VariableParentModePrefix = "PARENT";
         public const string VariableSiteModePrefix = "SITE";
         public const string VariableSoftwareModePrefix = "SOFTWARE";
+        public const string LinkedOwnerPrefix = "LINKED_OWNER";
+
+        // The variables that every entry offers, as they are written in its fields.
+        public const string HostVariable = "${HOST}";
+        public const string HostWithoutDomainVariable = "${HOST_WITHOUT_DOMAIN}";
+        public const string UserNameVariable = "${USERNAME}";
+        public const string PasswordVariable = "${PASSWORD}";
+        public const string IdVariable = "${SESSION_ID}";
+        public const string IdDataSourceVariable = "${DATASOURCE_ID}";
+        public const string DynamicPortVariable = "${DYNAMIC_PORT}";
+        public const string GroupVariable = "${GROUP}";
+        public const string QuickConnectVariable = "${QUICK_CONNECT}";
+        public const string RemoteManagementServerHostVariable = "${REMOTE_MANAGEMENT_SERVER_HOST}";
+        public const string HostParentVariable = "${" + VariableParentModePrefix + ":HOST}";
+        public const string UserNameParentVariable = "${" + VariableParentModePrefix + ":USERNAME}";
+        public const string PasswordParentVariable = "${" + VariableParentModePrefix + ":PASSWORD}";
+        public const string IdParentVariable = "${" + VariableParentModePrefix + ":SESSION_ID}";
+        public const string LinkedOwnerNameVariable = "${" + LinkedOwnerPrefix + ":NAME}";
+        public const string LinkedOwnerFolderVariable = "${" + LinkedOwnerPrefix + ":FOLDER}";
+        public const string LinkedOwnerHostVariable = "${" + LinkedOwnerPrefix + ":HOST}";
+        public const string LinkedOwnerRootVariable = "${" + LinkedOwnerPrefix + ":ROOT}";
 
         string _calcName;
 

@@ -249,6 +249,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue("")]
 		public string UserName { get; set; }
 
+		/// <summary>
+		/// The vault's own variables, resolved before the global and data source ones.
+		/// </summary>
+		public VaultVariable[] Variables { get; set; } = new VaultVariable[0];
+
+		/// <summary>
+		/// Names of the system variables, most used first, so lookups try them in that order.
+		/// </summary>
+		public List<string> VariablePriorityList { get; set; } = new List<string>();
+
 		#endregion
 
 		public RootConnection Clone()

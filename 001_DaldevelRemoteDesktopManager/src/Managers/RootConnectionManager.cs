@@ -54,6 +54,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool HasRootConnection => EngineCurrencyManager.DataSourceEngine.HasRootConnection;
 
+        /// <summary>The root of the current data source is loaded.</summary>
+        public static bool IsReady => EngineCurrencyManager.DataSourceEngine?.HasRootConnection ?? false;
+
+        /// <summary>Raised when the root of the current data source is saved.</summary>
+        public static event EventHandler OnUpdate;
+
         public static bool IsShortcutAllowed => true;
 
         public static Connection RootConnection => EngineCurrencyManager.DataSourceEngine.RootConnection;

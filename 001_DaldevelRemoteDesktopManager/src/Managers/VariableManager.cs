@@ -222,9 +222,9 @@ public static partial class VariableManager
 
         string getRoot()
         {
-            // First segment of the owner's folder path split on FolderConnection.Separator, or
+            // First segment of the owner's folder path split on StringUtils.GroupSeparator, or
             // empty when the owner has no folder.
-            return !string.IsNullOrEmpty(owner.Group) ? owner.Group.Split(FolderConnection.Separator)[0] : string.Empty;
+            return !string.IsNullOrEmpty(owner.Group) ? owner.Group.Split(StringUtils.GroupSeparator)[0] : string.Empty;
         }
 
         source = ProcessVariable(source, VariableDefinition.LinkedOwnerNameVariable, () => owner.NameExpanded);
@@ -379,7 +379,7 @@ public static partial class VariableManager
             }
         }
 
-        DataSourceVariable[] datasourceVariables = Current.DataSourceVariables;
+        DataSourceVariable[] datasourceVariables = ConnectionManager.DataSourceSettings.DataSourceVariables;
         foreach (DataSourceVariable dsv in datasourceVariables)
         {
             if (String.IsNullOrEmpty(dsv.Name) || String.IsNullOrEmpty(dsv.Value))
@@ -704,6 +704,26 @@ public static partial class VariableManager
         return ReplaceVariables(value, false, false, connection, nesting, resolvePassword, false);
     }
 
+    /// <summary>
+    /// Replaces the variables of the text in the order ReplaceVariablesOnAllVariables follows,
+    /// the system variables being read from the entry once its credentials are prepared when
+    /// resolvePassword is set. A value that holds variables itself is resolved in turn, at most
+    /// MaxNesting levels deep, so variables that name each other do not loop.
+    /// </summary>
+    public static String ReplaceVariables(String value, Boolean isUri, Boolean isAddhoc, Connection connection, int nesting, Boolean resolvePassword, Boolean resolveDynamicPort)
+    {
+        if (nesting > MaxNesting || !ContainsVariable(value))
+        {
+            return value;
+        }
+
+        Connection connectionContext = resolvePassword && connection != null ? PrepareUserCredentials(connection) : connection;
+
+        return ReplaceVariablesOnAllVariables(value, isUri, isAddhoc, connection, connectionContext, nesting);
+    }
+
+    private const int MaxNesting = 10;
+
     private static Boolean IsProfileModeVariableDefinition(VariableMode variableMode)
     {
         return variableMode == VariableMode.ProfileGlobal || variableMode == VariableMode.ProfileConnection || variableMode == VariableMode.ProfileBrowsing;
@@ -717,14 +737,14 @@ public static partial class VariableManager
             return cn;
         }
 
-        // For non-Host sources the credentials are prepared on the passed instance itself.
-        if (cn.Tools.CredentialSource != ToolCredentialSource.Host)
+        // For sources other than the current session the credentials are prepared on the passed instance itself.
+        if (cn.Tools.CredentialSource != ToolCredentialSource.CurrentSession)
         {
             SessionToolManager.PrepareCredentials(cn);
             return cn;
         }
 
-        // For the Host source a copy with a fresh ToolConnection is resolved, so the caller's
+        // For the current session source a copy with a fresh ToolConnection is resolved, so the caller's
         // entry is left untouched. The prepared fields come from the resolved host credentials.
         cn = cn.Copy();
         cn.Tools = new ToolConnection();
@@ -855,7 +875,7 @@ public static partial class VariableManager
             }
         }
 
-        DataSourceVariable[] datasourceVariables = Current.DataSourceVariables;
+        DataSourceVariable[] datasourceVariables = ConnectionManager.DataSourceSettings.DataSourceVariables;
         foreach (DataSourceVariable dsv in datasourceVariables)
         {
             if (String.IsNullOrEmpty(dsv.Name) || String.IsNullOrEmpty(dsv.Value))
@@ -878,7 +898,7 @@ public static partial class VariableManager
             foreach (VariableDefinition variableDefinition in SystemVariableDefinitions)
             {
                 // In ad hoc mode, definitions without SupportAdhoc are never tried.
-                if (isAddhoc && !variableDefinition.SupportAdhoc)
+                if (isAddhoc && !variableDefinition.SupportAddhoc)
                 {
                     continue;
                 }

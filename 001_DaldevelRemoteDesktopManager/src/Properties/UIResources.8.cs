@@ -650,5 +650,95 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("lblAuthorizedDuration", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string lblVariablePrompt {
+            get {
+                return ResourceManager.GetString("lblVariablePrompt", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableQuickConnect {
+            get {
+                return ResourceManager.GetString("lblVariableQuickConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableUsername {
+            get {
+                return ResourceManager.GetString("lblVariableUsername", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariablePassword {
+            get {
+                return ResourceManager.GetString("lblVariablePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableCurrentSessionID {
+            get {
+                return ResourceManager.GetString("lblVariableCurrentSessionID", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableDataSourceID {
+            get {
+                return ResourceManager.GetString("lblVariableDataSourceID", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableDynamicPort {
+            get {
+                return ResourceManager.GetString("lblVariableDynamicPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableFolder {
+            get {
+                return ResourceManager.GetString("lblVariableFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableLinkedOwnerName {
+            get {
+                return ResourceManager.GetString("lblVariableLinkedOwnerName", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableLinkedOwnerFolder {
+            get {
+                return ResourceManager.GetString("lblVariableLinkedOwnerFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableLinkedOwnerHost {
+            get {
+                return ResourceManager.GetString("lblVariableLinkedOwnerHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableLinkedOwnerRoot {
+            get {
+                return ResourceManager.GetString("lblVariableLinkedOwnerRoot", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableParentUsername {
+            get {
+                return ResourceManager.GetString("lblVariableParentUsername", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableParentPassword {
+            get {
+                return ResourceManager.GetString("lblVariableParentPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string lblVariableParentSessionID {
+            get {
+                return ResourceManager.GetString("lblVariableParentSessionID", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }
