@@ -17,6 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         public static void Initialize()
         {
             ServiceContainer.Register(typeof(IApplicationService), new ApplicationService());
+            ServiceContainer.Register(typeof(IProfileService), new ProfileService());
             ServiceContainer.Register(typeof(IClipboardService), new ClipboardService());
             ServiceContainer.Register(typeof(ICloudService), new CloudService());
             ServiceContainer.Register(typeof(ICookiesService), new CookiesService());
