@@ -1,9 +1,27 @@
 namespace Daldevel.RemoteDesktopManager.Forms
 {
     /// <summary>
-    /// The application's main window, as the UI service hands it on.
+    /// The main window of the host's interface, as the managers reach it through
+    /// Kernel.UIService.FrmMain.
     /// </summary>
-    public interface IMainForm : IForm
+    public interface IMainForm
     {
+        string Filter { get; set; }
+
+        void ApplyFilter();
+
+        void LoadAllConnectionView(bool refresh);
+
+        void RefreshDataSources();
+
+        void RefreshRepositories();
+
+        void RefreshSelectedDataSource();
+
+        void RefreshView(bool refreshTree = true);
+
+        void SelectConnections(Daldevel.RemoteDesktopManager.Business.Connection[] connections);
+
+        void SetControlStates();
     }
 }
