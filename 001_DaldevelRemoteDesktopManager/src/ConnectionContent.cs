@@ -24,6 +24,26 @@ namespace Daldevel.RemoteDesktopManager
 		Document,
 		Phonebook,
 		Sync,
-		Macro
+		Macro,
+		// Names the callers use for the members above, and the members they add.
+		CredentialsWithSubConnections,
+		MacroOrScriptOnly,
+		Hosts,
+		All = Connection,
+		Sessions = Session,
+		LocalTemplates = LocalTemplate,
+		Templates = SharedTemplate,
+		Credentials = Credential,
+		VPNs = VPN,
+		Groups = Group,
+		SessionTools = SessionTool,
+		ApplicationTools = ApplicationTool,
+		Contacts = Contact,
+		DataEntries = DataEntry,
+		Computers = Computer,
+		Macros = Macro,
+		Documents = Document,
+		Phonebooks = Phonebook,
+		MacroScriptTools = MacroScript
 	}
 }

@@ -489,7 +489,9 @@ namespace Daldevel.RemoteDesktopManager
     public enum SearchItemLogicalOperator
     {
         And,
-        Or
+        Or,
+        // Names the callers use for the members above, and the members they add.
+        Xor
     }
 
     public enum SearchItemSubConnectionMode
@@ -504,7 +506,15 @@ namespace Daldevel.RemoteDesktopManager
         Contains,
         StartsWith,
         EndsWith,
-        ExactExpression
+        ExactExpression,
+        // Names the callers use for the members above, and the members they add.
+        ExactNot,
+        Contain = Contains,
+        StartWith = StartsWith,
+        Start = StartsWith,
+        EndWith = EndsWith,
+        End = EndsWith,
+        Exact = ExactExpression
     }
 
     public enum SearchItemType
@@ -532,7 +542,12 @@ namespace Daldevel.RemoteDesktopManager
         ServerRole,
         Status,
         Username,
-        Url
+        Url,
+        // Names the callers use for the members above, and the members they add.
+        Dropdown,
+        Filter,
+        Keyword = Keywords,
+        CustomFieldText = CustomField
     }
 
     public enum SecretServerCredentialMethod
@@ -651,7 +666,21 @@ namespace Daldevel.RemoteDesktopManager
 
         MacroScriptToolsEntry,
 
-        AllowCheckinOverride
+        AllowCheckinOverride,
+        // Names the callers use for the members above, and the members they add.
+        ClearDatabasePublicAndPrivate,
+        ClearCacheOthers,
+        ClearCachePublicAndPrivate,
+        ClearCacheOtherPrivate,
+        EditPermissions,
+        MarkConnectionsAsClosed,
+        LicensesManage,
+        ViewSessionRecordings,
+        ConnAddinRoot = AddInRoot,
+        ConnEditInRoot = Root,
+        ManagePasswordTemplateDataSource = PasswordTemplate,
+        ViewGlobalLogs = ViewLogs,
+        Edit = DataSourceSettings
     }
 
     [AngularModelGenerator]
@@ -680,7 +709,15 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Entry is never forced
         /// </summary>
-        Never
+        Never,
+        // Names the callers use for the members above, and the members they add.
+        Allow = Custom,
+        Override = Custom,
+        Disallow = Everyone,
+        Blocked = Never,
+        Denied = Never,
+        Inherit = Inherited,
+        None = Default
     }
 
     [AngularModelGenerator]
@@ -735,6 +772,36 @@ namespace Daldevel.RemoteDesktopManager
         EditPassword,
 
         Execute,
+        // Names the callers use for the members above, and the members they add.
+        Connection,
+        Database,
+        DatabaseSqlTool,
+        DatabaseRecycleBin,
+        Files,
+        Documents,
+        Powershell,
+        Terminal,
+        CustomLink,
+        CustomField,
+        Credentials,
+        Credential,
+        InventoryEdit,
+        Move,
+        Export,
+        CanView = View,
+        CanEdit = Edit,
+        CanDelete = Delete,
+        ConnectionAdd = Add,
+        ShowCredential = ViewPassword,
+        EditRoles = EditSecurity,
+        EditInformation = EditDescription,
+        EditPasswordHistory = PasswordHistory,
+        ViewDocuments = Attachment,
+        AddDocuments = EditAttachment,
+        Remote = Execute,
+        Macros = MacroScriptTools,
+        Scripts = MacroScriptToolsEntry,
+        InventoryReport = Inventory
     }
 
     public enum SecurityScoreScope

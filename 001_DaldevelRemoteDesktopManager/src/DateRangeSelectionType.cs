@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Before,
 		Between,
-		After
+		After,
+		// Names the callers use for the members above, and the members they add.
+		In = Between
 	}
 }

@@ -253,7 +253,14 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Shared,
         LocalLegacy,
-        Local
+        Local,
+        // Names the callers use for the members above, and the members they add.
+        ToggleDisplayPreference,
+        Favorites = Default,
+        All = Default,
+        SharedFavorites = Shared,
+        LocalFavorites = Local,
+        LocalFavoritesLegacy = LocalLegacy
     }
 
     public enum FileViewStyle

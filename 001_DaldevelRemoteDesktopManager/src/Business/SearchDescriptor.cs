@@ -17,5 +17,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             return false;
         }
+
+        /// <summary>
+        /// Whether the date falls within the range; a missing bound leaves that side open, and a
+        /// missing date is outside any range that has a bound.
+        /// </summary>
+        protected static bool Between(System.DateTime? date, System.DateTime? begin, System.DateTime? end)
+        {
+            if (begin == null && end == null)
+            {
+                return true;
+            }
+
+            return date != null && (begin == null || date >= begin) && (end == null || date <= end);
+        }
     }
 }

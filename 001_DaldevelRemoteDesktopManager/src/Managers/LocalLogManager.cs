@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             List<int> listId = listID.ConvertAll<int>(new Converter<string, int>(Int32.Parse));
             // The parsed integers go straight into the IN list, so only numeric values ever reach
             // the SQL text.
-            string sqlPrepare = $"ID in ({StringUtils.Concat(listId.ToArray(), ", ")})";
+            string sqlPrepare = $"ID in ({string.Join(", ", listId)})";
 
             List<string> sqlMessage = new List<string>();
             List<SqliteParameter> sparam = new List<SqliteParameter>();
