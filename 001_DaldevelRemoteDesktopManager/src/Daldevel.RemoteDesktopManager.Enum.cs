@@ -230,6 +230,10 @@ namespace Daldevel.RemoteDesktopManager
         False,
         Inserted,
         Updated,
+        // Names the callers use for the members above, and the members they add.
+        Failed = False,
+        Failure = False,
+        None = False
     }
 
     [AngularModelGenerator]
@@ -239,7 +243,9 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         Delete,
-        View
+        View,
+        // Names the callers use for the members above, and the members they add.
+        Update = Edit
     }
 
     [AngularModelGenerator]
@@ -347,7 +353,9 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
-        Repository = 1 << 2
+        Repository = 1 << 2,
+        // Names the callers use for the members above, and the members they add.
+        All = User
     }
 
     [AngularModelGenerator]
@@ -710,12 +718,12 @@ namespace Daldevel.RemoteDesktopManager
         /// Entry is never forced
         /// </summary>
         Never,
+        Override,
+        Denied,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
-        Override = Custom,
         Disallow = Everyone,
         Blocked = Never,
-        Denied = Never,
         Inherit = Inherited,
         None = Default
     }

@@ -756,7 +756,9 @@ namespace Daldevel.RemoteDesktopManager
     public enum IntelligentCacheAction
     {
         AddUpdate,
-        Delete
+        Delete,
+        // Names the callers use for the members above, and the members they add.
+        Grant
     }
 
     [Business.AngularModelGenerator]

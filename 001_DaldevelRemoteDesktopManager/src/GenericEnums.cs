@@ -1062,7 +1062,10 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		PVM,
 		Web,
-		WebLogin
+		WebLogin,
+		// Names the callers use for the members above, and the members they add.
+		Launcher,
+		All = RDM
 	}
 
 	/// <summary>

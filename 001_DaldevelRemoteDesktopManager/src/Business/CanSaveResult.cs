@@ -21,7 +21,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             DenyAddInRoot,
             GroupLocked,
             Repository,
-            DisableRevealPassowrd
+            DisableRevealPassowrd,
+            // Names the callers use for the members above, and the members they add.
+            IsMulti,
+            InvalidUserPrivilege = Right,
+            InvalidRolePrivilege = Role,
+            Security = SecurityGroup,
+            AllowAdd = GroupLocked
         }
 
         #region Variables

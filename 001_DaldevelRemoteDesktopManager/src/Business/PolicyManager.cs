@@ -236,5 +236,45 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(false)]
         public bool OnlyAllowCredentialsInPrivateVault { get; set; }
 
+        [PolicyDefinition("Disable the sending of usage data", "Security")]
+        [DefaultValue(false)]
+        public bool DisableAnalytics { get; set; }
+
+        [PolicyDefinition("Disable the execution of scripts through the terminal", "Sessions")]
+        [DefaultValue(false)]
+        public bool DisableExecuteScriptsViaTerminal { get; set; }
+
+        [PolicyDefinition("Disable the sharing of local drives with the sessions", "Sessions")]
+        [DefaultValue(false)]
+        public bool DisableLocalDriveSharing { get; set; }
+
+        [PolicyDefinition("Disable the My Account Settings", "UI")]
+        [DefaultValue(false)]
+        public bool DisableMyAccountSettings { get; set; }
+
+        [PolicyDefinition("Disable the X window forwarding of the sessions", "Sessions")]
+        [DefaultValue(false)]
+        public bool DisableX { get; set; }
+
+        [PolicyDefinition("Force the data sources to have Google Authenticator configured", "Security")]
+        [DefaultValue(false)]
+        public bool ForceDataSourceGoogleAuthentificationIsConfigured { get; set; }
+
+        [PolicyDefinition("Hide the passwords from the administrators too", "Security")]
+        [DefaultValue(false)]
+        public bool ForceHidePasswordForAdministrators { get; set; }
+
+    }
+
+    /// <summary>
+    /// The policies in force on this device. Nothing sets them here, so every flag keeps its
+    /// default and no feature is turned off.
+    /// </summary>
+    public static class PolicyManager
+    {
+        public static PolicyInformation Policy { get; } = new PolicyInformation();
+
+        /// <summary>The login window is already required by the ForceLogin policy.</summary>
+        public static bool IsLoginRequired => Policy.ForceLogin;
     }
 }

@@ -641,7 +641,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Only overrides that point at the personal credentials entry carry a personal
                 // credential ID that may need remapping.
-                if (override1.CredentialConnectionID != CredentialManager.PersonalCredentialsConnectionID)
+                if (override1.CredentialConnectionID != Connection.PersonalCredentialConnectionID)
                 {
                     return;
                 }

@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         return dataSource.OfflineEngine.OfflineUserName;
                     }
 
-                    if (!PreferencesManager.CurrentPreferences.ConnectionDataUsername)
+                    if (!OptionManager.Options.ConnectionDataUsername)
                     {
                         return string.Empty;
                     }
@@ -314,7 +314,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Disabling all role limitation, or being offline without write access, makes
                 // everything read-only, even in private mode.
-                if (PreferencesManager.CurrentPreferences.DisableAllRoleLimitation || !OfflineManager.IsOnlineOrWritableOffline)
+                if (OptionManager.Options.DisableAllRoleLimitation || !OfflineManager.IsOnlineOrWritableOffline)
                 {
                     return true;
                 }
@@ -912,9 +912,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return CanViewPrivatePassword(clone);
             }
 
-            if (UserOverrideManager.IsOverridden(connection, OverrideMode.Credentials))
+            if (ConnectionOverrideManager.HasCredentialsOverride(connection))
             {
-                UserOverrideManager.ApplyOverride(clone, OverrideMode.Credentials, true);
+                ConnectionOverrideManager.ApplyOverride(clone, OverrideMode.All, true);
             }
 
             bool canViewCredential = true;
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         canViewCredential = CanViewPassword(credentialConnection);
                     }
                 }
-                else if (clone.CredentialConnectionID == Group.NoCred)
+                else if (clone.CredentialConnectionID == Connection.InheritedCredentialConnectionID)
                 {
                     // With no credentials on the entry, the inherited groups are walked from the
                     // nearest parent outwards and the first group that sets credentials, or has a
@@ -953,14 +953,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             continue;
                         }
 
-                        if (groupConnection.CredentialConnectionID != Group.NoCred || UserOverrideManager.HasOverride(groupConnection, OverrideMode.Credentials))
+                        if (groupConnection.CredentialConnectionID != Connection.InheritedCredentialConnectionID || ConnectionOverrideManager.HasCredentialsOverride(groupConnection))
                         {
                             canViewCredential = CanViewPassword(groupConnection);
                             break;
                         }
                     }
                 }
-                else if (clone.CredentialConnectionID == CredentialManager.DatabaseCredentialId)
+                else if (clone.CredentialConnectionID == Connection.ParentCredentialConnectionID)
                 {
                     if (clone.Parent != null)
                     {
@@ -1639,7 +1639,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             CustomSecurity = new CustomSecurity(true);
             RepositoryManager.UserRepositoryInfos = new[] { new Repository(Guid.Empty) };
 
-            Preferences.UserOverrideString = null;
+            ConnectionOverrideManager.ConnectionUserOverridesSaverString = null;
         }
 
         private static bool CreateUser(string windowsUsername, bool allowAdmin, bool isDatabaseAdministrator)
@@ -1680,14 +1680,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var logMessage = string.Empty;
                 if (allowAdmin)
                 {
-                    logMessage = Messages.WindowsUserHasBeenAddedAsAdministrator;
+                    logMessage = MsgResources.WindowsUserHasBeenAddedAsAdministrator;
                 }
                 else if (isDatabaseAdministrator)
                 {
-                    logMessage = Messages.WindowsUserHasBeenAddedAsDatabaseAdministrator;
+                    logMessage = MsgResources.WindowsUserHasBeenAddedAsDatabaseAdministrator;
                 }
 
-                dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(dataSource.ID.ToString(), ConnectionLogMessage.UserAdded, windowsUsername, Messages.WindowsUserHasBeenAdded + logMessage));
+                dataSource.Log.LogAdministrationAudit(new LogAdministrationAuditInfo(dataSource.ID.ToString(), ConnectionLogMessage.UserAdded, windowsUsername, MsgResources.WindowsUserHasBeenAdded + logMessage));
                 return true;
             }
             catch (Exception ex)
@@ -1704,7 +1704,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             try
             {
-                if (DebugManager.Instance.IsDebugLevel(DebugLevel.Security))
+                if (OptionService.Options.IsDebugLevel(DebugLevel.Security))
                 {
                     UIService.ShowWarningMessage(string.Format(MsgResources.UnableToFindIntegratedUserWithDefault, securityDataSource.CurrentLoggedUserName), false);
                 }
@@ -2009,7 +2009,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             CustomSecurity = securityInfo.CustomSecurity;
             CurrentRoles = securityInfo.CurrentRolesForOfflineOnly;
             RepositoryManager.UserRepositoryInfos = securityInfo.Repositories;
-            Preferences.UserOverrideString = securityInfo.UserOverrideString;
+            ConnectionOverrideManager.ConnectionUserOverridesSaverString = securityInfo.UserOverrideString;
             UserInfoID = securityInfo.UserInfoID;
             GroupInfoManager.SetSecurityInfo(securityInfo);
             ConnectionService.DataSource.SetOfflineValues(securityInfo.SecurityValues);

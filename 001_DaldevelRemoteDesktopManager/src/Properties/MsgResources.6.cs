@@ -662,5 +662,23 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("UnableToFindTheEntryInAppleKeychain", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string WindowsUserHasBeenAdded {
+            get {
+                return ResourceManager.GetString("WindowsUserHasBeenAdded", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string WindowsUserHasBeenAddedAsAdministrator {
+            get {
+                return ResourceManager.GetString("WindowsUserHasBeenAddedAsAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string WindowsUserHasBeenAddedAsDatabaseAdministrator {
+            get {
+                return ResourceManager.GetString("WindowsUserHasBeenAddedAsDatabaseAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }
