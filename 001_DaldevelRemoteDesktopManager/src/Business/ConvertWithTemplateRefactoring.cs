@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            connection = TemplateService.FindTemplate(convertWithTemplateResult.TemplateID);
+            connection = Kernel.TemplateService.FindTemplate(convertWithTemplateResult.TemplateID);
             if (connection == null)
             {
                 return null;
@@ -111,10 +111,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // Each entry gets its own clone of the template, so the new entries never share
                 // one instance.
                 var newConnection = connection.Clone(true, convertWithTemplateResult.AddTemplateSubConnections);
-                TemplateService.SetTemplateSourceID(newConnection, true);
+                Kernel.TemplateService.SetTemplateSourceID(newConnection, true);
                 // The single KeepCredentials choice is passed for three separate
                 // credential-related arguments.
-                TemplateService.ApplySpecificSettingsToTemplate(newConnection, cx, convertWithTemplateResult.KeepHost, convertWithTemplateResult.KeepCredentials, convertWithTemplateResult.KeepCredentials, convertWithTemplateResult.KeepCredentials, convertWithTemplateResult.KeepDescription, convertWithTemplateResult.KeepGroup, convertWithTemplateResult.KeepVPN, convertWithTemplateResult.KeepInformation, convertWithTemplateResult.KeepCustomImage);
+                Kernel.TemplateService.ApplySpecificSettingsToTemplate(newConnection, cx, convertWithTemplateResult.KeepHost, convertWithTemplateResult.KeepCredentials, convertWithTemplateResult.KeepCredentials, convertWithTemplateResult.KeepCredentials, convertWithTemplateResult.KeepDescription, convertWithTemplateResult.KeepGroup, convertWithTemplateResult.KeepVPN, convertWithTemplateResult.KeepInformation, convertWithTemplateResult.KeepCustomImage);
 
                 // When this is false, the old entry's children move onto the new entry in sorted
                 // order. Otherwise only the template's sub-connections, if added, remain.

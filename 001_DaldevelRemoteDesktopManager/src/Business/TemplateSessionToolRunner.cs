@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // Keeping the template host means no password is required for the applied
                 // settings.
                 bool passwordRequired = !sessionToolConnection.Tools.KeepTemplateHost;
-                Connection template = TemplateService.FindTemplate(sessionToolConnection.Tools.TemplateID);
+                Connection template = Kernel.TemplateService.FindTemplate(sessionToolConnection.Tools.TemplateID);
                 Connection _sessionToolConnection = template;
                 if (_sessionToolConnection != null)
                 {
@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // An unknown template id ends the tool with null and opens nothing.
                     return null;
                 }
-                TemplateService.ApplySpecificSettingsToTemplate(sessionToolConnection, session, passwordRequired, true, true, true, true, true, false, true, false);
+                Kernel.TemplateService.ApplySpecificSettingsToTemplate(sessionToolConnection, session, passwordRequired, true, true, true, true, true, false, true, false);
                 // Credentials are prepared for the session, not the clone; if that fails, nothing
                 // is opened.
                 if (SessionToolManager.PrepareCredentials(session, null, ConnectionUserNameFormat.Complete, string.Empty, SessionToolsPrepareCredentialsContext.None) == false)

@@ -9,6 +9,8 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         int AgentConnectionTimeOut { get; set; }
 
+        SortableBindingList<Connection> Templates { get; }
+
         bool AllowMultipleConnectionPerSession { get; set; }
 
         bool ApplicationPasswordEncrypt { get; set; }

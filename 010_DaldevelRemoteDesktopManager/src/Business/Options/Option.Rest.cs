@@ -560,6 +560,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         }
 
         /// <summary>
+        /// The local templates: entries kept in the option file as models for new entries.
+        /// </summary>
+        public SortableBindingList<Connection> Templates => this.templates;
+
+        /// <summary>
         /// The global variables, as an array for XmlSerializer; the setter replaces the whole
         /// list.
         /// </summary>
