@@ -5,6 +5,15 @@ namespace Daldevel.RemoteDesktopManager.Properties {
     public partial class BusinessResources {
 
         /// <summary>
+        ///   Looks up a localized string similar to (None): the empty first choice of the country list.
+        /// </summary>
+        public static string CountryNone {
+            get {
+                return ResourceManager.GetString("CountryNone", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Invite requested.
         /// </summary>
         public static string CloudInvitationState_InviteRequested {

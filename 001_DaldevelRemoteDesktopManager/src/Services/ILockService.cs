@@ -11,6 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         string DuoAuthenticationAccountName { get; set; }
         bool EnsureApplicationUnlocked(string password, bool localKeyAlreadyObtained = false);
+        void SaveApplicationLogon(string password, int nIterations = 1000);
         string GoogleAuthenticatorKey { get; set; }
         bool IsEncryptionSupported { get; }
         bool IsLocked { get; }

@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.DefaultTemplatePath = string.Empty;
             this.PromptForCredentialsOnEmptyPrivateVaultSearchResult = false;
             this.SearchForSimilarCredentialsOnEmptyPrivateVaultSearchResult = false;
-            this.CloseAllConnectionAction = CloseAllConnectionAction.DoNothing;
+            this.CloseAllConnectionAction = CloseAllConnectionAction.None;
             this.FavoriteListViewShowGroups = false;
             this.UILayoutOption = new OptionUILayout();
             this.IncludeDocumentsInFilter = false;
@@ -121,14 +121,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.NotificationDelay = 10*60;
             this.NotificationDontShowExpiredAfterCount = 7;
             this.ClipboardSecureCopyDelay = 30;
-            this.ClipboardCopy = ClipboardCopyMethod.KeepFormatting;
-            this.CredentialCopyOption = CredentialCopyOptionMode.None;
+            this.ClipboardCopy = ClipboardCopyMethod.Default;
+            this.CredentialCopyOption = CredentialCopyOptionMode.Default;
             this.DefaultConnectionTabVisibility = DefaultBoolean.Default;
             this.LocalLogDateFilter = DateFilter.Today;
             this.LocalLogDateUsed = false;
             this.LocalLogVersion = string.Empty;
             this.LocalLogMessage = string.Empty;
-            this.LocalLogRecord = LocalLogRecordType.LogToMachineAndGlobal;
+            this.LocalLogRecord = LocalLogRecordType.Both;
             this.LogGlobalDateFilter = DateFilter.Today;
             this.ReOpenLastDatasource = false;
             this.UseDefaultRegistration = false;
@@ -141,9 +141,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.EnsureKeePassPresent = false;
             this.RDMOUrl = string.Empty;
             this.KeePassDelay = 60;
-            this.KeePassNameFilteringMode = KeePassNameFilteringMode.Exact;
+            this.KeePassNameFilteringMode = KeePassNameFilteringMode.ExactMatch;
             this.KeePassNameFilteringCaseSensitive = DefaultBoolean.Default;
-            this.KeePassFileChecking = TriStateBoolean.Undefined;
+            this.KeePassFileChecking = TriStateBoolean.Default;
             this.TreeViewFullRowSelect = false;
             // 65001 is the Windows code page number for UTF-8.
             this.CommandLineCodePage = 65001;
@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.UsePuttyActiveX = false;
             this.AgentConnectionTimeOut = 15;
             this.DuplicateEntrySuffix = " - Copy";
-            this.DuplicateEntrySuffixMethod = DuplicateEntrySuffixMethod.Default;
+            this.DuplicateEntrySuffixMethod = DuplicateEntrySuffixMethod.Auto;
             this.DuplicateEntryStartAtFormat = string.Empty;
             this.WakeOnLANBroadcastIPAddress = string.Empty;
             this.NavBarDefaultOpenConnectionMode = OpenConnectionMode.Default;
@@ -233,8 +233,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.DefaultOpenEmbedded = false;
             this.ShowCredentialInTrayIcon = false;
             this.SelectedNewEntryNode = ItemTypeEnum.All;
-            this.DefaultDataEntryDisplayMode = ConnectionDisplayMode.Tab;
-            this.DataSourceLocation = DataSourceLocation.DataEntry;
+            this.DefaultDataEntryDisplayMode = ConnectionDisplayMode.Embedded;
+            this.DataSourceLocation = DataSourceLocation.Default;
             this.RepositoryLocation = RepositoryLocation.Default;
             this.TreeViewItemHeight = 25;
             this.UseConnectionColorInTabText = false;
@@ -267,10 +267,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
             // This value is assigned before SetCheckForUpdateType runs, so the call always sees
             // it. Anything the call assigns overrides it.
-            this.CheckForUpdateType = AutoUpdateType.RDMHotFixNotSupported;
+            this.CheckForUpdateType = AutoUpdateType.Default;
             this.SetCheckForUpdateType();
             this.LoginAttemptDateFilter = DateFilter.Today;
-            this.ConnectionConstructorType = ConnectionConstructorType.AnyAllowedClone;
+            this.ConnectionConstructorType = ConnectionConstructorType.Default;
             // The Terminal and Inventory sub-options get fresh instances so each Option owns its
             // own copies rather than sharing them.
             Terminal = new TerminalOption();
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.AutoRefreshStateInterval = 600;
             // The level is stored as the int value of the ProfilerLog enum, not as the enum
             // itself.
-            this.ProfilerLevel = ((int)ProfilerLog.Info);
+            this.ProfilerLevel = 0;
             this.ProfilerShowByThread = false;
             this.TodoFilterOption = new TodoFilterOption();
             this.MultiOpenConnectionWarning = false;
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.AMTKVMDisplayMode = ConnectionDisplayMode.Default;
             this.AMTKVMVNCType = VNCType.UltraVNC;
             this.AMTKVMRedirectionType = IntelAMTKVMRedirectionType.TCPRedirection;
-            this.DefaultVNCSelectDisplayMode = VNCSelectDisplayMode.BuiltinViewer;
+            this.DefaultVNCSelectDisplayMode = VNCSelectDisplayMode.Default;
             this.AllowEmptyRDPPassword = false;
             this.DefaultRDPClientSpec = RDPClientSpec.Default;
             this.RDPDisplayMode = ConnectionDisplayMode.Default;
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.RDPLoadAddOnsMode = DefaultBoolean.Default;
             this.RDPReconnectOnWorkAreaMonitorChange = false;
             this.FreeRDPGatewayTransport = FreeRDPGatewayTransport.Auto;
-            this.FreeRDPCodecLevel = FreeRDPCodecLevel.None;
+            this.FreeRDPCodecLevel = FreeRDPCodecLevel.Default;
             this.RDPSendInputAsUnicode = DefaultBoolean.Default;
             this.RDPCustomWidth = 0;
             this.RDPCustomHeight = 0;
@@ -359,9 +359,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.UseDirectXRenderingInVNC = false;
             this.AMTDisplayMode = ConnectionDisplayMode.Default;
             this.AMTWebSecurityType = IntelAMTWebSecurityType.Default;
-            this.AMTWebAuthMethodType = IntelAMTAuthMethodType.APM;
+            this.AMTWebAuthMethodType = IntelAMTAuthMethodType.Default;
             this.ShareUsageData = false;
-            this.DefaultAWSConsoleRegion = AmazonRegionEndpoint.UsEast1;
+            this.DefaultAWSConsoleRegion = AmazonRegionEndpoint.USEastVirginia;
             this.TrueKeyDeviceToken = String.Empty;
             this.TrueKeyDeviceID = String.Empty;
             this.SynchronizerAutomaticRefreshTimer = 60;

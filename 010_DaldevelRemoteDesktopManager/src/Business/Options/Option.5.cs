@@ -6,6 +6,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.Utils;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
     public partial class Option : IOption, IAppConfigOptions

@@ -10,6 +10,8 @@ using System.Xml.Serialization;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Services;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
     /// <summary>
@@ -550,6 +552,23 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             this.excludeDataSources = true;
         }
 
+        /// <summary>
+        /// Empties the data source list and drops the cached array, so the next read rebuilds it.
+        /// </summary>
+        void DataSourceListClear()
+        {
+            this.dataSourceList.Clear();
+            this.dataSourceArray = null;
+        }
+
+        /// <summary>
+        /// Platform hooks the constructor runs after setting the defaults; this version keeps
+        /// those defaults and implements neither.
+        /// </summary>
+        partial void SetCheckForUpdateType();
+
+        partial void SetDefaultSSHTerminalColor();
+
         public bool ShouldSerializeDataSourcesLegacy()
         {
             return !this.excludeDataSources;
@@ -584,11 +603,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         [DefaultValue(false)]
         public bool UseZipCryptoCompression { get; set; }
-
-        /// <summary>
-        /// The local templates, kept in the options.
-        /// </summary>
-        public SortableBindingList<Connection> Templates => this.templates;
 
         /// <summary>
         /// The saved report settings, as an array for XmlSerializer; the setter replaces the

@@ -8,6 +8,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Services;
+using RemoteDesktopManager.Business.Shared.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
@@ -230,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public int RDPScreenSizeOverrideRdpScreenHeight =>
             RDPScreenSizeOverride == ScreenSize.Custom
                 ? RDPScreenSizeOverrideCustomHeight
-                : Consts.RDP_SCREEN_HEIGHT[(int)RDPScreenSizeOverride];
+                : RDPConnection.RDP_SCREEN_HEIGHT[(int)RDPScreenSizeOverride];
 
         /// <summary>
         /// Same rule as the height: Custom uses the user's width, and other values index
@@ -239,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public int RDPScreenSizeOverrideRdpScreenWidth =>
             RDPScreenSizeOverride == ScreenSize.Custom
                 ? RDPScreenSizeOverrideCustomWidth
-                : Consts.RDP_SCREEN_WIDTH[(int)RDPScreenSizeOverride];
+                : RDPConnection.RDP_SCREEN_WIDTH[(int)RDPScreenSizeOverride];
 
         [DefaultValue(RDPSessionLogoffTimeout.NoTimeout)]
         public RDPSessionLogoffTimeout RDPSessionLogoffTimeout { get; set; } = RDPSessionLogoffTimeout.NoTimeout;
@@ -375,25 +376,25 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         }
 
         /// <summary>
-        /// Checks the value from h() in BiometricValidation mode, so it reports validity without
+        /// Checks the default password in BiometricValidation mode, so it reports validity without
         /// storing anything again.
         /// </summary>
         bool ValidateStoredPassword()
         {
-            return B(h(), OptionsPasswordValidationMethod.BiometricValidation);
+            return B(GetDefaultPassword(), OptionsPasswordValidationMethod.BiometricValidation);
         }
 		
         bool ValidatePassword(string password, OptionsPasswordValidationMethod method)
         {
             bool isValid = UnsafeEncryptionManager.Deobfuscate(SafeApplicationPasswordInfo, password) != null;
 
-            if (method != OptionsPasswordValidationMethod.PasswordEncrypt || !LockService.IsEncryptionSupported)
+            if (method != OptionsPasswordValidationMethod.PasswordEncrypt || !Kernel.LockService.IsEncryptionSupported)
                 return isValid;
 
             // When the stored info holds the default password, the real password lives with
             // LockService, so the check goes there and the local result is ignored.
             if (IsDefaultPasswordSet())
-                return LockService.EnsureApplicationUnlocked(password, false);
+                return Kernel.LockService.EnsureApplicationUnlocked(password, false);
 
             // A valid password is stored again through A, which moves it into LockService storage
             // when the condition in StorePassword holds.
@@ -405,11 +406,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 		
         void StorePassword(string password, OptionsPasswordValidationMethod method)
         {
-            if (method == OptionsPasswordValidationMethod.PasswordEncrypt && j.v)
+            if (method == OptionsPasswordValidationMethod.PasswordEncrypt && Kernel.LockService.IsEncryptionSupported)
             {
                 SafeApplicationPasswordInfo = ObfuscationUtils.Obfuscate(GetObfuscationKey(), GetDefaultPassword());
                 ApplicationPasswordEncrypt = !string.IsNullOrEmpty(password);
-                j.h(password, 1751);
+                Kernel.LockService.SaveApplicationLogon(password, 1751);
                 return;
             }
 

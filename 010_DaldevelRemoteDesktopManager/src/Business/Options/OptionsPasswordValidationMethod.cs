@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
     public enum OptionsPasswordValidationMethod
     {
         PasswordEncrypt = 0,
-        Legacy = 1
+        Legacy = 1,
+        // Checks the password without storing it again.
+        BiometricValidation = 2
     }
 }
