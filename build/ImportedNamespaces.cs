@@ -38,7 +38,6 @@ namespace Daldevel.Controls.Managers { }
 namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
-namespace Daldevel.Cryptography.Argon2 { }
 namespace Daldevel.Data.Business.DatabaseManagementService { }
 namespace Daldevel.Data.Core { }
 namespace Daldevel.DatabaseUpgrade { }
@@ -123,7 +122,6 @@ namespace Daldevel.RemoteDesktopManager.Business.CredentialManager.Managers { }
 namespace Daldevel.RemoteDesktopManager.Business.CredentialPassStrategies { }
 namespace Daldevel.RemoteDesktopManager.Business.Credentials { }
 namespace Daldevel.RemoteDesktopManager.Business.Crypto { }
-namespace Daldevel.RemoteDesktopManager.Business.Cryptography { }
 namespace Daldevel.RemoteDesktopManager.Business.CyberArkAIMService { }
 namespace Daldevel.RemoteDesktopManager.Business.DDNSManager { }
 namespace Daldevel.RemoteDesktopManager.Business.Dashboard { }
@@ -248,7 +246,6 @@ namespace Daldevel.RemoteDesktopManager.Controllers { }
 namespace Daldevel.RemoteDesktopManager.CoreUtils.AddOns.Protocols { }
 namespace Daldevel.RemoteDesktopManager.Credential { }
 namespace Daldevel.RemoteDesktopManager.CredentialEventArgs { }
-namespace Daldevel.RemoteDesktopManager.Cryptography { }
 namespace Daldevel.RemoteDesktopManager.CtrlProvider { }
 namespace Daldevel.RemoteDesktopManager.CustomConnection.Amazon { }
 namespace Daldevel.RemoteDesktopManager.CustomConnection.Apple { }

@@ -484,6 +484,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         BRAROVANConsole,
 
+        // The launcher and the hub importer editions, which ApplicationManager asks about.
+        Launcher,
+        HubImporter,
+
         /// <summary>
         /// Used to clear the list. On default list, this item does 
         /// not display any application type filter.

@@ -339,9 +339,9 @@ namespace Daldevel.Utils
 
         public static string FromBytes(byte[] bytes) => bytes == null ? string.Empty : RemoveBOM(Encoding.UTF8.GetString(bytes));
 
-        public static string EncodeBase64(byte[] bytes) => bytes == null ? string.Empty : Convert.ToBase64String(bytes);
+        public static string EncodeBase64(this byte[] bytes) => bytes == null ? string.Empty : Convert.ToBase64String(bytes);
 
-        public static byte[] DecodeBase64(string value) => string.IsNullOrEmpty(value) ? new byte[0] : Convert.FromBase64String(value);
+        public static byte[] DecodeBase64(this string value) => string.IsNullOrEmpty(value) ? new byte[0] : Convert.FromBase64String(value);
 
         /// <summary>
         /// Two upper-case hex digits per byte.

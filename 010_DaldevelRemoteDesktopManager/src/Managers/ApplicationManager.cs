@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                return ApplicationManager.Descriptor.ApplicationProductId == ApplicationProductId.BRAROVANConsole;
+                return ApplicationManager.Descriptor.ApplicationType == ApplicationType.BRAROVANConsole;
             }
         }
 
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                return ApplicationManager.Descriptor.ApplicationProductId == ApplicationProductId.Launcher;
+                return ApplicationManager.Descriptor.ApplicationType == ApplicationType.Launcher;
             }
         }
 

@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using Daldevel.Compression;
-using Daldevel.RemoteDesktopManager.Business.Cryptography;
 using Daldevel.RemoteDesktopManager.Business.DatabaseUpgrade;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
