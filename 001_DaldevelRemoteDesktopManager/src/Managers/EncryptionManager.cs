@@ -14,6 +14,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static MD5CryptoServiceProvider _md5;
         private static MD5CryptoServiceProvider MD5 { get { return _md5 ?? (_md5 = new MD5CryptoServiceProvider()); } }
 
+        /// <summary>
+        /// Whether the local encryption key is kept behind the fingerprint; the option manager
+        /// sets it from the first data source when the sensitive options load.
+        /// </summary>
+        public static bool ProtectWithFingerprint { get; set; }
+
         //CalculateHash for image
         public static string CalculateMD5(byte[] image)
         {

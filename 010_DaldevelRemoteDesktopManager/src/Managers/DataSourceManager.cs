@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static bool IsDataSourceOnline(BaseConnectionDataSource dataSource)
         {
-            using (DebugStopwatch _ = DebugStopwatchManager.Create("IsDataSourceOnline", true, ProfilerLevel.Specific))
+            using (DebugStopwatch _ = DebugStopwatchManager.Create("IsDataSourceOnline", true, ProfilerLevel.Other))
             {
                 if (dataSource.SupportPingOnline)
                 {
@@ -1003,7 +1003,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                         if (UIService.ConfigureGoogleAuthenticator(info))
                         {
-                            LockService.GoogleAuthenticatorKey = info.Key;
+                            Kernel.LockService.GoogleAuthenticatorKey = info.Key;
                         }
                         else
                         {

@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (Options.DataSourcesLegacy.Length > 0)
                 encryption = Options.DataSourcesLegacy[0].ProtectWithFingerprint;
 
-            if (Options.EncryptedDataSources == null || Options.EncryptedDataSources.IsEmpty())
+            if (Options.EncryptedDataSources == null || Options.EncryptedDataSources.Length == 0)
                 return;
 
             // Keeps one pre-migration copy. File.Copy without overwrite throws when the copy

@@ -931,6 +931,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			set;
 		}
 
+		/// <summary>
+		/// Sits between a data source's type name and its XML where the option file stores the
+		/// data sources as strings; the reader skips exactly five characters after the type name.
+		/// </summary>
+		public const string VersioningTag = "|VER|";
+
+		/// <summary>
+		/// Position of the data source in the list; the option file sorts them by it on load.
+		/// </summary>
+		[DefaultValue(0)]
+		public int Order { get; set; }
+
 		[DefaultValue("")]
 		public string VersionStamp
 		{

@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                                 continue;
                             }
 
-                            var o = SerializationManager.LoadObjectFromString(content, type) as BaseConnectionDataSource;
+                            var o = SerializationManager.LoadObjectFromString(content, type, false) as BaseConnectionDataSource;
 
                             if (o != null)
                             {
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                                         continue;
                                     }
                                     
-                                    var o = SerializationManager.LoadObjectFromString(strContent, type) as BaseConnectionDataSource;
+                                    var o = SerializationManager.LoadObjectFromString(strContent, type, false) as BaseConnectionDataSource;
 
                                     if (o != null)
                                     {
@@ -239,7 +239,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                 {
                     // Each source is stamped with the current version before it is serialized, so
                     // the stored string records the format it was written with.
-                    item.VersionStamp = Daldevel.RemoteDesktopManager.Managers.DataSourceVersionManager.VersionStamp;
+                    item.VersionStamp = AuthenticationManager.VersionStamp;
                     // The type name comes first and the tag comes right after it. The setter
                     // splits on the first tag to find the type, so the order must stay.
                     var s = @"" + item.GetType().Name + BaseConnectionDataSource.VersioningTag + SerializationManager.SaveObjectToString(item);

@@ -540,6 +540,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// <summary>
         /// The licence token, obfuscated; LocalLicenseToken reads and writes it.
         /// </summary>
+        /// <summary>
+        /// The password of the Daldevel account, encrypted or Base64 encoded;
+        /// DaldevelAccountApplicationPassword reads and writes it.
+        /// </summary>
+        [DefaultValue("")]
+        public string SafeDaldevelAccountApplicationPassword { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The key that obfuscates the stored data sources and encrypts the two-factor values:
+        /// the application password when one is set, else the built-in default.
+        /// </summary>
+        string GetApplicationPasswordForEncryption()
+        {
+            return ApplicationPassword != null ? StringUtils.SecureStringToString(ApplicationPassword) : GetDefaultPassword();
+        }
+
         [DefaultValue("")]
         public string SafeLocalLicenseToken { get; set; } = string.Empty;
 

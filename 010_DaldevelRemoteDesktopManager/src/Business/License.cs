@@ -1,0 +1,23 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Checks on the form of a licence serial. Serials are not checked against the licensing
+    /// service here: a serial is invalid only when it carries no key (blank, or nothing but
+    /// zeros and dashes).
+    /// </summary>
+    public static class License
+    {
+        /// <summary>The serial that stands for "no serial" in the stored settings.</summary>
+        public const string EMPTY_SERIAL_KEY = "00000-00000-00000-00000-00000";
+
+        public static bool IsEmptySerial(string serial)
+        {
+            return string.IsNullOrWhiteSpace(serial) || serial.Trim().Trim('0', '-').Length == 0;
+        }
+
+        public static bool IsInvalid(string serial)
+        {
+            return IsEmptySerial(serial);
+        }
+    }
+}
