@@ -36,7 +36,7 @@ namespace Daldevel.Utils
             return secureString;
         }
 
-        public static string NullToEmpty(string value) => value ?? string.Empty;
+        public static string NullToEmpty(this string value) => value ?? string.Empty;
 
         public static bool IsNullOrEmpty(SecureString value) => value == null || value.Length == 0;
 

@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             ConnectionManager.DataSource.Security.IsSupported &&
             !OfflineManager.IsOffline &&
             ConnectionManager.DataSource.IsDataSourceSettingsSupported &&
-            SecurityRoleManager.HasAccess(Daldevel.RemoteDesktopManager.SecurityRoleDataSourceRight.DataSourceSaveSettings);
+            SecurityRoleManager.HasAccess(Daldevel.RemoteDesktopManager.SecurityRoleDataSourceRight.DataSourceSettings);
 
         #endregion
 
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // An embedded private vault with no file name of its own takes the data
                     // source's file name.
-                    if (dataSource.PrivateVaultConnectionType == PrivateVaultConnectionType.Embedded)
+                    if (dataSource.PrivateVaultConnectionType == PrivateVaultConnectionType.Default)
                     {
                         if (string.IsNullOrEmpty(dataSource.PrivateVaultFileName))
                         {
@@ -989,9 +989,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (dataSourceSettings.ForceApplicationGoogleAuthentification)
                 {
-                    if (String.IsNullOrEmpty(PolicyManager.Policy.ForceDataSourceGoogleAuthentificationIsConfigured))
+                    if (!PolicyManager.Policy.ForceDataSourceGoogleAuthentificationIsConfigured)
                     {
-                        if (UIService.ShowQuestionMessage(MsgResources.YouNeedToHaveAGoogleAuthenticatorAccountToLogonDoYouWantToConfigureIt, UIResources.butConfigure, UIResources.butCancel) == MessageType.Cancel)
+                        if (UIService.ShowQuestionMessage(MsgResources.YouNeedToHaveAGoogleAuthenticatorAccountToLogonDoYouWantToConfigureIt, UIResources.butConfigure, UIResources.butCancel) == System.Windows.Forms.DialogResult.Cancel)
                         {
                             // Only the Google Authenticator cancellations set this flag, so the
                             // cleanup in finally does not run for the two-factor error above.
