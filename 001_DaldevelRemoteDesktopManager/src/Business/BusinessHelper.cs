@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// with 22 gives "[fe80::1:22]". A host without a bracket still gets "]" added. A port of 0
         /// leaves the host unchanged.
         /// </summary>
-        public static string AddPortToHost(string host, int port)
+        public static string AddPortToHost(this string host, int port)
         {
             if (port != 0)
             {

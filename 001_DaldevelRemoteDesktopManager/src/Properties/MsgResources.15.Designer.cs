@@ -427,6 +427,12 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             }
         }
         
+        public static string UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid {
+            get {
+                return MsgResources.ResourceManager.GetString("UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid", MsgResources.ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
         public static string UnableToConnectToDropBox {
             get {
                 return MsgResources.ResourceManager.GetString("UnableToConnectToDropBox", MsgResources.ceca07e7ac59101e2796a1d8092a7cd7d);

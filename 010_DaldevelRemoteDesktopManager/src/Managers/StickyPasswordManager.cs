@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             public void Open(byte[] db)
             {
                 // A new GUID per Open keeps two vault databases from sharing one file name.
-                this._databaseFile = Utils.FileUtils.Combine(FileManager.TempDirectory, $"{Guid.NewGuid()}.db3");
+                this._databaseFile = Daldevel.Utils.FileUtils.Combine(FileManager.TempDirectory, $"{Guid.NewGuid()}.db3");
 
                 try
                 {
