@@ -36,7 +36,7 @@ namespace Daldevel.Utils
             return secureString;
         }
 
-        public static string NullToEmpty(string value) => value ?? string.Empty;
+        public static string NullToEmpty(this string value) => value ?? string.Empty;
 
         public static bool IsNullOrEmpty(SecureString value) => value == null || value.Length == 0;
 
@@ -144,7 +144,7 @@ namespace Daldevel.Utils
         /// <summary>
         /// Appends the group separator unless the value is empty or already ends with it.
         /// </summary>
-        public static string EnsureTraillingSlash(string value)
+        public static string EnsureTraillingSlash(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {
