@@ -1,4 +1,4 @@
-using Daldevel.RemoteDesktopManager.Managers;
+using static Daldevel.RemoteDesktopManager.Managers.VariableManager;
 using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager
