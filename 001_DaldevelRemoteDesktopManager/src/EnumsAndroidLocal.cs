@@ -12,7 +12,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         Unknown,
         Account,
-        Local
+        Local,
+        // The names the Dropbox data source uses: whether the file is sent up or fetched.
+        Upload,
+        Download
     }
 
     public enum DuoAuthenticationStatus

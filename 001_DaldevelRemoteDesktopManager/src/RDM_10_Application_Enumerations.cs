@@ -362,6 +362,11 @@ namespace Daldevel.RemoteDesktopManager
         ChinaBeijing,
 
         USGovCloudWestOregon,
+
+        // The region codes that the S3 data source and S3Manager name.
+        AFSouth1, APNortheast1, APNortheast2, APNortheast3, APSouth1, APEast1, APSoutheast1, APSoutheast2,
+        CACentral1, CNNorth1, CNNorthWest1, EUCentral1, EUSouth1, EUWest1, EUWest2, EUWest3, EUNorth1,
+        MESouth1, SAEast1, USEast1, USEast2, USWest1, USWest2, USGovCloudEast1, USGovCloudWest1,
     }
 
     public enum AppleVPNMethod

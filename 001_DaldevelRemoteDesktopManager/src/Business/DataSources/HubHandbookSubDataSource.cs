@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return EngineCurrencyManager.DataSourceEngine.FindConnection(connectionId, null);
         }
 
-        private void HandleApiException(Hub.Clients.ApiException apiException)
+        private void HandleApiException(Daldevel.Hub.Clients.ApiException apiException)
         {
             (Parent as IHubApiExceptionHandler)?.HandleApiException(apiException);
         }

@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			return null;
 		}
 
-        private void HandleApiException(Hub.Clients.ApiException e)
+        private void HandleApiException(Daldevel.Hub.Clients.ApiException e)
         {
             // Exceptions are dropped when the parent does not implement the handler interface.
             if (Parent is IHubApiExceptionHandler hubApiExceptionHandler)

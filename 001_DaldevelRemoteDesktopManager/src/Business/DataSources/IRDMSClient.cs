@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		BaseResultEntity CheckOut(Guid connectionID, string comment, DateTime? expirationDate);
 		ConnectionHandbookPage CreateConnectionHandbookPage(ConnectionHandbookPage connectionHandbookPage);
-		BaseResultEntity DeleteAttachment(Entities.RDMOAttachmentItem attachment);
+		BaseResultEntity DeleteAttachment(RDMOAttachmentItem attachment);
 		bool DeleteConnection(Connection connection);
 		/// <summary>
 		/// History and page keys differ by call: a string here, an int for settings and group
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		BaseResultEntity UnlockUsers(String[] users);
 		ConnectionHandbookPage UpdateConnectionHandbookPage(ConnectionHandbookPage connectionHandbookPage);
 		BaseResultEntity UpdateLogEntry(LogEntryEntity logEntry);
-        BaseResultEntity UpdateLogEntryEnd(Managers.LogConnectionClosedInfo logEntryId, DateTime endDateTime, string closePrompt);
+        BaseResultEntity UpdateLogEntryEnd(LogConnectionClosedInfo logEntryId, DateTime endDateTime, string closePrompt);
 		BaseResultEntity UpdateUserName(UserEntity user);
 		/// <summary>
 		/// Attachment documents travel as whole byte arrays in both directions, so a file is held

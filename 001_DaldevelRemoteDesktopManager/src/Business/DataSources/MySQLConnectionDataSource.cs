@@ -20,6 +20,7 @@ using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.Utils;
 using MySqlConnector;
+using DataTable = System.Data.DataTable;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

@@ -299,7 +299,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// Only this VPN overload checks IsSupported up front. The others rely on InsertLogEntry's
 		/// own check, which runs after the entry has already been built.
 		/// </summary>
-		protected override void InsertLog(Daldevel.RemoteDesktopManager.Managers.LogVPNClosedInfo info)
+		protected override void InsertLog(Daldevel.RemoteDesktopManager.LogVPNClosedInfo info)
 		{
 			if (OfflineManager.IsOffline || info == null || !this.IsSupported)
 			{
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			this.InsertLogEntry(logEntryEntity);
 		}
 
-		protected override void InsertLog(Daldevel.RemoteDesktopManager.Managers.LogVPNOpenedInfo info)
+		protected override void InsertLog(Daldevel.RemoteDesktopManager.LogVPNOpenedInfo info)
 		{
 			if (OfflineManager.IsOffline || info == null)
 			{
@@ -407,13 +407,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// There is no null check on info, unlike the other overloads. A null info or a null
 		/// Connection throws here.
 		/// </summary>
-		protected override void InsertLog(Daldevel.RemoteDesktopManager.Managers.LogConnectionInfo info, ConnectionLogMessage connectionLogMessage)
+		protected override void InsertLog(Daldevel.RemoteDesktopManager.LogConnectionInfo info, ConnectionLogMessage connectionLogMessage)
 		{
 			if (OfflineManager.IsOffline)
 			{
 				return;
 			}
-			Daldevel.RemoteDesktopManager.Managers.LogConnectionInfo logConnectionInfo = info;
+			Daldevel.RemoteDesktopManager.LogConnectionInfo logConnectionInfo = info;
 			Daldevel.RemoteDesktopManager.Business.Connection connection = logConnectionInfo.Connection;
 			string securityGroup = LogSubDataSource.GetSecurityGroup(connection) as string;
 			LogEntryEntity logEntryEntity = new LogEntryEntity();
@@ -474,7 +474,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			this.InsertLogEntry(logEntryEntity);
 		}
 
-		protected override void InsertLog(Daldevel.RemoteDesktopManager.Managers.LogConnectionOpenedInfo info)
+		protected override void InsertLog(Daldevel.RemoteDesktopManager.LogConnectionOpenedInfo info)
 		{
 			if (OfflineManager.IsOffline || info == null)
 			{
@@ -523,7 +523,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// Closing updates the existing entry by ResultID rather than inserting a new one. new Guid
 		/// throws if ResultID is not a valid GUID string.
 		/// </summary>
-		public override void LogConnectionClosed(Daldevel.RemoteDesktopManager.Managers.LogConnectionClosedInfo info)
+		public override void LogConnectionClosed(Daldevel.RemoteDesktopManager.LogConnectionClosedInfo info)
 		{
 			if (OfflineManager.IsOffline || info == null)
 			{

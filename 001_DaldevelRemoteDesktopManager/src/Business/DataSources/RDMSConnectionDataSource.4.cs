@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             Client.UpdateAccessRequestStatus(id, status);
         }
 
-        internal override ISecurityProvider CreateSecurityProviderPrivate(string clientKey)
+        internal override ISecurityProvider CreateSecurityProvider(string clientKey)
         {
             return new NoSecurityProvider();
         }
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         #endregion Profiling
 
-        private static DatabaseConnectionInformation CreateDatabaseConnectionInformation(ConnectionWrapper wrapper, ConnectionEngine engine)
+        private static DatabaseConnectionInformation CreateDatabaseConnectionInformation(CachedConnectionData wrapper, ConnectionEngine engine)
         {
             // A null RepositoryID on the entity falls back to the engine's repository.
             return new DatabaseConnectionInformation

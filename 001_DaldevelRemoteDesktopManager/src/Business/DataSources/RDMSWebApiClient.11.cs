@@ -319,5 +319,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         #endregion
+
+        /// <summary>
+        /// A web call that the retry wrapper runs, and runs again after a lost session.
+        /// </summary>
+        private delegate TU WebMethodDelegate<out TU>() where TU : BaseResultEntity;
     }
 }

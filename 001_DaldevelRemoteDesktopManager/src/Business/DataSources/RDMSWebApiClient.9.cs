@@ -7,14 +7,12 @@ using Daldevel.Hub.Clients;
 using Daldevel.RemoteDesktopManager.Business.AzureAD;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Business.Models;
-using Daldevel.RemoteDesktopManager.Business.OfflineData;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.SSWebService;
 using Daldevel.RemoteDesktopManager.SSWebService101;
 using Daldevel.Server.ApiWrapper;
 using Daldevel.Server.ApiWrapper.Models;
 using Daldevel.Utils;
-using ProxyType = Daldevel.RemoteDesktopManager.SSWebService101.ProxyType;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources {
     public sealed partial class RDMSWebApiClient {

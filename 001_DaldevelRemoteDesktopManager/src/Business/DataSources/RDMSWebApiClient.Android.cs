@@ -269,8 +269,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return t.Result;
         }
 
-        private InfoDataEntity<string[]> GenerateAlternateBackupCodes() => WebClient.GenerateAlternateBackupCodes();
-
         /// <summary>
         /// Calls wrapped in Prepare run the login preparation first and return null when there is
         /// no data source.
@@ -279,72 +277,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         private InfoMultipleDataEntity<AccessRequestEntity> GetAllAccessRequests() => WebClient.GetAllAccessRequests();
 
-        private InfoDataEntity<AccountInfoEntity> GetAccountInfo() => Prepare(() => webClient.GetAccountInfo());
-
-        private InfoDataEntity<PamCheckout[]> GetActivePendingPamCheckouts() => WebClient.GetActivePendingPamCheckouts();
-
-        private InfoDataEntity<string> GetConnectionOverridesHash() => WebClient.GetConnectionOverridesHash();
-
-        private InfoDataEntity<CustomUserPasswordPolicy> GetCustomUserPasswordPolicy() => webClient.GetCustomUserPasswordPolicy();
-
-        private InfoDataEntity<DataSourceInfoEntity> GetDataSourceInfo() => WebClient.GetDataSourceInfo();
-
-        private InfoDataEntity<DataSourcePermissionModel> GetDataSourcePermissions() => WebClient.GetDataSourcePermissions();
-
-        private InfoMultipleDataEntity<DataSourceSettingHistoryEntity> GetDataSourceSettingHistories() => WebClient.GetDataSourceSettingHistories();
-
-        private InfoMultipleDataEntity<Gateway> GetDaldevelGateways() => WebClient.GetDaldevelGateways();
-
         private InfoDataEntity<DataSourceSettings> GetDataSourceSettings() => WebClient.GetDataSourceSettings(true);
 
         private InfoDataEntity<bool> GetForcePublicIpValidation() => Prepare(() => webClient.GetForcePublicIPValidation());
 
-        private InfoMultipleDataEntity<GroupInfoEntity> GetGroupInfos() => WebClient.GetGroupInfos();
-
-        private InfoMultipleDataEntity<string> GetGroupNames() => WebClient.GetGroupNames();
-
         private InfoDataEntity<LoginEntity> GetLoginEntity() => webClient.LoginInfoData();
-
-        private InfoMultipleDataEntity<string> GetLogProfilers() => WebClient.GetLogProfilers();
-
-        private InfoMultipleDataEntity<string> GetMachineNames() => WebClient.GetMachineNames();
-
-        private InfoMultipleDataEntity<ConnectionLogEntity> GetOpenedConnectionsAllVaults() => WebClient.GetOpenedConnectionsAllVaults();
-
-        private InfoDataEntity<Server.ApiWrapper.Models.Pam.Dto.BrokeringTreeItem> GetPamBrokeringTree() => WebClient.GetPamBrokeringTree();
-
-        /// <summary>
-        /// The null-conditional operator makes this return null instead of throwing when WebClient
-        /// is null.
-        /// </summary>
-        private InfoMultipleDataEntity<RepositoryEntity> GetRepositories() => WebClient?.GetRepositories();
-
-        private InfoMultipleDataEntity<RoleEntity> GetRoles() => WebClient.GetRoles();
 
         private InfoMultipleDataEntity<RoleBaseReference> GetRolesBasic() => WebClient.GetRolesBasic();
 
-        private InfoDataEntity<ServerDiagnostic> GetServerDiagnostic() => WebClient.GetServerDiagnostic();
-
-        private InfoDataEntity<WebServerInfo> GetServerInformation() => webClient.GetServerInformation();
-
-        private InfoMultipleDataEntity<byte[]> GetServerVersions() => WebClient.GetServerVersions();
-
-        private InfoDataEntity<int> GetTwoFactorEmailInterval() => webClient.GetTwoFactorEmailInterval();
-
-        private InfoMultipleDataEntity<TwoFactorAuthenticationType> GetTwoFactorSupportedType() => webClient.GetTwoFactorSupportedType();
-
         private InfoMultipleDataEntity<string> GetUsernames() => WebClient.GetUserNames();
-
-        private InfoMultipleDataEntity<UserEntity> GetUsers() => WebClient.GetUsers();
-
-        private InfoMultipleDataEntity<Business.Models.UserListItem> GetUsersList() => WebClient.GetUsersList();
-
-        private InfoMultipleDataEntity<string> GetUsersLocked() => WebClient.GetUsersLocked();
-
-        private InfoMultipleDataEntity<System.Guid> GetUsersWithSubscription() => WebClient.GetUsersWithSubscription();
-
-        private InfoMultipleDataEntity<UserInfoTemplate> GetUserTemplates() => WebClient.GetUserTemplates();
-
-        private BaseResultEntity SendValidationCodeEmail() => Prepare(() => webClient.SendValidationCodeEmail());
     }
 }

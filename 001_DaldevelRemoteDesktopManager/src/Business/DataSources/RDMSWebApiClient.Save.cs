@@ -1,5 +1,4 @@
 using System;
-using Device = Daldevel.RemoteDesktopManager.Business.Device;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;

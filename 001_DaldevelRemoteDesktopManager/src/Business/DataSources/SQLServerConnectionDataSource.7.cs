@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using Core;
 using DataTable = Core.DataTable;
+using DataRow = System.Data.DataRow;
 using Daldevel.Analytics.EventInfos.DataSource;
 using Daldevel.Drawing;
 using Daldevel.Utils;

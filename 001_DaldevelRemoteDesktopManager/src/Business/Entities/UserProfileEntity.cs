@@ -7,7 +7,7 @@ using System.Linq;
 using System.ComponentModel;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using Strings = Daldevel.RemoteDesktopManager.Business.Resources.Strings;
+using Strings = A.Strings;
 
 
 namespace Daldevel.RemoteDesktopManager.Business.Entities

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Xml.Serialization;
-using Daldevel.RemoteDesktopManager.Business.Resources;
+using Strings = A.Strings;
 
 namespace Daldevel.RemoteDesktopManager.Business.Entities
 {

@@ -6,6 +6,9 @@ using Daldevel.WaykDen.Credentials;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources.Wayk
 {
+    // The sign-in credential of the server client, not the program's Credential namespace.
+    using Credential = Daldevel.WaykDen.Credentials.Credential;
+
     public class WaykWebAuthentication
     {
         private readonly WaykConnectionDataSource _dataSource;
