@@ -1107,7 +1107,8 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Manual,
-        ApplicationClose
+        ApplicationClose,
+        ClosingOpenedSession
     }
 
     public enum LogConnectionExportedFormat
