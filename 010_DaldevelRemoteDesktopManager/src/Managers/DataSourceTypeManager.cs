@@ -26,6 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             RegisterDataSource(new HubConnectionDataSource());
             RegisterDataSource(new MariaDBConnectionDataSource());
             RegisterDataSource(new SQLServerConnectionDataSource());
+            RegisterDataSource(new SQLiteConnectionDataSource());
             RegisterDataSource(new MySQLConnectionDataSource());
             RegisterDataSource(new SFTPConnectionDataSource());
             RegisterDataSource(new WebDavConnectionDataSource());
