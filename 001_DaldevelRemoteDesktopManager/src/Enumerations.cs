@@ -321,6 +321,11 @@ namespace Daldevel.RemoteDesktopManager
 		ViaJump,
 		ExecuteAgainstOpened,
 		Undocked,
+		// Names the callers use for the members above, and the members they add.
+		DoNothing,
+		OpenGroup,
+		TaskBarOrCurrentTab,
+		CurrentTab
 	}
 	public enum OpenedConnectionSource
 	{

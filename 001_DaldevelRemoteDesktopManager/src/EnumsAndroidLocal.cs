@@ -430,7 +430,9 @@ namespace Daldevel.RemoteDesktopManager
         Database,
         Printer,
         Domain,
-        Software
+        Software,
+        // Names the callers use for the members above, and the members they add.
+        DomainController = Domain
     }
 
     public enum GroupDashboardDisplayMode
@@ -446,7 +448,13 @@ namespace Daldevel.RemoteDesktopManager
         View,
         CopyPassword,
         ViewDashboard,
-        Edit
+        Edit,
+        // Names the callers use for the members above, and the members they add.
+        OpenChildren,
+        OpenConnectionOnTaskbar,
+        DoNothing,
+        OpenConnectionInCurrentTab,
+        DefaultValue = Default
     }
 
     public enum GroupEntryScope

@@ -138,6 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private TerminalServerConnection terminalConsole;
 		private TerminalConnectionMac terminalMac;
 		private ToolConnection tools;
+		private RecordingConnection recording;
 		private VirtualBoxConnection virtualBox;
 		private VirtualPCConnection virtualPC;
 		private VMRCConnection vmrc;
@@ -1472,6 +1473,25 @@ namespace Daldevel.RemoteDesktopManager.Business
 			set
 			{
 				tools = value;
+			}
+		}
+
+		/// <summary>
+		/// The entry's session recording settings.
+		/// </summary>
+		public RecordingConnection Recording
+		{
+			get
+			{
+				if (recording == null)
+				{
+					recording = new RecordingConnection();
+				}
+				return recording;
+			}
+			set
+			{
+				recording = value;
 			}
 		}
 

@@ -13,6 +13,11 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class GroupConnection : BaseConnection
     {
         /// <summary>
+        /// Separates the folders of a path, as in "A\B\C".
+        /// </summary>
+        public const string GroupSeparator = Daldevel.Utils.StringUtils.GroupSeparator;
+
+        /// <summary>
         /// Enum properties are not set here, so they keep their zero values. IsEmpty assumes these
         /// equal the defaults it checks against.
         /// </summary>

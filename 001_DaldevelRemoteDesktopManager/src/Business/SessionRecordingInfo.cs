@@ -23,7 +23,21 @@ namespace Daldevel.RemoteDesktopManager.Business
         public const string StreamIDAttribute = "StreamID";
         public const string DurationAttribute = "Duration";
 
+        public SessionRecordingInfo()
+        {
+        }
+
+        /// <summary>A copy with its own list of attributes.</summary>
+        public SessionRecordingInfo(SessionRecordingInfo source)
+        {
+            Host = source.Host;
+            RecordingType = source.RecordingType;
+            Attributes = source.Attributes.Select(a => new SessionRecordingAttribute { Name = a.Name, Value = a.Value }).ToList();
+        }
+
         public string Host { get; set; }
+
+        public SessionRecordingType RecordingType { get; set; }
 
         /// <summary>The named values; each name stands at most once.</summary>
         public List<SessionRecordingAttribute> Attributes { get; set; } = new List<SessionRecordingAttribute>();
@@ -50,5 +64,23 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string Name { get; set; }
 
         public string Value { get; set; }
+    }
+
+    /// <summary>
+    /// The names of the attributes that describe a recording in its info file.
+    /// </summary>
+    public static class KnownInfo
+    {
+        public const string ConnectionID = "ConnectionID";
+        public const string ConnectionLogID = "ConnectionLogID";
+        public const string ConnectionType = "ConnectionType";
+        public const string RepositoryID = "RepositoryID";
+        public const string HashValue = "HashValue";
+        public const string RecordingLength = "RecordingLength";
+        public const string StartTime = "StartTime";
+        public const string Duration = "Duration";
+        public const string RecordingFileName = "RecordingFileName";
+        public const string InfoFileName = "InfoFileName";
+        public const string StorageType = "StorageType";
     }
 }

@@ -12,6 +12,9 @@ using Daldevel.Utils;
 
     public static class GroupConnectionTypeManager
     {
+        /// <summary>The separators a folder path is split on into its folders.</summary>
+        public static readonly string[] MultiGroupingSeparator = { GroupConnection.GroupSeparator };
+
         // ///////////////////////////////////////////////////////////////////////
         // /////   CONSTRUCTORS
         // ///////////////////////////////////////////////////////////////////////
@@ -461,7 +464,7 @@ using Daldevel.Utils;
             return connection.GroupDetails.Host;
         }
 
-        public static Connection[] GetInheritedGroups(Connection connection, bool includeParent)
+        public static Connection[] GetInheritedGroups(Connection connection, bool includeParent = true)
         {
             if (connection == null)
             {

@@ -1178,4 +1178,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
         #endregion
     }
+
+    /// <summary>
+    /// The recording path FormatFileName built: the name, whether one was made, and whether none
+    /// could be made at all (a blank answer to the prompt).
+    /// </summary>
+    public class FormatFileNameResult
+    {
+        public FormatFileNameResult(string fileName, bool isValid, bool isEmpty)
+        {
+            FileName = fileName;
+            IsValid = isValid;
+            IsEmpty = isEmpty;
+        }
+
+        public string FileName { get; }
+
+        public bool IsValid { get; }
+
+        public bool IsEmpty { get; }
+    }
 }
