@@ -521,7 +521,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// With checkForTemplate set, a shared template is never counted as a session, whatever its
         /// type. Without it, only the type decides.
         /// </summary>
-        public static bool IsSessionType(Connection connection, bool checkForTemplate)
+        public static bool IsSessionType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// The Is*Type checks below share one rule: null returns false, and when checkForTemplate
         /// is set, a shared template returns false before its type is compared.
         /// </summary>
-        public static bool IsCredentialType(Connection connection, bool checkForTemplate)
+        public static bool IsCredentialType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -583,7 +583,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.Credential;
         }
 
-        public static bool IsDataEntryType(Connection connection, bool checkForTemplate)
+        public static bool IsDataEntryType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.DataEntry;
         }
 
-        public static bool IsDocumentType(Connection connection, bool checkForTemplate)
+        public static bool IsDocumentType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -659,7 +659,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.VPN;
         }
 
-        public static bool IsGroupType(Connection connection, bool checkForTemplate)
+        public static bool IsGroupType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -677,7 +677,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.Group;
         }
 
-        public static bool IsPlaylistType(Connection connection, bool checkForTemplate)
+        public static bool IsPlaylistType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -695,7 +695,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.PlayList;
         }
 
-        public static bool IsSessionScriptToolType(Connection connection, bool checkForTemplate)
+        public static bool IsSessionScriptToolType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.SessionTool;
         }
 
-        public static bool IsContactType(Connection connection, bool checkForTemplate)
+        public static bool IsContactType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {
@@ -731,7 +731,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connection.ConnectionType == ConnectionType.Contact;
         }
 
-        public static bool IsSyncType(Connection connection, bool checkForTemplate)
+        public static bool IsSyncType(Connection connection, bool checkForTemplate = true)
         {
             if (connection == null)
             {

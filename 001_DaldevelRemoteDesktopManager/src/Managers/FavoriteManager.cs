@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             SaveFavoriteFolders();
         }
 
-        public static bool IsFavorite(Connection connection, FavoriteView favoriteUI)
+        public static bool IsFavorite(Connection connection, FavoriteView favoriteUI = FavoriteView.Favorites)
         {
             if (connection == null)
                 return false;

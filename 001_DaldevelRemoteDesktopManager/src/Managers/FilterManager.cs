@@ -49,26 +49,26 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			if (string.IsNullOrEmpty(StringUtils.NullToEmpty(host).Trim()))
 				return;
 			
-			if (Settings.Default.FilterMaxItem > 0)
+			if (OptionManager.Options.FilterMaxItem > 0)
 			{
 				// Removing first keeps the history free of duplicates: adding "a" to ["b","a"]
 				// gives ["a","b"].
-				Settings.Default.Filters.Remove(host);
-				Settings.Default.Filters.Insert(0, host);
+				OptionManager.Options.Filters.Remove(host);
+				OptionManager.Options.Filters.Insert(0, host);
 
 				// Drops the oldest entries from the end; with a limit of 3 and 4 entries, the last
 				// one is removed.
-				while (Settings.Default.Filters.Count > Settings.Default.FilterMaxItem)
-					Settings.Default.Filters.RemoveAt(Settings.Default.Filters.Count - 1);
+				while (OptionManager.Options.Filters.Count > OptionManager.Options.FilterMaxItem)
+					OptionManager.Options.Filters.RemoveAt(OptionManager.Options.Filters.Count - 1);
 			}
 			else
 			{
 				// A limit of zero or less turns history off. The list is cleared, and listeners
 				// are told only if something was actually removed.
-				if (Settings.Default.Filters.Count <= 0)
+				if (OptionManager.Options.Filters.Count <= 0)
 					return;
 
-				Settings.Default.Filters.Clear();
+				OptionManager.Options.Filters.Clear();
 			}
 
 			FilterManager.RefreshFilterItems();
@@ -125,47 +125,47 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return true;
 			}
 
-            if (Settings.Default.IncludeOnlyFavoriteOnlyInFilter && !FavoriteManager.IsFavorite(connection))
+            if (OptionManager.Options.IncludeOnlyFavoriteOnlyInFilter && !FavoriteManager.IsFavorite(connection))
             {
                 return false;
             }
 
-            if (!Settings.Default.IncludeSessionsInFilter && ConnectionDefinitionManager.IsSessionType(connection))
+            if (!OptionManager.Options.IncludeSessionsInFilter && ConnectionDefinitionManager.IsSessionType(connection))
             {
                 return false;
             }
             
-            if (!Settings.Default.IncludeCredentialsInFilter && ConnectionDefinitionManager.IsCredentialType(connection))
+            if (!OptionManager.Options.IncludeCredentialsInFilter && ConnectionDefinitionManager.IsCredentialType(connection))
             {
 	            return false;
             }
 		    
-		    if (!Settings.Default.IncludeVPNInFilter && ConnectionDefinitionManager.IsVPNType(connection))
+		    if (!OptionManager.Options.IncludeVPNInFilter && ConnectionDefinitionManager.IsVPNType(connection))
             {
 	            return false;
             }			    
 
-            if (!Settings.Default.IncludeDataEntryInFilter && ConnectionDefinitionManager.IsDataEntryType(connection))
+            if (!OptionManager.Options.IncludeDataEntryInFilter && ConnectionDefinitionManager.IsDataEntryType(connection))
             {
                 return false;
             }
             
-            if (!Settings.Default.IncludeSessionToolsInFilter && ConnectionDefinitionManager.IsSessionScriptToolType(connection))
+            if (!OptionManager.Options.IncludeSessionToolsInFilter && ConnectionDefinitionManager.IsSessionScriptToolType(connection))
             {
                 return false;
             }
 
-		    if (!Settings.Default.IncludeDocumentsInFilter && ConnectionDefinitionManager.IsDocumentType(connection))
+		    if (!OptionManager.Options.IncludeDocumentsInFilter && ConnectionDefinitionManager.IsDocumentType(connection))
             {
                 return false;
             }
 
-            if (!Settings.Default.IncludeContactsInFilter && ConnectionDefinitionManager.IsContactType(connection))
+            if (!OptionManager.Options.IncludeContactsInFilter && ConnectionDefinitionManager.IsContactType(connection))
             {
                 return false;
             }
 
-            if (!Settings.Default.IncludeSyncInFilter && ConnectionDefinitionManager.IsSyncType(connection))
+            if (!OptionManager.Options.IncludeSyncInFilter && ConnectionDefinitionManager.IsSyncType(connection))
             {
                 return false;
             }
@@ -190,13 +190,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			if (string.IsNullOrEmpty(filter)) return true;
 
-			if (!Settings.Default.IncludeShortcutsInFilter && connection.IsShortcut && !connection.IsShortcutRoot)
+			if (!OptionManager.Options.IncludeShortcutsInFilter && connection.IsShortcut && !connection.IsShortcutRoot)
 				return false;
 
-			if (Settings.Default.ExcludeDisabledAndExpired && (connection.IsExpired || connection.IsDisabled))
+			if (OptionManager.Options.ExcludeDisabledAndExpired && (connection.IsExpired || connection.IsDisabled))
 				return false;
 
-			if (Settings.Default.FilterIgnoreDiacriticalMarks)
+			if (OptionManager.Options.FilterIgnoreDiacriticalMarks)
 				filter = StringUtils.RemoveDiacritics(filter);
 
 			// The name is always searched; every later field is searched only when its option is
@@ -204,119 +204,119 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			if (ToCaseInsensitiveFilter(connection.NameFormatted).Contains(filter))
 				return true;
 
-			if (Settings.Default.IncludeTypeInFilter)
+			if (OptionManager.Options.IncludeTypeInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.ConnectionTypeName).Contains(filter))
 					return true;
 			}
 
-			if (Settings.Default.IncludeGroupInFilter)
+			if (OptionManager.Options.IncludeGroupInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.GroupMain).Contains(filter))
 					return true;
 			}
 
-			if (Settings.Default.IncludeHostInFilter)
+			if (OptionManager.Options.IncludeHostInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.Host).Contains(filter) || ToCaseInsensitiveFilter(connection.HostExtended).Contains(filter))
 					return true;
 			}
 		    
-		    if (Settings.Default.IncludeUrlInFilter)
+		    if (OptionManager.Options.IncludeUrlInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.HostUrl).Contains(filter))
 				    return true;
 		    }
 			    
-			if (Settings.Default.IncludeAlternateHostInFilter)
+			if (OptionManager.Options.IncludeAlternateHostInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.AlternateHosts).Contains(filter))
 					return true;
 			}
 		    
-		    if (Settings.Default.IncludeKeywordInFilter)
+		    if (OptionManager.Options.IncludeKeywordInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.Keywords).Contains(filter))
 				    return true;
 		    }
 		    
-		    if (Settings.Default.IncludeInformationNotesInFilter)
+		    if (OptionManager.Options.IncludeInformationNotesInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.Notes).Contains(filter))
 				    return true;
 		    }
 
-		    if (Settings.Default.IncludeContactReferenceInFilter)
+		    if (OptionManager.Options.IncludeContactReferenceInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.ContactReference).Contains(filter))
 				    return true;
 		    }			    
 			    
-			if (Settings.Default.IncludeContactNameInFilter)
+			if (OptionManager.Options.IncludeContactNameInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.FirstName).Contains(filter) || ToCaseInsensitiveFilter(connection.MetaInformation.LastName).Contains(filter))
 					return true;
 			}
 			
-			if (Settings.Default.IncludeInformationDomainInFilter)
+			if (OptionManager.Options.IncludeInformationDomainInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.Domain).Contains(filter) || ToCaseInsensitiveFilter(connection.MetaInformation.Domain).Contains(filter))
 					return true;
 			}
 
-			if (Settings.Default.IncludeInformationIPInFilter)
+			if (OptionManager.Options.IncludeInformationIPInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.IP).Contains(filter) || ToCaseInsensitiveFilter(connection.MetaInformation.IP).Contains(filter))
 					return true;
 			}
 			
-			if (Settings.Default.IncludeInformationSiteInFilter)
+			if (OptionManager.Options.IncludeInformationSiteInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.Site).Contains(filter) || ToCaseInsensitiveFilter(connection.MetaInformation.Site).Contains(filter))
 					return true;
 			}
 			
-			if (Settings.Default.IncludeCustomerNumberInFilter)
+			if (OptionManager.Options.IncludeCustomerNumberInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.CustomerNumber).Contains(filter) || ToCaseInsensitiveFilter(connection.MetaInformation.CustomerNumber).Contains(filter))
 					return true;
 			}
 
-			if (Settings.Default.IncludeAddressInFilter)
+			if (OptionManager.Options.IncludeAddressInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.Address).Contains(filter))
 					return true;
 			}
 		    
-		    if (Settings.Default.IncludeCityInFilter)
+		    if (OptionManager.Options.IncludeCityInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.City).Contains(filter))
 				    return true;
 		    }
 		    
-			if (Settings.Default.IncludeCompanyInFilter)
+			if (OptionManager.Options.IncludeCompanyInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.Company).Contains(filter))
 					return true;
 			}
 		    
-		    if (Settings.Default.IncludeCountryInFilter)
+		    if (OptionManager.Options.IncludeCountryInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.Country).Contains(filter))
 				    return true;
 		    }
 		    
-		    if (Settings.Default.IncludeEmailInFilter)
+		    if (OptionManager.Options.IncludeEmailInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.Email).Contains(filter))
 				    return true;
 		    }
 
-			if (Settings.Default.IncludeUserNameInFilter)
+			if (OptionManager.Options.IncludeUserNameInFilter)
 			{
 				// Local host credentials keep several logins in a password list, so each item's
 				// user is checked instead of the single login.
-				if (connection.ConnectionType == ConnectionType.Host && connection.Credentials.CredentialType == CredentialType.Local)  // Important: Verify against 'connection.Credentials.CredentialType' NOT 'connection.CredentialType'.
+				if (connection.ConnectionType == ConnectionType.Host && connection.Credentials.CredentialType == CredentialResolverConnectionType.PasswordList)  // Important: Verify against 'connection.Credentials.CredentialType' NOT 'connection.CredentialType'.
 				{
 					if (connection.Credentials.PasswordList != null)
 					{
@@ -336,9 +336,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				}
 			}
 
-			if (Settings.Default.IncludeDomainInFilter)
+			if (OptionManager.Options.IncludeDomainInFilter)
 			{
-				if (connection.ConnectionType == ConnectionType.Host && connection.Credentials.CredentialType == CredentialType.Local)  // Important: Verify against 'connection.Credentials.CredentialType' NOT 'connection.CredentialType'.
+				if (connection.ConnectionType == ConnectionType.Host && connection.Credentials.CredentialType == CredentialResolverConnectionType.PasswordList)  // Important: Verify against 'connection.Credentials.CredentialType' NOT 'connection.CredentialType'.
 				{
 					if (connection.Credentials.PasswordList != null)
 					{
@@ -356,57 +356,57 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				}
 			}
 			
-			if (Settings.Default.IncludeFaxInFilter)
+			if (OptionManager.Options.IncludeFaxInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.Fax).Contains(filter))
 					return true;
 			}
 			
-			if (Settings.Default.IncludePhoneInFilter)
+			if (OptionManager.Options.IncludePhoneInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.Phone).Contains(filter))
 					return true;
 			}
 
-		    if (Settings.Default.IncludeWorkPhoneInFilter)
+		    if (OptionManager.Options.IncludeWorkPhoneInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.WorkPhone).Contains(filter))
 				    return true;
 		    }
 		    
-		    if (Settings.Default.IncludeCellInFilter)
+		    if (OptionManager.Options.IncludeCellInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.Cell).Contains(filter))
 				    return true;
 		    }
 			    
-			if (Settings.Default.IncludeStateInFilter)
+			if (OptionManager.Options.IncludeStateInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.State).Contains(filter))
 					return true;
 			}
 		    
-		    if (Settings.Default.IncludeZipCodeInFilter)
+		    if (OptionManager.Options.IncludeZipCodeInFilter)
 		    {
 			    if (ToCaseInsensitiveFilter(connection.MetaInformation.ZipCode).Contains(filter))
 				    return true;
 		    }
 			
-			if (Settings.Default.IncludeSerialInFilter)
+			if (OptionManager.Options.IncludeSerialInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.SerialNumber).Contains(filter) || ToCaseInsensitiveFilter(connection.DataEntry.SoftwareSerials).Contains(filter))
 					return true;
 			}
 			
-			if (Settings.Default.IncludeServiceTagInFilter)
+			if (OptionManager.Options.IncludeServiceTagInFilter)
 			{
 				if (ToCaseInsensitiveFilter(connection.MetaInformation.ServiceTag).Contains(filter))
 					return true;
 			}
 
-		    if (Settings.Default.IncludeDescriptionInFilter)
+		    if (OptionManager.Options.IncludeDescriptionInFilter)
 		    {
-			    if (connection.ConnectionType == ConnectionType.Host && connection.Credentials.CredentialType == CredentialType.Local)  // Important: Verify against 'connection.Credentials.CredentialType' NOT 'connection.CredentialType'.
+			    if (connection.ConnectionType == ConnectionType.Host && connection.Credentials.CredentialType == CredentialResolverConnectionType.PasswordList)  // Important: Verify against 'connection.Credentials.CredentialType' NOT 'connection.CredentialType'.
 			    {
 				    if (connection.Credentials.PasswordList != null)
 				    {
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		public static void ResetFilter()
 		{
-			Settings.Default.IncludeOnlyFavoriteOnlyInFilter = false;
+			OptionManager.Options.IncludeOnlyFavoriteOnlyInFilter = false;
 			Filter = string.Empty;
 
 			RefreshFilterItems();
@@ -461,10 +461,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			if (string.IsNullOrEmpty(filter)) return string.Empty;
 
-			if (Settings.Default.FilterIgnoreDiacriticalMarks)
+			if (OptionManager.Options.FilterIgnoreDiacriticalMarks)
 				filter = StringUtils.RemoveDiacritics(filter);
 
-			if (!Settings.Default.CaseSensitiveFilter)
+			if (!OptionManager.Options.CaseSensitiveFilter)
 				filter = filter.ToUpper();
 
 			return filter;
@@ -478,9 +478,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
             FilterAllVaultsChanged?.Invoke(null, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// Whether the entry matches every word of the filter typed in the main form.
+		/// </summary>
+		private static bool IncludeFilterTerms(Connection connection)
+		{
+			var filter = Filter;
+			if (string.IsNullOrEmpty(filter)) return true;
+
+			if (!OptionManager.Options.CaseSensitiveFilter)
+				filter = filter.ToUpper();
+
+			return filter.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).All(term => IncludeFilter(connection, term));
+		}
+
 		private static bool CheckGroupContentInFilter(Connection cp)
 		{
-			if (cp == null || !Settings.Default.IncludeGroupContentInFilter || cp.ConnectionType == ConnectionType.Group)
+			if (cp == null || !OptionManager.Options.IncludeGroupContentInFilter || cp.ConnectionType == ConnectionType.Group)
 			{
 				return false;
 			}
@@ -502,7 +516,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// Needs to be false and not equal to true:
 			// Since we end up calling this function just to display folder filtered it shouldn't return true
-			if (cp == null || !Settings.Default.IncludeSubConnectionsInFilter)
+			if (cp == null || !OptionManager.Options.IncludeSubConnectionsInFilter)
 				return false;
 
 			var children = cp.Children;
