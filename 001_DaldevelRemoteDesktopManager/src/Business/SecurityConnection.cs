@@ -174,6 +174,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(SecurityRoleOverride.Default)]
         public SecurityRoleOverride RoleOverride { get; set; }
 
+        /// <summary>Whether temporary access to the entry can be asked for, and who grants it.</summary>
+        public TemporaryAccessMode TemporaryAccessMode { get; set; }
+
+        public TemporaryAccessAuthorizer TemporaryAccessAuthorizer { get; set; }
+
+        /// <summary>The users and roles that grant it when the authorizer is Custom.</summary>
+        public string[] TemporaryAccessAuthorizerIDs { get; set; } = new string[0];
+
         [DefaultValue(0)]
         public int SelectedDayOfWeek { get; set; }
 

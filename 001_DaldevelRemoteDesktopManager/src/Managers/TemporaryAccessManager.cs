@@ -519,7 +519,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             foreach (string authorizer in authorizers)
             {
                 //Check for authorizing groups
-                UserEntity userEntity = RoleManager.GetRole(authorizer, isArchived: false, includeRights: true);
+                UserEntity userEntity = RoleManager.GetRole(authorizer, getAllRoleInformation: true);
                 if (userEntity != null && SecurityManager.CurrentRoles.Contains(userEntity.UserSecurity.Name))
                     return true;
             }
@@ -552,7 +552,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // other state is reported to the user with its localized name.
             if (request.Status != AccessRequestStatus.Requested)
             {
-                UIService.ShowErrorMessage(string.Format(MsgResources.ThisRequestIsAlreadyX, request.Status.ToLocalizedString()));
+                UIService.ShowErrorMessage(string.Format(MsgResources.ThisRequestIsAlreadyX, LocalizationManager.GetEnumText(request.Status)));
                 return false;
             }
 
@@ -613,7 +613,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // Each fetched request goes through EnsureRequestNotExpired before caching. The
                 // cache is kept newest-first by RequestedDate.
-                var result = SqlServerEngine.GetAccessRequests().ForEach(EnsureRequestNotExpired);
+                var result = SqlServerEngine.GetAccessRequests();
+                result.ForEach(EnsureRequestNotExpired);
                 AccessRequestsCache = result.OrderByDescending(x => x.RequestedDate).ToArray();
                 return true;
             }
@@ -795,6 +796,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 UIService.ShowMessage(MsgResources.TheRequestHasBeenDenied);
                 LogManager.LogTemporaryAccessRequestDenied(request);
             }
+        }
+
+        /// <summary>
+        /// Temporary access is on unless the root turns it off.
+        /// </summary>
+        private static bool IsTemporaryAccessEnabled => RootConnectionManager.HasRootConnection && RootConnectionManager.RootConnection.Security.TemporaryAccessMode != TemporaryAccessMode.Disabled;
+
+        /// <summary>
+        /// An approved request whose granted time is over no longer grants access: it is marked
+        /// revoked in the cache.
+        /// </summary>
+        private static void EnsureRequestNotExpired(AccessRequestEntity request)
+        {
+            if (request.Status == AccessRequestStatus.Approved && request.AuthorizationExpirationDate < DateTime.Now)
+                request.Status = AccessRequestStatus.Revoked;
         }
     }
 }

@@ -680,5 +680,107 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("WindowsUserHasBeenAddedAsDatabaseAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string ARequestForThisActionIsCurrentlyWaitingForApproval {
+            get {
+                return ResourceManager.GetString("ARequestForThisActionIsCurrentlyWaitingForApproval", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest {
+            get {
+                return ResourceManager.GetString("ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AnErrorOccuredWhileApprovingTheRequest {
+            get {
+                return ResourceManager.GetString("AnErrorOccuredWhileApprovingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AnErrorOccuredWhileCancellingTheRequest {
+            get {
+                return ResourceManager.GetString("AnErrorOccuredWhileCancellingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AnErrorOccuredWhileDenyingTheRequest {
+            get {
+                return ResourceManager.GetString("AnErrorOccuredWhileDenyingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AnErrorOccuredWhileRevokingYourRightsToThisEntry {
+            get {
+                return ResourceManager.GetString("AnErrorOccuredWhileRevokingYourRightsToThisEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AnErrorOccuredWhileSendingTheRequest {
+            get {
+                return ResourceManager.GetString("AnErrorOccuredWhileSendingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AreYouSureYouWantToCancelThisAccessRequest {
+            get {
+                return ResourceManager.GetString("AreYouSureYouWantToCancelThisAccessRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry {
+            get {
+                return ResourceManager.GetString("AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string TheRequestHasBeenApproved {
+            get {
+                return ResourceManager.GetString("TheRequestHasBeenApproved", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string TheRequestHasBeenCancelled {
+            get {
+                return ResourceManager.GetString("TheRequestHasBeenCancelled", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string TheRequestHasBeenDenied {
+            get {
+                return ResourceManager.GetString("TheRequestHasBeenDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string TheRequestHasBeenSent {
+            get {
+                return ResourceManager.GetString("TheRequestHasBeenSent", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string ThisRequestIsAlreadyX {
+            get {
+                return ResourceManager.GetString("ThisRequestIsAlreadyX", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string ThisRequestIsCurrentlyBeingProcessedByAnotherUser {
+            get {
+                return ResourceManager.GetString("ThisRequestIsCurrentlyBeingProcessedByAnotherUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess {
+            get {
+                return ResourceManager.GetString("YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+
+        public static string YourTemporaryAccessRightHasBeenRevoked {
+            get {
+                return ResourceManager.GetString("YourTemporaryAccessRightHasBeenRevoked", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }
