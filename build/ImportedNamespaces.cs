@@ -55,7 +55,6 @@ namespace Daldevel.Hub.Core { }
 namespace Daldevel.Hub.Interfaces.Exceptions { }
 namespace Daldevel.Hub.Interoperability.Entities.Entries { }
 namespace Daldevel.Hub.Interoperability.Entities.Instances { }
-namespace Daldevel.Hub.Lucid.Clients { }
 namespace Daldevel.HubPersonal.Clients { }
 namespace Daldevel.IO { }
 namespace Daldevel.IdentityModel.Authentication { }
@@ -374,7 +373,6 @@ namespace Daldevel.RemoteDesktopManager.Props { }
 namespace Daldevel.RemoteDesktopManager.Protocols { }
 namespace Daldevel.RemoteDesktopManager.QuickConnect { }
 namespace Daldevel.RemoteDesktopManager.RBCCSSWorkSpaceManager { }
-namespace Daldevel.RemoteDesktopManager.RDMOProxy { }
 namespace Daldevel.RemoteDesktopManager.RDPConnectorWR { }
 namespace Daldevel.RemoteDesktopManager.Receiver { }
 namespace Daldevel.RemoteDesktopManager.Resources.Language { }
