@@ -12,8 +12,10 @@ namespace Daldevel.RemoteDesktopManager.Services
     public interface IConnectionService : IService
     {
         void AddConnection(BaseConnectionDataSource connectionDataSource, Connection connection, bool isSharedTemplate, bool forceSharedConnection = false, bool skipPrivateVaultDataSourceCheck = false);
+        void AddConnection(BaseConnectionDataSource connectionDataSource, Connection connection, Connection original, Daldevel.RemoteDesktopManager.ConnectionDataSourceDestination destination, bool refreshTreeWhenOffline, bool skipDataSourceDestination);
         Connection CloneConnection(Connection connection, bool cloneSubConnections);
         Connection[] Connections { get; }
+        Connection[] ConnectionsCache { get; }
         Connection CreateConnectionByTypeName(string connectionTypeName, string subType);
         Connection CreateConnectionDynamicInstance(Daldevel.RemoteDesktopManager.ConnectionType connectionType = Daldevel.RemoteDesktopManager.ConnectionType.RDPConfigured, bool useDefaultSettings = false);
         Connection CreateConnectionInstance(Daldevel.RemoteDesktopManager.ConnectionType connectionType = Daldevel.RemoteDesktopManager.ConnectionType.RDPConfigured, bool useDefaultSettings = false);
@@ -22,6 +24,12 @@ namespace Daldevel.RemoteDesktopManager.Services
         Daldevel.RemoteDesktopManager.Business.DataSourceSettings DataSourceSettings { get; }
         bool DeleteConnection(BaseConnectionDataSource connectionDataSource, Connection connection);
         void DoMergeConnections(Daldevel.RemoteDesktopManager.Managers.ConnectionEngine engine, Connection[] connectionList, bool mergeToOffline = true);
+        Connection FindConnection(string connectionID);
+        Connection FindConnection(System.Guid connectionID);
+        void InsertConnection(BaseConnectionDataSource connectionDataSource, Connection connection, bool isSharedTemplate, bool forceSharedConnection, bool skipPrivateVaultDataSourceCheck);
+        bool IsDataSourceLoaded { get; }
+        bool IsUserLoggedIn { get; set; }
+        bool LoadConnections(BaseConnectionDataSource dataSource);
         string ExtractDomain(Connection connection, bool applyCredentials);
         string ExtractPassword(Connection connection, bool applyCredentials, bool bypassCanCopyPassword = false);
         string ExtractUserName(Connection connection, bool applyCredentials);
@@ -37,6 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         Connection[] Prepare(Connection[] connectionList, bool applyCredentials, bool applyAlternate, bool applyVPN, bool applyOverrideCredentials);
         Connection Prepare(Connection connection, bool applyCredentials, bool applyAlternate, bool applyVPN, bool copy = true, bool applyOverrideCredentials = true, bool isOverrideCredentials = false, Daldevel.RemoteDesktopManager.CredentialResolveMode credentialResolveMode = Daldevel.RemoteDesktopManager.CredentialResolveMode.Default);
         bool RefreshConnections(ConnectionEngine engine = null);
+        void SaveConnection(BaseConnectionDataSource connectionDataSource, Connection connection, Connection original = null, Daldevel.RemoteDesktopManager.ConnectionDataSourceDestination destination = Daldevel.RemoteDesktopManager.ConnectionDataSourceDestination.Default, bool refreshTreeWhenOffline = true, bool skipDataSourceDestination = false);
         RefreshConnectionResult RefreshConnections(Connection connection);
         RefreshConnectionResult RefreshConnections(Connection[] connectionList);
         bool RefreshingConnections { get; }

@@ -107,6 +107,49 @@ namespace Daldevel.RemoteDesktopManager.Services
 			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.AddConnection(connectionDataSource, connection, isSharedTemplate, forceSharedConnection, skipPrivateVaultDataSourceCheck);
 		}
 		
+		/// <summary>
+		/// The save form of AddConnection: it stores an entry that may already exist.
+		/// </summary>
+		public void AddConnection(BaseConnectionDataSource connectionDataSource, Connection connection, Connection original, Daldevel.RemoteDesktopManager.ConnectionDataSourceDestination destination, bool refreshTreeWhenOffline, bool skipDataSourceDestination)
+		{
+			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.SaveConnection(connectionDataSource, connection, original, destination, refreshTreeWhenOffline, skipDataSourceDestination);
+		}
+
+		/// <summary>
+		/// Adds an entry that the data source does not hold yet.
+		/// </summary>
+		public void InsertConnection(BaseConnectionDataSource connectionDataSource, Connection connection, bool isSharedTemplate, bool forceSharedConnection, bool skipPrivateVaultDataSourceCheck)
+		{
+			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.AddConnection(connectionDataSource, connection, isSharedTemplate, forceSharedConnection, skipPrivateVaultDataSourceCheck);
+		}
+
+		public Connection[] ConnectionsCache => Daldevel.RemoteDesktopManager.Managers.EngineCurrencyManager.DataSourceEngine.ConnectionsCache;
+
+		public Connection FindConnection(string connectionID)
+		{
+			return Daldevel.RemoteDesktopManager.Managers.EngineCurrencyManager.DataSourceEngine.FindConnection(connectionID);
+		}
+
+		public Connection FindConnection(System.Guid connectionID)
+		{
+			return Daldevel.RemoteDesktopManager.Managers.EngineCurrencyManager.DataSourceEngine.FindConnection(connectionID, null);
+		}
+
+		/// <summary>
+		/// The current data source counts as loaded once it is ready, online or from its offline
+		/// copy.
+		/// </summary>
+		public bool IsDataSourceLoaded => Daldevel.RemoteDesktopManager.Managers.ConnectionManager.IsReadyOrOffline;
+
+		/// <summary>
+		/// Whether the user is signed in to the current data source.
+		/// </summary>
+		public bool IsUserLoggedIn
+		{
+			get => Daldevel.RemoteDesktopManager.Managers.ConnectionManager.DataSource.IsLogged;
+			set => Daldevel.RemoteDesktopManager.Managers.ConnectionManager.DataSource.IsLogged = value;
+		}
+
 		public bool CanCloseConnection(Connection[] currentConnections)
 		{
 			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.CanCloseConnection(currentConnections);

@@ -13,6 +13,9 @@ namespace Daldevel.RemoteDesktopManager.Services
         event EventHandler DataSourceChanged;
 
         bool AllowDataSourceSettingsHistory { get; }
+        BaseConnectionDataSource[] AvailableDataSources { get; }
+        DataSourceSettings DataSourceSettings { get; }
+        string UsernameVariableName { get; }
         DataSourceSessionState CurrentSessionState { get; }
         string DBID { get; }
         BaseConnectionDataSource DataSource { get; set; }
@@ -43,6 +46,8 @@ namespace Daldevel.RemoteDesktopManager.Services
         string FindDataSourceIDByDBID(string dbid);
 
         DataSourcePowerShellCredentials FindPowerShellCredentials(string dataSourceId);
+
+        Connection FindConnection(string connectionID);
 
         BaseConnectionDataSource GetCurrentDataSource();
 
@@ -87,6 +92,15 @@ namespace Daldevel.RemoteDesktopManager.Services
         #region IDataSourceManager Members
 
         public bool AllowDataSourceSettingsHistory => DataSourceManager.AllowDataSourceSettingsHistory;
+
+        public BaseConnectionDataSource[] AvailableDataSources => DataSourceManager.DataSources;
+
+        public DataSourceSettings DataSourceSettings => ConnectionManager.DataSourceSettings;
+
+        /// <summary>
+        /// The name of the variable that stands for the user name, without its $ marks.
+        /// </summary>
+        public string UsernameVariableName => VariableManager.UserNameVariable;
 
         public DataSourceSessionState CurrentSessionState => DataSourceManager.CurrentSessionState;
 
@@ -190,6 +204,8 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             return DataSourceManager.FindPowerShellCredentials(dataSourceId);
         }
+
+        public Connection FindConnection(string connectionID) => EngineCurrencyManager.DataSourceEngine.FindConnection(connectionID);
 
         public BaseConnectionDataSource GetCurrentDataSource()
         {
