@@ -28,9 +28,6 @@ namespace Core.Properties { }
 namespace Core.Resources { }
 namespace Core.Types { }
 namespace Core.Xml { }
-namespace Daldevel.Analytics.ErrorHandling { }
-namespace Daldevel.Analytics.EventInfos.Connection { }
-namespace Daldevel.Analytics.EventInfos.System { }
 namespace Daldevel.Box { }
 namespace Daldevel.Cloud.ApiWrapper.Authentication { }
 namespace Daldevel.Cloud.ApiWrapper.Managers { }
@@ -42,7 +39,6 @@ namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
 namespace Daldevel.Cryptography.Argon2 { }
-namespace Daldevel.DNSManagement { }
 namespace Daldevel.Data.Business.DatabaseManagementService { }
 namespace Daldevel.Data.Core { }
 namespace Daldevel.DatabaseUpgrade { }
@@ -55,8 +51,6 @@ namespace Daldevel.Hub.Core { }
 namespace Daldevel.Hub.Interfaces.Exceptions { }
 namespace Daldevel.Hub.Interoperability.Entities.Entries { }
 namespace Daldevel.Hub.Interoperability.Entities.Instances { }
-namespace Daldevel.Hub.Lucid.Clients { }
-namespace Daldevel.HubPersonal.Clients { }
 namespace Daldevel.IO { }
 namespace Daldevel.IdentityModel.Authentication { }
 namespace Daldevel.IdentityModel.Client { }
@@ -374,7 +368,6 @@ namespace Daldevel.RemoteDesktopManager.Props { }
 namespace Daldevel.RemoteDesktopManager.Protocols { }
 namespace Daldevel.RemoteDesktopManager.QuickConnect { }
 namespace Daldevel.RemoteDesktopManager.RBCCSSWorkSpaceManager { }
-namespace Daldevel.RemoteDesktopManager.RDMOProxy { }
 namespace Daldevel.RemoteDesktopManager.RDPConnectorWR { }
 namespace Daldevel.RemoteDesktopManager.Receiver { }
 namespace Daldevel.RemoteDesktopManager.Resources.Language { }
