@@ -9,7 +9,7 @@ namespace Resources {
 	///  should not be modified by hand.
 	/// </summary>
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
-	public class Resource {
+	public partial class Resource {
 		
 		static Resource() {
 			global::Android.Runtime.ResourceIdManager.UpdateIdValues();

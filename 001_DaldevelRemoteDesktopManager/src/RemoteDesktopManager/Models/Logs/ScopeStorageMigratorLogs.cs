@@ -1,8 +1,8 @@
 using System;
-using Resources = Daldevel.RemoteDesktopManager.Properties.UIResources;
 
 namespace RemoteDesktopManager.Models.Logs
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.UIResources;
     /// <summary>
     /// One migration event for a data source or key file; ToString renders it as a localized log
     /// line.
