@@ -1,0 +1,905 @@
+namespace Daldevel.RemoteDesktopManager.Properties
+{
+    /// <summary>
+    /// The texts that the Android client's code reads and that the other pieces do not hold; each
+    /// is looked up under its own name.
+    /// </summary>
+    public partial class BusinessResources
+    {
+        public static string CMM001_Names
+        {
+            get
+            {
+                return ResourceManager.GetString("CMM001_Names", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ActivityLogCleared
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ActivityLogCleared", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_Checkin
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_Checkin", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_Checkout
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_Checkout", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ConnectionCopied
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ConnectionCopied", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ConnectionHistoryVersionReset
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ConnectionHistoryVersionReset", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ConnectionStringViewed
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ConnectionStringViewed", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ConnectionViewed
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ConnectionViewed", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_DeleteConnection
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_DeleteConnection", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_DeletedEntryCleared
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_DeletedEntryCleared", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_DocumentUpdated
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_DocumentUpdated", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_EditConnection
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_EditConnection", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_EntryHistoryCleared
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_EntryHistoryCleared", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_EntryResurrectionFailed
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_EntryResurrectionFailed", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ExportedAllConnections
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ExportedAllConnections", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ExportedConnection
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ExportedConnection", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ExportedDocuments
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ExportedDocuments", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_Info
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_Info", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_LicenseAdded
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_LicenseAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_LicenseDeleted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_LicenseDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_LicenseEdited
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_LicenseEdited", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_MacroScriptTool
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_MacroScriptTool", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_PasswordViewed
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_PasswordViewed", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_PermissionChanged
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_PermissionChanged", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RecordingInterrupted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RecordingInterrupted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RepositoryAdded
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RepositoryAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RepositoryDeleted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RepositoryDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RepositoryEdited
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RepositoryEdited", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RoleAdded
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RoleAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RoleDeleted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RoleDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_RoleEdited
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_RoleEdited", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_SecurityGroupAdded
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_SecurityGroupAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_SecurityGroupDeleted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_SecurityGroupDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_SecurityGroupEdited
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_SecurityGroupEdited", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_SensitiveDataViewed
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_SensitiveDataViewed", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ShortcutAdded
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ShortcutAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_ShortcutDeleted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_ShortcutDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestApproved
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestApproved", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestCancelled
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestCancelled", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestDenied
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestDenied", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TemporaryAccessRequestSent
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestSent", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TerminalScriptExecuted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_TerminalScriptExecuted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_TypingMacroExecuted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_TypingMacroExecuted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_UserAdded
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_UserAdded", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_UserDeleted
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_UserDeleted", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_UserResetPassword
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_UserResetPassword", resourceCulture);
+            }
+        }
+
+        public static string ConnectionLogMessage_VaultMasterPasswordChanged
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionLogMessage_VaultMasterPasswordChanged", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_AzureBlobStorage
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_AzureBlobStorage", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_AzureStorageExplorer
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_AzureStorageExplorer", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_BRAROVANPamDashboard
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_BRAROVANPamDashboard", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_CyberArkDashboard
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_CyberArkDashboard", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_CyberArkJump
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_CyberArkJump", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_CyberArkPSM
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_CyberArkPSM", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_FileExplorer_Description
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_FileExplorer_Description", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_FileExplorer_Keyword
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_FileExplorer_Keyword", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_RDGatewayConsole
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_RDGatewayConsole", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_Shortcut
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_Shortcut", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_SmartFolder
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_SmartFolder", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_TelnetTerminal
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_TelnetTerminal", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_VMwareHorizonClient
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_VMwareHorizonClient", resourceCulture);
+            }
+        }
+
+        public static string ConnectionType_WaykDen
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionType_WaykDen", resourceCulture);
+            }
+        }
+
+        public static string CouldNotFindTheDataSource
+        {
+            get
+            {
+                return ResourceManager.GetString("CouldNotFindTheDataSource", resourceCulture);
+            }
+        }
+
+        public static string CountryNone
+        {
+            get
+            {
+                return ResourceManager.GetString("CountryNone", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_ApiKey
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_ApiKey", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_AzureServicePrincipal
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_AzureServicePrincipal", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_Bitwarden
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_Bitwarden", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_Centrify
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_Centrify", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_DPS
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_DPS", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_DpsPam
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_DpsPam", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_Hub
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_Hub", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_KasperskyPasswordManager
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_KasperskyPasswordManager", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_KeeperEnterprise
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_KeeperEnterprise", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_RSASecurID
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_RSASecurID", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_SecretServerRest
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_SecretServerRest", resourceCulture);
+            }
+        }
+
+        public static string DataEntryAlarmFormat
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryAlarmFormat", resourceCulture);
+            }
+        }
+
+        public static string DataEntryCardFormat
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryCardFormat", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_Cryptocurrency
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_Cryptocurrency", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_DoorEntryCode
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_DoorEntryCode", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_DriverLicense
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_DriverLicense", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_Membership
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_Membership", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_SocialSecurityNumber
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_SocialSecurityNumber", resourceCulture);
+            }
+        }
+
+        public static string DataEntryCredentialEntry
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryCredentialEntry", resourceCulture);
+            }
+        }
+
+        public static string Ftp_NativeWithSFTP
+        {
+            get
+            {
+                return ResourceManager.GetString("Ftp_NativeWithSFTP", resourceCulture);
+            }
+        }
+
+        public static string GenericCredentials_Username
+        {
+            get
+            {
+                return ResourceManager.GetString("GenericCredentials_Username", resourceCulture);
+            }
+        }
+
+        public static string Global_Script_DataSourceWrite
+        {
+            get
+            {
+                return ResourceManager.GetString("Global_Script_DataSourceWrite", resourceCulture);
+            }
+        }
+
+        public static string KeyWord_Local
+        {
+            get
+            {
+                return ResourceManager.GetString("KeyWord_Local", resourceCulture);
+            }
+        }
+
+        public static string KeyWord_PortForward
+        {
+            get
+            {
+                return ResourceManager.GetString("KeyWord_PortForward", resourceCulture);
+            }
+        }
+
+        public static string KeyWord_Remote
+        {
+            get
+            {
+                return ResourceManager.GetString("KeyWord_Remote", resourceCulture);
+            }
+        }
+
+        public static string Keyword_DaldevelPam
+        {
+            get
+            {
+                return ResourceManager.GetString("Keyword_DaldevelPam", resourceCulture);
+            }
+        }
+
+        public static string Keyword_DaldevelPasswordServerList
+        {
+            get
+            {
+                return ResourceManager.GetString("Keyword_DaldevelPasswordServerList", resourceCulture);
+            }
+        }
+
+        public static string Keyword_Password
+        {
+            get
+            {
+                return ResourceManager.GetString("Keyword_Password", resourceCulture);
+            }
+        }
+
+        public static string Keyword_PasswordProvider
+        {
+            get
+            {
+                return ResourceManager.GetString("Keyword_PasswordProvider", resourceCulture);
+            }
+        }
+
+        public static string LogMessage_CopiedOneTimePasswordToClipboard
+        {
+            get
+            {
+                return ResourceManager.GetString("LogMessage_CopiedOneTimePasswordToClipboard", resourceCulture);
+            }
+        }
+
+        public static string LogMessage_PwnedPasswordCheckTimedOut
+        {
+            get
+            {
+                return ResourceManager.GetString("LogMessage_PwnedPasswordCheckTimedOut", resourceCulture);
+            }
+        }
+
+        public static string LogMessage_SyncExpiredConnectionX
+        {
+            get
+            {
+                return ResourceManager.GetString("LogMessage_SyncExpiredConnectionX", resourceCulture);
+            }
+        }
+
+        public static string LogMessage_SyncUpdatedConnectionX
+        {
+            get
+            {
+                return ResourceManager.GetString("LogMessage_SyncUpdatedConnectionX", resourceCulture);
+            }
+        }
+
+        public static string LogXOnY
+        {
+            get
+            {
+                return ResourceManager.GetString("LogXOnY", resourceCulture);
+            }
+        }
+
+        public static string PassPortal_DynamicValueBrowse_FormatDescription
+        {
+            get
+            {
+                return ResourceManager.GetString("PassPortal_DynamicValueBrowse_FormatDescription", resourceCulture);
+            }
+        }
+
+        public static string Phonetic_ArgumentSeparator
+        {
+            get
+            {
+                return ResourceManager.GetString("Phonetic_ArgumentSeparator", resourceCulture);
+            }
+        }
+
+        public static string ReportType_SQLPermission
+        {
+            get
+            {
+                return ResourceManager.GetString("ReportType_SQLPermission", resourceCulture);
+            }
+        }
+
+        public static string SCP_NAtive
+        {
+            get
+            {
+                return ResourceManager.GetString("SCP_NAtive", resourceCulture);
+            }
+        }
+
+        public static string SFTP_Native
+        {
+            get
+            {
+                return ResourceManager.GetString("SFTP_Native", resourceCulture);
+            }
+        }
+
+        public static string SecurityRoleOverride_Allowed
+        {
+            get
+            {
+                return ResourceManager.GetString("SecurityRoleOverride_Allowed", resourceCulture);
+            }
+        }
+
+        public static string SecurityRoleOverride_DataSource
+        {
+            get
+            {
+                return ResourceManager.GetString("SecurityRoleOverride_DataSource", resourceCulture);
+            }
+        }
+
+        public static string SecurityRoleOverride_Disallowed
+        {
+            get
+            {
+                return ResourceManager.GetString("SecurityRoleOverride_Disallowed", resourceCulture);
+            }
+        }
+
+        public static string ServicesLabel
+        {
+            get
+            {
+                return ResourceManager.GetString("ServicesLabel", resourceCulture);
+            }
+        }
+
+        public static string UnableToRetrieveThePasswordBoxAccountList_CheckYourServerUrlCredentialsAndMasterDeviceId
+        {
+            get
+            {
+                return ResourceManager.GetString("UnableToRetrieveThePasswordBoxAccountList_CheckYourServerUrlCredentialsAndMasterDeviceId", resourceCulture);
+            }
+        }
+
+        public static string UnableToRetrieveThePasswordBoxEntry_UUIDSubscript
+        {
+            get
+            {
+                return ResourceManager.GetString("UnableToRetrieveThePasswordBoxEntry_UUIDSubscript", resourceCulture);
+            }
+        }
+
+        public static string VPNApplication_DaldevelGateway
+        {
+            get
+            {
+                return ResourceManager.GetString("VPNApplication_DaldevelGateway", resourceCulture);
+            }
+        }
+
+        public static string VPNApplication_Inherited
+        {
+            get
+            {
+                return ResourceManager.GetString("VPNApplication_Inherited", resourceCulture);
+            }
+        }
+
+        public static string VPNApplication_VPNLink
+        {
+            get
+            {
+                return ResourceManager.GetString("VPNApplication_VPNLink", resourceCulture);
+            }
+        }
+
+        public static string lblSSHTunnel
+        {
+            get
+            {
+                return ResourceManager.GetString("lblSSHTunnel", resourceCulture);
+            }
+        }
+    }
+}
