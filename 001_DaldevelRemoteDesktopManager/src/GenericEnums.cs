@@ -1062,7 +1062,10 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		PVM,
 		Web,
-		WebLogin
+		WebLogin,
+		// Names the callers use for the members above, and the members they add.
+		Launcher,
+		All = RDM
 	}
 
 	/// <summary>
@@ -1674,7 +1677,17 @@ namespace Daldevel.RemoteDesktopManager
 		Custom,
 		Global,
 		LinkedOwner,
-		Macro
+		Macro,
+		// Modes that the variable lookup and the other variable descriptors name.
+		Connection,
+		Computer,
+		Folder,
+		Session,
+		ModifierGlobal,
+		ModifierConnection,
+		ProfileGlobal,
+		ProfileConnection,
+		ProfileBrowsing
 	}
 
 	/// <summary>

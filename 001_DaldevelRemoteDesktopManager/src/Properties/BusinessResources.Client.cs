@@ -14,14 +14,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionLogMessage_ActivityLogCleared
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_ActivityLogCleared", resourceCulture);
-            }
-        }
-
         public static string ConnectionLogMessage_Checkin
         {
             get
@@ -35,22 +27,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("ConnectionLogMessage_Checkout", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_ConnectionCopied
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_ConnectionCopied", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_ConnectionHistoryVersionReset
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_ConnectionHistoryVersionReset", resourceCulture);
             }
         }
 
@@ -78,14 +54,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionLogMessage_DeletedEntryCleared
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_DeletedEntryCleared", resourceCulture);
-            }
-        }
-
         public static string ConnectionLogMessage_DocumentUpdated
         {
             get
@@ -99,30 +67,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("ConnectionLogMessage_EditConnection", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_EntryHistoryCleared
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_EntryHistoryCleared", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_EntryResurrectionFailed
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_EntryResurrectionFailed", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_ExportedAllConnections
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_ExportedAllConnections", resourceCulture);
             }
         }
 
@@ -150,30 +94,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionLogMessage_LicenseAdded
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_LicenseAdded", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_LicenseDeleted
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_LicenseDeleted", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_LicenseEdited
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_LicenseEdited", resourceCulture);
-            }
-        }
-
         public static string ConnectionLogMessage_MacroScriptTool
         {
             get
@@ -195,14 +115,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("ConnectionLogMessage_PermissionChanged", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_RecordingInterrupted
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_RecordingInterrupted", resourceCulture);
             }
         }
 
@@ -302,38 +214,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionLogMessage_TemporaryAccessRequestApproved
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestApproved", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_TemporaryAccessRequestCancelled
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestCancelled", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_TemporaryAccessRequestDenied
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestDenied", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_TemporaryAccessRequestSent
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_TemporaryAccessRequestSent", resourceCulture);
-            }
-        }
-
         public static string ConnectionLogMessage_TerminalScriptExecuted
         {
             get
@@ -363,22 +243,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("ConnectionLogMessage_UserDeleted", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_UserResetPassword
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_UserResetPassword", resourceCulture);
-            }
-        }
-
-        public static string ConnectionLogMessage_VaultMasterPasswordChanged
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionLogMessage_VaultMasterPasswordChanged", resourceCulture);
             }
         }
 
@@ -622,14 +486,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string DataEntryConnectionType_DoorEntryCode
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryConnectionType_DoorEntryCode", resourceCulture);
-            }
-        }
-
         public static string DataEntryConnectionType_DriverLicense
         {
             get
@@ -750,14 +606,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string LogMessage_PwnedPasswordCheckTimedOut
-        {
-            get
-            {
-                return ResourceManager.GetString("LogMessage_PwnedPasswordCheckTimedOut", resourceCulture);
-            }
-        }
-
         public static string LogMessage_SyncExpiredConnectionX
         {
             get
@@ -771,14 +619,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("LogMessage_SyncUpdatedConnectionX", resourceCulture);
-            }
-        }
-
-        public static string LogXOnY
-        {
-            get
-            {
-                return ResourceManager.GetString("LogXOnY", resourceCulture);
             }
         }
 
@@ -819,30 +659,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("SFTP_Native", resourceCulture);
-            }
-        }
-
-        public static string SecurityRoleOverride_Allowed
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityRoleOverride_Allowed", resourceCulture);
-            }
-        }
-
-        public static string SecurityRoleOverride_DataSource
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityRoleOverride_DataSource", resourceCulture);
-            }
-        }
-
-        public static string SecurityRoleOverride_Disallowed
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityRoleOverride_Disallowed", resourceCulture);
             }
         }
 

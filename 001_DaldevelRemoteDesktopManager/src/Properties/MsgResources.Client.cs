@@ -6,67 +6,11 @@ namespace Daldevel.RemoteDesktopManager.Properties
     /// </summary>
     public partial class MsgResources
     {
-        public static string ARequestForThisActionIsCurrentlyWaitingForApproval
-        {
-            get
-            {
-                return ResourceManager.GetString("ARequestForThisActionIsCurrentlyWaitingForApproval", resourceCulture);
-            }
-        }
-
-        public static string ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest
-        {
-            get
-            {
-                return ResourceManager.GetString("ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest", resourceCulture);
-            }
-        }
-
         public static string All
         {
             get
             {
                 return ResourceManager.GetString("All", resourceCulture);
-            }
-        }
-
-        public static string AnErrorOccuredWhileApprovingTheRequest
-        {
-            get
-            {
-                return ResourceManager.GetString("AnErrorOccuredWhileApprovingTheRequest", resourceCulture);
-            }
-        }
-
-        public static string AnErrorOccuredWhileCancellingTheRequest
-        {
-            get
-            {
-                return ResourceManager.GetString("AnErrorOccuredWhileCancellingTheRequest", resourceCulture);
-            }
-        }
-
-        public static string AnErrorOccuredWhileDenyingTheRequest
-        {
-            get
-            {
-                return ResourceManager.GetString("AnErrorOccuredWhileDenyingTheRequest", resourceCulture);
-            }
-        }
-
-        public static string AnErrorOccuredWhileRevokingYourRightsToThisEntry
-        {
-            get
-            {
-                return ResourceManager.GetString("AnErrorOccuredWhileRevokingYourRightsToThisEntry", resourceCulture);
-            }
-        }
-
-        public static string AnErrorOccuredWhileSendingTheRequest
-        {
-            get
-            {
-                return ResourceManager.GetString("AnErrorOccuredWhileSendingTheRequest", resourceCulture);
             }
         }
 
@@ -91,22 +35,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("ApplicationVersion", resourceCulture);
-            }
-        }
-
-        public static string AreYouSureYouWantToCancelThisAccessRequest
-        {
-            get
-            {
-                return ResourceManager.GetString("AreYouSureYouWantToCancelThisAccessRequest", resourceCulture);
-            }
-        }
-
-        public static string AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry
-        {
-            get
-            {
-                return ResourceManager.GetString("AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry", resourceCulture);
             }
         }
 
@@ -1006,38 +934,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string TheRequestHasBeenApproved
-        {
-            get
-            {
-                return ResourceManager.GetString("TheRequestHasBeenApproved", resourceCulture);
-            }
-        }
-
-        public static string TheRequestHasBeenCancelled
-        {
-            get
-            {
-                return ResourceManager.GetString("TheRequestHasBeenCancelled", resourceCulture);
-            }
-        }
-
-        public static string TheRequestHasBeenDenied
-        {
-            get
-            {
-                return ResourceManager.GetString("TheRequestHasBeenDenied", resourceCulture);
-            }
-        }
-
-        public static string TheRequestHasBeenSent
-        {
-            get
-            {
-                return ResourceManager.GetString("TheRequestHasBeenSent", resourceCulture);
-            }
-        }
-
         public static string TheRequestWasUnableToBeCheckedIn
         {
             get
@@ -1155,22 +1051,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("ThisEntryTypeDoesNotSupportPamAccount", resourceCulture);
-            }
-        }
-
-        public static string ThisRequestIsAlreadyX
-        {
-            get
-            {
-                return ResourceManager.GetString("ThisRequestIsAlreadyX", resourceCulture);
-            }
-        }
-
-        public static string ThisRequestIsCurrentlyBeingProcessedByAnotherUser
-        {
-            get
-            {
-                return ResourceManager.GetString("ThisRequestIsCurrentlyBeingProcessedByAnotherUser", resourceCulture);
             }
         }
 
@@ -1518,14 +1398,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess
-        {
-            get
-            {
-                return ResourceManager.GetString("YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess", resourceCulture);
-            }
-        }
-
         public static string YouDontHaveTheRightToAddAGroupWithThisName
         {
             get
@@ -1627,14 +1499,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("YourOfflineDataWillExpireInXDays", resourceCulture);
-            }
-        }
-
-        public static string YourTemporaryAccessRightHasBeenRevoked
-        {
-            get
-            {
-                return ResourceManager.GetString("YourTemporaryAccessRightHasBeenRevoked", resourceCulture);
             }
         }
 

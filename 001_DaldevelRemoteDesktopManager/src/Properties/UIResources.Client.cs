@@ -262,14 +262,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string lblAuthorizedDuration
-        {
-            get
-            {
-                return ResourceManager.GetString("lblAuthorizedDuration", resourceCulture);
-            }
-        }
-
         public static string lblCheckouts
         {
             get
@@ -422,14 +414,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string lblRequestedDuration
-        {
-            get
-            {
-                return ResourceManager.GetString("lblRequestedDuration", resourceCulture);
-            }
-        }
-
         public static string lblRevoke
         {
             get
@@ -483,126 +467,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("lblThePassphraseIsInvalid", resourceCulture);
-            }
-        }
-
-        public static string lblVariableCurrentSessionID
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableCurrentSessionID", resourceCulture);
-            }
-        }
-
-        public static string lblVariableDataSourceID
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableDataSourceID", resourceCulture);
-            }
-        }
-
-        public static string lblVariableDynamicPort
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableDynamicPort", resourceCulture);
-            }
-        }
-
-        public static string lblVariableFolder
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableFolder", resourceCulture);
-            }
-        }
-
-        public static string lblVariableLinkedOwnerFolder
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableLinkedOwnerFolder", resourceCulture);
-            }
-        }
-
-        public static string lblVariableLinkedOwnerHost
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableLinkedOwnerHost", resourceCulture);
-            }
-        }
-
-        public static string lblVariableLinkedOwnerName
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableLinkedOwnerName", resourceCulture);
-            }
-        }
-
-        public static string lblVariableLinkedOwnerRoot
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableLinkedOwnerRoot", resourceCulture);
-            }
-        }
-
-        public static string lblVariableParentPassword
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableParentPassword", resourceCulture);
-            }
-        }
-
-        public static string lblVariableParentSessionID
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableParentSessionID", resourceCulture);
-            }
-        }
-
-        public static string lblVariableParentUsername
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableParentUsername", resourceCulture);
-            }
-        }
-
-        public static string lblVariablePassword
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariablePassword", resourceCulture);
-            }
-        }
-
-        public static string lblVariablePrompt
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariablePrompt", resourceCulture);
-            }
-        }
-
-        public static string lblVariableQuickConnect
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableQuickConnect", resourceCulture);
-            }
-        }
-
-        public static string lblVariableUsername
-        {
-            get
-            {
-                return ResourceManager.GetString("lblVariableUsername", resourceCulture);
             }
         }
 
