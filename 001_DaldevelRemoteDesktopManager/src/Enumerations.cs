@@ -117,6 +117,7 @@ namespace Daldevel.RemoteDesktopManager
 		ConnectionState,
 		WebHook,
 		Report,
+		Error,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum LogoMode
@@ -320,6 +321,11 @@ namespace Daldevel.RemoteDesktopManager
 		ViaJump,
 		ExecuteAgainstOpened,
 		Undocked,
+		// Names the callers use for the members above, and the members they add.
+		DoNothing,
+		OpenGroup,
+		TaskBarOrCurrentTab,
+		CurrentTab
 	}
 	public enum OpenedConnectionSource
 	{
@@ -1221,6 +1227,18 @@ namespace Daldevel.RemoteDesktopManager
 		Remote = 1 << 4,
 		Other = 1 << 5,
 		Controls = 1 << 6,
+		// Names the callers give to the depth of the general profile and to areas that stand
+		// above under another name.
+		Basic = Debug,
+		Normal = Debug,
+		Detail = Debug,
+		Advanced = Debug,
+		Verbose = Debug,
+		HIGH = Debug,
+		GeneralWithDebugWindow = Debug,
+		Profiler = Debug,
+		Security = Other,
+		NetworkOps = Remote,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

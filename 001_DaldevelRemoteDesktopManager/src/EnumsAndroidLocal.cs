@@ -12,7 +12,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         Unknown,
         Account,
-        Local
+        Local,
+        // The names the Dropbox data source uses: whether the file is sent up or fetched.
+        Upload,
+        Download
     }
 
     public enum DuoAuthenticationStatus
@@ -253,7 +256,14 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Shared,
         LocalLegacy,
-        Local
+        Local,
+        // Names the callers use for the members above, and the members they add.
+        ToggleDisplayPreference,
+        Favorites = Default,
+        All = Default,
+        SharedFavorites = Shared,
+        LocalFavorites = Local,
+        LocalFavoritesLegacy = LocalLegacy
     }
 
     public enum FileViewStyle
@@ -423,7 +433,9 @@ namespace Daldevel.RemoteDesktopManager
         Database,
         Printer,
         Domain,
-        Software
+        Software,
+        // Names the callers use for the members above, and the members they add.
+        DomainController = Domain
     }
 
     public enum GroupDashboardDisplayMode
@@ -439,7 +451,13 @@ namespace Daldevel.RemoteDesktopManager
         View,
         CopyPassword,
         ViewDashboard,
-        Edit
+        Edit,
+        // Names the callers use for the members above, and the members they add.
+        OpenChildren,
+        OpenConnectionOnTaskbar,
+        DoNothing,
+        OpenConnectionInCurrentTab,
+        DefaultValue = Default
     }
 
     public enum GroupEntryScope
@@ -749,7 +767,9 @@ namespace Daldevel.RemoteDesktopManager
     public enum IntelligentCacheAction
     {
         AddUpdate,
-        Delete
+        Delete,
+        // Names the callers use for the members above, and the members they add.
+        Grant
     }
 
     [Business.AngularModelGenerator]
@@ -1104,7 +1124,8 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Manual,
-        ApplicationClose
+        ApplicationClose,
+        ClosingOpenedSession
     }
 
     public enum LogConnectionExportedFormat
