@@ -1,5 +1,5 @@
 // Stand-in for the forms under which the entry loader's pieces call the hidden-string routine
-// (StringTable, StringTable.Strings, StringResources and A.CmS). Like that routine's stand-in,
+// (StringTable, StringTable.Strings, StringResources, EncodedStrings and A.CmS). Like that routine's stand-in,
 // they decode nothing: a number comes back as its digits.
 
 public static class StringTable
@@ -15,6 +15,13 @@ public static class StringTable
 public static class StringResources
 {
     public static string Get(int number) => A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
+}
+
+public static class EncodedStrings
+{
+    public static string Get(int number) => A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
+
+    public static string Decode(int number) => A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
 }
 
 namespace A
