@@ -17,6 +17,8 @@ namespace Daldevel.RemoteDesktopManager
 		PrivateDnsName = 9,
 		IPAddress = 10,
 		PrivateIPAddress = 11,
-		Tags = 12
+		Tags = 12,
+		Hidden,
+		CustomValue
 	}
 }

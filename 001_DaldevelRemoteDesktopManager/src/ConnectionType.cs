@@ -126,6 +126,9 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// New kinds go after Repository, so existing numbers keep their meaning.
 		/// </summary>
-		Repository
+		Repository,
+		RDGatewayConsole,
+		SmartFolder,
+		WaykDen
 	}
 }

@@ -54,6 +54,11 @@ namespace Daldevel.RemoteDesktopManager
 		PasswordList = 39,
 		TPAM = 40,
 		AzureVault = 41,
-		Bitwarden = 42
+		Bitwarden = 42,
+		KasperskyPasswordManager,
+		Keeper,
+		RSASecurID,
+		SecretServerRest,
+		DaldevelPasswordServerList
 	}
 }

@@ -1330,7 +1330,8 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         None,
         Delete,
-        MoveTo
+        MoveTo,
+        DisableEntry
     }
 
     public enum SyncConnectionType

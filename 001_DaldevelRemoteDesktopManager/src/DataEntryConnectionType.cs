@@ -25,6 +25,7 @@ namespace Daldevel.RemoteDesktopManager
 		DriverLicense = 17,
 		SocialSecurityNumber = 18,
 		Membership = 19,
-		DoorEntryCode = 20
+		DoorEntryCode = 20,
+		CryptoColdStorage
 	}
 }

@@ -475,7 +475,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		User,
-		Description
+		Description,
+		Host
 	}
 	public enum PasswordStateApiMode
 	{

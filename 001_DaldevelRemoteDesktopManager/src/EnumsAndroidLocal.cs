@@ -423,7 +423,8 @@ namespace Daldevel.RemoteDesktopManager
         Database,
         Printer,
         Domain,
-        Software
+        Software,
+        Event
     }
 
     public enum GroupDashboardDisplayMode

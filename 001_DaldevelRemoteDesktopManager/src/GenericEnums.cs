@@ -1181,7 +1181,10 @@ namespace Daldevel.RemoteDesktopManager
 		VMWareVMRC5,
 		VMWareVMRC6,
 		VMWareVMRC7,
-		VMWareVMRC8
+		VMWareVMRC8,
+		vSphere,
+		HTML5,
+		VMwareHorizon
 	}
 
 	/// <summary>
@@ -1302,7 +1305,8 @@ namespace Daldevel.RemoteDesktopManager
 	public enum VNCEmbeddedType
 	{
 		Default,
-		UltraVNC
+		UltraVNC,
+		NotVncSharp
 	}
 
 	/// <summary>
@@ -1427,7 +1431,10 @@ namespace Daldevel.RemoteDesktopManager
 		UltraVNC,
 		Configured,
 		DefaultEmbeddedConfiguration,
-		RealVNCPlus
+		RealVNCPlus,
+		TigerVNC,
+		LightVNC,
+		TurboVNC
 	}
 
 	/// <summary>
@@ -1492,7 +1499,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Use an existing proxy tunnel in the current session.
 		/// </summary>
-		ExistingProxyTunnel
+		ExistingProxyTunnel,
+		ExistingSSH,
+		Inherited,
+		VPNLink
 	}
 
 	/// <summary>

@@ -218,5 +218,38 @@ namespace Daldevel.RemoteDesktopManager
         /// effect on resolution.
         /// </summary>
         public static IRDPService RDPService => ServiceContainer.Resolve<IRDPService>();
+
+        // Services their callers read through the kernel, resolved like the others.
+        public static ICredentialTypeService CredentialTypeService => ServiceContainer.Resolve<ICredentialTypeService>();
+
+        public static IEncryptionService EncryptionService => ServiceContainer.Resolve<IEncryptionService>();
+
+        public static IFavoriteService FavoriteService => ServiceContainer.Resolve<IFavoriteService>();
+
+        public static IFormatService FormatService => ServiceContainer.Resolve<IFormatService>();
+
+        public static IGroupConnectionTypeService GroupConnectionTypeService => ServiceContainer.Resolve<IGroupConnectionTypeService>();
+
+        public static IGroupInfoService GroupInfoService => ServiceContainer.Resolve<IGroupInfoService>();
+
+        public static ILogService LogService => ServiceContainer.Resolve<ILogService>();
+
+        public static IOfflineService OfflineService => ServiceContainer.Resolve<IOfflineService>();
+
+        public static IPasswordBoxService PasswordBoxService => ServiceContainer.Resolve<IPasswordBoxService>();
+
+        public static IPasswordStrengthService PasswordStrengthService => ServiceContainer.Resolve<IPasswordStrengthService>();
+
+        public static IRepositoryService RepositoryService => ServiceContainer.Resolve<IRepositoryService>();
+
+        public static ISecurityService SecurityService => ServiceContainer.Resolve<ISecurityService>();
+
+        public static ISecurityRoleService SecurityRoleService => ServiceContainer.Resolve<ISecurityRoleService>();
+
+        public static ISessionToolService SessionToolService => ServiceContainer.Resolve<ISessionToolService>();
+
+        public static IUserService UserService => ServiceContainer.Resolve<IUserService>();
+
+        public static IVariableService VariableService => ServiceContainer.Resolve<IVariableService>();
     }
 }

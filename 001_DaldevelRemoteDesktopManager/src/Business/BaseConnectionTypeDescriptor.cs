@@ -169,6 +169,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
+		public bool IsExcludedFromFree { get; protected set; }
+
+		public bool IsGeneral { get; protected set; }
+
+		public bool IsMisc { get; protected set; }
+
+		public string SvgName { get; protected set; }
+
 		public bool IsDeprecated
 		{
 			get
@@ -267,6 +275,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.InitializeImages(smallImage, largeImage, xlargeImage);
 		}
 
+		/// <summary>
+		/// The vector image name is kept with the images; the kinds drawn from it give no bitmaps.
+		/// </summary>
+		protected BaseConnectionTypeDescriptor(string name, object connectionType, IImage smallImage, IImage largeImage, string svgName)
+			: this(name, connectionType, smallImage, largeImage, (IImage)null)
+		{
+			this.SvgName = svgName;
+		}
+
 		private void InitializeImages(IImage smallImage, IImage largeImage, IImage xlargeImage)
 		{
 			// When no extra-large image is given, the large one is used, so DefaultXLargeImage is
@@ -330,6 +347,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public virtual string GetCustomClipboardSvgName(Connection connection, int index)
 		{
 			return null;
+		}
+
+		/// <summary>
+		/// The vector image of the type; a sub-type may pick another one.
+		/// </summary>
+		public virtual string GetSvgName(string connectionSubType)
+		{
+			return this.SvgName;
 		}
 
 		public virtual IImage GetLargeImage(string subType)

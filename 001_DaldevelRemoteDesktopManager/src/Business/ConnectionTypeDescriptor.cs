@@ -43,9 +43,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportLogCloseEmbedded = ConnectionLogCloseMode.Automatic;
         }
 
+        /// <summary>
+        /// The same defaults, for the kinds drawn from a vector image instead of bitmaps.
+        /// </summary>
+        protected ConnectionTypeDescriptor(string name, ConnectionType connectionType, string svgName)
+            : this(name, connectionType, null, null, null)
+        {
+            SvgName = svgName;
+        }
+
         #region Properties
 
         public ConnectionCategory ConnectionCategory { get; protected set; }
+        public ConnectionRemoteConnectionCategory ConnectionSubCategory { get; protected set; }
         public ConnectionType ConnectionType { get; protected set; }
         public virtual string DefaultOS { get { return String.Empty; } }
         public virtual string HelpDescription { get { return "No help found for " + Name + " yet!"; } }
@@ -77,6 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public bool SupportAfterDisconnectEvent { get; protected set; }
         public bool SupportBatchEdit { get; protected set; }
+        public bool SupportAutoDownloadFile { get; protected set; }
         public bool SupportBuiltIn { get; protected set; }
         public bool SupportConnectionOverrides { get; protected set; }
         public bool SupportConnectionString { get; protected set; }
@@ -87,21 +98,27 @@ namespace Daldevel.RemoteDesktopManager.Business
         public bool SupportDualMonitor { get; protected set; }
         public string[] SupportedApplications { get; protected set; }
         public bool SupportEmbedded { get; protected set; }
+        public bool SupportDuplicate { get; protected set; }
         public bool SupportExternal { get; protected set; }
         public bool SupportFullscreen { get; protected set; }
+        public bool SupportHostRepository { get; protected set; }
         public ConnectionLogCloseMode SupportLogCloseEmbedded { get; protected set; }
         public ConnectionLogCloseMode SupportLogCloseExternal { get; protected set; }
         public bool SupportLogoff { get; protected set; }
+        public bool SupportKeepTabOpenedOnDisconnect { get; protected set; }
         public bool SupportNetworkScan { get; protected set; }
         public bool SupportNoConsole { get; protected set; }
         public bool SupportNoCredentialLogon { get; protected set; }
         public bool SupportOpen { get; protected set; }
+        public bool SupportPAMCredential { get; protected set; }
         public bool SupportParentHypervisorHost { get; protected set; }
         public bool SupportPing { get; protected set; }
         public bool SupportPreConnect { get; protected set; }
+        public bool SupportPublish { get; protected set; }
         public bool SupportPrivateKey { get; protected set; }
         public bool SupportReconnectEmbedded { get; protected set; }
         public bool SupportRunAs { get; protected set; }
+        public bool SupportSessionRecording { get; protected set; }
 
         public override string TypeID
         {

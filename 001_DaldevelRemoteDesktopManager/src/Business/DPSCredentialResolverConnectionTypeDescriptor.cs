@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
         }
 
-        public override CredentialCategory Category => CredentialCategory.PasswordProviders;
+        public override CredentialCategory Category => CredentialCategory.External;
 
         public override string[] Keywords =>
             new[]

@@ -1149,13 +1149,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// the machine creating the object, not at a remote server.
 			this.HostName = Environment.MachineName;
 			this.WebApplicationName = @"dpsmgmt";
-			this.ValidationMode = ValidationModeType.Session;
+			this.ValidationMode = ValidationModeType.Default;
 			this.AllowBrowserExtension = true;
 			this.EmailPort = 25;
 			this.AuthenticationWithDatabase = true;
 			this.DefaultPageSize = 25;
 			this.TokenValidTime = 12;
-			this.SessionCachingType = SessionCachingType.DatabaseCookie;
+			this.SessionCachingType = SessionCachingType.Persistence;
 			this.AutoCreateReadOnlyUser = true;
 			// This default matches the non-HTTPS value in BuildUrl, so a new instance's Url has no
 			// port suffix while ForceHttps stays false. Change the two together, or the default

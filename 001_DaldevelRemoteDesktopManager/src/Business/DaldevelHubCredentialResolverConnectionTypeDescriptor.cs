@@ -16,19 +16,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             : base(
 #if !CORE
             BusinessResources.CredentialResolverConnectionType_Hub,
-            CredentialResolverConnectionType.DaldevelHub,
+            CredentialResolverConnectionType.Hub,
             SvgNames.Hub)
         {
         }
 
 #else
                   null,
-                  CredentialResolverConnectionType.DaldevelHub)
+                  CredentialResolverConnectionType.Hub)
         {
         }
 #endif
 
-        public override CredentialCategory Category => CredentialCategory.Password;
+        public override CredentialCategory Category => CredentialCategory.External;
 
         public override string[] Keywords => new[] { "vault" };
 
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override bool SupportCredentialDynamicValue(Connection connection)
         {
-            if (connection.Credentials.CredentialType == (CredentialsType)CredentialResolverConnectionType.DaldevelHub)
+            if (connection.Credentials.CredentialType == (CredentialsType)CredentialResolverConnectionType.Hub)
                 return connection.Credentials.DaldevelHubAlwaysPromptWithList;
 
             return false;

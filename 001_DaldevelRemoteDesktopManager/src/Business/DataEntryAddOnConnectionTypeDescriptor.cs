@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			private set => this._dataEntryAddOn2 = value;
 		}
 
-		public override DataEntryCategory Category => DataEntryCategory.Services;
+		public override DataEntryCategory Category => DataEntryCategory.General;
 
 		public override string[] ConnectionSubTypeValues => new[] { this.SubType };
 
@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// The add-on id becomes the subtype, so ConnectionSubTypeValues holds exactly that one id.
 		/// </summary>
 		public DataEntryAddOnConnectionTypeDescriptor(global::RemoteDesktopManager.AddOn.IDataEntryAddOn dataEntryAddOn)
-			: base(dataEntryAddOn.Name, DataEntryConnectionType.DataEntry, dataEntryAddOn.SvgName)
+			: base(dataEntryAddOn.Name, DataEntryConnectionType.AddOn, dataEntryAddOn.SvgName)
 		{
 			this.DataEntryAddOn = dataEntryAddOn;
 

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		#region Overrided Properties
 		public override DataEntryCategory Category
 		{
-			get { return DataEntryCategory.Financial; }
+			get { return DataEntryCategory.General; }
 		}
 		#endregion
 		#endregion

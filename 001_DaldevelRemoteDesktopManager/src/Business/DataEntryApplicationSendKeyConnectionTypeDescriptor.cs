@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.IsMisc = true;
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.Misc;
+        public override DataEntryCategory Category => DataEntryCategory.Other;
 
 
         public override string ExportToXml(Connection connection)

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	public class DataEntryBankConnectionTypeDescriptor : DataEntryConnectionTypeDescriptor
 	{
 		public DataEntryBankConnectionTypeDescriptor()
-			: base(BusinessResources.DataEntryConnectionType_BankInfo, DataEntryConnectionType.BankCard, SvgNames.Bank)
+			: base(BusinessResources.DataEntryConnectionType_BankInfo, DataEntryConnectionType.BankInfo, SvgNames.Bank)
 		{
 			this.ClipboardCustomActionList.Add(new ConnectionCustomAction(UIResources.butBankAccountNumber, SvgNames.Bank, CopyBankAccountNumber, IsCopyBankAccountNumberEnabled));
 		}
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		#region Overrided Properties
 		public override DataEntryCategory Category
 		{
-			get { return DataEntryCategory.Financial; }
+			get { return DataEntryCategory.General; }
 		}
 		#endregion
 		#endregion

@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         #region Virtual Properties
         public virtual DataEntryCategory Category
         {
-            get { return DataEntryCategory.Misc; }
+            get { return DataEntryCategory.Other; }
         }
 
         public ConnectionCustomAction[] ClipboardCustomActions => this.ClipboardCustomActionList.ToArray();		  
@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // When the credential category is DataEntry, an empty CredentialInfo is returned and
             // no host values are read.
             if (CredentialTypeManager.Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category ==
-                CredentialCategory.DataEntry)
+                CredentialCategory.General)
                 return data;
 
             data.UserName = ConnectionTypeService.GetHostUserName(connection, false);
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // A null type value maps to NONE; any other value must be a DataEntryConnectionType,
             // or the cast throws.
             if (connectionTypeValue == null)
-                return DataEntryConnectionType.NONE;
+                return DataEntryConnectionType.Default;
             return (DataEntryConnectionType)connectionTypeValue;
         }
         #endregion

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             IsDeprecated = true;
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.PasswordManagement;
+        public override DataEntryCategory Category => DataEntryCategory.General;
 
         public override bool SupportExternal => true;
 

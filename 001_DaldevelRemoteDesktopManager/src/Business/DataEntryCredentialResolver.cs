@@ -5,7 +5,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	public class DataEntryCredentialResolver : CredentialResolver
 	{
 		public DataEntryCredentialResolver(CredentialsConnection credentialsConnection)
-		: base(credentialsConnection, CredentialResolveMode.Once)
+		: base(credentialsConnection, CredentialResolveMode.Default)
 		{
 		}
 

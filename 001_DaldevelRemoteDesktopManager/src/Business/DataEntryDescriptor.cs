@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             this.SupportConnectionOverrides = true;
 
-            this.ConnectionCategory = ConnectionCategory.Misc;
+            this.ConnectionCategory = ConnectionCategory.Other;
 
             this.SupportPing = false;
         }
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection == null)
                 return null;
 
-            return connection.DataEntry.CommonConnectionType() == DataEntryConnectionType.Account
+            return connection.DataEntry.CommonConnectionType() == DataEntryConnectionType.Credential
                 ? connection.DataEntry.Email
                 : connection.DataEntry.UserName;
         }

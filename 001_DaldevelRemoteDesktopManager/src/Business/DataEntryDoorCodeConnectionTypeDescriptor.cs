@@ -12,11 +12,11 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class DataEntryDoorCodeConnectionTypeDescriptor : DataEntryConnectionTypeDescriptor
     {
-        public DataEntryDoorCodeConnectionTypeDescriptor() : base(BusinessResources.DataEntryConnectionType_DoorEntryCode, DataEntryConnectionType.DoorCode, Managers.SvgNames.Door)
+        public DataEntryDoorCodeConnectionTypeDescriptor() : base(BusinessResources.DataEntryConnectionType_DoorEntryCode, DataEntryConnectionType.DoorEntryCode, Managers.SvgNames.Door)
         {
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.Misc;
+        public override DataEntryCategory Category => DataEntryCategory.Other;
 
         public override string ExportToXml(Connection connection)
         {

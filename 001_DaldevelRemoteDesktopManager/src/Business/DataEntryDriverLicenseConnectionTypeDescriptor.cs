@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ClipboardCustomActionList.Add(new ConnectionCustomAction(UIResources.butDriverLicense, Managers.SvgNames.DriverLicense, this.CopyDriverLicense, this.AreFieldsSetup));
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.Identity;
+        public override DataEntryCategory Category => DataEntryCategory.General;
 
         /// <summary>
         /// Both casings are listed so a keyword match works either way.

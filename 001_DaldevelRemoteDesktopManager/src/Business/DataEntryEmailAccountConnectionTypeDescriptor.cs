@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.PasswordManagement;
+        public override DataEntryCategory Category => DataEntryCategory.General;
 
         /// <summary>
         /// No reveal check is applied; all three server passwords are written as stored.

@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ClipboardCustomActionList.Add(new ConnectionCustomAction(UIResources.butMembership, Managers.SvgNames.Membership, this.CopyMembership, this.AreFieldsSetup));
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.Identity;
+        public override DataEntryCategory Category => DataEntryCategory.General;
 
         /// <summary>
         /// Both casings are listed so a keyword match works either way.

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ClipboardCustomActionList.Add(new ConnectionCustomAction(UIResources.butSocialSecurityNumber, Managers.SvgNames.SocialNumber, this.CopyWalletSocialSecurityNumber, this.AreFieldsSetup));
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.Identity;
+        public override DataEntryCategory Category => DataEntryCategory.General;
 
         public override string[] Keywords => new[] { "Identity", "identity" };
 

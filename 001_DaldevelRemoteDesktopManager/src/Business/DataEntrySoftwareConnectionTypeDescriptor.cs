@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class DataEntrySoftwareConnectionTypeDescriptor : DataEntryConnectionTypeDescriptor
     {
-        public DataEntrySoftwareConnectionTypeDescriptor() : base(BusinessResources.DataEntryConnectionType_Serial, DataEntryConnectionType.Software, SvgNames.Software)
+        public DataEntrySoftwareConnectionTypeDescriptor() : base(BusinessResources.DataEntryConnectionType_Serial, DataEntryConnectionType.Serial, SvgNames.Software)
         {
         }
 
@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return DataEntryCategory.Generic;
+                return DataEntryCategory.General;
             }
         }
 

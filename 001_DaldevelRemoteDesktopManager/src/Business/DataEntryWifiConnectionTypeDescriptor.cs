@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             
         }
 
-        public override DataEntryCategory Category => DataEntryCategory.Security;
+        public override DataEntryCategory Category => DataEntryCategory.General;
 
         /// <summary>
         /// Each GetXmlNode line adds one child element, in the same order as the CSV columns below.

@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             this.SupportCredentialRepository = false;
 
-            this.ConnectionCategory = ConnectionCategory.Misc;
+            this.ConnectionCategory = ConnectionCategory.Other;
 
             this.IsMisc = true;
 

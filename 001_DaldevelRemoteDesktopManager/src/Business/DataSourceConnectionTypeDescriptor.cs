@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public DataSourceConnectionTypeDescriptor()
             : base(BusinessResources.ConnectionType_DataSource, ConnectionType.DataSource, SvgNames.DataSource)
         {
-            ConnectionCategory = ConnectionCategory.Misc;
+            ConnectionCategory = ConnectionCategory.Other;
             IsMisc = true;
         }
     }

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.SupportConnectionOverrides = true;
             this.SupportExternal = false;
             this.SupportEmbedded = false;
-            this.ConnectionCategory = ConnectionCategory.Database;
+            this.ConnectionCategory = ConnectionCategory.Other;
         }
 
         /// <summary>

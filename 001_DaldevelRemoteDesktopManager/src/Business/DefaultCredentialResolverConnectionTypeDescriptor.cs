@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	/// </summary>
 	public class DefaultCredentialResolverConnectionTypeDescriptor : CredentialResolverConnectionTypeDescriptor
 	{
-		public DefaultCredentialResolverConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_Default, CredentialResolverConnectionType.Free, Daldevel.RemoteDesktopManager.Managers.SvgNames.Credentials)
+		public DefaultCredentialResolverConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_Default, CredentialResolverConnectionType.Default, Daldevel.RemoteDesktopManager.Managers.SvgNames.Credentials)
 		{
 			base.IsExcludedFromFree = false;
 			base.IsGeneral = true;

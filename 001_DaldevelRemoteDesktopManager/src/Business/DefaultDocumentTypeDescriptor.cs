@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Undefined document type, marked general and keeping the all-files filter from the base.
         /// </summary>
-        public DefaultDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_Default, DocumentConnectionType.Undefined, SvgNames.Document)
+        public DefaultDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_Default, DocumentConnectionType.Default, SvgNames.Document)
         {
             IsGeneral = true;
         }

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             SupportEmbedded = true;
             SupportExternal = false;
-            ConnectionCategory = ConnectionCategory.Remote;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
             SupportCredentials = true;
             SupportCredentialRepository = true;
             SupportConnectionOverrides = true;

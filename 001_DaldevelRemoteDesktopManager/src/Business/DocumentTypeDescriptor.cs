@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return DocumentTypeCategory.Generic;
+                return DocumentTypeCategory.Default;
             }
         }
 
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (connectionTypeValue == null)
             {
-                return DocumentConnectionType.Undefined;
+                return DocumentConnectionType.Default;
             }
 
             return (DocumentConnectionType)connectionTypeValue;

@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public DropBoxExplorerConnectionTypeDescriptor()
             : base(Properties.BusinessResources.ConnectionType_DropBox, ConnectionType.DropBox, Managers.SvgNames.DropBox)
         {
-            ConnectionCategory = ConnectionCategory.Web;
+            ConnectionCategory = ConnectionCategory.CloudExplorer;
 
             SupportBuiltIn = true;
             SupportEmbedded = false;

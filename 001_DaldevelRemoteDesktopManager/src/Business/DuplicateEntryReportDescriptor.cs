@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             Name = BusinessResources.ReportType_DuplicateEntry;
             ReportType = ReportType.DuplicateEntry;
             SvgName = SvgNames.Duplicate;
-            Category = ReportCategory.Entries;
+            Category = ReportCategory.Entry;
         }
 
         public DuplicateEntryReportComparisonType ComparisonType

@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             Connection[] existingSyncedConnections;
 
             //Process connection to Delete, Disable or Move
-            if (connection.Sync.EntryMismatchAction == SyncActionEntryMismatch.DeleteEntry)
+            if (connection.Sync.EntryMismatchAction == SyncActionEntryMismatch.Delete)
             {
                 LogManager.LogDebug($"{LOG_TAG}:{nameof(this.Sync)} - Begin verification of connection to Delete",
                     DebugLevel.Debug, false);
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
 
-            if (connection.Sync.EntryMismatchAction == SyncActionEntryMismatch.MoveEntry)
+            if (connection.Sync.EntryMismatchAction == SyncActionEntryMismatch.MoveTo)
             {
                 LogManager.LogDebug($"{LOG_TAG}:{nameof(this.Sync)} - Begin verification of connection to Move",
                     DebugLevel.Debug, false);
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // The group is compared only in GroupAndName mode, ignoring case; the name is
                 // always compared exactly, with case.
-                if ((setting1 == ActiveDirectoryDuplicateCheck.GroupAndName && string.Compare(c2.Group, c1.Group, StringComparison.OrdinalIgnoreCase) != 0) || c1.Name != c2.Name) continue;
+                if ((setting1 == ActiveDirectoryDuplicateCheck.DestinationGroup && string.Compare(c2.Group, c1.Group, StringComparison.OrdinalIgnoreCase) != 0) || c1.Name != c2.Name) continue;
 
                 if (c1.ConnectionType != c2.ConnectionType) continue;
 
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         Connection cg = EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(group, true);
                         if (cg == null)
                         {
-                            cg = TemplateService.CreateDefaultTypeTemplate(GroupConnectionType.VirtualFolder, null, false, group);
+                            cg = TemplateService.CreateDefaultTypeTemplate(GroupConnectionType.Folder, null, false, group);
                             cg.Name = g;
                             // Two instances in the same path would otherwise add the same missing
                             // folder twice; folders are kept unique by group and name.
@@ -354,21 +354,21 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return instance.InstanceId;
                 case AwsFieldImportSettings.Platform:
                     return instance.Platform;
-                case AwsFieldImportSettings.InstanceType:
+                case AwsFieldImportSettings.Type:
                     return instance.InstanceType;
                 case AwsFieldImportSettings.State:
                     return instance.StateName;
-                case AwsFieldImportSettings.SecurityGroup:
+                case AwsFieldImportSettings.GroupId:
                     return instance.GroupId;
-                case AwsFieldImportSettings.KeyPair:
+                case AwsFieldImportSettings.KeyName:
                     return instance.KeyName;
-                case AwsFieldImportSettings.PublicDNS:
+                case AwsFieldImportSettings.DnsName:
                     return instance.PublicDnsName;
-                case AwsFieldImportSettings.PrivateDNS:
+                case AwsFieldImportSettings.PrivateDnsName:
                     return instance.PrivateDnsName;
-                case AwsFieldImportSettings.PublicIP:
+                case AwsFieldImportSettings.IPAddress:
                     return instance.IpAddress;
-                case AwsFieldImportSettings.PrivateIP:
+                case AwsFieldImportSettings.PrivateIPAddress:
                     return instance.PrivateIpAddress;
                 case AwsFieldImportSettings.Tags:
                     return instance.Tags;

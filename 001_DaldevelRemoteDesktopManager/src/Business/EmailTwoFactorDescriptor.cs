@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static void SendConfigurationTwoFactorEmail(TwoFactorInfo info, Guid userID, ISecurityManager manager)
         {
-            if (ConnectionService.DataSource.DataSourceType != DataSourceType.SqlServer)
+            if (ConnectionService.DataSource.DataSourceType != DataSourceType.SQLServer)
             {
                 return;
             }
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static int getTwoFactorIntervalFromDataSource()
         {
-            if (ConnectionService.DataSource.DataSourceType == DataSourceType.SqlServer)
+            if (ConnectionService.DataSource.DataSourceType == DataSourceType.SQLServer)
             {
                 return ((RDMSConnectionDataSource)ConnectionService.DataSource).Client.GetTwoFactorEmailInterval();
             }
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private string getEmailFromUserID(string userInfoID)
         {
-            if (ConnectionService.DataSource.DataSourceType == DataSourceType.SqlServer)
+            if (ConnectionService.DataSource.DataSourceType == DataSourceType.SQLServer)
             {
                 Guid userID = new System.Guid(userInfoID);
 

@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.TextRibbon = UIResources.gbContact;
             this.SmallImage = ImageResources.RibbonExtractContactSmall;
             this.LargeImage = ImageResources.RibbonExtractContactLarge;
-            this.Category = BatchActionCategory.Contact;
+            this.Category = BatchActionCategory.Extractors;
         }
 
         public override bool IsEnabled(ConnectionControlStates states)

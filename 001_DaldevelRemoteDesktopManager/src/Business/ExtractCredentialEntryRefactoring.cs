@@ -19,13 +19,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             Name = "extract-credential-entry-refactoring";
             Text = Daldevel.RemoteDesktopManager.Properties.UIResources.mnuExtractCredentialEntry;
             #if WINDOWS_UWP
-            Category = BatchActionCategory.Session;
+            Category = BatchActionCategory.Extractors;
             TextRibbon = Daldevel.RemoteDesktopManager.Properties.UIResources.pnlCredentialEntry;
             #elif __IOS__
-            Category = BatchActionCategory.Session;
+            Category = BatchActionCategory.Extractors;
             TextRibbon = Daldevel.RemoteDesktopManager.Properties.UIResources.pnlCredentialEntry;
             #elif __ANDROID__
-            Category = BatchActionCategory.Session;
+            Category = BatchActionCategory.Extractors;
             TextRibbon = Daldevel.RemoteDesktopManager.Properties.UIResources.pnlCredentialEntry;
 #endif
             SmallImage = Daldevel.RemoteDesktopManager.Managers.ImageResources.RibbonExtractCredentialsSmall;

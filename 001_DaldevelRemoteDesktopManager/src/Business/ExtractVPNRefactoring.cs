@@ -19,13 +19,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             Name = "extract-VPN-refactoring";
             Text = Daldevel.RemoteDesktopManager.Properties.UIResources.mnuExtractVPN;
             #if __IOS__
-            Category = BatchActionCategory.Session;
+            Category = BatchActionCategory.Extractors;
             TextRibbon = Daldevel.RemoteDesktopManager.Properties.UIResources.pnlHomeVPN;
             #elif __ANDROID__
-            Category = BatchActionCategory.Session;
+            Category = BatchActionCategory.Extractors;
             TextRibbon = Daldevel.RemoteDesktopManager.Properties.UIResources.pnlHomeVPN;
             #elif WINDOWS_UWP
-            Category = BatchActionCategory.Session;
+            Category = BatchActionCategory.Extractors;
             TextRibbon = Daldevel.RemoteDesktopManager.Properties.UIResources.pnlHomeVPN;
             #endif
 

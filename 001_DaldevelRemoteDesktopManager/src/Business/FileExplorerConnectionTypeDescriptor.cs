@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportEmbedded = true;
             SupportCredentialRepository = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
-            ConnectionCategory = ConnectionCategory.Misc;
+            ConnectionCategory = ConnectionCategory.Other;
         }
 
 

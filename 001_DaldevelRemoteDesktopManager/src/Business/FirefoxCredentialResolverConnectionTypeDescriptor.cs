@@ -10,9 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 	/// </summary>
 	public class FirefoxCredentialResolverConnectionTypeDescriptor : WebFormFillerCredentialResolverConnectionTypeDescriptor
 	{
-		public FirefoxCredentialResolverConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_FirefoxPasswordManager, CredentialResolverConnectionType.Firefox, Daldevel.RemoteDesktopManager.Managers.SvgNames.Firefox)
+		public FirefoxCredentialResolverConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_FirefoxPasswordManager, CredentialResolverConnectionType.FirefoxPasswordManager, Daldevel.RemoteDesktopManager.Managers.SvgNames.Firefox)
 		{
-			base.Application = WebBrowserApplication.Firefox;
+			base.Application = WebBrowserApplication.FireFox;
 		}
 	}
 }

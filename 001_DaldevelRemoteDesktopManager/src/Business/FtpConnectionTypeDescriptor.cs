@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public FtpConnectionTypeDescriptor()
             : base(BusinessResources.ConnectionType_Ftp, ConnectionType.Ftp, SvgNames.Ftp)
         {
-            ConnectionCategory = ConnectionCategory.Remote;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
 
             
             SupportedApplications = new[] { FILEZILLA_APPLICATION_NAME, WINSCP_APPLICATION_NAME, EXPLORER_APPLICATION_NAME };
@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportEmbedded = true;
             SupportExternal = true;
             SupportFullscreen = true;
-            SupportCredential = true;
+            SupportCredentials = true;
             SupportPAMCredential = true;
             SupportConnectionOverrides = true;
 
@@ -193,14 +193,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             switch (connection.Ftp.PrivateKeyType)
             {
-                case PrivateKeyType.Session:
-                case PrivateKeyType.SessionExternal:
+                case PrivateKeyType.Link:
                     // Session and SessionExternal keys live in another entry of the data source,
                     // found by its ID; any other type besides User leaves credentialConnection
                     // null and falls through to the personal-key step.
                     credentialConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
                     break;
-                case PrivateKeyType.User:
+                case PrivateKeyType.PrivateVault:
                     credentialConnection = PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
                     break;
             }
@@ -216,10 +215,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // The override is applied to a copy so the stored entry that holds the key or
                     // credential is not changed.
                     credentialConnection = (Connection)credentialConnection.Copy(null);
-                    OverrideManager.ApplyOverride(credentialConnection, OverrideMode.Credential, true);
+                    OverrideManager.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
 
                     var credentials = CredentialTypeManager.ResolveCredentials(credentialConnection, connection,
-                        CredentialRepositoryDestination.All, CredentialResolveMode.External, true);
+                        CredentialRepositoryDestination.Session, CredentialResolveMode.Resolve, true);
 
                     if (credentials != null)
                     {
@@ -258,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 
                 credentialConnection = (Connection)credentialConnection.Copy(null);
-                OverrideManager.ApplyOverride(credentialConnection, OverrideMode.Credential, true);
+                OverrideManager.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
                 // The referenced entry's key settings replace the entry's own, so PrivateKeyType
                 // no longer holds Session or User after this runs.
                 connection.Ftp.PrivateKeyType = credentialConnection.Credentials.PrivateKeyType;
@@ -295,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             ////////////////
             // Current Private Key
 
-            if (connection.Ftp.PrivateKeyType != PrivateKeyType.Personal)
+            if (connection.Ftp.PrivateKeyType != PrivateKeyType.MyDefault)
                 return;
 
             
@@ -369,8 +368,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 return new[]
                 {
-                new FtpSubTemplateDescriptor(BusinessResources.ConnectionType_Ftp, FILEZILLA_APPLICATION_NAME,  FtpApplication.FileZilla, SubModeApplicationIndex, false),
-                new FtpSubTemplateDescriptor(WINSCP_APPLICATION_NAME, WINSCP_APPLICATION_NAME, FtpApplication.WinScp, SubModeApplicationIndex, false),
+                new FtpSubTemplateDescriptor(BusinessResources.ConnectionType_Ftp, FILEZILLA_APPLICATION_NAME,  FtpApplication.Filezilla, SubModeApplicationIndex, false),
+                new FtpSubTemplateDescriptor(WINSCP_APPLICATION_NAME, WINSCP_APPLICATION_NAME, FtpApplication.WinSCP, SubModeApplicationIndex, false),
                 new FtpSubTemplateDescriptor(BusinessResources.Ftp_NativeWithSFTP, FILEZILLA_APPLICATION_NAME, FtpApplication.Default, SubModeNativeFTPIndex, true),
                 new FtpSubTemplateDescriptor(BusinessResources.SFTP_Native, FtpConnectionTypeDescriptor.WINSCP_APPLICATION_NAME, FtpApplication.Default, SubModeNativeSFTPIndex, true),
                 new FtpSubTemplateDescriptor(BusinessResources.SCP_NAtive, WINSCP_APPLICATION_NAME, FtpApplication.Default, SubModeNativeSCPIndex, true)

@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportCredentials = true;
             SupportConnectionOverrides = true;
             SupportCredentialRepository = true;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.RDP;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
         }
 
         public override string[] Keywords => new string[] { "Gateway" };

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public GoToAssistConnectionTypeDescriptor()
             : base(BusinessResources.ConnectionType_GoToAssist, ConnectionType.GoToAssist, SvgNames.GoToAssist)
         {
-            ConnectionCategory = ConnectionCategory.Remote;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
             SupportCredentialRepository = true;
             SupportCredentials = true;
             SupportConnectionOverrides = true;

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	/// </summary>
 	public class GoogleChromeCredentialResolverConnectionTypeDescriptor : WebFormFillerCredentialResolverConnectionTypeDescriptor
 	{
-		public GoogleChromeCredentialResolverConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_GoogleChromePasswords, CredentialResolverConnectionType.GoogleChrome, Daldevel.RemoteDesktopManager.Managers.SvgNames.GoogleChrome)
+		public GoogleChromeCredentialResolverConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_GoogleChromePasswords, CredentialResolverConnectionType.ChromePasswordManager, Daldevel.RemoteDesktopManager.Managers.SvgNames.GoogleChrome)
 		{
 			base.Application = WebBrowserApplication.GoogleChrome;
 		}

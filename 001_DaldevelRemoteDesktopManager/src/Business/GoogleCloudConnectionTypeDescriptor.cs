@@ -1,5 +1,6 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -10,10 +11,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             SupportExternal = false;
 #if __ANDROID__            
-            ConnectionCategory = ConnectionCategory.Cloud;
+            ConnectionCategory = ConnectionCategory.CloudExplorer;
 #endif
             SupportEmbedded = true;
-            SupportLogCloseEmbedded = ConnectionLogCloseMode.LogAfterClosing;            
+            SupportLogCloseEmbedded = ConnectionLogCloseMode.Automatic;            
             IsDeprecated = true;
         }
 

@@ -1,5 +1,6 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -13,8 +14,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             SupportExternal = false;
             SupportEmbedded = true;
-            SupportLogCloseEmbedded = ConnectionLogCloseMode.LogAfterClosing;
-            ConnectionCategory = ConnectionCategory.Cloud;
+            SupportLogCloseEmbedded = ConnectionLogCloseMode.Automatic;
+            ConnectionCategory = ConnectionCategory.CloudExplorer;
             SupportCredentials = true;            
             SupportSessionRecording = true;            
         }

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                return VariableMode.Computer;
+                return VariableMode.Workstation;
             }
         }
 

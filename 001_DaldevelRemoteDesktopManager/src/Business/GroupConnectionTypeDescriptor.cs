@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// None by default, which makes IsVariableSupported false until a subclass overrides it.
         /// </summary>
-        public virtual VariableMode VariableMode { get { return VariableMode.None; } }
+        public virtual VariableMode VariableMode { get { return VariableMode.Default; } }
 
         public virtual string VariablePrefix { get { return String.Empty; } }
 
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // A descriptor whose mode is None supports no variable, whatever the definition
             // allows.
-            return this.VariableMode != VariableMode.None && variableDefinition.IsSupportedMode(this.VariableMode);
+            return this.VariableMode != VariableMode.Default && variableDefinition.IsSupportedMode(this.VariableMode);
         }
     }
 
@@ -232,9 +232,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.IsGeneral = true;
         }
 
-        public override GroupCategory Category { get { return GroupCategory.Folder; } }
+        public override GroupCategory Category { get { return GroupCategory.General; } }
 
-        public override VariableMode VariableMode { get { return VariableMode.Folder; } }
+        public override VariableMode VariableMode { get { return VariableMode.Default; } }
 
         public override string VariablePrefix
         {

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Variables are disabled for software groups even though a prefix is still defined.
         /// </summary>
-        public override VariableMode VariableMode => VariableMode.Off;
+        public override VariableMode VariableMode => VariableMode.Default;
 
         /// <summary>
         /// The trailing space separates the prefix from the variable name.

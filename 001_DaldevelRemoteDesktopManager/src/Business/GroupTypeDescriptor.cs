@@ -9,16 +9,16 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class GroupTypeDescriptor : ConnectionTypeDescriptor
     {
         public GroupTypeDescriptor()
-            : base(BusinessResources.ConnectionType_Group, ConnectionType.FolderGroup, SvgNames.Group)
+            : base(BusinessResources.ConnectionType_Group, ConnectionType.Group, SvgNames.Group)
         {
             SupportOpen = false;
             SupportExternal = false;
             SupportFullscreen = false;
             SupportEmbedded = false;
-            SupportCredential = true;
+            SupportCredentials = true;
             SupportPing = false;
             SupportPAMCredential = true;
-            ConnectionCategory = ConnectionCategory.Group;
+            ConnectionCategory = ConnectionCategory.System;
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Only folder-group entries carry GroupDetails; any other type yields null, and
             // nothing is written for it.
-            if (connection.ConnectionType != ConnectionType.FolderGroup)
+            if (connection.ConnectionType != ConnectionType.Group)
                 return null;
 
             return connection.GroupDetails.ToDataConnectionString();
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection == null)
                 return;
 
-            if (connection.ConnectionType != ConnectionType.FolderGroup)
+            if (connection.ConnectionType != ConnectionType.Group)
                 return;
 
             connection.GroupDetails.SetConnectionString(connectionString);

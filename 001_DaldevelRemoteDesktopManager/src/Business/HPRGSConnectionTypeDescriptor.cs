@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private const string PROGID = "Hewlett-Packard\\Remote Graphics Receiver";
 
-        public HpRGSConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_HpRgs, ConnectionType.HPRemoteGraphicSoftware, SvgNames.HpRGS)
+        public HpRGSConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_HpRgs, ConnectionType.HpRgs, SvgNames.HpRGS)
 		{
             this.IsDeprecated = true;
         }

@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			this.SupportConnectionOverrides = true;
 			this.ConnectionCategory = ConnectionCategory.RemoteConnection;
-			this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.None;
+			this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.Other;
 			this.SupportExternal = true;
 			this.SupportEmbedded = true;
 			this.SupportCredentialRepository = true;

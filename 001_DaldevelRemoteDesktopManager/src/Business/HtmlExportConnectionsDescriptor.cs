@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Names the stylesheet resolved for this report's HTML output.
             CssName = "HtmlExportConnections";
             SvgName = SvgNames.Session;
-            ReportType = ReportType.HtmlExportConnections;
+            ReportType = ReportType.HtmlExportConnection;
         }
     }
 }

@@ -769,7 +769,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					// even when it fails.
 					batchItem.SetResult(result, exception);
 					var itemElapsed = DateUtils.FormatMilliseconds(DateTime.UtcNow.Subtract(itemStart));
-					sbd.AppendFormat("\t{0}. {1}\t{2}\t{3}\r\n", i, batchItem.CommandName ?? string.Empty, exception == null ? RemoteCommandStatus.Success : RemoteCommandStatus.Failure, itemElapsed);
+					sbd.AppendFormat("\t{0}. {1}\t{2}\t{3}\r\n", i, batchItem.CommandName ?? string.Empty, exception == null ? RemoteCommandStatus.Success : RemoteCommandStatus.Error, itemElapsed);
 					i++;
 				}
 			}

@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportParentHypervisorHost = true;
             SupportConnectionOverrides = true;
             SupportCredentialRepository = true;
-            ConnectionCategory = ConnectionCategory.Virtual;
+            ConnectionCategory = ConnectionCategory.Virtualization;
 
             InitBuiltInCredentials();
         }

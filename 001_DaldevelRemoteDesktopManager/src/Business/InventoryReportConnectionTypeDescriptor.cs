@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	{
 		public InventoryReportConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_InventoryReport, ConnectionType.InventoryReport, SvgNames.InventoryReport)
 		{
-			this.ConnectionCategory = ConnectionCategory.Miscellaneous;
+			this.ConnectionCategory = ConnectionCategory.Other;
 			this.SupportFullscreen = false;
 			this.SupportCredentials = true;
 			this.SupportCredentialRepository = true;

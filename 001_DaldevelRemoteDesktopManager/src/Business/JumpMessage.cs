@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			ConnectionID = Guid.Empty;
 			// Defaults to needing confirmation, so SetExpiration has effect unless Type is changed
 			// to NoConfirmation first.
-			Type = JumpMessageType.NeedConfirmation;
+			Type = JumpMessageType.Acknowledge;
 			LogInfo = new LogInformation();
 			QuickScript = new QuickScriptMessage();
 			Serial = string.Empty;
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public string Message { get; set; }
 
 		/// <summary>
-		/// The time at which the message should expire. Only valid with <see cref="JumpMessageType.NeedConfirmation"/>.
+		/// The time at which the message should expire. Only valid with <see cref="JumpMessageType.Acknowledge"/>.
 		/// </summary>
 		public DateTime? MessageExpiresUtc { get; set; }
 
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// <summary>
 		/// Gets or sets the message's <see cref="JumpMessageType"/>.
 		/// </summary>
-		[DefaultValue(JumpMessageType.NeedConfirmation)]
+		[DefaultValue(JumpMessageType.Acknowledge)]
 		public JumpMessageType Type { get; set; }
 
 		/// <summary>
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public void SetExpiration(TimeSpan timeSpan)
 		{
 			// Messages that need no confirmation never get an expiry.
-			if (Type == JumpMessageType.NoConfirmation)
+			if (Type == JumpMessageType.Text)
 				return;
 
 			// A zero span means no expiry and leaves any earlier MessageExpiresUtc unchanged; a
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				ClosePrompt = string.Empty;
 				ResultID = string.Empty;
 				OpenConnectionMode = OpenConnectionMode.Default;
-				JumpLogType = JumpLogType.Null;
+				JumpLogType = JumpLogType.Open;
 			}
 
 			/// <summary>
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			/// <summary>
 			/// Gets or sets the type of log message.
 			/// </summary>
-			[DefaultValue(JumpLogType.Null)]
+			[DefaultValue(JumpLogType.Open)]
 			public JumpLogType JumpLogType { get; set; }
 
 			/// <summary>

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
         }
 
-        public override CredentialCategory Category => CredentialCategory.PasswordProviders;
+        public override CredentialCategory Category => CredentialCategory.External;
 
         public override CredentialDynamicParameterBrowseResult BrowseDynamicValue(Connection connection, Connection credentials, string credentialDynamicValue,
             string credentialDynamicDescription)

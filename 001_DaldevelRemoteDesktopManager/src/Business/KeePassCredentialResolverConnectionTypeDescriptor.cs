@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return CredentialCategory.PasswordManager;
+				return CredentialCategory.External;
 			}
 		}
 
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			if (!connection.Credentials.PromptForCredential)
 			{
-				return connection.Credentials.KeePassMethod == Daldevel.RemoteDesktopManager.KeePassMethod.Browse;
+				return connection.Credentials.KeePassMethod == Daldevel.RemoteDesktopManager.KeePassMethod.AlwaysPrompt;
 			}
 			return true;
 		}

@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	/// </summary>
 	public class KeeperCredentialResolverConnectionTypeDescriptor : CredentialResolverConnectionTypeDescriptor
 	{
-		public KeeperCredentialResolverConnectionTypeDescriptor() : base(BusinessResources.CredentialResolverConnectionType_KeeperEnterprise, CredentialResolverConnectionType.KeeperEnterprise, SvgNames.Keeper)
+		public KeeperCredentialResolverConnectionTypeDescriptor() : base(BusinessResources.CredentialResolverConnectionType_KeeperEnterprise, CredentialResolverConnectionType.Keeper, SvgNames.Keeper)
 		{
 		}
 
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return CredentialCategory.SecretManagers;
+				return CredentialCategory.External;
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		public override bool SupportCredentialDynamicValue(Connection connection)
 		{
-			if (connection.Credentials.CredentialType == CredentialResolverConnectionType.KeeperEnterprise)
+			if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Keeper)
 			{
 				return connection.Credentials.KeeperAlwaysPromptWithList;
 			}

@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 				var keeperPrivateKeyField = _record.Custom.FirstOrDefault(dyz => string.Equals(dyz.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.OrdinalIgnoreCase));
 
-				return keeperPrivateKeyField?.Value == null ? null : new DataPrivateKey() { PrivateKeyData = keeperPrivateKeyField.Value, PrivateKeyType = PrivateKeyType.Text };
+				return keeperPrivateKeyField?.Value == null ? null : new DataPrivateKey() { PrivateKeyData = keeperPrivateKeyField.Value, PrivateKeyType = PrivateKeyType.Data };
 			}
 			catch(Exception e)
 			{

@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						return new DataPrivateKey
 						{
 							PrivateKeyData = customField.Value,
-							PrivateKeyType = PrivateKeyType.PemEncrypted
+							PrivateKeyType = PrivateKeyType.Data
 						};
 					}
 				}

@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return new DataPrivateKey()
                 {
                     PrivateKeyData = field.Value,
-                    PrivateKeyType = PrivateKeyType.PuTTYPPK
+                    PrivateKeyType = PrivateKeyType.Data
                 };
             }
             catch (Exception)

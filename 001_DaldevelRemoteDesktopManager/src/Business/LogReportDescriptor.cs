@@ -20,7 +20,7 @@ public abstract class LogReportDescriptor : ReportDescriptor
     {
         try
         {
-            using (DebugStopwatchManager.Create("Log report took", log: true, ProfilerLevel.Normal))
+            using (DebugStopwatchManager.Create("Log report took", log: true, ProfilerLevel.Other))
             {
                 // The filtered rows are copied out with ToArray inside the timing scope, so the
                 // measured time includes the access check.

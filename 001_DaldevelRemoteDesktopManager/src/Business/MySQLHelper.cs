@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 //MySql bug, check if we can retry
                 if (dbConnection is MySqlConnection connection)
                 {
-                    Kernel.ProfileService.LogDebug(Managers.DebugStopwatchManager.IndentMessage(Properties.Resources.MySQL_Connection_Failed + ex.Message + Properties.Resources.Retrying_Once), ProfilerLevel.Trace);
+                    Kernel.ProfileService.LogDebug(Managers.DebugStopwatchManager.IndentMessage(Properties.Resources.MySQL_Connection_Failed + ex.Message + Properties.Resources.Retrying_Once), ProfilerLevel.Debug);
                     // Clearing the pool makes the next attempt in NewConnectionSafe build a new
                     // physical connection instead of reusing a pooled one.
                     MySqlConnection.ClearPool(connection);

@@ -1,6 +1,7 @@
 using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -11,21 +12,21 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class NativeFtpConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
         public NativeFtpConnectionTypeDescriptor()
-            : base(BusinessResources.ConnectionType_FtpNative, ConnectionType.FilezillaFtp, SvgNames.Ftp)
+            : base(BusinessResources.ConnectionType_FtpNative, ConnectionType.FtpNative, SvgNames.Ftp)
         {
             SupportEmbedded = false;
             SupportPing = true;
-            ConnectionCategory = ConnectionCategory.Remote;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
             SupportBuiltIn = false;
             SupportEmbedded = false;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.ConsoleText;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportConnectionOverrides = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
-            SupportLogCloseEmbedded = ConnectionLogCloseMode.Always;
+            SupportLogCloseEmbedded = ConnectionLogCloseMode.Automatic;
             // We need to change this once we support session recording
             SupportSessionRecording = false;
 
-            SupportLogCloseEmbedded = ConnectionLogCloseMode.Always;
+            SupportLogCloseEmbedded = ConnectionLogCloseMode.Automatic;
             SupportPrivateKey = true;
             SupportExternal = true;
         }
@@ -80,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Only connections of this exact type carry their key on Ftp; any other type
                 // yields null.
-                if (connection.ConnectionType == ConnectionType.FilezillaFtp)
+                if (connection.ConnectionType == ConnectionType.FtpNative)
                 {
                     return connection.Ftp.ToPrivateKey();
                 }
@@ -105,13 +106,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // key check below.
                 switch (connection.Ftp.PrivateKeyType)
                 {
-                    case PrivateKeyType.PrivateKeyFile:
-                    case PrivateKeyType.PrivateKeyData:
+                    case PrivateKeyType.Link:
                         credentialConnection =
                             EngineCurrencyManager.DataSourceEngine.FindConnection(
                                 connection.PrivateKeyConnectionID);
                         break;
-                    case PrivateKeyType.CredentialEntry:
+                    case PrivateKeyType.PrivateVault:
                         credentialConnection =
                             PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
                         break;
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // entry.
                         credentialSource = credentialConnection.Copy();
                         resolvedCredentials = CredentialTypeManager.ResolveCredentials(credentialSource, connection);
-                        OverrideManager.ApplyOverride(credentialSource, OverrideMode.ForceBoth);
+                        OverrideManager.ApplyOverride(credentialSource, OverrideMode.All);
                         if (resolvedCredentials != null)
                         {
                             // Empty resolved values are skipped so they do not wipe an existing
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     connection.Ftp.PrivateKeyData = credentialSource.Credentials.PrivateKeyData;
                     // Overrides are applied only after the key fields are copied, so they affect
                     // just the override user name and password read below.
-                    OverrideManager.ApplyOverride(credentialSource, OverrideMode.ForceBoth);
+                    OverrideManager.ApplyOverride(credentialSource, OverrideMode.All);
                     // The SSH user name and password are replaced only when the credential holds a
                     // non-empty override.
                     if (credentialSource.Credentials.PrivateKeyOverrideUsername?.Length > 0)
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         connection.Ftp.FtpSshPassword = credentialSource.Credentials.PrivateKeyOverridePassword;
                     }
-                } else if (connection.Ftp.PrivateKeyType == PrivateKeyType.MyPersonalPrivateKey)
+                } else if (connection.Ftp.PrivateKeyType == PrivateKeyType.MyDefault)
                 {
                     Connection myPersonalPrivateKeyConnection =
                         TemplateService.CreateMyPersonalPrivateKey();
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             // Connections of other types are ignored, matching GetPrivateKey.
-            if (connection.ConnectionType == ConnectionType.FilezillaFtp)
+            if (connection.ConnectionType == ConnectionType.FtpNative)
             {
                 connection.Ftp.SetPrivateKey(dataPrivateKey);
             }

@@ -6,6 +6,7 @@ using Daldevel.RemoteDesktopManager.Business.Connectors;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Windows.RemoteSsh;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -21,15 +22,15 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public const int SSHDefaultPort = 22;
 
-        public NativePortForwardConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_PortForward, ConnectionType.NativePortForward, SvgNames.PortForward) 
+        public NativePortForwardConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_PortForward, ConnectionType.PortForward, SvgNames.PortForward) 
         {
             this.SupportEmbedded = true;
             this.IsGeneral = true;
-            this.ConnectionCategory = ConnectionCategory.Native;
-            this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.Local;
+            this.ConnectionCategory = ConnectionCategory.RemoteConnection;
+            this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             this.SupportExternal = false;
             this.SupportHostRepository = HostTypeManager.IsRepositorySupported;
-            this.SupportLogCloseExternal = ConnectionLogCloseMode.CloseOnSuccess;
+            this.SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             this.SupportNoCredentialLogon = true;
             this.SupportPreConnect = true;
             this.SupportPrivateKey = true;
@@ -112,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            if (connection.ConnectionType != ConnectionType.NativePortForward)
+            if (connection.ConnectionType != ConnectionType.PortForward)
             {
                 return null;
             }
@@ -138,11 +139,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // below.
             switch (connection.Terminal.PrivateKeyType)
             {
-                case PrivateKeyType.Database:
+                case PrivateKeyType.Link:
                 case PrivateKeyType.File:
                     copy = Managers.EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
                     break;
-                case PrivateKeyType.UserVault:
+                case PrivateKeyType.PrivateVault:
                     copy = PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
                     break;
             }
@@ -156,9 +157,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 copy = copy.Copy(null);
 
                 // Apply override based on parameter memberGroup (managed or .net core application).
-                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.Managed, true);
+                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.SearchMode, true);
 
-                var privateKeyResolved = CredentialTypeManager.ResolveCredentials(copy, connection, CredentialRepositoryDestination.FromSourceStorage, CredentialResolveMode.PrivateKey);
+                var privateKeyResolved = CredentialTypeManager.ResolveCredentials(copy, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve);
 
                 // A failed resolve leaves the entry untouched.
                 if (privateKeyResolved == null)
@@ -184,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 copy = copy.Copy(null);
 
                 // Apply override based on parameter memberGroup (managed or .net core application).
-                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.Managed, true);
+                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.SearchMode, true);
 
                 // Copy the previous credentials into the new connection
                 connection.Terminal.PrivateKeyFileName = copy.Credentials.PrivateKeyFileName;
@@ -212,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Reached only when no linked entry was found. A fresh personal key template replaces
             // the generated marker with concrete key data.
-            if (connection.Terminal.PrivateKeyType == PrivateKeyType.AutomaticallyGenerated)
+            if (connection.Terminal.PrivateKeyType == PrivateKeyType.MyDefault)
             {
                 var temp = TemplateService.CreateMyPersonalPrivateKey(false);
 
@@ -318,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
 
-            if (connection.ConnectionType != ConnectionType.NativePortForward)
+            if (connection.ConnectionType != ConnectionType.PortForward)
             {
                 return;
             }

@@ -5,6 +5,7 @@ using Daldevel.Windows.Presentation.Data;
 using Daldevel.Data.Business.DatabaseManagementService;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -14,13 +15,13 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class NativeScpConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
-        public NativeScpConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_Scp, ConnectionType.NativeScp, SvgNames.SCP) 
+        public NativeScpConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_Scp, ConnectionType.Scp, SvgNames.SCP) 
         {
             this.SupportExternal = false;
-            this.ConnectionCategory = ConnectionCategory.Native;
-            this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.FileTransfer;
+            this.ConnectionCategory = ConnectionCategory.RemoteConnection;
+            this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             this.SupportHostRepository = HostTypeManager.IsRepositorySupported;
-            this.SupportLogCloseEmbedded = ConnectionLogCloseMode.Visible;
+            this.SupportLogCloseEmbedded = ConnectionLogCloseMode.Manual;
             this.SupportEmbedded = true;
             this.SupportConnectionOverrides = true;
             this.SupportSessionRecording = true;
@@ -81,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            if (connection.ConnectionType != ConnectionType.NativeScp)
+            if (connection.ConnectionType != ConnectionType.Scp)
             {
                 return null;
             }
@@ -104,11 +105,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             switch (connection.Scp.PrivateKeyType)
             {
-                case PrivateKeyType.Database:
+                case PrivateKeyType.Link:
                 case PrivateKeyType.File:
                     copy = Managers.EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
                     break;
-                case PrivateKeyType.UserVault:
+                case PrivateKeyType.PrivateVault:
                     copy = PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
                     break;
             }
@@ -120,9 +121,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 copy = copy.Copy(null);
 
                 // Apply override based on parameter memberGroup (managed or .net core application).
-                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.Managed, true);
+                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.SearchMode, true);
 
-                var privateKeyResolved = CredentialTypeManager.ResolveCredentials(copy, connection, CredentialRepositoryDestination.FromSourceStorage, CredentialResolveMode.PrivateKey);
+                var privateKeyResolved = CredentialTypeManager.ResolveCredentials(copy, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve);
 
                 // A failed resolve leaves the entry unchanged.
                 if (privateKeyResolved == null)
@@ -147,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 copy = copy.Copy(null);
 
                 // Apply override based on parameter memberGroup (managed or .net core application).
-                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.Managed, true);
+                RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.SearchMode, true);
 
                 // Copy the previous credentials into the new connection
                 connection.Scp.PrivateKeyFileName = copy.Credentials.PrivateKeyFileName;
@@ -172,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             // Only reached when no linked key entry was found.
-            if (connection.Scp.PrivateKeyType == PrivateKeyType.AutomaticallyGenerated)
+            if (connection.Scp.PrivateKeyType == PrivateKeyType.MyDefault)
             {
                 var temp = TemplateService.CreateMyPersonalPrivateKey(false);
 
@@ -263,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
 
-            if (connection.ConnectionType != ConnectionType.NativeScp)
+            if (connection.ConnectionType != ConnectionType.Scp)
             {
                 return;
             }

@@ -1,5 +1,6 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -14,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             SupportExternal = false;
             SupportEmbedded = true;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.SSH_TELNET;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             SupportCredentialRepository = false;
             SupportCredentials = false;

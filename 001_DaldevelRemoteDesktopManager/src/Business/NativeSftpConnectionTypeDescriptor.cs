@@ -2,6 +2,7 @@ using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using static System.String;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -20,8 +21,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             SupportExternal = false;
             SupportEmbedded = true;
-            ConnectionCategory = ConnectionCategory.Remote;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.SSH_TELNET;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportPrivateKey = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
             SupportSessionRecording = true;
@@ -82,15 +83,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             Connection remoteConnection = null;
             switch (connection.Ftp.PrivateKeyType)
             {
-                // Both the current and the outdated internal kinds resolve the same way, by the
-                // linked connection ID.
-                case PrivateKeyType.Internal:
+                // A linked key resolves by the linked connection ID.
+                case PrivateKeyType.Link:
                     remoteConnection = Managers.EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
                     break;
-                case PrivateKeyType.InternalOutdated:
-                    remoteConnection = Managers.EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
-                    break;
-                case PrivateKeyType.UserVault:
+                case PrivateKeyType.PrivateVault:
                     remoteConnection = PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
                     break;
             }
@@ -99,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // any other type keeps its settings unchanged.
             if (remoteConnection == null)
             {
-                if (connection.Ftp.PrivateKeyType != PrivateKeyType.Unknown)
+                if (connection.Ftp.PrivateKeyType != PrivateKeyType.MyDefault)
                     return;
                 var template = TemplateService.CreateMyPersonalPrivateKey(false);
                 connection.Ftp.PrivateKeyType = template.Credentials.PrivateKeyType;
@@ -122,10 +119,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Work on a copy so applying the override never alters the stored source entry.
                 remoteConnection = remoteConnection.Copy();
-                ConnectionOverrideService.ApplyOverride(remoteConnection, OverrideMode.PrivateKeyCredential, true);
+                ConnectionOverrideService.ApplyOverride(remoteConnection, OverrideMode.SearchMode, true);
                 var resolved =
                     CredentialTypeManager.ResolveCredentials(remoteConnection, connection,
-                        CredentialRepositoryDestination.Unknown, CredentialResolveMode.Connection, true);
+                        CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
 
                 if (resolved != null)
                 {
@@ -141,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Copy before overriding so the linked entry itself stays untouched.
             remoteConnection = remoteConnection.Copy();
-            ConnectionOverrideService.ApplyOverride(remoteConnection, OverrideMode.PrivateKeyCredential, true);
+            ConnectionOverrideService.ApplyOverride(remoteConnection, OverrideMode.SearchMode, true);
 
             connection.Ftp.PrivateKeyPassPhrase = remoteConnection.Credentials.PrivateKeyPassPhrase;
             connection.Ftp.PrivateKeyData = remoteConnection.Credentials.PrivateKeyData;

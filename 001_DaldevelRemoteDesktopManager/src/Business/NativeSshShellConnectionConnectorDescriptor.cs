@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Embedded when the caller asks for it, or when the connection prefers embedded and
             // the caller did not demand a separate process.
-            return connectorFactory.ConnectorForConnectionTypeDescriptor(Descriptor, openConnectionMode == OpenConnectionMode.Embedded ||                                                                                    connection.OpenEmbedded && openConnectionMode != OpenConnectionMode.ProcessOnly);
+            return connectorFactory.ConnectorForConnectionTypeDescriptor(Descriptor, openConnectionMode == OpenConnectionMode.Embedded ||                                                                                    connection.OpenEmbedded && openConnectionMode != OpenConnectionMode.External);
         }
     }
 }

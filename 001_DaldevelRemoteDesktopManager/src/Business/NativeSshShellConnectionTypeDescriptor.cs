@@ -1,6 +1,7 @@
 using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -13,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public const int SSHDefaultPort = 22;
 
         public NativeSshShellConnectionTypeDescriptor()
-            : base(BusinessResources.ConnectionType_SSHShell, ConnectionType.NativeSshShell,
+            : base(BusinessResources.ConnectionType_SSHShell, ConnectionType.SSHShell,
                 SvgNames.SshTerminal)
         {
             SupportEmbedded = true;
@@ -25,9 +26,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportPAMCredential = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
             ConnectionCategory = ConnectionCategory.RemoteConnection;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.SecureShell;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             IsGeneral = true;
-            SupportLogCloseExternal = ConnectionLogCloseMode.None;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Off;
             SupportSessionRecording = true;
             SupportPrivateKey = true;
             SupportNoCredentialLogon = true;
@@ -99,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override DataPrivateKey GetPrivateKey(Connection connection)
         {
-            if ((connection != null) && (connection.ConnectionType == ConnectionType.NativeSshShell))
+            if ((connection != null) && (connection.ConnectionType == ConnectionType.SSHShell))
             {
                 return connection.Terminal.ToPrivateKey();
             }
@@ -124,13 +125,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             // through to the personal vault check below.
             switch (connection.Terminal.PrivateKeyType)
             {
-                case PrivateKeyType.ExistingConnection:
-                case PrivateKeyType.Connection:
+                case PrivateKeyType.Link:
                     privateKeyConnection =
                         EngineCurrencyManager.DataSourceEngine.FindConnection(
                             connection.PrivateKeyConnectionID);
                     break;
-                case PrivateKeyType.VaultCredential:
+                case PrivateKeyType.PrivateVault:
                     // When the vault search finds nothing, the null-conditional passes a null ID
                     // on, so privateKeyConnection stays null unless the lookup returns an entry
                     // for it.
@@ -149,9 +149,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // entry is never changed.
                     privateKeyConnection = privateKeyConnection.Copy();
                     ConnectionOverrideService.ApplyOverride(privateKeyConnection, 
-                        OverrideMode.Credential, true);
+                        OverrideMode.SearchMode, true);
                     var credentials = CredentialTypeManager.ResolveCredentials(privateKeyConnection, connection,
-                        CredentialRepositoryDestination.Unknown, CredentialResolveMode.OverrideInformation,
+                        CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve,
                         true);
 
                     // If nothing resolves, the connection is left as it was.
@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 privateKeyConnection = privateKeyConnection.Copy();
                 // The override is applied to the copy only, so the key data read below includes
                 // it.
-                ConnectionOverrideService.ApplyOverride(privateKeyConnection, OverrideMode.Credential, true);
+                ConnectionOverrideService.ApplyOverride(privateKeyConnection, OverrideMode.SearchMode, true);
                 // Overwriting PrivateKeyType with the source entry's type also means a second call
                 // no longer follows the same link.
                 connection.Terminal.PrivateKeyType = privateKeyConnection.Credentials.PrivateKeyType;
@@ -204,7 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             //private key is not store in a connection
-            if (connection.Terminal.PrivateKeyType != PrivateKeyType.MyPersonalVault)
+            if (connection.Terminal.PrivateKeyType != PrivateKeyType.MyDefault)
             {
                 return;
             }
@@ -302,7 +302,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             // Key data is only written for SSH shell entries; other types ignore the call.
-            if (connection.ConnectionType == ConnectionType.NativeSshShell)
+            if (connection.ConnectionType == ConnectionType.SSHShell)
             {
                 connection.Terminal.SetPrivateKey(dataPrivateKey);
             }

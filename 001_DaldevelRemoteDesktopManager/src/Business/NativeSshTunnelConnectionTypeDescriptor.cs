@@ -1,5 +1,6 @@
 using Core.Managers;
 using Daldevel.RemoteDesktopManager.Managers;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -14,10 +15,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public NativeSshTunnelConnectionTypeDescriptor() : base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.ConnectionType_SSHTunnel, ConnectionType.SSHTunnel, Managers.SvgNames.SshTunnel)
         {
             SupportEmbedded = true;
-            SupportLogCloseExternal = ConnectionLogCloseMode.CloseExternal;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
-            ConnectionCategory = ConnectionCategory.Remote;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.SSH;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportPreConnect = true;
             SupportNoCredentialLogon = true;
             SupportPrivateKey = true;
@@ -83,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
 
                 if (connection.VPN.UseUnifiedVPN ||  
-                    connection.VPN.Mode != VPNMode.Basic)
+                    connection.VPN.Mode != VPNMode.None)
                 {
                     return connection.Terminal.ToPrivateKey();
                 }
@@ -109,13 +110,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             switch (connection.Terminal.PrivateKeyType)
             {
-                case PrivateKeyType.LinkedConnectionCredential:
-                case PrivateKeyType.ParentConnectionCredential:
+                case PrivateKeyType.Link:
                     // Linked and parent credentials both look up the connection by
                     // PrivateKeyConnectionID.
                     linkedConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
                     break;
-                case PrivateKeyType.VaultSSHKeyFileAttachment:
+                case PrivateKeyType.PrivateVault:
                     // When no vault entry matches, the null-conditional passes a null ID to
                     // FindConnection.
                     linkedConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString)?.ID);
@@ -172,7 +172,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // Without a linked entry, only the personal private key type is resolved; every
                 // other type keeps its current Terminal settings.
-                if (connection.Terminal.PrivateKeyType != PrivateKeyType.MyPersonalPrivateKey)
+                if (connection.Terminal.PrivateKeyType != PrivateKeyType.MyDefault)
                     return;
 
                 var templateConnection = Kernel.TemplateService.CreateMyPersonalPrivateKey();

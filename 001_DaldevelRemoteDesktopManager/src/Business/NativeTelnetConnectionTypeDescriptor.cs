@@ -1,6 +1,7 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Core.Managers;
+using RemoteDesktopManager.AddOn;
 
 
 namespace Daldevel.RemoteDesktopManager.Business
@@ -19,10 +20,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Telnet is marked as embedded only, unlike the SSH tunnel which does not set this
             // flag.
             SupportExternal = false;
-            SupportLogCloseExternal = ConnectionLogCloseMode.CloseExternal;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
-            ConnectionCategory = ConnectionCategory.Terminal;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.TCPIP;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportPreConnect = true;
             SupportNoCredentialLogon = true;
             SupportPing = true;

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (connection != null && connection.ConnectionType == ConnectionType.DataEntry)
             {
-                if (connection.DataEntry.Find(DataEntryConnectionType.Credentials, string.Empty) != null)
+                if (connection.DataEntry.Find(DataEntryConnectionType.Credential, string.Empty) != null)
                 {
                     var creditCardExpirationDate = connection.DataEntry.CreditCardExpirationDate;
 
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             var connectionEngine = EngineCurrencyManager.DataSourceEngine;
 
-            ProcessConnections(connectionEngine.ConnectionsCache, ConnectionDataSourceDestination.Regular, notifications);
+            ProcessConnections(connectionEngine.ConnectionsCache, ConnectionDataSourceDestination.DataSource, notifications);
 
             if (connectionEngine.DataSource.Security.IsPrivateVaultSupported)
             {
@@ -132,11 +132,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 if (IsExpired(connection))
                 {
-                    notification = CreateNotificationInfo(MsgResources.NotiticationExpiredCreditCard, NotificationInfoType.REVIEW, NotificationInfoLevel.CRITICAL, ImageResources.DataEntryCreditCardSmall);
+                    notification = CreateNotificationInfo(MsgResources.NotiticationExpiredCreditCard, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, ImageResources.DataEntryCreditCardSmall);
                 }
                 else if (IsExpiring(connection))
                 {
-                    notification = CreateNotificationInfo(MsgResources.NotiticationExpiringCreditCard, NotificationInfoType.REVIEW, NotificationInfoLevel.WARNING, ImageResources.DataEntryCreditCardSmall);
+                    notification = CreateNotificationInfo(MsgResources.NotiticationExpiringCreditCard, NotificationInfoType.Expiration, NotificationInfoLevel.Warning, ImageResources.DataEntryCreditCardSmall);
                     // The cast is only reached after IsExpiring confirmed a day count exists.
                     notification.Days = (int)GetExpirationDays(connection);
                 }

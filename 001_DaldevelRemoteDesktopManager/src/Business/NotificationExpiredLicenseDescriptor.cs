@@ -58,11 +58,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // below, so the count shown may not match the 30-day rule used for cards.
                 if (serial.IsExpired)
                 {
-                    notification = CreateNotificationInfo(MsgResources.NotificationExpiredLicense, NotificationInfoType.REVIEW, NotificationInfoLevel.CRITICAL, ImageResources.RibbonRegisterVersionSmall);
+                    notification = CreateNotificationInfo(MsgResources.NotificationExpiredLicense, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, ImageResources.RibbonRegisterVersionSmall);
                 }
                 else if (serial.ExpiringSoon)
                 {
-                    notification = CreateNotificationInfo(MsgResources.NotificationExpiringLicense, NotificationInfoType.REVIEW, NotificationInfoLevel.WARNING, ImageResources.RibbonRegisterVersionSmall);
+                    notification = CreateNotificationInfo(MsgResources.NotificationExpiringLicense, NotificationInfoType.Expiration, NotificationInfoLevel.Warning, ImageResources.RibbonRegisterVersionSmall);
                     // Falls back to 0 days when the licence has no end date.
                     notification.Days = GetExpirationDays(serial).GetValueOrDefault();
                 }

@@ -81,11 +81,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // critical taking precedence over warning.
             if (IsExpired(dataSource))
             {
-                notif = this.CreateNotificationInfo(MsgResources.NotiticationExpiredOffline, NotificationInfoType.Offline, NotificationInfoLevel.Critical, ImageResources.SessionDataSourceSmall);
+                notif = this.CreateNotificationInfo(MsgResources.NotiticationExpiredOffline, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, ImageResources.SessionDataSourceSmall);
             }
             else if (IsExpiring(dataSource))
             {
-                notif = this.CreateNotificationInfo(MsgResources.NotiticationExpiringOffline, NotificationInfoType.Offline, NotificationInfoLevel.Warning, ImageResources.SessionDataSourceSmall);
+                notif = this.CreateNotificationInfo(MsgResources.NotiticationExpiringOffline, NotificationInfoType.Expiration, NotificationInfoLevel.Warning, ImageResources.SessionDataSourceSmall);
                 // Rounds partial days up, so 2.3 shows as 3 and 0.1 shows as 1, never 0.
                 notif.Days = (int)Math.Ceiling(GetExpirationDays(dataSource).GetValueOrDefault());
             }

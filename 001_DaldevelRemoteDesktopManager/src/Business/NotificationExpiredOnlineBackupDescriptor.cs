@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 if (BackupManager.IsExpired)
                 {
-                    return new NotificationInfo[] { CreateNotificationInfo(MsgResources.NotiticationExpiredOnlineBackup, NotificationInfoType.REVIEW, NotificationInfoLevel.CRITICAL, ImageResources.RibbonRDMOBackupSmall) };
+                    return new NotificationInfo[] { CreateNotificationInfo(MsgResources.NotiticationExpiredOnlineBackup, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, ImageResources.RibbonRDMOBackupSmall) };
                 }
             }
 

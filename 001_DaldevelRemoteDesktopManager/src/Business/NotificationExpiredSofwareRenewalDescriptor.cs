@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Shared entries are scanned first, so their alerts come before private vault alerts
             // in the result.
-            AddNotifications(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.ConnectionDataSource, notifications);
+            AddNotifications(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.DataSource, notifications);
 
             // PRIVATE VAULT
             if (dataSourceEngine.DataSource.Security.IsPrivateVaultSupported)
@@ -100,11 +100,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // Expired takes precedence, so an entry never yields both an error and a warning.
                 if (connection.IsExpiredSoftwareRenewal)
                 {
-                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredRenewal, NotificationInfoType.ConnectionSoftware, NotificationInfoLevel.Error, Managers.ImageResources.DataEntrySerialSmall);
+                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredRenewal, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, Managers.ImageResources.DataEntrySerialSmall);
                 }
                 else if (IsExpiring(connection))
                 {
-                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringSoftware, NotificationInfoType.ConnectionSoftware, NotificationInfoLevel.Warning, Managers.ImageResources.DataEntrySerialSmall);
+                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringSoftware, NotificationInfoType.Expiration, NotificationInfoLevel.Warning, Managers.ImageResources.DataEntrySerialSmall);
                     // Days is set only for the warning. Expired alerts keep the default of -1.
                     info.Days = GetExpirationDays(connection);
                 }

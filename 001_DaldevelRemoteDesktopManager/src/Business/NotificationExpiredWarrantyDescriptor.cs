@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Shared entries are added before private vault entries, which fixes the order of the
             // returned alerts.
-            AddNotifications(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.ConnectionDataSource, notifications);
+            AddNotifications(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.DataSource, notifications);
 
             // PRIVATE VAULT
             if (dataSourceEngine.DataSource.Security.IsPrivateVaultSupported)
@@ -103,11 +103,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     // Warranty alerts are tagged with the same notification type as software
                     // alerts, and only the text and image tell them apart.
-                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredWarranty, NotificationInfoType.ConnectionSoftware, NotificationInfoLevel.Error, Managers.ImageResources.SectionHardwareSmall);
+                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredWarranty, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, Managers.ImageResources.SectionHardwareSmall);
                 }
                 else if (IsExpiring(connection))
                 {
-                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringWarranty, NotificationInfoType.ConnectionSoftware, NotificationInfoLevel.Warning, Managers.ImageResources.SectionHardwareSmall);
+                    info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringWarranty, NotificationInfoType.Expiration, NotificationInfoLevel.Warning, Managers.ImageResources.SectionHardwareSmall);
                     // Only warnings carry a day count. Error alerts leave Days at -1.
                     info.Days = GetExpirationDays(connection);
                 }

@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 ConnectionEngine ce = EngineCurrencyManager.DataSourceEngine;
 
-                this.BuildNotification(ce, ConnectionDataSourceDestination.User, dueDate, notifications);
+                this.BuildNotification(ce, ConnectionDataSourceDestination.PrivateVault, dueDate, notifications);
 
                 // The private vault is included only when the data source supports it and its
                 // engine exists.

@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Outside a trial there is nothing to notify, so null is returned rather than an empty
             // array.
             if (!Kernel.RegistrationService.IsTrial) { return null; }
-            var info = CreateNotificationInfo(Properties.MsgResources.NotiticationUsingTrialVersion, NotificationInfoType.Information, NotificationInfoLevel.Information,
+            var info = CreateNotificationInfo(Properties.MsgResources.NotiticationUsingTrialVersion, NotificationInfoType.Message, NotificationInfoLevel.Information,
                 Kernel.ApplicationService.Descriptor.ApplicationSmall);
             // Days carries the remaining trial days so the notice can show how long is left.
             info.Days = Kernel.RegistrationService.TrialRemainingDays;

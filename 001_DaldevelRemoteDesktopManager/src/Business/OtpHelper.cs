@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Exceptions from decoding or from OtpSharp are logged at debug level only and end
                 // up as CodeCouldNotBeGenerated; the result's Code is left unset on this path.
-                BusinessManager.LogService.LogDebug("[OtpHelper.Generate] " + e.Message, DebugLevel.Information);
+                BusinessManager.LogService.LogDebug("[OtpHelper.Generate] " + e.Message, DebugLevel.Debug);
             }
 
             result.Status = OTPResultStatus.CodeCouldNotBeGenerated;
@@ -784,7 +784,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             if (privateSearchStringResult == null)
                             {
                                 LogManager.LogDebug(MsgResources.UnableToFindThePrivateVaultDataSource,
-                                    DebugLevel.Information, false);
+                                    DebugLevel.Debug, false);
                             }
 
                             return false;
@@ -795,7 +795,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     CredentialInfo credentialResolved = CredentialTypeManager.GetCredentialResolved(
                         inheritedOTPConnection, inheritedOTPConnection.CredentialConnectionID,
-                        CredentialRepositoryDestination.None, CredentialResolveMode.UseVariableProxy, null, null);
+                        CredentialRepositoryDestination.Session, CredentialResolveMode.ResolveSilently, null, null);
                     if (credentialResolved == null)
                         return false;
 
@@ -904,7 +904,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return true;
             }
 
-            if (connection.ConnectionType == ConnectionType.Web)
+            if (connection.ConnectionType == ConnectionType.WebBrowser)
             {
                 if (!string.IsNullOrEmpty(connection.Web.OTPCredentialId)
                     || !string.IsNullOrEmpty(connection.Web.OTPPrivateVaultSearchString)

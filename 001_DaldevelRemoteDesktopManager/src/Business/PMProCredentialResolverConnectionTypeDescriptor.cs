@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// With global tokens, one token is used directly, several ask the user to choose, and
 			// none fails without a message.
-			if (tokenUsageMode == CredentialHostResolvingSource.OTPGlobal)
+			if (tokenUsageMode == CredentialHostResolvingSource.MyAccountSettings)
 			{
 				var tokens = DataSourceService.UserSettings.PMProTokenArray;
 

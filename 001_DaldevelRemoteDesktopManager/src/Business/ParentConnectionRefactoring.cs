@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			base.Name = "parentConnection";
 			base.Text = UIResources.lblParentConnection;
-			base.Category = BatchActionCategory.Refactoring;
+			base.Category = BatchActionCategory.General;
 			base.SmallImage = ImageResources.RibbonRefactorParentSmall;
 			base.LargeImage = ImageResources.RibbonRefactorParentLarge;
 			base.TextRibbon = UIResources.lblParent;

@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return CredentialCategory.SecretManagers;
+				return CredentialCategory.External;
 			}
 		}
 

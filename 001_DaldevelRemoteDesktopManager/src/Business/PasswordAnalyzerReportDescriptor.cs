@@ -17,8 +17,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.ReportID = new Guid(REPORT_ID);
 			this.Name = BusinessResources.ReportType_PasswordAnalyzer;
 			this.SvgName = SvgNames.PasswordAnalyser;
-			this.Category = ReportCategory.Common;
-			this.ReportType = ReportType.SecureVault;
+			this.Category = ReportCategory.Security;
+			this.ReportType = ReportType.PasswordAnalyzer;
         }
     }
 }

@@ -15,11 +15,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            if (sortPriority == PasswordListSortPriority.Protocol)
+            if (sortPriority == PasswordListSortPriority.Description)
             {
                 return items.OrderBy(pwdListItem => pwdListItem.Description).ToArray();
             }
-            else if (sortPriority == PasswordListSortPriority.Username)
+            else if (sortPriority == PasswordListSortPriority.User)
             {
                 return items.OrderBy(pwdListItem => pwdListItem.User).ToArray();
             }

@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				switch (this.Credential.PasswordstateAPIMode)
 				{
-					case PasswordStateApiMode.ApiKey:
+					case PasswordStateApiMode.Standard:
 						return (Otp)this.GetFromPasswordstate(typeof(Otp), this.Credential.PasswordStateSendAPIKeyThroughHeader ? REQUEST_RDMONETIMEPASSWORD_WITHOUT_APIKEY : REQUEST_RDMONETIMEPASSWORD_WITH_APIKEY);
 					default:
 						return (Otp)this.GetFromPasswordstate(typeof(Otp), REQUEST_RDMONETIMEPASSWORD_WITH_WINAPI);
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// Any mode other than ApiKey goes through the winapi path.
 			switch (this.Credential.PasswordstateAPIMode)
 			{
-				case PasswordStateApiMode.ApiKey:
+				case PasswordStateApiMode.Standard:
 					return (RDMPassword[])this.GetFromPasswordstate(typeof(RDMPassword[]), this.Credential.PasswordStateSendAPIKeyThroughHeader ? REQUEST_ALL_PASSWORDS_WITHOUT_APIKEY : REQUEST_ALL_PASSWORDS_WITH_APIKEY);
 				default:
 					return (RDMPassword[])this.GetFromPasswordstate(typeof(RDMPassword[]), REQUEST_ALL_PASSWORDS_WITH_WINAPI);
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				switch (this.Credential.PasswordstateAPIMode)
 				{
-					case PasswordStateApiMode.ApiKey:
+					case PasswordStateApiMode.Standard:
 						// The endpoint answers with an array; only its first item is used, and an
 						// empty array yields null.
 						return ((Password[])this.GetFromPasswordstate(typeof(Password[]), this.Credential.PasswordStateSendAPIKeyThroughHeader ? REQUEST_PASSWORD_WITHOUT_APIKEY : REQUEST_PASSWORD_WITH_APIKEY)).FirstOrDefault();
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			switch (this.Credential.PasswordstateAPIMode)
 			{
-				case PasswordStateApiMode.ApiKey:
+				case PasswordStateApiMode.Standard:
 					return (RDMPasswordList[])this.GetFromPasswordstate(typeof(RDMPasswordList[]), this.Credential.PasswordStateSendAPIKeyThroughHeader ? REQUEST_ALL_PASSWORDLIST_WITHOUT_APIKEY : REQUEST_ALL_PASSWORDLIST_WITH_APIKEY);
 				default:
 					return (RDMPasswordList[])this.GetFromPasswordstate(typeof(RDMPasswordList[]), REQUEST_ALL_PASSWORDLIST_WITH_WINAPI);
@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			// Credentials are only set in Winapi mode; ApiKey mode relies on the key alone.
-			if (this.Credential.PasswordstateAPIMode == PasswordStateApiMode.Winapi)
+			if (this.Credential.PasswordstateAPIMode == PasswordStateApiMode.WindowsIntegrated)
 			{
 				if (!this.Credential.PasswordStateUseDefaultCredentials)
 				{
@@ -258,12 +258,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// credentials.
 						switch (userSettings.PasswordstateCredentialMode)
 						{
-							case CredentialMode.SystemUser:
+							case CredentialMode.Default:
 								{
 									httpWebRequest.Credentials = CredentialCache.DefaultNetworkCredentials;
 									break;
 								}
-							case CredentialMode.Entry:
+							case CredentialMode.CustomCredentials:
 								{
 									networkCredential.UserName = userSettings.PasswordstateUsername;
 									networkCredential.Domain = userSettings.PasswordstateDomain;
@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 									networkCredential.Password = userSettings.PasswordstatePassword;
 									break;
 								}
-							case CredentialMode.Credential:
+							case CredentialMode.CredentialRepository:
 								{
 									var credential = EngineCurrencyManager.DataSourceEngine.FindConnection(userSettings.PasswordstateCredentialID);
 

@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class PhonebookDocumentTypeDescriptor : DocumentTypeDescriptor
     {
-        public PhonebookDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_PhoneBook, DocumentConnectionType.Phonebook, SvgNames.Phonebook)
+        public PhonebookDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_PhoneBook, DocumentConnectionType.PhoneBook, SvgNames.Phonebook)
         {
             Filter = FilterConsts.PBK_FILTER;
         }

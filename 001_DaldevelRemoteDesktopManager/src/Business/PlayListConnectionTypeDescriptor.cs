@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             SupportCredentials = false;
             SupportConnectionOverrides = false;
-            ConnectionCategory = ConnectionCategory.Group;
+            ConnectionCategory = ConnectionCategory.System;
             SupportCredentialRepository = false;
         }
 

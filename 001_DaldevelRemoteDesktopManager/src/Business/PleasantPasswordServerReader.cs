@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// The credential source decides where the user name and password come from, while the host
         /// source decides the URL and port. The two can point at different places.
         /// </summary>
-        private string Password => _credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.DataSource ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerPassword : _credentialsConnection.PleasantPasswordServerPassword;
+        private string Password => _credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.MyAccountSettings ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerPassword : _credentialsConnection.PleasantPasswordServerPassword;
 
         private decimal PleasantPasswordServerPort => _credentialsConnection.HostSource == ConnectionHostResolvingSource.DataSource ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerPort : _credentialsConnection.PleasantPasswordServerPort;
 
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         private string WebClientApiServiceUrl => new Uri(m_Uri, "ws").ToString();
 
-        private string UserName => _credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.DataSource ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerUserName : _credentialsConnection.PleasantPasswordServerUserName;
+        private string UserName => _credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.MyAccountSettings ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerUserName : _credentialsConnection.PleasantPasswordServerUserName;
 
         private string PleasantPasswordServerWebUrl => _credentialsConnection.HostSource == ConnectionHostResolvingSource.DataSource ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerWebUrl : _credentialsConnection.PleasantPasswordServerWebUrl;
 
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool ShouldFallbackToDataSourceSettings()
         {
-            if (_credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.DataSource)
+            if (_credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.MyAccountSettings)
             {
                 if (string.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.PleasantPasswordServerUserName) ||
                     string.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.PleasantPasswordServerWebUrl))

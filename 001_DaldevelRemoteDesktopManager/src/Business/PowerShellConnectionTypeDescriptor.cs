@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public const string PROCESS_NAME = "powershell";
         public PowerShellConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_PowerShell, ConnectionType.PowerShell, SvgNames.PowerShell)
 		{
-			this.ConnectionCategory = ConnectionCategory.Miscellaneous;
+			this.ConnectionCategory = ConnectionCategory.Other;
 			this.SupportExternal = true;
 			this.SupportEmbedded = true;
 			this.SupportCredentials = true;

@@ -6,6 +6,7 @@ using Daldevel.RemoteDesktopManager.Utils;
 using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -52,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             // This is set after the initializer block, so InitializeDescriptor cannot change the
             // log-close mode.
-            SupportLogCloseExternal = ConnectionLogCloseMode.Passive;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Manual;
         }
 
         public override string[] Keywords
@@ -296,13 +297,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // below.
                 switch (connection.Putty.PrivateKeyType)
                 {
-                    case PrivateKeyType.LocalConnection:
-                    case PrivateKeyType.UserVaultPrivateKey:
+                    case PrivateKeyType.Link:
                         {
                             pk = EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
                             break;
                         }
-                    case PrivateKeyType.UserVault:
+                    case PrivateKeyType.PrivateVault:
                         {
                             pk = PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
                             break;
@@ -316,8 +316,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The entry is copied before overrides are applied, so the stored entry is
                         // not changed by this connection.
                         pk = pk.Copy();
-                        ConnectionOverrideService.ApplyOverride(pk, OverrideMode.Credentials, true);
-                        var template = CredentialTypeManager.ResolveCredentials(pk, connection, CredentialRepositoryDestination.Memory, CredentialResolveMode.All, true);
+                        ConnectionOverrideService.ApplyOverride(pk, OverrideMode.SearchMode, true);
+                        var template = CredentialTypeManager.ResolveCredentials(pk, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
                         if (template != null)
                         {
                             // For an external credential only the user name and password are
@@ -332,7 +332,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     else
                     {
                         pk = pk.Copy();
-                        ConnectionOverrideService.ApplyOverride(pk, OverrideMode.Credentials, true);
+                        ConnectionOverrideService.ApplyOverride(pk, OverrideMode.SearchMode, true);
                         // The key type, data, file name, passphrase and prompt flag are all
                         // replaced from the resolved entry. Override user name and password
                         // replace the host values only when non-empty.
@@ -354,7 +354,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // With the Default type and no entry found, a personal private key is created on
                 // request. If creation returns null, the connection is left untouched.
-                if (connection.Putty.PrivateKeyType == PrivateKeyType.Default)
+                if (connection.Putty.PrivateKeyType == PrivateKeyType.MyDefault)
                 {
                     var privateKeyCreated = TemplateService.CreateMyPersonalPrivateKey(false);
 

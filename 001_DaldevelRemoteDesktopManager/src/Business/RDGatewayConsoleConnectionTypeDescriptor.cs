@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// grouped with the remote sessions.
 			this.SupportConnectionOverrides = true;
 			this.SupportCredentials = true;
-			this.ConnectionCategory = ConnectionCategory.Remote;
+			this.ConnectionCategory = ConnectionCategory.RemoteConnection;
 			this.SupportConnectionOverrides = true;
 			this.SupportExternal = false;
 			// Host repository support follows whatever HostTypeManager reports, rather than being

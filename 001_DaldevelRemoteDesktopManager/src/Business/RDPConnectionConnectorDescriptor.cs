@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// The checks run in order and each can overwrite the last result. The final block,
 			// which forces external, has the last word.
-			if (connection.RDP.RDPType == RDPType.Microsoft)
+			if (connection.RDP.RDPType == RDPType.Normal)
 			{
 				useEmbedded = true;
 			}

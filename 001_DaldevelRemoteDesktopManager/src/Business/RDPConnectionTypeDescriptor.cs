@@ -8,6 +8,7 @@ using System.IO;
 using System.Text;
 using Android.Content;
 using IOPath = System.IO.Path;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -42,12 +43,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportExternal = true;
             SupportNetworkScan = true;
             SupportEmbedded = true;
-            SupportLogCloseExternal = ConnectionLogCloseMode.AfterProcessExit;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             SupportNoConsole = true;
             SupportConsole = true;
             SupportNoCredentialLogon = true;
-            ConnectionCategory = ConnectionCategory.Remote;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.Microsoft;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportReconnectEmbedded = true;
             SupportPing = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;

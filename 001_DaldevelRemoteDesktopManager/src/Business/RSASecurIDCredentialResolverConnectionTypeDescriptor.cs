@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Places this type with the common credential types instead of the password providers.
         /// </summary>
-        public override CredentialCategory Category => CredentialCategory.Common;
+        public override CredentialCategory Category => CredentialCategory.General;
 
         public RSASecurIDCredentialResolverConnectionTypeDescriptor()
             : base(BusinessResources.CredentialResolverConnectionType_RSASecurID, CredentialResolverConnectionType.RSASecurID, SvgNames.RSASecurID)

@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override bool PrepareCustomOpen(Connection connection)
         {
-            connection.Radmin.Mode = RadminMode.Connect;
+            connection.Radmin.Mode = RadminMode.FullControl;
             return true;
         }
 

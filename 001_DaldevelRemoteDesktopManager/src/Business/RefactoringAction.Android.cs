@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Hidden unless exactly one session or a group is selected, the entry is a session
             // type, and it is not port forwarding.
             if (states?.CurrentConnection == null || (!states.IsGroupSelected && !states.IsSingle || !states.IsSessionType ||
-                states.CurrentConnection.ConnectionType == ConnectionType.PortForwarding))
+                states.CurrentConnection.ConnectionType == ConnectionType.PortForward))
             {
                 return false;
             }

@@ -101,8 +101,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             // each then resolves its VPN through ExistingSessionID.
             switch (connection.VPN.Application)
             {
-                case VPNApplication.Named:
-                    connection.VPN.Application = VPNApplication.Internal;
+                case VPNApplication.SSH:
+                    connection.VPN.Application = VPNApplication.ExistingSSH;
                     break;
                 default:
                     connection.VPN.Application = VPNApplication.ExistingSession;
@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             newConnection.Credentials.UserName = credentials.UserName;
 
             newConnection.Credentials.Password = credentials.Password;
-            newConnection.Credentials.CredentialType = CredentialResolverConnectionType.Local;
+            newConnection.Credentials.CredentialType = CredentialResolverConnectionType.Default;
             return newConnection;
         }
 
@@ -256,8 +256,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             var entry = ConnectionService.CreateConnectionInstance(ConnectionType.VPN, true);
             entry.Name = newVPNName;
             entry.VPN = connection.VPN.Clone();
-            entry.VPN.Mode = VPNMode.Auto;
-            entry.VPN.CloseMode = VPNCloseMode.AutomaticClose;
+            entry.VPN.Mode = VPNMode.AlwaysConnect;
+            entry.VPN.CloseMode = VPNCloseMode.OnDisconnect;
             // The new VPN entry goes into the main window's current group, not the source entry's
             // group.
             entry.Group = ((IConnectionSource)UIService.FrmMain).CurrentGroup;
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Only a Named VPN depends on the terminal settings, so they are copied just in that
             // case.
-            if (connection.VPN.Application == VPNApplication.Named)
+            if (connection.VPN.Application == VPNApplication.SSH)
                 entry.Terminal = connection.Terminal.Clone();
 
             return entry;
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             connection.DataEntry.Password = string.Empty;
 
             foreach (var info in connection.DataEntry.ConnectionTypes)
-                if (info.DataEntryConnectionType == DataEntryConnectionType.Key)
+                if (info.DataEntryConnectionType == DataEntryConnectionType.Credential)
                 {
                     toRemove = info;
 
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             connection.DataEntry.WebPassword = string.Empty;
 
             foreach (var info in connection.DataEntry.ConnectionTypes)
-                if (info.DataEntryConnectionType == DataEntryConnectionType.HTTP)
+                if (info.DataEntryConnectionType == DataEntryConnectionType.Web)
                 {
                     toRemove = info;
 

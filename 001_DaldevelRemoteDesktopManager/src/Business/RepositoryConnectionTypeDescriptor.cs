@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// external viewer.
 			this.IsMisc = true;
 			this.SupportCredentials = false;
-			this.ConnectionCategory = ConnectionCategory.Content;
+			this.ConnectionCategory = ConnectionCategory.System;
 			this.SupportExternal = false;
 		}
 	}

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class RichTextEditorDocumentTypeDescriptor : DocumentTypeDescriptor
     {
-        public RichTextEditorDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_RichText, DocumentConnectionType.RichTextEditor, SvgNames.Text)
+        public RichTextEditorDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_RichText, DocumentConnectionType.RichText, SvgNames.Text)
         {
             SupportEmbedded = true;
             // Union drops any extension that appears in more than one filter, so the picker shows
@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             Filter = FilterConsts.WORD_FILTER.Union(FilterConsts.RTF_FILTER).Union(FilterConsts.TEXT_FILE_FILTER).Union(FilterConsts.OPEN_DOCUMENT_FILTER).ToArray();
         }
 
-        public override DocumentTypeCategory Category => DocumentTypeCategory.Document;
+        public override DocumentTypeCategory Category => DocumentTypeCategory.Editor;
 
         public override string DefaultExtension => ".rtf";
 
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Opening in the current window always forces a non-embedded connector, whatever the
             // entry's OpenEmbedded setting.
-            bool openEmbedded = (openConnectionMode != OpenConnectionMode.CurrentWindow) && connection.OpenEmbedded;
+            bool openEmbedded = (openConnectionMode != OpenConnectionMode.External) && connection.OpenEmbedded;
             return ConnectorFactory.ConnectorForConnectionTypeDescriptor(this, openEmbedded);
         }
     }

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.SupportFullscreen = false;
 			this.SupportOpen = false;
 			this.SupportPing = false;
-			this.ConnectionCategory = ConnectionCategory.Predefine;
+			this.ConnectionCategory = ConnectionCategory.System;
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class S3ConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
         public S3ConnectionTypeDescriptor() : 
-            base(BusinessResources.ConnectionType_S3, ConnectionType.AmazonS3, SvgNames.S3)
+            base(BusinessResources.ConnectionType_S3, ConnectionType.S3, SvgNames.S3)
         {
             SupportConnectionOverrides = false;
             SupportCredentials = true;
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportEmbedded = true;
             SupportBuiltIn = true;
             SupportCredentialRepository = true;
-            ConnectionCategory = ConnectionCategory.Inventory;
+            ConnectionCategory = ConnectionCategory.CloudExplorer;
         }
 
         public override string DefaultOS

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportFullscreen = false;
             SupportConnectionOverrides = true;
             SupportEmbedded = true;
-            ConnectionCategory = ConnectionCategory.Misc;
+            ConnectionCategory = ConnectionCategory.Other;
             IsMisc = true;
         }
 

@@ -57,7 +57,7 @@ public class SQLPermissionReportDescriptor : LogReportDescriptor
         // keyed on the ID.
         ReportID = new Guid("6B8E424E-F6C7-44de-960A-36A47ECF39CF");
         Name = BusinessResources.ReportType_SQLPermission;
-        ReportType = ReportType.Server;
+        ReportType = ReportType.Permission;
         IsSecuritySupported = true;
         CssName = "SQPermissionReport";
         Category = ReportCategory.Security;

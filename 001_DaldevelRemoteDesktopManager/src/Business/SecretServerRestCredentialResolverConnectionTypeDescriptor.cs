@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         public static readonly string ApplicationName = "Secret Server";
 
-        public override CredentialCategory Category => CredentialCategory.PasswordProvider;
+        public override CredentialCategory Category => CredentialCategory.External;
 
         /// <summary>
         /// Extra search terms so the type can be found by the vendor name as well as the product

@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             var roleInfo = new PermissionSecurityRoleInfo(right);
 
-            if (right == SecurityRoleRight.Connect)
+            if (right == SecurityRoleRight.Execute)
             {
                 roleInfo.Override = ViewOverride;
                 roleInfo.Roles = ViewRoles;
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
             }
 
-            if (roleInfo.Right == SecurityRoleRight.Connect)
+            if (roleInfo.Right == SecurityRoleRight.Execute)
             {
                 // Without a Custom role override, view settings are reset rather than stored.
                 if (RoleOverride != SecurityRoleOverride.Custom)

@@ -10,9 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public SecurityWeaknessRDPAuthenticationLevel(AuthentificationLevel rdpAuthLevel) : base(
             SecurityDashboardWeakness.RDPAuthenticationLevel,
-            rdpAuthLevel == AuthentificationLevel.NoAuth || rdpAuthLevel == AuthentificationLevel.TryAuthNoWarning ? SECURITY_DASHBOARD_SCORE_MEDIUM - 13 : 0,
+            rdpAuthLevel == AuthentificationLevel.ConnectDontWarnMe || rdpAuthLevel == AuthentificationLevel.ConnectDontWarnMe ? SECURITY_DASHBOARD_SCORE_MEDIUM - 13 : 0,
             SECURITY_DASHBOARD_SCORE_MEDIUM - 13,
-            rdpAuthLevel == AuthentificationLevel.NoAuth || rdpAuthLevel == AuthentificationLevel.TryAuthNoWarning ? SeverityLevel.OK : SeverityLevel.Low,
+            rdpAuthLevel == AuthentificationLevel.ConnectDontWarnMe || rdpAuthLevel == AuthentificationLevel.ConnectDontWarnMe ? SeverityLevel.OK : SeverityLevel.Low,
             MsgResources.SecurityWeakness_RDPAuthenticationLevel,
             SecurityReportCategory.OnlyRdmsSecurityReport)
         { }

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             securityProviderResult ? SECURITY_DASHBOARD_SCORE_MEDIUM + 1 : 0,
             SECURITY_DASHBOARD_SCORE_MEDIUM + 1,
             securityProviderResult ? SeverityLevel.OK : SeverityLevel.Medium,
-            DataSourceType.DatabaseServer == datasourceType
+            DataSourceType.SQLServer == datasourceType
                 ? String.Format(MsgResources.SecurityWeakness_UsingASecurityProviderIsNotRecommendedWithX, BusinessResources.DataSourceType_RDMS)
                 : MsgResources.SecurityWeakness_UsingASecurityProviderIsRecommended
         )

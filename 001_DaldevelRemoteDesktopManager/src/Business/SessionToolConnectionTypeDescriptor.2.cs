@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Defaults apply to every tool kind; subclass constructors run after this one and may
             // override them.
             this.CanExecuteStandalone = true;
-            this.DefaultVisibility = MacroScriptToolVisibility.Application;
+            this.DefaultVisibility = MacroScriptToolVisibility.Default;
         }
 
         public bool CanExecuteStandalone
@@ -42,11 +42,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case SessionToolConnectionType.PowerShell:
                     case SessionToolConnectionType.CommandLine:
-                    case SessionToolConnectionType.Batch:
-                    case SessionToolConnectionType.Python:
-                    case SessionToolConnectionType.JavaScript:
-                    case SessionToolConnectionType.Wasp:
-                    case SessionToolConnectionType.Bash:
+                    case SessionToolConnectionType.WASPPowerShell:
+                    case SessionToolConnectionType.SSHCommandLine:
                     case SessionToolConnectionType.VBScript:
                     case SessionToolConnectionType.AppleScript:
                         return MacroScriptToolCategory.Script;
@@ -112,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // A null type value is read as CustomClient; any other value must be a boxed
             // SessionToolConnectionType or the cast throws.
-            return connectionTypeValue == null ? SessionToolConnectionType.CustomClient : (SessionToolConnectionType)connectionTypeValue;
+            return connectionTypeValue == null ? SessionToolConnectionType.CommandLine : (SessionToolConnectionType)connectionTypeValue;
         }
 
         public override string TypeID

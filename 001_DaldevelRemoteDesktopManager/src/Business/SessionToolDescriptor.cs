@@ -5,7 +5,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public SessionToolDescriptor() :
             base(Properties.BusinessResources.ConnectionType_SessionTool, ConnectionType.SessionTool, Managers.SvgNames.SessionTool)
         {
-            ConnectionCategory = ConnectionCategory.Terminal;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
             SupportEmbedded = true;
             SupportFullscreen = true;
             SupportExternal = true;
@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The check reads Tools.ConnectionType, not this descriptor's own type, so the key
             // depends on the wrapped tool.
-            if (connection.Tools.ConnectionType != ConnectionType.SSH)
+            if (connection.Tools.ConnectionType != ConnectionType.SSHShell)
             {
                 return null;
             }

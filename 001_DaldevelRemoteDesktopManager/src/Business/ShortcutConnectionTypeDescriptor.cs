@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.SupportOpen = false;
 			this.SupportCredentials = false;
 			this.SupportCredentialRepository = false;
-			this.ConnectionCategory = ConnectionCategory.FileSystem;
+			this.ConnectionCategory = ConnectionCategory.Other;
 			this.SupportConnectionOverrides = false;
 			this.SupportExternal = false;
 			this.SupportPing = false;

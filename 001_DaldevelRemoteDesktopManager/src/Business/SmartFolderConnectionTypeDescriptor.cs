@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.IsMisc = true;
 			this.SupportCredentials = false;
 			this.SupportCredentialRepository = false;
-			this.ConnectionCategory = ConnectionCategory.Content;
+			this.ConnectionCategory = ConnectionCategory.System;
 			this.SupportConnectionOverrides = false;
 			this.SupportExternal = false;
 			this.SupportOpen = false;

@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static int GetTwoFactorSmsInterval(ISecurityManager manager)
         {
-            if (ConnectionService.DataSource.DataSourceType != DataSourceType.RDMServer)
+            if (ConnectionService.DataSource.DataSourceType != DataSourceType.RDMS)
             {
                 return 0;
             }
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static Message SendConfigurationTwoFactorSms(TwoFactorInfo info, Guid userID, ISecurityManager manager)
         {
-            if (ConnectionService.DataSource.DataSourceType != DataSourceType.RDMServer)
+            if (ConnectionService.DataSource.DataSourceType != DataSourceType.RDMS)
             {
                 return null;
             }

@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// come from the entry or from the repository.
 			this.SupportEmbedded = true;
 			this.SupportCredentials = true;
-			this.ConnectionCategory = ConnectionCategory.Tools;
+			this.ConnectionCategory = ConnectionCategory.Other;
 			this.SupportConnectionOverrides = true;
 			this.SupportExternal = false;
 			this.SupportCredentials = true;

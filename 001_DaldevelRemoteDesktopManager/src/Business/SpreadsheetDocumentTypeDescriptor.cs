@@ -16,14 +16,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             Filter = FilterConsts.EXCEL_FILTER;
         }
 
-        public override DocumentTypeCategory Category => DocumentTypeCategory.Document;
+        public override DocumentTypeCategory Category => DocumentTypeCategory.Editor;
 
         public override string DefaultExtension => ".xlsx";
 
         public override BaseConnector CreateConnector(Connection connection, OpenConnectionMode openConnectionMode)
         {
             // An entry opens embedded only when it asks to and the mode is not CurrentWindow.
-            bool openEmbedded = (openConnectionMode != OpenConnectionMode.CurrentWindow) && connection.OpenEmbedded;
+            bool openEmbedded = (openConnectionMode != OpenConnectionMode.External) && connection.OpenEmbedded;
             return ConnectorFactory.ConnectorForConnectionTypeDescriptor(this, openEmbedded); 
         }
     }

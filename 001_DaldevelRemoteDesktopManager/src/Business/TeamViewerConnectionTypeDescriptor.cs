@@ -2,6 +2,7 @@ using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using System;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -17,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public TeamViewerConnectionTypeDescriptor()
             : base(BusinessResources.ConnectionType_TeamViewer, ConnectionType.TeamViewer, SvgNames.TeamViewer)
         {
-            SupportLogCloseExternal = ConnectionLogCloseMode.AfterProcessExit;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             IsGeneral = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
             InitLocalizedResources();

@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Kernel.TemplateService.ApplySpecificSettingsToTemplate(sessionToolConnection, session, passwordRequired, true, true, true, true, true, false, true, false);
                 // Credentials are prepared for the session, not the clone; if that fails, nothing
                 // is opened.
-                if (SessionToolManager.PrepareCredentials(session, null, ConnectionUserNameFormat.Complete, string.Empty, SessionToolsPrepareCredentialsContext.None) == false)
+                if (SessionToolManager.PrepareCredentials(session, null, ConnectionUserNameFormat.DomainBackslashUser, string.Empty, SessionToolsPrepareCredentialsContext.None) == false)
                 {
                     return null;
                 }

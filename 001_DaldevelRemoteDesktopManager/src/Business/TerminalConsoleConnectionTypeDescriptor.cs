@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public TerminalConsoleConnectionTypeDescriptor() :
             base(Properties.BusinessResources.ConnectionType_TerminalConsole, ConnectionType.TerminalConsole, Managers.SvgNames.TerminalServices)
         {
-            ConnectionCategory = ConnectionCategory.Terminal;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
             // Host repository support follows the host type manager's global flag instead of a
             // fixed value.
             SupportHostRepository = Managers.HostTypeManager.IsRepositorySupported;            

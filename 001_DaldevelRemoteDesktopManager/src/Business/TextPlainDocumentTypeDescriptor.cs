@@ -18,6 +18,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         
         public override string DefaultExtension => ".txt";
 
-        public override DocumentTypeCategory Category => DocumentTypeCategory.TextPlain;
+        public override DocumentTypeCategory Category => DocumentTypeCategory.Editor;
     }
 }

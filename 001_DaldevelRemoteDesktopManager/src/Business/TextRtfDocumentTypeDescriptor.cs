@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             IsDeprecated = true;
         }
 
-        public override DocumentTypeCategory Category => DocumentTypeCategory.Document;
+        public override DocumentTypeCategory Category => DocumentTypeCategory.Editor;
         public override string DefaultExtension => ".rtf";
 
     }

@@ -28,11 +28,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         private readonly Image _vmwareInfrastructureSmallImage = ImageResources.SessionVMWareInfraSmall;
         private readonly Image _vmwareSmallImage = ImageResources.SessionVMWareSmall;
 
-        public VMwareConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_VMWare, ConnectionType.VMware, SvgNames.VMWare)
+        public VMwareConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_VMWare, ConnectionType.VMWare, SvgNames.VMWare)
         {
             SupportedApplications = new string[] {VMWARE_INFRASTRUCTURE_APPLICATION_NAME, VMWARE_WORKSTATION_APPLICATION_NAME, VMWARE_PLAYER_APPLICATION_NAME};
 
-            ConnectionCategory = ConnectionCategory.VirtualMachines;
+            ConnectionCategory = ConnectionCategory.Virtualization;
             SupportExternal = true;
             SupportCredentials = true;
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
@@ -45,9 +45,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string[] ConnectionSubTypeValues => new[]
         {
-            nameof(VMWareApplication.Player),
-            nameof(VMWareApplication.Infrastructure),
-            nameof(VMWareApplication.Workstation)
+            nameof(VMWareApplication.VMPlayer),
+            nameof(VMWareApplication.VMInfra),
+            nameof(VMWareApplication.VMWorkstation)
         };
 
         public override string GetHost(Connection connection)
@@ -98,22 +98,22 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override Image GetLargeImage(string connectionSubType)
         {
-            if (connectionSubType == VMWareApplication.Workstation.ToString())
+            if (connectionSubType == VMWareApplication.VMWorkstation.ToString())
                 return _vmwareWorkstationLargeImage;
-            if (connectionSubType == VMWareApplication.Infrastructure.ToString())
+            if (connectionSubType == VMWareApplication.VMInfra.ToString())
                 return _vmwareInfrastructureLargeImage;
-            if (connectionSubType == VMWareApplication.Player.ToString())
+            if (connectionSubType == VMWareApplication.VMPlayer.ToString())
                 return _vmwarLargeeImage;
             return DefaultLargeImage;
         }
 
         public override Image GetSmallImage(string connectionSubType)
         {
-            if (connectionSubType == VMWareApplication.Workstation.ToString())
+            if (connectionSubType == VMWareApplication.VMWorkstation.ToString())
                 return _vmwareWorkstationSmallImage;
-            if (connectionSubType == VMWareApplication.Infrastructure.ToString())
+            if (connectionSubType == VMWareApplication.VMInfra.ToString())
                 return _vmwareInfrastructureSmallImage;
-            if (connectionSubType == VMWareApplication.Player.ToString())
+            if (connectionSubType == VMWareApplication.VMPlayer.ToString())
                 return _vmwareSmallImage;
 
             return DefaultSmallImage;
@@ -128,11 +128,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             switch (connection.VMWare.Application)
             {
-                case VMWareApplication.Player:
+                case VMWareApplication.VMPlayer:
                     return connection.VMWare.FileName;
-                case VMWareApplication.Workstation:
+                case VMWareApplication.VMWorkstation:
                     return connection.VMWare.FileName;
-                case VMWareApplication.Infrastructure:
+                case VMWareApplication.VMInfra:
                     return connection.VMWare.Server;
                 default:
                     return string.Empty;

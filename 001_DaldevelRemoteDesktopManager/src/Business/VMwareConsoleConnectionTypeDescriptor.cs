@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class VMwareConsoleConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
-        public VMwareConsoleConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_VMWareConsole, ConnectionType.VMwareConsole, SvgNames.VMWare)
+        public VMwareConsoleConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_VMWareConsole, ConnectionType.VMWareConsole, SvgNames.VMWare)
         {
             SupportConnectionOverrides = true;
             SupportBuiltIn = true;
@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportHostRepository = HostTypeManager.IsRepositorySupported;
             SupportCredentialRepository = true;
 
-            ConnectionCategory = ConnectionCategory.VirtualMachines;
+            ConnectionCategory = ConnectionCategory.Virtualization;
         }
 
         public override string GetHost(Connection connection)

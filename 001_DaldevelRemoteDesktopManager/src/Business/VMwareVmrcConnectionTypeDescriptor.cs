@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Host repository support is taken from HostTypeManager, as for the gateway type.
             this.SupportHostRepository = HostTypeManager.IsRepositorySupported;
             this.SupportCredentialRepository = true;
-            this.ConnectionCategory = ConnectionCategory.Remote;
+            this.ConnectionCategory = ConnectionCategory.RemoteConnection;
         }
 
         /// <summary>

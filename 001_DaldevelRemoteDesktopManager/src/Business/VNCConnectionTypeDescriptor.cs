@@ -5,6 +5,7 @@ using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.Drawing;
 using Daldevel;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -40,12 +41,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             SupportKeepTabOpenedOnDisconnect = true;
             SupportPing = true;
             SupportSessionRecording = true;
-            SupportLogCloseExternal = ConnectionLogCloseMode.WhenAnyAppCloses;
+            SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
             SupportFullscreen = true;
             SupportBatchEdit = true;
             IsGeneral = true;
-            ConnectionCategory = ConnectionCategory.RemoteDesktop;
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.SecuredIndependentDesktop;
+            ConnectionCategory = ConnectionCategory.RemoteConnection;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
             SupportedApplications = new string[] {"TightVNC", "VNC Viewer", "VNC Viewer Plus", "UltraVNC"};
             InstallationInfoListInit();
         }

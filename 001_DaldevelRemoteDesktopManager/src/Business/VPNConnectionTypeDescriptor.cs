@@ -5,6 +5,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors;
+using RemoteDesktopManager.AddOn;
 
 #pragma warning disable 1591
 
@@ -24,9 +25,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.SupportCredentials = true;
             this.SupportCredentialRepository = true;
             this.SupportHostRepository = Daldevel.RemoteDesktopManager.Managers.HostTypeManager.IsRepositorySupported;
-            this.ConnectionSubCategory = Daldevel.RemoteDesktopManager.ConnectionRemoteConnectionCategory.Business;
+            this.ConnectionSubCategory = Daldevel.RemoteDesktopManager.ConnectionRemoteConnectionCategory.General;
             this.SupportConnectionOverrides = true;
-            this.SupportLogCloseExternal = ConnectionLogCloseMode.Connection_LogCloseExternalDefault;
+            this.SupportLogCloseExternal = ConnectionLogCloseMode.Automatic;
         }
         
 	    public override String[] Keywords {

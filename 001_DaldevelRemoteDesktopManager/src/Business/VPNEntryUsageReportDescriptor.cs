@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             Name = BusinessResources.ReportType_VPNEntryUsage;
             ReportType = ReportType.VPNEntryUsage;
             SvgName = SvgNames.VPN;
-            Category = ReportCategory.Entries;
+            Category = ReportCategory.Entry;
         }
 
         protected override ReportResult Generate(object data, ReportParameterInfo parameter)

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // carries no user or password.
             SupportCredentials = false;
             SupportCredentialRepository = false;
-            ConnectionCategory = ConnectionCategory.VirtualMachines;
+            ConnectionCategory = ConnectionCategory.Virtualization;
             InstallationInfoListInit();
         }
 

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // type.
             SupportCredentials = false;
             SupportCredentialRepository = false;
-            ConnectionCategory = ConnectionCategory.VirtualMachines;
+            ConnectionCategory = ConnectionCategory.Virtualization;
             // Marked deprecated. It keeps the base behaviour for opened connections and parameters
             // because it overrides neither.
             IsDeprecated = true;

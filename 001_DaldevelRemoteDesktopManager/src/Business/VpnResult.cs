@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // With no VPN connection, the mode falls back to closing with the referencing session
             // instead of reading the VPN settings.
-            get { return this.VPNConnection == null ? VPNCloseMode.CloseReferencingSession : this.VPNConnection.VPN.CloseMode; }
+            get { return this.VPNConnection == null ? VPNCloseMode.OnDisconnect : this.VPNConnection.VPN.CloseMode; }
         }
 
         public int DynamicPort { get; set; }

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public WMISessionToolConnectionTypeDescriptor()
             : base(BusinessResources.SessionToolConnectionType_WMI, SessionToolConnectionType.WMI, SvgNames.WMI)
         {
-            this.DefaultVisibility = MacroScriptToolVisibility.All;
+            this.DefaultVisibility = MacroScriptToolVisibility.Always;
         }
 
         public override BaseSessionToolRunner CreateRunner()

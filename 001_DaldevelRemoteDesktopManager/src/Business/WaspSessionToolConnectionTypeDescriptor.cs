@@ -10,9 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class WaspSessionToolConnectionTypeDescriptor : SessionToolConnectionTypeDescriptor
     {
         public WaspSessionToolConnectionTypeDescriptor()
-            : base(BusinessResources.SessionToolConnectionType_WASPPowerShell, SessionToolConnectionType.Wasp, SvgNames.Wasp)
+            : base(BusinessResources.SessionToolConnectionType_WASPPowerShell, SessionToolConnectionType.WASPPowerShell, SvgNames.Wasp)
         {
-            this.DefaultVisibility = MacroScriptToolVisibility.All;
+            this.DefaultVisibility = MacroScriptToolVisibility.Always;
         }
 
         public override BaseSessionToolRunner CreateRunner()

@@ -13,8 +13,8 @@ public class WaykConnectionTypeDescriptor : ConnectionTypeDescriptor
         // Read once when the descriptor is built, so it reflects HostTypeManager at that moment.
         this.SupportHostRepository = HostTypeManager.IsRepositorySupported;
         this.SupportBuiltIn = true;
-        this.ConnectionCategory = ConnectionCategory.Program;
-        this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.Rdp;
+        this.ConnectionCategory = ConnectionCategory.RemoteConnection;
+        this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
         this.IsGeneral = true;
         // Marked deprecated but still general, built-in and recordable, so the type keeps these
         // capabilities.

@@ -12,7 +12,7 @@ public class WaykDenConnectionConnectorDescriptor : ConnectionConnectorDescripto
     protected override BaseConnector CreateConnector(IConnectorFactory connectorFactory, Connection connection, OpenConnectionMode openConnectionMode)
     {
         // Force embedded mode when the connection or the open mode asks for it, except in standalone mode
-        var forceEmbedded = openConnectionMode != OpenConnectionMode.Standalone && (connection.OpenEmbedded || openConnectionMode == OpenConnectionMode.Embedded);
+        var forceEmbedded = openConnectionMode != OpenConnectionMode.External && (connection.OpenEmbedded || openConnectionMode == OpenConnectionMode.Embedded);
 
         return connectorFactory.ConnectorForConnectionTypeDescriptor(this.Descriptor, forceEmbedded);
     }

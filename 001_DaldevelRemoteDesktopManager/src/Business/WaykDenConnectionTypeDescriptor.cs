@@ -13,7 +13,7 @@ public class WaykDenConnectionTypeDescriptor : ConnectionTypeDescriptor
     public WaykDenConnectionTypeDescriptor() : base(BusinessResources.ConnectionType_WaykDen, ConnectionType.WaykDen, SvgNames.WaykDen) {
         this.SupportEmbedded = true;
         this.SupportHostRepository = HostTypeManager.IsRepositorySupported;
-        this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.Rdp;
+        this.ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
         this.IsDeprecated = true;
     }
 }

@@ -49,8 +49,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 return new string[7]
                 {
-                    WebBrowserApplication.WebBrowser.ToString(),
-                    WebBrowserApplication.Firefox.ToString(),
+                    WebBrowserApplication.Default.ToString(),
+                    WebBrowserApplication.FireFox.ToString(),
                     WebBrowserApplication.GoogleChrome.ToString(),
                     WebBrowserApplication.IE.ToString(),
                     WebBrowserApplication.Safari.ToString(),
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Session Recording
             SupportSessionRecording = true;
 
-            ConnectionSubCategory = ConnectionRemoteConnectionCategory.WebConnection;
+            ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
 
             m_smallIcon = ImageResources.SessionWebBrowserSmall;
             m_largeIcon = ImageResources.SessionWebBrowserLarge;
@@ -348,9 +348,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override string GetSvgName(string connectionSubType)
         {
-            if (connectionSubType == WebBrowserApplication.WebBrowser.ToString())
+            if (connectionSubType == WebBrowserApplication.Default.ToString())
                 return SvgNames.Web;
-            if (connectionSubType == WebBrowserApplication.Firefox.ToString())
+            if (connectionSubType == WebBrowserApplication.FireFox.ToString())
                 return SvgNames.Firefox;
             if (connectionSubType == WebBrowserApplication.IE.ToString())
                 return SvgNames.IE;

@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
    // The second argument is true unless the entry is set to open embedded and the mode is not
    // Normal, so an embedded entry stays embedded only outside Normal mode.
-   return connectorFactory.ConnectorForConnectionTypeDescriptor(Descriptor, !connectionOpenEmbedded || openConnectionMode == OpenConnectionMode.Normal);
+   return connectorFactory.ConnectorForConnectionTypeDescriptor(Descriptor, !connectionOpenEmbedded || openConnectionMode == OpenConnectionMode.External);
   }
  }
 }

@@ -3,6 +3,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.SSWebService;
 using Daldevel.Utils;
+using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -14,11 +15,11 @@ namespace Daldevel.RemoteDesktopManager.Business
    // WebDAV entries open only embedded; an external launch is not offered for this type.
    SupportExternal = false;
    SupportEmbedded = true;
-   SupportLogCloseEmbedded = ConnectionLogCloseMode.Never;
+   SupportLogCloseEmbedded = ConnectionLogCloseMode.Off;
    SupportPrivateKey = true;
    SupportSessionRecording = true;
    ConnectionCategory = ConnectionCategory.Other;
-   ConnectionSubCategory = ConnectionRemoteConnectionCategory.Remote;
+   ConnectionSubCategory = ConnectionRemoteConnectionCategory.General;
    SupportHostRepository = HostTypeManager.IsRepositorySupported;
   }
 
@@ -97,11 +98,10 @@ namespace Daldevel.RemoteDesktopManager.Business
    var privateKeyType = connection.WebDav.PrivateKeyType;
    switch (privateKeyType)
    {
-    case PrivateKeyType.Connection:
-    case PrivateKeyType.Jump:
+    case PrivateKeyType.Link:
      privateKeyConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PrivateKeyConnectionID);
      break;
-    case PrivateKeyType.UserVault:
+    case PrivateKeyType.PrivateVault:
      {
       var userVaultCredentials = PrivateKeyManager.FindPrivateKeyInUserVault(connection.PrivateKeySearchString);
       privateKeyConnection = userVaultCredentials;
@@ -115,13 +115,13 @@ namespace Daldevel.RemoteDesktopManager.Business
     // The linked entry is copied before the override mode changes, so the stored linked entry is
     // not altered.
     privateKeyConnection = privateKeyConnection.Copy();
-    privateKeyConnection.OverrideCredentialMode(OverrideMode.Use, true);
+    privateKeyConnection.OverrideCredentialMode(OverrideMode.SearchMode, true);
     // External credentials supply only user name and password; their key fields are never copied
     // into the entry.
     if (isExternal)
     {
      {
-      var credentials = CredentialTypeManager.ResolveCredentials(privateKeyConnection, connection, CredentialRepositoryDestination.Local, CredentialResolveMode.Resolve, true);
+      var credentials = CredentialTypeManager.ResolveCredentials(privateKeyConnection, connection, CredentialRepositoryDestination.Session, CredentialResolveMode.Resolve, true);
       // If resolving fails nothing is written and the existing host credentials stay.
       if (credentials == null)
       {
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Business
      connection.WebDav.SshPassword = privateKeyConnection.Credentials.PrivateKeyOverridePassword;
     }
    }
-   else if (connection.WebDav.PrivateKeyType == PrivateKeyType.Auto)
+   else if (connection.WebDav.PrivateKeyType == PrivateKeyType.MyDefault)
    {
     var generatedPrivateKey = TemplateService.CreateMyPersonalPrivateKey();
 

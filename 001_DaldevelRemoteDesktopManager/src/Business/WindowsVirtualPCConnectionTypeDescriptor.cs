@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public WindowsVirtualPCConnectionTypeDescriptor() : 
                 base(Daldevel.RemoteDesktopManager.Properties.BusinessResources.ConnectionType_WindowsVirtualPC, Daldevel.RemoteDesktopManager.ConnectionType.WindowsVirtualPC, Daldevel.RemoteDesktopManager.Managers.SvgNames.WindowsVirtualPC)
         {
-            this.ConnectionCategory = Daldevel.RemoteDesktopManager.ConnectionCategory.ConnectionExternal;
+            this.ConnectionCategory = Daldevel.RemoteDesktopManager.ConnectionCategory.Virtualization;
             this.IsDeprecated = true;
             this.SupportConnectionOverrides = false;
             this.SupportCredentials = false;

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.SupportCredentials = true;
             this.SupportCredentialRepository = true;
             this.SupportHostRepository = Daldevel.RemoteDesktopManager.Managers.HostTypeManager.IsRepositorySupported;
-            this.ConnectionCategory = Daldevel.RemoteDesktopManager.ConnectionCategory.ConnectionBuiltIn;
+            this.ConnectionCategory = Daldevel.RemoteDesktopManager.ConnectionCategory.Virtualization;
             this.SupportConnectionOverrides = true;
         }
         

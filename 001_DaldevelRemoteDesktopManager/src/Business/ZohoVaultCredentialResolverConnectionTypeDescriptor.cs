@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class ZohoVaultCredentialResolverConnectionTypeDescriptor : WebFormFillerCredentialResolverConnectionTypeDescriptor
     {
-        public ZohoVaultCredentialResolverConnectionTypeDescriptor() : base(BusinessResources.CredentialResolverConnectionType_ZohoPassword, CredentialResolverConnectionType.ZohoVault, SvgNames.ZohoVault)
+        public ZohoVaultCredentialResolverConnectionTypeDescriptor() : base(BusinessResources.CredentialResolverConnectionType_ZohoPassword, CredentialResolverConnectionType.ZohoPassword, SvgNames.ZohoVault)
         {
         }
 
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override bool SupportCredentialDynamicValue(Connection connection)
         {
-            if (connection.Credentials.CredentialType == CredentialResolverConnectionType.ZohoVault)
+            if (connection.Credentials.CredentialType == CredentialResolverConnectionType.ZohoPassword)
             {
                 return connection.Credentials.ZohoVaultAlwaysPromptWithList;
             }

@@ -149,14 +149,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
 
         public static void CreateConnection(AwsInstance awsInstance)
         {
-            ConnectionType conType = ConnectionType.Windows;
+            ConnectionType conType = ConnectionType.RDPConfigured;
 
             // An empty platform starts a terminal connection type. This value is chosen before the
             // instance is created, and the null case below then overrides the type and the
             // settings.
             if (awsInstance.Platform == "")
             {
-                conType = ConnectionType.SSH;
+                conType = ConnectionType.SSHShell;
             }
 
             Connection newCon = Kernel.ConnectionService.CreateConnectionInstance(conType, true);
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             // to case, stops here without adding a connection.
             if (awsInstance.Platform == null)
             {
-                newCon.ConnectionType = ConnectionType.SSH;
+                newCon.ConnectionType = ConnectionType.SSHShell;
                 newCon.SubMode = (int)Putty.SshSubMode.ShellOnly;
                 newCon.HostPort = 58;
                 newCon.HostUserName = DefaultLinuxUserName;
@@ -187,19 +187,19 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             var hosts = new List<KeyValuePair<AwsHostType, string>>();
             if (!string.IsNullOrEmpty(awsInstance.PublicDnsName))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicDns, awsInstance.PublicDnsName));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicDNS, awsInstance.PublicDnsName));
             }
             if (!string.IsNullOrEmpty(awsInstance.PrivateDnsName))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateDns, awsInstance.PrivateDnsName));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateDNS, awsInstance.PrivateDnsName));
             }
             if (!string.IsNullOrEmpty(awsInstance.IpAddress))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicIp, awsInstance.IpAddress));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicIP, awsInstance.IpAddress));
             }
             if (!string.IsNullOrEmpty(awsInstance.PrivateIpAddress))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateIp, awsInstance.PrivateIpAddress));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateIP, awsInstance.PrivateIpAddress));
             }
 
             string selectedHost = string.Empty;
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             {
                 AwsErrorInfo tempError;
                 if (AwsManager.OnCallError(exec, out tempError)) awsErrorInfo = tempError;
-                LogManager.LogDebug(dbgKey + ": error", DebugLevel.Verbose);
+                LogManager.LogDebug(dbgKey + ": error", DebugLevel.Debug);
                 return null;
             }
             catch (Exception e)
@@ -743,7 +743,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             try
             {
                 string dbgKey2 = dbgKey + "-Callback";
-                LogManager.LogDebug(dbgKey2 + ": Beginning", DebugLevel.Verbose);
+                LogManager.LogDebug(dbgKey2 + ": Beginning", DebugLevel.Debug);
 
                 // This call passes awsErrorInfo through directly, so an EC2 error reported there
                 // reaches this method's caller. A null result from it is passed on as null.
@@ -751,7 +751,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
 
                 if (instances == null)
                 {
-                    LogManager.LogDebug(dbgKey2 + ": instances null.", DebugLevel.Verbose);
+                    LogManager.LogDebug(dbgKey2 + ": instances null.", DebugLevel.Debug);
                     return null;
                 }
 
@@ -764,7 +764,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             {
                 AwsErrorInfo tempError;
                 if (AwsManager.OnCallError(exec, out tempError)) awsErrorInfo = tempError;
-                LogManager.LogDebug(dbgKey + ": error",DebugLevel.Verbose);
+                LogManager.LogDebug(dbgKey + ": error",DebugLevel.Debug);
                 return null;
             }
             catch (Exception e)
@@ -773,7 +773,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 return null;
             }
 
-            LogManager.LogDebug(dbgKey + ": returning", DebugLevel.Verbose);
+            LogManager.LogDebug(dbgKey + ": returning", DebugLevel.Debug);
 
             return returnList;
         }
@@ -970,16 +970,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
         /// </summary>
         public static void QuickConnect(AwsInstance awsInstance)
         {
-            ConnectionType conType = ConnectionType.SSH;
+            ConnectionType conType = ConnectionType.SSHShell;
 
             if (!string.IsNullOrEmpty(awsInstance.Platform) && (String.Compare(awsInstance.Platform, "Windows", StringComparison.InvariantCultureIgnoreCase) == 0))
             {
-                conType = ConnectionType.Windows;
+                conType = ConnectionType.RDPConfigured;
             }
 
             Connection newCon = Kernel.ConnectionService.CreateConnectionDynamicInstance(conType, true);
 
-            if (conType == ConnectionType.SSH)
+            if (conType == ConnectionType.SSHShell)
             {
                 newCon.SubMode = (int)Putty.SshSubMode.ShellOnly;
                 newCon.HostPort = 58;
@@ -988,19 +988,19 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             var hosts = new List<KeyValuePair<AwsHostType, string>>();
             if (!string.IsNullOrEmpty(awsInstance.PublicDnsName))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicDns, awsInstance.PublicDnsName));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicDNS, awsInstance.PublicDnsName));
             }
             if (!string.IsNullOrEmpty(awsInstance.PrivateDnsName))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateDns, awsInstance.PrivateDnsName));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateDNS, awsInstance.PrivateDnsName));
             }
             if (!string.IsNullOrEmpty(awsInstance.IpAddress))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicIp, awsInstance.IpAddress));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PublicIP, awsInstance.IpAddress));
             }
             if (!string.IsNullOrEmpty(awsInstance.PrivateIpAddress))
             {
-                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateIp, awsInstance.PrivateIpAddress));
+                hosts.Add(new KeyValuePair<AwsHostType, string>(AwsHostType.PrivateIP, awsInstance.PrivateIpAddress));
             }
 
             string selectedHost = string.Empty;
@@ -1023,13 +1023,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             newCon.Name = awsInstance.NameOrDnsName;
             // For terminal sessions, the user must confirm in the quick-connect dialog. Returning
             // false there abandons the connection.
-            if (conType == ConnectionType.SSH && !Kernel.UIService.ShowAwsQuickConnect(awsInstance, newCon))
+            if (conType == ConnectionType.SSHShell && !Kernel.UIService.ShowAwsQuickConnect(awsInstance, newCon))
             {
                 return;
             }
 
             if(newCon != null)
-                Kernel.ConnectionService.OpenConnection(newCon, OpenConnectionMode.ForceClassic);
+                Kernel.ConnectionService.OpenConnection(newCon, OpenConnectionMode.Default);
         }
 
         public static bool RebootInstance(AwsApiCallInfo awsApiCallInfo, string instanceId, out AwsErrorInfo awsErrorInfo)

@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Business.AzureAD
                     // rather than opening another login.
                     if (IsAzure365Login)
                     {
-                        LocalLogService.InsertLog(LocalLogType.Practical, "Login sequence cancelled by user");
+                        LocalLogService.InsertLog(LocalLogType.Info, "Login sequence cancelled by user");
                         throw new UserCancelConnectionException("Login sequence cancelled by user");
                     }
                     // Reuses a sign-in for the same user made under 29 seconds ago. Example:
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Business.AzureAD
                         if (ApplicationService.IsInternetConnected == false)
                         {
                             string BusinessLogMessage = System.String.Format(MsgResources.FailedToGetOffice365TokenForUserX, username);
-                            Managers.BusinessManager.LogService.LogError(BusinessLogMessage, MsgResources.NetworkIsUnreachable, LogMessageCategory.Security);
+                            Managers.BusinessManager.LogService.LogError(BusinessLogMessage, MsgResources.NetworkIsUnreachable, LogMessageCategory.Login);
                             throw new TryGoOfflineException(MsgResources.NetworkIsUnreachable);
                         }
 
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Business.AzureAD
                             UIService.ShowErrorMessage(string.Format(MsgResources.UnexpectedIssueOffice365ToAutomaticallyOpenUserX, username), false);
                         }
                         string errorLogMessage = string.Format(MsgResources.FailedToGetOffice365TokenForUserX, username);
-                        Managers.BusinessManager.LogService.LogError(errorLogMessage, ex.Message, LogMessageCategory.Security);
+                        Managers.BusinessManager.LogService.LogError(errorLogMessage, ex.Message, LogMessageCategory.Login);
                         // Every failure, including no network, surfaces as TryGoOfflineException
                         // so callers can offer offline mode.
                         throw new TryGoOfflineException(ex);

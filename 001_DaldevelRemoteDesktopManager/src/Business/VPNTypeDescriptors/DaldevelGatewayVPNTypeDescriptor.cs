@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
 
         public override VPNApplication Application
         {
-            get { return VPNApplication.DaldevelGateway; }
+            get { return VPNApplication.Gateway; }
         }
 
         public override bool Existing

@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
 
         public override VPNApplication Application
         {
-            get { return VPNApplication.ExistingSection; }
+            get { return VPNApplication.ExistingSession; }
         }
 
         public override bool Existing

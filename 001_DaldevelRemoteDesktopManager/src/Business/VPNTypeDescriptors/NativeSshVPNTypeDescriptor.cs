@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
 
         public override VPNApplication Application
         {
-            get { return VPNApplication.NativeSSH; }
+            get { return VPNApplication.SSHNative; }
         }
 
         public override bool SupportCredentials

@@ -11,13 +11,13 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
         {
             switch (connection.ConnectionType)
             {
-                case ConnectionType.WaykDenApplication:
+                case ConnectionType.WaykDen:
                     // Status comes from the cached Connected flag, not a live probe.
                     if (connection.Wayk.Connected)
                         return ConnectionIsAvailable.Online;
                     return ConnectionIsAvailable.Offline;
                 default:
-                    return ConnectionIsAvailable.NotSupported;
+                    return ConnectionIsAvailable.Unavailable;
             }
         }
     }

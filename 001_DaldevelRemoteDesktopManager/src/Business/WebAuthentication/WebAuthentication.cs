@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             // response lacks id_token or access_token.
             if (tokenResponse.HttpStatusCode != HttpStatusCode.OK)
             {
-                LogManager.LogDebug(tokenResponse.Error + " ," + tokenResponse.ErrorDescription, DebugLevel.Warning, false);
+                LogManager.LogDebug(tokenResponse.Error + " ," + tokenResponse.ErrorDescription, DebugLevel.Debug, false);
                 return (string.Empty, string.Empty);
             }
 
@@ -372,7 +372,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                     ).Result;
                 if (refreshResponse.IsError)
                 {
-                    LogManager.LogDebug(refreshResponse.HttpErrorReason, DebugLevel.Warning, false);
+                    LogManager.LogDebug(refreshResponse.HttpErrorReason, DebugLevel.Debug, false);
                     return (String.Empty, String.Empty);
                 }
 

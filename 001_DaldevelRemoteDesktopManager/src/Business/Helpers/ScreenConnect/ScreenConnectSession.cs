@@ -74,15 +74,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Helpers.ScreenConnect
 
             if (collection == ScreenConnectConsts.CollectionMachines || overrideGroup == 2)
             {
-                Group = ScreenConnectSessionGroup.ACCESS;
+                Group = ScreenConnectSessionGroup.Unattended;
             }
             else if (collection == ScreenConnectConsts.CollectionMeetings || overrideGroup == 1)
             {
-                Group = ScreenConnectSessionGroup.MEETING;
+                Group = ScreenConnectSessionGroup.Meetings;
             }
             else
             {
-                Group = ScreenConnectSessionGroup.SUPPORT;
+                Group = ScreenConnectSessionGroup.UserSessions;
             }
 
             this.HostName = session["Name"].ToString();
