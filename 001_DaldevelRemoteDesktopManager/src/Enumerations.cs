@@ -481,7 +481,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		User,
-		Description
+		Description,
+		Host
 	}
 	public enum PasswordStateApiMode
 	{

@@ -1184,7 +1184,10 @@ namespace Daldevel.RemoteDesktopManager
 		VMWareVMRC5,
 		VMWareVMRC6,
 		VMWareVMRC7,
-		VMWareVMRC8
+		VMWareVMRC8,
+		vSphere,
+		HTML5,
+		VMwareHorizon
 	}
 
 	/// <summary>
@@ -1305,7 +1308,8 @@ namespace Daldevel.RemoteDesktopManager
 	public enum VNCEmbeddedType
 	{
 		Default,
-		UltraVNC
+		UltraVNC,
+		NotVncSharp
 	}
 
 	/// <summary>
@@ -1430,7 +1434,10 @@ namespace Daldevel.RemoteDesktopManager
 		UltraVNC,
 		Configured,
 		DefaultEmbeddedConfiguration,
-		RealVNCPlus
+		RealVNCPlus,
+		TigerVNC,
+		LightVNC,
+		TurboVNC
 	}
 
 	/// <summary>
@@ -1495,7 +1502,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Use an existing proxy tunnel in the current session.
 		/// </summary>
-		ExistingProxyTunnel
+		ExistingProxyTunnel,
+		ExistingSSH,
+		Inherited,
+		VPNLink
 	}
 
 	/// <summary>
