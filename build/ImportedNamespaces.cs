@@ -49,8 +49,6 @@ namespace Daldevel.Hub.Clients.Serialization { }
 namespace Daldevel.Hub.Clients.Utils { }
 namespace Daldevel.Hub.Core { }
 namespace Daldevel.Hub.Interfaces.Exceptions { }
-namespace Daldevel.Hub.Interoperability.Entities.Entries { }
-namespace Daldevel.Hub.Interoperability.Entities.Instances { }
 namespace Daldevel.IO { }
 namespace Daldevel.IdentityModel.Authentication { }
 namespace Daldevel.IdentityModel.Client { }

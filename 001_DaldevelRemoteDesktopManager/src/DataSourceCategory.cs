@@ -6,6 +6,18 @@ namespace Daldevel.RemoteDesktopManager
 	public enum DataSourceCategory
 	{
 		Individual,
-		Team
+		Team,
+		// The groups the data source kinds name.
+		Advanced,
+		Backup,
+		Cloud,
+		DataSourceConnection,
+		Database,
+		Default,
+		FileSystem,
+		Live,
+		Network,
+		RDM,
+		Remote
 	}
 }

@@ -1,10 +1,30 @@
 // Stands in for the maker's remote-access server client (Daldevel.WaykDen): the error its API
-// calls raise and the credential that signs in through a web sign-in provider and keeps the
-// refresh token in a token store. The server itself is not available here.
+// calls raise, the credential that signs in through a web sign-in provider and keeps the refresh
+// token in a token store, and the server client and its live connection that the (removed)
+// remote-access data source's manager keeps. The server itself is not available here.
 using System;
 
 namespace Daldevel.WaykDen
 {
+    /// <summary>The client of a remote-access server, signed in with a credential.</summary>
+    public class DenClient
+    {
+        public DenClient(Credentials.Credential credential)
+        {
+            Credential = credential;
+        }
+
+        public Credentials.Credential Credential { get; }
+    }
+
+    /// <summary>The live connection to a remote-access server that a client keeps open.</summary>
+    public class NowDen : IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+
     /// <summary>An error answered by the remote-access server's API.</summary>
     public class WaykDenException : Exception
     {

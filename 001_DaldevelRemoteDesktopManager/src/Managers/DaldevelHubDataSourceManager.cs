@@ -23,6 +23,7 @@ using Daldevel.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ExtensionUtils = Daldevel.Utils.ExtensionUtils;
+using Group = Daldevel.Hub.Clients.Group;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
