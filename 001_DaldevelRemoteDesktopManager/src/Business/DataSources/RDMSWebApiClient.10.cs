@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return this.Execute<SaveInfoEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).UpsertTodoAsync(todo);
+					return this.WebClient.SaveTodo(todo);
 				});
 			}
 		}
@@ -44,13 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					{
 						user.SecretPolicyEffective = (DataSourceInfo.SecretPolicyLevel == SecretPolicyLevel.Inherited ? SecretServerFrequencyPolicyLevel.Inherited : SecretServerFrequencyPolicyLevel.Overridden);
 					}
-					// Both field sets are turned into key/value arrays before the call, because
-					// SaveUserAsync takes them as separate arguments next to the user.
-					SSWebService101.KeyValuePairOfSSUserFieldGuidStringArrayItem[] value = user.Fields.ToKeyValueArray();
-
-					SSWebService101.KeyValuePairOfSSUserFieldGuidStringArrayItem[] value2 = user.CustomFields.ToKeyValueArray<SSCustomField>();
-
-					return ((Daldevel.DaldevelRdmWebApi)this.WebClient).SaveUserAsync(user, value, value2, saveElement);
+					return this.WebClient.SaveUser(user, saveElement);
 				});
 			}
         }
@@ -61,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SaveUserRoamingSettingAsync(roamingSetting);
+					return this.WebClient.SaveUserRoamingSetting(roamingSetting);
 				});
 			}
 		}
@@ -72,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SaveUserXmlAsync(xml);
+					return this.WebClient.SaveUserSettings(xml);
 				});
 			}
 		}
@@ -90,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SendValidationCodeEmailAsync();
+					return this.WebClient.SendValidationCodeEmail();
 				});
 			}
 		}
@@ -103,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SendValidationCodeEmailWithSecretKeyAsync(receipient, secretKey);
+					return this.WebClient.SendValidationCodeEmail(receipient, secretKey);
 				});
 			}
         }
@@ -116,13 +110,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SendValidationCodeEmailWithUserIDAndSecretKeyAsync(userID, receipient, secretKey);
+					return this.WebClient.SendValidationCodeEmail(userID, receipient, secretKey);
 				});
 			}
         }
 
 		/// <summary>
-		/// SMS sends return the server's Message payload through ExecuteAndGetData, while the
+		/// SMS sends return the server's Message payload through UpdateInfoData, while the
 		/// e-mail sends only return a result entity.
 		/// </summary>
 		public Message SendValidationCodeSms()
@@ -131,9 +125,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				this.PrepareLogin();
 
-				return this.ExecuteAndGetData<Message>(() =>
+				return this.UpdateInfoData(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SendValidationCodeSmsAsync();
+					return this.WebClient.SendValidationCodeSms();
 				});
 			}
 		}
@@ -144,9 +138,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				this.PrepareLogin();
 
-				return this.ExecuteAndGetData<Message>(() =>
+				return this.UpdateInfoData(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SendValidationCodeSmsWithSecretKeyAsync(receipient, secretKey);
+					return this.WebClient.SendValidationCodeSms(receipient, secretKey);
 				});
 			}
         }
@@ -157,9 +151,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				this.PrepareLogin();
 
-				return this.ExecuteAndGetData<Message>(() =>
+				return this.UpdateInfoData(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).SendValidationCodeSmsWithUserIDAndSecretKeyAsync(userID, receipient, secretKey);
+					return this.WebClient.SendValidationCodeSms(userID, receipient, secretKey);
 				});
 			}
         }
@@ -168,9 +162,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
 			{
-				return this.ExecuteAndGetMultipleData<ServerUserType>(() =>
+				return this.UpdateInfoMultipleData(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).GetSupportedServerUserTypeAsync();
+					return this.WebClient.SupportedServerUserTypes();
 				});
 			}
 		}
@@ -191,9 +185,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					canGetWebClient = false;
 					try
 					{
-						// Reads the _webClient field directly, so this check never creates a
+						// Reads the webClient field directly, so this check never creates a
 						// client; it only reports whether one exists.
-						return (this._webClient != null);
+						return (this.webClient != null);
 					}
 					finally
 					{
@@ -205,16 +199,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		}
 
 		/// <summary>
-		/// The result is discarded, and ExecuteActionLogMode.Never is passed so Execute does not
+		/// The result is discarded, and ExecuteActionLogMode.Never is passed so Update does not
 		/// log the action. UpdateAccessRequestStatus uses the same pattern.
 		/// </summary>
 		public void UnlockAccessRequest(Guid id)
 		{
 			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
 			{
-				this.Execute<SaveInfoEntity>(() =>
+				this.Update(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).UnlockAccessRequestAsync(id);
+					return this.WebClient.UnlockAccessRequest(id);
 				}, ExecuteActionLogMode.Never);
 			}
         }
@@ -229,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).UnlockUsersAsync(users);
+					return this.WebClient.UnlockUsers(users);
 				});
 			}
         }
@@ -238,9 +232,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
 			{
-				this.Execute<SaveInfoEntity>(() =>
+				this.Update(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).UpdateAccessRequestStatusAsync(id, status);
+					return this.WebClient.UpdateAccessRequestStatus(id, status);
 				}, ExecuteActionLogMode.Never);
 			}
         }
@@ -253,9 +247,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
 			{
-				return this.ExecuteAndGetData<ConnectionHandbookPage>(() =>
+				return this.UpdateInfoData(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).UpdateConnectionHandbookPageAsync(connectionHandbookPage);
+					return this.WebClient.UpdateConnectionHandbookPage(connectionHandbookPage);
 				});
 			}
         }
@@ -270,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
-					return ((DaldevelRdmWebApi)this.WebClient).UpdateConnectionHandbookPageSummariesAsync(summaries);
+					return this.WebClient.UpdateConnectionHandbookPageSummaries(summaries);
 				});
 			}
         }

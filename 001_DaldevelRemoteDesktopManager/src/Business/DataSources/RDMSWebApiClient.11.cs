@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (this.webClient == null) return;
             this.webClient.ProfilerEnabled = ApplicationSettingsRepository.LogServerProfilerAvailable;
-            InitializeCertificateAuthentication(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
+            PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
         }
 
         /// <summary>
@@ -202,13 +202,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         var response = webExcept.Response as HttpWebResponse;
 
                         // Status 203 is retried before logging, so it never reaches
-                        // LogWebException.
+                        // LogException.
                         if (response != null && response.StatusCode == (HttpStatusCode)203)
                         {
                             return this.Update(webMethodAction, logMode);
                         }
 
-                        this.LogWebException(webExcept, logMode);
+                        this.LogException(webExcept, logMode);
 
                         // A 500 response stops retrying and goes offline. Every other WebException
                         // is retried.
@@ -224,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         var httpRequestException = ex as HttpRequestException;
                         if (httpRequestException != null)
                         {
-                            this.LogWebException(httpRequestException, logMode);
+                            this.LogException(httpRequestException, logMode);
                             return this.Update(webMethodAction, logMode);
                         }
                         else if (ex is UserCancelConnectionException)
@@ -294,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (savedData == null)
             {
-                LogWebException(webMethodAction);
+                LogProfilerNoRdmsMessage(new Func<InfoDataEntity<TU>>(webMethodAction));
                 return default;
             }
 
@@ -311,7 +311,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (savedData == null)
             {
-                LogWebException(webMethodAction);
+                LogProfilerNoRdmsMessage(new Func<InfoMultipleDataEntity<TU>>(webMethodAction));
                 return Array.Empty<TU>();
             }
 

@@ -14,9 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                // A null connectionID formats as an empty path segment, and a null historyID or
-                // date formats as empty text in the URL.
-                var info = ExecuteWithRetry(() => this.DeleteAsAnonymousType<SaveInfoEntity>($"/api/private/entries/{connectionID.ToString()}/history/{historyID}?date={date}"));
+                var info = this.Update(() => WebClient.EntriesDeleteHistory(connectionID, historyID, date));
                 // Only a returned SaveInfoEntity whose Result equals SaveLoadResult.Success counts
                 // as deleted; a null response after retries reads as failure.
                 return info != null && info.Result == (int)SaveLoadResult.Success;
@@ -27,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                var result = ExecuteWithRetry(() => this.PostAsAnonymousType<InfoDataEntity<string[]>>($"/api/private/users/me/mfa/alternativebackupcodes/generate", new { }));
+                var result = this.Update(() => WebClient.GenerateAlternateBackupCodes());
 
                 // A null response and a non-success result both give null, so callers cannot tell
                 // a transport failure from a rejected request.
@@ -53,9 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // session; it is outside the retried lambda and runs once.
                 PrepareLogin();
                 
-                // The InfoDataEntity<bool> response is returned directly as bool, so the outcome
-                // depends on how that type converts to bool.
-                return this.ExecuteWithRetry(() => this.PostAsAnonymousType<InfoDataEntity<bool>>($"/api/private/users/me/mfa/alternativeemail/generateandsend", new { }));
+                return this.UpdateInfoData(() => WebClient.GenerateSendAlternateEmailValidationCode());
             }
         }
 		
@@ -63,9 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                // The alternate host string is sent as the whole request body, not wrapped in an
-                // object, unlike the empty-object bodies elsewhere.
-                return ExecuteWithRetry(() => this.PostAsAnonymousType<InfoDataEntity<TokenContainer>>($"/api/private/gateway/{connectionId}/token", alternateHost));
+                return this.Update(() => WebClient.GenerateGatewayToken(connectionId, alternateHost));
             }
         }
 		
@@ -73,9 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                // The InfoDataEntity wrapper is returned as AccessRequestEntity through a
-                // conversion on that type; the same applies to the other direct returns below.
-                return ExecuteWithRetry(() => this.GetAsAnonymousType<InfoDataEntity<AccessRequestEntity>>($"/api/private/accessrequests/{id}"));
+                return this.UpdateInfoData(() => WebClient.GetAccessRequest(id.ToString()));
             }
         }
 		
@@ -83,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                return ExecuteWithRetry(() => this.GetAsAnonymousType<InfoMultipleDataEntity<AccessRequestEntity>>($"/api/private/accessrequests"));
+                return this.UpdateInfoMultipleData(() => WebClient.GetAllAccessRequests());
             }
         }
 		
@@ -91,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-               AccountInfoEntity accountEntity = ExecuteWithRetry(() => this.GetAsAnonymousType<InfoDataEntity<AccountInfoEntity>>($"/api/private/session/accountinfo"));
+               AccountInfoEntity accountEntity = this.UpdateInfoData(() => WebClient.GetAccountInfo());
 
                 return accountEntity;
             }
@@ -106,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // The checkouts are wrapped as one array in InfoDataEntity rather than
                 // InfoMultipleDataEntity, so the array is read from Data.
-                var res = ExecuteWithRetry(() => this.GetAsAnonymousType<InfoDataEntity<Server.Pam.Dto.PamCheckout[]>>($"/api/private/pam/checkouts"));
+                var res = this.Update(() => WebClient.GetActivePendingPamCheckouts());
                 // Null when no response arrives, not an empty array.
                 return res?.Data;
             }
@@ -116,8 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                // The filter object is passed with the GET call rather than built into the URL.
-                var log = ExecuteWithRetry(() => this.GetAsAnonymousType<InfoMultipleDataEntity<ConnectionLogEntity>>($"/api/private/administration/logs", logFilter));
+                var log = this.UpdateInfoMultipleData(() => WebClient.GetAdministrationLogs(logFilter));
                 // A missing response becomes an empty array, so callers never get null here,
                 // unlike the other list calls.
                 if (log == null)
@@ -132,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                return ExecuteWithRetry(() => this.GetAsAnonymousType<InfoMultipleDataEntity<ConnectionStateInformation>>($"/api/private/sessions/repositories/{repositoryId}"));
+                return this.UpdateInfoMultipleData(() => WebClient.GetAllConnectionStates(repositoryId));
             }
         }
 		
@@ -140,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                return ExecuteWithRetry(() => this.GetAsAnonymousType<InfoMultipleDataEntity<AttachmentItem>>($"/api/private/entries/{connectionID}/attachment"));
+                return this.UpdateInfoMultipleData(() => WebClient.GetAttachments(connectionID));
             }
         }
 		
@@ -148,9 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                // This read uses POST with an empty body; the enum value is formatted by name in
-                // the path.
-                InfoDataEntity<TwoFactorEntity> res = ExecuteWithRetry(() => this.PostAsAnonymousType<InfoDataEntity<TwoFactorEntity>>($"/api/private/administration/users/{userInfoId}/twofactor/{twoFactorAuthenticationType}", new { }));
+                InfoDataEntity<TwoFactorEntity> res = this.Update(() => WebClient.GetBaseUserTwoFactorEntity(userInfoId, twoFactorAuthenticationType));
 
                 return (res == null ? null : res.Data);
             }
@@ -160,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                return ExecuteWithRetry(() => this.GetAsAnonymousType<InfoDataEntity<CacheValues>>($"/api/private/cachevalues/{repositoryID}"));
+                return this.UpdateInfoData(() => WebClient.GetCacheValues(repositoryID));
             }
         }
 		
@@ -168,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopWatch = DebugStopwatchManager.Create())
             {
-                return ExecuteWithRetry(() => this.GetAsAnonymousType<InfoDataEntity<ConnectionStateInformationDetail>>($"/api/private/entries/{connectionID}/checkouts"));
+                return this.UpdateInfoData(() => WebClient.GetCheckOut(connectionID));
             }
         }
     }

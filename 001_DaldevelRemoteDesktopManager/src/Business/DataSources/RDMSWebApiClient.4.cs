@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // name and stops when the block is left, even on an exception.
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionFromHistory"))
             {
-                var ConnectionInfo = ExecuteDataAction<ConnectionInfoEntity>(() => _apiWrapper.GetConnectionHistory(connectionID, historyID));
+                var ConnectionInfo = UpdateInfoData(() => WebClient.GetConnectionFromHistory(connectionID, historyID));
 
                 Connection connection = null;
 
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionGateway"))
             {
-                return ExecuteDataAction<Gateway>(() => _apiWrapper.GetConnectionGateway(connectionId));
+                return UpdateInfoData(() => WebClient.GetConnectionGateway(connectionId));
             }
         }
 
@@ -56,9 +56,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionHandbookPages"))
             {
-                // Calls that return a list go through ExecuteMultipleDataAction and come back as
+                // Calls that return a list go through UpdateInfoMultipleData and come back as
                 // arrays.
-                return ExecuteMultipleDataAction<ConnectionHandbookPage>(() => _apiWrapper.GetConnectionHandbookPages(connectionID));
+                return UpdateInfoMultipleData(() => WebClient.GetConnectionHandbookPages(connectionID));
             }
         }
 
@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionHandbookPagesHistory"))
             {
-                return ExecuteMultipleDataAction<ConnectionHandbookPageHistory>(() => _apiWrapper.GetConnectionHandbookPageHistory(connectionID));
+                return UpdateInfoMultipleData(() => WebClient.GetConnectionHandbookPagesHistory(connectionID));
             }
         }
 
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionOverridesHash"))
             {
-                return ExecuteDataAction<string>(() => _apiWrapper.GetConnectionOverridesHash());
+                return UpdateInfoData(() => WebClient.GetConnectionOverridesHash());
             }
         }
 
@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionsWithMultiVaultFilter"))
             {
-                return ExecuteMultipleDataAction<ConnectionInfoEntity>(() => _apiWrapper.GetConnectionsWithMultiVaultFilter(repositoryIDs, searchParameters));
+                return UpdateInfoMultipleData(() => WebClient.GetConnectionsWithMultiVaultFilter(repositoryIDs, searchParameters));
             }
         }
 
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetConnectionTypes"))
             {
-                return ExecuteMultipleDataAction<ConnectionType>(() => _apiWrapper.GetConnectionTypes(repositoryIDs));
+                return UpdateInfoMultipleData(() => WebClient.GetConnectionTypes(repositoryIDs));
             }
         }
 
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetCredentialEntryDetails"))
             {
-                var Result = ExecuteDataAction<byte[]>(() => _apiWrapper.GetCredentialEntryDetails(connectionId));
+                var Result = UpdateInfoData(() => WebClient.GetCredentialEntryDetails(connectionId));
 
                 // The details arrive as raw bytes; a null payload returns null instead of being
                 // handed to the deserializer.
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetCredentialsTree"))
             {
-                return ExecuteDataAction<EntrySummary>(() => _apiWrapper.GetEntriesAllDetails(repositoryId));
+                return UpdateInfoData(() => WebClient.GetCredentialTree(repositoryId));
             }
         }
 
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     Password = password,
                 };
 
-                return ExecuteDataAction<UserEntity>(() => _apiWrapper.GetCurrentUser(_loginParameters));
+                return UpdateInfoData(() => WebClient.GetCurrentUser(_loginParameters));
             }
         }
 
@@ -137,8 +137,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using (var debugStopwatch = global::Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create("RDMSWebApiClient.GetCustomUserPasswordPolicy"))
             {
                 // Unlike the other calls, this dereferences the wrapper without a null check, so a
-                // null result from ExecuteAction surfaces as an exception here.
-                return ExecuteAction<InfoDataEntity<CustomUserPasswordPolicy>>(() => _apiWrapper.GetCustomUserPasswordPolicy()).Data;
+                // null result from Update surfaces as an exception here.
+                return Update(() => WebClient.GetCustomUserPasswordPolicy()).Data;
             }
         }
 
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // A canceled user gets null here without the server being called at all.
                 if (!UserCanceled)
                 {
-                    var resultEntity = ExecuteAction<InfoDataEntity<DataSourceSettingsEntity>>(() => _apiWrapper.GetData(_dataOptionsEntity), ExecuteActionLogMode.Word);
+                    var resultEntity = Update(() => WebClient.GetData(_dataOptionsEntity), ExecuteActionLogMode.Word);
 
                     // A null result is logged as "Not Modified": the server had nothing newer for
                     // this version and no cached copy could stand in, so the caller gets null.

@@ -29,14 +29,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public BackupLogEntity[] GetDatabaseBackupLogs(string backupLogId)
         {
             // Each call is wrapped in a DebugStopwatch scope so the elapsed time is recorded under
-            // its own message when the using block exits, including when Post throws.
+            // its own message when the using block exits, including when the call throws.
             using (DebugStopwatch.Create(Messages.GetDatabaseBackupLogsInfoTracking, true))
             {
-                const string url = "DataSources/{0}/BackupLogs/{1}";
 
-                // The backup log id is inserted into the path as given; a null id yields an empty
-                // segment, "DataSources/{id}/BackupLogs/".
-                return Post<InfoMultipleDataEntity<BackupLogEntity>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString(), backupLogId)).Data;
+                return UpdateInfoMultipleData(() => WebClient.GetDatabaseBackupLogs(backupLogId));
             }
         }
 
@@ -44,9 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetDataSourceInfoTracking, true))
             {
-                // Despite its name, this reads server info; the CheckVersion route returns the
-                // data source info payload.
-                var result = Post<InfoDataEntity<DataSourceInfoEntity>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/CheckVersion");
+                var result = Update(() => WebClient.GetDataSourceInfo());
 
                 return result.Data;
             }
@@ -56,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.SecurityPermissionsTracking, true))
             {
-                var resultPermissions = Post<InfoDataEntity<DataSourcePermissionModel>>(DataSource, "DataSources/" + DataSource.DataSourceID + "/Permissions");
+                var resultPermissions = Update(() => WebClient.GetDataSourcePermissions());
 
                 return resultPermissions.Data;
             }
@@ -66,9 +61,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetDataSourceSettingHistoriesTracking, true))
             {
-                const string url = "DataSources/{0}/DataSourceSettingHistories";
 
-                return Post<InfoMultipleDataEntity<DataSourceSettingHistoryEntity>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString())).Data;
+                return UpdateInfoMultipleData(() => WebClient.GetDataSourceSettingHistories());
             }
         }
 
@@ -76,11 +70,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetDataSourceSettingHistoryDataTracking, true))
             {
-                const string url = "DataSources/{0}/DataSourceSettingHistories/{1}";
 
-                // The history id is formatted with ToString() using the current culture; for an
-                // int such as 42 this yields "42".
-                return Post<InfoDataEntity<string>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString(), historyData.ToString())).Data;
+                return UpdateInfoData(() => WebClient.GetDataSourceSettingHistoryData(historyData));
             }
         }
 
@@ -88,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetDaldevelGatewaysTracking, true))
             {
-                return Post<InfoMultipleDataEntity<Daldevel.Server.ApiWrapper.Models.Gateway.Gateway>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/Gateways").Data;
+                return UpdateInfoMultipleData(() => WebClient.GetDaldevelGateways());
             }
         }
 
@@ -96,18 +87,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetDuoDevicesTracking, true))
             {
-                // The V2 devices route is tried first; any exception, of any kind, falls back to
-                // the older Devices route with the same username, so a failure on the fallback is
-                // the one the caller sees.
+                // The route that takes the user name in the body is tried first; any exception, of
+                // any kind, falls back to the older route with the name in the path, so a failure
+                // on the fallback is the one the caller sees.
                 try
                 {
-                    return Post<InfoMultipleDataEntity<DuoDevice>>(DataSource, "DuoMethods/" + DataSource.DataSourceID.ToString() + "/DevicesV2/" + username).Data;
+                    return UpdateInfoMultipleData(() => WebClient.GetDuoDevicesFromBody(username));
                 }
                 catch
                 {
                     // This second call is not guarded, so an error here propagates even though the
                     // first error was swallowed.
-                    return Post<InfoMultipleDataEntity<DuoDevice>>(DataSource, "DuoMethods/" + DataSource.DataSourceID.ToString() + "/Devices/" + username).Data;
+                    return UpdateInfoMultipleData(() => WebClient.GetDuoDevices(username));
                 }
             }
         }
@@ -116,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetEditDataSourceSettingsTracking, true))
             {
-                return Post<InfoDataEntity<DataSourceSettings>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/DataSourceSettings").Data;
+                return UpdateInfoData(() => WebClient.GetDataSourceSettings(true));
             }
         }
 
@@ -124,9 +115,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetEmbeddedAttachmentTracking, true))
             {
-                // The enum is rendered by its name and the bool as "True" or "False" inside the
-                // path, so the server route must accept those exact spellings.
-                return this.Post<InfoDataEntity<string>>(this.DataSource, $"Attachment/{connectionID}/Content/{privateAttachmentType}/{officeCacheSync}").Data;
+                // The attachment type is sent by its name.
+                return this.UpdateInfoData(() => WebClient.GetEmbeddedAttachment(connectionID, privateAttachmentType.ToString(), officeCacheSync));
             }
         }
 
@@ -134,9 +124,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GettingForcePublicIP, true))
             {
-                const string url = "DataSources/{0}/ForcePublicIPValidation";
 
-                return Post<InfoDataEntity<bool>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString())).Data;
+                return UpdateInfoData(() => WebClient.GetForcePublicIPValidation());
             }
         }
 
@@ -144,9 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetGatewayTracking, true))
             {
-                // This asks for the Sessions sub-resource of the gateway but returns a single
-                // Gateway, so the server's reply to that route must fit that shape.
-                return Post<InfoDataEntity<Daldevel.Server.ApiWrapper.Models.Gateway.Gateway>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/Gateways/" + gatewayId.ToString() + "/Sessions").Data;
+                return UpdateInfoData(() => WebClient.GetGateway(gatewayId));
             }
         }
 
@@ -156,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Only the history list is returned here; each entry's content is read separately
                 // through GetGroupInfoHistoryData.
-                return Post<InfoMultipleDataEntity<GroupInfoHistoryEntity>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/GroupInfoHistories/" + groupInfoID.ToString()).Data;
+                return UpdateInfoMultipleData(() => WebClient.GetGroupInfoHistories(groupInfoID));
             }
         }
 
@@ -166,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // The history id is an int here while GetGroupInfoHistories takes a Guid for the
                 // group, so the two ids are not interchangeable.
-                return Post<InfoDataEntity<string>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/GroupInfoHistories/" + historyID.ToString() + "/Data").Data;
+                return UpdateInfoData(() => WebClient.GetGroupInfoHistoryData(historyID));
             }
         }
 
@@ -174,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetGroupInfosTracking, true))
             {
-                return Post<InfoMultipleDataEntity<GroupInfoEntity>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/GroupInfo").Data;
+                return UpdateInfoMultipleData(() => WebClient.GetGroupInfos());
             }
         }
 
@@ -182,11 +169,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetGroupInfosByUserInfoIdTracking, true))
             {
-                const string url = "DataSources/{0}/GroupInfo/{1}";
 
-                // Same GroupInfo route as GetGroupInfos with the user's id appended as an extra
-                // path segment to narrow the result.
-                return Post<InfoMultipleDataEntity<GroupInfoEntity>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString(), userInfoId.ToString())).Data;
+                // Same call as GetGroupInfos, narrowed to the groups of one user.
+                return UpdateInfoMultipleData(() => WebClient.GetGroupInfos(userInfoId));
             }
         }
 
@@ -194,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetGroupNamesTracking, true))
             {
-                return Post<InfoMultipleDataEntity<string>>(DataSource, "DataSources/" + DataSource.DataSourceID.ToString() + "/Groups").Data;
+                return UpdateInfoMultipleData(() => WebClient.GetGroupNames());
             }
         }
 
@@ -202,19 +187,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetHandbookPagesWithDataFilterTracking, true))
             {
-                // The server's advertised capability picks the route: servers flagged
-                // SupportsSearchHandbookPagesAPI use the WebSearchCriteria path, others the older
-                // DataSources filter path. ServerInfo must be populated before this call or the
-                // property access fails.
+                // The server's advertised capability picks the call: servers flagged
+                // SupportsSearchHandbookPagesAPI get the search, others the older filter. ServerInfo
+                // must be populated before this call or the property access fails.
                 if (DataSource.ServerInfo.SupportsSearchHandbookPagesAPI)
                 {
-                    // The filter is placed into the URL path without escaping, so characters such
-                    // as '/' or '?' change which route is hit.
-                    return Post<InfoMultipleDataEntity<ConnectionHandbookPage>>(DataSource, $"WebSearchCriteria/{DataSource.DataSourceID}/ConnectionHandbookPages/{filter}").Data;
+                    return UpdateInfoMultipleData(() => WebClient.SearchHandbookPages(filter));
                 }
                 else
                 {
-                    return Post<InfoMultipleDataEntity<ConnectionHandbookPage>>(DataSource, $"DataSources/{DataSource.DataSourceID}/ConnectionHandbookPage/Filter/{filter}").Data;
+                    return UpdateInfoMultipleData(() => WebClient.GetHandbookPagesWithDataFilter(filter));
                 }
             }
         }
@@ -223,9 +205,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetHistoryTracking, true))
             {
-                const string url = "DataSources/{0}/Connection/{1}/History";
 
-                return Post<InfoMultipleDataEntity<ConnectionHistoryEntity>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString(), connectionID.ToString())).Data;
+                return UpdateInfoMultipleData(() => WebClient.GetHistory(connectionID));
             }
         }
 
@@ -233,11 +214,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetHistoryDeletedTracking, true))
             {
-                const string url = "DataSources/{0}/Connection/{1}/HistoryDeleted";
 
-                // The id given here fills the Connection segment of the path even though it names
-                // a repository.
-                return Post<InfoMultipleDataEntity<ConnectionHistoryEntity>>(DataSource, string.Format(url, DataSource.DataSourceID.ToString(), repositoryID.ToString())).Data;
+                return UpdateInfoMultipleData(() => WebClient.GetHistoryDeleted(repositoryID));
             }
         }
 
@@ -245,11 +223,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (DebugStopwatch.Create(Messages.GetLockEditTracking, true))
             {
-                const string pattern = "DataSources/{0}/Connections/{1}/Lock";
 
                 // The lock state is only read here; this call does not itself take or release the
                 // edit lock.
-                return Post<InfoDataEntity<ConnectionStateInformationDetail>>(DataSource, string.Format(pattern, DataSource.DataSourceID.ToString(), connectionID.ToString())).Data;
+                return UpdateInfoData(() => WebClient.GetLockEdit(connectionID));
             }
         }
         #endregion

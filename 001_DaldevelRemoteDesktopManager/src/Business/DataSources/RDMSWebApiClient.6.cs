@@ -12,22 +12,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // remote call, including the null fallback.
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetLogEntries), true, ProfilerLevel.Debug))
             {
-                // Only this call falls back to an empty array when ExecuteMultiple returns null;
+                // Only this call falls back to an empty array when UpdateInfoMultipleData returns null;
                 // the sibling list calls pass its result through unchanged.
-                return this.ExecuteMultiple<ConnectionLogEntity>((x) => x.GetLogs(logFilter)) ?? Array.Empty<ConnectionLogEntity>();
+                return this.UpdateInfoMultipleData(() => WebClient.GetLogEntries(logFilter)) ?? Array.Empty<ConnectionLogEntity>();
             }
         }
         public LoginAttemptEntity[] GetLoginAttempt(LoginAttemptFilterEntity filter)
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetLoginAttempt), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteMultiple<LoginAttemptEntity>((x) => x.GetLoginAttempt(filter));
+                return this.UpdateInfoMultipleData(() => WebClient.GetLoginAttempt(filter));
             }
         }
         public RDMSLoginInfo GetLoginInfo()
         {
             // This call is not wrapped in a debug stopwatch, unlike the other calls in this class.
-            var result = this.ExecuteData((x) => x.GetLoginInfo());
+            var result = this.Update(() => WebClient.LoginInfoData());
 
             if (result.Data is null)
             {
@@ -46,53 +46,51 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetLogMessages), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteMultiple<LogMessageEntity>((x) => x.GetLogMessages(filter));
+                return this.UpdateInfoMultipleData(() => WebClient.GetLogMessages(filter));
             }
         }
         public string[] GetLogProfilers()
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetLogProfilers), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteMultiple<string>((x) => x.GetLogProfilers());
+                return this.UpdateInfoMultipleData(() => WebClient.GetLogProfilers());
             }
         }
         public string[] GetMachineNames()
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetMachineNames), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteMultiple<string>((x) => x.GetMachineNames());
+                return this.UpdateInfoMultipleData(() => WebClient.GetMachineNames());
             }
         }
         public byte[] GetMaxSessionVersion(String repositoryID)
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetMaxSessionVersion), true, ProfilerLevel.Debug))
             {
-                // The session version comes back as raw bytes from ExecuteData; they are returned
+                // The session version comes back as raw bytes from UpdateInfoData; they are returned
                 // unchanged.
-                return this.ExecuteData<byte[]>((x) => x.GetMaxSessionVersion(repositoryID));
+                return this.UpdateInfoData(() => WebClient.GetMaxSessionVersion(repositoryID));
             }
         }
         public ConnectionLogEntity[] GetOpenedConnectionInfo(Guid connectionID)
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetOpenedConnectionInfo), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteMultiple<ConnectionLogEntity>((x) => x.GetOpenedConnectionInfo(connectionID));
+                return this.UpdateInfoMultipleData(() => WebClient.GetOpenedConnectionInfo(connectionID));
             }
         }
         public ConnectionLogEntity[] GetOpenedConnections(Guid repositoriId)
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetOpenedConnections), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteMultiple<ConnectionLogEntity>((x) => x.GetOpenedConnections(repositoriId));
+                return this.UpdateInfoMultipleData(() => WebClient.GetOpenedConnections(repositoriId));
             }
         }
         public ConnectionLogEntity[] GetOpenedConnectionsAllVaults()
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetOpenedConnectionsAllVaults), true, ProfilerLevel.Debug))
             {
-                // Passing null as the repository ID is what makes this the all-vaults variant of
-                // GetOpenedConnections.
-                return this.ExecuteMultiple<ConnectionLogEntity>((x) => x.GetOpenedConnections(null));
+                return this.UpdateInfoMultipleData(() => WebClient.GetOpenedConnectionsAllVaults());
             }
         }
         public Server.Pam.Dto.PamDashboard.PamAccountViewModel GetPamAccount(Guid id)
@@ -100,9 +98,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetPamAccount), true, ProfilerLevel.Debug))
             {
                 // ExecuteActionLogMode.None is passed on every privileged-access call here; the
-                // "?." yields null when ExecuteAction itself returns null, so callers must handle
+                // "?." yields null when Update itself returns null, so callers must handle
                 // a null account.
-                return this.ExecuteAction((x) => x.GetPamAccount(id), ExecuteActionLogMode.None)?.Data;
+                return this.Update(() => WebClient.GetPamAccount(id), ExecuteActionLogMode.None)?.Data;
             }
         }
 
@@ -112,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Returns null when the action result is null, same as the other privileged-access
                 // getters.
-                return this.ExecuteAction((x) => x.GetPamBrokeringTree(), ExecuteActionLogMode.None)?.Data;
+                return this.Update(() => WebClient.GetPamBrokeringTree(), ExecuteActionLogMode.None)?.Data;
             }
         }
 
@@ -120,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetPamCheckoutById), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteAction((x) => x.GetPamCheckoutById(id), ExecuteActionLogMode.None)?.Data;
+                return this.Update(() => WebClient.GetPamCheckoutById(id), ExecuteActionLogMode.None)?.Data;
             }
         }
 
@@ -128,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetPamCredentialNextAction), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteAction((x) => x.GetPamCredentialNextAction(pamCredentialId), ExecuteActionLogMode.None)?.Data;
+                return this.Update(() => WebClient.GetPamCredentialNextAction(pamCredentialId), ExecuteActionLogMode.None)?.Data;
             }
         }
 
@@ -136,16 +134,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetPamCredentialsForBrokeringById), true, ProfilerLevel.Debug))
             {
-                // The string ID is forwarded as-is; this method name says "Credentials" while the
-                // remote call says "Credential".
-                return this.ExecuteAction((x) => x.GetPamCredentialForBrokeringById(credentialPAMID), ExecuteActionLogMode.None)?.Data;
+                // The string ID is parsed as a Guid, so a malformed ID throws.
+                return this.Update(() => WebClient.GetPamCredentialsForBrokeringById(Guid.Parse(credentialPAMID)), ExecuteActionLogMode.None)?.Data;
             }
         }
         public Server.EntryNextAction.EntryNextAction GetPamNextAction(Guid connectionID)
         {
             using (var stopwatch = DebugStopwatchManager.Create(nameof(GetPamNextAction), true, ProfilerLevel.Debug))
             {
-                return this.ExecuteAction((x) => x.GetPamNextAction(connectionID), ExecuteActionLogMode.None)?.Data;
+                return this.Update(() => WebClient.GetPamNextAction(connectionID), ExecuteActionLogMode.None)?.Data;
             }
         }
     }

@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // The decoded payload is 16 bytes of echoed Guid followed by the server time as
                 // Int64 ticks. A payload shorter than 16 bytes makes the array size negative and
                 // throws, which the catch turns into null.
-                var result = Convert.FromBase64String(GetData<string>(new RequestDataHandle<InfoDataEntity<string>>(this, con)));
+                var result = Convert.FromBase64String(UpdateInfoData(() => WebClient.GetServerTime(con)));
 
                 var serverConnectionId = new byte[16];
                 var serverDateTimeB = new byte[result.Length - serverConnectionId.Length];
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using var debugInfo = DebugStopwatchManager.Create();
             try
             {
-                return GetData(new RequestDataHandle<InfoMultipleDataEntity<byte[]>>(s_GetServerVersions));
+                return UpdateInfoMultipleData(() => WebClient.GetServerVersions());
             }
             catch
             {
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using var debugInfo = DebugStopwatchManager.Create();
             // Unlike the time and version calls, exceptions here and in the calls below propagate
             // to the caller.
-            return GetData(new RequestDataHandle<InfoDataEntity<PagedResult<PamTeamFolderViewModel>>>(this, parameters));
+            return UpdateInfoData(() => WebClient.GetTeamFolders(parameters));
         }
 
         public TodoEntity[] GetTodoData(RDMSTodoFilter todoFilter)
@@ -88,13 +88,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return Array.Empty<TodoEntity>();
 
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(new RequestDataHandle<InfoMultipleDataEntity<TodoEntity>>(this, todoFilter));
+            return UpdateInfoMultipleData(() => WebClient.GetTodoData(todoFilter));
         }
 
         public int GetTwoFactorEmailInterval()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            var result = GetResult(new RequestDataHandle<InfoDataEntity<int>>(s_GetTwoFactorEmailInterval));
+            var result = Update(() => WebClient.GetTwoFactorEmailInterval());
             // The server value is used only when the result code is ItemFound. A null result or
             // any other code falls back to 60.
             return result?.Result == BrarovanServerConstants.ItemFound ? result.Data : 60;
@@ -103,41 +103,37 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public TwoFactorInfo GetTwoFactorInfo(string userSecurityEntityID)
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(new RequestDataHandle<InfoDataEntity<TwoFactorInfo>>(this, userSecurityEntityID));
+            return UpdateInfoData(() => WebClient.GetEncrypted2FAInfo(Guid.Parse(userSecurityEntityID)));
         }
 
         public TwoFactorAuthenticationType[] GetTwoFactorSupportedType()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<TwoFactorAuthenticationType>>(s_GetTwoFactorSupportedType));
+            return UpdateInfoMultipleData(() => WebClient.GetTwoFactorSupportedType());
         }
 
         public UserEntity GetUser(Guid userId)
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoDataEntity<UserEntity>>(this, userId));
+            return UpdateInfoData(() => WebClient.GetUser(userId));
         }
 
         public Guid[] GetUserGroupInfos(Guid userInfoId)
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(new RequestDataHandle<InfoMultipleDataEntity<Guid>>(this, userInfoId));
+            return UpdateInfoMultipleData(() => WebClient.GetUserGroupInfos(userInfoId));
         }
 
         public UserInfoHistoryEntity[] GetUserInfoHistories(Guid userInfoID)
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<UserInfoHistoryEntity>>(this, userInfoID));
+            return UpdateInfoMultipleData(() => WebClient.GetUserInfoHistories(userInfoID));
         }
 
         public string GetUserInfoHistoryData(int historyID)
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoDataEntity<string>>(this, historyID));
+            return UpdateInfoData(() => WebClient.GetUserInfoHistoryData(historyID));
         }
 
         /// <summary>
@@ -146,15 +142,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public string[] GetUserNames()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<string>>(s_GetUserNames));
+            return UpdateInfoMultipleData(() => WebClient.GetUserNames());
         }
 
 
         public UserRoamingSettingModel GetUserRoamingSettings(UserRoamingSettingType settingType, string cacheId)
         {
             using var _ = DebugStopwatchManager.Create();
-            return GetData(new RequestDataHandle<InfoDataEntity<UserRoamingSettingModel>>(this, settingType, cacheId));
+            return UpdateInfoData(() => WebClient.GetUserRoamingSettings(settingType, cacheId));
         }
 
         /// <summary>
@@ -163,8 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public UserEntity[] GetUsers()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<UserEntity>>(s_GetUsers));
+            return UpdateInfoMultipleData(() => WebClient.GetUsers());
         }
 
         /// <summary>
@@ -173,15 +167,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public UserListItem[] GetUsersList()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<UserListItem>>(s_GetUsersList));
+            return UpdateInfoMultipleData(() => WebClient.GetUsersList());
         }
 
         public string[] GetUsersLocked()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<string>>(s_GetUsersLocked));
+            return UpdateInfoMultipleData(() => WebClient.GetUsersLocked());
         }
 
         /// <summary>
@@ -190,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public Guid[] GetUsersWithSubscription()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(new RequestDataHandle<InfoMultipleDataEntity<Guid>>(s_GetUsersWithSubscription));
+            return UpdateInfoMultipleData(() => WebClient.GetUsersWithSubscription());
         }
 
         /// <summary>
@@ -199,8 +191,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public UserInfoTemplate[] GetUserTemplates()
         {
             using var debugInfo = DebugStopwatchManager.Create();
-            return GetData(
-                new RequestDataHandle<InfoMultipleDataEntity<UserInfoTemplate>>(s_GetUserTemplates));
+            return UpdateInfoMultipleData(() => WebClient.GetUserTemplates());
         }
 
         /// <summary>

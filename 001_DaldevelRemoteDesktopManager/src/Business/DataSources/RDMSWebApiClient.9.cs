@@ -18,19 +18,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
     public sealed partial class RDMSWebApiClient {
         public bool IsRepositoryEmpty(Guid repositoryID) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.IsRepositoryEmpty", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.IsRepositoryEmpty(repositoryID));
+                return UpdateInfoData(() => webClient.IsRepositoryEmpty(repositoryID));
             }
         }
 
         public void LockAccessRequest(Guid id) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.LockAccessRequest", true, ProfilerLevel.Light)) {
-                Send(() => webClient.LockAccessRequest(id), ExecuteActionLogMode.None);
+                Update(() => webClient.LockAccessRequest(id), ExecuteActionLogMode.None);
             }
         }
 
         public BaseResultEntity LockEdit(Guid connectionID) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.LockEdit", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.LockEdit(connectionID));
+                return Update(() => webClient.LockEdit(connectionID));
             }
         }
 
@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
                 // call.
                 parameters.LocalMachineName = EnvironmentUtils.MachineName;
                 parameters.LocalUserName = SecurityManager.CurrentWindowsUserName;
-                loginInfo = Send(() => webClient.LoginDMS(userName, parameters, cancellationToken));
+                loginInfo = Update(() => webClient.LoginWithPartial(userName, parameters, cancellationToken));
                 // A response without login data still counts as a reachable server: the result
                 // only says the connection worked, and nothing is saved as the last login.
                 if (loginInfo.Data == null) {
@@ -86,13 +86,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
 
         public BaseResultEntity MarkAsClosed(Guid connectionID) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.MarkAsClosed", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.MarkAsClosed(connectionID));
+                return Update(() => webClient.MarkAsClosed(connectionID));
             }
         }
 
         public BaseResultEntity MarkAsClosedRunnings(Guid connectionID) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.MarkAsClosedRunnings", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.MarkAsClosedRunnings(connectionID));
+                return Update(() => webClient.MarkAsClosedRunnings(connectionID));
             }
         }
 
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
             if (webClient == null) {
                 webClient = new RDMSWebClient(DataSource.Server + @"/modules/remotedesktopmanager", Timeout, AppInfo.ClientApplication.ToString(), AppInfo.ClientVersionRaw, AppInfo.ClientPlatform.ToString());
             }
-            PrepareWebClientForRequest(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
+            PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
             webClient.UseWindowsAuthentication = DataSource.UseWindowsAuthentication;
             webClient.ProfilerEnabled = Settings.Default.ProfilerEnabled;
             // Clears the canceled flag so later requests are not blocked.
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
 
         public BaseResultEntity ReleaseLockEdit(Guid connectionID) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.ReleaseLockEdit", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.ReleaseLock(connectionID));
+                return Update(() => webClient.ReleaseLockEdit(connectionID));
             }
         }
 
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
         /// </summary>
         public bool ResetPassword(UserEntity user, string newPassword) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.ResetPassword", true, ProfilerLevel.Light)) {
-                var result = Send(() => webClient.ResetPassword(user, newPassword));
+                var result = Update(() => webClient.ResetPassword(user, newPassword));
                 return result != null && result.Result == SaveResult.Success;
             }
         }
@@ -157,19 +157,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
         /// </summary>
         public void SaveAccessRequest(AccessRequestEntity accessRequest) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.SaveAccessRequest", true, ProfilerLevel.Light)) {
-                Send(() => webClient.SaveAccessRequest(accessRequest), ExecuteActionLogMode.None);
+                Update(() => webClient.SaveAccessRequest(accessRequest), ExecuteActionLogMode.None);
             }
         }
 
         public BaseResultEntity SaveAccount(UserProfileModel accountInfo) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.SaveAccount", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.SaveAccount(accountInfo));
+                return Update(() => webClient.SaveAccount(accountInfo));
             }
         }
 
         public BaseResultEntity SaveAttachment(AttachmentItem attachment, CancellationToken? cancellationToken = null) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.SaveAttachment", true, ProfilerLevel.Light)) {
-                return Send(() => webClient.SaveAttachment(attachment, cancellationToken));
+                return Update(() => webClient.SaveAttachment(attachment, cancellationToken));
             }
         }
     }

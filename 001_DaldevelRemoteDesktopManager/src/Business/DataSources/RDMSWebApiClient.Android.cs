@@ -19,12 +19,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Runs in SilentAuthentication mode, so LogException handles a failure with the silent
             // error log rather than the debug log.
-            BaseResultEntity result = ExecuteAction(action, ExecuteActionLogMode.SilentAuthentication);
+            BaseResultEntity result = Update(new WebMethodDelegate<T>(action), ExecuteActionLogMode.SilentAuthentication);
             if (result == null)
             {
                 LogProfilerNoRdmsMessage(action);
                 result = new BaseResultEntity();
-                // When ExecuteAction yields null, log the delegate's name and still return an
+                // When Update yields null, log the delegate's name and still return an
                 // Error result, so callers of Execute never get null.
                 result.Result = SaveResult.Error;
             }

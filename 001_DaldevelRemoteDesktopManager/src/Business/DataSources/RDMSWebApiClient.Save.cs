@@ -18,12 +18,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // wrapped call, including any exception that escapes it.
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                // Connection saves go through ExecuteAction and the Connections client, while the
-                // override and most other saves here use AuthenticatorExecuteAction; keep each
-                // call on the wrapper and client it uses now when adding or changing saves.
-                return ExecuteAction<SaveInfoEntity>(() =>
+                return Update(() =>
                     {
-                        return this.GetClientInstance().Connections.SaveConnection(connection);
+                        return this.WebClient.SaveConnection(connection);
                     });
             }
         }
@@ -32,9 +29,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<SaveInfoEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().ConnectionsAuthenticator.SaveConnectionOverride(connectionOverride);
+                    return this.WebClient.SaveConnectionOverride(connectionOverride);
                 });
             }
         }
@@ -47,9 +44,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return ExecuteAction<SaveInfoEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().Connections.SaveConnections(connectionInfos);
+                    return this.WebClient.SaveConnections(connectionInfos);
                 });
             }
         }
@@ -58,9 +55,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<SaveInfoEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().SSWebSrvAuthenticator.SaveDataSourceSettings(dataSourceSettings);
+                    return this.WebClient.SaveDataSourceSettings(dataSourceSettings);
                 });
 
             }
@@ -74,9 +71,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<BaseResultEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().GroupsAuthenticator.SaveGroupInfo(originalName, groupInfo);
+                    return this.WebClient.SaveGroupInfo(originalName, groupInfo);
                 });
             }
         }
@@ -88,9 +85,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // License, license user, repository role and repository user saves are typed as
                 // InfoDataEntity<SaveResult>, unlike the SaveInfoEntity or BaseResultEntity used
                 // elsewhere; the type argument has to match what the client call returns.
-                return AuthenticatorExecuteAction<InfoDataEntity<SaveResult>>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().Licenses.SaveLicenses(licenses);
+                    return this.WebClient.SaveLicenses(licenses);
                 });
             }
         }
@@ -99,9 +96,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<InfoDataEntity<SaveResult>>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().Licenses.SaveLicenseUsers(licenseAssigment);
+                    return this.WebClient.SaveLicenseUsers(licenseAssigment);
                 });
             }
         }
@@ -114,9 +111,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<SaveInfoEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().DataSourcesAuthenticator.SavePermissions(model);
+                    return this.WebClient.SaveDataSourcePermissions(model);
                 });
             }
         }
@@ -125,9 +122,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<BaseResultEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().RepositoriesAuthenticators.SaveRepository(repository);
+                    return this.WebClient.SaveRepository(repository);
                 });
             }
         }
@@ -136,11 +133,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<InfoDataEntity<SaveResult>>(() =>
+                return Update(() =>
                 {
                     // The repository id travels beside the assignment array rather than inside it,
                     // so every entry in the array is saved against that one repository.
-                    return this.GetClientInstance().RepositoriesAuthenticators.SaveRepositoryRoles(repositoryId, rolesAssigment);
+                    return this.WebClient.SaveRepositoryRoles(repositoryId, rolesAssigment);
                 });
             }
         }
@@ -149,9 +146,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<InfoDataEntity<SaveResult>>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().RepositoriesAuthenticators.SaveRepositoryUsers(repositoryId, usersAssigment);
+                    return this.WebClient.SaveRepositoryUsers(repositoryId, usersAssigment);
                 });
             }
         }
@@ -164,9 +161,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<BaseResultEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().RolesAuthenticator.SaveRole(role, saveElement);
+                    return this.WebClient.SaveRole(role, saveElement);
                 });
             }
         }
@@ -179,9 +176,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<BaseResultEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().RolesAuthenticator.SaveRoleAssignments(roleId, assignments);
+                    return this.WebClient.SaveRoleAssignments(roleId, assignments);
                 });
             }
         }
@@ -194,9 +191,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
             {
-                return AuthenticatorExecuteAction<BaseResultEntity>(() =>
+                return Update(() =>
                 {
-                    return this.GetClientInstance().SecurityGroupsAuthenticator.SaveSecurityGroupsAssignments(securityGroupId, assigments);
+                    return this.WebClient.SaveSecurityGroupAssignments(securityGroupId, assigments);
                 });
             }
         }

@@ -40,10 +40,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			set
 			{
 				clientCertificateAuthentication = value;
-				// Apply receives the thumbprint as it is at this moment, so
+				// PrepareClientCertificate receives the thumbprint as it is at this moment, so
 				// ClientCertificateThumbprint must be set before this property for both to take
 				// effect together.
-				Apply(clientCertificateAuthentication, ClientCertificateThumbprint);
+				PrepareClientCertificate(clientCertificateAuthentication, ClientCertificateThumbprint);
 			}
 		}
 
@@ -153,29 +153,29 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				ProfilerLevel.DataSource);
 			// Each call goes through the WebClient property, so it may log in first and can throw
 			// a cancel or offline exception before the request is sent.
-			return ExecuteAction(() => WebClient.AddLogEntry(logEntry));
+			return Update(() => WebClient.AddLogEntry(logEntry));
 		}
 
 		public BaseResultEntity AddUser(UserEntity user, string password)
 		{
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.AddUser", true, ProfilerLevel.DataSource);
-			return ExecuteAction(() => WebClient.AddUser(user, password));
+			return Update(() => WebClient.AddUser(user, password));
 		}
 
 		public void ApproveAccessRequest(Guid id, string message, string username, DateTime? expirationDate)
 		{
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.ApproveAccessRequest", true,
 				ProfilerLevel.DataSource);
-			ExecuteWithoutResultCheck(() => WebClient.ApproveAccessRequest(id, message, username, expirationDate));
+			Update(() => WebClient.ApproveAccessRequest(id, message, username, expirationDate));
 		}
 
 		public PamCheckout CancelCheckoutRequest(Guid checkoutId)
 		{
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.CancelCheckoutRequest", true,
 				ProfilerLevel.DataSource);
-			// res is null when ExecuteAction returns no result, and the method then returns null
+			// res is null when Update returns no result, and the method then returns null
 			// instead of throwing.
-			var res = ExecuteAction(() => WebClient.CancelCheckoutRequest(checkoutId));
+			var res = Update(() => WebClient.CancelCheckoutRequest(checkoutId));
 
 			return res?.Data;
 		}
@@ -184,14 +184,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.CancelCheckoutRequest", true,
 				ProfilerLevel.DataSource);
-			return ExecuteToRDMSInfoDataEntity(() => WebClient.CheckGatewayHealth(gatewayId));
+			return UpdateInfoData(() => WebClient.CheckGatewayHealth(gatewayId));
 		}
 
 		public BaseResultEntity CheckIn(Guid connectionID)
 		{
 			using var profiler =
 				DebugStopwatchManager.Create("RDMSWebApiClient.Checkin", true, ProfilerLevel.DataSource);
-			return ExecuteAction(() => WebClient.Checkin(connectionID));
+			return Update(() => WebClient.CheckIn(connectionID));
 		}
 
 		/// <summary>
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using var profiler =
 				DebugStopwatchManager.Create("RDMSWebApiClient.Checkout", true, ProfilerLevel.DataSource);
-			return ExecuteAction(() => WebClient.Checkout(connectionID, comment, expirationDate));
+			return Update(() => WebClient.CheckOut(connectionID, comment, expirationDate));
 		}
 
 		public PamCheckout CheckoutPamCredential(PamCheckout checkout)
@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.CheckoutPamCredential", true,
 				ProfilerLevel.DataSource);
 			// As with cancelling, a missing result gives a null checkout.
-			var res = ExecuteAction(() => WebClient.CheckoutPamCredential(checkout));
+			var res = Update(() => WebClient.CheckoutPamCredential(checkout));
 
 			return res?.Data;
 		}
@@ -228,21 +228,21 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.CreateConnectionHandbookPage", true,
 				ProfilerLevel.DataSource);
-			return ExecuteToRDMSInfoDataEntity(() => WebClient.CreateConnectionHandbookPage(connectionHandbookPage));
+			return UpdateInfoData(() => WebClient.CreateConnectionHandbookPage(connectionHandbookPage));
 		}
 
 		public string CreatePasswordTemplate(PasswordConfiguration passwordConfiguration)
 		{
 			using var profiler = DebugStopwatchManager.Create("RDMSWebApiClient.CreatePasswordTemplate", true,
 				ProfilerLevel.DataSource);
-			return ExecuteInfoDataEntity<string>(() => WebClient.CreatePasswordTemplate(passwordConfiguration)).Data;
+			return UpdateInfoData(() => WebClient.CreatePasswordConfiguration(passwordConfiguration));
 		}
 
 		public BaseResultEntity DeleteAttachment(AttachmentItem attachment)
 		{
 			using var profiler =
 				DebugStopwatchManager.Create("RDMSWebApiClient.DeleteAttachment", true, ProfilerLevel.DataSource);
-			return ExecuteToRDMSDeleteInfoEntity(() => WebClient.DeleteAttachment(attachment));
+			return Update(() => WebClient.DeleteAttachment(attachment));
 		}
 	}
 }

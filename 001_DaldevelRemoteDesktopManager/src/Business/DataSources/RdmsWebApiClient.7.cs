@@ -37,10 +37,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// blocking call, including the early return.
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::PamNextActionWithoutConnection", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    // The async API call is wrapped in a lambda so ExecuteAction decides how it runs,
+			    // The API call is wrapped in a lambda so Update decides how it runs,
 			    // and this method stays synchronous for its callers.
-			    var response = ExecuteAction<InfoDataEntity<EntryNextAction>>(async () =>
-			        await this.ApiClient.Pam.Accounts.CredentialNextActionAsync(privilegedAccountID));
+			    var response = Update(() => WebClient.GetPamCredentialNextAction(privilegedAccountID));
 
 			    // A null response yields null rather than an exception, so callers must treat null
 			    // as "no next action available".
@@ -55,8 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetPamPassword", false, ProfilerLevel.GUI_LEVEL))
             {
-                var response = ExecuteAction<InfoDataEntity<SecureString>>(async () =>
-                    await this.ApiClient.Legacy.Secret.GetPamPasswordAsync(credentialPAMID));
+                var response = Update(() => WebClient.GetPamPassword(Guid.Parse(credentialPAMID)));
 
                 // The password stays a SecureString end to end; a null response returns null, so
                 // callers must check before reading it.
@@ -65,15 +63,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         /// <summary>
-        /// Private attachments of the given type for one connection, returned as an array by the
-        /// repository executor.
+        /// Private attachments of the given type for one connection, returned as an array.
         /// </summary>
         public AttachmentItem[] GetPrivateAttachments(string connectionID, PrivateAttachmentType privateAttachmentType)
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetPrivateAttachments", false, ProfilerLevel.GUI_LEVEL))
 			{
-                return this.ExecuteRepositoryActionWithArray<AttachmentItem>(async () =>
-                    await this.ApiClient.Resource.Attachments.GetPrivateAttachmentsAsync(connectionID, privateAttachmentType));
+                return this.UpdateInfoMultipleData(() => WebClient.GetPrivateAttachments(connectionID, AttachmentManager.ToPrivateAttachmentTypeString(privateAttachmentType)));
             }
         }
 
@@ -85,8 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetPrivilegedAccounts", false, ProfilerLevel.GUI_LEVEL))
 			{
-				return this.ExecuteRepositoryActionWithObject<PagedResult<PamAccountViewModel>>(async () =>
-					await this.ApiClient.Pam.Accounts.GetPrivilegedAccountsAsync(parameters));
+				return this.UpdateInfoData(() => WebClient.GetPrivilegedAccounts(parameters));
 			}
 		}
 
@@ -94,8 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRepositories", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    return this.ExecuteRepositoryActionWithArray<RepositoryEntity>(async () => 
-                    await this.ApiClient.Administration.Repositories.GetRepositoriesAsync());
+			    return this.UpdateInfoMultipleData(() => WebClient.GetRepositories());
             }
         }
 
@@ -103,8 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRepository", false, ProfilerLevel.GUI_LEVEL))
             {
-                return this.ExecuteRepositoryActionWithObject<RepositoryEntity>(async () => 
-                 await this.ApiClient.Administration.Repositories.GetRepositoryAsync(repositoryID));
+                return this.UpdateInfoData(() => WebClient.GetRepository(repositoryID));
             }
         }
 
@@ -115,8 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRepositoryName", false, ProfilerLevel.GUI_LEVEL))
             {
-                return this.ExecuteRepositoryActionWithObject<string>(async () => 
-                    await this.ApiClient.Administration.Repositories.GetRepositoryNameAsync(repositoryID));
+                return this.UpdateInfoData(() => WebClient.GetRepositoryName(repositoryID));
             }
         }
 
@@ -128,8 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRepositoryRoles", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    return this.ExecuteRepositoryActionWithArray<RepositoryAssignmentEntity>(async () =>
-			        await this.ApiClient.Administration.Repositories.ReadRepositoryRolesAsync(repositoryId));
+			    return this.UpdateInfoMultipleData(() => WebClient.GetRepositoryRoles(repositoryId));
             }
         }
 
@@ -137,8 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRepositoryUsers", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    return this.ExecuteRepositoryActionWithArray<RepositoryAssignmentEntity>(async () =>
-			        await this.ApiClient.Administration.Repositories.ReadRepositoryUsersAsync(repositoryId));
+			    return this.UpdateInfoMultipleData(() => WebClient.GetRepositoryUsers(repositoryId));
             }
         }
 
@@ -146,8 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRoleAssignments", false, ProfilerLevel.GUI_LEVEL))
 			{
-                return this.ExecuteRepositoryActionWithArray<RoleAssignment>(async () =>
-                 await this.ApiClient.Administration.Roles.ReadRoleAssignmentsAsync(roleId));
+                return this.UpdateInfoMultipleData(() => WebClient.GetRoleAssignments(roleId));
             }
         }
 
@@ -155,8 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRoles", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    return this.ExecuteRepositoryActionWithArray<RoleEntity>(async () =>
-			        await this.ApiClient.Administration.Roles.GetRolesAsync());
+			    return this.UpdateInfoMultipleData(() => WebClient.GetRoles());
             }
         }
 
@@ -167,8 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetRoleSummaries", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    return this.ExecuteRepositoryActionWithArray<RoleBaseReference>(async () =>
-                    await this.ApiClient.Administration.Roles.ReadRoleSummariesAsync());
+			    return this.UpdateInfoMultipleData(() => WebClient.GetRolesBasic());
             }
         }
 
@@ -176,21 +163,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetSecurityGroupAssignments", false, ProfilerLevel.GUI_LEVEL))
 			{
-			    return this.ExecuteRepositoryActionWithArray<SecurityGroupAssignment>(async () =>
-                 await this.ApiClient.Administration.SecurityGroups.ReadSecurityGroupAssignmentsAsync(securityGroupId));
+			    return this.UpdateInfoMultipleData(() => WebClient.GetSecurityGroupAssignments(securityGroupId));
             }
         }
 
-        /// <summary>
-        /// Diagnostic data goes through the repository executor, while GetServerInformation uses
-        /// its own executor.
-        /// </summary>
         public ServerDiagnostic GetServerDiagnostic()
 		{
 			using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetServerDiagnostic", false, ProfilerLevel.GUI_LEVEL))
 			{
-                return this.ExecuteRepositoryActionWithObject<ServerDiagnostic>(async () => 
-                 await this.ApiClient.Administration.Server.GetServerDiagnosticInformationAsync());
+                return this.UpdateInfoData(() => WebClient.GetServerDiagnostic());
             }
         }
 
@@ -198,10 +179,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using (var profilerStopwatch = DebugStopwatchManager.Create("RDMSWebApiClient::GetServerInformation", false, ProfilerLevel.GUI_LEVEL))
             {
-                // Unlike the other calls, this goes through the server-information executor and
-                // gets back the full info envelope, so its result code can be checked below.
-                var response = this.ExecuteServerInformationActionWithInfo<InfoDataEntity<WebServerInfo>>(async () =>
-                      await this.ApiClient.Legacy.System.GetServerInformationAsync());
+                // Unlike the other calls, this gets back the full info envelope, so its result code
+                // can be checked below. It goes to the client as it is, without signing in first.
+                var response = this.Update(() => webClient.GetServerInformation());
 
                 // Only a Success result yields the server info; any other result, or a null
                 // response, returns null, so callers cannot tell a failed call from a missing
