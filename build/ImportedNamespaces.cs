@@ -90,7 +90,6 @@ namespace Daldevel.RemoteDesktopManager.AssetsModelGenerator { }
 namespace Daldevel.RemoteDesktopManager.Attributes { }
 namespace Daldevel.RemoteDesktopManager.Available { }
 namespace Daldevel.RemoteDesktopManager.Base { }
-namespace Daldevel.RemoteDesktopManager.Builtins { }
 namespace Daldevel.RemoteDesktopManager.Business.Accounts { }
 namespace Daldevel.RemoteDesktopManager.Business.ActiveDirectory { }
 namespace Daldevel.RemoteDesktopManager.Business.AddOn { }

@@ -17,6 +17,11 @@ namespace Daldevel.RemoteDesktopManager
 		Proxy = 6,
 		Tools = 7, //credential repository task
 		DataEntrySendKey = 8,
-		Terminal = 9
+		Terminal = 9,
+		// Names the callers use for the members above, and the members they add.
+		SendKeys = DataEntrySendKey,
+		RDGateway = RemoteDesktopGateway,
+		SessionTool = Tools,
+		ConnectionCredential = Session
 	}
 }

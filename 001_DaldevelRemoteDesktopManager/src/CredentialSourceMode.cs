@@ -17,6 +17,10 @@ namespace Daldevel.RemoteDesktopManager
 		CurrentSession = 9,
 		SameAsManagement = 10,
 		PrivateVaultSearch = 11,
-		SpecifyAtExecution = 12
+		SpecifyAtExecution = 12,
+		// Names the callers use for the members above, and the members they add.
+		MyPrivilegedAccount,
+		Connection = SessionSpecific,
+		PromptOnConnection = Prompt
 	}
 }

@@ -160,6 +160,12 @@ namespace Daldevel.RemoteDesktopManager
 		MacOnly = 4,
 		LinuxOnly = 5,
 		WindowsOrMac = 6,
+		// Names the callers use for the members above, and the members they add.
+		All = Always,
+		None = Hidden,
+		Windows = WindowsOnly,
+		Mac = MacOnly,
+		UnixLinux = LinuxOnly
 	}
 
 	public enum MarketType

@@ -927,7 +927,13 @@ namespace Daldevel.RemoteDesktopManager
 		Personal,
 		Inherited,
 		Prompt,
-		SpecifyAtExecution
+		SpecifyAtExecution,
+		// Names the callers use for the members above, and the members they add.
+		MyPrivilegedAccount,
+		ConnectionCredentialsModifyIndirectly,
+		Inherit = Inherited,
+		ConnectionCredentials = CurrentSession,
+		Itself = CredentialRepository
 	}
 
 	/// <summary>
@@ -1495,7 +1501,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Use an existing proxy tunnel in the current session.
 		/// </summary>
-		ExistingProxyTunnel
+		ExistingProxyTunnel,
+		// Names the callers use for the members above, and the members they add.
+		NetworkConnect,
+		CiscoAnyConnect,
+		PulseSecure
 	}
 
 	/// <summary>

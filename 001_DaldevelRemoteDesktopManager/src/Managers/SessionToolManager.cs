@@ -672,7 +672,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // A KVM source of Inherit skips this block and takes the AMT credentials resolved
             // below.
-            if (kvm && connection.Tools.IntelAMTKVMCredentialSource != IntelAmtKVMCredentialSource.Inherit)
+            if (kvm && connection.Tools.IntelAMTKVMCredentialSource != ToolCredentialSource.Inherit)
             {
                 switch (connection.Tools.IntelAMTKVMCredentialSource.ToCredentialSource())
                 {
@@ -805,7 +805,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // if inherit and kvm, inherit from kvm...
-            if (kvm && connection.Tools.IntelAMTKVMCredentialSource == IntelAmtKVMCredentialSource.Inherit)
+            if (kvm && connection.Tools.IntelAMTKVMCredentialSource == ToolCredentialSource.Inherit)
             {
                 // after apply variables, we must have credentials...
                 if (!connection.Credentials.CanUseInsecure || !connection.Credentials.CanCopyPassword)
