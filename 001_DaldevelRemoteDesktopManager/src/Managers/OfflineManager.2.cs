@@ -292,15 +292,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool DiagnoseOfflineCache(BaseConnectionDataSource dataSource)
         {
-            // The cleanup depends on the engine type; any other type does nothing, and the method
-            // returns true in every case.
+            // The diagnostic depends on the engine type; any other type does nothing, and the
+            // method returns true in every case.
             switch (OfflineEngineType)
             {
-                case OfflineEngineType.Database:
-                    ClearOfflineFile(dataSource, true);
+                case OfflineEngineType.SQLite:
+                    DiagnoseOfflineCache(dataSource, false);
                     break;
-                case OfflineEngineType.Json:
-                    ClearOfflineCacheFile(dataSource);
+                case OfflineEngineType.OpenMCDF:
+                case OfflineEngineType.OpenMCDFv2:
+                    DiagnoseMCDFOfflineCache(dataSource);
                     break;
             }
 

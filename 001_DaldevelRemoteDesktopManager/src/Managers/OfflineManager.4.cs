@@ -289,7 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     // The handler is copied to a local so it cannot change between the null test
                     // and the call.
-                    var handler = hwp;
+                    var handler = _saving;
                     if (handler == null)
                     {
                         return;

@@ -384,7 +384,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			return new OpenMCDFv2OfflineEngine(target);
 		}
 
-		private static void DiagnoseOfflineCache(BaseConnectionDataSource ds)
+		private static void DiagnoseMCDFOfflineCache(BaseConnectionDataSource ds)
 		{
 			UIService.ShowDiagnoseMCDFOfflineCache(ds);
 		}

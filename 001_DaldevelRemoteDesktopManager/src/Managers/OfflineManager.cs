@@ -16,8 +16,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
 {
 	public static partial class OfflineManager
 	{
-		public delegate void OfflineSaveEventHandler(object sender, OfflineSaveEventArgs e);
-
 		static readonly Dictionary<string, BaseOfflineEngine> _supportedOfflineEngines;
 		static readonly object _stateLock;
 		static readonly Dictionary<BaseConnectionDataSource, OfflineMode> _dataSourceLastKnownOfflineMode;
