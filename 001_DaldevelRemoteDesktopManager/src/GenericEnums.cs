@@ -1784,7 +1784,9 @@ namespace Daldevel.RemoteDesktopManager
 		FavoriteConnectionView,
 		MRUConnectionView,
 		ApplicationToolView,
-		PersonalConnectionView
+		PersonalConnectionView,
+		// Names the callers use for the members above, and the members they add.
+		MRU = MRUConnectionView
 	}
 
 	/// <summary>

@@ -47,7 +47,7 @@ namespace Daldevel.Utils
             return string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
         }
 
-        public static SecureString ToSecureString(string value)
+        public static SecureString ToSecureString(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -63,7 +63,7 @@ namespace Daldevel.Utils
             return secureString;
         }
 
-        public static string FromSecureString(SecureString value)
+        public static string FromSecureString(this SecureString value)
         {
             if (value == null || value.Length == 0)
             {

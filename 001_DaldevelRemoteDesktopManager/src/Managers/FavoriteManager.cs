@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool AllowLocalFavorites => !AppInfo.OldProduct.DisableLocalFavorites;
 
-        public static bool IsCurrent => (AppInfo.OldProduct != null && UIService.ViewMode == FavoriteView.Favorites);
+        public static bool IsCurrent => (AppInfo.OldProduct != null && UIService.ViewMode == ViewMode.FavoriteConnectionView);
 
         public static ICustomConnectionFolder[] Folders
         {

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			get
 			{
-				if (ConfigurationService.CurrentConfig == null)
+				if (OptionManager.Options == null)
 				{
 					return false;
 				}
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				List<String> errorGuids;
 				// A limit below 1 turns the list off, so nothing is looked up and nothing is
 				// pruned.
-				if (ConfigurationService.UserOptions.MRUMaxItem < 1)
+				if (OptionManager.Options.MRUMaxItem < 1)
 				{
 					return new MRUConnectionDetail[0];
 				}
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 					// Only MRUMaxItem entries are returned, although up to 50 times that many are
 					// stored.
-					if (connectionDetails.Count >= ConfigurationService.UserOptions.MRUMaxItem)
+					if (connectionDetails.Count >= OptionManager.Options.MRUMaxItem)
 					{
 						break;
 					}
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		// Logic : 50 * MruMaxItem, as we always return MruMaxItem from MRUDetails this is more than sufficient for subqueries.
 		private static int MRUMaxItemsToSaves
 		{
-			get { return ConfigurationService.UserOptions.MRUMaxItem * 50; }
+			get { return OptionManager.Options.MRUMaxItem * 50; }
 		}
 
 		private static MRUItem MRUMRUItem
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return;
 			}
 
-			if (ConfigurationService.UserOptions.MRUMaxItem < 1)
+			if (OptionManager.Options.MRUMaxItem < 1)
 			{
 				return;
 			}
@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				Remove(connectionID);
 
-				AppMessageBox.ShowError(MsgResources.EntryNotFound);
+				UIService.ShowErrorMessage(MsgResources.EntryNotFound);
 
 				return true;
 			}

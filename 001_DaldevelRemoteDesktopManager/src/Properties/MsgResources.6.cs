@@ -782,5 +782,11 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("YourTemporaryAccessRightHasBeenRevoked", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string EntryNotFound {
+            get {
+                return ResourceManager.GetString("EntryNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }

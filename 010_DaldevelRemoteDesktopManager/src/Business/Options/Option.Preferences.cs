@@ -1,4 +1,9 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Security;
+using System.Xml.Serialization;
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
@@ -14,5 +19,29 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// <summary>Makes every entry read-only, whatever the roles allow.</summary>
         [DefaultValue(false)]
         public bool DisableAllRoleLimitation { get; set; }
+
+        /// <summary>The hash of the offline password, kept as OfflineSafePassword.</summary>
+        [XmlIgnore]
+        public SecureString OfflinePassword
+        {
+            get => OfflineSafePassword.ToSecureString();
+            set => OfflineSafePassword = value.FromSecureString();
+        }
+
+        /// <summary>The Bitwarden accounts whose second factor is remembered on this device.</summary>
+        public List<string> BitwardenRememberMeList { get; set; } = new List<string>();
+
+        /// <summary>The id this device gives the Bitwarden server.</summary>
+        [DefaultValue("")]
+        public string BitwardenDeviceId { get; set; } = string.Empty;
+
+        /// <summary>Applies the security of the older versions (deny add in root...).</summary>
+        [DefaultValue(false)]
+        public bool UseLegacySecurity { get; set; }
+
+        public void Save()
+        {
+            OptionManager.SaveOptions();
+        }
     }
 }

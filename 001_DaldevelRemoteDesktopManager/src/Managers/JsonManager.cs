@@ -1,0 +1,21 @@
+using Newtonsoft.Json;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    /// <summary>
+    /// Objects written to and read from JSON text.
+    /// </summary>
+    public static class JsonManager
+    {
+        public static string SaveObjectToString(object value)
+        {
+            return JsonConvert.SerializeObject(value);
+        }
+
+        /// <summary>Null for a null or empty text.</summary>
+        public static T LoadObjectFromString<T>(string json)
+        {
+            return string.IsNullOrEmpty(json) ? default : JsonConvert.DeserializeObject<T>(json);
+        }
+    }
+}
