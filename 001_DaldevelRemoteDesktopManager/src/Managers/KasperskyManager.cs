@@ -7,7 +7,6 @@ using Daldevel.RemoteDesktopManager.Presenters;
 using Daldevel.RemoteDesktopManager.Presenters.ViewInterfaces;
 using Daldevel.RemoteDesktopManager.Properties;
 using PasswordManagerAccess;
-using IModalView = Daldevel.RemoteDesktopManager.Presenters.ViewInterfaces.IModalView;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
@@ -55,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool Initialize(string username, string password, string masterPassword)
         {
-            LoadingView.Show(MsgResources.LoadingAccountList);
+            WaitProgressManager.ShowWaitProgress(MsgResources.LoadingAccountList);
 
             var isDone = false;
             var task = Task.Run(() =>
@@ -83,11 +82,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // on failure alike.
             while (!isDone)
             {
-                LoadingView.Wait(27);
-                MessageLoop.ProcessEvents();
+                System.Threading.Thread.Sleep(27);
+                System.Windows.Forms.Application.DoEvents();
             }
 
-            LoadingView.Close();
+            WaitProgressManager.HideWaitProgress();
 
             // The task has finished by now, so Result returns without blocking; a failed open
             // yields false, not an exception.

@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // Accounts whose Url equals the folder resource are left out of the result and
                 // only logged.
-                if (tmp.Url == RemoteDesktopManager.Resources.FolderRoboform)
+                if (tmp.Url == Properties.Resources.FolderRoboform)
                 {
                     jetVaultList.Add(tmp);
                     continue;

@@ -636,5 +636,11 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("Wud23T1jY5FONQDczFG029n7mpklXGQEWRVw5KOJ7j16QY8iYN", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string FolderRoboform {
+            get {
+                return ResourceManager.GetString("FolderRoboform", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }

@@ -740,5 +740,11 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("lblVariableParentSessionID", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        public static string gbKeeperPassword {
+            get {
+                return ResourceManager.GetString("gbKeeperPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }
