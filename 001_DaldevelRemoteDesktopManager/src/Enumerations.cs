@@ -243,7 +243,10 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		SQLite,
 		OpenMCDF,
-		OpenMCDFv2
+		OpenMCDFv2,
+		// Names the callers use for the members above, and the members they add.
+		LocalProfileCache,
+		Auto = Default
 	}
 
 	/// <summary>
@@ -274,6 +277,17 @@ namespace Daldevel.RemoteDesktopManager
 		Full = ReadWrite,
 		FullOffline = ReadWrite,
 		Writable = ReadWrite,
+		// Names the callers use for the members above, and the members they add.
+		Edit = ReadWrite,
+		CustomOffline = Cache,
+		UseLocal = Cache,
+		Load = Cache,
+		LoadConnections = Cache,
+		KeepSync = ReadWrite,
+		StrictOffline = ReadOnly,
+		Offline = ReadOnly,
+		WriteOnlyOffline = ReadWrite,
+		WhenDSConnectionFailed = Cache
 	}
 	public enum OfflineSecurity
 	{

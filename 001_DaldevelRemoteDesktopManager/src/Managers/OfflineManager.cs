@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		}
 
 		// Indicates if the exporting of private connections is allowed.
-		public static bool AllowExport => DataStore.AllowExport;
+		public static bool AllowExport => SecurityRoleManager.HasAccess(SecurityRoleDataSourceRight.Export);
 
 		// Indicates whether the CurrentDataSource can operate offline or not.
 		public static bool AllowOfflineCheck
@@ -92,9 +92,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// <summary>
 		/// Without a current data source, editing falls back to the store-wide AllowEdit flag.
 		/// </summary>
-		public static bool AllowOfflineEdit => (DataStore.CurrentDataSource != null ? AllowOffline(DataStore.CurrentDataSource.LastKnownOfflineMode) : DataStore.AllowEdit);
+		public static bool AllowOfflineEdit => (ConnectionManager.DataSource != null ? AllowOffline(ConnectionManager.DataSource.LastKnownOfflineMode) : SecurityManager.AllowEdit);
 
-		public static BaseOfflineEngine CurrentOfflineEngine => DataStore.CurrentDataSource?.OfflineEngine;
+		public static BaseOfflineEngine CurrentOfflineEngine => ConnectionManager.DataSource?.OfflineEngine;
 
 		public static bool IsGoingOffline
 		{
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		}
 
 		// Indicates if the CurrentDataSource is offline.
-		public static bool IsOffline => DataStore.CurrentDataSource?.IsOffline ?? DataStore.IsOffline;
+		public static bool IsOffline => ConnectionManager.DataSource?.IsOffline ?? false;
 
 		/// <summary>
 		/// Indicates if the CurrentDataSource is online or is offline writable.
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		public static bool IsOnlineOrWritableOffline => (!IsOffline ? true : AllowOffline(OfflineMode.Edit));
 
 		// Indicates if the current data source supports switching offline.
-		public static bool IsSupported => DataManager.OfflineModeAvailable(DataStore.CurrentDataSource, online: true);
+		public static bool IsSupported => OfflineModeAvailable(ConnectionManager.DataSource);
 
 		public static bool IsSyncingChanges
 		{
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			get
 			{
-				OfflineEngineType value = PreferencesManager.CurrentPreferences.OfflineEngineType;
+				OfflineEngineType value = OptionManager.Options.OfflineEngineType;
 
 				// A stored zero means the preference was never set, so it maps to Auto.
 				return value != 0
@@ -161,8 +161,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// whatever is stored.
 		/// </summary>
 		public static SecureString Password =>
-			(PreferencesManager.CurrentPreferences.OfflineSecurity == OfflineSecurityType.EncryptedFiles)
-				? PreferencesManager.CurrentPreferences.OfflinePassword
+			(OptionManager.Options.OfflineSecurity == OfflineSecurity.Enhanced)
+				? OptionManager.Options.OfflinePassword
 				: StringUtils.EmptySecureString;
 
 		public static string PrivateConnectionCacheID => CurrentOfflineEngine?.PrivateConnectionCacheID;
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		public static bool AllowOffline(OfflineMode mode = OfflineMode.Default)
 		{
-			return AllowOffline(DataStore.CurrentDataSource, mode);
+			return AllowOffline(ConnectionManager.DataSource, mode);
 		}
 
 		/// <summary>
@@ -217,9 +217,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			// Only the current data source is re-evaluated from the live OfflineMode and only when
 			// it is ready; other sources rely on their stored mode.
-			if (dataSource == DataStore.CurrentDataSource)
+			if (dataSource == ConnectionManager.DataSource)
 			{
-				originalMode = OfflineMode;
+				originalMode = dataSource.OfflineMode;
 
 				if (AllowOfflineCheck
 						&& dataSource.IsReady)
@@ -236,7 +236,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						{
 							dataSource.LastKnownOfflineMode = originalMode;
 
-							PreferencesManager.Save(false);
+							OptionManager.SaveOptions();
 						}
 					}
 
@@ -323,7 +323,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 			// else if file should be synced... check max size allowed
 			else if (((documentSyncMode == SynchronizeDocumentToOfflineMode.Synchronize) || (documentSyncMode == SynchronizeDocumentToOfflineMode.Unknown))
-				&& (((decimal)currentConnection.Document.Size / (DataManager.BytesToKilobytes * DataManager.BytesToKilobytes)) <= maxFileSyncSize))  // convert file size in bytes to kilo-bytes then to Megabytes
+				&& (((decimal)currentConnection.Document.Size / (1024 * 1024)) <= maxFileSyncSize))  // convert file size in bytes to kilo-bytes then to Megabytes
 			{
 				offlineEmbeddedDataIsValid = true;
 			}
