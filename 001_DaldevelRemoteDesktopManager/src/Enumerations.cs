@@ -236,6 +236,15 @@ namespace Daldevel.RemoteDesktopManager
 		Add,
 		Edit,
 		Delete,
+		// Names the callers use for the members above, and the members they add.
+		Error,
+		Checksum,
+		Merge,
+		New,
+		SetToNew,
+		NoAction = None,
+		Create = Add,
+		Deleted = Delete
 	}
 
 	public enum OfflineEngineType

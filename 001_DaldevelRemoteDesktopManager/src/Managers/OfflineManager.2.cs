@@ -258,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 LoadingFormManager.Title = MsgResources.SavingOfflineFile;
                 // Pending queue items are processed with the second argument true before the
                 // saving title is cleared.
-                ProcessQueue(hwm, true);
+                ProcessQueue(_mergeQueue, true);
             }
             finally
             {

@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The flag is set only while the rights are applied and is reset in the finally block,
             // so an exception from SetOfflineSecurityInfo cannot leave it set.
-            hwn = true;
+            _isApplyingOfflineSecurity = true;
 
             try
             {
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             finally
             {
-                hwn = false;
+                _isApplyingOfflineSecurity = false;
             }
 
             // An expired offline copy is deleted after the rights are applied, and the method then
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
             
-            Perform(NewOpenClose(logConnectionClosedInfo));
+            SaveLogFile(DataFromConnectionCloseLog(logConnectionClosedInfo));
         }
 
         public static void LogConnectionInformation(LogConnectionInformationInfo logConnectionInformationInfo)
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logConnectionInformationInfo));
+            SaveLogFile(Convert(logConnectionInformationInfo));
         }
 
         public static void LogConnectionOpened(LogConnectionOpenedInfo logConnectionOpenedInfo)
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logConnectionOpenedInfo));
+            SaveLogFile(DataFromConnectionOpenLog(logConnectionOpenedInfo));
         }
 
         public static void LogCredentialsSentToPlugin(LogCredentialsSentToPluginInfo logCredentialsSentToPluginInfo)
@@ -197,7 +197,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logCredentialsSentToPluginInfo));
+            SaveLogFile(Convert(logCredentialsSentToPluginInfo));
         }
 
         public static void LogMacroScriptToolExecution(LogMacroScriptToolExecutionInfo logMacroScriptToolExecutionInfo)
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logMacroScriptToolExecutionInfo));
+            SaveLogFile(Convert(logMacroScriptToolExecutionInfo));
         }
 
         public static void LogVPNClosed(LogVPNClosedInfo logVpnClosedInfo)
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logVpnClosedInfo));
+            SaveLogFile(Convert(logVpnClosedInfo));
         }
 
         public static void LogVPNOpened(LogVPNOpenedInfo logVpnOpenedInfo)
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logVpnOpenedInfo));
+            SaveLogFile(Convert(logVpnOpenedInfo));
         }
 
         /// <summary>
@@ -254,12 +254,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // entries themselves are the same objects.
             connections = connections.Select(x => x).ToArray();
 
-            var blockingQueueEntries = new OpenClose();
+            var blockingQueueEntries = new CacheInfo();
 
             blockingQueueEntries.Connections = connections;
             blockingQueueEntries.Engine = engine;
 
-            hwm.Enqueue(blockingQueueEntries);
+            _mergeQueue.Enqueue(blockingQueueEntries);
         }
 
         /// <summary>
@@ -287,11 +287,34 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             connection = connection.Copy();
 
-            var blockingQueueEntry = new OpenClose();
+            var blockingQueueEntry = new CacheInfo();
             blockingQueueEntry.Connections = new[] { connection };
             blockingQueueEntry.Engine = engine;
 
-            hwm.Enqueue(blockingQueueEntry);
+            _mergeQueue.Enqueue(blockingQueueEntry);
+        }
+
+        /// <summary>
+        /// Writes the queued entries into the offline file of their engine, as they stand on the
+        /// server (no offline action); the last iteration stops the queue once it is drained.
+        /// </summary>
+        private static void ProcessQueue(BlockingQueue<CacheInfo> queue, bool lastIteration)
+        {
+            while (queue.HasItems)
+            {
+                var item = queue.Dequeue();
+                var offlineEngine = item?.Engine?.DataSource?.OfflineEngine;
+                if (offlineEngine == null)
+                    continue;
+
+                foreach (var connection in item.Connections)
+                {
+                    offlineEngine.AddOrUpdate(connection, null, null);
+                }
+            }
+
+            if (lastIteration)
+                queue.Stop();
         }
 
         public static bool OfflineFileExists(BaseOfflineEngine offlineEngine)

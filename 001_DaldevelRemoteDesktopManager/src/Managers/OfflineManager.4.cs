@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         public static void SetUserOverrides(string content)
         {
-            if (hwn)
+            if (_isApplyingOfflineSecurity)
             {
                 return;
             }
@@ -352,14 +352,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The cache is shared, so the lookup and insert run under one lock. That keeps two
             // callers from creating separate engines for the same key.
-            lock (hwj)
+            lock (_stateLock)
             {
                 // The key is the data source ID plus the lower-cased repository ID, so IDs that
                 // differ only in case share one engine. Meta engines use a fixed suffix instead.
                 var key = $"{engine.DataSourceID}_{(isMetaEngine ? "metadatasourcecache" : engine.RepositoryID.ToLower())}";
-                if (hwi.ContainsKey(key))
+                if (_supportedOfflineEngines.ContainsKey(key))
                 {
-                    var offlineEngine = hwi[key];
+                    var offlineEngine = _supportedOfflineEngines[key];
                     if (!ReferenceEquals(offlineEngine.ConnectionEngine, engine))
                     {
                         // On a hit, a normal engine is always rebound to the caller's connection
@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     var offlineEngine = CreateOfflineEngine(engine, OfflineEngineType);
                     offlineEngine.IsMeta = isMetaEngine;
-                    hwi.Add(key, offlineEngine);
+                    _supportedOfflineEngines.Add(key, offlineEngine);
                     return offlineEngine;
                 }
             }

@@ -251,11 +251,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (offlineData == null)
                 return;
 
-            // The timestamp uses day before month; the per-call hwo counter keeps names unique
+            // The timestamp uses day before month; the per-call counter keeps names unique
             // when two logs are saved in the same millisecond.
-            string filename = $"{DateTime.Now.ToString("yyyy-dd-MM-HH-mm-ss-fff").Replace(":", "-")}_{hwo}_{OfflineData.FileExtension}";
+            string filename = $"{DateTime.Now.ToString("yyyy-dd-MM-HH-mm-ss-fff").Replace(":", "-")}_{_logFileCounter}_{OfflineData.FileExtension}";
             filename = Path.Combine(Defaults.OfflineDataFolder, filename);
-            hwo++;
+            _logFileCounter++;
 
             if (Directory.Exists(Defaults.OfflineDataFolder) == false)
                 Directory.CreateDirectory(Defaults.OfflineDataFolder);

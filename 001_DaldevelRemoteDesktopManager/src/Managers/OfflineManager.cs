@@ -28,6 +28,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		static bool _allowOfflineCheck;
 		static bool _isGoingOffline;
 		static bool _isSyncingChanges;
+		// Set while the security info read from the server is applied, so the user overrides it
+		// carries are not written back to the offline file meanwhile.
+		static bool _isApplyingOfflineSecurity;
+		// Entries waiting to be merged into the offline file of their engine.
+		static readonly BlockingQueue<CacheInfo> _mergeQueue = new BlockingQueue<CacheInfo>();
+		// Keeps the names of the offline log files unique.
+		static int _logFileCounter;
 
 		static OfflineManager()
 		{
