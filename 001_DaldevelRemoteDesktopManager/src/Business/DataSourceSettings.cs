@@ -554,6 +554,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string ConnectionUnsafePassword { get; set; }
 
         // Same copy-in, copy-out pattern as Permissions. Null clears the list.
+        /// <summary>How the settings are being written (to the offline cache or as usual).</summary>
+        [XmlIgnore]
+        public SerializationMode SerializationMode { get; set; }
+
         public DataSourceVariable[] DataSourceVariables
         {
             get { return dataSourceVariables.ToArray(); }

@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
-		internal override String OfflineStoragePath => OfflineFileName;
+		internal String OfflineStoragePath => OfflineFileName;
 
 		/// <summary>
 		/// The key for all protected streams. When none is loaded, it is read from
@@ -210,7 +210,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			this.SavePasswordInternal(_currentPassword);
 		}
 
-		internal override void AddOrUpdateConnections(List<Connection> connections)
+		internal void AddOrUpdateConnections(List<Connection> connections)
 		{
 			lock (_syncRoot)
 			{
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// The Meta stream is read as the 8-byte ticks value that SetOfflineCreationTime writes;
 		/// data too short or invalid is logged and gives null.
 		/// </summary>
-		internal override DateTime? GetOfflineCreationTime()
+		internal DateTime? GetOfflineCreationTime()
 		{
 			var data = this.GetOfflineDataInternal("Meta");
 
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// The Delta copy takes priority; the cached Key entry is only used when no non-empty
 		/// original is stored.
 		/// </summary>
-		internal override String GetOriginalData(Connection connection)
+		internal String GetOriginalData(Connection connection)
 		{
 			String originalData = null;
 			String name = GetStreamName(connection.ID);
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// The watch is paused while the lock is taken and the file is read, and resumed
 		/// afterwards. Any failure is logged and an empty list is returned.
 		/// </summary>
-		internal override IEnumerable<Connection> LoadOfflineConnections(DebugStopwatch watch)
+		internal override IEnumerable<Connection> DoLoadConnectionsFromFileWithoutHooks(DebugStopwatch watch)
 		{
 			try
 			{
@@ -332,7 +332,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			return new List<Connection>();
 		}
 
-		internal override void DeleteConnection(Connection connection)
+		internal void DeleteConnection(Connection connection)
 		{
 			lock (_syncRoot)
 			{
@@ -345,12 +345,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
-		internal override void SetVersionData(Byte[] version)
+		internal override void DoNotifySetVersion(Byte[] version)
 		{
 			this.SetOfflineDataInternal("Meta", version, null);
 		}
 
-		internal override List<OfflineChange> GetOfflineChanges()
+		internal override List<OfflineChange> DoTryGetOfflineChanges()
 		{
 			try
 			{
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// Closes the file handle and forgets the key so the next access reopens the file and
 		/// reloads the password.
 		/// </summary>
-		internal override void CleanOfflineFileState()
+		internal void CleanOfflineFileState()
 		{
 			lock (_syncRoot)
 			{
@@ -404,16 +404,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
-		internal override void SaveDataSourceSettings()
+		internal void SaveDataSourceSettings()
 		{
 			this.ApplyDataSourceSettings();
 		}
 
-		internal override void SaveOfflineMetadata(DateTime creationTime)
+		internal void SaveOfflineMetadata(DateTime creationTime)
 		{
 			this.SetOfflineCreationTime(creationTime);
 			this.ApplyDataSourceSettings();
-			this.SaveVersion(Version);
+			this.DoNotifySetVersion(Version);
 			this.SaveCacheId();
 		}
 
@@ -484,7 +484,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				dataStream = GetDataStream(name, connectionStorage);
 			}
 
-			String data = this.SerializeConnection(connection);
+			String data = this.SetOfflineConnection(connection);
 			dataStream.SetData(this.ProtectData(data, null));
 
 			// The Delta copy is written only when original data is given; an existing Delta stream
@@ -688,6 +688,26 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// <summary>
 		/// CacheID is written as 16 bytes, the length the Guid constructor in ReadMeta needs.
 		/// </summary>
+		/// <summary>
+		/// Another file beside the one that another process holds: "cache.offline" gives
+		/// "cache.1.offline", then "cache.2.offline" and so on.
+		/// </summary>
+		private String GetNewMultiUserFileName(String fileName)
+		{
+			String directory = Path.GetDirectoryName(fileName);
+			String name = Path.GetFileNameWithoutExtension(fileName);
+			String extension = Path.GetExtension(fileName);
+			int dot = name.LastIndexOf('.');
+			int index = 0;
+
+			if (dot >= 0 && int.TryParse(name.Substring(dot + 1), out index))
+			{
+				name = name.Substring(0, dot);
+			}
+
+			return Path.Combine(directory ?? String.Empty, name + "." + (index + 1) + extension);
+		}
+
 		private void SaveCacheId()
 		{
 			this.SetOfflineDataInternal("Delta", CacheID.ToByteArray(), null);
@@ -744,12 +764,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			try
 			{
-				settings.SerializationMode = SerializationMode.Binary;
+				settings.SerializationMode = SerializationMode.Offline;
 				this.SetProperty("DataSourceSettings", SerializationManager.SaveObjectToString(settings));
 			}
 			finally
 			{
-				settings.SerializationMode = SerializationMode.Xml;
+				settings.SerializationMode = SerializationMode.Default;
 			}
 		}
 
@@ -777,7 +797,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			return new OfflineChange
 			{
 				Offline = connection.Clone(true, true),
-				OriginalXml = this.GetOriginalXml(connection),
+				OriginalXml = this.GetOriginalData(connection),
 				OfflineEngine = this
 			};
 		}
