@@ -927,7 +927,13 @@ namespace Daldevel.RemoteDesktopManager
 		Personal,
 		Inherited,
 		Prompt,
-		SpecifyAtExecution
+		SpecifyAtExecution,
+		// Names the callers use for the members above, and the members they add.
+		MyPrivilegedAccount,
+		ConnectionCredentialsModifyIndirectly,
+		Inherit = Inherited,
+		ConnectionCredentials = CurrentSession,
+		Itself = CredentialRepository
 	}
 
 	/// <summary>
@@ -1505,7 +1511,11 @@ namespace Daldevel.RemoteDesktopManager
 		ExistingProxyTunnel,
 		ExistingSSH,
 		Inherited,
-		VPNLink
+		VPNLink,
+		// Names the callers use for the members above, and the members they add.
+		NetworkConnect,
+		CiscoAnyConnect,
+		PulseSecure
 	}
 
 	/// <summary>
@@ -1784,7 +1794,9 @@ namespace Daldevel.RemoteDesktopManager
 		FavoriteConnectionView,
 		MRUConnectionView,
 		ApplicationToolView,
-		PersonalConnectionView
+		PersonalConnectionView,
+		// Names the callers use for the members above, and the members they add.
+		MRU = MRUConnectionView
 	}
 
 	/// <summary>
