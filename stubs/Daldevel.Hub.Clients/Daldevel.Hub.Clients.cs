@@ -327,6 +327,14 @@ namespace Daldevel.Hub.Clients
         public StatusCode StatusCode { get; set; }
     }
 
+    /// <summary>What was done, when and by whom.</summary>
+    public class AuditingAction
+    {
+        public DateTime ModifiedDate { get; set; }
+
+        public string Summary { get; set; }
+    }
+
     public class Audit
     {
         public Guid CreatedBy { get; set; }
@@ -340,6 +348,8 @@ namespace Daldevel.Hub.Clients
 
     public partial class User
     {
+        public UserSettings Settings { get; set; }
+
         public Guid Id { get; set; }
 
         public string Name { get; set; }
@@ -397,6 +407,16 @@ namespace Daldevel.Hub.Clients
 
     public partial class ServerConfiguration
     {
+        public bool ForcePromptLogin { get; set; }
+
+        public bool ForceSSOLogin { get; set; }
+
+        public bool ForceTwoFactorUnlocking { get; set; }
+
+        public bool IsLoginViaOrganizationEnabled { get; set; }
+
+        public string OrganizationId { get; set; }
+
         public IntegrationConfiguration Integration { get; set; }
     }
 
@@ -440,6 +460,8 @@ namespace Daldevel.Hub.Clients
 
     public partial class Vault
     {
+        public Audit Audit { get; set; }
+
         public Guid Id { get; set; }
 
         public string Name { get; set; }
@@ -509,6 +531,22 @@ namespace Daldevel.Hub.Clients
 
     public partial class EntryMetadata
     {
+        public int ConnectionType { get; set; }
+
+        public string Template { get; set; }
+
+        public long Version { get; set; }
+
+        public Guid ModifiedBy { get; set; }
+
+        public DateTime? PasswordChanged { get; set; }
+
+        public bool ProtectPermissions { get; set; }
+
+        public string SensitiveKey { get; set; }
+
+        public string PasswordKey { get; set; }
+
         public Guid Id { get; set; }
 
         public string Name { get; set; }
@@ -546,6 +584,14 @@ namespace Daldevel.Hub.Clients
 
     public partial class DeletedEntry
     {
+        public Guid Id { get; set; }
+
+        public Guid UserId { get; set; }
+
+        public string PublicIp { get; set; }
+
+        public AuditingAction AuditingAction { get; set; }
+
         public Guid EntryId { get; set; }
 
         public string Name { get; set; }
@@ -566,19 +612,6 @@ namespace Daldevel.Hub.Clients
     public partial class AttachmentPassword
     {
         public string PasswordKey { get; set; }
-    }
-
-    public partial class SensitiveProperty
-    {
-        public string Data { get; set; }
-
-        public SensitivePropertyType Type { get; set; }
-    }
-
-    public enum SensitivePropertyType
-    {
-        String,
-        ProtectedString
     }
 
     public partial class EntryRequest
@@ -620,6 +653,8 @@ namespace Daldevel.Hub.Clients
 
     public partial class RecentEntry
     {
+        public DateTime SelectedDate { get; set; }
+
         public Guid EntryId { get; set; }
 
         public Guid VaultId { get; set; }
@@ -638,6 +673,22 @@ namespace Daldevel.Hub.Clients
 
     public partial class EntryState
     {
+        public bool IsCheckedOut { get; set; }
+
+        public bool IsLockedForEdit { get; set; }
+
+        public bool IsOpened { get; set; }
+
+        public Audit LockedAudit { get; set; }
+
+        public Audit OpenedAudit { get; set; }
+
+        /// <summary>Whether anyone has the entry checked out, locked or open.</summary>
+        public bool IsUsed() => IsCheckedOut || IsLockedForEdit || IsOpened;
+
+        /// <summary>Whether the check-out has an expiration date that has passed.</summary>
+        public bool IsExpired() => ExpirationDate.HasValue && ExpirationDate.Value.ToUniversalTime() < DateTime.UtcNow;
+
         public Guid EntryId { get; set; }
 
         public Guid VaultId { get; set; }
@@ -653,6 +704,8 @@ namespace Daldevel.Hub.Clients
 
     public partial class EntryOverride
     {
+        public int PingIntervalSeconds { get; set; }
+
         public Guid EntryId { get; set; }
 
         public Guid VaultId { get; set; }
@@ -662,6 +715,10 @@ namespace Daldevel.Hub.Clients
 
     public partial class OpenedEntry
     {
+        public Guid UserId { get; set; }
+
+        public AuditingAction AuditingAction { get; set; }
+
         public Guid Id { get; set; }
 
         public Guid EntryId { get; set; }
@@ -690,6 +747,8 @@ namespace Daldevel.Hub.Clients
 
     public partial class PasswordTemplate
     {
+        public string Data { get; set; }
+
         public Guid Id { get; set; }
 
         public string Name { get; set; }
@@ -719,6 +778,18 @@ namespace Daldevel.Hub.Clients
 
     public partial class HandbookPage
     {
+        public Guid EntryId { get; set; }
+
+        public Guid VaultId { get; set; }
+
+        public Guid HandbookPageId { get; set; }
+
+        public Guid UserId { get; set; }
+
+        public string PublicIp { get; set; }
+
+        public AuditingAction AuditingAction { get; set; }
+
         public Guid Id { get; set; }
 
         public string Name { get; set; }
@@ -728,6 +799,12 @@ namespace Daldevel.Hub.Clients
 
     public partial class AttachmentMetadata
     {
+        public string MimeType { get; set; }
+
+        public string DataKey { get; set; }
+
+        public string PasswordKey { get; set; }
+
         public string Name { get; set; }
 
         public string Filename { get; set; }
@@ -758,6 +835,8 @@ namespace Daldevel.Hub.Clients
 
     public partial class UserSettings
     {
+        public Guid? LandingVaultId { get; set; }
+
     }
 
     public enum ForbidResultReason

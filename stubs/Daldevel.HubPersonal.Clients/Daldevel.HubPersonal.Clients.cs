@@ -164,7 +164,7 @@ namespace Daldevel.HubPersonal.Clients
 
     public partial class EntryHistory : FromJsonTableEntity
     {
-        public string Data { get; set; }
+        public Entry Data { get; set; }
     }
 
     public partial class User
@@ -190,7 +190,7 @@ namespace Daldevel.HubPersonal.Clients
 
     public partial class RecentEntry : FromJsonTableEntity
     {
-        public string Entry { get; set; }
+        public Entry Entry { get; set; }
     }
 
     public partial class FavoriteEntry

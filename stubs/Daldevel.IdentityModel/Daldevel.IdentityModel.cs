@@ -2,6 +2,7 @@
 // authentication context that signs a user in to the maker's identity server through a browser
 // window and keeps the tokens it was given. Only the members the program calls are here.
 using System;
+using System.Collections.Generic;
 using System.Net;
 
 namespace Daldevel.IdentityModel
@@ -11,17 +12,6 @@ namespace Daldevel.IdentityModel
     {
     }
 
-    public class DaldevelLoginAuthenticationParameters
-    {
-        public string Authority { get; set; }
-
-        public string RedirectUri { get; set; }
-
-        public string[] Scope { get; set; }
-
-        public string ClientID { get; set; }
-    }
-
     public partial class DaldevelAuthenticationContext
     {
         public DaldevelAuthenticationContext(IDaldevelAuthenticationBrowser browser, string authority, string redirectUri, string clientId, string[] scope)
@@ -29,7 +19,7 @@ namespace Daldevel.IdentityModel
             Browser = browser;
             Authority = authority;
             RedirectUri = redirectUri;
-            ClientId = clientId;
+            ClientID = clientId;
             Scope = scope;
         }
 
@@ -39,10 +29,16 @@ namespace Daldevel.IdentityModel
 
         public string RedirectUri { get; }
 
-        public string ClientId { get; }
+        public string ClientID { get; }
 
         public string[] Scope { get; }
 
         public IWebProxy WebProxy { get; set; }
+
+        /// <summary>Whether the sign-in page is shown even when a session could be reused.</summary>
+        public bool ForcePrompt { get; set; }
+
+        /// <summary>Parameters sent with the token request beside the standard ones.</summary>
+        public List<(string, string)> extraParameters { get; } = new List<(string, string)>();
     }
 }

@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using Daldevel.Crypto;
 using Daldevel.Hub.Clients;
 using Daldevel.Hub.Lucid.Clients;
-using Daldevel.HubPersonal.Clients;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Hub;
@@ -23,6 +22,7 @@ using Daldevel.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ExtensionUtils = Daldevel.Utils.ExtensionUtils;
+using Group = Daldevel.Hub.Clients.Group;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
