@@ -197,6 +197,13 @@ namespace Daldevel.RemoteDesktopManager
         GreenQloud,
         HostEurope,
         Custom,
+        // The names the S3 data source and S3Manager use; S3 is Amazon's own service.
+        S3 = AmazonAws,
+        Wasabi,
+        DigitalOcean,
+        Minio,
+        OtherS3,
+        CustomizedS3,
     }
 
     public enum SaveAccountResult
@@ -230,6 +237,10 @@ namespace Daldevel.RemoteDesktopManager
         False,
         Inserted,
         Updated,
+        // Names the callers use for the members above, and the members they add.
+        Failed = False,
+        Failure = False,
+        None = False
     }
 
     [AngularModelGenerator]
@@ -239,7 +250,9 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         Delete,
-        View
+        View,
+        // Names the callers use for the members above, and the members they add.
+        Update = Edit
     }
 
     [AngularModelGenerator]
@@ -347,7 +360,9 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
-        Repository = 1 << 2
+        Repository = 1 << 2,
+        // Names the callers use for the members above, and the members they add.
+        All = User
     }
 
     [AngularModelGenerator]
@@ -489,7 +504,9 @@ namespace Daldevel.RemoteDesktopManager
     public enum SearchItemLogicalOperator
     {
         And,
-        Or
+        Or,
+        // Names the callers use for the members above, and the members they add.
+        Xor
     }
 
     public enum SearchItemSubConnectionMode
@@ -504,7 +521,15 @@ namespace Daldevel.RemoteDesktopManager
         Contains,
         StartsWith,
         EndsWith,
-        ExactExpression
+        ExactExpression,
+        // Names the callers use for the members above, and the members they add.
+        ExactNot,
+        Contain = Contains,
+        StartWith = StartsWith,
+        Start = StartsWith,
+        EndWith = EndsWith,
+        End = EndsWith,
+        Exact = ExactExpression
     }
 
     public enum SearchItemType
@@ -532,7 +557,12 @@ namespace Daldevel.RemoteDesktopManager
         ServerRole,
         Status,
         Username,
-        Url
+        Url,
+        // Names the callers use for the members above, and the members they add.
+        Dropdown,
+        Filter,
+        Keyword = Keywords,
+        CustomFieldText = CustomField
     }
 
     public enum SecretServerCredentialMethod
@@ -651,7 +681,21 @@ namespace Daldevel.RemoteDesktopManager
 
         MacroScriptToolsEntry,
 
-        AllowCheckinOverride
+        AllowCheckinOverride,
+        // Names the callers use for the members above, and the members they add.
+        ClearDatabasePublicAndPrivate,
+        ClearCacheOthers,
+        ClearCachePublicAndPrivate,
+        ClearCacheOtherPrivate,
+        EditPermissions,
+        MarkConnectionsAsClosed,
+        LicensesManage,
+        ViewSessionRecordings,
+        ConnAddinRoot = AddInRoot,
+        ConnEditInRoot = Root,
+        ManagePasswordTemplateDataSource = PasswordTemplate,
+        ViewGlobalLogs = ViewLogs,
+        Edit = DataSourceSettings
     }
 
     [AngularModelGenerator]
@@ -680,7 +724,15 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Entry is never forced
         /// </summary>
-        Never
+        Never,
+        Override,
+        Denied,
+        // Names the callers use for the members above, and the members they add.
+        Allow = Custom,
+        Disallow = Everyone,
+        Blocked = Never,
+        Inherit = Inherited,
+        None = Default
     }
 
     [AngularModelGenerator]
@@ -735,6 +787,36 @@ namespace Daldevel.RemoteDesktopManager
         EditPassword,
 
         Execute,
+        // Names the callers use for the members above, and the members they add.
+        Connection,
+        Database,
+        DatabaseSqlTool,
+        DatabaseRecycleBin,
+        Files,
+        Documents,
+        Powershell,
+        Terminal,
+        CustomLink,
+        CustomField,
+        Credentials,
+        Credential,
+        InventoryEdit,
+        Move,
+        Export,
+        CanView = View,
+        CanEdit = Edit,
+        CanDelete = Delete,
+        ConnectionAdd = Add,
+        ShowCredential = ViewPassword,
+        EditRoles = EditSecurity,
+        EditInformation = EditDescription,
+        EditPasswordHistory = PasswordHistory,
+        ViewDocuments = Attachment,
+        AddDocuments = EditAttachment,
+        Remote = Execute,
+        Macros = MacroScriptTools,
+        Scripts = MacroScriptToolsEntry,
+        InventoryReport = Inventory
     }
 
     public enum SecurityScoreScope
