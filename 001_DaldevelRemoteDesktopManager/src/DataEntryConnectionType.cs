@@ -26,6 +26,7 @@ namespace Daldevel.RemoteDesktopManager
 		SocialSecurityNumber = 18,
 		Membership = 19,
 		DoorEntryCode = 20,
-		CryptoColdStorage
+		CryptoColdStorage,
+		OTP
 	}
 }

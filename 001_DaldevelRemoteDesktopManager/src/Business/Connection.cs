@@ -111,6 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private ProxyServerConnection proxyServer;
 		private ProxyTunnelConnection proxyTunnel;
 		private ProxyTunnelConnectionMac proxyTunnelMac;
+		private OTPConnection otp;
 		private PuttyConnection putty;
 		private RadminConnection radmin;
 		private RDCommanderConnection rdcommander;
@@ -963,6 +964,23 @@ namespace Daldevel.RemoteDesktopManager.Business
 			set
 			{
 				proxyTunnelMac = value;
+			}
+		}
+
+		public OTPConnection OTP
+		{
+			get
+			{
+				if ( otp == null )
+				{
+					otp = new OTPConnection()
+					{ Cid = ID };
+				}
+				return otp;
+			}
+			set
+			{
+				otp = value;
 			}
 		}
 

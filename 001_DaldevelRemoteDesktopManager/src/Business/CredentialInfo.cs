@@ -348,5 +348,24 @@ namespace RemoteDesktopManager.AddOn
 
             return true;
         }
+
+        /// <summary>
+        /// The one-time code that comes with the credential: a code already given (OTPCode), or
+        /// the key and its settings to compute one from; the hash algorithm by name, the code size
+        /// in digits.
+        /// </summary>
+        public string OTPCode { get; set; }
+
+        public string OTPKey { get; set; }
+
+        public int OTPTimeStep { get; set; }
+
+        public string OTPHashAlgorithm { get; set; }
+
+        public int OTPCodeSize { get; set; }
+
+        public string OTPAccountName { get; set; }
+
+        public string OTPApplicationName { get; set; }
     }
 }

@@ -179,6 +179,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.OTPTimeStep = 30;
 			this.OTPCodeSize = OTPCodeSize.Six;
 			this.OTPHashAlgorithm = OTPHashAlgorithm.SHA1;
+			this.OTPQRCodeAccountName = string.Empty;
+			this.OTPQRCodeApplicationName = string.Empty;
 
 			this.MnemonicPassword = string.Empty;
 
@@ -846,6 +848,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[System.ComponentModel.DefaultValueAttribute("")]
 		public string OnePasswordWebUrl { get; set; }
 
+		/// <summary>
+		/// The credential source also hands out a one-time code (read through its resolver).
+		/// </summary>
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool AllowOTPRetrieval { get; set; }
+
 		[System.ComponentModel.DefaultValueAttribute(OTPCodeSize.Six)]
 		public OTPCodeSize OTPCodeSize { get; set; }
 
@@ -880,6 +888,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 					GetBasicSecureKey());
 			}
 		}
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string OTPQRCodeAccountName { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string OTPQRCodeApplicationName { get; set; }
 
 		[System.ComponentModel.DefaultValueAttribute(30)]
 		public int OTPTimeStep { get; set; }

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public DaldevelHubCredentialResolverConnectionTypeDescriptor()
             : base(
 #if !CORE
-            BusinessResources.CredentialResolverConnectionType_Hub,
+            BusinessResources.CredentialResolverConnectionType_HubServer,
             CredentialResolverConnectionType.Hub,
             SvgNames.Hub)
         {

@@ -197,6 +197,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 			WebOTPHashAlgorithm = OTPHashAlgorithm.SHA1;
 
 			OTPCredentialId = String.Empty;
+			WebOTPPrivateVaultSearchString = String.Empty;
+			WebOTPAccount = String.Empty;
+			WebOTPApplication = String.Empty;
 
 			SecureNoteType = SecureNoteType.Markdown;
 
@@ -1857,6 +1860,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue("")]
 		public string WebFormIdHtmlElementName { get; set; }
 
+		[DefaultValue("")]
+		public string WebOTPAccount { get; set; }
+
+		[DefaultValue("")]
+		public string WebOTPApplication { get; set; }
+
 		[DefaultValue(OTPCodeSize.Six)]
 		public OTPCodeSize WebOTPCodeSize { get; set; }
 
@@ -1896,6 +1905,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		[DefaultValue(30)]
 		public int WebOTPTimeStep { get; set; }
+
+		[DefaultValue("")]
+		public string WebOTPPrivateVaultSearchString { get; set; }
 
 		[XmlIgnore()]
 		public string WebPassword
@@ -2081,6 +2093,30 @@ namespace Daldevel.RemoteDesktopManager.Business
 			get
 			{
 				return WebOTPKey;
+			}
+		}
+
+		string IWebConnection.OTPPrivateVaultSearchString
+		{
+			get
+			{
+				return WebOTPPrivateVaultSearchString;
+			}
+		}
+
+		string IWebConnection.OTPAccount
+		{
+			get
+			{
+				return WebOTPAccount;
+			}
+		}
+
+		string IWebConnection.OTPApplication
+		{
+			get
+			{
+				return WebOTPApplication;
 			}
 		}
 

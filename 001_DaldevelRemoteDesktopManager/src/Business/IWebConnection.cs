@@ -42,6 +42,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         string OTPCredentialId { get; }
         OTPHashAlgorithm OTPHashAlgorithm { get; }
         string OTPKey { get; }
+        string OTPPrivateVaultSearchString { get; }
+        string OTPAccount { get; }
+        string OTPApplication { get; }
         /// <summary>
         /// OTPTimeStep is a plain int, and this contract does not fix its unit or range.
         /// </summary>

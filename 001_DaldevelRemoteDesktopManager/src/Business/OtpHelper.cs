@@ -76,8 +76,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The key is replaced in place on the caller's OTPInfo, so calling this twice on the
             // same object with this flag set would decrypt an already decrypted key.
-            if (DataSourceManager.GetCurrent().MustResolveSensitiveProperties)
-                otpInfo.Key = SecurityManager.Decrypt(otpInfo.Key);
+            if (DataSourceService.GetCurrentDataSource().MustResolveSensitiveProperties)
+                otpInfo.Key = DataSourceService.GetCurrentDataSource().ResolveSensitive(otpInfo.Key);
 
             return Generate(otpInfo.Key, otpInfo.TimeStep, otpInfo.HashAlgorithm, otpInfo.CodeSize,
                 otpInfo.QRCodeAccountName, otpInfo.QRCodeApplicationName, connection);
@@ -330,15 +330,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             // An entry counts as its own OTP source when it has any explicit mode other than
             // Default. Default also counts, unless its credential ID is the custom login command
             // GUID, in which case the search falls through to the parent groups.
-            if (sourceMode != CredentialSourceMode.Inherit)
+            if (sourceMode != CredentialSourceMode.Inherited)
             {
-                if (sourceMode != CredentialSourceMode.Default)
+                if (sourceMode != CredentialSourceMode.CurrentSession)
                     return connection;
 
                 // ToUpper makes the comparison ignore case, on the assumption that the constant is
                 // stored in uppercase. CredentialConnectionID must not be null here or this
                 // throws.
-                if (!string.Equals(connection.CredentialConnectionID.ToUpper(), CredentialManager.CUSTOM_LOGIN_CMD_GUID))
+                if (!string.Equals(connection.CredentialConnectionID.ToUpper(), Connection.PrivateVaultSearchCredentialConnectionID))
                     return connection;
             }
 
@@ -353,7 +353,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 Connection connection2 = inheritedGroups[index];
                 if (connection2 != null &&
-                    connection2.OTP.SourceMode != CredentialSourceMode.Inherit)
+                    connection2.OTP.SourceMode != CredentialSourceMode.Inherited)
                 {
                     return connection2;
                 }
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection == null)
                 return CredentialSourceMode.None;
 
-            if (connection.OTP.SourceMode != CredentialSourceMode.Inherit)
+            if (connection.OTP.SourceMode != CredentialSourceMode.Inherited)
             {
                 return connection.OTP.SourceMode;
             }
@@ -386,7 +386,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 Connection connection2 = inheritedGroups[index];
                 if (connection2 != null &&
-                    connection2.OTP.SourceMode != CredentialSourceMode.Inherit)
+                    connection2.OTP.SourceMode != CredentialSourceMode.Inherited)
                 {
                     return connection2.OTP.SourceMode;
                 }
@@ -425,12 +425,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // A Static source keeps the key on the entry itself, so the entry is its own linked
             // OTP entry.
-            if (sourceMode == CredentialSourceMode.Static)
+            if (sourceMode == CredentialSourceMode.SessionSpecific)
                 return inheritedOTPConnection;
 
             switch (sourceMode)
             {
-                case CredentialSourceMode.DataSource:
+                case CredentialSourceMode.CredentialEntry:
                     if (string.IsNullOrEmpty(inheritedOTPConnection.OTP.ConnectionID))
                         return null;
 
@@ -447,7 +447,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
 
                     return EngineCurrencyManager.DataSourceEngine.FindConnection(inheritedOTPConnection.OTP.ConnectionID);
-                case CredentialSourceMode.PrivateVault:
+                case CredentialSourceMode.Personal:
                     if (string.IsNullOrEmpty(inheritedOTPConnection.OTP.ConnectionID))
                         return null;
 
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
 
                     return EngineCurrencyManager.PrivateVaultEngine.FindConnection(inheritedOTPConnection.OTP.ConnectionID);
-                case CredentialSourceMode.Default:
+                case CredentialSourceMode.CurrentSession:
                     return inheritedOTPConnection;
                 case CredentialSourceMode.PrivateVaultSearch:
                 {
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         text = VariableManager.ReplaceVariables(text, inheritedOTPConnection, 0, true);
                         PrivateSearchStringResult privateSearchStringResult =
                             PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential,
-                                CredentialResolverConnectionType.PrivateVault);
+                                CredentialResolverConnectionType.OTP);
                         // When the search finds nothing, FindConnection is called with null, and
                         // the shown code expects it to return null rather than throw.
                         connection2 = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateSearchStringResult != null
@@ -483,11 +483,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                     if (connection2 != null || ignorePrompts)
                         return connection2;
 
-                    if (GeneralAppManager.ShowMessageQuestion(
+                    if (!UIService.ShowConfirmationMessage(
                             string.Format(
                                 MsgResources
                                     .UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry,
-                                text)) != ModalResult.Yes)
+                                text)))
                         return null;
                     // A null selection, meaning the picker was cancelled, is returned as null.
                     connection2 = SelectPrivateVaultOTPCredential(EngineCurrencyManager.PrivateVaultEngine.OTPCredentials);
@@ -520,7 +520,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             try
             {
                 uri = new Uri(otp);
-                nameValueCollection = WebHelper.ParseQueryString(uri.Query);
+                nameValueCollection = System.Web.HttpUtility.ParseQueryString(uri.Query);
             }
             catch (Exception)
             {
@@ -570,8 +570,6 @@ namespace Daldevel.RemoteDesktopManager.Business
             string text = "SHA1";
             if (nameValueCollection[QueryParameters.Algorithm] != null)
             {
-                // The algorithm name is matched case-sensitively later, so "sha256" in the URI
-                // ends up as SHA1.
                 text = nameValueCollection[QueryParameters.Algorithm];
             }
 
@@ -626,12 +624,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return OTPHashAlgorithm.SHA1;
             }
 
-            if (hashAlgorithm == "SHA256")
+            if (string.Equals(hashAlgorithm, "SHA256", StringComparison.OrdinalIgnoreCase))
             {
                 return OTPHashAlgorithm.SHA256;
             }
 
-            if (hashAlgorithm == "SHA512")
+            if (string.Equals(hashAlgorithm, "SHA512", StringComparison.OrdinalIgnoreCase))
             {
                 return OTPHashAlgorithm.SHA512;
             }
@@ -658,7 +656,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             CredentialSourceMode sourceMode = inheritedOTPConnection.OTP.SourceMode;
 
-            if (sourceMode == CredentialSourceMode.Static)
+            if (sourceMode == CredentialSourceMode.SessionSpecific)
             {
                 otpInfo = new OTPInfo
                 {
@@ -674,7 +672,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             switch (sourceMode)
             {
-                case CredentialSourceMode.DataSource:
+                case CredentialSourceMode.CredentialEntry:
                 {
                     // An empty link counts as "nothing configured" and succeeds with no info.
                     if (string.IsNullOrEmpty(inheritedOTPConnection.OTP.ConnectionID))
@@ -705,7 +703,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // The user must have execute rights on the linked credential before its key is
                     // read; otherwise the status is Denied, which GetErrorMessage explains.
-                    if (!SecurityManager.CanExecute(connection2))
+                    if (!SecurityRoleManager.CanExecute(connection2))
                     {
                         status = OTPResultStatus.Denied;
                         return false;
@@ -722,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     return true;
                 }
-                case CredentialSourceMode.PrivateVault:
+                case CredentialSourceMode.Personal:
                 {
                     if (string.IsNullOrEmpty(inheritedOTPConnection.OTP.ConnectionID))
                         return true;
@@ -747,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     if (connection2 == null)
                         return true;
 
-                    if (!SecurityManager.CanExecute(connection2))
+                    if (!SecurityRoleManager.CanExecute(connection2))
                     {
                         status = OTPResultStatus.Denied;
                         return false;
@@ -762,18 +760,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     return true;
                 }
-                case CredentialSourceMode.Default:
+                case CredentialSourceMode.CurrentSession:
                 {
                     // For the custom command credential, the private vault search is run first and
                     // its result is written to PersonalConnectionID, which changes the entry
                     // itself before the credential is resolved.
-                    if (inheritedOTPConnection.CredentialConnectionID == CredentialConnectionIDStatic.CUSTOM_COMAND)
+                    if (inheritedOTPConnection.CredentialConnectionID == Connection.PrivateVaultSearchCredentialConnectionID)
                     {
                         PrivateSearchStringResult privateSearchStringResult =
                             PrivateConnectionManager.FindConnectionIDByName(
                                 VariableManager.ReplaceVariables(inheritedOTPConnection.CredentialPrivateVaultSearchString,
                                     inheritedOTPConnection, 0, true), ConnectionType.Credential,
-                                CredentialResolverConnectionType.PrivateVault);
+                                CredentialResolverConnectionType.Default);
                         string text = privateSearchStringResult != null
                             ? privateSearchStringResult.GetConnectionID(true)
                             : null;
@@ -822,7 +820,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         text = VariableManager.ReplaceVariables(text, inheritedOTPConnection, 0, true);
                         PrivateSearchStringResult privateSearchStringResult =
                             PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential,
-                                CredentialResolverConnectionType.PrivateVault);
+                                CredentialResolverConnectionType.OTP);
                         connection2 = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateSearchStringResult != null
                             ? privateSearchStringResult.GetConnectionID(false)
                             : null);
@@ -832,11 +830,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // and both a declined question and an empty selection give Cancelled.
                     if (connection2 == null)
                     {
-                        if (GeneralAppManager.ShowMessageQuestion(
+                        if (!UIService.ShowConfirmationMessage(
                                 string.Format(
                                     MsgResources
                                         .UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry,
-                                    text)) != ModalResult.Yes)
+                                    text)))
                         {
                             status = OTPResultStatus.Cancelled;
                             return false;
@@ -882,8 +880,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (connection.ConnectionType == ConnectionType.Credential)
             {
-                if (connection.Credentials.CredentialType == CredentialResolverConnectionType.OneTimePassword ||
-                    connection.Credentials.CredentialType == CredentialResolverConnectionType.Credential ||
+                if (connection.Credentials.CredentialType == CredentialResolverConnectionType.OTP ||
+                    connection.Credentials.CredentialType == CredentialResolverConnectionType.Default ||
                     connection.Credentials.AllowOTPRetrieval)
                 {
                     if (!linkable)
@@ -898,7 +896,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection.ConnectionType == ConnectionType.DataEntry &&
                 connection.DataEntry.ConnectionTypes.Count(info => info.DataEntryConnectionType == DataEntryConnectionType.OTP) > 0)
             {
-                if (!string.IsNullOrEmpty(connection.DataEntry.WebOTPCredentialId)
+                if (!string.IsNullOrEmpty(connection.DataEntry.OTPCredentialId)
                     || !string.IsNullOrEmpty(connection.DataEntry.WebOTPPrivateVaultSearchString)
                     || !string.IsNullOrEmpty(connection.DataEntry.WebOTPKey))
                     return true;
@@ -916,7 +914,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // entry's OTP source mode, following inheritance through the parent groups.
             CredentialSourceMode sourceMode = connection.OTP.SourceMode;
 
-            if (sourceMode == CredentialSourceMode.Inherit)
+            if (sourceMode == CredentialSourceMode.Inherited)
             {
                 return GetInheritedOTPCredentialSourceMode(connection) != CredentialSourceMode.None;
             }

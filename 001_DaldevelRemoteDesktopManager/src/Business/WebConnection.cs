@@ -56,6 +56,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 			OTPCodeSize = OTPCodeSize.Six;
 			OTPHashAlgorithm = OTPHashAlgorithm.SHA1;
 			OTPCredentialId = string.Empty;
+			OTPPrivateVaultSearchString = string.Empty;
+			OTPAccount = string.Empty;
+			OTPApplication = string.Empty;
 			RegularExpression = string.Empty;
 			BrowserExtensionLinkerCompareType = BrowserExtensionLinkerCompareType.Default;
 			DelayedRefreshTime = 0;
@@ -224,6 +227,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public OTPCodeSize OTPCodeSize { get; set; }
 
 		[DefaultValue("")]
+		public string OTPAccount { get; set; }
+
+		[DefaultValue("")]
+		public string OTPApplication { get; set; }
+
+		[DefaultValue("")]
 		public string OTPControlId { get; set; }
 
 		[DefaultValue("")]
@@ -256,6 +265,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 				}
 			}
 		}
+
+		[DefaultValue("")]
+		public string OTPPrivateVaultSearchString { get; set; }
 
 		[DefaultValue(30)]
 		public int OTPTimeStep { get; set; }

@@ -512,7 +512,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // OtpHelper returns its settings.
                 if (connection.DataEntry.HasType(DataEntryConnectionType.OTP))
                 {
-                    OTPInfo otp = OtpHelper.GetOTPInfo(connection, ref otpStatus, false);
+                    OTPInfo otp = OtpHelper.GetOTPInfo(connection, out otpStatus, false);
                     if (otp != null)
                     {
                         credentialInfo.OTPAccountName = otp.QRCodeAccountName;
@@ -605,7 +605,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 credentialInfo.Password = descriptor.GetHostPassword(connection, true);
                 // The OTP settings are read for every descriptor-backed type, whether or not the
                 // type uses one-time codes; a null result leaves those fields unset.
-                OTPInfo otp = OtpHelper.GetOTPInfo(connection, ref otpStatus, false);
+                OTPInfo otp = OtpHelper.GetOTPInfo(connection, out otpStatus, false);
                 if (otp != null)
                 {
                     credentialInfo.OTPAccountName = otp.QRCodeAccountName;

@@ -1,0 +1,50 @@
+namespace Daldevel.RemoteDesktopManager.Properties {
+    using System;
+
+
+    // The entries that the business rules (001 Business D to Z) read and the other pieces lack.
+    public partial class Resources {
+        
+        public static string ConnectionControl_GridItemHost {
+            get {
+                return ResourceManager.GetString("ConnectionControl_GridItemHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string MySQL_Connection_Failed {
+            get {
+                return ResourceManager.GetString("MySQL_Connection_Failed", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string Retrying_Once {
+            get {
+                return ResourceManager.GetString("Retrying_Once", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string SchemaAdd_SQLCommand {
+            get {
+                return ResourceManager.GetString("SchemaAdd_SQLCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string keywordConnectionTypeGeneral {
+            get {
+                return ResourceManager.GetString("keywordConnectionTypeGeneral", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string keywordFamilyNative {
+            get {
+                return ResourceManager.GetString("keywordFamilyNative", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string keywordSsh {
+            get {
+                return ResourceManager.GetString("keywordSsh", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+    }
+}
