@@ -253,7 +253,14 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Shared,
         LocalLegacy,
-        Local
+        Local,
+        // Names the callers use for the members above, and the members they add.
+        ToggleDisplayPreference,
+        Favorites = Default,
+        All = Default,
+        SharedFavorites = Shared,
+        LocalFavorites = Local,
+        LocalFavoritesLegacy = LocalLegacy
     }
 
     public enum FileViewStyle
@@ -750,7 +757,9 @@ namespace Daldevel.RemoteDesktopManager
     public enum IntelligentCacheAction
     {
         AddUpdate,
-        Delete
+        Delete,
+        // Names the callers use for the members above, and the members they add.
+        Grant
     }
 
     [Business.AngularModelGenerator]
@@ -1105,7 +1114,8 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Manual,
-        ApplicationClose
+        ApplicationClose,
+        ClosingOpenedSession
     }
 
     public enum LogConnectionExportedFormat

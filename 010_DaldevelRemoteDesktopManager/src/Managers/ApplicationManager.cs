@@ -31,6 +31,36 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        public static string ApplicationTag
+        {
+            get
+            {
+                return ApplicationManager.Descriptor.ApplicationTag;
+            }
+        }
+
+        /// <summary>
+        /// The active client's descriptor, under the name some callers read it by.
+        /// </summary>
+        public static ApplicationDescriptor Current
+        {
+            get
+            {
+                return ApplicationManager.Descriptor;
+            }
+        }
+
+        /// <summary>
+        /// The user's options, as OptionManager holds them.
+        /// </summary>
+        public static Daldevel.RemoteDesktopManager.Business.Options.Option Options
+        {
+            get
+            {
+                return OptionManager.Options;
+            }
+        }
+
         public static IConnectionTypeDescriptor[] ConnectionTypeDescriptors
         {
             get
@@ -79,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                return ApplicationManager.Descriptor.ApplicationProductId == ApplicationProductId.BRAROVANConsole;
+                return ApplicationManager.Descriptor.ApplicationType == ApplicationType.BRAROVANConsole;
             }
         }
 
@@ -97,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                return ApplicationManager.Descriptor.ApplicationProductId == ApplicationProductId.Launcher;
+                return ApplicationManager.Descriptor.ApplicationType == ApplicationType.Launcher;
             }
         }
 

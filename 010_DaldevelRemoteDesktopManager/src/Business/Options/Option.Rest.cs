@@ -10,6 +10,8 @@ using System.Xml.Serialization;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Services;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
     /// <summary>
@@ -523,6 +525,113 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(42)]
         public int WakeOnLanPort { get; set; }
 
+        [DefaultValue("")]
+        public string OptionMigrationVersion { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RegistrationEmail { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RegistrationName { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RegistrationSerial { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The licence token, obfuscated; LocalLicenseToken reads and writes it.
+        /// </summary>
+        [DefaultValue("")]
+        public string SafeLocalLicenseToken { get; set; } = string.Empty;
+
+        /// <summary>
+        /// Once the data sources have moved to the sensitive option file, the legacy list is no
+        /// longer written to this one.
+        /// </summary>
+        public void ExcludeDataSources()
+        {
+            this.excludeDataSources = true;
+        }
+
+        /// <summary>
+        /// Empties the data source list and drops the cached array, so the next read rebuilds it.
+        /// </summary>
+        void DataSourceListClear()
+        {
+            this.dataSourceList.Clear();
+            this.dataSourceArray = null;
+        }
+
+        /// <summary>
+        /// Platform hooks the constructor runs after setting the defaults; this version keeps
+        /// those defaults and implements neither.
+        /// </summary>
+        partial void SetCheckForUpdateType();
+
+        partial void SetDefaultSSHTerminalColor();
+
+        public bool ShouldSerializeDataSourcesLegacy()
+        {
+            return !this.excludeDataSources;
+        }
+
+        [DefaultValue(false)]
+        public bool NotificationDontShowExpiredAfter { get; set; }
+
+        [DefaultValue(OfflineEngineType.Default)]
+        public OfflineEngineType OfflineEngineType { get; set; }
+
+        [DefaultValue(false)]
+        public bool RDMOAutomaticSignIn { get; set; }
+
+        [DefaultValue(AuthentificationLevel.WarnMe)]
+        public AuthentificationLevel RDPAuthenticationLevel { get; set; } = AuthentificationLevel.WarnMe;
+
+        [DefaultValue(false)]
+        public bool RDPOpenPromptCredentialHandleByHost { get; set; }
+
+        [DefaultValue(false)]
+        public bool RedirectCrmToStaging { get; set; }
+
+        [DefaultValue("")]
+        public string TwoFactorDuo { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseDefaultSort { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseLegacyLoginMethod { get; set; }
+
+        [DefaultValue(false)]
+        public bool UseZipCryptoCompression { get; set; }
+
+        /// <summary>
+        /// The saved report settings, as an array for XmlSerializer; the setter replaces the
+        /// whole list.
+        /// </summary>
+        public OptionReport[] ReportsArray
+        {
+            get => this.reports.ToArray();
+            set
+            {
+                this.reports.Clear();
+                if (value != null)
+                    this.reports.AddRange(value);
+            }
+        }
+
+        public bool IsExludedType(string typeID)
+        {
+            return this.excludedTypes.Contains(typeID);
+        }
+
+        /// <summary>
+        /// ProfilerLevel holds the flags of the profiler levels turned on.
+        /// </summary>
+        public bool IsProfilerLevel(ProfilerLevel level)
+        {
+            return (this.ProfilerLevel & (int)level) == (int)level;
+        }
+
         [DefaultValue(false)]
         public bool DisableRdmAgentAndJump { get; set; }
 
@@ -596,28 +705,46 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         }
 
         /// <summary>
-        /// Refresh tokens of the sign-in service, one a user name. While an application password
-        /// protects the options they are encrypted with the local key, otherwise kept as base64.
+        /// Refresh tokens of the sign-in service, one "user name, tab, token" entry a user. While an
+        /// application password protects the options the tokens are encrypted with the local key,
+        /// otherwise kept as base64. Exposed as an array for XmlSerializer; the setter replaces
+        /// the whole list.
         /// </summary>
-        public List<SerializableKeyValuePair<string, string>> LucidRefreshTokens { get; set; } = new List<SerializableKeyValuePair<string, string>>();
+        public string[] LucidRefreshTokens
+        {
+            get => this.lucidRefreshTokens.ToArray();
+            set
+            {
+                this.lucidRefreshTokens.Clear();
+                if (value != null)
+                    this.lucidRefreshTokens.AddRange(value);
+            }
+        }
 
         private byte[] LucidRefreshTokenKey => ApplicationPasswordEncrypt ? LocalEncryptionManager.Key : null;
 
+        private int FindLucidRefreshToken(string username)
+        {
+            return this.lucidRefreshTokens.FindIndex(t => string.Equals(t.Split('\t')[0], username, StringComparison.OrdinalIgnoreCase));
+        }
+
         public string GetLucidRefreshToken(string username)
         {
-            var entry = LucidRefreshTokens.FirstOrDefault(t => string.Equals(t.Key, username, StringComparison.OrdinalIgnoreCase));
-            return entry == null ? null : UnprotectLucidRefreshToken(entry.Value, LucidRefreshTokenKey);
+            int index = FindLucidRefreshToken(username);
+            return index < 0 ? null : UnprotectLucidRefreshToken(this.lucidRefreshTokens[index].Split('\t')[1], LucidRefreshTokenKey);
         }
 
         public void AddLucidRefreshToken(string username, string refreshToken)
         {
             RemoveLucidRefreshToken(username);
-            LucidRefreshTokens.Add(new SerializableKeyValuePair<string, string>(username, ProtectLucidRefreshToken(refreshToken, LucidRefreshTokenKey)));
+            this.lucidRefreshTokens.Add(username + "\t" + ProtectLucidRefreshToken(refreshToken, LucidRefreshTokenKey));
         }
 
         public void RemoveLucidRefreshToken(string username)
         {
-            LucidRefreshTokens.RemoveAll(t => string.Equals(t.Key, username, StringComparison.OrdinalIgnoreCase));
+            int index;
+            while ((index = FindLucidRefreshToken(username)) >= 0)
+                this.lucidRefreshTokens.RemoveAt(index);
         }
 
         /// <summary>
@@ -625,9 +752,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// </summary>
         public void RekeyLucidRefreshTokens(byte[] oldKey, byte[] newKey)
         {
-            foreach (var entry in LucidRefreshTokens)
+            for (int i = 0; i < this.lucidRefreshTokens.Count; i++)
             {
-                entry.Value = ProtectLucidRefreshToken(UnprotectLucidRefreshToken(entry.Value, oldKey), newKey);
+                string[] parts = this.lucidRefreshTokens[i].Split('\t');
+                this.lucidRefreshTokens[i] = parts[0] + "\t" + ProtectLucidRefreshToken(UnprotectLucidRefreshToken(parts[1], oldKey), newKey);
             }
         }
 
