@@ -1,8 +1,7 @@
-// Stands in for the maker's sign-in library (Daldevel.IdentityModel), which is not available here:
-// the context of a sign-in to the maker's identity server (where, for which client and scopes,
-// through which browser window and proxy). It holds the values; the program's WebAuthentication
-// runs the sign-in itself.
-using System.Collections.Generic;
+// Stands in for the maker's sign-in library (Daldevel.IdentityModel), which no registry serves: the
+// authentication context that signs a user in to the maker's identity server through a browser
+// window and keeps the tokens it was given. Only the members the program calls are here.
+using System;
 using System.Net;
 
 namespace Daldevel.IdentityModel
@@ -12,29 +11,35 @@ namespace Daldevel.IdentityModel
     {
     }
 
-    public class DaldevelAuthenticationContext
+    public class DaldevelLoginAuthenticationParameters
     {
-        /// <summary>Parameters added to the authorization request, as name and value.</summary>
-        public readonly List<(string, string)> extraParameters = new List<(string, string)>();
+        public string Authority { get; set; }
 
-        public DaldevelAuthenticationContext(IDaldevelAuthenticationBrowser browser, string authority, string redirectUri, string clientID, string[] scope)
+        public string RedirectUri { get; set; }
+
+        public string[] Scope { get; set; }
+
+        public string ClientID { get; set; }
+    }
+
+    public partial class DaldevelAuthenticationContext
+    {
+        public DaldevelAuthenticationContext(IDaldevelAuthenticationBrowser browser, string authority, string redirectUri, string clientId, string[] scope)
         {
             Browser = browser;
             Authority = authority;
             RedirectUri = redirectUri;
-            ClientID = clientID;
-            Scope = scope ?? new string[0];
+            ClientId = clientId;
+            Scope = scope;
         }
-
-        public string Authority { get; }
 
         public IDaldevelAuthenticationBrowser Browser { get; }
 
-        public string ClientID { get; }
-
-        public bool ForcePrompt { get; set; }
+        public string Authority { get; }
 
         public string RedirectUri { get; }
+
+        public string ClientId { get; }
 
         public string[] Scope { get; }
 
