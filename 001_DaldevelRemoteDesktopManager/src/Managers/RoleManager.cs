@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Names are compared case-insensitively, and the role with existingID is skipped so
             // that renaming a role to its own name is not a duplicate. existingID must parse as a
             // Guid or the comparison throws.
-            return manager?.GetAllRoles(getAllRoleInformation: false, useRecentCache:true).Any(r => r.UserSecurity.ID != new Guid(existingID) && r.UserSecurity.Name.ToUpper() == name.ToUpper()) == true;
+            return manager?.GetAllRoles(getAllRoleInformation: false).Any(r => r.UserSecurity.ID != new Guid(existingID) && r.UserSecurity.Name.ToUpper() == name.ToUpper()) == true;
         }
 
         public static string[] GetAllRoleNames()
@@ -57,11 +57,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // The full-information cache is reused only for the same data source ID, and then
                 // either within 250 ms of the last fetch when there is no connection cache ID, or
                 // while the connection cache ID still matches the one it was fetched under.
-                if (AllRolesWithInfoCache != null && AllRolesSummariesCachedKey == Program.Data.ID &&
-                    ((string.IsNullOrEmpty(Program.Data.ConnectionCacheID) &&
+                if (AllRolesWithInfoCache != null && AllRolesSummariesCachedKey == ConnectionManager.DataSource.ID &&
+                    ((string.IsNullOrEmpty(ConnectionManager.DataSource.ConnectionCacheID) &&
                       AllRolesWithInfoFetchingStopwatch.IsRunning && AllRolesWithInfoFetchingStopwatch.ElapsedMilliseconds < 250) ||
-                     (!string.IsNullOrEmpty(Program.Data.ConnectionCacheID) &&
-                      CacheKey == Program.Data.ConnectionCacheID))
+                     (!string.IsNullOrEmpty(ConnectionManager.DataSource.ConnectionCacheID) &&
+                      CacheKey == ConnectionManager.DataSource.ConnectionCacheID))
                     )
                 {
                     // Callers always get a copy of the array, so reordering or replacing its
@@ -82,8 +82,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 var clonedInfoResult = (RoleEntity[]) AllRolesWithInfoCache.Clone();
 
-                CacheKey = Program.Data.ConnectionCacheID;
-                AllRolesSummariesCachedKey = Program.Data.ID;
+                CacheKey = ConnectionManager.DataSource.ConnectionCacheID;
+                AllRolesSummariesCachedKey = ConnectionManager.DataSource.ID;
 
                 return clonedInfoResult;
             }
@@ -91,9 +91,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The summaries cache is keyed by the same data source ID as the full-information
             // cache, so a full fetch can mark summaries from an earlier connection cache ID as
             // current for this data source.
-            if (AllRolesSummariesCache != null && AllRolesSummariesCachedKey == Program.Data.ID)
+            if (AllRolesSummariesCache != null && AllRolesSummariesCachedKey == ConnectionManager.DataSource.ID)
             {
-                if (string.IsNullOrEmpty(Program.Data.ConnectionCacheID) == false && CacheKey == Program.Data.ConnectionCacheID)
+                if (string.IsNullOrEmpty(ConnectionManager.DataSource.ConnectionCacheID) == false && CacheKey == ConnectionManager.DataSource.ConnectionCacheID)
                 {
                     return (RoleEntity[])AllRolesSummariesCache.Clone();
                 }
@@ -122,8 +122,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             var clonedResult = (RoleEntity[]) AllRolesSummariesCache.Clone();
 
-            CacheKey = Program.Data.ConnectionCacheID;
-            AllRolesSummariesCachedKey = Program.Data.ID;
+            CacheKey = ConnectionManager.DataSource.ConnectionCacheID;
+            AllRolesSummariesCachedKey = ConnectionManager.DataSource.ID;
 
             return clonedResult;
         }
