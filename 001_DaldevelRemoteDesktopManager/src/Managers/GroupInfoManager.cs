@@ -43,6 +43,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return DataSource.DeleteGroupInfo(groupInfoID);
         }
 
+        /// <summary>The security groups the user belongs to.</summary>
+        public static GroupInfoEntity[] GetGroupInfos(Guid userInfoID, bool useCache = true)
+        {
+            return DataSource?.GetGroupInfos(userInfoID);
+        }
+
         public static GroupInfoEntity[] GetAllGroupInfos()
         {
             try

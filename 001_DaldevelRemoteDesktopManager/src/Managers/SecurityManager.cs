@@ -1044,10 +1044,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     var group = connection.Security.GetPermissions(right);
 
                     if (group.Override == SecurityRoleOverride.Override)
-                        return SecurityRoleOverride.Override.GetDescriptionScoped();
+                        return LocalizationManager.GetEnumText(SecurityRoleOverride.Override);
 
                     if (group.Override == SecurityRoleOverride.Denied)
-                        return SecurityRoleOverride.Denied.GetDescriptionScoped();
+                        return LocalizationManager.GetEnumText(SecurityRoleOverride.Denied);
 
                     if (group.Override == SecurityRoleOverride.Inherited)
                         return SecurityRoleManager.GetInheritedAccessInfo(connection, right, false).Text;
@@ -1060,9 +1060,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case SecurityRoleOverride.Everyone:
                     return string.Empty;
                 case SecurityRoleOverride.Override:
-                    return SecurityRoleOverride.Override.GetDescriptionScoped();
+                    return LocalizationManager.GetEnumText(SecurityRoleOverride.Override);
                 case SecurityRoleOverride.Denied:
-                    return SecurityRoleOverride.Denied.GetDescriptionScoped();
+                    return LocalizationManager.GetEnumText(SecurityRoleOverride.Denied);
                 default:
                     return string.Empty;
             }
@@ -1524,7 +1524,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             CustomSecurity security = user.UserSecurity.GetCustomSecurityObject();
             if (!(security is null))
             {
-                return ValidateUserTimeBasedAccess(new TimeBasedUsageSettings { SelectedDayOfWeek = security.SelectedDayOfWeek, TimeBasedUsageDays = security.TimeBasedUsageDays, TimeBasedUsageHours = security.TimeBasedUsageHours, TimeBasedUsageStartTime = security.TimeBasedUsageStartTime, TimeBasedUsageEndTime = security.TimeBasedUsageEndTime }, ConnectionService.DataSource.CurrentUtcTime);
+                return TimeBasedConnectionUsageManager.HasAccess(new TimeBasedUsageSettings { SelectedDayOfWeek = security.SelectedDayOfWeek, TimeBasedUsageDays = security.TimeBasedUsageDays, TimeBasedUsageHours = security.TimeBasedUsageHours, TimeBasedUsageStartTime = security.TimeBasedUsageStartTime, TimeBasedUsageEndTime = security.TimeBasedUsageEndTime }, null, ConnectionService.DataSource.CurrentUtcTime, OfflineManager.IsOffline);
             }
 
             return true;

@@ -257,6 +257,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return false;
         }
 
+        /// <summary>
+        /// Whether the user may see the entry; without an entry the root's default answers.
+        /// </summary>
+        public static bool CanView(Connection connection, bool rootDefault)
+        {
+            return connection == null ? rootDefault : HasAccess(connection, SecurityRoleRight.View);
+        }
+
         public static bool CanViewConnectionHistory(Connection connection)
         {
             return HasAccess(connection, SecurityRoleRight.ConnectionHistory);
