@@ -1412,7 +1412,8 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         None,
         Delete,
-        MoveTo
+        MoveTo,
+        DisableEntry
     }
 
     public enum SyncConnectionType

@@ -510,7 +510,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		User,
-		Description
+		Description,
+		Host
 	}
 	public enum PasswordStateApiMode
 	{

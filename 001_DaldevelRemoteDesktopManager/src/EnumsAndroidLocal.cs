@@ -434,6 +434,7 @@ namespace Daldevel.RemoteDesktopManager
         Printer,
         Domain,
         Software,
+        Event,
         // Names the callers use for the members above, and the members they add.
         DomainController = Domain
     }

@@ -1190,7 +1190,10 @@ namespace Daldevel.RemoteDesktopManager
 		VMWareVMRC5,
 		VMWareVMRC6,
 		VMWareVMRC7,
-		VMWareVMRC8
+		VMWareVMRC8,
+		vSphere,
+		HTML5,
+		VMwareHorizon
 	}
 
 	/// <summary>
@@ -1311,7 +1314,8 @@ namespace Daldevel.RemoteDesktopManager
 	public enum VNCEmbeddedType
 	{
 		Default,
-		UltraVNC
+		UltraVNC,
+		NotVncSharp
 	}
 
 	/// <summary>
@@ -1436,7 +1440,10 @@ namespace Daldevel.RemoteDesktopManager
 		UltraVNC,
 		Configured,
 		DefaultEmbeddedConfiguration,
-		RealVNCPlus
+		RealVNCPlus,
+		TigerVNC,
+		LightVNC,
+		TurboVNC
 	}
 
 	/// <summary>
@@ -1502,6 +1509,9 @@ namespace Daldevel.RemoteDesktopManager
 		/// Use an existing proxy tunnel in the current session.
 		/// </summary>
 		ExistingProxyTunnel,
+		ExistingSSH,
+		Inherited,
+		VPNLink,
 		// Names the callers use for the members above, and the members they add.
 		NetworkConnect,
 		CiscoAnyConnect,
