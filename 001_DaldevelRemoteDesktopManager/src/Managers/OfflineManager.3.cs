@@ -91,44 +91,44 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (securityInfo == null)
             {
-                if (ConnectionEngine.Profiler.IsDebugLevel(DebugLevel.Offline))
-                    ConnectionEngine.Profiler.Add("SecurityInfo empty from server", ProfilerLevel.Verbose);
+                if (Kernel.OptionService.Options.IsDebugLevel(DebugLevel.Offline))
+                    Kernel.ProfileService.LogDebug("SecurityInfo empty from server", ProfilerLevel.Verbose);
 
                 return false;
             }
 
-            if (ConnectionEngine.Profiler.IsDebugLevel(DebugLevel.Offline))
+            if (Kernel.OptionService.Options.IsDebugLevel(DebugLevel.Offline))
             {
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("SecurityInfo loaded from server"), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("SecurityInfo loaded from server"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanAdd: {0}", securityInfo.CanAdd), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanDelete: {0}", securityInfo.CanDelete), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanEdit: {0}", securityInfo.CanEdit), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.CanAdd: {0}", securityInfo.CanAdd), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.CanDelete: {0}", securityInfo.CanDelete), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.CanEdit: {0}", securityInfo.CanEdit), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.GroupInfos:"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.GroupInfos:"), ProfilerLevel.Verbose);
 
                 if (!ArrayUtils.IsNullOrEmpty(securityInfo.GroupInfos))
                 {
-                    securityInfo.GroupInfos.ForEach(x => ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
+                    securityInfo.GroupInfos.ForEach(x => Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
                 }
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.IsAdministrator: {0}", securityInfo.IsAdministrator), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.IsAdministrator: {0}", securityInfo.IsAdministrator), ProfilerLevel.Verbose);
                 // The offline hash is masked so its value never reaches the profiler log.
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.OfflineHash: {0}", securityInfo.OfflineHash != null ? "********" : "(null)"), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.OfflineUser: {0}", securityInfo.OfflineUser), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.OfflineHash: {0}", securityInfo.OfflineHash != null ? "********" : "(null)"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.OfflineUser: {0}", securityInfo.OfflineUser), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.SecurityValues:"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.SecurityValues:"), ProfilerLevel.Verbose);
 
                 if (!ArrayUtils.IsNullOrEmpty(securityInfo.SecurityValues))
                 {
-                    securityInfo.SecurityValues.ForEach(x => ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
+                    securityInfo.SecurityValues.ForEach(x => Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
                 }
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.UserInfoID: {0}", securityInfo.UserInfoID), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.UserOverrideString: {0}", securityInfo.UserOverrideString), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.UserInfoID: {0}", securityInfo.UserInfoID), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.UserOverrideString: {0}", securityInfo.UserOverrideString), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
             }
 
             // The hash and user name are copied onto the offline engine before the rights are

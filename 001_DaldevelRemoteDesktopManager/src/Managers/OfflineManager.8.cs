@@ -178,11 +178,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									Connection connectionCache = (connection != null) ? connection : ((engineBlamed.DataSource.PrivateVaultMode == false) ? engineBlamed.Connections.FirstOrDefault((Connection x) => x.ConnectionIdentifier == blame.Offline.Guid) : null);
 									if (connectionCache != null)
 									{
-										connectionCache = ConnectionService.DoCloneConnection(connectionCache, null, OfflineManager.DatabaseSavingNoCheckOut, engineBlamed, false, false, false);
+										connectionCache = Kernel.ConnectionService.DoCloneConnection(connectionCache, null, OfflineManager.DatabaseSavingNoCheckOut, engineBlamed, false, false, false);
 									}
 									if (connectionCache != null)
 									{
-										connectionCache = ConnectionService.LoadOfflineConnection(connectionCache, engineBlamed);
+										connectionCache = Kernel.ConnectionService.LoadOfflineConnection(connectionCache, engineBlamed);
 										if (connectionCache == null)
 										{
 											backup.OfflineAction = OfflineAction.Error;
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 													{
 														blame.Offline.ID = connectionCache.ID;
 														blame.Offline.ConnectionHistory = new AdvancedCollection<ConnectionHistory>();
-														if (ConnectionService.SaveOfflineConnection(ref blame.Offline, connectionCache, engineBlamed, true, true) == null)
+														if (Kernel.ConnectionService.SaveOfflineConnection(ref blame.Offline, connectionCache, engineBlamed, true, true) == null)
 														{
 															offlineRollback.AddChange(backup);
 															blame.Offline.OfflineAction = OfflineAction.Error;
@@ -221,13 +221,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 															{
 																engineBlamed.LoadTemplates(false);
 															}
-															ConnectionService.RemoveUnvalidatedConnection(blame.Offline.ID, engineBlamed);
+															Kernel.ConnectionService.RemoveUnvalidatedConnection(blame.Offline.ID, engineBlamed);
 														}
 													}
 												}
 												else
 												{
-													Connection remoteResult = ConnectionService.DeleteConnection(connectionCache);
+													Connection remoteResult = Kernel.ConnectionService.DeleteConnection(connectionCache);
 													// The backup is kept for rollback unless the delete
 													// result is an Exception-typed connection, which
 													// marks the change as an error instead.
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 										// be undone.
 										backup.OfflineAction = OfflineManager.GetRollbackAction(blame.Offline.OfflineAction);
 										offlineRollback.AddChange(backup);
-										if (ConnectionService.SaveOfflineConnection(ref blame.Offline, null, engineBlamed, true, true) == null)
+										if (Kernel.ConnectionService.SaveOfflineConnection(ref blame.Offline, null, engineBlamed, true, true) == null)
 										{
 											offlineRollback.AddChange(backup);
 											blame.Offline.OfflineAction = OfflineAction.Error;
