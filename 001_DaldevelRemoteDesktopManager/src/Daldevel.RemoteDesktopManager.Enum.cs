@@ -328,6 +328,24 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         [Description("LoginEmail provided is already in use.")]
         DuplicateLoginEmail,
+
+        [Description("Not enough permissions.")]
+        NotEnoughPermissions,
+
+        [Description("The server's answer could not be read.")]
+        InvalidServerAnswer,
+
+        [Description("No data was returned.")]
+        NoData,
+
+        [Description("Unauthorized access.")]
+        UnauthorizedAccess,
+
+        [Description("The operation failed.")]
+        Failure,
+
+        [Description("The operation is forbidden.")]
+        Forbidden,
     }
 
     [Flags]

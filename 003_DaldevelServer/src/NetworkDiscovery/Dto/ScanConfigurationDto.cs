@@ -1,6 +1,7 @@
 using Daldevel.RemoteDesktopManager;
 using Daldevel.Server.ApiWrapper.Models.NetworkDiscovery.Enums;
 using Daldevel.Server.ApiWrapper.Models.Pam.Dto;
+using InventoryScanType = Daldevel.Server.ApiWrapper.Models.NetworkDiscovery.Enums.InventoryScanType;
 using System;
 using System.Collections.Generic;
 
