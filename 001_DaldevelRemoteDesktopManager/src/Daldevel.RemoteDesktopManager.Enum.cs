@@ -197,6 +197,13 @@ namespace Daldevel.RemoteDesktopManager
         GreenQloud,
         HostEurope,
         Custom,
+        // The names the S3 data source and S3Manager use; S3 is Amazon's own service.
+        S3 = AmazonAws,
+        Wasabi,
+        DigitalOcean,
+        Minio,
+        OtherS3,
+        CustomizedS3,
     }
 
     public enum SaveAccountResult
@@ -321,6 +328,24 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         [Description("LoginEmail provided is already in use.")]
         DuplicateLoginEmail,
+
+        [Description("Not enough permissions.")]
+        NotEnoughPermissions,
+
+        [Description("The server's answer could not be read.")]
+        InvalidServerAnswer,
+
+        [Description("No data was returned.")]
+        NoData,
+
+        [Description("Unauthorized access.")]
+        UnauthorizedAccess,
+
+        [Description("The operation failed.")]
+        Failure,
+
+        [Description("The operation is forbidden.")]
+        Forbidden,
     }
 
     [Flags]
@@ -1405,7 +1430,8 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         None,
         Delete,
-        MoveTo
+        MoveTo,
+        DisableEntry
     }
 
     public enum SyncConnectionType

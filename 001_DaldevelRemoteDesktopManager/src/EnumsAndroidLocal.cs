@@ -12,7 +12,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         Unknown,
         Account,
-        Local
+        Local,
+        // The names the Dropbox data source uses: whether the file is sent up or fetched.
+        Upload,
+        Download
     }
 
     public enum DuoAuthenticationStatus
@@ -430,7 +433,10 @@ namespace Daldevel.RemoteDesktopManager
         Database,
         Printer,
         Domain,
-        Software
+        Software,
+        Event,
+        // Names the callers use for the members above, and the members they add.
+        DomainController = Domain
     }
 
     public enum GroupDashboardDisplayMode
@@ -446,7 +452,13 @@ namespace Daldevel.RemoteDesktopManager
         View,
         CopyPassword,
         ViewDashboard,
-        Edit
+        Edit,
+        // Names the callers use for the members above, and the members they add.
+        OpenChildren,
+        OpenConnectionOnTaskbar,
+        DoNothing,
+        OpenConnectionInCurrentTab,
+        DefaultValue = Default
     }
 
     public enum GroupEntryScope

@@ -927,7 +927,13 @@ namespace Daldevel.RemoteDesktopManager
 		Personal,
 		Inherited,
 		Prompt,
-		SpecifyAtExecution
+		SpecifyAtExecution,
+		// Names the callers use for the members above, and the members they add.
+		MyPrivilegedAccount,
+		ConnectionCredentialsModifyIndirectly,
+		Inherit = Inherited,
+		ConnectionCredentials = CurrentSession,
+		Itself = CredentialRepository
 	}
 
 	/// <summary>
@@ -1184,7 +1190,10 @@ namespace Daldevel.RemoteDesktopManager
 		VMWareVMRC5,
 		VMWareVMRC6,
 		VMWareVMRC7,
-		VMWareVMRC8
+		VMWareVMRC8,
+		vSphere,
+		HTML5,
+		VMwareHorizon
 	}
 
 	/// <summary>
@@ -1305,7 +1314,8 @@ namespace Daldevel.RemoteDesktopManager
 	public enum VNCEmbeddedType
 	{
 		Default,
-		UltraVNC
+		UltraVNC,
+		NotVncSharp
 	}
 
 	/// <summary>
@@ -1430,7 +1440,10 @@ namespace Daldevel.RemoteDesktopManager
 		UltraVNC,
 		Configured,
 		DefaultEmbeddedConfiguration,
-		RealVNCPlus
+		RealVNCPlus,
+		TigerVNC,
+		LightVNC,
+		TurboVNC
 	}
 
 	/// <summary>
@@ -1495,7 +1508,14 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Use an existing proxy tunnel in the current session.
 		/// </summary>
-		ExistingProxyTunnel
+		ExistingProxyTunnel,
+		ExistingSSH,
+		Inherited,
+		VPNLink,
+		// Names the callers use for the members above, and the members they add.
+		NetworkConnect,
+		CiscoAnyConnect,
+		PulseSecure
 	}
 
 	/// <summary>
@@ -1774,7 +1794,9 @@ namespace Daldevel.RemoteDesktopManager
 		FavoriteConnectionView,
 		MRUConnectionView,
 		ApplicationToolView,
-		PersonalConnectionView
+		PersonalConnectionView,
+		// Names the callers use for the members above, and the members they add.
+		MRU = MRUConnectionView
 	}
 
 	/// <summary>

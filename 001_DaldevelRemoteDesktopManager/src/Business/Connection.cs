@@ -111,6 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private ProxyServerConnection proxyServer;
 		private ProxyTunnelConnection proxyTunnel;
 		private ProxyTunnelConnectionMac proxyTunnelMac;
+		private OTPConnection otp;
 		private PuttyConnection putty;
 		private RadminConnection radmin;
 		private RDCommanderConnection rdcommander;
@@ -138,6 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private TerminalServerConnection terminalConsole;
 		private TerminalConnectionMac terminalMac;
 		private ToolConnection tools;
+		private RecordingConnection recording;
 		private VirtualBoxConnection virtualBox;
 		private VirtualPCConnection virtualPC;
 		private VMRCConnection vmrc;
@@ -966,6 +968,23 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
+		public OTPConnection OTP
+		{
+			get
+			{
+				if ( otp == null )
+				{
+					otp = new OTPConnection()
+					{ Cid = ID };
+				}
+				return otp;
+			}
+			set
+			{
+				otp = value;
+			}
+		}
+
 		public PuttyConnection Putty
 		{
 			get
@@ -1472,6 +1491,25 @@ namespace Daldevel.RemoteDesktopManager.Business
 			set
 			{
 				tools = value;
+			}
+		}
+
+		/// <summary>
+		/// The entry's session recording settings.
+		/// </summary>
+		public RecordingConnection Recording
+		{
+			get
+			{
+				if (recording == null)
+				{
+					recording = new RecordingConnection();
+				}
+				return recording;
+			}
+			set
+			{
+				recording = value;
 			}
 		}
 

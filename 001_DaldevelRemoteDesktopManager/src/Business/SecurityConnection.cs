@@ -174,6 +174,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(SecurityRoleOverride.Default)]
         public SecurityRoleOverride RoleOverride { get; set; }
 
+        /// <summary>Whether temporary access to the entry can be asked for, and who grants it.</summary>
+        public TemporaryAccessMode TemporaryAccessMode { get; set; }
+
+        public TemporaryAccessAuthorizer TemporaryAccessAuthorizer { get; set; }
+
+        /// <summary>The users and roles that grant it when the authorizer is Custom.</summary>
+        public string[] TemporaryAccessAuthorizerIDs { get; set; } = new string[0];
+
         [DefaultValue(0)]
         public int SelectedDayOfWeek { get; set; }
 
@@ -218,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             var roleInfo = new PermissionSecurityRoleInfo(right);
 
-            if (right == SecurityRoleRight.Connect)
+            if (right == SecurityRoleRight.Execute)
             {
                 roleInfo.Override = ViewOverride;
                 roleInfo.Roles = ViewRoles;
@@ -279,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
             }
 
-            if (roleInfo.Right == SecurityRoleRight.Connect)
+            if (roleInfo.Right == SecurityRoleRight.Execute)
             {
                 // Without a Custom role override, view settings are reset rather than stored.
                 if (RoleOverride != SecurityRoleOverride.Custom)

@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool AllowLocalFavorites => !AppInfo.OldProduct.DisableLocalFavorites;
 
-        public static bool IsCurrent => (AppInfo.OldProduct != null && UIService.ViewMode == FavoriteView.Favorites);
+        public static bool IsCurrent => (AppInfo.OldProduct != null && UIService.ViewMode == ViewMode.FavoriteConnectionView);
 
         public static ICustomConnectionFolder[] Folders
         {
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             SaveFavoriteFolders();
         }
 
-        public static bool IsFavorite(Connection connection, FavoriteView favoriteUI)
+        public static bool IsFavorite(Connection connection, FavoriteView favoriteUI = FavoriteView.Favorites)
         {
             if (connection == null)
                 return false;
