@@ -38,7 +38,6 @@ namespace Daldevel.Controls.Managers { }
 namespace Daldevel.CrossPlatform { }
 namespace Daldevel.Crypto.Managers { }
 namespace Daldevel.Crypto.Models.SDK.V1 { }
-namespace Daldevel.Cryptography.Argon2 { }
 namespace Daldevel.Data.Business.DatabaseManagementService { }
 namespace Daldevel.Data.Core { }
 namespace Daldevel.DatabaseUpgrade { }
@@ -82,7 +81,6 @@ namespace Daldevel.RemoteDesktopManager.AssetsModelGenerator { }
 namespace Daldevel.RemoteDesktopManager.Attributes { }
 namespace Daldevel.RemoteDesktopManager.Available { }
 namespace Daldevel.RemoteDesktopManager.Base { }
-namespace Daldevel.RemoteDesktopManager.Builtins { }
 namespace Daldevel.RemoteDesktopManager.Business.Accounts { }
 namespace Daldevel.RemoteDesktopManager.Business.ActiveDirectory { }
 namespace Daldevel.RemoteDesktopManager.Business.AddOn { }
@@ -119,7 +117,6 @@ namespace Daldevel.RemoteDesktopManager.Business.CredentialManager.Managers { }
 namespace Daldevel.RemoteDesktopManager.Business.CredentialPassStrategies { }
 namespace Daldevel.RemoteDesktopManager.Business.Credentials { }
 namespace Daldevel.RemoteDesktopManager.Business.Crypto { }
-namespace Daldevel.RemoteDesktopManager.Business.Cryptography { }
 namespace Daldevel.RemoteDesktopManager.Business.CyberArkAIMService { }
 namespace Daldevel.RemoteDesktopManager.Business.DDNSManager { }
 namespace Daldevel.RemoteDesktopManager.Business.Dashboard { }
@@ -244,7 +241,6 @@ namespace Daldevel.RemoteDesktopManager.Controllers { }
 namespace Daldevel.RemoteDesktopManager.CoreUtils.AddOns.Protocols { }
 namespace Daldevel.RemoteDesktopManager.Credential { }
 namespace Daldevel.RemoteDesktopManager.CredentialEventArgs { }
-namespace Daldevel.RemoteDesktopManager.Cryptography { }
 namespace Daldevel.RemoteDesktopManager.CtrlProvider { }
 namespace Daldevel.RemoteDesktopManager.CustomConnection.Amazon { }
 namespace Daldevel.RemoteDesktopManager.CustomConnection.Apple { }

@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             var roleInfo = new PermissionSecurityRoleInfo(right);
 
-            if (right == SecurityRoleRight.Connect)
+            if (right == SecurityRoleRight.Execute)
             {
                 roleInfo.Override = ViewOverride;
                 roleInfo.Roles = ViewRoles;
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
             }
 
-            if (roleInfo.Right == SecurityRoleRight.Connect)
+            if (roleInfo.Right == SecurityRoleRight.Execute)
             {
                 // Without a Custom role override, view settings are reset rather than stored.
                 if (RoleOverride != SecurityRoleOverride.Custom)

@@ -91,44 +91,44 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (securityInfo == null)
             {
-                if (ConnectionEngine.Profiler.IsDebugLevel(DebugLevel.Offline))
-                    ConnectionEngine.Profiler.Add("SecurityInfo empty from server", ProfilerLevel.Verbose);
+                if (Kernel.OptionService.Options.IsDebugLevel(DebugLevel.Offline))
+                    Kernel.ProfileService.LogDebug("SecurityInfo empty from server", ProfilerLevel.Verbose);
 
                 return false;
             }
 
-            if (ConnectionEngine.Profiler.IsDebugLevel(DebugLevel.Offline))
+            if (Kernel.OptionService.Options.IsDebugLevel(DebugLevel.Offline))
             {
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("SecurityInfo loaded from server"), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("SecurityInfo loaded from server"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanAdd: {0}", securityInfo.CanAdd), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanDelete: {0}", securityInfo.CanDelete), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.CanEdit: {0}", securityInfo.CanEdit), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.CanAdd: {0}", securityInfo.CanAdd), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.CanDelete: {0}", securityInfo.CanDelete), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.CanEdit: {0}", securityInfo.CanEdit), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.GroupInfos:"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.GroupInfos:"), ProfilerLevel.Verbose);
 
                 if (!ArrayUtils.IsNullOrEmpty(securityInfo.GroupInfos))
                 {
-                    securityInfo.GroupInfos.ForEach(x => ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
+                    securityInfo.GroupInfos.ForEach(x => Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
                 }
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.IsAdministrator: {0}", securityInfo.IsAdministrator), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.IsAdministrator: {0}", securityInfo.IsAdministrator), ProfilerLevel.Verbose);
                 // The offline hash is masked so its value never reaches the profiler log.
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.OfflineHash: {0}", securityInfo.OfflineHash != null ? "********" : "(null)"), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.OfflineUser: {0}", securityInfo.OfflineUser), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.OfflineHash: {0}", securityInfo.OfflineHash != null ? "********" : "(null)"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.OfflineUser: {0}", securityInfo.OfflineUser), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.SecurityValues:"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.SecurityValues:"), ProfilerLevel.Verbose);
 
                 if (!ArrayUtils.IsNullOrEmpty(securityInfo.SecurityValues))
                 {
-                    securityInfo.SecurityValues.ForEach(x => ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
+                    securityInfo.SecurityValues.ForEach(x => Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage(x), ProfilerLevel.Verbose));
                 }
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.UserInfoID: {0}", securityInfo.UserInfoID), ProfilerLevel.Verbose);
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("securityInfo.UserOverrideString: {0}", securityInfo.UserOverrideString), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.UserInfoID: {0}", securityInfo.UserInfoID), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("securityInfo.UserOverrideString: {0}", securityInfo.UserOverrideString), ProfilerLevel.Verbose);
 
-                ConnectionEngine.Profiler.Add(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
+                Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage("----------------------------"), ProfilerLevel.Verbose);
             }
 
             // The hash and user name are copied onto the offline engine before the rights are
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The flag is set only while the rights are applied and is reset in the finally block,
             // so an exception from SetOfflineSecurityInfo cannot leave it set.
-            hwn = true;
+            _isApplyingOfflineSecurity = true;
 
             try
             {
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             finally
             {
-                hwn = false;
+                _isApplyingOfflineSecurity = false;
             }
 
             // An expired offline copy is deleted after the rights are applied, and the method then
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
             
-            Perform(NewOpenClose(logConnectionClosedInfo));
+            SaveLogFile(DataFromConnectionCloseLog(logConnectionClosedInfo));
         }
 
         public static void LogConnectionInformation(LogConnectionInformationInfo logConnectionInformationInfo)
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logConnectionInformationInfo));
+            SaveLogFile(Convert(logConnectionInformationInfo));
         }
 
         public static void LogConnectionOpened(LogConnectionOpenedInfo logConnectionOpenedInfo)
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logConnectionOpenedInfo));
+            SaveLogFile(DataFromConnectionOpenLog(logConnectionOpenedInfo));
         }
 
         public static void LogCredentialsSentToPlugin(LogCredentialsSentToPluginInfo logCredentialsSentToPluginInfo)
@@ -197,7 +197,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logCredentialsSentToPluginInfo));
+            SaveLogFile(Convert(logCredentialsSentToPluginInfo));
         }
 
         public static void LogMacroScriptToolExecution(LogMacroScriptToolExecutionInfo logMacroScriptToolExecutionInfo)
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logMacroScriptToolExecutionInfo));
+            SaveLogFile(Convert(logMacroScriptToolExecutionInfo));
         }
 
         public static void LogVPNClosed(LogVPNClosedInfo logVpnClosedInfo)
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logVpnClosedInfo));
+            SaveLogFile(Convert(logVpnClosedInfo));
         }
 
         public static void LogVPNOpened(LogVPNOpenedInfo logVpnOpenedInfo)
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(OfflineMode.CustomOffline))
                 return;
 
-            Perform(NewOpenClose(logVpnOpenedInfo));
+            SaveLogFile(Convert(logVpnOpenedInfo));
         }
 
         /// <summary>
@@ -254,12 +254,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // entries themselves are the same objects.
             connections = connections.Select(x => x).ToArray();
 
-            var blockingQueueEntries = new OpenClose();
+            var blockingQueueEntries = new CacheInfo();
 
             blockingQueueEntries.Connections = connections;
             blockingQueueEntries.Engine = engine;
 
-            hwm.Enqueue(blockingQueueEntries);
+            _mergeQueue.Enqueue(blockingQueueEntries);
         }
 
         /// <summary>
@@ -287,11 +287,34 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             connection = connection.Copy();
 
-            var blockingQueueEntry = new OpenClose();
+            var blockingQueueEntry = new CacheInfo();
             blockingQueueEntry.Connections = new[] { connection };
             blockingQueueEntry.Engine = engine;
 
-            hwm.Enqueue(blockingQueueEntry);
+            _mergeQueue.Enqueue(blockingQueueEntry);
+        }
+
+        /// <summary>
+        /// Writes the queued entries into the offline file of their engine, as they stand on the
+        /// server (no offline action); the last iteration stops the queue once it is drained.
+        /// </summary>
+        private static void ProcessQueue(BlockingQueue<CacheInfo> queue, bool lastIteration)
+        {
+            while (queue.HasItems)
+            {
+                var item = queue.Dequeue();
+                var offlineEngine = item?.Engine?.DataSource?.OfflineEngine;
+                if (offlineEngine == null)
+                    continue;
+
+                foreach (var connection in item.Connections)
+                {
+                    offlineEngine.AddOrUpdate(connection, null, null);
+                }
+            }
+
+            if (lastIteration)
+                queue.Stop();
         }
 
         public static bool OfflineFileExists(BaseOfflineEngine offlineEngine)

@@ -1,9 +1,6 @@
 namespace Daldevel.Cloud.ApiWrapper
 {
-    /// <summary>
-    /// The tokens a signed-in cloud client sends: the bearer token and the refresh token that
-    /// renews it.
-    /// </summary>
+    /// <summary>The tokens a signed-in client sends: the bearer token and the one that renews it.</summary>
     public class DaldevelLoginCredentials
     {
         public string BearerToken { get; set; }

@@ -10,6 +10,8 @@ using System.Xml.Serialization;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Services;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
     /// <summary>
@@ -538,6 +540,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// <summary>
         /// The licence token, obfuscated; LocalLicenseToken reads and writes it.
         /// </summary>
+        /// <summary>
+        /// The password of the Daldevel account, encrypted or Base64 encoded;
+        /// DaldevelAccountApplicationPassword reads and writes it.
+        /// </summary>
+        [DefaultValue("")]
+        public string SafeDaldevelAccountApplicationPassword { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The key that obfuscates the stored data sources and encrypts the two-factor values:
+        /// the application password when one is set, else the built-in default.
+        /// </summary>
+        string GetApplicationPasswordForEncryption()
+        {
+            return ApplicationPassword != null ? StringUtils.SecureStringToString(ApplicationPassword) : GetDefaultPassword();
+        }
+
         [DefaultValue("")]
         public string SafeLocalLicenseToken { get; set; } = string.Empty;
 
@@ -549,6 +567,23 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         {
             this.excludeDataSources = true;
         }
+
+        /// <summary>
+        /// Empties the data source list and drops the cached array, so the next read rebuilds it.
+        /// </summary>
+        void DataSourceListClear()
+        {
+            this.dataSourceList.Clear();
+            this.dataSourceArray = null;
+        }
+
+        /// <summary>
+        /// Platform hooks the constructor runs after setting the defaults; this version keeps
+        /// those defaults and implements neither.
+        /// </summary>
+        partial void SetCheckForUpdateType();
+
+        partial void SetDefaultSSHTerminalColor();
 
         public bool ShouldSerializeDataSourcesLegacy()
         {
@@ -584,11 +619,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         [DefaultValue(false)]
         public bool UseZipCryptoCompression { get; set; }
-
-        /// <summary>
-        /// The local templates, kept in the options.
-        /// </summary>
-        public SortableBindingList<Connection> Templates => this.templates;
 
         /// <summary>
         /// The saved report settings, as an array for XmlSerializer; the setter replaces the
