@@ -1,9 +1,9 @@
 namespace Daldevel.RemoteDesktopManager.Business
 {
     /// <summary>
-    /// Checks on the form of a licence serial. Serials are not checked against the licensing
-    /// service here: a serial is invalid only when it carries no key (blank, or nothing but
-    /// zeros and dashes).
+    /// Checks on a licence serial. The licensing algorithm is not part of this core, so no serial
+    /// can be verified here: every serial is invalid, as a licence check that can't be reached
+    /// refuses. A serial is empty when it carries no key (blank, or nothing but zeros and dashes).
     /// </summary>
     public static class License
     {
@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static bool IsInvalid(string serial)
         {
-            return IsEmptySerial(serial);
+            return true;
         }
     }
 }
