@@ -223,4 +223,9 @@ namespace Daldevel.Protocols
     public interface IDaldevelProtocolsClient : IBaseDaldevelProtocolsClient
     {
     }
+
+    /// <summary>A terminal opened through the library; nothing here calls a member of one.</summary>
+    public interface IDaldevelTerminal
+    {
+    }
 }

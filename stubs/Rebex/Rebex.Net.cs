@@ -81,4 +81,9 @@ namespace Rebex.Net
 
         public SshExceptionStatus Status { get; }
     }
+
+    /// <summary>The questions of a keyboard-interactive SSH prompt; nothing here reads one.</summary>
+    public class SshAuthenticationRequestItemCollection
+    {
+    }
 }

@@ -1,3 +1,4 @@
+using RemoteDesktopManager.AddOn;
 using Daldevel.RemoteDesktopManager.Business.Controls;
 
 namespace Daldevel.RemoteDesktopManager.Business

@@ -1,3 +1,4 @@
+using RemoteDesktopManager.AddOn;
 using System;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;

@@ -1,4 +1,5 @@
 using System;
+using Daldevel.RemoteDesktopManager;
 
 namespace Core
 {

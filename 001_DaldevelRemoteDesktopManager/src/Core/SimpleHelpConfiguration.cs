@@ -3,6 +3,7 @@ using System.Text;
 using System.Xml.Serialization;
 
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Core
 {

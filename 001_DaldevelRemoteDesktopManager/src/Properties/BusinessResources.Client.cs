@@ -6,13 +6,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
     /// </summary>
     public partial class BusinessResources
     {
-        public static string CMM001_Names
-        {
-            get
-            {
-                return ResourceManager.GetString("CMM001_Names", resourceCulture);
-            }
-        }
 
         public static string ConnectionLogMessage_Checkin
         {
@@ -302,46 +295,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionType_FileExplorer_Keyword
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_FileExplorer_Keyword", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_RDGatewayConsole
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_RDGatewayConsole", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_Shortcut
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_Shortcut", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_SmartFolder
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_SmartFolder", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_TelnetTerminal
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_TelnetTerminal", resourceCulture);
-            }
-        }
-
         public static string ConnectionType_VMwareHorizonClient
         {
             get
@@ -350,27 +303,11 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionType_WaykDen
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_WaykDen", resourceCulture);
-            }
-        }
-
         public static string CouldNotFindTheDataSource
         {
             get
             {
                 return ResourceManager.GetString("CouldNotFindTheDataSource", resourceCulture);
-            }
-        }
-
-        public static string CountryNone
-        {
-            get
-            {
-                return ResourceManager.GetString("CountryNone", resourceCulture);
             }
         }
 
@@ -406,14 +343,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string CredentialResolverConnectionType_DPS
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_DPS", resourceCulture);
-            }
-        }
-
         public static string CredentialResolverConnectionType_DpsPam
         {
             get
@@ -430,110 +359,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string CredentialResolverConnectionType_KasperskyPasswordManager
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_KasperskyPasswordManager", resourceCulture);
-            }
-        }
-
-        public static string CredentialResolverConnectionType_KeeperEnterprise
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_KeeperEnterprise", resourceCulture);
-            }
-        }
-
-        public static string CredentialResolverConnectionType_RSASecurID
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_RSASecurID", resourceCulture);
-            }
-        }
-
-        public static string CredentialResolverConnectionType_SecretServerRest
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_SecretServerRest", resourceCulture);
-            }
-        }
-
-        public static string DataEntryAlarmFormat
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryAlarmFormat", resourceCulture);
-            }
-        }
-
-        public static string DataEntryCardFormat
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryCardFormat", resourceCulture);
-            }
-        }
-
-        public static string DataEntryConnectionType_Cryptocurrency
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryConnectionType_Cryptocurrency", resourceCulture);
-            }
-        }
-
-        public static string DataEntryConnectionType_DriverLicense
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryConnectionType_DriverLicense", resourceCulture);
-            }
-        }
-
-        public static string DataEntryConnectionType_Membership
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryConnectionType_Membership", resourceCulture);
-            }
-        }
-
-        public static string DataEntryConnectionType_SocialSecurityNumber
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryConnectionType_SocialSecurityNumber", resourceCulture);
-            }
-        }
-
-        public static string DataEntryCredentialEntry
-        {
-            get
-            {
-                return ResourceManager.GetString("DataEntryCredentialEntry", resourceCulture);
-            }
-        }
-
-        public static string Ftp_NativeWithSFTP
-        {
-            get
-            {
-                return ResourceManager.GetString("Ftp_NativeWithSFTP", resourceCulture);
-            }
-        }
-
-        public static string GenericCredentials_Username
-        {
-            get
-            {
-                return ResourceManager.GetString("GenericCredentials_Username", resourceCulture);
-            }
-        }
-
         public static string Global_Script_DataSourceWrite
         {
             get
@@ -542,59 +367,11 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string KeyWord_Local
-        {
-            get
-            {
-                return ResourceManager.GetString("KeyWord_Local", resourceCulture);
-            }
-        }
-
-        public static string KeyWord_PortForward
-        {
-            get
-            {
-                return ResourceManager.GetString("KeyWord_PortForward", resourceCulture);
-            }
-        }
-
-        public static string KeyWord_Remote
-        {
-            get
-            {
-                return ResourceManager.GetString("KeyWord_Remote", resourceCulture);
-            }
-        }
-
         public static string Keyword_DaldevelPam
         {
             get
             {
                 return ResourceManager.GetString("Keyword_DaldevelPam", resourceCulture);
-            }
-        }
-
-        public static string Keyword_DaldevelPasswordServerList
-        {
-            get
-            {
-                return ResourceManager.GetString("Keyword_DaldevelPasswordServerList", resourceCulture);
-            }
-        }
-
-        public static string Keyword_Password
-        {
-            get
-            {
-                return ResourceManager.GetString("Keyword_Password", resourceCulture);
-            }
-        }
-
-        public static string Keyword_PasswordProvider
-        {
-            get
-            {
-                return ResourceManager.GetString("Keyword_PasswordProvider", resourceCulture);
             }
         }
 
@@ -619,102 +396,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("LogMessage_SyncUpdatedConnectionX", resourceCulture);
-            }
-        }
-
-        public static string PassPortal_DynamicValueBrowse_FormatDescription
-        {
-            get
-            {
-                return ResourceManager.GetString("PassPortal_DynamicValueBrowse_FormatDescription", resourceCulture);
-            }
-        }
-
-        public static string Phonetic_ArgumentSeparator
-        {
-            get
-            {
-                return ResourceManager.GetString("Phonetic_ArgumentSeparator", resourceCulture);
-            }
-        }
-
-        public static string ReportType_SQLPermission
-        {
-            get
-            {
-                return ResourceManager.GetString("ReportType_SQLPermission", resourceCulture);
-            }
-        }
-
-        public static string SCP_NAtive
-        {
-            get
-            {
-                return ResourceManager.GetString("SCP_NAtive", resourceCulture);
-            }
-        }
-
-        public static string SFTP_Native
-        {
-            get
-            {
-                return ResourceManager.GetString("SFTP_Native", resourceCulture);
-            }
-        }
-
-        public static string ServicesLabel
-        {
-            get
-            {
-                return ResourceManager.GetString("ServicesLabel", resourceCulture);
-            }
-        }
-
-        public static string UnableToRetrieveThePasswordBoxAccountList_CheckYourServerUrlCredentialsAndMasterDeviceId
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToRetrieveThePasswordBoxAccountList_CheckYourServerUrlCredentialsAndMasterDeviceId", resourceCulture);
-            }
-        }
-
-        public static string UnableToRetrieveThePasswordBoxEntry_UUIDSubscript
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToRetrieveThePasswordBoxEntry_UUIDSubscript", resourceCulture);
-            }
-        }
-
-        public static string VPNApplication_DaldevelGateway
-        {
-            get
-            {
-                return ResourceManager.GetString("VPNApplication_DaldevelGateway", resourceCulture);
-            }
-        }
-
-        public static string VPNApplication_Inherited
-        {
-            get
-            {
-                return ResourceManager.GetString("VPNApplication_Inherited", resourceCulture);
-            }
-        }
-
-        public static string VPNApplication_VPNLink
-        {
-            get
-            {
-                return ResourceManager.GetString("VPNApplication_VPNLink", resourceCulture);
-            }
-        }
-
-        public static string lblSSHTunnel
-        {
-            get
-            {
-                return ResourceManager.GetString("lblSSHTunnel", resourceCulture);
             }
         }
     }

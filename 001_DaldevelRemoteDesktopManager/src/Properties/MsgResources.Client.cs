@@ -54,14 +54,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string BackupFileNotCreated
-        {
-            get
-            {
-                return ResourceManager.GetString("BackupFileNotCreated", resourceCulture);
-            }
-        }
-
         public static string CannotEditSomethingServerVersion
         {
             get
@@ -214,14 +206,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string EntryNotFound
-        {
-            get
-            {
-                return ResourceManager.GetString("EntryNotFound", resourceCulture);
-            }
-        }
-
         public static string ErrorDetailsMessage
         {
             get
@@ -246,14 +230,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string FailedToGetOffice365TokenForUserX
-        {
-            get
-            {
-                return ResourceManager.GetString("FailedToGetOffice365TokenForUserX", resourceCulture);
-            }
-        }
-
         public static string FailedToMigrateDataSource
         {
             get
@@ -275,22 +251,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("HostCouldNotBePingedContinueOpeningSession", resourceCulture);
-            }
-        }
-
-        public static string HostEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt
-        {
-            get
-            {
-                return ResourceManager.GetString("HostEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt", resourceCulture);
-            }
-        }
-
-        public static string HostEntryHasBeenCreatedSuccesfullyAndXsessionsHaveBeenLinkedToIt
-        {
-            get
-            {
-                return ResourceManager.GetString("HostEntryHasBeenCreatedSuccesfullyAndXsessionsHaveBeenLinkedToIt", resourceCulture);
             }
         }
 
@@ -486,38 +446,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string NotificationExpiredLicense
-        {
-            get
-            {
-                return ResourceManager.GetString("NotificationExpiredLicense", resourceCulture);
-            }
-        }
-
-        public static string NotificationExpiringLicense
-        {
-            get
-            {
-                return ResourceManager.GetString("NotificationExpiringLicense", resourceCulture);
-            }
-        }
-
-        public static string NotiticationExpiredOffline
-        {
-            get
-            {
-                return ResourceManager.GetString("NotiticationExpiredOffline", resourceCulture);
-            }
-        }
-
-        public static string NotiticationExpiringOffline
-        {
-            get
-            {
-                return ResourceManager.GetString("NotiticationExpiringOffline", resourceCulture);
-            }
-        }
-
         public static string OnePasswordLockedWornInvalid
         {
             get
@@ -670,142 +598,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string SecurityWeakness_AESForZipEncryption
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_AESForZipEncryption", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_AllowOffline
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_AllowOffline", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_ApplicationPasswordEncryption
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_ApplicationPasswordEncryption", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_CustomUserPasswordExpiration
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_CustomUserPasswordExpiration", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_EnableHttpsRecommendation
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_EnableHttpsRecommendation", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_EnableSQTDERecommendation
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_EnableSQTDERecommendation", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_EnableSSLForSQLServerRecommendation
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_EnableSSLForSQLServerRecommendation", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_EnforceMfaRecommendation
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_EnforceMfaRecommendation", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_IgnoreAppCertificateErrors
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_IgnoreAppCertificateErrors", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_LogUserVaultActivities
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_LogUserVaultActivities", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_MasterkeyConfigured
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_MasterkeyConfigured", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_MinimalVersion
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_MinimalVersion", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_MinimalVersionX
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_MinimalVersionX", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_RDPAuthenticationLevel
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_RDPAuthenticationLevel", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_RestrictedVaultCreationRecommendation
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_RestrictedVaultCreationRecommendation", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_UsingASecurityProviderIsNotRecommendedWithX
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_UsingASecurityProviderIsNotRecommendedWithX", resourceCulture);
-            }
-        }
-
-        public static string SecurityWeakness_UsingASecurityProviderIsRecommended
-        {
-            get
-            {
-                return ResourceManager.GetString("SecurityWeakness_UsingASecurityProviderIsRecommended", resourceCulture);
-            }
-        }
-
         public static string SelectUsers
         {
             get
@@ -902,22 +694,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string TheKeyIsEitherEmptyOrContainsInvalidCharacters
-        {
-            get
-            {
-                return ResourceManager.GetString("TheKeyIsEitherEmptyOrContainsInvalidCharacters", resourceCulture);
-            }
-        }
-
-        public static string TheOTPAttachedToThisRecordCouldNotBeFound
-        {
-            get
-            {
-                return ResourceManager.GetString("TheOTPAttachedToThisRecordCouldNotBeFound", resourceCulture);
-            }
-        }
-
         public static string TheOnePasswordVaultDoesntExist
         {
             get
@@ -1006,30 +782,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ThereWasAnErrorConnectingToTheDatabase
-        {
-            get
-            {
-                return ResourceManager.GetString("ThereWasAnErrorConnectingToTheDatabase", resourceCulture);
-            }
-        }
-
-        public static string ThereWasAnErrorGeneratingTheCode
-        {
-            get
-            {
-                return ResourceManager.GetString("ThereWasAnErrorGeneratingTheCode", resourceCulture);
-            }
-        }
-
-        public static string ThereWasAnErrorParsingTheOTPData
-        {
-            get
-            {
-                return ResourceManager.GetString("ThereWasAnErrorParsingTheOTPData", resourceCulture);
-            }
-        }
-
         public static string ThereWasAnErrorParsingTheResponse
         {
             get
@@ -1102,14 +854,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string UnableToConnectToDaldevelPasswordServer
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToConnectToDaldevelPasswordServer", resourceCulture);
-            }
-        }
-
         public static string UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid
         {
             get
@@ -1134,14 +878,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string UnableToFindRepositoryPleaseVerifyYourSettings
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToFindRepositoryPleaseVerifyYourSettings", resourceCulture);
-            }
-        }
-
         public static string UnableToFindSecretSlugXWithValueY
         {
             get
@@ -1163,22 +899,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("UnableToFindThePrivateKeyXDoYouWantToSelectAnotherPrivateKey", resourceCulture);
-            }
-        }
-
-        public static string UnableToFindThePrivateVaultDataSource
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToFindThePrivateVaultDataSource", resourceCulture);
-            }
-        }
-
-        public static string UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry", resourceCulture);
             }
         }
 
@@ -1246,14 +966,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string UnableToResolveTheOTPMakeSureYouHaveTheXPermission
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToResolveTheOTPMakeSureYouHaveTheXPermission", resourceCulture);
-            }
-        }
-
         public static string UnableToRetrieveBackupFileNameInformation
         {
             get
@@ -1291,14 +1003,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("UnableToSaveTheDocumentAnUnknownErrorOccurred", resourceCulture);
-            }
-        }
-
-        public static string UnexpectedIssueOffice365ToAutomaticallyOpenUserX
-        {
-            get
-            {
-                return ResourceManager.GetString("UnexpectedIssueOffice365ToAutomaticallyOpenUserX", resourceCulture);
             }
         }
 
@@ -1387,14 +1091,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("YouDoNotHaveCheckOutPermissionsOnThisPrivilegedAccount", resourceCulture);
-            }
-        }
-
-        public static string YouDoNotHaveThePermissionToAddEntriesInTheRootOrTheCurrentGroup
-        {
-            get
-            {
-                return ResourceManager.GetString("YouDoNotHaveThePermissionToAddEntriesInTheRootOrTheCurrentGroup", resourceCulture);
             }
         }
 

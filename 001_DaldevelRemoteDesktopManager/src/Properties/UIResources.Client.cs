@@ -70,14 +70,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string gbConnectionLogID
-        {
-            get
-            {
-                return ResourceManager.GetString("gbConnectionLogID", resourceCulture);
-            }
-        }
-
         public static string gbExpiredEntries
         {
             get
@@ -91,78 +83,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("gbExpiringEntries", resourceCulture);
-            }
-        }
-
-        public static string gbKeeperPassword
-        {
-            get
-            {
-                return ResourceManager.GetString("gbKeeperPassword", resourceCulture);
-            }
-        }
-
-        public static string gbLinux
-        {
-            get
-            {
-                return ResourceManager.GetString("gbLinux", resourceCulture);
-            }
-        }
-
-        public static string gbMacOS
-        {
-            get
-            {
-                return ResourceManager.GetString("gbMacOS", resourceCulture);
-            }
-        }
-
-        public static string gbMachineUser
-        {
-            get
-            {
-                return ResourceManager.GetString("gbMachineUser", resourceCulture);
-            }
-        }
-
-        public static string gbMyPersonalCredentials
-        {
-            get
-            {
-                return ResourceManager.GetString("gbMyPersonalCredentials", resourceCulture);
-            }
-        }
-
-        public static string gbMyPrivilegedAccount
-        {
-            get
-            {
-                return ResourceManager.GetString("gbMyPrivilegedAccount", resourceCulture);
-            }
-        }
-
-        public static string gbOnePasswordMyAccountSettings
-        {
-            get
-            {
-                return ResourceManager.GetString("gbOnePasswordMyAccountSettings", resourceCulture);
-            }
-        }
-
-        public static string gbOneTimePassword
-        {
-            get
-            {
-                return ResourceManager.GetString("gbOneTimePassword", resourceCulture);
-            }
-        }
-
-        public static string gbOverdueTasks
-        {
-            get
-            {
-                return ResourceManager.GetString("gbOverdueTasks", resourceCulture);
             }
         }
 
@@ -190,14 +110,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string gbSQLPermissionReport
-        {
-            get
-            {
-                return ResourceManager.GetString("gbSQLPermissionReport", resourceCulture);
-            }
-        }
-
         public static string gbSubConnection
         {
             get
@@ -206,35 +118,11 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string gbTicketNumber
-        {
-            get
-            {
-                return ResourceManager.GetString("gbTicketNumber", resourceCulture);
-            }
-        }
-
         public static string gbUpcomingTasks
         {
             get
             {
                 return ResourceManager.GetString("gbUpcomingTasks", resourceCulture);
-            }
-        }
-
-        public static string gbVault
-        {
-            get
-            {
-                return ResourceManager.GetString("gbVault", resourceCulture);
-            }
-        }
-
-        public static string gbXInMemory
-        {
-            get
-            {
-                return ResourceManager.GetString("gbXInMemory", resourceCulture);
             }
         }
 
@@ -294,22 +182,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string lblDontShowThisMessageAgain
-        {
-            get
-            {
-                return ResourceManager.GetString("lblDontShowThisMessageAgain", resourceCulture);
-            }
-        }
-
-        public static string lblGrantDeny
-        {
-            get
-            {
-                return ResourceManager.GetString("lblGrantDeny", resourceCulture);
-            }
-        }
-
         public static string lblLayout
         {
             get
@@ -339,14 +211,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("lblLessThanXMonths", resourceCulture);
-            }
-        }
-
-        public static string lblNothingToShow
-        {
-            get
-            {
-                return ResourceManager.GetString("lblNothingToShow", resourceCulture);
             }
         }
 
@@ -390,14 +254,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string lblPublicAddress
-        {
-            get
-            {
-                return ResourceManager.GetString("lblPublicAddress", resourceCulture);
-            }
-        }
-
         public static string lblRegisterProduct
         {
             get
@@ -411,14 +267,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("lblRequestedByX", resourceCulture);
-            }
-        }
-
-        public static string lblRevoke
-        {
-            get
-            {
-                return ResourceManager.GetString("lblRevoke", resourceCulture);
             }
         }
 
@@ -438,14 +286,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string lblSortBy
-        {
-            get
-            {
-                return ResourceManager.GetString("lblSortBy", resourceCulture);
-            }
-        }
-
         public static string lblSystemSettings
         {
             get
@@ -459,14 +299,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("lblTenantID", resourceCulture);
-            }
-        }
-
-        public static string lblThePassphraseIsInvalid
-        {
-            get
-            {
-                return ResourceManager.GetString("lblThePassphraseIsInvalid", resourceCulture);
             }
         }
 
@@ -534,27 +366,131 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string mnuExtractHostEntry
+        public static string N__CacheVersion__colon_
         {
             get
             {
-                return ResourceManager.GetString("mnuExtractHostEntry", resourceCulture);
+                return ResourceManager.GetString("N__CacheVersion__colon_", resourceCulture);
             }
         }
 
-        public static string pnlHostEntry
+        public static string N__ClientMinVersion__colon_
         {
             get
             {
-                return ResourceManager.GetString("pnlHostEntry", resourceCulture);
+                return ResourceManager.GetString("N__ClientMinVersion__colon_", resourceCulture);
             }
         }
 
-        public static string tooltip_terminal_portForwardingExportHtmlIE
+        public static string N__Contact_ContactCount_
         {
             get
             {
-                return ResourceManager.GetString("tooltip_terminal_portForwardingExportHtmlIE", resourceCulture);
+                return ResourceManager.GetString("N__Contact_ContactCount_", resourceCulture);
+            }
+        }
+
+        public static string N__Credential_CredentialCount_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__Credential_CredentialCount_", resourceCulture);
+            }
+        }
+
+        public static string N__DataEntry_DataEntryCount_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__DataEntry_DataEntryCount_", resourceCulture);
+            }
+        }
+
+        public static string N__Document_DocumentCount_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__Document_DocumentCount_", resourceCulture);
+            }
+        }
+
+        public static string N__FileSize_colon
+        {
+            get
+            {
+                return ResourceManager.GetString("N__FileSize_colon", resourceCulture);
+            }
+        }
+
+        public static string N__Folder_GroupCount_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__Folder_GroupCount_", resourceCulture);
+            }
+        }
+
+        public static string N__LinkedVariableSummary_colon_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__LinkedVariableSummary_colon_", resourceCulture);
+            }
+        }
+
+        public static string N__OfflineFileSize_colon
+        {
+            get
+            {
+                return ResourceManager.GetString("N__OfflineFileSize_colon", resourceCulture);
+            }
+        }
+
+        public static string N__Offline_colon
+        {
+            get
+            {
+                return ResourceManager.GetString("N__Offline_colon", resourceCulture);
+            }
+        }
+
+        public static string N__ScriptTool_SessionScriptToolCount_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__ScriptTool_SessionScriptToolCount_", resourceCulture);
+            }
+        }
+
+        public static string N__Security_colon
+        {
+            get
+            {
+                return ResourceManager.GetString("N__Security_colon", resourceCulture);
+            }
+        }
+
+        public static string N__ServerVersion__colon_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__ServerVersion__colon_", resourceCulture);
+            }
+        }
+
+        public static string N__Session_SessionCount_
+        {
+            get
+            {
+                return ResourceManager.GetString("N__Session_SessionCount_", resourceCulture);
+            }
+        }
+
+        public static string N__SupportFileSize_colon
+        {
+            get
+            {
+                return ResourceManager.GetString("N__SupportFileSize_colon", resourceCulture);
             }
         }
     }

@@ -199,10 +199,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			builder.AppendLine("Repository: " + RepositoryManager.RepositoryID);
 			builder.AppendLine("Type: " + DataSourceManager.m_.TypeName);
 
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__SupportFileSize_colon)} {FormatManager.FormatByteToString(this.GetTotalFileSizeSupportTable(), false, false)}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__OfflineFileSize_colon)} {FormatManager.FormatByteToString(this.GetTotalFileSizeOfflineTable(), false, false)}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__FileSize_colon)} {FormatManager.FormatByteToString(this.GetTotalFileSizeMainTable(), false, false)}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Security_colon)} {(DataSourceManager.m_.Security.IsConnectionSecured ? string.Format("{0} {1}", DataSourceManager.m_.Security.ConnectionProtocol, Properties.UIResources.lblSecured) : DataSourceManager.m_.Security.ConnectionProtocol)}");
+			builder.AppendLine($"{Properties.UIResources.N__SupportFileSize_colon} {FormatManager.FormatByteToString(this.GetTotalFileSizeSupportTable(), false, false)}");
+			builder.AppendLine($"{Properties.UIResources.N__OfflineFileSize_colon} {FormatManager.FormatByteToString(this.GetTotalFileSizeOfflineTable(), false, false)}");
+			builder.AppendLine($"{Properties.UIResources.N__FileSize_colon} {FormatManager.FormatByteToString(this.GetTotalFileSizeMainTable(), false, false)}");
+			builder.AppendLine($"{Properties.UIResources.N__Security_colon} {(DataSourceManager.m_.Security.IsConnectionSecured ? string.Format("{0} {1}", DataSourceManager.m_.Security.ConnectionProtocol, Properties.UIResources.lblSecured) : DataSourceManager.m_.Security.ConnectionProtocol)}");
 
 			bool allowBrowserOffline = OfflineManager.AllowOffline(OfflineMode.Browser);
 			bool allowDatabaseOffline = OfflineManager.AllowOffline(OfflineMode.Database);
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// would show values from an earlier run.
 			stats.GenerateExtendedStats();
 
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Offline_colon)} {strCandidate}");
+			builder.AppendLine($"{Properties.UIResources.N__Offline_colon} {strCandidate}");
 			builder.AppendLine("Allow connection states: " + engine.DataSourceSettings.AllowConnectionStates.ToString());
 			builder.AppendLine();
 			builder.AppendLine(string.Format("Repository count: {0}", engine.DataSource.Security.GetRepositoryCount()));
@@ -248,16 +248,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			long totalItems = stats.SessionCount + stats.DataEntryCount + stats.CredentialCount + stats.SubConnectionCount + stats.DocumentCount + stats.ContactCount;
             
 			builder.AppendLine(string.Format("{0} root item(s) ({1} item(s))", engine.Connections.Length, stats.ItemCount));
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Session_SessionCount_)}: {stats.SessionCount}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__DataEntry_DataEntryCount_)}: {stats.DataEntryCount}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Credential_CredentialCount_)}: {stats.CredentialCount}");
+			builder.AppendLine($"{Properties.UIResources.N__Session_SessionCount_}: {stats.SessionCount}");
+			builder.AppendLine($"{Properties.UIResources.N__DataEntry_DataEntryCount_}: {stats.DataEntryCount}");
+			builder.AppendLine($"{Properties.UIResources.N__Credential_CredentialCount_}: {stats.CredentialCount}");
 			builder.AppendLine($"Sub connections: {stats.SubConnectionCount}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Document_DocumentCount_)}: {stats.DocumentCount}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Contact_ContactCount_)}: {stats.ContactCount}");
+			builder.AppendLine($"{Properties.UIResources.N__Document_DocumentCount_}: {stats.DocumentCount}");
+			builder.AppendLine($"{Properties.UIResources.N__Contact_ContactCount_}: {stats.ContactCount}");
 			builder.AppendLine($"Expanded total: {totalItems}");
 			builder.AppendLine();
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__ScriptTool_SessionScriptToolCount_)}: {stats.SessionScriptToolCount}");
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__Folder_GroupCount_)}: {stats.GroupCount}");
+			builder.AppendLine($"{Properties.UIResources.N__ScriptTool_SessionScriptToolCount_}: {stats.SessionScriptToolCount}");
+			builder.AppendLine($"{Properties.UIResources.N__Folder_GroupCount_}: {stats.GroupCount}");
 			// Sub connections are already part of the expanded total, so they are subtracted back
 			// out while script tools and groups are added. For example, 10 sessions, 2 credentials
 			// and 3 sub connections give an expanded total of 15; with 1 script tool and 4 groups
@@ -272,13 +272,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 			if (stats.Variables != null && stats.Variables.Any())
 			{
-				builder.AppendLine(string.Format("{0}", Business.Resources.UIResources.GetString(UIResources.N__LinkedVariableSummary_colon_)));
+				builder.AppendLine(string.Format("{0}", Properties.UIResources.N__LinkedVariableSummary_colon_));
 				stats.Variables.ForEach(x => builder.AppendLine(string.Format("{0}[{1}]", x.VariableName, x.Count)));
 				builder.AppendLine(string.Empty);
 			}
 			
 			// Cache Version
-			builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__CacheVersion__colon_)} {engine.DataSource.ConnectionCacheVersion.ToHex(false)}");
+			builder.AppendLine($"{Properties.UIResources.N__CacheVersion__colon_} {engine.DataSource.ConnectionCacheVersion.ToHex(false)}");
             // Server versions are queried only for stores that are not advanced data sources.
             if (!engine.DataSource.IsAdvancedDataSource)
             {
@@ -291,8 +291,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					// come back. Any other non-empty length prints nothing.
 					if (versions.Length == 2)
                     {
-						builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__ServerVersion__colon_)} {versions[0].ToHex(false)}");
-						builder.AppendLine($"{Business.Resources.UIResources.GetString(UIResources.N__ClientMinVersion__colon_)} {versions[1].ToHex(false)}");
+						builder.AppendLine($"{Properties.UIResources.N__ServerVersion__colon_} {versions[0].ToHex(false)}");
+						builder.AppendLine($"{Properties.UIResources.N__ClientMinVersion__colon_} {versions[1].ToHex(false)}");
 					}
 				}                
             }            

@@ -6,6 +6,7 @@ using System.Text;
 using Daldevel.RemoteDesktopManager;
 using Daldevel.RemoteDesktopManager.Business;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Core.Remoting
 {
@@ -113,7 +114,7 @@ namespace Core.Remoting
             {
                 if (connection.ConnectionType != ConnectionType.DataEntry && connection.ConnectionType != ConnectionType.Credential) continue;
 
-                if (connection.ConnectionType == ConnectionType.Credential && connection.Credentials.CredentialType != CredentialType.Inherited) continue;
+                if (connection.ConnectionType == ConnectionType.Credential && connection.Credentials.CredentialType != CredentialResolverConnectionType.Default) continue;
 
                 builder.AppendLine(connection.ID + "|" + AppendParentPath(EscapePath(connection.Group.Replace("/", @"\")), EscapePath(connection.Name)) + "|" + connection.HostUserNameValue);
             }

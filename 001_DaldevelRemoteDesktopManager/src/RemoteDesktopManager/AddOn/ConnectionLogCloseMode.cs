@@ -7,6 +7,12 @@ namespace RemoteDesktopManager.AddOn
 	{
 		Off,
 		Automatic,
-		Manual
+		Manual,
+		None,
+		External,
+		Session,
+		CloseChild,
+		ProcessName,
+		IntegratedAutomatically
 	}
 }

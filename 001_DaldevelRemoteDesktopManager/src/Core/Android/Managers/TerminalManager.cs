@@ -217,14 +217,14 @@ namespace Core.Android.Managers
             }
 
             tc.AutoWrap = pc.AutoWrap == TelnetAutoWrapMode.On ? TerminalAutoWrap.On : TerminalAutoWrap.Off;
-            tc.LocalEcho = pc.LocalEcho ? TerminalLocalEcho.Force : TerminalLocalEcho.Auto;
+            tc.LocalEcho = pc.LocalEcho ? TerminalLocalEcho.On : TerminalLocalEcho.Auto;
 
             tc.ForceNonDestructiveBackspace = pc.ForceNonDestructiveBackspace;
             tc.ImplicitCRinLF = pc.ImplicitCarriageReturnInLineFeed;
             tc.MaxScrollbackLines = pc.HistoryMaxLength;
             tc.CursorKeyMode = pc.CursorKeyMode == TelnetCursorKeyMode.Application ? TerminalCursorKeyMode.Application : TerminalCursorKeyMode.Normal;
-            tc.BackspaceKeyMode = pc.BackspaceSequence == TelnetBackspaceSequence.AsciiDelete ? TerminalBackspaceKeyMode.AsciiDelete : TerminalBackspaceKeyMode.AsciiBackspace;
-            tc.HomeEndKeyMode = pc.HomeEndKeysMode == TelnetHomeEndKeysMode.Standard ? TerminalHomeEndKeyMode.Standard : TerminalHomeEndKeyMode.ReadLine;
+            tc.BackspaceKeyMode = pc.BackspaceSequence == TelnetBackspaceSequence.Del ? TerminalBackspaceKeyMode.ControlQuestionMark : TerminalBackspaceKeyMode.ControlH;
+            tc.HomeEndKeyMode = pc.HomeEndKeysMode == TelnetHomeEndKeysMode.Standard ? TerminalHomeEndKeyMode.Standard : TerminalHomeEndKeyMode.Rxvt;
 
             switch (pc.FunctionKeysMode)
             {

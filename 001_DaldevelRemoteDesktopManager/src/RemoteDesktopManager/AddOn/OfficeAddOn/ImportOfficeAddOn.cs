@@ -6,6 +6,8 @@ using Daldevel.RemoteDesktopManager.Properties;
 
 namespace RemoteDesktopManager.AddOn.OfficeAddOn
 {
+	using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
 	public class ImportOfficeAddOn
 		: BaseSessionImportAddOn
 	{
