@@ -10,6 +10,7 @@ namespace RemoteDesktopManager.AddOn
 		Other,
 		System,
 		CloudExplorer,
-		Document
+		Document,
+		Local
 	}
 }
