@@ -129,6 +129,25 @@ namespace Daldevel.RemoteDesktopManager
 		Repository,
 		RDGatewayConsole,
 		SmartFolder,
-		WaykDen
+		WaykDen,
+		// Names the callers use for the kinds above.
+		Unknown = Undefined,
+		FTP = Ftp,
+		SFTP = Sftp,
+		SFTPFileTransferProtocol = Sftp,
+		SCP = Scp,
+		SupRemoteSCP = Scp,
+		PuttySession = Putty,
+		PuttyTel = Putty,
+		Terminal = TerminalConsole,
+		SSHKey = TerminalConsole,
+		SSH = SSHShell,
+		RDP = RDPConfigured,
+		RDGateway = RDGatewayConsole,
+		CredentialEntry = Credential,
+		Credentials = Credential,
+		Folder = Group,
+		RootConnection = Root,
+		WebDAV = WebDav
 	}
 }

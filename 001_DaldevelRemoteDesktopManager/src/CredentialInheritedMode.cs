@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default = 0,
 		Parent = 1,
-		Folder = 2
+		Folder = 2,
+		// The name the credential resolvers use for the member above.
+		InheritFromParent = Parent
 	}
 }

@@ -22,6 +22,14 @@ namespace Daldevel.RemoteDesktopManager
 		SendKeys = DataEntrySendKey,
 		RDGateway = RemoteDesktopGateway,
 		SessionTool = Tools,
-		ConnectionCredential = Session
+		ConnectionCredential = Session,
+		/// <summary>No destination: the credentials are only resolved, nothing of the owner is filled.</summary>
+		None = 10,
+		Ignore = None,
+		Real = Session,
+		Default = Session,
+		Current = Session,
+		Gateway = RemoteDesktopGateway,
+		RDPGateway = RemoteDesktopGateway
 	}
 }

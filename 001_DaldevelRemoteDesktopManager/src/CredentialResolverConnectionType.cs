@@ -59,6 +59,16 @@ namespace Daldevel.RemoteDesktopManager
 		Keeper,
 		RSASecurID,
 		SecretServerRest,
-		DaldevelPasswordServerList
+		DaldevelPasswordServerList,
+		ApiKey,
+		AzureServicePrincipal,
+		Centrify,
+		BrarovanPamServerList,
+		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
+		Undefined = -1,
+		// Names the callers use for the members above.
+		Unknown = Undefined,
+		None = Default,
+		Shared = Default
 	}
 }

@@ -587,7 +587,14 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         ByName,
-        Prompt
+        Prompt,
+        SecretSlug,
+        // Names the callers use for the members above.
+        SecretId = Default,
+        Query = ByName,
+        Filter = ByName,
+        ConnectionName = Prompt,
+        None = Prompt
     }
 
     public enum SecretServerCredentialMode

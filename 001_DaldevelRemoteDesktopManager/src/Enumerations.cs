@@ -376,7 +376,9 @@ namespace Daldevel.RemoteDesktopManager
 		User,
 		Local,
 		SearchMode,
-		All
+		All,
+		// The name the credential resolvers use for the override that applies (user or local).
+		Credential = All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -812,6 +814,12 @@ namespace Daldevel.RemoteDesktopManager
 		ProxyModeDetect = 2,
 		ProxyModeDefault = 3,
 		NoneDetect = 4,
+		// Names the callers use for the members above.
+		DoNotUse = ProxyModeNoneDirect,
+		Always = ModeDirect,
+		Use = ModeDirect,
+		Detect = ProxyModeDetect,
+		Default = ProxyModeDefault,
 	}
 
 	/// <summary>

@@ -3,7 +3,7 @@ using Daldevel.RemoteDesktopManager.Business.Connectors.Results;
 using static Daldevel.RemoteDesktopManager.Business.JumpMessage;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Entities;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager

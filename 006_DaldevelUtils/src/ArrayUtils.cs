@@ -146,4 +146,10 @@ namespace Daldevel.Utils
             return result;
         }
     }
+
+    /// <summary>One shared empty array of each element type.</summary>
+    public static class ArrayUtils<T>
+    {
+        public static readonly T[] Empty = new T[0];
+    }
 }

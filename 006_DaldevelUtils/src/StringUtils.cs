@@ -42,7 +42,9 @@ namespace Daldevel.Utils
 
         public static bool IsNullOrEmptyTrim(string value) => value == null || value.Trim().Length == 0;
 
-        public static bool AreCaseInsensitiveEquals(string first, string second)
+        public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
+
+        public static bool AreCaseInsensitiveEquals(this string first, string second)
         {
             return string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
         }
@@ -109,7 +111,7 @@ namespace Daldevel.Utils
             return new string(chars);
         }
 
-        public static string RemoveQuotes(string value)
+        public static string RemoveQuotes(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {

@@ -7,7 +7,7 @@ using System.IO;
 using RemoteDesktopManager.AddOn;
 using System.Timers;
 using Daldevel.RemoteDesktopManager.Properties;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

@@ -1,6 +1,6 @@
 namespace Daldevel.RemoteDesktopManager.Business
 {
-    using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.RemoteDesktopManager.Properties;
 

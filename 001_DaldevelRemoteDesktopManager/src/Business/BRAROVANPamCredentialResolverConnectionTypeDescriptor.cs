@@ -1,6 +1,6 @@
 using System;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 

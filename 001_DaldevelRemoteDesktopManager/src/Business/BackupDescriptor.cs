@@ -1,6 +1,6 @@
 using Daldevel.Drawing;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Business.Entities;

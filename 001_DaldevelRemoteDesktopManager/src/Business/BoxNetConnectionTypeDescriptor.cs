@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // per-connection values are ignored.
             if (connection.BoxNet.UseMyAccountSettings)
             {
-                return DataSourceService.UserSettings.BoxNetPassword;
+                return Kernel.DataSourceService.UserSettings.BoxNetPassword;
             }
             else
             {
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (connection.BoxNet.UseMyAccountSettings)
             {
-                return DataSourceService.UserSettings.BoxNetUsername;
+                return Kernel.DataSourceService.UserSettings.BoxNetUsername;
             }
             else
             {

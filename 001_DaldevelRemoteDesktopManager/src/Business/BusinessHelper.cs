@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             catch (Exception exception)
             {
                 LogManager.LogSilentErrorWithoutErrorHandling(exception);
-                UIService.ShowErrorMessage(MsgResources.UnableToOpenAnErrorHasOccured);
+                Kernel.UIService.ShowErrorMessage(MsgResources.UnableToOpenAnErrorHasOccured);
             }
             return false;
         }

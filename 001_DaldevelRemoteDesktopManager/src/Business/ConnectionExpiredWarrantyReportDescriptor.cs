@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using HandlebarsDotNet;
 
@@ -53,13 +53,13 @@ namespace Daldevel.RemoteDesktopManager.Business
          Handlebars.RegisterTemplate("handlebarsSvgIcon", svgIcon);
          HandlebarsEq();
 
-         var template = Handlebars.Compile(ReportService.GetResourceContent(ReportService.ConnectionWarrantyExpiredTemplate));
+         var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.ConnectionWarrantyExpiredTemplate));
 
          // Data pairs the open URI with a display name, and the URI stands in when NameExpanded is
          // null. A missing warranty date shows as empty, and its remaining time is measured from
          // today. With excludeGroup true, expired entries show the expired notice instead of a
          // remaining time.
-         var array = (from expire in expired select new { Image = GetImageFromConnection(expire), Data = new[] { NavigationInternalService.GenerateOpenConnectionUri(expire), expire.NameExpanded ?? NavigationInternalService.GenerateOpenConnectionUri(expire) }, Folder = "enterprise://" + expire.GroupMain, Type = expire.GetTypeWithoutPrefix(), WarrantyDate = expire.MetaInformation.Warranty == null ? string.Empty : expire.MetaInformation.Warranty.Value.ToString(FormatManager.GetDateFormat()), Expiration = !excludeGroup || !expire.IsExpiredWarranty ? FormatManager.GetRemaining(expire.MetaInformation.Warranty ?? DateTime.Today) : Properties.MsgResources.NotiticationExpiredWarranty }).ToArray();
+         var array = (from expire in expired select new { Image = GetImageFromConnection(expire), Data = new[] { Kernel.NavigationInternalService.GenerateOpenConnectionUri(expire), expire.NameExpanded ?? Kernel.NavigationInternalService.GenerateOpenConnectionUri(expire) }, Folder = "enterprise://" + expire.GroupMain, Type = expire.GetTypeWithoutPrefix(), WarrantyDate = expire.MetaInformation.Warranty == null ? string.Empty : expire.MetaInformation.Warranty.Value.ToString(FormatManager.GetDateFormat()), Expiration = !excludeGroup || !expire.IsExpiredWarranty ? FormatManager.GetRemaining(expire.MetaInformation.Warranty ?? DateTime.Today) : Properties.MsgResources.NotiticationExpiredWarranty }).ToArray();
          // Header holds six captions while each row carries five fields besides Image; the
          // template decides how they line up.
          var temp2 = new

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using HandlebarsDotNet;
 
@@ -43,13 +43,13 @@ namespace Daldevel.RemoteDesktopManager.Business
          Handlebars.RegisterTemplate("handlebarsSvgIcon", svgIcon);
          HandlebarsEq();
 
-         var template = Handlebars.Compile(ReportService.GetResourceContent(ReportService.ConnectionReportTemplate));
+         var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.ConnectionReportTemplate));
 
          // The open URI replaces the display name when NameExpanded is null. The folder is
          // prefixed with the enterprise scheme so the template can render it as a link.
          var array = (from expire in result
             let image = GetImageFromConnection(expire)
-            let Data = new[] { NavigationInternalService.GenerateOpenConnectionUri(expire), expire.NameExpanded ?? NavigationInternalService.GenerateOpenConnectionUri(expire) }
+            let Data = new[] { Kernel.NavigationInternalService.GenerateOpenConnectionUri(expire), expire.NameExpanded ?? Kernel.NavigationInternalService.GenerateOpenConnectionUri(expire) }
             let Folder = "enterprise://" + expire.GroupMain
             let Type = expire.GetTypeWithoutPrefix()
             let Description = expire.Description

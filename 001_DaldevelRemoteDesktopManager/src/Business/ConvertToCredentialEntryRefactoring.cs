@@ -9,7 +9,7 @@ using Daldevel.Resources.Language;
 using Daldevel.Utils;
 using System;
 using System.Linq;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 // ReSharper disable once CheckNamespace
 namespace Daldevel.RemoteDesktopManager.Business

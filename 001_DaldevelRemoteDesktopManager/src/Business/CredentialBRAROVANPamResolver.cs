@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Daldevel.RemoteDesktopManager.Properties;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Models.DPS;
 

@@ -38,11 +38,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // disable them; otherwise the entry's own values apply.
                 if (useMyAccountSettings && !Daldevel.RemoteDesktopManager.Managers.PolicyManager.Policy.DisableMyAccountSettings)
                 {
-                    bitwardenAuthenticationMode = AccountSettingsManager.Current.BitwardenAuthenticationMode;
+                    bitwardenAuthenticationMode = MyAccountSettingsManager.Settings.BitwardenAuthenticationMode;
 
                     // Settings count as incomplete when a browser mode has no user name or API
                     // mode has no client ID.
-                    if ((AccountSettingsManager.Current.BitwardenAuthenticationMode == BitwardenAuthenticationMode.Browser || AccountSettingsManager.Current.BitwardenAuthenticationMode == BitwardenAuthenticationMode.BrowserCLI) && string.IsNullOrEmpty(AccountSettingsManager.Current.BitwardenUsername) || AccountSettingsManager.Current.BitwardenAuthenticationMode == BitwardenAuthenticationMode.API && string.IsNullOrEmpty(AccountSettingsManager.Current.BitwardenClientID))
+                    if ((MyAccountSettingsManager.Settings.BitwardenAuthenticationMode == BitwardenAuthenticationMode.Browser || MyAccountSettingsManager.Settings.BitwardenAuthenticationMode == BitwardenAuthenticationMode.BrowserCLI) && string.IsNullOrEmpty(MyAccountSettingsManager.Settings.BitwardenUsername) || MyAccountSettingsManager.Settings.BitwardenAuthenticationMode == BitwardenAuthenticationMode.API && string.IsNullOrEmpty(MyAccountSettingsManager.Settings.BitwardenClientID))
                     {
                         // The settings dialog is only offered in ModelOnly mode; any other mode
                         // gives up instead of prompting.
@@ -55,11 +55,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // Values are read again after the dialog, because the user may have changed
                     // the authentication mode or filled in missing fields.
-                    bitwardenAuthenticationMode = AccountSettingsManager.Current.BitwardenAuthenticationMode;
-                    email = AccountSettingsManager.Current.BitwardenUsername;
-                    password = AccountSettingsManager.Current.BitwardenPassword;
-                    clientId = AccountSettingsManager.Current.BitwardenClientID;
-                    clientSecret = AccountSettingsManager.Current.BitwardenClientSecret;
+                    bitwardenAuthenticationMode = MyAccountSettingsManager.Settings.BitwardenAuthenticationMode;
+                    email = MyAccountSettingsManager.Settings.BitwardenUsername;
+                    password = MyAccountSettingsManager.Settings.BitwardenPassword;
+                    clientId = MyAccountSettingsManager.Settings.BitwardenClientID;
+                    clientSecret = MyAccountSettingsManager.Settings.BitwardenClientSecret;
                 }
                 else
                 {

@@ -2,7 +2,7 @@ using System;
 using Daldevel.RemoteDesktopManager.Business.Models.DPS;
 using Newtonsoft.Json;
 using Daldevel.RemoteDesktopManager.Properties;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 

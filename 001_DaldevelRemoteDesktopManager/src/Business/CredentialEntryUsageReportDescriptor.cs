@@ -1,4 +1,4 @@
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 
@@ -39,10 +39,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             switch (theme)
             {
                 case WindowsUITheme.Light:
-                    css = GetCssText(ReportService.CredentialEntryUsageReportStyle, ReportID, true);
+                    css = GetCssText(Kernel.ReportService.CredentialEntryUsageReportStyle, ReportID, true);
                     break;
                 default:
-                    css = GetCssText(ReportService.CredentialEntryUsageReportDarkStyle, ReportID, true);
+                    css = GetCssText(Kernel.ReportService.CredentialEntryUsageReportDarkStyle, ReportID, true);
                     break;
             }
 
@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             string svgIcon = GetSvgIcon();
             HandlebarsDotNet.Handlebars.RegisterTemplate("svgIcon", svgIcon);
 
-            var template = HandlebarsDotNet.Handlebars.Compile(ReportService.GetResourceContent(ReportService.CredentialEntryUsageReportTemplate));
+            var template = HandlebarsDotNet.Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.CredentialEntryUsageReportTemplate));
 
             System.Collections.Generic.List<System.Collections.ArrayList> datas = new System.Collections.Generic.List<System.Collections.ArrayList>();
 

@@ -367,5 +367,22 @@ namespace RemoteDesktopManager.AddOn
         public string OTPAccountName { get; set; }
 
         public string OTPApplicationName { get; set; }
+
+        /// <summary>
+        /// What the resolver found beside the secrets (the account's e-mail and user principal
+        /// name, the domain of a private key's own credentials) and the rights it grants on the
+        /// password; the rights stay granted unless a resolver withdraws them.
+        /// </summary>
+        public string AssociatedEmail { get; set; }
+
+        public string UPN { get; set; }
+
+        public string PrivateKeyOverrideDomain { get; set; }
+
+        public bool CanViewPassword { get; set; } = true;
+
+        public bool CanUsePassword { get; set; } = true;
+
+        public bool CanCopyPassword { get; set; } = true;
     }
 }

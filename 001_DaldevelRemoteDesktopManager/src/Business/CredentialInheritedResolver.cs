@@ -1,7 +1,7 @@
 using RemoteDesktopManager.AddOn;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -51,14 +51,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // A group with no linked credential, no user name, no password and no credential
                 // override contributes nothing and is skipped.
-                if (string.IsNullOrEmpty(group.CredentialConnectionID) && string.IsNullOrEmpty(ci.UserName) && string.IsNullOrEmpty(ci.Password) && !OverrideManager.HasOverride(group, OverrideMode.Credential))
+                if (string.IsNullOrEmpty(group.CredentialConnectionID) && string.IsNullOrEmpty(ci.UserName) && string.IsNullOrEmpty(ci.Password) && !ConnectionOverrideManager.HasOverride(group, OverrideMode.Credential))
                 {
                     continue;
                 }
 
                 // A pre-credentials link without an override is skipped as if the group held
                 // nothing.
-                if (group.CredentialConnectionID == MiscellaneousConstant.NewPreCredentials && !OverrideManager.HasOverride(group, OverrideMode.Credential))
+                if (group.CredentialConnectionID == MiscellaneousConstant.NewPreCredentials && !ConnectionOverrideManager.HasOverride(group, OverrideMode.Credential))
                 {
                     continue;
                 }
@@ -69,9 +69,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // When the override needs no data source lookup, the reset writes its values into
                 // the clone, so the credential info must be read again from the clone.
-                if (OverrideManager.DoesNotNeedDataSourceRepositoryResolution(newGroup, OverrideMode.Credential))
+                if (ConnectionOverrideManager.DoesNotNeedDataSourceRepositoryResolution(newGroup, OverrideMode.Credential))
                 {
-                    OverrideManager.ResetWithDataSourceResolutionPreventionPurposeOnly(newGroup, OverrideMode.Credential, true);
+                    ConnectionOverrideManager.ApplyOverride(newGroup, OverrideMode.Credential, true);
 
                     ci = GetCredentialInfo(newGroup);
                 }
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     // With this override type the domain comes from the meta information instead
                     // of the stored credentials.
-                    if (newGroup.DomainOverrideType == DataSourceCommunicationImpact.CurrentExtensionOnly)
+                    if (newGroup.DomainOverrideType == DomainOverrideType.CustomDomain)
                     {
                         ci.Domain = newGroup.MetaInformation.Domain;
                     }
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     ci = GetCredentialInfo(newGroup);
 
-                    if (newGroup.DomainOverrideType == DataSourceCommunicationImpact.CurrentExtensionOnly)
+                    if (newGroup.DomainOverrideType == DomainOverrideType.CustomDomain)
                     {
                         ci.Domain = newGroup.MetaInformation.Domain;
                     }
@@ -161,21 +161,21 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // Unlike Execute, this skip test checks DoesNotNeedDataSourceRepositoryResolution
                 // rather than HasOverride, and reads the group details rather than
                 // GetCredentialInfo.
-                if (string.IsNullOrEmpty(group.CredentialConnectionID) && string.IsNullOrEmpty(group.GroupDetails.UserName) && string.IsNullOrEmpty(group.GroupDetails.Password) && !OverrideManager.DoesNotNeedDataSourceRepositoryResolution(group, OverrideMode.Credential))
+                if (string.IsNullOrEmpty(group.CredentialConnectionID) && string.IsNullOrEmpty(group.GroupDetails.UserName) && string.IsNullOrEmpty(group.GroupDetails.Password) && !ConnectionOverrideManager.DoesNotNeedDataSourceRepositoryResolution(group, OverrideMode.Credential))
                 {
                     continue;
                 }
 
-                if (group.CredentialConnectionID == MiscellaneousConstant.NewPreCredentials && !OverrideManager.HasOverride(group, OverrideMode.Credential))
+                if (group.CredentialConnectionID == MiscellaneousConstant.NewPreCredentials && !ConnectionOverrideManager.HasOverride(group, OverrideMode.Credential))
                 {
                     continue;
                 }
 
                 temporaryGroup = group.Clone(true, false);
 
-                if (OverrideManager.DoesNotNeedDataSourceRepositoryResolution(group, OverrideMode.Credential))
+                if (ConnectionOverrideManager.DoesNotNeedDataSourceRepositoryResolution(group, OverrideMode.Credential))
                 {
-                    OverrideManager.ResetWithDataSourceResolutionPreventionPurposeOnly(temporaryGroup, OverrideMode.Credential, true);
+                    ConnectionOverrideManager.ApplyOverride(temporaryGroup, OverrideMode.Credential, true);
                 }
 
                 return ConnectionTypeService.GetHostHasPromptForCredentials(temporaryGroup);
@@ -321,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // substitution to every field of a copy without altering the found entry.
             internalConnection = SerializationManager.LoadObjectFromString<Connection>(VariableManager.ReplaceVariables(SerializationManager.SaveObjectToString(internalConnection), connection, 0, true), false);
 
-            BaseConnectionOverride baseOverride = OverrideManager.FindOverride(internalConnection, OverrideMode.Credential);
+            BaseConnectionOverride baseOverride = ConnectionOverrideManager.GetConnectionOverride(internalConnection, OverrideMode.Credential);
 
             if (baseOverride == null)
             {
@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             // Otherwise a temporary credential entry is built from the override's link fields so
-            // MultiOverrideManager can resolve it in login mode.
+            // its linked credential entry can be looked up.
             Connection newConnectionCredentialShared = Kernel.ConnectionService.CreateConnectionDynamicInstance(ConnectionType.Credential, false);
             newConnectionCredentialShared.CredentialConnectionID = baseOverride.CredentialConnectionID;
             newConnectionCredentialShared.CredentialConnectionGroup = baseOverride.CredentialConnectionGroup;
@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             newConnectionCredentialShared.PamCredentialName = baseOverride.PamCredentialName; 
             newConnectionCredentialShared.Credentials = baseOverride.Credentials;
 
-            var credentials = MultiOverrideManager.GetCredential(newConnectionCredentialShared, true, false, false, true, true, false, CredentialResolveMode.Resolve);
+            var credentials = CredentialTypeManager.GetLinkedCredentialConnection(newConnectionCredentialShared);
 
             DataPrivateKey = credentials.Credentials.ToPrivateKey();
         }

@@ -1,7 +1,7 @@
 using System;
 using Newtonsoft.Json;
 using Daldevel.RemoteDesktopManager.Properties;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Models.DPS;

@@ -637,7 +637,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         if (dialogMode == CredentialResolveMode.Resolve)
                         {
-                            UIService.ShowErrorMessage(MsgResources.OnlyUUIDFieldReferenceIsSupported);
+                            Kernel.UIService.ShowErrorMessage(MsgResources.OnlyUUIDFieldReferenceIsSupported);
                         }
                         return string.Empty;
                     }
@@ -654,7 +654,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         if (dialogMode == CredentialResolveMode.Resolve)
                         {
-                            UIService.ShowErrorMessage(MsgResources.OnlyUserNameAndPasswordFieldReferenceAreSupported);
+                            Kernel.UIService.ShowErrorMessage(MsgResources.OnlyUserNameAndPasswordFieldReferenceAreSupported);
                         }
                         return string.Empty;
                     }

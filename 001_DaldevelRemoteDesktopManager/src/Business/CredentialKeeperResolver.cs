@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.SSWebService;
 using KeeperSecurity.Vault;
 using KeeperSecurity.Configuration;
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // The private key is pushed into the owner's host settings only for these
                     // connection types; other types keep it only in DataPrivateKey.
-                    if (credentialConnection.KeeperPrivateKeyType == PrivateKeyType.CredentialEntryPublicKey)
+                    if (credentialConnection.KeeperPrivateKeyType == KeeperPrivateKeyType.Default)
                     {
                         DataPrivateKey = record.GetPrivateKey(credentialConnection);
 
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     Password = selectedEntryFrom.SelectedEntry.Password;
                     OTPInfo = selectedEntryFrom.SelectedEntry.OTPInfo;
 
-                    if (credentialConnection.KeeperPrivateKeyType == PrivateKeyType.CredentialEntryPublicKey)
+                    if (credentialConnection.KeeperPrivateKeyType == KeeperPrivateKeyType.Default)
                     {
                         DataPrivateKey = selectedEntryFrom.SelectedEntry.GetPrivateKey(credentialConnection);
 

@@ -1,7 +1,7 @@
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using System.Security;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Utils;
 

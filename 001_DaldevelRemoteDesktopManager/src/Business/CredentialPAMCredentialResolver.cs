@@ -1,7 +1,7 @@
 #region
 
 using Daldevel.RemoteDesktopManager.Business.DataSources;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 

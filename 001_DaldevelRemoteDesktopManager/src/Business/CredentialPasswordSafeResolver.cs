@@ -1,7 +1,7 @@
 using System.IO;
 using Daldevel.RemoteDesktopManager.Events;
 using Daldevel.RemoteDesktopManager.Managers;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 
 namespace Daldevel.RemoteDesktopManager.Business

@@ -2,7 +2,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.PasswordState;
 using Daldevel.RemoteDesktopManager.Modules.PasswordStateReader;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using System;
 using Daldevel.Utils;
 

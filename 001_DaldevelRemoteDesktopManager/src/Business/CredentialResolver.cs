@@ -1,5 +1,5 @@
 using Daldevel.RemoteDesktopManager.Managers;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Properties;
 

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using PasswordManagerAccess.StickyPassword;
 using Core;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // The vault must be opened before any account lookup; a failed login returns false
                 // instead of throwing.
-                if (!StickyPasswordService.Initialize(creds.StickyPasswordUsername, password))
+                if (!Kernel.StickyPasswordService.Initialize(creds.StickyPasswordUsername, password))
                 {
                     return false;
                 }
@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         return false;
                     }
 
-                    var accountResult = UIService.ShowSelectStickyPasswordEntry(creds.StickyPasswordUsername, password, StickyPasswordService.GetAccounts(), creds.StickyPasswordAccountName);
+                    var accountResult = UIService.ShowSelectStickyPasswordEntry(creds.StickyPasswordUsername, password, Kernel.StickyPasswordService.GetAccounts(), creds.StickyPasswordAccountName);
                     if (accountResult.Canceled)
                     {
                         return false;
@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     accountUsername = creds.StickyPasswordCredentialUsername;
                 }
 
-                var account = StickyPasswordService.GetAccount(accountId);
+                var account = Kernel.StickyPasswordService.GetAccount(accountId);
                 if (account == null)
                 {
                     return false;

@@ -4,7 +4,7 @@ using System.Threading;
 using Core;
 using PasswordManagerAccess.TrueKey;
 using PasswordManagerAccess.TrueKey.Ui;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	using System.Xml.Serialization;
 
 	[Serializable]
-	public class CredentialsConnection : BaseConnection
+	public partial class CredentialsConnection : BaseConnection
 	{
 		private CredentialHostResolvingSource hostCredentialSource;
 

@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     [Serializable()]
     [System.Xml.Serialization.XmlSerializerAssemblyAttribute("Core.XmlSerializers")]
-    public class DataSourceUserSettings
+    public partial class DataSourceUserSettings
     {
         readonly private List<PMProToken> pmproTokenList = new List<PMProToken>();
 

@@ -10,6 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
     /// </summary>
     public static class MyAccountSettingsManager
     {
+        /// <summary>The account settings in effect: those of the save location the user chose.</summary>
+        public static DataSourceUserSettings Settings => GetUserSettings(MyAccountSettingsSaveLocation.Default);
+
         public static DataSourceUserSettings LocalUserSettings
         {
             get 

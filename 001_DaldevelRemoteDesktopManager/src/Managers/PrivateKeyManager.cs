@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if(dataPrivateKey != null)
                 {
-                    connection.Credentials.ApplyPrivateKeyCredential(dataPrivateKey);
+                    connection.Credentials.SetPrivateKey(dataPrivateKey);
                 }
                 else
                 {

@@ -502,6 +502,16 @@ public static class ConnectionOverrideManager
         return GetConnectionOverride(connection, mode) != null;
     }
 
+    /// <summary>
+    /// True when the entry's override carries its credentials itself, so applying it needs no
+    /// lookup of a linked entry in the data source.
+    /// </summary>
+    public static bool DoesNotNeedDataSourceRepositoryResolution(Connection connection, OverrideMode mode = OverrideMode.All)
+    {
+        BaseConnectionOverride connectionOverride = GetConnectionOverride(connection, mode);
+        return connectionOverride != null && connectionOverride.OverrideCredential && string.IsNullOrEmpty(connectionOverride.CredentialConnectionID);
+    }
+
     public static void RefreshDashboardAndMainForm(Connection[] connections)
     {
         if (!Daldevel.Utils.ArrayUtils.IsNullOrEmpty(connections))

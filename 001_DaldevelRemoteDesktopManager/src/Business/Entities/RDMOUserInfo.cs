@@ -34,6 +34,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public bool HasAccessWeb { get; set; }
 
         public bool HasAccessWebLogin { get; set; }
+
+        public CustomSecurity CustomSecurityValue { get; set; }
+
+        public Guid[] GroupInfos { get; set; }
+
+        public bool IsChangePasswordAllowed { get; set; }
     }
 
     /// <summary>
@@ -48,8 +54,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public bool IsOwner { get; set; }
 
-        public bool IsChangePasswordAllowed { get; set; }
-
         public string ConnectionOverrides { get; set; }
+
+        public ServerUserType UserType { get; set; }
+
+        public string[] Roles { get; set; }
+
+        public bool IsGroupLoaded { get; set; }
+
+        public Guid[] RoleGroupInfos { get; set; }
     }
 }
