@@ -8,6 +8,10 @@ namespace Daldevel.RemoteDesktopManager
 		Unknown = 0,
 		NotApproved = 1,
 		Approved = 2,
-		SessionHasBeenLocked = 3
+		SessionHasBeenLocked = 3,
+		/// <summary>The request is sent and waits for approval.</summary>
+		Pending = 4,
+		/// <summary>Another user holds an active request on the account.</summary>
+		Busy = 5
 	}
 }

@@ -10,6 +10,14 @@ namespace Daldevel.RemoteDesktopManager
 		Other = 2,
 		System = 3,
 		CloudExplorer = 4,
-		Document = 5
+		Document = 5,
+		// Names the descriptors use for the categories above.
+		Remote = RemoteConnection,
+		Web = RemoteConnection,
+		Tools = Other,
+		PrivilegedAccess = Other,
+		Password = Other,
+		File = Other,
+		Group = Other
 	}
 }

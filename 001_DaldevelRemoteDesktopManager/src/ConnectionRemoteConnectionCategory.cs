@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Other,
 		General,
-		AddOn
+		AddOn,
+		// The name a descriptor uses for the member above.
+		Remote = General
 	}
 }

@@ -130,6 +130,10 @@ namespace Daldevel.RemoteDesktopManager
 		RDGatewayConsole,
 		SmartFolder,
 		WaykDen,
+		CyberArkPSM,
+		CyberArkJump,
+		CyberArkDashboard,
+		BRAROVANPamDashboard,
 		// Names the callers use for the kinds above.
 		Unknown = Undefined,
 		FTP = Ftp,

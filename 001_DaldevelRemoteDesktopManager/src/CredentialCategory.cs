@@ -6,6 +6,11 @@ namespace Daldevel.RemoteDesktopManager
 	public enum CredentialCategory
 	{
 		General = 0,
-		External = 1
+		External = 1,
+		// Names the descriptors use for the categories above.
+		Password = General,
+		PasswordManager = External,
+		PasswordProviders = External,
+		StaticCredential = General
 	}
 }

@@ -16,6 +16,12 @@ namespace Daldevel.RemoteDesktopManager
 		Last31Days,
 		Last60Days,
 		Last90Days,
-		All
+		All,
+		Last3Month,
+		Last6Month,
+		Last12Month,
+		Last24H,
+		// The name the filters use for the member above.
+		ThisMonth = CurrentMonth
 	}
 }

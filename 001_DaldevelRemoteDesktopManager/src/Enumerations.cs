@@ -378,7 +378,8 @@ namespace Daldevel.RemoteDesktopManager
 		SearchMode,
 		All,
 		// The name the credential resolvers use for the override that applies (user or local).
-		Credential = All
+		Credential = All,
+		Override = All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType

@@ -416,6 +416,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string PersonalCredentialConnectionID { get; set; }
 
+        /// <summary>The privileged access account the override checks credentials out of.</summary>
+        [DefaultValue("")]
+        public string PamCredentialId { get; set; }
+
+        [DefaultValue("")]
+        public string PamCredentialName { get; set; }
+
         [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean PinEmbeddedMode { get; set; }
 

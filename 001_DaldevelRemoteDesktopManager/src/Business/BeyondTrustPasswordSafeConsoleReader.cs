@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public BeyondTrustPasswordSafeConsoleReader(BeyondTrustPasswordSafeConsoleAPICredential credential)
         {
             // The user agent is built once here and sent with every request.
-            _agent = @$"Remote Desktop Manager {Tools.ApplicationVersion}-{Tools.ApplicationArch} (.NET {Environment.Version}; {Environment.OSVersion.VersionString})";
+            _agent = @$"Remote Desktop Manager {ApplicationManager.ApplicationVersion}-{System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture} (.NET {Environment.Version}; {Environment.OSVersion.VersionString})";
             _cookieContainer = new CookieContainer();
             _credential = credential;
         }

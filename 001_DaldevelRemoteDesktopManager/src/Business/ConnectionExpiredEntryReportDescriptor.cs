@@ -23,10 +23,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ShowExpiringSoonEntries = true;
 
             ReportID = new Guid("tlteBrgB15mp3Emoeqn0n4a91VNvZXZgpxjGiBteyxgl6i0JBcopf5vNJi0Tsmetfkklw8mKxZrGTzSasa9Qs1q0KbZ8PoSyqlv");
-            Category = ReportCategory.Accounting;
+            Category = ReportCategory.Expired;
             Name = BusinessResources.ReportType_ConnectionExpiredEntry;
             SvgName = SvgNames.Calendar;
-            this.ReportType = ReportType.Parameter;
+            this.ReportType = ReportType.ConnectionExpiredEntry;
 
         }
 

@@ -26,10 +26,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             _displayExpiring = true;
 
             ReportID = new System.Guid("d3959c45-1ece-4867-82a8-f8a54a3ad31f");
-            Category = ReportCategory.Connection;
+            Category = ReportCategory.Expired;
             Name = BusinessResources.ReportType_ConnectionExpiredPassport;
             SvgName = SvgNames.Passport;
-            ReportType = ReportType.HtmlTemplate;
+            ReportType = ReportType.ConnectionExpiredPassport;
         }
 
         protected override ReportResult Generate(object data, ReportParameterInfo parameter)

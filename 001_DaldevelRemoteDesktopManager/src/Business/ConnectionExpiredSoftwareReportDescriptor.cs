@@ -18,10 +18,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public ConnectionExpiredSoftwareReportDescriptor()
         {
             ReportID = new System.Guid("398b87ab-4572-4130-8c5c-9e95e783b617");
-            Category = ReportCategory.Connection;
+            Category = ReportCategory.Expired;
             Name = BusinessResources.ReportType_ConnectionExpiredSoftware;
             SvgName = SvgNames.Software;
-            ReportType = ReportType.Html;
+            ReportType = ReportType.ConnectionExpiredSoftware;
         }
 
         protected override ReportResult Generate(object data, ReportParameterInfo parameter)

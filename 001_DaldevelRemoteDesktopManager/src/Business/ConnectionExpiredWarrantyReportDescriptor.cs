@@ -25,9 +25,9 @@ namespace Daldevel.RemoteDesktopManager.Business
          includeExpiringWarranty = true;
          ReportID = new Guid("DD82AFC7-93EA-440D-9A97-5BE2275D56C4");
          Name = Properties.BusinessResources.ReportType_ConnectionExpiredWarranty;
-         Category = ReportCategory.Generic;
+         Category = ReportCategory.Expired;
          SvgName = SvgNames.Warranty;
-         ReportType = ReportType.Connection;
+         ReportType = ReportType.ConnectionExpiredWarranty;
       }
 
       protected override ReportResult Generate(object data, ReportParameterInfo parameter)

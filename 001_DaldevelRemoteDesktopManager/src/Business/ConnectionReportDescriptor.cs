@@ -17,9 +17,9 @@ namespace Daldevel.RemoteDesktopManager.Business
       {
          ReportID = new Guid("A813D8FB-D9CE-467A-8852-F0F69CBB4D88");
          Name = Properties.BusinessResources.ReportType_Connection;
-         Category = ReportCategory.Generic;
+         Category = ReportCategory.Entry;
          SvgName = SvgNames.Root;
-         ReportType = ReportType.Group;
+         ReportType = ReportType.Connection;
       }
 
       protected override ReportResult Generate(object data, ReportParameterInfo parameter)

@@ -29,8 +29,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             ReportID = new Guid("e3158f84-0f97-4e31-a09c-d41208ac7f86");
             Name = BusinessResources.ReportType_ConnectionStatus;
             SvgName = SvgNames.Status;
-            ReportType = ReportType.CsvHtml;
-            Category = ReportCategory.System;
+            ReportType = ReportType.ConnectionStatus;
+            Category = ReportCategory.Entry;
 
             // An empty saved selection falls back to every status except InProgress; a non-empty
             // one keeps only saved IDs that still match a known descriptor.

@@ -17,8 +17,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             ReportID = new Guid("f138ecfa-935a-4d65-8b26-c3c8ad37bb89");
             Name = BusinessResources.ReportType_CredentialEntryUsage;
             SvgName = SvgNames.Credentials;
-            ReportType = ReportType.CsvHtml;
-            Category = ReportCategory.System;
+            ReportType = ReportType.CredentialEntryUsage;
+            Category = ReportCategory.Entry;
         }
 
         protected override ReportResult Generate(object data, ReportParameterInfo parameter)

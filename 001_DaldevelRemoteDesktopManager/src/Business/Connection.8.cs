@@ -1,0 +1,124 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+	using System;
+	using System.Xml.Serialization;
+	using Daldevel.RemoteDesktopManager.Managers;
+
+	/// <summary>
+	/// The members other parts read an entry by: its place in the tree, its state, the kind checks
+	/// and the credentials as they stand once variables are replaced.
+	/// </summary>
+	public partial class Connection
+	{
+		/// <summary>Starts the type id of a folder kind, so that it never equals the id of an entry kind.</summary>
+		public const string TypeIDGroupPrefix = "Group";
+
+		private BRAROVANPamDashboardConnection brarovanPamDashboard;
+		private CyberArkDashboardConnection cyberArkDashboard;
+		private CyberArkPSMConnection cyberArkPSM;
+
+		public BRAROVANPamDashboardConnection BrarovanPamDashboard
+		{
+			get { return this.brarovanPamDashboard ?? (this.brarovanPamDashboard = new BRAROVANPamDashboardConnection { Cid = ID }); }
+			set { this.brarovanPamDashboard = value; }
+		}
+
+		public CyberArkDashboardConnection CyberArkDashboard
+		{
+			get { return this.cyberArkDashboard ?? (this.cyberArkDashboard = new CyberArkDashboardConnection { Cid = ID }); }
+			set { this.cyberArkDashboard = value; }
+		}
+
+		public CyberArkPSMConnection CyberArkPSM
+		{
+			get { return this.cyberArkPSM ?? (this.cyberArkPSM = new CyberArkPSMConnection { Cid = ID }); }
+			set { this.cyberArkPSM = value; }
+		}
+
+		public bool ShouldSerializeBrarovanPamDashboard() => this.ConnectionType == ConnectionType.BRAROVANPamDashboard;
+
+		public bool ShouldSerializeCyberArkDashboard() => this.ConnectionType == ConnectionType.CyberArkDashboard;
+
+		public bool ShouldSerializeCyberArkPSM() => this.ConnectionType == ConnectionType.CyberArkPSM || this.ConnectionType == ConnectionType.CyberArkJump;
+
+		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
+		public Guid UserVaultMigrationID { get; set; }
+
+		[XmlIgnore]
+		public string PamCredentialID { get; set; }
+
+		[XmlIgnore]
+		public string PamCredentialName { get; set; }
+
+		[XmlIgnore]
+		public bool HasChildren => this.children != null && this.children.Count > 0;
+
+		/// <summary>The children in the order of the tree (Children sorts its copy).</summary>
+		[XmlIgnore]
+		public Connection[] ChildrenSorted => this.Children;
+
+		[XmlIgnore]
+		public int ChildrenCount => this.children == null ? 0 : this.children.Count;
+
+		[XmlIgnore]
+		public bool IsGroup => this.ConnectionType == ConnectionType.Group;
+
+		/// <summary>The folder path above the entry, ending with the separator (empty at the root).</summary>
+		[XmlIgnore]
+		public string PathWithSeparator => string.IsNullOrEmpty(this.Group) ? string.Empty : this.Group + GroupConnection.GroupSeparator;
+
+		/// <summary>The path of a folder, or the folder path followed by the name of an entry.</summary>
+		[XmlIgnore]
+		public string FullPath => this.ConnectionType == ConnectionType.Group ? this.Group : this.PathWithSeparator + this.Name;
+
+		[XmlIgnore]
+		public string ParentGroup => GroupConnectionTypeManager.GetParentGroup(this.GroupMain);
+
+		[XmlIgnore]
+		public bool IsExpired => this.MetaInformation.IsExpired;
+
+		[XmlIgnore]
+		public bool IsDisabled => BusinessManager.ConnectionService.GetConnectionStatusBehavior(this) == ConnectionStatusBehavior.Disabled;
+
+		public bool IsGroupType(bool checkForTemplate) => ConnectionDefinitionManager.IsGroupType(this, checkForTemplate);
+
+		public bool IsSessionType(bool checkForTemplate) => ConnectionDefinitionManager.IsSessionType(this, checkForTemplate);
+
+		public bool IsDataEntryType(bool checkForTemplate) => ConnectionDefinitionManager.IsDataEntryType(this, checkForTemplate);
+
+		public bool IsCredentialType(bool checkForTemplate) => ConnectionDefinitionManager.IsCredentialType(this, checkForTemplate);
+
+		public string GetUserName() => BusinessManager.ConnectionService.GetHostUserName(this);
+
+		public string GetPassword() => BusinessManager.ConnectionService.GetHostPassword(this);
+
+		public string GetLogin(bool resolving) => BusinessManager.ConnectionService.GetHostUserName(this, resolving);
+
+		public string GetDomain(bool resolving) => BusinessManager.ConnectionService.GetHostDomain(this, resolving);
+
+		/// <summary>The user name with the entry's variables replaced.</summary>
+		public string GetUserNameProcessed(bool resolving) => VariableManager.ReplaceVariables(this.GetLogin(resolving), this);
+
+		public string GetDomainProcessed(bool resolving) => VariableManager.ReplaceVariables(this.GetDomain(resolving), this);
+
+		public string GetPasswordProcessed(bool resolving) => VariableManager.ReplaceVariables(BusinessManager.ConnectionService.GetHostPassword(this, resolving), this);
+
+		/// <summary>Whether the entry asks for its credentials when it is used.</summary>
+		public bool PromptForCredential() => BusinessManager.ConnectionService.GetHostHasPromptForCredentials(this);
+
+		/// <summary>
+		/// The credential link in force: the entry's override when one applies in the given mode,
+		/// else the entry's own link.
+		/// </summary>
+		public BaseConnectionOverride ResolveCredential(OverrideMode mode)
+		{
+			return ConnectionOverrideManager.GetConnectionOverride(this, mode) ?? new BaseConnectionOverride { CredentialConnectionID = this.CredentialConnectionID, PersonalCredentialConnectionID = this.PersonalConnectionID };
+		}
+
+		/// <summary>A name that is empty takes the entry's host.</summary>
+		private string FormatHostForName(string name)
+		{
+			return string.IsNullOrEmpty(name) ? BusinessManager.ConnectionService.GetHost(this) : name;
+		}
+	}
+}
