@@ -381,7 +381,7 @@ namespace Daldevel.Utils
             return builder.ToString().Normalize(NormalizationForm.FormC);
         }
 
-        public static string XmlEncode(string value)
+        public static string XmlEncode(this string value)
         {
             return SecurityElement.Escape(NullToEmpty(value));
         }

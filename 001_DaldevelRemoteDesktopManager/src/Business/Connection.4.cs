@@ -269,6 +269,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 			set;
 		}
 
+		[DefaultValue("")]
+		public String PrivateKeySearchString
+		{
+			get;
+			set;
+		}
+
 		[DefaultValue(PrivateVaultGlobalAvailability.Default)]
 		public PrivateVaultGlobalAvailability PrivateVaultGlobalAvailability
 		{

@@ -1976,5 +1976,117 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			target.PasswordList = target.PasswordList?.Select(p => p.Copy()).ToArray();
 		}
+
+		// The settings of the password managers and servers that the credential kinds read.
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool DPSAlwaysPromptWithList { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string DPSRepositoryID { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string DPSServer { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool DPSUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string DPSUsername { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool DaldevelHubAlwaysPromptWithList { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string DaldevelHubServer { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool DaldevelHubUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string DaldevelHubUsername { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string DaldevelHubVaultID { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool DashlaneUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KasperskyAlwaysPromptForMasterPassword { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KasperskyAlwaysPromptForPassword { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KasperskyAlwaysPromptWithList { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KasperskyEmail { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KasperskyMasterPassword { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KasperskyPassword { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KasperskyUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KeePassAlwaysAskPassword { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KeePassPassword { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KeePassUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KeepassKeyfile { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KeeperAlwaysPromptForPassword { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KeeperAlwaysPromptWithList { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KeeperEnterpriseDomain { get; set; } = string.Empty;
+
+		public KeeperLoginType KeeperLoginType { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KeeperPassword { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KeeperPrivateKeyCustomFieldName { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KeeperUseAlternatePassword { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool KeeperUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string KeeperUsername { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool PassPortalUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool SecretServerAlwaysAskPassword { get; set; }
+
+		public SecretServerCredentialMethod SecretServerCredentialMethod { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string SecretServerPassword { get; set; } = string.Empty;
+
+		public SecretServerTwoFactorMode SecretServerTwoFactorMode { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool SecretServerUseMyAccountSettings { get; set; }
+
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool SecretServerUseWindowsAuthentication { get; set; }
 	}
 }

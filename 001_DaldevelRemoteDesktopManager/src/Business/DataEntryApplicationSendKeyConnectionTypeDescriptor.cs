@@ -24,15 +24,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<DataEntryApplicationSendKey>");
 
-            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryApplicationSendKeyPath", connection.DataEntry.ApplicationSendKeyPath));
+            sb.AppendLine(GetXmlNode("DataEntryApplicationSendKeyPath", connection.DataEntry.ApplicationSendKeyPath));
 
-            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryApplicationSendKeyUsername", connection.DataEntry.ApplicationSendKeyUsername));
+            sb.AppendLine(GetXmlNode("DataEntryApplicationSendKeyUsername", connection.DataEntry.ApplicationSendKeyUsername));
 
             // The password node is left out entirely, not emptied, when reveal is disabled
             // globally or not allowed for this entry.
             if (!Managers.SecurityManager.RevealPasswordDisabled && Managers.SecurityManager.AllowRevealPassword(connection))
             {
-                sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryApplicationSendKeyPassword", connection.DataEntry.ApplicationSendKeyPassword));
+                sb.AppendLine(GetXmlNode("DataEntryApplicationSendKeyPassword", connection.DataEntry.ApplicationSendKeyPassword));
             }
 
             sb.AppendLine("</DataEntryApplicationSendKey>");

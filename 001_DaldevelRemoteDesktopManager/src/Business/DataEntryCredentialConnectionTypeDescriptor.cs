@@ -23,8 +23,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.AppendLine("");
-            stringBuilder.AppendLine(ExportXmlManager.GetXmlNode("User", connection.DataEntry.UserName));
-            stringBuilder.AppendLine(ExportXmlManager.GetXmlNode("Domain", connection.DataEntry.Domain));
+            stringBuilder.AppendLine(GetXmlNode("User", connection.DataEntry.UserName));
+            stringBuilder.AppendLine(GetXmlNode("Domain", connection.DataEntry.Domain));
 
             // The password node is written only when revealing is not disabled globally and, for
             // entries restricted to administrators, only when the reveal check passes; otherwise
@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 if (!connection.DataEntry.WebPasswordForAdministrator || SecurityManager.AllowRevealPassword(connection, false))
                 {
-                    stringBuilder.AppendLine(ExportXmlManager.GetXmlNode("Password", connection.DataEntry.Password));
+                    stringBuilder.AppendLine(GetXmlNode("Password", connection.DataEntry.Password));
                 }
             }
             

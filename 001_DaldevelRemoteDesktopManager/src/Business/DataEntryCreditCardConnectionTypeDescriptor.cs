@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Security settings are checked before the reveal check, and their result decides
             // whether copying prompts for a password.
-            var promptForPassword = SecurityManager.CheckSecuritySettings(connection);
+            var promptForPassword = Kernel.ConnectionService.GetMessagePasswordViewed(connection);
             // A refused reveal stops the copy and returns false, so nothing reaches the clipboard.
             if (!SecurityManager.AllowRevealPassword(connection, true))
             {

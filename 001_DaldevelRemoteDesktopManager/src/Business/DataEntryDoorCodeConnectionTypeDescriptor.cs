@@ -39,9 +39,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                     values.ToList().ForEach(doorCodeValue =>
                         {
                             sb.AppendLine("<Value>");
-                            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryDoorCodeValueDoorLocation", doorCodeValue.DoorLocation));
+                            sb.AppendLine(GetXmlNode("DataEntryDoorCodeValueDoorLocation", doorCodeValue.DoorLocation));
 
-                            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryDoorCodeValueDoorCode", doorCodeValue.DoorCode));
+                            sb.AppendLine(GetXmlNode("DataEntryDoorCodeValueDoorCode", doorCodeValue.DoorCode));
 
                             sb.AppendLine("</Value>");
                         });

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             var sb = new StringBuilder();
             sb.AppendLine("<DataEntryDriverLicense>");
 
-            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryDriverLicense", connection.DataEntry.WalletDriverLicense));
+            sb.AppendLine(GetXmlNode("DataEntryDriverLicense", connection.DataEntry.WalletDriverLicense));
 
             sb.AppendLine("</DataEntryDriverLicense>");
 
@@ -52,10 +52,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool CopyDriverLicense(object o, Connection c)
         {
-            OpenSessionComment text = Managers.MacroManager.SessionData(c);
+            OpenSessionComment text = Kernel.ConnectionService.GetMessagePasswordViewed(c);
             // When access validation fails, nothing reaches the clipboard and the action reports
             // failure.
-            if (!Managers.AccessValidationManager.ValidateAccess(c, true))
+            if (!Managers.SecurityManager.AllowRevealPassword(c, true))
             {
                 return false;
             }

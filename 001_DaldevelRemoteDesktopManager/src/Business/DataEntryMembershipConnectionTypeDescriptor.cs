@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             sb.AppendLine("<DataEntryMembership>");
 
-            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryMembership", connection.DataEntry.WalletMembership));
+            sb.AppendLine(GetXmlNode("DataEntryMembership", connection.DataEntry.WalletMembership));
 
             sb.AppendLine("</DataEntryMembership>");
             return sb.ToString();
@@ -56,9 +56,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool CopyMembership(object o, Connection c)
         {
-            OpenSessionComment text = Managers.MacroManager.SessionData(c);
+            OpenSessionComment text = Kernel.ConnectionService.GetMessagePasswordViewed(c);
             // A failed access validation stops the copy, and false is returned to the caller.
-            if (!Managers.AccessValidationManager.ValidateAccess(c, true))
+            if (!Managers.SecurityManager.AllowRevealPassword(c, true))
             {
                 return false;
             }

@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The date and the gender and country names are rendered as display text, so the
             // exported value can vary with the current culture and localization.
             builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <ExpirationDate>", connection.DataEntry.PassportExpiration.ToShortDateString()));
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <Country>", CountryService.GetCountryName(connection.DataEntry.PassportCountryCode)));
+            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <Country>", Kernel.CountryService.GetCountryName(connection.DataEntry.PassportCountryCode)));
             builder.AppendLine("  </Passport>");
             return builder.ToString();
 
@@ -68,7 +68,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             ret[3] = LocalizationService.GetEnumText(connection.DataEntry.PassportGender);
             ret[4] = dc.PassportNumber;
             ret[5] = dc.PassportExpiration.ToShortDateString();
-            ret[6] = CountryService.GetCountryName(connection.DataEntry.PassportCountryCode);
+            ret[6] = Kernel.CountryService.GetCountryName(connection.DataEntry.PassportCountryCode);
             return ret;
         }
 
@@ -85,18 +85,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Uses the favorite's info, replaced by the latest login when the favorite UI is enabled;
-        /// with neither available the copy is not attempted and false is returned.
+        /// The copy is logged with the comment the entry asks for when a secret is viewed; a
+        /// refused reveal stops it with false.
         /// </summary>
         private bool OnPassportNumber(object sender, Connection connection)
         {
-            OpenSessionComment comment = Favorites.GetConnectionInfo(connection);
-            if (Favorites.IsFavoriteUIEnabled(connection, true))
-            {
-                comment = OpenConnectionHistory.GetLatestLoginInfo(connection);
-            }
+            OpenSessionComment comment = ConnectionService.GetMessagePasswordViewed(connection);
 
-            if (comment == null)
+            if (!Managers.SecurityManager.AllowRevealPassword(connection, true))
                 return false;
 
             return CopyToClipboardCustomData(sender, connection, connection.DataEntry.PassportNumber, comment);

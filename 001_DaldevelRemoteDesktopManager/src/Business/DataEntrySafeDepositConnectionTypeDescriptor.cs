@@ -24,19 +24,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             get { return DataEntryCategory.Other; }
         }
 
-        /// <summary>
-        /// Unlike the passport export, this goes through ExportXmlManager.GetXmlNode rather than
-        /// the descriptor's own helper.
-        /// </summary>
         public override string ExportToXml(Connection connection)
         {
             var builder = new StringBuilder();
             builder.AppendLine("  <SafeDeposit>");
-            builder.AppendLine(Managers.ExportXmlManager.GetXmlNode("    <Institution>", connection.DataEntry.SafeDepositInstitution));
-            builder.AppendLine(Managers.ExportXmlManager.GetXmlNode("    <Address>", connection.DataEntry.SafeDepositAddress));
-            builder.AppendLine(Managers.ExportXmlManager.GetXmlNode("    <BoxNumber>", connection.DataEntry.SafeDepositBoxNumber));
-            builder.AppendLine(Managers.ExportXmlManager.GetXmlNode("    <CustomerService>", connection.DataEntry.SafeDepositCustomerServiceNumber));
-            builder.AppendLine(Managers.ExportXmlManager.GetXmlNode("    <Passcode>", connection.DataEntry.SafeDepositPasscode));
+            builder.AppendLine(GetXmlNode("Institution", connection.DataEntry.SafeDepositInstitution));
+            builder.AppendLine(GetXmlNode("Address", connection.DataEntry.SafeDepositAddress));
+            builder.AppendLine(GetXmlNode("BoxNumber", connection.DataEntry.SafeDepositBoxNumber));
+            builder.AppendLine(GetXmlNode("CustomerService", connection.DataEntry.SafeDepositCustomerServiceNumber));
+            builder.AppendLine(GetXmlNode("Passcode", connection.DataEntry.SafeDepositPasscode));
             builder.AppendLine("  </SafeDeposit>");
             return builder.ToString();
         }
@@ -80,18 +76,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Same lookup order as the passport action: the latest login overrides the favorite info,
-        /// and null stops the copy with false.
+        /// The copy is logged with the comment the entry asks for when a secret is viewed; a
+        /// refused reveal stops it with false.
         /// </summary>
         private bool OnSafetyDepositPasscode(object sender, Connection connection)
         {
-            OpenSessionComment comment = Favorites.GetConnectionInfo(connection);
-            if (Favorites.IsFavoriteUIEnabled(connection, true))
-            {
-                comment = OpenConnectionHistory.GetLatestLoginInfo(connection);
-            }
+            OpenSessionComment comment = ConnectionService.GetMessagePasswordViewed(connection);
 
-            if (comment == null)
+            if (!Managers.SecurityManager.AllowRevealPassword(connection, true))
                 return false;
 
             return CopyToClipboardCustomData(sender, connection, connection.DataEntry.SafeDepositPasscode, comment);

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The element name must match the import side, so it keeps the Wallet prefix.
             sb.AppendLine("<DataEntryWalletSocialSecurityNumber>");
 
-            sb.AppendLine(Managers.ExportXmlManager.GetXmlNode("DataEntryWalletSocialSecurityNumber", connection.DataEntry.WalletSocialSecurityNumber));
+            sb.AppendLine(GetXmlNode("DataEntryWalletSocialSecurityNumber", connection.DataEntry.WalletSocialSecurityNumber));
 
             sb.AppendLine("</DataEntryWalletSocialSecurityNumber>");
 
@@ -52,8 +52,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool CopyWalletSocialSecurityNumber(object o, Connection c)
         {
-            OpenSessionComment text = Managers.MacroManager.SessionData(c);
-            if (!Managers.AccessValidationManager.ValidateAccess(c, true))
+            OpenSessionComment text = Kernel.ConnectionService.GetMessagePasswordViewed(c);
+            if (!Managers.SecurityManager.AllowRevealPassword(c, true))
             {
                 return false;
             }

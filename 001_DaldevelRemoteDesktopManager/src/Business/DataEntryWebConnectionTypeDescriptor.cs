@@ -27,19 +27,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<dataentry web=\"true\">");
-            sb.AppendLine(ExportXmlManager.GetXmlNode("webUserName", connection.DataEntry.WebUserName));
+            sb.AppendLine(GetXmlNode("webUserName", connection.DataEntry.WebUserName));
             // The domain node is written only when a domain is set, unlike the user name, which is
             // always written.
             if (!string.IsNullOrEmpty(connection.DataEntry.WebDomain))
             {
-                sb.AppendLine(ExportXmlManager.GetXmlNode("webDomain", connection.DataEntry.WebDomain));
+                sb.AppendLine(GetXmlNode("webDomain", connection.DataEntry.WebDomain));
             }
             // The password node is left out entirely when revealing is disabled, or when the
             // password is for administrators only and revealing is not allowed for this
             // connection.
             if (!SecurityManager.RevealPasswordDisabled && (!connection.DataEntry.WebPasswordForAdministrator || SecurityManager.AllowRevealPassword(connection)))
             {
-                sb.AppendLine(ExportXmlManager.GetXmlNode("webPassword", connection.DataEntry.WebPassword));
+                sb.AppendLine(GetXmlNode("webPassword", connection.DataEntry.WebPassword));
             }
             sb.AppendLine("</dataentry>");
             return sb.ToString();

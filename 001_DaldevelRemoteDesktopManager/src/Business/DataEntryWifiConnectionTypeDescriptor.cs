@@ -26,17 +26,17 @@ namespace Daldevel.RemoteDesktopManager.Business
         {            
             StringBuilder result = new StringBuilder();
             result.AppendLine(@"<airport>");            
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"basestation_name", connection.DataEntry.WifiBaseStationName));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"base_station_password", connection.DataEntry.WifiBaseStationPassword));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"server_ip_address", connection.DataEntry.WifiServerIpAddress));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"airport_id", connection.DataEntry.WifiAirPortId));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"wireless_name_SSID", connection.DataEntry.WifiNetworkName));
+            result.AppendLine(GetXmlNode(@"basestation_name", connection.DataEntry.WifiBaseStationName));
+            result.AppendLine(GetXmlNode(@"base_station_password", connection.DataEntry.WifiBaseStationPassword));
+            result.AppendLine(GetXmlNode(@"server_ip_address", connection.DataEntry.WifiServerIpAddress));
+            result.AppendLine(GetXmlNode(@"airport_id", connection.DataEntry.WifiAirPortId));
+            result.AppendLine(GetXmlNode(@"wireless_name_SSID", connection.DataEntry.WifiNetworkName));
             // The security setting is written as localized enum text, so the exported value
             // depends on the current language.
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"wireless_security", LocalizationService.GetEnumText(connection.DataEntry.WifiWirelessSecurity)));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"wireless_network_password", connection.DataEntry.WifiWirelessNetworkPassword));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"attached_storage_password", connection.DataEntry.WifiAttachedStoragePassword));
-            result.AppendLine(ExportXmlManager.GetXmlNode(@"support_phone_number", connection.DataEntry.WifiSupportPhoneNumber));
+            result.AppendLine(GetXmlNode(@"wireless_security", LocalizationService.GetEnumText(connection.DataEntry.WifiWirelessSecurity)));
+            result.AppendLine(GetXmlNode(@"wireless_network_password", connection.DataEntry.WifiWirelessNetworkPassword));
+            result.AppendLine(GetXmlNode(@"attached_storage_password", connection.DataEntry.WifiAttachedStoragePassword));
+            result.AppendLine(GetXmlNode(@"support_phone_number", connection.DataEntry.WifiSupportPhoneNumber));
             result.AppendLine(@"</airport>");
             return result.ToString();
         }

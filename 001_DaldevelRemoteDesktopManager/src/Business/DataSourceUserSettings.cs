@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
@@ -370,6 +371,178 @@ namespace Daldevel.RemoteDesktopManager.Business
         
         [DefaultValue("")]
         public string SecretServerUsername { get; set; }
+
+        // The my-account settings of the other password managers and of the security provider.
+        [DefaultValue("")]
+        public string DPSUsername { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string DashlanePassword { get => DecryptSafe(SafeDashlanePassword); set => SafeDashlanePassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeDashlanePassword { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string DashlaneUki { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string DashlaneUsername { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string HubUsername { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string KasperskyEmail { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string KasperskyMasterPassword { get => DecryptSafe(SafeKasperskyMasterPassword); set => SafeKasperskyMasterPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeKasperskyMasterPassword { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string KasperskyPassword { get => DecryptSafe(SafeKasperskyPassword); set => SafeKasperskyPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeKasperskyPassword { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string KeePassFilename { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string KeePassKeyfile { get; set; } = string.Empty;
+
+        [DefaultValue(false)]
+        public bool KeePassOpenFromUrl { get; set; }
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string KeePassPassword { get => DecryptSafe(SafeKeePassPassword); set => SafeKeePassPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeKeePassPassword { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string KeePassServerPassword { get => DecryptSafe(SafeKeePassServerPassword); set => SafeKeePassServerPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeKeePassServerPassword { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string KeePassServerUsername { get; set; } = string.Empty;
+
+        [DefaultValue(false)]
+        public bool OnePasswordKeepPasswordInMemory { get; set; }
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string OnePasswordPassword { get => DecryptSafe(SafeOnePasswordPassword); set => SafeOnePasswordPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeOnePasswordPassword { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string OnePasswordSecretKey { get => DecryptSafe(SafeOnePasswordSecretKey); set => SafeOnePasswordSecretKey = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeOnePasswordSecretKey { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string OnePasswordUsername { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string PassPortalPassword { get => DecryptSafe(SafePassPortalPassword); set => SafePassPortalPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafePassPortalPassword { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string PassPortalUsername { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string RSASecurIDPin { get => DecryptSafe(SafeRSASecurIDPin); set => SafeRSASecurIDPin = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeRSASecurIDPin { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string RSASecurIDUsername { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string SecretServerDomain { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string SecretServerPassword { get => DecryptSafe(SafeSecretServerPassword); set => SafeSecretServerPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeSecretServerPassword { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string SecurityProviderName { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string SecurityProviderSettings { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The stored form of a secret setting: empty stays empty, anything else is encrypted with
+        /// the settings' key, as the other Safe values are.
+        /// </summary>
+        private static string EncryptSafe(string value)
+        {
+            return string.IsNullOrEmpty(value) ? string.Empty : BusinessManager.EncryptionService.EncryptBasic(value, GetEncryptionKey());
+        }
+
+        private static string DecryptSafe(string safeValue)
+        {
+            return string.IsNullOrEmpty(safeValue) ? string.Empty : BusinessManager.EncryptionService.DecryptBasic(safeValue, GetEncryptionKey());
+        }
+
+        /// <summary>
+        /// A separate copy, read back from the settings' XML form.
+        /// </summary>
+        public DataSourceUserSettings Clone()
+        {
+            return SerializationManager.LoadObjectFromString<DataSourceUserSettings>(ToXml(), true);
+        }
+
+        /// <summary>
+        /// Copies every my-account setting from source to destination.
+        /// </summary>
+        public void FillMASCredentials(DataSourceUserSettings source, DataSourceUserSettings destination)
+        {
+            if (source == null || destination == null)
+                return;
+            foreach (var property in MASProperties())
+                property.SetValue(destination, property.GetValue(source));
+        }
+
+        /// <summary>
+        /// Puts every my-account setting of this instance back to its default; a null destination
+        /// is nothing to clear for.
+        /// </summary>
+        public void ClearMASCredentials(DataSourceUserSettings destination)
+        {
+            var empty = new DataSourceUserSettings();
+            foreach (var property in MASProperties())
+                property.SetValue(this, property.GetValue(empty));
+        }
+
+        /// <summary>
+        /// The stored (serialized) settings: the public read-write properties that XML keeps.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<System.Reflection.PropertyInfo> MASProperties()
+        {
+            return typeof(DataSourceUserSettings).GetProperties()
+                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && !Attribute.IsDefined(p, typeof(XmlIgnoreAttribute)));
+        }
 
         public bool ShouldSerializeManageEngineTokenArray()
         {

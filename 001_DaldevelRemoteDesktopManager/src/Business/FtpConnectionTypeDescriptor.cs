@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // The override is applied to a copy so the stored entry that holds the key or
                     // credential is not changed.
                     credentialConnection = (Connection)credentialConnection.Copy(null);
-                    OverrideManager.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
+                    Kernel.ConnectionOverrideService.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
 
                     var credentials = CredentialTypeManager.ResolveCredentials(credentialConnection, connection,
                         CredentialRepositoryDestination.Session, CredentialResolveMode.Resolve, true);
@@ -257,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 
                 credentialConnection = (Connection)credentialConnection.Copy(null);
-                OverrideManager.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
+                Kernel.ConnectionOverrideService.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
                 // The referenced entry's key settings replace the entry's own, so PrivateKeyType
                 // no longer holds Session or User after this runs.
                 connection.Ftp.PrivateKeyType = credentialConnection.Credentials.PrivateKeyType;

@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					// With no stored username, the account settings dialog is offered first, and
 					// browsing stops if the user dismisses it.
-					if (String.IsNullOrEmpty(DataSourceService.UserSettings.KeeperUsername))
+					if (String.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.KeeperUsername))
 					{
 						if (!UIService.ShowKeeperMyAccountSettings())
 						{
@@ -65,8 +65,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 						}
 					}
 
-					username = DataSourceService.UserSettings.KeeperUsername;
-					password = DataSourceService.UserSettings.KeeperPassword;
+					username = Kernel.DataSourceService.UserSettings.KeeperUsername;
+					password = Kernel.DataSourceService.UserSettings.KeeperPassword;
 				}
 				else
 				{

@@ -19,14 +19,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public override CredentialDynamicParameterBrowseResult BrowseDynamicValue(Connection connection, Connection credentials, string credentialDynamicValue, string credentialDynamicDescription)
 		{
 			Account account;
-			ILastPassService lastPassService = LastPassService;
+			ILastPassService lastPassService = Kernel.LastPassService;
 			CredentialsConnection credentialsConnection = credentials.Credentials;
 			lastPassService.Init(credentialsConnection);
-			if (!LastPassService.IsInitialized)
+			if (!Kernel.LastPassService.IsInitialized)
 			{
 				return new CredentialDynamicParameterBrowseResult(false);
 			}
-			account = LastPassService.SelectLastPassEntry(credentials.Credentials);
+			account = Kernel.LastPassService.SelectLastPassEntry(credentials.Credentials);
 			if (account != null)
 			{
 				return new CredentialDynamicParameterBrowseResult(true, account.Id, account.Name);

@@ -127,8 +127,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // Work on a copy so resolving and overriding never alter the stored linked
                         // entry.
                         credentialSource = credentialConnection.Copy();
-                        resolvedCredentials = CredentialTypeManager.ResolveCredentials(credentialSource, connection);
-                        OverrideManager.ApplyOverride(credentialSource, OverrideMode.All);
+                        resolvedCredentials = CredentialTypeManager.ResolveCredentials(credentialSource, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
+                        Kernel.ConnectionOverrideService.ApplyOverride(credentialSource, OverrideMode.All);
                         if (resolvedCredentials != null)
                         {
                             // Empty resolved values are skipped so they do not wipe an existing
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     connection.Ftp.PrivateKeyData = credentialSource.Credentials.PrivateKeyData;
                     // Overrides are applied only after the key fields are copied, so they affect
                     // just the override user name and password read below.
-                    OverrideManager.ApplyOverride(credentialSource, OverrideMode.All);
+                    Kernel.ConnectionOverrideService.ApplyOverride(credentialSource, OverrideMode.All);
                     // The SSH user name and password are replaced only when the credential holds a
                     // non-empty override.
                     if (credentialSource.Credentials.PrivateKeyOverrideUsername?.Length > 0)

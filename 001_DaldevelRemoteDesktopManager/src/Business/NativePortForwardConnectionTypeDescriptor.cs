@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // Apply override based on parameter memberGroup (managed or .net core application).
                 RemoteDesktopManager.Kernel.ConnectionOverrideService.ApplyOverride(copy, OverrideMode.SearchMode, true);
 
-                var privateKeyResolved = CredentialTypeManager.ResolveCredentials(copy, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve);
+                var privateKeyResolved = CredentialTypeManager.ResolveCredentials(copy, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
 
                 // A failed resolve leaves the entry untouched.
                 if (privateKeyResolved == null)

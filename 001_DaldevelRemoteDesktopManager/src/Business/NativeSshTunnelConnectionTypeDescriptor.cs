@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // password are taken, and the Terminal key fields are left untouched.
                 if (System.String.IsNullOrEmpty(linkedConnection.Credentials.PrivateKeyData) && System.String.IsNullOrEmpty(linkedConnection.Credentials.PrivateKeyFileName))
                 {
-                    var templateCredential = CredentialTypeManager.ResolveCredentials(linkedConnection, connection);
+                    var templateCredential = CredentialTypeManager.ResolveCredentials(linkedConnection, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
 
                     if ((templateCredential == null))
                         return;

@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				return true;
 			}
-			return PrivateConnectionService.IsCurrent;
+			return Kernel.PrivateConnectionService.IsCurrent;
 		}
 		protected override bool DoExecute(Connection[] connections)
 		{

@@ -37,8 +37,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Either a missing username or a missing password sends the user to the account
                 // settings dialog; cancelling it ends the browse.
-                if (String.IsNullOrEmpty(DataSourceService.UserSettings.PassPortalUsername) || 
-                    String.IsNullOrEmpty(DataSourceService.UserSettings.PassPortalPassword))
+                if (String.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.PassPortalUsername) || 
+                    String.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.PassPortalPassword))
                 {
                     if (!UIService.ShowPassPortalMyAccountSettings())
                     {
@@ -46,8 +46,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                 }
 
-                username = DataSourceService.UserSettings.PassPortalUsername;
-                password = DataSourceService.UserSettings.PassPortalPassword;
+                username = Kernel.DataSourceService.UserSettings.PassPortalUsername;
+                password = Kernel.DataSourceService.UserSettings.PassPortalPassword;
             }
             else
             {

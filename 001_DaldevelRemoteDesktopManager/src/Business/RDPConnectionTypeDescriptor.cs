@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         protected override void ExportToXmlCustom(Connection connection, StringBuilder xml)
         {
-            ExportXmlManager.AddXmlNode(xml, "consoleselection", BusinessManager.LocalizationService.GetYesNo(connection.Console), true);
+            Kernel.ImportExportService.AddXmlNode(xml, "consoleselection", BusinessManager.LocalizationService.GetYesNo(connection.Console), true);
         }
 
         protected override void GetCsvColumnsCustom(Connection connection, List<string> columns)

@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static string GetCssText(string defaultFileName, Guid reportID, bool forceCSSTag = true)
         {
-            var css = ReportService.GetOptionReportCSS(reportID);
+            var css = Kernel.ReportService.GetOptionReportCSS(reportID);
 
             if (!string.IsNullOrEmpty(css))
                 return forceCSSTag ? ManifestManager.PrepareCssText(css) : css;

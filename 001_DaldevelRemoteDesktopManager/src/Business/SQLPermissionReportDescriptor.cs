@@ -85,7 +85,7 @@ public class SQLPermissionReportDescriptor : LogReportDescriptor
         // any other report registered under these names.
         Handlebars.RegisterTemplate("css", cssText);
         Handlebars.RegisterTemplate("resbase64icon", svgIcon);
-        HandlebarsTemplate<object, object> handlebarsTemplate = Handlebars.Compile(ReportService.GetResourceContent(ReportService.SQLPermissionReportTemplate));
+        HandlebarsTemplate<object, object> handlebarsTemplate = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.SQLPermissionReportTemplate));
         // The property names are what the template binds to; renaming one silently empties that
         // part of the page.
         var context = new

@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (connection.Credentials.CredentialType == CredentialResolverConnectionType.SecretServerRest)
             {
-                if (connection.Credentials.SecretServerCredentialMethod == CredentialMethodEnum.UsingSecretID)
+                if (connection.Credentials.SecretServerCredentialMethod == SecretServerCredentialMethod.Default)
                     return true;
 
                 if (!string.IsNullOrEmpty(connection.Credentials.SecretServerSecretId))

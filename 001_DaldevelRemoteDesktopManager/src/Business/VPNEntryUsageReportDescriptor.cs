@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Runs after the partials are registered and before the template is compiled.
             HandlebarsLookup();
 
-            var template = Handlebars.Compile(ReportService.GetResourceContent(ReportService.VPNEntryUsageReportTemplate));
+            var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.VPNEntryUsageReportTemplate));
             var rows = new List<ArrayList>();
 
             foreach (var vpn in vpns)

@@ -180,8 +180,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             StringBuilder connectionNode = new StringBuilder();
 
-            ExportXmlManager.AddXmlNode(connectionNode, "Host", ConnectionTypeService.GetHost(connection), true);
-            ExportXmlManager.AddXmlNode(connectionNode, "Url", connection.WebBrowserUrl, true);
+            Kernel.ImportExportService.AddXmlNode(connectionNode, "Host", ConnectionTypeService.GetHost(connection), true);
+            Kernel.ImportExportService.AddXmlNode(connectionNode, "Url", connection.WebBrowserUrl, true);
             connectionNode.AppendLine();
 
             if (SupportCredentials)
@@ -196,17 +196,17 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     connectionNode.AppendLine("<HostCredentials>");
 
-                    ExportXmlManager.AddXmlNode(connectionNode, "UserName", 
+                    Kernel.ImportExportService.AddXmlNode(connectionNode, "UserName", 
                         ConnectionTypeService.GetHostUserName(connection, false), true);
 
-                    ExportXmlManager.AddXmlNode(connectionNode, "Domain", 
+                    Kernel.ImportExportService.AddXmlNode(connectionNode, "Domain", 
                         ConnectionTypeService.GetHostDomain(connection, false), true);
 
                     // The password is written only when revealing is not disabled everywhere and
                     // is also allowed for this entry; otherwise the credentials block holds just
                     // user name and domain.
                     if (!Managers.SecurityManager.RevealPasswordDisabled && Managers.SecurityManager.AllowRevealPassword(connection, false))
-                        ExportXmlManager.AddXmlNode(connectionNode, "Password", 
+                        Kernel.ImportExportService.AddXmlNode(connectionNode, "Password", 
                             ConnectionTypeService.GetHostPassword(connection, false), true);
 
                     connectionNode.AppendLine("</HostCredentials>");

@@ -95,12 +95,6 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             }
         }
         
-        public static string DataEntryConnectionType_DoorEntryCode {
-            get {
-                return ResourceManager.GetString("DataEntryConnectionType_DoorEntryCode", ceca07e7ac59101e2796a1d8092a7cd7d);
-            }
-        }
-        
         public static string DataEntryConnectionType_DriverLicense {
             get {
                 return ResourceManager.GetString("DataEntryConnectionType_DriverLicense", ceca07e7ac59101e2796a1d8092a7cd7d);

@@ -27,6 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         string ExtractUserName(Connection connection, bool applyCredentials);
         Daldevel.RemoteDesktopManager.ConnectionStatusBehavior GetConnectionStatusBehavior(Connection connection);
         string GetConnectionStatusText(string status);
+        OpenSessionComment GetMessagePasswordViewed(Connection connection);
         bool IsDefaultStatus(string status);
         bool IsReady { get; set; }
         bool IsReadyOrOffline { get; }

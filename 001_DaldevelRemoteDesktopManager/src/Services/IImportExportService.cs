@@ -12,5 +12,13 @@ namespace Daldevel.RemoteDesktopManager.Services
     public interface IImportExportService : IService
     {
         bool ImportFromRDPBytes(Connection connection, byte[] bytes);
+
+        /// <summary>
+        /// Appends one element line "&lt;name&gt;value&lt;/name&gt;"; an empty value is written only
+        /// with includeEmpty.
+        /// </summary>
+        void AddXmlNode(System.Text.StringBuilder xml, string name, string value, bool includeEmpty);
+
+        string GetXmlNode(string name, string value);
     }
 }

@@ -17,6 +17,17 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public string ServiceName => "Import and Export Service";
 
+        public void AddXmlNode(System.Text.StringBuilder xml, string name, string value, bool includeEmpty)
+        {
+            if (includeEmpty || !string.IsNullOrEmpty(value))
+                xml.AppendLine(GetXmlNode(name, value));
+        }
+
+        public string GetXmlNode(string name, string value)
+        {
+            return DataEntryConnectionTypeDescriptor.GetXmlNode(name, value);
+        }
+
         public Connection BuildRDPConnection(string rdpContent)
         {
             return ImportExportManager.BuildRDPConnection(rdpContent);

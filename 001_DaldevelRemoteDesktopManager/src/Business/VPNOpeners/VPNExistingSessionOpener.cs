@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using Daldevel.RemoteDesktopManager.Business.Connectors.Results;
 using Daldevel.RemoteDesktopManager.Business.Connectors;
+using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
 {
@@ -19,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
                 return false;
             }
 
-            Connection connectionToClose = Kernel.ConnectionService.FindConnection(new Guid(vpn.VPN.ExistingSessionID));
+            Connection connectionToClose = EngineCurrencyManager.DataSourceEngine.FindConnection(vpn.VPN.ExistingSessionID);
             if (connectionToClose == null)
             {
                 return false;
@@ -38,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
                 return new VpnResult(vpn, vpn, string.Empty, false, null, this.Application, this.ApplicationSubType, false);
             }
         
-            Connection conn = Kernel.ConnectionService.FindConnection(profile.ExistingSessionID);
+            Connection conn = EngineCurrencyManager.DataSourceEngine.FindConnection(profile.ExistingSessionID);
             if (conn == null)
             {
                 return new VpnResult(null, vpn, string.Empty, false, null, this.Application, this.ApplicationSubType, false);
