@@ -67,7 +67,6 @@ namespace Daldevel.Localization { }
 namespace Daldevel.MacroActions { }
 namespace Daldevel.Net { }
 namespace Daldevel.OnePasswordManagement { }
-namespace Daldevel.PasswordBoxManagement { }
 namespace Daldevel.PasswordManagers { }
 namespace Daldevel.Patterns { }
 namespace Daldevel.Platform.Exceptions { }

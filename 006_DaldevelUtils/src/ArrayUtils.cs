@@ -15,6 +15,14 @@ namespace Daldevel.Utils
 
         public static readonly string[] Empty = new string[0];
 
+        /// <summary>
+        /// True for an array with no items (or none at all).
+        /// </summary>
+        public static bool IsEmpty<T>(this T[] items)
+        {
+            return items == null || items.Length == 0;
+        }
+
         public static bool IsNullOrEmpty<T>(IEnumerable<T> items)
         {
             if (items == null)

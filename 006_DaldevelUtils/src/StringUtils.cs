@@ -38,16 +38,16 @@ namespace Daldevel.Utils
 
         public static string NullToEmpty(this string value) => value ?? string.Empty;
 
-        public static bool IsNullOrEmpty(SecureString value) => value == null || value.Length == 0;
+        public static bool IsNullOrEmpty(this SecureString value) => value == null || value.Length == 0;
 
         public static bool IsNullOrEmptyTrim(string value) => value == null || value.Trim().Length == 0;
 
-        public static bool AreCaseInsensitiveEquals(string first, string second)
+        public static bool AreCaseInsensitiveEquals(this string first, string second)
         {
             return string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
         }
 
-        public static SecureString ToSecureString(string value)
+        public static SecureString ToSecureString(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -63,7 +63,7 @@ namespace Daldevel.Utils
             return secureString;
         }
 
-        public static string FromSecureString(SecureString value)
+        public static string FromSecureString(this SecureString value)
         {
             if (value == null || value.Length == 0)
             {
@@ -87,7 +87,7 @@ namespace Daldevel.Utils
 
         public static string SecureStringToString(SecureString value) => FromSecureString(value);
 
-        public static string Concat(string[] values, string separator)
+        public static string Concat(this string[] values, string separator)
         {
             return values == null ? string.Empty : string.Join(separator, values);
         }

@@ -25,6 +25,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.SupportCopyCredentials = true;
         }
         
+        protected CredentialResolverConnectionTypeDescriptor(string name, Daldevel.RemoteDesktopManager.CredentialResolverConnectionType connectionType, Core.Graphics.IImage smallImage, Core.Graphics.IImage largeImage) :
+                base(name, connectionType, smallImage, largeImage, (string)null)
+        {
+            this.IsExcludedFromFree = true;
+            this.SupportCopyDomain = true;
+            this.SupportCopyCredentials = true;
+        }
+
         /// <summary>
         /// Stored in the untyped TypeValue and cast back on every read.
         /// </summary>

@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
     public class PasswordBoxCredentialResolverConnectionTypeDescriptor : WebFormFillerCredentialResolverConnectionTypeDescriptor
     {
-        public PasswordBoxCredentialResolverConnectionTypeDescriptor() : base(BusinessResources.CredentialResolverConnectionType_PasswordBox, CredentialResolverConnectionType.PasswordBox, Resources.CredentialPasswordBoxSmall.ImageNamed(), Resources.CredentialPasswordBoxLarge.ImageNamed(), Resources.CredentialPasswordBox64x64.ImageNamed())
+        public PasswordBoxCredentialResolverConnectionTypeDescriptor() : base(BusinessResources.CredentialResolverConnectionType_PasswordBox, CredentialResolverConnectionType.PasswordBox, Properties.Resources.CredentialPasswordBoxSmall.ImageNamed(), Properties.Resources.CredentialPasswordBoxLarge.ImageNamed(), Properties.Resources.CredentialPasswordBox64x64.ImageNamed())
         { IsDeprecated = true; }
 
         public override CredentialDynamicParameterBrowseResult BrowseDynamicValue(Connection connection, Connection credentials, string credentialDynamicValue, string credentialDynamicDescription)
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // UseWebForm hands resolution to the web form filler base; every other mode reads from
             // the password box account list.
-            if (credentialsConnection.PasswordBoxMode == PasswordBoxMode.UseWebForm)
+            if (credentialsConnection.PasswordBoxMode == PasswordBoxModeType.CredentialRedirection)
             {
                 return base.CreateResolver(credentialsConnection);
             }
@@ -253,6 +253,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
     public partial class CustomImageSet
     {
+        private const string CSC_LargeFileNameSuffix = "_Large.png";
+        private const string CSC_SmallFileNameSuffix = "_Small.png";
+
         public CustomImageSet() { }
 
         public string ImageMD5 { get; set; }

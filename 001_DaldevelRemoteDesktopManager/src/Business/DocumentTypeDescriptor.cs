@@ -68,7 +68,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             get
             {
                 // Built by joining two resource strings around the type name.
-                return Resources.id_local + Name + Resources.id_file;
+                return Properties.Resources.id_local + Name + Properties.Resources.id_file;
             }
         }
 

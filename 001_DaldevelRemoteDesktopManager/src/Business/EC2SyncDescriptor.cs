@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             group = g;
                         }
-                        else if (c.ConnectionType == ConnectionType.EC2)
+                        else if (c.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.Aws)
                         {
                             // For EC2 entries the entry name is appended after every level past
                             // the first, so "A/B/C" yields "A/B/Name", then "A/B/Name/C/Name".
@@ -281,12 +281,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // An empty Platform string selects a Putty entry, while a null Platform gets a
                 // Windows desktop entry that the next check converts to Putty; any other
                 // non-WINDOWS value is rejected below.
-                connection = ConnectionService.CreateConnectionInstance(instance.Platform == "" ? ConnectionType.Putty : ConnectionType.RDPConfigured, true);
+                connection = ConnectionService.CreateConnectionInstance(instance.Platform == "" ? Daldevel.RemoteDesktopManager.ConnectionType.Putty : Daldevel.RemoteDesktopManager.ConnectionType.RDPConfigured, true);
                 // A null Platform is forced to a Putty shell on port 22 with sub mode 2, whatever
                 // type the instance call above produced.
                 if (instance.Platform == null)
                 {
-                    connection.ConnectionType = ConnectionType.Putty;
+                    connection.ConnectionType = Daldevel.RemoteDesktopManager.ConnectionType.Putty;
                     connection.SubMode = 2;
                     connection.HostPort = 22;
                     connection.HostUserName = "Administrator";

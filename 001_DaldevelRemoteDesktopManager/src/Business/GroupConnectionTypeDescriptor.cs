@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Only the descriptor named "Folder" gets the resource text; any other name,
                 // including a localized folder name, gets the generated fallback message.
-                return Name == "Folder" ? Resources.GroupConnectionTypeDescriptor_HelpDescription : "There is no help available for the " + Name + " group type.";
+                return Name == "Folder" ? Properties.Resources.GroupConnectionTypeDescriptor_HelpDescription : "There is no help available for the " + Name + " group type.";
             }
         }
 

@@ -224,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Only a MySqlException that matches the character-set error resource is turned
                 // into false. Every other exception propagates.
-                if (Kernel.ErrorService.IsException<MySqlException>(ex, Resources.EF_Character_Set))
+                if (Kernel.ErrorService.IsException<MySqlException>(ex, Properties.Resources.EF_Character_Set))
                 {
                     return false;
                 }
@@ -380,7 +380,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // %DATABASE% is first set to database(). If that fill fails, it is retried with
                 // the literal 'session' in its place. Both failures are only logged, which leaves
                 // the DataSet empty.
-                var adapter = new MySqlDataAdapter(Resources.MySQLDatabaseSchema.Replace("%DATABASE%", "database()"), connection);
+                var adapter = new MySqlDataAdapter(Properties.Resources.MySQLDatabaseSchema.Replace("%DATABASE%", "database()"), connection);
                 adapter.Fill(ds);
             }
             catch (Exception ex)
@@ -388,7 +388,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Managers.LogManager.LogDebug(ex, false, true);
                 try
                 {
-                    var adapter = new MySqlDataAdapter(Resources.MySQLDatabaseSchema.Replace("%DATABASE%", "'session'"), connection);
+                    var adapter = new MySqlDataAdapter(Properties.Resources.MySQLDatabaseSchema.Replace("%DATABASE%", "'session'"), connection);
                     adapter.Fill(ds);
                 }
                 catch (Exception ex_session)

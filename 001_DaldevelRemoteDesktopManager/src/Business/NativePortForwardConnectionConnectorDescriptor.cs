@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             List<OverviewRow> overviewRows = new List<OverviewRow>();
-            overviewRows.Add(new OverviewRow { ClassName = OverviewTable.CssClassNameHostPort, Label = UIResources.lblHost, Value = connection.Terminal.GetHost() });
+            overviewRows.Add(new OverviewRow { ClassName = IOFile.HostClassName, Label = UIResources.lblHost, Value = connection.Terminal.Host });
             // Rows stays null when there are no forwards, and the tooltip text is set only when at
             // least one forward exists.
             overviewRows.Add(new OverviewTable
@@ -37,9 +37,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 },
                 Rows = connection.Terminal.PortForwards?.Select(r => new[]
                 {
-                    new OverviewTable.Entry{Value = r.Mode.DisplayValue()},
-                    new OverviewTable.Entry{Value = $"{r.Source}:{r.SourcePort}"},
-                    new OverviewTable.Entry{Value = r.Mode == PortForwardMode.Dynamic ? string.Empty : $"{r.Destination}:{r.DestinationPort}"}
+                    new OverviewTable.Entry(Kernel.LocalizationService.GetEnumText(r.Mode)),
+                    new OverviewTable.Entry($"{r.Source}:{r.SourcePort}"),
+                    new OverviewTable.Entry(r.Mode == PortForwardMode.Dynamic ? string.Empty : $"{r.Destination}:{r.DestinationPort}")
                 }).ToArray(),
                 Value = connection.Terminal.PortForwards?.Any() == true ? UIResources.tooltip_terminal_portForwardingExportHtmlIE : string.Empty
             });

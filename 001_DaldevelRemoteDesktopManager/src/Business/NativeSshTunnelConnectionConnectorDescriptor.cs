@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 ClassName = IOFile.HostClassName, 
                 Label = UIResources.lblHost,
-                Value = connection.Host()
+                Value = connection.Host
             });
 
             // PortForwards is read without a null check, so it must at least be an empty array.
@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             ClassName = IOFile.ModeClassName,
                             Label = UIResources.gbMode,
-                            Value = EnumUtils.GetDisplayText(portForward.Mode)
+                            Value = Kernel.LocalizationService.GetEnumText(portForward.Mode)
                         });
                         result.Add(new OverviewRow
                         {

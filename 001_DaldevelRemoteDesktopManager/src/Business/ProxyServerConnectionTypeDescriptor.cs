@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class ProxyServerConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
-        public ProxyServerConnectionTypeDescriptor() : base("ProxyServer", ConnectionType.DaldevelProxy, Image.ImageNamed(Resources.SessionProxyServerSmall), Image.ImageNamed(Resources.SessionProxyServerLarge), Image.ImageNamed(Resources.SessionProxyServer64x64))
+        public ProxyServerConnectionTypeDescriptor() : base("ProxyServer", ConnectionType.DaldevelProxy, Image.ImageNamed(Properties.Resources.SessionProxyServerSmall), Image.ImageNamed(Properties.Resources.SessionProxyServerLarge), Image.ImageNamed(Properties.Resources.SessionProxyServer64x64))
         {
             ConnectionCategory = ConnectionCategory.RemoteConnection;
         }

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Starts as an empty array, not null, so Equals can call SequenceEqual without a null
             // check on this side.
-            this.InstalledDisplayDrivers = ArrayUtils.Empty<string>();
+            this.InstalledDisplayDrivers = ArrayUtils.Empty;
         }
 
         [DefaultValue("")]

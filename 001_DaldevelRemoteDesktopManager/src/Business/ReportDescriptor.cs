@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         protected ReportDescriptor()
         {
-            this.CssName = Resources.Main.win_formaccesmanreport_htmlstyle;
+            this.CssName = Properties.Resources.Main.win_formaccesmanreport_htmlstyle;
         }
 
         #endregion Constructors

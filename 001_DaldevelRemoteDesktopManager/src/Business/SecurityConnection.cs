@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             PasswordComplexityUsageOverride = PasswordComplexityUsage.Default;
             PasswordComplexityValidationOverride = PasswordComplexityValidation.Default;
-            ViewRoles = ArrayUtils<string>.Empty;
+            ViewRoles = ArrayUtils.Empty;
             PasswordComplexityId = string.Empty;
             this.CheckOutMode = CheckOutMode.Default;
             this.CheckOutCommentMode = CheckOutCommentMode.Default;
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (RoleOverride != SecurityRoleOverride.Custom)
                 {
                     ViewOverride = SecurityRoleOverride.Default;
-                    ViewRoles = ArrayUtils<string>.Empty;
+                    ViewRoles = ArrayUtils.Empty;
                     return;
                 }
 

@@ -130,6 +130,28 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(HyperVVersion.Default)]
         public HyperVVersion HyperVVersion { get; set; }
 
+        /// <summary>
+        /// The texts the instance import uses when a field is set to a custom value (variables of
+        /// the instance allowed), and the prefix and suffix of the imported entries' names.
+        /// </summary>
+        [DefaultValue("")]
+        public string CustomImportHost { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string CustomImportName { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string CustomImportTags { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string CustomImportUsername { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string SessionNamePrefix { get; set; } = string.Empty;
+
+        [DefaultValue("")]
+        public string SessionNameSuffix { get; set; } = string.Empty;
+
         [DefaultValue(false)]
         public bool ImportDescription { get; set; }
 
@@ -144,6 +166,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue(AwsFieldImportSettings.Default)]
         public AwsFieldImportSettings ImportName { get; set; }
+
+        [DefaultValue(AwsFieldImportSettings.Default)]
+        public AwsFieldImportSettings ImportTags { get; set; }
 
         [DefaultValue(AwsFieldImportSettings.Default)]
         public AwsFieldImportSettings ImportUsername { get; set; }

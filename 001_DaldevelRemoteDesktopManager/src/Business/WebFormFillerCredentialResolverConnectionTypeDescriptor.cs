@@ -12,6 +12,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 		}
 
+		/// <summary>
+		/// The kinds of another version that come with their own bitmaps instead of a vector image.
+		/// </summary>
+		protected WebFormFillerCredentialResolverConnectionTypeDescriptor(string name, CredentialResolverConnectionType connectionType, Core.Graphics.IImage smallImage, Core.Graphics.IImage largeImage, Core.Graphics.IImage xlargeImage)
+			: base(name, connectionType, smallImage, largeImage)
+		{
+		}
+
 		public WebBrowserApplication Application { get; protected set; }
 
 		public override CredentialResolver CreateResolver(CredentialsConnection credentialsConnection)

@@ -46,5 +46,41 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("keywordSsh", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+        
+        public static string EF_Character_Set {
+            get {
+                return ResourceManager.GetString("EF_Character_Set", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string GroupConnectionTypeDescriptor_HelpDescription {
+            get {
+                return ResourceManager.GetString("GroupConnectionTypeDescriptor_HelpDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string Main {
+            get {
+                return ResourceManager.GetString("Main", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string MySQLDatabaseSchema {
+            get {
+                return ResourceManager.GetString("MySQLDatabaseSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string id_file {
+            get {
+                return ResourceManager.GetString("id_file", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
+        
+        public static string id_local {
+            get {
+                return ResourceManager.GetString("id_local", ceca07e7ac59101e2796a1d8092a7cd7d);
+            }
+        }
     }
 }

@@ -19,6 +19,20 @@ namespace Daldevel.RemoteDesktopManager.Services
             Kernel.LogService.LogDebug(message, level);
         }
 
+        public void LogError(Exception exception)
+        {
+            Kernel.LogService.LogError(exception);
+        }
+
+        /// <summary>
+        /// Records an error with its details; the category and the entry it concerns qualify the
+        /// message, which is written through the log service.
+        /// </summary>
+        public void LogError(string message, string details, LogMessageCategory category, Connection connection = null)
+        {
+            Kernel.LogService.LogError(string.IsNullOrEmpty(details) ? message : message + Environment.NewLine + details);
+        }
+
         public void LogInfo(string message)
         {
             Kernel.LogService.LogInfo(message);

@@ -189,6 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, string vault);
         string ShowSelectFromAlternateHostList(string[] hosts);
         ISelectKasperskyPasswordManagerEntryResult ShowSelectKasperskyPasswordManagerEntry();
+        ISelectPasswordBoxEntryResult ShowSelectPasswordBoxEntry(IEnumerable<Daldevel.PasswordBoxManagement.Account> accounts, string accountName);
         ISelectKeeperEntry ShowSelectKeeperEntry(KeeperSecurity.Vault.VaultOnline vault, IKeeperRecord[] records, KeeperLoginType loginType, string username, string password, bool useAlternatePassword, Connection connection);
         ISelectLastPassResult ShowSelectLastPassEntry(CredentialsConnection credentialsConnection);
         ISelectLastPassResult ShowSelectLastPassEntry(IEnumerable<PasswordManagerAccess.LastPass.Account> accounts, string selectedID);

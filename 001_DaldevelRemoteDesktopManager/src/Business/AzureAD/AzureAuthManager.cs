@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Business.AzureAD
                         Managers.BusinessManager.LogService.LogError(errorLogMessage, ex.Message, LogMessageCategory.Login);
                         // Every failure, including no network, surfaces as TryGoOfflineException
                         // so callers can offer offline mode.
-                        throw new TryGoOfflineException(ex);
+                        throw new TryGoOfflineException(ex.Message, ex);
                     }
                     finally
                     {

@@ -48,6 +48,18 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public Boolean AuthenticationWithDatabase { get; set; }
 
+        /// <summary>
+        /// The server's Azure AD (Microsoft sign-in) application: tenant, client, resource and
+        /// redirect address.
+        /// </summary>
+        public String AzureADClientID { get; set; }
+
+        public String AzureADRedirectUri { get; set; }
+
+        public String AzureADResourceId { get; set; }
+
+        public String AzureADTenantID { get; set; }
+
         public Boolean AuthenticationWithDomain { get; set; }
 
         public Boolean AuthenticationWithLocalMachine { get; set; }

@@ -15,7 +15,7 @@ namespace Core.Graphics
         /// <summary>
         /// Each call returns a new image object that carries only the name.
         /// </summary>
-        public static IImage ImageNamed(string imageName)
+        public static IImage ImageNamed(this string imageName)
         {
             IImage image = Factory.Create();
             image.ImageName = imageName;
