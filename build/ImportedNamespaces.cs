@@ -48,10 +48,6 @@ namespace Daldevel.Hub.Clients.Serialization { }
 namespace Daldevel.Hub.Clients.Utils { }
 namespace Daldevel.Hub.Core { }
 namespace Daldevel.Hub.Interfaces.Exceptions { }
-namespace Daldevel.Hub.Interoperability.Entities.Entries { }
-namespace Daldevel.Hub.Interoperability.Entities.Instances { }
-namespace Daldevel.Hub.Lucid.Clients { }
-namespace Daldevel.HubPersonal.Clients { }
 namespace Daldevel.IO { }
 namespace Daldevel.IdentityModel.Authentication { }
 namespace Daldevel.IdentityModel.Client { }
@@ -84,7 +80,6 @@ namespace Daldevel.RemoteDesktopManager.AssetsModelGenerator { }
 namespace Daldevel.RemoteDesktopManager.Attributes { }
 namespace Daldevel.RemoteDesktopManager.Available { }
 namespace Daldevel.RemoteDesktopManager.Base { }
-namespace Daldevel.RemoteDesktopManager.Builtins { }
 namespace Daldevel.RemoteDesktopManager.Business.Accounts { }
 namespace Daldevel.RemoteDesktopManager.Business.ActiveDirectory { }
 namespace Daldevel.RemoteDesktopManager.Business.AddOn { }
@@ -366,7 +361,6 @@ namespace Daldevel.RemoteDesktopManager.Props { }
 namespace Daldevel.RemoteDesktopManager.Protocols { }
 namespace Daldevel.RemoteDesktopManager.QuickConnect { }
 namespace Daldevel.RemoteDesktopManager.RBCCSSWorkSpaceManager { }
-namespace Daldevel.RemoteDesktopManager.RDMOProxy { }
 namespace Daldevel.RemoteDesktopManager.RDPConnectorWR { }
 namespace Daldevel.RemoteDesktopManager.Receiver { }
 namespace Daldevel.RemoteDesktopManager.Resources.Language { }

@@ -160,6 +160,12 @@ namespace Daldevel.RemoteDesktopManager
 		MacOnly = 4,
 		LinuxOnly = 5,
 		WindowsOrMac = 6,
+		// Names the callers use for the members above, and the members they add.
+		All = Always,
+		None = Hidden,
+		Windows = WindowsOnly,
+		Mac = MacOnly,
+		UnixLinux = LinuxOnly
 	}
 
 	public enum MarketType
@@ -230,6 +236,15 @@ namespace Daldevel.RemoteDesktopManager
 		Add,
 		Edit,
 		Delete,
+		// Names the callers use for the members above, and the members they add.
+		Error,
+		Checksum,
+		Merge,
+		New,
+		SetToNew,
+		NoAction = None,
+		Create = Add,
+		Deleted = Delete
 	}
 
 	public enum OfflineEngineType
@@ -237,7 +252,10 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		SQLite,
 		OpenMCDF,
-		OpenMCDFv2
+		OpenMCDFv2,
+		// Names the callers use for the members above, and the members they add.
+		LocalProfileCache,
+		Auto = Default
 	}
 
 	/// <summary>
@@ -268,6 +286,17 @@ namespace Daldevel.RemoteDesktopManager
 		Full = ReadWrite,
 		FullOffline = ReadWrite,
 		Writable = ReadWrite,
+		// Names the callers use for the members above, and the members they add.
+		Edit = ReadWrite,
+		CustomOffline = Cache,
+		UseLocal = Cache,
+		Load = Cache,
+		LoadConnections = Cache,
+		KeepSync = ReadWrite,
+		StrictOffline = ReadOnly,
+		Offline = ReadOnly,
+		WriteOnlyOffline = ReadWrite,
+		WhenDSConnectionFailed = Cache
 	}
 	public enum OfflineSecurity
 	{
@@ -321,6 +350,11 @@ namespace Daldevel.RemoteDesktopManager
 		ViaJump,
 		ExecuteAgainstOpened,
 		Undocked,
+		// Names the callers use for the members above, and the members they add.
+		DoNothing,
+		OpenGroup,
+		TaskBarOrCurrentTab,
+		CurrentTab
 	}
 	public enum OpenedConnectionSource
 	{

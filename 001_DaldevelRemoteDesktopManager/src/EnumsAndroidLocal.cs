@@ -12,7 +12,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         Unknown,
         Account,
-        Local
+        Local,
+        // The names the Dropbox data source uses: whether the file is sent up or fetched.
+        Upload,
+        Download
     }
 
     public enum DuoAuthenticationStatus
@@ -431,7 +434,9 @@ namespace Daldevel.RemoteDesktopManager
         Printer,
         Domain,
         Software,
-        Event
+        Event,
+        // Names the callers use for the members above, and the members they add.
+        DomainController = Domain
     }
 
     public enum GroupDashboardDisplayMode
@@ -447,7 +452,13 @@ namespace Daldevel.RemoteDesktopManager
         View,
         CopyPassword,
         ViewDashboard,
-        Edit
+        Edit,
+        // Names the callers use for the members above, and the members they add.
+        OpenChildren,
+        OpenConnectionOnTaskbar,
+        DoNothing,
+        OpenConnectionInCurrentTab,
+        DefaultValue = Default
     }
 
     public enum GroupEntryScope

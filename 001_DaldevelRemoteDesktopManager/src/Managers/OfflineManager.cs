@@ -16,8 +16,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
 {
 	public static partial class OfflineManager
 	{
-		public delegate void OfflineSaveEventHandler(object sender, OfflineSaveEventArgs e);
-
 		static readonly Dictionary<string, BaseOfflineEngine> _supportedOfflineEngines;
 		static readonly object _stateLock;
 		static readonly Dictionary<BaseConnectionDataSource, OfflineMode> _dataSourceLastKnownOfflineMode;
@@ -30,6 +28,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		static bool _allowOfflineCheck;
 		static bool _isGoingOffline;
 		static bool _isSyncingChanges;
+		// Set while the security info read from the server is applied, so the user overrides it
+		// carries are not written back to the offline file meanwhile.
+		static bool _isApplyingOfflineSecurity;
+		// Entries waiting to be merged into the offline file of their engine.
+		static readonly BlockingQueue<CacheInfo> _mergeQueue = new BlockingQueue<CacheInfo>();
+		// Keeps the names of the offline log files unique.
+		static int _logFileCounter;
 
 		static OfflineManager()
 		{
@@ -82,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		}
 
 		// Indicates if the exporting of private connections is allowed.
-		public static bool AllowExport => DataStore.AllowExport;
+		public static bool AllowExport => SecurityRoleManager.HasAccess(SecurityRoleDataSourceRight.Export);
 
 		// Indicates whether the CurrentDataSource can operate offline or not.
 		public static bool AllowOfflineCheck
@@ -94,9 +99,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// <summary>
 		/// Without a current data source, editing falls back to the store-wide AllowEdit flag.
 		/// </summary>
-		public static bool AllowOfflineEdit => (DataStore.CurrentDataSource != null ? AllowOffline(DataStore.CurrentDataSource.LastKnownOfflineMode) : DataStore.AllowEdit);
+		public static bool AllowOfflineEdit => (ConnectionManager.DataSource != null ? AllowOffline(ConnectionManager.DataSource.LastKnownOfflineMode) : SecurityManager.AllowEdit);
 
-		public static BaseOfflineEngine CurrentOfflineEngine => DataStore.CurrentDataSource?.OfflineEngine;
+		public static BaseOfflineEngine CurrentOfflineEngine => ConnectionManager.DataSource?.OfflineEngine;
 
 		public static bool IsGoingOffline
 		{
@@ -125,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		}
 
 		// Indicates if the CurrentDataSource is offline.
-		public static bool IsOffline => DataStore.CurrentDataSource?.IsOffline ?? DataStore.IsOffline;
+		public static bool IsOffline => ConnectionManager.DataSource?.IsOffline ?? false;
 
 		/// <summary>
 		/// Indicates if the CurrentDataSource is online or is offline writable.
@@ -133,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		public static bool IsOnlineOrWritableOffline => (!IsOffline ? true : AllowOffline(OfflineMode.Edit));
 
 		// Indicates if the current data source supports switching offline.
-		public static bool IsSupported => DataManager.OfflineModeAvailable(DataStore.CurrentDataSource, online: true);
+		public static bool IsSupported => OfflineModeAvailable(ConnectionManager.DataSource);
 
 		public static bool IsSyncingChanges
 		{
@@ -149,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			get
 			{
-				OfflineEngineType value = PreferencesManager.CurrentPreferences.OfflineEngineType;
+				OfflineEngineType value = OptionManager.Options.OfflineEngineType;
 
 				// A stored zero means the preference was never set, so it maps to Auto.
 				return value != 0
@@ -163,8 +168,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// whatever is stored.
 		/// </summary>
 		public static SecureString Password =>
-			(PreferencesManager.CurrentPreferences.OfflineSecurity == OfflineSecurityType.EncryptedFiles)
-				? PreferencesManager.CurrentPreferences.OfflinePassword
+			(OptionManager.Options.OfflineSecurity == OfflineSecurity.Enhanced)
+				? OptionManager.Options.OfflinePassword
 				: StringUtils.EmptySecureString;
 
 		public static string PrivateConnectionCacheID => CurrentOfflineEngine?.PrivateConnectionCacheID;
@@ -176,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		public static bool AllowOffline(OfflineMode mode = OfflineMode.Default)
 		{
-			return AllowOffline(DataStore.CurrentDataSource, mode);
+			return AllowOffline(ConnectionManager.DataSource, mode);
 		}
 
 		/// <summary>
@@ -219,9 +224,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			// Only the current data source is re-evaluated from the live OfflineMode and only when
 			// it is ready; other sources rely on their stored mode.
-			if (dataSource == DataStore.CurrentDataSource)
+			if (dataSource == ConnectionManager.DataSource)
 			{
-				originalMode = OfflineMode;
+				originalMode = dataSource.OfflineMode;
 
 				if (AllowOfflineCheck
 						&& dataSource.IsReady)
@@ -238,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						{
 							dataSource.LastKnownOfflineMode = originalMode;
 
-							PreferencesManager.Save(false);
+							OptionManager.SaveOptions();
 						}
 					}
 
@@ -325,7 +330,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 			// else if file should be synced... check max size allowed
 			else if (((documentSyncMode == SynchronizeDocumentToOfflineMode.Synchronize) || (documentSyncMode == SynchronizeDocumentToOfflineMode.Unknown))
-				&& (((decimal)currentConnection.Document.Size / (DataManager.BytesToKilobytes * DataManager.BytesToKilobytes)) <= maxFileSyncSize))  // convert file size in bytes to kilo-bytes then to Megabytes
+				&& (((decimal)currentConnection.Document.Size / (1024 * 1024)) <= maxFileSyncSize))  // convert file size in bytes to kilo-bytes then to Megabytes
 			{
 				offlineEmbeddedDataIsValid = true;
 			}
