@@ -38,7 +38,7 @@ namespace Daldevel.Utils
 
         public static string NullToEmpty(this string value) => value ?? string.Empty;
 
-        public static bool IsNullOrEmpty(SecureString value) => value == null || value.Length == 0;
+        public static bool IsNullOrEmpty(this SecureString value) => value == null || value.Length == 0;
 
         public static bool IsNullOrEmptyTrim(string value) => value == null || value.Trim().Length == 0;
 
@@ -89,7 +89,7 @@ namespace Daldevel.Utils
 
         public static string SecureStringToString(SecureString value) => FromSecureString(value);
 
-        public static string Concat(string[] values, string separator)
+        public static string Concat(this string[] values, string separator)
         {
             return values == null ? string.Empty : string.Join(separator, values);
         }
@@ -383,7 +383,7 @@ namespace Daldevel.Utils
             return builder.ToString().Normalize(NormalizationForm.FormC);
         }
 
-        public static string XmlEncode(string value)
+        public static string XmlEncode(this string value)
         {
             return SecurityElement.Escape(NullToEmpty(value));
         }
