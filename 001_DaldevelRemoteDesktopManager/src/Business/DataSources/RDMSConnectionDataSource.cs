@@ -30,6 +30,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         private const string POPUP_LICENSE_EXPIRATION = "PopupLicenseExpiration";
 
+        /// <summary>
+        /// Each data source has its own web client, which signs in through it; the keep-alive
+        /// timer checks the session every minute while logged in, and the failed server info
+        /// stands for a server that can't be reached.
+        /// </summary>
+        public RDMSConnectionDataSource()
+        {
+            webApiClient = new RDMSWebApiClient { DataSource = this };
+            failedWebServerInfo = new Entities.WebServerInfo { Failed = true };
+            timerKeepAlive = new System.Timers.Timer(60000);
+            timerKeepAlive.Elapsed += timer_Elapsed;
+        }
+
         protected override void PerformVersionManagementConfigurationYesAction()
         {
             // The route number is appended after the settings fragment. The address is built from

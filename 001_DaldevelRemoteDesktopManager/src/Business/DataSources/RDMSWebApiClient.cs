@@ -65,6 +65,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			set => _ = webClient != null ? webClient.UserCanceled = value : userCanceled = value;
 		}
 
+		/// <summary>
+		/// The most characters of an entry's data that the data source writes to the debug log.
+		/// </summary>
+		public const int MaxLogSize = 4096;
+
 		private const string ApiRoute = @"/api/";
 		private bool canGetWebClient;
 		private ClientCertificateAuthentication clientCertificateAuthentication;
