@@ -6,6 +6,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public class AttachmentSubDataSource: SubDataSource

@@ -1,6 +1,7 @@
 #nullable enable
 using Daldevel.RemoteDesktopManager.Interfaces;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources;
 

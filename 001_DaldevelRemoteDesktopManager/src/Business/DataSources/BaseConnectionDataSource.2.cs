@@ -10,6 +10,7 @@ using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Controls;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
 	public abstract partial class BaseConnectionDataSource : IConnectionDataSource, IImageItem, IDisposable

@@ -15,6 +15,7 @@ using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 using Daldevel.Security;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public abstract partial class BaseConnectionDataSource : IConnectionDataSource, IImageItem, IDisposable

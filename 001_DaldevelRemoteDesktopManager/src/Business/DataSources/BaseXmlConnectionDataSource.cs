@@ -4,6 +4,7 @@ using System.Security;
 using System.Xml.Serialization;
 using Daldevel.RemoteDesktopManager.Properties;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
 	public abstract class BaseXmlConnectionDataSource : BaseConnectionDataSource
@@ -62,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				{
 					return string.Empty;
 				}
-				return Managers.UnsafeEncryptionManager.Deobfuscate(SafeMasterKeyPassword, GetObfuscationKey());
+				return UnsafeEncryptionManager.Deobfuscate(SafeMasterKeyPassword, GetObfuscationKey());
 			}
 			set
 			{
@@ -72,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				}
 				else
 				{
-					SafeMasterKeyPassword = Managers.UnsafeEncryptionManager.Obfuscate(value, GetObfuscationKey());
+					SafeMasterKeyPassword = UnsafeEncryptionManager.Obfuscate(value, GetObfuscationKey());
 				}
 			}
 		}
@@ -166,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return value;
 			}
-			return Utils.CompressionUtils.CompressStringBase64(value, Utils.CompressionUtilsMode.GZip);
+			return Daldevel.Utils.CompressionUtils.CompressStringBase64(value, Daldevel.Utils.CompressionUtilsMode.GZip);
 		}
 
 		protected virtual string Decompress(string value)
@@ -175,7 +176,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return value;
 			}
-			return Utils.CompressionUtils.DecompressBase64AsString(value, Utils.CompressionUtilsMode.GZip);
+			return Daldevel.Utils.CompressionUtils.DecompressBase64AsString(value, Daldevel.Utils.CompressionUtilsMode.GZip);
 		}
 
 		protected virtual bool IsCompressed(string content)
@@ -259,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// falls back to the salted routine, which reads content written in the other format.
 			if (string.IsNullOrEmpty(decrypted))
 			{
-				return Managers.UnsafeEncryptionManager.DecryptWithSalt(content, password, Guid.Empty.ToString());
+				return UnsafeEncryptionManager.DecryptWithSalt(content, password, Guid.Empty.ToString());
 			}
 			return decrypted;
 		}
@@ -276,9 +277,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		private string EncryptWithMasterKey(string content)
 		{
-			if (!Utils.StringUtils.IsNullOrEmpty(MasterKey))
+			if (!Daldevel.Utils.StringUtils.IsNullOrEmpty(MasterKey))
 			{
-				return EncryptContent(content, Utils.StringUtils.FromSecureString(MasterKey));
+				return EncryptContent(content, Daldevel.Utils.StringUtils.FromSecureString(MasterKey));
 			}
 			if (!string.IsNullOrEmpty(MasterKeyPassword))
 			{
@@ -311,27 +312,27 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					// While an old key is set, it takes priority over the current key. A failure
 					// here is retried with the same old key and never falls back to the current
 					// key.
-					if (!Utils.StringUtils.IsNullOrEmpty(OldMasterKey))
+					if (!Daldevel.Utils.StringUtils.IsNullOrEmpty(OldMasterKey))
 					{
-						return DecryptContent(content, Utils.StringUtils.FromSecureString(OldMasterKey));
+						return DecryptContent(content, Daldevel.Utils.StringUtils.FromSecureString(OldMasterKey));
 					}
 					// The saved password is copied into MasterKey only when no key is set yet. An
 					// explicitly set key therefore wins over the saved one.
-					if (Utils.StringUtils.IsNullOrEmpty(MasterKey) && !string.IsNullOrEmpty(MasterKeyPassword))
+					if (Daldevel.Utils.StringUtils.IsNullOrEmpty(MasterKey) && !string.IsNullOrEmpty(MasterKeyPassword))
 					{
-						MasterKey = Utils.StringUtils.ToSecureString(MasterKeyPassword);
+						MasterKey = Daldevel.Utils.StringUtils.ToSecureString(MasterKeyPassword);
 					}
-					if (Utils.StringUtils.IsNullOrEmpty(MasterKey))
+					if (Daldevel.Utils.StringUtils.IsNullOrEmpty(MasterKey))
 					{
 						return PromptMasterKeyAndDecrypt(content);
 					}
-					return DecryptContent(content, Utils.StringUtils.FromSecureString(MasterKey));
+					return DecryptContent(content, Daldevel.Utils.StringUtils.FromSecureString(MasterKey));
 				}
 				catch (Exception ex)
 				{
 					// A cancel from the prompt must reach the caller unchanged. It must not count
 					// as a wrong key, or the user would be prompted again after declining.
-					if (Managers.ExceptionManager.IsException<UserCancelConnectionException>(ex, Array.Empty<string>()))
+					if (Managers.ErrorManager.IsException<UserCancelConnectionException>(ex, Array.Empty<string>()))
 					{
 						throw;
 					}
@@ -360,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// The entered key is stored only after decryption succeeds. A wrong entry leaves
 			// MasterKey empty, so the next attempt prompts again.
 			string decrypted = DecryptContent(content, result.MasterKey);
-			MasterKey = Utils.StringUtils.ToSecureString(result.MasterKey);
+			MasterKey = Daldevel.Utils.StringUtils.ToSecureString(result.MasterKey);
 			return decrypted;
 		}
 	}

@@ -22,6 +22,7 @@ using Daldevel.Utils;
 using Microsoft.Azure.Storage;
 using RemoteDesktopManager.Business.Shared.Managers;
 using Daldevel.Drawing;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

@@ -377,7 +377,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Only a UserCancelConnectionException counts as a handled cancel; every other error
             // returns false.
-            return ex.Is<UserCancelConnectionException>();
+            return Managers.ErrorManager.IsException<UserCancelConnectionException>(ex);
         }
 
         public override bool HasSessionChanged()

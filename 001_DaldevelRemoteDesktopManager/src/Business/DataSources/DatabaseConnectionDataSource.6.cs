@@ -7,6 +7,7 @@ using Daldevel.RemoteDesktopManager.Business.DatabaseConnectionSystem;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

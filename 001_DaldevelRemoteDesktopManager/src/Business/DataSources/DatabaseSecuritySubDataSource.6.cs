@@ -12,6 +12,7 @@ using Daldevel.Utils;
 using System.Collections.Concurrent;
 using Daldevel.Cryptography;
 using Daldevel.RemoteDesktopManager.Utils.Resources;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

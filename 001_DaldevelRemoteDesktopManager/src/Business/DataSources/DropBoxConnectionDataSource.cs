@@ -13,6 +13,7 @@ using Daldevel.Utils;
 using Dropbox.Api;
 using Dropbox.Api.Files;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
 	[XmlSerializerAssemblyAttribute("RemoteDesktopManager.Core.XmlSerializers")]

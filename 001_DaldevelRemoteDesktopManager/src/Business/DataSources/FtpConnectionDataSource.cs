@@ -13,6 +13,8 @@ using Daldevel.RemoteDesktopManager;
 using Daldevel.Drawing;
 using Android.Accounts;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     [Serializable()]

@@ -22,6 +22,8 @@ using Daldevel.Utils;
 using MySqlConnector;
 using DataTable = System.Data.DataTable;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     /// <summary>

@@ -18,6 +18,8 @@ using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.Utils;
 using Newtonsoft.Json;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class MySQLSecuritySubDataSource : DatabaseSecuritySubDataSource

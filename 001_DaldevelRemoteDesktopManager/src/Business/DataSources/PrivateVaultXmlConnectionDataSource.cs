@@ -5,6 +5,7 @@ using System.Security.Cryptography;
 using Daldevel.RemoteDesktopManager;
 using System.Linq;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     using System;

@@ -7,6 +7,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     /// <summary>

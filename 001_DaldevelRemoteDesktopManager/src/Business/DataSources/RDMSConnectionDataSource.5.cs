@@ -22,6 +22,8 @@ using Daldevel.Server.ApiWrapper.Models;
 using Daldevel.Utils;
 using System.Net.Http;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
 	public partial class RDMSConnectionDataSource : BaseConnectionDataSource

@@ -21,6 +21,8 @@ using Daldevel.RemoteDesktopManager.UI;
 using Daldevel.RemoteDesktopManager.UI.Forms.Values;
 using Daldevel.RollingFileHandler;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     [Serializable]
@@ -222,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     // A user cancellation is rethrown so the caller can stop the connection. Any
                     // other failure is logged and yields null.
-                    if (ex.Is<UserCancelConnectionException>())
+                    if (Managers.ErrorManager.IsException<UserCancelConnectionException>(ex))
                         throw;
                     LogManager.LogError(ex);
                 }

@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // A NullReferenceException while the client is null is treated as "no result"
                     // and returns default instead of propagating. Any other exception is rethrown
                     // unchanged.
-                    if (ex.Is<NullReferenceException>() && webClient == null)
+                    if (Managers.ErrorManager.IsException<NullReferenceException>(ex) && webClient == null)
                     {
                         return default;
                     }
@@ -229,12 +229,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             catch (Exception ex)
             {
-                if (ex.Is<UserCancelConnectionException>())
+                if (Managers.ErrorManager.IsException<UserCancelConnectionException>(ex))
                 {
                     Managers.BusinessManager.LogService.LogError(ex);
                     // A cancellation marks the user as having canceled, unless it is a
                     // TryGoOfflineException.
-                    if (!ex.Is<TryGoOfflineException>())
+                    if (!Managers.ErrorManager.IsException<TryGoOfflineException>(ex))
                     {
                         UserCanceled = true;
                     }

@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				{
 					// Going offline is not a cancellation, so the cancel flag is cleared before
 					// the exception is rethrown.
-					if (e.Is<TryGoOfflineException>())
+					if (Managers.ErrorManager.IsException<TryGoOfflineException>(e))
 					{
 						UserCanceled = false;
 						// The unhandled-exception display flag is touched only outside BRAROVAN
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					}
 
 					// An explicit cancel is recorded so later reads of UserCanceled see it.
-					if (e.Is<UserCancelConnectionException>())
+					if (Managers.ErrorManager.IsException<UserCancelConnectionException>(e))
 					{
 						UserCanceled = true;
 						if (IsBRAROVANCredentialMode == false) DataSourceException.ShowExceptionWasNotHandled = true;

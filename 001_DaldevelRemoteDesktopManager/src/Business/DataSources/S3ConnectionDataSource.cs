@@ -17,6 +17,7 @@ using Daldevel.RemoteDesktopManager.AddOn.Controls;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Amazon;
 using Daldevel.Drawing;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
@@ -86,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (String.IsNullOrEmpty(SafeSecretAccessKey))
                     return String.Empty;
 
-                return Daldevel.RemoteDesktopManager.Managers.UnsafeEncryptionManager.Deobfuscate(SafeSecretAccessKey, CleanPassword());
+                return Daldevel.RemoteDesktopManager.UnsafeEncryptionManager.Deobfuscate(SafeSecretAccessKey, CleanPassword());
             }
 
             set
@@ -94,7 +95,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (String.IsNullOrEmpty(value))
                     SafeSecretAccessKey = String.Empty; // No need to obfuscate an empty string
                 else
-                    SafeSecretAccessKey = Daldevel.RemoteDesktopManager.Managers.UnsafeEncryptionManager.Obfuscate(value, CleanPassword());
+                    SafeSecretAccessKey = Daldevel.RemoteDesktopManager.UnsafeEncryptionManager.Obfuscate(value, CleanPassword());
             }
         }
 

@@ -10,6 +10,8 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
 	[Serializable]

@@ -15,6 +15,7 @@ using Daldevel.RemoteDesktopManager.Managers.SecurityManagers;
 using System.Security.Cryptography;
 using DbTransaction = System.Data.IDbTransaction;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class SQLServerConnectionDataSource : DatabaseConnectionDataSource
@@ -91,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     case SqlServerLoginMode.None:
                         this.EnsureConnectionCredentials();
                         // The SecureString is converted to plain text only for this build.
-                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, Daldevel.Utils.StringUtils.FromSecureString(this.ConnectionPassword));
+                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, Daldevel.Daldevel.Utils.StringUtils.FromSecureString(this.ConnectionPassword));
                     case SqlServerLoginMode.DatabaseCredentials:
                         // User name variables are expanded here. The password is passed as stored.
                         return this.BuildConnectionString(VariableManager.ExpandVariables(this.DBLoginUserName), string.Empty, this.DBLoginPassword);

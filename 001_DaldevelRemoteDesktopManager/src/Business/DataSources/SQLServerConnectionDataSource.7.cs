@@ -13,6 +13,7 @@ using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class SQLServerConnectionDataSource : DatabaseConnectionDataSource

@@ -11,6 +11,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Security;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class SQLServerSecuritySubDataSource : DatabaseSecuritySubDataSource

@@ -10,6 +10,7 @@ using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 using Mono.Data.Sqlite;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources;
 
 [Serializable]

@@ -14,6 +14,7 @@ using Daldevel.RemoteDesktopManager.Helpers;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.Utils;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public class SecuritySubDataSource : SubDataSource

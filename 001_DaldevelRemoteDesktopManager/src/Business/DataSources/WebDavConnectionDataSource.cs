@@ -14,6 +14,7 @@ using Daldevel.Protocols;
 using Daldevel.Drawing;
 using global::System.Security;
 using global::Daldevel.Utils;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

@@ -20,6 +20,7 @@ using Android.Widget;
 using Daldevel.RemoteDesktopManager.Business;
 using Environment = Android.OS.Environment;
 using Application = Android.App.Application;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

@@ -12,6 +12,7 @@ using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Integrations;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.Importers
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnectionManager;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.Importers
 {

@@ -1,5 +1,6 @@
 using Daldevel.RemoteDesktopManager.Forms;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.Connectors.Results
 {

@@ -1,6 +1,7 @@
 using Daldevel.RemoteDesktopManager.Business;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.Connectors.Results
 {
