@@ -792,6 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public const string INVENTORY_SERVICE_CAPTION = "Caption";
 		public const string INVENTORY_SERVICE_CHECK_POINT = "CheckPoint";
 		public const string INVENTORY_SERVICE_CREATION_CLASS_NAME = "CreationClassName";
+		public const string INVENTORY_SERVICE_TABLE = "InventoryService";
 		public const string INVENTORY_SERVICE_DESCRIPTION = "Description";
 		public const string INVENTORY_SERVICE_DESKTOP_INTERACT = "DesktopInteract";
 		public const string INVENTORY_SERVICE_DEVICE_ID = "DeviceID";
@@ -820,6 +821,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public const string INVENTORY_SERVICE_WAIT_HINT = "WaitHint";
 		// Fields of InventoryShare
 		public const string INVENTORY_SHARE_ALLOW_MAXIMUM = "AllowMaximum";
+		public const string INVENTORY_SHARE_TABLE = "InventoryShare";
 		public const string INVENTORY_SHARE_CAPTION = "Caption";
 		public const string INVENTORY_SHARE_DESCRIPTION = "Description";
 		public const string INVENTORY_SHARE_DEVICE_ID = "DeviceID";

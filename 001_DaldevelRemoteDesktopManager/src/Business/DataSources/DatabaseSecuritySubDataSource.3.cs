@@ -20,11 +20,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             var result = SaveDataRowResult.Failed;
 
-            using (var dbcon = DB.CreateDbConnection())
+            using (var dbcon = DbSource.CreateDbConnection())
             {
                 try
                 {
-                    DB.OpenConnection(dbcon);
+                    DbSource.OpenConnection(dbcon);
                     var transaction = dbcon.BeginTransaction();
 
                     try
@@ -33,12 +33,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // rolled back and the user is told before anything else is written.
                         if (this.SaveUser(repository, transaction) == false)
                         {
-                            DB.Rollback(transaction);
+                            DbSource.Rollback(transaction);
                             AvManager.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
                             return SaveDataRowResult.Failed;
                         }
 
-                        var IsLockedDownByDefault = DB.Engine.DataSourceSettings.IsLockedDownByDefault;
+                        var IsLockedDownByDefault = DbSource.Engine.DataSourceSettings.IsLockedDownByDefault;
 
                         // False means the info row did not exist before, so this is a new
                         // repository and it needs a root folder. True means it was already saved,
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                 connection.Security.RoleOverride = SecurityRoleOverride.FullControl;
                             }
 
-                            DB.SaveConnections(new[] { connection }, transaction, DB.Engine.SecurityProvider, repository.ID);
+                            DbSource.SaveConnections(new[] { connection }, transaction, DbSource.Engine.SecurityProvider, repository.ID);
                         }
                         
                         transaction.Commit();
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                     catch (Exception ex)
                     {
-                        DB.Rollback(transaction);
+                        DbSource.Rollback(transaction);
 
                         Parent.LogError(ex, true);
                         result = SaveDataRowResult.Failed;
@@ -121,11 +121,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
             }
 
-            using (var dbcon = DB.CreateDbConnection())
+            using (var dbcon = DbSource.CreateDbConnection())
             {
                 try
                 {
-                    DB.OpenConnection(dbcon);
+                    DbSource.OpenConnection(dbcon);
                     var transaction = dbcon.BeginTransaction();
 
                     try
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                     catch (Exception ex)
                     {
-                        DB.Rollback(transaction);
+                        DbSource.Rollback(transaction);
 
                         Parent.LogError(ex, true);
                         AvManager.ShowErrorMessage(MsgResources.UnableToSaveRole + Environment.NewLine + Environment.NewLine + ex.Message);
@@ -168,10 +168,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var paramsSelect = new[]
             {
-                DB.CreateParameter("@UserID", DB.GetGuidValue(id))
+                DbSource.CreateParameter("@UserID", DbSource.GetGuidValue(id))
             };
 
-            DB.ExecuteNonQuery(string.Format(DBResource.SSRoleGroupsDeleteInRole, DB.SQLTablePrefix), dbTransaction, paramsSelect);
+            DbSource.ExecuteNonQuery(string.Format(DBResource.SSRoleGroupsDeleteInRole, DbSource.SQLTablePrefix), dbTransaction, paramsSelect);
 
             this.AddUserGroupInfos(id, userGroupInfos, dbTransaction);
 
@@ -185,10 +185,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             var paramsSelect = new[]
             {
-                DB.CreateParameter("@UserID", DB.GetGuidValue(user.UserSecurity.ID))
+                DbSource.CreateParameter("@UserID", DbSource.GetGuidValue(user.UserSecurity.ID))
             };
 
-            DB.ExecuteNonQuery(string.Format(DBResource.SSRoleGroupsDeleteInUser, DB.SQLTablePrefix), dbTransaction, paramsSelect);
+            DbSource.ExecuteNonQuery(string.Format(DBResource.SSRoleGroupsDeleteInUser, DbSource.SQLTablePrefix), dbTransaction, paramsSelect);
 
             this.AddUserGroupInfos(user.UserSecurity.ID, userGroupInfos, dbTransaction);
             
@@ -210,33 +210,33 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 parameters = new[]
                 {
-                    DB.CreateParameter("@FullName", this.GetFullName(user)),
-                    DB.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
-                    DB.CreateParameter("@Email", user.UserAccount.Email),
-                    DB.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
-                    DB.CreateParameter("@UserModification", DateTime.UtcNow),
-                    DB.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    DB.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    DB.CreateParameter("@UserMustChangePasswordAtNextLogon", user.UserAccount.UserMustChangePasswordAtNextLogon),
-                    DB.CreateParameter("@ID", DB.GetGuidValue(user.UserAccount.ID))
+                    DbSource.CreateParameter("@FullName", this.GetFullName(user)),
+                    DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
+                    DbSource.CreateParameter("@Email", user.UserAccount.Email),
+                    DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
+                    DbSource.CreateParameter("@UserModification", DateTime.UtcNow),
+                    DbSource.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
+                    DbSource.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName)),
+                    DbSource.CreateParameter("@UserMustChangePasswordAtNextLogon", user.UserAccount.UserMustChangePasswordAtNextLogon),
+                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID))
                 };
             }
             else
             {
                 parameters = new[]
                 {
-                    DB.CreateParameter("@FullName", this.GetFullName(user)),
-                    DB.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
-                    DB.CreateParameter("@Email", user.UserAccount.Email),
-                    DB.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
-                    DB.CreateParameter("@UserModification", DateTime.UtcNow),
-                    DB.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    DB.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    DB.CreateParameter("@ID", DB.GetGuidValue(user.UserAccount.ID))
+                    DbSource.CreateParameter("@FullName", this.GetFullName(user)),
+                    DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
+                    DbSource.CreateParameter("@Email", user.UserAccount.Email),
+                    DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
+                    DbSource.CreateParameter("@UserModification", DateTime.UtcNow),
+                    DbSource.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
+                    DbSource.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName)),
+                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID))
                 };
             }
 
-            DB.ExecuteNonQuery(string.Format(query, DB.SQLTablePrefix), dbTransaction, parameters);
+            DbSource.ExecuteNonQuery(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters);
         }
 
         public override void SetCachedUserOverrides(string value)
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool ValidateOfflinePassword(SecurityInfo securityInfo)
         {
-            var value = DB.Engine.DataSourceSettings.PromptForOfflinePassword;
+            var value = DbSource.Engine.DataSourceSettings.PromptForOfflinePassword;
 
             // Never skips the check. WhenServerNotAvailable requires security info and delegates
             // to the subtable check. Any other policy value fails validation.
@@ -307,11 +307,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (transaction == null)
                 {
-                    DB.ExecuteNonQuery(sqlCommand, dbcon);
+                    DbSource.ExecuteNonQuery(sqlCommand, dbcon);
                 }
                 else
                 {
-                    DB.ExecuteNonQuery(sqlCommand, transaction);
+                    DbSource.ExecuteNonQuery(sqlCommand, transaction);
                 }
             }
             catch (SqlException ex)

@@ -39,23 +39,23 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var sqlHelperBeforeDelete = @"
                     DELETE FROM {0}UserSecretRel WHERE {0}UserSecretRel.UserSecurity_ID = @UserSecurity_ID";
 
-            cu_.ExecuteNonQuery(
-                String.Format(sqlHelperBeforeDelete, cu_.SQLTablePrefix, cu_.SSWINAUTHGUID),
+            DbSource.ExecuteNonQuery(
+                String.Format(sqlHelperBeforeDelete, DbSource.SQLTablePrefix, DbSource.SSWINAUTHGUID),
                 transaction,
-                new IDbDataParameter[] { cu_.CreateParameter("@UserSecurity_ID", cu_.GetGuidValue(user.UserSecurity.ID)) });
+                new IDbDataParameter[] { DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)) });
 
             var sql2 = @"SELECT MaxSecret_ID FROM {0}MaxSecret WHERE MaxSecret_ID = @ID";
 
             // The three commands are built and prepared once, before the loop. The loop only swaps
             // parameter values, so each role reuses the same prepared statement.
-            commandCheck = cu_.CreateDbCommand(String.Format(sql2, cu_.SQLTablePrefix), transaction.Connection);
+            commandCheck = DbSource.CreateDbCommand(String.Format(sql2, DbSource.SQLTablePrefix), transaction.Connection);
             commandCheck.Transaction = transaction;
-            commandCheck.Parameters.Add(cu_.CreateParameter("@UserSecurity_ID", cu_.GetGuidValue(user.UserSecurity.ID)));
+            commandCheck.Parameters.Add(DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)));
             // The new GUID here is a placeholder. The loop overwrites this value with each role id
             // before the command runs.
-            parameterCustomRoleID = cu_.CreateParameter(@"@ID", cu_.GetGuidValue(Guid.NewGuid()));
+            parameterCustomRoleID = DbSource.CreateParameter(@"@ID", DbSource.GetGuidValue(Guid.NewGuid()));
             commandCheck.Parameters.Add(parameterCustomRoleID);
-            cu_.PrepareDbCommand(commandCheck);
+            DbSource.PrepareDbCommand(commandCheck);
 
             var sqlHelper = @"
                     INSERT INTO {0}UserSecretRel
@@ -72,19 +72,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     )"
             ;
 
-            var commandHelper = cu_.CreateDbCommand(
-                string.Format(sqlHelper, cu_.SQLTablePrefix, cu_.SSWINAUTHGUID),
+            var commandHelper = DbSource.CreateDbCommand(
+                string.Format(sqlHelper, DbSource.SQLTablePrefix, DbSource.SSWINAUTHGUID),
                 transaction.Connection);
 
             commandHelper.Transaction = transaction;
 
-            var parameterHelper = cu_.CreateParameter("@UserSecurity_ID", cu_.GetGuidValue(user.UserSecurity.ID));
+            var parameterHelper = DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID));
             commandHelper.Parameters.Add(parameterHelper);
 
-            var parameterHelperID = cu_.CreateParameter(@"@ID", cu_.GetGuidValue(Guid.NewGuid()));
+            var parameterHelperID = DbSource.CreateParameter(@"@ID", DbSource.GetGuidValue(Guid.NewGuid()));
             commandHelper.Parameters.Add(parameterHelperID);
 
-            cu_.PrepareDbCommand(commandHelper);
+            DbSource.PrepareDbCommand(commandHelper);
 
             var sql1 = @"
                 INSERT INTO {0}MaxSecret
@@ -98,12 +98,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     0
                 )";
 
-            command = cu_.CreateDbCommand(string.Format(sql1, cu_.SQLTablePrefix, cu_.SSWINAUTHGUID), transaction.Connection);
+            command = DbSource.CreateDbCommand(string.Format(sql1, DbSource.SQLTablePrefix, DbSource.SSWINAUTHGUID), transaction.Connection);
             command.Transaction = transaction;
-            command.Parameters.Add(cu_.CreateParameter("@UserSecurity_ID", cu_.GetGuidValue(user.UserSecurity.ID)));
-            parameter = cu_.CreateParameter(@"@ID", cu_.GetGuidValue(Guid.NewGuid()));
+            command.Parameters.Add(DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)));
+            parameter = DbSource.CreateParameter(@"@ID", DbSource.GetGuidValue(Guid.NewGuid()));
             command.Parameters.Add(parameter);
-            cu_.PrepareDbCommand(command);
+            DbSource.PrepareDbCommand(command);
 
             // For each role id, the check, the helper command and the insert command all get the
             // same GUID, so they all refer to the same role row.
@@ -113,9 +113,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 string guid = roles[i];
 
-                parameterCustomRoleID.Value = cu_.GetGuidValue(guid);
-                parameterHelperID.Value = cu_.GetGuidValue(guid);
-                parameter.Value = cu_.GetGuidValue(guid);
+                parameterCustomRoleID.Value = DbSource.GetGuidValue(guid);
+                parameterHelperID.Value = DbSource.GetGuidValue(guid);
+                parameter.Value = DbSource.GetGuidValue(guid);
 
                 // check local maxsecret
                 if (commandCheck.ExecuteScalar() == null)
@@ -133,11 +133,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // role changes above.
             var sql = @"DELETE FROM {0}DataGroupHasUser WHERE {0}DataGroupHasUser.UserSecurity_ID = @UserSecurity_ID";
 
-            DatabaseConnectionDataSource connection = cu_;
+            DatabaseConnectionDataSource connection = DbSource;
             IDbTransaction dbTransaction = transaction;
             IDbDataParameter[] dbDataParameterArray = new IDbDataParameter[1];
-            dbDataParameterArray[0] = cu_.CreateParameter("@UserSecurity_ID", cu_.GetGuidValue(user.UserSecurity.ID));
-            connection.ExecuteNonQuery(string.Format(sql, cu_.SQLTablePrefix), dbTransaction, dbDataParameterArray);
+            dbDataParameterArray[0] = DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID));
+            connection.ExecuteNonQuery(string.Format(sql, DbSource.SQLTablePrefix), dbTransaction, dbDataParameterArray);
         }
 
         /// <summary>
@@ -181,16 +181,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             IDbDataParameter[] parameters = new IDbDataParameter[7]
             {
-                cu_.CreateParameter("@ID", cu_.GetGuidValue(groupInfo.ID)),
-                cu_.CreateParameter("@Name", groupInfo.Name),
-                cu_.CreateParameter("@Description", groupInfo.Description),
-                cu_.CreateParameter("@CreationDate", DateTime.UtcNow),
-                cu_.CreateParameter("@LastModifierUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
-                cu_.CreateParameter("@CreatorUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
-                cu_.CreateParameter("@Details", entity.ToXml())
+                DbSource.CreateParameter("@ID", DbSource.GetGuidValue(groupInfo.ID)),
+                DbSource.CreateParameter("@Name", groupInfo.Name),
+                DbSource.CreateParameter("@Description", groupInfo.Description),
+                DbSource.CreateParameter("@CreationDate", DateTime.UtcNow),
+                DbSource.CreateParameter("@LastModifierUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
+                DbSource.CreateParameter("@CreatorUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
+                DbSource.CreateParameter("@Details", entity.ToXml())
             };
 
-            cu_.ExecuteNonQuery(String.Format(@"
+            DbSource.ExecuteNonQuery(String.Format(@"
                     INSERT INTO {0}MaxSecret
                     (
                         MaxSecret_ID,
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         @ID,
                         0
                     )
-                ", cu_.SQLTablePrefix), dbTransaction, parameters);
+                ", DbSource.SQLTablePrefix), dbTransaction, parameters);
         }
 
         /// <summary>
@@ -218,13 +218,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 IDbDataParameter[] parameters = new IDbDataParameter[4]
                 {
-                    cu_.CreateParameter("@ID", cu_.GetGuidValue(Guid.NewGuid())),
-                    cu_.CreateParameter("@DataGroup_ID", userInfoID),
-                    cu_.CreateParameter("@UserSecurity_ID", groupInfoID),
-                    cu_.CreateParameter("@CreationDate", DateTime.UtcNow),
+                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(Guid.NewGuid())),
+                    DbSource.CreateParameter("@DataGroup_ID", userInfoID),
+                    DbSource.CreateParameter("@UserSecurity_ID", groupInfoID),
+                    DbSource.CreateParameter("@CreationDate", DateTime.UtcNow),
                 };
 
-                cu_.ExecuteNonQuery(String.Format(@"
+                DbSource.ExecuteNonQuery(String.Format(@"
                     INSERT INTO {0}DataGroupHasUser
                     (
                         DataGroupHasUser_ID,
@@ -239,7 +239,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         @UserSecurity_ID,
                         @CreationDate
                     )
-                ", cu_.SQLTablePrefix), dbTransaction, parameters);
+                ", DbSource.SQLTablePrefix), dbTransaction, parameters);
             }
         }
 
@@ -260,18 +260,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The connection is opened here and disposed when the using block ends, even if the
             // read throws.
-            using (IDbConnection connection = cu_.CreateDbConnection())
+            using (IDbConnection connection = DbSource.CreateDbConnection())
             {
-                cu_.OpenConnection(connection);
+                DbSource.OpenConnection(connection);
 
                 List<IDbDataParameter> parameters = new List<IDbDataParameter>();
-                parameters.Add(cu_.CreateParameter("@UserType", userType));
-                parameters.Add(cu_.CreateParameter("@UserSecurity_Enabled", 9));
+                parameters.Add(DbSource.CreateParameter("@UserType", userType));
+                parameters.Add(DbSource.CreateParameter("@UserSecurity_Enabled", 9));
 
                 if (userId != null)
-                    parameters.Add(cu_.CreateParameter("@UserSecurity_ID", cu_.GetGuidValue(userId.Value)));
+                    parameters.Add(DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(userId.Value)));
 
-                DataSet ds = cu_.GetDataSet(sql, parameters.ToArray(), connection);
+                DataSet ds = DbSource.GetDataSet(sql, parameters.ToArray(), connection);
 
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
@@ -338,7 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         {2}DataGroupHasUser.DataGroup_ID = {2}DataGroup.DataGroup_ID
                         AND {2}DataGroup.DataGroup_DataGroupType = 0 
                         AND {2}DataGroup.DataGroup_Enabled = @UserSecurity_Enabled ",
-                select, additionnalReader, cu_.SQLTablePrefix);
+                select, additionnalReader, DbSource.SQLTablePrefix);
         }
 
         /// <summary>
@@ -349,15 +349,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             IDbDataParameter[] parameters = new IDbDataParameter[1]
             {
-                cu_.CreateParameter("@ID", groupInfo.ID)
+                DbSource.CreateParameter("@ID", groupInfo.ID)
             };
 
-            return cu_.ExecuteScalar<object>(String.Format(@"
+            return DbSource.ExecuteScalar<object>(String.Format(@"
                     SELECT 1 
                     FROM {0}MaxSecret
                     WHERE
                         {0}MaxSecret.MaxSecret_ID = @ID
-                ", cu_.SQLTablePrefix), dbTransaction, parameters) != null;
+                ", DbSource.SQLTablePrefix), dbTransaction, parameters) != null;
         }
 
         /// <summary>
@@ -368,17 +368,17 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             IDbDataParameter[] parameters = new IDbDataParameter[2]
             {
-                cu_.CreateParameter("@Name", groupInfo.Name),
-                cu_.CreateParameter("@ID", groupInfo.ID)
+                DbSource.CreateParameter("@Name", groupInfo.Name),
+                DbSource.CreateParameter("@ID", groupInfo.ID)
             };
 
-            return cu_.ExecuteScalar<object>(String.Format(@"
+            return DbSource.ExecuteScalar<object>(String.Format(@"
                     SELECT 1 
                     FROM {0}MaxSecret
                     WHERE
                         {0}MaxSecret.MaxSecret_Name = @Name 
                         AND {0}MaxSecret.MaxSecret_ID != @ID
-                ", cu_.SQLTablePrefix), dbTransaction, parameters) != null;
+                ", DbSource.SQLTablePrefix), dbTransaction, parameters) != null;
         }
 
         /// <summary>
@@ -424,19 +424,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 parameters = new IDbDataParameter[13]
                 {
-                    cu_.CreateParameter("@ID", cu_.GetGuidValue(user.UserAccount.ID)),
-                    cu_.CreateParameter("@Name", GetFullName(user)),
-                    cu_.CreateParameter("@Default", user.UserAccount.IsTemplate),
-                    cu_.CreateParameter("@Email", user.UserAccount.Email),
-                    cu_.CreateParameter("@Details", user.GetMetaData().ToXml()),
-                    cu_.CreateParameter("@CreationDate", DateTime.UtcNow),
-                    cu_.CreateParameter("@CreatorUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    cu_.CreateParameter("@LastModifierUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    cu_.CreateParameter("@LastModificationDate", DateTime.UtcNow),
-                    cu_.CreateParameter("@LastModifierWindowsUser", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    cu_.CreateParameter("@LastModifierLoggedUser", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    cu_.CreateParameter("@Enabled", user.UserAccount.UserMustChangePasswordAtNextLogon),
-                    cu_.CreateParameter("@PasswordChangeDate", DateTime.UtcNow)
+                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID)),
+                    DbSource.CreateParameter("@Name", GetFullName(user)),
+                    DbSource.CreateParameter("@Default", user.UserAccount.IsTemplate),
+                    DbSource.CreateParameter("@Email", user.UserAccount.Email),
+                    DbSource.CreateParameter("@Details", user.GetMetaData().ToXml()),
+                    DbSource.CreateParameter("@CreationDate", DateTime.UtcNow),
+                    DbSource.CreateParameter("@CreatorUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
+                    DbSource.CreateParameter("@LastModifierUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
+                    DbSource.CreateParameter("@LastModificationDate", DateTime.UtcNow),
+                    DbSource.CreateParameter("@LastModifierWindowsUser", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
+                    DbSource.CreateParameter("@LastModifierLoggedUser", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
+                    DbSource.CreateParameter("@Enabled", user.UserAccount.UserMustChangePasswordAtNextLogon),
+                    DbSource.CreateParameter("@PasswordChangeDate", DateTime.UtcNow)
                 };
             }
             else
@@ -473,23 +473,23 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 parameters = new IDbDataParameter[11]
                 {
-                    cu_.CreateParameter("@ID", cu_.GetGuidValue(user.UserAccount.ID)),
-                    cu_.CreateParameter("@Name", GetFullName(user)),
-                    cu_.CreateParameter("@Default", user.UserAccount.IsTemplate),
-                    cu_.CreateParameter("@Email", user.UserAccount.Email),
-                    cu_.CreateParameter("@Details", user.GetMetaData().ToXml()),
-                    cu_.CreateParameter("@CreationDate", DateTime.UtcNow),
-                    cu_.CreateParameter("@CreatorUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    cu_.CreateParameter("@LastModifierUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    cu_.CreateParameter("@LastModificationDate", DateTime.UtcNow),
-                    cu_.CreateParameter("@LastModifierWindowsUser", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    cu_.CreateParameter("@LastModifierLoggedUser", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName))
+                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID)),
+                    DbSource.CreateParameter("@Name", GetFullName(user)),
+                    DbSource.CreateParameter("@Default", user.UserAccount.IsTemplate),
+                    DbSource.CreateParameter("@Email", user.UserAccount.Email),
+                    DbSource.CreateParameter("@Details", user.GetMetaData().ToXml()),
+                    DbSource.CreateParameter("@CreationDate", DateTime.UtcNow),
+                    DbSource.CreateParameter("@CreatorUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
+                    DbSource.CreateParameter("@LastModifierUser_ID", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName)),
+                    DbSource.CreateParameter("@LastModificationDate", DateTime.UtcNow),
+                    DbSource.CreateParameter("@LastModifierWindowsUser", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName)),
+                    DbSource.CreateParameter("@LastModifierLoggedUser", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName))
                 };
             }
 
             // The table prefix is filled in just before the statement runs on the caller's
             // transaction, so this insert commits or rolls back with the caller's other work.
-            cu_.ExecuteNonQuery(string.Format(sql, cu_.SQLTablePrefix), dbTransaction, parameters);
+            DbSource.ExecuteNonQuery(string.Format(sql, DbSource.SQLTablePrefix), dbTransaction, parameters);
         }
     }
 }

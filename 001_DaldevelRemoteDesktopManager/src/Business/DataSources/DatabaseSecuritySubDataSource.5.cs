@@ -26,21 +26,21 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 		string format = "\r\n                INSERT INTO {0}UserProfile\r\n                (\r\n                ID,\r\n                UserId,\r\n                Name,\r\n                FirstName,\r\n                LastName,\r\n                Company,\r\n                Address,\r\n                Phone,\r\n                Fax,\r\n                State,\r\n                CountryCode,\r\n                CountryName,\r\n                Gravatar,\r\n                LastModificationTime,\r\n                Culture\r\n                {1}\r\n                )\r\n                VALUES\r\n                (\r\n                @UserProfile_ID,\r\n                @UserProfile_UserId,\r\n                @UserProfile_Name,\r\n                @UserProfile_FirstName,\r\n                @UserProfile_LastName,\r\n                @UserProfile_Company,\r\n                @UserProfile_Address,\r\n                @UserProfile_Phone,\r\n                @UserProfile_Fax,\r\n                @UserProfile_State,\r\n                @UserProfile_CountryCode,\r\n                @UserProfile_CountryName,\r\n                @UserProfile_Gravatar,\r\n                @LastModificationTime,\r\n                @UserProfile_Culture\r\n                {2}\r\n                )\r\n                ";
 		List<IDbDataParameter> profileParameters = new List<IDbDataParameter>
 		{
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_ID", DatabaseConnectionDataSource.GetGuidValue(user.UserProfile.ID)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_UserId", DatabaseConnectionDataSource.GetGuidValue(user.UserProfile.UserID)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Name", SubDataSource.ToDBString(user.UserSecurity.Name)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_FirstName", SubDataSource.ToDBString(user.UserProfile.FirstName)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_LastName", SubDataSource.ToDBString(user.UserProfile.LastName)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Company", SubDataSource.ToDBString(user.UserProfile.CompanyName)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Phone", SubDataSource.ToDBString(user.UserProfile.Phone)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Fax", SubDataSource.ToDBString(user.UserProfile.Fax)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_State", SubDataSource.ToDBString(user.UserProfile.State)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Address", SubDataSource.ToDBString(user.UserProfile.Address)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_CountryCode", SubDataSource.ToDBString(user.UserProfile.CountryCode)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_CountryName", SubDataSource.ToDBString(user.UserProfile.CountryName)),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Gravatar", SubDataSource.ToDBString(user.UserProfile.GravatarEmail)),
-			DatabaseConnectionDataSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
-			DatabaseConnectionDataSource.CreateParameter("UserProfile_Culture", SubDataSource.ToDBString(user.UserProfile.Culture))
+			DbSource.CreateParameter("UserProfile_ID", DbSource.GetGuidValue(user.UserProfile.ID)),
+			DbSource.CreateParameter("UserProfile_UserId", DbSource.GetGuidValue(user.UserProfile.UserID)),
+			DbSource.CreateParameter("UserProfile_Name", SubDataSource.ToDBString(user.UserSecurity.Name)),
+			DbSource.CreateParameter("UserProfile_FirstName", SubDataSource.ToDBString(user.UserProfile.FirstName)),
+			DbSource.CreateParameter("UserProfile_LastName", SubDataSource.ToDBString(user.UserProfile.LastName)),
+			DbSource.CreateParameter("UserProfile_Company", SubDataSource.ToDBString(user.UserProfile.CompanyName)),
+			DbSource.CreateParameter("UserProfile_Phone", SubDataSource.ToDBString(user.UserProfile.Phone)),
+			DbSource.CreateParameter("UserProfile_Fax", SubDataSource.ToDBString(user.UserProfile.Fax)),
+			DbSource.CreateParameter("UserProfile_State", SubDataSource.ToDBString(user.UserProfile.State)),
+			DbSource.CreateParameter("UserProfile_Address", SubDataSource.ToDBString(user.UserProfile.Address)),
+			DbSource.CreateParameter("UserProfile_CountryCode", SubDataSource.ToDBString(user.UserProfile.CountryCode)),
+			DbSource.CreateParameter("UserProfile_CountryName", SubDataSource.ToDBString(user.UserProfile.CountryName)),
+			DbSource.CreateParameter("UserProfile_Gravatar", SubDataSource.ToDBString(user.UserProfile.GravatarEmail)),
+			DbSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
+			DbSource.CreateParameter("UserProfile_Culture", SubDataSource.ToDBString(user.UserProfile.Culture))
 		};
 		// Optional columns are added only when the database schema reports support for them. The
 		// column names go into {1} and the matching parameter names into {2}, in the same order,
@@ -53,8 +53,8 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 			// parameters refers to the same list as profileParameters in both branches, so the Add
 			// calls below extend the one list that is executed.
 			parameters = profileParameters;
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("UserProfile_WorkPhone", SubDataSource.ToDBString(user.UserProfile.Workphone)));
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("UserProfile_CellPhone", SubDataSource.ToDBString(user.UserProfile.CellPhone)));
+			parameters.Add(DbSource.CreateParameter("UserProfile_WorkPhone", SubDataSource.ToDBString(user.UserProfile.Workphone)));
+			parameters.Add(DbSource.CreateParameter("UserProfile_CellPhone", SubDataSource.ToDBString(user.UserProfile.CellPhone)));
 		}
 		else
 		{
@@ -68,13 +68,13 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 			// any phone columns already added above.
 			columns += ",\r\n                        JobTitle,\r\n                        Department\r\n                        ";
 			values += ",\r\n                        @UserProfile_JobTitle,\r\n                        @UserProfile_Department\r\n                        ";
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("UserProfile_JobTitle", SubDataSource.ToDBString(user.UserProfile.JobTitle)));
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("UserProfile_Department", SubDataSource.ToDBString(user.UserProfile.Department)));
+			parameters.Add(DbSource.CreateParameter("UserProfile_JobTitle", SubDataSource.ToDBString(user.UserProfile.JobTitle)));
+			parameters.Add(DbSource.CreateParameter("UserProfile_Department", SubDataSource.ToDBString(user.UserProfile.Department)));
 		}
 		// Only the table prefix and the fixed column fragments are formatted into the SQL. All
 		// user values travel as parameters.
-		format = string.Format(format, DatabaseConnectionDataSource.SQLTablePrefix, columns, values);
-		DatabaseConnectionDataSource.ExecuteNonQuery(format, dbTransaction, parameters.ToArray());
+		format = string.Format(format, DbSource.SQLTablePrefix, columns, values);
+		DbSource.ExecuteNonQuery(format, dbTransaction, parameters.ToArray());
 	}
 
 	/// <summary>
@@ -93,29 +93,29 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 		object serverUserType = user.UserSecurity.ServerUserType;
 		List<IDbDataParameter> parameters = new List<IDbDataParameter>
 		{
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_ID", DatabaseConnectionDataSource.GetGuidValue(user.UserSecurity.ID)),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_Name", user.UserSecurity.Name),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_UserType", user.UserSecurity.UserType),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_IsAdministrator", user.UserSecurity.IsAdministrator),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_IsEnabled", user.UserSecurity.IsEnabled),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_CanAdd", user.UserSecurity.CanAdd),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_CanDelete", user.UserSecurity.CanDelete),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_CanEdit", user.UserSecurity.CanEdit),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_ProtectCustomSecurity", user.UserSecurity.GetProtectCustomSecurity()),
-			DatabaseConnectionDataSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
-			DatabaseConnectionDataSource.CreateParameter("WindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
-			DatabaseConnectionDataSource.CreateParameter("LoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
-			DatabaseConnectionDataSource.CreateParameter("LastLoginTime", DateTime.UtcNow),
-			DatabaseConnectionDataSource.CreateParameter("LoginWindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
-			DatabaseConnectionDataSource.CreateParameter("LoginLoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
-			DatabaseConnectionDataSource.CreateParameter("ServerUserType", serverUserType),
-			DatabaseConnectionDataSource.CreateParameter("HasAccessRDM", user.UserSecurity.HasAccessRDM),
-			DatabaseConnectionDataSource.CreateParameter("HasAccessDataSource", user.UserSecurity.HasAccessRDM),
-			DatabaseConnectionDataSource.CreateParameter("HasAccessWeb", user.UserSecurity.HasAccessWeb),
-			DatabaseConnectionDataSource.CreateParameter("HasAccessWebLogin", user.UserSecurity.HasAccessWebLogin),
-			DatabaseConnectionDataSource.CreateParameter("HasAccessLauncher", user.UserSecurity.HasAccessLauncher),
-			DatabaseConnectionDataSource.CreateParameter("UPN", ((user.UserSecurity.UPN.Length != 0) ? user.UserSecurity.UPN : null)),
-			DatabaseConnectionDataSource.CreateParameter("HasUserVaultAccess", user.UserSecurity.HasUserVaultAccess)
+			DbSource.CreateParameter("UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)),
+			DbSource.CreateParameter("UserSecurity_Name", user.UserSecurity.Name),
+			DbSource.CreateParameter("UserSecurity_UserType", user.UserSecurity.UserType),
+			DbSource.CreateParameter("UserSecurity_IsAdministrator", user.UserSecurity.IsAdministrator),
+			DbSource.CreateParameter("UserSecurity_IsEnabled", user.UserSecurity.IsEnabled),
+			DbSource.CreateParameter("UserSecurity_CanAdd", user.UserSecurity.CanAdd),
+			DbSource.CreateParameter("UserSecurity_CanDelete", user.UserSecurity.CanDelete),
+			DbSource.CreateParameter("UserSecurity_CanEdit", user.UserSecurity.CanEdit),
+			DbSource.CreateParameter("UserSecurity_ProtectCustomSecurity", user.UserSecurity.GetProtectCustomSecurity()),
+			DbSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
+			DbSource.CreateParameter("WindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
+			DbSource.CreateParameter("LoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
+			DbSource.CreateParameter("LastLoginTime", DateTime.UtcNow),
+			DbSource.CreateParameter("LoginWindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
+			DbSource.CreateParameter("LoginLoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
+			DbSource.CreateParameter("ServerUserType", serverUserType),
+			DbSource.CreateParameter("HasAccessRDM", user.UserSecurity.HasAccessRDM),
+			DbSource.CreateParameter("HasAccessDataSource", user.UserSecurity.HasAccessRDM),
+			DbSource.CreateParameter("HasAccessWeb", user.UserSecurity.HasAccessWeb),
+			DbSource.CreateParameter("HasAccessWebLogin", user.UserSecurity.HasAccessWebLogin),
+			DbSource.CreateParameter("HasAccessLauncher", user.UserSecurity.HasAccessLauncher),
+			DbSource.CreateParameter("UPN", ((user.UserSecurity.UPN.Length != 0) ? user.UserSecurity.UPN : null)),
+			DbSource.CreateParameter("HasUserVaultAccess", user.UserSecurity.HasUserVaultAccess)
 		};
 		// The e-mail is trimmed before it is stored, and a blank result is stored as DBNull.
 		// Storing NULL rather than an empty string avoids a clash between blank e-mails on the
@@ -129,28 +129,28 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 			}
 			columns += ",\r\n                    LoginEmail";
 			values += ",\r\n                    @UserSecurity_LoginEmail";
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("UserSecurity_LoginEmail", ((!string.IsNullOrEmpty(loginEmail)) ? ((object)loginEmail) : DBNull.Value)));
+			parameters.Add(DbSource.CreateParameter("UserSecurity_LoginEmail", ((!string.IsNullOrEmpty(loginEmail)) ? ((object)loginEmail) : DBNull.Value)));
 		}
 		if (IsRepositorySupported)
 		{
 			columns += ",\r\n                    Repositories";
 			values += ",\r\n                    @Repositories";
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("Repositories", user.UserSecurity.Repositories));
+			parameters.Add(DbSource.CreateParameter("Repositories", user.UserSecurity.Repositories));
 		}
 		if (IsLicensesSupported)
 		{
 			columns += ",\r\n                    Assigned";
 			values += ",\r\n                    @Assigned";
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("Assigned", user.UserSecurity.Assigned));
+			parameters.Add(DbSource.CreateParameter("Assigned", user.UserSecurity.Assigned));
 		}
 		if (IsUserLicenceTypeModeSupported)
 		{
 			columns += ",\r\n                    UserLicenceType";
 			values += ",\r\n                    @UserLicenceType";
-			parameters.Add(DatabaseConnectionDataSource.CreateParameter("UserLicenceType", user.UserSecurity.UserLicenceType));
+			parameters.Add(DbSource.CreateParameter("UserLicenceType", user.UserSecurity.UserLicenceType));
 		}
-		commandText = string.Format(commandText, DatabaseConnectionDataSource.SQLTablePrefix, columns, values);
-		DatabaseConnectionDataSource.ExecuteNonQuery(commandText, dbTransaction, parameters.ToArray());
+		commandText = string.Format(commandText, DbSource.SQLTablePrefix, columns, values);
+		DbSource.ExecuteNonQuery(commandText, dbTransaction, parameters.ToArray());
 	}
 
 	protected bool IsLoginEmailAlreadyInUsed(string userId, string loginEmail)
@@ -163,13 +163,13 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 		}
 		IDbDataParameter[] parameters = new IDbDataParameter[2]
 		{
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_LoginEmail", loginEmail),
-			DatabaseConnectionDataSource.CreateParameter("UserSecurity_ID", DatabaseConnectionDataSource.GetGuidValue(userId))
+			DbSource.CreateParameter("UserSecurity_LoginEmail", loginEmail),
+			DbSource.CreateParameter("UserSecurity_ID", DbSource.GetGuidValue(userId))
 		};
 		// Rows whose ID matches userId are excluded, so re-saving a user with its own unchanged
 		// e-mail does not count as a duplicate. Any other row with the same LoginEmail returns its
 		// ID and makes the result true.
-		return DatabaseConnectionDataSource.ExecuteScalar<object>($"SELECT ID FROM {DatabaseConnectionDataSource.SQLTablePrefix}UserSecurity WHERE Id != @UserSecurity_ID AND LoginEmail=@UserSecurity_LoginEmail", parameters) != null;
+		return DbSource.ExecuteScalar<object>($"SELECT ID FROM {DbSource.SQLTablePrefix}UserSecurity WHERE Id != @UserSecurity_ID AND LoginEmail=@UserSecurity_LoginEmail", parameters) != null;
 	}
 
 	/// <summary>
@@ -194,7 +194,7 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 	/// </summary>
 	protected SaveDataRowResult ProcessUnableToSaveRepository(IDbTransaction dbTransaction, Exception e)
 	{
-		DatabaseConnectionDataSource.Rollback(dbTransaction);
+		DbSource.Rollback(dbTransaction);
 		Parent.LogError(e, true);
 		MessageBoxManager.ShowError(string.Concat(MsgResources.UnableToSaveTheUserInTheDatabaseCrLfCrLf, e.Message));
 		return SaveDataRowResult.Error;
@@ -204,7 +204,7 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 	{
 		// Rollback runs first, before any message box, so the transaction is never left open while
 		// the dialog waits on the user.
-		DatabaseConnectionDataSource.Rollback(dbTransaction);
+		DbSource.Rollback(dbTransaction);
 		// Only a unique-key violation on the IX_UserSecurity_LoginEmail index is handled here: SQL
 		// Server errors 2627 and 2601 both signal a duplicate key, and the message text narrows it
 		// to that index. The user sees a specific duplicate-email message and the method returns
@@ -235,8 +235,8 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 	protected virtual bool RoleExists(RoleEntity role, IDbTransaction dbTransaction)
 	{
 		string commandText = "\r\n                SELECT ID FROM {0}UserSecurity\r\n                WHERE ID=@UserSecurity_ID\r\n            ";
-		IDbDataParameter[] parameters = new IDbDataParameter[1] { DatabaseConnectionDataSource.CreateParameter("UserSecurity_ID", DatabaseConnectionDataSource.GetGuidValue(role.UserSecurity.ID)) };
-		return DatabaseConnectionDataSource.ExecuteScalar<object>(string.Format(commandText, DatabaseConnectionDataSource.SQLTablePrefix), dbTransaction, parameters) != null;
+		IDbDataParameter[] parameters = new IDbDataParameter[1] { DbSource.CreateParameter("UserSecurity_ID", DbSource.GetGuidValue(role.UserSecurity.ID)) };
+		return DbSource.ExecuteScalar<object>(string.Format(commandText, DbSource.SQLTablePrefix), dbTransaction, parameters) != null;
 	}
 
 	/// <summary>
@@ -248,26 +248,26 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 	{
 		IDbDataParameter[] parameters = null;
 		SaveDataRowResult result = SaveDataRowResult.Error;
-		using IDbConnection dbConnection = DatabaseConnectionDataSource.CreateDbConnection();
-		DatabaseConnectionDataSource.OpenConnection(dbConnection);
+		using IDbConnection dbConnection = DbSource.CreateDbConnection();
+		DbSource.OpenConnection(dbConnection);
 		IDbTransaction dbTransaction = dbConnection.BeginTransaction();
 		try
 		{
 			// The WHERE clause matches by ID only. An ID with no row updates zero rows and still
 			// commits and returns Success.
-			string commandText = $"\r\n                UPDATE {DatabaseConnectionDataSource.SQLTablePrefix}UserSecurity\r\n                SET Repositories=@Repositories,\r\n                LastModificationTime=@LastModificationTime,\r\n                LastModificationWindowsUserName=@LastModificationWindowsUserName,\r\n                LastModificationLoggedInUserName=@LastModificationLoggedInUserName\r\n                WHERE ID=@UserSecurity_ID\r\n                ";
+			string commandText = $"\r\n                UPDATE {DbSource.SQLTablePrefix}UserSecurity\r\n                SET Repositories=@Repositories,\r\n                LastModificationTime=@LastModificationTime,\r\n                LastModificationWindowsUserName=@LastModificationWindowsUserName,\r\n                LastModificationLoggedInUserName=@LastModificationLoggedInUserName\r\n                WHERE ID=@UserSecurity_ID\r\n                ";
 			IDbDataParameter[] userParameters = new IDbDataParameter[5]
 			{
-				DatabaseConnectionDataSource.CreateParameter("Repositories", user.UserSecurity.Repositories),
-				DatabaseConnectionDataSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
-				DatabaseConnectionDataSource.CreateParameter("LastModificationWindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
-				DatabaseConnectionDataSource.CreateParameter("LastModificationLoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
-				DatabaseConnectionDataSource.CreateParameter("UserSecurity_ID", DatabaseConnectionDataSource.GetGuidValue(user.UserSecurity.ID))
+				DbSource.CreateParameter("Repositories", user.UserSecurity.Repositories),
+				DbSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
+				DbSource.CreateParameter("LastModificationWindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
+				DbSource.CreateParameter("LastModificationLoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
+				DbSource.CreateParameter("UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID))
 			};
 			parameters = userParameters;
 			// The extra -1 argument is passed on to ExecuteNonQuery as given, as in
 			// SaveUserSerials.
-			DatabaseConnectionDataSource.ExecuteNonQuery(commandText, dbTransaction, parameters.ToArray(), -1);
+			DbSource.ExecuteNonQuery(commandText, dbTransaction, parameters.ToArray(), -1);
 			// Success is set only after Commit returns, so an exception thrown by Commit is
 			// reported through the failure path instead.
 			dbTransaction.Commit();
@@ -288,22 +288,22 @@ public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
 	{
 		IDbDataParameter[] parameters = null;
 		SaveDataRowResult result = SaveDataRowResult.Error;
-		using IDbConnection dbConnection = DatabaseConnectionDataSource.CreateDbConnection();
-		DatabaseConnectionDataSource.OpenConnection(dbConnection);
+		using IDbConnection dbConnection = DbSource.CreateDbConnection();
+		DbSource.OpenConnection(dbConnection);
 		IDbTransaction dbTransaction = dbConnection.BeginTransaction();
 		try
 		{
-			string commandText = $"\r\n                UPDATE {DatabaseConnectionDataSource.SQLTablePrefix}UserSecurity\r\n                SET Assigned=@Assigned,\r\n                LastModificationTime=@LastModificationTime,\r\n                LastModificationWindowsUserName=@LastModificationWindowsUserName,\r\n                LastModificationLoggedInUserName=@LastModificationLoggedInUserName\r\n                WHERE ID=@UserSecurity_ID\r\n                ";
+			string commandText = $"\r\n                UPDATE {DbSource.SQLTablePrefix}UserSecurity\r\n                SET Assigned=@Assigned,\r\n                LastModificationTime=@LastModificationTime,\r\n                LastModificationWindowsUserName=@LastModificationWindowsUserName,\r\n                LastModificationLoggedInUserName=@LastModificationLoggedInUserName\r\n                WHERE ID=@UserSecurity_ID\r\n                ";
 			IDbDataParameter[] userParameters = new IDbDataParameter[5]
 			{
-				DatabaseConnectionDataSource.CreateParameter("Assigned", user.UserSecurity.Assigned),
-				DatabaseConnectionDataSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
-				DatabaseConnectionDataSource.CreateParameter("LastModificationWindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
-				DatabaseConnectionDataSource.CreateParameter("LastModificationLoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
-				DatabaseConnectionDataSource.CreateParameter("UserSecurity_ID", DatabaseConnectionDataSource.GetGuidValue(user.UserSecurity.ID))
+				DbSource.CreateParameter("Assigned", user.UserSecurity.Assigned),
+				DbSource.CreateParameter("LastModificationTime", DateTime.UtcNow),
+				DbSource.CreateParameter("LastModificationWindowsUserName", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
+				DbSource.CreateParameter("LastModificationLoggedInUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
+				DbSource.CreateParameter("UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID))
 			};
 			parameters = userParameters;
-			DatabaseConnectionDataSource.ExecuteNonQuery(commandText, dbTransaction, parameters, -1);
+			DbSource.ExecuteNonQuery(commandText, dbTransaction, parameters, -1);
 			dbTransaction.Commit();
 			result = SaveDataRowResult.Success;
 		}

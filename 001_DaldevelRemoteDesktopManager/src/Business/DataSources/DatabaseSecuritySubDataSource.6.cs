@@ -84,28 +84,28 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 updateQuery = @"UPDATE {0}GroupInfo Set Name = @Name, Description = @Description, UpdatedDateTime = @UpdatedDateTime, UpdatedByUser = @UpdatedByUser, UpdatedByUserId = @UpdatedByUserId, ExtraXml = @ExtraXml Where ID = @ID;";
                 parameters = new IDbDataParameter[] {
-                    DataSource.CreateParameter("Name", groupInfo.Name),
-                    DataSource.CreateParameter("Description", groupInfo.Description),
-                    DataSource.CreateParameter("UpdatedDateTime", DateTime.UtcNow),
-                    DataSource.CreateParameter("UpdatedByUser", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentWindowsUserName, 0)),
-                    DataSource.CreateParameter("UpdatedByUserId", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentLoggedUserName, 0)),
-                    DataSource.CreateParameter("ExtraXml", newGroupInfo.ToXml()),
-                    DataSource.CreateParameter("ID", DataSource.GetGuidValue(groupInfo.ID, null))
+                    DbSource.CreateParameter("Name", groupInfo.Name),
+                    DbSource.CreateParameter("Description", groupInfo.Description),
+                    DbSource.CreateParameter("UpdatedDateTime", DateTime.UtcNow),
+                    DbSource.CreateParameter("UpdatedByUser", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentWindowsUserName, 0)),
+                    DbSource.CreateParameter("UpdatedByUserId", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentLoggedUserName, 0)),
+                    DbSource.CreateParameter("ExtraXml", newGroupInfo.ToXml()),
+                    DbSource.CreateParameter("ID", DbSource.GetGuidValue(groupInfo.ID, null))
                 };
             }
             else
             {
                 updateQuery = @"UPDATE {0}GroupInfo Set Name = @Name, Description = @Description Where OriginalName = @OriginalName;";
                 parameters = new IDbDataParameter[] {
-                    DataSource.CreateParameter("Name", groupInfo.Name),
-                    DataSource.CreateParameter("Description", groupInfo.Description),
-                    DataSource.CreateParameter("OriginalName", groupInfo.OriginalName)
+                    DbSource.CreateParameter("Name", groupInfo.Name),
+                    DbSource.CreateParameter("Description", groupInfo.Description),
+                    DbSource.CreateParameter("OriginalName", groupInfo.OriginalName)
                 };
             }
 
             // "{0}" in the query is replaced by the table prefix. The values themselves stay as
             // bound parameters and never enter the SQL text.
-            DataSource.ExecuteNonQuery(string.Format(updateQuery, DataSource.SQLTablePrefix), dbTransaction, parameters);
+            DbSource.ExecuteNonQuery(string.Format(updateQuery, DbSource.SQLTablePrefix), dbTransaction, parameters);
         }
 
         //User
@@ -118,29 +118,29 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             string updateQuery = "UPDATE {0}UserProfile Set {1}  Where ID = @ID";
 
-            parameters.Add(DataSource.CreateParameter("FirstName", ToDBString(user.UserProfile.FirstName)));
+            parameters.Add(DbSource.CreateParameter("FirstName", ToDBString(user.UserProfile.FirstName)));
 
-            parameters.Add(DataSource.CreateParameter("LastName", ToDBString(user.UserProfile.LastName)));
+            parameters.Add(DbSource.CreateParameter("LastName", ToDBString(user.UserProfile.LastName)));
 
-            parameters.Add(DataSource.CreateParameter("CompanyName", ToDBString(user.UserProfile.CompanyName)));
+            parameters.Add(DbSource.CreateParameter("CompanyName", ToDBString(user.UserProfile.CompanyName)));
 
-            parameters.Add(DataSource.CreateParameter("Phone", ToDBString(user.UserProfile.Phone)));
+            parameters.Add(DbSource.CreateParameter("Phone", ToDBString(user.UserProfile.Phone)));
 
-            parameters.Add(DataSource.CreateParameter("Fax", ToDBString(user.UserProfile.Fax)));
+            parameters.Add(DbSource.CreateParameter("Fax", ToDBString(user.UserProfile.Fax)));
 
-            parameters.Add(DataSource.CreateParameter("State", ToDBString(user.UserProfile.State)));
+            parameters.Add(DbSource.CreateParameter("State", ToDBString(user.UserProfile.State)));
 
-            parameters.Add(DataSource.CreateParameter("Address", ToDBString(user.UserProfile.Address)));
+            parameters.Add(DbSource.CreateParameter("Address", ToDBString(user.UserProfile.Address)));
 
             // The second argument to ToDBString is a length limit: 5 for CountryCode and 15 for
             // Culture. The audit user names below pass 0.
-            parameters.Add(DataSource.CreateParameter("CountryCode", ToDBString(user.UserProfile.CountryCode, 5)));
+            parameters.Add(DbSource.CreateParameter("CountryCode", ToDBString(user.UserProfile.CountryCode, 5)));
 
-            parameters.Add(DataSource.CreateParameter("CountryName", ToDBString(user.UserProfile.CountryName)));
+            parameters.Add(DbSource.CreateParameter("CountryName", ToDBString(user.UserProfile.CountryName)));
 
-            parameters.Add(DataSource.CreateParameter("GravatarEmail", ToDBString(user.UserProfile.GravatarEmail)));
+            parameters.Add(DbSource.CreateParameter("GravatarEmail", ToDBString(user.UserProfile.GravatarEmail)));
 
-            parameters.Add(DataSource.CreateParameter("Culture", ToDBString(user.UserProfile.Culture, 15)));
+            parameters.Add(DbSource.CreateParameter("Culture", ToDBString(user.UserProfile.Culture, 15)));
 
             // These columns are written only when the database schema has them, so that older
             // schemas do not fail on unknown columns.
@@ -148,28 +148,28 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 fields += ", [CellPhone] = @CellPhone, [Workphone] = @Workphone";
 
-                parameters.Add(DataSource.CreateParameter("Workphone", ToDBString(user.UserProfile.Workphone)));
+                parameters.Add(DbSource.CreateParameter("Workphone", ToDBString(user.UserProfile.Workphone)));
 
-                parameters.Add(DataSource.CreateParameter("CellPhone", ToDBString(user.UserProfile.CellPhone)));
+                parameters.Add(DbSource.CreateParameter("CellPhone", ToDBString(user.UserProfile.CellPhone)));
             }
 
             if (IsUserProfileJobTitleSupported)
             {
                 fields += ", [JobTitle] = @JobTitle, [Department] = @Department";
 
-                parameters.Add(DataSource.CreateParameter("JobTitle", ToDBString(user.UserProfile.JobTitle)));
+                parameters.Add(DbSource.CreateParameter("JobTitle", ToDBString(user.UserProfile.JobTitle)));
 
-                parameters.Add(DataSource.CreateParameter("Department", ToDBString(user.UserProfile.Department)));
+                parameters.Add(DbSource.CreateParameter("Department", ToDBString(user.UserProfile.Department)));
             }
 
             // "{1}" receives only the optional column assignments built above, each starting with
             // ", ". A parameter with no matching "@name" in the SET list is still sent to the
             // command.
-            updateQuery = string.Format(updateQuery, DataSource.SQLTablePrefix, fields);
+            updateQuery = string.Format(updateQuery, DbSource.SQLTablePrefix, fields);
 
-            parameters.Add(DataSource.CreateParameter("ID", DataSource.GetGuidValue(user.UserProfile.ID, null)));
+            parameters.Add(DbSource.CreateParameter("ID", DbSource.GetGuidValue(user.UserProfile.ID, null)));
 
-            DataSource.ExecuteNonQuery(updateQuery, dbTransaction, parameters.ToArray());
+            DbSource.ExecuteNonQuery(updateQuery, dbTransaction, parameters.ToArray());
         }
 
         protected virtual void UpdateUserSecurity(UserEntity user, IDbTransaction dbTransaction)
@@ -178,22 +178,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             parameters.AddRange(new IDbDataParameter[]
             {
-                DataSource.CreateParameter("IsAdministrator", user.UserSecurity.IsAdministrator),
-                DataSource.CreateParameter("CanAdd",user.UserSecurity.CanAdd),
-                DataSource.CreateParameter("CanDelete", user.UserSecurity.CanDelete),
-                DataSource.CreateParameter("CanEdit",user.UserSecurity.CanEdit),
-                DataSource.CreateParameter("IsEnabled", user.UserSecurity.IsEnabled),
-                DataSource.CreateParameter("ProtectCustomSecurity", user.UserSecurity.GetProtectCustomSecurity()),
-                DataSource.CreateParameter("UpdatedDateTime", DateTime.UtcNow),
-                DataSource.CreateParameter("UpdatedByUser", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentWindowsUserName, 0)),
-                DataSource.CreateParameter("UpdatedByUserId", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentLoggedUserName, 0)),
-                DataSource.CreateParameter("HasAccessRDM", user.UserSecurity.HasAccessRDM),
-                DataSource.CreateParameter("HasAccessRDMLauncher", user.UserSecurity.HasAccessRDM),
-                DataSource.CreateParameter("HasAccessWeb", user.UserSecurity.HasAccessWeb),
-                DataSource.CreateParameter("HasAccessWebLogin", user.UserSecurity.HasAccessWebLogin),
-                DataSource.CreateParameter("HasAccessLauncher", user.UserSecurity.HasAccessLauncher),
-                DataSource.CreateParameter("HendrixUserId", user.UserSecurity.UPN),
-                DataSource.CreateParameter("HasUserVaultAccess", user.UserSecurity.HasUserVaultAccess)
+                DbSource.CreateParameter("IsAdministrator", user.UserSecurity.IsAdministrator),
+                DbSource.CreateParameter("CanAdd",user.UserSecurity.CanAdd),
+                DbSource.CreateParameter("CanDelete", user.UserSecurity.CanDelete),
+                DbSource.CreateParameter("CanEdit",user.UserSecurity.CanEdit),
+                DbSource.CreateParameter("IsEnabled", user.UserSecurity.IsEnabled),
+                DbSource.CreateParameter("ProtectCustomSecurity", user.UserSecurity.GetProtectCustomSecurity()),
+                DbSource.CreateParameter("UpdatedDateTime", DateTime.UtcNow),
+                DbSource.CreateParameter("UpdatedByUser", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentWindowsUserName, 0)),
+                DbSource.CreateParameter("UpdatedByUserId", ToDBString(Daldevel.RemoteDesktopManager.Managers.SecurityManager.CurrentLoggedUserName, 0)),
+                DbSource.CreateParameter("HasAccessRDM", user.UserSecurity.HasAccessRDM),
+                DbSource.CreateParameter("HasAccessRDMLauncher", user.UserSecurity.HasAccessRDM),
+                DbSource.CreateParameter("HasAccessWeb", user.UserSecurity.HasAccessWeb),
+                DbSource.CreateParameter("HasAccessWebLogin", user.UserSecurity.HasAccessWebLogin),
+                DbSource.CreateParameter("HasAccessLauncher", user.UserSecurity.HasAccessLauncher),
+                DbSource.CreateParameter("HendrixUserId", user.UserSecurity.UPN),
+                DbSource.CreateParameter("HasUserVaultAccess", user.UserSecurity.HasUserVaultAccess)
             });
 
             var fields = "";
@@ -205,13 +205,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 fields += "[ModifiedID] = @ModifiedID, [ModifiedIDPwd] = @ModifiedIDPwd,[ModifiedIDPrivate] = @ModifiedIDPrivate, [ModifiedIDSaveFromInterface] = @ModifiedIDSaveFromInterface ,[Expires] = @Expires";
 
-                parameters.Add(DataSource.CreateParameter("Name", user.UserSecurity.Name));
+                parameters.Add(DbSource.CreateParameter("Name", user.UserSecurity.Name));
             }
             else
             {
                 if (IsAuthenticationTypeSupported)
                 {
-                    var serverUserTypes = DataSource.Security.SupportedServerUserTypes();
+                    var serverUserTypes = DbSource.Security.SupportedServerUserTypes();
 
                     if (!ArrayUtils.IsNullOrEmpty(serverUserTypes))
                     {
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         if (serverUserTypes.Contains(user.UserSecurity.ServerUserType))
                         {
                             fields += ", [ServerUserType] = @ServerUserType";
-                            parameters.Add(DataSource.CreateParameter("ServerUserType", user.UserSecurity.ServerUserType));
+                            parameters.Add(DbSource.CreateParameter("ServerUserType", user.UserSecurity.ServerUserType));
                         }
                     }
                 }
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // empty string.
                     var value = !StringUtils.IsNullOrEmptyTrim(user.UserSecurity.LoginEmail) ? user.UserSecurity.LoginEmail : DBNull.Value as object;
 
-                    parameters.Add(DataSource.CreateParameter("LoginEmail", value));
+                    parameters.Add(DbSource.CreateParameter("LoginEmail", value));
                 }
             }
 
@@ -243,31 +243,31 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 fields += ", [AccessAllowed] = @AccessAllowed";
 
-                parameters.Add(DataSource.CreateParameter("AccessAllowed", user.UserSecurity.Repositories));
+                parameters.Add(DbSource.CreateParameter("AccessAllowed", user.UserSecurity.Repositories));
             }
 
             if (IsLicensesSupported)
             {
                 fields += ", [Licenses] = @Licenses";
 
-                parameters.Add(DataSource.CreateParameter("Licenses", user.UserSecurity.Assigned));
+                parameters.Add(DbSource.CreateParameter("Licenses", user.UserSecurity.Assigned));
             }
 
             if (IsUserLicenceTypeModeSupported)
             {
                 fields += ", [UserLicenceType] = @UserLicenceType";
 
-                parameters.Add(DataSource.CreateParameter("UserLicenceType", user.UserSecurity.UserLicenceType));
+                parameters.Add(DbSource.CreateParameter("UserLicenceType", user.UserSecurity.UserLicenceType));
             }
 
             var updateQuery = "UPDATE {0}UserSecurity Set {1} Where ID = @ID";
-            updateQuery = string.Format(updateQuery, DataSource.SQLTablePrefix, fields);
+            updateQuery = string.Format(updateQuery, DbSource.SQLTablePrefix, fields);
 
             // ID is added last, after all the SET parameters. It takes part only in the WHERE
             // clause.
-            parameters.Add(DataSource.CreateParameter("ID", DataSource.GetGuidValue(user.UserSecurity.ID, null)));
+            parameters.Add(DbSource.CreateParameter("ID", DbSource.GetGuidValue(user.UserSecurity.ID, null)));
 
-            DataSource.ExecuteNonQuery(updateQuery, dbTransaction, parameters.ToArray());
+            DbSource.ExecuteNonQuery(updateQuery, dbTransaction, parameters.ToArray());
         }
 
         protected virtual bool UpsertUserAccount(UserEntity user, IDbTransaction dbTransaction)
@@ -313,30 +313,30 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         protected virtual bool UserAccountExists(UserEntity user, IDbTransaction dbTransaction)
         {
-            var query = string.Format("Select ID From {0}UserAccount Where ID = @ID", DataSource.SQLTablePrefix);
+            var query = string.Format("Select ID From {0}UserAccount Where ID = @ID", DbSource.SQLTablePrefix);
 
             var parameters = new IDbDataParameter[]
             {
-                DataSource.CreateParameter("ID", DataSource.GetGuidValue(user.UserAccount.ID, null)),
+                DbSource.CreateParameter("ID", DbSource.GetGuidValue(user.UserAccount.ID, null)),
             };
 
             // A missing row makes the scalar query return null, which is read as "does not exist".
             // The value of the ID column itself is not checked.
-            return DataSource.ExecuteScalar<object>(query, dbTransaction, parameters) != null;
+            return DbSource.ExecuteScalar<object>(query, dbTransaction, parameters) != null;
         }
 
         protected virtual bool UserProfileExists(UserEntity user, IDbTransaction dbTransaction)
         {
-            var query = string.Format("Select ID From {0}UserProfile Where ID = @ID", DataSource.SQLTablePrefix);
+            var query = string.Format("Select ID From {0}UserProfile Where ID = @ID", DbSource.SQLTablePrefix);
 
             var parameters = new IDbDataParameter[]
             {
-                DataSource.CreateParameter("ID", DataSource.GetGuidValue(user.UserProfile.ID, null)),
+                DbSource.CreateParameter("ID", DbSource.GetGuidValue(user.UserProfile.ID, null)),
             };
 
             // As with the account check, any non-null scalar means the profile row with this ID
             // exists.
-            return DataSource.ExecuteScalar<object>(query, dbTransaction, parameters) != null;
+            return DbSource.ExecuteScalar<object>(query, dbTransaction, parameters) != null;
         }
     }
 }

@@ -14,12 +14,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
 	    protected virtual bool UserSecurityExists(UserEntity user, IDbTransaction dbTransaction)
 	    {
-		    // {0} is replaced with DB.SQLTablePrefix; the ID itself is passed as a parameter,
+		    // {0} is replaced with DbSource.SQLTablePrefix; the ID itself is passed as a parameter,
 		    // never formatted into the text.
 		    const string query = "SELECT ID FROM {0}USER_SECURITY WHERE ID = @id";
-		    IDbDataParameter[] parameters = {DB.CreateParameter("@id", DB.GetGuidValue(user.UserSecurity.ID))};
+		    IDbDataParameter[] parameters = {DbSource.CreateParameter("@id", DbSource.GetGuidValue(user.UserSecurity.ID))};
 
-		    return DB.ExecuteScalar(string.Format(query, DB.SQLTablePrefix), dbTransaction, parameters) != null;
+		    return DbSource.ExecuteScalar(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters) != null;
 	    }
 	    
         /// <summary>
@@ -73,19 +73,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             IDbDataParameter[] parameters =
             {
-                DB.CreateParameter("@id", DB.GetGuidValue(repository.ID)),
-                DB.CreateParameter("@name", repository.Name),
-                DB.CreateParameter("@description", repository.Description),
-                DB.CreateParameter("@image", DbType.Binary, repository.ImageBytes.IsNullOrEmpty() ? (object)DBNull.Value : repository.ImageBytes),
-                DB.CreateParameter("@imageName", ToDBString(repository.ImageName)),
-                DB.CreateParameter("@isAllowedOffline", repository.IsAllowedOffline),
-                DB.CreateParameter("@settings", DbType.Xml, repository.RepositorySettings == null ? (object)DBNull.Value : repository.RepositorySettings.ToXML()),
-                DB.CreateParameter("@createDateTime",DateTime.UtcNow),
-                DB.CreateParameter("@modifyDateTime", DateTime.UtcNow),
-                DB.CreateParameter("@createByUser", ToDBString(SecurityManager.CurrentLoggedUserName)),
-                DB.CreateParameter("@createByComputer", ToDBString(SecurityManager.CurrentWindowsUserName)),
+                DbSource.CreateParameter("@id", DbSource.GetGuidValue(repository.ID)),
+                DbSource.CreateParameter("@name", repository.Name),
+                DbSource.CreateParameter("@description", repository.Description),
+                DbSource.CreateParameter("@image", DbType.Binary, repository.ImageBytes.IsNullOrEmpty() ? (object)DBNull.Value : repository.ImageBytes),
+                DbSource.CreateParameter("@imageName", ToDBString(repository.ImageName)),
+                DbSource.CreateParameter("@isAllowedOffline", repository.IsAllowedOffline),
+                DbSource.CreateParameter("@settings", DbType.Xml, repository.RepositorySettings == null ? (object)DBNull.Value : repository.RepositorySettings.ToXML()),
+                DbSource.CreateParameter("@createDateTime",DateTime.UtcNow),
+                DbSource.CreateParameter("@modifyDateTime", DateTime.UtcNow),
+                DbSource.CreateParameter("@createByUser", ToDBString(SecurityManager.CurrentLoggedUserName)),
+                DbSource.CreateParameter("@createByComputer", ToDBString(SecurityManager.CurrentWindowsUserName)),
             };
-            DB.ExecuteNonQuery(string.Format(query, DB.SQLTablePrefix), dbTransaction, parameters);
+            DbSource.ExecuteNonQuery(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters);
         }
         
         private bool RepositoryExists(RepositoryEntity repo, IDbTransaction dbTransaction)
@@ -94,8 +94,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return false;
             const string query = "SELECT id FROM {0}REPOSITORY WHERE id = @id";
 
-            IDbDataParameter[] parameters = { DB.CreateParameter("@id", DB.GetGuidValue(repo.ID)), };
-            return DB.ExecuteScalar(string.Format(query, DB.SQLTablePrefix), dbTransaction, parameters) != null;
+            IDbDataParameter[] parameters = { DbSource.CreateParameter("@id", DbSource.GetGuidValue(repo.ID)), };
+            return DbSource.ExecuteScalar(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters) != null;
         }
 
         private bool RepositoryExistsFieldName(RepositoryEntity repo, IDbTransaction dbTransaction)
@@ -106,8 +106,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Only @name appears in this query; @id is still passed, so the match is by name alone
             // and any repository with the same name counts, whatever its ID.
-            IDbDataParameter[] parameters = { DB.CreateParameter("@id", DB.GetGuidValue(repo.ID)), DB.CreateParameter("@name", repo.Name) };
-            return DB.ExecuteScalar(string.Format(query, DB.SQLTablePrefix), dbTransaction, parameters) != null;
+            IDbDataParameter[] parameters = { DbSource.CreateParameter("@id", DbSource.GetGuidValue(repo.ID)), DbSource.CreateParameter("@name", repo.Name) };
+            return DbSource.ExecuteScalar(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters) != null;
         }
 
         
@@ -116,9 +116,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             IDbDataParameter[] parameters = null;
 
-            using (IDbConnection connection = DB.CreateDbConnection())
+            using (IDbConnection connection = DbSource.CreateDbConnection())
             {
-                DB.OpenConnection(connection);
+                DbSource.OpenConnection(connection);
 
                 using (IDbTransaction dbTransaction = connection.BeginTransaction())
                 {
@@ -131,13 +131,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // new row with a fresh grouping ID rather than updating an existing one.
                         parameters = new []
                         {
-                            DB.CreateParameter("@groups", groups),
-                            DB.CreateParameter("@groupingID", DB.GetGuidValue(Guid.NewGuid())),
-                            DB.CreateParameter("@id", DB.GetGuidValue(SecurityManager.UserInfoID))
+                            DbSource.CreateParameter("@groups", groups),
+                            DbSource.CreateParameter("@groupingID", DbSource.GetGuidValue(Guid.NewGuid())),
+                            DbSource.CreateParameter("@id", DbSource.GetGuidValue(SecurityManager.UserInfoID))
                         };
                                                
 
-                        DB.ExecuteNonQuery(string.Format(query, DB.SQLTablePrefix), dbTransaction, parameters);
+                        DbSource.ExecuteNonQuery(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters);
 
                         dbTransaction.Commit();
 
@@ -163,10 +163,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             IDbDataParameter[] parameters = null;
             
-            using (IDbConnection connection = DB.CreateDbConnection())
+            using (IDbConnection connection = DbSource.CreateDbConnection())
             {
 
-                DB.OpenConnection(connection);
+                DbSource.OpenConnection(connection);
                 using (IDbTransaction dbTransaction = connection.BeginTransaction())
                 {
                     try
@@ -181,11 +181,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         parameters = new []
                         {
-                            DB.CreateParameter("@value", valueToUpdate),
-                            DB.CreateParameter("@id", DB.GetGuidValue(SecurityManager.UserInfoID)),
+                            DbSource.CreateParameter("@value", valueToUpdate),
+                            DbSource.CreateParameter("@id", DbSource.GetGuidValue(SecurityManager.UserInfoID)),
                         };
 
-                        DB.ExecuteNonQuery(String.Format(query, DB.SQLTablePrefix), dbTransaction, parameters);
+                        DbSource.ExecuteNonQuery(String.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters);
 
                         // The cache is reset before the commit, so a failing commit still leaves
                         // the cache cleared and it reloads from the rolled-back data.

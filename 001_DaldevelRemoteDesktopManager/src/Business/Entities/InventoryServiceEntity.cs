@@ -139,34 +139,34 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         // 0 when absent, as the last argument passed to GetLongField.
         public void FromDataRow(DataRow row)
         {
-            ID = DataRowHelper.GetGuidField(row, DatabaseFactory.INVENTORY_SERVICE_ID);
-            DeviceID = DataRowHelper.GetGuidField(row, DatabaseFactory.INVENTORY_SERVICE_DEVICE_ID);
-            ScanID = DataRowHelper.GetGuidField(row, DatabaseFactory.INVENTORY_SERVICE_SCAN_ID);
-            AcceptPause = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_ACCEPT_PAUSE);
-            AcceptStop = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_ACCEPT_STOP);
-            Caption = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_CAPTION);
-            CheckPoint = DataRowHelper.GetLongField(row, DatabaseFactory.INVENTORY_SERVICE_CHECK_POINT, 0);
-            CreationClassName = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_CREATION_CLASS_NAME);
-            Description = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_DESCRIPTION);
-            DesktopInteract = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_DESKTOP_INTERACT);
-            DisplayName = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_DISPLAY_NAME);
-            ErrorControl = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_ERROR_CONTROL);
-            ExitCode = DataRowHelper.GetLongField(row, DatabaseFactory.INVENTORY_SERVICE_EXIT_CODE, 0);
-            InstallDate = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_INSTALL_DATE);
-            Name = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_NAME);
-            PathName = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_PATH_NAME);
-            ProcessId = DataRowHelper.GetLongField(row, DatabaseFactory.INVENTORY_SERVICE_PROCESS_ID, 0);
-            ServiceSpecificExitCode = DataRowHelper.GetLongField(row, DatabaseFactory.INVENTORY_SERVICE_SERVICE_SPECIFIC_EXIT_CODE, 0);
-            ServiceType = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_SERVICE_TYPE);
-            Started = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_STARTED);
-            StartMode = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_START_MODE);
-            StartName = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_START_NAME);
-            State = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_STATE);
-            Status = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_STATUS);
-            SystemCreationClassName = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_SYSTEM_CREATION_CLASS_NAME);
-            SystemName = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SERVICE_SYSTEM_NAME);
-            TagId = DataRowHelper.GetLongField(row, DatabaseFactory.INVENTORY_SERVICE_TAG_ID, 0);
-            WaitHint = DataRowHelper.GetLongField(row, DatabaseFactory.INVENTORY_SERVICE_WAIT_HINT, 0);
+            ID = DataRowHelper.GetGuidField(row, FieldConsts.INVENTORY_SERVICE_ID);
+            DeviceID = DataRowHelper.GetGuidField(row, FieldConsts.INVENTORY_SERVICE_DEVICE_ID);
+            ScanID = DataRowHelper.GetGuidField(row, FieldConsts.INVENTORY_SERVICE_SCAN_ID);
+            AcceptPause = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_ACCEPT_PAUSE);
+            AcceptStop = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_ACCEPT_STOP);
+            Caption = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_CAPTION);
+            CheckPoint = DataRowHelper.GetLongField(row, FieldConsts.INVENTORY_SERVICE_CHECK_POINT, 0);
+            CreationClassName = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_CREATION_CLASS_NAME);
+            Description = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_DESCRIPTION);
+            DesktopInteract = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_DESKTOP_INTERACT);
+            DisplayName = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_DISPLAY_NAME);
+            ErrorControl = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_ERROR_CONTROL);
+            ExitCode = DataRowHelper.GetLongField(row, FieldConsts.INVENTORY_SERVICE_EXIT_CODE, 0);
+            InstallDate = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_INSTALL_DATE);
+            Name = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_NAME);
+            PathName = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_PATH_NAME);
+            ProcessId = DataRowHelper.GetLongField(row, FieldConsts.INVENTORY_SERVICE_PROCESS_ID, 0);
+            ServiceSpecificExitCode = DataRowHelper.GetLongField(row, FieldConsts.INVENTORY_SERVICE_SERVICE_SPECIFIC_EXIT_CODE, 0);
+            ServiceType = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_SERVICE_TYPE);
+            Started = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_STARTED);
+            StartMode = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_START_MODE);
+            StartName = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_START_NAME);
+            State = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_STATE);
+            Status = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_STATUS);
+            SystemCreationClassName = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_SYSTEM_CREATION_CLASS_NAME);
+            SystemName = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SERVICE_SYSTEM_NAME);
+            TagId = DataRowHelper.GetLongField(row, FieldConsts.INVENTORY_SERVICE_TAG_ID, 0);
+            WaitHint = DataRowHelper.GetLongField(row, FieldConsts.INVENTORY_SERVICE_WAIT_HINT, 0);
         }
 
         public RemoteService ToRemoteService()
@@ -212,39 +212,39 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         // column added to one must be added to the other, or the two views of a record drift
         // apart.
         private static readonly string[] DATABASE_FIELDS = new string[] {
-                DatabaseFactory.INVENTORY_SERVICE_DEVICE_ID,
-                DatabaseFactory.INVENTORY_SERVICE_SCAN_ID,
-                DatabaseFactory.INVENTORY_SERVICE_ACCEPT_PAUSE,
-                DatabaseFactory.INVENTORY_SERVICE_ACCEPT_STOP,
-                DatabaseFactory.INVENTORY_SERVICE_CAPTION,
-                DatabaseFactory.INVENTORY_SERVICE_CHECK_POINT,
-                DatabaseFactory.INVENTORY_SERVICE_CREATION_CLASS_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_DESCRIPTION,
-                DatabaseFactory.INVENTORY_SERVICE_DESKTOP_INTERACT,
-                DatabaseFactory.INVENTORY_SERVICE_DISPLAY_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_ERROR_CONTROL,
-                DatabaseFactory.INVENTORY_SERVICE_EXIT_CODE,
-                DatabaseFactory.INVENTORY_SERVICE_INSTALL_DATE,
-                DatabaseFactory.INVENTORY_SERVICE_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_PATH_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_PROCESS_ID,
-                DatabaseFactory.INVENTORY_SERVICE_SERVICE_SPECIFIC_EXIT_CODE,
-                DatabaseFactory.INVENTORY_SERVICE_SERVICE_TYPE,
-                DatabaseFactory.INVENTORY_SERVICE_STARTED,
-                DatabaseFactory.INVENTORY_SERVICE_START_MODE,
-                DatabaseFactory.INVENTORY_SERVICE_START_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_STATE,
-                DatabaseFactory.INVENTORY_SERVICE_STATUS,
-                DatabaseFactory.INVENTORY_SERVICE_SYSTEM_CREATION_CLASS_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_SYSTEM_NAME,
-                DatabaseFactory.INVENTORY_SERVICE_TAG_ID,
-                DatabaseFactory.INVENTORY_SERVICE_WAIT_HINT };
+                FieldConsts.INVENTORY_SERVICE_DEVICE_ID,
+                FieldConsts.INVENTORY_SERVICE_SCAN_ID,
+                FieldConsts.INVENTORY_SERVICE_ACCEPT_PAUSE,
+                FieldConsts.INVENTORY_SERVICE_ACCEPT_STOP,
+                FieldConsts.INVENTORY_SERVICE_CAPTION,
+                FieldConsts.INVENTORY_SERVICE_CHECK_POINT,
+                FieldConsts.INVENTORY_SERVICE_CREATION_CLASS_NAME,
+                FieldConsts.INVENTORY_SERVICE_DESCRIPTION,
+                FieldConsts.INVENTORY_SERVICE_DESKTOP_INTERACT,
+                FieldConsts.INVENTORY_SERVICE_DISPLAY_NAME,
+                FieldConsts.INVENTORY_SERVICE_ERROR_CONTROL,
+                FieldConsts.INVENTORY_SERVICE_EXIT_CODE,
+                FieldConsts.INVENTORY_SERVICE_INSTALL_DATE,
+                FieldConsts.INVENTORY_SERVICE_NAME,
+                FieldConsts.INVENTORY_SERVICE_PATH_NAME,
+                FieldConsts.INVENTORY_SERVICE_PROCESS_ID,
+                FieldConsts.INVENTORY_SERVICE_SERVICE_SPECIFIC_EXIT_CODE,
+                FieldConsts.INVENTORY_SERVICE_SERVICE_TYPE,
+                FieldConsts.INVENTORY_SERVICE_STARTED,
+                FieldConsts.INVENTORY_SERVICE_START_MODE,
+                FieldConsts.INVENTORY_SERVICE_START_NAME,
+                FieldConsts.INVENTORY_SERVICE_STATE,
+                FieldConsts.INVENTORY_SERVICE_STATUS,
+                FieldConsts.INVENTORY_SERVICE_SYSTEM_CREATION_CLASS_NAME,
+                FieldConsts.INVENTORY_SERVICE_SYSTEM_NAME,
+                FieldConsts.INVENTORY_SERVICE_TAG_ID,
+                FieldConsts.INVENTORY_SERVICE_WAIT_HINT };
 
         public string IDFieldName
         {
             get
             {
-                return DatabaseFactory.INVENTORY_SERVICE_ID;
+                return FieldConsts.INVENTORY_SERVICE_ID;
             }
         }
 
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         {
             get
             {
-                return DatabaseFactory.INVENTORY_SERVICE_TABLE;
+                return FieldConsts.INVENTORY_SERVICE_TABLE;
             }
         }
 
@@ -262,10 +262,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public override Dictionary<string, object> GetUniqueIdentifierFields()
         {
             Dictionary<string, object> uniqueIdFields = new Dictionary<string, object>();
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SERVICE_DEVICE_ID, DeviceID);
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SERVICE_INSTALL_DATE, InstallDate);
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SERVICE_NAME, Name);
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SERVICE_PATH_NAME, PathName);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SERVICE_DEVICE_ID, DeviceID);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SERVICE_INSTALL_DATE, InstallDate);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SERVICE_NAME, Name);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SERVICE_PATH_NAME, PathName);
             return uniqueIdFields;
         }
 
@@ -315,33 +315,33 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public override Dictionary<string, object> ToFields()
         {
             Dictionary<string, object> fields = new Dictionary<string, object>();
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_DEVICE_ID, DeviceID);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_SCAN_ID, ScanID);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_ACCEPT_PAUSE, AcceptPause);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_ACCEPT_STOP, AcceptStop);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_CAPTION, Caption);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_CHECK_POINT, CheckPoint);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_CREATION_CLASS_NAME, CreationClassName);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_DESCRIPTION, Description);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_DESKTOP_INTERACT, DesktopInteract);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_DISPLAY_NAME, DisplayName);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_ERROR_CONTROL, ErrorControl);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_EXIT_CODE, ExitCode);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_INSTALL_DATE, InstallDate);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_NAME, Name);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_PATH_NAME, PathName);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_PROCESS_ID, ProcessId);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_SERVICE_SPECIFIC_EXIT_CODE, ServiceSpecificExitCode);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_SERVICE_TYPE, ServiceType);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_STARTED, Started);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_START_MODE, StartMode);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_START_NAME, StartName);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_STATE, State);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_STATUS, Status);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_SYSTEM_CREATION_CLASS_NAME, SystemCreationClassName);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_SYSTEM_NAME, SystemName);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_TAG_ID, TagId);
-            fields.Add(DatabaseFactory.INVENTORY_SERVICE_WAIT_HINT, WaitHint);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_DEVICE_ID, DeviceID);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_SCAN_ID, ScanID);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_ACCEPT_PAUSE, AcceptPause);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_ACCEPT_STOP, AcceptStop);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_CAPTION, Caption);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_CHECK_POINT, CheckPoint);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_CREATION_CLASS_NAME, CreationClassName);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_DESCRIPTION, Description);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_DESKTOP_INTERACT, DesktopInteract);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_DISPLAY_NAME, DisplayName);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_ERROR_CONTROL, ErrorControl);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_EXIT_CODE, ExitCode);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_INSTALL_DATE, InstallDate);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_NAME, Name);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_PATH_NAME, PathName);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_PROCESS_ID, ProcessId);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_SERVICE_SPECIFIC_EXIT_CODE, ServiceSpecificExitCode);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_SERVICE_TYPE, ServiceType);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_STARTED, Started);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_START_MODE, StartMode);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_START_NAME, StartName);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_STATE, State);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_STATUS, Status);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_SYSTEM_CREATION_CLASS_NAME, SystemCreationClassName);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_SYSTEM_NAME, SystemName);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_TAG_ID, TagId);
+            fields.Add(FieldConsts.INVENTORY_SERVICE_WAIT_HINT, WaitHint);
             return fields;
         }
 

@@ -78,17 +78,17 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         // MaximumAllowed to 0 when the column gives no value.
         public void FromDataRow(DataRow row)
         {
-            ID = DataRowHelper.GetGuidField(row, DatabaseFactory.INVENTORY_SHARE_ID);
-            DeviceID = DataRowHelper.GetGuidField(row, DatabaseFactory.INVENTORY_SHARE_DEVICE_ID);
-            ScanID = DataRowHelper.GetGuidField(row, DatabaseFactory.INVENTORY_SHARE_SCAN_ID);
-            AllowMaximum = DataRowHelper.GetBoolField(row, DatabaseFactory.INVENTORY_SHARE_ALLOW_MAXIMUM, false);
-            Caption = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SHARE_CAPTION);
-            Description = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SHARE_DESCRIPTION);
-            MaximumAllowed = DataRowHelper.GetIntField(row, DatabaseFactory.INVENTORY_SHARE_MAXIMUM_ALLOWED, 0);
-            Name = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SHARE_NAME);
-            Path = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SHARE_PATH);
-            Status = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SHARE_STATUS);
-            Type = DataRowHelper.GetStringField(row, DatabaseFactory.INVENTORY_SHARE_TYPE);
+            ID = DataRowHelper.GetGuidField(row, FieldConsts.INVENTORY_SHARE_ID);
+            DeviceID = DataRowHelper.GetGuidField(row, FieldConsts.INVENTORY_SHARE_DEVICE_ID);
+            ScanID = DataRowHelper.GetGuidField(row, FieldConsts.INVENTORY_SHARE_SCAN_ID);
+            AllowMaximum = DataRowHelper.GetBoolField(row, FieldConsts.INVENTORY_SHARE_ALLOW_MAXIMUM, false);
+            Caption = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SHARE_CAPTION);
+            Description = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SHARE_DESCRIPTION);
+            MaximumAllowed = DataRowHelper.GetIntField(row, FieldConsts.INVENTORY_SHARE_MAXIMUM_ALLOWED, 0);
+            Name = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SHARE_NAME);
+            Path = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SHARE_PATH);
+            Status = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SHARE_STATUS);
+            Type = DataRowHelper.GetStringField(row, FieldConsts.INVENTORY_SHARE_TYPE);
         }
 
         public RemoteShare ToRemoteShare()
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         {
             get
             {
-                return DatabaseFactory.INVENTORY_SHARE_ID;
+                return FieldConsts.INVENTORY_SHARE_ID;
             }
         }
 
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         {
             get
             {
-                return DatabaseFactory.INVENTORY_SHARE_TABLE;
+                return FieldConsts.INVENTORY_SHARE_TABLE;
             }
         }
 
@@ -130,9 +130,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public override Dictionary<string, object> GetUniqueIdentifierFields()
         {
             Dictionary<string, object> uniqueIdFields = new Dictionary<string, object>();
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SHARE_DEVICE_ID, DeviceID);
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SHARE_NAME, Name);
-            uniqueIdFields.Add(DatabaseFactory.INVENTORY_SHARE_PATH, Path);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SHARE_DEVICE_ID, DeviceID);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SHARE_NAME, Name);
+            uniqueIdFields.Add(FieldConsts.INVENTORY_SHARE_PATH, Path);
             return uniqueIdFields;
         }
 
@@ -165,16 +165,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public override Dictionary<string, object> ToFields()
         {
             Dictionary<string, object> fields = new Dictionary<string, object>();
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_DEVICE_ID, DeviceID);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_SCAN_ID, ScanID);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_ALLOW_MAXIMUM, AllowMaximum);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_CAPTION, Caption);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_DESCRIPTION, Description);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_MAXIMUM_ALLOWED, MaximumAllowed);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_NAME, Name);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_PATH, Path);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_STATUS, Status);
-            fields.Add(DatabaseFactory.INVENTORY_SHARE_TYPE, Type);
+            fields.Add(FieldConsts.INVENTORY_SHARE_DEVICE_ID, DeviceID);
+            fields.Add(FieldConsts.INVENTORY_SHARE_SCAN_ID, ScanID);
+            fields.Add(FieldConsts.INVENTORY_SHARE_ALLOW_MAXIMUM, AllowMaximum);
+            fields.Add(FieldConsts.INVENTORY_SHARE_CAPTION, Caption);
+            fields.Add(FieldConsts.INVENTORY_SHARE_DESCRIPTION, Description);
+            fields.Add(FieldConsts.INVENTORY_SHARE_MAXIMUM_ALLOWED, MaximumAllowed);
+            fields.Add(FieldConsts.INVENTORY_SHARE_NAME, Name);
+            fields.Add(FieldConsts.INVENTORY_SHARE_PATH, Path);
+            fields.Add(FieldConsts.INVENTORY_SHARE_STATUS, Status);
+            fields.Add(FieldConsts.INVENTORY_SHARE_TYPE, Type);
             return fields;
         }
         #endregion
