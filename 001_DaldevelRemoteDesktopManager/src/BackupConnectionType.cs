@@ -9,6 +9,8 @@ namespace Daldevel.RemoteDesktopManager
 		File = 1,
 		Html = 2,
 		Online = 3,
+		// Names the callers use for the members above, and the members they add.
+		PasswordManagerAccessSecureDocument,
 		// The same kinds under the names the backup descriptors use.
 		HtmlExport = Html,
 		OnlineBackup = Online

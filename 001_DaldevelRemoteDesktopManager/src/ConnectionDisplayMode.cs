@@ -15,6 +15,10 @@ namespace Daldevel.RemoteDesktopManager
 		Embedded = 1,
 		Default = 2,
 		Unknown = 3,
-		Undocked = 4
+		Undocked = 4,
+		// Names the callers use for the members above, and the members they add.
+		Window = External,
+		OpenEmbeddedTab = Embedded,
+		OpenEmbeddedWindow = Undocked,
 	}
 }

@@ -129,6 +129,8 @@ namespace Daldevel.RemoteDesktopManager
 		Repository,
 		RDGatewayConsole,
 		SmartFolder,
-		WaykDen
+		WaykDen,
+		// Names the callers use for the members above, and the members they add.
+		Open,
 	}
 }

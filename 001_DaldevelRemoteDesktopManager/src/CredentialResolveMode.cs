@@ -9,6 +9,8 @@ namespace Daldevel.RemoteDesktopManager
 		Resolve = 1,
 		ResolveSilently = 2,
 		Default,
-		AlwaysPrompt
+		AlwaysPrompt,
+		// Names the callers use for the members above, and the members they add.
+		IsUsedMandatoryPromptlingIfItemSecured,
 	}
 }

@@ -935,7 +935,11 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Used when exporting the whole datasource
         /// </summary>
-        Export
+        Export,
+        // Names the callers use for the members above, and the members they add.
+        Undefined = Default,
+        Standard = Default,
+        Enhanced = Offline,
     }
 
     [Flags]

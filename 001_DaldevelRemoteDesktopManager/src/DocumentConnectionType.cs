@@ -24,6 +24,14 @@ namespace Daldevel.RemoteDesktopManager
 		Html = 16,
 		HtmlEditor = 17,
 		DataSourceConfiguration = 18,
-		TextPlain = 19
+		TextPlain = 19,
+		// Names the callers use for the members above, and the members they add.
+		KeePass,
+		OnePassword,
+		CSV,
+		Software,
+		Notes = Text,
+		Web = Html,
+		None = Default,
 	}
 }

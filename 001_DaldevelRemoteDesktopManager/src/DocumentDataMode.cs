@@ -8,6 +8,8 @@ namespace Daldevel.RemoteDesktopManager
 		Link = 0,
 		EmbeddedInConnection = 1,
 		EmbeddedInAttachment = 2,
-		Url = 3
+		Url = 3,
+		// Names the callers use for the members above, and the members they add.
+		FilePath = Link,
 	}
 }

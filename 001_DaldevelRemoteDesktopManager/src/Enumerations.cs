@@ -1209,6 +1209,8 @@ namespace Daldevel.RemoteDesktopManager
 		Inventory,
 		Handbook,
 		Recording,
+		// Names the callers use for the members above, and the members they add.
+		NotAttached = Default,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

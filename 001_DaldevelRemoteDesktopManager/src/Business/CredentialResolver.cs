@@ -11,7 +11,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 	/// </summary>
 	public class CredentialResolver
 	{
+		/// <summary>
+		/// Ids under which the vault provider and personal logins resolvers ask for their in-memory
+		/// password; InMemoryFieldManager keeps those under the Bitwarden and personal credentials keys.
+		/// </summary>
+		public const string VAULTPROVIDER_PASSWORD_ID = "5298D640-0F90-4A96-A4AE-353398A6D625";
+		public const string PERSONAL_LOGINS_PASSWORD_ID = "8B88DAAC-1DBC-43F0-960A-A9A0D7E1ED5F";
+
 		private System.Security.SecureString _password;
+
 
 		public CredentialResolver(CredentialsConnection credentialsConnection, CredentialResolveMode credentialResolveMode = CredentialResolveMode.Resolve)
 		{

@@ -16,10 +16,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 {
     public static partial class AttachmentManager
     {
-        public static bool CanAddEditDeleteAttachment(Connection connection, DisplayMode displayMode)
+        public static bool CanAddEditDeleteAttachment(Connection connection, ConnectionDisplayMode displayMode)
         {
             // Changes are allowed only in Window display mode.
-            return CanAddEditDeleteAttachment(connection) && displayMode == DisplayMode.Window;
+            return CanAddEditDelete(connection) && displayMode == ConnectionDisplayMode.Window;
         }
 
         public static DocumentConnectionType GetDocumentConnectionType(AttachmentItem item)
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // An expired subscription only shows a message. Nothing is added and null is returned.
-            if (RemoteDesktopManager.DataSource.IsExpired)
+            if (ConnectionManager.DataSource.IsExpired)
             {
                 UIService.ShowExpiredSubscriptionMessage();
             }
@@ -127,9 +127,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return null;
                 }
 
-                if (RemoteDesktopManager.DataSource.IsDataSourceSettingsSupported)
+                if (ConnectionManager.DataSource.IsDataSourceSettingsSupported)
                 {
-                    DataSourceSettings dataSourceSettings = RemoteDesktopManager.DataSource.DataSourceSettings;
+                    DataSourceSettings dataSourceSettings = ConnectionManager.DataSource.DataSourceSettings;
 
                     bool fileSizeValid = true;
 
@@ -181,12 +181,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         }
                     }
 
-                    using (WaitProgressHandler handler = new WaitProgressHandler(MsgResources.SavingAttachment, false))
+                    using (WaitProgressHandler handler = new WaitProgressHandler(MsgResources.SavingAttachment))
                     {
                         // Runs before each save so the attachment is stored against a non-virtual
                         // group.
                         GroupConnectionTypeManager.EnsureNonVirtualGroup(currentConnection);
-                        RemoteDesktopManager.DataSource.Attachment.SaveAttachment(attachmentItem, ScopedStorageHelper.GetFileName(uri), ScopedStorageHelper.ReadAllBytes(uri));
+                        ConnectionManager.DataSource.Attachment.SaveAttachment(attachmentItem, ScopedStorageHelper.GetFileName(uri), ScopedStorageHelper.ReadAllBytes(uri));
                         LogManager.LogAttachmentAdded(currentConnection, attachmentItem.Title);
                     }
                 }
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             get
             {
                 // False when no data source is configured.
-                return AdvancedSettings.DataSource != null ? AdvancedSettings.DataSource.Attachment.IsSupported : false;
+                return ConnectionManager.DataSource != null ? ConnectionManager.DataSource.Attachment.IsSupported : false;
             }
         }
 
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The engine's data source is preferred, and the global one is used when there is no
             // engine or it has none.
-            BaseConnectionDataSource dataSource = (engine != null ? engine.DataSource : null) ?? AdvancedSettings.DataSource;
+            BaseConnectionDataSource dataSource = (engine != null ? engine.DataSource : null) ?? ConnectionManager.DataSource;
 
             return dataSource.Attachment.GetDocument(item, officeCacheSync);
         }
@@ -361,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             String onlyFilename = Path.GetFileName(fileName);
 
             //only select the filename
-            string destination = GlobalPreferences.Instance.DefaultSaveAsDocumentPath;
+            string destination = OptionManager.Options.DefaultSaveAsDocumentPath;
 
             string folderDest = destination;
 
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 var dataSource = (engine != null ? engine.DataSource : null);
                 if (dataSource == null)
-                    dataSource = RemoteDesktopManager.DataSource;
+                    dataSource = ConnectionManager.DataSource;
 
                 bytes = dataSource.Attachment.GetDocument(item);
 
@@ -460,7 +460,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 var dataSource = (engine != null ? engine.DataSource : null);
                 if (dataSource == null)
-                    dataSource = RemoteDesktopManager.DataSource;
+                    dataSource = ConnectionManager.DataSource;
 
                 bytes = dataSource.Attachment.GetDocument(item);
             }
@@ -477,11 +477,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             else
             {
-                SortableBindingList<AttachmentItem> items = RemoteDesktopManager.DataSource.Attachment.GetAttachments(connection);
+                SortableBindingList<AttachmentItem> items = ConnectionManager.DataSource.Attachment.GetAttachments(connection);
 
                 // Group filtering is skipped for administrators and when the data source has no
                 // secure groups. In those cases every attachment returned is kept.
-                if (!(SecurityManager.IsAdministrator || ArrayUtils.IsNullOrEmpty(RemoteDesktopManager.DataSource.Engine.GetSecureConnectionGroups())))
+                if (!(SecurityManager.IsAdministrator || ArrayUtils.IsNullOrEmpty(ConnectionManager.DataSource.Engine.GetSecureConnectionGroups())))
                 {
                     Guid[] groupIDs = new Guid[0];
 
@@ -512,13 +512,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static AttachmentItem GetEmbeddedAttachment(ConnectionEngine engine, string connectionID, PrivateAttachmentType privateSubType, bool officeCacheSync = false)
         {
-            BaseConnectionDataSource dataSource = (engine != null ? engine.DataSource : null) ?? AdvancedSettings.DataSource;
+            BaseConnectionDataSource dataSource = (engine != null ? engine.DataSource : null) ?? ConnectionManager.DataSource;
 
             return dataSource.Attachment.GetEmbeddedAttachment(connectionID, privateSubType, officeCacheSync);
         }
         public static AttachmentItem GetEmbeddedAttachment(ConnectionEngine engine, string connectionID, string privateSubType, bool officeCacheSync = false)
         {
-            BaseConnectionDataSource dataSource = (engine != null ? engine.DataSource : null) ?? AdvancedSettings.DataSource;
+            BaseConnectionDataSource dataSource = (engine != null ? engine.DataSource : null) ?? ConnectionManager.DataSource;
 
             return dataSource.Attachment.GetEmbeddedAttachment(connectionID, ToPrivateAttachmentTypeEnum(privateSubType), officeCacheSync);
         }
@@ -596,7 +596,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             using (WaitProgressHandler handler = new WaitProgressHandler(MsgResources.DownloadingAttachment))
             {
-                document = RemoteDesktopManager.DataSource.Attachment.GetDocument(item);
+                document = ConnectionManager.DataSource.Attachment.GetDocument(item);
             }
 
             // An empty or missing document writes no file and never opens anything.
@@ -643,7 +643,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            string destination = GlobalPreferences.Instance.DefaultSaveAsDocumentPath;
+            string destination = OptionManager.Options.DefaultSaveAsDocumentPath;
 
             string folderDest = destination;
 

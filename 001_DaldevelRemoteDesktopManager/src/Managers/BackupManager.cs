@@ -45,14 +45,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// With no data source, and whenever no descriptor's type matches the data source's
 				// backup type, the no-backup descriptor is returned, so this getter never returns
 				// null.
-				if (ConnectionContext.CurrentDataSource == null)
+				if (ConnectionManager.DataSource == null)
 					return NoBackupDescriptor;
 
                 foreach (BackupDescriptor backupDescriptor in _backupDescriptors)
                 {
                     // The list order set in the static constructor decides which descriptor wins
                     // if two share a connection type.
-                    if (ConnectionContext.CurrentDataSource.BackupConnectionType == backupDescriptor.BackupConnectionType)
+                    if (ConnectionManager.DataSource.BackupConnectionType == backupDescriptor.BackupConnectionType)
                         return backupDescriptor;
                 }
 				
@@ -179,9 +179,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				List<Connection> connections = new List<Connection>();
 				connections.Add(RootConnectionManager.RootConnection);
-				connections.AddRange(ConnectionContext.Connections);
+				connections.AddRange(ConnectionManager.Connections);
 
-				Backup(ConnectionContext.CurrentDataSource, connections.ToArray(), EngineCurrencyManager.CurrentUIEngine.Stats.EntryCount);
+				Backup(ConnectionManager.DataSource, connections.ToArray(), EngineCurrencyManager.CurrentUIEngine.Stats.EntryCount);
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		    if (connections == null) return false;
 
 			// The restored connections are loaded into the current data source.
-			ConnectionContext.LoadConnections(connections, null);
+			ConnectionManager.RestoreConnections(connections);
 
 			return true;
 		}
@@ -254,12 +254,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
             // The identifier is formatted as a string and parsed back through the registry before
             // it is handed to the descriptor.
-            if (Current.Backup(DataSourceRegistry.ParseGuid(job.dataSourceID.ToString()), job.connectionJson, job.entryCount, job.count, job.isForced))
+            if (Current.Backup(DataSourceManager.FindDataSource(job.dataSourceID), job.connectionJson, job.entryCount, job.count, job.isForced))
                 return true;
 
 	        // Failures are reported to the user here, including from the background thread used by
 	        // the timer.
-	        MessageService.ShowErrorMessage(MsgResources.BackupFailed, null, null);
+	        UIService.ShowErrorMessage(MsgResources.BackupFailed, null, null);
 
 			return false;
 		}
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// Determines whether to show or hide the menu item "Online Backup".
 		/// </summary>
 		/// <returns>True if the backup descriptor is supported and the datasource is an online backup type.</returns>
-		public static bool OnlineBackupVisible => IsSupported && ((ConnectionContext.CurrentDataSource.BackupConnectionType == BackupConnectionType.OnlineBackup) || (ConnectionContext.CurrentDataSource.BackupConnectionType == BackupConnectionType.PasswordManagerAccessSecureDocument));
+		public static bool OnlineBackupVisible => IsSupported && ((ConnectionManager.DataSource.BackupConnectionType == BackupConnectionType.OnlineBackup) || (ConnectionManager.DataSource.BackupConnectionType == BackupConnectionType.PasswordManagerAccessSecureDocument));
 
 	    /// <summary>
 		/// gets the database MasterKey password used for encryption, if needed,prompts with the UI
@@ -278,12 +278,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// If the key is blank or whitespace, the user is prompted. Whatever is entered, even
 			// empty, is saved on the data source and persisted, so the next call reuses it.
-			string masterPassword = ConnectionContext.CurrentDataSource.BackupMasterkey;
+			string masterPassword = ConnectionManager.DataSource.BackupMasterkey;
 			if (string.IsNullOrWhiteSpace(masterPassword))
 			{
-				masterPassword = UIService.ShowLoginPassword(UIResources.gbDataSourceBackup, ConnectionContext.CurrentDataSource.ImageLarge, UIResources.lblMasterKey);
-				ConnectionContext.CurrentDataSource.BackupMasterkey = masterPassword;
-				SettingsManager.SaveDataSources(false);
+				masterPassword = UIService.ShowLoginPassword(UIResources.gbDataSourceBackup, ConnectionManager.DataSource.ImageLarge, UIResources.lblMasterKey);
+				ConnectionManager.DataSource.BackupMasterkey = masterPassword;
+				OptionManager.SaveOptionsSensitive();
             }
 			return masterPassword;
         }
@@ -310,21 +310,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             dataSource.Initialize();
 			
-            ((System.Collections.ObjectModel.Collection<BaseConnectionDataSource>)SettingsManager.Options.DataSourceList).Add(dataSource);
-			SettingsManager.SaveDataSources(false);
+            ((System.Collections.ObjectModel.Collection<BaseConnectionDataSource>)OptionManager.OptionSensitive.DataSourceList).Add(dataSource);
+			OptionManager.SaveOptionsSensitive();
 			// The data sources are reloaded, so the instance built above may be replaced. The live
 			// instance is looked up again by ID below.
-			SettingsManager.ReloadDataSources();
+			OptionManager.LoadSensitiveOptions();
 			
 			UIService.RefreshDataSources();
 
-            var currentDataSource = DataSourceRegistry.DataSources.FirstOrDefault(c => c.ID == dataSource.ID);
+            var currentDataSource = DataSourceManager.DataSources.FirstOrDefault(c => c.ID == dataSource.ID);
             // Returning false here leaves the new data source registered even though nothing was
             // loaded into it.
             if (currentDataSource == null) return false;
 
-			ConnectionContext.CurrentDataSource = currentDataSource;
-			ConnectionContext.LoadConnections(connections, null);
+			ConnectionManager.DataSource = currentDataSource;
+			ConnectionManager.RestoreConnections(connections);
 
 			return true;
 		}
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connections == null)
                 return false;
 
-            SecureRdmFile.Write(
+            ImportExportManager.ExportToRDMFile(
 								destinationFilename,
 								connections,
 								true,
@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 								false,
 								false,
 								SerializationFormat.Json,
-                                ConnectionContext.CurrentDataSource.BackupFileVersion
+                                ConnectionManager.DataSource.BackupFileVersion
             					);
 
             return true;

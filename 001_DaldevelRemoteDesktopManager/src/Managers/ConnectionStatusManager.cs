@@ -77,16 +77,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The lookup order is the insertion order below, but the IDs are unique, so order only
             // matters for what the descriptor arrays list.
-            var locked = new ConnectionStatusDescriptor(ConnectionStatusLockedID, Properties.BusinessResources.ConnectionStatusBehavior_Locked, ConnectionStatusBehavior.Locked, MsgResources.ThisEntryIsLockedAndCantBeOpened, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusLockedSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusLockedLarge), ImagesResource.Locked);
+            var locked = new ConnectionStatusDescriptor(ConnectionStatusLockedID, Properties.BusinessResources.ConnectionStatusBehavior_Locked, ConnectionStatusBehavior.Locked, MsgResources.ThisEntryIsLockedAndCantBeOpened, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusLockedSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusLockedLarge));
             connectionStatusDescriptorList.Add(locked);
 
-            var disabled = new ConnectionStatusDescriptor(ConnectionStatusDisabledID, Properties.BusinessResources.ConnectionStatusBehavior_Disabled, ConnectionStatusBehavior.Disabled, MsgResources.ThisEntryIsDsabledAndCantBeOpened, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusDisabledSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusDisabledLarge), ImagesResource.Disabled);
+            var disabled = new ConnectionStatusDescriptor(ConnectionStatusDisabledID, Properties.BusinessResources.ConnectionStatusBehavior_Disabled, ConnectionStatusBehavior.Disabled, MsgResources.ThisEntryIsDsabledAndCantBeOpened, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusDisabledSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusDisabledLarge));
             connectionStatusDescriptorList.Add(disabled);
 
-            var warning = new ConnectionStatusDescriptor(ConnectionStatusWarningID, Properties.BusinessResources.ConnectionStatusBehavior_Warning, ConnectionStatusBehavior.Warning, MsgResources.ThisEntryHasAWarningMessage, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusWarningSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusWarningLarge), ImagesResource.Warning);
+            var warning = new ConnectionStatusDescriptor(ConnectionStatusWarningID, Properties.BusinessResources.ConnectionStatusBehavior_Warning, ConnectionStatusBehavior.Warning, MsgResources.ThisEntryHasAWarningMessage, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusWarningSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusWarningLarge));
             connectionStatusDescriptorList.Add(warning);
 
-            var expired = new ConnectionStatusDescriptor(ConnectionStatusExpiredID, Properties.BusinessResources.ConnectionStatusBehavior_Expired, ConnectionStatusBehavior.Expired, MsgResources.ThisEntryIsExpired, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusExpiredSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusExpiredLarge), ImagesResource.Expired);
+            var expired = new ConnectionStatusDescriptor(ConnectionStatusExpiredID, Properties.BusinessResources.ConnectionStatusBehavior_Expired, ConnectionStatusBehavior.Expired, MsgResources.ThisEntryIsExpired, Core.Graphics.Image.ImageNamed(Properties.Resources.StatusExpiredSmall), Core.Graphics.Image.ImageNamed(Properties.Resources.StatusExpiredLarge));
             connectionStatusDescriptorList.Add(expired);
 
             #endregion

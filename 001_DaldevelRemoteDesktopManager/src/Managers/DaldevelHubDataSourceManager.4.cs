@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var productLicenses = authenticatedUser.ProductLicenses;
             // Licence product codes and module enums are cast to int because UserSerial stores
             // them as plain integers; an empty licence list clears the serials to an empty array.
-            userSecurity.SetSerials(productLicenses.Select(licence => new UserSerial
+            userSecurity.SaveSerials(productLicenses.Select(licence => new UserSerial
             {
                 Serial = licence.SerialNumber,
                 ProductCode = (int) licence.ProductCode,

@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		private static string ExtractTextAssetFile(string fileName, string content = null)
 		{
-			string finalFilePath = FileUtils.Combine(PathManager.TempPath, fileName);
+			string finalFilePath = FileUtils.Combine(FileManager.TempDirectory, fileName);
 
 			// Both conditions are needed: the table alone misses deleted temp files, and the file
 			// check alone misses stale files from an earlier run.
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				if (content == null)
 					content = ManifestManager.GetText(fileName);
 
-				FileUtils.EnsureDirectoryExists(PathManager.TempPath);
+				FileUtils.EnsureDirectoryExists(FileManager.TempDirectory);
 				File.WriteAllText(finalFilePath, content);
 			}
 			return finalFilePath;
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static string ExtractBytesAssetFile(string fileName)
         {
-            string finalFilePath = FileUtils.Combine(PathManager.TempPath, fileName);
+            string finalFilePath = FileUtils.Combine(FileManager.TempDirectory, fileName);
 
             if (!File.Exists(finalFilePath) || !ExtractedAssetFiles.ContainsKey(fileName))
             {
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 	            }
 	            
                 var content = ManifestManager.GetBytes(fileName);
-                FileUtils.EnsureDirectoryExists(PathManager.TempPath);
+                FileUtils.EnsureDirectoryExists(FileManager.TempDirectory);
                 File.WriteAllBytes(finalFilePath, content);
             }
 

@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static bool PromptForFields(BaseInMemoryCredentials inMemoryCredentialsFieldCollection)
         {
             var answer = Kernel.UIService.PromptInMemoryFields(inMemoryCredentialsFieldCollection);
-            if (answer is {Result: IPromptYesNoResult.Yes})
+            if (answer is {Result: System.Windows.Forms.DialogResult.Yes})
             {
                 foreach (var field in answer.Fields)
                 {

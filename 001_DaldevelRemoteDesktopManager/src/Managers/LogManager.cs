@@ -934,7 +934,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // The option to stop annoying messages suppresses the prompt even when the caller asks
             // for one.
-            showPrompt = showPrompt && ProfileService.Options.ErrorStopAnnoyingMessage == false;
+            showPrompt = showPrompt && OptionManager.Options.ErrorStopAnnoyingMessage == false;
 
             // Errors are recorded only when debug logging is at least Low or the profiler is
             // enabled. Otherwise the method returns false and, on development machines, prints the
@@ -1780,7 +1780,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Private vault entries are logged only when the profile option that includes them is
             // turned on.
             if (connection.IsPrivate)
-                return ProfileService.Options.IncludePrivateVaultLogs == false;
+                return ConnectionManager.DataSourceSettings.IncludePrivateVaultLogs == false;
 
             return false;
         }
@@ -1813,7 +1813,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static string FormatEndDateTime(ConnectionLogEntity connectionLog, ConnectionLogGridDateKind dateKind)
         {
             DateTime? dateTime;
-            var format = LocalizationService.CurrentCultureInfo.DateTimeFormat;
+            var format = LocalizationService.OriginalCultureInfo.DateTimeFormat;
 
             switch (dateKind)
             {

@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				if (!settings.AllowLocalPasswordTemplates)
 				{
 					// When allow local password templates is unchecked in the data source settings
-					var allowLocal = GeneralSettings.AllowLocalPasswordTemplates;
+					var allowLocal = OptionManager.Options.AllowLocalPasswordTemplates;
 					if (allowLocal)
 					{
 						// Data-source settings forbid local templates but the global setting
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 				// Either the data source supports settings or the global setting opts in; the role
 				// right still decides.
-				if (ds.IsDataSourceSettingsSupported || GeneralSettings.AllowSharedPasswordTemplates)
+				if (ds.IsDataSourceSettingsSupported || OptionManager.Options.AllowSharedPasswordTemplates)
                 {
                     return SecurityRoleManager.HasAccess(RemoteDesktopManager.SecurityRoleDataSourceRight.ManagePasswordTemplateDataSource);
                 }

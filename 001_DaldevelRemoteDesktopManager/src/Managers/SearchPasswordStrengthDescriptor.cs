@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// This analysis runs for every entry on every search, which can be slow on large
 			// lists.
-			PasswordAnalyzeInfo analyze = new PasswordAnalyzeInfo(connection, App.Options.PasswordStrengthMethod);
+			PasswordAnalyzeInfo analyze = new PasswordAnalyzeInfo(connection);
 			return analyze.PasswordStrength;
 		}
 	}

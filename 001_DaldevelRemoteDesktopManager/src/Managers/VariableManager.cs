@@ -748,7 +748,7 @@ public static partial class VariableManager
         // entry is left untouched. The prepared fields come from the resolved host credentials.
         cn = cn.Copy();
         cn.Tools = new ToolConnection();
-        cn = ConnectionService.ResolveCredential(cn, true, false, false, false, true, false, CredentialResolveMode.IsUsedMandatoryPromptlingIfItemSecured);
+        cn = ConnectionService.Prepare(cn, true, false, false, false, true, false, CredentialResolveMode.IsUsedMandatoryPromptlingIfItemSecured);
         cn.Tools.PreparedDomain = cn.HostDomain;
         cn.Tools.PreparedPassword = cn.HostPassword;
         cn.Tools.PreparedUserName = cn.HostUserName;

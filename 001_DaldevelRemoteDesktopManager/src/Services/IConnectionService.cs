@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         bool IsReadyOrOffline { get; }
         void LoadDataSourceSettingsFromOfflineIfNotYetLoaded(BaseConnectionDataSource dataSource);
         void Logoff(bool clearAuthContext = true);
-        ConnectionResult OpenConnection(Connection connection, Daldevel.RemoteDesktopManager.OpenConnectionMode mode);
+        ConnectionResult OpenConnection(Connection connection, Daldevel.RemoteDesktopManager.OpenConnectionMode mode = default);
         ConnectionResult OpenConnection(Connection connection, Daldevel.RemoteDesktopManager.Business.OpenConnectionParameter parameter, IForm undockedWindow = null);
         Connection[] Prepare(Connection[] connectionList, bool applyCredentials, bool applyAlternate, bool applyVPN, bool applyOverrideCredentials);
         Connection Prepare(Connection connection, bool applyCredentials, bool applyAlternate, bool applyVPN, bool copy = true, bool applyOverrideCredentials = true, bool isOverrideCredentials = false, Daldevel.RemoteDesktopManager.CredentialResolveMode credentialResolveMode = Daldevel.RemoteDesktopManager.CredentialResolveMode.Default);

@@ -9,6 +9,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     [AngularModelGenerator]
     public class GroupInfoEntity
     {
+        /// <summary>The column names of a security group's row.</summary>
+        public const string _ID = "ID";
+        public const string _NAME = "Name";
+        public const string _DESCRIPTION = "Description";
+
         #region Constructors
         /// <summary>
         /// New instances get a fresh ID and empty strings so that serialized output omits fields
@@ -52,6 +57,21 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         [DefaultValue("")]
         public string Name { get; set; }
+
+        /// <summary>
+        /// The current user's rights on the group's entries, filled by SecurityGroupManager.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool Add { get; set; }
+
+        [DefaultValue(false)]
+        public bool Edit { get; set; }
+
+        [DefaultValue(false)]
+        public bool View { get; set; }
+
+        [DefaultValue(false)]
+        public bool Delete { get; set; }
 
         #endregion Properties
 
@@ -140,8 +160,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             return this.ModifiedDate.HasValue;
         }
 
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
         public string ToXml()
         {
+
             return SerializationManager.SaveObjectToString(this);
         }
     }

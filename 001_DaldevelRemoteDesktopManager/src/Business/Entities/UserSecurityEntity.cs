@@ -354,6 +354,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 			return repositories.ToArray();
 		}
 
+		public UserSerial[] GetSerials()
+		{
+			if (string.IsNullOrEmpty(this.Assigned))
+			{
+				return new UserSerial[0];
+			}
+			return (UserSerial[])SerializationManager.LoadObjectFromString(this.Assigned, typeof(UserSerial[]));
+		}
+
+		public void SaveSerials(UserSerial[] serials)
+		{
+			this.Assigned = serials == null ? null : SerializationManager.SaveObjectToString(serials);
+		}
+
 		public void SaveCustomSecurityObject(CustomSecurity value)
 		{
 			this.CustomSecurity = value == null ? null : SerializationManager.SaveObjectToString(value);
@@ -471,6 +485,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
 		[DefaultValue("")]
 		public string Repositories { get; set; }
+
+		/// <summary>
+		/// The licence serials assigned to the user, stored as the serialized UserSerial list.
+		/// </summary>
+		[DefaultValue("")]
+		public string Assigned { get; set; }
 
 		[DefaultValue("")]
 		public string SecurityKey { get; set; }

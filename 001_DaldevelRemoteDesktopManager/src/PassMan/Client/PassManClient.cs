@@ -103,6 +103,14 @@ namespace PassMan.Client
         // Passman protocol expects various header to be set  
         private WebHeaderCollection _headers = new WebHeaderCollection();
 
+        /// <summary>
+        /// The two-factor provider that the server asked for when it refused a token without a
+        /// code; the code in TwoFactorToken is sent with the next token request.
+        /// </summary>
+        public string TwoFactorProvider { get; private set; }
+
+        public string TwoFactorToken { get; set; }
+
         public PassManClient(
             string tokenEndpoint, 
             string serviceEndpoint,
@@ -134,6 +142,12 @@ namespace PassMan.Client
                     HttpUtility.UrlEncode(_password)
                     );
 
+                if (!string.IsNullOrEmpty(TwoFactorToken))
+                {
+                    client.Headers["X-Pleasant-OTP-Provider"] = TwoFactorProvider;
+                    client.Headers["X-Pleasant-OTP"] = TwoFactorToken;
+                }
+
                 string resultData = null;
                 try
                 {
@@ -141,8 +155,16 @@ namespace PassMan.Client
                 }
                 catch (WebException ex)
                 {
+                    var response = (ex.InnerException as WebException)?.Response ?? ex.Response;
+                    if (response?.Headers["X-Pleasant-OTP"] == "required")
+                    {
+                        TwoFactorProvider = response.Headers["X-Pleasant-OTP-Provider"];
+                        throw new PassManTwoFactorException(ex.Message);
+                    }
+
                     throw new PassManAuthException(ex.Message);
                 }
+
 
                 var result = JsonConvert.DeserializeObject<Dictionary<string, string>>(resultData);
                 if (!result.ContainsKey("access_token") || string.IsNullOrEmpty(result["access_token"]))

@@ -22,6 +22,23 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// written falls back to the constructor or field initialiser when the options are read
         /// back.
         /// </summary>
+        /// <summary>
+        /// The application-wide password template settings, read where the data source's own
+        /// settings forbid local or shared templates.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool AllowLocalPasswordTemplates { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowSharedPasswordTemplates { get; set; }
+
+        /// <summary>
+        /// Error prompts are no longer shown when this is set; the errors are still logged.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool ErrorStopAnnoyingMessage { get; set; }
+
+
         [DefaultValue(false)]
         public bool AutoLockOnWindowsLock { get; set; }
 
