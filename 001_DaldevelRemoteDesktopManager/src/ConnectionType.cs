@@ -134,6 +134,7 @@ namespace Daldevel.RemoteDesktopManager
 		CyberArkJump,
 		CyberArkDashboard,
 		BRAROVANPamDashboard,
+		Open,
 		// Names the callers use for the kinds above.
 		Unknown = Undefined,
 		FTP = Ftp,
