@@ -608,7 +608,28 @@ namespace Daldevel.RemoteDesktopManager
         IncorrectServerURL,
         VerificationCodeNeeded,
         VerificationCodeFailed,
-        AccessDenied
+        AccessDenied,
+        // Results the newer readers add, and the names they give to the members above.
+        TokenFail,
+        PasswordExpired,
+        Unauthorized,
+        RequiredMFA,
+        UnauthorizedMultiFactorLogin,
+        PasswordBased2FAWrongPinOrPassword,
+        NeedsTwoFactor = RequiredMFA,
+        AccesDenied = AccessDenied,
+        AcessFail = FailedLogin,
+        LoginFailed = FailedLogin,
+        ErrorURL = IncorrectServerURL,
+        InvalidURL = IncorrectServerURL,
+        ServerNotFound = IncorrectServerURL,
+        Fail = UnknownError,
+        Error = UnknownError,
+        Unknown = UnknownError,
+        VerifcationCodeFail = VerificationCodeFailed,
+        VerificationFailed = VerificationCodeFailed,
+        VerifcationNeeded = VerificationCodeNeeded,
+        VerificationNeeded = VerificationCodeNeeded
     }
 
 
@@ -701,14 +722,26 @@ namespace Daldevel.RemoteDesktopManager
 
         AllowCheckinOverride,
         // Names the callers use for the members above, and the members they add.
+        License,
+        RepositoryAdd,
+        PamAccess,
+        PamManageRequest,
+        PamManageCredentials,
+        PamAllowCheckoutWithoutRequest,
+        ViewRecordings,
+        FlagAsClosed,
+        PamExport,
+        ViewInformation,
+        GatewaysManage,
+        EntrySecurityAnalyzer,
         ClearDatabasePublicAndPrivate,
         ClearCacheOthers,
         ClearCachePublicAndPrivate,
         ClearCacheOtherPrivate,
         EditPermissions,
-        MarkConnectionsAsClosed,
-        LicensesManage,
-        ViewSessionRecordings,
+        MarkConnectionsAsClosed = FlagAsClosed,
+        LicensesManage = License,
+        ViewSessionRecordings = ViewRecordings,
         ConnAddinRoot = AddInRoot,
         ConnEditInRoot = Root,
         ManagePasswordTemplateDataSource = PasswordTemplate,
@@ -806,6 +839,7 @@ namespace Daldevel.RemoteDesktopManager
 
         Execute,
         // Names the callers use for the members above, and the members they add.
+        None = -1,
         Connection,
         Database,
         DatabaseSqlTool,

@@ -1242,6 +1242,10 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		// Names the protocol client builders use for a key given as its text.
+		None = NoKey,
+		Text = Data,
+		DaldevelSsh = Data,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For

@@ -373,7 +373,11 @@ namespace Daldevel.RemoteDesktopManager
         HttpConnect,
         FtpSite,
         FtpUser,
-        FtpOpen
+        FtpOpen,
+        Custom,
+        // Names the protocol client builders use for the members above.
+        Ftp = FtpSite,
+        Http = HttpConnect
     }
 
     [Business.AngularModelGenerator]
@@ -381,7 +385,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         NoSecurity,
         ExplicitTLSorSSL,
-        ImplicitTLSorSSL
+        ImplicitTLSorSSL,
+        // Names the protocol client builders use for the members above.
+        None = NoSecurity,
+        Explicit = ExplicitTLSorSSL,
+        Implicit = ImplicitTLSorSSL
     }
 
     public enum FtpTransferType

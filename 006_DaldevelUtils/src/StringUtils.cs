@@ -164,7 +164,7 @@ namespace Daldevel.Utils
             return value.TrimEnd('\\', '/');
         }
 
-        public static string EnsureTraillingString(string value, string trailling)
+        public static string EnsureTraillingString(this string value, string trailling)
         {
             value = NullToEmpty(value);
             return value.EndsWith(trailling, StringComparison.Ordinal) ? value : value + trailling;
@@ -346,7 +346,7 @@ namespace Daldevel.Utils
         /// <summary>
         /// Two upper-case hex digits per byte.
         /// </summary>
-        public static string ByteArrayToHexString(byte[] bytes) => bytes == null ? string.Empty : Convert.ToHexString(bytes);
+        public static string ByteArrayToHexString(this byte[] bytes) => bytes == null ? string.Empty : Convert.ToHexString(bytes);
 
         public static byte[] HexStringToByteArray(string value) => string.IsNullOrEmpty(value) ? new byte[0] : Convert.FromHexString(value);
 

@@ -20,6 +20,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             Roles = ArrayUtils.Empty;
         }
 
+        public DataSourcePermission(SecurityRoleDataSourceRight right) : this()
+        {
+            Right = right;
+        }
+
         /// <summary>
         /// Empty means no roles and the default override, whatever Right is set to.
         /// </summary>

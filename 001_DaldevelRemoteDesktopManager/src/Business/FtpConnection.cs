@@ -25,6 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // the same holds for the other encrypted fields set here.
             this.Password = string.Empty;
             this.SessionName = string.Empty;
+            this.ServerCommand = string.Empty;
             this.UserName = string.Empty;
             this.OtherParams = string.Empty;
             this.PassiveMode = true;
@@ -305,6 +306,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue(FtpSecurityType.NoSecurity)]
         public FtpSecurityType SecurityType { get; set; }
+
+        /// <summary>
+        /// The command that starts the SFTP server on the host, when it isn't the default one.
+        /// </summary>
+        [DefaultValue("")]
+        public string ServerCommand { get; set; }
 
         [DefaultValue("")]
         public string SessionName { get; set; }

@@ -15,6 +15,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 			: base(message)
 		{ }
 
+		public TryGoOfflineException(Exception inner)
+			: base(inner.Message, inner)
+		{ }
+
 		public TryGoOfflineException(string message, Exception inner)
 			: base(message, inner)
 		{ }

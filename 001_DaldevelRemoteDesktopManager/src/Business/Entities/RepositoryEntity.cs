@@ -97,6 +97,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public Guid ID { get; set; }
 
+        /// <summary>
+        /// Set by the server for a user's private vault.
+        /// </summary>
+        public bool IsPrivate { get; set; }
+
         public DateTime ModifiedDate { get; set; }
         [DefaultValue("")]
         public string ModifiedLoggedUserName { get; set; }

@@ -140,6 +140,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// treated as lacking that feature.
         /// </summary>
         public Boolean ProxyEnabled { get; set; }
+
+        /// <summary>
+        /// The server's RSA key for the session key; null when the server sends none.
+        /// </summary>
+        public PublicKey PublicKey { get; set; }
         
         /// <summary>
         /// The lowercase name is also the XML element name, so renaming it changes the serialized
@@ -189,6 +194,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// Gets or sets a value indicating whether supports the new Datasource settings (GetConnectionInfoMetaData API)
         /// </summary>
         public Boolean SupportsNewDataSourceSettingsAPI { get; set; }
+
+        public Boolean SupportsOAuthAuthentication { get; set; }
 
         /// <summary>
         /// Gets or sets a value indicating whether supports partial login.

@@ -11,6 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
     using System.Collections.Generic;
     using System.Linq;
     using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+    using static Daldevel.RemoteDesktopManager.Kernel;
     using Daldevel.RemoteDesktopManager.Managers;
     using Daldevel.RemoteDesktopManager.Properties;
 
@@ -463,7 +464,7 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
             if (string.IsNullOrEmpty(code)) return null;
             if (code == SecretRestrictedSitePermissionUserApprovalStatusCode.ApprovalRequired)
             {
-                if (DialogManager.ShowQuestion(MsgResources.ThisSecretRequiresApprovalToAccess) != DialogResultFix.Yes)
+                if (DialogManager.ShowQuestion(MsgResources.ThisSecretRequiresApprovalToAccess) != System.Windows.Forms.DialogResult.Yes)
                 {
                     throw new UserCancelConnectionException();
                 }

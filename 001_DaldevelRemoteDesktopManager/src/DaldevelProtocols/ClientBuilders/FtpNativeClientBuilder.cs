@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
             SecureTransfers = ftpconnection.SecureTransfers;
             Port = ftpconnection.Port;
             PassiveMode = ftpconnection.PassiveMode;
-            IsTransferAscii = ftpconnection.TransferType == TransferType.Ascii;
+            IsTransferAscii = ftpconnection.TransferType == FtpTransferType.Ascii;
             Username = ftpconnection.UserName;
             Password = ftpconnection.Password;
             PromptForPassword = ftpconnection.AlwaysAskForPassword;

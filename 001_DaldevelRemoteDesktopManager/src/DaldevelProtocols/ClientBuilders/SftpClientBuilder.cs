@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
             Username = ftpConnection.UserName;
             Password = ftpConnection.Password;
             // Any server type other than SFTP or FTPS falls back to plain FTP.
-            ServerType = ftpConnection.ServerType == ProtocolsServerType.SFTP ? ServerType.Sftp : ftpConnection.ServerType == ProtocolsServerType.FTPS ? ServerType.Ftps : ServerType.Ftp;
+            ServerType = ftpConnection.Protocol == FtpProtocol.SFtp ? ServerType.Sftp : ftpConnection.Protocol == FtpProtocol.Ftps ? ServerType.Ftps : ServerType.Ftp;
             PrivateKeyType = ftpConnection.PrivateKeyType;
             Data = ftpConnection.PrivateKeyData;
             PrivateKeyPassPhrase = ftpConnection.PrivateKeyPassPhrase;

@@ -10,7 +10,7 @@ namespace Daldevel.Server.ApiWrapper.Models
     {
         public string Receipient { get; set; }
 
-        public byte[] SecretKey { get; set; }
+        public string SecretKey { get; set; }
 
         public Guid UserID { get; set; }
     }
