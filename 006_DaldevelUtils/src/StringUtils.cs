@@ -38,11 +38,11 @@ namespace Daldevel.Utils
 
         public static string NullToEmpty(this string value) => value ?? string.Empty;
 
-        public static bool IsNullOrEmpty(SecureString value) => value == null || value.Length == 0;
+        public static bool IsNullOrEmpty(this SecureString value) => value == null || value.Length == 0;
 
         public static bool IsNullOrEmptyTrim(string value) => value == null || value.Trim().Length == 0;
 
-        public static bool AreCaseInsensitiveEquals(string first, string second)
+        public static bool AreCaseInsensitiveEquals(this string first, string second)
         {
             return string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
         }
@@ -87,7 +87,7 @@ namespace Daldevel.Utils
 
         public static string SecureStringToString(SecureString value) => FromSecureString(value);
 
-        public static string Concat(string[] values, string separator)
+        public static string Concat(this string[] values, string separator)
         {
             return values == null ? string.Empty : string.Join(separator, values);
         }
@@ -381,7 +381,7 @@ namespace Daldevel.Utils
             return builder.ToString().Normalize(NormalizationForm.FormC);
         }
 
-        public static string XmlEncode(string value)
+        public static string XmlEncode(this string value)
         {
             return SecurityElement.Escape(NullToEmpty(value));
         }
