@@ -11,6 +11,8 @@ using System.Collections.Generic;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     public class TelnetTerminalConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
         /// <summary>

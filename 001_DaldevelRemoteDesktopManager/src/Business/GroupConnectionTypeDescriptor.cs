@@ -5,6 +5,8 @@ using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Base for folder kinds. Each subclass fixes a type, icon, variable mode and prefix, and the
     /// shared logic here matches types and locates the group that holds a connection's variables.

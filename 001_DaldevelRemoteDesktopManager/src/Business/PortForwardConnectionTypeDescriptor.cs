@@ -6,6 +6,8 @@ using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Describes port-forward sessions; host, port, user name, password and private key all live in
     /// the connection's Terminal settings.

@@ -6,6 +6,8 @@ using Daldevel.RemoteDesktopManager;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Describes proxy server sessions; only the host is mapped, to the connection's ProxyServer
     /// settings.

@@ -5,6 +5,8 @@ using Daldevel.RemoteDesktopManager.Properties;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Describes SFTP sessions. They are stored in the connection's Ftp settings, shared with other
     /// FTP-style types; the type checks on the key methods keep them apart.

@@ -5,6 +5,8 @@ using Daldevel.RemoteDesktopManager.Properties;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Describes SCP sessions, mapped to the connection's Scp settings.
     /// </summary>

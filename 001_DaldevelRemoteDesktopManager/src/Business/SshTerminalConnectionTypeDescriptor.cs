@@ -6,6 +6,8 @@ using RemoteDesktopManager.AddOn;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Describes SSH shell sessions, mapped to the connection's Terminal settings, with port 22 as
     /// the default.

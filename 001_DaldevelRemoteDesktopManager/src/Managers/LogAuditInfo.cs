@@ -5,6 +5,8 @@ using Daldevel.RemoteDesktopManager.Properties;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
+	using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
 	public class LogAuditInfo
 	{
 		

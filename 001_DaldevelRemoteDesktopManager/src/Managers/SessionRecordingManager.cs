@@ -11,6 +11,8 @@ using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     public static class SessionRecordingManager
     {
         public const string INFO_FILENAME_EXTENSION = ".rfi";

@@ -48,6 +48,8 @@ using Resources = Daldevel.RemoteDesktopManager.Properties.MsgResources;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.MsgResources;
+
     public static partial class ConnectionManager
     {
         #region METHODS

@@ -4,6 +4,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
+    using Resources = global::Resources;
+
     /// <summary>
     /// Thin adapter that forwards every call to the static SessionToolTypeManager, so all state
     /// lives in the manager and instances are interchangeable.

@@ -4,6 +4,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
+    using Resources = global::Resources;
+
     /// <summary>
     /// Adapter over the static StickyPasswordManager; state such as the vault is shared by every
     /// instance.

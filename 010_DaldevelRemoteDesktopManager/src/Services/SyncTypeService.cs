@@ -4,6 +4,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
+    using Resources = global::Resources;
+
     /// <summary>
     /// Adapter over the static SyncTypeManager that exposes one descriptor array under three
     /// interface views.

@@ -5,6 +5,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
+    using Resources = global::Resources;
+
     /// <summary>
     /// Reports device and runtime facts; most values come from SystemManager, while brand checks
     /// read Android.OS.Build directly.

@@ -6,6 +6,8 @@ using TeamPassManagement;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
+    using Resources = global::Resources;
+
     /// <summary>
     /// Sets host and key on the static TeamPassHelper before each call, so concurrent calls with
     /// different hosts share those values.

@@ -10,6 +10,8 @@ using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     public partial class DatabaseSecuritySubDataSource : SecuritySubDataSource
     {
         /// <summary>

@@ -23,6 +23,8 @@ using Daldevel.RollingFileHandler;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.MsgResources;
+
     [Serializable]
     [XmlType("RDMSConnectionDataSource")]
     [XmlSerializerAssembly("RemoteDesktopManager.Core.XmlSerializers")]
