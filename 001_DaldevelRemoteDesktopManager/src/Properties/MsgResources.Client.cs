@@ -854,14 +854,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid", resourceCulture);
-            }
-        }
-
         public static string UnableToCopyToTheDeviceClipboardTheDataExceedsOneMb
         {
             get

@@ -646,14 +646,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string GroupConnectionTypeDescriptor_HelpDescription
-        {
-            get
-            {
-                return ResourceManager.GetString("GroupConnectionTypeDescriptor_HelpDescription", resourceCulture);
-            }
-        }
-
         public static string LogMessageFormat
         {
             get
