@@ -15,5 +15,13 @@ namespace Daldevel.RemoteDesktopManager.Services
                 return Kernel.OptionService.Options;
             }
         }
+
+        public bool IsInternetConnected
+        {
+            get
+            {
+                return Kernel.ApplicationService.IsInternetConnected;
+            }
+        }
     }
 }

@@ -24,5 +24,10 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             return Daldevel.RemoteDesktopManager.Business.BusinessHelper.TrimPort(address);
         }
+
+        public string BuildHost(string host, int port)
+        {
+            return Daldevel.RemoteDesktopManager.Business.BusinessHelper.BuildHost(host, port);
+        }
     }
 }

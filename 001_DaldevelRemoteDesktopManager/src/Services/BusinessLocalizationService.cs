@@ -11,5 +11,10 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             return Kernel.LocalizationService.GetEnumText(enumValue);
         }
+
+        public string GetYesNo(bool value)
+        {
+            return Kernel.LocalizationService.GetYesNo(value);
+        }
     }
 }

@@ -97,5 +97,10 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             return Kernel.OptionService.Options.IsDebugLevel(level);
         }
+
+        public bool IsProfilerLevel(ProfilerLevel level)
+        {
+            return Kernel.ProfileService.IsProfilerLevel(level);
+        }
     }
 }

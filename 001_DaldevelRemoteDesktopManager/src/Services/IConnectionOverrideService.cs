@@ -8,6 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     public interface IConnectionOverrideService : IService
     {
         void ApplyOverride(Connection connection, OverrideMode mode, bool applyCredentials = false);
+        BaseConnectionOverride GetConnectionOverride(Connection connection, OverrideMode mode);
         ConnectionSettingOverrideMode GetOverrideMode(Connection connection);
     }
 }

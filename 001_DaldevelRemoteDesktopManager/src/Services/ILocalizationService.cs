@@ -12,6 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     public interface ILocalizationService : IService
     {
         string GetEnumText<T>(T enumValue);
+        string GetYesNo(bool value);
         CultureInfo OriginalCultureInfo { get; }
         string UnableToConnectSonicWallVPN { get; }
         string UnableToDisconnectSonicWallVPN { get; }

@@ -11,6 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     public interface IPrivateConnectionService : IService
     {
         Connection[] ConnectionWithSubConnections { get; }
+        Connection FindConnection(string connectionId);
         PrivateSearchStringResult FindConnectionIDByName(string name, ConnectionType connectionType = default(ConnectionType));
         bool IsCurrent { get; }
         bool IsReady { get; }

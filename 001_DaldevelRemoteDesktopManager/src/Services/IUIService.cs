@@ -125,6 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         Android.App.Result ShowGenericModalMessageDialog(string title, string message, DialogType type, string cancelText, string firstUserText, string okText);
         ISharePasswordResult ShowGoogleAuthenticatorLogin(string account);
         IConnectionOverrideResult ShowGroupOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
+        IHubOfflinePasswordResult ShowHubOfflinePassword(Daldevel.Hub.Lucid.Clients.EncryptionContext encryptionContext);
         bool ShowHubCredentialsMyAccountSettings();
         void ShowInformationMessage(string message);
         bool ShowKasperskyMyAccountSettings();
@@ -185,6 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         Android.App.Result ShowSecureValuePromptDialog(string title, string message, out SecretString value, bool confirm = false);
         Tuple<bool, BackupCleanUpOptions> ShowSelectBackupCleanUpOption();
         ISelectBitwardenPasswordEntryResult ShowSelectBitwardenEntry();
+        ISelectCentrifyPasswordEntryResult ShowSelectCentrifyPasswordEntry(IEnumerable<CentrifyCredential> credentials);
         CyberArkAccountV10 ShowSelectCyberArkAccount(CyberArkSafe[] safes, string url, string username, string password);
         ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, string vault);
         string ShowSelectFromAlternateHostList(string[] hosts);

@@ -14,6 +14,11 @@ namespace Daldevel.RemoteDesktopManager.Services
             ConnectionOverrideManager.ApplyOverride(connection, mode, applyCredentials);
         }
 
+        public BaseConnectionOverride GetConnectionOverride(Connection connection, OverrideMode mode)
+        {
+            return ConnectionOverrideManager.GetConnectionOverride(connection, mode);
+        }
+
         public ConnectionSettingOverrideMode GetOverrideMode(Connection connection)
         {
             return ConnectionOverrideManager.GetOverrideMode(connection);

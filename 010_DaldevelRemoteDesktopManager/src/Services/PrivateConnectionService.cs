@@ -40,6 +40,14 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// A default ConnectionType is forwarded unchanged, and the manager decides whether that
         /// means any type.
         /// </summary>
+        /// <summary>
+        /// Null when the private vault is not loaded or holds no entry with this id.
+        /// </summary>
+        public Connection FindConnection(string connectionId)
+        {
+            return PrivateConnectionManager.Engine?.FindConnection(connectionId);
+        }
+
         public PrivateSearchStringResult FindConnectionIDByName(string name, ConnectionType connectionType = default(ConnectionType))
         {
             return PrivateConnectionManager.FindConnectionIDByName(name, connectionType);
