@@ -19,5 +19,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         public ISessionAddOn SessionAddOn { get; }
+
+        /// <summary>
+        /// The add-on as a second-generation session add-on (with its close hook), or null.
+        /// </summary>
+        public ISessionAddOn2 SessionAddOn2 => SessionAddOn as ISessionAddOn2;
     }
 }

@@ -205,6 +205,8 @@ namespace Core {
         bool Canceled { get; }
 
         PasswordManagerAccess.TrueKey.Account SelectedAccount { get; }
+
+        PasswordManagerAccess.TrueKey.Vault Vault { get; }
     }
 
     public interface ISelectedZohoVaultEntry {

@@ -6,6 +6,17 @@ namespace Daldevel.RemoteDesktopManager.Properties
     /// </summary>
     public partial class Resources
     {
+        /// <summary>
+        /// The empty image shown where an entry has no repository image.
+        /// </summary>
+        public static global::Daldevel.Drawing.Image Blank
+        {
+            get
+            {
+                return global::Daldevel.Drawing.Image.GetImageNamed(nameof(Blank));
+            }
+        }
+
         public static string ConnectionLoaderManager_ApiKey
         {
             get

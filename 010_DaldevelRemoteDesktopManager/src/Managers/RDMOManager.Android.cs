@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static Boolean ShowRDMOLogin(ref string userName, ref string password, RDMOLoginDialogSource rdmoLoginDialogSource)
         {
-            var loginResult = UIService.ShowRDMOLogin(OptionManager.Options.RDMOUserName, string.Empty, RDMOLoginMode.Remote, false);
+            var loginResult = UIService.ShowRDMOLogin(OptionManager.Options.RDMOUserName, string.Empty, RDMOLoginMode.Default, false);
             if (loginResult.Canceled)
                 return false;
 

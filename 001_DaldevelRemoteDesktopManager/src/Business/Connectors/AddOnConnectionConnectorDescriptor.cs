@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Connectors
             if (connectionResult?.Connection is null)
                 return;
 
-            ISessionAddOn sessionAddon = this.AddOnDescriptor.SessionAddOn2;
+            ISessionAddOn2 sessionAddon = this.AddOnDescriptor.SessionAddOn2;
             if (sessionAddon == null)
                 return;
 

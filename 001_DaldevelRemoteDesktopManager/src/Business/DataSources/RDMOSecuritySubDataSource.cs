@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         int num = 0;
                         while (num < 10)
                         {
-                            rdmoLoginResult = UIService.ShowRDMOLogin(securityInfo.OfflineUser, string.Empty, RDMOLoginMode.UsernamePassword, false);
+                            rdmoLoginResult = UIService.ShowRDMOLogin(securityInfo.OfflineUser, string.Empty, RDMOLoginMode.ValidateOfflinePassword, false);
 
                             if (rdmoLoginResult.Canceled)
                             {

@@ -5,6 +5,8 @@ namespace RemoteDesktopManager.AddOn
 	/// </summary>
 	public interface IDataEntryAddOn : IAddOn
 	{
+		string SvgName { get; }
+
 		IDataEntryEditorUserControl CreateEditor();
 	}
 }
