@@ -7,6 +7,21 @@ namespace Daldevel.RemoteDesktopManager.Properties
     public partial class Resources
     {
         /// <summary>
+        /// The names under which the reports look for their style sheets among the embedded
+        /// resources: the folder prefix, the light and dark sheets and the reports' own style.
+        /// </summary>
+        public static class Main
+        {
+            public const string path_reports = "Reports.";
+
+            public const string report_css_1 = "report_1";
+
+            public const string report_css_1_1 = "report_1_1";
+
+            public const string win_formaccesmanreport_htmlstyle = "win_formaccesmanreport_htmlstyle";
+        }
+
+        /// <summary>
         /// The empty image shown where an entry has no repository image.
         /// </summary>
         public static global::Daldevel.Drawing.Image Blank
