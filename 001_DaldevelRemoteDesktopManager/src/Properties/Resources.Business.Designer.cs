@@ -59,12 +59,6 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             }
         }
         
-        public static string Main {
-            get {
-                return ResourceManager.GetString("Main", ceca07e7ac59101e2796a1d8092a7cd7d);
-            }
-        }
-        
         public static string MySQLDatabaseSchema {
             get {
                 return ResourceManager.GetString("MySQLDatabaseSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
