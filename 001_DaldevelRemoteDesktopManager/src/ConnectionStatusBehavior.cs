@@ -9,6 +9,8 @@ namespace Daldevel.RemoteDesktopManager
 		Locked,
 		Disabled,
 		Warning,
-		Expired
+		Expired,
+		// The name the entry's status text uses for the member above (no status of its own).
+		None = Default
 	}
 }

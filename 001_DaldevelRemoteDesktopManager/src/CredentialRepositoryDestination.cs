@@ -25,6 +25,8 @@ namespace Daldevel.RemoteDesktopManager
 		ConnectionCredential = Session,
 		/// <summary>No destination: the credentials are only resolved, nothing of the owner is filled.</summary>
 		None = 10,
+		/// <summary>The credentials of a logon: the stored password is used as is, never asked.</summary>
+		LogonCredential = 11,
 		Ignore = None,
 		Real = Session,
 		Default = Session,

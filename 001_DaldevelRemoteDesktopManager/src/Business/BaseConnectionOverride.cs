@@ -726,16 +726,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         /// <summary>
         /// The embedded Credentials object is written only when CredentialConnectionID equals
-        /// ConnectionId.NewCredentialsID.
+        /// Connection.EmbeddedCredentialConnectionID.
         /// </summary>
         public bool ShouldSerializeCredentials()
         {            
-            return CredentialConnectionID == ConnectionId.NewCredentialsID;
+            return CredentialConnectionID == Connection.EmbeddedCredentialConnectionID;
         }
 
         public bool ShouldSerializeJump()
         {
-            return OverrideJump && Jump.JumpType != JumpType.None;
+            return OverrideJump && Jump.JumpType != JumpType.Default;
         }
 
         public bool ShouldSerializeRedirectedDrives()

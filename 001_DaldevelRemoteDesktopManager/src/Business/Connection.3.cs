@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				// service's data source do not affect an entry that already holds a value.
 				if (this.dataSourceId == null)
 				{
-					this.dataSourceId = new Guid?(BusinessManager.DataSourceService.DataSourceID);
+					this.dataSourceId = BusinessManager.DataSourceService.DataSourceID;
 				}
 				return this.dataSourceId.GetValueOrDefault();
 			}

@@ -25,15 +25,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			if (string.IsNullOrEmpty(copyConnection.CredentialConnectionID))
 			{
-				// Inheritance is resolved only when the parent names no credential entry itself.
-				InheritanceManager.ResolveInheritedSettings(copyConnection, OverrideMode.Credentials, true);
+				// The credential override applies only when the parent names no credential entry itself.
+				ConnectionOverrideManager.ApplyOverride(copyConnection, OverrideMode.Credential, true);
 			}
 
 			CredentialTypeManager.PrepareCredentials(copyConnection, copyConnection.CredentialConnectionID, CredentialRepositoryDestination.Real, null, CredentialResolveMode);
 
-			UserName = Credentials.GetUserName(copyConnection);
-			Domain = Credentials.GetDomain(copyConnection);
-			Password = Credentials.GetPassword(copyConnection);
+			UserName = copyConnection.GetUserName();
+			Domain = copyConnection.GetDomain(true);
+			Password = copyConnection.GetPassword();
 			AssociatedEmail = copyConnection.MetaInformation.AssociatedEmail;
 			UPN = copyConnection.MetaInformation.UPN;
 			CanUseInsecure = copyConnection.Credentials.CanUseInsecure;
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// The loop body always returns, so only the direct parent is ever checked.
 			while(parent != null)
 			{
-				return CredentialManager.IsThereCredentialPromptInParent(parent);
+				return parent.PromptForCredential();
 			}
 
 			return false;

@@ -52,6 +52,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue("")]
 		public string PrivateKeyOverrideUsername { get; set; }
 
+		[DefaultValue("")]
+		public string PrivateKeyOverrideDomain { get; set; }
+
 		[XmlIgnore]
 		public string PrivateKeyPassPhrase
 		{

@@ -7,8 +7,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 {
     [Serializable]
     [AngularModelGenerator]
-    public class GroupInfoEntity
+    public class GroupInfoEntity : ICloneable
     {
+        /// <summary>The column names of a table of groups (GroupInfoManager builds one).</summary>
+        public const string _ID = "ID";
+
+        public const string _NAME = "Name";
+
+        public const string _DESCRIPTION = "Description";
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
         #region Constructors
         /// <summary>
         /// New instances get a fresh ID and empty strings so that serialized output omits fields
