@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager
 		/// </summary>
 		public AutoHotKeySessionToolConnectionTypeDescriptor() : base(BusinessResources.SessionToolConnectionType_AutoHotKey, SessionToolConnectionType.AutoHotKey, SvgNames.AutoHotKey)
 		{
-			InstallationPathInfoList.Add(new InstallationPathInfo(String.Empty, "Any", ConnectionType.Session, "AutoHotKey.exe", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\AutoHotkey", "*", "AutoHotkey.exe", string.Empty, "AutoHotky utility to automate any Windows application", SvgNames.AutoHotKey, false));
+			InstallationPathInfoList.Add(new InstallationPathInfo(String.Empty, "Any", Daldevel.RemoteDesktopManager.ConnectionType.SessionTool, "AutoHotKey.exe", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\AutoHotkey", "*", "AutoHotkey.exe", string.Empty, "AutoHotky utility to automate any Windows application", SvgNames.AutoHotKey, false));
 		}
 
 		/// <summary>

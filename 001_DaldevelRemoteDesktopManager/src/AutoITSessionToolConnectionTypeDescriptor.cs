@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager
 		public AutoITSessionToolConnectionTypeDescriptor() : base(BusinessResources.SessionToolConnectionType_AutoIT, SessionToolConnectionType.AutoIT, SvgNames.AutoIT)
 		{
 
-			InstallationPathInfoList.Add(new InstallationPathInfo(String.Empty, "Any", ConnectionType.Session, "AutoIt3.exe", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\AutoIt3", @"*", @"AutoIt3.exe", string.Empty, "Install AutoIt", SvgNames.AutoIT, false));
+			InstallationPathInfoList.Add(new InstallationPathInfo(String.Empty, "Any", Daldevel.RemoteDesktopManager.ConnectionType.SessionTool, "AutoIt3.exe", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\AutoIt3", @"*", @"AutoIt3.exe", string.Empty, "Install AutoIt", SvgNames.AutoIT, false));
 		}
 
 		/// <summary>

@@ -10,6 +10,10 @@ namespace Daldevel.RemoteDesktopManager
 		Web = 1,
 		ConvertTo = 2,
 		Extractors = 3,
-		Template = 4
+		Template = 4,
+		// Names the refactoring actions use for the member above.
+		Create = ConvertTo,
+		Refactor = ConvertTo,
+		Refactoring = ConvertTo
 	}
 }

@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Unknown = 0,
 		Success = 1,
-		Error = 2
+		Error = 2,
+		/// <summary>The entry was left as it was (the action does not apply to it).</summary>
+		Skipped = 3
 	}
 }

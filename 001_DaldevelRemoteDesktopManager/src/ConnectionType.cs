@@ -152,6 +152,13 @@ namespace Daldevel.RemoteDesktopManager
 		Credentials = Credential,
 		Folder = Group,
 		RootConnection = Root,
-		WebDAV = WebDav
+		WebDAV = WebDav,
+		ActiveDirectoryConsole = ADConsole,
+		AwsConsole = Aws,
+		FileAttachment = Document,
+		OpenSSH = SSHShell,
+		Mosh = TerminalConsole,
+		PasswordProtectedCredentialEntry = Credential,
+		KeeperSecretsManager = AddOn
 	}
 }

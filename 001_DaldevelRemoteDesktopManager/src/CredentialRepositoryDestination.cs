@@ -32,6 +32,9 @@ namespace Daldevel.RemoteDesktopManager
 		Default = Session,
 		Current = Session,
 		Gateway = RemoteDesktopGateway,
-		RDPGateway = RemoteDesktopGateway
+		RDPGateway = RemoteDesktopGateway,
+		All = Session,
+		Web = Tools,
+		Vpn = VPN
 	}
 }

@@ -27,6 +27,12 @@ namespace Daldevel.RemoteDesktopManager
 		Membership = 19,
 		DoorEntryCode = 20,
 		CryptoColdStorage,
-		OTP
+		OTP,
+		Database,
+		// Names the callers use for the members above.
+		None = Default,
+		UsernameAndPassword = Credential,
+		PassportItem = Passport,
+		HttpRedirect = Web
 	}
 }

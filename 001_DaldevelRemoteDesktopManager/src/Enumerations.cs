@@ -165,6 +165,7 @@ namespace Daldevel.RemoteDesktopManager
 		None = Hidden,
 		Windows = WindowsOnly,
 		Mac = MacOnly,
+		Container = Default,
 		UnixLinux = LinuxOnly
 	}
 
@@ -354,7 +355,10 @@ namespace Daldevel.RemoteDesktopManager
 		DoNothing,
 		OpenGroup,
 		TaskBarOrCurrentTab,
-		CurrentTab
+		CurrentTab,
+		// Names the connectors use for the members above.
+		ForceEmbedded = Embedded,
+		ForceExternal = External
 	}
 	public enum OpenedConnectionSource
 	{

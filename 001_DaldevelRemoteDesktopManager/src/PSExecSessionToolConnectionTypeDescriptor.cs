@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager
 		{
 			// No default folder is given, and either psexec64.exe or psexec.exe is accepted as the
 			// executable.
-			InstallationPathInfoList.Add(new InstallationPathInfo(String.Empty, "Any", ConnectionType.Session, "psexec.exe", String.Empty, @"*", @"psexec64.exe;psexec.exe", String.Empty, @"Psexec utility executes Windows programs on remote Windows computers", SvgNames.PSExec, false));
+			InstallationPathInfoList.Add(new InstallationPathInfo(String.Empty, "Any", Daldevel.RemoteDesktopManager.ConnectionType.SessionTool, "psexec.exe", String.Empty, @"*", @"psexec64.exe;psexec.exe", String.Empty, @"Psexec utility executes Windows programs on remote Windows computers", SvgNames.PSExec, false));
 			DefaultVisibility = MacroScriptToolVisibility.Container;
 		}
 

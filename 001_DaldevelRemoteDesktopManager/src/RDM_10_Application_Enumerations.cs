@@ -432,7 +432,8 @@ namespace Daldevel.RemoteDesktopManager
         Web,
         Mac,
         Android,
-        IOS
+        IOS,
+        None = Default
     }
 
     /// <summary>
@@ -457,7 +458,8 @@ namespace Daldevel.RemoteDesktopManager
         BRAROVANConsole,
         WebLogin,
         Scripting,
-        Powershell
+        Powershell,
+        None = Default
     }
 
     public enum ApplicationToolConnectionType

@@ -78,6 +78,27 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public bool IsExpired => this.MetaInformation.IsExpired;
 
 		[XmlIgnore]
+		public bool IsExpiredWarranty => this.MetaInformation.IsExpiredWarranty;
+
+		[XmlIgnore]
+		public bool IsExpiredPassport => this.DataEntry.IsExpiredPassport;
+
+		[XmlIgnore]
+		public bool IsExpiredSoftwareRenewal => this.DataEntry.IsExpiredSoftwareRenewal;
+
+		[XmlIgnore]
+		public bool IsExpiringSoftwareRenewal => this.DataEntry.IsExpiringSoftwareRenewal;
+
+		/// <summary>Whether the entry's kind can take credentials checked out of the privileged access manager.</summary>
+		[XmlIgnore]
+		public bool SupportPAMCredential => ConnectionTypeManager.Find(this)?.SupportPAMCredential == true;
+
+		public BaseConnectionTypeDescriptor GetTypeDescriptor() => ConnectionTypeManager.GetDescriptor(this);
+
+		/// <summary>The name of the entry's kind, as the reports show it.</summary>
+		public string GetTypeWithoutPrefix() => BusinessManager.ConnectionService.GetTypeName(this);
+
+		[XmlIgnore]
 		public bool IsDisabled => BusinessManager.ConnectionService.GetConnectionStatusBehavior(this) == ConnectionStatusBehavior.Disabled;
 
 		public bool IsGroupType(bool checkForTemplate) => ConnectionDefinitionManager.IsGroupType(this, checkForTemplate);

@@ -53,15 +53,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Only the credentials-only export with the overview preference on resolves through
             // the credential manager, treated as user input.
-            if (exportMode == HtmlExportMode.ConnectionListWithCredentialsOnly && UserPreference.ResolveCredentialsInOverview)
+            if (exportMode == HtmlExportMode.Overview && BusinessManager.DataSourceService.DataSourceSettings.ResolveCredentialsInOverview)
             {
-                return CredentialTypeManager.GetProcessedCredentials(connection, DataEntryConnectionType.UserInput);
+                return CredentialTypeManager.GetProcessedCredentials(connection, DataEntryConnectionType.Credential);
             }
 
             CredentialResolverConnectionTypeDescriptor subTypeDescriptor = CredentialTypeManager.Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType);
             // Vault-provider credentials are returned as an empty CredentialInfo, never read from
             // the host, so the export holds no secret.
-            if (subTypeDescriptor?.Category == CredentialResolverCategory.VaultProvider)
+            if (subTypeDescriptor?.Category == CredentialCategory.External)
             {
                 return credentialInfo;
             }

@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         public ConvertToCredentialEntryRefactoring()
         {
-            Name = RDMLanguage.Refactoring.ConvertCredentialEntry;
+            Name = "ConvertToCredentialEntry";
             SmallImage = ImageResources.RibbonConvertCredentialsSmall;
             LargeImage = ImageResources.RibbonConvertCredentialsLarge;
             Text = UIResources.mnuConvertToCredentialEntry;

@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     if (aam == null)
                     {
-                        CoreManager.UIService.ShowErrorMessage(Properties.MsgResources.TheAAMCredentialIsRequired, null, null);
+                        UIService.ShowErrorMessage(Properties.MsgResources.TheAAMCredentialIsRequired, null, null);
                         throw new UserCancelConnectionException();
                     }
 
@@ -110,13 +110,13 @@ namespace Daldevel.RemoteDesktopManager.Business
                     userName = DataSourceService.UserSettings.CyberArkUsername;
                     password = DataSourceService.UserSettings.CyberArkPassword;
                     
-                    if (CoreManager.UserSettings.CyberArkAppendRSASecurIDCodeToPassword && !string.IsNullOrEmpty(CoreManager.UserSettings.CyberArkRSASecurIDConnectionID))
+                    if (DataSourceService.UserSettings.CyberArkAppendRSASecurIDCodeToPassword && !string.IsNullOrEmpty(DataSourceService.UserSettings.CyberArkRSASecurIDConnectionID))
                     {
-                        var rsa = EngineCurrencyManager.DataSourceEngine.FindConnection(CoreManager.UserSettings.CyberArkRSASecurIDConnectionID);
+                        var rsa = EngineCurrencyManager.DataSourceEngine.FindConnection(DataSourceService.UserSettings.CyberArkRSASecurIDConnectionID);
 
                         if (rsa == null)
                         {
-                            CoreManager.UIService.ShowErrorMessage(Properties.MsgResources.TheRSASecurIDCredentialIsRequired, null, null);
+                            UIService.ShowErrorMessage(Properties.MsgResources.TheRSASecurIDCredentialIsRequired, null, null);
                             throw new UserCancelConnectionException();
                         }
 
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                         if (rsa == null)
                         {
-                            CoreManager.UIService.ShowErrorMessage(Properties.MsgResources.TheRSASecurIDCredentialIsRequired, null, null);
+                            UIService.ShowErrorMessage(Properties.MsgResources.TheRSASecurIDCredentialIsRequired, null, null);
                             throw new UserCancelConnectionException();
                         }
 

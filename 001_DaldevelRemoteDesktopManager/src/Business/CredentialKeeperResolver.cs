@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         DataPrivateKey = record.GetPrivateKey(credentialConnection);
 
-                        var privateKeyHost = CredentialTypeManager.GetPrivateKeyHost(owner);
+                        var privateKeyHost = ConnectionTypeManager.Find(owner);
 
                         if (privateKeyHost != null && privateKeyHost.SupportPrivateKey)
                         {
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         DataPrivateKey = selectedEntryFrom.SelectedEntry.GetPrivateKey(credentialConnection);
 
-                        var privateKeyHost = CredentialTypeManager.GetPrivateKeyHost(owner);
+                        var privateKeyHost = ConnectionTypeManager.Find(owner);
 
                         if (privateKeyHost != null && privateKeyHost.SupportPrivateKey)
                         {

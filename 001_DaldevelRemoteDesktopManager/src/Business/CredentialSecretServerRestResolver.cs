@@ -224,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // The key is pushed into the owner's settings only for connection types that
                 // accept one; it is also kept on this resolver for every type.
-                var ctc = ConnectionTypeManager.GetConnectionType(owner);
+                var ctc = ConnectionTypeManager.Find(owner);
                 if (ctc != null && ctc.SupportPrivateKey)
                 {
                     switch (owner.ConnectionType)

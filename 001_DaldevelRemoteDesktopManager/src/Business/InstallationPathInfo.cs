@@ -27,6 +27,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ChocolateyName = chocolateyName;
         }
 
+        /// <summary>
+        /// The form the descriptors use: one default folder and one file list (';' between names),
+        /// and the vector image the tool is drawn with.
+        /// </summary>
+        public InstallationPathInfo(string description, string name, ConnectionType connectionType, string optionPropertyName, string defaultPath, string checkFileNames,
+            string title, string groupName, string downloadUrl, string svgName, bool disableWow64 = false, bool supportExecutableOverride = false, bool supportMultiplePaths = false, string chocolateyName = null)
+            : this(description, name, connectionType, optionPropertyName, string.IsNullOrEmpty(defaultPath) ? new string[0] : defaultPath.Split(';'), string.IsNullOrEmpty(checkFileNames) ? new string[0] : checkFileNames.Split(';'),
+                title, groupName, downloadUrl, Managers.ImageResources.GetSvgSmallImage(svgName), Managers.ImageResources.GetSvgLargeImage(svgName), disableWow64, supportExecutableOverride, supportMultiplePaths, chocolateyName)
+        {
+        }
+
         public string[] CheckFileNames { get; private set; }
         public string ChocolateyName { get; private set; }
         public ConnectionType ConnectionType { get; private set; }

@@ -52,7 +52,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             Run,
             CommandLine,
             PowerShell,
-            Message
+            Message,
+            // Names the session tool descriptors use for the members above.
+            ShellExecute = Run,
+            Full = CommandLine
         }
     }
 }

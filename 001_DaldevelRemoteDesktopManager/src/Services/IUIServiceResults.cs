@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         bool Canceled { get; }
         string Reason { get; }
         string TicketingSystem { get; }
-        string TicketNumber { get; }
+        int TicketNumber { get; }
     }
 
     public interface IDashlaneTwoFactorResult
