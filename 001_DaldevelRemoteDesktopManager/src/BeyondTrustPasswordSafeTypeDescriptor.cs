@@ -11,9 +11,9 @@ namespace Daldevel.RemoteDesktopManager
     {
         public BeyondTrustPasswordSafeTypeDescriptor()
             : base(BusinessResources.ConnectionType_BeyondTrustPasswordSafe, ConnectionType.BeyondTrustPasswordSafe,
-                Image.ImageNamed(Resources.SessionBeyondTrustPasswordSafeSmall),
-                Image.ImageNamed(Resources.SessionBeyondTrustPasswordSafeLarge),
-                Image.ImageNamed(Resources.SessionBeyondTrustPasswordSafeLarge))
+                Image.ImageNamed(Properties.Resources.SessionBeyondTrustPasswordSafeSmall),
+                Image.ImageNamed(Properties.Resources.SessionBeyondTrustPasswordSafeLarge),
+                Image.ImageNamed(Properties.Resources.SessionBeyondTrustPasswordSafeLarge))
         {
             SupportEmbedded = true;
             SupportExternal = false;

@@ -7,6 +7,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		DataSource,
-		PrivateVault
+		PrivateVault,
+		// Names a notification uses for the members above.
+		Repository = DataSource,
+		Vault = PrivateVault
 	}
 }

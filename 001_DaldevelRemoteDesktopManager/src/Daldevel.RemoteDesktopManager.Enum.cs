@@ -1205,6 +1205,8 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        // The name a descriptor uses for the member above.
+        JitbitMacroRecorder = JitBit,
     }
 
     public enum SettingOrigin

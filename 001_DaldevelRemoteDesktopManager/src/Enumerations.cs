@@ -220,7 +220,9 @@ namespace Daldevel.RemoteDesktopManager
 		Information = 0,
 		Warning = 1,
 		Important = 2,
-		Critical = 3
+		Critical = 3,
+		// The name the notifications use for the member above.
+		Info = Information
 	}
 	public enum NotificationInfoType
 	{

@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				if (!Kernel.PrivateConnectionService.IsCurrent)
 					return true;
-				if (!Managers.PolicyManager.Policy.OnlyAllowCredentialsInPrivateVault)
+				if (!PolicyManager.Policy.OnlyAllowCredentialsInPrivateVault)
 					return true;
 				return false;
 			}

@@ -46,6 +46,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// The same defaults, for the kinds drawn from a vector image instead of bitmaps.
         /// </summary>
+        /// <summary>The form with no extra large image: the large one stands for it.</summary>
+        protected ConnectionTypeDescriptor(string name, ConnectionType connectionType, IImage smallImage, IImage largeImage)
+            : this(name, connectionType, smallImage, largeImage, largeImage)
+        {
+        }
+
         protected ConnectionTypeDescriptor(string name, ConnectionType connectionType, string svgName)
             : this(name, connectionType, null, null, null)
         {

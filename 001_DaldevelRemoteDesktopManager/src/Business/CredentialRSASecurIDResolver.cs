@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // empty settings the user must complete them or resolution fails.
             if (creds.RSASecurIDUseMyAccountSettings)
             {
-                if (!Managers.PolicyManager.Policy.DisableMyAccountSettings)
+                if (!PolicyManager.Policy.DisableMyAccountSettings)
                 {
                     if (string.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.RSASecurIDUsername))
                     {

@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Connection connectionAAM = EngineCurrencyManager.DataSourceEngine.FindConnection(credentials.Credentials.CyberArkAAMConnectionID);
                 if (connectionAAM == null)
                 {
-                    RemoteDesktopManager.Managers.MessageManager.ShowErrorMessage(MsgResources.TheAAMCredentialIsRequired);
+                    Kernel.UIService.ShowErrorMessage(MsgResources.TheAAMCredentialIsRequired);
                     return new CredentialDynamicParameterBrowseResult(false);
                 }
 
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 catch (Exception ex)
                 {
                     if (!(ex is UserCancelConnectionException))
-                        LogManager.LogDebug(ex, isDebugCode: false);
+                        LogManager.LogDebug(ex, false);
 
                     return new CredentialDynamicParameterBrowseResult(false);
                 }
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     Connection connectionRSA = EngineCurrencyManager.DataSourceEngine.FindConnection(rsaSecurIDConnectionID);
                     if (connectionRSA == null)
                     {
-                        RemoteDesktopManager.Managers.MessageManager.ShowErrorMessage(MsgResources.TheRSASecurIDCredentialIsRequired);
+                        Kernel.UIService.ShowErrorMessage(MsgResources.TheRSASecurIDCredentialIsRequired);
                         return new CredentialDynamicParameterBrowseResult(false);
                     }
 
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     catch (Exception ex)
                     {
                         if (!(ex is UserCancelConnectionException))
-                            LogManager.LogDebug(ex, isDebugCode: false);
+                            LogManager.LogDebug(ex, false);
 
                         return new CredentialDynamicParameterBrowseResult(false);
                     }
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override bool SupportCredentialDynamicValue(Connection connection)
         {
-            if (connection.Credentials.CredentialType == (CredentialsType)CredentialResolverConnectionType.CyberArk)
+            if (connection.Credentials.CredentialType == CredentialResolverConnectionType.CyberArk)
                 return connection.Credentials.CyberArkAlwaysPromptWithList;
 
             return false;

@@ -29,5 +29,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public int? ActiveTime { get; set; }
 
+        public bool HasSessionRecording { get; set; }
+
+        public string TicketNumber { get; set; }
+
     }
 }
