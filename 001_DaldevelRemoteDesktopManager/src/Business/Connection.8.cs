@@ -3,6 +3,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	using System;
 	using System.Xml.Serialization;
 	using Daldevel.RemoteDesktopManager.Managers;
+	using global::RemoteDesktopManager.AddOn;
 
 	/// <summary>
 	/// The members other parts read an entry by: its place in the tree, its state, the kind checks
@@ -16,6 +17,28 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private BRAROVANPamDashboardConnection brarovanPamDashboard;
 		private CyberArkDashboardConnection cyberArkDashboard;
 		private CyberArkPSMConnection cyberArkPSM;
+		private RDGatewayConsoleConnection rdGateway;
+		private EmbeddedDataInfo offlineEmbeddedDataInfo;
+
+		/// <summary>The copy of the embedded document kept for the offline cache (made on first use).</summary>
+		public EmbeddedDataInfo OfflineEmbeddedDataInfo
+		{
+			get { return this.offlineEmbeddedDataInfo ?? (this.offlineEmbeddedDataInfo = new EmbeddedDataInfo()); }
+			set { this.offlineEmbeddedDataInfo = value; }
+		}
+
+		[XmlIgnore]
+		public bool HasOfflineEmbeddedDataInfo => this.offlineEmbeddedDataInfo != null;
+
+		public bool ShouldSerializeOfflineEmbeddedDataInfo() => this.HasOfflineEmbeddedDataInfo;
+
+		public RDGatewayConsoleConnection RDGateway
+		{
+			get { return this.rdGateway ?? (this.rdGateway = new RDGatewayConsoleConnection { Cid = ID }); }
+			set { this.rdGateway = value; }
+		}
+
+		public bool ShouldSerializeRDGateway() => this.ConnectionType == ConnectionType.RDGatewayConsole;
 
 		public BRAROVANPamDashboardConnection BrarovanPamDashboard
 		{
@@ -41,8 +64,26 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public bool ShouldSerializeCyberArkPSM() => this.ConnectionType == ConnectionType.CyberArkPSM || this.ConnectionType == ConnectionType.CyberArkJump;
 
+		[System.ComponentModel.DefaultValue(HostSourceMode.Manual)]
+		public HostSourceMode HostSourceMode { get; set; }
+
+		/// <summary>The host entry the host is read from when HostSourceMode is Linked.</summary>
+		[System.ComponentModel.DefaultValue("")]
+		public string HostConnectionID { get; set; } = string.Empty;
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
+
+		/// <summary>A private key in clear text, as an import file gives it; the import moves it into the kind's settings.</summary>
+		[System.ComponentModel.DefaultValue("")]
+		public string ClearTextPrivateKeyData { get; set; } = string.Empty;
+
+		/// <summary>Set on a folder whose children the current user may not see all of.</summary>
+		[XmlIgnore]
+		public bool IsProtectedGroup { get; set; }
+
+		[XmlIgnore]
+		public Guid? ParentID => this.Parent?.ID;
 
 		[XmlIgnore]
 		public string PamCredentialID { get; set; }

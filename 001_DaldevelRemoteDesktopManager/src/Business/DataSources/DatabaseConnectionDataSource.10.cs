@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     case SearchItemType.CreationTime:
                         // Inclusive bounds: an entry created exactly at BeginDate or EndDate is
                         // kept.
-                        results = results.Where(connection => connection.DateCreated >= searchItem.BeginDate && connection.DateCreated <= searchItem.EndDate).ToList();
+                        results = results.Where(connection => connection.CreationDateTime >= searchItem.BeginDate && connection.CreationDateTime <= searchItem.EndDate).ToList();
                         break;
                     case SearchItemType.Name:
                         // Blank text skips the item through continue, so it is not counted in
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         }
                         break;
                     case SearchItemType.ModificationTime:
-                        results = results.Where(connection => connection.DateModified >= searchItem.BeginDate && connection.DateModified <= searchItem.EndDate).ToList();
+                        results = results.Where(connection => connection.UpdateDateTime >= searchItem.BeginDate && connection.UpdateDateTime <= searchItem.EndDate).ToList();
                         break;
                     case SearchItemType.Group:
                         if (String.IsNullOrWhiteSpace(searchItem.Value))
@@ -329,22 +329,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         {
                             case SearchItemText.CONTAINS:
                                 {
-                                    results = results.Where(connection => connection.Keywords.ToUpper().Contains(searchItem.Value.ToUpper())).ToList();
+                                    results = results.Where(connection => connection.MetaInformation.Keywords.ToUpper().Contains(searchItem.Value.ToUpper())).ToList();
                                     break;
                                 }
                             case SearchItemText.IS:
                                 {
-                                    results = results.Where(connection => connection.Keywords.ToUpper() == searchItem.Value.ToUpper()).ToList();
+                                    results = results.Where(connection => connection.MetaInformation.Keywords.ToUpper() == searchItem.Value.ToUpper()).ToList();
                                     break;
                                 }
                             case SearchItemText.STARTWITH:
                                 {
-                                    results = results.Where(connection => connection.Keywords.ToUpper().StartsWith(searchItem.Value.ToUpper())).ToList();
+                                    results = results.Where(connection => connection.MetaInformation.Keywords.ToUpper().StartsWith(searchItem.Value.ToUpper())).ToList();
                                     break;
                                 }
                             case SearchItemText.ENDWITH:
                                 {
-                                    results = results.Where(connection => connection.Keywords.ToUpper().EndsWith(searchItem.Value.ToUpper())).ToList();
+                                    results = results.Where(connection => connection.MetaInformation.Keywords.ToUpper().EndsWith(searchItem.Value.ToUpper())).ToList();
                                     break;
                                 }
                         }
