@@ -25,11 +25,16 @@ namespace Daldevel.RemoteDesktopManager
 		ConnectionCredential = Session,
 		/// <summary>No destination: the credentials are only resolved, nothing of the owner is filled.</summary>
 		None = 10,
+		/// <summary>The credentials of a logon: the stored password is used as is, never asked.</summary>
+		LogonCredential = 11,
 		Ignore = None,
 		Real = Session,
 		Default = Session,
 		Current = Session,
 		Gateway = RemoteDesktopGateway,
-		RDPGateway = RemoteDesktopGateway
+		RDPGateway = RemoteDesktopGateway,
+		All = Session,
+		Web = Tools,
+		Vpn = VPN
 	}
 }

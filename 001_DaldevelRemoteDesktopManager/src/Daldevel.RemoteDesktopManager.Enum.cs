@@ -746,6 +746,8 @@ namespace Daldevel.RemoteDesktopManager
         ClearCachePublicAndPrivate,
         ClearCacheOtherPrivate,
         EditPermissions,
+        ManageConnectionTemplate,
+        ManageGroupConnectionTemplate,
         MarkConnectionsAsClosed = FlagAsClosed,
         LicensesManage = License,
         ViewSessionRecordings = ViewRecordings,
@@ -796,6 +798,9 @@ namespace Daldevel.RemoteDesktopManager
     [AngularModelGenerator]
     public enum SecurityRoleRight
     {
+        /// <summary>No right at all (a permission that grants nothing).</summary>
+        None = -1,
+
         /// <summary>
         /// Each right gets its positional value starting at View = 0. These are plain values and
         /// not bit flags, so a set of rights cannot be stored in one variable of this type.
@@ -1226,6 +1231,8 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        // The name a descriptor uses for the member above.
+        JitbitMacroRecorder = JitBit,
     }
 
     public enum SettingOrigin

@@ -165,6 +165,7 @@ namespace Daldevel.RemoteDesktopManager
 		None = Hidden,
 		Windows = WindowsOnly,
 		Mac = MacOnly,
+		Container = Default,
 		UnixLinux = LinuxOnly
 	}
 
@@ -219,7 +220,9 @@ namespace Daldevel.RemoteDesktopManager
 		Information = 0,
 		Warning = 1,
 		Important = 2,
-		Critical = 3
+		Critical = 3,
+		// The name the notifications use for the member above.
+		Info = Information
 	}
 	public enum NotificationInfoType
 	{
@@ -354,7 +357,10 @@ namespace Daldevel.RemoteDesktopManager
 		DoNothing,
 		OpenGroup,
 		TaskBarOrCurrentTab,
-		CurrentTab
+		CurrentTab,
+		// Names the connectors use for the members above.
+		ForceEmbedded = Embedded,
+		ForceExternal = External
 	}
 	public enum OpenedConnectionSource
 	{
