@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 if (vault == null)
                 {
-                    MessageManager.ShowErrorMessage(MsgResources.UnableToFindRepositoryPleaseVerifyYourSettings);
+                    Kernel.UIService.ShowErrorMessage(MsgResources.UnableToFindRepositoryPleaseVerifyYourSettings);
                     return new CredentialDynamicParameterBrowseResult(false);
                 }
 
@@ -95,7 +95,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             catch (Exception ex)
             {
-                LogManager.LogDebug(ex, isDebugCode: false);
+                LogManager.LogDebug(ex);
                 return new CredentialDynamicParameterBrowseResult(false);
             }
 #else
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override bool SupportCredentialDynamicValue(Connection connection)
         {
-            if (connection.Credentials.CredentialType == (CredentialsType)CredentialResolverConnectionType.Hub)
+            if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Hub)
                 return connection.Credentials.DaldevelHubAlwaysPromptWithList;
 
             return false;

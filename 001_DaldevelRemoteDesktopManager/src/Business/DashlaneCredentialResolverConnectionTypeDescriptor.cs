@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override bool SupportCredentialDynamicValue(Connection connection)
         {
-            if (connection.Credentials.CredentialType == (CredentialsType)CredentialResolverConnectionType.Dashlane)
+            if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Dashlane)
             {
                 return connection.Credentials.DashlaneAlwaysPromptWithList;
             }

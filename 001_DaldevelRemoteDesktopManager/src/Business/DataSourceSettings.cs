@@ -189,6 +189,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(7)]
         public int OfflineModeExpiration { get; set; }
 
+        /// <summary>
+        /// How many days before the offline copy expires the user is told (0: never).
+        /// </summary>
+        [DefaultValue(0)]
+        public int OfflineModeExpirationNotification { get; set; }
+
         #endregion
         
         // The getter returns a copy, so editing the returned array has no effect. Go through

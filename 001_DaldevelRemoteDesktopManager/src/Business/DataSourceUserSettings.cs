@@ -435,6 +435,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string KeePassServerUsername { get; set; } = string.Empty;
 
+        [DefaultValue("")]
+        public string KeeperUsername { get; set; } = string.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string KeeperPassword { get => DecryptSafe(SafeKeeperPassword); set => SafeKeeperPassword = EncryptSafe(value); }
+
+        [DefaultValue("")]
+        public string SafeKeeperPassword { get; set; } = string.Empty;
+
         [DefaultValue(false)]
         public bool OnePasswordKeepPasswordInMemory { get; set; }
 

@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				if (!(exception1 is UserCancelConnectionException))
 				{
-					ClipboardManager.ShowErrorMessage(MsgResources.ThereWasAnErrorConnectingToTheDatabase, null, null);
+					UIService.ShowErrorMessage(MsgResources.ThereWasAnErrorConnectingToTheDatabase);
 					LogManager.LogSilentErrorWithoutErrorHandling(exception1);
 				}
 				else

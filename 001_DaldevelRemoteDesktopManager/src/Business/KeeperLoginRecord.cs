@@ -21,13 +21,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Name match here is exact and case-sensitive, unlike the case-insensitive OTP
                 // lookup.
-                var field = record.Fields.FirstOrDefault(dze => dze.FieldName == "login");
-                if (field == null)
+                var @field = record.Fields.FirstOrDefault(dze => dze.FieldName == "login");
+                if (@field == null)
                 {
                     return null;
                 }
 
-                return field.Value;
+                return @field.Value;
             }
         }
 
@@ -35,13 +35,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                var field = record.Fields.FirstOrDefault(dzf => dzf.FieldName == "password");
-                if (field == null)
+                var @field = record.Fields.FirstOrDefault(dzf => dzf.FieldName == "password");
+                if (@field == null)
                 {
                     return null;
                 }
 
-                return field.Value;
+                return @field.Value;
             }
         }
     }

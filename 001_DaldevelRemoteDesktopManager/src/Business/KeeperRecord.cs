@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
                 catch (Exception e)
                 {
-                    Log.Error(e);
+                    LogService.LogError(e);
                 }
 
                 return OtpHelper.GetDefaultOTPInfo();
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			catch (Exception e)
 			{
-				Log.Error(e);
+				LogService.LogError(e);
 			}
 
 			return null;

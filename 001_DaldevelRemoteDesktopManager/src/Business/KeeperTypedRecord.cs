@@ -57,14 +57,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                         return OtpHelper.GetDefaultOTPInfo();
                     }
 
-                    var field = record.Fields.FirstOrDefault(dzb => string.Equals(dzb.FieldName, "oneTimeCode", StringComparison.CurrentCultureIgnoreCase));
+                    var @field = record.Fields.FirstOrDefault(dzb => string.Equals(dzb.FieldName, "oneTimeCode", StringComparison.CurrentCultureIgnoreCase));
 
-                    if (field == null || field.Value == null)
+                    if (@field == null || @field.Value == null)
                     {
                         return OtpHelper.GetDefaultOTPInfo();
                     }
 
-                    return OtpHelper.ParseOTPString(field.Value);
+                    return OtpHelper.ParseOTPString(@field.Value);
                 }
                 catch (Exception)
                 {
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 var field = record.Custom.FirstOrDefault(dzd => string.Equals(dzd.FieldLabel, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase));
 
-                if (field == null || field.Value == null)
+                if (@field == null || @field.Value == null)
                 {
                     return null;
                 }

@@ -20,11 +20,11 @@ public abstract class LogReportDescriptor : ReportDescriptor
     {
         try
         {
-            using (DebugStopwatchManager.Create("Log report took", log: true, ProfilerLevel.Other))
+            using (DebugStopwatchManager.Create("Log report took", true, ProfilerLevel.Other))
             {
                 // The filtered rows are copied out with ToArray inside the timing scope, so the
                 // measured time includes the access check.
-                return new SortableBindingList<ConnectionLogEntity>(Enumerable.Where(new SortableBindingList<ConnectionLogEntity>(LogManager.MainDataSource.Log.GetLog(filter)), HasAccess).ToArray());
+                return new SortableBindingList<ConnectionLogEntity>(Enumerable.Where(new SortableBindingList<ConnectionLogEntity>(Kernel.ConnectionService.DataSource.Log.GetLog(filter)), HasAccess).ToArray());
             }
         }
         catch (Exception exception)

@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     // If Commit is not reached, the uncommitted transaction is discarded when the
                     // connection is disposed.
-                    Managers.MessageBoxManager.ShowErrorMessage(MsgResources.FailedToCreateSchema + mySqlException.Message);
+                    Kernel.UIService.ShowErrorMessage(MsgResources.FailedToCreateSchema + mySqlException.Message);
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return null;
                 }
 
-                DateTime? expiration = dataSource.OfflineEngine.GetExpirationDate();
+                DateTime? expiration = dataSource.OfflineEngine.DoGetOfflineExpiration();
 
                 if (expiration.HasValue)
                 {
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The expiring window is (0, preference]. For example, 2.3 days left with a preference
             // of 7 counts as expiring, and exactly 0 counts as expired instead.
-            return days > 0 && days <= PreferencesManager.CurrentPreferences.OfflineModeExpirationNotification;
+            return days > 0 && days <= Kernel.ConnectionService.DataSourceSettings.OfflineModeExpirationNotification;
         }
 
         public override NotificationInfo[] Refresh()
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // one built above is dropped.
             if (notif != null && dataSource.IsOffline)
             {
-                expiration = dataSource.OfflineEngine.GetExpirationDate();
+                expiration = dataSource.OfflineEngine.DoGetOfflineExpiration();
 
                 if (expiration.HasValue)
                 {

@@ -36,14 +36,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static bool IsExpiring(Connection connection)
         {
-            if (connection != null && connection.DataEntry != null && connection.DataEntry.SoftwareExpiration != null && Managers.Hub.NotificationExpiringSoftwareRenewalDays > 0)
+            if (connection != null && connection.DataEntry != null && connection.DataEntry.SoftwareExpiration != null && BusinessManager.OptionService.NotificationExpiringSoftwareRenewalDays > 0)
             {
                 var delta = GetExpirationDays(connection);
 
                 if (delta <= 0)
                     return false;
 
-                return delta <= Managers.Hub.NotificationExpiringSoftwareRenewalDays;
+                return delta <= BusinessManager.OptionService.NotificationExpiringSoftwareRenewalDays;
             }
 
             return false;

@@ -36,14 +36,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static bool IsExpiring(Connection connection)
         {
-            if (connection != null && connection.MetaInformation != null && connection.MetaInformation.Warranty != null && Managers.Hub.NotificationExpiringWarrantyDays > 0)
+            if (connection != null && connection.MetaInformation != null && connection.MetaInformation.Warranty != null && BusinessManager.OptionService.NotificationExpiringWarrantyDays > 0)
             {
                 var delta = GetExpirationDays(connection);
 
                 if (delta <= 0)
                     return false;
 
-                return delta <= Managers.Hub.NotificationExpiringWarrantyDays;
+                return delta <= BusinessManager.OptionService.NotificationExpiringWarrantyDays;
             }
 
             return false;

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return new NotificationInfo[0];
             }
 
-            if (!TodoManager.IsSupported || !PreferencesManager.CurrentPreferences.AutoRefreshTodo)
+            if (!TodoManager.IsSupported || !ApplicationSettings.Instance.AutoRefreshTodo)
             {
                 return new NotificationInfo[0];
             }
@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             try
             {
-                int todoDueDays = PreferencesManager.CurrentPreferences.NotificationTodoDueDays;
+                int todoDueDays = ApplicationSettings.Instance.NotificationTodoDueDays;
 
                 DateTime dueDate = DateTime.Now.Date;
                 // This is an exclusive bound at midnight. With 3 days set on day D, items due

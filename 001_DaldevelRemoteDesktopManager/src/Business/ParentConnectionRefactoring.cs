@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// result is ready.
 			if (!SecurityManager.CanEdit(parent).Result)
 			{
-				MessageManager.Show(UIResources.lblYouDontHaveTheEditRightForTheFollowingEntries);
+				Kernel.UIService.ShowMessage(UIResources.lblYouDontHaveTheEditRightForTheFollowingEntries);
 				return false;
 			}
 			// The parent's child IDs are captured before the move so the new children can be told

@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // Only authentication failures are shown to the user; every other error is
                         // logged silently.
-                        av.ShowErrorMessage(ex.Message);
+                        Kernel.UIService.ShowErrorMessage(ex.Message);
                     }
                     return null;
                 }
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     LogManager.LogSilentError(ex);
                     if (ex is PassManAuthException)
                     {
-                        av.ShowErrorMessage(ex.Message);
+                        Kernel.UIService.ShowErrorMessage(ex.Message);
                     }
                     return null;
                 }
@@ -200,7 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     LogManager.LogSilentError(ex);
                     if (ex is PassManAuthException)
                     {
-                        av.ShowErrorMessage(ex.Message);
+                        Kernel.UIService.ShowErrorMessage(ex.Message);
                     }
                     return null;
                 }
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     LogManager.LogSilentError(ex);
                     if (ex is PassManAuthException)
                     {
-                        av.ShowErrorMessage(ex.Message);
+                        Kernel.UIService.ShowErrorMessage(ex.Message);
                     }
                     return false;
                 }
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 LogManager.LogSilentError(ex);
                 if (ex is PassManAuthException)
                 {
-                    av.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                 }
                 return null;
             }
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 LogManager.LogSilentError(ex);
                 if (ex is PassManAuthException)
                 {
-                    av.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                 }
                 return null;
             }
@@ -372,7 +372,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 LogManager.LogSilentError(ex);
                 if (ex is PassManAuthException)
                 {
-                    av.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                 }
                 return null;
             }
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 LogManager.LogSilentError(ex);
                 if (ex is PassManAuthException)
                 {
-                    av.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                 }
                 return null;
             }
@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 LogManager.LogSilentError(ex);
                 if (ex is PassManAuthException)
                 {
-                    av.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                 }
                 return null;
             }
@@ -471,7 +471,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 LogManager.LogSilentError(ex);
                 if (ex is PassManAuthException)
                 {
-                    av.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                 }
                 return false;
             }

@@ -42,8 +42,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (connection == null)
 				return null;
 
-			// The host is read from the RDGateway settings, not from the entry's own host field.
-			return connection.RDGateway.Host;
+			// The host is read from the entry's RD gateway settings, not from the entry's own host field.
+			return connection.RDP.GatewayHostname;
 		}
 
 		/// <summary>
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (connection == null)
 				return null;
 
-			return connection.RDGateway.Domain;
+			return connection.RDP.GatewayDomain;
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (connection == null)
 				return null;
 
-			return connection.RDGateway.Password;
+			return connection.RDP.GatewayPassword;
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (connection == null)
 				return null;
 
-			return connection.RDGateway.Username;
+			return connection.RDP.GatewayUserName;
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (connection == null)
 				return null;
 
-			return connection.RDGateway.Host;
+			return connection.RDP.GatewayHostname;
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (connection == null)
 				return;
 
-			connection.RDGateway.Host = host;
+			connection.RDP.GatewayHostname = host;
 		}
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			// No null guard here. The connection must not be null, and neither must its RDGateway
 			// settings.
-			connection.RDGateway.Domain = domain;
+			connection.RDP.GatewayDomain = domain;
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public override bool SetHostPassword(Connection connection, String password)
 		{
 			// Always reports success once the value is assigned. The connection must be non-null.
-			connection.RDGateway.Password = password;
+			connection.RDP.GatewayPassword = password;
 			return true;
 		}
 
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public override void SetHostUserName(Connection connection, String userName)
 		{
 			// The connection must be non-null, like the other setters without a guard.
-			connection.RDGateway.Username = userName;
+			connection.RDP.GatewayUserName = userName;
 		}
 	}
 }

@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // allow adding before any dialog appears.
             if (!SecurityManager.CanAddInGroup(connection.Group).Result || string.IsNullOrEmpty(connection.Group) && !RootConnectionManager.CanAddInRoot)
             {
-                Managers.ApplicationManager.Instance.ShowErrorMessage(MsgResources.YouDoNotHaveThePermissionToAddEntriesInTheRootOrTheCurrentGroup);
+                Kernel.UIService.ShowErrorMessage(MsgResources.YouDoNotHaveThePermissionToAddEntriesInTheRootOrTheCurrentGroup);
                 return false;
             }
 
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             var groupName = string.Empty;
             if (!res.CreateInSameGroup)
             {
-                groupName = ApplicationManager.Instance.CurrentGroup;
+                groupName = ((IConnectionSource)Kernel.UIService.FrmMain).CurrentGroup;
             }
 
             Connection newHost = GetNewHostEntryFromConnection(connection, newHostEntryName, groupName);
@@ -111,11 +111,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // count excludes the source session, so three matches report 4 linked sessions.
             if (count == 0)
             {
-                Managers.ApplicationManager.Instance.ShowMessage(MsgResources.HostEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt);
+                Kernel.UIService.ShowMessage(MsgResources.HostEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt);
             }
             else
             {
-                Managers.ApplicationManager.Instance.ShowMessage(
+                Kernel.UIService.ShowMessage(
                     string.Format(MsgResources.HostEntryHasBeenCreatedSuccesfullyAndXsessionsHaveBeenLinkedToIt, count + 1));
             }
 

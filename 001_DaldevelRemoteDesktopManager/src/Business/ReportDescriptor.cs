@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (!string.IsNullOrEmpty(css))
                 return forceCSSTag ? ManifestManager.PrepareCssText(css) : css;
 
-            css = ManifestManager.GetText(Managers.Resources.Main.path_reports + defaultFileName + (defaultFileName.EndsWith(".css") ? string.Empty : ".css"));
+            css = ManifestManager.GetText(Properties.Resources.Main.path_reports + defaultFileName + (defaultFileName.EndsWith(".css") ? string.Empty : ".css"));
 
             if (!string.IsNullOrEmpty(css))
                 return forceCSSTag ? ManifestManager.PrepareCssText(css) : css;
@@ -167,9 +167,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static string GetHtmlStyle()
         {
-            return ThemeManager.Theme == Theme.Dark
-                ? Managers.Resources.Main.report_css_1_1
-                : Managers.Resources.Main.report_css_1;
+            return ThemeManager.Theme == WindowsUITheme.Office2016Dark
+                ? Properties.Resources.Main.report_css_1_1
+                : Properties.Resources.Main.report_css_1;
         }
 
         
@@ -319,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         protected static void HtmlHeader(StringBuilder content, string title, Guid reportID)
         {
-            var defaultCss = UIService.Theme == Theme.Dark ? Managers.Resources.Main.report_css_1_1 : Managers.Resources.Main.report_css_1;
+            var defaultCss = UIService.Theme == Theme.Dark ? Properties.Resources.Main.report_css_1_1 : Properties.Resources.Main.report_css_1;
             var css = ReportDescriptor.GetCssText(defaultCss, reportID);
 
             content.AppendLine("<!DOCTYPE html>")

@@ -135,6 +135,6 @@ public class SQLPermissionReportDescriptor : LogReportDescriptor
     protected override object GetData(ReportParameterInfo parameter)
     {
         // Data is fetched by UserName only, so it must be set before the report runs.
-        return LogManager.MainDataSource.Security.GetSQLPermissionsForUser(UserName);
+        return Kernel.ConnectionService.DataSource.Security.GetSQLPermissionsForUser(UserName);
     }
 }

@@ -81,18 +81,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				if (!allowEmpty)
 				{
-					MessageHandlingHelper.ShowErrorMessage(MsgResources.TheUrlIsNotValid);
+					Kernel.UIService.ShowErrorMessage(MsgResources.TheUrlIsNotValid);
 					return false;
 				}
 
-				return MessageHandlingHelper.ShowWarningYesNoQuestion(MsgResources.TheUrlIsNotValidDoYouWantToContinue) == DialogResult.Yes;
+				return Kernel.UIService.ShowConfirmationMessage(MsgResources.TheUrlIsNotValidDoYouWantToContinue, false, MessageBoxIcon.QuestionWarning);
 			}
 
 			// This prefix check is case-sensitive, unlike IsValidWebUrl. "http" also matches
 			// "https", so the second test never decides the outcome.
 			if (!uriString.StartsWith(Uri.UriSchemeHttp) && !uriString.StartsWith(Uri.UriSchemeHttps))
 			{
-				if (MessageHandlingHelper.ShowWarningYesNoQuestion(MsgResources.TheUrlDoesntStartWithHttpOrHttpsDoYouWantToContinue) != DialogResult.Yes)
+				if (!Kernel.UIService.ShowConfirmationMessage(MsgResources.TheUrlDoesntStartWithHttpOrHttpsDoYouWantToContinue, false, MessageBoxIcon.QuestionWarning))
 				{
 					return false;
 				}
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			// The question is only shown when the link is not a well-formed absolute URI.
-			if (!Uri.IsWellFormedUriString(uriString, UriKind.Absolute) && MessageHandlingHelper.ShowWarningYesNoQuestion(MsgResources.TheUrlIsNotValidDoYouWantToContinue) != DialogResult.Yes)
+			if (!Uri.IsWellFormedUriString(uriString, UriKind.Absolute) && !Kernel.UIService.ShowConfirmationMessage(MsgResources.TheUrlIsNotValidDoYouWantToContinue, false, MessageBoxIcon.QuestionWarning))
 			{
 				return false;
 			}

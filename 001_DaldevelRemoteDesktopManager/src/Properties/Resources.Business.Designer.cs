@@ -59,12 +59,6 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             }
         }
         
-        public static string Main {
-            get {
-                return ResourceManager.GetString("Main", ceca07e7ac59101e2796a1d8092a7cd7d);
-            }
-        }
-        
         public static string MySQLDatabaseSchema {
             get {
                 return ResourceManager.GetString("MySQLDatabaseSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
@@ -81,6 +75,16 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 return ResourceManager.GetString("id_local", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
+        }
+
+        /// <summary>
+        /// The names of the report style sheets the program embeds (read through ManifestManager).
+        /// </summary>
+        public static class Main {
+            public const string path_reports = "Reports.";
+            public const string report_css_1 = "report_css_1.css";
+            public const string report_css_1_1 = "report_css_1_1.css";
+            public const string win_formaccesmanreport_htmlstyle = "win_formaccesmanreport_htmlstyle.css";
         }
     }
 }
