@@ -27,6 +27,27 @@ namespace Daldevel.Utils
         public static bool IsExceptionOfType<T>(Exception exception) where T : Exception => IsException<T>(exception);
 
         /// <summary>
+        /// True when the exception or an inner one is of the given type (or derives from it).
+        /// </summary>
+        public static bool IsExceptionOfType(this Exception exception, Type type)
+        {
+            for (var current = exception; current != null; current = current.InnerException)
+            {
+                if (type.IsInstanceOfType(current))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Records the exception in the program's log.
+        /// </summary>
+        public static void LogError(this Exception exception)
+        {
+            Daldevel.RemoteDesktopManager.Kernel.LogService.LogError(exception);
+        }
+
+        /// <summary>
         /// True when the exception or an inner one asks to go offline (its type name ends with
         /// "OfflineException").
         /// </summary>

@@ -281,6 +281,15 @@ namespace Daldevel.RemoteDesktopManager.Business
     [DefaultValue("")]
     public string AssetTag { get; set; }
 
+    /// <summary>
+    /// The e-mail address and the user principal name of the account the entry stands for.
+    /// </summary>
+    [DefaultValue("")]
+    public string AssociatedEmail { get; set; }
+
+    [DefaultValue("")]
+    public string UPN { get; set; }
+
     [DefaultValue("")]
     public string BirthdayDateTimeString { get; set; }
 

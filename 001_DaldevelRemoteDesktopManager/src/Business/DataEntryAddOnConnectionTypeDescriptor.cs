@@ -26,8 +26,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public override string[] ConnectionSubTypeValues => new[] { this.SubType };
 
-		private Daldevel.Drawing.Image _defaultLargeImage;
-		public override Daldevel.Drawing.Image DefaultLargeImage
+		private Core.Graphics.IImage _defaultLargeImage;
+		public override Core.Graphics.IImage DefaultLargeImage
 		{
 			get
 			{
@@ -45,8 +45,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		private Daldevel.Drawing.Image _defaultSmallImage;
-		public override Daldevel.Drawing.Image DefaultSmallImage
+		private Core.Graphics.IImage _defaultSmallImage;
+		public override Core.Graphics.IImage DefaultSmallImage
 		{
 			get
 			{

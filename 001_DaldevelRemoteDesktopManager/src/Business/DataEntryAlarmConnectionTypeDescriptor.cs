@@ -36,14 +36,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// One row per alarm value with three cells; the alarm code cell takes the export
 			// password and is flagged only when the code is not blank.
-			return connection.DataEntry.GetDataEntryAlarmValues()
+			return new OverviewRow[] { new OverviewTable
+			{
+				Headers = new[] { UIResources.lblEmployee, UIResources.lblAlarmCode, UIResources.lblEmployeeCode },
+				Rows = connection.DataEntry.GetDataEntryAlarmValues()
 				.Select(eoa => new[]
 				{
 					new OverviewTable.Entry(eoa.Employee),
 					new OverviewTable.Entry(eoa.AlarmCode, parameters.Password, !String.IsNullOrWhiteSpace(eoa.AlarmCode)),
 					new OverviewTable.Entry(eoa.EmployeeCode)
 				})
-				.ToArray();
+				.ToArray()
+			} };
 		}
 
 		#region XML / CSV Support
@@ -59,10 +63,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 				builder.AppendLine("<DataEntryAlarm>");
 				builder.AppendLine("<DataEntryAlarmValues>");
-				// With no values the output stops after the two opening tags, so neither the
-				// values element nor the root element is closed.
+				// With no values the elements are still closed.
 				if (values == null)
-					return builder.ToString();
+					values = new DataEntryAlarmValue[0];
 
 				values.ToList().ForEach(eob =>
 				{

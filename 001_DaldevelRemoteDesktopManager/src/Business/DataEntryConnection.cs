@@ -1112,6 +1112,20 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
+		/// <summary>
+		/// The alarm codes stored on the entry itself (the migration moves the ones of the Alarm
+		/// type info here).
+		/// </summary>
+		public DataEntryAlarmValue[] Alarms { get; set; }
+
+		public CryptocurrencyStorage CryptocurrencyStorage
+		{
+			get { return cryptocurrencyStorage ?? (cryptocurrencyStorage = new CryptocurrencyStorage()); }
+			set { cryptocurrencyStorage = value; }
+		}
+
+		private CryptocurrencyStorage cryptocurrencyStorage;
+
 		[DefaultValue(false)]
 		public bool NoMerge { get; set; }
 
@@ -2271,6 +2285,25 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			return null;
+		}
+
+		/// <summary>
+		/// The alarm codes, kept like the custom values as a serialized array in the Data of the
+		/// Alarm type info; no info or unreadable data gives an empty array.
+		/// </summary>
+		public DataEntryAlarmValue[] GetDataEntryAlarmValues()
+		{
+			var infos = this.Find(DataEntryConnectionType.Alarm, String.Empty);
+			return (infos == null ? null : SerializationManager.LoadObjectFromString(infos.Data, typeof(DataEntryAlarmValue[]), false, null) as DataEntryAlarmValue[]) ?? new DataEntryAlarmValue[] { };
+		}
+
+		/// <summary>
+		/// The doors and their codes, kept the same way in the Data of the door entry code info.
+		/// </summary>
+		public DataEntryDoorCodeValue[] GetDataEntryDoorCodeValues()
+		{
+			var infos = this.Find(DataEntryConnectionType.DoorEntryCode, String.Empty);
+			return (infos == null ? null : SerializationManager.LoadObjectFromString(infos.Data, typeof(DataEntryDoorCodeValue[]), false, null) as DataEntryDoorCodeValue[]) ?? new DataEntryDoorCodeValue[] { };
 		}
 
 		/// <summary>

@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             var data = new CredentialInfo();
             // In the overview with resolving turned on, processed credentials win if they hold a
             // user name or a password; otherwise the values passed in are used.
-            if (exportMode == HtmlExportMode.Overview && RemoteDesktopManager.Managers.ApplicationSettings.Instance.ResolveCredentialsInOverview)
+            if (exportMode == HtmlExportMode.Overview && Kernel.ConnectionService.DataSourceSettings.ResolveCredentialsInOverview)
             {
                 data = CredentialTypeManager.GetProcessedCredentials(connection, dataEntryConnectionType);
                 if (!String.IsNullOrEmpty(data.UserName) || !String.IsNullOrEmpty(data.Password))
@@ -215,9 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             
             ClipboardService.Copy(resolvedvalue);
             DataEntryConnectionTypeService.TouchCopyCustomData(connection, action.Text, prompt);
-            Managers.UIHelper.ShowNotification(MsgResources.ClipboardNotification,
-                string.Format(MsgResources.CustomDataCopiedInTheClipboard, action.Text),
-                ImageResources.GetSvgLargeImage(action.SvgName, ImagePaletteType.DarkGray));
+            Daldevel.Utils.Android.UIUtils.ShowToast(string.Format(MsgResources.CustomDataCopiedInTheClipboard, action.Text));
             return true;
         }
 

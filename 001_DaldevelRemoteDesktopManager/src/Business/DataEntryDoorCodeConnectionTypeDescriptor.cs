@@ -58,11 +58,20 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string[] GetCsvColumns(Connection connection)
         {
-            // One location and code column pair, while GetCsvValues writes a pair per stored
-            // value, so three values give two columns but six fields.
+            // One location and code column pair per stored value, numbered from 1 in the order
+            // GetCsvValues writes them; an entry without values keeps one unnumbered pair.
             var baseCols = new[] { "DataEntryDoorCodeValueDoorLocation", "DataEntryDoorCodeValueDoorCode" };
 
-            var cols = new System.Collections.Generic.List<string>(baseCols);
+            var values = this.GetDataEntryConnectionTypeInfo(connection) == null ? null : connection.DataEntry.GetDataEntryDoorCodeValues();
+            if (values == null || values.Length == 0)
+                return baseCols;
+
+            var cols = new System.Collections.Generic.List<string>(values.Length * 2);
+            for (int index = 1; index <= values.Length; index++)
+            {
+                cols.Add(baseCols[0] + index);
+                cols.Add(baseCols[1] + index);
+            }
             return cols.ToArray();
         }
 
@@ -75,8 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (infoDoorCode != null)
             {
                 values = connection.DataEntry.GetDataEntryDoorCodeValues();
-                // Capacity is two fields per value; a null values array throws here, unlike the
-                // XML path, which checks for null.
+                // Capacity is two fields per value.
                 var listValues = new System.Collections.Generic.List<string>(values.Length * 2);
 
                 values.ForEach(doorCodeValue =>

@@ -37,8 +37,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         public DateTime ModifiedDateTime
         {
             // A missing or unparsable date reads back as DateTime.MinValue rather than throwing.
-            get { return ModifiedDateTimeString.ToDateTime().GetValueOrDefault(); }
-            set { ModifiedDateTimeString = ((DateTime?)value).ToStringXml(); }
+            get { return Connection.GetDate(ModifiedDateTimeString).GetValueOrDefault(); }
+            set { ModifiedDateTimeString = Connection.ToXmlString(value); }
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         [XmlElement( "ModifiedDateTime" ), DefaultValueAttribute( "" )]
         public string ModifiedDateTimeString
         {
-            get { return modifiedDateTimeString.FunctionWrapperRetVal(""); }
+            get { return modifiedDateTimeString ?? ""; }
             set
             {
                 modifiedDateTimeString = value;

@@ -49,8 +49,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         [XmlIgnore]
         public DateTime? ExpirationDateTime
         {
-            get { return Connection.FromExpirationDateTimeString(ExpirationDateTimeString); }
-            set { this.ExpirationDateTimeString = Connection.ToExpirationDateTimeString(value); }
+            get { return Connection.GetDate(ExpirationDateTimeString); }
+            set { this.ExpirationDateTimeString = Connection.ToXmlString(value); }
         }
 
         [XmlElement("ExpirationDateTime")]

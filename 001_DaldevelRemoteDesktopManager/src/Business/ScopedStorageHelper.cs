@@ -308,6 +308,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 			return uri?.Scheme != null && uri.Scheme.ToLower().Contains(ContentScheme);
 		}
 
+        /// <summary>
+        /// Whether the named document exists: through its URI when it is in the shared storage,
+        /// on disk otherwise (the app's own storage). The shared storage probe logs its own failures.
+        /// </summary>
+        public static bool ExternalOrInternalFileExits(this string fileName, bool logError)
+        {
+            if (string.IsNullOrEmpty(fileName))
+                return false;
+
+            return IsLocatedInSharedStorage(fileName) ? Uri.Parse(fileName).FileExits() : System.IO.File.Exists(fileName);
+        }
+
         public static bool MigrationDeadlineReached()
         {
             return DateTime.Now > CriticMigratingDateTime;
@@ -382,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // The error toast appears only in debug logging mode; otherwise failure is silent
                 // apart from the log.
-                if (LogManager.Instance.Debug)
+                if (Daldevel.Utils.SystemUtils.IsDebug)
                 {
                     UIService.ShowErrorMessage("Document not supported.", false);
                 }

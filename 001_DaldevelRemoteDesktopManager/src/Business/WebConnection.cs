@@ -241,6 +241,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public OTPHashAlgorithm OTPHashAlgorithm { get; set; }
 
 		/// <summary>
+		/// The key the secrets of these settings are encrypted with: the settings' type name.
+		/// </summary>
+		private string About()
+		{
+			return GetType().Name;
+		}
+
+		/// <summary>
 		/// Only SafeOTPKey is serialized, and this property decrypts and encrypts it through the
 		/// encryption service using this.About(). Password and ProxyPassword work the same way.
 		/// </summary>

@@ -6,5 +6,10 @@ namespace RemoteDesktopManager.AddOn
 	public interface IDataEntryAddOn : IAddOn
 	{
 		IDataEntryEditorUserControl CreateEditor();
+
+		/// <summary>
+		/// The vector image the data entry kind is drawn with.
+		/// </summary>
+		string SvgName { get; }
 	}
 }
