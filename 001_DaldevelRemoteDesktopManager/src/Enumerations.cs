@@ -1269,6 +1269,25 @@ namespace Daldevel.RemoteDesktopManager
 		Profiler = Debug,
 		Security = Other,
 		NetworkOps = Remote,
+		// The levels the data sources and their web clients name.
+		CheckValue = Debug,
+		Client = Web,
+		Data = SQL,
+		DataSource = SQL,
+		Deeper = Debug,
+		FUNCTION_ENTRY_EXIT = Debug,
+		Four = Debug,
+		GUI_LEVEL = Controls,
+		Info = Debug,
+		IntelligentCache = Debug,
+		IntelligentDeletion = Debug,
+		Light = Debug,
+		LowLevelCommands = Debug,
+		Method = Debug,
+		Reflection = Debug,
+		SQLQuery = SQL,
+		SaveConnection = SQL,
+		Trace = Debug,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

@@ -20,6 +20,7 @@ using Newtonsoft.Json;
 
 using RemoteDesktopManager.Business.Shared.Managers;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class MySQLSecuritySubDataSource : DatabaseSecuritySubDataSource

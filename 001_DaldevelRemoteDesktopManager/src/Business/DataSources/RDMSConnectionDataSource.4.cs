@@ -14,6 +14,7 @@ using Daldevel.Server.ApiWrapper.Models;
 using Daldevel.Server.Models;
 using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Business.Models.DPS;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

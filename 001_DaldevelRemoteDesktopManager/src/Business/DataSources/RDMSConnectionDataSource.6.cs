@@ -9,6 +9,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.SSWebService;
 using Daldevel.Utils;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

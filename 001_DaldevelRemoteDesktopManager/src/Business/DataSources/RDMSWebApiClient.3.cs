@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         public bool EntriesDeleteHistory(System.Guid? connectionID, int? historyID, DateTime? date)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 var info = this.Update(() => WebClient.EntriesDeleteHistory(connectionID, historyID, date));
                 // Only a returned SaveInfoEntity whose Result equals SaveLoadResult.Success counts
@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public string[] GenerateAlternateBackupCodes()
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 var result = this.Update(() => WebClient.GenerateAlternateBackupCodes());
 
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public bool GenerateAndSendAlternateEmailValidationCode()
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 // Login preparation runs before the request so the call is made with a prepared
                 // session; it is outside the retried lambda and runs once.
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public InfoDataEntity<TokenContainer> GenerateGatewayToken(Guid connectionId, string alternateHost)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.Update(() => WebClient.GenerateGatewayToken(connectionId, alternateHost));
             }
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public AccessRequestEntity GetAccessRequest(Guid id)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.UpdateInfoData(() => WebClient.GetAccessRequest(id.ToString()));
             }
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public AccessRequestEntity[] GetAccessRequests()
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.UpdateInfoMultipleData(() => WebClient.GetAllAccessRequests());
             }
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public AccountInfoEntity GetAccountInfo()
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                AccountInfoEntity accountEntity = this.UpdateInfoData(() => WebClient.GetAccountInfo());
 
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public Server.Pam.Dto.PamCheckout[] GetActivePendingPamCheckouts()
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 // The checkouts are wrapped as one array in InfoDataEntity rather than
                 // InfoMultipleDataEntity, so the array is read from Data.
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public ConnectionLogEntity[] GetAdministrationLogs(LogAdministrationFilter logFilter)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 var log = this.UpdateInfoMultipleData(() => WebClient.GetAdministrationLogs(logFilter));
                 // A missing response becomes an empty array, so callers never get null here,
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public ConnectionStateInformation[] GetAllConnectionStates(System.Guid repositoryId)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.UpdateInfoMultipleData(() => WebClient.GetAllConnectionStates(repositoryId));
             }
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public AttachmentItem[] GetAttachments(string connectionID)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.UpdateInfoMultipleData(() => WebClient.GetAttachments(connectionID));
             }
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public TwoFactorEntity GetBaseUserTwoFactorEntity(Guid userInfoId, TwoFactorAuthenticationType twoFactorAuthenticationType)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 InfoDataEntity<TwoFactorEntity> res = this.Update(() => WebClient.GetBaseUserTwoFactorEntity(userInfoId, twoFactorAuthenticationType));
 
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public CacheValues GetCacheValues(string repositoryID)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.UpdateInfoData(() => WebClient.GetCacheValues(repositoryID));
             }
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		
 		public ConnectionStateInformationDetail GetCheckOut(Guid connectionID)
         {
-            using (var stopWatch = DebugStopwatchManager.Create())
+            using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 return this.UpdateInfoData(() => WebClient.GetCheckOut(connectionID));
             }

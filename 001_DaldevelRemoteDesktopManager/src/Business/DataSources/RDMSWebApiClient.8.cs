@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var con = Guid.NewGuid();
             // The stopwatch is disposed when the method exits, on return or on exception, so each
             // call's timing covers the whole request.
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             try
             {
                 // The decoded payload is 16 bytes of echoed Guid followed by the server time as
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public byte[][] GetServerVersions()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             try
             {
                 return UpdateInfoMultipleData(() => WebClient.GetServerVersions());
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public PagedResult<PamTeamFolderViewModel> GetTeamFolders(PamTeamFolderQueryParameters parameters)
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             // Unlike the time and version calls, exceptions here and in the calls below propagate
             // to the caller.
             return UpdateInfoData(() => WebClient.GetTeamFolders(parameters));
@@ -87,13 +87,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (!DataSource.IsLogged)
                 return Array.Empty<TodoEntity>();
 
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetTodoData(todoFilter));
         }
 
         public int GetTwoFactorEmailInterval()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             var result = Update(() => WebClient.GetTwoFactorEmailInterval());
             // The server value is used only when the result code is ItemFound. A null result or
             // any other code falls back to 60.
@@ -102,37 +102,37 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public TwoFactorInfo GetTwoFactorInfo(string userSecurityEntityID)
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoData(() => WebClient.GetEncrypted2FAInfo(Guid.Parse(userSecurityEntityID)));
         }
 
         public TwoFactorAuthenticationType[] GetTwoFactorSupportedType()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetTwoFactorSupportedType());
         }
 
         public UserEntity GetUser(Guid userId)
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoData(() => WebClient.GetUser(userId));
         }
 
         public Guid[] GetUserGroupInfos(Guid userInfoId)
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUserGroupInfos(userInfoId));
         }
 
         public UserInfoHistoryEntity[] GetUserInfoHistories(Guid userInfoID)
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUserInfoHistories(userInfoID));
         }
 
         public string GetUserInfoHistoryData(int historyID)
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoData(() => WebClient.GetUserInfoHistoryData(historyID));
         }
 
@@ -141,14 +141,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public string[] GetUserNames()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUserNames());
         }
 
 
         public UserRoamingSettingModel GetUserRoamingSettings(UserRoamingSettingType settingType, string cacheId)
         {
-            using var _ = DebugStopwatchManager.Create();
+            using var _ = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoData(() => WebClient.GetUserRoamingSettings(settingType, cacheId));
         }
 
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public UserEntity[] GetUsers()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUsers());
         }
 
@@ -166,13 +166,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public UserListItem[] GetUsersList()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUsersList());
         }
 
         public string[] GetUsersLocked()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUsersLocked());
         }
 
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public Guid[] GetUsersWithSubscription()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUsersWithSubscription());
         }
 
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public UserInfoTemplate[] GetUserTemplates()
         {
-            using var debugInfo = DebugStopwatchManager.Create();
+            using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             return UpdateInfoMultipleData(() => WebClient.GetUserTemplates());
         }
 

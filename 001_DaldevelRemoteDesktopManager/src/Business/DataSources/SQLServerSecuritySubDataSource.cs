@@ -13,6 +13,7 @@ using System.Security;
 
 using RemoteDesktopManager.Business.Shared.Managers;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class SQLServerSecuritySubDataSource : DatabaseSecuritySubDataSource

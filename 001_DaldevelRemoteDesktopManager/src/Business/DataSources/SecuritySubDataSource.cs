@@ -15,6 +15,7 @@ using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.Utils;
 
 using RemoteDesktopManager.Business.Shared.Managers;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public class SecuritySubDataSource : SubDataSource
