@@ -24,6 +24,16 @@ namespace Daldevel.RemoteDesktopManager
 		DOD = 16,
 		WebDav = 17,
 		ICloud = 18,
-		GoogleDrive = 19
+		GoogleDrive = 19,
+		Hub = 20,
+		HubPersonal = 21,
+		WaykWeb = 22,
+
+		// The names the data source kinds give the types that stand above.
+		XML = Xml,
+		AmazonS3 = S3,
+		Dropbox = DropBox,
+		DaldevelOnline = DOD,
+		DaldevelServer = RDMS
 	}
 }

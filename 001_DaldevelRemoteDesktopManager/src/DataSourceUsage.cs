@@ -6,6 +6,23 @@ namespace Daldevel.RemoteDesktopManager
 	public enum DataSourceUsage
 	{
 		Free = 0,
-		Enterprise = 1
+		Enterprise = 1,
+
+		// The names the data source kinds give their usage: the team databases and servers are
+		// Enterprise, the files and file stores are Free.
+		Advanced = Enterprise,
+		Database = Enterprise,
+		DatabaseConnection = Enterprise,
+		Full = Enterprise,
+		All = Free,
+		Connections = Free,
+		Default = Free,
+		LocalCloud = Free,
+		Offline = Free,
+		Other = Free,
+		ReadWrite = Free,
+		Simple = Free,
+		Standard = Free,
+		StoreConnection = Free
 	}
 }

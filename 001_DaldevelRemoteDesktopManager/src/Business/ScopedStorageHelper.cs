@@ -300,6 +300,25 @@ namespace Daldevel.RemoteDesktopManager.Business
             return path.Contains(ApplicationDataRoot);
         }
 		
+		/// <summary>
+		/// Whether a data file exists: a shared-storage (content) address is asked through its
+		/// URI; a plain path is looked up on the file system when checkInternal is true.
+		/// </summary>
+		public static bool ExternalOrInternalFileExits(string fullFileName, bool checkInternal)
+		{
+			if (string.IsNullOrEmpty(fullFileName))
+			{
+				return false;
+			}
+
+			if (IsLocatedInSharedStorage(fullFileName))
+			{
+				return Uri.Parse(fullFileName).FileExits();
+			}
+
+			return checkInternal && System.IO.File.Exists(fullFileName);
+		}
+
 		public static bool IsLocatedInSharedStorage(string fullFileName)
 		{
 			var uri = Uri.Parse(fullFileName);

@@ -21,6 +21,7 @@ using Daldevel.RemoteDesktopManager.Business;
 using Environment = Android.OS.Environment;
 using Application = Android.App.Application;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
@@ -336,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var flag = false;
 
             string fileName = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileName));
-            string fileToWrite = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileUtils.Combine(Constants.DataFolder, Path.GetFileName(fileName))));
+            string fileToWrite = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileUtils.Combine(ScopedStorageHelper.ApplicationDataUserFolder, Path.GetFileName(fileName))));
 
             // Nothing is copied and FileName stays as it is when the check fails.
             if (!CanMigrateStandardFile(fileName, fileToWrite))
@@ -381,7 +382,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     // A locked file gets one retry if the user agrees; if the retry throws, or the
                     // user declines, the exception goes to the caller.
-                    if (UIService.ShowYesNoQuestionMessage(MsgResources.UnableToSaveLockedByAnotherProcess) == Daldevel.Drawing.DialogResult.Yes)
+                    if (UIService.ShowYesNoQuestionMessage(MsgResources.UnableToSaveLockedByAnotherProcess) == DialogResult.Yes)
                     {
                         return (InternalSaveConnection(connection));
                     }
@@ -394,7 +395,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override void SetDefaultSettings()
         {
             base.SetDefaultSettings();
-            FileName = Path.Combine(Constants.DocumentFolder, "Sessions.xml");
+            FileName = Path.Combine(ScopedStorageHelper.ApplicationDataUserFolder, "Sessions.xml");
         }
 
         public override bool ShouldSerializeOfflineMode()
