@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         var currentUser = SecurityManager.CurrentLoggedUserName;
                         var errorMessage = MsgResources.UserXHasNotBeenGrantedAccessRightsToRepositoryYPleaseContactYourSystemAdministrator;
                         var defaultRepositoryMsg = EnterpriseConstants.DefaultSharedRepository;
-                        MessageManager.ShowErrorMessage(string.Format(errorMessage, currentUser, defaultRepositoryMsg));
+                        MessageBoxHelper.ShowErrorMessage(string.Format(errorMessage, currentUser, defaultRepositoryMsg));
                     }
                     else
                     {

@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             catch (System.Exception ex)
             {
                 this.Rollback(transaction);
-                Managers.MessageManager.ShowErrorMessage(ex.ToString());
+                MessageBoxHelper.ShowErrorMessage(ex.ToString());
                 return false;
             }
         }
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     this.Rollback(transaction);
 
                     LogManager.LogError(ex);
-                    MessageManager.ShowWarning(ex.ToString());
+                    Managers.UIManager.ShowWarningMessage(ex.ToString());
 
                     isSavedSuccessful = null;
                 }
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 Rollback(transaction);
                 LogManager.LogError(ex);
-                MessageManager.ShowWarning(ex.ToString());
+                Managers.UIManager.ShowWarningMessage(ex.ToString());
                 saveResult = false;
             }
 
@@ -380,7 +380,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 this.Rollback(transaction);
 
-                MessageManager.ShowWarning(ex.ToString());
+                Managers.UIManager.ShowWarningMessage(ex.ToString());
             }
         }
 

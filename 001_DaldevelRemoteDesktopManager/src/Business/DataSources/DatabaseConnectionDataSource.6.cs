@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // from a successful one.
                         Rollback(dbTransaction);
 
-                        MessageManager.ShowError(ex.ToString());
+                        MessageBoxHelper.Error(ex.ToString());
                     }
                 }
             }
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 if (SupportService.SendSchemaToSupport(schema, body))
                 {
-                    MessageManager.ShowInformation(MsgResources.YourDatabaseSchemaWasSentToUsForAnalysisThankYou);
+                    MessageBoxHelper.Show(MsgResources.YourDatabaseSchemaWasSentToUsForAnalysisThankYou);
                 }
             }
             catch (Exception ex)
@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // the log gets the full exception.
                 LogManager.LogSilentError(ex);
 
-                MessageManager.ShowError($@"{String.Format(MsgResources.SchemaDumpFailedWithErrorXXY, Environment.NewLine, ex.Message)}");
+                MessageBoxHelper.Error($@"{String.Format(MsgResources.SchemaDumpFailedWithErrorXXY, Environment.NewLine, ex.Message)}");
             }
         }
 

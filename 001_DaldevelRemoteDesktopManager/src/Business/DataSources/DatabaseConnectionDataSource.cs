@@ -404,7 +404,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // A silent upgrade shows no success message.
             if (silent) return;
-            DialogManager.Message(Properties.MsgResources.DatabaseUpgradeSuccessful);
+            MessageBoxHelper.Show(Properties.MsgResources.DatabaseUpgradeSuccessful);
         }
 
         public override void Assign(BaseConnectionDataSource dataSource)

@@ -242,7 +242,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             catch
             {
                 if (AppInfo.Preferences.IsDebugLevel(DebugLevel.Error)) 
-                    DialogManager.ShowErrorMessage(MsgResources.UnableToReadTheConnectionData, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToReadTheConnectionData, null, null);
                 
                 // With allowFail false every decryption exception is swallowed and Data keeps
                 // whatever it held before the call.

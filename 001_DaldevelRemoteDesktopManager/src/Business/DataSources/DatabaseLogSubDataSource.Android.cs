@@ -246,7 +246,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 catch (System.UnauthorizedAccessException ex)
                 {
-                    DialogManager.ShowErrorMessage(ex.Message, null, null);
+                    MessageBoxHelper.ShowErrorMessage(ex.Message, null, null);
                     return false;
                 }
             }

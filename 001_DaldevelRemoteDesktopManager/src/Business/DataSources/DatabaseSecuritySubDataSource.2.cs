@@ -284,7 +284,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     if (GroupInfoIsDuplicate(groupInfo, transaction))
                     {
                         DataStore.Rollback(transaction);
-                        Managers.MessageManager.ShowErrorMessage(Properties.MsgResources.TheGroupAlreadyExists);
+                        MessageBoxHelper.ShowErrorMessage(Properties.MsgResources.TheGroupAlreadyExists);
                         return SaveDataRowResult.Error;
                     }
 
@@ -308,7 +308,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     DataStore.Rollback(transaction);
                     result = SaveDataRowResult.Error;
                     Parent.LogError(ex);
-                    Managers.MessageManager.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
+                    MessageBoxHelper.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
                 }
             }
 

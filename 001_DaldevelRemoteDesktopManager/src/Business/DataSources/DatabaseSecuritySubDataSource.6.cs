@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             message += "\n\n";
             message += MsgResources.PleaseMakeSureUserHasRequiredPrivileges;
 
-            MessageManager.ShowWarning(message, null);
+            Managers.UIManager.ShowWarningMessage(message, null);
         }
 
         protected void UpdateGroupInfo(GroupInfoEntity groupInfo, IDbTransaction dbTransaction)

@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         Rollback(dbTransaction);
 
                         Parent.LogError(f);
-                        DialogManager.ShowError(
+                        MessageBoxHelper.Error(
                                    MsgResources.UnableToSavePersonalConnectionsCrLfCrLf + f.Message);
 
                         return;
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         Rollback(dbTransaction);
 
                         Parent.LogError(f);
-                        DialogManager.ShowError(
+                        MessageBoxHelper.Error(
                             MsgResources.UnableToSaveUser +
                             "\r\n" + f.Message);
                     }

@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // Rollback and dispose are needed because the transaction covers every
                     // repository; a failure in any one repository undoes the whole change.
                     DbSource.Rollback(mainTransaction);
-                    MessageManager.ShowErrorMessage(ex.ToString(), null, null);
+                    MessageBoxHelper.ShowErrorMessage(ex.ToString(), null, null);
                     returnValue = false;
                 }
                 finally
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     DbSource.Rollback(transaction);
                     Parent.LogError(ex, true);
-                    MessageManager.ShowError(string.Format(MsgResources.UnableToDeleteTheUserX, (object)ex.Message));
+                    MessageBoxHelper.Error(string.Format(MsgResources.UnableToDeleteTheUserX, (object)ex.Message));
                     returnValue = false;
                 }
             }
@@ -263,7 +263,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     DbSource.Rollback(transaction);
                     Parent.LogError(ex, true);
-                    MessageManager.ShowError(MsgResources.UnableToDeleteTheRoleCrLfCrLf + ex.Message);
+                    MessageBoxHelper.Error(MsgResources.UnableToDeleteTheRoleCrLfCrLf + ex.Message);
                     returnValue = false;
                 }
             }
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     DbSource.Rollback(transaction);
                     Parent.LogError(ex, true);
-                    MessageManager.ShowError(MsgResources.UnableToDeleteTheRoleCrLfCrLf + ex.Message);
+                    MessageBoxHelper.Error(MsgResources.UnableToDeleteTheRoleCrLfCrLf + ex.Message);
                     returnValue = false;
                 }
             }

@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     ?? RepositoryManager.Repositories.First();
                 RepositoryID = Repository.ID.ToString();
 
-                DialogManager.ShowSplash(MsgResources.Loading);
+                Managers.UIManager.ShowWaitProgress(MsgResources.Loading);
 
                 // With an empty local list, the cache ID and offline version are cleared before
                 // the fetch, so the server is asked for a full load instead of changes against a
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // The splash is hidden in finally so that it closes on success, on 403 and on any
                 // other API error.
-                DialogManager.HideSplash();
+                Managers.UIManager.HideWaitProgress();
             }
         }
         public override Connection[] GetConnectionsWithMultiVaultFilter(Guid[] vaultIDs, MultiVaultSearchItemParameters parameters)
@@ -527,7 +527,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else
             {
-                DialogManager.ShowErrorMessage(string.Format(MsgResources.AnErrorOccuredX, e.Message));
+                MessageBoxHelper.ShowErrorMessage(string.Format(MsgResources.AnErrorOccuredX, e.Message));
             }
         }
         public override bool HasConnectionOverridesChanged()
@@ -546,7 +546,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return false;
             try
             {
-                DialogManager.ShowSplash(MsgResources.Validating);
+                Managers.UIManager.ShowWaitProgress(MsgResources.Validating);
                 return DaldevelHubDataSourceManager.HasSystemChanged(dataSourceID, cacheID);
             }
             catch (Daldevel.Hub.Clients.ApiException ex)
@@ -556,7 +556,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                DialogManager.HideSplash();
+                Managers.UIManager.HideWaitProgress();
             }
         }
         public override bool HasSessionChanged()
@@ -578,7 +578,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return true;
             try
             {
-                DialogManager.ShowSplash(MsgResources.Validating);
+                Managers.UIManager.ShowWaitProgress(MsgResources.Validating);
 
                 var repFileTick = BitConverter.ToInt64(cacheVersion, 0);
 
@@ -591,7 +591,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                DialogManager.HideSplash();
+                Managers.UIManager.HideWaitProgress();
             }
         }
         public override void Login()
@@ -617,7 +617,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (ExceptionManager.Contains<UserCancelConnectionException>(ex, Array.Empty<string>()))
                     throw;
 
-                if (DialogManager.ShowConfirmationMessage(this, ex, ex.Message, true, false))
+                if (Managers.UIManager.ShowConfirmationMessage(this, ex, ex.Message, true, false))
                 {
                     OfflineManager.GoOffline(Engine, true);
                 }

@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else
             {
-                AppMessageBox.ShowErrorMessage(string.Format(MsgResources.AnErrorOccuredX, e.Message));
+                MessageBoxHelper.ShowErrorMessage(string.Format(MsgResources.AnErrorOccuredX, e.Message));
             }
         }
 

@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 catch (Exception ex)
                 {
                     transaction.Rollback();
-                    MessageManager.ShowErrorMessage(ex.ToString());
+                    MessageBoxHelper.ShowErrorMessage(ex.ToString());
                 }
             }
         }

@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         {
                             // The splash screen is closed first, so that the credential prompt or
                             // login dialog is not hidden behind it.
-                            DialogManager.CloseSplashScreen();
+                            Managers.UIManager.HideWaitProgress();
 
                             // Credentials supplied for this data source's ID are used before
                             // falling back to the interactive login.
@@ -822,7 +822,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             catch (Exception ex)
             {
-                DialogManager.ShowErrorMessage(ex.Message);
+                MessageBoxHelper.ShowErrorMessage(ex.Message);
             }
         }
 

@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         {
                             this.MySQLServerConnection.Rollback(dbTransaction);
                             LogManager.LogError(ex);
-                            MessageManager.ShowInformation(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
+                            MessageBoxHelper.Show(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
                         }
                     }
                 }

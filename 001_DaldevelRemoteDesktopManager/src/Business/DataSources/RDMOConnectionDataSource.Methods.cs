@@ -188,37 +188,37 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     this.IsLogged = true;
                     if (this.LoginInfo.Result == RDMOLoginResult.SubscriptionGracePeriod)
                     {
-                        DialogManager.ShowInformationMessage(MsgResources.YourRemoteDesktopManagerOnlineSubscriptionIsExpiredYouAreInGracePeriod);
+                        MessageBoxHelper.Show(MsgResources.YourRemoteDesktopManagerOnlineSubscriptionIsExpiredYouAreInGracePeriod);
                     }
                     break;
                 // Data source and subscription problems end the connection attempt. User account
                 // problems below throw a retry exception instead.
                 case RDMOLoginResult.InvalidDataSource:
-                    DialogManager.ShowErrorMessage(MsgResources.InvalidOrDeletedDataSource, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.InvalidOrDeletedDataSource, null, null);
                     throw new UserCancelConnectionException();
                 case RDMOLoginResult.DataSourceDisabled:
-                    DialogManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerOnlineDataSourceIsDisabled);
+                    Managers.UIManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerOnlineDataSourceIsDisabled);
                     throw new UserCancelConnectionException();
                 case RDMOLoginResult.InvalidSubscription:
-                    DialogManager.ShowErrorMessage(MsgResources.TheCurrentDataSourceSubscriptionIsInvalid, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.TheCurrentDataSourceSubscriptionIsInvalid, null, null);
                     throw new UserCancelConnectionException();
                 case RDMOLoginResult.TooManyUsers:
-                    DialogManager.ShowErrorMessage(MsgResources.TooManyUsersConfiguredForTheCurrentRemoteDesktopManagerOnlineSubscription, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.TooManyUsersConfiguredForTheCurrentRemoteDesktopManagerOnlineSubscription, null, null);
                     throw new UserCancelConnectionException();
                 case RDMOLoginResult.SubscriptionExpired:
-                    DialogManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerOnlineDataSourceSubscriptionIsExpiredOnlyTheOwnerCanConnect);
+                    Managers.UIManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerOnlineDataSourceSubscriptionIsExpiredOnlyTheOwnerCanConnect);
                     throw new UserCancelConnectionException();
                 case RDMOLoginResult.UserDisabled:
-                    DialogManager.ShowErrorMessage(MsgResources.TheUserIsDisabled, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.TheUserIsDisabled, null, null);
                     throw new ActionFailedRetryException();
                 case RDMOLoginResult.UserNotFound:
-                    DialogManager.ShowErrorMessage(MsgResources.TheUserIsNotFound, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.TheUserIsNotFound, null, null);
                     throw new ActionFailedRetryException();
                 case RDMOLoginResult.UserLocked:
-                    DialogManager.ShowErrorMessage(MsgResources.TheUserIsLocked, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.TheUserIsLocked, null, null);
                     throw new ActionFailedRetryException();
                 case RDMOLoginResult.UserNotApproved:
-                    DialogManager.ShowErrorMessage(MsgResources.TheUserIsNotApproved, null, null);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.TheUserIsNotApproved, null, null);
                     throw new ActionFailedRetryException();
             }
 
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return this.LoginInfo;
                 }
 
-                DialogManager.ShowErrorMessage(MsgResources.InvalidApplicationPassword, null, null);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.InvalidApplicationPassword, null, null);
                 this.IsLogged = false;
                 this.LoginInfo = LoginFailed();
                 return this.LoginInfo;

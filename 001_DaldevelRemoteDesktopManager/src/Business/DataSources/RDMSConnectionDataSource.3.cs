@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (!IsWindowsAuthenticationAllowed())
             {
-                Managers.MessageManager.ShowErrorMessage(MsgResources.WindowsAuthenticationIsDisabled);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.WindowsAuthenticationIsDisabled);
                 throw new UserCancelConnectionException();
             }
 
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // thrown.
             if (!IsWindowsAuthenticationAllowed())
             {
-                Managers.MessageManager.ShowErrorMessage(MsgResources.WindowsAuthenticationIsDisabled);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.WindowsAuthenticationIsDisabled);
                 UserCancelled = true;
                 return ServerLoginResult.ServerOffline;
             }

@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // skipped for them.
                     if (LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.SuccessfullButGracePeriod)
                     {
-                        MessageManager.ShowWarning(MsgResources.YourRemoteDesktopManagerServerSubscriptionIsExpiredYouAreInGracePeriod);
+                        Managers.UIManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerServerSubscriptionIsExpiredYouAreInGracePeriod);
                     }
                     else
                     {

@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // thrown to the caller.
             if (result.Result != 1)
             {
-                MessageManager.ShowErrorMessage(MsgResources.UnableToSaveToDo, (string)result, null);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveToDo, (string)result, null);
             }
         }
 

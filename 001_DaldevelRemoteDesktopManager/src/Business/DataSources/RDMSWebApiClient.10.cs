@@ -1,7 +1,6 @@
 using Daldevel.IdentityModel.Client;
 using Daldevel.IdentityModel.Methods;
 using Daldevel.Platform.Exceptions;
-using Daldevel.RemoteDesktopManager.Business.AppConfigurationManager;
 using Daldevel.RemoteDesktopManager.Business.Connections;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Business.Twilio.Model;
@@ -22,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public BaseResultEntity SaveTodo(TodoEntity todo)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.Execute<SaveInfoEntity>(() =>
 				{
@@ -33,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveUser(UserEntity user, SaveUserElement saveElement)
         {
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
@@ -51,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public BaseResultEntity SaveUserRoamingSetting(UserRoamingSettingModel roamingSetting)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
@@ -62,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public BaseResultEntity SaveUserSettings(string xml)
         {
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
@@ -78,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public BaseResultEntity SendValidationCodeEmail()
 		{
-            using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("SecretServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+            using (DebugStopwatch ts = DebugStopwatchManager.Create("SecretServer", true, ProfilerLevel.Web))
             {
 				this.PrepareLogin();
 
@@ -91,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public BaseResultEntity SendValidationCodeEmail(string receipient, string secretKey)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("SecretServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("SecretServer", true, ProfilerLevel.Web))
 			{
 				this.PrepareLogin();
 
@@ -104,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public BaseResultEntity SendValidationCodeEmail(Guid userID, string receipient, string secretKey)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("SecretServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("SecretServer", true, ProfilerLevel.Web))
 			{
 				this.PrepareLogin();
 
@@ -121,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public Message SendValidationCodeSms()
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("SecretServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("SecretServer", true, ProfilerLevel.Web))
 			{
 				this.PrepareLogin();
 
@@ -134,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public Message SendValidationCodeSms(string receipient, string secretKey)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("SecretServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("SecretServer", true, ProfilerLevel.Web))
 			{
 				this.PrepareLogin();
 
@@ -147,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public Message SendValidationCodeSms(Guid userID, string receipient, string secretKey)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("SecretServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("SecretServer", true, ProfilerLevel.Web))
 			{
 				this.PrepareLogin();
 
@@ -160,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public ServerUserType[] SupportedServerUserTypes()
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.UpdateInfoMultipleData(() =>
 				{
@@ -177,7 +176,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public bool TouchProxy()
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 
 				if (canGetWebClient)
@@ -204,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public void UnlockAccessRequest(Guid id)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				this.Update(() =>
 				{
@@ -219,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public BaseResultEntity UnlockUsers(string[] users)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{
@@ -230,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public void UpdateAccessRequestStatus(Guid id, AccessRequestStatus status)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				this.Update(() =>
 				{
@@ -245,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public ConnectionHandbookPage UpdateConnectionHandbookPage(ConnectionHandbookPage connectionHandbookPage)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.UpdateInfoData(() =>
 				{
@@ -260,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public BaseResultEntity UpdateConnectionHandbookPageSummaries(ConnectionHandbookPageSummary[] summaries)
 		{
-			using (DebugStopwatch ts = DebugStopwatchManager.Create(Messages.GetMessage("WebServer"), AppConfiguration.Environment.EnableProfiler, AppConfiguration.Environment.ProfilerLevel))
+			using (DebugStopwatch ts = DebugStopwatchManager.Create("WebServer", true, ProfilerLevel.Web))
 			{
 				return this.Execute<BaseResultEntity>(() =>
 				{

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // The stopwatch is disposed when the using block exits, so the timing covers the whole
             // wrapped call, including any exception that escapes it.
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                     {
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveConnectionOverride(ConnectionOverrideInfoEntity connectionOverride)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public BaseResultEntity SaveConnections(ConnectionInfoEntity[] connectionInfos)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveDataSourceSettings(DataSourceSettingsEntity dataSourceSettings)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public BaseResultEntity SaveGroupInfo(string originalName, GroupInfoEntity groupInfo)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveLicenses(DataSourceLicense[] licenses)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 // License, license user, repository role and repository user saves are typed as
                 // InfoDataEntity<SaveResult>, unlike the SaveInfoEntity or BaseResultEntity used
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveLicenseUsers(LicenseAssignmentEntity[] licenseAssigment)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public BaseResultEntity SavePermissions(DataSourcePermissionModel model)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveRepository(RepositoryEntity repository)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveRepositoryRoles(Guid repositoryId, RepositoryAssignmentEntity[] rolesAssigment)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public BaseResultEntity SaveRepositoryUsers(Guid repositoryId, RepositoryAssignmentEntity[] usersAssigment)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public BaseResultEntity SaveRole(RoleEntity role, SaveRoleElement saveElement)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public BaseResultEntity SaveRoleAssignments(Guid roleId, RoleAssignment[] assignments)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public BaseResultEntity SaveSecurityGroupsAssignments(Guid securityGroupId, SecurityGroupAssignment[] assigments)
         {
-            using (var stopwatch = DebugStopwatchManager.Create(StopwatchLogger.ApiWrapper, false, ProfilerLevel.Client))
+            using (var stopwatch = DebugStopwatchManager.Create("ApiWrapper", false, ProfilerLevel.Client))
             {
                 return Update(() =>
                 {

@@ -834,7 +834,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             catch (Exception ex)
             {
                 this.Parent.LogError(ex);
-                MessageManager.ErrorBox(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
+                MessageBoxHelper.Error(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
                 return false;
             }
         }
@@ -1268,7 +1268,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                         this.SQLServerDataSource.Rollback(dbTransaction);
                         this.Parent.LogError(ex);
 
-                        MessageManager.ErrorBox(MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
+                        MessageBoxHelper.Error(MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
                         return SaveDataRowResult.Nothing;
                     }
 
@@ -1981,7 +1981,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                             dbTransaction.Rollback();
                         }
 
-                        return MessageManager.YesNoBox(string.Format(MsgResources.ASqlServerLoginExistsForThisUserDoWantTodeleteSqlLoginX, user.UserSecurity.Name));
+                        return Managers.UIManager.ShowConfirmationMessage(string.Format(MsgResources.ASqlServerLoginExistsForThisUserDoWantTodeleteSqlLoginX, user.UserSecurity.Name));
                     }
                 }
             }
@@ -1989,7 +1989,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 if (se.ContainsEx(new int[] { 15151 }))
                 {
-                    MessageManager.WarningBox(string.Format(MsgResources.LoginForUserWillNotBeDeleted, user.UserSecurity.Name, Common.LinkForUserDatabaseAccess));
+                    Managers.UIManager.ShowWarningMessage(string.Format(MsgResources.LoginForUserWillNotBeDeleted, user.UserSecurity.Name, Common.LinkForUserDatabaseAccess));
                     return false;
                 }
                 else
@@ -2026,7 +2026,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 if (user.UserSecurity.ServerUserType != ServerUserType.Builtin)
                 {
-                    MessageManager.InformationBox(MsgResources.ThePasswordCantBeSetBecauseLoginAlreadyExistsButCreated);
+                    MessageBoxHelper.Show(MsgResources.ThePasswordCantBeSetBecauseLoginAlreadyExistsButCreated);
                 }
             }
 

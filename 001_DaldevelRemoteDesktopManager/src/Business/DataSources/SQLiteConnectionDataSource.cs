@@ -73,7 +73,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 			{
 				var message = string.Format(MsgResources.TheFileXAlreadyExistsInTheDestinationFolderWhatWillYouDoWithIt, Path.GetFileName(Source));
 
-				if (MessageBox.ShowYesNo(null, message, MsgResources.OverwriteTheFile, MsgResources.SkipTheFile) == DialogResult.Yes)
+				if (Kernel.UIService.ShowYesNoCancelMessage(null, message, MsgResources.OverwriteTheFile, MsgResources.SkipTheFile) == System.Windows.Forms.DialogResult.Yes)
 				{
 					overWrite = true;
 				}
@@ -143,7 +143,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 			{
 				if (this.AlwaysAskForPassword && StringUtils.IsNullOrEmpty(this.ConnectionPassword))
 				{
-					MessageBox.CloseWaitDialog();
+					Managers.UIManager.HideWaitProgress();
 
 					// Loops until a password opens the file or the user cancels; only an empty
 					// validation result ends the loop, so a wrong password re-prompts
@@ -173,11 +173,11 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 						// development mode; otherwise the user sees just the generic message.
 						if (ApplicationManager.Logger.IsDebugLevel(DebugLevel.FullDebug) || ApplicationInfo.IsDevelopmentMode)
 						{
-							MessageBox.ShowErrorMessage(MsgResources.TheDatabasePasswordIsInvalid + EnvironmentUtils.NewLine + EnvironmentUtils.NewLine + databaseValidationInformation);
+							MessageBoxHelper.ShowErrorMessage(MsgResources.TheDatabasePasswordIsInvalid + EnvironmentUtils.NewLine + EnvironmentUtils.NewLine + databaseValidationInformation);
 						}
 						else
 						{
-							MessageBox.ShowErrorMessage(MsgResources.TheDatabasePasswordIsInvalid);
+							MessageBoxHelper.ShowErrorMessage(MsgResources.TheDatabasePasswordIsInvalid);
 						}
 					}
 				}
@@ -476,7 +476,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 			catch (Exception exception)
 			{
 				this.Rollback(transaction);
-				MessageBox.ShowErrorMessage(exception.ToString());
+				MessageBoxHelper.ShowErrorMessage(exception.ToString());
 				result = false;
 			}
 			finally
@@ -631,13 +631,13 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 		{
 			if (string.IsNullOrEmpty(this.Database))
 			{
-				MessageBox.ShowErrorMessage(MsgResources.TheDatabaseFilenameIsRequired);
+				MessageBoxHelper.ShowErrorMessage(MsgResources.TheDatabaseFilenameIsRequired);
 				return false;
 			}
 
 			if (SQLiteHelper.DatabaseExists(this.Database, this.ConnectionString))
 			{
-				MessageBox.ShowSimpleIconError(MsgResources.DatabaseAlreadyExists);
+				MessageBoxHelper.ShowErrorMessage(MsgResources.DatabaseAlreadyExists);
 				return false;
 			}
 
@@ -666,7 +666,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 			}
 
 			LogManager.LogError(e);
-			MessageBox.ShowSimpleIconError(MsgResources.UnableToCreateDatabaseCrLfCrLf + e.Message);
+			MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToCreateDatabaseCrLfCrLf + e.Message);
 			return false;
 		}
 	}

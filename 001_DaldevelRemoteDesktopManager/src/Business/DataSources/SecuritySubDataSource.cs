@@ -1134,7 +1134,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 default:
                     return;
                 case SaveDataRowResult.None:
-                    DialogManager.ShowErrorMessage(MsgResources.UnableToSaveRole);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveRole);
                     return;
                 case SaveDataRowResult.Add:
                     LogManager.LogRoleAdded(role);
@@ -1161,7 +1161,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else
             {
-                DialogManager.ShowErrorMessage(MsgResources.UnableToSaveUser);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveUser);
             }
         }
     }
