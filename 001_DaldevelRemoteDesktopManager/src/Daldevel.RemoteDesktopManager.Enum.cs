@@ -240,7 +240,21 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Failed = False,
         Failure = False,
-        None = False
+        None = False,
+        Error = False,
+        Nothing = False,
+        Add = Inserted,
+        Insert = Inserted,
+        New = Inserted,
+        Update = Updated,
+        Modified = Updated,
+        // Results that the security and licence saves give besides those above.
+        Success,
+        Successful = Success,
+        Ok = Success,
+        FailedBecauseAlreadyExists,
+        AlreadySaved,
+        ResetPassword
     }
 
     [AngularModelGenerator]

@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // The stopwatch is created first, so the logged time includes creating and opening the
             // connection as well as running the command.
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 // A connection of its own is opened and disposed here; use the transaction
                 // overloads when the statement must join other work.
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public int ExecuteNonQuery(string sql, IDbTransaction dbTransaction, IDbDataParameter[] parameters, int commandTimeout = -1)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 // No connection is opened here: the command runs on the transaction's connection,
                 // which the caller opens, commits and disposes.
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public int ExecuteNonQuery(string sql, IDbConnection dbConnection, IDbDataParameter[] parameters, int commandTimeout = -1)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 // The caller's connection is used as given and must already be open; it is not
                 // disposed here.
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public virtual IDataReader ExecuteReader(string sql, IDbConnection dbConnection, IDbDataParameter[] parameters)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbCommand = this.CreateDbCommand(sql, dbConnection, parameters))
                 {
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public virtual IDataReader ExecuteReader(string sql, IDbTransaction dbTransaction, IDbDataParameter[] parameters = null)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbCommand = this.CreateDbCommand(sql, dbTransaction, parameters))
                 {
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public T ExecuteScalar<T>(string sql, IDbTransaction dbTransaction, IDbDataParameter[] parameters)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbCommand = this.CreateDbCommand(sql, dbTransaction, parameters))
                 {
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public virtual T ExecuteScalar<T>(string sql, IDbDataParameter[] parameters)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbConnection = this.CreateDbConnection())
                 {
@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public T ExecuteScalar<T>(string sql, IDbConnection dbConnection, IDbDataParameter[] parameters)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbCommand = this.CreateDbCommand(sql, dbConnection, parameters))
                 {
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public int ExecuteScalar(string sql, IDbTransaction dbTransaction, IDbDataParameter[] parameters)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbCommand = this.CreateDbCommand(sql, dbTransaction, parameters))
                 {
@@ -258,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public int ExecuteScalar(string sql, IDbDataParameter[] parameters)
         {
-            using (var debug = DebugStopwatchManager.Create(this.FormatLogSQL(sql)))
+            using (var debug = DebugStopwatchManager.Create(FormatLogSQL(sql)))
             {
                 using (var dbConnection = this.CreateDbConnection())
                 {

@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public string[] GetDataStrings(string sql, IDbDataParameter[] parameters)
         {
-            using (DebugStopwatchManager.Create(this.FormatLogSQL(sql), true, ProfilerLevel.Data))
+            using (DebugStopwatchManager.Create(FormatLogSQL(sql), true, ProfilerLevel.Data))
             using (var connection = CreateDbConnection())
             {
                 // The connection is opened explicitly before the command is created, and the using

@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         this.AddParameter(dbCommand, "@Id", 1);
                         this.PrepareDbCommand(dbCommand);
 
-                        using (DebugStopwatchManager.Create(this.FormatLogSQL(dbCommand.CommandText), true, ProfilerLevel.Deeper))
+                        using (DebugStopwatchManager.Create(FormatLogSQL(dbCommand.CommandText), true, ProfilerLevel.Deeper))
                         using (var reader = dbCommand.ExecuteReader())
                         {
                             this.FillConnectionsFromReader_104(reader, dbInfos);

@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Each call is wrapped in a DebugStopwatch scope so the elapsed time is recorded under
             // its own message when the using block exits, including when the call throws.
-            using (DebugStopwatch.Create(Messages.GetDatabaseBackupLogsInfoTracking, true))
+            using (DebugStopwatchManager.Create("GetDatabaseBackupLogsInfoTracking", true))
             {
 
                 return UpdateInfoMultipleData(() => WebClient.GetDatabaseBackupLogs(backupLogId));
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public DataSourceInfoEntity GetDataSourceInfo()
         {
-            using (DebugStopwatch.Create(Messages.GetDataSourceInfoTracking, true))
+            using (DebugStopwatchManager.Create("GetDataSourceInfoTracking", true))
             {
                 var result = Update(() => WebClient.GetDataSourceInfo());
 
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public DataSourcePermissionModel GetDataSourcePermissions()
         {
-            using (DebugStopwatch.Create(Messages.SecurityPermissionsTracking, true))
+            using (DebugStopwatchManager.Create("SecurityPermissionsTracking", true))
             {
                 var resultPermissions = Update(() => WebClient.GetDataSourcePermissions());
 
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public DataSourceSettingHistoryEntity[] GetDataSourceSettingHistories()
         {
-            using (DebugStopwatch.Create(Messages.GetDataSourceSettingHistoriesTracking, true))
+            using (DebugStopwatchManager.Create("GetDataSourceSettingHistoriesTracking", true))
             {
 
                 return UpdateInfoMultipleData(() => WebClient.GetDataSourceSettingHistories());
@@ -68,7 +68,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public string GetDataSourceSettingHistoryData(int historyData)
         {
-            using (DebugStopwatch.Create(Messages.GetDataSourceSettingHistoryDataTracking, true))
+            using (DebugStopwatchManager.Create("GetDataSourceSettingHistoryDataTracking", true))
             {
 
                 return UpdateInfoData(() => WebClient.GetDataSourceSettingHistoryData(historyData));
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public Daldevel.Server.ApiWrapper.Models.Gateway.Gateway[] GetDaldevelGateways()
         {
-            using (DebugStopwatch.Create(Messages.GetDaldevelGatewaysTracking, true))
+            using (DebugStopwatchManager.Create("GetDaldevelGatewaysTracking", true))
             {
                 return UpdateInfoMultipleData(() => WebClient.GetDaldevelGateways());
             }
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public DuoDevice[] GetDuoDevices(string username)
         {
-            using (DebugStopwatch.Create(Messages.GetDuoDevicesTracking, true))
+            using (DebugStopwatchManager.Create("GetDuoDevicesTracking", true))
             {
                 // The route that takes the user name in the body is tried first; any exception, of
                 // any kind, falls back to the older route with the name in the path, so a failure
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public DataSourceSettings GetEditDataSourceSettings()
         {
-            using (DebugStopwatch.Create(Messages.GetEditDataSourceSettingsTracking, true))
+            using (DebugStopwatchManager.Create("GetEditDataSourceSettingsTracking", true))
             {
                 return UpdateInfoData(() => WebClient.GetDataSourceSettings(true));
             }
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public string GetEmbeddedAttachment(string connectionID, PrivateAttachmentType privateAttachmentType, bool officeCacheSync)
         {
-            using (DebugStopwatch.Create(Messages.GetEmbeddedAttachmentTracking, true))
+            using (DebugStopwatchManager.Create("GetEmbeddedAttachmentTracking", true))
             {
                 // The attachment type is sent by its name.
                 return this.UpdateInfoData(() => WebClient.GetEmbeddedAttachment(connectionID, privateAttachmentType.ToString(), officeCacheSync));
@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public bool GetForcePublicIPValidation()
         {
-            using (DebugStopwatch.Create(Messages.GettingForcePublicIP, true))
+            using (DebugStopwatchManager.Create("GettingForcePublicIP", true))
             {
 
                 return UpdateInfoData(() => WebClient.GetForcePublicIPValidation());
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public Daldevel.Server.ApiWrapper.Models.Gateway.Gateway GetGateway(Guid gatewayId)
         {
-            using (DebugStopwatch.Create(Messages.GetGatewayTracking, true))
+            using (DebugStopwatchManager.Create("GetGatewayTracking", true))
             {
                 return UpdateInfoData(() => WebClient.GetGateway(gatewayId));
             }
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public GroupInfoHistoryEntity[] GetGroupInfoHistories(Guid groupInfoID)
         {
-            using (DebugStopwatch.Create(Messages.GetGroupInfoHistoriesTracking, true))
+            using (DebugStopwatchManager.Create("GetGroupInfoHistoriesTracking", true))
             {
                 // Only the history list is returned here; each entry's content is read separately
                 // through GetGroupInfoHistoryData.
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public string GetGroupInfoHistoryData(int historyID)
         {
-            using (DebugStopwatch.Create(Messages.GetGroupInfoHistoryDataTracking, true))
+            using (DebugStopwatchManager.Create("GetGroupInfoHistoryDataTracking", true))
             {
                 // The history id is an int here while GetGroupInfoHistories takes a Guid for the
                 // group, so the two ids are not interchangeable.
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public GroupInfoEntity[] GetGroupInfos()
         {
-            using (DebugStopwatch.Create(Messages.GetGroupInfosTracking, true))
+            using (DebugStopwatchManager.Create("GetGroupInfosTracking", true))
             {
                 return UpdateInfoMultipleData(() => WebClient.GetGroupInfos());
             }
@@ -167,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public GroupInfoEntity[] GetGroupInfosByUserInfoId(Guid userInfoId)
         {
-            using (DebugStopwatch.Create(Messages.GetGroupInfosByUserInfoIdTracking, true))
+            using (DebugStopwatchManager.Create("GetGroupInfosByUserInfoIdTracking", true))
             {
 
                 // Same call as GetGroupInfos, narrowed to the groups of one user.
@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public string[] GetGroupNames()
         {
-            using (DebugStopwatch.Create(Messages.GetGroupNamesTracking, true))
+            using (DebugStopwatchManager.Create("GetGroupNamesTracking", true))
             {
                 return UpdateInfoMultipleData(() => WebClient.GetGroupNames());
             }
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public ConnectionHandbookPage[] GetHandbookPagesWithDataFilter(string filter)
         {
-            using (DebugStopwatch.Create(Messages.GetHandbookPagesWithDataFilterTracking, true))
+            using (DebugStopwatchManager.Create("GetHandbookPagesWithDataFilterTracking", true))
             {
                 // The server's advertised capability picks the call: servers flagged
                 // SupportsSearchHandbookPagesAPI get the search, others the older filter. ServerInfo
@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public ConnectionHistoryEntity[] GetHistory(Guid connectionID)
         {
-            using (DebugStopwatch.Create(Messages.GetHistoryTracking, true))
+            using (DebugStopwatchManager.Create("GetHistoryTracking", true))
             {
 
                 return UpdateInfoMultipleData(() => WebClient.GetHistory(connectionID));
@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public ConnectionHistoryEntity[] GetHistoryDeleted(Guid repositoryID)
         {
-            using (DebugStopwatch.Create(Messages.GetHistoryDeletedTracking, true))
+            using (DebugStopwatchManager.Create("GetHistoryDeletedTracking", true))
             {
 
                 return UpdateInfoMultipleData(() => WebClient.GetHistoryDeleted(repositoryID));
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public ConnectionStateInformationDetail GetLockEdit(Guid connectionID)
         {
-            using (DebugStopwatch.Create(Messages.GetLockEditTracking, true))
+            using (DebugStopwatchManager.Create("GetLockEditTracking", true))
             {
 
                 // The lock state is only read here; this call does not itself take or release the

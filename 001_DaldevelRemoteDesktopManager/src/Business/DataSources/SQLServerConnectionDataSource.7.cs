@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return;
 			}
-			using IDbConnection dbConnection = this.CreateDbConnection(null);
+			using IDbConnection dbConnection = this.CreateDbConnection();
 			this.OpenConnection(dbConnection);
 			// The reader runs inside a read-uncommitted transaction that is committed only after
 			// every batch has been sent; an exception before Commit leaves the transaction
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var versions = new Dictionary<string, int>();
             var databaseUpToDate = true;
 
-            using (var connection = CreateDbConnection(null))
+            using (var connection = CreateDbConnection())
             {
                 OpenConnection(connection);
 

@@ -292,7 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return this.isDatabaseAdministrator.Value;
                 }
 
-                using (IDbConnection dbConnection = SQLServerDataSource.CreateDbConnection(null))
+                using (IDbConnection dbConnection = SQLServerDataSource.CreateDbConnection())
                 {
                     try
                     {
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return false;
                 if (this.isSystemAdministrator != null) return this.isSystemAdministrator.Value;
 
-                using (var dbConnection = SQLServerDataSource.CreateDbConnection(null))
+                using (var dbConnection = SQLServerDataSource.CreateDbConnection())
                 {
                     try
                     {
@@ -544,7 +544,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 cs = new CustomSecurity();
             bool serverLogin = !cs.ContainedDatabaseUser && userEntity.UserSecurity.ServerUserType == ServerUserType.SSAuthentication;
 
-            using (IDbConnection dbConnection = sqlSource.CreateDbConnection(null))
+            using (IDbConnection dbConnection = sqlSource.CreateDbConnection())
             {
                 SQLServerDataSource.OpenConnection(dbConnection);
 
@@ -715,7 +715,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 string userName = GetUserName(user, null);
 
-                using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+                using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection())
                 {
                     this.SQLServerDataSource.OpenConnection(dbConnection);
                     using (IDbTransaction dbTransaction = dbConnection.BeginTransaction())
@@ -841,7 +841,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public void FixReadOnlyUserDBGrants()
         {
-            using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 this.SQLServerDataSource.OpenConnection(dbConnection);
 
@@ -916,7 +916,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             string sql = "SELECT [ID], [PasswordHash], [PasswordSalt], [ServerUserType], [PasswordFormat] FROM [UserInfo] WHERE [Username] = @Username AND ([ServerUserType]<>@ServerUserType or [ServerUserType] is null)";
 
-            using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 try
                 {
@@ -1240,7 +1240,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
         public override SaveDataRowResult UnlockUsers(string[] users)
         {
-            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 this.SQLServerDataSource.OpenConnection(secDbConnection);
 
@@ -1296,7 +1296,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 }
             }
 
-            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 try
                 {
@@ -1571,7 +1571,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                     this.SQLServerDataSource.CreateParameter("username", (object)username ?? DBNull.Value)
                 };
 
-                using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection(null))
+                using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection())
                 {
                     try
                     {

@@ -949,7 +949,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return false;
             }
-            using (var dbconnection = this.DataSource.CreateDbConnection(null))
+            using (var dbconnection = this.DataSource.CreateDbConnection())
             {
                 dbconnection.Open();
                 // The history delete and the cleanup run in one transaction, so a failure in
@@ -983,7 +983,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return false;
             }
-            using (var dbconnection = this.DataSource.CreateDbConnection(null))
+            using (var dbconnection = this.DataSource.CreateDbConnection())
             {
                 dbconnection.Open();
                 var dbtransaction = dbconnection.BeginTransaction();
