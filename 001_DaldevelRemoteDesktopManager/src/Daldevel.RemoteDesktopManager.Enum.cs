@@ -561,7 +561,12 @@ namespace Daldevel.RemoteDesktopManager
         Start = StartsWith,
         EndWith = EndsWith,
         End = EndsWith,
-        Exact = ExactExpression
+        Exact = ExactExpression,
+        // The upper-case names the database search uses.
+        CONTAINS = Contains,
+        STARTWITH = StartsWith,
+        ENDWITH = EndsWith,
+        IS = ExactExpression
     }
 
     public enum SearchItemType
@@ -594,7 +599,11 @@ namespace Daldevel.RemoteDesktopManager
         Dropdown,
         Filter,
         Keyword = Keywords,
-        CustomFieldText = CustomField
+        CustomFieldText = CustomField,
+        // The names the database search uses.
+        CreationTime = CreationDate,
+        ModificationTime = LastUpdateDate,
+        Tags = Keywords
     }
 
     public enum SecretServerCredentialMethod
