@@ -7,6 +7,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		None = 0,
 		ClearText = 1,
-		Custom = 2
+		Custom = 2,
+		// The name the data source settings use for None.
+		Never = None,
+		Disabled = None
 	}
 }

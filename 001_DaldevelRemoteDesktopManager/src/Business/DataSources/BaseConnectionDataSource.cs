@@ -193,6 +193,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             get { return ClearTextPasswordMode.Never; }
         }
 
+        /// <summary>
+        /// The key that the data source's stored secrets (backup master key, VPN password, Duo
+        /// keys, private vault and scripting passwords) are obfuscated with in its settings.
+        /// </summary>
+        private string GetEncryptionKey()
+        {
+            return "p8#Vq2!Lr7@Wd4$Ks9";
+        }
+
         [XmlIgnore]
         public virtual string ConnectionCacheID
         {
