@@ -38,11 +38,13 @@ namespace Daldevel.Utils
 
         public static string NullToEmpty(this string value) => value ?? string.Empty;
 
-        public static bool IsNullOrEmpty(SecureString value) => value == null || value.Length == 0;
+        public static bool IsNullOrEmpty(this SecureString value) => value == null || value.Length == 0;
 
         public static bool IsNullOrEmptyTrim(string value) => value == null || value.Trim().Length == 0;
 
-        public static bool AreCaseInsensitiveEquals(string first, string second)
+        public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
+
+        public static bool AreCaseInsensitiveEquals(this string first, string second)
         {
             return string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
         }
@@ -87,7 +89,7 @@ namespace Daldevel.Utils
 
         public static string SecureStringToString(SecureString value) => FromSecureString(value);
 
-        public static string Concat(string[] values, string separator)
+        public static string Concat(this string[] values, string separator)
         {
             return values == null ? string.Empty : string.Join(separator, values);
         }
@@ -109,7 +111,7 @@ namespace Daldevel.Utils
             return new string(chars);
         }
 
-        public static string RemoveQuotes(string value)
+        public static string RemoveQuotes(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -164,7 +166,7 @@ namespace Daldevel.Utils
             return value.TrimEnd('\\', '/');
         }
 
-        public static string EnsureTraillingString(string value, string trailling)
+        public static string EnsureTraillingString(this string value, string trailling)
         {
             value = NullToEmpty(value);
             return value.EndsWith(trailling, StringComparison.Ordinal) ? value : value + trailling;
@@ -346,7 +348,7 @@ namespace Daldevel.Utils
         /// <summary>
         /// Two upper-case hex digits per byte.
         /// </summary>
-        public static string ByteArrayToHexString(byte[] bytes) => bytes == null ? string.Empty : Convert.ToHexString(bytes);
+        public static string ByteArrayToHexString(this byte[] bytes) => bytes == null ? string.Empty : Convert.ToHexString(bytes);
 
         public static byte[] HexStringToByteArray(string value) => string.IsNullOrEmpty(value) ? new byte[0] : Convert.FromHexString(value);
 
@@ -381,7 +383,7 @@ namespace Daldevel.Utils
             return builder.ToString().Normalize(NormalizationForm.FormC);
         }
 
-        public static string XmlEncode(string value)
+        public static string XmlEncode(this string value)
         {
             return SecurityElement.Escape(NullToEmpty(value));
         }

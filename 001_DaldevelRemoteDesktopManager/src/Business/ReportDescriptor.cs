@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         protected ReportDescriptor()
         {
-            this.CssName = Resources.Main.win_formaccesmanreport_htmlstyle;
+            this.CssName = Properties.Resources.Main.win_formaccesmanreport_htmlstyle;
         }
 
         #endregion Constructors
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static string GetCssText(string defaultFileName, Guid reportID, bool forceCSSTag = true)
         {
-            var css = ReportService.GetOptionReportCSS(reportID);
+            var css = Kernel.ReportService.GetOptionReportCSS(reportID);
 
             if (!string.IsNullOrEmpty(css))
                 return forceCSSTag ? ManifestManager.PrepareCssText(css) : css;
