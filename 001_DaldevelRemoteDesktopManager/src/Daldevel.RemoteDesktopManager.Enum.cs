@@ -240,7 +240,21 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Failed = False,
         Failure = False,
-        None = False
+        None = False,
+        Error = False,
+        Nothing = False,
+        Add = Inserted,
+        Insert = Inserted,
+        New = Inserted,
+        Update = Updated,
+        Modified = Updated,
+        // Results that the security and licence saves give besides those above.
+        Success,
+        Successful = Success,
+        Ok = Success,
+        FailedBecauseAlreadyExists,
+        AlreadySaved,
+        ResetPassword
     }
 
     [AngularModelGenerator]
@@ -547,7 +561,12 @@ namespace Daldevel.RemoteDesktopManager
         Start = StartsWith,
         EndWith = EndsWith,
         End = EndsWith,
-        Exact = ExactExpression
+        Exact = ExactExpression,
+        // The upper-case names the database search uses.
+        CONTAINS = Contains,
+        STARTWITH = StartsWith,
+        ENDWITH = EndsWith,
+        IS = ExactExpression
     }
 
     public enum SearchItemType
@@ -580,7 +599,11 @@ namespace Daldevel.RemoteDesktopManager
         Dropdown,
         Filter,
         Keyword = Keywords,
-        CustomFieldText = CustomField
+        CustomFieldText = CustomField,
+        // The names the database search uses.
+        CreationTime = CreationDate,
+        ModificationTime = LastUpdateDate,
+        Tags = Keywords
     }
 
     public enum SecretServerCredentialMethod

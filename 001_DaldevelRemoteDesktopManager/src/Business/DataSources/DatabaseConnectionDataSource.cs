@@ -9,6 +9,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Utils;
 
 using RemoteDesktopManager.Business.Shared.Managers;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public abstract partial class DatabaseConnectionDataSource : BaseConnectionDataSource, IDatabaseConnectionDataSource, IDatabaseUpdater
@@ -403,7 +404,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // A silent upgrade shows no success message.
             if (silent) return;
-            DialogManager.Message(Properties.MsgResources.DatabaseUpgradeSuccessful);
+            MessageBoxHelper.Show(Properties.MsgResources.DatabaseUpgradeSuccessful);
         }
 
         public override void Assign(BaseConnectionDataSource dataSource)
