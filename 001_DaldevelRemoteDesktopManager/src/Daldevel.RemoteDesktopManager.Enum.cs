@@ -940,6 +940,8 @@ namespace Daldevel.RemoteDesktopManager
         Undefined = Default,
         Standard = Default,
         Enhanced = Offline,
+        None = Default,
+        Clone = Offline,
     }
 
     [Flags]

@@ -11,5 +11,6 @@ namespace Daldevel.RemoteDesktopManager
 		Url = 3,
 		// Names the callers use for the members above, and the members they add.
 		FilePath = Link,
+		EmbeddedInBlob = EmbeddedInConnection,
 	}
 }

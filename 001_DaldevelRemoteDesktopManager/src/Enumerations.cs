@@ -244,7 +244,10 @@ namespace Daldevel.RemoteDesktopManager
 		SetToNew,
 		NoAction = None,
 		Create = Add,
-		Deleted = Delete
+		Deleted = Delete,
+		Added = Add,
+		Edited = Edit,
+		Created = Add,
 	}
 
 	public enum OfflineEngineType
@@ -296,12 +299,17 @@ namespace Daldevel.RemoteDesktopManager
 		StrictOffline = ReadOnly,
 		Offline = ReadOnly,
 		WriteOnlyOffline = ReadWrite,
-		WhenDSConnectionFailed = Cache
+		WhenDSConnectionFailed = Cache,
+		Forced = Cache,
+		SynchronizeOnline = ReadWrite,
 	}
 	public enum OfflineSecurity
 	{
 		Default = 0,
-		Enhanced
+		Enhanced,
+		// Names the callers use for the members above, and the members they add.
+		Machine = Default,
+		Password = Enhanced,
 	}
 	public enum OneDriveType
 	{

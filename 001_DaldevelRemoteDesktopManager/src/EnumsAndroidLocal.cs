@@ -1150,7 +1150,17 @@ namespace Daldevel.RemoteDesktopManager
         ConnectionDeleted,
         ConnectionShortcutAdded,
         ConnectionShortcutDeleted,
-        MacroScriptTool
+        MacroScriptTool,
+        // Names the callers use for the members above, and the members they add.
+        ClosedConnection = ConnectionClosed,
+        OpenedConnection = ConnectionOpened,
+        VpnClosed = VPNClosed,
+        VpnOpened = VPNOpened,
+        MacroScriptPlaying = MacroScriptTool,
+        MacroScriptToolExecuted = MacroScriptTool,
+        CredentialEntry = ConnectionInformation,
+        Connection = ConnectionOpened,
+        Disconnection = ConnectionClosed,
     }
 
     public enum LogConnectionType

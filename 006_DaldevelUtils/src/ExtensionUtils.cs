@@ -87,5 +87,11 @@ namespace Daldevel.Utils
         /// The items in consecutive groups of at most size items, in order.
         /// </summary>
         public static IEnumerable<IEnumerable<T>> Batch<T>(this IEnumerable<T> items, int size) => items.Chunk(size);
+
+        /// <summary>
+        /// Sets the value of the key, adding the key when the dictionary does not hold it yet.
+        /// </summary>
+        public static void AddOrUpdate<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value) => dictionary[key] = value;
     }
+
 }

@@ -321,7 +321,7 @@ namespace Daldevel.Utils
         /// A hash that stays the same from one run to the next (FNV-1a over the UTF-16 code units),
         /// unlike string.GetHashCode.
         /// </summary>
-        public static int GetHashCode32(string value)
+        public static int GetHashCode32(this string value)
         {
             unchecked
             {

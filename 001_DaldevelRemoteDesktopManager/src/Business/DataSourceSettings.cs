@@ -523,6 +523,41 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(0)]
         public int AutoLockTimeOut { get; set; }
 
+        // Whether switching offline locks the application: the first when the data source can
+        // go offline, the second on every switch.
+        [DefaultValue(DefaultBoolean.Default)]
+        public DefaultBoolean AutoLockGoOfflineIfAvailable { get; set; }
+
+        [DefaultValue(DefaultBoolean.Default)]
+        public DefaultBoolean AutoLockOnGoOffline { get; set; }
+
+        [DefaultValue(false)]
+        public bool PromptForTwoFactorBeforeGoingOffline { get; set; }
+
+        /// <summary>
+        /// The largest document, in MB, whose data the offline cache keeps.
+        /// </summary>
+        [DefaultValue(0)]
+        public int OfflineModeDocumentSyncMaximumFileSize { get; set; }
+
+        /// <summary>
+        /// The data source keeps the security of the versions before roles and permissions.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool UseLegacySecurity { get; set; }
+
+        /// <summary>
+        /// The licence serials registered in the data source.
+        /// </summary>
+        public DataSourceLicense[] Licenses { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowDatasourcePasswordVariable { get; set; }
+
+        [DefaultValue(RiskyEvents.None)]
+        public RiskyEvents RiskyEvents { get; set; }
+
+
         [DefaultValue(false)]
         public bool CheckMaximalVersion { get; set; }
 

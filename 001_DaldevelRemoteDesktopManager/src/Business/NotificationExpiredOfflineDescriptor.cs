@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return null;
                 }
 
-                DateTime? expiration = dataSource.OfflineEngine.GetExpirationDate();
+                DateTime? expiration = dataSource.OfflineEngine.GetOfflineExpiration();
 
                 if (expiration.HasValue)
                 {
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // one built above is dropped.
             if (notif != null && dataSource.IsOffline)
             {
-                expiration = dataSource.OfflineEngine.GetExpirationDate();
+                expiration = dataSource.OfflineEngine.GetOfflineExpiration();
 
                 if (expiration.HasValue)
                 {

@@ -13,6 +13,12 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable, XmlSerializerAssembly("Core.XmlSerializers")]
     public class OfflineData
     {
+        /// <summary>
+        /// The end of the name of the files these records are written to.
+        /// </summary>
+        public const string FileExtension = "offlinedata";
+
+
         public OfflineData()
         {
         }

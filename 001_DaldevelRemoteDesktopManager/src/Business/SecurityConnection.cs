@@ -75,7 +75,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(AllowOffline.Default)]
         public AllowOffline AllowOffline { get; set; }
 
+        /// <summary>
+        /// Whether the documents under this entry are kept in the offline cache.
+        /// </summary>
+        [DefaultValue(SynchronizeDocumentToOfflineMode.Default)]
+        public SynchronizeDocumentToOfflineMode SynchronizeDocumentToOfflineMode { get; set; }
+
         [DefaultValue(CheckOutMode.Default)]
+
         public CheckOutMode CheckOutMode { get; set; }
 
         [DefaultValue(CredentialInheritedMode.Default)]

@@ -49,6 +49,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string OfflineHash { get; set; }
         public string OfflineUser { get; set; }
 
+        /// <summary>
+        /// The user and the security groups kept for offline use.
+        /// </summary>
+        public Entities.UserEntity OfflineUserEntity { get; set; }
+
+        public Entities.GroupInfoEntity[] AllGroupInfos { get; set; }
+
+
         public Repository[] Repositories { get; set; }
 
         public List<string> SecurityValues { get; set; }

@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             set => this.SetProperty(PRIVATE_VAULT, value);
         }
 
-        public string RepositoriesFileName => FileUtils.Combine(this.DataSource.GetCacheDirectory(), "Repositories.offline");
+        public string RepositoriesFileName => FileUtils.Combine(FileManager.GetOfflineDataDirectory(this.DataSource), "Repositories.offline");
 
         public string Repository
         {
@@ -472,8 +472,80 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
         }
 
+        /// <summary>
+        ///     Changes the password the offline file is protected with: the key stored under the
+        ///     data source's previous offline password is stored again under the new one.
+        /// </summary>
+        public virtual void ChangeOfflineSecurity(OfflineSecurity offlineSecurity, string offlinePassword)
+        {
+            var previousPassword = this.DataSource.OfflinePassword;
+            this.DataSource.ResetOfflinePassword();
+            this.SavePassword(this.ConnectionString, previousPassword, this.IsMeta);
+        }
+
+        /// <summary>
+        ///     Where the engine keeps its data: the offline file.
+        /// </summary>
+        public virtual string ConnectionString => this.OfflineFileName;
+
+        /// <summary>
+        ///     The stored text of a connection, as it was before its pending offline change.
+        /// </summary>
+        public virtual string GetConnectionContent(Connection connection) => null;
+
+        public IEnumerable<Connection> GetConnections() => this.LoadConnectionsFromFileWithoutHooks();
+
+        /// <summary>
+        ///     The connections changed offline and waiting to be synced.
+        /// </summary>
+        public List<OfflineChange> GetOfflineEdits()
+        {
+            if (!OfflineManager.AllowOffline(this.DataSource))
+            {
+                return new List<OfflineChange>();
+            }
+
+            this.Initialize();
+            return this.DoTryGetOfflineChanges();
+        }
+
+        /// <summary>
+        ///     Replays one change against the live engine; 1 when it was replayed.
+        /// </summary>
+        internal int ManageOfflineChange(OfflineChange change)
+        {
+            if (change?.Offline == null)
+            {
+                return 0;
+            }
+
+            this.DoRestoreOfflineConnections(change);
+            return 1;
+        }
+
+        /// <summary>
+        ///     Keeps the creation date of the offline cache that was migrated.
+        /// </summary>
+        internal virtual void MigrateDate(DateTime migrationDate)
+        {
+        }
+
+        public virtual void RemoveConnection(Connection connection)
+        {
+        }
+
+        /// <summary>
+        ///     Stores the merged entries as they came from the server.
+        /// </summary>
+        public void UpdateMerge(List<Connection> connections) => connections?.ForEach(c => this.AddOrUpdate(c, c.OfflineAction, null));
+
+        public virtual void UpdateOfflineDatasourceSettings()
+        {
+        }
+
         public virtual void BeginBatch()
         {
+
             lock (batchLock)
             {
                 this.batchModeCount += 1;

@@ -249,11 +249,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
+		public string DataSourceName => this.DataSource?.Name;
+
 		public BaseConnectionDataSource DataSource
 		{
 			get
 			{
 				BaseConnectionDataSource dataSource;
+
 				// The engine holds its data source only weakly; once it is collected, it is looked
 				// up again by ID, then as a hub user vault, and the weak reference is refreshed on
 				// success. Callers must handle null when neither lookup matches.
@@ -711,6 +714,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return this.sharedTemplates;
 			}
 		}
+
+		/// <summary>
+		/// Rebuilds the template list from the entries the engine holds.
+		/// </summary>
+		public void LoadTemplates(bool keepCurrent)
+		{
+			if (!keepCurrent)
+			{
+				this.Templates.Clear();
+			}
+
+			foreach (Connection template in this.Connections.Where(x => x.IsTemplate && !this.Templates.Contains(x)))
+			{
+				this.Templates.Add(template);
+			}
+		}
+
 
 		public UserEntity User
 		{

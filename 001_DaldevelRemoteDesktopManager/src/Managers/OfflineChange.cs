@@ -148,7 +148,40 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
+		/// <summary>
+		/// The name of the data source the change was made in, and whether it is its private vault.
+		/// </summary>
+		public string DataSource
+		{
+			get;
+			set;
+		}
+
+		public bool PrivateVaultMode
+		{
+			get;
+			set;
+		}
+
+		/// <summary>
+		/// A change sent as a command split in steps: the row that begins a command, the step, the
+		/// node it applies to, and whether it starts the command or the creation of a profile.
+		/// </summary>
+		public const int BeginNewCommandSplitted = 0;
+
+		public int Row { get; set; }
+
+		public int CommandStep { get; set; }
+
+		public string DataSourceNodeId { get; set; }
+
+		public bool IsStartChange { get; set; }
+
+		public bool StartbyProfileCreationCommand { get; set; }
+
+
 		public string RepositoryName
+
 		{
 			get
 			{

@@ -13,6 +13,7 @@ using Daldevel.RemoteDesktopManager.SSWebService101;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.Utils;
+using RemoteDesktopManager.Business.Shared.Managers;
 using File = System.IO.File;
 using Task = System.Threading.Tasks.Task;
 
@@ -24,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         public static void ChangeOfflineSecurity(OfflineSecurity offlineSecurity, string offlinePassword, bool promptForPassword)
         {
-            LoadingFormManager.Title = $"{MsgResources.ConfiguringOfflineDataSecuritySettings}...";
+            WaitProgressManager.ShowWaitProgress($"{MsgResources.ConfiguringOfflineDataSecuritySettings}...");
             try
             {
                 // List of engine to reinitialize 
@@ -106,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             finally
             {
-                LoadingFormManager.Clear();
+                WaitProgressManager.HideWaitProgress();
             }
         }
 
@@ -133,16 +134,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void ClearAllOfflineFiles()
         {
-            LoadingFormManager.Title = MsgResources.ClearingOfflineData;
+            WaitProgressManager.ShowWaitProgress(MsgResources.ClearingOfflineData);
             try
             {
                 // Only sources whose IsConnected is exactly true are cleared; false and null are
                 // skipped.
-                DataSourceManager.DataSources.Where(s => s.IsConnected == true).ToList().ForEach(ClearOfflineFile);
+                DataSourceManager.DataSources.Where(s => s.IsLogged == true).ToList().ForEach(ClearOfflineFile);
             }
             finally
             {
-                LoadingFormManager.Clear();
+                WaitProgressManager.HideWaitProgress();
             }
         }
 
@@ -152,8 +153,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (dataSource == null)
                 return true;
 
-            Daldevel.RemoteDesktopManager.Business.LogManager.LogDebug(string.Format("ClearCache on {0} _{1}", dataSource.Name, dataSource.DataSourceType), DebugLevel.Information);
-            var fileToRemoveLater = GetOfflineFilePath(dataSource.OfflineEngine);
+            LogManager.LogDebug(string.Format("ClearCache on {0} _{1}", dataSource.Name, dataSource.DataSourceType), DebugLevel.Information);
+            var fileToRemoveLater = GetOfflineFileName(dataSource.OfflineEngine);
 
             // Not exist, it's the happy path nothing to do
             if (!File.Exists(fileToRemoveLater))
@@ -255,14 +256,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             try
             {
-                LoadingFormManager.Title = MsgResources.SavingOfflineFile;
+                WaitProgressManager.ShowWaitProgress(MsgResources.SavingOfflineFile);
                 // Pending queue items are processed with the second argument true before the
                 // saving title is cleared.
                 ProcessQueue(_mergeQueue, true);
             }
             finally
             {
-                LoadingFormManager.Clear();
+                WaitProgressManager.HideWaitProgress();
             }
         }
 
@@ -337,7 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch (Exception ex)
             {
-                Daldevel.RemoteDesktopManager.Business.LogManager.LogError(ex);
+                LogManager.LogError(ex);
                 return new DataSourceSettings();
             }
         }
@@ -347,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Works on a clone so that the caller's repository ID is not changed.
             dataSource = dataSource.Clone();
             dataSource.RepositoryID = RepositoryManager.DefaultRepositoryID.ToString();
-            return GetOfflineEngine(dataSource.Engine, true);
+            return GetOrCreateOfflineEngine(dataSource.Engine, true);
         }
 
         public static List<OfflineChange> GetOfflineEdits(ConnectionEngine engine)
@@ -396,9 +397,48 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return changes;
         }
 
-        public static BaseOfflineEngine GetOfflineEngine(ConnectionEngine engine)
+        private static void Report(string message, Action<string> report)
         {
-            return GetOfflineEngine(engine, false);
+            LogManager.LogDebug(message, DebugLevel.Information);
+            report?.Invoke(message);
+        }
+
+        private static void LogError(Exception ex, Action<string> report)
+        {
+            LogManager.LogDebug(ex);
+            report?.Invoke(ex.Message);
+        }
+
+        /// <summary>
+        /// An engine whose offline security is changed: its data source, connection string and
+        /// password, whether it stays in the list, and whether it is a cached repository's clone.
+        /// </summary>
+        private class OfflineArgs
+        {
+            public OfflineArgs(BaseConnectionDataSource dataSource, string connectionString, SecureString password, bool isActive, bool isRepository)
+            {
+                DataSource = dataSource;
+                ConnectionString = connectionString;
+                Password = password;
+                IsActive = isActive;
+                IsRepository = isRepository;
+            }
+
+            public BaseConnectionDataSource DataSource { get; }
+
+            public string ConnectionString { get; }
+
+            public SecureString Password { get; }
+
+            public bool IsActive { get; }
+
+            public bool IsRepository { get; }
+        }
+
+        public static BaseOfflineEngine GetOfflineEngine(ConnectionEngine engine)
+
+        {
+            return GetOrCreateOfflineEngine(engine, false);
         }
 
         public static SynchronizeDocumentToOfflineMode GetSynchronizeDocumentToOfflineMode(ConnectionEngine engine, Connection connection)

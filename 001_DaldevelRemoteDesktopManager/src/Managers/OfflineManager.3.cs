@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
-            var dataSource = Engine;
+            var dataSource = ConnectionManager.DataSource;
             var engine = dataSource?.Engine;
 
             if (engine == null)
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // Going offline happens only after the user confirms the question.
-            if (MessageBox.Question(MsgResources.UnableToConnectGoOffline))
+            if (Kernel.UIService.ShowConfirmationMessage(MsgResources.UnableToConnectGoOffline))
             {
                 GoOffline(engine, true);
 
@@ -64,7 +64,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
             
             return false;
         }
+        /// <summary>
+        /// While the data source is online, the rights the server gives now are stored in its
+        /// offline copy, where LoadSecurity reads them.
+        /// </summary>
+        private static void PrepareSecurity(BaseConnectionDataSource dataSource)
+        {
+            if (!dataSource.IsOffline && dataSource.IsLogged && dataSource.OfflineEngine != null)
+            {
+                dataSource.OfflineEngine.SecurityInfoObject = SecurityManager.GetOfflineSecurityInfo();
+            }
+        }
+
         public static bool HasEngine(BaseConnectionDataSource dataSource)
+
         {
             return dataSource?.OfflineEngine?.Exists ?? false;
         }
@@ -87,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             PrepareSecurity(dataSource);
 
-            var securityInfo = GetSecurity(dataSource);
+            var securityInfo = GetSecurityInfo(dataSource);
 
             if (securityInfo == null)
             {
@@ -309,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 foreach (var connection in item.Connections)
                 {
-                    offlineEngine.AddOrUpdate(connection, null, null);
+                    offlineEngine.AddOrUpdate(connection, OfflineAction.None, null);
                 }
             }
 
@@ -319,7 +332,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool OfflineFileExists(BaseOfflineEngine offlineEngine)
         {
-            return File.Exists(OfflineFileName(offlineEngine));
+            return File.Exists(GetOfflineFileName(offlineEngine));
         }
 
         public static string OfflineFileName(BaseConnectionDataSource dataSource)
@@ -327,7 +340,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (dataSource == null)
                 return null;
             
-            return OfflineFileName(dataSource.OfflineEngine);
+            return GetOfflineFileName(dataSource.OfflineEngine);
         }
 
         /// <summary>
@@ -342,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!AllowOffline(dataSource, OfflineMode.CustomOffline, true))
                 return 0;
 
-            return FileUtils.GetFileSize(OfflineFileName(dataSource.OfflineEngine));
+            return FileUtils.GetFileSize(GetOfflineFileName(dataSource.OfflineEngine));
         }
     }
 }

@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         var expirationDate = expirationDays < 1 ? DateTime.Now.AddYears(1) : DateTime.Now.AddDays(expirationDays);
                         // In debug mode only, a setting of exactly 0 overrides the one-year
                         // default with four minutes. Negative values still get a year.
-                        if (DebugManager.IsDebugMode)
+                        if (SystemUtils.IsDebug)
                         {
                             if (expirationDays == 0)
                             {
@@ -305,7 +305,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        private static bool IsCurrentEngineClosing(BaseConnectionDataSource dataSource) => dataSource.IsDisposed;
+
+        /// <summary>
+        /// Writes the cache ID, version and metadata of the data source's cache to its offline
+        /// file, with the date the offline copy expires.
+        /// </summary>
+        private static void UpdateOfflineConnectionCache(BaseConnectionDataSource dataSource, string cacheID, byte[] version, DateTime expirationDate)
+        {
+            InitializeDataSource(dataSource, cacheID, version, DateTime.Now);
+            dataSource.OfflineEngine.DoSetOfflineExpiration(expirationDate);
+        }
+
         private static Connection LoadConnection(Connection connection, BaseConnectionDataSource dataSource)
+
         {
             if (connection == null)
             {
@@ -338,9 +351,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // References are removed before Clear and the offline-state update, so those run with
             // the engine already detached.
-            engine.RemoveReferences();
+            engine.Reset();
             Clear(null, true);
-            OfflineStateManager.UpdateOfflineState(false);
+            ConnectionManager.DataSource.IsOffline = false;
         }
 
         private static BaseOfflineEngine GetOrCreateOfflineEngine(ConnectionEngine engine, bool isMetaEngine = false)

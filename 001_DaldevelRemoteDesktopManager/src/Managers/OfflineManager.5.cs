@@ -8,12 +8,39 @@ using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Offline.Changelog.ProcessResult;
 using Daldevel.RemoteDesktopManager.DataSources.VirtualDataSources;
 using Daldevel.Utils;
+using RemoteDesktopManager.Business.Shared.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
     public static partial class OfflineManager
     {
+        /// <summary>
+        /// The folder where the connection logs written while offline wait to be sent.
+        /// </summary>
+        private static string OfflineDataFolder => Path.Combine(FileManager.OfflineDataDirectory, "Logs");
+
+        /// <summary>
+        /// A data source whose offline profile is to be synced, queued for the offline thread.
+        /// </summary>
+        private class CallWithDelayItem
+        {
+            public BaseConnectionDataSource DataSource { get; set; }
+
+            public bool StartByProfileCreationCommand { get; set; }
+        }
+
+        private static void SynchRefreshOrStartOfflineProfile(IGrouping<BaseConnectionDataSource, CallWithDelayItem> group, bool refresh)
+        {
+            OfflineManager_OfflineSave(group.Key);
+        }
+
+        private static void FlushToDiskProfileData(this List<CallWithDelayItem> items)
+        {
+            items.Select(x => x.DataSource).Distinct().ForEach(x => x.OfflineEngine.SaveConnections());
+        }
+
         private static SecurityInfo GetSecurityInfo(BaseConnectionDataSource dataSource)
+
         {
             if (dataSource == null)
                 return null;
@@ -35,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Only the working private vault that is not its own parent counts; when the working
             // source is the parent itself, saving is allowed.
-            if(dataSource == VirtualDataSourceManager.PrivateVaultWorkingDataSource && VirtualDataSourceManager.PrivateVaultWorkingDataSource.PrivateVaultParentDataSource != dataSource)
+            if(dataSource == PrivateConnectionManager.PrivateDataSource && PrivateConnectionManager.PrivateDataSource.PrivateVaultParentDataSource != dataSource)
             {
                 LogManager.LogDebug(DebugStopwatchManager.IndentMessage("Offline profile is private vault: cannot save"), DebugLevel.Debug);
                 return true;
@@ -108,31 +135,31 @@ namespace Daldevel.RemoteDesktopManager.Managers
             switch (offlineData.LogType)
             {
                 case LogConnectionInfoType.ClosedConnection:
-                    LogManager.LogConnectionClosed(ToLogConnectionInfo(offlineData), false);
+                    LogManager.LogConnectionClosed(ConvertToConnectionClosedInfo(offlineData), false);
                     break;
                 case LogConnectionInfoType.OpenedConnection:
-                    LogManager.LogConnectionOpened(ToLogConnectionInfo(offlineData), false);
+                    LogManager.LogConnectionOpened(ConvertToConnectionOpenedInfo(offlineData), false);
                     break;
                 case LogConnectionInfoType.VpnClosed:
-                    LogManager.LogVPNClosed(ToLogConnectionInfo(offlineData));
+                    LogManager.LogVPNClosed(ConvertToVPNClosedInfo(offlineData));
                     break;
                 case LogConnectionInfoType.VpnOpened:
-                    LogManager.LogVPNOpened(ToLogConnectionInfo(offlineData));
+                    LogManager.LogVPNOpened(ConvertToVPNOpenedInfo(offlineData));
                     break;
                 case LogConnectionInfoType.MacroScriptPlaying:
-                    LogManager.LogMacroScriptToolExecution(ToLogConnectionInfo(offlineData));
+                    LogManager.LogMacroScriptToolExecution(ConvertToMacroScriptToolExecutionInfo(offlineData));
                     break;
                 case LogConnectionInfoType.CredentialsSentToPlugin:
                     LogManager.LogCredentialsSentToPlugin(offlineData.Connection, false);
                     break;
                 case LogConnectionInfoType.CredentialEntry:
-                    LogManager.LogConnectionInformation(ToLogConnectionInfo(offlineData), false);
+                    LogManager.LogConnectionInformation(ConvertToConnectionInformationInfo(offlineData), false);
                     break;
             }
 
             // The file is removed only after its entry was logged, so a crash before this point
             // replays it again on the next pass.
-            RemoveTempFileFromUniqueFolder(file);
+            DeleteFile(file);
         }
 
         private static void CallWithDelayRoutine(BlockingQueue<CallWithDelayItem> blockingQueue, bool lastIteration = false)
@@ -159,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         var groups = queueItems.Where(x => x.StartByProfileCreationCommand).GroupBy(x => x.DataSource).ToList();
 
                         // Split using parallel execution
-                        if (ApplicationSettingsManager.Default.DisableOfflineMultiThread == false)
+                        if (ApplicationSettings.Current.DisableOfflineMultiThread == false)
                         {
                             // Each data-source group is synced on its own thread, so work for
                             // different data sources can overlap while items of one group stay
@@ -254,11 +281,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The timestamp uses day before month; the per-call counter keeps names unique
             // when two logs are saved in the same millisecond.
             string filename = $"{DateTime.Now.ToString("yyyy-dd-MM-HH-mm-ss-fff").Replace(":", "-")}_{_logFileCounter}_{OfflineData.FileExtension}";
-            filename = Path.Combine(Defaults.OfflineDataFolder, filename);
+            filename = Path.Combine(OfflineDataFolder, filename);
             _logFileCounter++;
 
-            if (Directory.Exists(Defaults.OfflineDataFolder) == false)
-                Directory.CreateDirectory(Defaults.OfflineDataFolder);
+            if (Directory.Exists(OfflineDataFolder) == false)
+                Directory.CreateDirectory(OfflineDataFolder);
             
             UnsafeEncryptionManager.SaveObjectToEncryptedFile(filename, offlineData, Path.GetFileName(filename));
         }

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     return;
                 }
-                ConnectionOfflineStats stats = engine.OfflineEngine.Stats;
+                OfflineStats stats = engine.OfflineEngine.Stats;
                 // Group-database entries are left out, so DocumentCount counts plain documents
                 // only.
                 Connection[] array = engine.Documents.Where((Connection x) => x.InternalConnectionType != GroupDatabaseConnectionTypeDescriptor.TypeName).ToArray();
@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     return;
                 }
-                if (ProfilerManager.IsEnabled(ProfilerLevel.Debug))
+                if (Kernel.ProfileService.IsProfilerLevel(ProfilerLevel.Debug))
                 {
                     BusinessManager.ProfilerService.LogDebug(String.Format("{0}", GetOfflineStatusDescription(engine)), ProfilerLevel.Debug, true);
                     BusinessManager.ProfilerService.LogDebug(String.Format("DocumentSyncMaximumFileSize: {0} {1}", engine.DataSourceSettings.OfflineModeDocumentSyncMaximumFileSize, Properties.UIResources.lblMB), ProfilerLevel.Debug, true);
@@ -57,8 +57,67 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// A document is kept in the offline cache when its synchronization mode allows it and it
+        /// is within the data source's size limit; it is then counted and queued for the merge.
+        /// </summary>
+        private static void AddOfflineDocument(ConnectionEngine engine, OfflineStats stats, List<Connection> documentsToMerge, Connection document)
+        {
+            var documentSyncMode = GetSynchronizeDocumentToOfflineMode(engine, document);
+            if (documentSyncMode != SynchronizeDocumentToOfflineMode.Synchronize && documentSyncMode != SynchronizeDocumentToOfflineMode.Unknown)
+            {
+                return;
+            }
+
+            if ((decimal)document.Document.Size / (1024 * 1024) > engine.DataSourceSettings.OfflineModeDocumentSyncMaximumFileSize)
+            {
+                return;
+            }
+
+            stats.DocumentOfflineCount++;
+            stats.DocumentOfflineTotalBytes += document.Document.Size;
+            documentsToMerge.Add(document);
+        }
+
+        private static string GetOfflineStatusDescription(ConnectionEngine engine)
+        {
+            return $"{engine.DataSourceName}: offline {(engine.DataSource.IsOffline ? "on" : "off")}, cache {engine.DataSource.ConnectionCacheID}";
+        }
+
+        private static void UpdateOfflineDocument(BaseOfflineEngine offlineEngine, Connection document)
+        {
+            offlineEngine.AddOrUpdate(document, OfflineAction.None, null);
+        }
+
+        /// <summary>
+        /// Once stored offline, a merged document no longer keeps its data in memory.
+        /// </summary>
+        private static void ReleaseMergedDocument(Connection document)
+        {
+            document.Document.EmbeddedData = null;
+        }
+
+        /// <summary>
+        /// The documents fetched from the server for one engine, to be merged into its offline cache.
+        /// </summary>
+        private class OfflineMergeData
+        {
+            public ConnectionEngine engine;
+
+            public Connection[] connections;
+        }
+
+        /// <summary>
+        /// The user overrides that won a conflict, kept while they are written back.
+        /// </summary>
+        private static class OfflineSyncState
+        {
+            public static string TemporaryConnectionOverride { get; set; }
+        }
+
+        /// <summary>
         /// Restores the offline private vault only when its cache ID changed while offline.
         /// </summary>
+
         private static void RevertPrivateVaultOfflineRollback(OfflineRollback rollback)
         {
             if (rollback != null && !CompareCacheID(rollback.PrivateVaultCacheIDOriginal, rollback.PrivateVaultCacheID))
@@ -69,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // the user chooses; otherwise the offline copy wins without asking.
                 if (!CompareCacheID(prvCacheID, rollback.PrivateVaultCacheIDOriginal))
                 {
-                    overridePrivateConnection = WindowManager.ShowOverrideConflict(Properties.MsgResources.YouHavePrivateVaultChangesInBothOfflineAndOnlineWouldYouLikeToOverrideYourOnlineChangesWithTheOfflineChanges) == OverrideConflictResult.Override;
+                    overridePrivateConnection = Kernel.UIService.ShowConfirmationMessage(Properties.MsgResources.YouHavePrivateVaultChangesInBothOfflineAndOnlineWouldYouLikeToOverrideYourOnlineChangesWithTheOfflineChanges);
                 }
                 if (overridePrivateConnection)
                 {
@@ -104,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     Boolean overrideUserOverride = true;
                     if (!CompareCacheID(currentOverridesHashString, rollback.UserOverridesHashOriginal))
                     {
-                        overrideUserOverride = (WindowManager.ShowOverrideConflict(Properties.MsgResources.YouHaveUserOverridesChangesInBothOfflineAndOnlineWouldYouLikeToOverrideYourOnlineChangesWithTheOfflineChanges) == OverrideConflictResult.Override);
+                        overrideUserOverride = (Kernel.UIService.ShowConfirmationMessage(Properties.MsgResources.YouHaveUserOverridesChangesInBothOfflineAndOnlineWouldYouLikeToOverrideYourOnlineChangesWithTheOfflineChanges));
                     }
 
                     // Whichever side wins is kept in TemporaryConnectionOverride before the store
@@ -115,14 +174,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         // The winning hash is passed twice, so the offline store records it as
                         // both the current and the original value.
-                        offlineEngine.UpdateConnectionOverrides(rollback.UserOverrides, rollback.UserOverridesHash, rollback.UserOverridesHash);
+                        offlineEngine.SetOfflineSecurityInfo(rollback.UserOverrides, rollback.UserOverridesHash, rollback.UserOverridesHash);
                         // Only the offline side is written back to the server; when online wins,
                         // only the offline store is updated to match.
                         rollback.Engine.DataSource.SaveConnectionOverrides(OfflineSyncState.TemporaryConnectionOverride);
                     }
                     else
                     {
-                        offlineEngine.UpdateConnectionOverrides(str, currentOverridesHashString, currentOverridesHashString);
+                        offlineEngine.SetOfflineSecurityInfo(str, currentOverridesHashString, currentOverridesHashString);
                     }
                 }
             }
@@ -183,7 +242,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        /// <summary>
+        /// The times and the comment that every log rebuilt from an offline record carries over.
+        /// </summary>
+        private static void ConvertConnectionLogBase(OfflineData data, LogAuditInfo log)
+        {
+            log.StartDateTime = data.StartDateTime;
+            log.StartDateTimeUtc = data.StartDateTimeUtc;
+            log.EndDateTime = data.EndDateTime;
+            log.EndDateTimeUtc = data.EndDateTimeUtc;
+            log.Comment = data.Comment;
+            log.IsOffline = true;
+        }
+
         private static LogConnectionClosedInfo ConvertToConnectionClosedInfo(OfflineData data)
+
         {
             // The constructor already takes ActiveTime; the nullable is written again below only
             // when it has a value.
@@ -255,27 +328,27 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static OfflineData Convert(LogCredentialsSentToPluginInfo info)
         {
-            return Convert(info, LogConnectionInfoType.CredentialsSentToPlugin);
+            return DataFromLogEntry(info, LogConnectionInfoType.CredentialsSentToPlugin);
         }
 
         private static OfflineData Convert(LogVPNOpenedInfo info)
         {
-            return Convert(info, LogConnectionInfoType.VPNOpened);
+            return DataFromLogEntry(info, LogConnectionInfoType.VPNOpened);
         }
 
         private static OfflineData Convert(LogMacroScriptToolExecutionInfo info)
         {
-            return Convert(info, LogConnectionInfoType.MacroScriptToolExecuted);
+            return DataFromLogEntry(info, LogConnectionInfoType.MacroScriptToolExecuted);
         }
 
         private static OfflineData Convert(LogConnectionInformationInfo info)
         {
-            return Convert(info, LogConnectionInfoType.ConnectionInformation);
+            return DataFromLogEntry(info, LogConnectionInfoType.ConnectionInformation);
         }
 
         private static OfflineData Convert(LogVPNClosedInfo info)
         {
-            return Convert(info, LogConnectionInfoType.VPNClosed);
+            return DataFromLogEntry(info, LogConnectionInfoType.VPNClosed);
         }
     }
 }

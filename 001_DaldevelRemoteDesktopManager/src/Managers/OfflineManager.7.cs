@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 offlineData.ConnectionID = entry.Connection.ID.ToString();
             }
 
-            SetCommonLogProperties(entry, offlineData);
+            ToOfflineData(entry, offlineData);
 
             offlineData.RepositoryID = entry.RepositoryID;
             offlineData.DataSourceID = entry.DataSourceID;
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         LoadSecurity(dataSource);
 
-                        if (OptionService.Options.OfflineSecurity == DataSourceOfflineSecurity.RequirePassword)
+                        if (OptionService.Options.OfflineSecurity == OfflineSecurity.Password)
                         {
                             if (OptionService.Options.PromptForOfflineAccess)
                             {
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                     SecureString offlinePwd;
                                     // A false result here means the prompt was dismissed, so the
                                     // method returns without counting a failed attempt.
-                                    if (VerifyOfflinePassword(out offlinePwd) == false)
+                                    if (GetOfflinePassword(out offlinePwd) == false)
                                     {
                                         return;
                                     }
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                         if (dataSource.Security.IsOfflinePasswordValidationSupported)
                         {
-                            if (dataSource.Security.ValidateOfflinePassword(GetLocalCacheEncryptionPassword(dataSource)) == false)
+                            if (dataSource.Security.ValidateOfflinePassword(GetSecurityInfo(dataSource)) == false)
                             {
                                 dataSource.UserCancelled = true;
                                 refresh = false;
@@ -264,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     if (refresh)
                     {
-                        ConnectionService.RefreshConnections(null);
+                        ConnectionService.RefreshConnections((ConnectionEngine)null);
                         UIService.RefreshNavigationToolbar();
                     }
                 }
@@ -277,7 +277,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        /// <summary>
+        /// After the tenth wrong offline password the user is told, and the switch to offline is
+        /// abandoned.
+        /// </summary>
+        private static void OnOfflinePasswordAttemptsExceeded()
+        {
+            UIService.ShowErrorMessage(Properties.MsgResources.TheOfflinePasswordDoesNotMatch);
+        }
+
         public static void GoOnline(BaseConnectionDataSource dataSource = null)
+
         {
             if (dataSource == null)
             {
@@ -311,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             dataSource.IsGoingOnline = true;
 
             dataSource.UserCancelled = false;
-            dataSource.OfflineEngine.OfflineState.IsOffline = false;
+            dataSource.IsOffline = false;
 
             dataSource.Offline.GoOnline();
 
@@ -325,7 +335,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Saving runs on a thread-pool thread, so this method returns before the data is
             // persisted.
-            ThreadPool.QueueUserWorkItem(state => OfflineDataPersistentService.Save(state as BaseConnectionDataSource), dataSource);
+            ThreadPool.QueueUserWorkItem(state => OfflineManager_OfflineSave(state), dataSource);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Changes are grouped by engine, giving one rollback and one change list per engine so
 			// each source is synced and restored on its own.
 			Dictionary<OfflineRollback, List<OfflineChange>> rollbacks = (from blame in changes
-																		 group blame by blame.Engine).ToDictionary((IGrouping<BaseOfflineEngine, OfflineChange> blame) => new OfflineRollback(blame.First<OfflineChange>().Engine), (IGrouping<BaseOfflineEngine, OfflineChange> blame) => blame.ToList<OfflineChange>());
+																		 group blame by blame.OfflineEngine).ToDictionary((IGrouping<BaseOfflineEngine, OfflineChange> blame) => new OfflineRollback(blame.First<OfflineChange>().OfflineEngine), (IGrouping<BaseOfflineEngine, OfflineChange> blame) => blame.ToList<OfflineChange>());
 			OfflineRollback offlineRollback = rollbacks.Keys.FirstOrDefault<OfflineRollback>();
 			// With no changes the dictionary is empty, so the engine falls back to the current
 			// offline engine and a fresh rollback is made for it.
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 								// rollback and marked Error.
 								if (ArrayUtils.IsNullOrEmpty<Connection>(cachedConnections))
 								{
-									offlineRollback.AddChange(blame.Offline.Clone());
+									offlineRollback.AddChange(blame.Offline.Clone(true, true));
 									blame.Offline.OfflineAction = OfflineAction.Error;
 									return;
 								}
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 										template2.InheritanceHelper.DisableAllInheritance();
 										template2.IsPrivate = false;
 									}
-									offlineRollback.AddChange(blame.Offline.Clone());
+									offlineRollback.AddChange(blame.Offline.Clone(true, true));
 									if (blame.Offline.OfflineAction == OfflineAction.Delete)
 									{
 										template2.InheritanceObject.Name.IsInherited = false;
@@ -167,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 								{
 									// The clone is taken before any action so the rollback holds
 									// the change as it was before this attempt.
-									Connection backup = blame.Offline.Clone();
+									Connection backup = blame.Offline.Clone(true, true);
 									IEnumerable<Connection> source = from x in cachedConnections
 																	 where string.Compare(x.Name, blame.Offline.Name, true) == 0
 																	 where string.Compare(x.PathFull, blame.Offline.Group, true) == 0
@@ -178,11 +178,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									Connection connectionCache = (connection != null) ? connection : ((engineBlamed.DataSource.PrivateVaultMode == false) ? engineBlamed.Connections.FirstOrDefault((Connection x) => x.ConnectionIdentifier == blame.Offline.Guid) : null);
 									if (connectionCache != null)
 									{
-										connectionCache = Kernel.ConnectionService.DoCloneConnection(connectionCache, null, OfflineManager.DatabaseSavingNoCheckOut, engineBlamed, false, false, false);
+										connectionCache = Kernel.ConnectionService.CloneConnection(connectionCache, false);
 									}
 									if (connectionCache != null)
 									{
-										connectionCache = Kernel.ConnectionService.LoadOfflineConnection(connectionCache, engineBlamed);
+										connectionCache = OfflineManager.LoadConnection(connectionCache, engineBlamed.DataSource);
 										if (connectionCache == null)
 										{
 											backup.OfflineAction = OfflineAction.Error;
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 													{
 														blame.Offline.ID = connectionCache.ID;
 														blame.Offline.ConnectionHistory = new AdvancedCollection<ConnectionHistory>();
-														if (Kernel.ConnectionService.SaveOfflineConnection(ref blame.Offline, connectionCache, engineBlamed, true, true) == null)
+														if (OfflineManager.SaveOfflineConnection(blame.Offline, connectionCache, engineBlamed) == null)
 														{
 															offlineRollback.AddChange(backup);
 															blame.Offline.OfflineAction = OfflineAction.Error;
@@ -221,17 +221,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 															{
 																engineBlamed.LoadTemplates(false);
 															}
-															Kernel.ConnectionService.RemoveUnvalidatedConnection(blame.Offline.ID, engineBlamed);
+															Kernel.ConnectionService.RemoveConnectionByID(blame.Offline.ID, engineBlamed);
 														}
 													}
 												}
 												else
 												{
-													Connection remoteResult = Kernel.ConnectionService.DeleteConnection(connectionCache);
+													Connection remoteResult = Kernel.ConnectionService.DeleteConnection(engineBlamed.DataSource, connectionCache) ? connectionCache : null;
 													// The backup is kept for rollback unless the delete
 													// result is an Exception-typed connection, which
 													// marks the change as an error instead.
-													if (remoteResult == null || remoteResult.ConnectionType != ConnectionType.Exception)
+													if (remoteResult != null)
 													{
 														offlineRollback.AddChange(backup);
 													}
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 										// be undone.
 										backup.OfflineAction = OfflineManager.GetRollbackAction(blame.Offline.OfflineAction);
 										offlineRollback.AddChange(backup);
-										if (Kernel.ConnectionService.SaveOfflineConnection(ref blame.Offline, null, engineBlamed, true, true) == null)
+										if (OfflineManager.SaveOfflineConnection(blame.Offline, null, engineBlamed) == null)
 										{
 											offlineRollback.AddChange(backup);
 											blame.Offline.OfflineAction = OfflineAction.Error;
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						}
 						else
 						{
-							OfflineManager.GoOffline(engine.BackupFile, true);
+							OfflineManager.GoOffline(engine.ConnectionEngine, true);
 							if (!OfflineManager.IsOffline)
 							{
 								throw new UserCancelConnectionException();
@@ -290,7 +290,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						rollbacks.ForEach(delegate (KeyValuePair<OfflineRollback, List<OfflineChange>> rollback)
 						{
 							rollback.Key.DataSource.ResetOfflinePassword();
-							rollback.Key.Engine.SavePassword(rollback.Key.ConnectionString, rollback.Key.DataSource.OfflinePassword, rollback.Key.IsSharePointOnline);
+							rollback.Key.OfflineEngine.SavePassword(rollback.Key.ConnectionString, rollback.Key.DataSource.OfflinePassword, rollback.Key.IsSharePointOnline);
 							if (rollback.Key.AllowOfflineCaching == false)
 							{
 								rollback.Key.DataSource.Dispose();
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						OfflineRollback blame = rollback.Key;
 						if (blame.Engine == null)
 						{
-							blame.Engine = engine;
+							blame.Engine = engine.ConnectionEngine;
 						}
 						// errorCount ends as the largest restored count of any single rollback,
 						// not their sum.
@@ -317,7 +317,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					});
 					if (errorCount > 0)
 					{
-						MessageService.ShowErrorMessage(string.Format(MsgResources.XOfflineEditsFailedToSyncViewTheApplicationLogForMoreInformation, errorCount), null, null);
+						UIService.ShowErrorMessage(string.Format(MsgResources.XOfflineEditsFailedToSyncViewTheApplicationLogForMoreInformation, errorCount), null, null);
 					}
 				}
 				// The rollbacks are committed only when the source may synchronize online;
@@ -327,8 +327,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return true;
 				}
 				// The shared rollback is committed and disposed before the per-engine ones.
-				OfflineManager.CommitRollback(offlineRollback);
-				OfflineManager.DisposeRollback(offlineRollback);
+				offlineRollback.Commit();
+				offlineRollback.Dispose();
 				rollbacks.ForEach(delegate (KeyValuePair<OfflineRollback, List<OfflineChange>> blame)
 				{
 					blame.Key.Commit();
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						{
 							blame.Key.DataSource.AllowOfflineCaching = true;
 						});
-						Kernel.ConnectionService.RefreshConnections(null);
+						Kernel.ConnectionService.RefreshConnections((ConnectionEngine)null);
 					}
 				}
 				OfflineManager.IsSyncingChanges = false;
@@ -396,6 +396,41 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		private static void DiagnoseOfflineCache(BaseConnectionDataSource ds, bool showValidChecksumOnly)
 		{
 			UIService.ShowDiagnoseSQLiteOfflineCache(ds, showValidChecksumOnly);
+		}
+
+		/// <summary>
+		/// The action that undoes an offline change: an added entry is deleted and a deleted one
+		/// added back; an edit is undone by an edit.
+		/// </summary>
+		private static OfflineAction GetRollbackAction(OfflineAction action)
+		{
+			switch (action)
+			{
+				case OfflineAction.Add:
+					return OfflineAction.Delete;
+				case OfflineAction.Delete:
+					return OfflineAction.Add;
+				default:
+					return action;
+			}
+		}
+
+		/// <summary>
+		/// Saves an entry changed offline to its data source; null when the save failed.
+		/// </summary>
+		private static Connection SaveOfflineConnection(Connection connection, Connection original, ConnectionEngine engine)
+		{
+			try
+			{
+				connection.OfflineAction = OfflineAction.None;
+				Kernel.ConnectionService.SaveConnection(engine.DataSource, connection, original);
+				return connection;
+			}
+			catch (Exception ex)
+			{
+				LogManager.LogSilentError(ex);
+				return null;
+			}
 		}
 
 		private static bool ShowSyncOfflineChanges(List<OfflineChange> changes, bool showGoOffline)

@@ -5,6 +5,7 @@ using System.Security;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.Utils;
+using RemoteDesktopManager.Business.Shared.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Managers;
 
@@ -134,7 +135,7 @@ public static partial class OfflineManager
             return;
 
         string[] offlineDataSourceIDs = RepositoryManager.GetOfflineDataSourceIDs();
-        using (DebugStopwatch _ = DebugStopwatchManager.Create("Process all offline datasources", enabled: true,
+        using (DebugStopwatch _ = DebugStopwatchManager.Create("Process all offline datasources", start: true,
                    ProfilerLevel.Advanced))
         {
             // A failure in one data source is logged and its offline data discarded, then the loop
@@ -147,7 +148,7 @@ public static partial class OfflineManager
                 }
                 catch (Exception exception)
                 {
-                    LogManager.LogDebug(exception, warning: false, advancedLog: true);
+                    LogManager.LogDebug(exception, false, true);
                     LogManager.LogDebug(string.Format("Offline data could not be processed for data source {0}", text),
                         DebugLevel.Warning, false);
                     DiscardOfflineData(text);
@@ -157,8 +158,34 @@ public static partial class OfflineManager
     }
 
     /// <summary>
+    /// Sends the connection logs that the data source wrote while offline.
+    /// </summary>
+    private static void ProcessOfflineDataSource(string dataSourceID)
+    {
+        foreach (string file in GetOfflineDataFiles(dataSourceID))
+            ProcessLogFile(file);
+    }
+
+    private static void DiscardOfflineData(string dataSourceID)
+    {
+        foreach (string file in GetOfflineDataFiles(dataSourceID))
+            DeleteFile(file);
+    }
+
+    private static string[] GetOfflineDataFiles(string dataSourceID)
+    {
+        if (!System.IO.Directory.Exists(OfflineDataFolder))
+            return new string[0];
+
+        return System.IO.Directory.GetFiles(OfflineDataFolder, "*" + OfflineData.FileExtension)
+            .Where(file => UnsafeEncryptionManager.LoadObjectFromEncryptedFile<OfflineData>(file)?.DataSourceID == dataSourceID)
+            .ToArray();
+    }
+
+    /// <summary>
     /// Remove a connection
     /// </summary>
+
     /// <param name="connection"></param>
     public static void RemoveConnection(BaseConnectionDataSource dataSource, Connection connection)
     {
@@ -180,20 +207,20 @@ public static partial class OfflineManager
             return;
 
         if (changes != null)
-            rollback.OfflineEngine.RevertChanges(changes);
+            rollback.OfflineEngine.SetOfflineChanges(changes);
 
         // The version is reverted even when no change list is given.
-        rollback.OfflineEngine.RevertVersion(rollback.Version);
+        rollback.OfflineEngine.SetOfflineVersion(rollback.Version);
 
         // In private vault mode, private entries and user overrides are left as they are; only
         // changes and version are rolled back.
         if (rollback.Engine.DataSource.PrivateVaultMode)
             return;
 
-        rollback.OfflineEngine.RevertPrivateConnections(rollback.PrivateConnections, rollback.PrivateVaultCacheID,
+        rollback.OfflineEngine.SetOfflinePrivateVaultInfo(rollback.PrivateConnections, rollback.PrivateVaultCacheID,
             rollback.PrivateVaultCacheIDOriginal);
 
-        rollback.OfflineEngine.RevertUserOverrides(rollback.UserOverrides, rollback.UserOverridesHash,
+        rollback.OfflineEngine.SetOfflineSecurityInfo(rollback.UserOverrides, rollback.UserOverridesHash,
             rollback.UserOverridesHashOriginal);
     }
 

@@ -86,7 +86,44 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
+		/// <summary>
+		/// A request to switch a data source back online, taken off the go-online queue by the
+		/// thread the static constructor starts.
+		/// </summary>
+		private class GoOnlineArgs
+		{
+			public BaseConnectionDataSource DataSource { get; set; }
+		}
+
+		private static void GoOnlineThreadFunc(object state)
+		{
+			var queue = (BlockingQueue<GoOnlineArgs>)state;
+			while (!queue.IsStopped)
+			{
+				var args = queue.Dequeue();
+				if (args == null)
+				{
+					continue;
+				}
+
+				_isGoingOnline = true;
+				try
+				{
+					GoOnline(args.DataSource);
+				}
+				catch (Exception ex)
+				{
+					LogManager.LogSilentError(ex);
+				}
+				finally
+				{
+					_isGoingOnline = false;
+				}
+			}
+		}
+
 		// Indicates if the exporting of private connections is allowed.
+
 		public static bool AllowExport => SecurityRoleManager.HasAccess(SecurityRoleDataSourceRight.Export);
 
 		// Indicates whether the CurrentDataSource can operate offline or not.

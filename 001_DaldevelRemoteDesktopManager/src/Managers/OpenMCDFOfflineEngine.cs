@@ -409,6 +409,29 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			this.ApplyDataSourceSettings();
 		}
 
+		public override String GetConnectionContent(Connection connection) => this.GetOriginalData(connection);
+
+		public override void RemoveConnection(Connection connection) => this.DeleteConnection(connection);
+
+		public override void UpdateOfflineDatasourceSettings() => this.SaveDataSourceSettings();
+
+		internal override void MigrateDate(DateTime migrationDate) => this.SaveOfflineMetadata(migrationDate);
+
+		/// <summary>
+		/// The expiration is kept as the ticks of its local time under the Expiration name.
+		/// </summary>
+		internal override DateTime? DoGetOfflineExpiration()
+		{
+			String value = this.DoGetProperty(Expiration);
+			return Int64.TryParse(value, out var ticks) ? new DateTime(ticks) : (DateTime?)null;
+		}
+
+		internal override void DoSetOfflineExpiration(DateTime expiration)
+		{
+			this.DoSetProperty(Expiration, expiration.Ticks.ToString());
+		}
+
+
 		internal void SaveOfflineMetadata(DateTime creationTime)
 		{
 			this.SetOfflineCreationTime(creationTime);
@@ -798,7 +821,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				Offline = connection.Clone(true, true),
 				OriginalXml = this.GetOriginalData(connection),
-				OfflineEngine = this
+				OfflineEngine = this,
+				Engine = this.ConnectionEngine
+
 			};
 		}
 

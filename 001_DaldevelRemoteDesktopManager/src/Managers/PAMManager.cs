@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// administrators.
 				if (!pamCheckout.ResolvedPermissions.CanApproveCheckoutRequest)
 				{
-					MessageBox.ShowErrorMessage(MsgResources.YouDoNotHaveCheckOutPermissionsOnThisPrivilegedAccount);
+					Kernel.UIService.ShowErrorMessage(MsgResources.YouDoNotHaveCheckOutPermissionsOnThisPrivilegedAccount);
 					return;
 				}
 				
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			
 			if (nextAction == null)
 			{
-				MessageBox.ShowErrorMessage(MsgResources.PrivilegedAccountIsntAccessibleOrDoesntExist);
+				Kernel.UIService.ShowErrorMessage(MsgResources.PrivilegedAccountIsntAccessibleOrDoesntExist);
 				throw new UserCancelConnectionException();
 			}
 			// A pending request in ApproveWithoutApprover mode is handled like a fresh checkout,
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// before any prompt is shown.
 				if (nextAction.ApproverList.Count == 0)
 				{
-					MessageBox.ShowErrorMessage(MsgResources.NoApproversWereFoundForThisPrivilegedAccount);
+					Kernel.UIService.ShowErrorMessage(MsgResources.NoApproversWereFoundForThisPrivilegedAccount);
 					throw new UserCancelConnectionException();
 				}
 
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// a failed request.
 				if (pamCheckout?.Status != CheckoutStatus.Approved && pamCheckout?.Status != CheckoutStatus.Pending && pamCheckout?.Status != CheckoutStatus.Requested)
 				{
-					MessageBox.ShowErrorMessage(MsgResources.TheCheckOutRequestFailed);
+					Kernel.UIService.ShowErrorMessage(MsgResources.TheCheckOutRequestFailed);
 					throw new UserCancelConnectionException();
 				}
 
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// here, after telling the user the request was sent.
 				if (nextAction.CheckoutApprovalMode == CheckoutApprovalMode.ApproverChoose && pamCheckout?.Status != CheckoutStatus.Approved)
 				{
-					MessageBox.ShowMessage(MsgResources.YourCheckOutRequestHasBeenSent);
+					Kernel.UIService.ShowMessage(MsgResources.YourCheckOutRequestHasBeenSent);
 					throw new UserCancelConnectionException();
 				}
 
@@ -160,17 +160,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			if (nextAction != null && nextAction.NextAction == ConnectionCheckoutAction.PendingApproval && nextAction.CheckoutApprovalMode == CheckoutApprovalMode.ApproverChoose)
 			{
-				MessageBox.ShowMessage(MsgResources.YourCheckOutRequestIsStillWaitingForApproval);
+				Kernel.UIService.ShowMessage(MsgResources.YourCheckOutRequestIsStillWaitingForApproval);
 				throw new UserCancelConnectionException();
 			}
 			if (nextAction != null && nextAction.NextAction == ConnectionCheckoutAction.ErrAlreadyCheckedOut)
 			{
-				MessageBox.ShowMessage(MsgResources.PamAlreadyCheckedOut);
+				Kernel.UIService.ShowMessage(MsgResources.PamAlreadyCheckedOut);
 				throw new UserCancelConnectionException();
 			}
 			if (nextAction != null && nextAction.NextAction == ConnectionCheckoutAction.ErrPamModuleUnavailable)
 			{
-				MessageBox.ShowMessage(MsgResources.PamModuleIsNotAvailableOrLicenseIsExpired);
+				Kernel.UIService.ShowMessage(MsgResources.PamModuleIsNotAvailableOrLicenseIsExpired);
 				throw new UserCancelConnectionException();
 			}
 

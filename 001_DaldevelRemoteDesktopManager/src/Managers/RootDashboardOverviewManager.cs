@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     else
                     {
                         // When there is no expiration date, the remaining time stays zero.
-                        var exp = ds.OfflineEngine.OfflineExpirationDate();
+                        var exp = ds.OfflineEngine.GetOfflineExpiration();
                         TimeSpan remainingTime = new TimeSpan(0);
                         if (exp != null)
                             remainingTime = exp.Value - DateTime.Now;

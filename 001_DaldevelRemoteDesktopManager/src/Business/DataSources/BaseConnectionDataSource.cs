@@ -687,6 +687,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         [XmlIgnore]
         public bool IsOfflineCacheDirty { get; set; }
 
+        /// <summary>
+        /// Cleared when the meta information entry changed, so it is read again.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsMetaLoaded { get; set; }
+
+
         [XmlIgnore]
         public bool IsOfflineInitialized { get; set; }
 
