@@ -130,7 +130,29 @@ namespace Daldevel.RemoteDesktopManager
 		RDGatewayConsole,
 		SmartFolder,
 		WaykDen,
-		// Names the callers use for the members above, and the members they add.
+		CyberArkPSM,
+		CyberArkJump,
+		CyberArkDashboard,
+		BRAROVANPamDashboard,
 		Open,
+		// Names the callers use for the kinds above.
+		Unknown = Undefined,
+		FTP = Ftp,
+		SFTP = Sftp,
+		SFTPFileTransferProtocol = Sftp,
+		SCP = Scp,
+		SupRemoteSCP = Scp,
+		PuttySession = Putty,
+		PuttyTel = Putty,
+		Terminal = TerminalConsole,
+		SSHKey = TerminalConsole,
+		SSH = SSHShell,
+		RDP = RDPConfigured,
+		RDGateway = RDGatewayConsole,
+		CredentialEntry = Credential,
+		Credentials = Credential,
+		Folder = Group,
+		RootConnection = Root,
+		WebDAV = WebDav
 	}
 }
