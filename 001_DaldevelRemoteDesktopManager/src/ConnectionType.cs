@@ -153,6 +153,7 @@ namespace Daldevel.RemoteDesktopManager
 		Credentials = Credential,
 		Folder = Group,
 		RootConnection = Root,
-		WebDAV = WebDav
+		WebDAV = WebDav,
+		KeySync = Sync,
 	}
 }

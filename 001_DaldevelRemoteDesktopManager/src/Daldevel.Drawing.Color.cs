@@ -30,7 +30,13 @@ namespace Daldevel.Drawing
             return new Color(System.Drawing.Color.FromArgb(red, green, blue));
         }
 
+        public static explicit operator Color(global::Android.Graphics.Color color)
+        {
+            return new Color(System.Drawing.Color.FromArgb(color.ToArgb()));
+        }
+
         internal System.Drawing.Color ToSystemColor()
+
         {
             return color;
         }

@@ -1534,6 +1534,8 @@ namespace Daldevel.RemoteDesktopManager
         Dashboard,
 
         Other,
+        // Names the callers use for the members above, and the members they add.
+        Custom = Other,
     }
 
 

@@ -1205,12 +1205,39 @@ namespace Daldevel.RemoteDesktopManager
 		OpenWithMacro,
 		ExportReport,
 		Select,
+		// Names the callers use for the members above, and the members they add.
+		ViewPassword,
+		Inventory,
+		OpenInPopup,
+		AccessRequestApprove,
+		AccessRequestReject,
+		ApprovePamCheckout,
+		DashboardCloseWarning,
+		DashboardHideWarning,
+		DashboardRefresh,
+		DashboardSave,
+		DashboardSortChange,
+		DisplayLicenses,
+		ForceCheckinPamCheckout,
+		PrivateVaultManage,
+		ReportsManage,
+		SettingsActivationManage,
+		TemporaryAccessRequestManage,
+		TodoManager,
+		TodoManagerOverdue,
+		WebBrowser,
+		None = Unknown,
+		Connect = Open,
 	}
 	public enum PrivateVaultConnectionType
 	{
 		Default = 0,
 		None,
 		OnlineDrive,
+		// Names the callers use for the members above, and the members they add.
+		Ferret,
+		Never = None,
+		PrivateVaultCurrent = Default,
 	}
 
 	public enum PrivateVaultGlobalAvailability

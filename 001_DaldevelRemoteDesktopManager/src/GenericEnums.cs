@@ -909,7 +909,9 @@ namespace Daldevel.RemoteDesktopManager
 		Done,
 		Cancelled,
 		Postponed,
-		Deleted
+		Deleted,
+		// Names the callers use for the members above, and the members they add.
+		Archived = Deleted,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -2229,7 +2231,10 @@ namespace Daldevel.RemoteDesktopManager
 		Legacy,
 		Office2013,
 		Office2016,
-		Office2016Dark
+		Office2016Dark,
+		// Names the callers use for the members above, and the members they add.
+		Electric,
+		Metro,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

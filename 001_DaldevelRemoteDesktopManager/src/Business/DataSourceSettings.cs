@@ -557,6 +557,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(RiskyEvents.None)]
         public RiskyEvents RiskyEvents { get; set; }
 
+        /// <summary>
+        /// The form the recordings of SSH and player sessions are kept in.
+        /// </summary>
+        [DefaultValue(SessionRecordingType.Trp)]
+        public SessionRecordingType SSHSessionRecordingType { get; set; }
+
+
 
         [DefaultValue(false)]
         public bool CheckMaximalVersion { get; set; }

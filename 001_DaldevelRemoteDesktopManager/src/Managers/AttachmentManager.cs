@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (ConnectionManager.DataSource.IsDataSourceSettingsSupported)
                 {
-                    DataSourceSettings dataSourceSettings = ConnectionManager.DataSource.DataSourceSettings;
+                    DataSourceSettings dataSourceSettings = ConnectionManager.DataSourceSettings;
 
                     bool fileSizeValid = true;
 

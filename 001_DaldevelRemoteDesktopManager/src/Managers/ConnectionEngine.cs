@@ -251,6 +251,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		public string DataSourceName => this.DataSource?.Name;
 
+		public DataSourceFilters Filters => this.DataSource?.Filters;
+
+
 		public BaseConnectionDataSource DataSource
 		{
 			get
@@ -506,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				try
 				{
 					return (from t in this.InternalConnectionList.List
-					where !t.SharedTemplate && t.ConnectionType == ConnectionType.Document && t.Document.DocumentType == DocumentType.Phonebook
+					where !t.SharedTemplate && t.ConnectionType == ConnectionType.Document && t.Document.DocumentType == DocumentConnectionType.PhoneBook
 					select t).ToArray<Connection>();
 				}
 				catch (Exception ex)
@@ -955,8 +958,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
+		/// <summary>
+		/// The virtual group of the name becomes a real group, saved to the data source.
+		/// </summary>
+		public void RenameGroupConnections(string groupName, string parentGroup, ConnectionDataSourceDestination destination)
+		{
+			Connection group = this.GetVirtualGroupConnection(groupName);
+			group.GroupDetails.IsVirtual = false;
+			ConnectionService.AddConnection(this.DataSource, group, null, destination, true, false);
+		}
+
+		public void RefreshUI()
+		{
+			UIService.RefreshView(true);
+		}
+
 		public void SaveConnection(Connection connection)
 		{
+
 			ConnectionService.AddConnection(this.DataSource, connection, null, connection.IsPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.UserHome, true, false);
 		}
 

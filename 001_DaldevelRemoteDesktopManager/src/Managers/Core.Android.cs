@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Daldevel.RemoteDesktopManager.Business;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
@@ -188,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						else if (ConnectionDefinitionManager.IsDocumentType(connection))
 						{
 							// A certificate is counted both as a certificate and as a document.
-							if (connection.Document.DocumentType == DocumentTypeEmb.Certificate)
+							if (connection.Document.DocumentType == DocumentConnectionType.Certificate)
 							{
 								CertificateCount++;
 							}

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         public bool CanUserSaveAzureADUser { get => SecurityManager.CanUserSaveAzureADUser; }
 
-        public DataSourceType DataSourceType => EngineCurrencyManager.DataSourceEngine.DataSourceType;
+        public DataSourceType DataSourceType => EngineCurrencyManager.DataSourceEngine.DataSource.DataSourceType;
 
         public TwoFactorAuthenticationType DefaultTwoFactorAuthentication => EngineCurrencyManager.DataSourceEngine.DataSourceSettings.DefaultTwoFactorAuthentication;
 
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// Unlike most flags, this one is read from the data source engine itself rather than from
         /// SecurityManager.
         /// </summary>
-        public bool IsDisableSqlUserManagementSupported => EngineCurrencyManager.DataSourceEngine.IsDisableSqlUserManagementSupported;
+        public bool IsDisableSqlUserManagementSupported => EngineCurrencyManager.DataSourceEngine.DataSource.IsDisableSqlUserManagementSupported;
 
         public bool IsDisableUserSupported => SecurityManager.IsDisableUserSupported;
 
@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// Read from the data source settings rather than SecurityManager. It can disagree with the
         /// other flags if those settings and the manager are out of step.
         /// </summary>
-        public bool IsLicensesSupported => EngineCurrencyManager.DataSourceEngine.DataSourceSettings.Security.IsLicensesSupported;
+        public bool IsLicensesSupported => EngineCurrencyManager.DataSourceEngine.DataSource.Security.IsLicensesSupported;
 
         public bool IsLoginEmailSupported => SecurityManager.IsLoginEmailSupported;
 
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public void LogUserEdited(UserEntity user) => LogManager.LogUserEdited(user);
 
-        public string ProcessDataSourceSettingSerial() => SerialProcessor.ProcessDataSourceSettingSerial();
+        public string ProcessDataSourceSettingSerial() => DataSourceManager.ProcessDataSourceSettingSerial();
 
         /// <summary>
         /// The reset is logged whatever its outcome, because r is only read after

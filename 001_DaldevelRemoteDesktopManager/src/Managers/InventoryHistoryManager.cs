@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 
 			// The newest snapshot is the one with the latest creation date.
-			var attachmentItem = GetHistory(connection).OrderBy(i => i.CreationDate).LastOrDefault();
+			var attachmentItem = GetHistory(connection).OrderBy(i => i.CreationDateTime).LastOrDefault();
 
 			if (attachmentItem == null)
 			{

@@ -22,12 +22,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (!File.Exists(fileName))
             {
-                AppMessageBox.ShowErrorMessage(String.Format(MsgResources.UnableToFindTheRemoteDescktopConnectionManagerSessionListX, fileName));
+                UIService.ShowErrorMessage(String.Format(MsgResources.UnableToFindTheRemoteDescktopConnectionManagerSessionListX, fileName));
                 return null;
             }
 
             var data = File.ReadAllText(fileName);
-            data = ImportManager.PrepareData(data, null);
+            data = ImportExportManager.Unprotect(data, null);
 
             return ParseJson(data, group);
         }
@@ -82,21 +82,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				catch (Exception)
 				{
 					// Wrong file format
-					AppMessageBox.ShowErrorMessage(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
+					UIService.ShowErrorMessage(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
 					return null;
 				}
 			}
 			catch (Exception)
 			{
 				// Wrong file format
-				AppMessageBox.ShowErrorMessage(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
+				UIService.ShowErrorMessage(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
 				return null;
 			}
 
 			// Cannot import a file from a more recent export format version
 			if (importData.Version > 2)
 			{
-				AppMessageBox.ShowErrorMessage(MsgResources.UnableToImportTheDataMoreRecentVersionOfRDM);
+				UIService.ShowErrorMessage(MsgResources.UnableToImportTheDataMoreRecentVersionOfRDM);
 				return null;
 			}
 
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			var resultDialogYesNoCancel = DialogResult.Yes;
 
 			// Match with another database remove permissions from outside database
-			if (!string.IsNullOrEmpty(importData.DatabaseID) && importData.DatabaseID != App.Info.Settings.DatabaseId)
+			if (!string.IsNullOrEmpty(importData.DatabaseID) && importData.DatabaseID != DataSourceManager.DBID)
 			{
 				if (importData.Connections.Any(p => p.Security.ViewOverride == SecurityRoleOverride.Custom || (p.Security.RoleOverride == SecurityRoleOverride.Custom &&
 				                                    p.Security.Permissions != null && p.Security.Permissions.Any(permission => permission.Override == SecurityRoleOverride.Custom))))

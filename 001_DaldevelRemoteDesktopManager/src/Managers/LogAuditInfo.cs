@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return message;
 			}
 
-			return string.Format(Resources.LogMessageFormat, message,
+			return string.Format(Properties.Resources.LogMessageFormat, message,
 					BusinessResources.LogMessage_IsPrivateConnection);
 		}
 	}

@@ -896,9 +896,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// A debug message built from a format and its arguments, under the name of its category.
+        /// </summary>
+        public static void LogDebug(string format, string category, DebugLevel level, params object[] args)
+        {
+            LogDebug(string.Format("{0}: {1}", category, string.Format(format, args)), level);
+        }
+
+        /// <summary>
         /// This method will log a debug message
         /// </summary>
         public static void LogDebug(string text, DebugLevel level = DebugLevel.Low, bool force = false)
+
         {
             // force writes to the debug file regardless of the configured level.
             if (OptionService.Options.IsDebugLevel(level) || force)

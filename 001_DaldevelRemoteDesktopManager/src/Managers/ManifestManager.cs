@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (stream == null)
                 return null;
 
-            return stream.ReadFully();
+            return StreamUtils.ToArray(stream);
         }
 
         #endregion Bytes

@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 OfflineStats stats = engine.OfflineEngine.Stats;
                 // Group-database entries are left out, so DocumentCount counts plain documents
                 // only.
-                Connection[] array = engine.Documents.Where((Connection x) => x.InternalConnectionType != GroupDatabaseConnectionTypeDescriptor.TypeName).ToArray();
+                Connection[] array = engine.Documents.Where((Connection x) => !IsGroupDatabase(x)).ToArray();
                 // Stats are reset before AddOfflineDocument accumulates into them, so counts do
                 // not carry over between runs.
                 stats.ResetDocuments();
@@ -76,6 +76,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             stats.DocumentOfflineCount++;
             stats.DocumentOfflineTotalBytes += document.Document.Size;
             documentsToMerge.Add(document);
+        }
+
+        private static bool IsGroupDatabase(Connection connection)
+        {
+            return connection.ConnectionType == ConnectionType.Group && connection.GroupDetails.GroupType == GroupConnectionType.Database;
         }
 
         private static string GetOfflineStatusDescription(ConnectionEngine engine)
@@ -211,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     BaseOfflineEngine tmpOffEngine = engine.DataSource.OfflineEngine;
                     tmpOffEngine.Initialize(false);
                     var ExtractDocuments = mergeDataArray.SelectMany(x => x.connections).ToList(); // Initial input
-                    var nonVaults = ExtractDocuments.Where(x => x.ConnectionType != GroupDatabaseConnectionTypeDescriptor.TypeName).ToList(); // Filtering
+                    var nonVaults = ExtractDocuments.Where(x => !IsGroupDatabase(x)).ToList(); // Filtering
                     // Except compares by reference equality unless Connection overrides Equals, so
                     // vaults holds exactly the group-database entries removed by the filter above.
                     var vaults = ExtractDocuments.Except(nonVaults).ToList(); // Delta

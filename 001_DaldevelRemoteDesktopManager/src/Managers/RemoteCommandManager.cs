@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (batch != null)
             {
-                batch.ExecuteAll(true);
+                batch.ExecuteAll();
             }
         }
     }

@@ -758,7 +758,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection.ConnectionType == ConnectionType.DaldevelPlayer ||
                 connection.ConnectionType == ConnectionType.SSH)
             {
-                if (RDConfigurationManager.sessionRecordingDataSettings.SSHSessionRecordingType == SessionRecordingType.Text)
+                if (ConnectionManager.DataSourceSettings.SSHSessionRecordingType == SessionRecordingType.Text)
                 {
                     return SessionRecordingType.Text;
                 }
@@ -831,13 +831,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else
                     {
-                        LogManager.LogSilentError(Resources.HStrUnableToSaveSessionRecordingPleaseCheckTheApplicationLogs, true);
+                        LogManager.LogSilentError(MsgResources.UnableToSaveSessionRecordingPleaseCheckTheApplicationLogs, true);
                         saveString = false;
                     }
                 }
                 else
                 {
-                    LogManager.LogSilentError(Resources.HStrFailureToSaveSessionRecording, true);
+                    LogManager.LogSilentError(MsgResources.FailureToSaveSessionRecording, true);
                     saveString = false;
                 }
 
@@ -1018,7 +1018,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     string destination = localPath; 
                     if (string.IsNullOrEmpty(destination))
                     {
-                        LogManager.LogSilentError(Resources.UnableToLocateTheCurrentSessionRecordingDestination);
+                        LogManager.LogSilentError(MsgResources.UnableToLocateTheCurrentSessionRecordingDestination);
                         return new SessionRecordingDocumentData(false);
                     }
                    
@@ -1069,7 +1069,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             
                             // Opens the folder that holds the copied recording when the user
                             // setting asks for it.
-                            if (ConfigurationManager.UserConfiguration.AutomaticallyOpenFileLocationAfterSessionRecording)
+                            if (OptionManager.Options.AutomaticallyOpenFileLocationAfterSessionRecording)
                             {
                                 string fileName = Path.GetDirectoryName(documentFileName);
 

@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Offline mode, a missing data source or a data source without to-do support
                 // disables the feature before any vault checks.
-                if (CoreConfiguration.IsNotSupported || CoreConfiguration.DataSource == null || CoreConfiguration.DataSource.Todo.IsSupported == false || OfflineManager.IsOffline == true)
+                if (!ConnectionManager.IsReady || ConnectionManager.DataSource == null || ConnectionManager.DataSource.Todo.IsSupported == false || OfflineManager.IsOffline == true)
                 {
                     return false;
                 }
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // private vault.
                 if (EngineCurrencyManager.PrivateVaultEngine?.DataSource != null)
                 {
-                    return EngineCurrencyManager.PrivateVaultEngine.DataSource.PrivateVaultConnectionTypeResolved == PrivateVaultConnectionTypeResolved.PrivateVaultCurrent;
+                    return EngineCurrencyManager.PrivateVaultEngine.DataSource.PrivateVaultConnectionTypeResolved == PrivateVaultConnectionType.PrivateVaultCurrent;
                 }
 
                 return false;
@@ -144,9 +144,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // When not logged in, the empty list is kept and the filter is never sent to the data
             // source.
-            if (CoreConfiguration.DataSource.IsLogged)
+            if (ConnectionManager.DataSource.IsLogged)
             {
-                result = CoreConfiguration.DataSource.Todo.GetTodo(todoFilter);
+                result = ConnectionManager.DataSource.Todo.GetTodo(todoFilter);
             }
 
             if (result == null)
@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // Drops items tied to a connection that can no longer be found; items with no
                 // connection are kept.
-                if (todo.ConnectionID != null && BusinessManager.ConnectionService.FindConnection(todo.ConnectionID) == null)
+                if (todo.ConnectionID != null && BusinessManager.ConnectionService.FindConnection(todo.ConnectionID.Value) == null)
                 {
                     continue;
                 }
@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            CoreConfiguration.DataSource.Todo.SaveTodo(todo);
+            ConnectionManager.DataSource.Todo.SaveTodo(todo);
         }
     }
 }

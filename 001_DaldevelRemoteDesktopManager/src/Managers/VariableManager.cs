@@ -693,7 +693,13 @@ public static partial class VariableManager
     }
 
 
+    public static String ReplaceVariables(String value, Connection connection, Boolean resolvePassword)
+    {
+        return ReplaceVariables(value, connection, 0, resolvePassword);
+    }
+
     public static String ReplaceVariables(String value, Connection connection, int nesting = 0, Boolean resolvePassword = true)
+
     {
         // Without a connection the value comes back unchanged.
         if (connection == null)

@@ -1213,5 +1213,21 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 return ResourceManager.GetString("YourUnderlyingDatabaseHasInconsistencyIssuesFixIT", resourceCulture);
             }
         }
+
+        public static string FailureToSaveSessionRecording
+        {
+            get
+            {
+                return ResourceManager.GetString("FailureToSaveSessionRecording", resourceCulture);
+            }
+        }
+
+        public static string UnableToLocateTheCurrentSessionRecordingDestination
+        {
+            get
+            {
+                return ResourceManager.GetString("UnableToLocateTheCurrentSessionRecordingDestination", resourceCulture);
+            }
+        }
     }
 }
