@@ -491,3 +491,4 @@ namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
 namespace System.Web.Services.Ext { }
 namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
 namespace ComponentModel { }
+namespace Globalization { }

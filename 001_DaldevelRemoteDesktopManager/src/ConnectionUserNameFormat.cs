@@ -8,6 +8,8 @@ namespace Daldevel.RemoteDesktopManager
 		Default = 0,
 		DomainBackslashUser = 1,
 		UserAtDomain = 2,
-		User = 3
+		User = 3,
+		// Names the callers use for the members above, and the members they add.
+		None = Default,
 	}
 }

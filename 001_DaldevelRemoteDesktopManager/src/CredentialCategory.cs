@@ -11,6 +11,8 @@ namespace Daldevel.RemoteDesktopManager
 		Password = General,
 		PasswordManager = External,
 		PasswordProviders = External,
-		StaticCredential = General
+		StaticCredential = General,
+		// Names the callers use for the members above, and the members they add.
+		Link = External,
 	}
 }

@@ -10,6 +10,8 @@ namespace Daldevel.RemoteDesktopManager
 		CopyPassword = 2,
 		ViewDashboard = 3,
 		Edit = 4,
-		ViewPassword = 5
+		ViewPassword = 5,
+		// Names the callers use for the members above, and the members they add.
+		Unknown = Default,
 	}
 }

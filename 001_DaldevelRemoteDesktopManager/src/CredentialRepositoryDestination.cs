@@ -25,6 +25,8 @@ namespace Daldevel.RemoteDesktopManager
 		ConnectionCredential = Session,
 		/// <summary>No destination: the credentials are only resolved, nothing of the owner is filled.</summary>
 		None = 10,
+		SendKeysApplications,
+		Putty,
 		Ignore = None,
 		Real = Session,
 		Default = Session,

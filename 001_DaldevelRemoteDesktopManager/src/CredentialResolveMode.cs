@@ -12,5 +12,6 @@ namespace Daldevel.RemoteDesktopManager
 		AlwaysPrompt,
 		// Names the callers use for the members above, and the members they add.
 		IsUsedMandatoryPromptlingIfItemSecured,
+		OriginatingConnection = Resolve,
 	}
 }

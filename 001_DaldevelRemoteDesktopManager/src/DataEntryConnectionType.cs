@@ -27,6 +27,10 @@ namespace Daldevel.RemoteDesktopManager
 		Membership = 19,
 		DoorEntryCode = 20,
 		CryptoColdStorage,
-		OTP
+		OTP,
+		// Names the callers use for the members above, and the members they add.
+		DataEntry = Credential,
+		WebBrowser = Web,
+		SendKeys = ApplicationSendKey,
 	}
 }

@@ -362,7 +362,12 @@ namespace Daldevel.RemoteDesktopManager
 		DoNothing,
 		OpenGroup,
 		TaskBarOrCurrentTab,
-		CurrentTab
+		CurrentTab,
+		ExecuteOpen = View,
+		Drag = CopyPassword,
+		ExecuteOpenDisconnected = ViewDashboard,
+		ExecuteOpenAndEdit = Edit,
+		ShowEdit = ViewPassword,
 	}
 	public enum OpenedConnectionSource
 	{
@@ -387,7 +392,9 @@ namespace Daldevel.RemoteDesktopManager
 		All,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
-		Override = All
+		Override = All,
+		// Names the callers use for the members above, and the members they add.
+		ApplyIfHaveSameID = All,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType

@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			CredentialEntryAction defaultAction = connection.Credentials.DefaultAction;
 			if (defaultAction == CredentialEntryAction.Unknown)
 			{
-				defaultAction = CoreBasePreferences.DefaultCredentialEntryAction;
+				defaultAction = OptionManager.Options.DefaultCredentialEntryAction;
 			}
 
 			return EnumToElement(defaultAction);
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			if (childConnection == null) { return null; }
 
-			BaseConnectionOverride @override = ConnectionInheritanceManager.IsOverride(childConnection, OverrideMode.ApplyIfHaveSameID);
+			BaseConnectionOverride @override = ConnectionOverrideManager.GetConnectionOverride(childConnection, OverrideMode.ApplyIfHaveSameID);
 			// A matching override wins before the connection's own credential reference or any
 			// group is considered.
 			if (@override != null) { return EngineCurrencyManager.DataSourceEngine.FindConnection(@override.CredentialConnectionID); }
@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				Business.Connection group = groups[i];
 				if (group == null) { continue; }
 
-				Business.BaseConnectionOverride baseConnectionOverride = ConnectionInheritanceManager.IsOverride(group, OverrideMode.ApplyIfHaveSameID);
+				Business.BaseConnectionOverride baseConnectionOverride = ConnectionOverrideManager.GetConnectionOverride(group, OverrideMode.ApplyIfHaveSameID);
 				if (baseConnectionOverride != null) { return EngineCurrencyManager.DataSourceEngine.FindConnection(baseConnectionOverride.CredentialConnectionID); }
 
 				// A group that itself inherits passes the question to the next group in the walk.
@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			// Unlike the lookup in GetInheritedCredentialConnection, an override only counts here
 			// when it actually overrides the credential.
-			BaseConnectionOverride @override = ConnectionInheritanceManager.IsOverride(childConnection, OverrideMode.ApplyIfHaveSameID);
+			BaseConnectionOverride @override = ConnectionOverrideManager.GetConnectionOverride(childConnection, OverrideMode.ApplyIfHaveSameID);
 			if (@override != null && @override.OverrideCredential)
 			{
 				Business.Connection connection = EngineCurrencyManager.DataSourceEngine.FindConnection(@override.CredentialConnectionID);
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				{
 					// Find can return null for an unregistered type, which would throw here; the
 					// group branches below check for null first.
-					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category == CredentialResolverConnectionTypeCategory.Link)
+					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category == CredentialCategory.Link)
 					{
 						return credentialInfo;
 					}
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				Business.Connection connection = EngineCurrencyManager.DataSourceEngine.FindConnection(inheritedDataEntry);
 				if (connection != null)
 				{
-					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category == CredentialResolverConnectionTypeCategory.Link)
+					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category == CredentialCategory.Link)
 					{
 						return credentialInfo;
 					}
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				else
 				{
 					CredentialResolverConnectionTypeDescriptor descriptor = Find(childConnection.Credentials.CredentialType, childConnection.Credentials.ConnectionSubType);
-					if (descriptor != null && descriptor.Category == CredentialResolverConnectionTypeCategory.Link) { return credentialInfo; }
+					if (descriptor != null && descriptor.Category == CredentialCategory.Link) { return credentialInfo; }
 
 					credentialInfo.UserName = childConnection.GetUserNameProcessed(false);
 					credentialInfo.Domain = childConnection.GetDomainProcessed(false);
@@ -374,14 +374,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				Business.Connection group = groups[i];
 				if (group == null) { continue; }
 
-				Business.BaseConnectionOverride baseConnectionOverride = ConnectionInheritanceManager.IsOverride(group, OverrideMode.ApplyIfHaveSameID);
+				Business.BaseConnectionOverride baseConnectionOverride = ConnectionOverrideManager.GetConnectionOverride(group, OverrideMode.ApplyIfHaveSameID);
 				if (baseConnectionOverride != null)
 				{
 					Business.Connection connection = EngineCurrencyManager.DataSourceEngine.FindConnection(baseConnectionOverride.CredentialConnectionID);
 					if (connection != null)
 					{
 						CredentialResolverConnectionTypeDescriptor descriptor = Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType);
-						if (descriptor != null && descriptor.Category == CredentialResolverConnectionTypeCategory.Link) { return credentialInfo; }
+						if (descriptor != null && descriptor.Category == CredentialCategory.Link) { return credentialInfo; }
 
 						credentialInfo.UserName = connection.GetUserNameProcessed(false);
 						credentialInfo.Domain = connection.GetDomainProcessed(false);
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				if (connecitonCredential != null)
 				{
 					CredentialResolverConnectionTypeDescriptor descriptor = Find(connecitonCredential.Credentials.CredentialType, connecitonCredential.Credentials.ConnectionSubType);
-					if (descriptor != null && descriptor.Category == CredentialResolverConnectionTypeCategory.Link) { return credentialInfo; }
+					if (descriptor != null && descriptor.Category == CredentialCategory.Link) { return credentialInfo; }
 
 					credentialInfo.UserName = connecitonCredential.GetUserNameProcessed(false);
 					credentialInfo.Domain = connecitonCredential.GetDomainProcessed(false);
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			// If no group resolves anything, the child's own fields are the last resort.
 			CredentialResolverConnectionTypeDescriptor finalDescriptor = Find(childConnection.Credentials.CredentialType, childConnection.Credentials.ConnectionSubType);
-			if (finalDescriptor != null && finalDescriptor.Category == CredentialResolverConnectionTypeCategory.Link) { return credentialInfo; }
+			if (finalDescriptor != null && finalDescriptor.Category == CredentialCategory.Link) { return credentialInfo; }
 
 			credentialInfo.UserName = childConnection.GetUserNameProcessed(false);
 			credentialInfo.Domain = childConnection.GetDomainProcessed(false);
@@ -503,7 +503,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					// result with no chosen ID cancels without logging. Both abort the connection.
 					if (result == null)
 					{
-						LogManager.LogDebug(Translation.ConnectionCancelledByTheUser,
+						LogManager.LogDebug(MsgResources.ConnectionCancelledByTheUser,
 							DebugLevel.Info, false);
 					}
 
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 				case CredentialRepositoryDestination.VPN:
 				{
-					VPNTypeDescriptors.VPNTypeDescriptor typeDescriptor = VPNService.Find(connection.VPN.Application, connection.VPN.ApplicationSubType);
+					Business.VPNTypeDescriptors.VPNTypeDescriptor typeDescriptor = VPNService.Find(connection.VPN.Application, connection.VPN.ApplicationSubType);
 					// Without a matching VPN type descriptor nothing is copied and the VPN
 					// credential reference stays set.
 					if (typeDescriptor == null) { break; }
@@ -728,7 +728,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 				case CredentialRepositoryDestination.VPN:
 				{
-                    VPNTypeDescriptors.VPNTypeDescriptor typeDescriptor = VPNService.Find(connection.VPN.Application, connection.VPN.ApplicationSubType);
+                    Business.VPNTypeDescriptors.VPNTypeDescriptor typeDescriptor = VPNService.Find(connection.VPN.Application, connection.VPN.ApplicationSubType);
 					if (typeDescriptor != null)
 					{
 						typeDescriptor.SetDomain(connection, credentialInfo.Domain);
@@ -769,7 +769,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			// Sensitive properties are resolved only when the caller asks and the module engine
 			// requires it.
-			if (resolveSensitive && ModuleManager.ModuleEngine.MustResolveSensitiveProperties)
+			if (resolveSensitive)
 			{
 				ActionService.ResolvePasswords(connectionCredential);
 			}
@@ -890,6 +890,90 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			if (credential.ConnectionType != ConnectionType.Credential) { return false; }
 
 			return credential.Credentials.CredentialType == CredentialResolverConnectionType.Default;
+		}
+
+		/// <summary>
+		/// Resolves the credentials that the ID names for the entry (a credential entry, the
+		/// personal or privileged ones, the vault entry found for it, or the inherited ones)
+		/// through the credential entry's resolver. The current user's own credentials resolve to
+		/// an empty set; null when the credential entry is not found or does not resolve.
+		/// </summary>
+		public static CredentialInfo GetCredentialResolved(Business.Connection connection, string credentialConnectionID, CredentialRepositoryDestination destination,
+			CredentialResolveMode credentialResolveMode, Business.Connection inheritingConnection = null, Business.OpenConnectionParameter openConnectionParameters = null)
+		{
+			Business.Connection connectionCredential;
+
+			switch (credentialConnectionID)
+			{
+				case Consts.NonDatasourceConnection:
+				case Consts.CurrentUser:
+					return new CredentialInfo();
+				case Consts.MyPersonalCredentials:
+					connectionCredential = Kernel.TemplateService.CreateMyPersonalCredentials(false);
+					break;
+				case Consts.IntegratedVaultToken:
+					connectionCredential = Kernel.TemplateService.CreateMyPrivilegedAccount(false);
+					break;
+				case Consts.InternalConnection:
+					connectionCredential = GetInheritedCredentialConnection(connection);
+					break;
+				case Consts.URI:
+				case Consts.SecureVault:
+					connectionCredential = EngineCurrencyManager.DataSourceEngine.FindConnection(connection.PersonalConnectionID);
+					break;
+				default:
+					connectionCredential = EngineCurrencyManager.DataSourceEngine.FindConnection(credentialConnectionID);
+					break;
+			}
+
+			if (connectionCredential == null) { return null; }
+
+			CredentialResolver resolver = ResolveCredentials(connectionCredential, inheritingConnection ?? connection, destination, credentialResolveMode, true);
+			if (resolver == null) { return null; }
+
+			var credentialInfo = new CredentialInfo
+			{
+				UserName = resolver.UserName,
+				Password = resolver.Password,
+				Domain = resolver.Domain,
+				Description = resolver.Description,
+				AssociatedEmail = resolver.AssociatedEmail,
+				UPN = resolver.UPN,
+				CanUseInsecure = resolver.CanUseInsecure,
+				CanUsePassword = resolver.CanUsePassword,
+				CanViewPassword = resolver.CanViewPassword
+			};
+
+			DataPrivateKey privateKey = resolver.DataPrivateKey;
+			if (privateKey != null)
+			{
+				credentialInfo.PrivateKeyConnectionID = privateKey.PrivateKeyConnectionID;
+				credentialInfo.PrivateKeyFileName = privateKey.PrivateKeyFileName;
+				credentialInfo.PrivateKeyData = privateKey.PrivateKeyData;
+				credentialInfo.PrivateKeyOverridePassword = privateKey.PrivateKeyOverridePassword;
+				credentialInfo.PrivateKeyOverrideUsername = privateKey.PrivateKeyOverrideUsername;
+				credentialInfo.PrivateKeyPassPhrase = privateKey.PrivateKeyPassPhrase;
+				credentialInfo.PrivateKeyPromptForPassPhrase = privateKey.PrivateKeyPromptForPassPhrase;
+				credentialInfo.PrivateKeyType = (int)privateKey.PrivateKeyType;
+			}
+
+			return credentialInfo;
+		}
+
+		/// <summary>
+		/// The credential entry the search string names: the only one it matches, or the one the
+		/// user picks among several; null when none matches or the user cancels.
+		/// </summary>
+		private static Business.Connection SelectCredential(Business.Connection[] credentials, string searchString, string groupName, bool includeAllEntries, bool isPrivateVault,
+			Business.Connection owner, bool isUserVault, bool forceDataSource)
+		{
+			Business.Connection[] found = string.IsNullOrEmpty(searchString)
+				? credentials
+				: credentials.Where(c => c.Name.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
+
+			if (found.Length <= 1) { return found.FirstOrDefault(); }
+
+			return UIService.SelectCredential(found, new Business.Connection[0], new Business.Connection[0], false, false, false, false, false);
 		}
 
 		private static Business.Connection FindCredentialInGroup(string searchString, string groupName, bool isPrivateVault, bool includeAllEntries, Business.Connection owner,

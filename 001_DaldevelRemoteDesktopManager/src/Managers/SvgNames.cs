@@ -118,6 +118,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public const string Keepass = "Keepass";
         public const string Keeper = "Keeper";
         public const string LastPass = "LastPass";
+        public const string OnePassword = "OnePassword";
+        public const string PasswordSafe = "PasswordSafe";
+        public const string Passwordstate = "Passwordstate";
+        public const string PasswordVaultManager = "PasswordVaultManager";
+        public const string PrivateKey = "PrivateKey";
+
         public const string LinkExternal = "LinkExternal";
         public const string LogMeIn = "LogMeIn";
         public const string Macro = "Macro";

@@ -1229,5 +1229,13 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 return ResourceManager.GetString("UnableToLocateTheCurrentSessionRecordingDestination", resourceCulture);
             }
         }
+
+        public static string ConnectionCancelledByTheUser
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionCancelledByTheUser", resourceCulture);
+            }
+        }
     }
 }
