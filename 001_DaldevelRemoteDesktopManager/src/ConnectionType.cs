@@ -155,5 +155,12 @@ namespace Daldevel.RemoteDesktopManager
 		RootConnection = Root,
 		WebDAV = WebDav,
 		KeySync = Sync,
+		ActiveDirectoryConsole = ADConsole,
+		AwsConsole = Aws,
+		FileAttachment = Document,
+		OpenSSH = SSHShell,
+		Mosh = TerminalConsole,
+		PasswordProtectedCredentialEntry = Credential,
+		KeeperSecretsManager = AddOn
 	}
 }

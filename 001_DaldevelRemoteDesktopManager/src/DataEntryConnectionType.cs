@@ -28,9 +28,14 @@ namespace Daldevel.RemoteDesktopManager
 		DoorEntryCode = 20,
 		CryptoColdStorage,
 		OTP,
+		Database,
 		// Names the callers use for the members above, and the members they add.
 		DataEntry = Credential,
 		WebBrowser = Web,
 		SendKeys = ApplicationSendKey,
+		None = Default,
+		UsernameAndPassword = Credential,
+		PassportItem = Passport,
+		HttpRedirect = Web
 	}
 }

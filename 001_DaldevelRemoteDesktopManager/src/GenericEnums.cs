@@ -2231,10 +2231,7 @@ namespace Daldevel.RemoteDesktopManager
 		Legacy,
 		Office2013,
 		Office2016,
-		Office2016Dark,
-		// Names the callers use for the members above, and the members they add.
-		Electric,
-		Metro,
+		Office2016Dark
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

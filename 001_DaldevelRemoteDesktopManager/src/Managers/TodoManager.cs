@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // Drops items tied to a connection that can no longer be found; items with no
                 // connection are kept.
-                if (todo.ConnectionID != null && BusinessManager.ConnectionService.FindConnection(todo.ConnectionID.Value) == null)
+                if (todo.ConnectionID != null && BusinessManager.ConnectionService.FindConnection(todo.ConnectionID.Value.ToString()) == null)
                 {
                     continue;
                 }
