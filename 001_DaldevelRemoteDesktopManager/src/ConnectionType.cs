@@ -154,6 +154,7 @@ namespace Daldevel.RemoteDesktopManager
 		Folder = Group,
 		RootConnection = Root,
 		WebDAV = WebDav,
+		KeySync = Sync,
 		ActiveDirectoryConsole = ADConsole,
 		AwsConsole = Aws,
 		FileAttachment = Document,

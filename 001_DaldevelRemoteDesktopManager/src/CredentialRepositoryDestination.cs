@@ -27,6 +27,8 @@ namespace Daldevel.RemoteDesktopManager
 		None = 10,
 		/// <summary>The credentials of a logon: the stored password is used as is, never asked.</summary>
 		LogonCredential = 11,
+		SendKeysApplications = 12,
+		Putty = 13,
 		Ignore = None,
 		Real = Session,
 		Default = Session,

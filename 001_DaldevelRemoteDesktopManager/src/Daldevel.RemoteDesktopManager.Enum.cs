@@ -1009,6 +1009,8 @@ namespace Daldevel.RemoteDesktopManager
         Undefined = Default,
         Standard = Default,
         Enhanced = Offline,
+        None = Default,
+        Clone = Offline,
     }
 
     [Flags]
@@ -1562,6 +1564,8 @@ namespace Daldevel.RemoteDesktopManager
         Dashboard,
 
         Other,
+        // Names the callers use for the members above, and the members they add.
+        Custom = Other,
     }
 
 

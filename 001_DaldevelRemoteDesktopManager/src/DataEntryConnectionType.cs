@@ -29,7 +29,10 @@ namespace Daldevel.RemoteDesktopManager
 		CryptoColdStorage,
 		OTP,
 		Database,
-		// Names the callers use for the members above.
+		// Names the callers use for the members above, and the members they add.
+		DataEntry = Credential,
+		WebBrowser = Web,
+		SendKeys = ApplicationSendKey,
 		None = Default,
 		UsernameAndPassword = Credential,
 		PassportItem = Passport,

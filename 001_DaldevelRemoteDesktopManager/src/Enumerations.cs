@@ -247,7 +247,10 @@ namespace Daldevel.RemoteDesktopManager
 		SetToNew,
 		NoAction = None,
 		Create = Add,
-		Deleted = Delete
+		Deleted = Delete,
+		Added = Add,
+		Edited = Edit,
+		Created = Add,
 	}
 
 	public enum OfflineEngineType
@@ -299,12 +302,17 @@ namespace Daldevel.RemoteDesktopManager
 		StrictOffline = ReadOnly,
 		Offline = ReadOnly,
 		WriteOnlyOffline = ReadWrite,
-		WhenDSConnectionFailed = Cache
+		WhenDSConnectionFailed = Cache,
+		Forced = Cache,
+		SynchronizeOnline = ReadWrite,
 	}
 	public enum OfflineSecurity
 	{
 		Default = 0,
-		Enhanced
+		Enhanced,
+		// Names the callers use for the members above, and the members they add.
+		Machine = Default,
+		Password = Enhanced,
 	}
 	public enum OneDriveType
 	{
@@ -358,6 +366,11 @@ namespace Daldevel.RemoteDesktopManager
 		OpenGroup,
 		TaskBarOrCurrentTab,
 		CurrentTab,
+		ExecuteOpen = View,
+		Drag = CopyPassword,
+		ExecuteOpenDisconnected = ViewDashboard,
+		ExecuteOpenAndEdit = Edit,
+		ShowEdit = ViewPassword,
 		// Names the connectors use for the members above.
 		ForceEmbedded = Embedded,
 		ForceExternal = External
@@ -385,7 +398,9 @@ namespace Daldevel.RemoteDesktopManager
 		All,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
-		Override = All
+		Override = All,
+		// Names the callers use for the members above, and the members they add.
+		ApplyIfHaveSameID = All,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -1203,12 +1218,39 @@ namespace Daldevel.RemoteDesktopManager
 		OpenWithMacro,
 		ExportReport,
 		Select,
+		// Names the callers use for the members above, and the members they add.
+		ViewPassword,
+		Inventory,
+		OpenInPopup,
+		AccessRequestApprove,
+		AccessRequestReject,
+		ApprovePamCheckout,
+		DashboardCloseWarning,
+		DashboardHideWarning,
+		DashboardRefresh,
+		DashboardSave,
+		DashboardSortChange,
+		DisplayLicenses,
+		ForceCheckinPamCheckout,
+		PrivateVaultManage,
+		ReportsManage,
+		SettingsActivationManage,
+		TemporaryAccessRequestManage,
+		TodoManager,
+		TodoManagerOverdue,
+		WebBrowser,
+		None = Unknown,
+		Connect = Open,
 	}
 	public enum PrivateVaultConnectionType
 	{
 		Default = 0,
 		None,
 		OnlineDrive,
+		// Names the callers use for the members above, and the members they add.
+		Ferret,
+		Never = None,
+		PrivateVaultCurrent = Default,
 	}
 
 	public enum PrivateVaultGlobalAvailability

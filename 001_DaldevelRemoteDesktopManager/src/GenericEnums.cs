@@ -909,7 +909,9 @@ namespace Daldevel.RemoteDesktopManager
 		Done,
 		Cancelled,
 		Postponed,
-		Deleted
+		Deleted,
+		// Names the callers use for the members above, and the members they add.
+		Archived = Deleted,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

@@ -249,11 +249,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
+		public string DataSourceName => this.DataSource?.Name;
+
+		public DataSourceFilters Filters => this.DataSource?.Filters;
+
+
 		public BaseConnectionDataSource DataSource
 		{
 			get
 			{
 				BaseConnectionDataSource dataSource;
+
 				// The engine holds its data source only weakly; once it is collected, it is looked
 				// up again by ID, then as a hub user vault, and the weak reference is refreshed on
 				// success. Callers must handle null when neither lookup matches.
@@ -503,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				try
 				{
 					return (from t in this.InternalConnectionList.List
-					where !t.SharedTemplate && t.ConnectionType == ConnectionType.Document && t.Document.DocumentType == DocumentType.Phonebook
+					where !t.SharedTemplate && t.ConnectionType == ConnectionType.Document && t.Document.DocumentType == DocumentConnectionType.PhoneBook
 					select t).ToArray<Connection>();
 				}
 				catch (Exception ex)
@@ -711,6 +717,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return this.sharedTemplates;
 			}
 		}
+
+		/// <summary>
+		/// Rebuilds the template list from the entries the engine holds.
+		/// </summary>
+		public void LoadTemplates(bool keepCurrent)
+		{
+			if (!keepCurrent)
+			{
+				this.Templates.Clear();
+			}
+
+			foreach (Connection template in this.Connections.Where(x => x.IsTemplate && !this.Templates.Contains(x)))
+			{
+				this.Templates.Add(template);
+			}
+		}
+
 
 		public UserEntity User
 		{
@@ -935,8 +958,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
+		/// <summary>
+		/// The virtual group of the name becomes a real group, saved to the data source.
+		/// </summary>
+		public void RenameGroupConnections(string groupName, string parentGroup, ConnectionDataSourceDestination destination)
+		{
+			Connection group = this.GetVirtualGroupConnection(groupName);
+			group.GroupDetails.IsVirtual = false;
+			ConnectionService.AddConnection(this.DataSource, group, null, destination, true, false);
+		}
+
+		public void RefreshUI()
+		{
+			UIService.RefreshView(true);
+		}
+
 		public void SaveConnection(Connection connection)
 		{
+
 			ConnectionService.AddConnection(this.DataSource, connection, null, connection.IsPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.UserHome, true, false);
 		}
 

@@ -1205,5 +1205,29 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 return ResourceManager.GetString("YourUnderlyingDatabaseHasInconsistencyIssuesFixIT", resourceCulture);
             }
         }
+
+        public static string FailureToSaveSessionRecording
+        {
+            get
+            {
+                return ResourceManager.GetString("FailureToSaveSessionRecording", resourceCulture);
+            }
+        }
+
+        public static string UnableToLocateTheCurrentSessionRecordingDestination
+        {
+            get
+            {
+                return ResourceManager.GetString("UnableToLocateTheCurrentSessionRecordingDestination", resourceCulture);
+            }
+        }
+
+        public static string ConnectionCancelledByTheUser
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionCancelledByTheUser", resourceCulture);
+            }
+        }
     }
 }

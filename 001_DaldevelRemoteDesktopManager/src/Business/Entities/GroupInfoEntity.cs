@@ -167,11 +167,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             return this.ModifiedDate.HasValue;
         }
 
-        public object Clone()
-        {
-            return this.MemberwiseClone();
-        }
-
         public string ToXml()
         {
 
