@@ -11,6 +11,9 @@ namespace Daldevel.RemoteDesktopManager
 		K2048 = 3,
 		K4096 = 4,
 		K8192 = 5,
-		K16384 = 6
+		K16384 = 6,
+		// Names that the callers use and that none of the members above stands for.
+		RSA3072,
+		RSA6144
 	}
 }

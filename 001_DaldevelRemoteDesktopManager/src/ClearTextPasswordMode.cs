@@ -7,6 +7,10 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		None = 0,
 		ClearText = 1,
-		Custom = 2
+		Custom = 2,
+		// Names that the callers use and that none of the members above stands for.
+		Disabled,
+		FromDataSource,
+		FromMemory
 	}
 }

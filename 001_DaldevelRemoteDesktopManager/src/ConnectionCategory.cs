@@ -10,6 +10,8 @@ namespace Daldevel.RemoteDesktopManager
 		Other = 2,
 		System = 3,
 		CloudExplorer = 4,
-		Document = 5
+		Document = 5,
+		// Names that the callers use and that none of the members above stands for.
+		None
 	}
 }

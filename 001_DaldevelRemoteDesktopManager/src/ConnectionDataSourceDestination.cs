@@ -7,6 +7,10 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		DataSource,
-		PrivateVault
+		PrivateVault,
+		// Names that the callers use and that none of the members above stands for.
+		CustomsOnly,
+		Local,
+		Offline
 	}
 }

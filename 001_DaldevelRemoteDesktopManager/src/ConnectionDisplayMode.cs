@@ -15,6 +15,9 @@ namespace Daldevel.RemoteDesktopManager
 		Embedded = 1,
 		Default = 2,
 		Unknown = 3,
-		Undocked = 4
+		Undocked = 4,
+		// Names that the callers use and that none of the members above stands for.
+		AlwaysFullScreen,
+		Automatic
 	}
 }

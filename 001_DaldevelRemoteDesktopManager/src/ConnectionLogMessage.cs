@@ -88,6 +88,14 @@ namespace Daldevel.RemoteDesktopManager
 		TemporaryAccessRequestApproved,
 		TemporaryAccessRequestDenied,
 		TemporaryAccessRequestCancelled,
-		VaultMasterPasswordChanged
+		VaultMasterPasswordChanged,
+		// Names that the callers use and that none of the members above stands for.
+		ConnectionStringViewed,
+		CopyCustomData,
+		CopyDomain,
+		CopyOneTimePassword,
+		CopyUsername,
+		ExecuteQuickConnect,
+		SensitiveDataViewed
 	}
 }

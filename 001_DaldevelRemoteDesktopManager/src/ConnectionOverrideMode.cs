@@ -8,6 +8,9 @@ namespace Daldevel.RemoteDesktopManager
 		None = 0,
 		UserSpecific = 1,
 		LocalMachineSpecific = 2,
-		Embedded = 3
+		Embedded = 3,
+		// Names that the callers use and that none of the members above stands for.
+		ConnectionSettings,
+		CurrentSettings
 	}
 }

@@ -7,6 +7,10 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Sessions = 0,
 		Credentials = 1,
-		SessionTools = 2
+		SessionTools = 2,
+		// Names that the callers use and that none of the members above stands for.
+		None,
+		Repository,
+		Root
 	}
 }

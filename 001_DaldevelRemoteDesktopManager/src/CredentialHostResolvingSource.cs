@@ -8,6 +8,8 @@ namespace Daldevel.RemoteDesktopManager
 		Default = 0,
 		Root = 1,
 		MyAccountSettings = 2,
-		Reference = 3
+		Reference = 3,
+		// Names that the callers use and that none of the members above stands for.
+		ConnectionHostFQDNPriority
 	}
 }

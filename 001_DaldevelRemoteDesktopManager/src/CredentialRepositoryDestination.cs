@@ -18,6 +18,10 @@ namespace Daldevel.RemoteDesktopManager
 		Tools = 7, //credential repository task
 		DataEntrySendKey = 8,
 		Terminal = 9,
+		// Names that the callers use and that none of the members above stands for.
+		Current,
+		CyberArk,
+		PuttySSHProxy,
 		// Names the callers use for the members above, and the members they add.
 		SendKeys = DataEntrySendKey,
 		RDGateway = RemoteDesktopGateway,

@@ -9,6 +9,10 @@ namespace Daldevel.RemoteDesktopManager
 		Resolve = 1,
 		ResolveSilently = 2,
 		Default,
-		AlwaysPrompt
+		AlwaysPrompt,
+		// Names that the callers use and that none of the members above stands for.
+		Optionnal,
+		Quick,
+		Template
 	}
 }

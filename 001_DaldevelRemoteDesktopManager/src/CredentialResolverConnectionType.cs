@@ -59,6 +59,11 @@ namespace Daldevel.RemoteDesktopManager
 		Keeper,
 		RSASecurID,
 		SecretServerRest,
-		DaldevelPasswordServerList
+		DaldevelPasswordServerList,
+		// Names that the callers use and that none of the members above stands for.
+		Host,
+		Password,
+		PrivateSearchString,
+		TrustedModule
 	}
 }

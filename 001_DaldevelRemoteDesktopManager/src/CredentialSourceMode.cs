@@ -20,6 +20,12 @@ namespace Daldevel.RemoteDesktopManager
 		SpecifyAtExecution = 12,
 		// Names the callers use for the members above, and the members they add.
 		MyPrivilegedAccount,
+		// Names that the callers use and that none of the members above stands for.
+		ConnectionPersonnalCredentialVault,
+		ConnectionSharedCredentialVault,
+		CurrentConfiguration,
+		DataSource,
+		PrivateVault,
 		Connection = SessionSpecific,
 		PromptOnConnection = Prompt
 	}

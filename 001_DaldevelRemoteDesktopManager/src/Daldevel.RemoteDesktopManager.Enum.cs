@@ -226,7 +226,12 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         PasswordChanged,
-        EditAndPasswordChanged
+        EditAndPasswordChanged,
+        // Names that the callers use and that none of the members above stands for.
+        Error,
+        Failure,
+        Success,
+        SuccessWithPermission
     }
 
     public enum SaveDataRowResult
@@ -517,6 +522,15 @@ namespace Daldevel.RemoteDesktopManager
         Custom,
         CurrentScreenSize,
         CurrentWorkAreaSize,
+        // Names that the callers use and that none of the members above stands for.
+        FullScreenSpanAll,
+        QVGAScreenSize,
+        HVGAScreenSize,
+        WVGAScreenSize,
+        WSVGAScreenSize,
+        HD720ScreenSize,
+        HD900ScreenSize,
+        HD1080ScreenSize
     }
 
     public enum SearchItemLogicalOperator
@@ -587,7 +601,9 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         ByName,
-        Prompt
+        Prompt,
+        // Names that the callers use and that none of the members above stands for.
+        Filter
     }
 
     public enum SecretServerCredentialMode
@@ -745,6 +761,8 @@ namespace Daldevel.RemoteDesktopManager
         Never,
         Override,
         Denied,
+        // Names that the callers use and that none of the members above stands for.
+        FallbackOnVaultRole,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -935,7 +953,9 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Used when exporting the whole datasource
         /// </summary>
-        Export
+        Export,
+        // Names that the callers use and that none of the members above stands for.
+        Full
     }
 
     [Flags]
@@ -1421,6 +1441,11 @@ namespace Daldevel.RemoteDesktopManager
         Basic,
         Pro,
         Enterprise,
+        // Names that the callers use and that none of the members above stands for.
+        RDM,
+        RDM_Lone,
+        RDM_Team,
+        RDM_xPack
     }
 
     public enum SyncActionEntryMismatch

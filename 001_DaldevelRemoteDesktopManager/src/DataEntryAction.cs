@@ -12,6 +12,11 @@ namespace Daldevel.RemoteDesktopManager
 		OpenUrlEmbedded = 4,
 		CopyPassword = 5,
 		ViewDashboard = 6,
-		Edit = 7
+		Edit = 7,
+		// Names that the callers use and that none of the members above stands for.
+		CopyUsername,
+		LaunchHost,
+		LaunchUrlPortClosed,
+		LaunchUrlPortOpen
 	}
 }

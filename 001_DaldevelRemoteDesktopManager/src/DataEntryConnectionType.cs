@@ -27,6 +27,17 @@ namespace Daldevel.RemoteDesktopManager
 		Membership = 19,
 		DoorEntryCode = 20,
 		CryptoColdStorage,
-		OTP
+		OTP,
+		// Names that the callers use and that none of the members above stands for.
+		HotspotArrow,
+		HotspotNote,
+		Kdbx,
+		MacOSKeychain,
+		Main,
+		Opvault,
+		RemoteApp,
+		RemoteRDP,
+		T3270,
+		TerminalService
 	}
 }

@@ -7,6 +7,10 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		DriverLicense = 0,
 		SocialSecurityNumber = 1,
-		Membership = 2
+		Membership = 2,
+		// Names that the callers use and that none of the members above stands for.
+		Kdbx,
+		MacOsKeychain,
+		Opvault
 	}
 }

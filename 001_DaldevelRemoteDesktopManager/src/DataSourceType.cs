@@ -24,6 +24,11 @@ namespace Daldevel.RemoteDesktopManager
 		DOD = 16,
 		WebDav = 17,
 		ICloud = 18,
-		GoogleDrive = 19
+		GoogleDrive = 19,
+		// Names that the callers use and that none of the members above stands for.
+		DPS,
+		File,
+		Hybrid,
+		ZohoVault
 	}
 }

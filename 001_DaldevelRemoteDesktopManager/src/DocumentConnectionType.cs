@@ -24,6 +24,10 @@ namespace Daldevel.RemoteDesktopManager
 		Html = 16,
 		HtmlEditor = 17,
 		DataSourceConfiguration = 18,
-		TextPlain = 19
+		TextPlain = 19,
+		// Names that the callers use and that none of the members above stands for.
+		AMAZON,
+		LARGE,
+		WEB
 	}
 }

@@ -8,6 +8,10 @@ namespace Daldevel.RemoteDesktopManager
 		Link = 0,
 		EmbeddedInConnection = 1,
 		EmbeddedInAttachment = 2,
-		Url = 3
+		Url = 3,
+		// Names that the callers use and that none of the members above stands for.
+		File,
+		AttachmentNotCached,
+		EmbeddedDataWithConfigurationFile
 	}
 }

@@ -8,6 +8,8 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		MachineName,
 		CustomDomain,
-		UpnUsername
+		UpnUsername,
+		// Names that the callers use and that none of the members above stands for.
+		UseMetaInformationDomain
 	}
 }

@@ -274,6 +274,8 @@ namespace Daldevel.RemoteDesktopManager
 		// The same modes under the names the data sources and the offline manager use for them;
 		// Unknown is the "not known yet" of a data source's last known mode.
 		Unknown = -1,
+		// Names that the callers use and that none of the members above stands for.
+		DocumentSync = 8,
 		None = Disabled,
 		Never = Disabled,
 		Disable = Disabled,
@@ -354,7 +356,27 @@ namespace Daldevel.RemoteDesktopManager
 		DoNothing,
 		OpenGroup,
 		TaskBarOrCurrentTab,
-		CurrentTab
+		CurrentTab,
+		// Names that the callers use and that none of the members above stands for.
+		AdminConsole,
+		AdvancedCustom,
+		Attach,
+		BrowserWeb,
+		ConnectAs,
+		DataEntryBrowserWeb,
+		DataEntryLaunchHost,
+		DataEntryLaunchUrlPortClosed,
+		DataEntryLaunchUrlPortOpen,
+		Docked,
+		ForceAlternateHost,
+		ForcePrompt,
+		ForcePromptEmbedded,
+		ForcePromptExternal,
+		NoUserSpecificSettings,
+		NoUserSpecificSettingsWithDefaultCredentials,
+		NoUserSpecificSettingsWithInheritedCredentials,
+		NoUserSpecificSettingsWithOtherCredentials,
+		OpenReadonly
 	}
 	public enum OpenedConnectionSource
 	{
@@ -376,7 +398,9 @@ namespace Daldevel.RemoteDesktopManager
 		User,
 		Local,
 		SearchMode,
-		All
+		All,
+		// Names that the callers use and that none of the members above stands for.
+		Connection
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -671,7 +695,12 @@ namespace Daldevel.RemoteDesktopManager
 		DisabledUser,
 		UserNotFound,
 		LockedUser,
-		NotApprovedUser
+		NotApprovedUser,
+		// Names that the callers use and that none of the members above stands for.
+		DriveUnavailable,
+		ExpiredLicenseDisabled,
+		ExpiredLicenseReadonly,
+		PartiallyExpiredLicense
 	}
 	public enum RDMOMessageCategory
 	{
@@ -710,6 +739,8 @@ namespace Daldevel.RemoteDesktopManager
 		Success,
 		Canceled,
 		Expired,
+		// Names that the callers use and that none of the members above stands for.
+		ErrorInvalidData
 	}
 	public enum RDMOSaveResult
 	{
@@ -734,7 +765,12 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		Basic,
 		Pro,
-		Enterprise
+		Enterprise,
+		// Names that the callers use and that none of the members above stands for.
+		RDM,
+		RDM_Lone,
+		RDM_Team,
+		RDM_xPack
 	}
 	public enum RDMOUserType
 	{
@@ -748,6 +784,8 @@ namespace Daldevel.RemoteDesktopManager
 		Dynamic = 0,
 		High,
 		Medium,
+		// Names that the callers use and that none of the members above stands for.
+		Disabled
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPAudioCaptureRedirectionMode
@@ -795,6 +833,9 @@ namespace Daldevel.RemoteDesktopManager
 		Smartcard = 1,
 		AskMeLater = 4,
 		GatewayAccessToken = 5,
+		// Names that the callers use and that none of the members above stands for.
+		SameAsRDPSession,
+		RDGEmbedOneTimePasswordAuthentication
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -857,6 +898,10 @@ namespace Daldevel.RemoteDesktopManager
 		FitToWindow,
 		Server,
 		None,
+		// Names that the callers use and that none of the members above stands for.
+		FullScreen,
+		Resize,
+		UseMulticon
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -883,6 +928,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Disabled = 0,
 		Default,
+		// Names that the callers use and that none of the members above stands for.
+		RDPVideoPlaybackModeHigh
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPType
@@ -1103,6 +1150,8 @@ namespace Daldevel.RemoteDesktopManager
 		None = 0,
 		Available = 1 << 0,
 		Execute = 1 << 1 | Available,
+		// Names that the callers use and that none of the members above stands for.
+		InvalidTypeOfConnection = 1 << 2
 	}
 	public enum QuickScriptType
 	{
@@ -1194,6 +1243,8 @@ namespace Daldevel.RemoteDesktopManager
 		Default = 0,
 		None,
 		OnlineDrive,
+		// Names that the callers use and that none of the members above stands for.
+		Ferret
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1209,6 +1260,8 @@ namespace Daldevel.RemoteDesktopManager
 		Inventory,
 		Handbook,
 		Recording,
+		// Names that the callers use and that none of the members above stands for.
+		DocumentType
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1269,6 +1322,12 @@ namespace Daldevel.RemoteDesktopManager
 		Profiler = Debug,
 		Security = Other,
 		NetworkOps = Remote,
+		Default = Debug,
+		// Areas that the callers name and that none of the members above stands for.
+		BusinessLogic = 1 << 7,
+		ConnectionManager = 1 << 8,
+		Method = 1 << 9,
+		Property = 1 << 10
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

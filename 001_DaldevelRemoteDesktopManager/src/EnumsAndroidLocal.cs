@@ -92,7 +92,9 @@ namespace Daldevel.RemoteDesktopManager
         Overwrite,
         OverwriteAll,
         Add,
-        AddAll
+        AddAll,
+        // Names that the callers use and that none of the members above stands for.
+        Undefined
     }
 
     public enum DuplicateEntryReportComparisonType
@@ -770,7 +772,9 @@ namespace Daldevel.RemoteDesktopManager
         AddUpdate,
         Delete,
         // Names the callers use for the members above, and the members they add.
-        Grant
+        Grant,
+        // Names that the callers use and that none of the members above stands for.
+        NONE
     }
 
     [Business.AngularModelGenerator]
@@ -1027,7 +1031,9 @@ namespace Daldevel.RemoteDesktopManager
         /// LinkedConnection is pinned at 3, the value it would get anyway; a member added after
         /// Inherited would also take 3 and share the number.
         /// </summary>
-        LinkedConnection = 3
+        LinkedConnection = 3,
+        // Names that the callers use and that none of the members above stands for.
+        SessionID
     }
 
     public enum KeePassMethod
@@ -1060,7 +1066,9 @@ namespace Daldevel.RemoteDesktopManager
     {
         OnTheLocalComputer,
         OnTheRemoteComputer,
-        InFullScreenMode
+        InFullScreenMode,
+        // Names that the callers use and that none of the members above stands for.
+        LocalWithRemoteInput
     }
 
     public enum Language
@@ -1134,7 +1142,9 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Native is member 0 and is the value of an unset export format.
         /// </summary>
-        Native, Xml, Html, Csv, Xls, Dcl
+        Native, Xml, Html, Csv, Xls, Dcl,
+        // Names that the callers use and that none of the members above stands for.
+        Json
     }
 
     public enum LogConnectionInfoType

@@ -1315,7 +1315,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		UltraVNC,
-		NotVncSharp
+		NotVncSharp,
+		// Names that the callers use and that none of the members above stands for.
+		TightVNC
 	}
 
 	/// <summary>
@@ -1515,7 +1517,12 @@ namespace Daldevel.RemoteDesktopManager
 		// Names the callers use for the members above, and the members they add.
 		NetworkConnect,
 		CiscoAnyConnect,
-		PulseSecure
+		PulseSecure,
+		// Names that the callers use and that none of the members above stands for.
+		None,
+		NotAVPNApplication,
+		F5,
+		ForcePoint
 	}
 
 	/// <summary>
@@ -1609,7 +1616,14 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Prompt for ping host name to use for connection.
 		/// </summary>
-		PromptPingHost
+		PromptPingHost,
+		// Names that the callers use and that none of the members above stands for.
+		AutoWithAutomaticDisconnection,
+		AutoNoAutomaticDisconnection,
+		Default,
+		Detected,
+		DetectedAndAutomaticWithSpecificLocation,
+		Embedded
 	}
 
 	/// <summary>
@@ -1652,7 +1666,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// BlackListed
 		/// </summary>
-		BlackListed
+		BlackListed,
+		// Names that the callers use and that none of the members above stands for.
+		AlreadyRegistered,
+		Expired
 	}
 
 	/// <summary>
@@ -1795,6 +1812,8 @@ namespace Daldevel.RemoteDesktopManager
 		MRUConnectionView,
 		ApplicationToolView,
 		PersonalConnectionView,
+		// Names that the callers use and that none of the members above stands for.
+		Popup,
 		// Names the callers use for the members above, and the members they add.
 		MRU = MRUConnectionView
 	}

@@ -271,7 +271,9 @@ namespace Daldevel.RemoteDesktopManager
         /// Using (Remote execution mode) => script will be executed remotely on the agent. Your computer might not have access
         /// to the devices needed to execute the script
         /// </summary>
-        Embedded
+        Embedded,
+        // Names that the callers use and that none of the members above stands for.
+        Script
     }
 
     /// <summary>
@@ -317,6 +319,11 @@ namespace Daldevel.RemoteDesktopManager
         Prompt,
         Manual,
         PortScan,
+        // Names that the callers use and that none of the members above stands for.
+        Always,
+        FirstOnline,
+        OneTimePerSession,
+        UseHostWithPort
     }
 
     [AngularModelGenerator]
@@ -457,7 +464,9 @@ namespace Daldevel.RemoteDesktopManager
         BRAROVANConsole,
         WebLogin,
         Scripting,
-        Powershell
+        Powershell,
+        // Names that the callers use and that none of the members above stands for.
+        Desktop
     }
 
     public enum ApplicationToolConnectionType
@@ -572,6 +581,8 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// WarnMe
         /// </summary>
-        WarnMe = 2
+        WarnMe = 2,
+        // Names that the callers use and that none of the members above stands for.
+        Default
     }
 }

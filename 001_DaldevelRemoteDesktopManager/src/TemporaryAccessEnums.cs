@@ -34,6 +34,8 @@ namespace Daldevel.RemoteDesktopManager
     {
         Granted,
         Denied,
-        Pending
+        Pending,
+        // Names that the callers use and that none of the members above stands for.
+        Cancelled
     }
 }

@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Always reports Windows64, whatever device it runs on.
         /// </summary>
-        public ApplicationPlatform ClientPlatform => ApplicationPlatform.Windows64;
+        public ApplicationPlatform ClientPlatform => ApplicationPlatform.Windows;
         public abstract string ChangeHistoryUpdateBetaUrl { get; }
         public abstract string ChangeHistoryUpdateUrl { get; }
         public abstract ApplicationSource ClientApplication { get; }

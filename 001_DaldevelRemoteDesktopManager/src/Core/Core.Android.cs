@@ -282,6 +282,10 @@ namespace Daldevel.RemoteDesktopManager {
         FullMode = 0,
         ThinClientMode = 1,
         SmallCacheMode = 2,
+        // Names that the callers use and that none of the members above stands for.
+        RDPClient6,
+        RDPClient7,
+        RDPClient8
     }
 
     public enum DarkThemePreference {
@@ -386,6 +390,8 @@ namespace Daldevel.RemoteDesktopManager {
         Default = 0,
         ValidateOfflinePassword = 1,
         Unlock = 2,
+        // Names that the callers use and that none of the members above stands for.
+        Remote
     }
 
     public static class RDPConsts {

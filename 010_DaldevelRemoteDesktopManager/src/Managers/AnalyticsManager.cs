@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Returns early for a null connection and for any connection whose type is not None.
             // Only connections of type None record their credential type.
-            if (connection == null || connection.ConnectionType != RemoteDesktopManager.ConnectionType.None)
+            if (connection == null || connection.ConnectionType != RemoteDesktopManager.ConnectionType.Undefined)
             {
                 return;
             }

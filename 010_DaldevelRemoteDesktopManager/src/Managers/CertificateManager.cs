@@ -380,12 +380,12 @@ public static class CertificateManager
     {
         switch (value)
         {
-            case CertificateKeySize.RSA1024: return 1024;
-            case CertificateKeySize.RSA2048: return 2048;
+            case CertificateKeySize.K1024: return 1024;
+            case CertificateKeySize.K2048: return 2048;
             case CertificateKeySize.RSA3072: return 3072;
-            case CertificateKeySize.RSA4096: return 4096;
+            case CertificateKeySize.K4096: return 4096;
             case CertificateKeySize.RSA6144: return 6144;
-            case CertificateKeySize.RSA8192: return 8192;
+            case CertificateKeySize.K8192: return 8192;
             default: return 1024;
         }
     }

@@ -271,35 +271,35 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("session_bpp:i:8"))
                     {
-                        connection.ScreenColor = ScreenColor.BPP8;
+                        connection.ScreenColor = ScreenColor.C256;
                     }
                     else if (line.StartsWith("session_bpp:i:15"))
                     {
-                        connection.ScreenColor = ScreenColor.BPP15;
+                        connection.ScreenColor = ScreenColor.C15Bits;
                     }
                     else if (line.StartsWith("session_bpp:i:16"))
                     {
-                        connection.ScreenColor = ScreenColor.BPP16;
+                        connection.ScreenColor = ScreenColor.C16Bits;
                     }
                     else if (line.StartsWith("session_bpp:i:24"))
                     {
-                        connection.ScreenColor = ScreenColor.BPP24;
+                        connection.ScreenColor = ScreenColor.C24Bits;
                     }
                     else if (line.StartsWith("session_bpp:i:32"))
                     {
-                        connection.ScreenColor = ScreenColor.BPP32;
+                        connection.ScreenColor = ScreenColor.C32Bits;
                     }
                     else if (line.StartsWith("audiomode:i:0"))
                     {
-                        connection.SoundHook = SoundHook.Local;
+                        connection.SoundHook = SoundHook.BringToThisComputer;
                     }
                     else if (line.StartsWith("audiomode:i:2"))
                     {
-                        connection.SoundHook = SoundHook.Off;
+                        connection.SoundHook = SoundHook.DoNotPlay;
                     }
                     else if (line.StartsWith("audiomode:i:1"))
                     {
-                        connection.SoundHook = SoundHook.Remote;
+                        connection.SoundHook = SoundHook.LeaveAtRemoteComputer;
                     }
                     else if (line.StartsWith("audioqualitymode:i:1"))
                     {
@@ -315,11 +315,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("keyboardhook:i:0"))
                     {
-                        connection.KeyboardHook = KeyboardHook.LocalWithLocalInput;
+                        connection.KeyboardHook = KeyboardHook.OnTheLocalComputer;
                     }
                     else if (line.StartsWith("keyboardhook:i:1"))
                     {
-                        connection.KeyboardHook = KeyboardHook.OnRemote;
+                        connection.KeyboardHook = KeyboardHook.OnTheRemoteComputer;
                     }
                     else if (line.StartsWith("keyboardhook:i:2"))
                     {
@@ -327,15 +327,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("authenticationlevel:i:0"))
                     {
-                        connection.AuthentificationLevel = AuthentificationLevel.None;
+                        connection.AuthentificationLevel = AuthentificationLevel.ConnectDontWarnMe;
                     }
                     else if (line.StartsWith("authenticationlevel:i:1"))
                     {
-                        connection.AuthentificationLevel = AuthentificationLevel.Authenticate;
+                        connection.AuthentificationLevel = AuthentificationLevel.DontConnect;
                     }
                     else if (line.StartsWith("AuthenticationLevel:i:2"))
                     {
-                        connection.AuthentificationLevel = AuthentificationLevel.WarnIfAuthenticationFail;
+                        connection.AuthentificationLevel = AuthentificationLevel.WarnMe;
                     }
                     else if (line.StartsWith("pinnedmodebar:i:0"))
                     {
@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("gatewayCredentialsSource:i:1"))
                     {
-                        connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.SmartCard;
+                        connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.Smartcard;
                     }
                     else if (line.StartsWith("gatewayCredentialsSource:i:10"))
                     {
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("gatewayCredentialsSource:i:5"))
                     {
-                        connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.AccessToken;
+                        connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.GatewayAccessToken;
                     }
                     else if (line.StartsWith("gatewayAccessToken:s:"))
                     {
@@ -387,23 +387,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("gatewayusagemethod:i:0"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.DoNotUse;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeNoneDirect;
                     }
                     else if (line.StartsWith("gatewayusagemethod:i:1"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Always;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ModeDirect;
                     }
                     else if (line.StartsWith("GatewayusageMethod:i:4"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Detect;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeDetect;
                     }
                     else if (line.StartsWith("gatewayusagemethod:i:9"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Default;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeDefault;
                     }
                     else if (line.StartsWith("GatewayUsageMethod:i:10"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Use;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ModeDirect;
                     }
                     else if (line.StartsWith("promptcredentialonce:i:0"))
                     {
@@ -439,11 +439,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("videoplaybackmode:i:0"))
                     {
-                        connection.RDP.VideoPlaybackMode = RDPVideoPlaybackMode.DoNotUse;
+                        connection.RDP.VideoPlaybackMode = RDPVideoPlaybackMode.Disabled;
                     }
                     else if (line.StartsWith("videoplaybackmode:i:1"))
                     {
-                        connection.RDP.VideoPlaybackMode = RDPVideoPlaybackMode.Detect;
+                        connection.RDP.VideoPlaybackMode = RDPVideoPlaybackMode.Default;
                     }
                     else if (line.StartsWith("connection_type:i:1"))
                     {
@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("connection_type:i:4"))
                     {
-                        connection.RDP.ConnectionType = RDPNetworkConnectionType.SatelliteBroadband;
+                        connection.RDP.ConnectionType = RDPNetworkConnectionType.Satellite;
                     }
                     else if (line.StartsWith("connection_type:i:5"))
                     {
@@ -463,11 +463,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("connection_type:i:6"))
                     {
-                        connection.RDP.ConnectionType = RDPNetworkConnectionType.WanBroadbandLowPeak;
+                        connection.RDP.ConnectionType = RDPNetworkConnectionType.LowSpeedBroadband;
                     }
                     else if (line.StartsWith("connection_type:i:7"))
                     {
-                        connection.RDP.ConnectionType = RDPNetworkConnectionType.WanBroadbandHighPeak;
+                        connection.RDP.ConnectionType = RDPNetworkConnectionType.HighSpeedBroadband;
                     }
                     else if (line.StartsWith("connection_type:i:8"))
                     {
@@ -582,37 +582,37 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 switch (desktopWidth)
                 {
                     case 640:
-                        connection.ScreenSize = desktopHeight == 480 ? ScreenSize.Size640480 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 480 ? ScreenSize.R640x480 : ScreenSize.Default;
                         break;
 
                     case 800:
-                        connection.ScreenSize = desktopHeight == 600 ? ScreenSize.Size800600 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 600 ? ScreenSize.R800x600 : ScreenSize.Default;
                         break;
 
                     case 1024:
-                        connection.ScreenSize = desktopHeight == 768 ? ScreenSize.Size1024768 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 768 ? ScreenSize.R1024x768 : ScreenSize.Default;
                         break;
 
                     case 1152:
                         // The pair 1152x864 maps to Size12801024, the same preset used for
                         // 1280x1024.
-                        connection.ScreenSize = desktopHeight == 864 ? ScreenSize.Size12801024 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 864 ? ScreenSize.R1280x1024 : ScreenSize.Default;
                         break;
 
                     case 1280:
-                        connection.ScreenSize = desktopHeight == 1024 ? ScreenSize.Size12801024 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 1024 ? ScreenSize.R1280x1024 : ScreenSize.Default;
                         break;
 
                     case 1440:
-                        connection.ScreenSize = desktopHeight == 900 ? ScreenSize.Size1440900 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 900 ? ScreenSize.R1440x900 : ScreenSize.Default;
                         break;
 
                     case 1600:
-                        connection.ScreenSize = desktopHeight == 1200 ? ScreenSize.Size16001200 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 1200 ? ScreenSize.R1600x1200 : ScreenSize.Default;
                         break;
 
                     case 1680:
-                        connection.ScreenSize = desktopHeight == 1050 ? ScreenSize.Size16801050 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 1050 ? ScreenSize.R1680x1050 : ScreenSize.Default;
                         break;
 
                     // 1920 is the only width here with two accepted heights, 1200 and 1080.
@@ -620,11 +620,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         {
                             if (desktopHeight == 1200)
                             {
-                                connection.ScreenSize = ScreenSize.Size19201200;
+                                connection.ScreenSize = ScreenSize.R1920x1200;
                             }
                             else if (desktopHeight == 1080)
                             {
-                                connection.ScreenSize = ScreenSize.Size19201080;
+                                connection.ScreenSize = ScreenSize.HD1080ScreenSize;
                             }
                             else
                             {

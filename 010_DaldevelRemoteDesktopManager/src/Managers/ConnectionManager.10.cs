@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Gateway jump hosts are looked up by the VPN's ExistingSessionID rather than by the
             // Jump settings, so the JumpType switch below never applies to them.
-            if (jumpHostConnection.VPN.Application == VPNApplication.DaldevelGateway)
+            if (jumpHostConnection.VPN.Application == VPNApplication.Gateway)
             {
                 var find = EngineCurrencyManager.DataSourceEngine.FindConnection(jumpHostConnection.VPN.ExistingSessionID);
                 return find;
@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                             // on to the next group.
                                             continue;
                                         }
-                                    case JumpType.ConnectionID:
+                                    case JumpType.LinkedConnection:
                                     case JumpType.SessionID:
                                         {
                                             // A group whose jump points back at the connection
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // No group in the chain settled the jump, so there is no jump host.
                             return null;
                         }
-                    case JumpType.ConnectionID:
+                    case JumpType.LinkedConnection:
                     case JumpType.SessionID:
                         {
                             return EngineCurrencyManager.DataSourceEngine.FindConnection(jumpHostConnection.Jump.ConnectionID);
@@ -328,13 +328,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Only Remote Desktop and Terminal connections carry a pre-connection blob. Every
             // other type gives null.
             ConnectionType connectionType = connection.ConnectionType;
-            if (connectionType == ConnectionType.RemoteDesktop)
+            if (connectionType == ConnectionType.RDPConfigured)
             {
                 preConnectionBlob = connection.RDP.PreconnectionBlob;
             }
             else
             {
-                if (connectionType == ConnectionType.Terminal)
+                if (connectionType == ConnectionType.SSHShell)
                 {
                     preConnectionBlob = connection.Terminal.PreConnectionBlob;
                 }

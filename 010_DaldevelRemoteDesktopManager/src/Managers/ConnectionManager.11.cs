@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Deleted entries are still walked for their children and merging before being
             // disposed, so disposal has to stay last.
-            if (connection.IntelligentCacheAction == IntelligentCacheAction.DELETED)
+            if (connection.IntelligentCacheAction == IntelligentCacheAction.Delete)
             {
                 connection.Dispose();
             }
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // With fewer than two candidates there is nothing to choose between, unless the popup
             // allows typing a custom host.
-            if (alternateHostList.Count < 2 && (connection.AlternateHostMode != AlternateHostMode.Popup || !connection.AlternateHostAllowCustomHost))
+            if (alternateHostList.Count < 2 && (connection.AlternateHostMode != AlternateHostMode.Prompt || !connection.AlternateHostAllowCustomHost))
             {
                 return true;
             }
@@ -192,10 +192,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case AlternateHostMode.FirstOnline:
                 case AlternateHostMode.OneTimePerSession:
                 {
-                    var method = PingConnectionMethod.TransportPort;
+                    var method = PingConnectionMethod.PortScan;
                     if (connection.AlternateHostMode == AlternateHostMode.OneTimePerSession)
                     {
-                        method = PingConnectionMethod.PingThread;
+                        method = PingConnectionMethod.Ping;
                     }
 
                     var selectedHost = PingManager.IsOnlineAlternateHostList(connection, alternateHostList, method);
@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     connection.HostFull = selectedHost;
                     break;
                 }
-                case AlternateHostMode.Popup:
+                case AlternateHostMode.Prompt:
                     var altHost = UIService.ShowSelectFromAlternateHostList(alternateHostList.ToArray());
                     if (string.IsNullOrEmpty(altHost))
                     {
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static void InsertDefaultDisplayModeForRDPConnection(Connection connection)
         {
-            if (connection.ConnectionType != ConnectionType.RDP)
+            if (connection.ConnectionType != ConnectionType.RDPConfigured)
                 return;
 
             // Automatic is the default, so nothing is copied and the entry keeps its own display

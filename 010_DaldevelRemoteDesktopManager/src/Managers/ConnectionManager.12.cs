@@ -39,11 +39,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!new[]
                 {
                     ConnectionType.RDPConfigured,
-                    ConnectionType.Terminal,
-                    ConnectionType.FTP,
-                    ConnectionType.SFTP,
+                    ConnectionType.SSHShell,
+                    ConnectionType.Ftp,
+                    ConnectionType.Sftp,
                     ConnectionType.WebBrowser,
-                    ConnectionType.HTTP,
+                    ConnectionType.WebBrowser,
                     ConnectionType.VNC
                 }.Contains(connection.ConnectionType))
             {
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionType.RDPConfigured:
                     connection.RDP.PreconnectionBlob = gatewayTokenInformation.Token;
                     break;
-                case ConnectionType.Terminal:
+                case ConnectionType.SSHShell:
                     connection.Terminal.PreConnectionBlob = gatewayTokenInformation.Token;
                     break;
                 default:
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static void AssignDomainByOverride(Connection connection)
         {
-            if (!connection.DomainHostOverride && connection.DomainOverrideType == DomainOverrideType.None)
+            if (!connection.DomainHostOverride && connection.DomainOverrideType == DomainOverrideType.Default)
             {
                 return;
             }
@@ -167,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The host-override flag and manual mode both resolve the domain from the machine
             // name, so they take priority over the meta-information and username modes.
-            if (connection.DomainHostOverride || connection.DomainOverrideType == DomainOverrideType.Manually)
+            if (connection.DomainHostOverride || connection.DomainOverrideType == DomainOverrideType.CustomDomain)
             {
                 // A literal IP address cannot serve as a domain name, so the override stops with
                 // an error instead of calling name resolution.
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
             
-            if (connection.DomainOverrideType == DomainOverrideType.UseUsernameDomain)
+            if (connection.DomainOverrideType == DomainOverrideType.UpnUsername)
             {
                 string domain = DomainManager.GetDomain(connection.HostUserName);
                 if (!string.IsNullOrEmpty(domain))
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!new[]
                 {
                     ConnectionType.RDPConfigured,
-                    ConnectionType.Terminal
+                    ConnectionType.SSHShell
                 }.Contains(connection.ConnectionType))
             {
                 return;
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 string id = connection.VPN.VPNCredentialConnectionID;
                 RDPManager.InjectGateway(connection, connection.VPN.ExistingGatewayID);
-                CredentialTypeManager.PrepareCredentials(connection, id, CredentialRepositoryDestination.Data, null, CredentialResolveMode.Ignore);
+                CredentialTypeManager.PrepareCredentials(connection, id, CredentialRepositoryDestination.DataEntry, null, CredentialResolveMode.NotResolve);
             }
 
             if (!connection.RDP.PingForGateway)
@@ -247,8 +247,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The gateway is switched to detect mode only when it answered the ping; an
             // unreachable gateway leaves the RDP settings unchanged.
-            connection.RDP.GatewayProfileUsageMethod = RDPGatewayProfileUsageMethod.UseGatewayConfiguredHere;
-            connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Detect;
+            connection.RDP.GatewayProfileUsageMethod = RDPGatewayProfileUsageMethod.Explicit;
+            connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeDetect;
             
         }
 
@@ -276,12 +276,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return false;
                 }
 
-                connection.Jump.JumpType = JumpType.UseConnectionSSHParent;
+                connection.Jump.JumpType = JumpType.ParentConnection;
 
                 // The parent is cloned so that the jump type and multiple-connection changes below
                 // do not modify the stored parent entry.
                 jumpParentConnection = jumpParentConnection.Clone(true, false);
-                jumpParentConnection.Jump.JumpType = JumpType.UseConnectionSSHParent;
+                jumpParentConnection.Jump.JumpType = JumpType.ParentConnection;
                 parameter.Mode = OpenConnectionMode.Embedded;
                 parameter.Jump = connection;
                 connection.JumpCommand.ParentConnection = jumpParentConnection;

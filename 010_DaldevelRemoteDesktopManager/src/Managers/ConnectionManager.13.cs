@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // For SSH password lists each entry's user is reformatted with its own domain; the
             // connection's email and UPN are not used. Entries with an empty user are skipped, and
             // a null list changes nothing.
-            if (connection.ConnectionType == ConnectionType.SSH && connection.Credentials != null && connection.Credentials.CredentialType == CredentialConnectionType.PasswordList)
+            if (connection.ConnectionType == ConnectionType.SSHShell && connection.Credentials != null && connection.Credentials.CredentialType == CredentialConnectionType.PasswordList)
             {
                 if (connection.Credentials.PasswordList == null)
                 {
@@ -156,12 +156,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // NoChange returns early, so nothing is added to the recent list and no view
                 // refresh happens.
-                case SaveConnectionLogResult.NoChange:
+                case SaveConnectionLogResult.None:
                     return;
-                case SaveConnectionLogResult.Added:
+                case SaveConnectionLogResult.Add:
                     LogManager.LogConnectionAdded(connection);
                     break;
-                case SaveConnectionLogResult.MetaDataChangedOnly:
+                case SaveConnectionLogResult.Edit:
                     LogManager.LogConnectionEdited(connection);
 
                     if (connection.PermissionChanged)
@@ -170,10 +170,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
 
                     break;
-                case SaveConnectionLogResult.CredentialsChanged:
+                case SaveConnectionLogResult.PasswordChanged:
                     LogManager.LogConnectionPasswordChanged(connection);
                     break;
-                case SaveConnectionLogResult.MetaDataAndCredentialsChanged:
+                case SaveConnectionLogResult.EditAndPasswordChanged:
                     LogManager.LogConnectionEdited(connection);
                     LogManager.LogConnectionPasswordChanged(connection);
 
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Added connections that have a CreationSource are kept out of the recent list; every
             // other result, NoChange aside, is added to it.
-            if (string.IsNullOrEmpty(connection.CreationSource) || saveConnectionLogResult != SaveConnectionLogResult.Added)
+            if (string.IsNullOrEmpty(connection.CreationSource) || saveConnectionLogResult != SaveConnectionLogResult.Add)
             {
                 MRUConnectionManager.Add(connection);
             }
@@ -229,11 +229,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Connections added while offline keep the Added state; any other connection is
             // stamped with the current time and user and becomes Edited.
-            if (connection.OfflineAction != OfflineAction.Added)
+            if (connection.OfflineAction != OfflineAction.Add)
             {
                 connection.UpdateDateTime = DateTime.Now;
                 connection.UpdatedBy = UserManager.FormatConnectionLogUser(EngineCurrencyManager.DataSourceEngine.DataSourceSettings.ConnectionLogUserType);
-                connection.OfflineAction = OfflineAction.Edited;
+                connection.OfflineAction = OfflineAction.Edit;
             }
 
             OfflineManager.SyncWithOffline(connection, engine.DataSource);

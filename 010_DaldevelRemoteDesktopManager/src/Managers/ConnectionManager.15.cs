@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         // An explicit True on the VPN result wins; the global option applies only
                         // when the VPN left the choice unspecified.
-                        if (vpnResult.ForceLocalhost == DefaultBoolean.True || (vpnResult.ForceLocalhost == DefaultBoolean.NotSpecified && OptionManager.Options.ForceLocalhostWithDynamicPort == DefaultBoolean.True))
+                        if (vpnResult.ForceLocalhost == DefaultBoolean.True || (vpnResult.ForceLocalhost == DefaultBoolean.Default && OptionManager.Options.ForceLocalhostWithDynamicPort == DefaultBoolean.True))
                         {
                             // HostPort is saved before Host is replaced and restored afterwards,
                             // so the port survives; ResolveDynamicPortVariable below then resolves
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // && binds tighter than ||, so this is true for an embedded-by-default entry
                 // opened in another mode, or for any fullscreen open.
-                if (connection.OpenEmbedded && parameter.Mode != OpenConnectionMode.Embedded || (parameter.Mode == OpenConnectionMode.Fullscreeen))
+                if (connection.OpenEmbedded && parameter.Mode != OpenConnectionMode.Embedded || (parameter.Mode == OpenConnectionMode.Fullscreen))
                 {
                     logInfo.IsEmbedded = true;
                 }

@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // With offline mode Enabled or ConnectionWithError the session caching type is logged;
             // for any other mode the offline mode itself is logged.
-            var configText = dataSource.OfflineMode == OfflineMode.Enabled || dataSource.OfflineMode == OfflineMode.ConnectionWithError
+            var configText = dataSource.OfflineMode == OfflineMode.Enabled || dataSource.OfflineMode == OfflineMode.WhenDSConnectionFailed
                 ? LocalizationManager.GetEnumText<SessionCachingType>(dataSource.SessionCachingType)
                 : LocalizationManager.GetEnumText<OfflineMode>(dataSource.OfflineMode);
             BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("{0}: {1}", UIResources.lblDataSourceConfig, configText)), ProfilerLevel.Property);

@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (string.Equals(credentialType.Name, connectionTypeName, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    var connection = CreateConnectionInstance(ConnectionType.StoredCredential, true, true);
+                    var connection = CreateConnectionInstance(ConnectionType.Credential, true, true);
                     connection.Credentials.CredentialType = credentialType.ConnectionType;
 
                     return connection;
@@ -226,9 +226,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static Connection CreateConnectionDynamicInstance(ConnectionType connectionType = ConnectionType.RDPConfigured, bool useDefaultSettings = false)
         {
             var newConnection = CreateConnectionInstance(connectionType, useDefaultSettings);
-            newConnection.Security.CheckOutMode = CheckOutMode.Inherit;
-            newConnection.Security.CheckOutCommentMode = CheckOutCommentMode.Inherit;
-            newConnection.Security.AllowOffline = AllowOffline.Inherit;
+            newConnection.Security.CheckOutMode = CheckOutMode.Inherited;
+            newConnection.Security.CheckOutCommentMode = CheckOutCommentMode.Inherited;
+            newConnection.Security.AllowOffline = AllowOffline.Inherited;
             return newConnection;
         }
 

@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             switch (itemTypeEnum)
             {
-                case ItemTypeEnum.Connection:
+                case ItemTypeEnum.Session:
                     return ConnectionTypeManager.Descriptors.ToArray();
                 case ItemTypeEnum.Contact:
                     return ContactTypeManager.Descriptors.ToArray();

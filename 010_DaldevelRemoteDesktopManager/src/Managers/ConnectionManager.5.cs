@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (!string.IsNullOrEmpty(connection.CredentialPrivateVaultSearchString))
             {
-                var privateConnectionSearch = PrivateConnectionManager.FindConnectionIDByName(connection.CredentialPrivateVaultSearchString, ConnectionType.PasswordList, CredentialResolverConnectionType.Password);
+                var privateConnectionSearch = PrivateConnectionManager.FindConnectionIDByName(connection.CredentialPrivateVaultSearchString, ConnectionType.Credential, CredentialResolverConnectionType.Password);
                 credentialConnection = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateConnectionSearch != null ? privateConnectionSearch.GetConnectionID() : null);
             }
 
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return true;
             }
 
-            if (connection.ConnectionType == ConnectionType.StorageAccount && connection.AzureStorage.UseDevelopmentStorage)
+            if (connection.ConnectionType == ConnectionType.AzureStorage && connection.AzureStorage.UseDevelopmentStorage)
             {
                 MessageBoxHelper.Show(Resources.DevelopmentStorageIsNoLongerSupported);
                 return false;
@@ -249,7 +249,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return null;
                 }
 
-                parameter.Mode = OpenConnectionMode.Normal;
+                parameter.Mode = OpenConnectionMode.Default;
                 connectionList = modifiedConnected;
             }
 

@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (applyCredentials)
             {
-                CredentialTypeManager.PrepareCredentials(connection, connection.CredentialConnectionID, CredentialRepositoryDestination.Default, null, credentialResolveMode, null, openConnectionParameters);
+                CredentialTypeManager.PrepareCredentials(connection, connection.CredentialConnectionID, CredentialRepositoryDestination.Session, null, credentialResolveMode, null, openConnectionParameters);
 
                 // ForcePoint and PulseSecure skip VPN credential resolution; every other VPN
                 // application resolves its credentials into the VPN destination.
@@ -82,10 +82,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         }
                 }
 
-                CredentialTypeManager.PrepareCredentials(connection, connection.RDP.GatewayCredentialConnectionID, CredentialRepositoryDestination.RDPGateway, connection.RDP.GatewayPrivateVaultSearchString);
+                CredentialTypeManager.PrepareCredentials(connection, connection.RDP.GatewayCredentialConnectionID, CredentialRepositoryDestination.RDGateway, connection.RDP.GatewayPrivateVaultSearchString);
 
                 CredentialTypeManager.PrepareCredentials(connection, connection.DataEntry.CredentialConnectionID, CredentialRepositoryDestination.CyberArk, connection.DataEntry.PrivateVaultSearchString);
-                CredentialTypeManager.PrepareCredentials(connection, connection.DataEntry.SendKeyCredentialConnectionID, CredentialRepositoryDestination.ThycoticSendKey);
+                CredentialTypeManager.PrepareCredentials(connection, connection.DataEntry.SendKeyCredentialConnectionID, CredentialRepositoryDestination.DataEntrySendKey);
 
                 CredentialTypeManager.PrepareCredentials(connection, connection.Putty.ProxyCredentialConnectionID, CredentialRepositoryDestination.PuttySSHProxy);
             }
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // persist flags forced to true.
             Array.ForEach(engine.ConnectionsCache.Where(x => x.ConnectionType != ConnectionType.Group).ToArray(), (connection) =>
             {
-                if (connection.ConnectionType == ConnectionType.Terminal)
+                if (connection.ConnectionType == ConnectionType.SSHShell)
                 {
                     connection.RDP.TerminalPersistConnection = true;
                 }
@@ -341,7 +341,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (destination != ConnectionDataSourceDestination.Default)
                 {
-                    if (destination == ConnectionDataSourceDestination.Primary)
+                    if (destination == ConnectionDataSourceDestination.DataSource)
                     {
                         dataSource = PrivateConnectionManager.PrivateDataSource;
                     }

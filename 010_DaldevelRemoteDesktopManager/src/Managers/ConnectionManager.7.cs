@@ -176,8 +176,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // Builds an unsaved credential entry from the entry's own OTP settings instead
                     // of looking one up.
                     otpCredential = new global::Daldevel.RemoteDesktopManager.Business.Connection();
-                    otpCredential.ConnectionType = ConnectionType.PasswordOTP;
-                    otpCredential.Credentials.CredentialType = CredentialResolverConnectionType.GoogleAuthenticator;
+                    otpCredential.ConnectionType = ConnectionType.Credential;
+                    otpCredential.Credentials.CredentialType = CredentialResolverConnectionType.OTP;
                     otpCredential.Credentials.OTPKey = connection.OTP.Key;
                     otpCredential.Credentials.OTPTimeStep = connection.OTP.TimeStep;
                     otpCredential.Credentials.OTPHashAlgorithm = connection.OTP.HashAlgorithm;
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // Variables in the search string are expanded against this entry
                             // before searching by name.
                             text = VariableManager.ReplaceVariables(text, connection, 0, true);
-                            PrivateSearchStringResult privateSearchStringResult = PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.PasswordOTP, CredentialResolverConnectionType.Undefined);
+                            PrivateSearchStringResult privateSearchStringResult = PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential, CredentialResolverConnectionType.Default);
                             otpCredential = EngineCurrencyManager.PrivateVaultEngine.FindConnection((privateSearchStringResult != null) ? privateSearchStringResult.GetConnectionID(false) : null);
                         }
                         // Reached also when the search string is empty; the prompt then shows the
@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             {
                                 // The user picks only among private-vault entries of the OTP
                                 // password type.
-                                global::Daldevel.RemoteDesktopManager.Business.Connection[] connections = PrivateConnectionManager.Connections.Where((global::Daldevel.RemoteDesktopManager.Business.Connection _connection) => _connection.ConnectionType == ConnectionType.PasswordOTP).ToArray();
+                                global::Daldevel.RemoteDesktopManager.Business.Connection[] connections = PrivateConnectionManager.Connections.Where((global::Daldevel.RemoteDesktopManager.Business.Connection _connection) => _connection.ConnectionType == ConnectionType.Credential).ToArray();
                                 otpCredential = UIService.SelectCredential(null, connections, null, true, true, true, true, true, false);
                                 if (otpCredential == null)
                                 {

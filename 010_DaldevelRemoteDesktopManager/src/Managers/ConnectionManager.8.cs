@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     if (conn.ConnectionType != ConnectionType.RDPConfigured || OptionManager.Options.RDPOpenPromptCredentialHandleByHost == false)
                     {
                         conn.PromptCredentials = false;
-                        mode = OpenConnectionMode.Normal;
+                        mode = OpenConnectionMode.Default;
 
                         // The dialog is prefilled with the RDP user name and domain, and the
                         // password always starts empty.
@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             switch (conn.VPN.Mode)
             {
-                case VPNMode.Automatic:
+                case VPNMode.AlwaysConnect:
                     // Automatic mode requests the VPN only when CheckVpnConnection reports no
                     // active connection.
                     return !CheckVpnConnection(conn, ref vpnResult);

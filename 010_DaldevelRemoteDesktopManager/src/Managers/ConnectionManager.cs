@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // closed when it is ExecuteProcess.
             if (!OpenedConnectionManager.IsOpened(currentConnections[0], false))
             {
-                return currentConnections[0].ConnectionType == ConnectionType.ExecuteProcess;
+                return currentConnections[0].ConnectionType == ConnectionType.CommandLine;
             }
 
             return true;
@@ -185,12 +185,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // An empty or null selection is reported as Ok rather than as an error; one entry that
             // is not Terminal or PowerShell rejects the whole selection.
             if (ArrayUtils.IsNullOrEmpty(currentConnections))
-                return QuickScriptActionState.Ok;
+                return QuickScriptActionState.Available;
 
             if (currentConnections.Any(c => !c.IsTypeTerminalOrPowershell))
                 return QuickScriptActionState.InvalidTypeOfConnection;
 
-            return QuickScriptActionState.Ok;
+            return QuickScriptActionState.Available;
         }
         public static bool CanExecuteScript(Connection[] currentConnections)
         {
@@ -281,7 +281,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     connection.CreatedBy = SecurityManager.CurrentWindowsUserName;
                     connection.CreationDateTime = DateTime.UtcNow;
-                    connection.OfflineAction = OfflineAction.Created;
+                    connection.OfflineAction = OfflineAction.Create;
 
                     if (PrivateConnectionManager.IsCurrent && !(connection.SharedTemplate))
                     {

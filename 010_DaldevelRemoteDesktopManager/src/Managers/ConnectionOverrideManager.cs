@@ -216,7 +216,7 @@ public static class ConnectionOverrideManager
 
         if (overrideMode == OverrideMode.User)
         {
-            mode = ConnectionOverrideMode.User;
+            mode = ConnectionOverrideMode.UserSpecific;
         }
 
         if (overrideMode == OverrideMode.Local)
@@ -468,15 +468,15 @@ public static class ConnectionOverrideManager
 
         if (userOverride != null && localOverride != null)
         {
-            res = ConnectionSettingOverrideMode.All;
+            res = ConnectionSettingOverrideMode.Both;
         }
         else if (userOverride != null)
         {
-            res = ConnectionSettingOverrideMode.HasUserOverride;
+            res = ConnectionSettingOverrideMode.User;
         }
         else if (localOverride != null)
         {
-            res = ConnectionSettingOverrideMode.HasLocalOverride;
+            res = ConnectionSettingOverrideMode.Local;
         }
         else
         {

@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 Connection group = inheritedGroup[index];
                 if (group != null)
                 {
-                    if (group.Security.TimeBasedUsageDays != TimeBasedConnectionUsageDays.Inherited && group.Security.TimeBasedUsageDays != TimeBasedConnectionUsageDays.All)
+                    if (group.Security.TimeBasedUsageDays != TimeBasedConnectionUsageDays.Inherited && group.Security.TimeBasedUsageDays != TimeBasedConnectionUsageDays.AnyDay)
                     {
                         return group;
                     }

@@ -141,10 +141,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			switch (providerType)
 			{
-				case ConnectionStringDataProviderType.Sql:
-				case ConnectionStringDataProviderType.OleDb:
-				case ConnectionStringDataProviderType.Odbc:
-				case ConnectionStringDataProviderType.Oracle:
+				case ConnectionStringDataProviderType.SqlDataProvider:
+				case ConnectionStringDataProviderType.OleDBDataProvider:
+				case ConnectionStringDataProviderType.OdbcDataProvider:
+				case ConnectionStringDataProviderType.OracleDataProvider:
 					// Index 3 is the second "Server"; index 1 holds the same name, so reordering
 					// HostParamNames must keep "Server" at index 3.
 					return HostParamNames[3]; // Server
@@ -173,10 +173,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			switch (providerType)
 			{
-				case ConnectionStringDataProviderType.Sql:
-				case ConnectionStringDataProviderType.OleDb:
-				case ConnectionStringDataProviderType.Odbc:
-				case ConnectionStringDataProviderType.Oracle:
+				case ConnectionStringDataProviderType.SqlDataProvider:
+				case ConnectionStringDataProviderType.OleDBDataProvider:
+				case ConnectionStringDataProviderType.OdbcDataProvider:
+				case ConnectionStringDataProviderType.OracleDataProvider:
 					return PasswordParamNames[1];
 			}
 
@@ -187,8 +187,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			switch (providerType)
 			{
-				case ConnectionStringDataProviderType.Odbc:
-				case ConnectionStringDataProviderType.Oracle:
+				case ConnectionStringDataProviderType.OdbcDataProvider:
+				case ConnectionStringDataProviderType.OracleDataProvider:
 					return UserIdParamNames[1];
 			}
 
@@ -270,16 +270,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			switch (providerType)
 			{
-				case ConnectionStringDataProviderType.Sql:
+				case ConnectionStringDataProviderType.SqlDataProvider:
 					return DataProviderSqlDataProviderDisplayName;
 
-				case ConnectionStringDataProviderType.OleDb:
+				case ConnectionStringDataProviderType.OleDBDataProvider:
 					return DataProviderOleDBDataProviderDisplayName;
 
-				case ConnectionStringDataProviderType.Odbc:
+				case ConnectionStringDataProviderType.OdbcDataProvider:
 					return DataProviderOdbcDataProviderDisplayName;
 
-				case ConnectionStringDataProviderType.Oracle:
+				case ConnectionStringDataProviderType.OracleDataProvider:
 					return DataProviderOracleDataProviderDisplayName;
 			}
 
@@ -292,51 +292,51 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		public static ConnectionStringDataProviderType GetDataProviderTypeFromDisplayName(string displayName)
 		{
 			if (displayName == DataProviderSqlDataProviderDisplayName)
-				return ConnectionStringDataProviderType.Sql;
+				return ConnectionStringDataProviderType.SqlDataProvider;
 			if (displayName == DataProviderOleDBDataProviderDisplayName)
-				return ConnectionStringDataProviderType.OleDb;
+				return ConnectionStringDataProviderType.OleDBDataProvider;
 			if (displayName == DataProviderOdbcDataProviderDisplayName)
-				return ConnectionStringDataProviderType.Odbc;
+				return ConnectionStringDataProviderType.OdbcDataProvider;
 			if (displayName == DataProviderOracleDataProviderDisplayName)
-				return ConnectionStringDataProviderType.Oracle;
+				return ConnectionStringDataProviderType.OracleDataProvider;
 
-			return ConnectionStringDataProviderType.Sql;
+			return ConnectionStringDataProviderType.SqlDataProvider;
 		}
 
 		public static ConnectionStringDataProviderType[] GetDataProviderTypesFromDataSource(ConnectionStringDataSourceType sourceType)
 		{
 			switch (sourceType)
 			{
-				case ConnectionStringDataSourceType.Sql:
+				case ConnectionStringDataSourceType.SqlDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.Sql,
-								   ConnectionStringDataProviderType.Odbc
+								   ConnectionStringDataProviderType.SqlDataProvider,
+								   ConnectionStringDataProviderType.OdbcDataProvider
 							   };
 
-				case ConnectionStringDataSourceType.SqlFile:
+				case ConnectionStringDataSourceType.SqlFileDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.Sql
+								   ConnectionStringDataProviderType.SqlDataProvider
 							   };
 
-				case ConnectionStringDataSourceType.Access:
+				case ConnectionStringDataSourceType.AccessDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.OleDb,
-								   ConnectionStringDataProviderType.Odbc
+								   ConnectionStringDataProviderType.OleDBDataProvider,
+								   ConnectionStringDataProviderType.OdbcDataProvider
 							   };
 
-				case ConnectionStringDataSourceType.Oracle:
+				case ConnectionStringDataSourceType.OracleDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.Odbc
+								   ConnectionStringDataProviderType.OdbcDataProvider
 							   };
 
-				case ConnectionStringDataSourceType.Odbc:
+				case ConnectionStringDataSourceType.OdbcDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.Oracle
+								   ConnectionStringDataProviderType.OracleDataProvider
 							   };
 			}
 
@@ -359,19 +359,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			switch (sourceType)
 			{
-				case ConnectionStringDataSourceType.Sql:
+				case ConnectionStringDataSourceType.SqlDataSource:
 					return DataSourceSqlDataSourceDisplayName;
 
-				case ConnectionStringDataSourceType.SqlFile:
+				case ConnectionStringDataSourceType.SqlFileDataSource:
 					return DataSourceSqlFileDataSourceDisplayName;
 
-				case ConnectionStringDataSourceType.Access:
+				case ConnectionStringDataSourceType.AccessDataSource:
 					return DataSourceAccessDataSourceDisplayName;
 
-				case ConnectionStringDataSourceType.Oracle:
+				case ConnectionStringDataSourceType.OracleDataSource:
 					return DataSourceOracleDataSourceDisplayName;
 
-				case ConnectionStringDataSourceType.Odbc:
+				case ConnectionStringDataSourceType.OdbcDataSource:
 					return DataSourceOdbcDataSourceDisplayName;
 			}
 
@@ -384,17 +384,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		public static ConnectionStringDataSourceType GetDataSourceTypeFromDisplayName(string displayName)
 		{
 			if (displayName == DataSourceSqlDataSourceDisplayName)
-				return ConnectionStringDataSourceType.Sql;
+				return ConnectionStringDataSourceType.SqlDataSource;
 			if (displayName == DataSourceSqlFileDataSourceDisplayName)
-				return ConnectionStringDataSourceType.SqlFile;
+				return ConnectionStringDataSourceType.SqlFileDataSource;
 			if (displayName == DataSourceAccessDataSourceDisplayName)
-				return ConnectionStringDataSourceType.Access;
+				return ConnectionStringDataSourceType.AccessDataSource;
 			if (displayName == DataSourceOracleDataSourceDisplayName)
-				return ConnectionStringDataSourceType.Oracle;
+				return ConnectionStringDataSourceType.OracleDataSource;
 			if (displayName == DataSourceOdbcDataSourceDisplayName)
-				return ConnectionStringDataSourceType.Odbc;
+				return ConnectionStringDataSourceType.OdbcDataSource;
 
-			return ConnectionStringDataSourceType.Sql;
+			return ConnectionStringDataSourceType.SqlDataSource;
 		}
 
 		public static string GetParamValueFromConnectionString(string connectionString, IEnumerable<string> paramNames)
@@ -440,7 +440,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				case ConnectionType.MySql:
 					return true;
 
-				case ConnectionType.GroupEnvironment:
+				case ConnectionType.Group:
 					// For group environments GroupDetails must be non-null.
 					return connection.GroupDetails.GroupType == Group.cGroupType.Environment;
 			}

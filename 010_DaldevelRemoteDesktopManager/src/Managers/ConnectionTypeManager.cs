@@ -330,7 +330,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection.ConnectionType == ConnectionType.Credential)
                 return ConnectionRootType.Repository;
 
-            if (connection.ConnectionType == ConnectionType.Tool)
+            if (connection.ConnectionType == ConnectionType.SessionTool)
                 return ConnectionRootType.Root;
 
             return ConnectionRootType.None;
@@ -411,10 +411,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case var e when e == ConnectionType.Contact:
                     descriptor = ContactTypeManager.Find(connection.MetaInformation.ContactType, connection.MetaInformation.ConnectionSubType);
                     break;
-                case var f when f == ConnectionType.Tool || f == ConnectionType.PowerShell:
+                case var f when f == ConnectionType.SessionTool || f == ConnectionType.PowerShell:
                     descriptor = SessionToolTypeManager.Find(connection.Tools.ConnectionType, connection.Tools.ConnectionSubType);
                     break;
-                case var g when g == ConnectionType.PowerShellRemote:
+                case var g when g == ConnectionType.PowerShellRemoteConsole:
                     break;
                 // Only the first entry of ConnectionTypeInfos picks the descriptor. With no
                 // entries, null is returned and the registry fallback is not tried.
@@ -540,8 +540,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 CredentialResolver resolver = null;
 
                 if (resolving)
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None)
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default)
                 {
                     // A credential that prompts for its password is read straight from the stored
                     // fields; no resolver is created, so CanViewPassword, CanUsePassword and
@@ -559,7 +559,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         credentialInfo.Domain = connection.Credentials.Domain;
                     }
                     else
-                        resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, false);
+                        resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, false);
                 }
 
                 // Reached with a null resolver when resolving is off and either the credential
@@ -642,13 +642,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 CredentialResolver resolver = null;
 
                 if (resolving)
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None)
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default)
                 {
                     if (connection.Credentials.PromptForPassword)
                         return connection.Credentials.Domain;
 
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, false);
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, false);
                 }
 
                 return resolver?.Domain;
@@ -856,9 +856,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 CredentialResolver resolver = null;
 
                 if (resolving)
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None && !connection.Credentials.PromptForPassword)
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, false);
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default && !connection.Credentials.PromptForPassword)
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, false);
 
                 if (resolver == null)
                     return null;
@@ -944,13 +944,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 CredentialResolver resolver = null;
 
                 if (resolving)
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None)
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default)
                 {
                     if (connection.Credentials.PromptForPassword)
                         return connection.Credentials.UserName;
 
-                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Undefined, false);
+                    resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, false);
                 }
 
                 return resolver?.UserName;
@@ -1106,7 +1106,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return ContactTypeManager.IsSupported(connection.MetaInformation);
                 case var d when d == ConnectionType.Group:
                     return GroupConnectionTypeManager.IsSupported(connection.GroupDetails);
-                case var e when e == ConnectionType.Tool:
+                case var e when e == ConnectionType.SessionTool:
                     return SessionToolTypeManager.IsSupported(connection.Tools);
                 case var f when f == ConnectionType.Document:
                     return DocumentTypeManager.IsSupported(connection.Document);
@@ -1504,10 +1504,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             ConnectionTypeDescriptor descriptor = Find(connectionType, connectionSubType);
 
             if (descriptor == null)
-                return ConnectionLogCloseMode.None;
+                return ConnectionLogCloseMode.Off;
 
             if (!descriptor.SupportEmbedded)
-                return ConnectionLogCloseMode.None;
+                return ConnectionLogCloseMode.Off;
 
             return descriptor.SupportLogCloseEmbedded;
         }
@@ -1520,10 +1520,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             ConnectionTypeDescriptor descriptor = Find(connectionType, connectionSubType);
 
             if (descriptor == null)
-                return ConnectionLogCloseMode.None;
+                return ConnectionLogCloseMode.Off;
 
             if (!descriptor.SupportExternal)
-                return ConnectionLogCloseMode.None;
+                return ConnectionLogCloseMode.Off;
 
             return descriptor.SupportLogCloseExternal;
         }
@@ -1630,9 +1630,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     return true;
                 }
-                case var a when a == ConnectionType.ActiveDirectoryConsole:
+                case var a when a == ConnectionType.ADConsole:
                 case var b when b == ConnectionType.PowerShell:
-                case var c when c == ConnectionType.PowerShellRemote:
+                case var c when c == ConnectionType.PowerShellRemoteConsole:
                 case var d when d == ConnectionType.RDGatewayConsole:
                 case var e when e == ConnectionType.Gateway:
                 {

@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		public static string GetTypeID(ContactConnectionType connectionType, string connectionSubType)
 		{
-			if(connectionType == ContactConnectionType.NotDefined)
+			if(connectionType == ContactConnectionType.Default)
 			{
 				// NotDefined gets a fixed prefixed id and ignores the sub-type.
 				return "_NotDefine_" + connectionType.ToString();

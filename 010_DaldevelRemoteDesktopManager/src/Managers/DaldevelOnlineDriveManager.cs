@@ -122,11 +122,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     UIService.ShowRDMOExpiredSubscriptionMessage(MsgResources.YourRemoteDesktopManagerOnlineDataSourceSubscriptionIsExpiredOnlyTheOwnerCanConnect);
                     return null;
 
-                case RDMOLoginResult.InvalidLicense:
+                case RDMOLoginResult.InvalidSubscription:
                     UIService.ShowErrorMessage(MsgResources.TheCurrentDataSourceSubscriptionIsInvalid, false);
                     return null;
 
-                case RDMOLoginResult.InvalidLicenseNoMoreUsers:
+                case RDMOLoginResult.TooManyUserForTheLicense:
                     UIService.ShowErrorMessage(MsgResources.TooManyUsersConfiguredForTheCurrentRemoteDesktopManagerOnlineSubscription, false);
                     return null;
 
@@ -134,15 +134,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     UIService.ShowErrorMessage(MsgResources.TheUserIsDisabled, false);
                     return null;
 
-                case RDMOLoginResult.LockedOutUser:
+                case RDMOLoginResult.LockedUser:
                     UIService.ShowErrorMessage(MsgResources.TheUserIsLocked, false);
                     return null;
 
-                case RDMOLoginResult.MissingUser:
+                case RDMOLoginResult.UserNotFound:
                     UIService.ShowErrorMessage(MsgResources.TheUserIsNotFound, false);
                     return null;
 
-                case RDMOLoginResult.NotApprouvedUser:
+                case RDMOLoginResult.NotApprovedUser:
                     UIService.ShowErrorMessage(MsgResources.TheUserIsNotApproved, false);
                     return null;
 

@@ -114,19 +114,19 @@ If you did not request this code, please contact support@vendor.example.";
                     try
                     {
                         conn.Open();
-                        return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.Valid);
+                        return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.Ok);
                     }
                     catch (Exception e)
                     {
                         LogManager.LogSilentError(e, true);
                         // Any failure to open, such as an unreachable host or bad login, is
                         // reported as WrongConnectionString with the exception text.
-                        return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.WrongConnectionString, e.Message);
+                        return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.UnableToConnectServer, e.Message);
                     }
                 }
             }
 
-            return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.MissingConnectionString);
+            return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.EmptyConnectionString);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ If you did not request this code, please contact support@vendor.example.";
                         using (SqlCommand sqlCmd = new SqlCommand("SELECT Version FROM VERSIONS", conn))
                         {
                             sqlCmd.ExecuteReader();
-                            return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.Valid);
+                            return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.Ok);
                         }
                     }
                     catch (Exception e)
@@ -165,12 +165,12 @@ If you did not request this code, please contact support@vendor.example.";
                         LogManager.LogSilentError(e, true);
                         // Every exception, including a failure to open, is reported as
                         // WrongSQLSchema.
-                        return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.WrongSQLSchema, e.Message);
+                        return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.UnableToConnectDatabase, e.Message);
                     }
                 }
             }
 
-            return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.MissingConnectionString);
+            return new TestDatabaseConnectionResult(TestDatabaseConnectionCode.EmptyConnectionString);
         }
 
         #region Internal Methods

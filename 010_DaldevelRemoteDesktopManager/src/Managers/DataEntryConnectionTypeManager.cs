@@ -86,12 +86,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             switch (displayMode)
             {
-                case ConnectionDisplayMode.Tab:
-                    return ConnectionDisplayMode.Tab;
+                case ConnectionDisplayMode.Embedded:
+                    return ConnectionDisplayMode.Embedded;
                 case ConnectionDisplayMode.External:
                     return ConnectionDisplayMode.External;
                 default:
-                    return ConnectionDisplayMode.Tab;
+                    return ConnectionDisplayMode.Embedded;
             }
         }
 
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection == null) return OpenConnectionMode.Attach;
             switch (connection.DataEntry.DefaultAction)
             {
-                case DataEntryAction.Auto:
+                case DataEntryAction.Default:
                 {
                     // Auto opens a browser only when the entry has the Web type and a main URL;
                     // any other entry falls back to Attach, so Auto never launches an empty URL.
@@ -110,12 +110,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         string.IsNullOrEmpty(connection.DataEntry.UrlMain)) return OpenConnectionMode.Attach;
                     // Tab display opens the in-app data entry browser; External opens the system
                     // browser. Every display mode other than External maps to Tab.
-                    if (GetDataEntryDisplayMode(connection.DisplayMode) == ConnectionDisplayMode.Tab) return OpenConnectionMode.DataEntryBrowserWeb;
+                    if (GetDataEntryDisplayMode(connection.DisplayMode) == ConnectionDisplayMode.Embedded) return OpenConnectionMode.DataEntryBrowserWeb;
                     return OpenConnectionMode.BrowserWeb;
                 }
                 case DataEntryAction.View:          
                 {
-                    if (GetDataEntryDisplayMode(connection.DisplayMode) == ConnectionDisplayMode.Tab) return OpenConnectionMode.DataEntryBrowserWeb;
+                    if (GetDataEntryDisplayMode(connection.DisplayMode) == ConnectionDisplayMode.Embedded) return OpenConnectionMode.DataEntryBrowserWeb;
                     return OpenConnectionMode.BrowserWeb;
                 }
                 // CopyPassword and CopyUsername map to different open modes; each clipboard action
@@ -251,7 +251,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            LogManager.LogConnectionViewed(connection, BusinessResources.LogMessage_SuppliedUsernamePasswordToWebLogin, prompt, ConnectionLogMessage.Viewed);
+            LogManager.LogConnectionViewed(connection, BusinessResources.LogMessage_SuppliedUsernamePasswordToWebLogin, prompt, ConnectionLogMessage.ViewedConnection);
         }
 
         public static void TouchCopyConnectionString(Connection connection, OpenSessionComment prompt)
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Password copies are logged with the Viewed kind, as are password views and password
             // reads in PowerShell, so all password exposure shares one log category.
-            LogManager.LogConnectionViewed(connection, comment, prompt, ConnectionLogMessage.Viewed);
+            LogManager.LogConnectionViewed(connection, comment, prompt, ConnectionLogMessage.ViewedConnection);
         }
 
         public static void TouchCopySerial(Connection connection, OpenSessionComment prompt)
@@ -415,7 +415,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            LogManager.LogConnectionViewed(connection, BusinessResources.LogMessage_PasswordWasReadInPowerShell, null, ConnectionLogMessage.Viewed);
+            LogManager.LogConnectionViewed(connection, BusinessResources.LogMessage_PasswordWasReadInPowerShell, null, ConnectionLogMessage.ViewedConnection);
         }
 
         public static void TouchRDMGetUserName(Connection connection)
@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 comment += $" ({description})";
             }
 
-            LogManager.LogConnectionViewed(connection, comment, prompt, ConnectionLogMessage.Viewed);
+            LogManager.LogConnectionViewed(connection, comment, prompt, ConnectionLogMessage.ViewedConnection);
         }
         #endregion
     }

@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Only stored and network-copied documents have content that offline sync could copy;
             // other modes keep just a reference.
-            if (mode != DocumentDataMode.DataStored && mode != DocumentDataMode.DataReferenceOnNetwork)
+            if (mode != DocumentDataMode.EmbeddedInConnection && mode != DocumentDataMode.Link)
             {
                 return;
             }
@@ -238,11 +238,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             switch (connection.Document.DocumentDataMode)
             {
-                case DocumentDataMode.DataStored:
+                case DocumentDataMode.EmbeddedInConnection:
 
                     return AttachmentManager.ExportToBytesEmbeddedAttachment(null, connection.ID.ToString(), PrivateAttachmentType.DocumentType, false);
 
-                case DocumentDataMode.DataReferenceOnNetwork:
+                case DocumentDataMode.Link:
 
                     // Network-copied documents keep their bytes on the connection, so no file
                     // access is needed.
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             switch (connection.Document.DocumentDataMode)
             {
-                case DocumentDataMode.DataStored:
+                case DocumentDataMode.EmbeddedInConnection:
 
                     var attachMent = AttachmentManager.GetEmbeddedAttachment(null, connection.ID.ToString(), attachMentPassword);
 
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     return false;
 
-                case DocumentDataMode.DataReferenceOnNetwork:
+                case DocumentDataMode.Link:
 
                     return CopyDataReferenceOnNetwork(connection, connection.Document.Filename, path, attachmentPath);
             }
@@ -319,11 +319,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             switch (connection.Document.DocumentDataMode)
             {
-                case DocumentDataMode.DataStored:
+                case DocumentDataMode.EmbeddedInConnection:
 
                     return AttachmentManager.ExportToFileEmbeddedAttachment(null, connection.ID.ToString(), PrivateAttachmentType.DocumentType, tempDocumentReadOnly, connectionFilename, connection.OfflineEmbeddedDataInfo?.Data);
 
-                case DocumentDataMode.DataReferenceOnNetwork:
+                case DocumentDataMode.Link:
 
                     return PrepareToOpenCopyOfNetworkDocumentToTemp(connection, tempDocumentReadOnly, connectionFilename);
             }
@@ -368,10 +368,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             switch (connection.Document.DocumentDataMode)
             {
-                case DocumentDataMode.DataStored:
+                case DocumentDataMode.EmbeddedInConnection:
                     return AttachmentManager.ExportToTextEmbeddedAttachment(null, connection.ID.ToString(), PrivateAttachmentType.DocumentType, connection.OfflineEmbeddedDataInfo?.Data);
 
-                case DocumentDataMode.DataReferenceOnNetwork:
+                case DocumentDataMode.Link:
                     // Network-copied data is decoded as UTF-8 straight from memory; no file is
                     // written.
                     return PrepareToOpenFile(connection);
@@ -455,13 +455,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (string.IsNullOrEmpty(fileName))
             {
-                return DocumentConnectionType.None;
+                return DocumentConnectionType.Default;
             }
 
             // Ordinal, case-sensitive suffix tests: "FILE.PDF" gives None.
             if (fileName.EndsWith(".html", StringComparison.InvariantCulture) || fileName.EndsWith(".htm", StringComparison.InvariantCulture))
             {
-                return DocumentConnectionType.HTML;
+                return DocumentConnectionType.Html;
             }
 
             if (fileName.EndsWith(".pdf", StringComparison.InvariantCulture))
@@ -476,10 +476,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (fileName.EndsWith(".rtf", StringComparison.InvariantCulture))
             {
-                return DocumentConnectionType.Rtf;
+                return DocumentConnectionType.RichText;
             }
 
-            return DocumentConnectionType.None;
+            return DocumentConnectionType.Default;
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static string GetTypeID(DocumentConnectionType connectionType, string connectionSubType)
         {
             // None is labelled explicitly so it cannot be confused with a bare type name.
-            if (connectionType == DocumentConnectionType.None)
+            if (connectionType == DocumentConnectionType.Default)
             {
                 return "Type=" + connectionType.ToString();
             }
@@ -563,7 +563,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
-            return (connection.Document.DocumentDataMode == DocumentDataMode.DataStored);
+            return (connection.Document.DocumentDataMode == DocumentDataMode.EmbeddedInConnection);
         }
 
         public static ConnectionResult Open(Connection connection, OpenConnectionMode openConnectionMode = OpenConnectionMode.Default)

@@ -325,7 +325,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void ExecuteTypingMacro(Connection connection)
         {
             // In None mode, an empty macro text means there is nothing to type.
-            if (connection.Events.AfterConnectionMode == AfterConnectionMacroMode.None)
+            if (connection.Events.AfterConnectionMode == AfterConnectionMacroMode.Default)
             {
                 if (string.IsNullOrEmpty(connection.Events.AfterConnectionTypingMacro))
                 {
@@ -361,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionEventType.Script:
                 case ConnectionEventType.CommandLine:
                 case ConnectionEventType.MacroScript:
-                case ConnectionEventType.ClipBoard:
+                case ConnectionEventType.CopyToClipboard:
                     return true;
             }
 
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                                   true, eventInfo.Pause, eventInfo.WaitBeforeStart);
                     break;
 
-                case ConnectionEventType.Prompt:
+                case ConnectionEventType.PromptMessage:
                     if (string.IsNullOrEmpty(eventInfo.PromptMessage) == false)
                     {
                         UIService.ShowMessage(eventInfo.PromptMessage);
@@ -420,10 +420,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         return false;
                     }
 
-                    ActionService.ExecuteMacroScript(connection, macroConnection, ExecuteMacroScriptMode.Normal);
+                    ActionService.ExecuteMacroScript(connection, macroConnection, ExecuteMacroScriptMode.Default);
                     break;
 
-                case ConnectionEventType.ClipBoard:
+                case ConnectionEventType.CopyToClipboard:
                     // Variables are expanded before the text is copied, so the clipboard gets the
                     // resolved values.
                     ClipboardManager.Copy(VariableManager.ExpandVariables(eventInfo.CopyToClipboard), false);
@@ -445,7 +445,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // this handler.
                 if (eventTimer.Connection.Events.AfterConnectionMode == AfterConnectionMacroMode.Script)
                 {
-                    ActionService.ExecuteTypingMacro(EngineCurrencyManager.DataSourceEngine.FindConnection(eventTimer.Connection.Events.AfterConnectionTypingMacroID), ExecuteMacroScriptMode.Normal, eventTimer.Connection);
+                    ActionService.ExecuteTypingMacro(EngineCurrencyManager.DataSourceEngine.FindConnection(eventTimer.Connection.Events.AfterConnectionTypingMacroID), ExecuteMacroScriptMode.Default, eventTimer.Connection);
                 }
             }
         }

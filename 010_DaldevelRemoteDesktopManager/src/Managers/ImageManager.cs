@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			
 			if (descriptor == null)
 			{
-				if (connectionType == Daldevel.RemoteDesktopManager.ConnectionType.RibbonTemplateGroup)
+				if (connectionType == Daldevel.RemoteDesktopManager.ConnectionType.TemplateGroup)
 				{
 					return ImageResources.RibbonTemplateGroupLarge;
 				}
@@ -362,12 +362,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			if (dataEntryConnection == null || dataEntryConnection.ConnectionTypes.Count == 0)
 			{
-				return GetDefaultLargeImage(DataEntryConnectionType.NoType, string.Empty);
+				return GetDefaultLargeImage(DataEntryConnectionType.Default, string.Empty);
 			}
 
             if (dataEntryConnection.ConnectionTypes.Count > 1)
             {
-                return GetDefaultLargeImage(DataEntryConnectionType.NoType, string.Empty);
+                return GetDefaultLargeImage(DataEntryConnectionType.Default, string.Empty);
             }
 
 			var descriptor = DataEntryConnectionTypeManager.Find(dataEntryConnection.ConnectionTypes[0].DataEntryConnectionType, dataEntryConnection.ConnectionTypes[0].SubConnectionType);
@@ -459,12 +459,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			if (dataEntryConnection == null || dataEntryConnection.ConnectionTypes.Count == 0)
 			{
-				return GetDefaultSmallImage(DataEntryConnectionType.NoType, string.Empty);
+				return GetDefaultSmallImage(DataEntryConnectionType.Default, string.Empty);
 			}
 
             if (dataEntryConnection.ConnectionTypes.Count > 1)
             {
-                return GetDefaultSmallImage(DataEntryConnectionType.NoType, string.Empty);
+                return GetDefaultSmallImage(DataEntryConnectionType.Default, string.Empty);
             }
 
             var descriptor = DataEntryConnectionTypeManager.Find(dataEntryConnection.ConnectionTypes[0].DataEntryConnectionType, dataEntryConnection.ConnectionTypes[0].SubConnectionType);
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			
 			if (descriptor == null)
 			{
-				if (connectionType == Daldevel.RemoteDesktopManager.ConnectionType.RibbonTemplateGroup)
+				if (connectionType == Daldevel.RemoteDesktopManager.ConnectionType.TemplateGroup)
 				{
 					return ImageResources.RibbonTemplateGroupSmall;
 				}
@@ -575,7 +575,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			if (dataEntryConnection == null || dataEntryConnection.ConnectionTypes.Count == 0)
 			{
-				return GetDefaultSvgName(DataEntryConnectionType.NoType, string.Empty);
+				return GetDefaultSvgName(DataEntryConnectionType.Default, string.Empty);
 			}
 
 			var descriptor = DataEntryConnectionTypeManager.Find(dataEntryConnection.ConnectionTypes[0].DataEntryConnectionType, dataEntryConnection.ConnectionTypes[0].SubConnectionType);
@@ -608,7 +608,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			
 			if (descriptor == null)
 			{
-				if (connectionType == Daldevel.RemoteDesktopManager.ConnectionType.RibbonTemplateGroup)
+				if (connectionType == Daldevel.RemoteDesktopManager.ConnectionType.TemplateGroup)
 				{
 					return SvgNames.TemplateGroup;
 				}
@@ -647,7 +647,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return GetDefaultSvgName(connectionMasterSubType.ToCredentialResolverConnectionType(), connectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.Group:
 					return GetDefaultSvgName(connectionMasterSubType.ToGroupConnectionType(), connectionSubType);
-				case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+				case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
 					return GetDefaultSvgName(connectionMasterSubType.ToSessionToolConnectionType(), connectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.VPN:
 					return GetDefaultSvgName(connectionMasterSubType.ToVPNApplication(), connectionSubType);
@@ -685,7 +685,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return GetDefaultSvgName(connection.GroupDetails.GroupType, connection.GroupDetails.ConnectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.Sync:
 					return GetDefaultSvgName(connection.Sync.SyncType, connection.Sync.ConnectionSubType);
-				case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+				case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
 					return GetDefaultSvgName(connection.Tools.ConnectionType, connection.Tools.ConnectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.DataEntry:
 					return GetDefaultSvgName(connection.DataEntry);
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return ImagePaletteType.Group;
 				case Daldevel.RemoteDesktopManager.ConnectionType.Contact:
 					return ImagePaletteType.Contact;
-                case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+                case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
                     return ImagePaletteType.Tool;
                 case Daldevel.RemoteDesktopManager.ConnectionType.ApplicationTool:
                     return ImagePaletteType.ApplicationTool;
@@ -943,7 +943,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return ImagePaletteType.Group;
 				case Daldevel.RemoteDesktopManager.ConnectionType.Contact:
 					return ImagePaletteType.Contact;
-				case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+				case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
 					return ImagePaletteType.Tool;
 				case Daldevel.RemoteDesktopManager.ConnectionType.ApplicationTool:
 					return ImagePaletteType.ApplicationTool;
@@ -1051,7 +1051,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return GetDefaultLargeImage(connection.MetaInformation.ContactType, connection.MetaInformation.ConnectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.Document:
 					return GetDefaultLargeImage(connection.Document.DocumentType, connection.Document.ConnectionSubType);
-				case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+				case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
 					return GetDefaultLargeImage(connection.Tools.ConnectionType, connection.Tools.ConnectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.Group:
 					return GetDefaultLargeImage(connection.GroupDetails.GroupType, connection.GroupDetails.ConnectionSubType);
@@ -1147,7 +1147,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					return GetDefaultSmallImage(connection.MetaInformation.ContactType, connection.MetaInformation.ConnectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.Document:
 					return GetDefaultSmallImage(connection.Document.DocumentType, connection.Document.ConnectionSubType);
-				case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+				case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
 					return GetDefaultSmallImage(connection.Tools.ConnectionType, connection.Tools.ConnectionSubType);
 				case Daldevel.RemoteDesktopManager.ConnectionType.Group:
 					return GetDefaultSmallImage(connection.GroupDetails.GroupType, connection.GroupDetails.ConnectionSubType);
@@ -1421,7 +1421,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					key = SyncPrefix + connection.Sync.SyncType.ToString();
 					subType = connection.Sync.ConnectionSubType;
 					break;
-				case Daldevel.RemoteDesktopManager.ConnectionType.Tool:
+				case Daldevel.RemoteDesktopManager.ConnectionType.SessionTool:
 					key = SessionToolPrefix + connection.Tools.ConnectionType.ToString();
 					subType = connection.Tools.ConnectionSubType;
 					break;
@@ -1430,7 +1430,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					// first of several types is used.
 					if (connection.DataEntry.ConnectionTypes.Count < 1)
 					{
-						key = DataEntryPrefix + DataEntryConnectionType.NoType.ToString();
+						key = DataEntryPrefix + DataEntryConnectionType.Default.ToString();
 						subType = string.Empty;
 					}
 					else

@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Credentials are prompted for when the connection asks for it, or when the open mode
 			// is PromptForCredentials, AdminConsole or ConnectAs, even if the connection's flag is
 			// off.
-			stringBuilder.AppendLine(Literal.prompt_for_credentials + RDPManager.GetBooleanValue((connection.PromptCredentials || openConnectionMode == OpenConnectionMode.PromptForCredentials || openConnectionMode == OpenConnectionMode.AdminConsole || openConnectionMode == OpenConnectionMode.ConnectAs)));
+			stringBuilder.AppendLine(Literal.prompt_for_credentials + RDPManager.GetBooleanValue((connection.PromptCredentials || openConnectionMode == OpenConnectionMode.PromptCredentialLogon || openConnectionMode == OpenConnectionMode.AdminConsole || openConnectionMode == OpenConnectionMode.ConnectAs)));
 			stringBuilder.AppendLine(connection.RDP.NetworkLevelAuthentication ? Literal.EnableCredSsp : Literal.DisableCredSsp);
 			// On Mac only the user name is written, with its variables expanded. Elsewhere the
 			// full user name is written unexpanded.
@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Console and AdminConsole modes turn the console session on. Normal and ConnectAs
 			// modes below always turn it off, even when the connection's own Console flag is set.
 			bool flag2 = connection.Console || openConnectionMode == OpenConnectionMode.Console || openConnectionMode == OpenConnectionMode.AdminConsole;
-			if (openConnectionMode == OpenConnectionMode.Normal || openConnectionMode == OpenConnectionMode.ConnectAs)
+			if (openConnectionMode == OpenConnectionMode.Default || openConnectionMode == OpenConnectionMode.ConnectAs)
 			{
 				flag2 = false;
 			}

@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // data-entry types the clear-text note is left as it is.
                         if (!string.IsNullOrEmpty(connection.DataEntry.ClearTextSecureNote))
                         {
-                            if (connection.DataEntry.HasType(DataEntryConnectionType.Login))
+                            if (connection.DataEntry.HasType(DataEntryConnectionType.Credential))
                                 SetSecureNotePassword(connection);
                         }
                         if (!string.IsNullOrEmpty(connection.Credentials.ClearTextConnectionString))
@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                     connection.Putty.PrivateKeyData = convertedPrivateKey;
                                     break;
                                 case ConnectionType.Ftp:
-                                case ConnectionType.SFTP:
+                                case ConnectionType.Sftp:
                                     connection.Ftp.PrivateKeyData = convertedPrivateKey;
                                     break;
                                 case ConnectionType.Credential:
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 case ConnectionType.WebDav:
                                     connection.WebDav.PrivateKeyData = convertedPrivateKey;
                                     break;
-                                case ConnectionType.SCP:
+                                case ConnectionType.Scp:
                                     connection.Scp.PrivateKeyData = convertedPrivateKey;
                                     break;
                             }
@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             internal bool IsNotFolder(Connection connection)
             {
-                return connection.ConnectionType != ConnectionType.Folder;
+                return connection.ConnectionType != ConnectionType.Group;
             }
 
             internal void LogExportedAsHtml(Connection connection)
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             /// </summary>
             internal bool IsNotFolderForPermissions(Connection connection)
             {
-                return connection.ConnectionType != ConnectionType.Folder;
+                return connection.ConnectionType != ConnectionType.Group;
             }
 
             internal void LogExportedAsXml(Connection connection)

@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
 
             // Only the first matching tunnel is returned, even if the file contains several.
-            return connections.FirstOrDefault(x => x.ConnectionProvider == ConnectionType.SSHTunnel);
+            return connections.FirstOrDefault(x => x.ConnectionType == ConnectionType.SSHTunnel);
         }
 
         public static Connection GetVPNConnectionFromRDMFile(string fileName)
@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connections == null)
                 return null;
 
-            return connections.FirstOrDefault(x => x.ConnectionProvider == ConnectionType.OpenVPN || x.ConnectionProvider == ConnectionType.PanGPVPN);
+            return connections.FirstOrDefault(x => x.ConnectionType == ConnectionType.VPN);
         }
 
         public static ImportResult ImportFromRDMFile(string currentGroup, string fileName, ImportParameter parameters = null)

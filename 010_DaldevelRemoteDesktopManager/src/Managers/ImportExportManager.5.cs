@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Only non-group, non-credential entries get a connect URI, and it always goes in
                 // the last column of the row.
                 if (!ConnectionDefinitionManager.IsCredentialType(c))
-                    newRow.SetValue(newRow.Values.Length - 1, ProtocolHandlerManager.GenerateUri(c, ProtocolHandlerAction.Connect));
+                    newRow.SetValue(newRow.Values.Length - 1, ProtocolHandlerManager.GenerateUri(c, ProtocolHandlerAction.Open));
             }
 
             // Only the Text description is URL-encoded. Rtf is flattened to plain text, and Url
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case DescriptionMode.Text:
                     newRow.SetValue((int)CsvColumn.CT_SessionDescription, HtmlUtils.UrlEncode(c.Description));
                     break;
-                case DescriptionMode.Rtf:
+                case DescriptionMode.RTF:
                     var descriptionValue = RtfHelper.ToText(c.DescriptionRtf);
                     newRow.SetValue((int)CsvColumn.CT_SessionDescription, descriptionValue);
                     break;

@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 else if (FileManager.IsVNCConfigurationFile(fullPath))
                 {
                     x.VNC.ConfigFileName = fullPath;
-                    x.ConnectionType = ConnectionType.VNCConfigured;
+                    x.ConnectionType = ConnectionType.VNC;
                 }
                 else
                 {
@@ -210,10 +210,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                         // Embedded documents keep their data apart from the attachment list, so it
                         // is fetched and added on its own.
-                        if (connection.ConnectionType == ConnectionType.EmbeddedWindow)
+                        if (connection.ConnectionType == ConnectionType.Document)
                         {
                             var mode = connection.Document.DocumentDataMode;
-                            if (mode == DocumentDataMode.EmbeddedData || mode == DocumentDataMode.EmbeddedDataWithConfigurationFile)
+                            if (mode == DocumentDataMode.EmbeddedInConnection || mode == DocumentDataMode.EmbeddedDataWithConfigurationFile)
                             {
                                 var attachement = AttachmentManager.GetEmbeddedAttachment(EngineCurrencyManager.CurrentUIEngine, connection.ID.ToString(), connection.EmbeddedDataInfo?.SubType);
                                 if (attachement != null)
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     importedConnection.ScreenSize = ScreenSize.HVGAScreenSize;
                     break;
                 case 480 when width == 640:
-                    importedConnection.ScreenSize = ScreenSize.VGAScreenSize;
+                    importedConnection.ScreenSize = ScreenSize.R640x480;
                     break;
                 case 480 when width == 800:
                     importedConnection.ScreenSize = ScreenSize.WVGAScreenSize;
@@ -356,19 +356,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // height-480 case, so the match needs both dimensions, e.g. 800x600 versus
                 // 800x480.
                 case 600 when width == 800:
-                    importedConnection.ScreenSize = ScreenSize.SVGAScreenSize;
+                    importedConnection.ScreenSize = ScreenSize.R800x600;
                     break;
                 case 600 when width == 1024:
                     importedConnection.ScreenSize = ScreenSize.WSVGAScreenSize;
                     break;
                 case 768 when width == 1024:
-                    importedConnection.ScreenSize = ScreenSize.XGAScreenSize;
+                    importedConnection.ScreenSize = ScreenSize.R1024x768;
                     break;
                 case 720 when width == 1280:
                     importedConnection.ScreenSize = ScreenSize.HD720ScreenSize;
                     break;
                 case 800 when width == 1280:
-                    importedConnection.ScreenSize = ScreenSize.WXGAScreenSize;
+                    importedConnection.ScreenSize = ScreenSize.R1280x800;
                     break;
                 case 900 when width == 1600:
                     importedConnection.ScreenSize = ScreenSize.HD900ScreenSize;
@@ -379,7 +379,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Any pair not listed exactly, including swapped orientations such as 240x320,
                 // falls back to the custom size.
                 default:
-                    importedConnection.ScreenSize = ScreenSize.CustomScreenSize;
+                    importedConnection.ScreenSize = ScreenSize.Custom;
                     break;
             }
         }

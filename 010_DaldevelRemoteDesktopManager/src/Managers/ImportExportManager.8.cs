@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static int GetCsvRowCount(Connection connection)
         {
-            if (connection.ConnectionType != ConnectionType.CredentialEntry)
+            if (connection.ConnectionType != ConnectionType.Credential)
                 return 1;
 
             var credentials = CredentialTypeManager.Find(connection);

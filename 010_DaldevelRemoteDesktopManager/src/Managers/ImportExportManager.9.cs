@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
       bool removePermissions = false;
       // Only ask about permissions when the data comes from another, known database and at least
       // one entry overrides roles or view access. Data with no database ID is never asked about.
-      if (!string.IsNullOrEmpty(export.DatabaseID) && export.DatabaseID != DataSourceManager.DBID && array.Any<Connection>((Func<Connection, bool>) (x => x.Security.RoleOverride != SecurityRoleOverride.Off || x.Security.ViewOverride != SecurityRoleOverride.Off)))
+      if (!string.IsNullOrEmpty(export.DatabaseID) && export.DatabaseID != DataSourceManager.DBID && array.Any<Connection>((Func<Connection, bool>) (x => x.Security.RoleOverride != SecurityRoleOverride.None || x.Security.ViewOverride != SecurityRoleOverride.None)))
       {
         DialogResult permissionResult = UIService.ShowYesNoCancelMessage(ImageResources.DashboardImportLarge, MsgResources.TheDataYouArePastingIsFromADifferentDatabase, MsgResources.RemovePermissionsFromImportedEntries, MsgResources.KeepConfiguredPermissions);
         // Yes strips permissions and No keeps them. Any other answer aborts the whole import and
@@ -42,9 +42,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         for (int index = 0; index < connections.Length; ++index)
         {
           Connection connection = connections[index];
-          connection.Security.RoleOverride = SecurityRoleOverride.Off;
+          connection.Security.RoleOverride = SecurityRoleOverride.None;
           connection.Security.Permissions = Array.Empty<ConnectionPermission>();
-          connection.Security.ViewOverride = SecurityRoleOverride.Off;
+          connection.Security.ViewOverride = SecurityRoleOverride.None;
           connection.Security.ViewRoles = Array.Empty<string>();
         }
       }
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 result.Overwrite();
                 result.Add(connection);
                 break;
-              case DuplicateAction.DuplicateAll:
+              case DuplicateAction.AddAll:
                 // A fresh ID makes the copy a separate entry instead of replacing the existing
                 // one.
                 connection.ID = Guid.NewGuid();
@@ -149,8 +149,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     result.Overwrite();
                     result.Add(connection);
                     break;
-                  case DuplicateAction.Duplicate:
-                  case DuplicateAction.DuplicateAll:
+                  case DuplicateAction.Add:
+                  case DuplicateAction.AddAll:
                     connection.ID = Guid.NewGuid();
                     connection.Group = connection.Groups[0];
                     result.Add(connection);

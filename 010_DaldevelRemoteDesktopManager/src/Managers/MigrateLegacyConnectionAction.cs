@@ -33,11 +33,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (string.IsNullOrEmpty(connection.Description))
             {
-                if (connection.DescriptionMode == DescriptionMode.Manual)
+                if (connection.DescriptionMode == DescriptionMode.Text)
                 {
                     if (!string.IsNullOrEmpty(connection.DescriptionRtf))
                     {
-                        connection.DescriptionMode = DescriptionMode.Rtf;
+                        connection.DescriptionMode = DescriptionMode.RTF;
                         modified = true;
                     }
                     else if (!string.IsNullOrEmpty(connection.DescriptionUrl))
@@ -59,12 +59,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.SessionTool)
             {
-                connection.ConnectionType = Daldevel.RemoteDesktopManager.ConnectionType.Tool;
+                connection.ConnectionType = Daldevel.RemoteDesktopManager.ConnectionType.SessionTool;
                 connection.SubMode = 1;
                 modified = true;
             }
 
-            if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.RDP)
+            if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.RDPConfigured)
             {
                 if (!string.IsNullOrEmpty(connection.RDP.HyperVInstanceID) && connection.RDP.RDPType != RDPType.HyperV)
                 {
@@ -137,15 +137,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (connection.VPN.Mode == VPNMode.Manual)
                 {
-                    connection.VPN.Mode = VPNMode.Automatic;
+                    connection.VPN.Mode = VPNMode.AlwaysConnect;
                     modified = true;
                 }
 
-                if (connection.VPN.Application == VPNApplication.F5 && connection.VPN.PhoneBookType == Daldevel.RemoteDesktopManager.PhonebookTypeList.PhonebookDefaultPath)
+                if (connection.VPN.Application == VPNApplication.F5 && connection.VPN.PhoneBookType == Daldevel.RemoteDesktopManager.PhonebookTypeList.Default)
                 {
                     if (!string.IsNullOrEmpty(connection.VPN.Phonebook))
                     {
-                        connection.VPN.PhoneBookType = Daldevel.RemoteDesktopManager.PhonebookTypeList.PhonebookPath;
+                        connection.VPN.PhoneBookType = Daldevel.RemoteDesktopManager.PhonebookTypeList.FileSpecific;
                         modified = true;
                     }
                 }

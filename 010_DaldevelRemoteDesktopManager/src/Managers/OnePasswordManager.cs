@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     case OnePasswordWebEndpoint.Global:
                     // Any and unknown endpoints fall back to the global region.
-                    case OnePasswordWebEndpoint.Any:
+                    case OnePasswordWebEndpoint.Default:
                         region = Client.Region.Global;
                         break;
                     case OnePasswordWebEndpoint.Canada:

@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             foreach (var connection in ConnectionService.Connections)
             {
-                if (connection.ConnectionType != ConnectionType.Proxy)
+                if (connection.ConnectionType != ConnectionType.DaldevelProxy)
                     continue;
 
                 proxyList.Add(connection);

@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (!EnsureLogin(false))
 
-                return RDMOSaveResult.ErrorUnknown;
+                return RDMOSaveResult.Error;
 
             return WebProxy.AddCustomInstaller(customInstaller, data).Result.ToRDMO();
         }
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return RDMOSaveBackupResult.ErrorInvalidData;
 
             if (string.IsNullOrEmpty(dataSource.OnlineBackupDataSourceName))
-                return RDMOSaveBackupResult.ErrorUnknown;
+                return RDMOSaveBackupResult.Error;
 
             var backupCode = BackupManager.GetBackupPassword();
 
@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static RDMODeleteResult DeleteBackup(string dataSourceName)
         {
             if (!EnsureLogin(false))
-                return RDMODeleteResult.ErrorUnknown;
+                return RDMODeleteResult.Error;
 
             return WebProxy.DeleteBackup(dataSourceName).Result.ToRDMODeleteResult();
         }
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static RDMODeleteResult DeleteBackupHistory(string dataSourceName, int selectedId)
         {
             if (!EnsureLogin(false))
-                return RDMODeleteResult.ErrorUnknown;
+                return RDMODeleteResult.Error;
 
             return WebProxy.DeleteBackupHistory(dataSourceName, selectedId).Result.ToRDMODeleteResult();
         }
@@ -282,7 +282,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static RDMODeleteResult DeleteCustomInstaller(string customInstallerID)
         {
             if (!EnsureLogin(false))
-                return RDMODeleteResult.ErrorUnknown;
+                return RDMODeleteResult.Error;
 
             return WebProxy.DeleteCustomInstaller(customInstallerID).Result.ToRDMODeleteResult();
         }
@@ -482,13 +482,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static RDMOSaveBackupResult SaveBackupHistoryNote(string dataSourceName, int selectedId, string note)
         {
-            return EnsureLogin(false) ? WebProxy.SaveBackupHistoryNote(dataSourceName, selectedId, note) : RDMOSaveBackupResult.ErrorUnknown;
+            return EnsureLogin(false) ? WebProxy.SaveBackupHistoryNote(dataSourceName, selectedId, note) : RDMOSaveBackupResult.Error;
         }
 
         public static RDMOSaveResult SaveUserLicense(RDMOUserLicense rdmoUserLicense)
         {
             if (!EnsureLogin(false))
-                return RDMOSaveResult.ErrorUnknown;
+                return RDMOSaveResult.Error;
 
             return WebProxy.SaveUserLicense(rdmoUserLicense).Result.ToRDMO();
         }
@@ -545,30 +545,30 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             if (response == "OK")
                             {
                                 OptionManager.OptionExtension.UUIDRegistered = true;
-                                return ValidateLicenseOnlineResult.Success;
+                                return ValidateLicenseOnlineResult.Ok;
                             }
 
                             if (response == "wrong_email")
-                                return ValidateLicenseOnlineResult.WrongEmail;
+                                return ValidateLicenseOnlineResult.InvalidEmail;
 
                             if (response == "already_registered")
                                 return ValidateLicenseOnlineResult.AlreadyRegistered;
 
                             if (response == "doesnt_work_with_school")
-                                return ValidateLicenseOnlineResult.WrongLicense;
+                                return ValidateLicenseOnlineResult.InvalidLicense;
 
                             if (response == Strings.Constant.RegistrationExpired)
                                 return ValidateLicenseOnlineResult.Expired;
                         }
                     }
 
-                    return ValidateLicenseOnlineResult.Success;
+                    return ValidateLicenseOnlineResult.Ok;
                 }
             }
             catch (Exception ex)
             {
                 LogManager.LogDebug(ex);
-                return ValidateLicenseOnlineResult.Success;
+                return ValidateLicenseOnlineResult.Ok;
             }
         }
 
@@ -725,25 +725,25 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 case RDMOSaveResult.Success:
                     break;
-                case RDMOSaveResult.ErrorUnknown:
+                case RDMOSaveResult.Error:
                     UIService.ShowErrorMessage(AddErrorDetails(MsgResources.UnableToSaveEntry, details), false);
                     break;
-                case RDMOSaveResult.ErrorLicenseExpired:
+                case RDMOSaveResult.LicenseExpired:
                     UIService.ShowWarningMessage(AddErrorDetails(MsgResources.UnableToSaveLicenseExpired, details), false);
                     break;
-                case RDMOSaveResult.ErrorAccessDenied:
+                case RDMOSaveResult.AccessDenied:
                     UIService.ShowWarningMessage(AddErrorDetails(MsgResources.UnableToSaveAccessDenied, details), false);
                     break;
-                case RDMOSaveResult.ErrorInvalidData:
+                case RDMOSaveResult.InvalidData:
                     UIService.ShowWarningMessage(AddErrorDetails(MsgResources.UnableToSaveInvalidData, details), false);
                     break;
-                case RDMOSaveResult.ErrorAlreadyExists:
+                case RDMOSaveResult.AlreadyExists:
                     UIService.ShowWarningMessage(AddErrorDetails(MsgResources.UnableToSaveAlreadyExists, details), false);
                     break;
-                case RDMOSaveResult.ErrorSubscriptionLimitReached:
+                case RDMOSaveResult.MaximumReached:
                     UIService.ShowWarningMessage(AddErrorDetails(MsgResources.UnableToAddTheSessionYouHaveReachedTheMaximumAllowedForYourSubscription, details), false);
                     break;
-                case RDMOSaveResult.ErrorNotFound:
+                case RDMOSaveResult.NotFound:
                     UIService.ShowWarningMessage(AddErrorDetails(MsgResources.UnableToSaveNotFound, details), false);
                     break;
                 default:
@@ -753,7 +753,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static RDMOSaveBackupResult StarBackupHistory(string dataSourceName, int selectedId, bool star)
         {
-            return EnsureLogin(false) ? WebProxy.StarBackupHistory(dataSourceName, selectedId, star) : RDMOSaveBackupResult.ErrorUnknown;
+            return EnsureLogin(false) ? WebProxy.StarBackupHistory(dataSourceName, selectedId, star) : RDMOSaveBackupResult.Error;
         }
 
         public static RDMOSubscriptionType ToRDMOSubscriptionType(SubscriptionProductType subscriptionType)

@@ -78,11 +78,11 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		/// <returns>numeric value of the Authentification Level</returns>
 		public static uint GetAuthentificationLevelIntValue(AuthentificationLevel authentificationLevel) {
 			switch (authentificationLevel) {
-				case AuthentificationLevel.NoAuthentification:
+				case AuthentificationLevel.ConnectDontWarnMe:
 					return (uint)ConnectSafeAuthenticationLevel.ConnectNoAuthentification;
-				case AuthentificationLevel.AuthentificationRequired:
+				case AuthentificationLevel.DontConnect:
 					return (uint)ConnectSafeAuthenticationLevel.ConnectAuthenticationRequired;
-				case AuthentificationLevel.WarnIfFails:
+				case AuthentificationLevel.WarnMe:
 					return (uint)ConnectSafeAuthenticationLevel.ConnectAuthentificationWarnIfFails;
 
 				//User Default
@@ -114,11 +114,11 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		public static int GetColorIntValue(ScreenColor color) {
 			// Depths outside the listed ones fall back to 24 bits.
 			switch (color) {
-				case ScreenColor.Bits8:				return (int) ScreenColorNumeric.Bits8;
-				case ScreenColor.Bits16:			return (int) ScreenColorNumeric.Bits16;
-				case ScreenColor.Bits15:			return (int) ScreenColorNumeric.Bits15;
-				case ScreenColor.Bits24:			return (int) ScreenColorNumeric.Bits24;
-				case ScreenColor.Bits32:			return (int) ScreenColorNumeric.Bits32;
+				case ScreenColor.C256:				return (int) ScreenColorNumeric.Bits8;
+				case ScreenColor.C16Bits:			return (int) ScreenColorNumeric.Bits16;
+				case ScreenColor.C15Bits:			return (int) ScreenColorNumeric.Bits15;
+				case ScreenColor.C24Bits:			return (int) ScreenColorNumeric.Bits24;
+				case ScreenColor.C32Bits:			return (int) ScreenColorNumeric.Bits32;
 				//Use default value.
 				default:							return (int)ScreenColorNumeric.Bits24;
 			}
@@ -158,11 +158,11 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		public static int GetKeyboardHookIntValue(KeyboardHook hook) {
 			// Unlisted hooks fall back to the full-screen remote setting.
 			switch (hook) {
-				case KeyboardHook.OnLocalMachine:
+				case KeyboardHook.OnTheLocalComputer:
 					return (int)KeyboardHookNumeric.OnLocalMachine;
-				case KeyboardHook.OnRemoteMachine:
+				case KeyboardHook.OnTheRemoteComputer:
 					return (int)KeyboardHookNumeric.OnRemoteMachine;
-				case KeyboardHook.OnFullScreenRemoteMachine:
+				case KeyboardHook.InFullScreenMode:
 					return (int)KeyboardHookNumeric.OnFullScreenRemoteMachine;
 
 				//Use default value.
@@ -238,8 +238,8 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		public static int GetSoundHookIntValue(SoundHook hook) {
 			// Unlisted hooks fall back to playing on the local machine.
 			switch (hook) {
-				case SoundHook.OnLocalMachine:				return (int)SoundHookNumeric.OnLocalMachine;
-				case SoundHook.OnRemoteMachine:				return (int)SoundHookNumeric.OnRemoteMachine;
+				case SoundHook.BringToThisComputer:				return (int)SoundHookNumeric.OnLocalMachine;
+				case SoundHook.LeaveAtRemoteComputer:				return (int)SoundHookNumeric.OnRemoteMachine;
 				case SoundHook.DoNotPlay:					return (int)SoundHookNumeric.DoNotPlay;
 
 				//Use default value.
@@ -336,9 +336,9 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		/// </summary>
 		public static ClientSpec ToClientProtocolSpec(RDPClientSpec clientSpec) {
 			switch (clientSpec) {
-				case RDPClientSpec.RDPClient8:
+				case RDPClientSpec.ThinClientMode:
 					return ClientSpec.RDPClient8;
-				case RDPClientSpec.RDPClient6:
+				case RDPClientSpec.FullMode:
 					return ClientSpec.RDPClient6;
 
 				case RDPClientSpec.Default:
@@ -354,14 +354,14 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 		public static AuthentificationLevel GetAuthentificationLevel(uint authentificationLevel) {
 			switch (authentificationLevel) {
 				case (uint)ConnectSafeAuthenticationLevel.ConnectAuthentificationWarnIfFails:
-					return AuthentificationLevel.WarnIfFails;
+					return AuthentificationLevel.WarnMe;
 
 				case (uint)ConnectSafeAuthenticationLevel.ConnectAuthenticationRequired:
-					return AuthentificationLevel.AuthentificationRequired;
+					return AuthentificationLevel.DontConnect;
 
 				case (uint)ConnectSafeAuthenticationLevel.ConnectNoAuthentification:
 				default:
-					return AuthentificationLevel.NoAuthentification;
+					return AuthentificationLevel.ConnectDontWarnMe;
 			}
 		}
 
@@ -378,11 +378,11 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 					return SoundHook.DoNotPlay;
 
 				case (int)SoundHookNumeric.OnRemoteMachine:
-					return SoundHook.OnRemoteMachine;
+					return SoundHook.LeaveAtRemoteComputer;
 
 				case (int)SoundHookNumeric.OnLocalMachine:
 				default:
-					return SoundHook.OnLocalMachine;
+					return SoundHook.BringToThisComputer;
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // source lacks.
             foreach (var con in rdmImport.Connections)
             {
-                if (con.ConnectionType == ConnectionType.RootConnection)
+                if (con.ConnectionType == ConnectionType.Root)
                 {
                     continue;
                 }
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                         if (g == null)
                         {
-                            g = TemplateManager.CreateDefaultTypeTemplate(GroupConnectionType.Group, null, false, lastgroup);
+                            g = TemplateManager.CreateDefaultTypeTemplate(GroupConnectionType.Folder, null, false, lastgroup);
                             g.Name = sgroup;
                             // Entries already in the import set, including groups created for an
                             // earlier entry, are not added twice when several entries share a
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var importItems = SessionMenuManager.ToImportItems(newConnections.ToArray());
             // This is taken before the empty check, so a batch holding only the root entry still
             // goes on to import it.
-            var rootConnection = newConnections.FirstOrDefault(x => x.ConnectionType == ConnectionType.RootConnection);
+            var rootConnection = newConnections.FirstOrDefault(x => x.ConnectionType == ConnectionType.Root);
             bool foundRootOnly = (rootConnection != null);
 
             // Returns true with no batch started and no progress shown, treating nothing to import
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // The root entry is left out of ID remapping because its ID is replaced with
                     // the current root's ID just below.
                     connectionsImport = ConnectionManager.ChangeConnectionsIDs(connectionsImport
-                            .Where(x => x.ConnectionType != ConnectionType.RootConnection)
+                            .Where(x => x.ConnectionType != ConnectionType.Root)
                             .ToArray(), rdmImport).ToList();
                 }
 
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // The root entry is always added even when it already exists, since its ID was
                     // forced to the current root's ID and would otherwise always count as a
                     // duplicate.
-                    if (connectionTomport.ConnectionType == ConnectionType.RootConnection)
+                    if (connectionTomport.ConnectionType == ConnectionType.Root)
                     {
                         connectionsToAdd.Add(connectionTomport);
                         continue;
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // or Add answers fall through and prompt again.
                     switch (overrideDuplicateAction)
                     {
-                        case DuplicateAction.SkipAll:
+                        case DuplicateAction.IgnoreAll:
                             continue;
                         case DuplicateAction.OverwriteAll:
                             connectionsToAdd.Add(connectionTomport);
@@ -187,8 +187,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // the progress bar is not hidden on this path.
                         case DuplicateAction.Undefined:
                             return false;
-                        case DuplicateAction.Skip:
-                        case DuplicateAction.SkipAll:
+                        case DuplicateAction.Ignore:
+                        case DuplicateAction.IgnoreAll:
                             continue;
                         case DuplicateAction.Overwrite:
                         case DuplicateAction.OverwriteAll:
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // On Sqlite all entries are written in one call, so the group-first ordering,
                 // attachment copying and per-item progress refresh below are not done here.
-                if (ds.DataSourceType == DataSourceType.Sqlite)
+                if (ds.DataSourceType == DataSourceType.SQLite)
                 {
                     foreach (var con in connectionsToAdd)
                     {
@@ -263,7 +263,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         if (rdmImport?.AttachmentItems != null && newConnection.ConnectionType == ConnectionType.Document)
                         {
                             DocumentDataMode dataMode = newConnection.Document.DocumentDataMode;
-                            if (dataMode == DocumentDataMode.AttachmentNotCached || dataMode == DocumentDataMode.Attachment)
+                            if (dataMode == DocumentDataMode.AttachmentNotCached || dataMode == DocumentDataMode.EmbeddedInAttachment)
                             {
                                 foreach (AttachmentItem attachmentItem in rdmImport.AttachmentItems.Where(x =>
                                              x.ConnectionID == newConnection.ID && x.IsPrivate))
@@ -317,7 +317,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     case ConnectionType.DataEntry:
                         items.Add(new ImportItem(con.Group, con.Name, con.DataEntry.Url, con, con.ConnectionTypeName));
                         break;
-                    case ConnectionType.RootConnection:
+                    case ConnectionType.Root:
                         // The root entry has no group, name or host to show, so empty strings are
                         // used.
                         items.Add(new ImportItem(String.Empty, String.Empty, String.Empty, con, String.Empty));
@@ -371,21 +371,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
             switch (newConnection.ConnectionType)
             {
                 case ConnectionType.SSHShell:
-                case ConnectionType.SSHTerminal:
                 case ConnectionType.SSHShellWeb:
                     newConnection.Terminal.PrivateKeyData = privateKeyData;
                     break;
-                case ConnectionType.SFTP:
+                case ConnectionType.Sftp:
                 case ConnectionType.WinSCP:
                     newConnection.Ftp.PrivateKeyData = privateKeyData;
                     break;
                 case ConnectionType.SSHTunnel:
                     newConnection.Putty.PrivateKeyData = privateKeyData;
                     break;
-                case ConnectionType.SCP:
+                case ConnectionType.Scp:
                     newConnection.Scp.PrivateKeyData = privateKeyData;
                     break;
-                case ConnectionType.WebDAV:
+                case ConnectionType.WebDav:
                     newConnection.WebDav.PrivateKeyData = privateKeyData;
                     break;
                 // A credential entry takes the key only when its credential type is PrivateKey;

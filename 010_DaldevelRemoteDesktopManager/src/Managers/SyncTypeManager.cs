@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
             }
 
-            if (connection.ConnectionType != ConnectionType.Synchronized)
+            if (connection.ConnectionType != ConnectionType.Sync)
             {
                 return null;
             }
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                                 parent.RemoveChild(entry);
 
-                                ConnectionManager.SaveConnection(ds, parent, null, isPrivate ? ConnectionDataSourceDestination.Private : ConnectionDataSourceDestination.Public, true, false);
+                                ConnectionManager.SaveConnection(ds, parent, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
                             }
 
                             string message = string.Format(BusinessResources.LogMessage_SyncDeletedConnectionX, entry.NameExpanded);
@@ -249,7 +249,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 // if the connection isn't in the root group
                                 Kernel.ActionService.UnParentSubConnections(entry.ToSingleArray());
                                 parent.RemoveChild(entry);
-                                ConnectionManager.SaveConnection(ds, parent, null, isPrivate ? ConnectionDataSourceDestination.Private : ConnectionDataSourceDestination.Public, true, false);
+                                ConnectionManager.SaveConnection(ds, parent, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
                             }
 
                             string newGroupName = string.Empty;
@@ -282,7 +282,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // Clearing CreationSource detaches the moved entry from the
                             // synchronizer so later syncs no longer treat it as one of their own.
                             entry.CreationSource = string.Empty;
-                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.Private : ConnectionDataSourceDestination.Public, true, false);
+                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
                             string message = string.Format(string.Format(BusinessResources.LogMessage_SyncMovedConnectionXToY, entry.NameExpanded, action.Source.Sync.EntryMismatchDestinationGroup), entry.NameExpanded);
                             LogManager.LogConnectionInformation(new LogConnectionInformationInfo(action.Source, ConnectionManager.DataSourceID, action.Source.RepositoryID, message), true);
                             syncLog.AddMessage(message);
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             {
                                 entry.StatusMessage = action.Source.Sync.EntryMismatchExpirationMessage;
                             }
-                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.Private : ConnectionDataSourceDestination.Public, true, false);
+                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
                             string message = string.Format(BusinessResources.LogMessage_SyncExpiredConnectionX, entry.NameExpanded);
                             LogManager.LogConnectionInformation(new LogConnectionInformationInfo(action.Source, ConnectionManager.DataSourceID, action.Source.RepositoryID, message), true);
                             syncLog.AddMessage(message);
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                         foreach (Connection entry in action.UpdatedConnections)
                         {
-                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.Private : ConnectionDataSourceDestination.Public, true, false);
+                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
                             string message = string.Format(BusinessResources.LogMessage_SyncUpdatedConnectionX, entry.NameExpanded);
                             LogManager.LogConnectionInformation(new LogConnectionInformationInfo(action.Source, ConnectionManager.DataSourceID, action.Source.RepositoryID, message), true);
                             syncLog.AddMessage(message);
@@ -330,7 +330,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 }
                             }
 
-                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.Private : ConnectionDataSourceDestination.Public, true, false);
+                            ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
                             string message = string.Format(BusinessResources.LogMessage_SyncAddedConnectionX, entry.NameExpanded);
                             LogManager.LogConnectionInformation(new LogConnectionInformationInfo(action.Source, ConnectionManager.DataSourceID, action.Source.RepositoryID, message), true);
                             syncLog.AddMessage(message);
@@ -351,11 +351,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // With close mode None the VPN is closed without asking whenever a VPN
                             // mode is set; with AskBeforeClosing it closes only on user
                             // confirmation, and then with force.
-                            bool close = vpn != null && vpn.CloseMode == VPNCloseMode.None && vpn.Mode != VPNMode.None;
+                            bool close = vpn != null && vpn.CloseMode == VPNCloseMode.OnDisconnect && vpn.Mode != VPNMode.None;
                             bool force = false;
 
                             // then we test if we should ask to close the connection
-                            if (vpn != null && vpn.CloseMode == VPNCloseMode.AskBeforeClosing)
+                            if (vpn != null && vpn.CloseMode == VPNCloseMode.Confirm)
                             {
                                 if (vpn.Mode != VPNMode.None)
                                 {
@@ -401,7 +401,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Only synchronizer entries are kept; if filtering throws, the error is logged and
                 // the list stays empty rather than partial.
-                SyncConnections = list.Where(x => x.ConnectionType == ConnectionType.Synchronized).ToArray();
+                SyncConnections = list.Where(x => x.ConnectionType == ConnectionType.Sync).ToArray();
             }
             catch (Exception e)
             {
@@ -475,7 +475,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 bAlreadyGetValidationOnce = true;
                             }
 
-                            if (TemporaryAccessManager.ValidateTemporaryAccess(connection, AccessRequestAction.Synchronize, false, false) != TemporaryAccessResult.Authorized)
+                            if (TemporaryAccessManager.ValidateTemporaryAccess(connection, AccessRequestAction.Synchronize, false, false) != TemporaryAccessResult.Granted)
                             {
                                 continue;
                             }

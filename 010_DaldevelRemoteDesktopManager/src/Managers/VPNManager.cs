@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // SSH tunnel and jump host VPNs take their settings from the group's Terminal or
                 // ProxyTunnel. Those settings are cloned too, so the inherited VPN has what it
                 // needs to open.
-                if (group.VPN.Application == Daldevel.RemoteDesktopManager.VPNApplication.SSHTunnel)
+                if (group.VPN.Application == Daldevel.RemoteDesktopManager.VPNApplication.SSH)
                 {
                     connection.Terminal = group.Terminal.Clone();
                 }
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 //                Apply Application and Mode, it cannot be Inherited
                 connection.VPN = group.VPN.Clone();
 
-                if(group.VPN.Application == Daldevel.RemoteDesktopManager.VPNApplication.SSHTunnel)
+                if(group.VPN.Application == Daldevel.RemoteDesktopManager.VPNApplication.SSH)
                 {
                     connection.Terminal = group.Terminal.Clone();
                 }
@@ -785,7 +785,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection.VPN.PingCustomPort > 0)
             {
                 parameter.Port = connection.VPN.PingCustomPort;
-                parameter.Method = PingConnectionMethod.ICMP;
+                parameter.Method = PingConnectionMethod.Ping;
             }
 
             parameter.PacketCount = OptionManager.Options.IsOnlineVPNPacketCount;
@@ -823,12 +823,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             Business.VPNConnection vpn = connection.VPN;
 
-            if (vpn.VPNConnectionWaitType != VPNConnectionWaitType.AppWaitTime && vpn.VPNConnectionWaitType != VPNConnectionWaitType.Default)
+            if (vpn.VPNConnectionWaitType != VPNConnectionWaitType.Time && vpn.VPNConnectionWaitType != VPNConnectionWaitType.Default)
             {
                 return;
             }
 
-            if (vpn.Application == VPNApplication.None || vpn.Application == VPNApplication.DaldevelGateway)
+            if (vpn.Application == VPNApplication.None || vpn.Application == VPNApplication.Gateway)
             {
                 return;
             }
@@ -1140,7 +1140,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (typeDescriptor != null)
                 {
-                    if (vpn.ForceLocalhostWithDynamicPort == DefaultBoolean.True || vpn.ForceLocalhostWithDynamicPort == DefaultBoolean.Preset && OptionManager.Options.ForceLocalhostWithDynamicPort == DefaultBoolean.True)
+                    if (vpn.ForceLocalhostWithDynamicPort == DefaultBoolean.True || vpn.ForceLocalhostWithDynamicPort == DefaultBoolean.Default && OptionManager.Options.ForceLocalhostWithDynamicPort == DefaultBoolean.True)
                     {
                         forceLocalhost = DefaultBoolean.True;
                     }

@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (!Exists(dataSourceID, connection))
             {
-                if (connection.ConnectionType != ConnectionType.Credentials)
+                if (connection.ConnectionType != ConnectionType.Credential)
                 {
                     message = MsgResources.TheWaykDenDataSourceDoesNotSupportThatOperationOnThisConnectionType;
                     return false;
@@ -198,10 +198,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionType.Wayk:
                     conn = ((Connection)akl).Wayk;
                     break;
-                case ConnectionType.Credentials:
+                case ConnectionType.Credential:
                     conn = ((Connection)akl).Credentials;
                     break;
-                case ConnectionType.GroupDetails:
+                case ConnectionType.Group:
                     conn = ((Connection)akl).GroupDetails;
                     break;
                 case ConnectionType.Root:

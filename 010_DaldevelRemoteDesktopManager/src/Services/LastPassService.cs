@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public void Init(CredentialsConnection credentialsConnection)
         {
-            LastPassManager.Init(credentialsConnection, CredentialResolveMode.Use);
+            LastPassManager.Init(credentialsConnection, CredentialResolveMode.Resolve);
         }
 
         public PasswordManagerAccess.LastPass.Account SelectLastPassEntry(CredentialsConnection credentialConnection)

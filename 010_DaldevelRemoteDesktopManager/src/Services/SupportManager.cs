@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Services
                 s_customSupports.Add(DocumentConnectionType.LARGE, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(DocumentConnectionType.WEB, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(DocumentConnectionType.AMAZON, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
-                s_customSupports.Add(DataEntryConnectionType.WIRELESS, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
+                s_customSupports.Add(DataEntryConnectionType.Wifi, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
 
                 // The supported-feature document types below are enterprise-only.
                 s_customSupports.Add(SupportedFeaturesDocumentConnectionType.AirWatch, CustomSupport.EnterpriseSupport);
@@ -264,20 +264,20 @@ namespace Daldevel.RemoteDesktopManager.Services
                 s_customSupports.Add(SspiConnectionType.GitHub, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(SspiConnectionType.GitLab, CustomSupport.EnterpriseSupport);
 
-                s_customSupports.Add(ConnectionType.FOLDER, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
+                s_customSupports.Add(ConnectionType.Group, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.APPROVAL, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.EXTCMD, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
-                s_customSupports.Add(ConnectionType.BROWSER, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
+                s_customSupports.Add(ConnectionType.WebBrowser, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.FREE_WIRELESS, CustomSupport.FreeSupport | CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.FORTISSH, CustomSupport.EnterpriseSupport);
-                s_customSupports.Add(ConnectionType.GATEWAY, CustomSupport.EnterpriseSupport);
+                s_customSupports.Add(ConnectionType.Gateway, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.STORED_CREDENTIAL, CustomSupport.EnterpriseSupport);
-                s_customSupports.Add(ConnectionType.CREDENTIAL, CustomSupport.EnterpriseSupport);
+                s_customSupports.Add(ConnectionType.Credential, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.DOCCRED, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.DOCCMP, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.MULTI, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.SYSALERT, CustomSupport.EnterpriseSupport);
-                s_customSupports.Add(ConnectionType.HYPERV, CustomSupport.EnterpriseSupport);
+                s_customSupports.Add(ConnectionType.HyperV, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.VSPHERE, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.DELINEA, CustomSupport.EnterpriseSupport);
                 s_customSupports.Add(ConnectionType.PASSBOLT, CustomSupport.EnterpriseSupport);

@@ -66,12 +66,12 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public ConnectionResult OpenBrowser(string url)
         {
-            return this.OpenBrowser(null, null, url, OptionManager.Options.DefaultWebBrowserApplication, OpenConnectionMode.Normal);
+            return this.OpenBrowser(null, null, url, OptionManager.Options.DefaultWebBrowserApplication, OpenConnectionMode.Default);
         }
 
         public ConnectionResult OpenBrowser(string url, WebBrowserApplication application)
         {
-            return this.OpenBrowser(null, null, url, application, OpenConnectionMode.Normal);
+            return this.OpenBrowser(null, null, url, application, OpenConnectionMode.Default);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public ConnectionResult OpenBrowserDefault(string url)
         {
-            return this.OpenBrowser(null, null, url, WebBrowserApplication.None, OpenConnectionMode.Normal);
+            return this.OpenBrowser(null, null, url, WebBrowserApplication.Default, OpenConnectionMode.Default);
         }
 
         public ModifiedSinceResponse ReadBytesFromWebIfModifiedSince(string url, DateTime lastModifiedUtc)

@@ -7,6 +7,9 @@ namespace RemoteDesktopManager.AddOn
 	{
 		Off,
 		Automatic,
-		Manual
+		Manual,
+		// Names that the callers use and that none of the members above stands for.
+		External,
+		CloseChild
 	}
 }

@@ -10,6 +10,8 @@ namespace RemoteDesktopManager.AddOn
 		Other,
 		System,
 		CloudExplorer,
-		Document
+		Document,
+		// Names that the callers use and that none of the members above stands for.
+		Local
 	}
 }

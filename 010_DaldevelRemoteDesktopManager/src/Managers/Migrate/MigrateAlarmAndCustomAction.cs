@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             var lIsModified = false;
 
             // Only RDP connections carry the old data.
-            if (connection.ConnectionType == ConnectionType.RDP)
+            if (connection.ConnectionType == ConnectionType.RDPConfigured)
             {
                 var lAlarmInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteRDP);
                 var lActionInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteApp);

@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                             // Only data entries that list a web browser type among their
                             // connection types carry web OTP settings. With an empty
                             // ConnectionTypes list, All is true, so such entries are skipped.
-                            if (!connection.DataEntry.ConnectionTypes.All(type => type.DataEntryConnectionType != DataEntryConnectionType.WebBrowser))
+                            if (!connection.DataEntry.ConnectionTypes.All(type => type.DataEntryConnectionType != DataEntryConnectionType.Web))
                             {
                                 if (!String.IsNullOrEmpty(connection.DataEntry.WebOTPCredentialId))
                                 {
@@ -206,8 +206,8 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             c.OTPKey = string.Empty;
             c.OTPApplication = string.Empty;
             c.OTPAccount = string.Empty;
-            c.OTPCodeSize = OTPCodeSize.OneTimePasswordLength6Digits;
-            c.OTPHashAlgorithm = OTPHashAlgorithm.HMACSHA1;
+            c.OTPCodeSize = OTPCodeSize.Six;
+            c.OTPHashAlgorithm = OTPHashAlgorithm.SHA1;
             c.OTPTimeStep = 30;
         }
 
@@ -221,8 +221,8 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             c.WebOTPKey = string.Empty;
             c.WebOTPApplication = string.Empty;
             c.WebOTPAccount = string.Empty;
-            c.WebOTPCodeSize = OTPCodeSize.OneTimePasswordLength6Digits;
-            c.WebOTPHashAlgorithm = OTPHashAlgorithm.HMACSHA1;
+            c.WebOTPCodeSize = OTPCodeSize.Six;
+            c.WebOTPHashAlgorithm = OTPHashAlgorithm.SHA1;
             c.WebOTPTimeStep = 30;
         }
 

@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                 // Both sides are upper-cased, so the subtype match ignores case.
                 if (connection.ConnectionSubType.ToUpper() == "WindowsExplorer".ToUpper())
                 {
-                    connection.ConnectionType = ConnectionType.IntegratedWindowsExplorer;
+                    connection.ConnectionType = ConnectionType.FileExplorer;
                     // The XML is parsed before Properties is cleared, and the clearing must stay
                     // after the parse, otherwise the settings would be lost.
                     var p = WindowsExplorerConfiguration.FromXml(connection.AddOn.Properties);

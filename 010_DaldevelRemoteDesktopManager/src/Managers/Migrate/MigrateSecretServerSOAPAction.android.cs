@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
     {
         public override bool Migrate(Connection connection)
         {
-            if (connection.ConnectionType == ConnectionType.CredentialProvider)
+            if (connection.ConnectionType == ConnectionType.Credential)
             {
                 if (connection.Credentials.CredentialType == CredentialResolverConnectionType.SecretServer)
                 {
@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                     // settings enabled.
                     if (connection.Credentials.HostCredentialSource == CredentialHostResolvingSource.ConnectionHostFQDNPriority)
                     {
-                        connection.Credentials.HostCredentialSource = CredentialHostResolvingSource.ConnectionHost;
+                        connection.Credentials.HostCredentialSource = CredentialHostResolvingSource.Default;
                         connection.Credentials.SecretServerUseMyAccountSettings = true;
                     }
 
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
         {
             if (string.IsNullOrEmpty(connection.Credentials.SecretServerSecretId) == false)
             {
-                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.SecretId;
+                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.ByName;
                 connection.Credentials.SecretServerFilter = string.Empty;
             }
             else if (!string.IsNullOrEmpty(connection.Credentials.SecretServerFilter))
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             }
             else
             {
-                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.None;
+                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.Default;
                 connection.Credentials.SecretServerSecretId = string.Empty;
                 connection.Credentials.SecretServerTemplate = string.Empty;
                 connection.Credentials.SecretServerName = string.Empty;

@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Services.Managers
                     // template by the same name.
                     connection = parameter.Connection ?? TemplateManager.CreateFromTemplate(tempValue, true);
 
-                    openConnectionMode = OpenConnectionMode.Normal;
+                    openConnectionMode = OpenConnectionMode.Default;
                     break;
             }
 
@@ -171,9 +171,9 @@ namespace Daldevel.RemoteDesktopManager.Services.Managers
             // connection always use it.
             if (!string.IsNullOrEmpty(parameter.RDGateway))
             {
-                connection.RDP.GatewayProfileUsageMethod = RDPGatewayProfileUsageMethod.Specific;
+                connection.RDP.GatewayProfileUsageMethod = RDPGatewayProfileUsageMethod.Explicit;
                 connection.RDP.GatewayHostname = parameter.RDGateway;
-                connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Always;
+                connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ModeDirect;
             }
 
             // A port of zero or less keeps the port that comes from the host or the template.
