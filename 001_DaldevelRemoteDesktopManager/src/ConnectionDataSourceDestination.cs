@@ -8,6 +8,9 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		DataSource,
 		PrivateVault,
+		CustomsOnly,
+		Local,
+		Offline,
 		// Names a notification uses for the members above.
 		Repository = DataSource,
 		Vault = PrivateVault

@@ -226,7 +226,12 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         PasswordChanged,
-        EditAndPasswordChanged
+        EditAndPasswordChanged,
+        // Names that the callers use and that none of the members above stands for.
+        Error,
+        Failure,
+        Success,
+        SuccessWithPermission
     }
 
     public enum SaveDataRowResult
@@ -531,6 +536,15 @@ namespace Daldevel.RemoteDesktopManager
         Custom,
         CurrentScreenSize,
         CurrentWorkAreaSize,
+        // Names that the callers use and that none of the members above stands for.
+        FullScreenSpanAll,
+        QVGAScreenSize,
+        HVGAScreenSize,
+        WVGAScreenSize,
+        WSVGAScreenSize,
+        HD720ScreenSize,
+        HD900ScreenSize,
+        HD1080ScreenSize
     }
 
     public enum SearchItemLogicalOperator
@@ -810,6 +824,8 @@ namespace Daldevel.RemoteDesktopManager
         Never,
         Override,
         Denied,
+        // Names that the callers use and that none of the members above stands for.
+        FallbackOnVaultRole,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -1005,12 +1021,13 @@ namespace Daldevel.RemoteDesktopManager
         /// Used when exporting the whole datasource
         /// </summary>
         Export,
+        Full,
         // Names the callers use for the members above, and the members they add.
         Undefined = Default,
         Standard = Default,
         Enhanced = Offline,
         None = Default,
-        Clone = Offline,
+        Clone = Offline
     }
 
     [Flags]
@@ -1498,6 +1515,11 @@ namespace Daldevel.RemoteDesktopManager
         Basic,
         Pro,
         Enterprise,
+        // Names that the callers use and that none of the members above stands for.
+        RDM,
+        RDM_Lone,
+        RDM_Team,
+        RDM_xPack
     }
 
     public enum SyncActionEntryMismatch

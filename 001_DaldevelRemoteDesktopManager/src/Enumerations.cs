@@ -280,6 +280,8 @@ namespace Daldevel.RemoteDesktopManager
 		// The same modes under the names the data sources and the offline manager use for them;
 		// Unknown is the "not known yet" of a data source's last known mode.
 		Unknown = -1,
+		// Names that the callers use and that none of the members above stands for.
+		DocumentSync = 8,
 		None = Disabled,
 		Never = Disabled,
 		Disable = Disabled,
@@ -366,6 +368,25 @@ namespace Daldevel.RemoteDesktopManager
 		OpenGroup,
 		TaskBarOrCurrentTab,
 		CurrentTab,
+		AdminConsole,
+		AdvancedCustom,
+		Attach,
+		BrowserWeb,
+		ConnectAs,
+		DataEntryBrowserWeb,
+		DataEntryLaunchHost,
+		DataEntryLaunchUrlPortClosed,
+		DataEntryLaunchUrlPortOpen,
+		Docked,
+		ForceAlternateHost,
+		ForcePrompt,
+		ForcePromptEmbedded,
+		ForcePromptExternal,
+		NoUserSpecificSettings,
+		NoUserSpecificSettingsWithDefaultCredentials,
+		NoUserSpecificSettingsWithInheritedCredentials,
+		NoUserSpecificSettingsWithOtherCredentials,
+		OpenReadonly,
 		ExecuteOpen = View,
 		Drag = CopyPassword,
 		ExecuteOpenDisconnected = ViewDashboard,
@@ -396,11 +417,12 @@ namespace Daldevel.RemoteDesktopManager
 		Local,
 		SearchMode,
 		All,
+		Connection,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
 		Override = All,
 		// Names the callers use for the members above, and the members they add.
-		ApplyIfHaveSameID = All,
+		ApplyIfHaveSameID = All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -695,7 +717,12 @@ namespace Daldevel.RemoteDesktopManager
 		DisabledUser,
 		UserNotFound,
 		LockedUser,
-		NotApprovedUser
+		NotApprovedUser,
+		// Names that the callers use and that none of the members above stands for.
+		DriveUnavailable,
+		ExpiredLicenseDisabled,
+		ExpiredLicenseReadonly,
+		PartiallyExpiredLicense
 	}
 	public enum RDMOMessageCategory
 	{
@@ -734,6 +761,8 @@ namespace Daldevel.RemoteDesktopManager
 		Success,
 		Canceled,
 		Expired,
+		// Names that the callers use and that none of the members above stands for.
+		ErrorInvalidData
 	}
 	public enum RDMOSaveResult
 	{
@@ -758,7 +787,12 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		Basic,
 		Pro,
-		Enterprise
+		Enterprise,
+		// Names that the callers use and that none of the members above stands for.
+		RDM,
+		RDM_Lone,
+		RDM_Team,
+		RDM_xPack
 	}
 	public enum RDMOUserType
 	{
@@ -772,6 +806,8 @@ namespace Daldevel.RemoteDesktopManager
 		Dynamic = 0,
 		High,
 		Medium,
+		// Names that the callers use and that none of the members above stands for.
+		Disabled
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPAudioCaptureRedirectionMode
@@ -819,6 +855,9 @@ namespace Daldevel.RemoteDesktopManager
 		Smartcard = 1,
 		AskMeLater = 4,
 		GatewayAccessToken = 5,
+		// Names that the callers use and that none of the members above stands for.
+		SameAsRDPSession,
+		RDGEmbedOneTimePasswordAuthentication
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -887,6 +926,10 @@ namespace Daldevel.RemoteDesktopManager
 		FitToWindow,
 		Server,
 		None,
+		// Names that the callers use and that none of the members above stands for.
+		FullScreen,
+		Resize,
+		UseMulticon
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -913,6 +956,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Disabled = 0,
 		Default,
+		// Names that the callers use and that none of the members above stands for.
+		RDPVideoPlaybackModeHigh
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPType
@@ -1133,6 +1178,8 @@ namespace Daldevel.RemoteDesktopManager
 		None = 0,
 		Available = 1 << 0,
 		Execute = 1 << 1 | Available,
+		// Names that the callers use and that none of the members above stands for.
+		InvalidTypeOfConnection = 1 << 2
 	}
 	public enum QuickScriptType
 	{
@@ -1247,10 +1294,10 @@ namespace Daldevel.RemoteDesktopManager
 		Default = 0,
 		None,
 		OnlineDrive,
-		// Names the callers use for the members above, and the members they add.
 		Ferret,
+		// Names the callers use for the members above, and the members they add.
 		Never = None,
-		PrivateVaultCurrent = Default,
+		PrivateVaultCurrent = Default
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1266,8 +1313,9 @@ namespace Daldevel.RemoteDesktopManager
 		Inventory,
 		Handbook,
 		Recording,
+		DocumentType,
 		// Names the callers use for the members above, and the members they add.
-		NotAttached = Default,
+		NotAttached = Default
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1351,6 +1399,10 @@ namespace Daldevel.RemoteDesktopManager
 		SQLQuery = SQL,
 		SaveConnection = SQL,
 		Trace = Debug,
+		Default = Debug,
+		BusinessLogic = 1 << 7,
+		ConnectionManager = 1 << 8,
+		Property = 1 << 10
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

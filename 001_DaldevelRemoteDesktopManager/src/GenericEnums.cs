@@ -1317,7 +1317,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		UltraVNC,
-		NotVncSharp
+		NotVncSharp,
+		// Names that the callers use and that none of the members above stands for.
+		TightVNC
 	}
 
 	/// <summary>
@@ -1517,7 +1519,12 @@ namespace Daldevel.RemoteDesktopManager
 		// Names the callers use for the members above, and the members they add.
 		NetworkConnect,
 		CiscoAnyConnect,
-		PulseSecure
+		PulseSecure,
+		// Names that the callers use and that none of the members above stands for.
+		None,
+		NotAVPNApplication,
+		F5,
+		ForcePoint
 	}
 
 	/// <summary>
@@ -1611,7 +1618,14 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Prompt for ping host name to use for connection.
 		/// </summary>
-		PromptPingHost
+		PromptPingHost,
+		// Names that the callers use and that none of the members above stands for.
+		AutoWithAutomaticDisconnection,
+		AutoNoAutomaticDisconnection,
+		Default,
+		Detected,
+		DetectedAndAutomaticWithSpecificLocation,
+		Embedded
 	}
 
 	/// <summary>
@@ -1654,7 +1668,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// BlackListed
 		/// </summary>
-		BlackListed
+		BlackListed,
+		// Names that the callers use and that none of the members above stands for.
+		AlreadyRegistered,
+		Expired
 	}
 
 	/// <summary>
@@ -1797,6 +1814,8 @@ namespace Daldevel.RemoteDesktopManager
 		MRUConnectionView,
 		ApplicationToolView,
 		PersonalConnectionView,
+		// Names that the callers use and that none of the members above stands for.
+		Popup,
 		// Names the callers use for the members above, and the members they add.
 		MRU = MRUConnectionView
 	}
