@@ -2088,5 +2088,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		[System.ComponentModel.DefaultValueAttribute(false)]
 		public bool SecretServerUseWindowsAuthentication { get; set; }
+
+		// The names of the secret's fields that hold the user name, domain and password, when they
+		// aren't the usual ones.
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string SecretServerDomainField { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string SecretServerPasswordField { get; set; } = string.Empty;
+
+		[System.ComponentModel.DefaultValueAttribute("")]
+		public string SecretServerUsernameField { get; set; } = string.Empty;
 	}
 }

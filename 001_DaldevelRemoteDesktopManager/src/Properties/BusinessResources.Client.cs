@@ -454,14 +454,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string CredentialResolverConnectionType_SecretServerRest
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_SecretServerRest", resourceCulture);
-            }
-        }
-
         public static string DataEntryAlarmFormat
         {
             get

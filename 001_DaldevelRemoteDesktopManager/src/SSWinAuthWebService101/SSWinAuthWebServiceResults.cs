@@ -96,6 +96,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
+    public class SearchFolderResult
+    {
+        public string[] Errors { get; set; }
+
+        public Folder[] Folders { get; set; }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "urn:thesecretserver.com")]
     public class SearchSecretsResult
     {
         public string[] Errors { get; set; }

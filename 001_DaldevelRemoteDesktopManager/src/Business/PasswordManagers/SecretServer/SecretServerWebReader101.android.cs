@@ -5,6 +5,7 @@ using System.Linq;
 using Daldevel.RemoteDesktopManager.Business.SecretServer;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.SSWebService101;
 using Daldevel.Utils;

@@ -5,6 +5,7 @@ using System.Net;
 using System.Web.Services.Protocols;
 using Daldevel.RemoteDesktopManager.Business.SecretServer;
 using Daldevel.RemoteDesktopManager.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.SSWinAuthWebService101;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer

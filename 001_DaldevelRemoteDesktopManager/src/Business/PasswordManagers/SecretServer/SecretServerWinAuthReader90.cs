@@ -5,6 +5,7 @@ using System.Net;
 using Daldevel.RemoteDesktopManager.SSWinAuthWebService90;
 using Daldevel.RemoteDesktopManager.Business.SecretServer;
 using Daldevel.RemoteDesktopManager.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 using Kernel = Daldevel.RemoteDesktopManager.Kernel;
 
 namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
