@@ -423,6 +423,8 @@ namespace Daldevel.Hub.Clients
     public partial class IntegrationConfiguration
     {
         public string MinimalRDMVersion { get; set; }
+
+        public string MaximalRDMVersion { get; set; }
     }
 
     public partial class SystemSettings

@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Sorted newest first before Take, so the MRU limit keeps the most recent selections;
             // entries with an empty vault ID are filtered after Take, so fewer than MRUMaxItem
             // items can come back even when more valid ones exist.
-            return entries.Take(UserSettings.Current.MRUMaxItem)
+            return entries.Take(OptionManager.Options.MRUMaxItem)
                 .Where(e => Guid.Empty != e.VaultId)
                 .Select(e => new MRUConnection()
                 {

@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         Tuple<bool, BackupCleanUpOptions> ShowSelectBackupCleanUpOption();
         ISelectBitwardenPasswordEntryResult ShowSelectBitwardenEntry();
         CyberArkAccountV10 ShowSelectCyberArkAccount(CyberArkSafe[] safes, string url, string username, string password);
-        ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, string vault);
+        ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, Daldevel.Hub.Clients.Vault vault);
         string ShowSelectFromAlternateHostList(string[] hosts);
         ISelectKasperskyPasswordManagerEntryResult ShowSelectKasperskyPasswordManagerEntry();
         ISelectPasswordBoxEntryResult ShowSelectPasswordBoxEntry(IEnumerable<Daldevel.PasswordBoxManagement.Account> accounts, string accountName);

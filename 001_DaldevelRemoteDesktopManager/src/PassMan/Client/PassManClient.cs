@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Net;
+using System.Security;
 using Newtonsoft.Json;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
@@ -120,13 +121,38 @@ namespace PassMan.Client
             _password = password;
         }
 
+        public PassManClient(string tokenEndpoint, string serviceEndpoint, string username, SecureString password, UntrustedCertificateQuery validator)
+            : this(tokenEndpoint, serviceEndpoint, username, password == null ? null : new NetworkCredential(string.Empty, password).Password, validator)
+        {
+        }
+
+        // The signed-in token is shared by every client until it is cleared (another server or
+        // account).
+        private static string _token;
+
+        public static void ClearToken()
+        {
+            _token = null;
+        }
+
+        // The code the user gave for the server's second factor, sent with the next sign-in.
+        public string TwoFactorToken { get; set; }
+
+        // The second factor the server asked for when it refused a sign-in without one.
+        public string TwoFactorProvider { get; private set; }
+
 
 
         string GetTokenFromServer()
         {
+            if (!string.IsNullOrEmpty(_token))
+                return _token;
+
             using(var client = new PassManWebClient())
             {
                 client.Headers[HttpRequestHeader.ContentType] = @"application/x-www-form-urlencoded";
+                if (!string.IsNullOrEmpty(TwoFactorToken))
+                    client.Headers["X-Pleasant-OTP"] = TwoFactorToken;
 
                 var query = string.Format(
                     "username={0}&password={1}",
@@ -141,6 +167,12 @@ namespace PassMan.Client
                 }
                 catch (WebException ex)
                 {
+                    var response = (ex.InnerException as WebException)?.Response;
+                    if (string.Equals(response?.Headers["X-Pleasant-OTP"], "required", StringComparison.OrdinalIgnoreCase))
+                    {
+                        TwoFactorProvider = response.Headers["X-Pleasant-OTP-Provider"];
+                        throw new PassManTwoFactorException(ex.Message);
+                    }
                     throw new PassManAuthException(ex.Message);
                 }
 
@@ -150,7 +182,8 @@ namespace PassMan.Client
                     throw new PassManAuthException("Server did not provide access token");
                 }
 
-                return result["access_token"];
+                _token = result["access_token"];
+                return _token;
             }
         }
 
@@ -236,6 +269,20 @@ namespace PassMan.Client
                     ));
             }
 
+        }
+
+        // Return the credential entries the user marked as favourites
+        public IList<SCredential> GetUserFavourites()
+        {
+            using (var client = new PassManWebClient())
+            {
+                client.Headers = _headers;
+                client.Headers[HttpRequestHeader.Authorization] = GetTokenFromServer();
+
+                return JsonConvert.DeserializeObject<List<SCredential>>(client.DownloadString(
+                    _apiEndpoint + "/users/favourites"
+                    ));
+            }
         }
 
         // Return root credential entry group id

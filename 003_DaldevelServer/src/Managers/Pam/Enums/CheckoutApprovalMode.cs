@@ -13,5 +13,9 @@ namespace Daldevel.Server.Managers.Pam.Enums
         None,
 
         Mandatory,
+
+        // Names the program's PAM manager gives to the members above.
+        ApproveWithoutApprover = None,
+        ApproverChoose = Mandatory,
     }
 }

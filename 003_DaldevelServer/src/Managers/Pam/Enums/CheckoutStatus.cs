@@ -26,5 +26,15 @@ namespace Daldevel.Server.Managers.Pam.Enums
         RequestCanceled,
 
         Initial,
+
+        // Names the program's PAM managers give to the members above.
+        Approved = Granted,
+        CheckoutApproved = Granted,
+        CheckoutRejected = Denied,
+        CheckInApproved = Ended,
+        Requested = Pending,
+        PendingRequest = Pending,
+        CheckoutPending = Pending,
+        Cancelled = RequestCanceled,
     }
 }
