@@ -359,6 +359,102 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
+        public static string CredentialResolverConnectionType_KasperskyPasswordManager
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_KasperskyPasswordManager", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_KeeperEnterprise
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_KeeperEnterprise", resourceCulture);
+            }
+        }
+
+        public static string CredentialResolverConnectionType_RSASecurID
+        {
+            get
+            {
+                return ResourceManager.GetString("CredentialResolverConnectionType_RSASecurID", resourceCulture);
+            }
+        }
+
+        public static string DataEntryAlarmFormat
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryAlarmFormat", resourceCulture);
+            }
+        }
+
+        public static string DataEntryCardFormat
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryCardFormat", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_Cryptocurrency
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_Cryptocurrency", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_DriverLicense
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_DriverLicense", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_Membership
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_Membership", resourceCulture);
+            }
+        }
+
+        public static string DataEntryConnectionType_SocialSecurityNumber
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryConnectionType_SocialSecurityNumber", resourceCulture);
+            }
+        }
+
+        public static string DataEntryCredentialEntry
+        {
+            get
+            {
+                return ResourceManager.GetString("DataEntryCredentialEntry", resourceCulture);
+            }
+        }
+
+        public static string Ftp_NativeWithSFTP
+        {
+            get
+            {
+                return ResourceManager.GetString("Ftp_NativeWithSFTP", resourceCulture);
+            }
+        }
+
+        public static string GenericCredentials_Username
+        {
+            get
+            {
+                return ResourceManager.GetString("GenericCredentials_Username", resourceCulture);
+            }
+        }
+
         public static string Global_Script_DataSourceWrite
         {
             get

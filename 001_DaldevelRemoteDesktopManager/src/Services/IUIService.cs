@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         ISelectBitwardenPasswordEntryResult ShowSelectBitwardenEntry();
         ISelectCentrifyPasswordEntryResult ShowSelectCentrifyPasswordEntry(IEnumerable<CentrifyCredential> credentials);
         CyberArkAccountV10 ShowSelectCyberArkAccount(CyberArkSafe[] safes, string url, string username, string password);
-        ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, string vault);
+        ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, Daldevel.Hub.Clients.Vault vault);
         string ShowSelectFromAlternateHostList(string[] hosts);
         ISelectKasperskyPasswordManagerEntryResult ShowSelectKasperskyPasswordManagerEntry();
         ISelectPasswordBoxEntryResult ShowSelectPasswordBoxEntry(IEnumerable<Daldevel.PasswordBoxManagement.Account> accounts, string accountName);
