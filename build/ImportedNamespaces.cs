@@ -73,7 +73,6 @@ namespace Daldevel.RDM.Business.Utils.Json { }
 namespace Daldevel.RDM.Client.Business.Color.Constants { }
 namespace Daldevel.RemoteDesktopManager.Activities { }
 namespace Daldevel.RemoteDesktopManager.AddOn.Client { }
-namespace Daldevel.RemoteDesktopManager.AddOn.Interface { }
 namespace Daldevel.RemoteDesktopManager.Addon { }
 namespace Daldevel.RemoteDesktopManager.AppLogic { }
 namespace Daldevel.RemoteDesktopManager.Architecture { }
@@ -476,6 +475,8 @@ namespace PasswordManagerAccess.TrueKey.Ui { }
 namespace PasswordManagerAccess.Utils { }
 namespace Rdm.Localization { }
 namespace Rebex.IO.Compression { }
+namespace Rebex.Networking { }
+namespace Rebex.Security.Cryptography { }
 namespace RemoteDesktopManager.AddOn.SecretServerAddOn { }
 namespace RemoteDesktopManager.AddOn.ZohoVault { }
 namespace RemoteDesktopManager.Business.DataSources { }
@@ -489,6 +490,7 @@ namespace Security.Insecure { }
 namespace System.Runtime.InteropServices.WindowsRuntime { }
 namespace XPlatUtils { }
 namespace Daldevel.RemoteDesktopManager.Business.Security.Password { }
+namespace System.Web.Security { }
 namespace System.Web.Services.Ext { }
 namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
 namespace ComponentModel { }

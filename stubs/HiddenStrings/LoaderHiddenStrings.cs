@@ -1,5 +1,5 @@
 // Stand-in for the forms under which the entry loader's pieces call the hidden-string routine
-// (StringTable, StringTable.Strings, StringResources, EncodedStrings and A.CmS). Like that routine's stand-in,
+// (StringTable, StringTable.Strings, StringResources, EncodedStrings, A.CmS and A.StringDecryptor). Like that routine's stand-in,
 // they decode nothing: a number comes back as its digits.
 
 public static class StringTable
@@ -29,5 +29,10 @@ namespace A
     public static class CmS
     {
         public static string Define(int number) => c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
+    }
+
+    public static class StringDecryptor
+    {
+        public static string Decrypt(int number) => c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
     }
 }

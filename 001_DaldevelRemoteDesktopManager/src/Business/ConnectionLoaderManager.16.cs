@@ -131,9 +131,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             var nodeName = reader.Name;
             var value = reader.ReadElementContentAsString();
-			// This branch matches on the member name of WebBrowserConnection, so renaming that
+			// This branch matches on the member name of IDracConnection, so renaming that
 			// property changes which stored element name is recognised.
-			if (nodeName == nameof(WebBrowserConnection.WebBrowserApplication))
+			if (nodeName == nameof(IDracConnection.WebBrowserApplication))
 			{
 				iDracConnection.WebBrowserApplication = value.ParseEnum<WebBrowserApplication>();
 			}
@@ -415,43 +415,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 					}
 				}
 			}
-		}
-
-		/// <summary>
-		/// Builds the custom form-fill list from the children of the current element. Each child
-		/// element is loaded as one item that ends at its "Account" end tag. The first end tag seen
-		/// after an item has been loaded is the list's own closing tag, and it ends the read.
-		/// </summary>
-		static WebCustomAutoFillHtmlItem[] LoadCustomAutoFillHtmlItems(XmlReader reader)
-		{
-			// An empty element gives an empty array, not null, so callers can iterate the result
-			// without a null check.
-			if (reader.IsEmptyElement) return new WebCustomAutoFillHtmlItem[0];
-
-			var webCustomAutoFillHtmlItem = new List<WebCustomAutoFillHtmlItem>();
-
-			while (reader.Read())
-			{
-				var nodeType = reader.NodeType;
-
-				switch (nodeType)
-				{
-					case XmlNodeType.Element:
-						var customAutoFill = new WebCustomAutoFillHtmlItem();
-						// The item loader is expected to leave the reader on the item's "Account"
-						// end tag. The next Read then moves either to the next item or to the
-						// list's closing tag.
-						ConnectionLoader.Load(reader, customAutoFill, "Account");
-						webCustomAutoFillHtmlItem.Add(customAutoFill);
-						break;
-					case XmlNodeType.EndElement:
-						return webCustomAutoFillHtmlItem.ToArray();
-				}
-			}
-
-			// This is reached only when the input ends before the closing tag, and it returns
-			// whatever items were read up to that point.
-			return webCustomAutoFillHtmlItem.ToArray();
 		}
 	}
 }

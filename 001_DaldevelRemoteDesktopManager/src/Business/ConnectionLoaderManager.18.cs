@@ -564,9 +564,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         PasswordHistory p = new PasswordHistory();
-                        // The nested parser is given "CustomAutoFillHtmlItems" as the end tag name
-                        // that stops it.
-                        ParsePasswordHistory(reader, p, "CustomAutoFillHtmlItems");
+                        // The nested parser is given "PasswordHistory" as the end tag name that
+                        // stops it.
+                        ParsePasswordHistory(reader, p, "PasswordHistory");
 
                         passwordHistory.Add(p);
                         break;

@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             string str = child.ReadElementContentAsString();
             if (name == "FontSize")
             {
-                connection.FontSize = Double.Parse(str);
+                connection.FontSize = ReadSingle(str);
                 return;
             }
         }

@@ -425,9 +425,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						var item = new DataSourcePermission();
-						// Items in this list are stored under the tag "Permission", not under the
-						// type's name. The end name passed here has to match that tag.
-						ConvertXmlToConnectionLoaderObject(reader, item, "Permission");
+						// Items in this list are stored under the type's name. The end name passed
+						// here has to match that tag.
+						ConvertXmlToConnectionLoaderObject(reader, item, "DataSourcePermission");
 						list.Add(item);
 						break;
 

@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 // Logs the name and then skips. Skip must come after logging,
                                 // because it moves the reader and Name would then report the next
                                 // node.
-                                Debug.WriteLine(reader.Name);
+                                System.Diagnostics.Debug.WriteLine(reader.Name);
                                 // Skip moves past the whole subtree, so nested elements under an
                                 // unhandled name are never dispatched on their own.
                                 reader.Skip();
@@ -251,7 +251,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 }
                                 break;
                             default:
-                                Debug.WriteLine(reader.Name);
+                                System.Diagnostics.Debug.WriteLine(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -518,7 +518,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 }
                                 break;
                             default:
-                                Debug.WriteLine(reader.Name);
+                                System.Diagnostics.Debug.WriteLine(reader.Name);
                                 reader.Skip();
                                 break;
                         }

@@ -269,7 +269,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         /// <summary>
         /// Reads the children of a Permissions element. Each child element becomes one
-        /// ConnectionPermission, filled until its end tag named "Permission". A self-closing
+        /// ConnectionPermission, filled until its end tag named "ConnectionPermission". A self-closing
         /// Permissions element gives an empty array rather than null.
         /// </summary>
         private static ConnectionPermission[] LoadConnectionPermissions(XmlReader reader)
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // This FromXml call consumes the child up to and including its own end
                         // tag. As a result, the next EndElement this loop sees belongs to the
                         // enclosing element.
-                        FromXml(reader, permission, "Permission");
+                        FromXml(reader, permission, "ConnectionPermission");
                         list.Add(permission);
                         break;
                     case XmlNodeType.EndElement:

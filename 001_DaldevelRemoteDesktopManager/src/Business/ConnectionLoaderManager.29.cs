@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (reader.Name == "CustomAutoFillHtmlItems")
             {
 
-                connection.CustomAutoFillHtmlItems = _ReadListFormatString<CustomAutoFillHtmlItem>(reader);
+                connection.CustomAutoFillHtmlItems = LoadCustomAutoFillHtmlItems(reader);
                 return;
             }
 

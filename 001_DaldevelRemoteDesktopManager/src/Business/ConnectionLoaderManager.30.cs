@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 						// The item loader is expected to read through the item's own end tag. The
 						// next end tag seen here is then the list's closing tag.
-						LoadWebCustomAutoFillHtmlItemFromReader(xmlReader, targetItem, "Item");
+						LoadWebCustomAutoFillHtmlItemFromReader(xmlReader, targetItem, "WebCustomAutoFillHtmlItem");
 
 						targetArray.Add(targetItem);
 						break;

@@ -121,25 +121,24 @@ namespace Daldevel.RemoteDesktopManager.Business
             // than left for the caller to trip over.
             string readed = reader.ReadElementContentAsString();
 
-            // Every numeric value, including ports, counts and bit settings, goes through
-            // ParseDouble. For example, "22" for HostPort becomes 22.0, and a delay such as "1.5"
-            // keeps its fraction.
-            if (name == "AfterConnectMacroDelay") terminalConnectionMac.AfterConnectMacroDelay = ParseDouble(readed);
-            else if (name == "BeforeDisconnectMacroDelay") terminalConnectionMac.BeforeDisconnectMacroDelay = ParseDouble(readed);
-            else if (name == "FontSize") terminalConnectionMac.FontSize = ParseDouble(readed);
-            else if (name == "FontSizeMac") terminalConnectionMac.FontSizeMac = ParseDouble(readed);
-            else if (name == "HostPort") terminalConnectionMac.HostPort = ParseDouble(readed);
-            else if (name == "MaxScrollbackLines") terminalConnectionMac.MaxScrollbackLines = ParseDouble(readed);
-            else if (name == "PasswordDelay") terminalConnectionMac.PasswordDelay = ParseDouble(readed);
-            else if (name == "PrivateKeyPassPhraseDelay") terminalConnectionMac.PrivateKeyPassPhraseDelay = ParseDouble(readed);
-            else if (name == "ProxyHostPort") terminalConnectionMac.ProxyHostPort = ParseDouble(readed);
-            else if (name == "ReconnectDelay") terminalConnectionMac.ReconnectDelay = ParseDouble(readed);
-            else if (name == "SerialDataBits") terminalConnectionMac.SerialDataBits = ParseDouble(readed);
-            else if (name == "SerialSpeed") terminalConnectionMac.SerialSpeed = ParseDouble(readed);
-            else if (name == "SerialStopBits") terminalConnectionMac.SerialStopBits = ParseDouble(readed);
-            else if (name == "SSHGatewayPort") terminalConnectionMac.SSHGatewayPort = ParseDouble(readed);
-            else if (name == "TCPKeepaliveInterval") terminalConnectionMac.TCPKeepaliveInterval = ParseDouble(readed);
-            else if (name == "VerbosityLevelMac") terminalConnectionMac.VerbosityLevelMac = ParseDouble(readed);
+            // Every numeric value, including ports, counts and bit settings, is a whole number and
+            // goes through ParseInt.
+            if (name == "AfterConnectMacroDelay") terminalConnectionMac.AfterConnectMacroDelay = ParseInt(readed);
+            else if (name == "BeforeDisconnectMacroDelay") terminalConnectionMac.BeforeDisconnectMacroDelay = ParseInt(readed);
+            else if (name == "FontSize") terminalConnectionMac.FontSize = ParseInt(readed);
+            else if (name == "FontSizeMac") terminalConnectionMac.FontSizeMac = ParseInt(readed);
+            else if (name == "HostPort") terminalConnectionMac.HostPort = ParseInt(readed);
+            else if (name == "MaxScrollbackLines") terminalConnectionMac.MaxScrollbackLines = ParseInt(readed);
+            else if (name == "PasswordDelay") terminalConnectionMac.PasswordDelay = ParseInt(readed);
+            else if (name == "PrivateKeyPassPhraseDelay") terminalConnectionMac.PrivateKeyPassPhraseDelay = ParseInt(readed);
+            else if (name == "ProxyHostPort") terminalConnectionMac.ProxyHostPort = ParseInt(readed);
+            else if (name == "ReconnectDelay") terminalConnectionMac.ReconnectDelay = ParseInt(readed);
+            else if (name == "SerialDataBits") terminalConnectionMac.SerialDataBits = ParseInt(readed);
+            else if (name == "SerialSpeed") terminalConnectionMac.SerialSpeed = ParseInt(readed);
+            else if (name == "SerialStopBits") terminalConnectionMac.SerialStopBits = ParseInt(readed);
+            else if (name == "SSHGatewayPort") terminalConnectionMac.SSHGatewayPort = ParseInt(readed);
+            else if (name == "TCPKeepaliveInterval") terminalConnectionMac.TCPKeepaliveInterval = ParseInt(readed);
+            else if (name == "VerbosityLevelMac") terminalConnectionMac.VerbosityLevelMac = ParseInt(readed);
         }
     }
 }

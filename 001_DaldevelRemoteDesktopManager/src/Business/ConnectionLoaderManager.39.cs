@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // A new item is made for every child element whatever its name. Text,
                         // whitespace and comment nodes between children are passed over.
                         WebCustomAutoFillHtmlItem _item = new WebCustomAutoFillHtmlItem();
-                        LoadXmlProperties(rdr, _item, "Item");
+                        LoadXmlProperties(rdr, _item, "WebCustomAutoFillHtmlItem");
                         CustomAutoFillHtmlitems.Add(_item);
                         break;
                 }

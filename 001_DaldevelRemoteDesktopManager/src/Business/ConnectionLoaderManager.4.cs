@@ -546,9 +546,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 						{
 							var subscription = new AzureSubscription();
 
-							// The nested loader stops at the child's own "Subscription" end tag,
-							// so the next end tag seen here closes the list.
-							LoadEntryConnectionMemberAzureSubscription(reader, subscription, "Subscription");
+							// The nested loader stops at the child's own "AzureSubscription" end
+							// tag, so the next end tag seen here closes the list.
+							LoadEntryConnectionMemberAzureSubscription(reader, subscription, "AzureSubscription");
 
 							list.Add(subscription);
 						}

@@ -239,7 +239,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // passed in is the closing tag the object reader stops at.
                     case XmlNodeType.Element:
                         var item = new WebCustomAutoFillHtmlItem();
-                        ReadObjectXML(reader, item, "CustomAutoFillHtmlItem");
+                        ReadObjectXML(reader, item, "WebCustomAutoFillHtmlItem");
                         items.Add(item);
                         break;
 

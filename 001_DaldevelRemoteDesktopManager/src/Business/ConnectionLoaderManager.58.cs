@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills the remote desktop table. It holds only two entries, and both repeat entries from
         /// the shared table.
         /// </summary>
-        private static void InitializeRdpProperties()
+        private static void InitializeRdpProperties2()
         {
             // Both keys here also appear in the shared table with the same kinds, String and Int.
             // If a kind changes in one place, change it in the other so that both tables read the
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Fills the screen-sharing table. It holds three Int settings: 817153, 784657 and 782940.
         /// </summary>
-        private static void InitializeVncProperties()
+        private static void InitializeVncProperties2()
         {
             // The keys 770401, 779851 and 784657 also appear in the shared table with the same
             // kinds. A key here must keep the kind it has there, or the same setting will be read
@@ -129,10 +129,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Fills the published-application table.
         /// </summary>
-        private static void InitializeIcaProperties()
+        private static void InitializeIcaProperties2()
         {
             // This table takes the same keys with the same kinds as the one filled in
-            // InitializeVncProperties, in the same order. Change one only when the two kinds of
+            // InitializeVncProperties2, in the same order. Change one only when the two kinds of
             // session are meant to read that setting differently.
             cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
             cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(817172), ConnectionLoaderPropertyType.String);

@@ -335,40 +335,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		/// <summary>
-		/// Builds the auto-fill item list from a container element. A self-closing container gives
-		/// an empty array, never null.
-		/// </summary>
-		private static WebCustomAutoFillHtmlItem[] LoadWebCustomAutoFillHtmlItems(XmlReader reader)
-		{
-			if (reader.IsEmptyElement)
-			{
-				return new WebCustomAutoFillHtmlItem[0];
-			}
-
-			List<WebCustomAutoFillHtmlItem> list = new List<WebCustomAutoFillHtmlItem>();
-
-			// Each child element becomes a new item loaded through the general loader, which is
-			// passed the item's element name as its closing tag.
-			while (reader.Read())
-			{
-				switch (reader.NodeType)
-				{
-					case XmlNodeType.Element:
-						WebCustomAutoFillHtmlItem item = new WebCustomAutoFillHtmlItem();
-						LoadConnectionFromXml(reader, item, A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(781356));
-						list.Add(item);
-						break;
-					// The first end tag reached here is the container's own, since each item's
-					// loader consumes its own end tag; the result is returned at once.
-					case XmlNodeType.EndElement:
-						return list.ToArray();
-				}
-			}
-			// Reached only if the stream ends before the container closes; the items read so far
-			// are still returned.
-			return list.ToArray();
-		}
 
 		/// <summary>
 		/// Handles the Bool children of the virtual-application entry, covering its display options

@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// <summary>
 		/// Registers the setting keys and value types read for VNC entries.
 		/// </summary>
-		private static void InitializeVncProperties()
+		private static void InitializeVncProperties3()
 		{
 			// Both "vnc.configuration.host" and "vnc.host" are registered. They are separate keys,
 			// and each is read with its own type.

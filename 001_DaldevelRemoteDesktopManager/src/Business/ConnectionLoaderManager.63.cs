@@ -5,6 +5,8 @@ using Daldevel.RemoteDesktopManager.Data.Generic;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Static holder for the fixed table that maps each connection setting name to the kind of
     /// value it holds. The table is built once, when the type is first used, and nothing in this

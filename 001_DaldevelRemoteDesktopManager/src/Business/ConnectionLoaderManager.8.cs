@@ -204,7 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             switch (subElementName)
             {
                 case "PleasantPasswordServerPort":
-                    conn.PleasantPasswordServerPort = StringToNullableInt(subValue);
+                    conn.PleasantPasswordServerPort = ReadDecimal(subValue);
                     break;
             }
         }

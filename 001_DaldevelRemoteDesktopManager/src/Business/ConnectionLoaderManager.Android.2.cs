@@ -260,47 +260,47 @@ namespace Daldevel.RemoteDesktopManager.Business
             switch (readerName)
             {
                 case "PromptForOptions":
-                    connection.PromptForOptions = ConnectionLoaderManager.Convert(value);
+                    connection.PromptForOptions = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowLocalAccounts":
-                    connection.ShowLocalAccounts = ConnectionLoaderManager.Convert(value);
+                    connection.ShowLocalAccounts = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowLogicalDrives":
-                    connection.ShowLogicalDrives = ConnectionLoaderManager.Convert(value);
+                    connection.ShowLogicalDrives = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowNetworkAdapters":
-                    connection.ShowNetworkAdapters = ConnectionLoaderManager.Convert(value);
+                    connection.ShowNetworkAdapters = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowPrinters":
-                    connection.ShowPrinters = ConnectionLoaderManager.Convert(value);
+                    connection.ShowPrinters = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowProducts":
-                    connection.ShowProducts = ConnectionLoaderManager.Convert(value);
+                    connection.ShowProducts = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowServices":
-                    connection.ShowServices = ConnectionLoaderManager.Convert(value);
+                    connection.ShowServices = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowShares":
-                    connection.ShowShares = ConnectionLoaderManager.Convert(value);
+                    connection.ShowShares = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowStartUp":
-                    connection.ShowStartUp = ConnectionLoaderManager.Convert(value);
+                    connection.ShowStartUp = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowSystemInformations":
-                    connection.ShowSystemInformations = ConnectionLoaderManager.Convert(value);
+                    connection.ShowSystemInformations = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "ShowWindowsHotFixs":
-                    connection.ShowWindowsHotFixs = ConnectionLoaderManager.Convert(value);
+                    connection.ShowWindowsHotFixs = ConnectionLoaderManager.ToBool(value);
                     break;
             }
         }
@@ -384,69 +384,69 @@ namespace Daldevel.RemoteDesktopManager.Business
             switch (readerName)
             {
                 case "AutoSetLocaleVariables":
-                    connection.AutoSetLocaleVariables = ConnectionLoaderManager.Convert(value);
+                    connection.AutoSetLocaleVariables = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "BlinkCursor":
-                    connection.BlinkCursor = ConnectionLoaderManager.Convert(value);
+                    connection.BlinkCursor = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "CloseWindowOnDisconnect":
-                    connection.CloseWindowOnDisconnect = ConnectionLoaderManager.Convert(value);
+                    connection.CloseWindowOnDisconnect = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "DeleteSendsControlH":
-                    connection.DeleteSendsControlH = ConnectionLoaderManager.Convert(value);
+                    connection.DeleteSendsControlH = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "EnableXTermMouseReporting":
-                    connection.EnableXTermMouseReporting = ConnectionLoaderManager.Convert(value);
+                    connection.EnableXTermMouseReporting = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "FontAntiAliased":
-                    connection.FontAntiAliased = ConnectionLoaderManager.Convert(value);
+                    connection.FontAntiAliased = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "LogSessions":
-                    connection.LogSessions = ConnectionLoaderManager.Convert(value);
+                    connection.LogSessions = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "NonAsciiFontAntiAliased":
-                    connection.NonAsciiFontAntiAliased = ConnectionLoaderManager.Convert(value);
+                    connection.NonAsciiFontAntiAliased = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "SendIdleCode":
-                    connection.SendIdleCode = ConnectionLoaderManager.Convert(value);
+                    connection.SendIdleCode = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 // SetBaudRate and SetDataBits are flags stored apart from the BaudRate and
                 // DataBits values read in the int and enum readers.
                 case "SetBaudRate":
-                    connection.SetBaudRate = ConnectionLoaderManager.Convert(value);
+                    connection.SetBaudRate = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "SetDataBits":
-                    connection.SetDataBits = ConnectionLoaderManager.Convert(value);
+                    connection.SetDataBits = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "SilenceBell":
-                    connection.SilenceBell = ConnectionLoaderManager.Convert(value);
+                    connection.SilenceBell = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "SmartCursorColor":
-                    connection.SmartCursorColor = ConnectionLoaderManager.Convert(value);
+                    connection.SmartCursorColor = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "SshAgentForwarding":
-                    connection.SshAgentForwarding = ConnectionLoaderManager.Convert(value);
+                    connection.SshAgentForwarding = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "SshX11Forwarding":
-                    connection.SshX11Forwarding = ConnectionLoaderManager.Convert(value);
+                    connection.SshX11Forwarding = ConnectionLoaderManager.ToBool(value);
                     break;
                 
                 case "UnlimitedScrollback":
-                    connection.UnlimitedScrollback = ConnectionLoaderManager.Convert(value);
+                    connection.UnlimitedScrollback = ConnectionLoaderManager.ToBool(value);
                     break;
 
             }

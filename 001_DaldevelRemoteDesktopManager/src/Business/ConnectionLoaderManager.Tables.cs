@@ -6,12 +6,12 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         // The tables of setting names and value kinds that the loader pieces fill and look names
         // up in; each piece names its own.
-        private static readonly Dictionary<string, ConnectionLoaderPropertyType> CONNECTION_FIELDS_TYPE = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> _elementsTypes = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> _mappingDefault = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> _mappingGateway = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> _mappingPAA = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> _mappingRDPFile = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> _xmlConnectionProperty = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> allAvailableProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c04384db595b683feb82325c435fd19a2 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c0608274fced3120acd1a41338b74f4b3 = new Dictionary<string, ConnectionLoaderPropertyType>();
@@ -54,15 +54,21 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c649977f04d44ccd63bbdbf397f2ebad6 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c665d8e2bf610c751c1cbeee978340834 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c667c75bde0d28ed03404195c1603062a = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> c67a2243d1d08d16e7177e59b17541500 = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> c68a7d9be154d3d70504dd10d761016b1 = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> c6a8dbfc45f4ee3253d40292651bfb43e = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c6ae166d4c6d6b881b6e9c22b3e30ed05 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c6aee8cdca6e3c30ecc452f496e8290d5 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c727626ebc066040665c012a944f2beb8 = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> c73108012a968f998d3ce3378c0276e92 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c77513da4ff501656d012e3011848fcd0 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c7b28a1bc0a39d454b83e8f67273cdc4a = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c7c5b899c2878d82a726c20ed43f72075 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c7cf1a69a6bf77a2f684c982f3ffff3ef = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> c7e7f0aad7bcce253a03c452e2dfa7d02 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c7eed21a044449846d16e3949dc11962b = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c7f5d14dca4bf42055f9ce1bc166f23a9 = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> c8056502692e4f6d99559aac178a98e2c = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c86ee06090206c0a8151566f044a8deb0 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c87c95cf8a2cf3fbb364ba3214453ea2e = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> c8a784350944bd51fb98bc7ec3b4d3d61 = new Dictionary<string, ConnectionLoaderPropertyType>();
@@ -91,13 +97,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cc9382f6e74610ebfbc2a2bd9872e8fbe = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> ccef098a3093057229615d6dc790e3777 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cd1b6350b247cc0183d9339d9692ea27a = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> cd280dd59163593600bfca0452d10ed89 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cd53f0df0e13646144205538c63a61169 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cd8cd7ecb74bf7eff320b6e3cc23cff06 = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> cda6662a07ee7e5f727b1258960d8abf2 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cdbf9f47637f6057486b28e17cb3206ee = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cdf2a37f0e12e7e47e46d5f3a9176b6c2 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> ce04bebd7e658a710339e873047c879e7 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> ce0df85450ab0f97632695a6ab46d6c3b = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> ce43dec3f071469b220cf8ec96572c6f7 = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> ce660cfffacd21afeec3b0a91a1049de3 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> ce948c9c6887218f1b273c27fcb1e38b2 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cf0044fbd91b8c8e381a20b6ec11c50c7 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cf2f4372905650da1bb56024a02ab01a8 = new Dictionary<string, ConnectionLoaderPropertyType>();
@@ -105,11 +114,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cf775f203b1737a30d6b28902b208ee43 = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cf9b8f553fd6c1c7b37d91fd42582b13c = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> cffb05eb63b300ea8da81d8240763960b = new Dictionary<string, ConnectionLoaderPropertyType>();
-        private static readonly Dictionary<string, ConnectionLoaderPropertyType> mSyncConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
-        private static readonly Dictionary<string, ConnectionLoaderPropertyType> mTeamViewerConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
-        private static readonly Dictionary<string, ConnectionLoaderPropertyType> mapIntelConnection = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> CONNECTION_FIELDS_TYPE = new Dictionary<string, ConnectionLoaderPropertyType>();
+        // The hardware console entry reads the table the attribute settings are filled into.
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> mapIntelConnection = c2b7c16901956c510f3d950bb76fdd9e1;
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> mapInventoryReportConnection = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> mapping = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> mSyncConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
+        private static readonly Dictionary<string, ConnectionLoaderPropertyType> mTeamViewerConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> propertyTypeDict = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> s_screenConnectConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
         private static readonly Dictionary<string, ConnectionLoaderPropertyType> s_scriptConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();

@@ -23,5 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         ByteArray,
         Guid,
         GuidArray,
+        // The name some pieces give the kind of a setting that no table lists.
+        NullOrEmpty = None,
     }
 }

@@ -9,6 +9,10 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable()]
     public class WebCustomAutoFillHtmlItem
     {
+        /// <summary>
+        /// The element name an item of a saved list is written under.
+        /// </summary>
+        public const string APPLICATION_ID = nameof(WebCustomAutoFillHtmlItem);
 
         public WebCustomAutoFillHtmlItem(string name, string htmlControlId, string value, string formId, string inputType, bool prompt)
         {
