@@ -376,7 +376,10 @@ namespace Daldevel.RemoteDesktopManager
 		User,
 		Local,
 		SearchMode,
-		All
+		All,
+		// The name the credential resolvers use for the override that applies (user or local).
+		Credential = All,
+		Override = All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -812,6 +815,12 @@ namespace Daldevel.RemoteDesktopManager
 		ProxyModeDetect = 2,
 		ProxyModeDefault = 3,
 		NoneDetect = 4,
+		// Names the callers use for the members above.
+		DoNotUse = ProxyModeNoneDirect,
+		Always = ModeDirect,
+		Use = ModeDirect,
+		Detect = ProxyModeDetect,
+		Default = ProxyModeDefault,
 	}
 
 	/// <summary>
@@ -1209,6 +1218,8 @@ namespace Daldevel.RemoteDesktopManager
 		Inventory,
 		Handbook,
 		Recording,
+		// Names the callers use for the members above, and the members they add.
+		NotAttached = Default,
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1242,6 +1253,10 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		// Names the protocol client builders use for a key given as its text.
+		None = NoKey,
+		Text = Data,
+		DaldevelSsh = Data,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For

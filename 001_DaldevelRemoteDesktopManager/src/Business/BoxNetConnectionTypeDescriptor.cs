@@ -1,3 +1,4 @@
+using RemoteDesktopManager.AddOn;
 using System;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
@@ -31,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // per-connection values are ignored.
             if (connection.BoxNet.UseMyAccountSettings)
             {
-                return DataSourceService.UserSettings.BoxNetPassword;
+                return Kernel.DataSourceService.UserSettings.BoxNetPassword;
             }
             else
             {
@@ -48,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (connection.BoxNet.UseMyAccountSettings)
             {
-                return DataSourceService.UserSettings.BoxNetUsername;
+                return Kernel.DataSourceService.UserSettings.BoxNetUsername;
             }
             else
             {

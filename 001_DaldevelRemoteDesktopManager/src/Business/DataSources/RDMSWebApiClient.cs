@@ -65,6 +65,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			set => _ = webClient != null ? webClient.UserCanceled = value : userCanceled = value;
 		}
 
+		/// <summary>
+		/// The most characters of an entry's data that the data source writes to the debug log.
+		/// </summary>
+		public const int MaxLogSize = 4096;
+
 		private const string ApiRoute = @"/api/";
 		private bool canGetWebClient;
 		private ClientCertificateAuthentication clientCertificateAuthentication;
@@ -98,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				{
 					// Going offline is not a cancellation, so the cancel flag is cleared before
 					// the exception is rethrown.
-					if (e.Is<TryGoOfflineException>())
+					if (Managers.ErrorManager.IsException<TryGoOfflineException>(e))
 					{
 						UserCanceled = false;
 						// The unhandled-exception display flag is touched only outside BRAROVAN
@@ -108,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					}
 
 					// An explicit cancel is recorded so later reads of UserCanceled see it.
-					if (e.Is<UserCancelConnectionException>())
+					if (Managers.ErrorManager.IsException<UserCancelConnectionException>(e))
 					{
 						UserCanceled = true;
 						if (IsBRAROVANCredentialMode == false) DataSourceException.ShowExceptionWasNotHandled = true;
