@@ -36,7 +36,6 @@ namespace Daldevel.RemoteDesktopManager
 		Ignore = None,
 		Real = Session,
 		Default = Session,
-		Current = Session,
 		Gateway = RemoteDesktopGateway,
 		RDPGateway = RemoteDesktopGateway,
 		All = Session,

@@ -327,18 +327,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 			return uri?.Scheme != null && uri.Scheme.ToLower().Contains(ContentScheme);
 		}
 
-        /// <summary>
-        /// Whether the named document exists: through its URI when it is in the shared storage,
-        /// on disk otherwise (the app's own storage). The shared storage probe logs its own failures.
-        /// </summary>
-        public static bool ExternalOrInternalFileExits(this string fileName, bool logError)
-        {
-            if (string.IsNullOrEmpty(fileName))
-                return false;
-
-            return IsLocatedInSharedStorage(fileName) ? Uri.Parse(fileName).FileExits() : System.IO.File.Exists(fileName);
-        }
-
         public static bool MigrationDeadlineReached()
         {
             return DateTime.Now > CriticMigratingDateTime;

@@ -57,8 +57,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public Entities.UserEntity OfflineUserEntity { get; set; }
 
-        public Entities.GroupInfoEntity[] AllGroupInfos { get; set; }
-
 
         public Repository[] Repositories { get; set; }
 

@@ -9,9 +9,5 @@ namespace RemoteDesktopManager.AddOn
 
 		IDataEntryEditorUserControl CreateEditor();
 
-		/// <summary>
-		/// The vector image the data entry kind is drawn with.
-		/// </summary>
-		string SvgName { get; }
 	}
 }
