@@ -197,13 +197,13 @@ namespace Daldevel.RemoteDesktopManager
         GreenQloud,
         HostEurope,
         Custom,
-        // The names the S3 data source and S3Manager use; S3 is Amazon's own service.
-        S3 = AmazonAws,
         Wasabi,
         DigitalOcean,
         Minio,
         OtherS3,
         CustomizedS3,
+        // The names the S3 data source and S3Manager use; S3 is Amazon's own service.
+        S3 = AmazonAws,
     }
 
     public enum SaveAccountResult
