@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business
          Handlebars.RegisterTemplate("handlebarsSvgIcon", svgIcon);
          HandlebarsEq();
 
-         var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.ConnectionWarrantyExpiredTemplate));
+         var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.ConnectionExpiredWarantyReportTemplate));
 
          // Data pairs the open URI with a display name, and the URI stands in when NameExpanded is
          // null. A missing warranty date shows as empty, and its remaining time is measured from

@@ -14,6 +14,8 @@ namespace Daldevel.RemoteDesktopManager.Services
         string ConnectionExpiredWarantyReportTemplate { get; }
         string ConnectionReportTemplate { get; }
         string ConnectionStatusReportTemplate { get; }
+        string CredentialEntryUsageReportDarkStyle { get; }
+        string CredentialEntryUsageReportStyle { get; }
         string CredentialEntryUsageReportTemplate { get; }
         string GetOptionReportCSS(Guid reportID);
         ReportDescriptor GetReportDescriptor(Guid reportID);

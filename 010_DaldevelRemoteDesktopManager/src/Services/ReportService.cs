@@ -34,6 +34,14 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ConnectionValidityReportTemplate => nameof(ReportManager.ConnectionValidityReportTemplate);
 
+        /// <summary>
+        /// The style sheets of the credential usage report (dark and light themes), looked up under
+        /// the reports' folder.
+        /// </summary>
+        public string CredentialEntryUsageReportDarkStyle => "CredentialEntryUsageReportDark";
+
+        public string CredentialEntryUsageReportStyle => "CredentialEntryUsageReport";
+
         public string CredentialEntryUsageReportTemplate => nameof(ReportManager.CredentialEntryUsageReportTemplate);
 
         public string DataSourceSecurityReportTemplate => nameof(ReportManager.DataSourceSecurityReportTemplate);
