@@ -16,9 +16,11 @@ namespace Daldevel.RemoteDesktopManager
 		Default = 2,
 		Unknown = 3,
 		Undocked = 4,
+		AlwaysFullScreen,
+		Automatic,
 		// Names the callers use for the members above, and the members they add.
 		Window = External,
 		OpenEmbeddedTab = Embedded,
-		OpenEmbeddedWindow = Undocked,
+		OpenEmbeddedWindow = Undocked
 	}
 }

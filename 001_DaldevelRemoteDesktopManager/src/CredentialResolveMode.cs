@@ -10,7 +10,11 @@ namespace Daldevel.RemoteDesktopManager
 		ResolveSilently = 2,
 		Default,
 		AlwaysPrompt,
-		// Names the callers use for the members above, and the members they add.
 		IsUsedMandatoryPromptlingIfItemSecured,
+		Optionnal,
+		Quick,
+		Template,
+		// Names the callers use for the members above, and the members they add.
+		OriginatingConnection = Resolve
 	}
 }

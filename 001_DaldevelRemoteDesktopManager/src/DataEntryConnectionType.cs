@@ -27,6 +27,25 @@ namespace Daldevel.RemoteDesktopManager
 		Membership = 19,
 		DoorEntryCode = 20,
 		CryptoColdStorage,
-		OTP
+		OTP,
+		Database,
+		HotspotArrow,
+		HotspotNote,
+		Kdbx,
+		MacOSKeychain,
+		Main,
+		Opvault,
+		RemoteApp,
+		RemoteRDP,
+		T3270,
+		TerminalService,
+		// Names the callers use for the members above, and the members they add.
+		DataEntry = Credential,
+		WebBrowser = Web,
+		SendKeys = ApplicationSendKey,
+		None = Default,
+		UsernameAndPassword = Credential,
+		PassportItem = Passport,
+		HttpRedirect = Web
 	}
 }

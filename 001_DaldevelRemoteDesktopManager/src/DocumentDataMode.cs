@@ -9,7 +9,11 @@ namespace Daldevel.RemoteDesktopManager
 		EmbeddedInConnection = 1,
 		EmbeddedInAttachment = 2,
 		Url = 3,
+		File,
+		AttachmentNotCached,
+		EmbeddedDataWithConfigurationFile,
 		// Names the callers use for the members above, and the members they add.
 		FilePath = Link,
+		EmbeddedInBlob = EmbeddedInConnection
 	}
 }

@@ -76,5 +76,15 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 return ResourceManager.GetString("id_local", ceca07e7ac59101e2796a1d8092a7cd7d);
             }
         }
+
+        /// <summary>
+        /// The names of the report style sheets the program embeds (read through ManifestManager).
+        /// </summary>
+        public static class Main {
+            public const string path_reports = "Reports.";
+            public const string report_css_1 = "report_css_1.css";
+            public const string report_css_1_1 = "report_css_1_1.css";
+            public const string win_formaccesmanreport_htmlstyle = "win_formaccesmanreport_htmlstyle.css";
+        }
     }
 }

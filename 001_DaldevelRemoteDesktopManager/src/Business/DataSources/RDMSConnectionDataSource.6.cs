@@ -9,6 +9,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.SSWebService;
 using Daldevel.Utils;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
@@ -93,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // skipped for them.
                     if (LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.SuccessfullButGracePeriod)
                     {
-                        MessageManager.ShowWarning(MsgResources.YourRemoteDesktopManagerServerSubscriptionIsExpiredYouAreInGracePeriod);
+                        Managers.UIManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerServerSubscriptionIsExpiredYouAreInGracePeriod);
                     }
                     else
                     {

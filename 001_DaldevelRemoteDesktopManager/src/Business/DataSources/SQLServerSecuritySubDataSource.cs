@@ -13,6 +13,7 @@ using System.Security;
 
 using RemoteDesktopManager.Business.Shared.Managers;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class SQLServerSecuritySubDataSource : DatabaseSecuritySubDataSource
@@ -291,7 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return this.isDatabaseAdministrator.Value;
                 }
 
-                using (IDbConnection dbConnection = SQLServerDataSource.CreateDbConnection(null))
+                using (IDbConnection dbConnection = SQLServerDataSource.CreateDbConnection())
                 {
                     try
                     {
@@ -393,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return false;
                 if (this.isSystemAdministrator != null) return this.isSystemAdministrator.Value;
 
-                using (var dbConnection = SQLServerDataSource.CreateDbConnection(null))
+                using (var dbConnection = SQLServerDataSource.CreateDbConnection())
                 {
                     try
                     {
@@ -543,7 +544,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 cs = new CustomSecurity();
             bool serverLogin = !cs.ContainedDatabaseUser && userEntity.UserSecurity.ServerUserType == ServerUserType.SSAuthentication;
 
-            using (IDbConnection dbConnection = sqlSource.CreateDbConnection(null))
+            using (IDbConnection dbConnection = sqlSource.CreateDbConnection())
             {
                 SQLServerDataSource.OpenConnection(dbConnection);
 
@@ -714,7 +715,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 string userName = GetUserName(user, null);
 
-                using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+                using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection())
                 {
                     this.SQLServerDataSource.OpenConnection(dbConnection);
                     using (IDbTransaction dbTransaction = dbConnection.BeginTransaction())
@@ -833,14 +834,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             catch (Exception ex)
             {
                 this.Parent.LogError(ex);
-                MessageManager.ErrorBox(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
+                MessageBoxHelper.Error(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
                 return false;
             }
         }
 
         public void FixReadOnlyUserDBGrants()
         {
-            using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection dbConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 this.SQLServerDataSource.OpenConnection(dbConnection);
 
@@ -915,7 +916,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             string sql = "SELECT [ID], [PasswordHash], [PasswordSalt], [ServerUserType], [PasswordFormat] FROM [UserInfo] WHERE [Username] = @Username AND ([ServerUserType]<>@ServerUserType or [ServerUserType] is null)";
 
-            using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 try
                 {
@@ -1239,7 +1240,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
         public override SaveDataRowResult UnlockUsers(string[] users)
         {
-            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 this.SQLServerDataSource.OpenConnection(secDbConnection);
 
@@ -1267,7 +1268,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                         this.SQLServerDataSource.Rollback(dbTransaction);
                         this.Parent.LogError(ex);
 
-                        MessageManager.ErrorBox(MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
+                        MessageBoxHelper.Error(MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
                         return SaveDataRowResult.Nothing;
                     }
 
@@ -1295,7 +1296,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 }
             }
 
-            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection(null))
+            using (IDbConnection secDbConnection = this.SQLServerDataSource.CreateDbConnection())
             {
                 try
                 {
@@ -1570,7 +1571,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                     this.SQLServerDataSource.CreateParameter("username", (object)username ?? DBNull.Value)
                 };
 
-                using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection(null))
+                using (IDbConnection databaseConnection = this.SQLServerDataSource.CreateDbConnection())
                 {
                     try
                     {
@@ -1980,7 +1981,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                             dbTransaction.Rollback();
                         }
 
-                        return MessageManager.YesNoBox(string.Format(MsgResources.ASqlServerLoginExistsForThisUserDoWantTodeleteSqlLoginX, user.UserSecurity.Name));
+                        return Managers.UIManager.ShowConfirmationMessage(string.Format(MsgResources.ASqlServerLoginExistsForThisUserDoWantTodeleteSqlLoginX, user.UserSecurity.Name));
                     }
                 }
             }
@@ -1988,7 +1989,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 if (se.ContainsEx(new int[] { 15151 }))
                 {
-                    MessageManager.WarningBox(string.Format(MsgResources.LoginForUserWillNotBeDeleted, user.UserSecurity.Name, Common.LinkForUserDatabaseAccess));
+                    Managers.UIManager.ShowWarningMessage(string.Format(MsgResources.LoginForUserWillNotBeDeleted, user.UserSecurity.Name, Common.LinkForUserDatabaseAccess));
                     return false;
                 }
                 else
@@ -2025,7 +2026,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 if (user.UserSecurity.ServerUserType != ServerUserType.Builtin)
                 {
-                    MessageManager.InformationBox(MsgResources.ThePasswordCantBeSetBecauseLoginAlreadyExistsButCreated);
+                    MessageBoxHelper.Show(MsgResources.ThePasswordCantBeSetBecauseLoginAlreadyExistsButCreated);
                 }
             }
 

@@ -15,6 +15,7 @@ using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.Utils;
 
 using RemoteDesktopManager.Business.Shared.Managers;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public class SecuritySubDataSource : SubDataSource
@@ -1133,7 +1134,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 default:
                     return;
                 case SaveDataRowResult.None:
-                    DialogManager.ShowErrorMessage(MsgResources.UnableToSaveRole);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveRole);
                     return;
                 case SaveDataRowResult.Add:
                     LogManager.LogRoleAdded(role);
@@ -1160,7 +1161,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else
             {
-                DialogManager.ShowErrorMessage(MsgResources.UnableToSaveUser);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveUser);
             }
         }
     }

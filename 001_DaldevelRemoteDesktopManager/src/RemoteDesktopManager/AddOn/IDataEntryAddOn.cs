@@ -8,5 +8,10 @@ namespace RemoteDesktopManager.AddOn
 		string SvgName { get; }
 
 		IDataEntryEditorUserControl CreateEditor();
+
+		/// <summary>
+		/// The vector image the data entry kind is drawn with.
+		/// </summary>
+		string SvgName { get; }
 	}
 }

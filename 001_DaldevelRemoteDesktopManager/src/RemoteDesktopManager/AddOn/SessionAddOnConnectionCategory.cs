@@ -11,6 +11,7 @@ namespace RemoteDesktopManager.AddOn
 		System,
 		CloudExplorer,
 		Document,
+
 		Local
 	}
 }
