@@ -1,5 +1,5 @@
 // Stand-in for the other forms under which some files call the hidden-string routine
-// (StringDecryptor and A.StringDecryptor, Strings and A.Strings, StringDecoder, StringsIds, Protector, EncryptedStrings, CoreResources, Res and a second copy of
+// (StringDecryptor and A.StringDecryptor, A.Strings, StringDecoder, StringsIds, Protector, EncryptedStrings, CoreResources, Res and a second copy of
 // A.c77fc2b23e7c2c0d4830319f4ea4069ff). Like that routine's stand-in, they decode nothing: a number
 // comes back as its digits and a text comes back unchanged.
 
@@ -12,11 +12,6 @@ public static class StringDecoder
 {
     public static string Decode(int number) => A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
 
-    public static string Get(int number) => A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
-}
-
-public static class Strings
-{
     public static string Get(int number) => A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
 }
 
