@@ -5,8 +5,6 @@ namespace RemoteDesktopManager.AddOn
 	/// </summary>
 	public interface IDataEntryAddOn : IAddOn
 	{
-		string SvgName { get; }
-
 		IDataEntryEditorUserControl CreateEditor();
 
 		/// <summary>
