@@ -177,6 +177,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			return ConnectionOverrideManager.GetConnectionOverride(this, mode) ?? new BaseConnectionOverride { CredentialConnectionID = this.CredentialConnectionID, PersonalCredentialConnectionID = this.PersonalConnectionID };
 		}
 
+		/// <summary>Expiration dates are kept as text in the entry's sortable date form.</summary>
+		public static DateTime? FromExpirationDateTimeString(string value) => ParseDateTime(value);
+
+		public static string ToExpirationDateTimeString(DateTime? value) => FormatDateTime(value);
+
 		/// <summary>A name that is empty takes the entry's host.</summary>
 		private string FormatHostForName(string name)
 		{

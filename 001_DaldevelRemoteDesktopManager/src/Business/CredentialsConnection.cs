@@ -1,6 +1,7 @@
 namespace Daldevel.RemoteDesktopManager.Business
 {
 	using Managers;
+	using Connections.Attributes;
 	using System;
 
 	using System.Linq;
@@ -861,6 +862,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public OTPHashAlgorithm OTPHashAlgorithm { get; set; }
 
 		[XmlIgnore]
+		[SensitiveProperty(SensitivePropertyType.Sensitive, null)]
 		public string OTPKey
 		{
 			get
@@ -993,6 +995,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public string PassPortalUsername { get; set; }
 
 		[XmlIgnore]
+		[SensitiveProperty(SensitivePropertyType.Password, null)]
 		public string Password
 		{
 			get
@@ -1276,6 +1279,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public bool PrivateKeyAutomaticallyLoadToKeyAgent { get; set; }
 
 		[XmlIgnore]
+		[SensitiveProperty(SensitivePropertyType.Sensitive, null)]
 		public string PrivateKeyData
 		{
 			get
@@ -1340,6 +1344,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public string PrivateKeyOverrideUsername { get; set; }
 
 		[XmlIgnore]
+		[SensitiveProperty(SensitivePropertyType.Password, null)]
 		public string PrivateKeyPassPhrase
 		{
 			get
