@@ -226,7 +226,12 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         PasswordChanged,
-        EditAndPasswordChanged
+        EditAndPasswordChanged,
+        // Names that the callers use and that none of the members above stands for.
+        Error,
+        Failure,
+        Success,
+        SuccessWithPermission
     }
 
     public enum SaveDataRowResult
@@ -240,7 +245,21 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Failed = False,
         Failure = False,
-        None = False
+        None = False,
+        Error = False,
+        Nothing = False,
+        Add = Inserted,
+        Insert = Inserted,
+        New = Inserted,
+        Update = Updated,
+        Modified = Updated,
+        // Results that the security and licence saves give besides those above.
+        Success,
+        Successful = Success,
+        Ok = Success,
+        FailedBecauseAlreadyExists,
+        AlreadySaved,
+        ResetPassword
     }
 
     [AngularModelGenerator]
@@ -517,6 +536,15 @@ namespace Daldevel.RemoteDesktopManager
         Custom,
         CurrentScreenSize,
         CurrentWorkAreaSize,
+        // Names that the callers use and that none of the members above stands for.
+        FullScreenSpanAll,
+        QVGAScreenSize,
+        HVGAScreenSize,
+        WVGAScreenSize,
+        WSVGAScreenSize,
+        HD720ScreenSize,
+        HD900ScreenSize,
+        HD1080ScreenSize
     }
 
     public enum SearchItemLogicalOperator
@@ -547,7 +575,12 @@ namespace Daldevel.RemoteDesktopManager
         Start = StartsWith,
         EndWith = EndsWith,
         End = EndsWith,
-        Exact = ExactExpression
+        Exact = ExactExpression,
+        // The upper-case names the database search uses.
+        CONTAINS = Contains,
+        STARTWITH = StartsWith,
+        ENDWITH = EndsWith,
+        IS = ExactExpression
     }
 
     public enum SearchItemType
@@ -580,7 +613,11 @@ namespace Daldevel.RemoteDesktopManager
         Dropdown,
         Filter,
         Keyword = Keywords,
-        CustomFieldText = CustomField
+        CustomFieldText = CustomField,
+        // The names the database search uses.
+        CreationTime = CreationDate,
+        ModificationTime = LastUpdateDate,
+        Tags = Keywords
     }
 
     public enum SecretServerCredentialMethod
@@ -615,7 +652,28 @@ namespace Daldevel.RemoteDesktopManager
         IncorrectServerURL,
         VerificationCodeNeeded,
         VerificationCodeFailed,
-        AccessDenied
+        AccessDenied,
+        // Results the newer readers add, and the names they give to the members above.
+        TokenFail,
+        PasswordExpired,
+        Unauthorized,
+        RequiredMFA,
+        UnauthorizedMultiFactorLogin,
+        PasswordBased2FAWrongPinOrPassword,
+        NeedsTwoFactor = RequiredMFA,
+        AccesDenied = AccessDenied,
+        AcessFail = FailedLogin,
+        LoginFailed = FailedLogin,
+        ErrorURL = IncorrectServerURL,
+        InvalidURL = IncorrectServerURL,
+        ServerNotFound = IncorrectServerURL,
+        Fail = UnknownError,
+        Error = UnknownError,
+        Unknown = UnknownError,
+        VerifcationCodeFail = VerificationCodeFailed,
+        VerificationFailed = VerificationCodeFailed,
+        VerifcationNeeded = VerificationCodeNeeded,
+        VerificationNeeded = VerificationCodeNeeded
     }
 
 
@@ -708,28 +766,28 @@ namespace Daldevel.RemoteDesktopManager
 
         AllowCheckinOverride,
         // Names the callers use for the members above, and the members they add.
+        License,
+        RepositoryAdd,
+        PamAccess,
+        PamManageRequest,
+        PamManageCredentials,
+        PamAllowCheckoutWithoutRequest,
+        ViewRecordings,
+        FlagAsClosed,
+        PamExport,
+        ViewInformation,
+        GatewaysManage,
+        EntrySecurityAnalyzer,
         ClearDatabasePublicAndPrivate,
         ClearCacheOthers,
         ClearCachePublicAndPrivate,
         ClearCacheOtherPrivate,
         EditPermissions,
-        MarkConnectionsAsClosed,
-        LicensesManage,
-        ViewSessionRecordings,
-        EntrySecurityAnalyzer,
-        FlagAsClosed,
-        GatewaysManage,
-        License,
         ManageConnectionTemplate,
         ManageGroupConnectionTemplate,
-        PamAccess,
-        PamAllowCheckoutWithoutRequest,
-        PamExport,
-        PamManageCredentials,
-        PamManageRequest,
-        RepositoryAdd,
-        ViewInformation,
-        ViewRecordings,
+        MarkConnectionsAsClosed = FlagAsClosed,
+        LicensesManage = License,
+        ViewSessionRecordings = ViewRecordings,
         ConnAddinRoot = AddInRoot,
         ConnEditInRoot = Root,
         ManagePasswordTemplateDataSource = PasswordTemplate,
@@ -766,6 +824,8 @@ namespace Daldevel.RemoteDesktopManager
         Never,
         Override,
         Denied,
+        // Names that the callers use and that none of the members above stands for.
+        FallbackOnVaultRole,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -830,6 +890,7 @@ namespace Daldevel.RemoteDesktopManager
 
         Execute,
         // Names the callers use for the members above, and the members they add.
+        None = -1,
         Connection,
         Database,
         DatabaseSqlTool,
@@ -959,7 +1020,14 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Used when exporting the whole datasource
         /// </summary>
-        Export
+        Export,
+        Full,
+        // Names the callers use for the members above, and the members they add.
+        Undefined = Default,
+        Standard = Default,
+        Enhanced = Offline,
+        None = Default,
+        Clone = Offline
     }
 
     [Flags]
@@ -1447,6 +1515,11 @@ namespace Daldevel.RemoteDesktopManager
         Basic,
         Pro,
         Enterprise,
+        // Names that the callers use and that none of the members above stands for.
+        RDM,
+        RDM_Lone,
+        RDM_Team,
+        RDM_xPack
     }
 
     public enum SyncActionEntryMismatch
@@ -1513,6 +1586,8 @@ namespace Daldevel.RemoteDesktopManager
         Dashboard,
 
         Other,
+        // Names the callers use for the members above, and the members they add.
+        Custom = Other,
     }
 
 

@@ -5,6 +5,8 @@ using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Base for folder kinds. Each subclass fixes a type, icon, variable mode and prefix, and the
     /// shared logic here matches types and locates the group that holds a connection's variables.
@@ -38,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Only the descriptor named "Folder" gets the resource text; any other name,
                 // including a localized folder name, gets the generated fallback message.
-                return Name == "Folder" ? Resources.GroupConnectionTypeDescriptor_HelpDescription : "There is no help available for the " + Name + " group type.";
+                return Name == "Folder" ? Properties.Resources.GroupConnectionTypeDescriptor_HelpDescription : "There is no help available for the " + Name + " group type.";
             }
         }
 

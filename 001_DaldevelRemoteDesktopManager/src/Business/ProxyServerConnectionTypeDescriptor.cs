@@ -6,13 +6,15 @@ using Daldevel.RemoteDesktopManager;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
     /// <summary>
     /// Describes proxy server sessions; only the host is mapped, to the connection's ProxyServer
     /// settings.
     /// </summary>
     public class ProxyServerConnectionTypeDescriptor : ConnectionTypeDescriptor
     {
-        public ProxyServerConnectionTypeDescriptor() : base("ProxyServer", ConnectionType.DaldevelProxy, Image.ImageNamed(Resources.SessionProxyServerSmall), Image.ImageNamed(Resources.SessionProxyServerLarge), Image.ImageNamed(Resources.SessionProxyServer64x64))
+        public ProxyServerConnectionTypeDescriptor() : base("ProxyServer", ConnectionType.DaldevelProxy, Image.ImageNamed(Properties.Resources.SessionProxyServerSmall), Image.ImageNamed(Properties.Resources.SessionProxyServerLarge), Image.ImageNamed(Properties.Resources.SessionProxyServer64x64))
         {
             ConnectionCategory = ConnectionCategory.RemoteConnection;
         }

@@ -300,6 +300,25 @@ namespace Daldevel.RemoteDesktopManager.Business
             return path.Contains(ApplicationDataRoot);
         }
 		
+		/// <summary>
+		/// Whether a data file exists: a shared-storage (content) address is asked through its
+		/// URI; a plain path is looked up on the file system when checkInternal is true.
+		/// </summary>
+		public static bool ExternalOrInternalFileExits(string fullFileName, bool checkInternal)
+		{
+			if (string.IsNullOrEmpty(fullFileName))
+			{
+				return false;
+			}
+
+			if (IsLocatedInSharedStorage(fullFileName))
+			{
+				return Uri.Parse(fullFileName).FileExits();
+			}
+
+			return checkInternal && System.IO.File.Exists(fullFileName);
+		}
+
 		public static bool IsLocatedInSharedStorage(string fullFileName)
 		{
 			var uri = Uri.Parse(fullFileName);
@@ -307,6 +326,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// storage; plain file paths parse with no scheme and fall through to false.
 			return uri?.Scheme != null && uri.Scheme.ToLower().Contains(ContentScheme);
 		}
+
+        /// <summary>
+        /// Whether the named document exists: through its URI when it is in the shared storage,
+        /// on disk otherwise (the app's own storage). The shared storage probe logs its own failures.
+        /// </summary>
+        public static bool ExternalOrInternalFileExits(this string fileName, bool logError)
+        {
+            if (string.IsNullOrEmpty(fileName))
+                return false;
+
+            return IsLocatedInSharedStorage(fileName) ? Uri.Parse(fileName).FileExits() : System.IO.File.Exists(fileName);
+        }
 
         public static bool MigrationDeadlineReached()
         {
@@ -382,7 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // The error toast appears only in debug logging mode; otherwise failure is silent
                 // apart from the log.
-                if (LogManager.Instance.Debug)
+                if (Daldevel.Utils.SystemUtils.IsDebug)
                 {
                     UIService.ShowErrorMessage("Document not supported.", false);
                 }

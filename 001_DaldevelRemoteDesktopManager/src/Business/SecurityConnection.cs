@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             PasswordComplexityUsageOverride = PasswordComplexityUsage.Default;
             PasswordComplexityValidationOverride = PasswordComplexityValidation.Default;
-            ViewRoles = ArrayUtils<string>.Empty;
+            ViewRoles = ArrayUtils.Empty;
             PasswordComplexityId = string.Empty;
             this.CheckOutMode = CheckOutMode.Default;
             this.CheckOutCommentMode = CheckOutCommentMode.Default;
@@ -75,7 +75,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(AllowOffline.Default)]
         public AllowOffline AllowOffline { get; set; }
 
+        /// <summary>
+        /// Whether the documents under this entry are kept in the offline cache.
+        /// </summary>
+        [DefaultValue(SynchronizeDocumentToOfflineMode.Default)]
+        public SynchronizeDocumentToOfflineMode SynchronizeDocumentToOfflineMode { get; set; }
+
         [DefaultValue(CheckOutMode.Default)]
+
         public CheckOutMode CheckOutMode { get; set; }
 
         [DefaultValue(CredentialInheritedMode.Default)]
@@ -293,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (RoleOverride != SecurityRoleOverride.Custom)
                 {
                     ViewOverride = SecurityRoleOverride.Default;
-                    ViewRoles = ArrayUtils<string>.Empty;
+                    ViewRoles = ArrayUtils.Empty;
                     return;
                 }
 

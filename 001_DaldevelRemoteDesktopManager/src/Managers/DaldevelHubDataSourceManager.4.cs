@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var productLicenses = authenticatedUser.ProductLicenses;
             // Licence product codes and module enums are cast to int because UserSerial stores
             // them as plain integers; an empty licence list clears the serials to an empty array.
-            userSecurity.SetSerials(productLicenses.Select(licence => new UserSerial
+            userSecurity.SaveSerials(productLicenses.Select(licence => new UserSerial
             {
                 Serial = licence.SerialNumber,
                 ProductCode = (int) licence.ProductCode,
@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Sorted newest first before Take, so the MRU limit keeps the most recent selections;
             // entries with an empty vault ID are filtered after Take, so fewer than MRUMaxItem
             // items can come back even when more valid ones exist.
-            return entries.Take(UserSettings.Current.MRUMaxItem)
+            return entries.Take(OptionManager.Options.MRUMaxItem)
                 .Where(e => Guid.Empty != e.VaultId)
                 .Select(e => new MRUConnection()
                 {

@@ -14,6 +14,8 @@ using Daldevel.RemoteDesktopManager.Helpers;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.Utils;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public class SecuritySubDataSource : SubDataSource
@@ -1132,7 +1134,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 default:
                     return;
                 case SaveDataRowResult.None:
-                    DialogManager.ShowErrorMessage(MsgResources.UnableToSaveRole);
+                    MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveRole);
                     return;
                 case SaveDataRowResult.Add:
                     LogManager.LogRoleAdded(role);
@@ -1159,7 +1161,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else
             {
-                DialogManager.ShowErrorMessage(MsgResources.UnableToSaveUser);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveUser);
             }
         }
     }

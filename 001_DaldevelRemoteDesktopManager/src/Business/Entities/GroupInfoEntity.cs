@@ -65,6 +65,21 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [DefaultValue("")]
         public string Name { get; set; }
 
+        /// <summary>
+        /// The current user's rights on the group's entries, filled by SecurityGroupManager.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool Add { get; set; }
+
+        [DefaultValue(false)]
+        public bool Edit { get; set; }
+
+        [DefaultValue(false)]
+        public bool View { get; set; }
+
+        [DefaultValue(false)]
+        public bool Delete { get; set; }
+
         #endregion Properties
 
         #region Methods
@@ -154,6 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string ToXml()
         {
+
             return SerializationManager.SaveObjectToString(this);
         }
     }

@@ -10,6 +10,8 @@ namespace RemoteDesktopManager.AddOn
 		Other,
 		System,
 		CloudExplorer,
-		Document
+		Document,
+
+		Local
 	}
 }
