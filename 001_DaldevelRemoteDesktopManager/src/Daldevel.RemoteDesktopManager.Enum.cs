@@ -837,9 +837,6 @@ namespace Daldevel.RemoteDesktopManager
     [AngularModelGenerator]
     public enum SecurityRoleRight
     {
-        /// <summary>No right at all (a permission that grants nothing).</summary>
-        None = -1,
-
         /// <summary>
         /// Each right gets its positional value starting at View = 0. These are plain values and
         /// not bit flags, so a set of rights cannot be stored in one variable of this type.

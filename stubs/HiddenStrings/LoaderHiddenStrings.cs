@@ -30,9 +30,4 @@ namespace A
     {
         public static string Define(int number) => c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
     }
-
-    public static class StringDecryptor
-    {
-        public static string Decrypt(int number) => c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(number);
-    }
 }

@@ -432,13 +432,6 @@ namespace Daldevel.RemoteDesktopManager.Business
     [DefaultValue("")]
     public string Email { get; set; }
 
-    /// <summary>The e-mail and user principal name of the account the credentials stand for.</summary>
-    [DefaultValue("")]
-    public string AssociatedEmail { get; set; } = string.Empty;
-
-    [DefaultValue("")]
-    public string UPN { get; set; } = string.Empty;
-
     public DateTime? Expiration { get; set; }
 
     [DefaultValue("")]

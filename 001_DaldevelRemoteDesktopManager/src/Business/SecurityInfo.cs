@@ -43,8 +43,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public string[] GroupInfos { get; set; }
 
-        /// <summary>Every group of the data source, kept for the offline copy.</summary>
-        public Entities.GroupInfoEntity[] AllGroupInfos { get; set; }
         public DataTable GroupInfosTable { get; set; }
 
         public bool IsAdministrator { get; set; }

@@ -277,51 +277,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 		}
 
-		/// <summary>
-		/// The credentials an entry gets through a credential link: the linked credential entry
-		/// (or the inherited, personal or vault one the reserved link values name) is resolved by
-		/// its kind's resolver for the owner. A link to no stored entry gives empty credentials.
-		/// </summary>
-		public static CredentialInfo GetCredentialResolved(Business.Connection connection, string credentialConnectionID, CredentialRepositoryDestination destination,
-			CredentialResolveMode credentialResolveMode = CredentialResolveMode.OriginatingConnection, Business.Connection inheritingConnection = null, Business.OpenConnectionParameter openConnectionParameters = null)
-		{
-			if (connection == null) { return null; }
-
-			Business.Connection owner = connection.Clone(true, false);
-			owner.CredentialConnectionID = credentialConnectionID;
-
-			Business.Connection credentialConnection = GetLinkedCredentialConnection(owner);
-			if (credentialConnection == null) { return new CredentialInfo(); }
-
-			// The resolver writes the owner's variables back onto the entry it is given, so it
-			// works on a copy and the stored entry stays as it is.
-			CredentialResolver resolver = ResolveCredentials(credentialConnection.Clone(true, false), inheritingConnection ?? connection, destination, credentialResolveMode, true);
-			if (resolver == null) { return null; }
-
-			CredentialInfo credentialInfo = resolver.ToCredentialInfo();
-			credentialInfo.AssociatedEmail = resolver.AssociatedEmail;
-			credentialInfo.UPN = resolver.UPN;
-			credentialInfo.CanUseInsecure = resolver.CanUseInsecure;
-			credentialInfo.CanViewPassword = resolver.CanViewPassword;
-			credentialInfo.CanUsePassword = resolver.CanUsePassword;
-
-			DataPrivateKey privateKey = resolver.DataPrivateKey;
-			if (privateKey != null)
-			{
-				credentialInfo.PrivateKeyConnectionID = privateKey.PrivateKeyConnectionID;
-				credentialInfo.PrivateKeyFileName = privateKey.PrivateKeyFileName;
-				credentialInfo.PrivateKeyData = privateKey.PrivateKeyData;
-				credentialInfo.PrivateKeyPassPhrase = privateKey.PrivateKeyPassPhrase;
-				credentialInfo.PrivateKeyPromptForPassPhrase = privateKey.PrivateKeyPromptForPassPhrase;
-				credentialInfo.PrivateKeyOverrideUsername = privateKey.PrivateKeyOverrideUsername;
-				credentialInfo.PrivateKeyOverridePassword = privateKey.PrivateKeyOverridePassword;
-				credentialInfo.PrivateKeyOverrideDomain = privateKey.PrivateKeyOverrideDomain;
-				credentialInfo.PrivateKeyType = (int)privateKey.PrivateKeyType;
-			}
-
-			return credentialInfo;
-		}
-
 		public static DataPrivateKey GetPrivateKey(Business.Connection connection)
 		{
 			if (connection == null) { return null; }
@@ -973,7 +928,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			if (connectionCredential == null) { return null; }
 
-			CredentialResolver resolver = ResolveCredentials(connectionCredential, inheritingConnection ?? connection, destination, credentialResolveMode, true);
+			// The resolver writes the owner's variables back onto the entry it is given, so it
+			// works on a copy and the stored credential entry stays as it is.
+			CredentialResolver resolver = ResolveCredentials(connectionCredential.Clone(true, false), inheritingConnection ?? connection, destination, credentialResolveMode, true);
 			if (resolver == null) { return null; }
 
 			var credentialInfo = new CredentialInfo
@@ -997,6 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				credentialInfo.PrivateKeyData = privateKey.PrivateKeyData;
 				credentialInfo.PrivateKeyOverridePassword = privateKey.PrivateKeyOverridePassword;
 				credentialInfo.PrivateKeyOverrideUsername = privateKey.PrivateKeyOverrideUsername;
+				credentialInfo.PrivateKeyOverrideDomain = privateKey.PrivateKeyOverrideDomain;
 				credentialInfo.PrivateKeyPassPhrase = privateKey.PrivateKeyPassPhrase;
 				credentialInfo.PrivateKeyPromptForPassPhrase = privateKey.PrivateKeyPromptForPassPhrase;
 				credentialInfo.PrivateKeyType = (int)privateKey.PrivateKeyType;
