@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		True,
-		False
+		False,
+		// The name a resolver uses for the member above.
+		Unknown = Default
 	}
 }

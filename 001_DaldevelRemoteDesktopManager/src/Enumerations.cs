@@ -326,11 +326,15 @@ namespace Daldevel.RemoteDesktopManager
 		CredentialRedirection,
 		Integrated,
 		Web,
+		// The name the resolver uses for the member above.
+		WebApi = Web
 	}
 	public enum OnePasswordWebHostMode
 	{
 		Default,
 		Custom,
+		// The name the resolver uses for the member above (the public service).
+		OnePasswordCom = Default
 	}
 
 	public enum OnePasswordWebEndpoint
@@ -563,6 +567,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Standard = 0,
 		WindowsIntegrated,
+		// The name the resolver uses for the member above (the API key).
+		API = Standard
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1353,6 +1359,8 @@ namespace Daldevel.RemoteDesktopManager
 		None = NoKey,
 		Text = Data,
 		DaldevelSsh = Data,
+		OpenSSH = Data,
+		CustomOpenSSH = Data
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For

@@ -1048,7 +1048,9 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         NameFilter,
-        AlwaysPrompt
+        AlwaysPrompt,
+        // The name the resolver uses for the member above (the entry chosen, no prompt).
+        Credential = Default
     }
 
     public enum KeePassNameFilteringMode

@@ -2250,7 +2250,9 @@ namespace Daldevel.RemoteDesktopManager
 		Legacy,
 		Office2013,
 		Office2016,
-		Office2016Dark
+		Office2016Dark,
+		// The name a report uses for the light theme.
+		Light = Office2016
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

@@ -136,6 +136,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public BaseConnectionTypeDescriptor GetTypeDescriptor() => ConnectionTypeManager.GetDescriptor(this);
 
+		/// <summary>The vector image the entry's kind is drawn with.</summary>
+		[XmlIgnore]
+		public string SvgName => this.GetTypeDescriptor()?.GetSvgName(this.ConnectionSubType);
+
 		/// <summary>The name of the entry's kind, as the reports show it.</summary>
 		public string GetTypeWithoutPrefix() => BusinessManager.ConnectionService.GetTypeName(this);
 

@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 				// In private-key mode the key always goes on this resolver, and is pushed onto the
 				// owner only when its connection type supports private keys.
-				if (secretServerCredentialsConnection.SecretServerCredentialMode == CredentialMode.PrivateKey)
+				if (secretServerCredentialsConnection.SecretServerCredentialMode == SecretServerCredentialMode.PrivateKey)
 				{
 					var privateKey = new DataPrivateKey();
 					this.DataPrivateKey = privateKey;
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					privateKey.PrivateKeyType = PrivateKeyType.OpenSSH;
 					if (owner != null)
 					{
-						ctDescriptor = ConnectionFactory.CreateConnection(owner);
+						ctDescriptor = ConnectionTypeManager.Find(owner);
 						// The passphrase comes from the vault, so the owner connection must not
 						// prompt for it.
 						privateKey.PrivateKeyPromptForPassPhrase = false;

@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									Connection backup = blame.Offline.Clone(true, true);
 									IEnumerable<Connection> source = from x in cachedConnections
 																	 where string.Compare(x.Name, blame.Offline.Name, true) == 0
-																	 where string.Compare(x.PathFull, blame.Offline.Group, true) == 0
+																	 where string.Compare(x.FullPath, blame.Offline.Group, true) == 0
 																	 select x;
 									Connection connection = (source != null) ? source.FirstOrDefault<Connection>() : null;
 									// A match on name and group comes first; the lookup by

@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Set host and port
             connection.DaldevelGateway.Host = connection.Host;
             connection.DaldevelGateway.Port = connection.HostPort.ToString();
-            connection.SetHost(gatewayTokenInformation.GatewayHost);
+            BusinessManager.ConnectionService.SetHost(connection, gatewayTokenInformation.GatewayHost);
             connection.HostPort = gatewayTokenInformation.GatewayPort;
             
             // Every branch returns true once the token is issued, so an unlicensed gateway only

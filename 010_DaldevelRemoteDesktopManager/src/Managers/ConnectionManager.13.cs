@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     groupedConnections.ForEach(x =>
                     {
-                        DebugManager.SendMail("ConnectionManager.CleanupConnectionsToLoad", $"[Connection] Id '{x.ID}', Name '{x.Name}', to '{x.Group}' from '{x.HostAndPort}'", false);
+                        DebugManager.SendMail("ConnectionManager.CleanupConnectionsToLoad", $"[Connection] Id '{x.ID}', Name '{x.Name}', to '{x.Group}' from '{x.HostWithPort}'", false);
                     });
                 }
                 // Only connections that have a GroupMain go through ApplyUserForCommandLine;

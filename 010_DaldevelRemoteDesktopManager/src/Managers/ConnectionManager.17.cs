@@ -214,7 +214,7 @@ public static partial class ConnectionManager
 
 					// Only the first entry marked as root is used, and the engine's root stays
 					// unchanged when there is none.
-					var oRootEntry = entries.FirstOrDefault(c => c.IsRootConnection);
+					var oRootEntry = entries.FirstOrDefault(c => c.ConnectionType == ConnectionType.Root);
 					if (oRootEntry != null)
 					{
 						engine.DataSource.Engine.RootConnection = oRootEntry;

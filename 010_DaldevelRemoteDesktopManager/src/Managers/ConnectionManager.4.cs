@@ -210,7 +210,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (connection.Events.OpenCommentPrompt)
             {
-                var result = UIService.ShowConnectionLogOpenConnectionCommentView(connection.NameLabel, connection.Events.OpenCommentIsRequired, connection.Events.TicketNumberIsRequiredOnOpen, false);
+                var result = UIService.ShowConnectionLogOpenConnectionCommentView(connection.NameFormatted, connection.Events.OpenCommentIsRequired, connection.Events.TicketNumberIsRequiredOnOpen, false);
 
                 if (!result.Canceled)
                     return new OpenSessionComment(result.Message, result.TicketNumber);
@@ -257,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Same prompt as opening a session but with the final flag true and the
                 // credential-viewed requirements; cancelling also throws
                 // UserCancelConnectionException.
-                var result = UIService.ShowConnectionLogOpenConnectionCommentView(connection.NameLabel, connection.Events.CredentialViewedCommentIsRequired, connection.Events.TicketNumberIsRequiredOnCredentialViewed, true);
+                var result = UIService.ShowConnectionLogOpenConnectionCommentView(connection.NameFormatted, connection.Events.CredentialViewedCommentIsRequired, connection.Events.TicketNumberIsRequiredOnCredentialViewed, true);
 
                 if (!result.Canceled)
                     return new OpenSessionComment(result.Message, result.TicketNumber);

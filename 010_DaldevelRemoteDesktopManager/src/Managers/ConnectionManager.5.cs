@@ -114,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (connection.Events.CredentialViewedPrompt)
             {
-                var logOpenConnectionComment = UIService.ShowConnectionLogOpenConnectionCommentView(connection.NameLabel, connection.Events.CredentialViewedCommentIsRequired, connection.Events.TicketNumberIsRequiredOnCredentialViewed);
+                var logOpenConnectionComment = UIService.ShowConnectionLogOpenConnectionCommentView(connection.NameFormatted, connection.Events.CredentialViewedCommentIsRequired, connection.Events.TicketNumberIsRequiredOnCredentialViewed);
 
                 if (!logOpenConnectionComment.Canceled)
                 {

@@ -359,8 +359,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
 
                     // Compare the parent. If X's parent is a child of Y, it is 1. If Y's parent is a child of X, it is -1
-                    string xParentGroup = x.ParentGroupName;
-                    string yParentGroup = y.ParentGroupName;
+                    string xParentGroup = x.ParentGroup;
+                    string yParentGroup = y.ParentGroup;
                     if (xParentGroup != yParentGroup)
                     {
                         // A parent that starts with the other entry's full group is treated as
