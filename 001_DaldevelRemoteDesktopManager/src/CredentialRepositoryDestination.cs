@@ -28,11 +28,11 @@ namespace Daldevel.RemoteDesktopManager
 		SessionTool = Tools,
 		ConnectionCredential = Session,
 		/// <summary>No destination: the credentials are only resolved, nothing of the owner is filled.</summary>
-		None = 10,
+		None = 20,
 		/// <summary>The credentials of a logon: the stored password is used as is, never asked.</summary>
-		LogonCredential = 11,
-		SendKeysApplications = 12,
-		Putty = 13,
+		LogonCredential = 21,
+		SendKeysApplications = 22,
+		Putty = 23,
 		Ignore = None,
 		Real = Session,
 		Default = Session,

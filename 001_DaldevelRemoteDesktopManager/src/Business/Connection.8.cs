@@ -136,6 +136,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public BaseConnectionTypeDescriptor GetTypeDescriptor() => ConnectionTypeManager.GetDescriptor(this);
 
+		/// <summary>The vector image the entry's kind is drawn with.</summary>
+		[XmlIgnore]
+		public string SvgName => this.GetTypeDescriptor()?.GetSvgName(this.ConnectionSubType);
+
 		/// <summary>The name of the entry's kind, as the reports show it.</summary>
 		public string GetTypeWithoutPrefix() => BusinessManager.ConnectionService.GetTypeName(this);
 
@@ -176,6 +180,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			return ConnectionOverrideManager.GetConnectionOverride(this, mode) ?? new BaseConnectionOverride { CredentialConnectionID = this.CredentialConnectionID, PersonalCredentialConnectionID = this.PersonalConnectionID };
 		}
+
+		/// <summary>Expiration dates are kept as text in the entry's sortable date form.</summary>
+		public static DateTime? FromExpirationDateTimeString(string value) => ParseDateTime(value);
+
+		public static string ToExpirationDateTimeString(DateTime? value) => FormatDateTime(value);
 
 		/// <summary>A name that is empty takes the entry's host.</summary>
 		private string FormatHostForName(string name)
