@@ -1188,6 +1188,11 @@ namespace Daldevel.RemoteDesktopManager
 		OpenWithMacro,
 		ExportReport,
 		Select,
+		DashboardHideWarning,
+		DashboardCloseWarning,
+		DashboardSave,
+		DashboardRefresh,
+		DashboardSortChange
 	}
 	public enum PrivateVaultConnectionType
 	{

@@ -105,6 +105,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         public ConnectionLogCloseMode SupportLogCloseEmbedded { get; protected set; }
         public ConnectionLogCloseMode SupportLogCloseExternal { get; protected set; }
         public bool SupportLogoff { get; protected set; }
+        public bool SupportMonitorSelection { get; protected set; }
+        public bool SupportNavigateTo { get; protected set; }
         public bool SupportKeepTabOpenedOnDisconnect { get; protected set; }
         public bool SupportNetworkScan { get; protected set; }
         public bool SupportNoConsole { get; protected set; }

@@ -23,5 +23,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string ProductName { get; set; }
 
         public DateTime? EndDate { get; set; }
+
+        public Guid ID { get; set; }
+
+        /// <summary>
+        /// The licence has ended (its end day is past).
+        /// </summary>
+        public bool IsExpired => EndDate.HasValue && EndDate.Value < DateTime.Now;
+
+        /// <summary>
+        /// The licence ends within the next 60 days.
+        /// </summary>
+        public bool ExpiringSoon => EndDate.HasValue && !IsExpired && EndDate.Value <= DateTime.Now.AddDays(ExpiringSoonDays);
+
+        private const int ExpiringSoonDays = 60;
     }
 }

@@ -547,6 +547,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(false)]
         public bool CheckMinimalVersionMac { get; set; }
 
+
+        [DefaultValue(false)]
+        public bool CheckMinimalVersionLinux { get; set; }
+
         [DefaultValue(false)]
         public bool PVMCheckMinimalVersion { get; set; }
 
@@ -894,6 +898,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue("")]
         public string RDMMinimalVersionMac { get; set; }
+
+
+        [DefaultValue("")]
+        public string RDMMinimalVersionLinux { get; set; }
 
         [DefaultValue("")]
         public string SecurityProviderName { get; set; }

@@ -263,11 +263,18 @@ namespace Daldevel.RemoteDesktopManager.Business
             return result.Response;
         }
 
-        public static PreauthResponse Preauthentication(string username)
+        /// <summary>
+        /// The user's address and a remembered device's token, when given, go with the request.
+        /// </summary>
+        public static PreauthResponse Preauthentication(string username, string ipAddress = null, string trustedDeviceToken = null)
         {
             string url = APIVersion + "preauth";
             string method = "POST";
             var args = new Dictionary<string, string>() { { "username", username } };
+            if (!string.IsNullOrEmpty(ipAddress))
+                args.Add("ipaddr", ipAddress);
+            if (!string.IsNullOrEmpty(trustedDeviceToken))
+                args.Add("trusted_device_token", trustedDeviceToken);
 
             var result = ExecutePostApi<PreauthApiResponse>(url, method, args);
 

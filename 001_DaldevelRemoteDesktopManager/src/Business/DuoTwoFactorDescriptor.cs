@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return false;
                 }
 
-                if (preauthresponse.Status == BaseDuo.StatusCode.Unknown_user)
+                if (preauthresponse.Status == DuoStatus.InvalidOrMissingParameters)
                 {
                     LogManager.LogError("2FA, Duo Error - Unknown_user");
                     return false;

@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class ExcelDocumentTypeDescriptor : OfficeDocumentTypeDescriptor
     {
-        public ExcelDocumentTypeDescriptor() : base(DocumentConnectionTypeNames.Excel, DocumentConnectionType.Excel, SvgNames.Excel)
+        public ExcelDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_Excel, DocumentConnectionType.Excel, SvgNames.Excel)
         {
             Filter = FilterConsts.EXCEL_FILTER;
             IsDeprecated = true;

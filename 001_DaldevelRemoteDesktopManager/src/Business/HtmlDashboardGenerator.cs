@@ -660,7 +660,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // colour is tried instead.
                     if (string.IsNullOrEmpty(svgPicture))
                     {
-                        svgPicture = ImageResources.GetCustomSvgRaw(panel.SvgIconName, ImagePaletteManager.ToHexColor(panel.Color, false));
+                        svgPicture = ImageResources.GetCustomSvgRaw(panel.SvgIconName, individualColorCode);
                     }
 
                     // No icon block is written when neither lookup returns markup.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -98,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 NotificationInfo info = null;
 
                 // Expired takes precedence, so an entry never yields both an error and a warning.
-                if (connection.IsExpiredSoftwareRenewal)
+                if (connection.DataEntry.IsExpiredSoftwareRenewal)
                 {
                     info = CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredRenewal, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, Managers.ImageResources.DataEntrySerialSmall);
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -99,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // An expired warranty wins over the expiring check, giving one alert per entry at
                 // most.
-                if (connection.IsExpiredWarranty)
+                if (connection.MetaInformation.IsExpiredWarranty)
                 {
                     // Warranty alerts are tagged with the same notification type as software
                     // alerts, and only the text and image tell them apart.

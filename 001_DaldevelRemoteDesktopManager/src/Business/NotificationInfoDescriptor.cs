@@ -22,6 +22,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
+        /// A source whose alerts carry their own images.
+        /// </summary>
+        public NotificationInfoDescriptor(string descriptorID)
+            : this(descriptorID, null, null)
+        {
+        }
+
+        /// <summary>
         /// No alert from the base descriptor can be dismissed unless a subclass overrides this.
         /// </summary>
         public virtual bool CanIgnore

@@ -3,6 +3,7 @@ using Daldevel.RemoteDesktopManager.Business.DataSources;
 using System;
 using System.Collections.Generic;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using Daldevel.RemoteDesktopManager.Business.Entities;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -42,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 ConnectionEngine ce = EngineCurrencyManager.DataSourceEngine;
 
-                this.BuildNotification(ce, ConnectionDataSourceDestination.PrivateVault, dueDate, notifications);
+                this.BuildNotification(ce, ConnectionDataSourceDestination.DataSource, dueDate, notifications);
 
                 // The private vault is included only when the data source supports it and its
                 // engine exists.
@@ -58,6 +59,31 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             return notifications.ToArray();
+        }
+
+        /// <summary>
+        /// One notification for each active to-do item of the engine's entries that is due before
+        /// dueDate: critical when it is overdue, a warning otherwise.
+        /// </summary>
+        private void BuildNotification(ConnectionEngine engine, ConnectionDataSourceDestination destination, DateTime dueDate, List<NotificationInfo> notifications)
+        {
+            foreach (TodoEntity todo in TodoManager.GetTodos(new TodoFilter { Active = true, DueEndDateTime = dueDate }))
+            {
+                if (todo.DueDate == null || todo.DueDate.Value >= dueDate)
+                    continue;
+
+                Connection connection = engine.FindConnection(todo.ConnectionID);
+                if (connection == null)
+                    continue;
+
+                NotificationInfo info = CreateNotificationInfo(todo.Name, NotificationInfoType.Todo, TodoManager.IsOverdue(todo) ? NotificationInfoLevel.Critical : NotificationInfoLevel.Warning, null);
+                info.Connection = connection;
+                info.Date = todo.DueDate;
+                info.Days = TodoManager.GetExpirationDays(todo);
+                info.TodoID = todo.ID.ToString();
+                info.SourceDestination = destination;
+                notifications.Add(info);
+            }
         }
 
         public override bool View(NotificationInfo notification)

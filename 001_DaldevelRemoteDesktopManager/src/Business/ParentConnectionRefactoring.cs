@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// The parent's child IDs are captured before the move so the new children can be told
 			// apart from existing ones afterward.
 			List<Guid> list = new List<Guid>();
-			Connection[] childrenSorted = parent.ChildrenSorted;
+			Connection[] childrenSorted = parent.Children;
 			for (int i = 0; i < childrenSorted.Length; i++)
 			{
 				Connection child = childrenSorted[i];
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			// Children the parent already had are left out, so only the newly attached entries
 			// lose their group and get selected.
-			Connection[] array = RefactoringAction.ExcludeConnections(list, newParent.ChildrenSorted);
+			Connection[] array = RefactoringAction.ExcludeConnections(list, newParent.Children);
 			for (int i = 0; i < array.Length; i++)
 			{
 				array[i].Group = string.Empty;

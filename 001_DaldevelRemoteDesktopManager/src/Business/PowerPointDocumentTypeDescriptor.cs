@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class PowerPointDocumentTypeDescriptor : OfficeDocumentTypeDescriptor
     {
-        public PowerPointDocumentTypeDescriptor() : base(DocumentConnectionTypeNames.PowerPoint, DocumentConnectionType.PowerPoint, SvgNames.PowerPoint)
+        public PowerPointDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_PowerPoint, DocumentConnectionType.PowerPoint, SvgNames.PowerPoint)
         {
             Filter = FilterConsts.POWERPOINT_FILTER;
             IsDeprecated = true;

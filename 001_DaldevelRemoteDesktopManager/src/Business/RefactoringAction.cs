@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             var connections = new List<Connection>();
 
-            foreach (var candidate in SessionsManager.AllUnifiedSessions)
+            foreach (var candidate in ConnectionService.Connections)
                 if (candidate.ConnectionType != ConnectionType.Host &&
                     candidate.Host == host &&
                     connectionID != candidate.ID &&
@@ -200,7 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (string.IsNullOrEmpty(host))
                 return null;
 
-            var newConnection = SessionsManager.CreateConnectionInstance(ConnectionType.Host, true);
+            var newConnection = ConnectionService.CreateConnectionInstance(ConnectionType.Host, true);
             newConnection.Name = newEntryName;
             newConnection.Group = groupName;
             newConnection.Host = host;

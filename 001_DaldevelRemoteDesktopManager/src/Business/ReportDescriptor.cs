@@ -249,22 +249,22 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection.HasImage && !connection.ImageMD5.IsNullOrEmpty())
                 return @"<img src=""data:image/png;base64," + HtmlImage(GetConnectionImage(connection)) + @""" />";
 
-            var descriptor = ConnectionTypeDescriptorManager.GetDescriptor(connection);
+            var descriptor = ConnectionTypeService.GetDescriptor(connection);
 
             string man = null;
             if (!ImageService.IsDefaultColoredImage(connection))
             {
                 var color = ImageService.GetColorFromImageName(connection.ImageName);
                 if (color != null)
-                    man = ImageResources.GetSvgRaw(connection.SvgName, color);
+                    man = ImageResources.GetSvgRaw(ImageManager.GetSvgName(connection), color);
             }
 
             if (man == null)
-                man = ImageResources.GetSvgRaw(connection.SvgName, descriptor?.ImagePaletteType ?? ImagePaletteType.ColoredByThumbprint);
+                man = ImageResources.GetSvgRaw(ImageManager.GetSvgName(connection), descriptor?.ImagePaletteType ?? ImagePaletteType.ColoredByThumbprint);
             if (!man.IsNullOrEmpty())
                 return man;
 
-            var manifestImage = ImageResources.GetCustomSvgRaw(connection.SvgName, CustomImageService.GetCustomImageColorHex(connection.ImageName));
+            var manifestImage = ImageResources.GetCustomSvgRaw(ImageManager.GetSvgName(connection), CustomImageService.GetCustomImageColorHex(connection.ImageName));
             if (!string.IsNullOrEmpty(manifestImage))
                 return manifestImage;
 
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             try
             {
-                return ImageUtils.ImageToBase64(img);
+                return ImageUtilsService.ImageToBase64(img, System.Drawing.Imaging.ImageFormat.Png);
             }
             catch (Exception ex)
             {

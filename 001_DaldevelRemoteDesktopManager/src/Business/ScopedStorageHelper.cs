@@ -20,6 +20,7 @@ using Path = System.IO.Path;
 using Uri = Android.Net.Uri;
 using Android.Webkit;
 using AndroidX.Core.Content;
+using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

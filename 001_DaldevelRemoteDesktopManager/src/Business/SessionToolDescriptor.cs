@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The check reads Tools.ConnectionType, not this descriptor's own type, so the key
             // depends on the wrapped tool.
-            if (connection.Tools.ConnectionType != ConnectionType.SSHShell)
+            if (connection.Tools.ConnectionType != SessionToolConnectionType.SSHCommandLine)
             {
                 return null;
             }

@@ -152,6 +152,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string SessionNameSuffix { get; set; } = string.Empty;
 
+        /// <summary>
+        /// The template the folders the synchronizer creates are made from.
+        /// </summary>
+        [DefaultValue("")]
+        public string GroupTemplateID { get; set; } = string.Empty;
+
         [DefaultValue(false)]
         public bool ImportDescription { get; set; }
 

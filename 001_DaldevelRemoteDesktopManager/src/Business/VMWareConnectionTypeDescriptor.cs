@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return ConnectionType == connectionType;
         }
 
-        public override Image GetLargeImage(string connectionSubType)
+        public override Core.Graphics.IImage GetLargeImage(string connectionSubType)
         {
             if (connectionSubType == VMWareApplication.VMWorkstation.ToString())
                 return _vmwareWorkstationLargeImage;
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             return DefaultLargeImage;
         }
 
-        public override Image GetSmallImage(string connectionSubType)
+        public override Core.Graphics.IImage GetSmallImage(string connectionSubType)
         {
             if (connectionSubType == VMWareApplication.VMWorkstation.ToString())
                 return _vmwareWorkstationSmallImage;

@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // There is no null guard in any VMRC accessor. The connection and its VMRC settings
             // must exist.
-            return connection.VMRC.Hostname;
+            return connection.VMRC.Host;
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public override void SetHost(Connection connection, string host)
         {
             // The host is stored as the VMRC Hostname, the same field that GetHost reads.
-            connection.VMRC.Hostname = host;
+            connection.VMRC.Host = host;
         }
 
         /// <summary>

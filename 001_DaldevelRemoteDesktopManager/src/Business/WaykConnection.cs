@@ -26,6 +26,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string Host { get; set; }
 
+        /// <summary>
+        /// Whether the entry's den was last seen reachable (kept while the program runs, not
+        /// saved).
+        /// </summary>
+        [XmlIgnore]
+        public bool Connected { get; set; }
+
         [DefaultValue("wss://den.wayk.net")]
         public string DenAddress { get; set; }
 

@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     // The linked entry is copied before the override mode changes, so the stored linked entry is
     // not altered.
     privateKeyConnection = privateKeyConnection.Copy();
-    privateKeyConnection.OverrideCredentialMode(OverrideMode.SearchMode, true);
+    Kernel.ConnectionOverrideService.ApplyOverride(privateKeyConnection, OverrideMode.SearchMode, true);
     // External credentials supply only user name and password; their key fields are never copied
     // into the entry.
     if (isExternal)

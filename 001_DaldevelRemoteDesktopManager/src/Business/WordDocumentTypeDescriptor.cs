@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class WordDocumentTypeDescriptor : OfficeDocumentTypeDescriptor
     {
-        public WordDocumentTypeDescriptor() : base(DocumentConnectionTypeNames.Word, DocumentConnectionType.Word, SvgNames.Word)
+        public WordDocumentTypeDescriptor() : base(BusinessResources.DocumentConnectionType_Word, DocumentConnectionType.Word, SvgNames.Word)
         {
             Filter = FilterConsts.WORD_FILTER;
             IsDeprecated = true;

@@ -11,6 +11,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
     /// </summary>
     public static class BusinessManager
     {
+        /// <summary>
+        /// The den a new remote access entry connects through (the value WaykConnection.DenAddress
+        /// keeps as its default).
+        /// </summary>
+        public const string WaykDefaultDenAddress = "wss://den.wayk.net";
+
         #region Field
 
         /// <summary>

@@ -7,6 +7,14 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// <summary>
         /// Returns defaultValue, -1 unless given, when the address carries no port.
         /// </summary>
+        /// <summary>
+        /// The host with its port appended (host:port), as BusinessHelper writes it.
+        /// </summary>
+        public string BuildHost(string host, int port)
+        {
+            return Daldevel.RemoteDesktopManager.Business.BusinessHelper.BuildHost(host, port);
+        }
+
         public int ExtractPort(string address, int defaultValue = -1)
         {
             return Daldevel.RemoteDesktopManager.Business.BusinessHelper.ExtractPort(address, defaultValue);

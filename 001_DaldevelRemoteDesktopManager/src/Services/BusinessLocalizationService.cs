@@ -11,5 +11,13 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             return Kernel.LocalizationService.GetEnumText(enumValue);
         }
+
+        /// <summary>
+        /// The localized "Yes" or "No" for the value.
+        /// </summary>
+        public string GetYesNo(bool value)
+        {
+            return Daldevel.RemoteDesktopManager.Managers.LocalizationManager.GetYesNo(value);
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         void Close(Guid connectionId);
         ConnectionWatcher Find(Guid id);
-        Connection[] OpenedConnections { get; }
+        OpenedConnection[] OpenedConnections { get; }
         void UpdateOpenedConnections();
     }
 }

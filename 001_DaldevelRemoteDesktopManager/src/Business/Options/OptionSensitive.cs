@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 		{
 			// Only database sources are logged off, and a failure from one is swallowed so the
 			// others are still logged off and the list is still cleared.
-			foreach (BaseConnectionDataSource dataSource in _dataSourceList.Where(a => a.DataSourceType == DataSourceType.Database))
+			foreach (BaseConnectionDataSource dataSource in _dataSourceList.Where(a => a is DatabaseConnectionDataSource))
 			{
 				try
 				{
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 				return;
 			}
 
-			if (dataSource.DataSourceType == DataSourceType.Database)
+			if (dataSource is DatabaseConnectionDataSource)
 			{
 				// Removal logs off database sources before they leave the list; other types are
 				// removed without logoff.

@@ -25,6 +25,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Connectors.Results
 
 		public ConnectionType ConnectionType { get; private set; }
 
+		/// <summary>
+		/// For a session that serves as a tunnel: whether the sessions through it connect to
+		/// localhost, and the local port it opened (0 when it opened none).
+		/// </summary>
+		public DefaultBoolean ForceLocalhost { get; set; }
+
+		public int VpnDynamicPort { get; set; }
+
 		public OpenConnectionMode OpenConnectionMode { get; private set; }
 
 		/// <summary>
