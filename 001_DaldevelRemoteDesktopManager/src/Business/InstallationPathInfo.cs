@@ -27,6 +27,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ChocolateyName = chocolateyName;
         }
 
+        /// <summary>
+        /// The same for one default folder and the file names to look for separated by ';', with
+        /// the application's vector image.
+        /// </summary>
+        public InstallationPathInfo(string description, string name, ConnectionType connectionType, string optionPropertyName, string defaultPath, string checkFileNames,
+            string title, string groupName, string downloadUrl, string svgName, bool disableWow64 = false, bool supportExecutableOverride = false, bool supportMultiplePaths = false, string chocolateyName = null)
+            : this(description, name, connectionType, optionPropertyName, string.IsNullOrEmpty(defaultPath) ? new string[0] : new[] { defaultPath },
+                  (checkFileNames ?? string.Empty).Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries),
+                  title, groupName, downloadUrl, Managers.ImageResources.GetSvgSmallImage(svgName), Managers.ImageResources.GetSvgLargeImage(svgName),
+                  disableWow64, supportExecutableOverride, supportMultiplePaths, chocolateyName)
+        {
+        }
+
         public string[] CheckFileNames { get; private set; }
         public string ChocolateyName { get; private set; }
         public ConnectionType ConnectionType { get; private set; }

@@ -92,8 +92,8 @@ public class SQLPermissionReportDescriptor : LogReportDescriptor
         {
             ReportTitle = Title,
             ReportTitleDoc = UIResources.mnuReport,
-            ApplicationTag = ManagerFactory.CurrentTenant.ApplicationTag,
-            IsEmptyUser = EnumerableExtensions.IsNullOrEmpty(permissionEntity.Roles),
+            ApplicationTag = Kernel.ApplicationService.Descriptor.ApplicationTag,
+            IsEmptyUser = Daldevel.Utils.ArrayUtils.IsNullOrEmpty(permissionEntity.Roles),
             UserIcon = ImageResources.GetSvgRaw(SvgNames.SQLPermission, ImagePaletteType.Theme),
             UserTable = new string[2]
             {

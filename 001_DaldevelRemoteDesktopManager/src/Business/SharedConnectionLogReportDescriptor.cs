@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             Handlebars.RegisterTemplate("reportStyle", css);
             Handlebars.RegisterTemplate("reportIcon", svgIcon);
 
-            var template = Handlebars.Compile(ReportTemplates.GetContent(ReportTemplates.SharedConnectionLog));
+            var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.SharedConnectionLogReportTemplate));
             // One string array per log, in the column order built by BuildRow.
             string[][] rows = logs.Select(BuildRow).ToArray();
 
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 Title = Title,
                 Subtitle = UIResources.mnuReport,
-                ApplicationTag = ApplicationInfoManager.Current.ApplicationTag,
+                ApplicationTag = Kernel.ApplicationService.Descriptor.ApplicationTag,
                 Headers = new[]
                 {
                     UIResources.lblFolder,

@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 Title = Title,
                 Subtitle = UIResources.mnuReport,
-                ApplicationTag = ApplicationInfoManager.Current.ApplicationTag,
+                ApplicationTag = Kernel.ApplicationService.Descriptor.ApplicationTag,
                 Headers = new[] { string.Empty, UIResources.lblEntry },
                 Rows = rows,
                 NoDataText = UIResources.lblNoDataToDisplay
