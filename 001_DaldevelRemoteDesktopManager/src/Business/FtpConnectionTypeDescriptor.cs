@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public override OpenedConnection[] GetOpenedConnections()
         {
             // Open sessions are found by the FileZilla and WinSCP process names.
-            return GetOpenedConnectionsFromProcess(FILEZILLA_PROCESS_NAME, WINSCP_PROCESS_NAME);
+            return GetOpenedConnectionsFromProcess(new[] { FILEZILLA_PROCESS_NAME, WINSCP_PROCESS_NAME });
         }
 
         public override string GetParameter(Connection connection)

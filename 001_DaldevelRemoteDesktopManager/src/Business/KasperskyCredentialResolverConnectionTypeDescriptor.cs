@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Round-trips the credentials through serialization to replace variables in a copy, so
             // the caller's object keeps its unexpanded values.
-            credentials = SerializationManager.LoadObjectFromString<Connection>(VariableManager.ReplaceVariables(SerializationManager.SaveObjectToString(credentials), credentials, false, true), true);
+            credentials = SerializationManager.LoadObjectFromString<Connection>(VariableManager.ReplaceVariables(SerializationManager.SaveObjectToString(credentials), credentials, 0, true), true);
 
             var email = credentials.Credentials.KasperskyEmail;
             var masterPassword = credentials.Credentials.KasperskyMasterPassword;

@@ -82,7 +82,7 @@ public class SearchItemData : ISearchData
         // A null lookup result is not cached, so an unknown type is looked up again on each call.
         if (descriptor == null)
         {
-            descriptor = SearchManager.GetSearchDescriptor(SearchItemType);
+            descriptor = Managers.AdvancedSearchManager.GetDescriptor(SearchItemType);
         }
 
         if (descriptor != null)

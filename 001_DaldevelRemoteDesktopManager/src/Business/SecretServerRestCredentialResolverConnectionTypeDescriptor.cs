@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             catch(Exception exc)
             {
-                DialogManager.ShowErrorMessage(exc.Message);
+                Kernel.UIService.ShowErrorMessage(exc.Message);
                 return new CredentialDynamicParameterBrowseResult(false);
             }
 

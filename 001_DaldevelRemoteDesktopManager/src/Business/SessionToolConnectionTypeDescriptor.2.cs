@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                string question = StaticLocalizedStrings.Instance.Question;
+                string question = Properties.UIResources.lblQuestion;
                 string str = this.Name + " command > ";
                 char ch = '?';
                 // Builds the localized question text followed by, for example, "Python command >

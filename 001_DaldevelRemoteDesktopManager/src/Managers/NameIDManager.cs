@@ -74,5 +74,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             return "ConnectionType." + connectionType + connectionSubType;
         }
+
+        public static string GetNameID(VPNApplication vpnApplication, string connectionSubType)
+        {
+            return "VPNApplication." + vpnApplication + connectionSubType;
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
         {
             var VPN = (VPNConnection)vpn.VPN;
             #region Check if the SonicWall client is installed
-            string Directory = Kernel.InstallationPathService.GetFullPathForApplication("nxgw.exe");
+            string Directory = Kernel.InstallationPathService.GetPath("nxgw.exe", true, true, false);
             //extra safe..
             if (string.IsNullOrWhiteSpace(Directory) || Directory.Contains(@"NXGW.exe"))
             {
