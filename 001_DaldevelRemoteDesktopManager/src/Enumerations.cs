@@ -1271,7 +1271,6 @@ namespace Daldevel.RemoteDesktopManager
 		OpenWithMacro,
 		ExportReport,
 		Select,
-		// Names the callers use for the members above, and the members they add.
 		ViewPassword,
 		Inventory,
 		OpenInPopup,
@@ -1292,8 +1291,9 @@ namespace Daldevel.RemoteDesktopManager
 		TodoManager,
 		TodoManagerOverdue,
 		WebBrowser,
+		// Names the callers use for the members above, and the members they add.
 		None = Unknown,
-		Connect = Open,
+		Connect = Open
 	}
 	public enum PrivateVaultConnectionType
 	{
