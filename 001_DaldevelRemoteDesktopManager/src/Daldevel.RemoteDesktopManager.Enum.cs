@@ -417,6 +417,12 @@ namespace Daldevel.RemoteDesktopManager
         C16Bits,
         C24Bits,
         C32Bits,
+        // The names the importers use; SameAsClient takes the depth of the client.
+        SameAsClient,
+        Color15 = C15Bits,
+        Color16 = C16Bits,
+        Color24 = C24Bits,
+        Color32 = C32Bits
     }
 
     public enum ScreenConnectAction
@@ -1399,7 +1405,11 @@ namespace Daldevel.RemoteDesktopManager
 
         DoNotPlay,
 
-        LeaveAtRemoteComputer
+        LeaveAtRemoteComputer,
+        // The names the importers use.
+        LocalComputer = BringToThisComputer,
+        RemoteComputer = LeaveAtRemoteComputer,
+        Nothing = DoNotPlay
     }
 
     public enum SpiceworksMode

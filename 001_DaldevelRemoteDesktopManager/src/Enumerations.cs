@@ -866,6 +866,8 @@ namespace Daldevel.RemoteDesktopManager
 		FitToWindow,
 		Server,
 		None,
+		// The name the importers use for smart sizing.
+		Smart = AutoScale
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

@@ -1068,7 +1068,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         OnTheLocalComputer,
         OnTheRemoteComputer,
-        InFullScreenMode
+        InFullScreenMode,
+        // The names the importers use: whether key combinations go to the remote computer.
+        Never = OnTheLocalComputer,
+        Always = OnTheRemoteComputer
     }
 
     public enum Language
