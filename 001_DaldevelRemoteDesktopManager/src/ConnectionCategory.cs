@@ -11,6 +11,7 @@ namespace Daldevel.RemoteDesktopManager
 		System = 3,
 		CloudExplorer = 4,
 		Document = 5,
+		None,
 		// Names the descriptors use for the categories above.
 		Remote = RemoteConnection,
 		Web = RemoteConnection,

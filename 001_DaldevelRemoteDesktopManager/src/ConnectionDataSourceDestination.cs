@@ -7,6 +7,12 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		DataSource,
-		PrivateVault
+		PrivateVault,
+		CustomsOnly,
+		Local,
+		Offline,
+		// Names a notification uses for the members above.
+		Repository = DataSource,
+		Vault = PrivateVault
 	}
 }

@@ -64,6 +64,10 @@ namespace Daldevel.RemoteDesktopManager
 		AzureServicePrincipal,
 		Centrify,
 		BrarovanPamServerList,
+		Host,
+		Password,
+		PrivateSearchString,
+		TrustedModule,
 		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
 		Undefined = -1,
 		// Names the callers use for the members above.

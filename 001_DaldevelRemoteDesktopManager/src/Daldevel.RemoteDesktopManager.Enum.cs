@@ -226,7 +226,12 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         PasswordChanged,
-        EditAndPasswordChanged
+        EditAndPasswordChanged,
+        // Names that the callers use and that none of the members above stands for.
+        Error,
+        Failure,
+        Success,
+        SuccessWithPermission
     }
 
     public enum SaveDataRowResult
@@ -537,6 +542,15 @@ namespace Daldevel.RemoteDesktopManager
         Custom,
         CurrentScreenSize,
         CurrentWorkAreaSize,
+        // Names that the callers use and that none of the members above stands for.
+        FullScreenSpanAll,
+        QVGAScreenSize,
+        HVGAScreenSize,
+        WVGAScreenSize,
+        WSVGAScreenSize,
+        HD720ScreenSize,
+        HD900ScreenSize,
+        HD1080ScreenSize
     }
 
     public enum SearchItemLogicalOperator
@@ -775,6 +789,8 @@ namespace Daldevel.RemoteDesktopManager
         ClearCachePublicAndPrivate,
         ClearCacheOtherPrivate,
         EditPermissions,
+        ManageConnectionTemplate,
+        ManageGroupConnectionTemplate,
         MarkConnectionsAsClosed = FlagAsClosed,
         LicensesManage = License,
         ViewSessionRecordings = ViewRecordings,
@@ -814,6 +830,8 @@ namespace Daldevel.RemoteDesktopManager
         Never,
         Override,
         Denied,
+        // Names that the callers use and that none of the members above stands for.
+        FallbackOnVaultRole,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -825,6 +843,9 @@ namespace Daldevel.RemoteDesktopManager
     [AngularModelGenerator]
     public enum SecurityRoleRight
     {
+        /// <summary>No right at all (a permission that grants nothing).</summary>
+        None = -1,
+
         /// <summary>
         /// Each right gets its positional value starting at View = 0. These are plain values and
         /// not bit flags, so a set of rights cannot be stored in one variable of this type.
@@ -1006,10 +1027,13 @@ namespace Daldevel.RemoteDesktopManager
         /// Used when exporting the whole datasource
         /// </summary>
         Export,
+        Full,
         // Names the callers use for the members above, and the members they add.
         Undefined = Default,
         Standard = Default,
         Enhanced = Offline,
+        None = Default,
+        Clone = Offline
     }
 
     [Flags]
@@ -1255,6 +1279,8 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        // The name a descriptor uses for the member above.
+        JitbitMacroRecorder = JitBit,
     }
 
     public enum SettingOrigin
@@ -1499,6 +1525,11 @@ namespace Daldevel.RemoteDesktopManager
         Basic,
         Pro,
         Enterprise,
+        // Names that the callers use and that none of the members above stands for.
+        RDM,
+        RDM_Lone,
+        RDM_Team,
+        RDM_xPack
     }
 
     public enum SyncActionEntryMismatch
@@ -1565,6 +1596,8 @@ namespace Daldevel.RemoteDesktopManager
         Dashboard,
 
         Other,
+        // Names the callers use for the members above, and the members they add.
+        Custom = Other,
     }
 
 

@@ -25,10 +25,13 @@ namespace Daldevel.RemoteDesktopManager
 		WebDav = 17,
 		ICloud = 18,
 		GoogleDrive = 19,
+		DPS,
+		File,
+		Hybrid,
+		ZohoVault,
 		Hub = 20,
 		HubPersonal = 21,
 		WaykWeb = 22,
-
 		// The names the data source kinds give the types that stand above.
 		XML = Xml,
 		AmazonS3 = S3,

@@ -92,7 +92,9 @@ namespace Daldevel.RemoteDesktopManager
         Overwrite,
         OverwriteAll,
         Add,
-        AddAll
+        AddAll,
+        // Names that the callers use and that none of the members above stands for.
+        Undefined
     }
 
     public enum DuplicateEntryReportComparisonType
@@ -778,7 +780,9 @@ namespace Daldevel.RemoteDesktopManager
         AddUpdate,
         Delete,
         // Names the callers use for the members above, and the members they add.
-        Grant
+        Grant,
+        // Names that the callers use and that none of the members above stands for.
+        NONE
     }
 
     [Business.AngularModelGenerator]
@@ -1035,7 +1039,9 @@ namespace Daldevel.RemoteDesktopManager
         /// LinkedConnection is pinned at 3, the value it would get anyway; a member added after
         /// Inherited would also take 3 and share the number.
         /// </summary>
-        LinkedConnection = 3
+        LinkedConnection = 3,
+        // Names that the callers use and that none of the members above stands for.
+        SessionID
     }
 
     public enum KeePassMethod
@@ -1069,6 +1075,8 @@ namespace Daldevel.RemoteDesktopManager
         OnTheLocalComputer,
         OnTheRemoteComputer,
         InFullScreenMode,
+        // Names that the callers use and that none of the members above stands for.
+        LocalWithRemoteInput,
         // The names the importers use: whether key combinations go to the remote computer.
         Never = OnTheLocalComputer,
         Always = OnTheRemoteComputer
@@ -1145,7 +1153,9 @@ namespace Daldevel.RemoteDesktopManager
         /// <summary>
         /// Native is member 0 and is the value of an unset export format.
         /// </summary>
-        Native, Xml, Html, Csv, Xls, Dcl
+        Native, Xml, Html, Csv, Xls, Dcl,
+        // Names that the callers use and that none of the members above stands for.
+        Json
     }
 
     public enum LogConnectionInfoType
@@ -1161,7 +1171,17 @@ namespace Daldevel.RemoteDesktopManager
         ConnectionDeleted,
         ConnectionShortcutAdded,
         ConnectionShortcutDeleted,
-        MacroScriptTool
+        MacroScriptTool,
+        // Names the callers use for the members above, and the members they add.
+        ClosedConnection = ConnectionClosed,
+        OpenedConnection = ConnectionOpened,
+        VpnClosed = VPNClosed,
+        VpnOpened = VPNOpened,
+        MacroScriptPlaying = MacroScriptTool,
+        MacroScriptToolExecuted = MacroScriptTool,
+        CredentialEntry = ConnectionInformation,
+        Connection = ConnectionOpened,
+        Disconnection = ConnectionClosed,
     }
 
     public enum LogConnectionType

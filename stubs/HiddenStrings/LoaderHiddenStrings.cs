@@ -1,5 +1,5 @@
 // Stand-in for the forms under which the entry loader's pieces call the hidden-string routine
-// (StringTable, StringTable.Strings, StringResources, EncodedStrings and A.CmS). Like that routine's stand-in,
+// (StringTable, StringTable.Strings, StringResources, EncodedStrings, A.CmS and A.StringDecryptor). Like that routine's stand-in,
 // they decode nothing: a number comes back as its digits.
 
 public static class StringTable

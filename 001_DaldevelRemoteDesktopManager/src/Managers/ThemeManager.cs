@@ -10,9 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         public static Color InfoForeColor => Color.FromArgb(35, 126, 180);
         /// <summary>
-        /// Black on Electric, WhiteSmoke otherwise, so text contrasts with the theme background.
+        /// Black on the light theme, WhiteSmoke otherwise, so text contrasts with the theme background.
         /// </summary>
-        public static Color TextForeColor => Theme == WindowsUITheme.Electric ? Color.Black : Color.WhiteSmoke;
+        public static Color TextForeColor => Theme == Theme.Light ? Color.Black : Color.WhiteSmoke;
 
         public static Color ColorBlue { get; private set; }
         public static Color ColorBrown { get; private set; }
@@ -36,10 +36,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Returns the opposite of the UI theme: Metro when the UI is Electric, Electric for any
+        /// Returns the opposite of the UI theme: dark when the UI is light, light for any
         /// other UI theme.
         /// </summary>
-        public static WindowsUITheme Theme =>
-            UIService.Theme == WindowsUITheme.Electric ? WindowsUITheme.Metro : WindowsUITheme.Electric;
+        public static Theme Theme =>
+            UIService.Theme == Theme.Light ? Theme.Dark : Theme.Light;
     }
 }

@@ -854,14 +854,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToConnectToLastPassPleaseMakeSureYourInformationIsValid", resourceCulture);
-            }
-        }
-
         public static string UnableToCopyToTheDeviceClipboardTheDataExceedsOneMb
         {
             get
@@ -1211,6 +1203,30 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("YourUnderlyingDatabaseHasInconsistencyIssuesFixIT", resourceCulture);
+            }
+        }
+
+        public static string FailureToSaveSessionRecording
+        {
+            get
+            {
+                return ResourceManager.GetString("FailureToSaveSessionRecording", resourceCulture);
+            }
+        }
+
+        public static string UnableToLocateTheCurrentSessionRecordingDestination
+        {
+            get
+            {
+                return ResourceManager.GetString("UnableToLocateTheCurrentSessionRecordingDestination", resourceCulture);
+            }
+        }
+
+        public static string ConnectionCancelledByTheUser
+        {
+            get
+            {
+                return ResourceManager.GetString("ConnectionCancelledByTheUser", resourceCulture);
             }
         }
     }

@@ -7,12 +7,19 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 {
     [Serializable]
     [AngularModelGenerator]
-    public class GroupInfoEntity
+    public class GroupInfoEntity : ICloneable
     {
-        /// <summary>The column names of a security group's row.</summary>
+        /// <summary>The column names of a table of groups (GroupInfoManager builds one).</summary>
         public const string _ID = "ID";
+
         public const string _NAME = "Name";
+
         public const string _DESCRIPTION = "Description";
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
 
         #region Constructors
         /// <summary>
@@ -158,11 +165,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public bool ShouldSerializeModifiedDate()
         {
             return this.ModifiedDate.HasValue;
-        }
-
-        public object Clone()
-        {
-            return this.MemberwiseClone();
         }
 
         public string ToXml()

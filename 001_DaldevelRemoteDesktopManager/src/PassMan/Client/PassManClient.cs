@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Net;
+using System.Security;
 using Newtonsoft.Json;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
@@ -103,14 +104,6 @@ namespace PassMan.Client
         // Passman protocol expects various header to be set  
         private WebHeaderCollection _headers = new WebHeaderCollection();
 
-        /// <summary>
-        /// The two-factor provider that the server asked for when it refused a token without a
-        /// code; the code in TwoFactorToken is sent with the next token request.
-        /// </summary>
-        public string TwoFactorProvider { get; private set; }
-
-        public string TwoFactorToken { get; set; }
-
         public PassManClient(
             string tokenEndpoint, 
             string serviceEndpoint,
@@ -128,25 +121,44 @@ namespace PassMan.Client
             _password = password;
         }
 
+        public PassManClient(string tokenEndpoint, string serviceEndpoint, string username, SecureString password, UntrustedCertificateQuery validator)
+            : this(tokenEndpoint, serviceEndpoint, username, password == null ? null : new NetworkCredential(string.Empty, password).Password, validator)
+        {
+        }
+
+        // The signed-in token is shared by every client until it is cleared (another server or
+        // account).
+        private static string _token;
+
+        public static void ClearToken()
+        {
+            _token = null;
+        }
+
+        // The code the user gave for the server's second factor, sent with the next sign-in.
+        public string TwoFactorToken { get; set; }
+
+        // The second factor the server asked for when it refused a sign-in without one.
+        public string TwoFactorProvider { get; private set; }
+
 
 
         string GetTokenFromServer()
         {
+            if (!string.IsNullOrEmpty(_token))
+                return _token;
+
             using(var client = new PassManWebClient())
             {
                 client.Headers[HttpRequestHeader.ContentType] = @"application/x-www-form-urlencoded";
+                if (!string.IsNullOrEmpty(TwoFactorToken))
+                    client.Headers["X-Pleasant-OTP"] = TwoFactorToken;
 
                 var query = string.Format(
                     "username={0}&password={1}",
                     HttpUtility.UrlEncode(_username),
                     HttpUtility.UrlEncode(_password)
                     );
-
-                if (!string.IsNullOrEmpty(TwoFactorToken))
-                {
-                    client.Headers["X-Pleasant-OTP-Provider"] = TwoFactorProvider;
-                    client.Headers["X-Pleasant-OTP"] = TwoFactorToken;
-                }
 
                 string resultData = null;
                 try
@@ -155,16 +167,14 @@ namespace PassMan.Client
                 }
                 catch (WebException ex)
                 {
-                    var response = (ex.InnerException as WebException)?.Response ?? ex.Response;
-                    if (response?.Headers["X-Pleasant-OTP"] == "required")
+                    var response = (ex.InnerException as WebException)?.Response;
+                    if (string.Equals(response?.Headers["X-Pleasant-OTP"], "required", StringComparison.OrdinalIgnoreCase))
                     {
                         TwoFactorProvider = response.Headers["X-Pleasant-OTP-Provider"];
                         throw new PassManTwoFactorException(ex.Message);
                     }
-
                     throw new PassManAuthException(ex.Message);
                 }
-
 
                 var result = JsonConvert.DeserializeObject<Dictionary<string, string>>(resultData);
                 if (!result.ContainsKey("access_token") || string.IsNullOrEmpty(result["access_token"]))
@@ -172,7 +182,8 @@ namespace PassMan.Client
                     throw new PassManAuthException("Server did not provide access token");
                 }
 
-                return result["access_token"];
+                _token = result["access_token"];
+                return _token;
             }
         }
 
@@ -258,6 +269,20 @@ namespace PassMan.Client
                     ));
             }
 
+        }
+
+        // Return the credential entries the user marked as favourites
+        public IList<SCredential> GetUserFavourites()
+        {
+            using (var client = new PassManWebClient())
+            {
+                client.Headers = _headers;
+                client.Headers[HttpRequestHeader.Authorization] = GetTokenFromServer();
+
+                return JsonConvert.DeserializeObject<List<SCredential>>(client.DownloadString(
+                    _apiEndpoint + "/users/favourites"
+                    ));
+            }
         }
 
         // Return root credential entry group id

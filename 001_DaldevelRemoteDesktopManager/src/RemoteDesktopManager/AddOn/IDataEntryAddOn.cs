@@ -5,6 +5,13 @@ namespace RemoteDesktopManager.AddOn
 	/// </summary>
 	public interface IDataEntryAddOn : IAddOn
 	{
+		string SvgName { get; }
+
 		IDataEntryEditorUserControl CreateEditor();
+
+		/// <summary>
+		/// The vector image the data entry kind is drawn with.
+		/// </summary>
+		string SvgName { get; }
 	}
 }
