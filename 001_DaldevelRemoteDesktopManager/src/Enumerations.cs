@@ -935,7 +935,9 @@ namespace Daldevel.RemoteDesktopManager
 		// Names that the callers use and that none of the members above stands for.
 		FullScreen,
 		Resize,
-		UseMulticon
+		UseMulticon,
+		// The name the importers use for smart sizing.
+		Smart = AutoScale
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]

@@ -1078,7 +1078,10 @@ namespace Daldevel.RemoteDesktopManager
         OnTheRemoteComputer,
         InFullScreenMode,
         // Names that the callers use and that none of the members above stands for.
-        LocalWithRemoteInput
+        LocalWithRemoteInput,
+        // The names the importers use: whether key combinations go to the remote computer.
+        Never = OnTheLocalComputer,
+        Always = OnTheRemoteComputer
     }
 
     public enum Language
