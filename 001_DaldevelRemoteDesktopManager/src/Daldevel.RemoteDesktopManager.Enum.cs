@@ -851,7 +851,6 @@ namespace Daldevel.RemoteDesktopManager
 
         Execute,
         // Names the callers use for the members above, and the members they add.
-        None = -1,
         Connection,
         Database,
         DatabaseSqlTool,
