@@ -135,6 +135,19 @@ namespace Daldevel.RemoteDesktopManager
 		CyberArkDashboard,
 		BRAROVANPamDashboard,
 		Open,
+		QuickConnect,
+		ApplicationPassword,
+		DatabasePassword,
+		PasswordList,
+		DocumentationMarkdown,
+		MetaInformation,
+		Custom,
+		SharedTemplate,
+		DaldevelPlayer,
+		MacroTool,
+		SerialSSHShell,
+		NmapScanner,
+		ScriptTool,
 		// Names the callers use for the kinds above.
 		Unknown = Undefined,
 		FTP = Ftp,
@@ -161,6 +174,10 @@ namespace Daldevel.RemoteDesktopManager
 		OpenSSH = SSHShell,
 		Mosh = TerminalConsole,
 		PasswordProtectedCredentialEntry = Credential,
-		KeeperSecretsManager = AddOn
+		KeeperSecretsManager = AddOn,
+		SessionGroup = Group,
+		Cmd = CommandLine,
+		Vault = Repository,
+		MicrosoftRemoteDesktop = RDPConfigured,
 	}
 }

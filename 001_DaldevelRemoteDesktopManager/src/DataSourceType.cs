@@ -24,6 +24,8 @@ namespace Daldevel.RemoteDesktopManager
 		DOD = 16,
 		WebDav = 17,
 		ICloud = 18,
-		GoogleDrive = 19
+		GoogleDrive = 19,
+		// Names the callers use for the members above, and the members they add.
+		LocalStandard = SQLite,
 	}
 }

@@ -62,6 +62,29 @@ namespace Daldevel.RemoteDesktopManager.Business
         public bool AllowPersonalConnection { get; set; }
 
         /// <summary>
+        /// The user may not manage the database's own logins.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool DisableSqlUserManagement { get; set; }
+
+        /// <summary>
+        /// The days and hours the user may use the data source, in the same form as the data
+        /// source settings give them for everyone.
+        /// </summary>
+        public int SelectedDayOfWeek { get; set; }
+
+        [DefaultValue(TimeBasedConnectionUsageDays.AnyDay)]
+        public TimeBasedConnectionUsageDays TimeBasedUsageDays { get; set; } = TimeBasedConnectionUsageDays.AnyDay;
+
+        [DefaultValue(TimeBasedConnectionUsageHours.AnyTime)]
+        public TimeBasedConnectionUsageHours TimeBasedUsageHours { get; set; } = TimeBasedConnectionUsageHours.AnyTime;
+
+        public string TimeBasedUsageStartTime { get; set; }
+
+        public string TimeBasedUsageEndTime { get; set; }
+
+
+        /// <summary>
         /// Derived from the three Allow flags, with the strongest one winning. For example,
         /// Edit=false, Mode=true gives ReadOnly. It is not serialized itself, since the flags carry
         /// the state.

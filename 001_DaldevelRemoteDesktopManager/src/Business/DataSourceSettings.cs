@@ -61,6 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             AllowConnectionLogs = true;
             AllowConnectionStates = true;
             AllowAttachments = true;
+            EnableWorkspace = true;
             SecurityProviderName = string.Empty;
             SecurityProviderSettings = string.Empty;
             ConnectionUnsafePassword = string.Empty;
@@ -556,6 +557,26 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue(RiskyEvents.None)]
         public RiskyEvents RiskyEvents { get; set; }
+
+        /// <summary>
+        /// Whether the users keep their favourites in folders of their own.
+        /// </summary>
+        [DefaultValue(true)]
+        public bool EnableWorkspace { get; set; }
+
+
+        /// <summary>
+        /// The vault-wide settings of the entry rights, which apply where an entry does not set its
+        /// own.
+        /// </summary>
+        public ConnectionPermission[] VaultPermissions { get; set; }
+
+        public PermissionSecurityRoleInfo GetVaultPermissions(SecurityRoleRight right)
+        {
+            ConnectionPermission permission = VaultPermissions?.FirstOrDefault(p => p.Right == right);
+            return permission != null ? new PermissionSecurityRoleInfo(permission) : new PermissionSecurityRoleInfo(right);
+        }
+
 
         /// <summary>
         /// The form the recordings of SSH and player sessions are kept in.

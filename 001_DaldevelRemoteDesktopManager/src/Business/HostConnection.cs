@@ -111,6 +111,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         public bool UseTemplateHost { get; set; }
 
         /// <summary>
+        /// The description is taken from the template instead of the host entry.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool UseTemplateInformation { get; set; }
+
+
+        /// <summary>
         /// Clear the username and the password
         /// </summary>
         public override void ClearCredential()

@@ -53,11 +53,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string OfflineUser { get; set; }
 
         /// <summary>
-        /// The user and the security groups kept for offline use.
+        /// The user kept for offline use.
         /// </summary>
         public Entities.UserEntity OfflineUserEntity { get; set; }
-
-        public Entities.GroupInfoEntity[] AllGroupInfos { get; set; }
 
 
         public Repository[] Repositories { get; set; }

@@ -190,10 +190,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// <param name="rawData">Raw data.</param>
 		public static byte[] ComputeRIPEMD160(byte[] rawData)
 		{
-			using (RIPEMD160 mD = RIPEMD160.Create())
-			{
-				return mD.ComputeHash(rawData);
-			}
+			var digest = new Org.BouncyCastle.Crypto.Digests.RipeMD160Digest();
+			digest.BlockUpdate(rawData, 0, rawData.Length);
+			var hash = new byte[digest.GetDigestSize()];
+			digest.DoFinal(hash, 0);
+			return hash;
 		}
 
 		/// <returns>Converted string into byte array.</returns>

@@ -18,9 +18,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         private static FavoriteFolderContainer _container;
 
-        public static bool AllowLocalFavorites => !AppInfo.OldProduct.DisableLocalFavorites;
+        public static bool AllowLocalFavorites => !ConnectionManager.DataSourceSettings.DisableLocalFavorites;
 
-        public static bool IsCurrent => (AppInfo.OldProduct != null && UIService.ViewMode == ViewMode.FavoriteConnectionView);
+        public static bool IsCurrent => (ConnectionManager.DataSourceSettings != null && UIService.ViewMode == ViewMode.FavoriteConnectionView);
 
         public static ICustomConnectionFolder[] Folders
         {
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static Connection[] GetFavorites(FavoriteView favoriteUI)
         {
-            if (!AppInfo.OldProduct.EnableWorkspace)
+            if (!ConnectionManager.DataSourceSettings.EnableWorkspace)
                 return Array.Empty<Business.Connection>();
 
             var connections = new List<Connection>();
@@ -135,16 +135,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Favorites view always takes shared favorites; the SharedFavorites view takes them
             // only when DisableSharedFavorites is false.
-            bool isSharedFavoriteUI = ((AppInfo.OldProduct.DisableSharedFavorites ? false : favoriteUI == FavoriteView.SharedFavorites)
+            bool isSharedFavoriteUI = ((ConnectionManager.DataSourceSettings.DisableSharedFavorites ? false : favoriteUI == FavoriteView.SharedFavorites)
                 || favoriteUI == FavoriteView.Favorites);
 
             // Favorites and ToggleDisplayPreference views always take folder favorites, even when
             // DisableLocalFavorites is set; only the LocalFavorites view is switched off by it.
-            bool isLocalFavoriteUI = ((AppInfo.OldProduct.DisableLocalFavorites ? false : favoriteUI == FavoriteView.LocalFavorites)
+            bool isLocalFavoriteUI = ((ConnectionManager.DataSourceSettings.DisableLocalFavorites ? false : favoriteUI == FavoriteView.LocalFavorites)
                 || (favoriteUI == FavoriteView.Favorites || favoriteUI == FavoriteView.ToggleDisplayPreference));
             // The legacy view is checked against UserFavorites in the settings, not the folders;
             // MigrateFolders relies on this to find the old favorites.
-            bool isLocalFavoriteLegacyUI = ((AppInfo.OldProduct.DisableLocalFavorites ? false : true) && favoriteUI == FavoriteView.LocalFavoritesLegacy);
+            bool isLocalFavoriteLegacyUI = ((ConnectionManager.DataSourceSettings.DisableLocalFavorites ? false : true) && favoriteUI == FavoriteView.LocalFavoritesLegacy);
 
             if (isSharedFavoriteUI && IsSharedFavorite(connection))
             {
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
             
-            return AppInfo.Settings.UserFavorites.Contains(connection.ID);
+            return OptionManager.Options.UserFavorites.Contains(connection.ID);
         }
 
         public static bool IsSharedFavorite(Connection connection)
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (dataSource == null)
                 return;
 
-            if (!AppInfo.OldProduct.EnableWorkspace)
+            if (!ConnectionManager.DataSourceSettings.EnableWorkspace)
                 return;
 
             var filePath = FileService.CurrentFavoriteFolderListFileName;
@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             else
             {
-                if (dataSource.SupportRoamingSettings && Utils.ClientCanConnectToDataSource(dataSource))
+                if (dataSource.SupportRoamingSettings && DataSourceManager.IsDataSourceOnline(dataSource))
                 {
                     // The fresh empty container is passed in, so its CacheID is the key sent to
                     // the roaming lookup.
@@ -342,17 +342,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The local file is written in every case; the roaming copy only when the product
             // supports it.
-            if (!AppInfo.NewProduct.SupportRoamingSettings)
+            if (!ConnectionManager.DataSource.SupportRoamingSettings)
                 return;
 
             var json = SerializationManager.SaveObjectToString(_container);
 
-            AppInfo.NewProduct.SaveUserRoamingSettings(UserRoamingSettingType.Favorite, _container.CacheID, json);
+            ConnectionManager.DataSource.SaveUserRoamingSettings(UserRoamingSettingType.Favorite, _container.CacheID, json);
         }
 
         public static bool SupportLocalFavorite(Connection connection)
         {
-            if (!PrivateConnectionManager.IsCurrent || !AppInfo.NewProduct.IsPrivateVaultFavoritesSupported)
+            if (!PrivateConnectionManager.IsCurrent || !ConnectionManager.DataSource.IsPrivateVaultFavoritesSupported)
             {
                 return false;
             }

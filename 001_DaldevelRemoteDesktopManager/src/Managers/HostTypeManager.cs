@@ -135,7 +135,7 @@ public static class HostTypeManager
                           ConnectionGuidMacroManager.FindConnection(connection.HostDetails.TemplateIDList, ConnectionGuidMacroManager.DefaultFilter);
         if (connection2 == null)
         {
-	        Messages.ShowErrorMessage(Properties.MsgResources.UnableToFindTheTemplatePleaseCheckYourSettings, null, null);
+	        UIService.ShowErrorMessage(Properties.MsgResources.UnableToFindTheTemplatePleaseCheckYourSettings, null, null);
 	        return null;
         }
 

@@ -242,6 +242,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return Draw(svgName, hexColor, SmallSize);
         }
 
+        public static Image GetImage(string svgName, int size)
+        {
+            return Draw(svgName, null, size);
+        }
+
+
         /// <summary>
         /// The image drawn from the vector text when there is one and a converter is set; else an
         /// image that carries the name only.

@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 			// A pending request in ApproveWithoutApprover mode is handled like a fresh checkout,
 			// so the user is prompted again instead of waiting.
-			if (nextAction.NextAction == ConnectionCheckoutAction.CheckoutRequired || (nextAction.NextAction == ConnectionCheckoutAction.PendingApproval && nextAction.CheckoutApprovalMode == CheckoutApprovalMode.ApproveWithoutApprover))
+			if (nextAction.NextAction == EntryAction.CheckoutRequired || (nextAction.NextAction == EntryAction.PendingApproval && nextAction.CheckoutApprovalMode == CheckoutApprovalMode.ApproveWithoutApprover))
 			{
 				// Checkout needs at least one approver, so an empty list stops the connection
 				// before any prompt is shown.
@@ -158,17 +158,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				nextAction = nextActionMethod.Invoke(id);
 			}
 
-			if (nextAction != null && nextAction.NextAction == ConnectionCheckoutAction.PendingApproval && nextAction.CheckoutApprovalMode == CheckoutApprovalMode.ApproverChoose)
+			if (nextAction != null && nextAction.NextAction == EntryAction.PendingApproval && nextAction.CheckoutApprovalMode == CheckoutApprovalMode.ApproverChoose)
 			{
 				Kernel.UIService.ShowMessage(MsgResources.YourCheckOutRequestIsStillWaitingForApproval);
 				throw new UserCancelConnectionException();
 			}
-			if (nextAction != null && nextAction.NextAction == ConnectionCheckoutAction.ErrAlreadyCheckedOut)
+			if (nextAction != null && nextAction.NextAction == EntryAction.ErrAlreadyCheckedOut)
 			{
 				Kernel.UIService.ShowMessage(MsgResources.PamAlreadyCheckedOut);
 				throw new UserCancelConnectionException();
 			}
-			if (nextAction != null && nextAction.NextAction == ConnectionCheckoutAction.ErrPamModuleUnavailable)
+			if (nextAction != null && nextAction.NextAction == EntryAction.ErrPamModuleUnavailable)
 			{
 				Kernel.UIService.ShowMessage(MsgResources.PamModuleIsNotAvailableOrLicenseIsExpired);
 				throw new UserCancelConnectionException();

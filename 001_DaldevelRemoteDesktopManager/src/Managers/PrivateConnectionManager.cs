@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             // With no session and no known user, a shared fallback source is used. It gets a new
             // random ID on every call, so nothing from a previous anonymous use is reused.
-            if (!SessionManager.IsConnected && !SecurityManager.UserInfoID.HasValue)
+            if (!ConnectionManager.IsReady && !SecurityManager.UserInfoID.HasValue)
             {
                 if (s_fallbackDataSource == null)
                 {
@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     dataSource = PrivateDataSource;
                 }
-                if (!IsSupported(dataSource) || !SessionManager.IsConnected)
+                if (!IsSupported(dataSource) || !ConnectionManager.IsReady)
                 {
                     return;
                 }
@@ -551,15 +551,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return false;
                 }
                 FavoriteManager.RemapFavorites(mapping);
-                BaseConnectionOverride[] connectionOverrideArray = HotSpotManager.AllOverride;
+                BaseConnectionOverride[] connectionOverrideArray = ConnectionOverrideManager.ConnectionUserOverrides;
                 if (RemapOverrides(connectionOverrideArray, mapping))
                 {
-                    HotSpotManager.Save(connectionOverrideArray);
+                    ConnectionOverrideManager.SetUserConnectionOverrides(connectionOverrideArray);
                 }
-                connectionOverrideArray = CredentialDomainManager.ConflictPriorities;
+                connectionOverrideArray = ConnectionOverrideManager.ConnectionLocalOverrides;
                 if (RemapOverrides(connectionOverrideArray, mapping))
                 {
-                    CredentialDomainManager.Save(connectionOverrideArray);
+                    ConnectionOverrideManager.SetLocalConnectionOverrides(connectionOverrideArray);
                 }
                 // The old per-user storage is cleared only after the new entries and every remap
                 // have been saved.
@@ -574,6 +574,35 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 LogManager.LogSilentError(ex);
             }
+            return false;
+        }
+
+        /// <summary>
+        /// Shows the error to the user and tells whether it was handled: a user's cancel needs no
+        /// message, and a null exception is not handled.
+        /// </summary>
+        private static bool FormatExceptionAndShow(this Exception exception)
+        {
+            if (exception == null)
+            {
+                return false;
+            }
+
+            if (!ExceptionHelper.Contains<UserCancelConnectionException>(exception))
+            {
+                Kernel.UIService.ShowErrorMessage(exception.Message);
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// With nothing left to move, the old per-user storage is cleared and no migration is
+        /// reported.
+        /// </summary>
+        private static bool FinalizeMigration(BaseConnectionDataSource dataSource)
+        {
+            dataSource.ClearOldStyleUserVault(SecurityManager.UserInfoID);
             return false;
         }
 

@@ -238,10 +238,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                var session = SessionManager.CurrentSession;
-                if (!string.IsNullOrEmpty(session?.UserName))
+                var session = CurrentLoggedUserName;
+                if (!string.IsNullOrEmpty(session))
                 {
-                    return string.Format(BusinessResources.LogXOnY, SessionManager.CurrentSession.UserName, EnvironmentUtils.UserName);
+                    return string.Format(BusinessResources.LogXOnY, session, EnvironmentUtils.UserName);
                 }
 
                 return EnvironmentUtils.UserName;
@@ -2036,7 +2036,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Password and user name must both match the stored offline hash and name; empty
             // values always fail.
-            if (UnsafeEncryptionManager.CreateHash(password) != dataSource.OfflineEngine.OfflineHash)
+            if (global::RemoteDesktopManager.Business.Shared.Managers.UnsafeEncryptionManager.CreateHash(password) != dataSource.OfflineEngine.OfflineHash)
             {
                 return false;
             }

@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         {
                             if (!CanView(connection, hasSecurityRootForDataSource))
                             {
-                                DataSourceManager.RemoveGroupFromList(connection, newList, false);
+                                RemoveGroupFromList(connection, newList, false);
                             }
                         }
                     }
@@ -351,13 +351,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 connectionList = PrepareForSecurityFiltering(newList.ToArray());
             }
 
-            if (ProfilerManager.IsEnabled(ProfilerLevel.Security))
+            if (Kernel.ProfileService.IsProfilerLevel(ProfilerLevel.Security))
             {
                 // Single-item requests that return one item are not logged, to keep the profiler
                 // log small.
                 if (count != 1 || connectionList.Length != 1)
                 {
-                    ProfilerManager.LogMessage(DebugStopwatchManager.IndentMessage(string.Format("[Security][FilterSecurity] Request: {0} item(s) Answer: {1} item(s)", count, connectionList.Length)), ProfilerLevel.Security);
+                    Kernel.ProfileService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("[Security][FilterSecurity] Request: {0} item(s) Answer: {1} item(s)", count, connectionList.Length)), ProfilerLevel.Security);
                 }
             }
 
@@ -694,8 +694,40 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// Where an entry that inherits a right gets it from: the nearest folder up the tree that
+        /// sets it (its roles, or Disallow or Blocked, under the folder's name), else the vault-wide
+        /// setting.
+        /// </summary>
+        public static InheritedRoleInfo GetInheritedAccessInfo(Connection connection, SecurityRoleRight right, bool includeParent)
+        {
+            Connection[] groups = GroupConnectionTypeManager.GetInheritedGroups(connection, includeParent);
+            for (int i = groups.Length - 1; i > -1; i--)
+            {
+                var check = groups[i];
+                if (check == null)
+                {
+                    continue;
+                }
+
+                var pInfo = GetPermissions(check, right);
+                switch (pInfo.Override)
+                {
+                    case SecurityRoleOverride.Allow:
+                        return new InheritedRoleInfo(FormatRoles(pInfo.Roles), check.Name);
+
+                    case SecurityRoleOverride.Disallow:
+                    case SecurityRoleOverride.Blocked:
+                        return new InheritedRoleInfo(pInfo.Override, check.Name);
+                }
+            }
+
+            return GetVaultAccessInfo(right);
+        }
+
+        /// <summary>
         /// Builds the display text for the vault-wide setting of a right, labelled with the system
-        /// settings source. Any override other than Allow, Disallow or Blocked shows the right's
+        /// settings source.
+ Any override other than Allow, Disallow or Blocked shows the right's
         /// default as Allowed or Disallowed.
         /// </summary>
         private static InheritedRoleInfo GetVaultAccessInfo(SecurityRoleRight right)
@@ -723,10 +755,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// Takes a folder and every entry under it out of the list; with onlyContent the folder
+        /// itself stays.
+        /// </summary>
+        private static void RemoveGroupFromList(Connection group, List<Connection> list, bool onlyContent)
+        {
+            string path = group.Group ?? string.Empty;
+            list.RemoveAll(c => !(onlyContent && c == group)
+                && (c == group
+                    || string.Equals(c.Group, path, StringComparison.OrdinalIgnoreCase)
+                    || (c.Group ?? string.Empty).StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase)));
+        }
+
+        /// <summary>
         /// Entries marked Grant are always excluded. When none are marked, a copy is returned, so
         /// callers never share the input array.
         /// </summary>
         private static Connection[] PrepareForSecurityFiltering(Connection[] connections)
+
         {
             if (!connections.Any(c => c.IntelligentCacheAction == IntelligentCacheAction.Grant))
             {

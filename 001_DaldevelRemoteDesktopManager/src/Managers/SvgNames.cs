@@ -122,6 +122,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public const string PasswordSafe = "PasswordSafe";
         public const string Passwordstate = "Passwordstate";
         public const string PasswordVaultManager = "PasswordVaultManager";
+        public const string PrivateVault = "PrivateVault";
+
         public const string PrivateKey = "PrivateKey";
 
         public const string LinkExternal = "LinkExternal";

@@ -24,7 +24,16 @@ namespace Daldevel.RemoteDesktopManager.Services
             return Kernel.ImageService.GetImageIndex(connection, false);
         }
 
+        /// <summary>
+        /// The private vault's image, drawn at the size given in pixels.
+        /// </summary>
+        public Daldevel.Drawing.Image GetRepositoryPrivateVaultImage(int size)
+        {
+            return Managers.ImageResources.GetImage(Managers.SvgNames.PrivateVault, size);
+        }
+
         public IImage GetLargeImage(Connection connection)
+
         {
             return Kernel.ImageService.GetLargeImage(connection);
         }

@@ -68,6 +68,11 @@ namespace Daldevel.Server.EntryNextAction
         /// <para>TEXT: PamModuleNotAvailable</para>
         /// <para>VALUE: 9</para>
         /// </summary>
-        PamModuleNotAvailable
+        PamModuleNotAvailable,
+        // Names the callers use for the members above, and the members they add.
+        CheckoutRequired = CredentialCheckoutRequest,
+        PendingApproval = CredentialCheckoutPending,
+        ErrAlreadyCheckedOut = CredentialWaitForAvailability,
+        ErrPamModuleUnavailable = PamModuleNotAvailable,
     }
 }

@@ -41,6 +41,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 			this.HasAccessRDM = true;
 			this.HasAccessWeb = true;
 			this.HasAccessWebLogin = true;
+			this.HasUserVaultAccess = true;
+			this.HasAccessScripting = true;
+			this.HasAccessLauncher = true;
+
+
 			this.ID = Guid.NewGuid();
 			this.IsEnabled = true;
 			this.LoginEmail = string.Empty;
@@ -455,6 +460,21 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
 		[DefaultValue(true)]
 		public bool HasAccessWebLogin { get; set; }
+
+		/// <summary>
+		/// Whether the user may use a user vault where the data source restricts them.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool HasUserVaultAccess { get; set; }
+
+		/// <summary>
+		/// Whether the user may run scripts, and use the launcher.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool HasAccessScripting { get; set; }
+
+		[DefaultValue(true)]
+		public bool HasAccessLauncher { get; set; }
 
 		public Guid ID { get; set; }
 

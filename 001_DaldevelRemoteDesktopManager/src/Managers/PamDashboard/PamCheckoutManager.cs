@@ -103,8 +103,22 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
         }
 
         /// <summary>
+        /// The first pending checkout of the account that the current user may approve: another
+        /// user's with the approval right, the user's own with the right to approve one's own.
+        /// </summary>
+        public (bool found, PamCheckout checkout) HasCheckoutPendingUserCanApprove(PamAccountViewModel pa)
+        {
+            Guid? currentUserId = itz?.DataSource?.Engine?.User?.ID;
+            var checkout = pa.Checkouts?.FirstOrDefault(c => c.Status == CheckoutStatus.CheckoutPending
+                && (c.UserID == currentUserId ? pa.Permissions.CanApproveOwnCheckout : pa.Permissions.CanApproveCheckoutRequest));
+
+            return (checkout != null, checkout);
+        }
+
+        /// <summary>
         /// Returns the first Active checkout, or false with null when none exists.
         /// </summary>
+
         public (bool HasCheckout, PamCheckout checkout) HasActiveCheckout(PamCheckout[] checkouts)
         {
             var checkout = checkouts.FirstOrDefault(c => c.Status == CheckoutStatus.Active);

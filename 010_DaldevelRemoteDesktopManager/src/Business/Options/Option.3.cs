@@ -38,6 +38,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool ErrorStopAnnoyingMessage { get; set; }
 
+        /// <summary>
+        /// The entries marked as local favourites before favourites had folders.
+        /// </summary>
+        public List<Guid> UserFavorites { get; set; } = new List<Guid>();
+
+
 
         [DefaultValue(false)]
         public bool AutoLockOnWindowsLock { get; set; }

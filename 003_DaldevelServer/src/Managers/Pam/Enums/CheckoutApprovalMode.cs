@@ -13,5 +13,8 @@ namespace Daldevel.Server.Managers.Pam.Enums
         None,
 
         Mandatory,
+        // Names the callers use for the members above, and the members they add.
+        ApproveWithoutApprover = None,
+        ApproverChoose = Mandatory,
     }
 }

@@ -26,5 +26,11 @@ namespace Daldevel.Server.Managers.Pam.Enums
         RequestCanceled,
 
         Initial,
+        // Names the callers use for the members above, and the members they add.
+        Cancelled = RequestCanceled,
+        CheckoutPending = Pending,
+        Approved = Granted,
+        CheckInApproved = Ended,
+        Requested = Pending,
     }
 }
