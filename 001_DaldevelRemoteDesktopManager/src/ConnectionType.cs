@@ -189,6 +189,19 @@ namespace Daldevel.RemoteDesktopManager
 		SqlServer,
 		VestaCP,
 		WinSCP,
+		QuickConnect,
+		ApplicationPassword,
+		DatabasePassword,
+		PasswordList,
+		DocumentationMarkdown,
+		MetaInformation,
+		Custom,
+		SharedTemplate,
+		DaldevelPlayer,
+		MacroTool,
+		SerialSSHShell,
+		NmapScanner,
+		ScriptTool,
 		// Names the callers use for the kinds above.
 		Unknown = Undefined,
 		FTP = Ftp,
@@ -215,6 +228,10 @@ namespace Daldevel.RemoteDesktopManager
 		OpenSSH = SSHShell,
 		Mosh = TerminalConsole,
 		PasswordProtectedCredentialEntry = Credential,
-		KeeperSecretsManager = AddOn
+		KeeperSecretsManager = AddOn,
+		SessionGroup = Group,
+		Cmd = CommandLine,
+		Vault = Repository,
+		MicrosoftRemoteDesktop = RDPConfigured,
 	}
 }

@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string OfflineUser { get; set; }
 
         /// <summary>
-        /// The user and the security groups kept for offline use.
+        /// The user kept for offline use.
         /// </summary>
         public Entities.UserEntity OfflineUserEntity { get; set; }
 

@@ -13,7 +13,6 @@ namespace Daldevel.Server.Managers.Pam.Enums
         None,
 
         Mandatory,
-
         // Names the program's PAM manager gives to the members above.
         ApproveWithoutApprover = None,
         ApproverChoose = Mandatory,

@@ -26,7 +26,6 @@ namespace Daldevel.Server.Managers.Pam.Enums
         RequestCanceled,
 
         Initial,
-
         // Names the program's PAM managers give to the members above.
         Approved = Granted,
         CheckoutApproved = Granted,
@@ -35,6 +34,6 @@ namespace Daldevel.Server.Managers.Pam.Enums
         Requested = Pending,
         PendingRequest = Pending,
         CheckoutPending = Pending,
-        Cancelled = RequestCanceled,
+        Cancelled = RequestCanceled
     }
 }
