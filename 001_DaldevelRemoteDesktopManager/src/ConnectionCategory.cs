@@ -12,6 +12,14 @@ namespace Daldevel.RemoteDesktopManager
 		CloudExplorer = 4,
 		Document = 5,
 		// Names that the callers use and that none of the members above stands for.
-		None
+		None,
+		// Names the descriptors use for the categories above.
+		Remote = RemoteConnection,
+		Web = RemoteConnection,
+		Tools = Other,
+		PrivilegedAccess = Other,
+		Password = Other,
+		File = Other,
+		Group = Other
 	}
 }

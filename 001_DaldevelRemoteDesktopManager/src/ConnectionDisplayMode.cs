@@ -18,6 +18,10 @@ namespace Daldevel.RemoteDesktopManager
 		Undocked = 4,
 		// Names that the callers use and that none of the members above stands for.
 		AlwaysFullScreen,
-		Automatic
+		Automatic,
+		// Names the callers use for the members above, and the members they add.
+		Window = External,
+		OpenEmbeddedTab = Embedded,
+		OpenEmbeddedWindow = Undocked
 	}
 }

@@ -130,6 +130,11 @@ namespace Daldevel.RemoteDesktopManager
 		RDGatewayConsole,
 		SmartFolder,
 		WaykDen,
+		CyberArkPSM,
+		CyberArkJump,
+		CyberArkDashboard,
+		BRAROVANPamDashboard,
+		Open,
 		// Kinds that the callers name and that none of the members above stands for.
 		APPROVAL,
 		EXTCMD,
@@ -184,6 +189,25 @@ namespace Daldevel.RemoteDesktopManager
 		SecureNote,
 		SqlServer,
 		VestaCP,
-		WinSCP
+		WinSCP,
+		// Names the callers use for the kinds above.
+		Unknown = Undefined,
+		FTP = Ftp,
+		SFTP = Sftp,
+		SFTPFileTransferProtocol = Sftp,
+		SCP = Scp,
+		SupRemoteSCP = Scp,
+		PuttySession = Putty,
+		PuttyTel = Putty,
+		Terminal = TerminalConsole,
+		SSHKey = TerminalConsole,
+		SSH = SSHShell,
+		RDP = RDPConfigured,
+		RDGateway = RDGatewayConsole,
+		CredentialEntry = Credential,
+		Credentials = Credential,
+		Folder = Group,
+		RootConnection = Root,
+		WebDAV = WebDav
 	}
 }

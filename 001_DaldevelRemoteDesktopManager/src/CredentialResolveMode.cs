@@ -10,6 +10,8 @@ namespace Daldevel.RemoteDesktopManager
 		ResolveSilently = 2,
 		Default,
 		AlwaysPrompt,
+		// Names the callers use for the members above, and the members they add.
+		IsUsedMandatoryPromptlingIfItemSecured,
 		// Names that the callers use and that none of the members above stands for.
 		Optionnal,
 		Quick,

@@ -60,10 +60,20 @@ namespace Daldevel.RemoteDesktopManager
 		RSASecurID,
 		SecretServerRest,
 		DaldevelPasswordServerList,
+		ApiKey,
+		AzureServicePrincipal,
+		Centrify,
+		BrarovanPamServerList,
 		// Names that the callers use and that none of the members above stands for.
 		Host,
 		Password,
 		PrivateSearchString,
-		TrustedModule
+		TrustedModule,
+		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
+		Undefined = -1,
+		// Names the callers use for the members above.
+		Unknown = Undefined,
+		None = Default,
+		Shared = Default
 	}
 }

@@ -602,8 +602,13 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         ByName,
         Prompt,
-        // Names that the callers use and that none of the members above stands for.
-        Filter
+        SecretSlug,
+        // Names the callers use for the members above.
+        SecretId = Default,
+        Query = ByName,
+        Filter = ByName,
+        ConnectionName = Prompt,
+        None = Prompt
     }
 
     public enum SecretServerCredentialMode
@@ -624,7 +629,28 @@ namespace Daldevel.RemoteDesktopManager
         IncorrectServerURL,
         VerificationCodeNeeded,
         VerificationCodeFailed,
-        AccessDenied
+        AccessDenied,
+        // Results the newer readers add, and the names they give to the members above.
+        TokenFail,
+        PasswordExpired,
+        Unauthorized,
+        RequiredMFA,
+        UnauthorizedMultiFactorLogin,
+        PasswordBased2FAWrongPinOrPassword,
+        NeedsTwoFactor = RequiredMFA,
+        AccesDenied = AccessDenied,
+        AcessFail = FailedLogin,
+        LoginFailed = FailedLogin,
+        ErrorURL = IncorrectServerURL,
+        InvalidURL = IncorrectServerURL,
+        ServerNotFound = IncorrectServerURL,
+        Fail = UnknownError,
+        Error = UnknownError,
+        Unknown = UnknownError,
+        VerifcationCodeFail = VerificationCodeFailed,
+        VerificationFailed = VerificationCodeFailed,
+        VerifcationNeeded = VerificationCodeNeeded,
+        VerificationNeeded = VerificationCodeNeeded
     }
 
 
@@ -717,14 +743,26 @@ namespace Daldevel.RemoteDesktopManager
 
         AllowCheckinOverride,
         // Names the callers use for the members above, and the members they add.
+        License,
+        RepositoryAdd,
+        PamAccess,
+        PamManageRequest,
+        PamManageCredentials,
+        PamAllowCheckoutWithoutRequest,
+        ViewRecordings,
+        FlagAsClosed,
+        PamExport,
+        ViewInformation,
+        GatewaysManage,
+        EntrySecurityAnalyzer,
         ClearDatabasePublicAndPrivate,
         ClearCacheOthers,
         ClearCachePublicAndPrivate,
         ClearCacheOtherPrivate,
         EditPermissions,
-        MarkConnectionsAsClosed,
-        LicensesManage,
-        ViewSessionRecordings,
+        MarkConnectionsAsClosed = FlagAsClosed,
+        LicensesManage = License,
+        ViewSessionRecordings = ViewRecordings,
         ConnAddinRoot = AddInRoot,
         ConnEditInRoot = Root,
         ManagePasswordTemplateDataSource = PasswordTemplate,
@@ -824,6 +862,7 @@ namespace Daldevel.RemoteDesktopManager
 
         Execute,
         // Names the callers use for the members above, and the members they add.
+        None = -1,
         Connection,
         Database,
         DatabaseSqlTool,
@@ -955,7 +994,11 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         Export,
         // Names that the callers use and that none of the members above stands for.
-        Full
+        Full,
+        // Names the callers use for the members above, and the members they add.
+        Undefined = Default,
+        Standard = Default,
+        Enhanced = Offline
     }
 
     [Flags]

@@ -25,9 +25,17 @@ namespace Daldevel.RemoteDesktopManager
 		HtmlEditor = 17,
 		DataSourceConfiguration = 18,
 		TextPlain = 19,
+		// Names the callers use for the members above, and the members they add.
+		KeePass,
+		OnePassword,
+		CSV,
+		Software,
 		// Names that the callers use and that none of the members above stands for.
 		AMAZON,
 		LARGE,
-		WEB
+		WEB,
+		Notes = Text,
+		Web = Html,
+		None = Default
 	}
 }

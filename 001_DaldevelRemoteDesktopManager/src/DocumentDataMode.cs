@@ -12,6 +12,8 @@ namespace Daldevel.RemoteDesktopManager
 		// Names that the callers use and that none of the members above stands for.
 		File,
 		AttachmentNotCached,
-		EmbeddedDataWithConfigurationFile
+		EmbeddedDataWithConfigurationFile,
+		// Names the callers use for the members above, and the members they add.
+		FilePath = Link
 	}
 }

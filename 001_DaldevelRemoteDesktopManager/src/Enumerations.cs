@@ -400,7 +400,10 @@ namespace Daldevel.RemoteDesktopManager
 		SearchMode,
 		All,
 		// Names that the callers use and that none of the members above stands for.
-		Connection
+		Connection,
+		// The name the credential resolvers use for the override that applies (user or local).
+		Credential = All,
+		Override = All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -853,6 +856,12 @@ namespace Daldevel.RemoteDesktopManager
 		ProxyModeDetect = 2,
 		ProxyModeDefault = 3,
 		NoneDetect = 4,
+		// Names the callers use for the members above.
+		DoNotUse = ProxyModeNoneDirect,
+		Always = ModeDirect,
+		Use = ModeDirect,
+		Detect = ProxyModeDetect,
+		Default = ProxyModeDefault,
 	}
 
 	/// <summary>
@@ -1261,7 +1270,9 @@ namespace Daldevel.RemoteDesktopManager
 		Handbook,
 		Recording,
 		// Names that the callers use and that none of the members above stands for.
-		DocumentType
+		DocumentType,
+		// Names the callers use for the members above, and the members they add.
+		NotAttached = Default
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1295,6 +1306,10 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		// Names the protocol client builders use for a key given as its text.
+		None = NoKey,
+		Text = Data,
+		DaldevelSsh = Data,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For

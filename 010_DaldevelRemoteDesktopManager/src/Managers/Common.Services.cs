@@ -387,23 +387,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("gatewayusagemethod:i:0"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeNoneDirect;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.DoNotUse;
                     }
                     else if (line.StartsWith("gatewayusagemethod:i:1"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ModeDirect;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Always;
                     }
                     else if (line.StartsWith("GatewayusageMethod:i:4"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeDetect;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Detect;
                     }
                     else if (line.StartsWith("gatewayusagemethod:i:9"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeDefault;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Default;
                     }
                     else if (line.StartsWith("GatewayUsageMethod:i:10"))
                     {
-                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ModeDirect;
+                        connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Use;
                     }
                     else if (line.StartsWith("promptcredentialonce:i:0"))
                     {

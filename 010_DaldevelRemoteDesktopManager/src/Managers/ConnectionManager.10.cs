@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             else
             {
-                if (connectionType == ConnectionType.SSHShell)
+                if (connectionType == ConnectionType.Terminal)
                 {
                     preConnectionBlob = connection.Terminal.PreConnectionBlob;
                 }

@@ -541,7 +541,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (resolving)
                     resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default)
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None)
                 {
                     // A credential that prompts for its password is read straight from the stored
                     // fields; no resolver is created, so CanViewPassword, CanUsePassword and
@@ -643,7 +643,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (resolving)
                     resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default)
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None)
                 {
                     if (connection.Credentials.PromptForPassword)
                         return connection.Credentials.Domain;
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (resolving)
                     resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default && !connection.Credentials.PromptForPassword)
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None && !connection.Credentials.PromptForPassword)
                     resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, false);
 
                 if (resolver == null)
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (resolving)
                     resolver = CredentialTypeManager.ResolveCredentials(connection, null, CredentialRepositoryDestination.Current, CredentialResolveMode.Default, true);
-                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Default)
+                else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.None)
                 {
                     if (connection.Credentials.PromptForPassword)
                         return connection.Credentials.UserName;
@@ -1504,10 +1504,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             ConnectionTypeDescriptor descriptor = Find(connectionType, connectionSubType);
 
             if (descriptor == null)
-                return ConnectionLogCloseMode.Off;
+                return ConnectionLogCloseMode.None;
 
             if (!descriptor.SupportEmbedded)
-                return ConnectionLogCloseMode.Off;
+                return ConnectionLogCloseMode.None;
 
             return descriptor.SupportLogCloseEmbedded;
         }
@@ -1520,10 +1520,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             ConnectionTypeDescriptor descriptor = Find(connectionType, connectionSubType);
 
             if (descriptor == null)
-                return ConnectionLogCloseMode.Off;
+                return ConnectionLogCloseMode.None;
 
             if (!descriptor.SupportExternal)
-                return ConnectionLogCloseMode.Off;
+                return ConnectionLogCloseMode.None;
 
             return descriptor.SupportLogCloseExternal;
         }

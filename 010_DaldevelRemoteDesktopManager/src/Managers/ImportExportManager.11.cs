@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                     connection.Putty.PrivateKeyData = convertedPrivateKey;
                                     break;
                                 case ConnectionType.Ftp:
-                                case ConnectionType.Sftp:
+                                case ConnectionType.SFTP:
                                     connection.Ftp.PrivateKeyData = convertedPrivateKey;
                                     break;
                                 case ConnectionType.Credential:
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 case ConnectionType.WebDav:
                                     connection.WebDav.PrivateKeyData = convertedPrivateKey;
                                     break;
-                                case ConnectionType.Scp:
+                                case ConnectionType.SCP:
                                     connection.Scp.PrivateKeyData = convertedPrivateKey;
                                     break;
                             }
@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             internal bool IsNotFolder(Connection connection)
             {
-                return connection.ConnectionType != ConnectionType.Group;
+                return connection.ConnectionType != ConnectionType.Folder;
             }
 
             internal void LogExportedAsHtml(Connection connection)
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             /// </summary>
             internal bool IsNotFolderForPermissions(Connection connection)
             {
-                return connection.ConnectionType != ConnectionType.Group;
+                return connection.ConnectionType != ConnectionType.Folder;
             }
 
             internal void LogExportedAsXml(Connection connection)

@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static int GetCsvRowCount(Connection connection)
         {
-            if (connection.ConnectionType != ConnectionType.Credential)
+            if (connection.ConnectionType != ConnectionType.CredentialEntry)
                 return 1;
 
             var credentials = CredentialTypeManager.Find(connection);

@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 modified = true;
             }
 
-            if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.RDPConfigured)
+            if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.RDP)
             {
                 if (!string.IsNullOrEmpty(connection.RDP.HyperVInstanceID) && connection.RDP.RDPType != RDPType.HyperV)
                 {

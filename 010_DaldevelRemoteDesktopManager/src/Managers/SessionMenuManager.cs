@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // source lacks.
             foreach (var con in rdmImport.Connections)
             {
-                if (con.ConnectionType == ConnectionType.Root)
+                if (con.ConnectionType == ConnectionType.RootConnection)
                 {
                     continue;
                 }
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var importItems = SessionMenuManager.ToImportItems(newConnections.ToArray());
             // This is taken before the empty check, so a batch holding only the root entry still
             // goes on to import it.
-            var rootConnection = newConnections.FirstOrDefault(x => x.ConnectionType == ConnectionType.Root);
+            var rootConnection = newConnections.FirstOrDefault(x => x.ConnectionType == ConnectionType.RootConnection);
             bool foundRootOnly = (rootConnection != null);
 
             // Returns true with no batch started and no progress shown, treating nothing to import
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // The root entry is left out of ID remapping because its ID is replaced with
                     // the current root's ID just below.
                     connectionsImport = ConnectionManager.ChangeConnectionsIDs(connectionsImport
-                            .Where(x => x.ConnectionType != ConnectionType.Root)
+                            .Where(x => x.ConnectionType != ConnectionType.RootConnection)
                             .ToArray(), rdmImport).ToList();
                 }
 
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // The root entry is always added even when it already exists, since its ID was
                     // forced to the current root's ID and would otherwise always count as a
                     // duplicate.
-                    if (connectionTomport.ConnectionType == ConnectionType.Root)
+                    if (connectionTomport.ConnectionType == ConnectionType.RootConnection)
                     {
                         connectionsToAdd.Add(connectionTomport);
                         continue;
@@ -317,7 +317,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     case ConnectionType.DataEntry:
                         items.Add(new ImportItem(con.Group, con.Name, con.DataEntry.Url, con, con.ConnectionTypeName));
                         break;
-                    case ConnectionType.Root:
+                    case ConnectionType.RootConnection:
                         // The root entry has no group, name or host to show, so empty strings are
                         // used.
                         items.Add(new ImportItem(String.Empty, String.Empty, String.Empty, con, String.Empty));
@@ -374,17 +374,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionType.SSHShellWeb:
                     newConnection.Terminal.PrivateKeyData = privateKeyData;
                     break;
-                case ConnectionType.Sftp:
+                case ConnectionType.SFTP:
                 case ConnectionType.WinSCP:
                     newConnection.Ftp.PrivateKeyData = privateKeyData;
                     break;
                 case ConnectionType.SSHTunnel:
                     newConnection.Putty.PrivateKeyData = privateKeyData;
                     break;
-                case ConnectionType.Scp:
+                case ConnectionType.SCP:
                     newConnection.Scp.PrivateKeyData = privateKeyData;
                     break;
-                case ConnectionType.WebDav:
+                case ConnectionType.WebDAV:
                     newConnection.WebDav.PrivateKeyData = privateKeyData;
                     break;
                 // A credential entry takes the key only when its credential type is PrivateKey;

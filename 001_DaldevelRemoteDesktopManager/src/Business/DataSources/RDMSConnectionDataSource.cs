@@ -21,6 +21,8 @@ using Daldevel.RemoteDesktopManager.UI;
 using Daldevel.RemoteDesktopManager.UI.Forms.Values;
 using Daldevel.RollingFileHandler;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     [Serializable]
@@ -29,6 +31,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     public partial class RDMSConnectionDataSource : BaseConnectionDataSource
     {
         private const string POPUP_LICENSE_EXPIRATION = "PopupLicenseExpiration";
+
+        /// <summary>
+        /// Each data source has its own web client, which signs in through it; the keep-alive
+        /// timer checks the session every minute while logged in, and the failed server info
+        /// stands for a server that can't be reached.
+        /// </summary>
+        public RDMSConnectionDataSource()
+        {
+            webApiClient = new RDMSWebApiClient { DataSource = this };
+            failedWebServerInfo = new Entities.WebServerInfo { Failed = true };
+            timerKeepAlive = new System.Timers.Timer(60000);
+            timerKeepAlive.Elapsed += timer_Elapsed;
+        }
 
         protected override void PerformVersionManagementConfigurationYesAction()
         {
@@ -209,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     // A user cancellation is rethrown so the caller can stop the connection. Any
                     // other failure is logged and yields null.
-                    if (ex.Is<UserCancelConnectionException>())
+                    if (Managers.ErrorManager.IsException<UserCancelConnectionException>(ex))
                         throw;
                     LogManager.LogError(ex);
                 }

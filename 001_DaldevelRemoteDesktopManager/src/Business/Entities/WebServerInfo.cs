@@ -48,6 +48,18 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public Boolean AuthenticationWithDatabase { get; set; }
 
+        /// <summary>
+        /// The server's Azure AD (Microsoft sign-in) application: tenant, client, resource and
+        /// redirect address.
+        /// </summary>
+        public String AzureADClientID { get; set; }
+
+        public String AzureADRedirectUri { get; set; }
+
+        public String AzureADResourceId { get; set; }
+
+        public String AzureADTenantID { get; set; }
+
         public Boolean AuthenticationWithDomain { get; set; }
 
         public Boolean AuthenticationWithLocalMachine { get; set; }
@@ -140,6 +152,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// treated as lacking that feature.
         /// </summary>
         public Boolean ProxyEnabled { get; set; }
+
+        /// <summary>
+        /// The server's RSA key for the session key; null when the server sends none.
+        /// </summary>
+        public PublicKey PublicKey { get; set; }
         
         /// <summary>
         /// The lowercase name is also the XML element name, so renaming it changes the serialized
@@ -189,6 +206,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// Gets or sets a value indicating whether supports the new Datasource settings (GetConnectionInfoMetaData API)
         /// </summary>
         public Boolean SupportsNewDataSourceSettingsAPI { get; set; }
+
+        public Boolean SupportsOAuthAuthentication { get; set; }
 
         /// <summary>
         /// Gets or sets a value indicating whether supports partial login.

@@ -8,8 +8,11 @@ namespace RemoteDesktopManager.AddOn
 		Off,
 		Automatic,
 		Manual,
-		// Names that the callers use and that none of the members above stands for.
+		None,
 		External,
-		CloseChild
+		Session,
+		CloseChild,
+		ProcessName,
+		IntegratedAutomatically
 	}
 }

@@ -11,7 +11,6 @@ namespace RemoteDesktopManager.AddOn
 		System,
 		CloudExplorer,
 		Document,
-		// Names that the callers use and that none of the members above stands for.
 		Local
 	}
 }

@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Services.Managers
             {
                 connection.RDP.GatewayProfileUsageMethod = RDPGatewayProfileUsageMethod.Explicit;
                 connection.RDP.GatewayHostname = parameter.RDGateway;
-                connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ModeDirect;
+                connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Always;
             }
 
             // A port of zero or less keeps the port that comes from the host or the template.
