@@ -19,7 +19,6 @@ namespace Daldevel.RemoteDesktopManager
 		DataEntrySendKey = 8,
 		Terminal = 9,
 		// Names that the callers use and that none of the members above stands for.
-		Current,
 		CyberArk,
 		PuttySSHProxy,
 		// Names the callers use for the members above, and the members they add.

@@ -30,6 +30,17 @@ namespace Daldevel.Drawing
             return new Color(System.Drawing.Color.FromArgb(red, green, blue));
         }
 
+        /// <summary>The Android app's form of a colour, and back.</summary>
+        public static explicit operator Color(global::Android.Graphics.Color color)
+        {
+            return new Color(System.Drawing.Color.FromArgb(color.A, color.R, color.G, color.B));
+        }
+
+        public static explicit operator global::Android.Graphics.Color(Color color)
+        {
+            return new global::Android.Graphics.Color(color.R, color.G, color.B, color.color.A);
+        }
+
         internal System.Drawing.Color ToSystemColor()
         {
             return color;

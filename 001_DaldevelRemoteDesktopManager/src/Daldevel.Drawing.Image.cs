@@ -33,6 +33,28 @@ namespace Daldevel.Drawing
 
         public int Height { get; private set; }
 
+        /// <summary>The image's bytes as they were read; an image read from no stream gives none.</summary>
+        public byte[] ToByteArray()
+        {
+            return data == null ? new byte[0] : (byte[])data.Clone();
+        }
+
+        /// <summary>The Android app's form of an image (its pixels as a bitmap drawable).</summary>
+        public static explicit operator global::Android.Graphics.Drawables.Drawable(Image image)
+        {
+            if (image == null)
+                return null;
+
+            var bitmap = image.data == null ? null : global::Android.Graphics.BitmapFactory.DecodeByteArray(image.data, 0, image.data.Length);
+            return new global::Android.Graphics.Drawables.BitmapDrawable(null, bitmap);
+        }
+
+        /// <summary>An image of the bitmap's size, as the Android app renders one.</summary>
+        public static explicit operator Image(global::Android.Graphics.Bitmap bitmap)
+        {
+            return bitmap == null ? null : new Image(null, bitmap.Width, bitmap.Height);
+        }
+
         public Image Copy()
         {
             return new Image(data, Width, Height) { ImageName = ImageName };

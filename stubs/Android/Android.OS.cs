@@ -37,6 +37,7 @@ namespace Android.OS
         public static string Model => System.Environment.MachineName;
         public static string Product => System.Runtime.InteropServices.RuntimeInformation.OSDescription;
         public static string CpuAbi => System.Runtime.InteropServices.RuntimeInformation.ProcessArchitecture.ToString().ToLowerInvariant();
+        public static string CpuAbi2 => string.Empty;
         public static IList<string> SupportedAbis => new[] { CpuAbi };
 
         public static class VERSION

@@ -5,6 +5,23 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class AnalyticsDataSourceEventItem
     {
+        public AnalyticsDataSourceEventItem()
+        {
+        }
+
+        /// <summary>
+        /// Keeps the event until it is sent: its kind, its entry count, and the details that SQL
+        /// Server and DPS data sources report.
+        /// </summary>
+        public AnalyticsDataSourceEventItem(Daldevel.Analytics.EventInfos.DataSource.DataSourceEventInfo dataSourceEvent)
+        {
+            Type = dataSourceEvent.Type ?? string.Empty;
+            NumberOfConnections = dataSourceEvent.NumberOfConnections;
+            LoginMode = dataSourceEvent.SQLServer?.LoginMode ?? string.Empty;
+            IsAzure = dataSourceEvent.SQLServer?.IsAzure ?? false;
+            NumberOfRepositories = dataSourceEvent.SQLServer?.NumberOfRepositories ?? dataSourceEvent.DPS?.NumberOfRepositories ?? 0;
+        }
+
         [System.ComponentModel.DefaultValue(false)]
         public bool IsAzure { get; set; }
 

@@ -61,5 +61,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             return Daldevel.RemoteDesktopManager.Kernel.TemplateService.SelectHostConnectorTemplate(hostConnectorTypeIds, exactMatchOnly);
         }
+
+        internal static void AddTemplate(Connection template) => Kernel.TemplateService.AddTemplate(template);
+
+        internal static Connection CreateConnectionFromTemplate(String templateID, Boolean refreshConnector = true) => Kernel.TemplateService.CreateFromTemplate(templateID, refreshConnector);
+
+        internal static void InitializeTemplateInstance(Connection connection, Boolean newID) => Kernel.TemplateService.InitializeTemplateInstance(connection, newID);
+
+        internal static void RekeyMyPersonnalFiles(byte[] oldKey, byte[] newKey) => Kernel.TemplateService.RekeyMyPersonnalFiles(oldKey, newKey);
+
+        internal static void SaveMyPersonalCredentialTypeTemplate(Connection connection) => Kernel.TemplateService.SaveMyPersonalCredentialTypeTemplate(connection);
+
+        internal static Connection SelectAddEntryTemplate(Boolean sharedOnly) => Kernel.TemplateService.SelectAddEntryTemplate(sharedOnly);
     }
 }

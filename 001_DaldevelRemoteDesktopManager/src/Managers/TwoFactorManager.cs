@@ -28,4 +28,14 @@ internal static class TwoFactorManager
         // Server mode takes no data source; only the two-factor info is checked.
         return Daldevel.RemoteDesktopManager.Kernel.TwoFactorService.ValidateServerMode(twoFactorInfo);
     }
+
+    /// <summary>
+    /// The application-mode second factors, as the lock checks them when the application is
+    /// unlocked.
+    /// </summary>
+    public static DuoTwoFactorDescriptor Duo => PolyTwoFactorAuthentication.DuoTwoFactorDescriptor;
+
+    public static GoogleAuthenticatorTwoFactorDescriptor GoogleAuthenticator => PolyTwoFactorAuthentication.google_authenticator_two_factor_descriptor_property;
+
+    public static YubikeyTwoFactorDescriptor Yubikey => PolyTwoFactorAuthentication.YubikeyTwoFactorDescriptor;
 }

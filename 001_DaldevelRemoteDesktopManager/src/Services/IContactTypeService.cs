@@ -8,6 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     /// </summary>
     public interface IContactTypeService : IBaseConnectionTypeService<ContactConnectionType, ContactTypeDescriptor>
     {
+        new ContactTypeDescriptor[] Descriptors { get; }
         string GetTypeID(ContactConnectionType connectionType, string connectionSubType);
     }
 }

@@ -5,5 +5,6 @@ namespace Daldevel.RemoteDesktopManager.Services
     /// </summary>
     public interface ILucidService : IService
     {
+        Daldevel.IdentityModel.IDaldevelAuthenticationBrowser GetLucidAuthenticationWindow();
     }
 }

@@ -9,6 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     /// </summary>
     public interface ISyncTypeService : IBaseConnectionTypeService<SyncConnectionType, SyncTypeDescriptor>
     {
+        new SyncTypeDescriptor[] Descriptors { get; }
         string GetTypeID(SyncConnectionType connectionType, string connectionSubType);
         Connection[] SyncConnections { get; }
     }

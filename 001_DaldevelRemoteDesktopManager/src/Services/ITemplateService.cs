@@ -12,6 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         bool IsLocalTemplateSupported { get; }
         IEnumerable<Connection> LocalTemplates { get; }
 
+        void AddTemplate(Connection template);
         void ApplySpecificSettingsToTemplate(Connection template, Connection from, bool applyToLocalVPNApplication = true, bool applyToLocalProxyApplication = true, bool applyToGateway = true, bool applyToJump = true, bool applyToCredentials = true, bool applyToTunnel = true, bool applyOnlyToLocalTemplate = false, bool applyToMacAddresses = true, bool overwriteAlreadyChanged = false);
         Connection CreateDefaultTypeTemplate(ConnectionType type, string fileKey, bool forGroup, string forGalleryFileKey);
         Connection CreateDefaultTypeTemplate(GroupConnectionType type, string fileKey, bool forGroup, string forGalleryFileKey);
@@ -21,6 +22,10 @@ namespace Daldevel.RemoteDesktopManager.Services
         Connection CreateMyPersonalPrivateKey(bool isDocument = false);
         Connection CreateMyPrivilegedAccount(bool isDocument = false);
         Connection FindTemplate(string templateID);
+        void InitializeTemplateInstance(Connection connection, bool newID);
+        void RekeyMyPersonnalFiles(byte[] oldKey, byte[] newKey);
+        void SaveMyPersonalCredentialTypeTemplate(Connection connection);
+        Connection SelectAddEntryTemplate(bool sharedOnly);
         Connection FindTemplateByName(string name);
         CredentialMyPersonalCredentialResolver ResolveMyDefaultCredentials();
         CredentialMyPrivilegedAccountResolver ResolveMyPrivilegedAccount();

@@ -18,7 +18,7 @@ namespace Daldevel.Utils.Android
         /// <summary>
         /// Shows the toast on the UI thread, over the current activity or the application.
         /// </summary>
-        public static void ShowToast(Context context, string text, ToastLength length)
+        public static void ShowToast(this Context context, string text, ToastLength length)
         {
             ApplicationUtils.RunOnUIThreadNoActivity(() => Toast.MakeText(context ?? global::Android.App.Application.Context, text, length).Show());
         }

@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static void Initialize()
         {
-            EventInfosGlobalSettings.ApplicationEventInfo = new ApplicationEventInfo(ApplicationType.Android, ApplicationUtils.VersionName, string.Empty);
+            EventInfosGlobalSettings.ApplicationEventInfo = new ApplicationEventInfo(Daldevel.Analytics.EventInfos.ApplicationType.Android, ApplicationUtils.VersionName, string.Empty);
             // The Guid constructor throws FormatException if the stored install ID is not in a
             // Guid format.
             EventInfosGlobalSettings.InstallID = new Guid(ApplicationUtils.ApplicationInstallUniqueID);

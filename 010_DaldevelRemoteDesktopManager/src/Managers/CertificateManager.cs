@@ -14,6 +14,7 @@ using Services.Android;
 // ReSharper disable once CheckNamespace
 namespace Daldevel.RemoteDesktopManager.Managers;
 using static Daldevel.RemoteDesktopManager.Kernel;
+using global::RemoteDesktopManager.Business.Shared.Managers;
 
 public static class CertificateManager
 {

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using RemoteDesktopManager.Business.Shared.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
@@ -215,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (CustomImageDescriptors[imageName] is IConnectionTypeDescriptor connectionTypeDescriptor)
                 {
-                    return connectionTypeDescriptor.DefaultLargeImage;
+                    return (Image)connectionTypeDescriptor.DefaultLargeImage;
                 }
             }
 
@@ -239,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (CustomImageDescriptors[imageName] is IConnectionTypeDescriptor connectionTypeDescriptor)
                 {
-                    return connectionTypeDescriptor.DefaultSmallImage;
+                    return (Image)connectionTypeDescriptor.DefaultSmallImage;
                 }
             }
 

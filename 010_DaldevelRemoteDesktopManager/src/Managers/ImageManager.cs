@@ -298,14 +298,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			var descriptor = ContactTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.ContactDefaultLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.ContactDefaultLarge);
 		}
 
 		public static Image GetDefaultLargeImage(DataEntryConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = DataEntryConnectionTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.DataEntryAccountLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.DataEntryAccountLarge);
 		}
 
 		public static Image GetDefaultLargeImage(Daldevel.RemoteDesktopManager.ConnectionType connectionType, String connectionSubType)
@@ -339,14 +339,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return ImageResources.DashboardSessionLarge;
 			}
 			
-			return descriptor.GetLargeImage(connectionSubType);
+			return (Image)descriptor.GetLargeImage(connectionSubType);
 		}
 
 		public static Image GetDefaultLargeImage(SessionToolConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = SessionToolTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.MacroScriptSessionToolLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.MacroScriptSessionToolLarge);
 		}
 		
 		public static Image GetDefaultLargeImage(ApplicationToolConnectionType connectionType, String connectionSubType)
@@ -372,42 +372,42 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			var descriptor = DataEntryConnectionTypeManager.Find(dataEntryConnection.ConnectionTypes[0].DataEntryConnectionType, dataEntryConnection.ConnectionTypes[0].SubConnectionType);
 
-			return descriptor != null ? descriptor.DefaultLargeImage : ImageResources.DataEntryAccountLarge;
+			return (Image)(descriptor != null ? descriptor.DefaultLargeImage : ImageResources.DataEntryAccountLarge);
 		}
 
 		public static Image GetDefaultLargeImage(CredentialResolverConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = CredentialTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.CredentialDefaultLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.CredentialDefaultLarge);
 		}
 
 		public static Image GetDefaultLargeImage(DocumentConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = DocumentTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.DocumentDefaultLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.DocumentDefaultLarge);
 		}
 
 		public static Image GetDefaultLargeImage(GroupConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = GroupConnectionTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? GroupLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? GroupLarge);
 		}
 
 		public static Image GetDefaultLargeImage(SyncConnectionType connectionType, String connectionSubType, bool checkHdpi = true)
 		{
 			var descriptor = SyncTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.SyncSyncLarge;
+			return (Image)(descriptor?.GetLargeImage(connectionSubType) ?? ImageResources.SyncSyncLarge);
 		}
 		
 		public static Image GetDefaultLargeImage(VPNApplication connectionType, string connectionSubType)
 		{
 			var descriptor = Kernel.VPNService.Find(connectionType, connectionSubType);
 
-            return descriptor?.DefaultLargeImage ?? ImageResources.VPNCustomLarge;
+            return (Image)(descriptor?.DefaultLargeImage ?? ImageResources.VPNCustomLarge);
 		}
 		
 		//////////////////////////////////////
@@ -417,42 +417,42 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			var descriptor = Kernel.VPNService.Find(connectionType, connectionSubType);
 
-            return descriptor?.DefaultSmallImage ?? ImageResources.VPNCustomSmall;
+            return (Image)(descriptor?.DefaultSmallImage ?? ImageResources.VPNCustomSmall);
 		}
 
 		public static Image GetDefaultSmallImage(ContactConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = ContactTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.ContactDefaultSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.ContactDefaultSmall);
 		}
 
 		public static Image GetDefaultSmallImage(DocumentConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = DocumentTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.DocumentDefaultSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.DocumentDefaultSmall);
 		}
 
 		public static Image GetDefaultSmallImage(GroupConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = GroupConnectionTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? GroupSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? GroupSmall);
 		}
 
 		public static Image GetDefaultSmallImage(SyncConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = SyncTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.SyncSyncSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.SyncSyncSmall);
 		}
 
 		public static Image GetDefaultSmallImage(DataEntryConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = DataEntryConnectionTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.DataEntryAccountSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.DataEntryAccountSmall);
 		}
 
 		public static Image GetDefaultSmallImage(Daldevel.RemoteDesktopManager.Business.DataEntryConnection dataEntryConnection)
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             var descriptor = DataEntryConnectionTypeManager.Find(dataEntryConnection.ConnectionTypes[0].DataEntryConnectionType, dataEntryConnection.ConnectionTypes[0].SubConnectionType);
 
-			return descriptor != null ? descriptor.DefaultSmallImage : ImageResources.DataEntryAccountSmall;
+			return (Image)(descriptor != null ? descriptor.DefaultSmallImage : ImageResources.DataEntryAccountSmall);
 		}
 
 		public static Image GetDefaultSmallImage(Daldevel.RemoteDesktopManager.ConnectionType connectionType, String connectionSubType)
@@ -503,14 +503,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return ImageResources.DashboardSessionSmall;
 			}
 		
-			return descriptor.GetSmallImage(connectionSubType);
+			return (Image)descriptor.GetSmallImage(connectionSubType);
 		}
 
 		public static Image GetDefaultSmallImage(SessionToolConnectionType connectionType, String connectionSubType)
 		{
 			var descriptor = SessionToolTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.MacroScriptSessionToolSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.MacroScriptSessionToolSmall);
 		}
 
 		public static Image GetDefaultSmallImage(ApplicationToolConnectionType connectionType, String connectionSubType)
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			var descriptor = CredentialTypeManager.Find(connectionType, connectionSubType);
 
-			return descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.CredentialDefaultSmall;
+			return (Image)(descriptor?.GetSmallImage(connectionSubType) ?? ImageResources.CredentialDefaultSmall);
 		}
 
 		public static String GetDefaultSvgName(VPNApplication connectionType, String connectionSubType)
@@ -1205,21 +1205,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// prefix so their enum names cannot clash. Subtype keys add "_" and the subtype,
 				// e.g. "SessionTool_X_Y".
 				var key = descriptor.ConnectionType.ToString();
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
 			foreach (var descriptor in SessionToolTypeManager.Descriptors)
 			{
 				var key = string.Concat(SessionToolPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
 			foreach (var descriptor in CredentialTypeManager.Descriptors)
 			{
 				var key = string.Concat(CredentialResolverPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
@@ -1235,41 +1235,41 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					key = string.Concat(key, "_", descriptor.ApplicationSubType);
 				}
 
-				AddImage(descriptor.DefaultSmallImage, descriptor.DefaultLargeImage, key, true);
+				AddImage((Image)descriptor.DefaultSmallImage, (Image)descriptor.DefaultLargeImage, key, true);
 			}
 
 			foreach (var descriptor in DataEntryConnectionTypeManager.Descriptors)
 			{
 				var key = string.Concat(DataEntryPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
 			foreach (var descriptor in GroupConnectionTypeManager.Descriptors)
 			{
 				var key = string.Concat(GroupPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
 			foreach (var descriptor in SyncTypeManager.Descriptors)
 			{
 				var key = string.Concat(SyncPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
 			foreach (var descriptor in DocumentTypeManager.Descriptors)
 			{
 				var key = string.Concat(DocumentPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
 			foreach (var descriptor in ContactTypeManager.Descriptors)
 			{
 				var key = string.Concat(ContactPrefix, descriptor.ConnectionType.ToString());
-				AddImage(descriptor.GetSmallImage(null), descriptor.GetLargeImage(null), key, true);
+				AddImage((Image)descriptor.GetSmallImage(null), (Image)descriptor.GetLargeImage(null), key, true);
 				AddSubTypeImages(key, descriptor, descriptor.ConnectionSubTypeValues);
 			}
 
@@ -1583,7 +1583,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			foreach (var subType in subTypes)
 			{
 				var key = string.Concat(prefix, "_", subType);
-				AddImage(descriptor.GetSmallImage(subType), descriptor.GetLargeImage(subType), key, true);
+				AddImage((Image)descriptor.GetSmallImage(subType), (Image)descriptor.GetLargeImage(subType), key, true);
 			}
 		}
 

@@ -3,7 +3,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     using System;
     using Business;
     using Daldevel.RemoteDesktopManager.Business.DataSources;
-    using Managers;
+    using Daldevel.RemoteDesktopManager.Managers;
     /// <summary>
     /// Facade over the static DataSourceManager so callers can go through the container instead of
     /// the static class.

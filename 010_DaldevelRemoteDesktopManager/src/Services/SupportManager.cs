@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             // The result depends only on the edition; the item type and application descriptor do
             // not affect it.
-            if(RegistrationService.IsEnterpriseEdition)
+            if(Kernel.RegistrationService.IsEnterpriseEdition)
             {
                 return true;
             }
@@ -209,10 +209,10 @@ namespace Daldevel.RemoteDesktopManager.Services
                 // ConnectionTypeService, so that registry must be populated before this table is
                 // first read.
                 s_addonCustomSupports.Add(
-                    ((AddOnConnectionTypeDescriptor)ConnectionTypeService.Descriptors.FirstOrDefault(be => be is AddOnConnectionTypeDescriptor && (be as AddOnConnectionTypeDescriptor).SessionAddOn is AmmyyAdminAddOn)).SessionAddOn.AddOnID.ToString(),
+                    ((AddOnConnectionTypeDescriptor)Kernel.ConnectionTypeService.Descriptors.FirstOrDefault(be => be is AddOnConnectionTypeDescriptor && (be as AddOnConnectionTypeDescriptor).SessionAddOn is AmmyyAdminAddOn)).SessionAddOn.AddOnID.ToString(),
                     CustomSupport.FreeSupport);
                 s_addonCustomSupports.Add(
-                    ((AddOnConnectionTypeDescriptor)ConnectionTypeService.Descriptors.FirstOrDefault(be => be is AddOnConnectionTypeDescriptor && (be as AddOnConnectionTypeDescriptor).SessionAddOn is AnyDeskAddOn)).SessionAddOn.AddOnID.ToString(),
+                    ((AddOnConnectionTypeDescriptor)Kernel.ConnectionTypeService.Descriptors.FirstOrDefault(be => be is AddOnConnectionTypeDescriptor && (be as AddOnConnectionTypeDescriptor).SessionAddOn is AnyDeskAddOn)).SessionAddOn.AddOnID.ToString(),
                     CustomSupport.FreeSupport);
             }
         }

@@ -44,6 +44,75 @@ namespace Daldevel.RemoteDesktopManager.Services
             return connection;
         }
 
+        /// <summary>
+        /// A template that was read or saved joins the templates of its place: the option file's
+        /// for a local template, the data source's for a shared one.
+        /// </summary>
+        public void AddTemplate(Connection template)
+        {
+            var templates = template.LocalTemplate ? OptionManager.Options.Templates : (IList<Connection>)EngineCurrencyManager.DataSourceEngine.Templates;
+
+            if (!templates.Any(t => t.ID == template.ID))
+                templates.Add(template);
+        }
+
+        /// <summary>
+        /// The template to create a new entry from when no kind is given: the only local template,
+        /// else the one the user picks among them; null when there is none or none is picked.
+        /// </summary>
+        public Connection SelectAddEntryTemplate(bool sharedOnly)
+        {
+            var templates = (sharedOnly ? EngineCurrencyManager.DataSourceEngine.Templates : AllTemplates).ToArray();
+
+            if (templates.Length == 0)
+                return null;
+
+            var template = templates.Length == 1 ? templates[0] : Kernel.UIService.SelectConnectionsWithCheckBox(templates)?.FirstOrDefault();
+
+            return template == null ? null : CreateFromTemplate(template.ID.ToString());
+        }
+
+        /// <summary>
+        /// A new entry made from a template is no template itself; with newID it gets an ID of its
+        /// own, so that saving it adds an entry instead of replacing the template.
+        /// </summary>
+        public void InitializeTemplateInstance(Connection connection, bool newID)
+        {
+            connection.SharedTemplate = false;
+            connection.LocalTemplate = false;
+
+            if (newID)
+                connection.ID = Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// The personal credential files are encrypted under the user's key; none is kept here (see
+        /// CreateMyPersonalCredentials), so there is nothing to encrypt again.
+        /// </summary>
+        public void RekeyMyPersonnalFiles(byte[] oldKey, byte[] newKey)
+        {
+        }
+
+        /// <summary>
+        /// Keeps the entry as the template of the user's personal credentials: a local template
+        /// named after them, replacing the one kept before.
+        /// </summary>
+        public void SaveMyPersonalCredentialTypeTemplate(Connection connection)
+        {
+            var template = connection.Clone(true);
+            template.LocalTemplate = true;
+            template.SharedTemplate = false;
+            template.Name = Properties.UIResources.lblUseMyPersonalCredentials;
+
+            var templates = OptionManager.Options.Templates;
+            var existing = templates.FirstOrDefault(t => t.Name == template.Name);
+            if (existing != null)
+                templates.Remove(existing);
+
+            templates.Add(template);
+            OptionManager.SaveOptions(false);
+        }
+
         public Connection CreateGroupTemplateFromID(string templateID)
         {
             return CreateFromTemplate(templateID);

@@ -6,6 +6,7 @@ using Daldevel.Crypto;
 using Daldevel.RemoteDesktopManager.Helpers;
 using Daldevel.RemoteDesktopManager.Managers;
 using Encoding = System.Text.Encoding;
+using RemoteDesktopManager.Business.Shared.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {

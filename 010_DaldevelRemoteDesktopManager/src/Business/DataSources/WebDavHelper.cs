@@ -11,6 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     using Android.Runtime;
     using Daldevel.Protocols;
     using Daldevel.RemoteDesktopManager.Managers;
+    using Daldevel.Utils;
     using Daldevel.Utils.Android;
     using Resources = Daldevel.RemoteDesktopManager.Properties.MsgResources;
 

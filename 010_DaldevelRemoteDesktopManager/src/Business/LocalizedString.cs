@@ -1,0 +1,10 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    /// <summary>
+    /// Texts of the file explorer's log lines.
+    /// </summary>
+    public static class LocalizedString
+    {
+        public static string CannotAccessFolder => "Cannot access folder";
+    }
+}
