@@ -135,6 +135,7 @@ namespace Daldevel.RemoteDesktopManager
 		CyberArkDashboard,
 		BRAROVANPamDashboard,
 		Open,
+
 		APPROVAL,
 		EXTCMD,
 		FREE_WIRELESS,
@@ -232,6 +233,6 @@ namespace Daldevel.RemoteDesktopManager
 		SessionGroup = Group,
 		Cmd = CommandLine,
 		Vault = Repository,
-		MicrosoftRemoteDesktop = RDPConfigured,
+		MicrosoftRemoteDesktop = RDPConfigured
 	}
 }

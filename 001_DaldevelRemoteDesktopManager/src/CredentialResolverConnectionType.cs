@@ -64,6 +64,7 @@ namespace Daldevel.RemoteDesktopManager
 		AzureServicePrincipal,
 		Centrify,
 		BrarovanPamServerList,
+
 		Host,
 		Password,
 		PrivateSearchString,

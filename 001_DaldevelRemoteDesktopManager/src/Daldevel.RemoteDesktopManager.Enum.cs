@@ -1023,6 +1023,7 @@ namespace Daldevel.RemoteDesktopManager
         /// Used when exporting the whole datasource
         /// </summary>
         Export,
+
         Full,
         // Names the callers use for the members above, and the members they add.
         Undefined = Default,

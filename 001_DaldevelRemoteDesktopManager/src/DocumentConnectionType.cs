@@ -25,6 +25,7 @@ namespace Daldevel.RemoteDesktopManager
 		HtmlEditor = 17,
 		DataSourceConfiguration = 18,
 		TextPlain = 19,
+
 		KeePass,
 		OnePassword,
 		CSV,

@@ -9,6 +9,7 @@ namespace Daldevel.RemoteDesktopManager
 		EmbeddedInConnection = 1,
 		EmbeddedInAttachment = 2,
 		Url = 3,
+
 		File,
 		AttachmentNotCached,
 		EmbeddedDataWithConfigurationFile,

@@ -1321,6 +1321,7 @@ namespace Daldevel.RemoteDesktopManager
 		Inventory,
 		Handbook,
 		Recording,
+
 		DocumentType,
 		// Names the callers use for the members above, and the members they add.
 		NotAttached = Default

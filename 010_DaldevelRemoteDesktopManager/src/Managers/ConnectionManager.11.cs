@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static void InsertDefaultDisplayModeForRDPConnection(Connection connection)
         {
-            if (connection.ConnectionType != ConnectionType.RDPConfigured)
+            if (connection.ConnectionType != ConnectionType.RDP)
                 return;
 
             // Automatic is the default, so nothing is copied and the entry keeps its own display

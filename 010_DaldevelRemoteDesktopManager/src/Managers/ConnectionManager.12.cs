@@ -39,9 +39,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!new[]
                 {
                     ConnectionType.RDPConfigured,
-                    ConnectionType.SSHShell,
-                    ConnectionType.Ftp,
-                    ConnectionType.Sftp,
+                    ConnectionType.Terminal,
+                    ConnectionType.FTP,
+                    ConnectionType.SFTP,
                     ConnectionType.WebBrowser,
                     ConnectionType.WebBrowser,
                     ConnectionType.VNC
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionType.RDPConfigured:
                     connection.RDP.PreconnectionBlob = gatewayTokenInformation.Token;
                     break;
-                case ConnectionType.SSHShell:
+                case ConnectionType.Terminal:
                     connection.Terminal.PreConnectionBlob = gatewayTokenInformation.Token;
                     break;
                 default:
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!new[]
                 {
                     ConnectionType.RDPConfigured,
-                    ConnectionType.SSHShell
+                    ConnectionType.Terminal
                 }.Contains(connection.ConnectionType))
             {
                 return;
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The gateway is switched to detect mode only when it answered the ping; an
             // unreachable gateway leaves the RDP settings unchanged.
             connection.RDP.GatewayProfileUsageMethod = RDPGatewayProfileUsageMethod.Explicit;
-            connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.ProxyModeDetect;
+            connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Detect;
             
         }
 

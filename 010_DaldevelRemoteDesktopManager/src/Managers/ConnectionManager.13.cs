@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // For SSH password lists each entry's user is reformatted with its own domain; the
             // connection's email and UPN are not used. Entries with an empty user are skipped, and
             // a null list changes nothing.
-            if (connection.ConnectionType == ConnectionType.SSHShell && connection.Credentials != null && connection.Credentials.CredentialType == CredentialConnectionType.PasswordList)
+            if (connection.ConnectionType == ConnectionType.SSH && connection.Credentials != null && connection.Credentials.CredentialType == CredentialConnectionType.PasswordList)
             {
                 if (connection.Credentials.PasswordList == null)
                 {

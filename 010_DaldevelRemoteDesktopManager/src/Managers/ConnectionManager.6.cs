@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (applyCredentials)
             {
-                CredentialTypeManager.PrepareCredentials(connection, connection.CredentialConnectionID, CredentialRepositoryDestination.Session, null, credentialResolveMode, null, openConnectionParameters);
+                CredentialTypeManager.PrepareCredentials(connection, connection.CredentialConnectionID, CredentialRepositoryDestination.Default, null, credentialResolveMode, null, openConnectionParameters);
 
                 // ForcePoint and PulseSecure skip VPN credential resolution; every other VPN
                 // application resolves its credentials into the VPN destination.
@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         }
                 }
 
-                CredentialTypeManager.PrepareCredentials(connection, connection.RDP.GatewayCredentialConnectionID, CredentialRepositoryDestination.RDGateway, connection.RDP.GatewayPrivateVaultSearchString);
+                CredentialTypeManager.PrepareCredentials(connection, connection.RDP.GatewayCredentialConnectionID, CredentialRepositoryDestination.RDPGateway, connection.RDP.GatewayPrivateVaultSearchString);
 
                 CredentialTypeManager.PrepareCredentials(connection, connection.DataEntry.CredentialConnectionID, CredentialRepositoryDestination.CyberArk, connection.DataEntry.PrivateVaultSearchString);
                 CredentialTypeManager.PrepareCredentials(connection, connection.DataEntry.SendKeyCredentialConnectionID, CredentialRepositoryDestination.DataEntrySendKey);
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // persist flags forced to true.
             Array.ForEach(engine.ConnectionsCache.Where(x => x.ConnectionType != ConnectionType.Group).ToArray(), (connection) =>
             {
-                if (connection.ConnectionType == ConnectionType.SSHShell)
+                if (connection.ConnectionType == ConnectionType.Terminal)
                 {
                     connection.RDP.TerminalPersistConnection = true;
                 }

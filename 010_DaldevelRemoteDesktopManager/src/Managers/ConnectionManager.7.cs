@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // Variables in the search string are expanded against this entry
                             // before searching by name.
                             text = VariableManager.ReplaceVariables(text, connection, 0, true);
-                            PrivateSearchStringResult privateSearchStringResult = PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential, CredentialResolverConnectionType.Default);
+                            PrivateSearchStringResult privateSearchStringResult = PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential, CredentialResolverConnectionType.Undefined);
                             otpCredential = EngineCurrencyManager.PrivateVaultEngine.FindConnection((privateSearchStringResult != null) ? privateSearchStringResult.GetConnectionID(false) : null);
                         }
                         // Reached also when the search string is empty; the prompt then shows the

@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (string.IsNullOrEmpty(fileName))
             {
-                return DocumentConnectionType.Default;
+                return DocumentConnectionType.None;
             }
 
             // Ordinal, case-sensitive suffix tests: "FILE.PDF" gives None.
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return DocumentConnectionType.RichText;
             }
 
-            return DocumentConnectionType.Default;
+            return DocumentConnectionType.None;
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static string GetTypeID(DocumentConnectionType connectionType, string connectionSubType)
         {
             // None is labelled explicitly so it cannot be confused with a bare type name.
-            if (connectionType == DocumentConnectionType.Default)
+            if (connectionType == DocumentConnectionType.None)
             {
                 return "Type=" + connectionType.ToString();
             }

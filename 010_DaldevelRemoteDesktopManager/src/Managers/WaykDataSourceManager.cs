@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (!Exists(dataSourceID, connection))
             {
-                if (connection.ConnectionType != ConnectionType.Credential)
+                if (connection.ConnectionType != ConnectionType.Credentials)
                 {
                     message = MsgResources.TheWaykDenDataSourceDoesNotSupportThatOperationOnThisConnectionType;
                     return false;
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case ConnectionType.Wayk:
                     conn = ((Connection)akl).Wayk;
                     break;
-                case ConnectionType.Credential:
+                case ConnectionType.Credentials:
                     conn = ((Connection)akl).Credentials;
                     break;
                 case ConnectionType.Group:

@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
         {
             if (string.IsNullOrEmpty(connection.Credentials.SecretServerSecretId) == false)
             {
-                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.ByName;
+                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.SecretId;
                 connection.Credentials.SecretServerFilter = string.Empty;
             }
             else if (!string.IsNullOrEmpty(connection.Credentials.SecretServerFilter))
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             }
             else
             {
-                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.Default;
+                connection.Credentials.SecretServerCredentialMethod = SecretServerCredentialMethod.None;
                 connection.Credentials.SecretServerSecretId = string.Empty;
                 connection.Credentials.SecretServerTemplate = string.Empty;
                 connection.Credentials.SecretServerName = string.Empty;
