@@ -390,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 var ret = this.Client.DeleteConnection(connection?.ID.ToString());
                 if (ret != null)
                 {
-                    return ret.Result == ActionResult.Success;
+                    return ret.Result == SaveResult.Success;
                 }
 
                 return false;

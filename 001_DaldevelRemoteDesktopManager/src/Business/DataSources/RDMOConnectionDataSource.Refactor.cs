@@ -24,7 +24,7 @@ public partial class RDMOConnectionDataSource
                 return null;
             }
 
-            if (ret.Result != ActionResult.Success)
+            if (ret.Result != SaveResult.Success)
             {
                 ManagerFactory.ResultManager.AnalyzeResult(ret.Result, ret.ErrorMessage);
             }

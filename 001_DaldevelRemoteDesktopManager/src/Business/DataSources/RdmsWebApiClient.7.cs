@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Only a Success result yields the server info; any other result, or a null
                 // response, returns null, so callers cannot tell a failed call from a missing
                 // payload.
-                if (response?.Result == ActionResult.Success)
+                if (response?.Result == SaveResult.Success)
                 {
                     return response.Data;
                 }
