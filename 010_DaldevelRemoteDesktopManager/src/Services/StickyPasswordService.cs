@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ServiceName
         {
-            get { return Resources.Resource.ServiceMediator_StickyPassword; }
+            get { return global::Resources.Resource.ServiceMediator_StickyPassword; }
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ServiceName
         {
-            get { return Resources.Resource.ServiceMediator_SyncTypeService; }
+            get { return global::Resources.Resource.ServiceMediator_SyncTypeService; }
         }
 
         #endregion

@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             // Case-insensitive comparison under the current culture against a resource string, so
             // the match depends on that resource value.
-            get { return Android.OS.Build.Brand.Equals(Resources.Resource.SystemService_AmazonKindleFire, System.StringComparison.CurrentCultureIgnoreCase); }
+            get { return Android.OS.Build.Brand.Equals(global::Resources.Resource.SystemService_AmazonKindleFire, System.StringComparison.CurrentCultureIgnoreCase); }
         }
 
         public bool IsDevelopmentComputer
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool IsTerminalFullScreenSupported
         {
-            get { return Android.OS.Build.Brand.Equals(Resources.Resource.SystemService_AmazonKindleFire, System.StringComparison.CurrentCultureIgnoreCase); }
+            get { return Android.OS.Build.Brand.Equals(global::Resources.Resource.SystemService_AmazonKindleFire, System.StringComparison.CurrentCultureIgnoreCase); }
         }
 
         public bool IsThreeFingerTouchSupported
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             // The format resource must take five placeholders: brand, model, release, SDK string
             // and SDK integer.
-            get { return string.Format(Resources.Resource.SystemService_OSInfo, Android.OS.Build.Brand, Android.OS.Build.Model, Android.OS.Build.VERSION.Release, Android.OS.Build.VERSION.Sdk, Android.OS.Build.VERSION.SdkInt); }
+            get { return string.Format(global::Resources.Resource.SystemService_OSInfo, Android.OS.Build.Brand, Android.OS.Build.Model, Android.OS.Build.VERSION.Release, Android.OS.Build.VERSION.Sdk, Android.OS.Build.VERSION.SdkInt); }
 
         }
 
@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ServiceName
         {
-            get { return Resources.Resource.ServiceMediator_SystemService; }
+            get { return global::Resources.Resource.ServiceMediator_SystemService; }
         }
 
         #endregion

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ServiceName
         {
-            get { return Resources.Resource.ServiceMediator_SystemService; }
+            get { return global::Resources.Resource.ServiceMediator_SystemService; }
         }
 
         #endregion
