@@ -1,6 +1,7 @@
-// Stands in for the PassMan password server: its token endpoint (form user name and password) and
-// its API (credentials, credential groups, the user's password, client configurations). What the
-// client sends is kept in memory as JSON and given back on the later reads.
+// Stands in for the PassMan password server: its token endpoint (form user name and password, and
+// the one-time code of users who must give one) and its API (credentials, credential groups, the
+// user's password, client configurations). What the client sends is kept in memory as JSON and
+// given back on the later reads.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +14,7 @@ namespace StandInServers
     {
         private readonly Dictionary<string, string> users = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> tokens = new HashSet<string>();
+        private readonly Dictionary<string, string> codes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<Guid, JsonObject> credentials = new Dictionary<Guid, JsonObject>();
         private readonly Dictionary<Guid, JsonObject> groups = new Dictionary<Guid, JsonObject>();
         private readonly Dictionary<Guid, string> passwords = new Dictionary<Guid, string>();
@@ -36,6 +38,15 @@ namespace StandInServers
             }
         }
 
+        /// <summary>The user must also give this one-time code (from an authenticator app) to sign in.</summary>
+        public void RequireOneTimeCode(string name, string code)
+        {
+            lock (this)
+            {
+                codes[name] = code;
+            }
+        }
+
         protected override void Handle(HttpListenerContext context, string body)
         {
             var path = context.Request.Url.AbsolutePath.TrimEnd('/');
@@ -46,6 +57,13 @@ namespace StandInServers
                 if (form["username"] == null || !users.TryGetValue(form["username"], out var password) || password != form["password"])
                 {
                     Reply(context, 400, "application/json", new JsonObject { ["error"] = "invalid_grant" }.ToJsonString());
+                    return;
+                }
+                if (codes.TryGetValue(form["username"], out var code) && context.Request.Headers["X-Pleasant-OTP"] != code)
+                {
+                    context.Response.AddHeader("X-Pleasant-OTP", "required");
+                    context.Response.AddHeader("X-Pleasant-OTP-Provider", "GoogleAuthenticator");
+                    Reply(context, 400, "application/json", new JsonObject { ["error"] = "invalid_grant", ["error_description"] = "The one-time code is missing or wrong" }.ToJsonString());
                     return;
                 }
                 var token = Guid.NewGuid().ToString("N");
