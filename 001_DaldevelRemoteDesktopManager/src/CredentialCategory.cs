@@ -6,6 +6,13 @@ namespace Daldevel.RemoteDesktopManager
 	public enum CredentialCategory
 	{
 		General = 0,
-		External = 1
+		External = 1,
+		// Names the descriptors use for the categories above.
+		Password = General,
+		PasswordManager = External,
+		PasswordProviders = External,
+		StaticCredential = General,
+		// Names the callers use for the members above, and the members they add.
+		Link = External,
 	}
 }

@@ -9,6 +9,12 @@ namespace Daldevel.RemoteDesktopManager
 		Resolve = 1,
 		ResolveSilently = 2,
 		Default,
-		AlwaysPrompt
+		AlwaysPrompt,
+		IsUsedMandatoryPromptlingIfItemSecured,
+		Optionnal,
+		Quick,
+		Template,
+		// Names the callers use for the members above, and the members they add.
+		OriginatingConnection = Resolve
 	}
 }

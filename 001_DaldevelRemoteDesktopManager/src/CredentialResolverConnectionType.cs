@@ -59,6 +59,20 @@ namespace Daldevel.RemoteDesktopManager
 		Keeper,
 		RSASecurID,
 		SecretServerRest,
-		DaldevelPasswordServerList
+		DaldevelPasswordServerList,
+		ApiKey,
+		AzureServicePrincipal,
+		Centrify,
+		BrarovanPamServerList,
+		Host,
+		Password,
+		PrivateSearchString,
+		TrustedModule,
+		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
+		Undefined = -1,
+		// Names the callers use for the members above.
+		Unknown = Undefined,
+		None = Default,
+		Shared = Default
 	}
 }

@@ -24,6 +24,17 @@ namespace Daldevel.RemoteDesktopManager
 		Html = 16,
 		HtmlEditor = 17,
 		DataSourceConfiguration = 18,
-		TextPlain = 19
+		TextPlain = 19,
+		KeePass,
+		OnePassword,
+		CSV,
+		Software,
+		AMAZON,
+		LARGE,
+		WEB,
+		// Names the callers use for the members above, and the members they add.
+		Notes = Text,
+		Web = Html,
+		None = Default
 	}
 }

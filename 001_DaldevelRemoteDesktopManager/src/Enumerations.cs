@@ -165,6 +165,7 @@ namespace Daldevel.RemoteDesktopManager
 		None = Hidden,
 		Windows = WindowsOnly,
 		Mac = MacOnly,
+		Container = Default,
 		UnixLinux = LinuxOnly
 	}
 
@@ -219,7 +220,9 @@ namespace Daldevel.RemoteDesktopManager
 		Information = 0,
 		Warning = 1,
 		Important = 2,
-		Critical = 3
+		Critical = 3,
+		// The name the notifications use for the member above.
+		Info = Information
 	}
 	public enum NotificationInfoType
 	{
@@ -244,7 +247,10 @@ namespace Daldevel.RemoteDesktopManager
 		SetToNew,
 		NoAction = None,
 		Create = Add,
-		Deleted = Delete
+		Deleted = Delete,
+		Added = Add,
+		Edited = Edit,
+		Created = Add,
 	}
 
 	public enum OfflineEngineType
@@ -274,6 +280,8 @@ namespace Daldevel.RemoteDesktopManager
 		// The same modes under the names the data sources and the offline manager use for them;
 		// Unknown is the "not known yet" of a data source's last known mode.
 		Unknown = -1,
+		// Names that the callers use and that none of the members above stands for.
+		DocumentSync = 8,
 		None = Disabled,
 		Never = Disabled,
 		Disable = Disabled,
@@ -296,12 +304,17 @@ namespace Daldevel.RemoteDesktopManager
 		StrictOffline = ReadOnly,
 		Offline = ReadOnly,
 		WriteOnlyOffline = ReadWrite,
-		WhenDSConnectionFailed = Cache
+		WhenDSConnectionFailed = Cache,
+		Forced = Cache,
+		SynchronizeOnline = ReadWrite,
 	}
 	public enum OfflineSecurity
 	{
 		Default = 0,
-		Enhanced
+		Enhanced,
+		// Names the callers use for the members above, and the members they add.
+		Machine = Default,
+		Password = Enhanced,
 	}
 	public enum OneDriveType
 	{
@@ -354,7 +367,34 @@ namespace Daldevel.RemoteDesktopManager
 		DoNothing,
 		OpenGroup,
 		TaskBarOrCurrentTab,
-		CurrentTab
+		CurrentTab,
+		AdminConsole,
+		AdvancedCustom,
+		Attach,
+		BrowserWeb,
+		ConnectAs,
+		DataEntryBrowserWeb,
+		DataEntryLaunchHost,
+		DataEntryLaunchUrlPortClosed,
+		DataEntryLaunchUrlPortOpen,
+		Docked,
+		ForceAlternateHost,
+		ForcePrompt,
+		ForcePromptEmbedded,
+		ForcePromptExternal,
+		NoUserSpecificSettings,
+		NoUserSpecificSettingsWithDefaultCredentials,
+		NoUserSpecificSettingsWithInheritedCredentials,
+		NoUserSpecificSettingsWithOtherCredentials,
+		OpenReadonly,
+		ExecuteOpen = View,
+		Drag = CopyPassword,
+		ExecuteOpenDisconnected = ViewDashboard,
+		ExecuteOpenAndEdit = Edit,
+		ShowEdit = ViewPassword,
+		// Names the connectors use for the members above.
+		ForceEmbedded = Embedded,
+		ForceExternal = External
 	}
 	public enum OpenedConnectionSource
 	{
@@ -376,7 +416,13 @@ namespace Daldevel.RemoteDesktopManager
 		User,
 		Local,
 		SearchMode,
-		All
+		All,
+		Connection,
+		// The name the credential resolvers use for the override that applies (user or local).
+		Credential = All,
+		Override = All,
+		// Names the callers use for the members above, and the members they add.
+		ApplyIfHaveSameID = All
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -671,7 +717,12 @@ namespace Daldevel.RemoteDesktopManager
 		DisabledUser,
 		UserNotFound,
 		LockedUser,
-		NotApprovedUser
+		NotApprovedUser,
+		// Names that the callers use and that none of the members above stands for.
+		DriveUnavailable,
+		ExpiredLicenseDisabled,
+		ExpiredLicenseReadonly,
+		PartiallyExpiredLicense
 	}
 	public enum RDMOMessageCategory
 	{
@@ -710,6 +761,8 @@ namespace Daldevel.RemoteDesktopManager
 		Success,
 		Canceled,
 		Expired,
+		// Names that the callers use and that none of the members above stands for.
+		ErrorInvalidData
 	}
 	public enum RDMOSaveResult
 	{
@@ -734,7 +787,12 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		Basic,
 		Pro,
-		Enterprise
+		Enterprise,
+		// Names that the callers use and that none of the members above stands for.
+		RDM,
+		RDM_Lone,
+		RDM_Team,
+		RDM_xPack
 	}
 	public enum RDMOUserType
 	{
@@ -748,6 +806,8 @@ namespace Daldevel.RemoteDesktopManager
 		Dynamic = 0,
 		High,
 		Medium,
+		// Names that the callers use and that none of the members above stands for.
+		Disabled
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPAudioCaptureRedirectionMode
@@ -795,6 +855,9 @@ namespace Daldevel.RemoteDesktopManager
 		Smartcard = 1,
 		AskMeLater = 4,
 		GatewayAccessToken = 5,
+		// Names that the callers use and that none of the members above stands for.
+		SameAsRDPSession,
+		RDGEmbedOneTimePasswordAuthentication
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -812,6 +875,12 @@ namespace Daldevel.RemoteDesktopManager
 		ProxyModeDetect = 2,
 		ProxyModeDefault = 3,
 		NoneDetect = 4,
+		// Names the callers use for the members above.
+		DoNotUse = ProxyModeNoneDirect,
+		Always = ModeDirect,
+		Use = ModeDirect,
+		Detect = ProxyModeDetect,
+		Default = ProxyModeDefault,
 	}
 
 	/// <summary>
@@ -857,6 +926,10 @@ namespace Daldevel.RemoteDesktopManager
 		FitToWindow,
 		Server,
 		None,
+		// Names that the callers use and that none of the members above stands for.
+		FullScreen,
+		Resize,
+		UseMulticon
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -883,6 +956,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Disabled = 0,
 		Default,
+		// Names that the callers use and that none of the members above stands for.
+		RDPVideoPlaybackModeHigh
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPType
@@ -1103,6 +1178,8 @@ namespace Daldevel.RemoteDesktopManager
 		None = 0,
 		Available = 1 << 0,
 		Execute = 1 << 1 | Available,
+		// Names that the callers use and that none of the members above stands for.
+		InvalidTypeOfConnection = 1 << 2
 	}
 	public enum QuickScriptType
 	{
@@ -1188,12 +1265,39 @@ namespace Daldevel.RemoteDesktopManager
 		OpenWithMacro,
 		ExportReport,
 		Select,
+		// Names the callers use for the members above, and the members they add.
+		ViewPassword,
+		Inventory,
+		OpenInPopup,
+		AccessRequestApprove,
+		AccessRequestReject,
+		ApprovePamCheckout,
+		DashboardCloseWarning,
+		DashboardHideWarning,
+		DashboardRefresh,
+		DashboardSave,
+		DashboardSortChange,
+		DisplayLicenses,
+		ForceCheckinPamCheckout,
+		PrivateVaultManage,
+		ReportsManage,
+		SettingsActivationManage,
+		TemporaryAccessRequestManage,
+		TodoManager,
+		TodoManagerOverdue,
+		WebBrowser,
+		None = Unknown,
+		Connect = Open,
 	}
 	public enum PrivateVaultConnectionType
 	{
 		Default = 0,
 		None,
 		OnlineDrive,
+		Ferret,
+		// Names the callers use for the members above, and the members they add.
+		Never = None,
+		PrivateVaultCurrent = Default
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1209,6 +1313,9 @@ namespace Daldevel.RemoteDesktopManager
 		Inventory,
 		Handbook,
 		Recording,
+		DocumentType,
+		// Names the callers use for the members above, and the members they add.
+		NotAttached = Default
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1273,6 +1380,29 @@ namespace Daldevel.RemoteDesktopManager
 		Profiler = Debug,
 		Security = Other,
 		NetworkOps = Remote,
+		// The levels the data sources and their web clients name.
+		CheckValue = Debug,
+		Client = Web,
+		Data = SQL,
+		DataSource = SQL,
+		Deeper = Debug,
+		FUNCTION_ENTRY_EXIT = Debug,
+		Four = Debug,
+		GUI_LEVEL = Controls,
+		Info = Debug,
+		IntelligentCache = Debug,
+		IntelligentDeletion = Debug,
+		Light = Debug,
+		LowLevelCommands = Debug,
+		Method = Debug,
+		Reflection = Debug,
+		SQLQuery = SQL,
+		SaveConnection = SQL,
+		Trace = Debug,
+		Default = Debug,
+		BusinessLogic = 1 << 7,
+		ConnectionManager = 1 << 8,
+		Property = 1 << 10
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

@@ -42,6 +42,8 @@ namespace Daldevel.Utils
 
         public static bool IsNullOrEmptyTrim(string value) => value == null || value.Trim().Length == 0;
 
+        public static bool IsNotNullOrEmpty(this string value) => !string.IsNullOrEmpty(value);
+
         public static bool AreCaseInsensitiveEquals(this string first, string second)
         {
             return string.Equals(first, second, StringComparison.OrdinalIgnoreCase);
@@ -109,7 +111,7 @@ namespace Daldevel.Utils
             return new string(chars);
         }
 
-        public static string RemoveQuotes(string value)
+        public static string RemoveQuotes(this string value)
         {
             if (string.IsNullOrEmpty(value))
             {
@@ -321,7 +323,7 @@ namespace Daldevel.Utils
         /// A hash that stays the same from one run to the next (FNV-1a over the UTF-16 code units),
         /// unlike string.GetHashCode.
         /// </summary>
-        public static int GetHashCode32(string value)
+        public static int GetHashCode32(this string value)
         {
             unchecked
             {

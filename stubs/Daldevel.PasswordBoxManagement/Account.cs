@@ -1,5 +1,5 @@
-// Stands in for the account model of the maker's password box client library
-// (Daldevel.PasswordBoxManagement), which is not available here: one stored login of the vault.
+// Stand-in for the maker's PasswordBox client library (Daldevel.PasswordBoxManagement): the
+// account of the vault, as the PasswordBox credential resolver reads it.
 namespace Daldevel.PasswordBoxManagement
 {
     public class Account

@@ -416,6 +416,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string PersonalCredentialConnectionID { get; set; }
 
+        /// <summary>The privileged access account the override checks credentials out of.</summary>
+        [DefaultValue("")]
+        public string PamCredentialId { get; set; }
+
+        [DefaultValue("")]
+        public string PamCredentialName { get; set; }
+
         [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean PinEmbeddedMode { get; set; }
 
@@ -719,16 +726,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         /// <summary>
         /// The embedded Credentials object is written only when CredentialConnectionID equals
-        /// ConnectionId.NewCredentialsID.
+        /// Connection.EmbeddedCredentialConnectionID.
         /// </summary>
         public bool ShouldSerializeCredentials()
         {            
-            return CredentialConnectionID == ConnectionId.NewCredentialsID;
+            return CredentialConnectionID == Connection.EmbeddedCredentialConnectionID;
         }
 
         public bool ShouldSerializeJump()
         {
-            return OverrideJump && Jump.JumpType != JumpType.None;
+            return OverrideJump && Jump.JumpType != JumpType.Default;
         }
 
         public bool ShouldSerializeRedirectedDrives()

@@ -9,7 +9,7 @@ using Daldevel.Resources.Language;
 using Daldevel.Utils;
 using System;
 using System.Linq;
-using Kernel = Daldevel.RemoteDesktopManager.Kernel;
+using static Daldevel.RemoteDesktopManager.Kernel;
 
 // ReSharper disable once CheckNamespace
 namespace Daldevel.RemoteDesktopManager.Business
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         public ConvertToCredentialEntryRefactoring()
         {
-            Name = RDMLanguage.Refactoring.ConvertCredentialEntry;
+            Name = "ConvertToCredentialEntry";
             SmallImage = ImageResources.RibbonConvertCredentialsSmall;
             LargeImage = ImageResources.RibbonConvertCredentialsLarge;
             Text = UIResources.mnuConvertToCredentialEntry;

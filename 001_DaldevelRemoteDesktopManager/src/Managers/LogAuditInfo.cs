@@ -5,6 +5,8 @@ using Daldevel.RemoteDesktopManager.Properties;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
+	using Resources = Daldevel.RemoteDesktopManager.Properties.Resources;
+
 	public class LogAuditInfo
 	{
 		
@@ -63,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return message;
 			}
 
-			return string.Format(Resources.LogMessageFormat, message,
+			return string.Format(Properties.Resources.LogMessageFormat, message,
 					BusinessResources.LogMessage_IsPrivateConnection);
 		}
 	}

@@ -693,7 +693,13 @@ public static partial class VariableManager
     }
 
 
+    public static String ReplaceVariables(String value, Connection connection, Boolean resolvePassword)
+    {
+        return ReplaceVariables(value, connection, 0, resolvePassword);
+    }
+
     public static String ReplaceVariables(String value, Connection connection, int nesting = 0, Boolean resolvePassword = true)
+
     {
         // Without a connection the value comes back unchanged.
         if (connection == null)
@@ -748,7 +754,7 @@ public static partial class VariableManager
         // entry is left untouched. The prepared fields come from the resolved host credentials.
         cn = cn.Copy();
         cn.Tools = new ToolConnection();
-        cn = ConnectionService.ResolveCredential(cn, true, false, false, false, true, false, CredentialResolveMode.IsUsedMandatoryPromptlingIfItemSecured);
+        cn = ConnectionService.Prepare(cn, true, false, false, false, true, false, CredentialResolveMode.IsUsedMandatoryPromptlingIfItemSecured);
         cn.Tools.PreparedDomain = cn.HostDomain;
         cn.Tools.PreparedPassword = cn.HostPassword;
         cn.Tools.PreparedUserName = cn.HostUserName;

@@ -6,13 +6,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
     /// </summary>
     public partial class BusinessResources
     {
-        public static string CMM001_Names
-        {
-            get
-            {
-                return ResourceManager.GetString("CMM001_Names", resourceCulture);
-            }
-        }
 
         public static string ConnectionLogMessage_Checkin
         {
@@ -302,46 +295,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionType_FileExplorer_Keyword
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_FileExplorer_Keyword", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_RDGatewayConsole
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_RDGatewayConsole", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_Shortcut
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_Shortcut", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_SmartFolder
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_SmartFolder", resourceCulture);
-            }
-        }
-
-        public static string ConnectionType_TelnetTerminal
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_TelnetTerminal", resourceCulture);
-            }
-        }
-
         public static string ConnectionType_VMwareHorizonClient
         {
             get
@@ -350,27 +303,11 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string ConnectionType_WaykDen
-        {
-            get
-            {
-                return ResourceManager.GetString("ConnectionType_WaykDen", resourceCulture);
-            }
-        }
-
         public static string CouldNotFindTheDataSource
         {
             get
             {
                 return ResourceManager.GetString("CouldNotFindTheDataSource", resourceCulture);
-            }
-        }
-
-        public static string CountryNone
-        {
-            get
-            {
-                return ResourceManager.GetString("CountryNone", resourceCulture);
             }
         }
 
@@ -403,14 +340,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("CredentialResolverConnectionType_Centrify", resourceCulture);
-            }
-        }
-
-        public static string CredentialResolverConnectionType_DPS
-        {
-            get
-            {
-                return ResourceManager.GetString("CredentialResolverConnectionType_DPS", resourceCulture);
             }
         }
 
@@ -534,59 +463,11 @@ namespace Daldevel.RemoteDesktopManager.Properties
             }
         }
 
-        public static string KeyWord_Local
-        {
-            get
-            {
-                return ResourceManager.GetString("KeyWord_Local", resourceCulture);
-            }
-        }
-
-        public static string KeyWord_PortForward
-        {
-            get
-            {
-                return ResourceManager.GetString("KeyWord_PortForward", resourceCulture);
-            }
-        }
-
-        public static string KeyWord_Remote
-        {
-            get
-            {
-                return ResourceManager.GetString("KeyWord_Remote", resourceCulture);
-            }
-        }
-
         public static string Keyword_DaldevelPam
         {
             get
             {
                 return ResourceManager.GetString("Keyword_DaldevelPam", resourceCulture);
-            }
-        }
-
-        public static string Keyword_DaldevelPasswordServerList
-        {
-            get
-            {
-                return ResourceManager.GetString("Keyword_DaldevelPasswordServerList", resourceCulture);
-            }
-        }
-
-        public static string Keyword_Password
-        {
-            get
-            {
-                return ResourceManager.GetString("Keyword_Password", resourceCulture);
-            }
-        }
-
-        public static string Keyword_PasswordProvider
-        {
-            get
-            {
-                return ResourceManager.GetString("Keyword_PasswordProvider", resourceCulture);
             }
         }
 
@@ -611,102 +492,6 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 return ResourceManager.GetString("LogMessage_SyncUpdatedConnectionX", resourceCulture);
-            }
-        }
-
-        public static string PassPortal_DynamicValueBrowse_FormatDescription
-        {
-            get
-            {
-                return ResourceManager.GetString("PassPortal_DynamicValueBrowse_FormatDescription", resourceCulture);
-            }
-        }
-
-        public static string Phonetic_ArgumentSeparator
-        {
-            get
-            {
-                return ResourceManager.GetString("Phonetic_ArgumentSeparator", resourceCulture);
-            }
-        }
-
-        public static string ReportType_SQLPermission
-        {
-            get
-            {
-                return ResourceManager.GetString("ReportType_SQLPermission", resourceCulture);
-            }
-        }
-
-        public static string SCP_NAtive
-        {
-            get
-            {
-                return ResourceManager.GetString("SCP_NAtive", resourceCulture);
-            }
-        }
-
-        public static string SFTP_Native
-        {
-            get
-            {
-                return ResourceManager.GetString("SFTP_Native", resourceCulture);
-            }
-        }
-
-        public static string ServicesLabel
-        {
-            get
-            {
-                return ResourceManager.GetString("ServicesLabel", resourceCulture);
-            }
-        }
-
-        public static string UnableToRetrieveThePasswordBoxAccountList_CheckYourServerUrlCredentialsAndMasterDeviceId
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToRetrieveThePasswordBoxAccountList_CheckYourServerUrlCredentialsAndMasterDeviceId", resourceCulture);
-            }
-        }
-
-        public static string UnableToRetrieveThePasswordBoxEntry_UUIDSubscript
-        {
-            get
-            {
-                return ResourceManager.GetString("UnableToRetrieveThePasswordBoxEntry_UUIDSubscript", resourceCulture);
-            }
-        }
-
-        public static string VPNApplication_DaldevelGateway
-        {
-            get
-            {
-                return ResourceManager.GetString("VPNApplication_DaldevelGateway", resourceCulture);
-            }
-        }
-
-        public static string VPNApplication_Inherited
-        {
-            get
-            {
-                return ResourceManager.GetString("VPNApplication_Inherited", resourceCulture);
-            }
-        }
-
-        public static string VPNApplication_VPNLink
-        {
-            get
-            {
-                return ResourceManager.GetString("VPNApplication_VPNLink", resourceCulture);
-            }
-        }
-
-        public static string lblSSHTunnel
-        {
-            get
-            {
-                return ResourceManager.GetString("lblSSHTunnel", resourceCulture);
             }
         }
     }

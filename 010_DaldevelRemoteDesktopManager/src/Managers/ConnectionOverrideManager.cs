@@ -216,7 +216,7 @@ public static class ConnectionOverrideManager
 
         if (overrideMode == OverrideMode.User)
         {
-            mode = ConnectionOverrideMode.User;
+            mode = ConnectionOverrideMode.UserSpecific;
         }
 
         if (overrideMode == OverrideMode.Local)
@@ -468,15 +468,15 @@ public static class ConnectionOverrideManager
 
         if (userOverride != null && localOverride != null)
         {
-            res = ConnectionSettingOverrideMode.All;
+            res = ConnectionSettingOverrideMode.Both;
         }
         else if (userOverride != null)
         {
-            res = ConnectionSettingOverrideMode.HasUserOverride;
+            res = ConnectionSettingOverrideMode.User;
         }
         else if (localOverride != null)
         {
-            res = ConnectionSettingOverrideMode.HasLocalOverride;
+            res = ConnectionSettingOverrideMode.Local;
         }
         else
         {
@@ -500,6 +500,16 @@ public static class ConnectionOverrideManager
     public static bool HasOverride(Connection connection, OverrideMode mode = OverrideMode.All)
     {
         return GetConnectionOverride(connection, mode) != null;
+    }
+
+    /// <summary>
+    /// True when the entry's override carries its credentials itself, so applying it needs no
+    /// lookup of a linked entry in the data source.
+    /// </summary>
+    public static bool DoesNotNeedDataSourceRepositoryResolution(Connection connection, OverrideMode mode = OverrideMode.All)
+    {
+        BaseConnectionOverride connectionOverride = GetConnectionOverride(connection, mode);
+        return connectionOverride != null && connectionOverride.OverrideCredential && string.IsNullOrEmpty(connectionOverride.CredentialConnectionID);
     }
 
     public static void RefreshDashboardAndMainForm(Connection[] connections)

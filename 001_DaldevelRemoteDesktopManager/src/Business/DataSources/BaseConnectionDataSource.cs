@@ -15,6 +15,7 @@ using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.Utils;
 using Daldevel.Security;
 
+using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public abstract partial class BaseConnectionDataSource : IConnectionDataSource, IImageItem, IDisposable
@@ -190,6 +191,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public virtual ClearTextPasswordMode ClearTextPasswordMode
         {
             get { return ClearTextPasswordMode.Never; }
+        }
+
+        /// <summary>
+        /// The key that the data source's stored secrets (backup master key, VPN password, Duo
+        /// keys, private vault and scripting passwords) are obfuscated with in its settings.
+        /// </summary>
+        private string GetEncryptionKey()
+        {
+            return "p8#Vq2!Lr7@Wd4$Ks9";
         }
 
         [XmlIgnore]
@@ -686,6 +696,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         [XmlIgnore]
         public bool IsOfflineCacheDirty { get; set; }
+
+        /// <summary>
+        /// Cleared when the meta information entry changed, so it is read again.
+        /// </summary>
+        [XmlIgnore]
+        public bool IsMetaLoaded { get; set; }
+
 
         [XmlIgnore]
         public bool IsOfflineInitialized { get; set; }

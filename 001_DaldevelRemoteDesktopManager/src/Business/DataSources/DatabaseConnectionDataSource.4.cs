@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public string[] GetDataStrings(string sql, IDbDataParameter[] parameters)
         {
-            using (DebugStopwatchManager.Create(this.FormatLogSQL(sql), true, ProfilerLevel.Data))
+            using (DebugStopwatchManager.Create(FormatLogSQL(sql), true, ProfilerLevel.Data))
             using (var connection = CreateDbConnection())
             {
                 // The connection is opened explicitly before the command is created, and the using
@@ -377,7 +377,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Only a UserCancelConnectionException counts as a handled cancel; every other error
             // returns false.
-            return ex.Is<UserCancelConnectionException>();
+            return Managers.ErrorManager.IsException<UserCancelConnectionException>(ex);
         }
 
         public override bool HasSessionChanged()

@@ -18,6 +18,9 @@ using Daldevel.RemoteDesktopManager.Utils;
 using Daldevel.Utils;
 using Newtonsoft.Json;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
+using SecurityManager = Daldevel.RemoteDesktopManager.Managers.SecurityManager;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class MySQLSecuritySubDataSource : DatabaseSecuritySubDataSource
@@ -303,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         {
                             this.MySQLServerConnection.Rollback(dbTransaction);
                             LogManager.LogError(ex);
-                            MessageManager.ShowInformation(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
+                            MessageBoxHelper.Show(MsgResources.UnableToDeleteTheUserCrLfCrLf + ex.Message);
                         }
                     }
                 }

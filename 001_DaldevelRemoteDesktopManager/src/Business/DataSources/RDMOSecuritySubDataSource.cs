@@ -7,6 +7,8 @@ using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;
 
+using RemoteDesktopManager.Business.Shared.Managers;
+using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     /// <summary>
@@ -45,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         int num = 0;
                         while (num < 10)
                         {
-                            rdmoLoginResult = UIService.ShowRDMOLogin(securityInfo.OfflineUser, string.Empty, RDMOLoginMode.UsernamePassword, false);
+                            rdmoLoginResult = UIService.ShowRDMOLogin(securityInfo.OfflineUser, string.Empty, RDMOLoginMode.ValidateOfflinePassword, false);
 
                             if (rdmoLoginResult.Canceled)
                             {

@@ -7,8 +7,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 {
     [Serializable]
     [AngularModelGenerator]
-    public class GroupInfoEntity
+    public class GroupInfoEntity : ICloneable
     {
+        /// <summary>The column names of a table of groups (GroupInfoManager builds one).</summary>
+        public const string _ID = "ID";
+
+        public const string _NAME = "Name";
+
+        public const string _DESCRIPTION = "Description";
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
         #region Constructors
         /// <summary>
         /// New instances get a fresh ID and empty strings so that serialized output omits fields
@@ -52,6 +64,21 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         [DefaultValue("")]
         public string Name { get; set; }
+
+        /// <summary>
+        /// The current user's rights on the group's entries, filled by SecurityGroupManager.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool Add { get; set; }
+
+        [DefaultValue(false)]
+        public bool Edit { get; set; }
+
+        [DefaultValue(false)]
+        public bool View { get; set; }
+
+        [DefaultValue(false)]
+        public bool Delete { get; set; }
 
         #endregion Properties
 
@@ -142,6 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string ToXml()
         {
+
             return SerializationManager.SaveObjectToString(this);
         }
     }
