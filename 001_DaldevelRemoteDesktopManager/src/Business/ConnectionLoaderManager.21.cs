@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (child.NodeType)
                 {
                     case XmlNodeType.Element:
-                        switch (c0dfd4184071d72ca3ec73d9e9d2ca4b5[child.Name])
+                        switch (ConvertPropType(c0dfd4184071d72ca3ec73d9e9d2ca4b5, child.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
                                 ImportProxyTunnelConnectionForEnumTypes(connection, child);
@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (child.NodeType)
                 {
                     case XmlNodeType.Element:
-                        switch (cc57f5b48d97b706ee181f6fa4956ecd6[child.Name])
+                        switch (ConvertPropType(cc57f5b48d97b706ee181f6fa4956ecd6, child.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
                                 ImportProxyTunnelConnectionMacForEnumTypes(connection, child);

@@ -83,11 +83,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        // The lookup uses the map indexer directly. A name missing from the map
-                        // throws rather than reaching the default branch, so default only catches
-                        // names mapped to a kind this connection has no reader for, such as Int
-                        // here.
-                        switch (c4be9174cc3e841e977f30bc212b3421d[reader.Name])
+                        // A name missing from the map, or mapped to a kind this connection has no
+                        // reader for, such as Int here, reaches the default branch.
+                        switch (ConvertPropType(c4be9174cc3e841e977f30bc212b3421d, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {
@@ -231,9 +229,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        // This uses the S3 name map. A name absent from it throws instead of being
-                        // logged and skipped.
-                        switch (c8a784350944bd51fb98bc7ec3b4d3d61[reader.Name])
+                        // This uses the S3 name map. A name absent from it is logged and skipped.
+                        switch (ConvertPropType(c8a784350944bd51fb98bc7ec3b4d3d61, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {
@@ -493,9 +490,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        // This uses the SCP name map. A missing key throws, and a key mapped to an
-                        // unhandled kind falls to the logged skip.
-                        switch (cf0044fbd91b8c8e381a20b6ec11c50c7[reader.Name])
+                        // This uses the SCP name map. A missing key, or a key mapped to an unhandled
+                        // kind, falls to the logged skip.
+                        switch (ConvertPropType(cf0044fbd91b8c8e381a20b6ec11c50c7, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {

@@ -409,7 +409,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     case XmlNodeType.Element: // The node is an element.
                         // Each element name is looked up to find its property type. The handler
                         // for that type decides which property the element sets.
-                        switch (ce660cfffacd21afeec3b0a91a1049de3[reader.Name])
+                        switch (ConvertPropType(ce660cfffacd21afeec3b0a91a1049de3, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 elementCallback_VPNConnection_Bool(connection, reader);

@@ -84,7 +84,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         static int ToInt32(this string dataString) => ReadInt(dataString);
         static long StringToLong(string dataString) => ReadInt64(dataString);
         static uint ConvertEncoding(string dataString) => ReadUInt(dataString);
-        static double ParseDouble(string dataString) => ReadDouble(dataString);
         static Guid ParseGuid(string dataString) => ReadGuid(dataString);
         static Guid StringToGuid(string dataString) => ReadGuid(dataString);
         static Guid ParseGuidFromString(string dataString) => ReadGuid(dataString);

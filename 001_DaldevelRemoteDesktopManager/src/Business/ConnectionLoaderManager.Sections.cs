@@ -12,6 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public static partial class ConnectionLoaderManager
     {
         static readonly Dictionary<string, ConnectionLoaderPropertyType> s_groupConnectionProperties = new Dictionary<string, ConnectionLoaderPropertyType>();
+        static readonly HashSet<Type> s_readTypes = new HashSet<Type>();
 
         static void ReadXml(XmlReader reader, GroupConnection connection, string endElementName) => ReadGroupConnection(reader, connection, endElementName);
         static void ReadXml(XmlReader reader, HostConnection connection, string endElementName) => ReadSettings(reader, connection, endElementName);
@@ -161,6 +162,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         static void InitializeSavedPropertyTypes()
         {
+            // A nested setting is read only when the loader has a reader for its type (or for the
+            // items of its list); the others are skipped whole.
+            foreach (var method in typeof(ConnectionLoaderManager).GetMethods(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                var parameters = method.GetParameters();
+
+                if (parameters.Length == 3 && parameters[0].ParameterType == typeof(XmlReader) && parameters[2].ParameterType == typeof(string))
+                    s_readTypes.Add(parameters[1].ParameterType);
+            }
+
             FillPropertyTypes(cc7141265a91bcee04676f36f59b72df1, typeof(Connection));
             FillPropertyTypes(cacd45690ed411f4cc339f43a1759ffcb, typeof(ActiveDirectoryConsoleConnection));
             FillPropertyTypes(c99dbade154be8e42646feb90e9dadca8, typeof(AddOnConnection));
@@ -288,8 +299,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (type == typeof(byte[])) return ConnectionLoaderPropertyType.ByteArray;
             if (type == typeof(string[])) return ConnectionLoaderPropertyType.StringArray;
             if (type == typeof(Guid[])) return ConnectionLoaderPropertyType.GuidArray;
-            if (type.IsValueType) return ConnectionLoaderPropertyType.None;
-            return ConnectionLoaderPropertyType.Complex;
+            if (s_readTypes.Contains(type.IsArray ? type.GetElementType() : type)) return ConnectionLoaderPropertyType.Complex;
+            return ConnectionLoaderPropertyType.None;
         }
     }
 }

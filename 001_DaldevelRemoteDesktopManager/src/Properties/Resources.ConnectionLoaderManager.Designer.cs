@@ -73,7 +73,8 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string ConnectionLoaderManager_publicKeyPath => ResourceManager.GetString("ConnectionLoaderManager_publicKeyPath", ceca07e7ac59101e2796a1d8092a7cd7d);
         public static string ConnectionLoaderManager_privateKeypath => ResourceManager.GetString("ConnectionLoaderManager_privateKeypath", ceca07e7ac59101e2796a1d8092a7cd7d);
         public static string ConnectionLoaderManager_use2FA => ResourceManager.GetString("ConnectionLoaderManager_use2FA", ceca07e7ac59101e2796a1d8092a7cd7d);
-        public static string ConnectionLoaderManager_useSSL => ResourceManager.GetString("ConnectionLoaderManager_useSSL", ceca07e7ac59101e2796a1d8092a7cd7d);
+        // Resource names are matched without regard to case in the compiled data, so this one is kept apart from useSsl.
+        public static string ConnectionLoaderManager_useSSL => ResourceManager.GetString("ConnectionLoaderManager_useSSL1", ceca07e7ac59101e2796a1d8092a7cd7d);
         public static string ConnectionLoaderManager_otpType => ResourceManager.GetString("ConnectionLoaderManager_otpType", ceca07e7ac59101e2796a1d8092a7cd7d);
         public static string ConnectionLoaderManager_WebUser => ResourceManager.GetString("ConnectionLoaderManager_WebUser", ceca07e7ac59101e2796a1d8092a7cd7d);
         public static string ConnectionLoaderManager_WebPass => ResourceManager.GetString("ConnectionLoaderManager_WebPass", ceca07e7ac59101e2796a1d8092a7cd7d);
