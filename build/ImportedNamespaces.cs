@@ -493,3 +493,4 @@ namespace System.Web.Security { }
 namespace System.Web.Services.Ext { }
 namespace Daldevel.RemoteDesktopManager.Utils.Resources { }
 namespace ComponentModel { }
+namespace Globalization { }

@@ -197,13 +197,13 @@ namespace Daldevel.RemoteDesktopManager
         GreenQloud,
         HostEurope,
         Custom,
-        // The names the S3 data source and S3Manager use; S3 is Amazon's own service.
-        S3 = AmazonAws,
         Wasabi,
         DigitalOcean,
         Minio,
         OtherS3,
         CustomizedS3,
+        // The names the S3 data source and S3Manager use; S3 is Amazon's own service.
+        S3 = AmazonAws,
     }
 
     public enum SaveAccountResult
@@ -226,7 +226,12 @@ namespace Daldevel.RemoteDesktopManager
         Add,
         Edit,
         PasswordChanged,
-        EditAndPasswordChanged
+        EditAndPasswordChanged,
+        // Names that the callers use and that none of the members above stands for.
+        Error,
+        Failure,
+        Success,
+        SuccessWithPermission
     }
 
     public enum SaveDataRowResult
@@ -240,7 +245,21 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Failed = False,
         Failure = False,
-        None = False
+        None = False,
+        Error = False,
+        Nothing = False,
+        Add = Inserted,
+        Insert = Inserted,
+        New = Inserted,
+        Update = Updated,
+        Modified = Updated,
+        // Results that the security and licence saves give besides those above.
+        Success,
+        Successful = Success,
+        Ok = Success,
+        FailedBecauseAlreadyExists,
+        AlreadySaved,
+        ResetPassword
     }
 
     [AngularModelGenerator]
@@ -517,6 +536,15 @@ namespace Daldevel.RemoteDesktopManager
         Custom,
         CurrentScreenSize,
         CurrentWorkAreaSize,
+        // Names that the callers use and that none of the members above stands for.
+        FullScreenSpanAll,
+        QVGAScreenSize,
+        HVGAScreenSize,
+        WVGAScreenSize,
+        WSVGAScreenSize,
+        HD720ScreenSize,
+        HD900ScreenSize,
+        HD1080ScreenSize
     }
 
     public enum SearchItemLogicalOperator
@@ -547,7 +575,12 @@ namespace Daldevel.RemoteDesktopManager
         Start = StartsWith,
         EndWith = EndsWith,
         End = EndsWith,
-        Exact = ExactExpression
+        Exact = ExactExpression,
+        // The upper-case names the database search uses.
+        CONTAINS = Contains,
+        STARTWITH = StartsWith,
+        ENDWITH = EndsWith,
+        IS = ExactExpression
     }
 
     public enum SearchItemType
@@ -580,7 +613,11 @@ namespace Daldevel.RemoteDesktopManager
         Dropdown,
         Filter,
         Keyword = Keywords,
-        CustomFieldText = CustomField
+        CustomFieldText = CustomField,
+        // The names the database search uses.
+        CreationTime = CreationDate,
+        ModificationTime = LastUpdateDate,
+        Tags = Keywords
     }
 
     public enum SecretServerCredentialMethod
@@ -746,6 +783,8 @@ namespace Daldevel.RemoteDesktopManager
         ClearCachePublicAndPrivate,
         ClearCacheOtherPrivate,
         EditPermissions,
+        ManageConnectionTemplate,
+        ManageGroupConnectionTemplate,
         MarkConnectionsAsClosed = FlagAsClosed,
         LicensesManage = License,
         ViewSessionRecordings = ViewRecordings,
@@ -785,6 +824,8 @@ namespace Daldevel.RemoteDesktopManager
         Never,
         Override,
         Denied,
+        // Names that the callers use and that none of the members above stands for.
+        FallbackOnVaultRole,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -796,6 +837,9 @@ namespace Daldevel.RemoteDesktopManager
     [AngularModelGenerator]
     public enum SecurityRoleRight
     {
+        /// <summary>No right at all (a permission that grants nothing).</summary>
+        None = -1,
+
         /// <summary>
         /// Each right gets its positional value starting at View = 0. These are plain values and
         /// not bit flags, so a set of rights cannot be stored in one variable of this type.
@@ -846,7 +890,6 @@ namespace Daldevel.RemoteDesktopManager
 
         Execute,
         // Names the callers use for the members above, and the members they add.
-        None = -1,
         Connection,
         Database,
         DatabaseSqlTool,
@@ -977,10 +1020,13 @@ namespace Daldevel.RemoteDesktopManager
         /// Used when exporting the whole datasource
         /// </summary>
         Export,
+        Full,
         // Names the callers use for the members above, and the members they add.
         Undefined = Default,
         Standard = Default,
         Enhanced = Offline,
+        None = Default,
+        Clone = Offline
     }
 
     [Flags]
@@ -1226,6 +1272,8 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        // The name a descriptor uses for the member above.
+        JitbitMacroRecorder = JitBit,
     }
 
     public enum SettingOrigin
@@ -1466,6 +1514,11 @@ namespace Daldevel.RemoteDesktopManager
         Basic,
         Pro,
         Enterprise,
+        // Names that the callers use and that none of the members above stands for.
+        RDM,
+        RDM_Lone,
+        RDM_Team,
+        RDM_xPack
     }
 
     public enum SyncActionEntryMismatch
@@ -1532,6 +1585,8 @@ namespace Daldevel.RemoteDesktopManager
         Dashboard,
 
         Other,
+        // Names the callers use for the members above, and the members they add.
+        Custom = Other,
     }
 
 

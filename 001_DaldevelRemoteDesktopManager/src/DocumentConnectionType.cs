@@ -25,13 +25,16 @@ namespace Daldevel.RemoteDesktopManager
 		HtmlEditor = 17,
 		DataSourceConfiguration = 18,
 		TextPlain = 19,
-		// Names the callers use for the members above, and the members they add.
 		KeePass,
 		OnePassword,
 		CSV,
 		Software,
+		AMAZON,
+		LARGE,
+		WEB,
+		// Names the callers use for the members above, and the members they add.
 		Notes = Text,
 		Web = Html,
-		None = Default,
+		None = Default
 	}
 }

@@ -281,6 +281,15 @@ namespace Daldevel.RemoteDesktopManager.Business
     [DefaultValue("")]
     public string AssetTag { get; set; }
 
+    /// <summary>
+    /// The e-mail address and the user principal name of the account the entry stands for.
+    /// </summary>
+    [DefaultValue("")]
+    public string AssociatedEmail { get; set; }
+
+    [DefaultValue("")]
+    public string UPN { get; set; }
+
     [DefaultValue("")]
     public string BirthdayDateTimeString { get; set; }
 
@@ -422,13 +431,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 
     [DefaultValue("")]
     public string Email { get; set; }
-
-    /// <summary>The e-mail and user principal name of the account the credentials stand for.</summary>
-    [DefaultValue("")]
-    public string AssociatedEmail { get; set; } = string.Empty;
-
-    [DefaultValue("")]
-    public string UPN { get; set; } = string.Empty;
 
     public DateTime? Expiration { get; set; }
 

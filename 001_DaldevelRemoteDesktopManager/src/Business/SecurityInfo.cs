@@ -42,12 +42,21 @@ namespace Daldevel.RemoteDesktopManager.Business
         public CustomSecurity CustomSecurity { get; set; }
 
         public string[] GroupInfos { get; set; }
+
+        /// <summary>Every group of the data source, kept for the offline copy.</summary>
+        public Entities.GroupInfoEntity[] AllGroupInfos { get; set; }
         public DataTable GroupInfosTable { get; set; }
 
         public bool IsAdministrator { get; set; }
         public bool IsChangePasswordAllowed { get; set; }
         public string OfflineHash { get; set; }
         public string OfflineUser { get; set; }
+
+        /// <summary>
+        /// The user and the security groups kept for offline use.
+        /// </summary>
+        public Entities.UserEntity OfflineUserEntity { get; set; }
+
 
         public Repository[] Repositories { get; set; }
 

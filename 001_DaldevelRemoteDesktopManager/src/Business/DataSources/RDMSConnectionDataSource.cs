@@ -25,6 +25,8 @@ using RemoteDesktopManager.Business.Shared.Managers;
 using static Daldevel.RemoteDesktopManager.Kernel;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
+    using Resources = Daldevel.RemoteDesktopManager.Properties.MsgResources;
+
     [Serializable]
     [XmlType("RDMSConnectionDataSource")]
     [XmlSerializerAssembly("RemoteDesktopManager.Core.XmlSerializers")]

@@ -2,9 +2,8 @@ using System;
 
 namespace PassMan.Client
 {
-    /// <summary>
-    /// The server refused the token request until a two-factor code is given.
-    /// </summary>
+    // The server wants the second factor (PassManClient.TwoFactorProvider names it) before it gives
+    // a token.
     public class PassManTwoFactorException : Exception
     {
         public PassManTwoFactorException(string message)
