@@ -69,7 +69,6 @@ namespace Daldevel.Platform.Exceptions { }
 namespace Daldevel.Protocols.Backend { }
 namespace Daldevel.Protocols.Core.Business { }
 namespace Daldevel.RDM.Business.Utils.Json { }
-namespace Daldevel.RDM.Client.Business.Color.Constants { }
 namespace Daldevel.RemoteDesktopManager.Activities { }
 namespace Daldevel.RemoteDesktopManager.AddOn.Client { }
 namespace Daldevel.RemoteDesktopManager.Addon { }

@@ -39,6 +39,7 @@ namespace Daldevel.RemoteDesktopManager
 		RDPGateway = RemoteDesktopGateway,
 		All = Session,
 		Web = Tools,
-		Vpn = VPN
+		Vpn = VPN,
+		Current = Session
 	}
 }

@@ -204,6 +204,15 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             return true;
         }
+
+        /// <summary>
+        /// Whether the entry's session may be ended by killing its process; a kind that runs no
+        /// process of its own answers false.
+        /// </summary>
+        public virtual bool CanCloseWithKillProcess(Connection connection)
+        {
+            return false;
+        }
         
         public virtual BaseConnectionOverride CreateConnectionOverride()
         {

@@ -280,6 +280,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public IImage SmallImage { get; set; }
 
+        /// <summary>The resource path of the vector image the set is drawn from.</summary>
+        public string SvgImagePath { get; set; }
+
         public string SmallImageFileName
         {
             get

@@ -18,6 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         bool IsSystem { get; }
         string[] Keywords { get; }
         string Name { get; }
+        string SvgName { get; }
         string TypeID { get; }
  
         void CultureChanged();

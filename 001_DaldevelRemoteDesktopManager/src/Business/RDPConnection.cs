@@ -559,6 +559,21 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[System.ComponentModel.DefaultValue(false)]
 		public bool PromptForCredsOnClient { get; set; }
 
+        [System.ComponentModel.DefaultValue(false)]
+        public bool RedirectCameras { get; set; }
+
+        [System.ComponentModel.DefaultValue("")]
+        public string PreconnectionBlob { get; set; }
+
+        [System.ComponentModel.DefaultValue(false)]
+        public bool RDGIsKDCProxy { get; set; }
+
+        [System.ComponentModel.DefaultValue("")]
+        public string KDCProxyName { get; set; }
+
+        [System.ComponentModel.DefaultValue("")]
+        public string SelectedMonitors { get; set; }
+
 		/// <summary>
 		/// Runs the base clearing first, then empties the gateway credentials. Setting
 		/// GatewayPassword to empty sets GatewaySafePassword to empty without encryption.

@@ -232,6 +232,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return GetSmallImage(svgName, null);
         }
 
+        public static Image GetSvgLargeImage(string svgName, Color color)
+        {
+            return GetLargeImage(svgName, color == null ? null : $"#{color.R:X2}{color.G:X2}{color.B:X2}");
+        }
+
+        public static Image GetSvgSmallImage(string svgName, Color color)
+        {
+            return GetSmallImage(svgName, color == null ? null : $"#{color.R:X2}{color.G:X2}{color.B:X2}");
+        }
+
         public static Image GetLargeImage(string svgName, string hexColor)
         {
             return Draw(svgName, hexColor, LargeSize);

@@ -468,6 +468,15 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Jump Desktop.
+        /// </summary>
+        public static string ConnectionType_JumpDesktop {
+            get {
+                return ResourceManager.GetString("ConnectionType_JumpDesktop", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to HP Integrated Lights Out.
         /// </summary>
         public static string ConnectionType_Ilo {

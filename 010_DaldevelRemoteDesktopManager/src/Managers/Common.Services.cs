@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.Equals("redirectcomports:i:1"))
                     {
-                        connection.UsesDevices = true;
+                        connection.UsesSerialPorts = true;
                     }
                     else if (line.Equals("RedirectDrives:i:0"))
                     {
@@ -505,16 +505,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // Azure URI was not valid
                         }
                     }
-                    else if (line.ToLower().StartsWith("PreconnectionBlob:s:"))
+                    else if (line.ToLower().StartsWith("pcb:s:"))
                     {
-                        connection.RDP.PreconnectionBlob = line.Substring("PreconnectionBlob:s:".Length);
+                        connection.RDP.PreconnectionBlob = line.Substring("pcb:s:".Length);
                     }
-                    else if (line.ToLower().StartsWith("remoteapplicationmode:i:"))
+                    else if (line.ToLower().StartsWith("remoteapplicationprogram:s:"))
                     {
-                        // The program name is read from the mode line using the
-                        // "alternateshell:s:" prefix, and RemoteApp is switched on only when the
-                        // result is not empty. The helper's behavior is not shown here.
-                        connection.RDP.RemoteApplicationProgram = readRDFileRemoteProgram(line, "alternateshell:s:");
+                        // RemoteApp is switched on only when the program name is not empty.
+                        connection.RDP.RemoteApplicationProgram = readRDFileRemoteProgram(line, "remoteapplicationprogram:s:");
                         if (!string.IsNullOrEmpty(connection.RDP.RemoteApplicationProgram))
                             connection.RDP.RemoteApp = true;
                     }
@@ -526,40 +524,38 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.RemoteApplicationCmdLine = readRDFileString(line, "remoteapplicationcmdline:s:");
                     }
-                    else if (line.ToLower().StartsWith("LoadBalanceInfo:s:"))
+                    else if (line.ToLower().StartsWith("loadbalanceinfo:s:"))
                     {
-                        connection.RDP.LoadBalanceInfo = readRDFileString(line, "LoadBalanceInfo:s:");
+                        connection.RDP.LoadBalanceInfo = readRDFileString(line, "loadbalanceinfo:s:");
                     }
-                    else if (line.ToLower().StartsWith("workspaceid:s:"))
+                    else if (line.ToLower().StartsWith("workspace id:s:"))
                     {
-                        connection.RDP.WorkspaceId = readRDFileString(line, "workspaceid:s:");
+                        connection.RDP.WorkspaceId = readRDFileString(line, "workspace id:s:");
                     }
                     else if (line.ToLower().StartsWith("longstring_addr:s:"))
                     {
                         connection.RDP.AlternateFullAddress = readRDFileString(line, "longstring_addr:s:");
                     }
-                    else if (line.ToLower().StartsWith("SmartcardRedirectionMode:i:"))
+                    else if (line.ToLower().StartsWith("use redirection server name:i:"))
                     {
-                        connection.RDP.UseRedirectionServerName = readRDFileBool(line, "SmartcardRedirectionMode:i:");
+                        connection.RDP.UseRedirectionServerName = readRDFileBool(line, "use redirection server name:i:");
                     }
-                    else if (line.ToLower().StartsWith("bandwidthdetection:i:"))
+                    else if (line.ToLower().StartsWith("bandwidthautodetect:i:"))
                     {
-                        connection.RDP.BandWidthAutoDetect = readRDFileBool(line, "bandwidthdetection:i:");
+                        connection.RDP.BandWidthAutoDetect = readRDFileBool(line, "bandwidthautodetect:i:");
                     }
                     else if (line.ToLower().StartsWith("alternateshell:s:"))
                     {
                         // This branch is only reached by a line that no earlier branch claimed.
                         connection.AlternateShell = readRDFileString(line, "alternateshell:s:");
                     }
-                    else if (line.ToLower().StartsWith("winposstr:s:"))
+                    else if (line.ToLower().StartsWith("autoreconnect max retries:i:"))
                     {
-                        // A winposstr value holds several numbers, so the result depends on how
-                        // readRDFileInt handles that text.
-                        connection.RDP.AutoReconnectionAttempts = readRDFileInt(line, "winposstr:s:");
+                        connection.RDP.AutoReconnectionAttempts = readRDFileInt(line, "autoreconnect max retries:i:");
                     }
-                    else if (line.ToLower().StartsWith("kdcproxyname:s:"))
+                    else if (line.ToLower().StartsWith("rdgiskdcproxy:i:"))
                     {
-                        connection.RDP.RDGIsKDCProxy = readRDFileBool(line, "kdcproxyname:s:");
+                        connection.RDP.RDGIsKDCProxy = readRDFileBool(line, "rdgiskdcproxy:i:");
                     }
                     else if (line.ToLower().StartsWith("kdcproxyname:s:"))
                     {
@@ -644,9 +640,38 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch
             {
-                Forms.Common.DialogBox.ShowError(Properties.MsgResources.InvalidRemoteDesktopSession, null, null);
+                DialogManager.ShowError(Properties.MsgResources.InvalidRemoteDesktopSession, null, null);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The value of an RDP file line ("name:type:value"): the text after the given key.
+        /// </summary>
+        private static string readRDFileString(string line, string key)
+        {
+            return line.Length > key.Length ? line.Substring(key.Length) : string.Empty;
+        }
+
+        private static bool readRDFileBool(string line, string key)
+        {
+            return readRDFileInt(line, key) != 0;
+        }
+
+        private static int readRDFileInt(string line, string key)
+        {
+            int value;
+            int.TryParse(readRDFileString(line, key).Trim(), out value);
+            return value;
+        }
+
+        /// <summary>
+        /// The remote program without the "||" that marks a registered RemoteApp alias.
+        /// </summary>
+        private static string readRDFileRemoteProgram(string line, string key)
+        {
+            string program = readRDFileString(line, key).Trim();
+            return program.StartsWith("||") ? program.Substring(2) : program;
         }
     }
 }

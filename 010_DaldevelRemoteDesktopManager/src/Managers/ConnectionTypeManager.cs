@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // This runs last and relies on RDP_DESCRIPTOR having been created at the top of this
             // method.
-            InstallationPathManager.RegisterGlobalInstallationPaths(RDP_DESCRIPTOR.InstallationPathInfoList);
+            InstallationPathManager.RegisterGlobalInstallationPaths(RDP_DESCRIPTOR.InstallationPathInfos.ToList());
         }
 
         /// <summary>
@@ -1373,7 +1373,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // A Group supports a connection string only when it is a data source group.
             if (type == ConnectionType.Group)
-                return connection.GroupDetails.GroupType == ConnectionType.DataSource;
+                return connection.GroupDetails.GroupType == GroupConnectionType.Database;
 
             if (type == ConnectionType.Credential)
                 return connection.Credentials.CredentialType == CredentialResolverConnectionType.ConnectionString;

@@ -1,0 +1,7 @@
+namespace Daldevel.RemoteDesktopManager.Business
+{
+    ///<inheritdoc/>
+    public class NativeFtpConnectionConnectorDescriptor : ConnectionConnectorDescriptor
+    {
+    }
+}
