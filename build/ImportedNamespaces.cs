@@ -14,7 +14,6 @@ namespace Android.Views { }
 namespace Android.Views.InputMethods { }
 namespace AndroidX.Core.Graphics.Drawable { }
 namespace Com.Daldevel.Remote.Client.Bitmap { }
-namespace Core.ConnectionTypeDescriptors.AddOns { }
 namespace Core.Enum { }
 namespace Core.Enums { }
 namespace Core.Exceptions { }

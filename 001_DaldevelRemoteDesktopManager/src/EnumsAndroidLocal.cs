@@ -445,6 +445,7 @@ namespace Daldevel.RemoteDesktopManager
         Domain,
         Software,
         Event,
+        Environment,
         // Names the callers use for the members above, and the members they add.
         DomainController = Domain
     }
@@ -642,6 +643,7 @@ namespace Daldevel.RemoteDesktopManager
         /// extendSelection defaults to false, so a call without it passes false.
         /// </summary>
         void SelectConnection(Connection connection, bool extendSelection = false);
+        void SelectConnections(Connection[] connections, bool extendSelection = false);
         void SelectGroup(string groupName, ConnectionRootType connectionRootType);
     }
 

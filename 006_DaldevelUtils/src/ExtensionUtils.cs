@@ -58,6 +58,19 @@ namespace Daldevel.Utils
 
         public static Guid ToGuid(this string value) => StringUtils.ToGuid(value);
 
+        /// <summary>
+        /// The path without the characters a path cannot hold (quotes included) and without
+        /// surrounding white space; null stays null.
+        /// </summary>
+        public static string TrimIllegalPathChars(this string path)
+        {
+            if (path == null)
+                return null;
+
+            var invalid = System.IO.Path.GetInvalidPathChars().Concat(new[] { '"' }).ToArray();
+            return new string(path.Where(c => !invalid.Contains(c)).ToArray()).Trim();
+        }
+
         public static Guid? ToGuidNullable(this string value)
         {
             return Guid.TryParse(value, out var guid) ? guid : (Guid?)null;

@@ -55,6 +55,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(false)]
         public bool ShowFilesInTreeView { get; set; }
 
+        [DefaultValue(false)]
+        public bool ForceNodeRefresh { get; set; }
+
         [DefaultValue(true)]
         public bool ShowLocalFiles { get; set; }
 

@@ -547,6 +547,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue("")]
 		public string GroupTab { get; set; }
 
+		/// <summary>
+		/// Which events are reported as risky; set on the root entry, it stands for the vault.
+		/// </summary>
+		[DefaultValue(RiskyEvents.None)]
+		public RiskyEvents RiskyEvents { get; set; }
+
 		public bool HasImage
 		{
 			get

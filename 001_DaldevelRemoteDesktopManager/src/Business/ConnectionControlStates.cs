@@ -95,6 +95,23 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private bool toolMultiExecuteAreAvailable;
 		private bool toolSingleExecuteAreAvailable;
 
+		/// <summary>
+		/// The states of the selection the source holds: its current entry, entries, entries with
+		/// their groups and focused entry, and the kind of the current entry.
+		/// </summary>
+		public ConnectionControlStates(IConnectionSource source)
+		{
+			currentConnection = source.CurrentConnection;
+			currentConnections = source.CurrentConnections;
+			currentConnectionsWithGroups = source.CurrentConnectionsWithGroups;
+			currentFocusedConnection = source.CurrentFocusedConnection;
+			isGroup = source.IsGroupSelected;
+			isRootSelected = source.IsConnectionRootSelected;
+			isSingle = currentConnections != null && currentConnections.Length == 1;
+			singleConnection = isSingle ? currentConnections[0] : null;
+			connectionTypeDescriptor = currentConnection == null ? null : Managers.ConnectionTypeManager.Find(currentConnection.ConnectionType, currentConnection.ConnectionSubType);
+		}
+
 		#region Auto Generated Properties
 		public bool IsCustomFolder
 		{

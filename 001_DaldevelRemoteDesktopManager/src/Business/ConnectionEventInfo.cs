@@ -53,6 +53,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public bool UseDefaultWorkingDirectory { get; set; }
 
+        /// <summary>Seconds to wait before the script or command line starts.</summary>
+        public int WaitBeforeStart { get; set; }
+
         public bool WaitForExit { get; set; }
     }
 }

@@ -80,6 +80,31 @@ namespace Daldevel.RemoteDesktopManager.Business
 				connectionOverrideList.Add(data.ToConnectionOverride());
 		}
 
+		/// <summary>
+		/// The overrides serialized and encrypted for storage; each mode has its own pass phrase,
+		/// so a text is read back only under the mode it was saved with.
+		/// </summary>
+		public static string ToStringEncrypted(List<BaseConnectionOverride> connectionOverrideList, OverrideMode mode = OverrideMode.User)
+		{
+			string xml = SerializationManager.SaveObjectToString(new ConnectionOverrideSaver(connectionOverrideList));
+			return BusinessManager.EncryptionService.EncryptBasic(xml, GetPassPhrase(mode));
+		}
+
+		/// <summary>
+		/// The saver read back from ToStringEncrypted's text; text that does not decrypt or load
+		/// gives an empty saver.
+		/// </summary>
+		public static ConnectionOverrideSaver FromEncryptedString(string value, OverrideMode mode = OverrideMode.User)
+		{
+			string xml = string.IsNullOrEmpty(value) ? null : BusinessManager.EncryptionService.DecryptBasic(value, GetPassPhrase(mode));
+			return (string.IsNullOrEmpty(xml) ? null : SerializationManager.LoadObjectFromString(xml, typeof(ConnectionOverrideSaver), false) as ConnectionOverrideSaver) ?? new ConnectionOverrideSaver();
+		}
+
+		private static string GetPassPhrase(OverrideMode mode)
+		{
+			return nameof(ConnectionOverrideSaver) + "." + mode;
+		}
+
 		#endregion
 
 		public class OverrideData

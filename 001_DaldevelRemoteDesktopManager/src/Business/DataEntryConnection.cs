@@ -1880,6 +1880,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue("")]
 		public string WebOTPApplication { get; set; }
 
+		[DefaultValue("")]
+		public string WebOTPCredentialId { get; set; }
+
 		[DefaultValue(OTPCodeSize.Six)]
 		public OTPCodeSize WebOTPCodeSize { get; set; }
 

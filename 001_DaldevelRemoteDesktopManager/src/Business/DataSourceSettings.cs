@@ -725,6 +725,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(false)]
         public bool EnableSynchronizationByNonAdministrators { get; set; }
 
+        /// <summary>The add-ons the data source has every user install.</summary>
+        public string[] InstalledAddOns { get; set; }
+
         // Same copy-in, copy-out pattern. Null clears the list. An empty list is not serialized.
         public string[] ExcludedTypes
         {

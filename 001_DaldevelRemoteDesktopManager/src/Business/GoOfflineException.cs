@@ -6,5 +6,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			: base()
 		{
 		}
+
+		/// <summary>When set, the data source goes offline without asking the user first.</summary>
+		public bool DisablePrompt { get; set; }
 	}
 }

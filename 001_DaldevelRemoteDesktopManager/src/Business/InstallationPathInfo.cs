@@ -45,6 +45,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string Description { get; private set; }
         public bool DisableWow64 { get; private set; } = false;
         public string DownloadUrl { get; private set; }
+        /// <summary>Whether the tool's executables are also looked for on the PATH.</summary>
+        public bool EnableWhere { get; set; } = false;
         public string Group { get; private set; }
         public IImage LargeImage { get; private set; }
         public string Name { get; private set; }

@@ -46,6 +46,29 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValueAttribute( false )]
         public bool ViewOnlyMode { get; set; }
 
+        [DefaultValueAttribute( false )]
+        public bool AuthPassthrough { get; set; }
+
+        [DefaultValueAttribute( false )]
+        public bool Fullsreen { get; set; }
+
+        [DefaultValueAttribute( false )]
+        public bool PromptForVMName { get; set; }
+
+        [DefaultValueAttribute( false )]
+        public bool UseVMPlayer { get; set; }
+
+        [DefaultValueAttribute( "" )]
+        public string VMid { get; set; }
+
+        [DefaultValueAttribute( "" )]
+        public string VMName { get; set; }
+
+        [DefaultValueAttribute( "" )]
+        public string VMPathAndFile { get; set; }
+
+        public VMWareConsoleType VMWareConsole { get; set; }
+
         /// <summary>
         /// String fields start empty to match their [DefaultValue("")], so an untouched entry
         /// writes none of them.

@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Do Nothing
         }
 
-        public void SelectConnections(Connection[] connections)
+        public void SelectConnections(Connection[] connections, bool extendSelection = false)
         {
             // Do Nothing
         }

@@ -974,6 +974,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return IsCheckedOutByOtherUser((ConnectionStateInformation)DataSource.State.GetCheckOut(connection.ID.ToString(), true));
         }
 
+        /// <summary>
+        /// True for a CheckedOut record owned by another user than SecurityManager.UserInfoID; a
+        /// null record gives false.
+        /// </summary>
+        public static bool IsCheckedOutByOtherUser(ConnectionStateInformation information)
+        {
+            return information != null && information.State == ConnectionStateType.CheckOut && information.UserID != SecurityManager.UserInfoID;
+        }
+
         static bool IsCheckedOutByOtherUserLocal(Connection connection)
         {
             if (connection == null)

@@ -595,6 +595,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return false;
         }
 
+        /// <summary>
+        /// As IsLocked(connection, userName), except that a lock never blocks an administrator.
+        /// </summary>
+        public static bool IsLocked(Connection connection, string userName, bool isAdministrator)
+        {
+            return !isAdministrator && IsLocked(connection, userName);
+        }
+
         public static bool IsWarning(Connection connection)
         {
             if (connection == null || string.IsNullOrEmpty(connection.Status))

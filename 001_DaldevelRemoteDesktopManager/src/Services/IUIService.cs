@@ -100,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         void ShowConnectionLogOpenPrompt(ConnectionLogEntity connectionLog);
         BaseConnectionOverride ShowConnectionOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode, bool supportPam);
         IStatusMessageResult ShowConnectionStatusMessage(Connection connection, string statusMessage);
-        IConnectionOverrideResult ShowCredentialOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
+        BaseConnectionOverride ShowCredentialOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
         bool ShowCustomConfirmationMessage(string message, string yesText, string noText);
         ICyberArkAskOptionsResult ShowCyberArkAskOptions(bool askForTicket, string ticketingSystem, bool askForReason);
         bool ShowCyberArkMyAccountSettings();
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         void ShowFeatureNotSupported(string message = null);
         Android.App.Result ShowGenericModalMessageDialog(string title, string message, DialogType type, string cancelText, string firstUserText, string okText);
         ISharePasswordResult ShowGoogleAuthenticatorLogin(string account);
-        IConnectionOverrideResult ShowGroupOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
+        BaseConnectionOverride ShowGroupOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
         IHubOfflinePasswordResult ShowHubOfflinePassword(Daldevel.Hub.Lucid.Clients.EncryptionContext encryptionContext);
         bool ShowHubCredentialsMyAccountSettings();
         void ShowInformationMessage(string message);

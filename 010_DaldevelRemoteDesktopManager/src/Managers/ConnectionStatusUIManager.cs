@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
             }
 
-            Results.ConnectionStateInformationDetail connectionWithCredentialCheckOut = null;
+            Business.Results.ConnectionStateInformationDetail connectionWithCredentialCheckOut = null;
             if (connectionWithCredential != null)
             {
                 // Check who checked out the credential entry
@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Credential entries are excluded here because their check-out is handled through the
             // credential branch above.
-            if (ConnectionStateManager.IsCheckedOutByOtherUser(info) && connection.ConnectionType != Business.ConnectionType.Credential)
+            if (ConnectionStateManager.IsCheckedOutByOtherUser(info) && connection.ConnectionType != ConnectionType.Credential)
             {
                 if (SecurityManager.IsAdministrator)
                 {
@@ -321,16 +321,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return true;
             }
 
-            // Item1 says whether access is granted now; Item2 picks the offline wording of the
-            // refusal.
+            // Whether access is granted now; when offline, the refusal takes the offline wording.
             var currentTimeBasedUsage = TimeBasedConnectionUsageManager.HasAccess(GetInheritedTimeBasedUsageSettings(connection), ConnectionManager.DataSourceSettings.ToTimeBasedUsageSettings(), ConnectionManager.DataSource.CurrentUtcTime, OfflineManager.IsOffline);
 
-            if (currentTimeBasedUsage.Item1)
+            if (currentTimeBasedUsage)
             {
                 return true;
             }
 
-            if (currentTimeBasedUsage.Item2)
+            if (OfflineManager.IsOffline)
             {
                 UIService.ShowWarningMessage(string.Format(MsgResources.XIsNotAvailableInOfflineModeDueToTheTimeBasedUsageConfiguration, connection.Name));
             }
@@ -340,7 +339,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // Only reached when access was refused, so this always returns false.
-            return currentTimeBasedUsage.Item1;
+            return currentTimeBasedUsage;
         }
 
         private static TimeBasedUsageSettings GetInheritedTimeBasedUsageSettings(Connection connection)

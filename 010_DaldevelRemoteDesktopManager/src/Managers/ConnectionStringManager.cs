@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				case ConnectionType.VestaCP:
 				case ConnectionType.CyberPanel:
 					// For these types Credentials must be non-null, or this throws.
-					return connection.Credentials.CredentialType == ConnectionCredentialType.ConnectionString;
+					return connection.Credentials.CredentialType == CredentialResolverConnectionType.ConnectionString;
 
 				case ConnectionType.SqlServer:
 				case ConnectionType.MySql:
@@ -442,7 +442,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 				case ConnectionType.Group:
 					// For group environments GroupDetails must be non-null.
-					return connection.GroupDetails.GroupType == Group.cGroupType.Environment;
+					return connection.GroupDetails.GroupType == GroupConnectionType.Environment;
 			}
 
 			return false;

@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // compared with the data source limit.
             if (FileManager.GetFileSizeInMB(connection.Document.Size) > maxFileSize)
             {
-                ExceptionDisplayer.ShowExceptionMessage(string.Format(MsgResources.TheStoredDocumentIsOverXMbAndWillNotBeSyncedAskAdministratorToUpgradeMax, maxFileSize));
+                DialogManager.ShowWarningMessage(string.Format(MsgResources.TheStoredDocumentIsOverXMbAndWillNotBeSyncedAskAdministratorToUpgradeMax, maxFileSize));
             }
         }
 

@@ -65,15 +65,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The argument order must match the numbered placeholders in
             // MessageReportErrorContent. Environment.NewLine is passed as argument 12.
             string report = string.Format(MsgResources.MessageReportErrorContent, dataSourceType, errorMessageInformation,
-                licenseType, licenseSerial, licenseExpiration, Application.CurrentCulture.Name, SystemService.OSInfo,
-                ApplicationManager.RunningSinceText, ApplicationManager.MemoryUsageText, EmbeddedViewService.ConnectionCount,
+                licenseType, licenseSerial, licenseExpiration, System.Windows.Forms.Application.CurrentCulture.Name, Kernel.SystemService.OSInfo,
+                ApplicationManager.RunningSinceText, ApplicationManager.MemoryUsageText, Kernel.EmbeddedViewService.ConnectionCount,
                 SystemUtils.IsRunningInTerminalServices.ToString().ToLower(), content, System.Environment.NewLine, FileManager.ApplicationDirectory);
 
             if ((!string.IsNullOrEmpty(details)))
                 report += "<details>" + details;
 
             if ((includeDiagnostic))
-                report += "<diagnostic>" + DiagnosticService.CreateDiagnosticReport();
+                report += "<diagnostic>" + Kernel.DiagnosticService.CreateDiagnosticReport();
 
             return report;
         }

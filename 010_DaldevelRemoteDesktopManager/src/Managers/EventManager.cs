@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (connection != null)
             {
-                ConnectionEventInfo beforeConnectEvent = connection.Events.GetBeforeConnectEvent();
+                ConnectionEventInfo beforeConnectEvent = connection.Events.GetBeforeConnectEvent(false);
                 // The before-connect result only matters when power-on mode is zero. When power-on
                 // mode is set, a failing event does not stop the connection.
                 bool result = BeforeRunCommandLine(beforeConnectEvent, connection);

@@ -428,7 +428,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else
                     {
-                        return AlphaNumericComparator.Compare(StringUtils.NullToEmpty(x), StringUtils.NullToEmpty(y), null);
+                        return AlphaNumericComparator.Compare(StringUtils.NullToEmpty(x), StringUtils.NullToEmpty(y));
                     }
                 }
             }

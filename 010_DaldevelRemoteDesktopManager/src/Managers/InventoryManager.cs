@@ -792,11 +792,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             switch (attributes.Format)
             {
-                case InventoryFormatAttribute.InventoryFormat.FileSize:
+                case InventoryAttributeFormat.Size:
                     // The value is converted to long first, so any numeric type or numeric string
                     // works. A leading "~" from the size text is trimmed.
                     return Daldevel.Utils.FileUtils.GetDisplayFileSize((long)Convert.ChangeType(propertyInfo.GetValue(remoteInformation), typeof(long))).TrimStart('~');
-                case InventoryFormatAttribute.InventoryFormat.Other:
+                case InventoryAttributeFormat.Default:
                 default:
                     return propertyInfo.GetValue(remoteInformation).ToString();
             }

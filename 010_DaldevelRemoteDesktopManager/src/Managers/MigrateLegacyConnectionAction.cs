@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (!string.IsNullOrEmpty(connection.Group) && connection.Group.EndsWith("|"))
             {
-                connection.Group = connection.Group.RemoveTraillingSlash();
+                connection.Group = connection.Group.TrimEnd('|');
                 modified = true; 
             }
 
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 #if !VNEXT_RESOURCES && !VNEXT_MACOS
             if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.DataEntry)
             {
-                if (connection.HasDataEntry)
+                if (connection.DataEntrySpecified)
                 {
                     foreach (var infos in connection.DataEntry.ConnectionTypeInfos)
                     {
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
             }
 
-            if (connection.HasVPN)
+            if (connection.VPNSpecified)
             {
                 if (connection.VPN.Mode == VPNMode.Manual)
                 {

@@ -147,6 +147,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public Int32 MaxUploadSizeByte { get; set; }
 
+        public Boolean PamEnabled { get; set; }
+
         /// <summary>
         /// The Supports* flags below all default to false, so a server that does not send a flag is
         /// treated as lacking that feature.

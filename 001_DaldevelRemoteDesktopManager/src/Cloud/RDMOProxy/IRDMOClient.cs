@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.RDMOProxy
 
         string Email { get; }
 
-        bool UserCanceled { get; }
+        bool UserCanceled { get; set; }
 
         RDMOLoginEntity Login(string userName, SecureString password, bool forcePrompt, string source, string extra);
 

@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.RDMOProxy
 
         public string Email { get; private set; }
 
-        public bool UserCanceled { get; private set; }
+        public bool UserCanceled { get; set; }
 
         private HttpClient Http => httpClient ?? (httpClient = new HttpClient { Timeout = TimeSpan.FromMinutes(2) });
 

@@ -14,8 +14,8 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             // Only RDP connections carry the old data.
             if (connection.ConnectionType == ConnectionType.RDP)
             {
-                var lAlarmInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteRDP);
-                var lActionInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteApp);
+                var lAlarmInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteRDP, string.Empty);
+                var lActionInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteApp, string.Empty);
 
                 if (lAlarmInfo != null && !string.IsNullOrEmpty(lAlarmInfo.SafeData))
                 {
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
 
                 if (lActionInfo != null && !string.IsNullOrEmpty(lActionInfo.SafeData))
                 {
-                    connection.DataEntry.Others = connection.DataEntry.GetDataEntryOtherValues();
+                    connection.DataEntry.OtherValues = connection.DataEntry.GetDataEntryOtherValues(lActionInfo);
                     lActionInfo.SafeData = string.Empty;
                     lIsModified = true;
                 }

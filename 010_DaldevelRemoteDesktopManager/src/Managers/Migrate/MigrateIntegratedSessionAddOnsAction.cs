@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                     connection.VMRC.VMWareConsole = p.VMWareConsole;
                     connection.VMRC.VMName = p.VMName;
                     connection.VMRC.VMid = p.VMid;
-                    connection.VMRC.Hostname = p.Hostname;
+                    connection.VMRC.Host = p.Hostname;
                     connection.VMRC.UserName = p.UserName;
                     connection.VMRC.Password = p.Password;
                     connection.VMRC.Domain = p.Domain;
