@@ -69,6 +69,7 @@ namespace Daldevel.RemoteDesktopManager
 		Password,
 		PrivateSearchString,
 		TrustedModule,
+		ManagedAccount,
 		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
 		Undefined = -1,
 		// Names the callers use for the members above.

@@ -813,7 +813,9 @@ namespace Daldevel.RemoteDesktopManager
 		High,
 		Medium,
 		// Names that the callers use and that none of the members above stands for.
-		Disabled
+		Disabled,
+		/// <summary>The entry takes the mode of the options.</summary>
+		Default
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPAudioCaptureRedirectionMode

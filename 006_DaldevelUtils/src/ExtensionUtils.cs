@@ -59,6 +59,18 @@ namespace Daldevel.Utils
         public static Guid ToGuid(this string value) => StringUtils.ToGuid(value);
 
         /// <summary>
+        /// Runs the action on every item, each on a task of its own; with waitForCompletion the
+        /// call returns once all of them are done.
+        /// </summary>
+        public static System.Threading.Tasks.Task ForEachAsync<T>(this IEnumerable<T> items, Action<T> action, bool waitForCompletion)
+        {
+            var task = System.Threading.Tasks.Task.WhenAll(items.Select(item => System.Threading.Tasks.Task.Run(() => action(item))).ToArray());
+            if (waitForCompletion)
+                task.Wait();
+            return task;
+        }
+
+        /// <summary>
         /// The path without the characters a path cannot hold (quotes included) and without
         /// surrounding white space; null stays null.
         /// </summary>

@@ -22,7 +22,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             return CreateZipBytesFromString(internalName, data, string.Empty);
         }
 
-        public static byte[] CreateZipBytesFromString(string internalName, string data, string password)
+        /// <summary>
+        /// With a password, useZipCrypto false encrypts the entry with AES-256 instead of the
+        /// older ZipCrypto.
+        /// </summary>
+        public static byte[] CreateZipBytesFromString(string internalName, string data, string password, bool useZipCrypto = true)
         {
             using (MemoryStream outputMS = new MemoryStream())
             using (var zipWriter = new ZipOutputStream(outputMS))
@@ -36,6 +40,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 ZipEntry entry = new ZipEntry(internalName);
                 entry.DateTime = DateTime.Now;
+                if (!useZipCrypto && !string.IsNullOrEmpty(password))
+                    entry.AESKeySize = 256;
 
                 // The text is stored as UTF-8, which the StreamReader readers below decode by
                 // default, so text round-trips.
@@ -84,6 +90,16 @@ namespace Daldevel.RemoteDesktopManager.Business
             byte[] allText = ZipHelper.CreateZipBytesFromString(internalName, data, password);
 
             File.WriteAllBytes(outPathname, allText);
+        }
+
+        public static void CreateZipFileFromString(string outPathname, string internalName, string data, string password, bool useZipCrypto)
+        {
+            File.WriteAllBytes(outPathname, ZipHelper.CreateZipBytesFromString(internalName, data, password, useZipCrypto));
+        }
+
+        public static void CreateZipFileFromFile(string inFilename, string outPathname, string internalName, string password, bool useZipCrypto)
+        {
+            CreateZipFileFromString(outPathname, internalName, File.ReadAllText(inFilename), password, useZipCrypto);
         }
 
         public static string GetFileInZipFile(string zipFilename, string internalFilename)

@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return LoadObjectFromString<T>(ConvertXmlEncodingToUTF8(encodingName, data), createAnInstanceIfNotExists);
         }
 
-        public static object LoadObjectFromString(string str, Type type, bool createAnInstanceIfNotExists, string nameSpace = null)
+        public static object LoadObjectFromString(string str, Type type, bool createAnInstanceIfNotExists = false, string nameSpace = null)
         {
             if (IsEmptyXml(str))
             {

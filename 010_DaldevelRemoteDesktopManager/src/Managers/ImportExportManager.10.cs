@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			stringBuilder.AppendLine(Literal.compression + RDPManager.GetBooleanValue(connection.RDP.Compression));
 			stringBuilder.AppendLine(Literal.keyboardhook + RDPManager.GetKeyboardHookValue(connection.KeyboardHook));
 			stringBuilder.AppendLine(Literal.audiomode + RDPManager.GetSoundHookValue(connection.SoundHook));
-			stringBuilder.AppendLine(Literal.audioqualitymode + (connection.RDP.AudioQualityMode == AudioQualityMode.Default ? RDPManager.GetAudioQualityModeValue(OptionManager.Options.AudioQualityMode) : RDPManager.GetAudioQualityModeValue(connection.RDP.AudioQualityMode)));
+			stringBuilder.AppendLine(Literal.audioqualitymode + (connection.RDP.AudioQualityMode == RDPAudioQualityMode.Default ? RDPManager.GetAudioQualityModeValue(OptionManager.Options.AudioQualityMode) : RDPManager.GetAudioQualityModeValue(connection.RDP.AudioQualityMode)));
 			if (RDPManager.IsRemoteDesktop60)
 			{
 				if (connection.UsesHardDrives && !PolicyManager.Policy.DisableLocalDriveSharing)
@@ -151,11 +151,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				stringBuilder.AppendLine(Literal.connectiontype + RDPManager.GetIntValue(connection.RDP.ConnectionType));
 			}
 			stringBuilder.AppendLine(Literal.autoreconnection_enabled + RDPManager.GetBooleanValue(connection.AutoReconnection));
-			if (connection.RDP.MaxReconnectAttempts > 0)
+			if (connection.RDP.AutoReconnectionAttempts > 0)
 			{
 				StringBuilder stringBuilder13 = stringBuilder;
 				string value11 = Literal.autoreconnect_max_retries;
-				int num2 = connection.RDP.MaxReconnectAttempts;
+				int num2 = connection.RDP.AutoReconnectionAttempts;
 				stringBuilder13.AppendLine(value11 + num2.ToString());
 			}
 			stringBuilder.AppendLine(Literal.networkautodetect + RDPManager.GetBooleanValue(connection.RDP.NetworkAutoDetect));

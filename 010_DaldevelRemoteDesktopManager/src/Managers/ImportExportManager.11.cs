@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // The clear-text connection string is moved and blanked only for
                             // ConnectionString credentials. For other credential types it is kept
                             // untouched.
-                            if (connection.Credentials.CredentialType == GenericCredentialType.ConnectionString)
+                            if (connection.Credentials.CredentialType == CredentialResolverConnectionType.ConnectionString)
                             {
                                 connection.Credentials.ConnectionString = connection.Credentials.ClearTextConnectionString;
                                 connection.Credentials.ClearTextConnectionString = string.Empty;
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                     connection.Ftp.PrivateKeyData = convertedPrivateKey;
                                     break;
                                 case ConnectionType.Credential:
-                                    if (connection.Credentials.CredentialType == GenericCredentialType.ManagedAccount)
+                                    if (connection.Credentials.CredentialType == CredentialResolverConnectionType.ManagedAccount)
                                         connection.Credentials.PrivateKeyData = convertedPrivateKey;
                                     break;
                                 case ConnectionType.SSHShell:
@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             foreach (AttachmentItem attachment in attachments)
                             {
                                 attachment.CreatedBy = SecurityManager.CurrentWindowsUserName;
-                                attachment.CreationDate = DateTime.UtcNow;
+                                attachment.CreationDateTime = DateTime.UtcNow;
                                 // The private-key text arrives with escaped "\r\n" sequences,
                                 // which are turned into real line breaks before the XML line
                                 // normalization.
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 foreach (AttachmentItem attachment in attachments)
                                 {
                                     attachment.CreatedBy = SecurityManager.CurrentWindowsUserName;
-                                    attachment.CreationDate = DateTime.UtcNow;
+                                    attachment.CreationDateTime = DateTime.UtcNow;
                                     attachment.ModifiedDate = DateTime.UtcNow;
                                     attachment.ModifiedUsername = SecurityManager.CurrentWindowsUserName;
                                     attachment.ModifiedLoggedUsername = SecurityManager.CurrentLoggedUserName;

@@ -21,22 +21,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static Connection BuildRDPConnection(string rdpContent)
         {
             var connection = ConnectionManager.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
-            var inCommand = false;
-            var width = 0;
-            var height = 0;
-            using (var reader = new StringReader(rdpContent))
+            // The lines are read the way an RDP file is imported.
+            using (var reader = new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(rdpContent))))
             {
-                while (reader.ReadLine() is { } fullLine)
-                {
-                    ParseLine(fullLine, connection, ref inCommand, ref width, ref height);
-                }
-
-                // ParseCommandLine runs once, after every line is read, and only when the last
-                // parsed state left inCommand false. Width and height stay 0 if no line set them.
-                if (!inCommand)
-                {
-                    ParseCommandLine(connection, width, height);
-                }
+                ImportFromRDPFile(connection, reader);
             }
             return connection;
         }

@@ -714,7 +714,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // RemoteApp is switched on only when a program name was actually extracted. An
                 // empty or missing program still overwrites RemoteApplicationProgram, but leaves
                 // the RemoteApp flag as it was.
-                ritem.RDP.RemoteApplicationProgram = GetProgramFromValue(line, Strings.Get(50247));
+                ritem.RDP.RemoteApplicationProgram = readRDFileRemoteProgram(line, Strings.Get(50247));
                 if (string.IsNullOrEmpty(ritem.RDP.RemoteApplicationProgram))
                     return;
 
@@ -728,32 +728,32 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // The string, bool and int helpers are each given the key text to strip from the
                 // line. The key passed must match the prefix tested in the if above, or the value
                 // will be taken from the wrong position.
-                ritem.ShellWorkingDirectory = GetStringFromValue(line, Strings.Get(50227));
+                ritem.ShellWorkingDirectory = readRDFileString(line, Strings.Get(50227));
                 return;
             }
 
             if (line.ToLower().StartsWith(Strings.Get(50187)))
             {
-                ritem.RDP.RemoteApplicationCmdLine = GetStringFromValue(line, Strings.Get(50415));
+                ritem.RDP.RemoteApplicationCmdLine = readRDFileString(line, Strings.Get(50415));
                 return;
             }
 
             if (line.ToLower().StartsWith(Strings.Get(50374)))
             {
-                ritem.RDP.LoadBalanceInfo = GetStringFromValue(line, Strings.Get(50387));
+                ritem.RDP.LoadBalanceInfo = readRDFileString(line, Strings.Get(50387));
                 return;
             }
 
             if (line.ToLower().StartsWith(Strings.Get(50339)))
             {
-                ritem.RDP.WorkspaceId = GetStringFromValue(line, Strings.Get(50355));
+                ritem.RDP.WorkspaceId = readRDFileString(line, Strings.Get(50355));
 
                 return;
             }
 
             if (line.ToLower().StartsWith(Strings.Get(50310)))
             {
-                ritem.RDP.AlternateFullAddress = GetStringFromValue(line, Strings.Get(50328));
+                ritem.RDP.AlternateFullAddress = readRDFileString(line, Strings.Get(50328));
                 return;
             }
 
@@ -761,19 +761,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // GetBoolFromValue decides how the raw value maps to true or false. Unlike the
                 // rules above, this rule reads the value from the line.
-                ritem.RDP.UseRedirectionServerName = GetBoolFromValue(line, Strings.Get(51030));
+                ritem.RDP.UseRedirectionServerName = readRDFileBool(line, Strings.Get(51030));
                 return;
             }
 
             if (line.ToLower().StartsWith(Strings.Get(50986)))
             {
-                ritem.RDP.BandWidthAutoDetect = GetBoolFromValue(line, Strings.Get(50947));
+                ritem.RDP.BandWidthAutoDetect = readRDFileBool(line, Strings.Get(50947));
                 return;
             }
 
             if (line.ToLower().StartsWith(Strings.Get(50975)))
             {
-                ritem.AlternateShell = GetStringFromValue(line, Strings.Get(51176));
+                ritem.AlternateShell = readRDFileString(line, Strings.Get(51176));
                 return;
             }
 
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // The reconnection count comes from the helper's parse, with no range check here.
                 // Whatever the helper returns for bad input is stored as the count.
-                ritem.RDP.AutoReconnectionAttempts = GetIntFromValue(line, Strings.Get(51167));
+                ritem.RDP.AutoReconnectionAttempts = readRDFileInt(line, Strings.Get(51167));
 
                 return;
             }

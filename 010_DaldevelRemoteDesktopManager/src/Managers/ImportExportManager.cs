@@ -117,6 +117,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             connection.DataEntry.ClearTextSecureNote = string.Empty;
         }
+        /// <summary>
+        /// The imported clear-text note becomes the entry's encrypted note, and the clear copy is
+        /// emptied.
+        /// </summary>
+        private static void SetSecureNotePassword(Connection connection)
+        {
+            connection.DataEntry.SecureNoteRtf = connection.DataEntry.ClearTextSecureNote;
+            ClearTextSecureNote(connection);
+        }
         private static void QuerySessionsInformationAndForget(IEnumerable<Connection> connection)
         {
             // Runs the clearing over every connection inside a wait dialog, so the user sees the
@@ -208,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 parameters = new ImportParameter();
             }
 
-            var importResult = ImportRDM(currentGroup, export, callBeforeImportFromFile, parameters);
+            var importResult = ImportConnections(currentGroup, export, callBeforeImportFromFile, parameters);
 
             if (importResult is null == false)
             {
