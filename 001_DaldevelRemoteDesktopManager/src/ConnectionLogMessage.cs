@@ -96,6 +96,25 @@ namespace Daldevel.RemoteDesktopManager
 		CopyOneTimePassword,
 		CopyUsername,
 		ExecuteQuickConnect,
-		SensitiveDataViewed
+		SensitiveDataViewed,
+		Copied,
+		Shortcut,
+		ShortcutDeleted,
+		RecordingInterrupted,
+		// Names the callers use for the members above.
+		ConnectionAdded = AddConnection,
+		ConnectionEdited = EditConnection,
+		ConnectionDeleted = DeleteConnection,
+		ConnectionOpened = OpenConnection,
+		LogOpened = OpenConnection,
+		CheckIn = Checkin,
+		CheckOut = Checkout,
+		CommentUpdated = Comment,
+		Exported = ExportedConnection,
+		PasswordHistoryCleared = PasswordHistoredCleared,
+		CredentialsSent = CredentialsSentToPlugin,
+		VPNOpened = OpenVPN,
+		VPNClosed = CloseVPN,
+		MacroScriptToolExecution = MacroScriptTool
 	}
 }

@@ -203,6 +203,7 @@ namespace Daldevel.RemoteDesktopManager
 		SerialSSHShell,
 		NmapScanner,
 		ScriptTool,
+		GroupManagementPSM,
 		// Names the callers use for the kinds above.
 		Unknown = Undefined,
 		FTP = Ftp,
@@ -233,6 +234,8 @@ namespace Daldevel.RemoteDesktopManager
 		SessionGroup = Group,
 		Cmd = CommandLine,
 		Vault = Repository,
-		MicrosoftRemoteDesktop = RDPConfigured
+		MicrosoftRemoteDesktop = RDPConfigured,
+		DataSourceSettings = DataSource,
+		Session = DataSource
 	}
 }

@@ -365,6 +365,9 @@ namespace Daldevel.RemoteDesktopManager
 
         [Description("The operation is forbidden.")]
         Forbidden,
+
+        [Description("The maximum attachment size was reached.")]
+        MaximumAttachmentSizeReached,
     }
 
     [Flags]
@@ -381,6 +384,8 @@ namespace Daldevel.RemoteDesktopManager
         /// is 1 &lt;&lt; 1.
         /// </summary>
         Repository = 1 << 0,
+        // Names the callers use for the members above.
+        Repositories = Repository
     }
 
     [Flags]
@@ -398,8 +403,10 @@ namespace Daldevel.RemoteDesktopManager
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
         Repository = 1 << 2,
+        Password = 1 << 3,
         // Names the callers use for the members above, and the members they add.
-        All = User
+        All = User,
+        GroupInfo = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -718,6 +725,13 @@ namespace Daldevel.RemoteDesktopManager
         Role,
 
         Unlock,
+        UserPermissions,
+        Licenses,
+        Favorites,
+        // Names the callers use for the members above.
+        Users = User,
+        Vaults = Repository,
+        Groups = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -837,7 +851,8 @@ namespace Daldevel.RemoteDesktopManager
         Disallow = Everyone,
         Blocked = Never,
         Inherit = Inherited,
-        None = Default
+        None = Default,
+        Deny = Denied
     }
 
     [AngularModelGenerator]
@@ -1220,6 +1235,9 @@ namespace Daldevel.RemoteDesktopManager
         Cloud,
         Legacy,
         AzureAD,
+        // Names the callers use for the members above.
+        WindowsUserType = LocalWindows,
+        Daldevel = Cloud
     }
 
     public enum SessionCachingType

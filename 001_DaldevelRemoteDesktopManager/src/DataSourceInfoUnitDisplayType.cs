@@ -12,6 +12,11 @@ namespace Daldevel.RemoteDesktopManager
 		Bytes,
 		PercentageAndBytes,
 		None,
-		Unlimited
+		Unlimited,
+		Count,
+		Value,
+		// Names the callers use for the members above.
+		Size = PercentageAndBytes,
+		Kb = Bytes
 	}
 }

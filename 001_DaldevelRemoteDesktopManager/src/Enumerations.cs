@@ -307,6 +307,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		AutoReconnect = ReadOnly,
+		OFFLINE = ReadOnly,
 	}
 	public enum OfflineSecurity
 	{
@@ -536,6 +538,10 @@ namespace Daldevel.RemoteDesktopManager
 		Enabled,
 		EnabledWarning,
 		Inherited,
+		// Names that the callers use and that none of the members above stands for.
+		Obsolete,
+		Restricted,
+		MaintainBackwardCompatibility,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -678,7 +684,8 @@ namespace Daldevel.RemoteDesktopManager
 		Expired,
 		Error,
 		TrialNotValid,
-		MaximumReached
+		MaximumReached,
+		LicenseNotApplied
 	}
 	public enum RDMOBackupHistoryFileType
 	{
@@ -728,7 +735,15 @@ namespace Daldevel.RemoteDesktopManager
 		DriveUnavailable,
 		ExpiredLicenseDisabled,
 		ExpiredLicenseReadonly,
-		PartiallyExpiredLicense
+		PartiallyExpiredLicense,
+		// Names the callers use for the members above.
+		SubscriptionGracePeriod = InGracePeriod,
+		DataSourceDisabled = DisabledDataSource,
+		TooManyUsers = TooManyUserForTheLicense,
+		SubscriptionExpired = ExpiredSubscription,
+		UserDisabled = DisabledUser,
+		UserLocked = LockedUser,
+		UserNotApproved = NotApprovedUser
 	}
 	public enum RDMOMessageCategory
 	{
@@ -798,7 +813,9 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		RDM_Lone,
 		RDM_Team,
-		RDM_xPack
+		RDM_xPack,
+		// Names the callers use for the members above.
+		Free = None
 	}
 	public enum RDMOUserType
 	{
@@ -1303,9 +1320,19 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		OnlineDrive,
 		Ferret,
+		RemoteSql,
+		Local,
+		Repository,
+		SecurityProviderRepository,
+		GoogleDrive,
+		RDMCloud,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
-		PrivateVaultCurrent = Default
+		PrivateVaultCurrent = Default,
+		Disabled = None,
+		DaldevelOnlineDrive = OnlineDrive,
+		Database = RemoteSql,
+		File = Local
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1324,7 +1351,10 @@ namespace Daldevel.RemoteDesktopManager
 
 		DocumentType,
 		// Names the callers use for the members above, and the members they add.
-		NotAttached = Default
+		NotAttached = Default,
+		None = Default,
+		Custom = Default,
+		Documentation = DocumentType
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1335,6 +1365,7 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
+		OnlyWhenEncrypted
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]
@@ -1437,6 +1468,7 @@ namespace Daldevel.RemoteDesktopManager
 		Ping,
 		PortScan,
 		WebRequest,
+		Auto
 	}
 	public enum PlayListLocation
 	{

@@ -782,7 +782,9 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Grant,
         // Names that the callers use and that none of the members above stands for.
-        NONE
+        NONE,
+        UseCache,
+        Merge
     }
 
     [Business.AngularModelGenerator]

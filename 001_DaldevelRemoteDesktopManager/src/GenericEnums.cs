@@ -1084,7 +1084,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		ConnectionManagement,
-		PasswordManagement
+		PasswordManagement,
+		All
 	}
 
 	/// <summary>
@@ -1116,7 +1117,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Favorite,
 		MRU,
-		WebSettings
+		WebSettings,
+		// Names the callers use for the members above.
+		Favorites = Favorite
 	}
 
 	/// <summary>
@@ -1625,7 +1628,8 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		Detected,
 		DetectedAndAutomaticWithSpecificLocation,
-		Embedded
+		Embedded,
+		Import
 	}
 
 	/// <summary>

@@ -399,7 +399,7 @@ namespace Daldevel.Utils
         /// <summary>
         /// A size in kilobytes as "12 KB", "1.5 MB" or "2.25 GB".
         /// </summary>
-        public static string FormatKiloByteToString(long kiloBytes)
+        public static string FormatKiloByteToString(this long kiloBytes)
         {
             if (kiloBytes < 1024)
             {

@@ -15,5 +15,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             DescriptionAttribute description = field == null ? null : field.GetCustomAttribute<DescriptionAttribute>();
             return description != null ? description.Description : value.ToString();
         }
+
+        /// <summary>
+        /// The value's text from the business resources ("Type_Value"), else its description.
+        /// </summary>
+        public static string TranslatedEnum(this Enum value)
+        {
+            return Daldevel.RemoteDesktopManager.Properties.BusinessResources.ResourceManager.GetString(value.GetType().Name + "_" + value) ?? GetEnumDescription(value);
+        }
     }
 }

@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return FormatTimeSpan(elapsed > TimeSpan.Zero ? elapsed : TimeSpan.Zero);
         }
 
-        public static string FormatFileSize(long bytes)
+        public static string FormatFileSize(this long bytes)
         {
             return FormatByteToString(bytes);
         }

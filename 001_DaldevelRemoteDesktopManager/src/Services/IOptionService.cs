@@ -12,6 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         int CommandLineCodePage { get; }
         string[] ConnectionStatusReportSelectedStatusIDs { get; set; }
+        bool DisableMultiThreadLoading { get; set; }
         string GoogleAuthenticatorAccountNameOverride { get; }
         bool IsDebugLevel(DebugLevel level);
         int KeePassDelay { get; }

@@ -342,10 +342,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					// looping.
 					if (!string.IsNullOrEmpty(MasterKeyPassword))
 					{
-						Managers.UIManager.ShowErrorMessage(MsgResources.TheSavedDataSourceMasterKeyIsIinvalidPleaseVerify, null, null);
+						Managers.UIManager.ShowErrorMessage(MsgResources.TheSavedDataSourceMasterKeyIsIinvalidPleaseVerify, null, (Core.IWindow)null);
 						throw new UserCancelConnectionException();
 					}
-					Managers.UIManager.ShowErrorMessage(MsgResources.TheEnteredMasterkeyIsInvalid + bi.a(51700) + ex.Message, null, null);
+					Managers.UIManager.ShowErrorMessage(MsgResources.TheEnteredMasterkeyIsInvalid + bi.a(51700) + ex.Message, null, (Core.IWindow)null);
 				}
 			}
 			throw new UserCancelConnectionException();

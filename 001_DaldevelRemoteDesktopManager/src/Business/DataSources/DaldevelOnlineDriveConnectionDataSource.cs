@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // Decryption is used only when encryption is enabled and encryption info exists.
                 // Otherwise the stored value is plain Base64 of the UTF-8 bytes.
-                if (Managers.DataManager.DataSourceConfiguration.ApplicationPasswordEncrypt && Managers.DataManager.DataSourceConfiguration.EncryptionInfo != null)
+                if (BusinessManager.OptionService.ApplicationPasswordEncrypt && BusinessManager.OptionService.EncryptionInfo != null)
                 {
                     try
                     {
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     this.SafeApplicationPassword = string.Empty;
                 }
-                else if (Managers.DataManager.DataSourceConfiguration.ApplicationPasswordEncrypt && Managers.DataManager.DataSourceConfiguration.EncryptionInfo != null)
+                else if (BusinessManager.OptionService.ApplicationPasswordEncrypt && BusinessManager.OptionService.EncryptionInfo != null)
                 {
                     try
                     {
@@ -449,56 +449,56 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Grace period logs in like a success and then informs the user that the
                 // subscription has expired.
-                case RDMOLoginResultEnum.Success:
-                case RDMOLoginResultEnum.GracePeriod:
+                case RDMOLoginResult.Success:
+                case RDMOLoginResult.InGracePeriod:
                     this.Client.PersistHeader(this.LoginInfo);
                     this.IsLogged = true;
 
-                    if (this.LoginInfo.Result == RDMOLoginResultEnum.GracePeriod)
+                    if (this.LoginInfo.Result == RDMOLoginResult.InGracePeriod)
                     {
-                        Managers.UIManager.ShowInformation(MsgResources.YourRemoteDesktopManagerOnlineSubscriptionIsExpiredYouAreInGracePeriod);
+                        DialogManager.ShowInformation(MsgResources.YourRemoteDesktopManagerOnlineSubscriptionIsExpiredYouAreInGracePeriod);
                     }
 
                     return;
                 // These results throw UserCancelConnectionException, which stops the attempt. The
                 // results further down that throw ActionFailedRetryException let the caller retry.
-                case RDMOLoginResultEnum.DisabledFeature:
-                    Managers.UIManager.ShowError(MsgResources.YourRemoteDesktopManagerOnlineDataSourceIsDisabled);
+                case RDMOLoginResult.DisabledDataSource:
+                    DialogManager.ShowError(MsgResources.YourRemoteDesktopManagerOnlineDataSourceIsDisabled);
                     throw new UserCancelConnectionException();
-                case RDMOLoginResultEnum.SubscriptionExpiredUseConfigurationMode:
-                    Managers.UIManager.ShowError(MsgResources.YourRemoteDesktopManagerOnlineDataSourceSubscriptionIsExpiredOnlyTheOwnerCanConnect);
+                case RDMOLoginResult.ExpiredSubscription:
+                    DialogManager.ShowError(MsgResources.YourRemoteDesktopManagerOnlineDataSourceSubscriptionIsExpiredOnlyTheOwnerCanConnect);
                     throw new UserCancelConnectionException();
-                case RDMOLoginResultEnum.InvalidUser:
+                case RDMOLoginResult.InvalidSubscription:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.TheCurrentDataSourceSubscriptionIsInvalid, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.TheCurrentDataSourceSubscriptionIsInvalid, null, (Core.IWindow)null);
                     throw new UserCancelConnectionException();
-                case RDMOLoginResultEnum.ApiKeyInvalid:
+                case RDMOLoginResult.TooManyUserForTheLicense:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.TooManyUsersConfiguredForTheCurrentRemoteDesktopManagerOnlineSubscription, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.TooManyUsersConfiguredForTheCurrentRemoteDesktopManagerOnlineSubscription, null, (Core.IWindow)null);
                     throw new UserCancelConnectionException();
-                case RDMOLoginResultEnum.LoginError:
+                case RDMOLoginResult.DisabledUser:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsDisabled, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsDisabled, null, (Core.IWindow)null);
                     throw new ActionFailedRetryException();
-                case RDMOLoginResultEnum.UserLocked:
+                case RDMOLoginResult.LockedUser:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsLocked, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsLocked, null, (Core.IWindow)null);
                     throw new ActionFailedRetryException();
-                case RDMOLoginResultEnum.InvalidAddOn:
-                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsNotFound, null, null);
+                case RDMOLoginResult.UserNotFound:
+                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsNotFound, null, (Core.IWindow)null);
                     this.IsLogged = false;
                     throw new ActionFailedRetryException();
-                case RDMOLoginResultEnum.UserNotApproved:
+                case RDMOLoginResult.NotApprovedUser:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsNotApproved, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.TheUserIsNotApproved, null, (Core.IWindow)null);
                     throw new ActionFailedRetryException();
-                case RDMOLoginResultEnum.InvalidPublicKey:
+                case RDMOLoginResult.InvalidDataSource:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.InvalidOrDeletedDataSource, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.InvalidOrDeletedDataSource, null, (Core.IWindow)null);
                     throw new UserCancelConnectionException();
                 default:
                     this.IsLogged = false;
-                    Managers.UIManager.ShowErrorMessage(MsgResources.InvalidUserNameOrPasswordPleaseVerifyYourCredentials, null, null);
+                    Managers.UIManager.ShowErrorMessage(MsgResources.InvalidUserNameOrPasswordPleaseVerifyYourCredentials, null, (Core.IWindow)null);
                     throw new ActionFailedRetryException();
             }
         }
@@ -568,7 +568,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // A locked file offers one retry. A second IOException propagates from the retry
                 // call.
-                if (UIManager.ShowError(MsgResources.UnableToSaveLockedByAnotherProcess) == DialogResult.Retry)
+                if (UIManager.ShowYesNoQuestionMessage(MsgResources.UnableToSaveLockedByAnotherProcess) == System.Windows.Forms.DialogResult.Yes)
                 {
                     return this.AddModifyConnection(connection);
                 }
@@ -802,7 +802,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         private void LogModifiedSinceResult(ModifiedSinceResponse fileResponse)
         {
-            if (!DataManager.DataSourceConfiguration.IsDebugLevel(DebugLevel.Development))
+            if (!Kernel.OptionService.IsDebugLevel(DebugLevel.Development))
             {
                 return;
             }
@@ -845,7 +845,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (!string.IsNullOrEmpty(folderName) && !Directory.Exists(folderName))
             {
-                UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheFileDirectoryDoesNotExistCrLfCrLf + folderName, null, null);
+                UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheFileDirectoryDoesNotExistCrLfCrLf + folderName, null, (Core.IWindow)null);
                 return false;
             }
 

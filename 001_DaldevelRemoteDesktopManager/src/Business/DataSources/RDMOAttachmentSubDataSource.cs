@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // HideProgress in the finally block closes the progress display even when the download
             // throws.
-            UIManager.ShowProgress(MsgResources.DownloadingDocument, 169);
+            UIManager.ShowWaitProgress(MsgResources.DownloadingDocument, 169);
 
             try
             {
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                UIManager.HideProgress();
+                UIManager.HideWaitProgress();
             }
             return document;
         }
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (string.IsNullOrEmpty(connectionID))
                 return null;
-            UIManager.ShowProgress(MsgResources.DownloadingDocument, 169);
+            UIManager.ShowWaitProgress(MsgResources.DownloadingDocument, 169);
 
             try
             {
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                UIManager.HideProgress();
+                UIManager.HideWaitProgress();
             }
         }
 
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (attachmentItem == null)
                 return;
 
-            UIManager.ShowProgress(MsgResources.UploadingDocument);
+            UIManager.ShowWaitProgress(MsgResources.UploadingDocument);
 
             try
             {
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                UIManager.HideProgress();
+                UIManager.HideWaitProgress();
             }
             
         }

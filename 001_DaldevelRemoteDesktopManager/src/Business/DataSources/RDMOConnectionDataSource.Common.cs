@@ -51,9 +51,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private static void TraceDebugLength(CachedConnectionInfos info)
         {
-            if (ManagerFactory.Factory.DisableMultiThreadLoading)
+            if (Kernel.OptionService.DisableMultiThreadLoading)
             {
-                if (ManagerFactory.Factory.IsDebugLevel(DebugLevel.Connection))
+                if (Kernel.OptionService.IsDebugLevel(DebugLevel.Connection))
                 {
                     if (info.ServerConnection == null)
                     {
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private void loadConnections(List<CachedConnectionInfos> cachedConnections, List<Connection> connections)
         {
-            var enableThreading = !ManagerFactory.Factory.DisableMultiThreadLoading;
+            var enableThreading = !Kernel.OptionService.DisableMultiThreadLoading;
 
             using (var multiThread = GetDbConnectionInformationDownload())
             {
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // case.
                 if (string.Compare(dataSourceInfo.ID.ToString(), datasourceID, StringComparison.InvariantCultureIgnoreCase) == 0)
                 {
-                    return ManagerFactory.ResultManager.ToRDMOSubscriptionType(dataSourceInfo.SubscriptionType);
+                    return (RDMOSubscriptionType)Enum.Parse(typeof(RDMOSubscriptionType), dataSourceInfo.SubscriptionType.ToString());
                 }
             }
 

@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 LogManager.LogSilentError(exception);
                 // Network or server errors raise TryGoOfflineException so the caller can switch to
                 // offline mode, unless going offline is disabled.
-                if (!ManagerFactory.ResultManager.IsGoOfflineDisabled)
+                if (!Kernel.UIService.DisablePromptGoOffline)
                 {
                     throw new TryGoOfflineException(exception.Message);
                 }

@@ -26,7 +26,7 @@ public partial class RDMOConnectionDataSource
 
             if (ret.Result != SaveResult.Success)
             {
-                ManagerFactory.ResultManager.AnalyzeResult(ret.Result, ret.ErrorMessage);
+                RDMOManager.ShowSaveResultError(ret.Result, ret.ErrorMessage);
             }
 
             return ret.Exists;

@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     // Local encryption is used only when it is turned on and encryption info
                     // exists; otherwise the value is plain Base64 of the UTF-8 bytes.
-                    if (ManagerFactory.Factory.ApplicationPasswordEncrypt && ManagerFactory.Factory.EncryptionInfo != null)
+                    if (BusinessManager.OptionService.ApplicationPasswordEncrypt && BusinessManager.OptionService.EncryptionInfo != null)
                     {
                         try
                         {
@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // The encryption test must match the getter's test, or a value stored one way
                 // would be read back the other way.
-                if (ManagerFactory.Factory.ApplicationPasswordEncrypt && ManagerFactory.Factory.EncryptionInfo != null)
+                if (BusinessManager.OptionService.ApplicationPasswordEncrypt && BusinessManager.OptionService.EncryptionInfo != null)
                 {
                     try
                     {

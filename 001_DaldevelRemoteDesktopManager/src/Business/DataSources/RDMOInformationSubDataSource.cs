@@ -4,6 +4,7 @@ using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Properties;
+using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
@@ -105,24 +106,24 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             DataSourceInformationManager.BeginTable(sb);
 
             DataSourceInformationManager.AddRow(sb, UIResources.lblName, info.Name);
-            DataSourceInformationManager.AddRow(sb, UIResources.gbDataSourceType, EnumManager.GetDisplayName(DataSourceManager.Current.DataSourceType));
+            DataSourceInformationManager.AddRow(sb, UIResources.gbDataSourceType, DataSourceManager.Current.DataSourceType.TranslatedEnum());
             DataSourceInformationManager.AddRow(sb, UIResources.lblDescription, info.Description);
 
-            DataSourceInformationManager.AddRow(sb, UIResources.lblOfflineMode, EnumManager.GetDisplayName(offlineMode), FormatManager.FormatFileSize(OfflineManager.OfflineFileSize(Parent)), offlineFilePath, null);
+            DataSourceInformationManager.AddRow(sb, UIResources.lblOfflineMode, offlineMode.TranslatedEnum(), FormatManager.FormatFileSize(OfflineManager.OfflineFileSize(Parent)), offlineFilePath, null);
 
-            DataSourceInformationManager.AddRow(sb, UIResources.lblGroupPolicySettings, EnumManager.GetDisplayName(PolicyManager.Policy.OfflineMode));
-            DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceSettings, EnumManager.GetDisplayName(Parent.Engine.DataSourceSettings.OfflineMode));
-            DataSourceInformationManager.AddRow(sb, UIResources.lblUserSettings, EnumManager.GetDisplayName(SecurityManager.CustomSecurity.OfflineMode));
+            DataSourceInformationManager.AddRow(sb, UIResources.lblGroupPolicySettings, PolicyManager.Policy.OfflineMode.TranslatedEnum());
+            DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceSettings, Parent.Engine.DataSourceSettings.OfflineMode.TranslatedEnum());
+            DataSourceInformationManager.AddRow(sb, UIResources.lblUserSettings, SecurityManager.CustomSecurity.OfflineMode.TranslatedEnum());
 
             // In Cache or Disable mode the row shows the session caching type. In every other mode
             // it shows the offline mode itself.
             if (Parent.OfflineMode == OfflineMode.Cache || Parent.OfflineMode == OfflineMode.Disable)
             {
-                DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceConfig, EnumManager.GetDisplayName(Parent.SessionCachingType));
+                DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceConfig, Parent.SessionCachingType.TranslatedEnum());
             }
             else
             {
-                DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceConfig, EnumManager.GetDisplayName(Parent.OfflineMode));
+                DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceConfig, Parent.OfflineMode.TranslatedEnum());
             }
 
             // A row with no label or value serves as a visual separator between groups.
@@ -190,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 case SubscriptionProductType.Basic:
                     return UIResources.lblBasicSubscription + trial;
-                case SubscriptionProductType.Professional:
+                case SubscriptionProductType.Pro:
                     return UIResources.lblProfessionalSubscription + trial;
                 case SubscriptionProductType.Enterprise:
                     return UIResources.lblEnterpriseSubscription + trial;

@@ -376,7 +376,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (ex.ErrorCode.Equals("NoSuchKey"))
             {
-                if (Managers.UIManager.AskUserBinaryQuestion(MsgResources.S3FileNotFoundDoYouWantUsToCreateIt))
+                if (Managers.UIManager.ShowConfirmationMessage(MsgResources.S3FileNotFoundDoYouWantUsToCreateIt))
                 {
                     // Creates the missing object with an empty body, which later reads treat as a
                     // list with no entries.
