@@ -73,6 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 try
                 {
+                    DataSourceRegistry.IsSwitchingDataSource = true;
                     if (_dataSource != null)
                     {
                         _dataSource.BeforeUnselect();
@@ -107,6 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
                 finally
                 {
+                    DataSourceRegistry.IsSwitchingDataSource = false;
                     // Raised in a finally so listeners hear of a switch even when unselect, load
                     // or a reset throws, and they may then see a half-switched source.
                     DataSourceManager.InvokeDataSourceChanged(_dataSource, EventArgs.Empty);

@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				if (connectionPassword == null)
 				{
-					OfflineSecurity offlineSecurity = OfflineManager.OfflineSecurity;
+					OfflineSecurity offlineSecurity = OptionManager.Options.OfflineSecurity;
 					// Any security setting other than Machine or Password leaves the password
 					// null, so the next read tries to build it again.
 					if (offlineSecurity == OfflineSecurity.Machine)
@@ -976,7 +976,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			get
 			{
-				return ImageResourceManager.GetImageResourceName(this.NameID + ".24x24.png");
+				return FileManager.GetImageNameFromDefaultDirectory(this.NameID + ".24x24.png");
 			}
 		}
 
@@ -984,7 +984,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			get
 			{
-				return ImageResourceManager.GetImageResourceName(this.NameID + ".16x16.png");
+				return FileManager.GetImageNameFromDefaultDirectory(this.NameID + ".16x16.png");
 			}
 		}
 
@@ -1034,7 +1034,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			dataSourceSetting.Licenses = list.ToArray();
 			// Blocks on the save task's Result, so this call waits on the caller's thread until
 			// the save completes.
-			SaveDataRowResult result = this.SaveLicense(list.ToArray()).Result;
+			SaveDataRowResult result = this.SaveLicense(list.ToArray()).Result == SaveResult.Success ? SaveDataRowResult.Successful : SaveDataRowResult.Failed;
 			// Any save result other than Successful is reported as Failed, so the original reason
 			// is not passed on.
 			if (result != SaveDataRowResult.Successful)
@@ -1043,7 +1043,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			// Runs only after a successful save, so rendering is never refreshed for licences that
 			// were not stored.
-			ConnectionRenderer.OnRenderingParameterChanged();
+			UIManager.RefreshView();
 			if (!flag)
 			{
 				return SaveDataRowResult.Successful;

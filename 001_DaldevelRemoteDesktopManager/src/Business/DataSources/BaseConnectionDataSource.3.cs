@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		public virtual byte[] ConvertVersionToBytes(object value)
 		{
 			// Values that are not byte arrays, including null, fall back to MinVersion.
-			return (value as byte[]) ?? this.MinVersion;
+			return (value as byte[]) ?? MinVersion;
 		}
 
 		public virtual void CreateAccessRequest(AccessRequestEntity accessRequest)
@@ -195,14 +195,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 			// The header fields come from the current data source through DataSourceManager, while
 			// the sizes and row counts come from this instance.
-			builder.AppendLine("Analysis for datasource: " + DataSourceManager.m_.ID);
+			builder.AppendLine("Analysis for datasource: " + DataSourceManager.Current.ID);
 			builder.AppendLine("Repository: " + RepositoryManager.RepositoryID);
-			builder.AppendLine("Type: " + DataSourceManager.m_.TypeName);
+			builder.AppendLine("Type: " + DataSourceManager.Current.TypeName);
 
 			builder.AppendLine($"{Properties.UIResources.N__SupportFileSize_colon} {FormatManager.FormatByteToString(this.GetTotalFileSizeSupportTable(), false, false)}");
 			builder.AppendLine($"{Properties.UIResources.N__OfflineFileSize_colon} {FormatManager.FormatByteToString(this.GetTotalFileSizeOfflineTable(), false, false)}");
 			builder.AppendLine($"{Properties.UIResources.N__FileSize_colon} {FormatManager.FormatByteToString(this.GetTotalFileSizeMainTable(), false, false)}");
-			builder.AppendLine($"{Properties.UIResources.N__Security_colon} {(DataSourceManager.m_.Security.IsConnectionSecured ? string.Format("{0} {1}", DataSourceManager.m_.Security.ConnectionProtocol, Properties.UIResources.lblSecured) : DataSourceManager.m_.Security.ConnectionProtocol)}");
+			builder.AppendLine($"{Properties.UIResources.N__Security_colon} {(DataSourceManager.Current.Security.IsConnectionSecured ? string.Format("{0} {1}", DataSourceManager.Current.Security.ConnectionProtocol, Properties.UIResources.lblSecured) : DataSourceManager.Current.Security.ConnectionProtocol)}");
 
 			bool allowBrowserOffline = OfflineManager.AllowOffline(OfflineMode.Browser);
 			bool allowDatabaseOffline = OfflineManager.AllowOffline(OfflineMode.Database);
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				strCandidate = string.Concat(new[]
 				{
 					strCandidate, " (",
-					OfflineManager.OfflineMode.ToString(), " , OfflineType: ",
+					ConnectionManager.DataSource?.OfflineMode.ToString(), " , OfflineType: ",
 					OfflineManager.OfflineEngineType.ToString(), ")"
 				});
 			}
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				strCandidate = string.Concat(new[]
 				{
 					strCandidate, " (",
-					OfflineManager.OfflineMode.ToString(), " , OfflineType: ",
+					ConnectionManager.DataSource?.OfflineMode.ToString(), " , OfflineType: ",
 					OfflineManager.OfflineEngineType.ToString(), ")"
 				});
 			}
@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			if (stats.Variables != null && stats.Variables.Any())
 			{
 				builder.AppendLine(string.Format("{0}", Properties.UIResources.N__LinkedVariableSummary_colon_));
-				stats.Variables.ForEach(x => builder.AppendLine(string.Format("{0}[{1}]", x.VariableName, x.Count)));
+				stats.Variables.ForEach(x => builder.AppendLine(string.Format("{0}[{1}]", x.Name, x.Count)));
 				builder.AppendLine(string.Empty);
 			}
 			
@@ -314,10 +314,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			list.Remove(list.FirstOrDefault(x => x == license));
 			licenses.Licenses = list.ToArray();
 
-			// The save result is awaited here. When saving does not return Yes, the method returns
+			// The save result is awaited here. When saving does not succeed, the method returns
 			// false before users or the reload are touched, but the in-memory settings already
 			// hold the shortened list.
-			if (SaveLicense(list.ToArray()).Result != SayResult.Yes)
+			if (SaveLicense(list.ToArray()).Result != SaveResult.Success)
 			{
 				return false;
 			}
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// the stored state.
 			Security.DeleteLicenseFromUsers(license);
 
-			DataSourceManager.Reload();
+			ConnectionManager.RefreshDataSourceSettings();
 			return true;
 		}
 
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 
 			SaveDataSourceSettings(settings);
-			DataSourceManager.Reload();
+			ConnectionManager.RefreshDataSourceSettings();
 		}
 
 		public virtual void DenyAccessRequest(Guid id, string message, string authorizedUserName)

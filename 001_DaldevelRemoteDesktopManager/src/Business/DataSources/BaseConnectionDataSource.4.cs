@@ -92,9 +92,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // the same as the administrators key.
             return authorizerId switch
             {
-                @"List_Authorizers_Available_All" => SecurityManager.DefaultManager.GetAllUsers(onlyActifUser: true).Where(x => !usersToExclude.Contains(x.Username)).Select(x => x.Username).ToArray(),
-                "List_Authorizers_Available_Administrators" => SecurityManager.DefaultManager.GetAllUsers(onlyActifUser: true).Where(x => !usersToExclude.Contains(x.Username) && x.IsAdmin()).Select(x => x.Username).ToArray(),
-                _ => SecurityManager.DefaultManager.GetAllUsers(onlyActifUser: true).Where(x => !usersToExclude.Contains(x.Username) && x.IsAdmin()).Select(x => x.Username).ToArray(),
+                @"List_Authorizers_Available_All" => SecurityManager.DefaultManager.GetAllUsers().Where(x => x.UserSecurity.IsEnabled && !usersToExclude.Contains(x.UserSecurity.Name)).Select(x => x.UserSecurity.Name).ToArray(),
+                "List_Authorizers_Available_Administrators" => SecurityManager.DefaultManager.GetAllUsers().Where(x => x.UserSecurity.IsEnabled && !usersToExclude.Contains(x.UserSecurity.Name) && x.UserSecurity.IsAdministrator).Select(x => x.UserSecurity.Name).ToArray(),
+                _ => SecurityManager.DefaultManager.GetAllUsers().Where(x => x.UserSecurity.IsEnabled && !usersToExclude.Contains(x.UserSecurity.Name) && x.UserSecurity.IsAdministrator).Select(x => x.UserSecurity.Name).ToArray(),
             };
         }
 
@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The info is round-tripped through its serialized text so variables can be replaced
             // in every field, marked as sensitive; unknown variables are left in place, and a
             // blank Connection is given as context.
-            return SerializationManager.LoadObjectFromString<TwoFactorInfo>(VariableManager.ReplaceVariables(SerializationManager.SaveObjectToString(TwoFactorInfo), removeEntryIfVariableNotFound: false, sensitiveData: true, new Connection()));
+            return SerializationManager.LoadObjectFromString<TwoFactorInfo>(VariableManager.ReplaceVariables(SerializationManager.SaveObjectToString(TwoFactorInfo), new Connection(), true));
         }
 
         public virtual byte[][] GetServerVersions()
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public virtual bool HandleLoadError(Exception ex)
         {
-            return OperationErrorHandler.Handle(ex);
+            return ErrorManager.HandleError(ex);
         }
 
         /// <summary>

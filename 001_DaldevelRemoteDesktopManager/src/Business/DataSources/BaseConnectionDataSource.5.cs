@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // three run with the offline check off. Dispose restores it even if a step throws.
                 using (AllowOfflineCheckDisabler allowOfflineCheckDisabler = new AllowOfflineCheckDisabler())
                 {
-                    EngineDataManager.Load(this.Engine);
+                    ConnectionManager.LoadDataSourceSettingsFromOffline(this.Engine);
                     OfflineManager.LoadSecurity(this);
                     this.LoadConnectionCache();
                 }
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             editDataSourceSettings.PasswordConfigurationTemplates.Add(passwordConfiguration);
             this.SaveDataSourceSettings(editDataSourceSettings);
-            EngineDataManager.ClearCaches();
+            ConnectionManager.ResetCache(this);
             return passwordConfiguration.ID;
         }
 
@@ -294,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.Security.ApplyPermissions(dataSourceSettings.Permissions, null);
             }
             this.SaveDataSourceSettings(dataSourceSettings);
-            EngineDataManager.ClearCaches();
+            ConnectionManager.ResetCache(this);
         }
 
         public virtual void SaveUserRoamingSettings(UserRoamingSettingType settingType, string cacheId, string data)
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public virtual bool UnlockTwoFactor(bool ignoreTwoFactorChecked = false)
         {
-            if (TwoFactorHelper.HandleTwoFactor(this.GetResolvedTwoFactorInfo(), this))
+            if (PolyTwoFactorAuthentication.ValidateTwoFactorInfo(this.GetResolvedTwoFactorInfo(), this))
             {
                 this.IsTwoFactorChecked = true;
             }
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Building the path means standard-edition files migrate only from under the local
                 // application data folder. A destination that already exists blocks the migration.
-                string text = VariableManager.ExpandEnvironmentVariables(Path.Combine(EnvironmentUtils.GetFolderPath(EnvironmentUtils.SpecialFolder.LocalApplicationData), ApplicationSettings.Instance.LocalApplicationSubDirectory.Replace("UNREADABLE_STRING", string.Empty)));
+                string text = VariableManager.ExpandEnvironmentVariables(Path.Combine(EnvironmentUtils.GetFolderPath(EnvironmentUtils.SpecialFolder.LocalApplicationData), FileManager.LocalApplicationSubDirectory.Replace("UNREADABLE_STRING", string.Empty)));
                 if (source.StartsWith(text) && !File.Exists(destination))
                 {
                     return true;

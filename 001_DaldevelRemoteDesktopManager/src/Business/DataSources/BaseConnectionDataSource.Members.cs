@@ -46,6 +46,44 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             this.Todo = Attach(this.CreateTodoSubDataSource());
         }
 
+        /// <summary>
+        /// Called when the data source goes offline or back online; the kinds that keep state tied
+        /// to the connection override it.
+        /// </summary>
+        protected virtual void OfflineChanged()
+        {
+        }
+
+        /// <summary>
+        /// The kinds that keep a cache of their entries load it here once the engine data is in.
+        /// </summary>
+        protected virtual void LoadConnectionCache()
+        {
+        }
+
+        /// <summary>
+        /// The message of the exception that caused the failure, on one line.
+        /// </summary>
+        protected static string NormalizeErrorMessage(Exception exception)
+        {
+            var message = exception?.GetBaseException().Message ?? string.Empty;
+            return message.Replace("\r", " ").Replace("\n", " ").Trim();
+        }
+
+        /// <summary>
+        /// Sizes in bytes and row counts of the tables a database kind keeps; the kinds without
+        /// tables have none.
+        /// </summary>
+        public virtual long GetTotalFileSizeMainTable() => 0;
+
+        public virtual long GetTotalFileSizeSupportTable() => 0;
+
+        public virtual long GetTotalFileSizeOfflineTable() => 0;
+
+        public virtual long GetTotalRowCountMainTable() => 0;
+
+        public virtual long GetTotalRowCountSupportTable() => 0;
+
         private T Attach<T>(T subDataSource) where T : SubDataSource
         {
             if (subDataSource != null)
