@@ -1147,6 +1147,15 @@ namespace Daldevel.RemoteDesktopManager
 	}
 
 	/// <summary>
+	/// What a user record stands for: a user, or a role that users belong to.
+	/// </summary>
+	public enum UserTypes
+	{
+		User = 0,
+		Role = 1
+	}
+
+	/// <summary>
 	/// These are flags, for example Home | Work = 96. NotSpecified (0) is the empty set.
 	/// </summary>
 	[System.Flags()]

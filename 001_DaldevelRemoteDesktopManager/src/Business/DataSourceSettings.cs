@@ -561,6 +561,26 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(false)]
         public bool AllowDatasourcePasswordVariable { get; set; }
 
+        [DefaultValue(false)]
+        public bool AllowDatasourceUsernameVariable { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowDatasourceDomainVariable { get; set; }
+
+        /// <summary>
+        /// Whether the rights given to a role pass on to the users of that role.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool AllowRightsPropagationByRole { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowShortcuts { get; set; }
+
+        /// <summary>
+        /// The templates offered when a user is created.
+        /// </summary>
+        public UserInfoTemplate[] UserTemplatesArray { get; set; }
+
         [DefaultValue(RiskyEvents.None)]
         public RiskyEvents RiskyEvents { get; set; }
 

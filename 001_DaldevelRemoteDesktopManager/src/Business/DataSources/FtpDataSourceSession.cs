@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// <summary>
 		/// Returns the FilePath's directory if it exists, otherwise returns the FTP server's home directory.
 		/// </summary>
-		private string FileDirectory => Utils.FileUtils.IncludeTraillingSlash(string.IsNullOrEmpty(Path.GetDirectoryName(FilePath)) ? homeDirectory : Path.GetDirectoryName(FilePath));
+		private string FileDirectory => Daldevel.Utils.FileUtils.IncludeTraillingSlash(string.IsNullOrEmpty(Path.GetDirectoryName(FilePath)) ? homeDirectory : Path.GetDirectoryName(FilePath));
 		/// <summary>
 		/// Returns the full path for the directory where the file was found.
 		/// </summary>

@@ -339,7 +339,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // A child entry is logged as "parent/child", for example parent "Servers" and
                 // entry "Web01" give "Servers" + the localized slash + "Web01". Only one level of
                 // parent is prepended.
-                result = parent.NameExpanded + I18n.GetString("Misc.Slash") + result;
+                result = parent.NameExpanded + "Misc.Slash".Translate() + result;
             }
 
             return result;

@@ -37,11 +37,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         [XmlIgnore]
-        public override SessionCachingType SessionCachingType => x.m_.SessionCachingType;
+        public override SessionCachingType SessionCachingType => this.PrivateVaultParentDataSource.SessionCachingType;
 
-        public override bool SupportOfflineMode => x.m_.SupportOfflineMode;
+        public override bool SupportOfflineMode => this.PrivateVaultParentDataSource.SupportOfflineMode;
 
-        protected override OfflineMode OfflineModeOverride => x.m_.OfflineMode;
+        protected override OfflineMode OfflineModeOverride => this.PrivateVaultParentDataSource.OfflineMode;
 
         private string _prefetchedConnectionContent {get;set;} = null;
 
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             else
             {
                 this._prefetchedConnectionContent = PrivateConnectionManager.GetPrivateConnectionCacheID();
-                return this._prefetchedConnectionContent != this.m_ConnectionCacheID;
+                return this._prefetchedConnectionContent != this.ConnectionCacheID;
             }
         }
 
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             data = ReadInternal(data);
             var result = this.ReadXml(data);
 
-            this.m_ConnectionCacheID = cacheId;
+            this.ConnectionCacheID = cacheId;
             this._prefetchedConnectionContent = string.Empty;
             return result;
         }

@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Creator, UTC creation time, file name and size are stamped on the item before it is
             // sent, replacing any values it already had. A null data array gives a size of 0.
             attachmentItem.CreatedBy = SecurityManager.CurrentWindowsUserName;
-            attachmentItem.CreationDate = DateTime.UtcNow;
+            attachmentItem.CreationDateTime = DateTime.UtcNow;
             attachmentItem.Filename = Path.GetFileName(attachmentPath);
                 attachmentItem.Size = data?.Length ?? 0;
 
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Any other result is reported as an error, with the result converted to a string to
             // fill the error code.
-            UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheDocumentErrorCode, (string)saveResult, null);
+            UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheDocumentErrorCode, saveResult.Result.ToString(), (Core.IWindow)null);
         }
 
         /// <summary>

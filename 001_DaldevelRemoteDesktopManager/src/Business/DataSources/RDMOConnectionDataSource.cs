@@ -328,9 +328,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// Null settings give an empty entity. The full settings object is also serialized into
         /// Settings, and ToDataSourceSettings prefers that field when reading back.
         /// </summary>
-        public static DataSourceSettingsEntity ToRDMODataSourceSettings(DataSourceSettings dataSourceSettings)
+        public static RDMODataSourceSettings ToRDMODataSourceSettings(DataSourceSettings dataSourceSettings)
         {
-            var ret = new DataSourceSettingsEntity();
+            var ret = new RDMODataSourceSettings();
             if (dataSourceSettings != null)
             {
                 ret.AllowOfflineMode = dataSourceSettings.AllowOfflineMode;

@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (String.IsNullOrEmpty(SafeSecretAccessKey))
                     return String.Empty;
 
-                return Daldevel.RemoteDesktopManager.UnsafeEncryptionManager.Deobfuscate(SafeSecretAccessKey, CleanPassword());
+                return global::RemoteDesktopManager.Business.Shared.Managers.UnsafeEncryptionManager.Deobfuscate(SafeSecretAccessKey, CleanPassword());
             }
 
             set
@@ -95,7 +95,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (String.IsNullOrEmpty(value))
                     SafeSecretAccessKey = String.Empty; // No need to obfuscate an empty string
                 else
-                    SafeSecretAccessKey = Daldevel.RemoteDesktopManager.UnsafeEncryptionManager.Obfuscate(value, CleanPassword());
+                    SafeSecretAccessKey = global::RemoteDesktopManager.Business.Shared.Managers.UnsafeEncryptionManager.Obfuscate(value, CleanPassword());
             }
         }
 
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (String.IsNullOrEmpty(document))
                 return new Connection[0];
 
-            return (Connection[])SerializationManager.LoadObjectFromString(document, typeof(Connection[]));
+            return (Connection[])SerializationManager.LoadObjectFromString(document, typeof(Connection[]), false);
         }
 
         public override String GetDataSourceFileName()
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         Key = this.KeyName
                     };
 
-                    if (App.Info.IsDebugLevel(DebugLevel.Debug))
+                    if (Kernel.OptionService.IsDebugLevel(DebugLevel.Debug))
                     {
                         LogManager.LogDebug(String.Format("Downloading object '{0}' from bucket '{1}' via S3Manager", this.KeyName, this.BucketName));
                     }
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return true;
             }
 
-            if (this.IsOffline || this.ID.ToString() == Managers.SessionManager.SessionID)
+            if (this.IsOffline || this.ID.ToString() == ConnectionManager.DataSourceID)
             {
                 return false;
             }

@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // so a second call does not open a new client.
             if (m_isAuthenticated)
             {
-                if (!PingService.HasActiveInternetConnection)
+                if (!Kernel.PingService.HasActiveInternetConnection)
                 {
                     return CompletionCode.XP_HOST_UNREACHABLE;
                 }
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return CompletionCode.XP_SUCCESS;
             }
-            if (!PingService.IsNetworkAvailable)
+            if (!Kernel.PingService.IsNetworkAvailable)
             {
                 return CompletionCode.XP_HOST_UNREACHABLE;
             }

@@ -480,6 +480,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return this.CreateRepositoryAssignmentEntities(repositoryId, roles);
         }
 
+        /// <summary>
+        /// One assignment per user or role, a member where the vault is among its repositories.
+        /// </summary>
+        protected RepositoryAssignmentEntity[] CreateRepositoryAssignmentEntities(Guid repositoryId, UserEntity[] users)
+        {
+            return users.Select(user => new RepositoryAssignmentEntity
+            {
+                RepositoryId = repositoryId,
+                UserId = user.ID,
+                Name = user.Display,
+                Description = user.UserAccount?.FullName,
+                IsAdministrator = user.UserSecurity.IsAdministrator,
+                IsMember = user.UserSecurity.GetRepositories().Any(repository => repository.ID == repositoryId)
+            }).ToArray();
+        }
+
         public virtual RepositoryAssignmentEntity[] GetRepositoryUsers(Guid repositoryId, UserEntity[] users = null)
         {
             if (users == null)
@@ -708,7 +724,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public void OpenWebUI(SecurityManagementOpenMode mode)
         {
-            WinAuthHelper.OpenString(this.GetWebUIUrl(mode));
+            TrackingManager.OpenUrlNoTracking(this.GetWebUIUrl(mode));
         }
         
         public virtual bool ResetPassword(UserEntity user, string newPassword)
@@ -1034,7 +1050,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The password is hashed the same way the stored offline hash was made and the two
             // strings are compared exactly.
-            return (offlineHash == UnsafeEncryptionManager.CreateHash(password));
+            return (offlineHash == UnsafeEncryptionManager.CreateHash(StringUtils.FromSecureString(password)));
         }
         
         public virtual bool ValidateUserName(string userName, bool integratedSecurity, bool isNew)

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         public override DataSourceCategory DataSourceCategory => DataSourceCategory.Advanced;
 
-        public override DataSourceType DataSourceType => DataSourceType.http;
+        public override DataSourceType DataSourceType => DataSourceType.Web;
 
         public override DataSourceUsage DataSourceUsage => DataSourceUsage.ReadWrite;
 

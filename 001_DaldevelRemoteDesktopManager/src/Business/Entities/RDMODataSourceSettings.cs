@@ -422,6 +422,26 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 		}
 		#endregion
 
+		// The settings that the data source settings copy from and to this object and that the
+		// fields above do not hold.
+		public bool AllowDatasourceDomainVariable { get; set; }
+
+		public bool AllowDatasourcePasswordVariable { get; set; }
+
+		public bool AllowDatasourceUsernameVariable { get; set; }
+
+		public bool AllowRightsPropagationByRole { get; set; }
+
+		public bool AllowShortcuts { get; set; }
+
+		public int OfflineModeDocumentSyncMaximumFileSize { get; set; }
+
+		public int OfflineModeExpirationNotification { get; set; }
+
+		public SessionRecordingType SSHSessionRecordingType { get; set; }
+
+		public bool UseLegacySecurity { get; set; }
+
 	}
 
 }
