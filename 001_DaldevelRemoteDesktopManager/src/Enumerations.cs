@@ -742,6 +742,9 @@ namespace Daldevel.RemoteDesktopManager
 		TrialExpireSoon,
 		SubscriptionExpireSoon,
 		SubscriptionExpired,
+		Default_LicenseExpired,
+		Default_TrialExpired,
+		Default_LicenseNotOperational,
 	}
 	public enum RDMOMessagePriority
 	{

@@ -1106,7 +1106,10 @@ namespace Daldevel.RemoteDesktopManager
 		RemoteDesktopManagerServer,
 		PasswordVaultManagerFree,
 		RemoteDesktopManagerFree,
-		Wayk
+		Wayk,
+		// How an edition is licensed: per user, or without a seat count.
+		LTUser,
+		LTUnlimited
 	}
 
 	/// <summary>
@@ -1524,7 +1527,9 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		NotAVPNApplication,
 		F5,
-		ForcePoint
+		ForcePoint,
+		AzureBastion,
+		OpenVPN
 	}
 
 	/// <summary>
@@ -1544,7 +1549,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// Prompt when closing session to ask if VPN should be close or not.
 		/// </summary>
 		/// <remarks>Not working with SSH</remarks>
-		Confirm
+		Confirm,
+		/// <summary>
+		/// The VPN is tied to the connection itself and closes with it.
+		/// </summary>
+		Connection
 	}
 
 	/// <summary>

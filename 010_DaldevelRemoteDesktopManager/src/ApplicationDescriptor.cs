@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Security.Permissions;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.RemoteDesktopManager.Properties;
 using System.Security;
 using System.Security.Principal;
@@ -227,12 +228,12 @@ namespace Daldevel.RemoteDesktopManager
 
         public virtual string WebSiteDownload
         {
-            get { return UrlConsts.RDM_RELEASES; }
+            get { return UrlConsts.RDM_DOWNLOAD; }
         }
 
         public virtual string WebSiteDownloadFree
         {
-            get { return UrlConsts.PAGE_FREE; }
+            get { return UrlConsts.RDM_DOWNLOAD_FREE; }
         }
 
         public virtual string WebSiteFeatures
@@ -247,32 +248,32 @@ namespace Daldevel.RemoteDesktopManager
 
         public virtual string WebSiteFollowUsBlog
         {
-            get { return UrlConsts.SOCIAL_NETWORK_BLOG; }
+            get { return UrlConsts.RDM_BLOG; }
         }
 
         public virtual string WebSiteFollowUsFacebook
         {
-            get { return UrlConsts.SOCIAL_NETWORK_FACEBOOK; }
+            get { return UrlConsts.RDM_FACEBOOK; }
         }
 
         public virtual string WebSiteFollowUsLinkedIn
         {
-            get { return UrlConsts.SOCIAL_NETWORK_LINKEDIN; }
+            get { return UrlConsts.RDM_LINKEDIN; }
         }
 
         public virtual string WebSiteFollowUsSpiceworks
         {
-            get { return UrlConsts.SOCIAL_NETWORK_SPICEWORKS; }
+            get { return UrlConsts.RDM_SPICEWORKS; }
         }
 
         public virtual string WebSiteFollowUsTwitter
         {
-            get { return UrlConsts.SOCIAL_NETWORK_TWITTER; }
+            get { return UrlConsts.RDM_TWITTER; }
         }
 
         public virtual string WebSiteFollowUsYoutube
         {
-            get { return UrlConsts.SOCIAL_NETWORK_YOUTUBE; }
+            get { return UrlConsts.RDM_YOUTUBE; }
         }
 
         public virtual string WebSiteForum
@@ -287,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager
 
         public virtual string WebSiteHome
         {
-            get { return UrlConsts.HOME; }
+            get { return UrlConsts.RDM_HOME; }
         }
 
         public virtual string WebSiteTranslationContribute
@@ -302,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager
 
         public virtual string WebSiteTrial
         {
-            get { return UrlConsts.PAGE_TRIAL; }
+            get { return UrlConsts.RDM_TRIAL; }
         }
 
         public virtual string WebSiteTwoFactorEmailHelp

@@ -1,5 +1,6 @@
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.BusinessModule;
 using Daldevel.Localization;
@@ -140,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager
 
         public override string RegisterFreeHelpUrl
         {
-            get { return $"{UrlConsts.PAGE_TRIAL}?{UrlParams.F_LVL}=mac&ihl=1"; }
+            get { return $"{UrlConsts.RDM_TRIAL}?{UrlParams.F_LVL}=mac&ihl=1"; }
         }
 
         public override string RegistryApplicationPath

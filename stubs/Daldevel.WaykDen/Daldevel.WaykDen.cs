@@ -3,6 +3,9 @@
 // token in a token store, and the server client and its live connection that the (removed)
 // remote-access data source's manager keeps. The server itself is not available here.
 using System;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
 
 namespace Daldevel.WaykDen
 {
@@ -15,6 +18,85 @@ namespace Daldevel.WaykDen
         }
 
         public Credentials.Credential Credential { get; }
+
+        private System.Net.Http.HttpClient http;
+
+        private System.Net.Http.HttpClient Http
+        {
+            get
+            {
+                if (http == null)
+                {
+                    http = new System.Net.Http.HttpClient { BaseAddress = Credential?.Server };
+                    if (!string.IsNullOrEmpty(Credential?.AccessToken))
+                    {
+                        http.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", Credential.AccessToken);
+                    }
+                }
+
+                return http;
+            }
+        }
+
+        public Task<DenResponse> GetConnections() => Send(HttpMethod.Get, "db/connections", null);
+
+        public Task<DenResponse> GetConnection(Guid id) => Send(HttpMethod.Get, "db/connections/" + id, null);
+
+        public Task<DenResponse> PutConnection(Guid id, string json) => Send(HttpMethod.Put, "db/connections/" + id, json);
+
+        public Task<DenResponse> DeleteConnection(Guid id) => Send(HttpMethod.Delete, "db/connections/" + id, null);
+
+        public void Dispose()
+        {
+            http?.Dispose();
+            http = null;
+        }
+
+        private async Task<DenResponse> Send(HttpMethod method, string path, string json)
+        {
+            using var request = new HttpRequestMessage(method, path);
+            if (json != null)
+            {
+                request.Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json");
+            }
+
+            try
+            {
+                using var response = await Http.SendAsync(request).ConfigureAwait(false);
+                return new DenResponse(response.StatusCode, await response.Content.ReadAsStringAsync().ConfigureAwait(false), null);
+            }
+            catch (Exception e) when (e is HttpRequestException || e is InvalidOperationException || e is TaskCanceledException)
+            {
+                return new DenResponse(0, null, e);
+            }
+        }
+    }
+
+    /// <summary>The answer of the server to one API call.</summary>
+    public class DenResponse
+    {
+        private readonly Exception error;
+
+        public DenResponse(HttpStatusCode statusCode, string content, Exception error)
+        {
+            StatusCode = statusCode;
+            Content = content;
+            this.error = error;
+        }
+
+        public HttpStatusCode StatusCode { get; }
+
+        public string Content { get; }
+
+        public bool IsSuccessful => error == null && (int)StatusCode >= 200 && (int)StatusCode < 300;
+
+        public void ThrowIfError()
+        {
+            if (!IsSuccessful)
+            {
+                throw new WaykDenException(error?.Message ?? $"{(int)StatusCode} {StatusCode}: {Content}", error);
+            }
+        }
     }
 
     /// <summary>The live connection to a remote-access server that a client keeps open.</summary>

@@ -171,6 +171,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public Guid ConnectionID { get; set; }
 
+        public DateTime ModifiedDate { get; set; }
+
+        public string ModifiedUsername { get; set; }
+
+        public string ModifiedLoggedUsername { get; set; }
+
+        public byte[] AttachmentData { get; set; }
+
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConnectionIDSpecified
         {

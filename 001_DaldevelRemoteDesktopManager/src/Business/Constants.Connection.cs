@@ -7,5 +7,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// written in.
         /// </summary>
         public const string DEFAULT_DATE_TIME_SORTABLE_FORMAT = "s";
+
+        /// <summary>
+        /// The number of sync timer ticks after which the synchronizers run again.
+        /// </summary>
+        public const int SYNCSCHEMATICKCONST = 60;
     }
 }

@@ -16,5 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public string Email { get; set; }
 		public string Message { get; set; }
 		public string Name { get; set; }
+		public string Subject { get; set; }
+		public bool LockedEmail { get; set; }
 	}
 }

@@ -122,6 +122,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string EntryMismatchDestinationGroup { get; set; }
 
         [DefaultValue("")]
+        public string EntryMismatchExpirationMessage { get; set; }
+
+        [DefaultValue("")]
         public string FileName { get; set; }
 
         [DefaultValue("")]

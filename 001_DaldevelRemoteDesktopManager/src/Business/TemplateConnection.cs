@@ -37,6 +37,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         public bool UseInQuickConnect { get; set; }
         [DefaultValue(true)]
         public bool UseInSessionTool { get; set; }
+        [DefaultValue(false)]
+        public bool KeepTemplateHostOnQuickConnect { get; set; }
 
         public TemplateConnection Clone()
         {

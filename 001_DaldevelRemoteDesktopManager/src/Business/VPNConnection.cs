@@ -374,6 +374,15 @@ namespace Daldevel.RemoteDesktopManager.Business
         [System.ComponentModel.DefaultValueAttribute(false)]
         public bool GoOnlineOnDisconnect { get; set; }
 
+        [System.ComponentModel.DefaultValueAttribute(0)]
+        public int GoOnlineOnDisconnectDelay { get; set; }
+
+        [System.ComponentModel.DefaultValueAttribute("")]
+        public string WaitVPNCustomMessage { get; set; }
+
+        [System.ComponentModel.DefaultValueAttribute("")]
+        public string DaldevelGatewayID { get; set; }
+
         [System.ComponentModel.DefaultValueAttribute(false)]
         public bool IgnoreErrorCode { get; set; }
 

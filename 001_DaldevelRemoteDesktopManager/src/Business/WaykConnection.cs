@@ -33,6 +33,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         [XmlIgnore]
         public bool Connected { get; set; }
 
+        /// <summary>
+        /// The data source whose server session the entry was loaded through (not saved).
+        /// </summary>
+        [XmlIgnore]
+        public Guid DenAuthContextId { get; set; }
+
         [DefaultValue("wss://den.wayk.net")]
         public string DenAddress { get; set; }
 

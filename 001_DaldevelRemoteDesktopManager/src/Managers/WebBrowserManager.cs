@@ -54,4 +54,50 @@ internal static class WebBrowserManager
         // The connection is handed to the kernel web browser service; nothing is returned.
         Daldevel.RemoteDesktopManager.Kernel.WebBrowserService.ResolveCustomAutoFillSettings(con);
     }
+    /// <summary>
+    /// The url as typed, with "http://" put in front when it names no scheme.
+    /// </summary>
+    public static string ExtractUrl(string url)
+    {
+        url = (url ?? string.Empty).Trim();
+        if (url.Length == 0 || url.Contains("://") || url.StartsWith("about:", StringComparison.OrdinalIgnoreCase))
+            return url;
+        return "http://" + url;
+    }
+
+    /// <summary>
+    /// The url with "[domain\]user:password@" written before its host, the parts url-encoded when
+    /// asked. A url without user name is returned unchanged.
+    /// </summary>
+    public static string InsertBasicAuthentication(string url, string userName, string domain, string password, bool urlEncode)
+    {
+        if (string.IsNullOrEmpty(url) || string.IsNullOrEmpty(userName))
+            return url;
+
+        string Encode(string value) => urlEncode ? Uri.EscapeDataString(value ?? string.Empty) : value ?? string.Empty;
+        var user = string.IsNullOrEmpty(domain) ? Encode(userName) : Encode(domain + "\\" + userName);
+        var credentials = user + (string.IsNullOrEmpty(password) ? string.Empty : ":" + Encode(password)) + "@";
+
+        url = ExtractUrl(url);
+        var start = url.IndexOf("://", StringComparison.Ordinal) + 3;
+        return url.Substring(0, start) + credentials + url.Substring(start);
+    }
+
+    /// <summary>
+    /// Sends content to url with PUT and hands back the server's answer.
+    /// </summary>
+    public static System.Net.HttpWebResponse SaveFileStreamToWeb(string url, string content)
+    {
+#pragma warning disable SYSLIB0014
+        var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(url);
+#pragma warning restore SYSLIB0014
+        request.Method = "PUT";
+        var bytes = System.Text.Encoding.UTF8.GetBytes(content ?? string.Empty);
+        request.ContentLength = bytes.Length;
+        using (var stream = request.GetRequestStream())
+        {
+            stream.Write(bytes, 0, bytes.Length);
+        }
+        return (System.Net.HttpWebResponse)request.GetResponse();
+    }
 }

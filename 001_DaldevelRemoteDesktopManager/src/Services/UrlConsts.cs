@@ -70,5 +70,44 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public const string UPDATE_FEED_URL_FORMAT = @"http://download.daldevel.net/Android/{0}.xml";
         public const string UPDATE_REPOSITORY = @"https://daldevel.net/products.htm";
+        /// <summary>
+        /// The folder of the update feeds; a feed's name and file follow it.
+        /// </summary>
+        public const string UPDATE_AREA = @"https://download.daldevel.net/";
+        public const string PAGE_FOLLOW_US = @"https://daldevel.net/followus";
+        public const string PAGE_WELCOME = @"https://daldevel.net/remote-desktop-manager/welcome";
+        /// <summary>
+        /// RDM_CHANGE_LOGS, RDM_STATS and RDM_RELEASE_NOTES are page names without the ".aspx" that
+        /// their callers append.
+        /// </summary>
+        public const string RDM_CHANGE_LOGS = @"https://daldevel.net/remote-desktop-manager/changelogs";
+        public const string RDM_FEATURES = @"https://daldevel.net/remote-desktop-manager/features";
+        public const string RDM_FORUM = @"https://forum.daldevel.net";
+        /// <summary>
+        /// The online help folder; callers append a page name.
+        /// </summary>
+        public const string RDM_HELP_ONLINE = @"https://help.daldevel.net/rdm/";
+        public const string RDM_RELEASE_NOTES = @"https://daldevel.net/remote-desktop-manager/releasenotes";
+        public const string RDM_STATS = @"https://daldevel.net/remote-desktop-manager/stats";
+        public const string RDM_WEB_HELP = @"https://help.daldevel.net/rdm";
+        public const string RDM_WIZARD = @"https://daldevel.net/remote-desktop-manager/wizard";
+    }
+
+    /// <summary>
+    /// The product names and version that license requests name.
+    /// </summary>
+    public static class UrlTags
+    {
+        public const string LicenseProductName_Free = "RemoteDesktopManagerFree";
+        public const string LicenseProductName_Premium = "RemoteDesktopManager";
+        public const string LicenseProductVersion = "2024";
+    }
+
+    /// <summary>
+    /// Query parameter names of the web site's links.
+    /// </summary>
+    public static class UrlParams
+    {
+        public const string F_LVL = "f_lvl";
     }
 }

@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 switch (connection.VPN.Application)
                 {
-                    case Application.ExistingSession:
+                    case VPNApplication.ExistingSession:
                         jumpID = connection.VPN.ExistingSessionID;
                         break;
                     default:
@@ -321,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (jumpParentConnection.MetaInformation.JumpForceNewSession)
                 {
                     jumpParentConnection.MetaInformation.AllowMultipleConnections = DefaultBoolean.True;
-                    if (connection.VPN.Application == Application.OpenVPN)
+                    if (connection.VPN.Application == VPNApplication.OpenVPN)
                     {
                         // OpenVPN needs its key and certificate to pass the check; a failure
                         // aborts the jump with no result.
@@ -352,7 +352,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return true;
                 }
 
-                if (connection.VPN.Application == Application.OpenVPN)
+                if (connection.VPN.Application == VPNApplication.OpenVPN)
                 {
                     if (VPNManager.KeyAndCertificateCheck(connection))
                     {

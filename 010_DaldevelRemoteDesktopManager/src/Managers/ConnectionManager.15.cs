@@ -323,15 +323,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         var vpnErrorMessage = MsgResources.UnableToOpenVPNContinue;
                         switch (connection.VPN.Application)
                         {
-                            case ConnectionVPNApplication.Daldevel_Gateway:
-                            case ConnectionVPNApplication.SSHTunnel:
+                            case VPNApplication.Gateway:
+                            case VPNApplication.SSH:
                                 vpnErrorMessage = MsgResources.UnableToOpenCommunicationSessionContinue;
                                 break;
                             default:
                                 // This default branch cannot see Daldevel_Gateway, which the case
                                 // above already handles, so in practice only AZURE_Bastion selects
                                 // the communication-session message here.
-                                if (connection.VPN.Application == ConnectionVPNApplication.Daldevel_Gateway || connection.VPN.Application == ConnectionVPNApplication.AZURE_Bastion)
+                                if (connection.VPN.Application == VPNApplication.Gateway || connection.VPN.Application == VPNApplication.AzureBastion)
                                 {
                                     vpnErrorMessage = MsgResources.UnableToOpenCommunicationSessionContinue;
                                 }
@@ -402,7 +402,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     logInfo.IsEmbedded = true;
                 }
 
-                if (connection.VPN.Application == Business.ConnectionVPNApplication.Daldevel_Gateway)
+                if (connection.VPN.Application == VPNApplication.Gateway)
                 {
                     if (!string.IsNullOrEmpty(GetGatewayToken(connection)))
                     {
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // In these cases the VPN result is dropped before it reaches the watcher, so
                     // the tunnel is not bound to the lifetime of this session.
-                    if (connection.VPN.CloseMode == DaldevelGatewayVPNCloseMode.Connection || connection.VPN.Application == ConnectionVPNApplication.Generic)
+                    if (connection.VPN.CloseMode == VPNCloseMode.Connection || connection.VPN.Application == VPNApplication.ExistingSession)
                     {
                         vpnResult = null;
                     }

@@ -34,6 +34,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
+        /// <summary>
+        /// The opened sessions that run in a process of their own, each closed through it.
+        /// </summary>
+        public static OpenedConnection[] OpenedConnectionProcesses
+        {
+            get
+            {
+                UpdateOpenedConnections();
+                lock (syncRoot)
+                {
+                    return watchers.Where(w => w.ConnectionResult.Process != null)
+                                   .Select(w => (OpenedConnection)new OpenedConnectionProcess(w.ConnectionResult.Connection.ID, w.ConnectionResult.Connection.ConnectionType, w.ConnectionResult.Connection.ConnectionSubType, w.ConnectionResult.Connection.Name, OpenedMode.External, w.StartDate, w.ConnectionResult.Process))
+                                   .ToArray();
+                }
+            }
+        }
+
         public static void AddOpenedConnection(ConnectionWatcher watcher)
         {
             lock (syncRoot)

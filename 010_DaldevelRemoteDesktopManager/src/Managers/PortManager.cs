@@ -87,11 +87,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 ports.Add(port);
 
                 // Check if the port is valid with the user parameters
-                if (excludeWellKnownPorts && _wellKnownPorts.Any(x => x.Port == port))
+                if (excludeWellKnownPorts && _wellKnownPorts.Any(x => x.FromPort <= port && port <= x.ToPort))
                 {
                     continue;
                 }
-                if (excludeRegisteredPorts && _registeredPorts.Any(x => x.Port == port))
+                if (excludeRegisteredPorts && _registeredPorts.Any(x => x.FromPort <= port && port <= x.ToPort))
                 {
                     continue;
                 }

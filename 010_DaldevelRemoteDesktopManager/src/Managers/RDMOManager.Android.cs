@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static Boolean SendErrorMessage(string message)
         {
-            string body = $"{ApplicationService.ApplicationName} {RegistrationService.CurrentEditionLabel} {SystemManager.AssemblyVersion}";
+            string body = $"{Kernel.ApplicationService.ApplicationName} {Kernel.RegistrationService.CurrentEditionLabel} {SystemManager.AssemblyVersion}";
             SentErrorInfo info = new SentErrorInfo() { CompanyName = OptionManager.Options.ErrorCompany, Email = OptionManager.Options.ErrorEmail };
 
             WebProxy.SendErrorMessage(info.CompanyName, info.Email, info.Details, message, body);
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static string BuildSendSchemaMessage(string errorRepport, string body)
         {
-            return ApplicationService.ApplicationName + (ApplicationManager.IsMac ? " - Mac Version" : string.Empty) + Strings.Constant.Space +
+            return Kernel.ApplicationService.ApplicationName + (ApplicationManager.IsMac ? " - Mac Version" : string.Empty) + Strings.Constant.Space +
                    EditionLabel + string.Format(MsgResources.ApplicationVersion, SystemManager.AssemblyVersion) +
                    errorRepport + body;
         }
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 dataSource = Strings.Constant.DataSourceStdOutput + ConnectionManager.DataSource.DataSourceType.ToString() + Environment.NewLine;
             dataSource += (string.IsNullOrEmpty(SystemManager.RunningArchitectureBit) ? string.Empty : Strings.Constant.Architecture + SystemManager.RunningArchitectureBit + Environment.NewLine) +
                           Strings.Constant.CurrentCulture + System.Windows.Forms.Application.CurrentCulture.Name + Environment.NewLine +
-                          Strings.Constant.OS + SystemService.OSInfo;
+                          Strings.Constant.OS + Kernel.SystemService.OSInfo;
 
             if (!string.IsNullOrEmpty(message))
                 dataSource = string.Format(MsgResources.MessageBody, dataSource, Environment.NewLine, message);
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (generateDiagnostic)
                 {
-                    var diagnostic = DiagnosticService.CreateDiagnosticReport();
+                    var diagnostic = Kernel.DiagnosticService.CreateDiagnosticReport();
                     if (!string.IsNullOrEmpty(diagnostic))
                     {
                         attachments.Add(new RDMOEmailAttachment { Name = Strings.Constant.DiagnosticAttachmentName, Bytes = StringUtils.ToBytes(diagnostic) });
@@ -458,13 +458,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 switch (message.Code)
                 {
-                    case RDMOApiMessagesId.Default_LicenseExpired:
-                    case RDMOApiMessagesId.Default_TrialExpired:
-                    case RDMOApiMessagesId.Default_LicenseNotOperational:
+                    case RDMOMessageCode.Default_LicenseExpired:
+                    case RDMOMessageCode.Default_TrialExpired:
+                    case RDMOMessageCode.Default_LicenseNotOperational:
                         UIService.ShowRDMOExpiredSubscriptionMessage(message.Message);
                         break;
                     default:
-                        if (message.Priority == RDMODefaultMessagePriority.Error)
+                        if (message.Priority == RDMOMessagePriority.Critical)
                             UIService.ShowErrorMessage(message.Message, false);
                         else
                             UIService.ShowRDMOMessage(message.Message);

@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 					if (gateway != null && gateway.ConnectionType == ConnectionType.RDPConfigured) {
 						// Settings are read from the copy Prepare returns, not from the stored
 						// gateway.
-						gateway = gateway.Prepare();
+						gateway = ConnectionManager.Prepare(gateway, true, false, false);
 						// The gateway fields below always overwrite the connection's own values,
 						// even when the gateway's are empty.
 						connection.RDP.GatewayUsageMethod = gateway.RDP.GatewayUsageMethod;

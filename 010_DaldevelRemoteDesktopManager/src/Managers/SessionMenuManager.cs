@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                              x.ConnectionID == newConnection.ID && !x.IsPrivate))
                                 {
                                     attachmentItem.CreatedBy = SecurityManager.CurrentWindowsUserName;
-                                    attachmentItem.CreationDate = DateTime.UtcNow;
+                                    attachmentItem.CreationDateTime = DateTime.UtcNow;
                                     attachmentItem.ModifiedDate = DateTime.UtcNow;
                                     attachmentItem.ModifiedUsername = SecurityManager.CurrentWindowsUserName;
                                     attachmentItem.ModifiedLoggedUsername = SecurityManager.CurrentLoggedUserName;
@@ -269,7 +269,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                              x.ConnectionID == newConnection.ID && x.IsPrivate))
                                 {
                                     attachmentItem.CreatedBy = SecurityManager.CurrentWindowsUserName;
-                                    attachmentItem.CreationDate = DateTime.UtcNow;
+                                    attachmentItem.CreationDateTime = DateTime.UtcNow;
                                     attachmentItem.ModifiedDate = DateTime.UtcNow;
                                     attachmentItem.ModifiedUsername = SecurityManager.CurrentWindowsUserName;
                                     attachmentItem.ModifiedLoggedUsername = SecurityManager.CurrentLoggedUserName;
@@ -354,7 +354,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
             }
 
-            if (!String.IsNullOrEmpty(newConnection.Credentials.ClearTextConnectionString) && newConnection.Credentials.CredentialType == CredentialsType.ConnectionString)
+            if (!String.IsNullOrEmpty(newConnection.Credentials.ClearTextConnectionString) && newConnection.Credentials.CredentialType == CredentialResolverConnectionType.ConnectionString)
             {
                 newConnection.Credentials.ConnectionString = newConnection.Credentials.ClearTextConnectionString;
                 newConnection.Credentials.ClearTextConnectionString = String.Empty;
@@ -391,7 +391,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // other entry types not listed here keep no key, though the clear text is still
                 // emptied.
                 case ConnectionType.Credential:
-                    if (newConnection.Credentials.CredentialType == CredentialsType.PrivateKey)
+                    if (newConnection.Credentials.CredentialType == CredentialResolverConnectionType.PrivateKey)
                     {
                         newConnection.Credentials.PrivateKeyData = privateKeyData;
                     }

@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // in place, only marked, with the synchronizer's custom message or a
                             // default one when none is set.
                             entry.CreationSource = string.Empty;
-                            entry.Status = Connection.StatusEnum.Expired;
+                            entry.Status = ConnectionStatusManager.ConnectionStatusExpiredID;
                             if (string.IsNullOrEmpty(action.Source.Sync.EntryMismatchExpirationMessage))
                             {
                                 entry.StatusMessage = MsgResources.ThisEntryIsExpired;

@@ -37,11 +37,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (manager != null)
             {
-                string packageName = Application.Context.ApplicationInfo.PackageName;
+                string packageName = Android.App.Application.Context.ApplicationInfo.PackageName;
 
                 if (packageName != null)
                 {
-                    PackageInfo packageinfo = ApplicationUtils.GetApplicationContext().PackageManager.GetPackageInfo(Application.Context.ApplicationInfo.PackageName, 0);
+                    PackageInfo packageinfo = ApplicationUtils.GetApplicationContext().PackageManager.GetPackageInfo(Android.App.Application.Context.ApplicationInfo.PackageName, 0);
 
                     if ((packageinfo != null))
                     {

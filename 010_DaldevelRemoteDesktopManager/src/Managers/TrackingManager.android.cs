@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // The report is sent by loading it in a hidden WebView, not by opening an external
                 // app. Errors are only logged at debug level, so reporting never disturbs the
                 // user.
-                TrackingWebView.Navigate(url);
+                TrackingWebView.LoadUrl(url);
             }
             catch (Exception ex)
             {

@@ -34,6 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         private static readonly Dictionary<Guid, (DenClient, NowDen)> _dataSources = new Dictionary<Guid, (DenClient, NowDen)>();
         private static readonly ConnectionAvailableProvider _connectionAvailableStatusProvider;
+        private static readonly ConnectionType[] _connectionTypes = { ConnectionType.Wayk, ConnectionType.Credentials, ConnectionType.Group, ConnectionType.Root };
 
         /// <summary>
         /// WaykManager.Init runs once, before any member of this class is used.

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// <summary>
         /// Read through to the manager on every access.
         /// </summary>
-        public OpenedConnection[] OpenedConnections => OpenedConnectionManager.OpenedConnections;
+        public OpenedConnection[] OpenedConnections => OpenedConnectionManager.OpenedConnectionProcesses;
 
         public bool AllowMultipleConnection(Connection connection)
         {

@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Services
                 // Logs the full exception at info level before the user sees only the url in the
                 // message.
                 LogManager.LogInfo(e.ToString());
-                UIService.ShowErrorMessage(string.Format(MsgResources.UnableToExecuteTheWebBrowserX, url), false);
+                Kernel.UIService.ShowErrorMessage(string.Format(MsgResources.UnableToExecuteTheWebBrowserX, url), false);
                 return null;
             }
         }

@@ -26,6 +26,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override string TypeName => BusinessResources.DataSourceType_Wayk;
 
+        private Wayk.WaykWebAuthentication webAuthentication;
+
+        public Wayk.WaykWebAuthentication WebAuthentication => webAuthentication ??= new Wayk.WaykWebAuthentication(this);
+
         public override bool DeleteConnection(Connection connection)
         {
             return false;

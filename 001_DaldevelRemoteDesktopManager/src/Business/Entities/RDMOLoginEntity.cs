@@ -38,6 +38,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public int DatabaseVersion { get; set; }
         public string DebugInfo { get; set; }
 
+        public RDMOMessage[] Messages { get; set; }
+
         public RDMOLoginResult Result { get; set; }
 
         public DateTime? ServerExpiration { get; set; }

@@ -46,15 +46,15 @@ namespace Daldevel.RemoteDesktopManager.RDMOProxy
 
         RDMOBackupHistory[] GetBackupHistory(string dataSourceName);
 
-        RDMOSaveBackupResult SaveBackupHistory(RDMOSaveBackupInfo info, string data);
+        RDMOSaveBackupResult SaveBackupHistory(RDMOSaveBackupInfo info, byte[] data);
 
-        RDMOSaveBackupResult UpdateBackupHistory(RDMOUpdateBackupInfo info, string data);
+        RDMOSaveBackupResult UpdateBackupHistory(RDMOUpdateBackupInfo info, byte[] data);
 
         RDMOSaveBackupResult SaveBackupHistoryNote(string dataSourceName, int historyId, string note);
 
         RDMOSaveBackupResult StarBackupHistory(string dataSourceName, int historyId, bool star);
 
-        string RestoreBackupHistory(string dataSourceName, int historyId);
+        byte[] RestoreBackupHistory(string dataSourceName, int historyId);
 
         SaveInfoEntity DeleteBackup(string dataSourceName);
 

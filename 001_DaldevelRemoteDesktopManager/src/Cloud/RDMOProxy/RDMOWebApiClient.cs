@@ -112,15 +112,15 @@ namespace Daldevel.RemoteDesktopManager.RDMOProxy
 
         public RDMOBackupHistory[] GetBackupHistory(string dataSourceName) => Send<RDMOBackupHistory[]>(HttpMethod.Get, BackupPath(dataSourceName), null);
 
-        public RDMOSaveBackupResult SaveBackupHistory(RDMOSaveBackupInfo info, string data) => Send<RDMOSaveBackupResult>(HttpMethod.Post, BackupPath(info.DataSourceName), new { Info = info, Data = data });
+        public RDMOSaveBackupResult SaveBackupHistory(RDMOSaveBackupInfo info, byte[] data) => Send<RDMOSaveBackupResult>(HttpMethod.Post, BackupPath(info.DataSourceName), new { Info = info, Data = data });
 
-        public RDMOSaveBackupResult UpdateBackupHistory(RDMOUpdateBackupInfo info, string data) => Send<RDMOSaveBackupResult>(HttpMethod.Put, BackupPath(info.DataSourceName) + "/" + info.ID, new { Info = info, Data = data });
+        public RDMOSaveBackupResult UpdateBackupHistory(RDMOUpdateBackupInfo info, byte[] data) => Send<RDMOSaveBackupResult>(HttpMethod.Put, BackupPath(info.DataSourceName) + "/" + info.ID, new { Info = info, Data = data });
 
         public RDMOSaveBackupResult SaveBackupHistoryNote(string dataSourceName, int historyId, string note) => Send<RDMOSaveBackupResult>(HttpMethod.Put, BackupPath(dataSourceName) + "/" + historyId + "/note", note);
 
         public RDMOSaveBackupResult StarBackupHistory(string dataSourceName, int historyId, bool star) => Send<RDMOSaveBackupResult>(HttpMethod.Put, BackupPath(dataSourceName) + "/" + historyId + "/star", star);
 
-        public string RestoreBackupHistory(string dataSourceName, int historyId) => Send<string>(HttpMethod.Get, BackupPath(dataSourceName) + "/" + historyId + "/data", null);
+        public byte[] RestoreBackupHistory(string dataSourceName, int historyId) => Send<byte[]>(HttpMethod.Get, BackupPath(dataSourceName) + "/" + historyId + "/data", null);
 
         public SaveInfoEntity DeleteBackup(string dataSourceName) => Send<SaveInfoEntity>(HttpMethod.Delete, BackupPath(dataSourceName), null);
 

@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Services.Managers
             // added to the history.
             if (connection == null)
             {
-                UIService.ShowErrorMessage(MsgResources.UnableToFindTheSelectedTemplate, false);
+                Kernel.UIService.ShowErrorMessage(MsgResources.UnableToFindTheSelectedTemplate, false);
                 return false;
             }
 

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using Daldevel.RemoteDesktopManager.Business;
+
+namespace Daldevel.RemoteDesktopManager.Managers
+{
+    /// <summary>
+    /// Writes entries as an HTML page: a title, then one block per entry with its image, name,
+    /// group and host, and tables of rows.
+    /// </summary>
+    public static class HtmlExportManager
+    {
+        public static string Export(List<Connection> connections, string title, HtmlExportParameters parameters)
+        {
+            var html = new StringBuilder();
+            html.Append("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>").Append(WebUtility.HtmlEncode(title)).Append("</title></head><body>");
+            html.Append("<h1>").Append(WebUtility.HtmlEncode(title)).Append("</h1>");
+            foreach (var connection in connections ?? new List<Connection>())
+            {
+                WriteItemContentStart(connection.ConnectionType.ToString(), html);
+                if (parameters == null || parameters.EmbedAsset)
+                {
+                    html.Append(GetImageFromConnection(connection));
+                }
+                html.Append(GetRowTable(new[] { "Name", "Group", "Host" }, new[] { new[] { connection.Name, connection.Group, connection.HostWithPort } }));
+                WriteItemContentEnd(html);
+            }
+            html.Append("</body></html>");
+            return html.ToString();
+        }
+
+        /// <summary>
+        /// An img tag holding the entry's large image as PNG data, or "" when it has none.
+        /// </summary>
+        public static string GetImageFromConnection(Connection connection)
+        {
+            var image = connection == null ? null : Kernel.ImageService.GetLargeImage(connection);
+            if (image == null)
+            {
+                return string.Empty;
+            }
+
+            var data = Kernel.ImageUtilsService.ImageToBase64(image, System.Drawing.Imaging.ImageFormat.Png);
+            return string.IsNullOrEmpty(data) ? string.Empty : $"<img src=\"data:image/png;base64,{data}\" />";
+        }
+
+        /// <summary>
+        /// A table with a header of cols and one line per row; with no rows it is written only when
+        /// showWhenNoData is set, else "" is returned.
+        /// </summary>
+        public static string GetRowTable(string[] cols, string[][] rows, bool showWhenNoData = false)
+        {
+            if ((rows == null || rows.Length == 0) && !showWhenNoData)
+            {
+                return string.Empty;
+            }
+
+            var html = new StringBuilder("<table><tr>");
+            foreach (var col in cols ?? new string[0])
+            {
+                html.Append("<th>").Append(WebUtility.HtmlEncode(col)).Append("</th>");
+            }
+            html.Append("</tr>");
+            foreach (var row in rows ?? new string[0][])
+            {
+                html.Append("<tr>");
+                foreach (var value in row)
+                {
+                    html.Append("<td>").Append(WebUtility.HtmlEncode(value ?? string.Empty)).Append("</td>");
+                }
+                html.Append("</tr>");
+            }
+            return html.Append("</table>").ToString();
+        }
+
+        public static string GetRowValueDate(DateTime? dateTime, bool longDateFormat = false)
+        {
+            return dateTime.HasValue ? dateTime.Value.ToString(FormatManager.GetDateFormat(longDateFormat)) : string.Empty;
+        }
+
+        public static void WriteItemContentEnd(StringBuilder div)
+        {
+            div.Append("</div>");
+        }
+
+        public static void WriteItemContentStart(string htmlStyleName, StringBuilder div)
+        {
+            div.Append("<div class=\"").Append(WebUtility.HtmlEncode(htmlStyleName ?? string.Empty)).Append("\">");
+        }
+    }
+}
