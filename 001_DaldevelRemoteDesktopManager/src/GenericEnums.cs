@@ -1107,7 +1107,10 @@ namespace Daldevel.RemoteDesktopManager
 		RemoteDesktopManagerServer,
 		PasswordVaultManagerFree,
 		RemoteDesktopManagerFree,
-		Wayk
+		Wayk,
+		// How an edition is licensed: per user, or without a seat count.
+		LTUser,
+		LTUnlimited
 	}
 
 	/// <summary>
@@ -1536,7 +1539,9 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		NotAVPNApplication,
 		F5,
-		ForcePoint
+		ForcePoint,
+		AzureBastion,
+		OpenVPN
 	}
 
 	/// <summary>
@@ -1556,7 +1561,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// Prompt when closing session to ask if VPN should be close or not.
 		/// </summary>
 		/// <remarks>Not working with SSH</remarks>
-		Confirm
+		Confirm,
+		/// <summary>
+		/// The VPN is tied to the connection itself and closes with it.
+		/// </summary>
+		Connection
 	}
 
 	/// <summary>
