@@ -307,6 +307,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		AutoReconnect = ReadOnly,
+		OFFLINE = ReadOnly,
 	}
 	public enum OfflineSecurity
 	{
@@ -536,6 +538,10 @@ namespace Daldevel.RemoteDesktopManager
 		Enabled,
 		EnabledWarning,
 		Inherited,
+		// Names that the callers use and that none of the members above stands for.
+		Obsolete,
+		Restricted,
+		MaintainBackwardCompatibility,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -678,7 +684,8 @@ namespace Daldevel.RemoteDesktopManager
 		Expired,
 		Error,
 		TrialNotValid,
-		MaximumReached
+		MaximumReached,
+		LicenseNotApplied
 	}
 	public enum RDMOBackupHistoryFileType
 	{
@@ -728,7 +735,15 @@ namespace Daldevel.RemoteDesktopManager
 		DriveUnavailable,
 		ExpiredLicenseDisabled,
 		ExpiredLicenseReadonly,
-		PartiallyExpiredLicense
+		PartiallyExpiredLicense,
+		// Names the callers use for the members above.
+		SubscriptionGracePeriod = InGracePeriod,
+		DataSourceDisabled = DisabledDataSource,
+		TooManyUsers = TooManyUserForTheLicense,
+		SubscriptionExpired = ExpiredSubscription,
+		UserDisabled = DisabledUser,
+		UserLocked = LockedUser,
+		UserNotApproved = NotApprovedUser
 	}
 	public enum RDMOMessageCategory
 	{
@@ -742,6 +757,9 @@ namespace Daldevel.RemoteDesktopManager
 		TrialExpireSoon,
 		SubscriptionExpireSoon,
 		SubscriptionExpired,
+		Default_LicenseExpired,
+		Default_TrialExpired,
+		Default_LicenseNotOperational,
 	}
 	public enum RDMOMessagePriority
 	{
@@ -798,7 +816,9 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		RDM_Lone,
 		RDM_Team,
-		RDM_xPack
+		RDM_xPack,
+		// Names the callers use for the members above.
+		Free = None
 	}
 	public enum RDMOUserType
 	{
@@ -1305,9 +1325,19 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		OnlineDrive,
 		Ferret,
+		RemoteSql,
+		Local,
+		Repository,
+		SecurityProviderRepository,
+		GoogleDrive,
+		RDMCloud,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
-		PrivateVaultCurrent = Default
+		PrivateVaultCurrent = Default,
+		Disabled = None,
+		DaldevelOnlineDrive = OnlineDrive,
+		Database = RemoteSql,
+		File = Local
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1326,7 +1356,10 @@ namespace Daldevel.RemoteDesktopManager
 
 		DocumentType,
 		// Names the callers use for the members above, and the members they add.
-		NotAttached = Default
+		NotAttached = Default,
+		None = Default,
+		Custom = Default,
+		Documentation = DocumentType
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1337,6 +1370,7 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
+		OnlyWhenEncrypted
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]
@@ -1439,6 +1473,7 @@ namespace Daldevel.RemoteDesktopManager
 		Ping,
 		PortScan,
 		WebRequest,
+		Auto
 	}
 	public enum PlayListLocation
 	{

@@ -1084,7 +1084,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		ConnectionManagement,
-		PasswordManagement
+		PasswordManagement,
+		All
 	}
 
 	/// <summary>
@@ -1106,7 +1107,10 @@ namespace Daldevel.RemoteDesktopManager
 		RemoteDesktopManagerServer,
 		PasswordVaultManagerFree,
 		RemoteDesktopManagerFree,
-		Wayk
+		Wayk,
+		// How an edition is licensed: per user, or without a seat count.
+		LTUser,
+		LTUnlimited
 	}
 
 	/// <summary>
@@ -1116,7 +1120,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Favorite,
 		MRU,
-		WebSettings
+		WebSettings,
+		// Names the callers use for the members above.
+		Favorites = Favorite
 	}
 
 	/// <summary>
@@ -1141,6 +1147,15 @@ namespace Daldevel.RemoteDesktopManager
 		/// Read Only user.
 		/// </summary>
 		ReadOnly
+	}
+
+	/// <summary>
+	/// What a user record stands for: a user, or a role that users belong to.
+	/// </summary>
+	public enum UserTypes
+	{
+		User = 0,
+		Role = 1
 	}
 
 	/// <summary>
@@ -1524,7 +1539,9 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		NotAVPNApplication,
 		F5,
-		ForcePoint
+		ForcePoint,
+		AzureBastion,
+		OpenVPN
 	}
 
 	/// <summary>
@@ -1544,7 +1561,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// Prompt when closing session to ask if VPN should be close or not.
 		/// </summary>
 		/// <remarks>Not working with SSH</remarks>
-		Confirm
+		Confirm,
+		/// <summary>
+		/// The VPN is tied to the connection itself and closes with it.
+		/// </summary>
+		Connection
 	}
 
 	/// <summary>
@@ -1625,7 +1646,8 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		Detected,
 		DetectedAndAutomaticWithSpecificLocation,
-		Embedded
+		Embedded,
+		Import
 	}
 
 	/// <summary>
