@@ -82,6 +82,12 @@ namespace Daldevel.Cryptography
             }
         }
 
+        /// <summary>A key of the given length derived from the password with PBKDF2-SHA256; a null salt is empty.</summary>
+        public static byte[] DeriveKey(byte[] password, byte[] salt, int iterations, int length)
+        {
+            return Rfc2898DeriveBytes.Pbkdf2(password, salt ?? new byte[0], iterations, HashAlgorithmName.SHA256, length);
+        }
+
         public static byte[] DeriveKey(byte[] password, Argon2Parameters parameters)
         {
             parameters = parameters ?? new Argon2Parameters();

@@ -39,13 +39,6 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ConnectionID = Guid.Empty;
         }
 
-        /// <summary>
-        /// The file's bytes while they are handed to the store; never written with the item.
-        /// </summary>
-        [XmlIgnore]
-        [JsonIgnore]
-        public byte[] AttachmentData { get; set; }
-
         [System.ComponentModel.DefaultValueAttribute("")]
         public string CreatedBy { get; set; }
 
@@ -187,10 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public DateTime ModifiedDate { get; set; }
 
-        public string ModifiedUsername { get; set; }
-
-        public string ModifiedLoggedUsername { get; set; }
-
+        /// <summary>The file's bytes; an export carries them with the item.</summary>
         public byte[] AttachmentData { get; set; }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]

@@ -553,6 +553,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue(RiskyEvents.None)]
 		public RiskyEvents RiskyEvents { get; set; }
 
+		/// <summary>Whether the entry takes the global credentials instead of its own.</summary>
+		[DefaultValue(false)]
+		public bool UseCredentialGlobal { get; set; }
+
 		public bool HasImage
 		{
 			get

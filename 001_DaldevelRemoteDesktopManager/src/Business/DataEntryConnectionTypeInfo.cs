@@ -36,6 +36,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public DataEntryConnectionType DataEntryConnectionType { get; set; }
 
+		/// <summary>The descriptor of the info's type and sub-type; null when none is registered.</summary>
+		[XmlIgnore]
+		public DataEntryConnectionTypeDescriptor Descriptor => Managers.DataEntryConnectionTypeManager.Find(this.DataEntryConnectionType, this.SubConnectionType);
+
 		[DefaultValue("")]
 		public string SafeData { get; set; }
 

@@ -53,6 +53,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
+        /// <summary>Whether the import brings back entries that were deleted.</summary>
+        public bool IsResurrection { get; set; }
+
         public MissingRightsAction MissingRightsAction
         {
             get

@@ -80,6 +80,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// Falls back to the data source ID when it has no DBID, so callers always get a non-empty
         /// key while a data source is open.
         /// </summary>
+        /// <summary>The group selected in the main view; null when the view holds no selection.</summary>
+        public static string CurrentGroup => (UIService.FrmMain as IConnectionSource)?.CurrentGroup;
+
         public static string DBID => ConnectionManager.DataSource == null ? null : (String.IsNullOrEmpty(ConnectionManager.DataSource.DBID) ? ConnectionManager.DataSource.ID.ToString() : ConnectionManager.DataSource.DBID);
 
         private static int disableDataSourceAndRepositoryChanging;

@@ -33,9 +33,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var groupInfos = includeDetails ? GroupInfoManager.GetAllGroupInfos() : null;
 
 
-            // Duplicate entries, matched by ConnectionId, are exported once; the first occurrence
+            // Duplicate entries, matched by ID, are exported once; the first occurrence
             // is kept.
-            connections = connections.DistinctBy(c => c.ConnectionId).ToArray();
+            connections = connections.DistinctBy(c => c.ID).ToArray();
 
 
             for (int i = 0; i < connections.Length; i++)
@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (includeDetails == false)
                 {
                     // Without details, each row is just the host with ad hoc variables resolved.
-                    builder.AppendLine(Csv.WriteCsvItem(VariableManager.FormatAddhoc(connection.Host), false));
+                    builder.AppendLine(Csv.WriteCsvItem(VariableManager.FormatAddhoc(connection.Host, false, connection), false));
                     continue;
                 }
 
@@ -60,9 +60,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var port = connection.HostPort <= 0 ? string.Empty : connection.HostPort.ToString(CultureInfo.InvariantCulture);
                 var arguments = new[]
                 {
-                    VariableManager.FormatAddhoc(connection.Host),
+                    VariableManager.FormatAddhoc(connection.Host, false, connection),
                     port,
-                    VariableManager.FormatAddhoc(connection.Description),
+                    VariableManager.FormatAddhoc(connection.Description, false, connection),
                     connection.NameFormatted,
                     connection.Group,
                     SecurityManager.GetSecurityGroupName(connection.SecurityGroup, groupInfos)
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 File.WriteAllText(fileName, builder.ToString());
                 // The export date is only updated after the file write succeeds; a failed write
                 // leaves every data source unchanged.
-                connections.ForEach(e => e.DataSource.UpdateImportExportDateProject());
+                connections.ForEach(e => ConnectionManager.DataSource.UpdateImportExportDateProject());
             }
             catch (Exception e)
             {
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             List<AttachmentItem> attachmentItems = new List<AttachmentItem>();
             // If loading or processing the entries fails, this returns null, which the file export
             // treats as an error.
-            if (!LoadAndProcessConnectionsForExport(connectionToExport, attachmentItems, connections, connectionExportSettings)) return null;
+            if (!ExportConnections(connectionToExport, attachmentItems, connections, connectionExportSettings)) return null;
 
             // The current database ID is embedded so an import can tell which database the file
             // came from.

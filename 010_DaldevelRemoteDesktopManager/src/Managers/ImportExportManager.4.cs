@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     int action = 1;
                     if (!string.IsNullOrEmpty(rdmFile.DatabaseID))
                         if (rdmFile.DatabaseID != DataSourceManager.DBID)
-                            if (receivedConnections.Any(x => x.Security.HasSecurityFeature))
+                            if (receivedConnections.Any(x => !x.Security.IsEmpty))
                             {
                                 DialogResult choice = UIService.ShowYesNoCancelMessage(ImageResources.DashboardImportLarge, MsgResources.TheDataYouArePastingIsFromADifferentDatabase, MsgResources.RemovePermissionsFromImportedEntries, MsgResources.KeepConfiguredPermissions);
                                 switch (choice)
@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // An unsupported file shows a message but does not stop the loop, so later
                     // files are still imported.
-                    DaldevelMessageBox.Show(MsgResources.OnlyRDPAndRDMFileSupported);
+                    MsgBox.Show(MsgResources.OnlyRDPAndRDMFileSupported);
                 }
             }
 
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static string GetCurrentGroupUserChoice()
         {
             if (!string.IsNullOrEmpty(DataSourceManager.CurrentGroup))
-                if (DaldevelMessageBox.ShowYesNoQuestion(MsgResources.DoYouWantToImportTheSessionInTheCurrentGroup + Environment.NewLine + DataSourceManager.CurrentGroup))
+                if (MsgBox.ShowYesNoQuestion(MsgResources.DoYouWantToImportTheSessionInTheCurrentGroup + Environment.NewLine + DataSourceManager.CurrentGroup))
                     return DataSourceManager.CurrentGroup;
 
             return null;
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Only the first imported connection becomes the personal credential template, and any
             // others are ignored.
             TemplateManager.SaveMyPersonalCredentialTypeTemplate(connections[0]);
-            DaldevelMessageBox.ShowInformation(MsgResources.ImportSucceed);
+            MsgBox.ShowInformation(MsgResources.ImportSucceed);
         }
 
         public static bool IsValidXmlFile(string filename)
@@ -354,7 +354,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     LogManager.LogDebug(ex, false, true);
 
                     fileData = null;
-                    DaldevelMessageBox.Show(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
+                    MsgBox.Show(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
                 }
             }
             catch (Exception ex)
@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 LogManager.LogDebug(ex, false, true);
 
                 fileData = null;
-                DaldevelMessageBox.Show(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
+                MsgBox.Show(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
             }
 
             // Version 4 is the highest version this reader accepts, and Protect writes exactly
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // partly read.
             if (fileData != null && fileData.Version > 4)
             {
-                DaldevelMessageBox.Show(MsgResources.UnableToImportTheDataMoreRecentVersionOfRDM);
+                MsgBox.Show(MsgResources.UnableToImportTheDataMoreRecentVersionOfRDM);
                 return null;
             }
 

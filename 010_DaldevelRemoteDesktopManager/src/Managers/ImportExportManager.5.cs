@@ -59,15 +59,33 @@ namespace Daldevel.RemoteDesktopManager.Managers
             Managers.MessageManager.Show(message);
         }
 
+        /// <summary>
+        /// The export text protected with the master key; with no key it stays as it is.
+        /// </summary>
+        private static string Encrypt(SecureString masterKey, string content, RDMExportVersion version)
+        {
+            if (StringUtils.IsNullOrEmpty(masterKey))
+                return content;
+
+            return ImportExportHelper.Protect(content, StringUtils.FromSecureString(masterKey), version);
+        }
+
+        /// <summary>
+        /// Asks the user for the master key of the file; null when the prompt is cancelled.
+        /// </summary>
+        private static string AskForPassword(bool confirm)
+        {
+            return Kernel.UIService.ShowLoginPassword(UIResources.lblMasterKey);
+        }
+
         public static string Unprotect(string content, string masterKey)
         {
             if (!string.IsNullOrEmpty(content))
             {
-                // Content is returned as is only when it is non-empty and is neither XML nor JSON
-                // and has no separator past its first character. A separator at index 0 also
-                // counts as absent. Null or empty content skips this check and goes on to
-                // decryption.
-                if (!SerializationManager.IsXml(content) && !JsonImportManager.IsJson(content) && content.IndexOf(FileTokens.Separator, StringComparison.Ordinal) <= 0)
+                // XML or JSON content is not protected and is returned as is, and so is content
+                // with no separator past its first character (a separator at index 0 counts as
+                // absent). Null or empty content skips this check and goes on to decryption.
+                if (SerializationManager.IsXml(content) || JsonImportManager.IsJson(content) || content.IndexOf(FileTokens.Separator, StringComparison.Ordinal) <= 0)
                 {
                     return content;
                 }
@@ -96,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // returns null without further retries.
                         if (string.IsNullOrEmpty(masterKey))
                         {
-                            LogManager.LogDebugInfo(MsgResources.ImportUnprotectmasterKeyisEmpty);
+                            LogManager.LogDebug(MsgResources.ImportUnprotectmasterKeyisEmpty, DebugLevel.Info);
 
                             return null;
                         }

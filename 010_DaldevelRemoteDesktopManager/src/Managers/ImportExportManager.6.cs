@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     x.RDPFileName = fullPath;
                     x.ConnectionType = ConnectionType.RDPConfigured;
-                    x.SubMode = (int) SubModeRDPConfigured.RDPConfigurationMode;
+                    x.SubMode = RDPConnectionTypeDescriptor.SubModeLinkedFileIndex;
                 }
                 else if (FileManager.IsVNCConfigurationFile(fullPath))
                 {
@@ -75,6 +75,28 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return connections.ToArray();
         }
 
+        /// <summary>
+        /// The related entries (the children of the exported ones) are added once each, without
+        /// their credentials unless these are exported too.
+        /// </summary>
+        private static void IncludeRelatedConnections(List<Connection> exportedConnections, List<Connection> relatedConnections, bool includeCredentials)
+        {
+            foreach (var connection in relatedConnections)
+            {
+                if (exportedConnections.Exists(x => x.ID == connection.ID))
+                {
+                    continue;
+                }
+
+                if (!includeCredentials)
+                {
+                    connection.ClearCredential();
+                }
+
+                exportedConnections.Add(connection);
+            }
+        }
+
         private static bool ExportConnections(List<Connection> importedConnection, List<AttachmentItem> attachments, Connection[] connectionsToExport, ConnectionExportSettings settings)
         {
             if (ArrayUtils.IsNullOrEmpty(connectionsToExport))
@@ -92,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (settings.IncludeCredentials)
             {
                 // Credentials must be loaded before cloning so the copies carry them.
-                CredentialManager.LoadCredentials(connectionsToExport);
+                ConnectionManager.AddConnectionFromDataSource(connectionsToExport);
             }
 
             try
@@ -122,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // source entries.
                     if (!settings.IncludeCredentials)
                     {
-                        ClearCredentials(copy);
+                        copy.ClearCredential();
                     }
 
                     // Only a group path with a single non-empty segment is rewritten, e.g.
@@ -230,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // Logging covers every requested entry, including those skipped as already
                     // present.
-                    connectionsToExport.ForEach(x => Log.OperationSuccessful(typeof(ImportExportManager), x));
+                    connectionsToExport.ForEach(x => LogManager.LogConnectionExported(x, LogConnectionExportedFormat.Native));
                 }
 
                 return true;

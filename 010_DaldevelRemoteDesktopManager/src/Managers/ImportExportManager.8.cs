@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             List<AttachmentItem> exportedAttachmentItems = new List<AttachmentItem>();
 
-            if (!TryGetConnectionWithOption(exportedConnections, exportedAttachmentItems, connections, connectionExportSettings))
+            if (!ExportConnections(exportedConnections, exportedAttachmentItems, connections, connectionExportSettings))
                 return null;
 
             var rDMExport = new RDMExport()
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (fileUri == null || !ScopedStorageHelper.FileExits(fileUri))
             {
-                MessageBox.Show(string.Format(MsgResources.TheFileXisEmptyOrInvalid, Path.GetFileName(fileName)));
+                MsgBox.Show(string.Format(MsgResources.TheFileXisEmptyOrInvalid, Path.GetFileName(fileName)));
                 return null;
             }
 
@@ -145,9 +145,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch (Exception ex)
             {
-                LogManager.LogDebug(ex, log: false, showOnVerbose: true);
+                LogManager.LogDebug(ex);
 
-                MessageBox.Show(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDXFile);
+                MsgBox.Show(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDXFile);
 
                 return null;
             }
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // written by export, is refused.
             if (exportedData[0].RDMExport.Version > 4)
             {
-                MessageBox.Show(MsgResources.UnableToImportTheDataMoreRecentVersionOfRDM);
+                MsgBox.Show(MsgResources.UnableToImportTheDataMoreRecentVersionOfRDM);
                 return null;
             }
 
@@ -223,6 +223,28 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
         
+        /// <summary>
+        /// Adds the credential entry the ID names to the exported entries when it is not there yet
+        /// and the data source holds it; an empty ID adds nothing.
+        /// </summary>
+        private static void CheckMissingCreds(string credentialConnectionID, List<Connection> connections)
+        {
+            if (string.IsNullOrEmpty(credentialConnectionID))
+                return;
+
+            Connection credential = EngineCurrencyManager.DataSourceEngine.FindConnection(credentialConnectionID);
+            if (credential != null && !connections.Exists(_ => _.ID == credential.ID))
+                connections.Add(credential.Clone(true, true));
+        }
+
+        /// <summary>
+        /// The entry no longer counts as one of another repository.
+        /// </summary>
+        private static void DetachExternalConnection(Connection connection)
+        {
+            connection.IsExternalRepository = false;
+        }
+
         private static void WriteCsvHeader(Connection connection, Csv export, List<string> requiredColumns, Dictionary<DataEntryConnectionTypeDescriptor, string[]> columnsByConnectionType, int requiredColumnsCount, CsvRow headerRow)
         {
             connection.DataEntry.ConnectionTypes.ForEach(_ => requiredColumns.AddRange(columnsByConnectionType[_.Descriptor]));

@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
       if (parameter == null)
         parameter = new ImportParameter();
       // Sort by type ID, then by type name, so entries are processed in a fixed order by type.
-      Connection[] array = export.Connections.OrderBy<Connection, int>((Func<Connection, int>) (x => x.ConnectionTypeID)).ThenBy<Connection, string>((Func<Connection, string>) (x => x.ConnectionTypeName)).ToArray<Connection>();
+      Connection[] array = export.Connections.OrderBy<Connection, int>((Func<Connection, int>) (x => (int) x.ConnectionType)).ThenBy<Connection, string>((Func<Connection, string>) (x => x.ConnectionTypeName)).ToArray<Connection>();
       // A null result means nothing was imported, the same as a cancel.
       if (ArrayUtils.IsNullOrEmpty(array))
         return (ImportResult) null;
@@ -162,6 +162,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
       }
       return result;
+    }
+
+    /// <summary>Whether the entries are more than one.</summary>
+    internal static bool BatchContainingMultipleConnections(this IEnumerable<Connection> connections)
+    {
+      return connections.Skip(1).Any();
     }
 
     public static void ExportToRDPFile(

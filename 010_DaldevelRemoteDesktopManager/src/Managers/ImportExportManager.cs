@@ -113,6 +113,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
         public static ISessionImportAddOn[] ImportAddOns => SessionImportAddOns.ToArray();
+        /// <summary>
+        /// Adds to the column list each of the given columns it does not hold yet, in order; null
+        /// adds nothing.
+        /// </summary>
+        private static void AddCsvColumns(string[] columns, List<string> columnList)
+        {
+            if (columns == null)
+                return;
+
+            foreach (var column in columns)
+            {
+                if (!columnList.Contains(column))
+                    columnList.Add(column);
+            }
+        }
         private static void ClearTextSecureNote(Connection connection)
         {
             connection.DataEntry.ClearTextSecureNote = string.Empty;
