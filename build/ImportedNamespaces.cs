@@ -46,7 +46,6 @@ namespace Daldevel.FontAwesome { }
 namespace Daldevel.Hub.Clients.Resources { }
 namespace Daldevel.Hub.Clients.Serialization { }
 namespace Daldevel.Hub.Clients.Utils { }
-namespace Daldevel.Hub.Core { }
 namespace Daldevel.Hub.Interfaces.Exceptions { }
 namespace Daldevel.IO { }
 namespace Daldevel.IdentityModel.Authentication { }

@@ -26,7 +26,18 @@ namespace Daldevel.RemoteDesktopManager
 		CurrentConfiguration,
 		DataSource,
 		PrivateVault,
+		VaultCredentialSearchEngine,
+		VaultCredentialUserUrlSearchEngine,
 		Connection = SessionSpecific,
-		PromptOnConnection = Prompt
+		PromptOnConnection = Prompt,
+		Default = Embedded,
+		Inherit = CredentialEntry,
+		MyDefaultCredentials = MyDefault,
+		PersonalCredentialAccount = ConnectionPersonnalCredentialVault,
+		ManualUserAskAtConnectionTime = Prompt,
+		MyWindowsDomainCredential = CurrentSession,
+		MyPrivilegedAccountCredentials = MyPrivilegedAccount,
+		MyPersonalCredential = Personal,
+		MyPrivateVaultCredentialAccount = PrivateVaultSearch,
 	}
 }

@@ -1358,12 +1358,18 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		Public,
 		// Names the protocol client builders use for a key given as its text.
 		None = NoKey,
 		Text = Data,
 		DaldevelSsh = Data,
 		OpenSSH = Data,
-		CustomOpenSSH = Data
+		CustomOpenSSH = Data,
+		DataOpenSsh = Data,
+		UsePrivateKeyLinkedToOtherDataSourceConnection = Link,
+		UsePrivateKeyLinkedToAConnectionInMyPersonalPrivateVault = PrivateVault,
+		UseMyPersonalPrivateKey = MyDefault,
+		UsePassword = NoKey,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For

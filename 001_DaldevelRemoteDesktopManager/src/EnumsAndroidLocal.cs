@@ -790,7 +790,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         IPv4,
-        IPv6
+        IPv6,
+        // Names the callers use for the members above.
+        Ipv4 = IPv4,
+        Ipv6 = IPv6,
+        Both = Default,
     }
 
     [Business.AngularModelGenerator]

@@ -179,7 +179,9 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Specifies that it will send Delete for backspace key.
 		/// </summary>
-		Del
+		Del,
+		// Names the callers use for the members above.
+		Control_H = Backspace,
 	}
 
 	/// <summary>
@@ -248,7 +250,12 @@ namespace Daldevel.RemoteDesktopManager
 		ScoAlternative,
 		Wyse60,
 		HpUx,
-		Pick
+		Pick,
+		// Names the callers use for the members above.
+		SCO = Sco,
+		VTStandard = Common,
+		VTXterm = CommonExtended,
+		VTXterm_R6 = XtermR6,
 	}
 
 	/// <summary>
@@ -281,7 +288,9 @@ namespace Daldevel.RemoteDesktopManager
 		Socks4,
 		Socks4a,
 		Socks5,
-		HttpConnect
+		HttpConnect,
+		// Names the callers use for the members above.
+		Http = HttpConnect,
 	}
 
 	/// <summary>
@@ -315,7 +324,11 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Automatic = 0,
 		Yes,
-		No
+		No,
+		// Names the callers use for the members above.
+		RemoteProxyDnsLookup = Yes,
+		LocalDnsLookup = No,
+		LocalDnsPretoProxy = Automatic,
 	}
 
 	/// <summary>
@@ -354,7 +367,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// where Off is 0 and On is 1, so map between the two by name.
 		/// </summary>
 		On,
-		Off
+		Off,
+		// Names the callers use for the members above.
+		Include = On,
+		Exclude = Off,
 	}
 
 	/// <summary>
@@ -374,7 +390,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Backspace Key produce Control-? instead of Control-H
 		/// </summary>
-		ControlQuestionMark
+		ControlQuestionMark,
+		// Names the callers use for the members above.
+		Control_H = ControlH,
+		Control_QuestionMark = ControlQuestionMark,
 	}
 
 	/// <summary>
@@ -433,7 +452,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Cursor keys produce application control sequences
 		/// </summary>
-		Application
+		Application,
+		// Names the callers use for the members above.
+		NormalMode = Normal,
+		AppCursorMode = Application,
 	}
 
 	/// <summary>
@@ -594,7 +616,44 @@ namespace Daldevel.RemoteDesktopManager
 		CP620,
 		CP819,
 		CP852,
-		CP878
+		CP878,
+		KoreanWindows,
+		RussianWindows,
+		PolishWindows,
+		GermanWindows,
+		SwedishWindows,
+		FrenchWindows,
+		JapaneseWindows,
+		ThaiWindows,
+		AsmoSelecting,
+		BIG5TradChinese,
+		CNS11643TraditionalChinese,
+		CPALTERNATIVEPCODEPAGE,
+		CPARABIC,
+		CPARABICASMO,
+		CPBALTIC,
+		CPCANADIANFRENCH,
+		CPCHINESESIMPLIFIED,
+		CPCYRILLIC,
+		CPCYRILLICRUSSIAN,
+		CPCYRILLICSERBIANBULGARIAN,
+		CPEBCDICARABIC,
+		CPEBCDICCYRILLICRUSSIANSERBIANBULGARIAN,
+		CPEBCDICCYRILLICSERBIANBULGARIAN,
+		CPEBCDICDENMARKNORWAY,
+		CPEBCDICDENMARKNORWAYEURO,
+		CPEBCDICFINLANDSWEDEN,
+		// Names the callers use for the members above.
+		Utf8 = UTF_8,
+		WesternEuropeanWindows = Win1252,
+		CentralEuropeanWindows = Win1250,
+		CyrillicWindows = Win1251,
+		GreekWindows = Win1253,
+		TurkishWindows = Win1254,
+		HebrewWindows = Win1255,
+		ArabicWindows = Win1256,
+		BalticWindows = Win1257,
+		VietnameseWindows = Win1258,
 	}
 
 	/// <summary>
@@ -611,6 +670,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// Override the font settings with the specified option
 		/// </summary>
 		Override,
+		// Names the callers use for the members above.
+		Include = Override,
 	}
 
 	/// <summary>
@@ -670,7 +731,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// SCO function keys
 		/// </summary>
-		SCO
+		SCO,
+		VTXterm,
+		// Names the callers use for the members above.
+		VTStandard = EscN,
+		VTXterm_R6 = XtermR6,
 	}
 
 	/// <summary>
@@ -691,6 +756,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// Home/End key produce Rxvt sequences
 		/// </summary>
 		Rxvt,
+		// Names the callers use for the members above.
+		Vt220 = Rxvt,
 	}
 
 	/// <summary>
@@ -710,7 +777,10 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Disable it
 		/// </summary>
-		Disable
+		Disable,
+		// Names the callers use for the members above.
+		Regular = Enable,
+		Alternate = Disable,
 	}
 
 	/// <summary>
@@ -734,7 +804,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Off
 		/// </summary>
-		Off
+		Off,
+		// Names the callers use for the members above.
+		Include = Auto,
+		Exclude = Off,
+		Force = On,
 	}
 
 	/// <summary>

@@ -88,6 +88,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
+        /// <summary>The name searched in the user's private vault when the source is a private vault credential.</summary>
+        [DefaultValue("")]
+        public string PrivateVaultSearchString
+        {
+            get; set;
+        }
+
         [DefaultValue(false)]
         public bool PromptForCredentials
         {

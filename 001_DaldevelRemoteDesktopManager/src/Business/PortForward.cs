@@ -32,11 +32,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.Mode = mode;
         }
 
+        public PortForward(string source, int sourcePort, string destination, int destinationPort, PortForwardMode mode, string description)
+            : this(source, sourcePort, destination, destinationPort, mode)
+        {
+            this.Description = description;
+        }
+
 
         [DefaultValue("")]
         public string Destination { get; set; }
         [DefaultValue(0)]
         public int DestinationPort { get; set; }
+        [DefaultValue("")]
+        public string Description { get; set; }
         [DefaultValue("")]
         public string ID { get; set; }
         [DefaultValue(PortForwardMode.Local)]

@@ -265,6 +265,22 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string ExpectedUserPrompt { get; set; }
 
+        /// <summary>Whether keyboard-interactive prompts are answered in the terminal; Default defers to the global option.</summary>
+        [DefaultValue(DefaultBoolean.Default)]
+        public DefaultBoolean InteractiveAuthOnTerminal { get; set; }
+
+        /// <summary>Text sent to keep the session alive; escapes such as "\r" are allowed.</summary>
+        [DefaultValue("")]
+        public string PingCharacter { get; set; } = string.Empty;
+
+        /// <summary>Data sent to the server before the SSH handshake.</summary>
+        [DefaultValue("")]
+        public string PreConnectionBlob { get; set; } = string.Empty;
+
+        /// <summary>Level of the SSH client's diagnostic output; 0 is off.</summary>
+        [DefaultValue(0)]
+        public int VerboseLevel { get; set; }
+
         [DefaultValue("")]
         public string Font { get; set; }
 

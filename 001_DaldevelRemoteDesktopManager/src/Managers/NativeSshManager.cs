@@ -410,11 +410,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // the tunnel store.
                 if (connection.ConnectionType == ConnectionType.SSHShell)
                 {
-                    DaldevelProtocols.SshKnownHostsPath = Daldevel.Utils.FileUtils.Combine(Kernel.FileService.CurrentDataSourceDirectory, SSH_TERMINAL_TRUST_DB_NAME + Hub.Core.Core.HubDataSourceSqliteExtensionScheme);
+                    Daldevel.Protocols.DaldevelProtocols.SshKnownHostsPath = Daldevel.Utils.FileUtils.Combine(Kernel.FileService.CurrentDataSourceDirectory, SSH_TERMINAL_TRUST_DB_NAME + Hub.Core.Core.HubDataSourceSqliteExtensionScheme);
                 }
                 else
                 {
-                    DaldevelProtocols.SshKnownHostsPath = Daldevel.Utils.FileUtils.Combine(Kernel.FileService.CurrentDataSourceDirectory, SSH_TERMINAL_TRUST_TUNNEL_DB_NAME + Hub.Core.Core.HubDataSourceSqliteExtensionScheme);
+                    Daldevel.Protocols.DaldevelProtocols.SshKnownHostsPath = Daldevel.Utils.FileUtils.Combine(Kernel.FileService.CurrentDataSourceDirectory, SSH_TERMINAL_TRUST_TUNNEL_DB_NAME + Hub.Core.Core.HubDataSourceSqliteExtensionScheme);
                 }
 
                 terminal.Jumps = new SshJump[] { next };
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Both leaves the terminal's default protocol in place.
                 if (connection.Terminal.InternetProtocol != InternetProtocol.Both)
                 {
-                    terminal.InternetProtocol = connection.Terminal.InternetProtocol;
+                    terminal.InternetProtocol = (NetworkFamilyHint)connection.Terminal.InternetProtocol;
                 }
 
                 terminal.User = connection.Terminal.Username;
@@ -872,13 +872,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     if (string.IsNullOrEmpty(s))
                     {
                         // An empty source falls back to the localized localhost address string.
-                        s = Application.Localization.TranslationEngine.Instance.LocalizedMessage("IPSelectorForm_LocalhostIPv4");
+                        s = Daldevel.RemoteDesktopManager.Properties.UIResources.ResourceManager.GetString("IPSelectorForm_LocalhostIPv4");
                     }
 
                     int p = f.SourcePort;
 
-                    int local = Daldevel.RemoteDesktopManager.BusinessManager.HelperService.ExtractPort(s, -1);
-                    s = Daldevel.RemoteDesktopManager.BusinessManager.HelperService.TrimPort(s);
+                    int local = BusinessManager.HelperService.ExtractPort(s, -1);
+                    s = BusinessManager.HelperService.TrimPort(s);
                     if (local > 0)
                     {
                         p = local;
@@ -887,8 +887,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     string d = VariableManager.ExpandVariables(f.Destination);
                     int dp = f.DestinationPort;
 
-                    int destPort = Daldevel.RemoteDesktopManager.BusinessManager.HelperService.ExtractPort(d, -1);
-                    d = Daldevel.RemoteDesktopManager.BusinessManager.HelperService.TrimPort(d);
+                    int destPort = BusinessManager.HelperService.ExtractPort(d, -1);
+                    d = BusinessManager.HelperService.TrimPort(d);
                     if (destPort > 0)
                     {
                         dp = destPort;

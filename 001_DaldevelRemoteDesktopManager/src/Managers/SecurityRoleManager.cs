@@ -726,8 +726,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         /// <summary>
         /// Builds the display text for the vault-wide setting of a right, labelled with the system
-        /// settings source.
- Any override other than Allow, Disallow or Blocked shows the right's
+        /// settings source. Any override other than Allow, Disallow or Blocked shows the right's
         /// default as Allowed or Disallowed.
         /// </summary>
         private static InheritedRoleInfo GetVaultAccessInfo(SecurityRoleRight right)
