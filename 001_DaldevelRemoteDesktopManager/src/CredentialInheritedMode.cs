@@ -9,6 +9,8 @@ namespace Daldevel.RemoteDesktopManager
 		Parent = 1,
 		Folder = 2,
 		// The name the credential resolvers use for the member above.
-		InheritFromParent = Parent
+		InheritFromParent = Parent,
+		NoInherited = Default,
+		ParentOnly = Parent,
 	}
 }

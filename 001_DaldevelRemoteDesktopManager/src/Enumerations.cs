@@ -536,6 +536,10 @@ namespace Daldevel.RemoteDesktopManager
 		Enabled,
 		EnabledWarning,
 		Inherited,
+		OverrideOnly,
+		// Names the callers use for the members above.
+		Disabled = None,
+		NoOverride = Default,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -545,6 +549,11 @@ namespace Daldevel.RemoteDesktopManager
 		Warn,
 		Required,
 		Inherited,
+		OverrideOnly,
+		// Names the callers use for the members above.
+		Disabled = None,
+		Enabled = Required,
+		Policy = Default,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordGeneratorMode
@@ -555,6 +564,9 @@ namespace Daldevel.RemoteDesktopManager
 		Pattern,
 		Pronounceable,
 		Strong,
+		// Names the callers use for the members above.
+		Intelligent = SpecifiedSettings,
+		UserPronounceable = Pronounceable,
 	}
 	public enum PasswordListSortPriority
 	{

@@ -1016,7 +1016,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         Open,
         Close,
-        Expired
+        Expired,
+        // Names the callers use for the members above.
+        ConnectionOpened = Open,
+        ConnectionClosed = Close,
+        ConnectionWatcherEnded = Expired,
     }
 
     public enum JumpMessageType
@@ -1030,7 +1034,14 @@ namespace Daldevel.RemoteDesktopManager
         QuickScript,
         Session,
         SessionClose,
-        Text
+        Text,
+        // Names the callers use for the members above.
+        JumpAcknowledge = Acknowledge,
+        JumpConnectionClose = ChannelClose,
+        JumpConnectionOpen = ChannelOpen,
+        LogInfo = Log,
+        Message = Text,
+        QuickScriptMessage = QuickScript,
     }
 
 	[Business.AngularModelGenerator]
@@ -1045,7 +1056,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         LinkedConnection = 3,
         // Names that the callers use and that none of the members above stands for.
-        SessionID
+        SessionID,
+        Standalone,
+        // Names the callers use for the members above.
+        None = Default,
     }
 
     public enum KeePassMethod

@@ -1598,7 +1598,8 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		NotAVPNApplication,
 		F5,
-		ForcePoint
+		ForcePoint,
+		PassThrough,
 	}
 
 	/// <summary>
@@ -1699,7 +1700,9 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		Detected,
 		DetectedAndAutomaticWithSpecificLocation,
-		Embedded
+		Embedded,
+		// Names the callers use for the members above.
+		Off = None,
 	}
 
 	/// <summary>

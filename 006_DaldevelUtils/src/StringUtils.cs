@@ -345,6 +345,22 @@ namespace Daldevel.Utils
 
         public static byte[] DecodeBase64(this string value) => string.IsNullOrEmpty(value) ? new byte[0] : Convert.FromBase64String(value);
 
+        /// <summary>The UTF-8 text as Base64.</summary>
+        public static string Encode64(this string value) => EncodeBase64(ToBytes(value));
+
+        /// <summary>The UTF-8 text a Base64 string holds, or an empty string when it is no Base64.</summary>
+        public static string Decode64(this string value)
+        {
+            try
+            {
+                return FromBytes(DecodeBase64(value));
+            }
+            catch (FormatException)
+            {
+                return string.Empty;
+            }
+        }
+
         /// <summary>
         /// Two upper-case hex digits per byte.
         /// </summary>

@@ -900,6 +900,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(PasswordComplexityUsage.Default)]
         public PasswordComplexityUsage PasswordComplexityUsage { get; set; }
 
+        /// <summary>Whether passwords are checked against the leaked-password list.</summary>
+        [DefaultValue(PasswordPwnedUsage.Disabled)]
+        public PasswordPwnedUsage PasswordPwnedUsage { get; set; } = PasswordPwnedUsage.Disabled;
+
         // Returns the live list, not a copy, and accepts null. Changes made by callers go straight
         // into the settings.
         public List<PasswordConfiguration> PasswordConfigurationTemplates

@@ -17,6 +17,15 @@ namespace Daldevel.RemoteDesktopManager.Business
     [AngularModelGenerator]
     public class PasswordConfiguration
     {
+        /// <summary>Template ID that stands for the entry's own (custom) minimums.</summary>
+        public const string CUSTOM_SHARED_PASSWORD_TEMPLATE = "{Custom}";
+
+        /// <summary>Template ID that stands for the template of the folders above.</summary>
+        public const string INHERITED_SHARED_PASSWORD_TEMPLATE = "{Inherited}";
+
+        /// <summary>Template ID of the header line of a template list; it names no template.</summary>
+        public const string HEADER_SHARED_PASSWORD_TEMPLATE = "{Header}";
+
         /// <summary>
         /// Never replaced. MRUPatternArray refills this list instead.
         /// </summary>

@@ -24,6 +24,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         
         [DefaultValueAttribute( "" )]
         public string ForcedBucket { get; set; }
+
+        /// <summary>Buckets are addressed in the path (host/bucket) rather than in the host name.</summary>
+        [DefaultValueAttribute( false )]
+        public bool ForcePathStyle { get; set; }
         
         [DefaultValueAttribute( true )]
         public bool LargeIconsForRoot { get; set; }

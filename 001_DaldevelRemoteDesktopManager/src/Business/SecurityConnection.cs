@@ -153,6 +153,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(PasswordComplexityUsage.Default)]
         public PasswordComplexityUsage PasswordComplexityUsageOverride { get; set; }
 
+        /// <summary>Whether this folder has passwords checked against the leaked-password list.</summary>
+        [DefaultValue(PasswordPwnedUsage.NoOverride)]
+        public PasswordPwnedUsage PasswordPwnedUsage { get; set; }
+
         [DefaultValue(PasswordComplexityValidation.Default)]
         public PasswordComplexityValidation PasswordComplexityValidationOverride { get; set; }
 

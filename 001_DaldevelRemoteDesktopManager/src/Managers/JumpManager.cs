@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 historyConnection.Jump.JumpType = jumpType;
                 historyConnection.Jump.FilterIsJumpHost = true;
-                historyConnection.Jump.ConnectionID = connectionID.ToString();
+                historyConnection.Jump.ConnectionID = connectionID;
 
                 // When the VPN is set to pass-through, the cloned VPN mode is turned off for the
                 // jumped copy.
@@ -596,7 +596,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 Type = JumpMessageType.QuickScriptMessage,
 
-                JumpID = connection.JumpCommand.ID.ToGuid(),
+                JumpID = connection.JumpCommand.ID,
 
                 Data = data,
 
@@ -848,7 +848,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // difference with the agent.
             jumpMessage.SetExpiration(client.ChannelOffset(channelName));
 
-            var data = SerializationManager.SaveObjectToBytes(jumpMessage).Encode64();
+            var data = SerializationManager.SaveObjectToBytes(jumpMessage).EncodeBase64();
             // The prefix is the base64 form of the 4-byte length, so it is always 8 characters.
             // For example, 120 data characters are sent as 128 characters.
             var length = Convert.ToBase64String(BitConverter.GetBytes(data.Length));

@@ -78,9 +78,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			// An empty default template ID means no global rules, so null is returned instead of a
 			// lookup.
-			if (string.IsNullOrEmpty(App.Info.Settings.DefaultPasswordTemplate)) return null;
+			if (string.IsNullOrEmpty(ConnectionManager.DataSourceSettings.DefaultPasswordTemplate)) return null;
 
-			var defaultPasswordTemplate = App.Info.Settings.PasswordConfigurationTemplates.FirstOrDefault(cxp => cxp.ID == App.Info.Settings.DefaultPasswordTemplate);
+			var defaultPasswordTemplate = ConnectionManager.DataSourceSettings.PasswordConfigurationTemplates.FirstOrDefault(cxp => cxp.ID == ConnectionManager.DataSourceSettings.DefaultPasswordTemplate);
 			if (defaultPasswordTemplate == null) return null;
 
 			return defaultPasswordTemplate.ToComplexity();
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// them.
 			if (!IsPasswordComplexityList(id)) return null;
 
-			var passwordTemplate = App.Info.Settings.PasswordConfigurationTemplates.FirstOrDefault(cxq => cxq.ID == id);
+			var passwordTemplate = ConnectionManager.DataSourceSettings.PasswordConfigurationTemplates.FirstOrDefault(cxq => cxq.ID == id);
 			if (passwordTemplate == null) return null;
 			
 			var passwordComplexity = passwordTemplate.ToComplexity();
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// changes the caller's connection.
 			var localConnection = connection.Clone(false, true);
 
-			if (localConnection.CredentialConnectionID == PrivateConnectionManager.PrivateVaultSearchCredentialID)
+			if (localConnection.CredentialConnectionID == Connection.PrivateVaultSearchCredentialConnectionID)
 			{
 				var searchResult = PrivateConnectionManager.FindConnectionIDByName(VariableManager.ReplaceVariables(localConnection.CredentialPrivateVaultSearchString, localConnection, 0, true), ConnectionType.Credential, CredentialResolverConnectionType.Default);
 				localConnection.PersonalConnectionID = searchResult?.GetConnectionID(false);
@@ -247,16 +247,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// chain.
 				if (group.Security.PasswordPwnedUsage != PasswordPwnedUsage.Inherited) return group.Security.PasswordPwnedUsage;
 
-				return App.Info.Settings.PasswordPwnedUsage;
+				return ConnectionManager.DataSourceSettings.PasswordPwnedUsage;
 			}
 
 			// Inherited at the global level has nothing above it, so it is treated as Disabled.
-			if (App.Info.Settings.PasswordPwnedUsage == PasswordPwnedUsage.Inherited)
+			if (ConnectionManager.DataSourceSettings.PasswordPwnedUsage == PasswordPwnedUsage.Inherited)
 			{
 				return PasswordPwnedUsage.Disabled;
 			}
 
-			return App.Info.Settings.PasswordPwnedUsage;
+			return ConnectionManager.DataSourceSettings.PasswordPwnedUsage;
 		}
 
 		public static PasswordComplexityUsage ResolveInheritedUsage(Connection connection, CredentialInheritedMode inheritedMode)
@@ -289,16 +289,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 				// An Inherited group returns the raw global setting, which can itself be
 				// Inherited.
-				return App.Info.Settings.PasswordComplexityUsage;
+				return ConnectionManager.DataSourceSettings.PasswordComplexityUsage;
 			}
 
 			// Inherited at the global level has nothing above it, so it is treated as Disabled.
-			if (App.Info.Settings.PasswordComplexityUsage == PasswordComplexityUsage.Inherited)
+			if (ConnectionManager.DataSourceSettings.PasswordComplexityUsage == PasswordComplexityUsage.Inherited)
 			{
 				return PasswordComplexityUsage.Disabled;
 			}
 
-			return App.Info.Settings.PasswordComplexityUsage;
+			return ConnectionManager.DataSourceSettings.PasswordComplexityUsage;
 		}
 
 		public static PasswordComplexityValidation ResolveInheritedValidation(Connection connection, PasswordComplexityUsage usage)
@@ -310,7 +310,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					// NoOverride on the entry means the group chain decides; an Inherited group
 					// maps the global setting through ToComplexityValidation.
 					var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true).Reverse().ToArray();
-					var querySetting = App.Info.Settings.PasswordComplexityUsage;
+					var querySetting = ConnectionManager.DataSourceSettings.PasswordComplexityUsage;
 
 					for (var i = 0; i < inheritedGroups.Length; i++)
 					{
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// GetPasswordComplexity turns into null when it is empty.
 			if (passwordComplexity == null)
 			{
-				return GetPasswordComplexity(App.Info.Settings.DefaultPasswordTemplate);
+				return GetPasswordComplexity(ConnectionManager.DataSourceSettings.DefaultPasswordTemplate);
 			}
 
 			if (IsPasswordComplexityList(passwordComplexity.ID))
@@ -418,7 +418,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				{
 					// Inherited defers to the global setting, and a global Inherited counts as
 					// Enabled here, unlike the Disabled fallback in ResolveInheritedUsage.
-					switch (App.Info.Settings.PasswordComplexityUsage)
+					switch (ConnectionManager.DataSourceSettings.PasswordComplexityUsage)
 					{
 						case PasswordComplexityUsage.Inherited:
 						case PasswordComplexityUsage.Enabled:

@@ -82,6 +82,50 @@ namespace Daldevel.Server.Managers
                     symbol++;
             }
         }
+
+        /// <summary>
+        /// Counts a password's characters by the classes of a password template: the template's
+        /// excluded characters and characters of no class count in none, its custom characters in
+        /// custom; minus, underline, space and brackets are counted apart from the other symbols,
+        /// and characters above 127 as high ANSI.
+        /// </summary>
+        public static void SetPasswordComplexityCountsFromPasswordTemplate(string password, string customCharacters, string excludeCharacters, out int length, out int lowercase, out int uppercase, out int numeric, out int symbol, out int ansi, out int minus, out int underline, out int brackets, out int space, out int custom, out int none)
+        {
+            length = lowercase = uppercase = numeric = symbol = ansi = minus = underline = brackets = space = custom = none = 0;
+
+            if (password == null)
+                return;
+
+            foreach (var c in password)
+            {
+                length++;
+
+                if (!string.IsNullOrEmpty(excludeCharacters) && excludeCharacters.IndexOf(c) >= 0)
+                    none++;
+                else if (!string.IsNullOrEmpty(customCharacters) && customCharacters.IndexOf(c) >= 0)
+                    custom++;
+                else if (c >= 'a' && c <= 'z')
+                    lowercase++;
+                else if (c >= 'A' && c <= 'Z')
+                    uppercase++;
+                else if (c >= '0' && c <= '9')
+                    numeric++;
+                else if (c == '-')
+                    minus++;
+                else if (c == '_')
+                    underline++;
+                else if (c == ' ')
+                    space++;
+                else if ("[]{}()<>".IndexOf(c) >= 0)
+                    brackets++;
+                else if (c > 127)
+                    ansi++;
+                else if (char.IsPunctuation(c) || char.IsSymbol(c))
+                    symbol++;
+                else
+                    none++;
+            }
+        }
     #endregion
     }
 }
