@@ -7,6 +7,7 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default = 0,
 		KeepOpen = 1,
-		Capture = 2
+		Capture = 2,
+		Ssh,
 	}
 }

@@ -11,5 +11,6 @@ namespace Daldevel.RemoteDesktopManager
 		User = 3,
 		// Names the callers use for the members above, and the members they add.
 		None = Default,
+		FollowDaldevelPolicy = Default,
 	}
 }

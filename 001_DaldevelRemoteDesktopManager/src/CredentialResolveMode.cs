@@ -14,6 +14,7 @@ namespace Daldevel.RemoteDesktopManager
 		Optionnal,
 		Quick,
 		Template,
+		Both,
 		// Names the callers use for the members above, and the members they add.
 		OriginatingConnection = Resolve
 	}

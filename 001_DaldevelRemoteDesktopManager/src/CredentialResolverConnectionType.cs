@@ -69,11 +69,14 @@ namespace Daldevel.RemoteDesktopManager
 		Password,
 		PrivateSearchString,
 		TrustedModule,
+		InheritFromParent,
+		Certificate,
 		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
 		Undefined = -1,
 		// Names the callers use for the members above.
 		Unknown = Undefined,
 		None = Default,
-		Shared = Default
+		Shared = Default,
+		All = Undefined,
 	}
 }

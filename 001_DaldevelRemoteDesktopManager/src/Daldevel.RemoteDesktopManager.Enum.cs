@@ -643,7 +643,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum SecretServerCredentialMode
     {
         Credential,
-        PrivateKey
+        PrivateKey,
+        External,
     }
 
     public enum SecretServerResult
@@ -1276,8 +1277,15 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        Telnet,
+        SerialSSHShell,
+        NmapScanner,
+        ScriptTool,
         // The name a descriptor uses for the member above.
         JitbitMacroRecorder = JitBit,
+        MacroTool = Macro,
+        SSHShell = SSHCommandLine,
+        Cmd = CommandLine,
     }
 
     public enum SettingOrigin

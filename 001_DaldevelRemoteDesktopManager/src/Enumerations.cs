@@ -166,7 +166,8 @@ namespace Daldevel.RemoteDesktopManager
 		Windows = WindowsOnly,
 		Mac = MacOnly,
 		Container = Default,
-		UnixLinux = LinuxOnly
+		UnixLinux = LinuxOnly,
+		NoHostIfMac = WindowsOrMac,
 	}
 
 	public enum MarketType
@@ -422,11 +423,13 @@ namespace Daldevel.RemoteDesktopManager
 		SearchMode,
 		All,
 		Connection,
+		SessionTool,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
 		Override = All,
 		// Names the callers use for the members above, and the members they add.
-		ApplyIfHaveSameID = All
+		ApplyIfHaveSameID = All,
+		AlwaysOverride = All,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType

@@ -901,7 +901,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Custom,
-        LastUsed
+        LastUsed,
+        Prompt,
+        // Names the callers use for the members above.
+        UseOptions = Custom,
     }
 
     /// <summary>

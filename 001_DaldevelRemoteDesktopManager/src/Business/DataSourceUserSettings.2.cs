@@ -20,6 +20,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string BitwardenUsername { get; set; } = string.Empty;
 
+        /// <summary>Where the account settings are kept when a caller asks for the default location.</summary>
+        [DefaultValue(MyAccountSettingsSaveLocation.Default)]
+        public MyAccountSettingsSaveLocation GlobalSaveLocation { get; set; }
+
         [DefaultValue(false)]
         public bool CyberArkAppendRSASecurIDCodeToPassword { get; set; }
 

@@ -88,6 +88,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="domain"></param>
         /// <param name="usernameFormat"></param>
         /// <returns></returns>
+        /// <summary>
+        /// As above; the user@domain form takes the user principal name when the account has one.
+        /// </summary>
+        public static string ReplaceDomain(string userName, string domain, string email, string upn, ConnectionUserNameFormat usernameFormat)
+        {
+            if (usernameFormat == ConnectionUserNameFormat.UserAtDomain && !string.IsNullOrEmpty(upn))
+            {
+                return upn;
+            }
+
+            return ReplaceDomain(userName, domain, usernameFormat);
+        }
+
         public static string ReplaceDomain(string userName, string domain, ConnectionUserNameFormat usernameFormat)
         {
             string format = string.Empty;

@@ -21,19 +21,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 string id = user?.ID.ToString();
                 // The key is the data source key followed by the user ID, lowercased; with no
                 // user, the key is the data source key alone.
-                id = (DataSourceManager.DataSourceKey + (id ?? string.Empty)).ToLower();
+                id = (DataSourceManager.DBID + (id ?? string.Empty)).ToLower();
 
-                if (Application.Settings.LocalUserSettings.Any(x => string.Equals(x.Item1, id)))
+                if (OptionManager.OptionSensitive.LocalUserSettings.Any(x => string.Equals(x.Item1, id)))
                 {
-                    return Application.Settings.LocalUserSettings.FirstOrDefault(x => string.Equals(x.Item1, id)).Item2;
+                    return OptionManager.OptionSensitive.LocalUserSettings.FirstOrDefault(x => string.Equals(x.Item1, id)).Item2;
                 }
 
                 // A missing key is added with fresh settings, so this getter changes application
                 // settings the first time it is read.
-                var values = Application.Settings.LocalUserSettings.ToList();
+                var values = OptionManager.OptionSensitive.LocalUserSettings.ToList();
                 values.Add((id, new DataSourceUserSettings()));
-                Application.Settings.LocalUserSettings = values.ToArray();
-                return Application.Settings.LocalUserSettings.FirstOrDefault(x => string.Equals(x.Item1, id)).Item2;
+                OptionManager.OptionSensitive.LocalUserSettings = values.ToArray();
+                return OptionManager.OptionSensitive.LocalUserSettings.FirstOrDefault(x => string.Equals(x.Item1, id)).Item2;
             }
         }
 
@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Default resolves to the location last chosen in MigrateData.
             if (saveLocation == MyAccountSettingsSaveLocation.Default)
             {
-                return DataSourceManager.LocalUserSettings.GlobalSaveLocation;
+                return DataSourceManager.UserSettings.GlobalSaveLocation;
             }
 
             return saveLocation;
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Any location other than Global, including a Default that resolves to Local, gives
             // the data source's settings.
             if (MyAccountSettingsManager.GetSaveLocation(saveLocation) != MyAccountSettingsSaveLocation.Global)
-                return DataSourceManager.LocalUserSettings;
+                return DataSourceManager.UserSettings;
 
             return MyAccountSettingsManager.LocalUserSettings;
         }
@@ -66,21 +66,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         // Credentials are copied to the destination before the source is cleared;
                         // reversing the order would lose them.
-                        DataSourceManager.LocalUserSettings.FillMASCredentials(LocalUserSettings, DataSourceManager.LocalUserSettings);
-                        LocalUserSettings?.ClearMASCredentials(DataSourceManager.LocalUserSettings);
+                        DataSourceManager.UserSettings.FillMASCredentials(LocalUserSettings, DataSourceManager.UserSettings);
+                        LocalUserSettings?.ClearMASCredentials(DataSourceManager.UserSettings);
                         break;
                     }
                 case MyAccountSettingsSaveLocation.Global:
                     {
-                        LocalUserSettings?.FillMASCredentials(DataSourceManager.LocalUserSettings, DataSourceManager.LocalUserSettings);
-                        DataSourceManager.LocalUserSettings.ClearMASCredentials(DataSourceManager.LocalUserSettings);
+                        LocalUserSettings?.FillMASCredentials(DataSourceManager.UserSettings, DataSourceManager.UserSettings);
+                        DataSourceManager.UserSettings.ClearMASCredentials(DataSourceManager.UserSettings);
                         break;
                     }
             }
 
             // The new location is recorded and saved only after the credentials have moved.
-            DataSourceManager.LocalUserSettings.GlobalSaveLocation = destination;
-            DataSourceManager.Save();
+            DataSourceManager.UserSettings.GlobalSaveLocation = destination;
+            DataSourceManager.SaveUserSettings();
         }
     }
 }

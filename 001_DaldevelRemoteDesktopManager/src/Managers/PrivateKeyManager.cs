@@ -3,6 +3,7 @@ using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 using System;
 using System.Linq;
+using CredentialType = Daldevel.RemoteDesktopManager.CredentialResolverConnectionType;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
@@ -29,9 +30,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // we found it is temporary data source, user will need to select another private key in selection ui
 
-                var result = MsgBox.Confirm(string.Format(MsgResources.UnableToFindThePrivateKeyXDoYouWantToSelectAnotherPrivateKey, privateKeyName), true);
+                var result = UIService.ShowConfirmationMessage(string.Format(MsgResources.UnableToFindThePrivateKeyXDoYouWantToSelectAnotherPrivateKey, privateKeyName), true);
 
-                if (result == MessageBoxResult.Yes)
+                if (result)
                 {
                     // Only credential entries holding a private key are offered; public-only keys
                     // are left out since they cannot sign in.
@@ -112,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
 
             if (string.IsNullOrEmpty(connection.PrivateKeyConnectionID))
-                return new CredentialToDataPrivateKeyAdapter().Convert(connection, resolveDynamicConnection: false);
+                return connection.Credentials.ToPrivateKey();
 
             // Null when the linked ID is missing from the data source, so a dangling link yields
             // null rather than an exception.
@@ -122,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Overrides are applied to the copy before recursing, and a chain of links is followed
             // hop by hop; a link that points back to an earlier entry would recurse without end.
-            cnx.Override(OverrideMode.AlwaysOverride, true);
+            ConnectionOverrideManager.ApplyOverride(cnx, OverrideMode.AlwaysOverride, true);
 
             return ResolvePrivateKey(cnx);
         }
@@ -134,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // An empty ID means the connection's own credentials hold the key.
             if (string.IsNullOrEmpty(privateKeyConnectionId))
-                return new CredentialToDataPrivateKeyAdapter().Convert(connection, resolveDynamicConnection: false);
+                return connection.Credentials.ToPrivateKey();
 
              // The looked-up entry is resolved through its own link, and a missing entry gives
              // null.
@@ -146,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection is null)
                 return false;
 
-            var descriptor = connection.CreateConnectionTypeDescriptor();
+            var descriptor = ConnectionTypeManager.Find(connection);
 
             if (descriptor == null)
                 return false;

@@ -12,6 +12,7 @@ using Daldevel.RemoteDesktopManager.Builtins;
 using static Daldevel.RemoteDesktopManager.Kernel;
 using Daldevel.RemoteDesktopManager.Properties;
 
+using DialogResult = System.Windows.Forms.DialogResult;
 using Environment = System.Environment;
 using RemoteDesktopManager.AddOn;
 
@@ -93,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Only a MetaInformation entry whose tool type is MacroTool counts; any other
             // connection type returns false even when its tool type is MacroTool.
-            if (connection.ConnectionType == ConnectionType.MetaInformation && connection.Tools.ConnectionType == ConnectionType.MacroTool) 
+            if (connection.ConnectionType == ConnectionType.MetaInformation && connection.Tools.ConnectionType == SessionToolConnectionType.MacroTool) 
                 return true;
 
             return false;
@@ -107,21 +108,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // These tool types count as macro or script only when the entry itself is
             // MetaInformation. Any other tool type, or a non-MetaInformation entry, returns false.
             if (connection.ConnectionType == ConnectionType.MetaInformation)
-                if (connection.Tools.ConnectionType == ConnectionType.MacroTool)
+                if (connection.Tools.ConnectionType == SessionToolConnectionType.MacroTool)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.SSHShell)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.SSHShell)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.Telnet)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.Telnet)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.SerialSSHShell)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.SerialSSHShell)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.NmapScanner)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.NmapScanner)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.ScriptTool)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.ScriptTool)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.PowerShell)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.PowerShell)
                     return true;
-                else if (connection.Tools.ConnectionType == ConnectionType.Cmd)
+                else if (connection.Tools.ConnectionType == SessionToolConnectionType.Cmd)
                     return true;
 
             return false;            
@@ -305,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // The domain is resolved on the original entry before it is prepared, so the
                 // prepared copy picks it up.
-                CredentialTypeManager.PrepareCredentialsDomainOnly(connection, connection.CredentialConnectionID);
+                CredentialTypeManager.PrepareCredentialsDomainOnly(connection, connection.CredentialConnectionID, CredentialRepositoryDestination.SessionTool);
 
                 // Credentials are not applied; ping needs only the host, and a declined VPN prompt
                 // skips this entry.
@@ -354,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The prefix is prepended on every call, so call this only once per prepared copy; a
             // second call would add it twice.
-            if (connection.Cmd.ExecutionMode == ExecutionMode.Ssh)
+            if (connection.Cmd.ExecutionMode == CommandLineExecutionMode.Ssh)
             {
                 connection.CommandLine = BuiltinResources.SSHCommandPrefix + connection.CommandLine;
             }
@@ -612,7 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             var x = connection.Clone(false, false);
                             x.ConnectionType = ConnectionType.MicrosoftRemoteDesktop;
                             x.ConnectionSubType = null;
-                            CredentialTypeManager.PrepareCredentials(x, x.Tools.IntelAMTCredentialConnectionID);
+                            CredentialTypeManager.PrepareCredentials(x, x.Tools.IntelAMTCredentialConnectionID, CredentialRepositoryDestination.SessionTool);
 
                             if (!x.Credentials.CanUseInsecure || !x.Credentials.CanCopyPassword)
                                 return null;
@@ -689,7 +690,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                             x.ConnectionType = ConnectionType.MicrosoftRemoteDesktop;
                             x.ConnectionSubType = null;
-                            CredentialTypeManager.PrepareCredentials(x, x.Tools.IntelAMTKVMCredentialConnectionID);
+                            CredentialTypeManager.PrepareCredentials(x, x.Tools.IntelAMTKVMCredentialConnectionID, CredentialRepositoryDestination.SessionTool);
 
                             if (!x.Credentials.CanUseInsecure || !x.Credentials.CanCopyPassword)
                                 return null;
@@ -757,7 +758,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         var x = connection.Clone(false, false);
                         x.ConnectionType = ConnectionType.MicrosoftRemoteDesktop;
                         x.ConnectionSubType = null;
-                        CredentialTypeManager.PrepareCredentials(x, x.Tools.IntelAMTCredentialConnectionID);
+                        CredentialTypeManager.PrepareCredentials(x, x.Tools.IntelAMTCredentialConnectionID, CredentialRepositoryDestination.SessionTool);
 
                         if (!x.Credentials.CanUseInsecure || !x.Credentials.CanCopyPassword)
                             return null;
