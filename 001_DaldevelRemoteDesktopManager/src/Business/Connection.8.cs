@@ -75,6 +75,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[XmlIgnore]
 		public bool IsProtectedGroup { get; set; }
 
+		/// <summary>Set on an entry that may be viewed but not saved.</summary>
+		[XmlIgnore]
+		public bool IsReadOnly { get; set; }
+
+		/// <summary>The database folder this entry is listed under, when it is; the entry list sorts by it first.</summary>
+		[XmlIgnore]
+		public GroupDatabaseConnection Database { get; set; }
+
+		/// <summary>Set on an entry of the old data source that already exists elsewhere, so a rename is not carried to the new one.</summary>
+		[XmlIgnore]
+		public bool IsAlreadyExistNotOnNewDatasource { get; set; }
+
 		[XmlIgnore]
 		public Guid? ParentID => this.Parent?.ID;
 

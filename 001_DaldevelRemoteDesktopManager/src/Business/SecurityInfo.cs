@@ -43,6 +43,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public string[] GroupInfos { get; set; }
 
+        /// <summary>Every security group of the data source, kept for offline use.</summary>
+        public Entities.GroupInfoEntity[] AllGroupInfos { get; set; }
+
         public DataTable GroupInfosTable { get; set; }
 
         public bool IsAdministrator { get; set; }

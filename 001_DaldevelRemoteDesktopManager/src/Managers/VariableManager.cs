@@ -20,6 +20,12 @@ public static partial class VariableManager
 
     private static bool IsInitialized = false;
 
+    /// <summary>
+    /// When set, the entry list orders an entry of a database folder against one of no database
+    /// folder by path alone; off by default.
+    /// </summary>
+    public static bool IsUsingJetBrainsMono { get; set; }
+
     private static EnvironmentVariableDefinition[] m_environmentVariables;
 
     public static EnvironmentVariableDefinition[] EnvironmentVariables
