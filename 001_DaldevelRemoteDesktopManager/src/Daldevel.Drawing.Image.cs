@@ -70,14 +70,6 @@ namespace Daldevel.Drawing
         }
 
         /// <summary>
-        /// The encoded bytes the image was read from; null for an image known only by its name.
-        /// </summary>
-        public byte[] ToByteArray()
-        {
-            return data == null ? null : (byte[])data.Clone();
-        }
-
-        /// <summary>
         /// A null or empty name gives null.
         /// </summary>
         public static Image GetImageNamed(string imageName)

@@ -276,23 +276,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 			set;
 		}
 
-		/// <summary>
-		/// The host entry this entry takes its host from, when HostSourceMode is Entry.
-		/// </summary>
-		[DefaultValue("")]
-		public String HostConnectionID
-		{
-			get;
-			set;
-		}
-
-		[DefaultValue(HostSourceMode.Connection)]
-		public HostSourceMode HostSourceMode
-		{
-			get;
-			set;
-		}
-
 		[DefaultValue(PrivateVaultGlobalAvailability.Default)]
 		public PrivateVaultGlobalAvailability PrivateVaultGlobalAvailability
 		{

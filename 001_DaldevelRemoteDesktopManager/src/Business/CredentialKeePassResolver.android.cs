@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using Daldevel.Cryptography;
@@ -167,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                 }
 
-                if (ApplicationSettings.Instance.KeePassFileChecking != UxDatabaseFilenameCheckingMode.NoChecking)
+                if (ApplicationSettings.Instance.KeePassFileChecking != TriStateBoolean.No)
                 {
                     if (!string.IsNullOrEmpty(databaseFile))
                     {
@@ -184,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             ShowErrorMessage(MsgResources.UnableToFindKeePassDatabase);
                             // Skip means returning false so the caller falls back to listing. Any
                             // other behavior cancels the connection.
-                            if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                            if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                             {
                                 // Continue to listing process
                                 return false;
@@ -227,7 +228,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     if (keePassCredentialResult == null)
                     {
-                        if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                        if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                         {
                             return false; // Continue to listing process
                         }
@@ -251,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     if (uuid == null)
                     {
-                        if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                        if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                         {
                             return false; // Continue to listing process
                         }
@@ -281,7 +282,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         var split = account.Name.Split('/'); // Need to target the entry title only: group(s)/folder(s)/title
                         keePassAccountName = split.Last();
 
-                        NameFilteringMode nameFilteringMode;
+                        KeePassNameFilteringMode nameFilteringMode;
                         DefaultBoolean caseSensitive;
 
                         nameFilteringMode = credentialsConnection.KeePassNameFilteringMode;
@@ -289,7 +290,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                         // Values left as Unknown on the connection fall back to the
                         // application-wide settings.
-                        if (nameFilteringMode == NameFilteringMode.Unknow)
+                        if (nameFilteringMode == KeePassNameFilteringMode.Default)
                         {
                             nameFilteringMode = ApplicationSettings.Instance.KeePassNameFilteringMode;
                         }
@@ -299,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             caseSensitive = ApplicationSettings.Instance.KeePassNameFilteringCaseSensitive;
                         }
 
-                        if (nameFilteringMode == NameFilteringMode.Contain)
+                        if (nameFilteringMode == KeePassNameFilteringMode.Contains)
                         {
                             if (caseSensitive == DefaultBoolean.True)
                             {
@@ -318,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 }
                             }
                         }
-                        else if (nameFilteringMode == NameFilteringMode.Exact)
+                        else if (nameFilteringMode == KeePassNameFilteringMode.ExactMatch)
                         {
                             if (caseSensitive == DefaultBoolean.True)
                             {
@@ -343,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // in interactive mode display a warning & retrieve credentials in list
                         ShowErrorMessage(MsgResources.CannotFindAnyMatchingCredentials);
 
-                        if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                        if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                         {
                             // Continue to listing process
                             return false;
@@ -367,7 +368,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                         if (keePassCredentialResult == null)
                         {
-                            if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                            if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                             {
                                 return false; // Continue to listing process
                             }
@@ -389,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                         if (uuid == null)
                         {
-                            if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                            if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                             {
                                 return false; // Continue to listing process
                             }
@@ -407,7 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (keepassConnection == null)
                 {
                     Kernel.UIService.ShowErrorMessage(MsgResources.UnableToFindTheKeePassEntry);
-                    if (ApplicationSettings.Instance.KeePassListPromptBehavior == ListPromptValueBehavior.Skip)
+                    if (ApplicationSettings.Instance.KeePassListPromptBehavior == KeePassListPromptBehavior.Skip)
                     {
                         return false; // Continue to listing process
                     }
@@ -428,7 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Only user cancellation propagates. Every other failure, including a dialog-mode
                 // error, is reported to the caller as an unresolved false.
-                if (ex.IsOneOf<UserCancelConnectionException>())
+                if (ex is UserCancelConnectionException)
                 {
                     throw;
                 }

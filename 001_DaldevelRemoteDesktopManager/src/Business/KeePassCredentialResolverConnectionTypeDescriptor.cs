@@ -6,6 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	using Daldevel.RemoteDesktopManager.Managers;
 	using Daldevel.RemoteDesktopManager.Properties;
 	using System;
+	using System.Windows.Forms;
 	using System.Text;
 
 	public class KeePassCredentialResolverConnectionTypeDescriptor : CredentialResolverConnectionTypeDescriptor

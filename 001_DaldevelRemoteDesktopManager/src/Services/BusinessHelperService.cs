@@ -5,9 +5,6 @@ namespace Daldevel.RemoteDesktopManager.Services
     public class BusinessHelperService
     {
         /// <summary>
-        /// Returns defaultValue, -1 unless given, when the address carries no port.
-        /// </summary>
-        /// <summary>
         /// The host with its port appended (host:port), as BusinessHelper writes it.
         /// </summary>
         public string BuildHost(string host, int port)
@@ -15,6 +12,9 @@ namespace Daldevel.RemoteDesktopManager.Services
             return Daldevel.RemoteDesktopManager.Business.BusinessHelper.BuildHost(host, port);
         }
 
+        /// <summary>
+        /// Returns defaultValue, -1 unless given, when the address carries no port.
+        /// </summary>
         public int ExtractPort(string address, int defaultValue = -1)
         {
             return Daldevel.RemoteDesktopManager.Business.BusinessHelper.ExtractPort(address, defaultValue);
@@ -33,9 +33,5 @@ namespace Daldevel.RemoteDesktopManager.Services
             return Daldevel.RemoteDesktopManager.Business.BusinessHelper.TrimPort(address);
         }
 
-        public string BuildHost(string host, int port)
-        {
-            return Daldevel.RemoteDesktopManager.Business.BusinessHelper.BuildHost(host, port);
-        }
     }
 }

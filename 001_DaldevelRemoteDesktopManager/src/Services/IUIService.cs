@@ -77,6 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         PasswordManagerAccess.Dashlane.Account SelectDashlaneEntry(PasswordManagerAccess.Dashlane.Vault vault);
         BaseConnectionDataSource SelectDataSource();
         DuoDevice SelectDuoDevice(DuoDevice[] devices);
+        Daldevel.RemoteDesktopManager.Business.Models.DPS.EntrySummary SelectDpsEntry(RDMSConnectionDataSource dataSource, Guid? repositoryId, Connection connection);
         ISelectPamEntry SelectPamEntry(Daldevel.Server.ApiWrapper.Models.Pam.Dto.BrokeringTreeItem brokeringTree);
         ISelectPasswordSafeEntryResult SelectPasswordSafeEntry(CredentialsConnection credentials);
         ISelectRoboFormPasswordEntryResult SelectRoboFormPassword();
@@ -191,6 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, Daldevel.Hub.Clients.Vault vault);
         string ShowSelectFromAlternateHostList(string[] hosts);
         ISelectKasperskyPasswordManagerEntryResult ShowSelectKasperskyPasswordManagerEntry();
+        ISelectKeePassEntry ShowSelectKeePassEntry(KeePassSettings settings, KeePassAccount[] accounts);
         ISelectPasswordBoxEntryResult ShowSelectPasswordBoxEntry(IEnumerable<Daldevel.PasswordBoxManagement.Account> accounts, string accountName);
         ISelectKeeperEntry ShowSelectKeeperEntry(KeeperSecurity.Vault.VaultOnline vault, IKeeperRecord[] records, KeeperLoginType loginType, string username, string password, bool useAlternatePassword, Connection connection);
         ISelectLastPassResult ShowSelectLastPassEntry(CredentialsConnection credentialsConnection);

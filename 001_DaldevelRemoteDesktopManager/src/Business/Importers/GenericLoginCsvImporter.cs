@@ -206,19 +206,19 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 				}
 			}
 
-			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Domain, MappingField = bnsDomainSearchString });
+			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.HostDomain, MappingField = bnsDomainSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Name, MappingField = bnsSearchString });
-			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.UserName, MappingField = bnsUserNameSearchString });
+			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.HostUsername, MappingField = bnsUserNameSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Group, MappingField = bnsGroupSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Url, MappingField = bnsUrlSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Host, MappingField = bnsHostSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Description, MappingField = bnsDescriptionSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.ConnectionType, MappingField = bnsConnectionTypeSearchString });
-			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.ConnectionSubMode, MappingField = bnsConnectionSubTypeSearchString });
-			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Port, MappingField = bnsPortSearchString });
+			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.ConnectionSubType, MappingField = bnsConnectionSubTypeSearchString });
+			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.PortNumber, MappingField = bnsPortSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Template, MappingField = bnsTemplateSearchString });
-			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Password, MappingField = bnsPasswordSearchString });
-			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Keywords, MappingField = bnsKeywordsSearchString });
+			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.HostPassword, MappingField = bnsPasswordSearchString });
+			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Tags, MappingField = bnsKeywordsSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Notes, MappingField = bnsNotesSearchString });
 			mappings.Add(new CsvImportManager.CsvImportMapping() { ImportProperty = ImportProperty.Email, MappingField = bnsEmailSearchString });
 

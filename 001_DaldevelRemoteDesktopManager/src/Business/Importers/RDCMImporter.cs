@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
             // The instance starts from the default RDP settings, so a field not set below keeps
             // its default.
-            Connection connection = ConnectionService.CreateConnectionInstance(ConnectionType.FromCreateRDPDefaultConnection, false);
+            Connection connection = ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
 
             // A server whose ancestors have no names gets an empty group path.
             connection.Group = GetParent(parents);
@@ -315,8 +315,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             {
                 // Sizing to the client area is stored as a custom size with the relative sizing
                 // mode. GetScreenSize is not consulted.
-                connection.RDP.ScreenSizingMode = RDPScreenSizingMode.RelativetoClientArea;
-                connection.ScreenSize = ScreenSize.CustomSize;
+                connection.RDP.ScreenSizingMode = RDPScreenSizingMode.FitToWindow;
+                connection.ScreenSize = ScreenSize.Custom;
             }
             else
             {
@@ -550,7 +550,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         {
             if (value == "DoNotPlay")
             {
-                return RDPAudioQualityMode.DoNotPlay;
+                return RDPAudioQualityMode.Disabled;
             }
 
             if (value == "Dynamic")
@@ -563,7 +563,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
                 return RDPAudioQualityMode.Dynamic;
             }
 
-            return RDPAudioQualityMode.DoNotPlay;
+            return RDPAudioQualityMode.Disabled;
         }
 
         /// <summary>
@@ -573,20 +573,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         {
             if (value == "DoNotPlay")
             {
-                return AuthentificationLevel.DoNotConnect;
+                return AuthentificationLevel.DontConnect;
             }
 
             if (value == "Dynamic")
             {
-                return AuthentificationLevel.WarnOnFailedAuthentication;
+                return AuthentificationLevel.WarnMe;
             }
 
             if (value == "High")
             {
-                return AuthentificationLevel.ConnectAndDoNotWarnMe;
+                return AuthentificationLevel.ConnectDontWarnMe;
             }
 
-            return AuthentificationLevel.DoNotConnect;
+            return AuthentificationLevel.DontConnect;
         }
 
         /// <summary>
@@ -596,20 +596,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         {
             if (keyboardHook == "DoNotPlay")
             {
-                return (KeyboardHook.None);
+                return (KeyboardHook.OnTheLocalComputer);
             }
 
             if (keyboardHook == "Dynamic")
             {
-                return KeyboardHook.OnLocalPc;
+                return KeyboardHook.OnTheLocalComputer;
             }
 
             if (keyboardHook == "High")
             {
-                return KeyboardHook.OnRemotePc;
+                return KeyboardHook.OnTheRemoteComputer;
             }
             
-            return KeyboardHook.None;
+            return KeyboardHook.OnTheLocalComputer;
         }
 
         private static string GetName(object value)
@@ -660,21 +660,21 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         private static ScreenColor GetScreenColor(string colorDepth)
         {
             if (colorDepth == "8")
-                return ScreenColor.Colors_256;
+                return ScreenColor.C256;
 
             if (colorDepth == "16")
-                return ScreenColor.High_16Bits;
+                return ScreenColor.C16Bits;
 
             if (colorDepth == "15")
-                return ScreenColor.High_15Bits;
+                return ScreenColor.C15Bits;
 
             if (colorDepth == "24")
-                return ScreenColor.True_24Bits;
+                return ScreenColor.C24Bits;
 
             if (colorDepth == "32")
-                return ScreenColor.True_32Bits;
+                return ScreenColor.C32Bits;
 
-            return ScreenColor.True_24Bits;
+            return ScreenColor.C24Bits;
         }
 
         /// <summary>
@@ -686,27 +686,27 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             switch (screenSize)
             {
                 case "640x480":
-                    return ScreenSize.Ratio_640x480;
+                    return ScreenSize.R640x480;
                 case "1024X768":
-                    return ScreenSize.Ratio_1024x768;
+                    return ScreenSize.R1024x768;
                 case "1280X1024":
-                    return ScreenSize.Standard_1280x1024;
+                    return ScreenSize.R1280x1024;
                 case "1366X768":
-                    return ScreenSize.Widescreen_1366x768;
+                    return ScreenSize.Custom;
                 case "1152X864":
-                    return ScreenSize.Ratio_1152x864;
+                    return ScreenSize.R1152x864;
                 case "1280X800":
-                    return ScreenSize.Standard_1280x800;
+                    return ScreenSize.R1280x800;
                 case "1280X720":
-                    return ScreenSize.Standard_1280x720;
+                    return ScreenSize.HD720ScreenSize;
                 case "1280X768":
-                    return ScreenSize.Standard_1280x768;
+                    return ScreenSize.Custom;
                 case "3220X1400":
-                    return ScreenSize.Cinema_2x;
+                    return ScreenSize.Custom;
                 case "3664X1536":
-                    return ScreenSize.LgUltrawide;
+                    return ScreenSize.Custom;
                 default:
-                    return ScreenSize.CustomSize;
+                    return ScreenSize.Custom;
             }
         }
 
@@ -717,20 +717,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         {
             if (soundHook == "DoNotPlay")
             {
-                return SoundHook.None;
+                return SoundHook.DoNotPlay;
             }
 
             if (soundHook == "Dynamic")
             {
-                return SoundHook.OnLocalPc;
+                return SoundHook.BringToThisComputer;
             }
 
             if (soundHook == "High")
             {
-                return SoundHook.OnRemotePc;
+                return SoundHook.LeaveAtRemoteComputer;
             }
 
-            return SoundHook.None;
+            return SoundHook.DoNotPlay;
         }
 
         #endregion

@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
       if (groupServer == null)
         return;
 
-      var connection = ConnectionService.CreateConnectionInstance(ConnectionType.RemoteDesktop);
+      var connection = ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
       connection.HostWithPort = groupServer.groupServerProperties.name;
       connection.Name = groupServer.groupServerProperties.displayName ?? groupServer.groupServerProperties.name;
       connection.Description = groupServer.groupServerProperties.comment ?? String.Empty;
@@ -101,8 +101,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
       else if (StringToBool(remoteDesktop.sameSizeAsClientArea))
       {
         // Fit sizing pairs with the default size, so the client area decides the resolution.
-        connection.RDP.ScreenSizingMode = RDPScreenSizingMode.Fit;
-        connection.ScreenSize = ScreenSize.UseDefault;
+        connection.RDP.ScreenSizingMode = RDPScreenSizingMode.FitToWindow;
+        connection.ScreenSize = ScreenSize.Default;
       }
       else
       {
@@ -472,15 +472,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     static AuthentificationLevel StringToAuthentificationLevel(string s)
     {
       if (s == "DoNotPlay")
-        return AuthentificationLevel.NoAuth;
+        return AuthentificationLevel.ConnectDontWarnMe;
 
       if (s == "High")
-        return AuthentificationLevel.WarnOnSrvCertFail;
+        return AuthentificationLevel.WarnMe;
 
       if (s == "Medium")
-        return AuthentificationLevel.Required;
+        return AuthentificationLevel.DontConnect;
 
-      return AuthentificationLevel.NoAuth;
+      return AuthentificationLevel.ConnectDontWarnMe;
     }
 
     /// <summary>
@@ -489,15 +489,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     static KeyboardHook StringToKeyboardHook(string s)
     {
       if (s == "DoNotPlay")
-        return KeyboardHook.Client;
+        return KeyboardHook.OnTheLocalComputer;
 
       if (s == "High")
-        return KeyboardHook.RemoteFullscreenOnly;
+        return KeyboardHook.InFullScreenMode;
 
       if (s == "Medium")
-        return KeyboardHook.Remote;
+        return KeyboardHook.OnTheRemoteComputer;
 
-      return KeyboardHook.Client;
+      return KeyboardHook.OnTheLocalComputer;
     }
 
     /// <summary>
@@ -551,24 +551,24 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     static ScreenColor StringToScreenColor(string s)
     {
       if (s == "15")
-        return ScreenColor.High;
+        return ScreenColor.C15Bits;
 
       if (s == "16")
-        return ScreenColor.HighColor;
+        return ScreenColor.C16Bits;
 
       if (s == "24")
-        return ScreenColor.True;
+        return ScreenColor.C24Bits;
 
       if (s == "32")
       {
-        return ScreenColor.TrueAlpha;
+        return ScreenColor.C32Bits;
       }
       else if (s == "8")
       {
-        return ScreenColor.Interface256;
+        return ScreenColor.C256;
       }
 
-      return ScreenColor.TrueAlpha;
+      return ScreenColor.C32Bits;
     }
 
     /// <summary>
@@ -580,26 +580,26 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
       switch (s)
       {
         case "1600":
-          return ScreenSize.Size1600x1200;
+          return ScreenSize.R1600x1200;
         case "1280":
-          return ScreenSize.Size1280x1024;
+          return ScreenSize.R1280x1024;
         case "1152":
-          return ScreenSize.Size1152x864;
+          return ScreenSize.R1152x864;
         case "2560":
-          return ScreenSize.Size2560x1440;
+          return ScreenSize.Custom;
         case "1024":
-          return ScreenSize.Size1024x768;
+          return ScreenSize.R1024x768;
         case "3440":
-          return ScreenSize.Size3440x1440;
+          return ScreenSize.Custom;
         case "3840":
-          return ScreenSize.Size3840x1600;
+          return ScreenSize.Custom;
         case "4096":
-          return ScreenSize.Size4096x1600;
+          return ScreenSize.Custom;
         case "1920":
-          return ScreenSize.Size1920x1080;
+          return ScreenSize.HD1080ScreenSize;
       }
 
-      return ScreenSize.UseDefault;
+      return ScreenSize.Default;
     }
 
 
@@ -613,10 +613,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         return SoundHook.DoNotPlay;
 
       if (s == "High")
-        return SoundHook.RemoteSoundServer;
+        return SoundHook.LeaveAtRemoteComputer;
 
       if (s == "Medium")
-        return SoundHook.LeaveHere;
+        return SoundHook.BringToThisComputer;
 
       return SoundHook.DoNotPlay;
     }

@@ -114,8 +114,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
             if (IsTrue(connection.AutoExpand))
             {
-                item.ScreenSize = ScreenSize.Fit;
-                item.RDP.ScreenSizingMode = RDPScreenSizingMode.FitScreen;
+                item.ScreenSize = ScreenSize.CurrentWorkAreaSize;
+                item.RDP.ScreenSizingMode = RDPScreenSizingMode.FitToWindow;
             }
             else
             {
@@ -125,16 +125,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             }
             // Smart sizing overrides the mode chosen above, including FitScreen from auto-expand;
             // otherwise the earlier mode is kept.
-            item.RDP.ScreenSizingMode = (IsTrue(connection.SmartSize)) ? RDPScreenSizingMode.ScaleToFit : item.RDP.ScreenSizingMode;
+            item.RDP.ScreenSizingMode = (IsTrue(connection.SmartSize)) ? RDPScreenSizingMode.AutoScale : item.RDP.ScreenSizingMode;
 
 
             if (IsTrue(connection.EnableWindowsKeys))
             {
-                item.KeyboardHook = KeyboardHook.RemoteAndLocal;
+                item.KeyboardHook = KeyboardHook.LocalWithRemoteInput;
             }
             else
             {
-                item.KeyboardHook = KeyboardHook.Remote;
+                item.KeyboardHook = KeyboardHook.OnTheRemoteComputer;
             }
 
             item.UsesPrinters = IsTrue(connection.RedirectPrinters);
@@ -276,13 +276,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         private static ScreenColor ParseColorDepth(string value)
         {
             // Unknown or missing depths fall back to 24-bit; 8-bit maps to the palette mode.
-            return (value == "Rdc15Bits") ? ScreenColor.Bits15 : (value == "Rdc16Bits") ? ScreenColor.Bits16 : (value == "Rdc24Bits") ? ScreenColor.Bits24 : (value == "Rdc8Bits") ? ScreenColor.Palette : (value == "Rdc32BitsWithAlpha") ? ScreenColor.RGB32 : ScreenColor.Bits24;
+            return (value == "Rdc15Bits") ? ScreenColor.C15Bits : (value == "Rdc16Bits") ? ScreenColor.C16Bits : (value == "Rdc24Bits") ? ScreenColor.C24Bits : (value == "Rdc8Bits") ? ScreenColor.C256 : (value == "Rdc32BitsWithAlpha") ? ScreenColor.C32Bits : ScreenColor.C24Bits;
         }
 
         private static SoundHook ParseSoundHook(String value)
         {
             // Unknown or missing audio settings play on the local client.
-            return (value == "PlayLocally") ? SoundHook.LocalClient : (value == "PlayOnRemoteComputer") ? SoundHook.RemoteServer : (value == "DoNotPlay") ? SoundHook.DoNotPlayOnRemote : SoundHook.LocalClient;
+            return (value == "PlayLocally") ? SoundHook.BringToThisComputer : (value == "PlayOnRemoteComputer") ? SoundHook.LeaveAtRemoteComputer : (value == "DoNotPlay") ? SoundHook.DoNotPlay : SoundHook.BringToThisComputer;
         }
 
         #endregion

@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
         private static Connection LoadCredentialRepository(string objectid, string currentPassword, NewDataSet dataSet)
         {
-            var connection = ConnectionService.CreateConnectionInstance(ConnectionType.CredentialRepository,false);
+            var connection = ConnectionService.CreateConnectionInstance(ConnectionType.Credential,false);
 
             connection.Name = GetValueById(objectid, RoyalTSStrings.Name, dataSet);
             connection.Description = GetValueById(objectid, RoyalTSStrings.CommentKey, dataSet);
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
                     {
                         // The object's own name is added to the group path only for credential
                         // repositories.
-                        connection.Group = GetGroupString(guid, dataSet, connection.ConnectionType == ConnectionType.CredentialRepository);
+                        connection.Group = GetGroupString(guid, dataSet, connection.ConnectionType == ConnectionType.Credential);
                         connections.Add(connection);
                     }
                 }

@@ -5,6 +5,7 @@ namespace Daldevel.RemoteDesktopManager
     /// </summary>
     public enum KeePassListPromptBehavior
     {
-        Legacy
+        Legacy,
+        Skip
     }
 }

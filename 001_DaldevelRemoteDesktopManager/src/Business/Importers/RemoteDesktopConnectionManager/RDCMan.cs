@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers.RemoteDesktopConnecti
 
     /// <summary>The name of a file or a group.</summary>
     [Serializable]
-    public class properties
+    public class properties : RDCManSettingsOwner
     {
         public string name { get; set; }
 

@@ -9,6 +9,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Models.DPS
     /// </summary>
     public class EntrySummary
     {
+        public System.Guid Id { get; set; }
+
+        public string Name { get; set; }
+
         public List<EntrySummary> Children { get; set; } = new List<EntrySummary>();
 
         [JsonIgnore]
