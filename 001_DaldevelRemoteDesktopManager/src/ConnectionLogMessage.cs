@@ -96,6 +96,16 @@ namespace Daldevel.RemoteDesktopManager
 		CopyOneTimePassword,
 		CopyUsername,
 		ExecuteQuickConnect,
-		SensitiveDataViewed
+		SensitiveDataViewed,
+		// Other names of the members above, as the log data sources write them.
+		Opened = OpenConnection,
+		ConnectionOpened = OpenConnection,
+		RDMConnectionOpened = OpenConnection,
+		VPNOpened = OpenVPN,
+		RDMOpenVPNConnection = OpenVPN,
+		VPNClosed = CloseVPN,
+		RDMClosedVPNConnection = CloseVPN,
+		MacroScriptToolExecution = MacroScriptTool,
+		RDMMacroScriptUsed = MacroScriptTool
 	}
 }

@@ -30,5 +30,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 			get;
 			set;
 		}
+		public Daldevel.RemoteDesktopManager.Business.Entities.DeleteHistoryScope Scope
+		{
+			get;
+			set;
+		}
 	}
 }

@@ -97,5 +97,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.UserName = string.Empty;
 			this.FilterName = string.Empty;
 		}
+		[DefaultValue("")]
+		public string TicketNumber
+		{
+			get;
+			set;
+		}
 	}
 }

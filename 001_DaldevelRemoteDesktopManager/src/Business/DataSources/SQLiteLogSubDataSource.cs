@@ -10,6 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     using global::System.Collections.Generic;
     using global::System.Data;
     using global::System.Linq;
+    using static global::Daldevel.RemoteDesktopManager.Kernel;
 
     public partial class SQLiteLogSubDataSource : DatabaseLogSubDataSource
     {
@@ -612,7 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(ConnectionNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionName(connection), 0)),
                 this.DataSource.CreateParameter(ConnectionTypeNameParameter, SubDataSource.ToDBString(connection.ConnectionTypeName, 0)),
                 this.DataSource.CreateParameter(ConnectionIdParameter, connection.ID),
-                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(ConnectionLogHelper.GetConnectionUserName(info.Connection, false), 0)),
+                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(info.Connection.GetLogin(false), 0)),
                 this.DataSource.CreateParameter(StartDateTimeParameter, info.StartDateTime),
                 this.DataSource.CreateParameter(EndDateTimeParameter, info.EndDateTime),
                 this.DataSource.CreateParameter(StartDateTimeUtcParameter, info.StartDateTimeUtc),
@@ -630,8 +631,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(HostNameParameter, connection.HostExpanded),
-                this.DataSource.CreateParameter(ApplicationParameter, ApplicationInfo.ApplicationName),
-                this.DataSource.CreateParameter(VersionParameter, ApplicationInfo.Version),
+                this.DataSource.CreateParameter(ApplicationParameter, ApplicationService.ApplicationName),
+                this.DataSource.CreateParameter(VersionParameter, ApplicationService.Version),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, DBNull.Value)
             };
             try
@@ -669,7 +670,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(ConnectionNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionName(connection), 0)),
                 this.DataSource.CreateParameter(ConnectionTypeNameParameter, SubDataSource.ToDBString(connection.ConnectionTypeName, 0)),
                 this.DataSource.CreateParameter(ConnectionIdParameter, connection.ID),
-                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(ConnectionLogHelper.GetConnectionUserName(info.Connection, false), 0)),
+                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(info.Connection.GetLogin(false), 0)),
                 this.DataSource.CreateParameter(StartDateTimeParameter, info.StartDateTime),
                 this.DataSource.CreateParameter(EndDateTimeParameter, info.EndDateTime),
                 this.DataSource.CreateParameter(StartDateTimeUtcParameter, info.StartDateTimeUtc),
@@ -687,8 +688,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(HostNameParameter, connection.HostExpanded),
-                this.DataSource.CreateParameter(ApplicationParameter, ApplicationInfo.ApplicationName),
-                this.DataSource.CreateParameter(VersionParameter, ApplicationInfo.Version),
+                this.DataSource.CreateParameter(ApplicationParameter, ApplicationService.ApplicationName),
+                this.DataSource.CreateParameter(VersionParameter, ApplicationService.Version),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, DBNull.Value)
             };
             try
@@ -726,7 +727,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(ConnectionNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionName(connection), 0)),
                 this.DataSource.CreateParameter(ConnectionTypeNameParameter, SubDataSource.ToDBString(connection.ConnectionTypeName, 0)),
                 this.DataSource.CreateParameter(ConnectionIdParameter, connection.ID),
-                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(ConnectionLogHelper.GetConnectionUserName(info.Connection, false), 0)),
+                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(info.Connection.GetLogin(false), 0)),
                 this.DataSource.CreateParameter(StartDateTimeParameter, info.StartDateTime),
                 this.DataSource.CreateParameter(EndDateTimeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(StartDateTimeUtcParameter, info.StartDateTimeUtc),
@@ -744,8 +745,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(HostNameParameter, connection.HostExpanded),
-                this.DataSource.CreateParameter(ApplicationParameter, ApplicationInfo.ApplicationName),
-                this.DataSource.CreateParameter(VersionParameter, ApplicationInfo.Version),
+                this.DataSource.CreateParameter(ApplicationParameter, ApplicationService.ApplicationName),
+                this.DataSource.CreateParameter(VersionParameter, ApplicationService.Version),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, DBNull.Value)
             };
             try
@@ -807,8 +808,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, (int)info.OpenConnectionMode),
                 this.DataSource.CreateParameter(HostNameParameter, connection2.HostExpanded),
-                this.DataSource.CreateParameter(ApplicationParameter, ApplicationInfo.ApplicationName),
-                this.DataSource.CreateParameter(VersionParameter, ApplicationInfo.Version),
+                this.DataSource.CreateParameter(ApplicationParameter, ApplicationService.ApplicationName),
+                this.DataSource.CreateParameter(VersionParameter, ApplicationService.Version),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, info.IsEmbedded)
             };
             try
@@ -847,6 +848,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(ConnectionNameParameter, DBNull.Value),
                 this.DataSource.CreateParameter(ConnectionTypeNameParameter, DBNull.Value),
                 this.DataSource.CreateParameter(ConnectionIdParameter, DBNull.Value),
+                this.DataSource.CreateParameter(ConnectionUserNameParameter, DBNull.Value),
                 this.DataSource.CreateParameter(StartDateTimeParameter, info.StartDateTime),
                 this.DataSource.CreateParameter(EndDateTimeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(StartDateTimeUtcParameter, info.StartDateTimeUtc),
@@ -854,7 +856,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(GroupNameParameter, DBNull.Value),
                 this.DataSource.CreateParameter(CommentParameter, SubDataSource.ToDBString(info.Comment, 0)),
                 this.DataSource.CreateParameter(LoggedUserNameParameter, SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 4000)),
-                this.DataSource.CreateParameter(ConnectionUserNameParameter, DBNull.Value),
                 this.DataSource.CreateParameter(PromptParameter, DBNull.Value),
                 this.DataSource.CreateParameter(TicketNumberParameter, DBNull.Value),
                 this.DataSource.CreateParameter(SecurityGroupParameter, DBNull.Value),
@@ -865,8 +866,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(HostNameParameter, DBNull.Value),
-                this.DataSource.CreateParameter(ApplicationParameter, SubDataSource.ToDBString(ApplicationInfo.Instance.ClientApplication.ToString(), 50)),
-                this.DataSource.CreateParameter(VersionParameter, SubDataSource.ToDBString(ApplicationInfo.Version, 50)),
+                this.DataSource.CreateParameter(ApplicationParameter, SubDataSource.ToDBString(ApplicationService.Descriptor.ClientApplication.ToString(), 50)),
+                this.DataSource.CreateParameter(VersionParameter, SubDataSource.ToDBString(ApplicationService.Version, 50)),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, DBNull.Value)
             };
             try
@@ -904,7 +905,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(ConnectionNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionName(connection), 0)),
                 this.DataSource.CreateParameter(ConnectionTypeNameParameter, SubDataSource.ToDBString(connection.ConnectionTypeName, 0)),
                 this.DataSource.CreateParameter(ConnectionIdParameter, connection.ID),
-                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(ConnectionLogHelper.GetConnectionUserName(info.Connection, false), 0)),
+                this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(info.Connection.GetLogin(false), 0)),
                 this.DataSource.CreateParameter(StartDateTimeParameter, info.StartDateTime),
                 this.DataSource.CreateParameter(EndDateTimeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(StartDateTimeUtcParameter, info.StartDateTimeUtc),
@@ -922,8 +923,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(HostNameParameter, connection.HostExpanded),
-                this.DataSource.CreateParameter(ApplicationParameter, ApplicationInfo.ApplicationName),
-                this.DataSource.CreateParameter(VersionParameter, ApplicationInfo.Version),
+                this.DataSource.CreateParameter(ApplicationParameter, ApplicationService.ApplicationName),
+                this.DataSource.CreateParameter(VersionParameter, ApplicationService.Version),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, DBNull.Value)
             };
             try

@@ -12,6 +12,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 	/// </summary>
 	public class ConnectionHistoryEntity
 	{
+		/// <summary>The HistoryType code of a deleted entry (see HistoryTypeDescription).</summary>
+		public const string HistoryDeletedOperation = "D";
 
 		public ConnectionHistoryEntity()
 		{

@@ -17,5 +17,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public Guid? ConnectionID { get; set; }
         public int? HistoryID { get; set; }
         public DateTime? ModifiedDate { get; set; }
+
+        public Guid? HistoryUuid { get; set; }
+
+        public DeleteHistoryMode Mode { get; set; }
+
+        public DeleteHistoryScope Scope { get; set; }
     }
 }
