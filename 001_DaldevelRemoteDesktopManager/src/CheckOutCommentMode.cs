@@ -8,6 +8,10 @@ namespace Daldevel.RemoteDesktopManager
 		Default,
 		True,
 		False,
-		Inherited
+		Inherited,
+		// Names the check-out rules use for the members above.
+		Required = True,
+		NotRequired = False,
+		Inherit = Inherited
 	}
 }

@@ -10,6 +10,10 @@ namespace Daldevel.RemoteDesktopManager
 		Automatic,
 		Manual,
 		Inherited,
-		Optional
+		Optional,
+		// Names the check-out rules use for the members above.
+		Inherit = Inherited,
+		None = NotSupported,
+		Forced = Optional
 	}
 }

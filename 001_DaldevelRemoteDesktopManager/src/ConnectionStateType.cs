@@ -7,6 +7,10 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		CheckOut,
 		LockEdit,
-		Running
+		Running,
+		// Names the callers use for the members above.
+		CheckedOut = CheckOut,
+		Checkout = CheckOut,
+		Open = Running
 	}
 }

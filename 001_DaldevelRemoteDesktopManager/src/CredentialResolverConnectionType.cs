@@ -74,6 +74,8 @@ namespace Daldevel.RemoteDesktopManager
 		// Names the callers use for the members above.
 		Unknown = Undefined,
 		None = Default,
-		Shared = Default
+		Shared = Default,
+		Inherited = Default,
+		OneTimePassword = OTP
 	}
 }

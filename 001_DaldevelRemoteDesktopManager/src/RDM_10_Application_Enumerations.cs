@@ -310,6 +310,13 @@ namespace Daldevel.RemoteDesktopManager
         True,
         False,
         Inherited,
+        // Names the callers use for the members above.
+        Allow = True,
+        Deny = False,
+        Inherit = Inherited,
+        Full = True,
+        Disabled = False,
+        None = Default,
     }
 
     public enum AlternateHostMode

@@ -382,6 +382,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			return false;
 		}
 
+		public virtual void SetConnectionSubType(Connection connection, string connectionSubType)
+		{
+			connection.ConnectionSubType = connectionSubType;
+		}
+
 		public override string ToString()
 		{
 			return this.Name;

@@ -1118,6 +1118,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		public DataEntryAlarmValue[] Alarms { get; set; }
 
+		/// <summary>
+		/// The doors and their codes stored on the entry itself.
+		/// </summary>
+		public DataEntryDoorCodeValue[] DoorCodes { get; set; }
+
 		public CryptocurrencyStorage CryptocurrencyStorage
 		{
 			get { return cryptocurrencyStorage ?? (cryptocurrencyStorage = new CryptocurrencyStorage()); }

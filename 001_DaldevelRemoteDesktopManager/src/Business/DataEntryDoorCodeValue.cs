@@ -20,5 +20,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue("")]
         public string DoorLocation { get; set; }
+
+        [DefaultValue(false)]
+        public bool IsProtected { get; set; }
     }
 }

@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Connection states need a data source that supports them and allows them in its
                 // settings. They are never used while the private connection source is current.
-                if (DataSource != null && DataSource.State.IsSupported && CurrentDataSource.AllowConnectionStates)
+                if (ConnectionManager.DataSource != null && ConnectionManager.DataSource.State.IsSupported && ConnectionManager.DataSourceSettings.AllowConnectionStates)
                 {
                     return PrivateConnectionManager.IsCurrent == false;
                 }
@@ -789,19 +789,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // Only entries present in the loaded Connections list are locked.
-            if (Connections.All(p => p.ID != connection.ID))
+            if (ConnectionManager.Connections.All(p => p.ID != connection.ID))
             {
                 return;
             }
 
-            DataSource.State.LockEdit(connection);
+            ConnectionManager.DataSource.State.LockEdit(connection);
         }
 
         public static void RefreshConnectionStates()
         {
             using (DebugStopwatch stopwatch = DebugStopwatchManager.Create("ConnectionStateManager.RefreshConnectionStates", true, ProfilerLevel.Detail))
             {
-                if (IsSupported && IsConnected && DataSource.IsLogged)
+                if (IsSupported && DataSourceContext.IsConnected && ConnectionManager.DataSource.IsLogged)
                 {
                     CheckExpiredConnectionStates();
 
@@ -813,7 +813,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     using (DebugStopwatch ws = DebugStopwatchManager.Create("ConnectionStateManager.GetAllConnectionStates", true, ProfilerLevel.Detail))
                     {
-                        infos = DataSource.State.GetAllConnectionStates();
+                        infos = ConnectionManager.DataSource.State.GetAllConnectionStates();
                         // Records the fetched count on the stopwatch, with 0 when the source
                         // returns null.
                         ws.Count = infos != null ? infos.Length : 0;
@@ -915,7 +915,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (!(SecurityManager.IsAdministrator))
                 {
-                    if (UISynchronize.ShowQuestion(string.Format(MsgResources.TheSessionXIsCheckedOutByAnotherUseDoYouStillWantToProceed, VariableManager.ReplaceVariables(connection.Name, connection, 0, true))) != DialogResult.Yes)
+                    if (DialogManager.ShowQuestion(string.Format(MsgResources.TheSessionXIsCheckedOutByAnotherUseDoYouStillWantToProceed, VariableManager.ReplaceVariables(connection.Name, connection, 0, true))) != DialogResult.Yes)
                     {
                         return false;
                     }
@@ -925,7 +925,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Declining cancels the action. Accepting checks the entry out before returning true.
             if (IsRequiredCheckOutFulfilled(connection) == false)
             {
-                if (UISynchronize.ShowQuestion(string.Format(MsgResources.TheSessionXRequiresACheckOutDoYouWantToProceedByCheckingItOut, VariableManager.ReplaceVariables(connection.Name, connection, 0, true))) != DialogResult.Yes)
+                if (DialogManager.ShowQuestion(string.Format(MsgResources.TheSessionXRequiresACheckOutDoYouWantToProceedByCheckingItOut, VariableManager.ReplaceVariables(connection.Name, connection, 0, true))) != DialogResult.Yes)
                 {
                     return false;
                 }
@@ -934,6 +934,31 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             return true;
+        }
+
+        // Checks in the cached check-outs whose expiration date has passed.
+        static void CheckExpiredConnectionStates()
+        {
+            var states = ConnectionStateInformations;
+
+            if (states == null)
+            {
+                return;
+            }
+
+            foreach (var state in states.Where(p => p.State == ConnectionStateType.CheckOut && p.ExpirationDate.HasValue && p.ExpirationDate.Value < DateTime.Now))
+            {
+                ConnectionManager.DataSource.State.CheckIn(state.ConnectionID);
+            }
+        }
+
+        // Reloads the entries when the data source reports that its session changed since they
+        // were loaded; true when they were reloaded.
+        static bool ReloadData()
+        {
+            var dataSource = ConnectionManager.DataSource;
+
+            return dataSource != null && dataSource.HasSessionChanged() && ConnectionService.RefreshConnections((ConnectionEngine)null);
         }
 
         static void CheckInState(Connection connection)
@@ -956,7 +981,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // The check-in is logged only when the data source reports it succeeded.
-            if (DataSource.State.CheckIn(connection.ID))
+            if (ConnectionManager.DataSource.State.CheckIn(connection.ID))
             {
                 LogManager.LogConnectionCheckedIn(connection);
             }
@@ -971,7 +996,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The GetCheckOut result is cast to ConnectionStateInformation. The overload taking
             // that type decides whether another user holds it.
-            return IsCheckedOutByOtherUser((ConnectionStateInformation)DataSource.State.GetCheckOut(connection.ID.ToString(), true));
+            return IsCheckedOutByOtherUser((ConnectionStateInformation)ConnectionManager.DataSource.State.GetCheckOut(connection.ID.ToString(), true));
+        }
+
+        // A check-out record held by a user other than the current one.
+        static bool IsCheckedOutByOtherUser(ConnectionStateInformation info)
+        {
+            return info != null && info.UserID != SecurityManager.UserInfoID;
         }
 
         static bool IsCheckedOutByOtherUserLocal(Connection connection)

@@ -633,7 +633,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 				if (!DataPrivateKey.IsEqual(privateKey, new DataPrivateKey()))
 				{
-					connection.GetTypeDescriptor().SetPrivateKey(connection, privateKey);
+					(connection.GetTypeDescriptor() as ConnectionTypeDescriptor)?.SetPrivateKey(connection, privateKey);
 
 					// Private key overrides fill user name, domain or password only where the
 					// resolved value is empty.

@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             try//Load and Parse the file
             {
                 // An empty Group setting imports under the group currently selected in the tree.
-                string group = string.IsNullOrEmpty(settings.Group) ? ((IConnectionSource)ConnectionTreeHelper.Source).CurrentGroup : settings.Group;
+                string group = string.IsNullOrEmpty(settings.Group) ? ((IConnectionSource)Kernel.UIService.FrmMain).CurrentGroup : settings.Group;
 
                 using (TextReader theReader = (settings.IsUsingFilePath ? new StreamReader(settings.CsvFilePath) : (TextReader)new StringReader(settings.CsvPasteValue)))
                 {
@@ -228,16 +228,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         isOther = connecitonTypeName == BusinessResources.DataEntryConnectionType_Custom;
                         if (Enum.TryParse(connecitonTypeName, out ConnectionType connectionType))
                         {
-                            connection = ConnectionFactory.CreateConnection(connectionType, false);
+                            connection = ConnectionManager.CreateConnectionInstance(connectionType, false);
                         }
                         else
                         {
-                            connection = string.IsNullOrWhiteSpace(connecitonTypeName) ? ConnectionFactory.CreateConnection(ConnectionType.RDPConfigured, false) : ConnectionFactory.CreateConnection(connecitonTypeName, subTypeName);
+                            connection = string.IsNullOrWhiteSpace(connecitonTypeName) ? ConnectionManager.CreateConnectionInstance(ConnectionType.RDPConfigured, false) : ConnectionManager.CreateConnectionByTypeName(connecitonTypeName, subTypeName);
                         }
 
                         if (!string.IsNullOrEmpty(subTypeName))
                         {
-                            BaseConnectionTypeDescriptor descriptor = ConnectionTypeDescriptorManager.GetDescriptor(connection);
+                            BaseConnectionTypeDescriptor descriptor = ConnectionTypeManager.GetDescriptor(connection);
                             descriptor?.SetConnectionSubType(connection, subTypeName);
                         }
 
@@ -247,13 +247,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     string dataEntryConnectionName = GetMappedFieldValue(rowValues, columnNames, csvSettings.ImportMappings.FirstOrDefault(x => x.ImportProperty == ImportProperty.ConnectionType));
                     // An unknown or empty type becomes a plain web entry.
                     bool result = Enum.TryParse(dataEntryConnectionName, true, out DataEntryConnectionType dataEntryConnectionType);
-                    connection = ConnectionFactory.CreateConnection(ConnectionType.WebBrowser, false);
+                    connection = ConnectionManager.CreateConnectionInstance(ConnectionType.WebBrowser, false);
                     connection.DataEntry.ConnectionTypes.Add(new DataEntryConnectionTypeInfo(result? dataEntryConnectionType: DataEntryConnectionType.Web, string.Empty));
                     connection.OpenEmbedded = true;
                     break;
                 // Polling rows become credentials set to inherit.
                 case GenericCsvImportMode.Polling:
-                    connection = ConnectionFactory.CreateConnection(ConnectionType.Credential, false);
+                    connection = ConnectionManager.CreateConnectionInstance(ConnectionType.Credential, false);
                     connection.Credentials.CredentialType = CredentialResolverConnectionType.Inherited;
                     break;
             }
@@ -516,7 +516,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 var dataEntryOtherValues = new List<DataEntryOtherValue>();
                 dataEntryOtherValues.Add(otherValue);
-                connection.DataEntry.Others = dataEntryOtherValues.ToArray();
+                connection.DataEntry.OtherValues = dataEntryOtherValues.ToArray();
             }
 
             if (isDoorCode)
@@ -600,9 +600,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
                 else
                 {
-                    var dataEntryOtherValue = match.DataEntry.Others.ToList();
-                    dataEntryOtherValue.Add(connection.DataEntry.Others[0]);
-                    match.DataEntry.Others = dataEntryOtherValue.ToArray();
+                    var dataEntryOtherValue = match.DataEntry.OtherValues.ToList();
+                    dataEntryOtherValue.Add(connection.DataEntry.OtherValues[0]);
+                    match.DataEntry.OtherValues = dataEntryOtherValue.ToArray();
                 }
             }
 

@@ -269,12 +269,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			if (alarms != null)
 			{
-				alarms.ForEach(x => x.IsEnabled = true);
+				alarms.ForEach(x => x.IsProtected = true);
 			}
 
 			DataEntryDoorCodeValue[] doorCodes = dataEntry.DoorCodes;
 
-			doorCodes?.ForEach(x => x.IsEnabled = true);
+			doorCodes?.ForEach(x => x.IsProtected = true);
 		}
 
 	    private static bool UpdateEntry(Guid hubId, Guid vaultId, Connection connection, Connection[] allConnections)

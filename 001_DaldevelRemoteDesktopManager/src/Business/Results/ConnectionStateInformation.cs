@@ -30,6 +30,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Results
         
         public Guid UserID { get; set; }
 
+        [XmlIgnore, JsonIgnore]
+        public bool IsRunning => State == ConnectionStateType.Running;
+
         public bool ShouldSerializeConnectionID()
         {
             return this.ConnectionID != Guid.Empty;
@@ -64,6 +67,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Results
        
        
         public Guid RepositoryID { get; set; }
+
+        [DefaultValue(false)]
+        public bool IsExpired { get; set; }
 
         public bool ShouldSerializeRepositoryID()
         {
