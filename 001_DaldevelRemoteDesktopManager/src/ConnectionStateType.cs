@@ -8,6 +8,7 @@ namespace Daldevel.RemoteDesktopManager
 		CheckOut,
 		LockEdit,
 		Running,
+		Closed,
 		// Names the callers use for the members above.
 		CheckedOut = CheckOut,
 		Checkout = CheckOut,

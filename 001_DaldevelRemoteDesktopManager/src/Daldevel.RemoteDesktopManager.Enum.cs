@@ -384,8 +384,10 @@ namespace Daldevel.RemoteDesktopManager
         /// is 1 &lt;&lt; 1.
         /// </summary>
         Repository = 1 << 0,
+        UserMustChangePasswordAtNextLogon = 1 << 1,
         // Names the callers use for the members above.
-        Repositories = Repository
+        Repositories = Repository,
+        All = Role
     }
 
     [Flags]
@@ -846,6 +848,7 @@ namespace Daldevel.RemoteDesktopManager
         Denied,
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
+        FullControl,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -1237,7 +1240,8 @@ namespace Daldevel.RemoteDesktopManager
         AzureAD,
         // Names the callers use for the members above.
         WindowsUserType = LocalWindows,
-        Daldevel = Cloud
+        Daldevel = Cloud,
+        Database = Builtin
     }
 
     public enum SessionCachingType

@@ -1365,7 +1365,8 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
-		OnlyWhenEncrypted
+		OnlyWhenEncrypted,
+		WhenServerNotAvailable = PromptOnOpenOffline
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

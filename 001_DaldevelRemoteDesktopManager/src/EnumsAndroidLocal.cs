@@ -784,7 +784,8 @@ namespace Daldevel.RemoteDesktopManager
         // Names that the callers use and that none of the members above stands for.
         NONE,
         UseCache,
-        Merge
+        Merge,
+        None = NONE
     }
 
     [Business.AngularModelGenerator]
@@ -1149,7 +1150,8 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Manual,
         ApplicationClose,
-        ClosingOpenedSession
+        ClosingOpenedSession,
+        Graceful = Default
     }
 
     public enum LogConnectionExportedFormat

@@ -1143,7 +1143,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Read Only user.
 		/// </summary>
-		ReadOnly
+		ReadOnly,
+		Role
 	}
 
 	/// <summary>

@@ -567,6 +567,7 @@ namespace Daldevel.RemoteDesktopManager
         /// AF_ENCRYPTED_BY_CUSTOM_KEY
         /// </summary>
         EncryptedWithCustomKey = 0x00000003,
+        IsEncrypted = Encrypted,
     }
 
     /// <summary>

@@ -260,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 object groupId = connection.SecurityGroup;
                 // An empty security group is stored as NULL rather than as an empty Guid.
-                if (groupId.ToGuid() == Guid.Empty)
+                if (connection.SecurityGroup == Guid.Empty)
                 {
                     groupId = DBNull.Value;
                 }

@@ -24,9 +24,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             try
             {
                 string query = Queries.GetPrivateConnections;
-                query = string.Format(query, DataStore.SQLTablePrefix);
-                var @params = new[] { DataStore.CreateParameter(QueryParameterKeys.UserInfoId, DataStore.GetGuidValue(SecurityManager.UserInfoID)) };
-                return DataStore.ExecuteScalar<string>(query, @params);
+                query = string.Format(query, DbSource.SQLTablePrefix);
+                var @params = new[] { DbSource.CreateParameter(QueryParameterKeys.UserInfoId, DbSource.GetGuidValue(SecurityManager.UserInfoID)) };
+                return DbSource.ExecuteScalar<string>(query, @params);
             }
             catch (Exception ex)
             {
@@ -39,9 +39,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             try
             {
-                var @params = new[] { DataStore.CreateParameter(QueryParameterKeys.UserInfoId, DataStore.GetGuidValue(userInfoID)) };
+                var @params = new[] { DbSource.CreateParameter(QueryParameterKeys.UserInfoId, DbSource.GetGuidValue(userInfoID)) };
 
-                string text = DataStore.ExecuteScalar<string>(string.Format(Queries.GetTwoFactorInfo, DataStore.SQLTablePrefix), @params);
+                string text = DbSource.ExecuteScalar<string>(string.Format(Queries.GetTwoFactorInfo, DbSource.SQLTablePrefix), @params);
                 // No stored text means no two-factor setup, so null is returned without
                 // deserializing.
                 if (string.IsNullOrEmpty(text))
@@ -79,9 +79,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return _currentUser;
             }
 
-            var @params = new[] { DataStore.CreateParameter(QueryParameterKeys.Domain, currentLoggedUserName)
-                                      , DataStore.CreateParameter(QueryParameterKeys.Username, userNameWithoutDomain) };
-            System.Data.DataSet dataSet = DataStore.GetDataSet(string.Format(Queries.GetUser, DataStore.SQLTablePrefix), @params);
+            var @params = new[] { DbSource.CreateParameter(QueryParameterKeys.Domain, currentLoggedUserName)
+                                      , DbSource.CreateParameter(QueryParameterKeys.Username, userNameWithoutDomain) };
+            System.Data.DataSet dataSet = DbSource.GetDataSet(string.Format(Queries.GetUser, DbSource.SQLTablePrefix), @params);
 
             DataTable dataTable = dataSet.Tables[0];
             DataRow dataRow = null;
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // The list of every matching login name is built only when error-level debug
                 // logging is on, so the string concatenation is skipped otherwise.
-                if (LogManager.IsDebugLevel(DebugLevel.Error))
+                if (Kernel.OptionService.IsDebugLevel(DebugLevel.Error))
                 {
                     var log = string.Empty;
                     foreach (DataRow row in dataTable.Rows)
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The query returns a second result table, which is applied to the user after it is
             // built; GetUser therefore relies on the query yielding at least two tables.
-            InsertDataRow(dataSet.Tables[1], loggedUser);
+            AddGroup(dataSet.Tables[1], new[] { loggedUser });
 
             return _currentUser;
         }
@@ -153,12 +153,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Returns -1 when there is no data store, so callers can tell that apart from a real
             // count of zero.
-            if (DataStore == null)
+            if (DbSource == null)
             {
                 return -1;
             }
 
-            return DataStore.ExecuteScalar(string.Format(Queries.GetUserCountTotal, DataStore.SQLTablePrefix));
+            return DbSource.ExecuteScalar(string.Format(Queries.GetUserCountTotal, DbSource.SQLTablePrefix));
         }
 
         public override Guid[] GetUserGroupInfos(Guid userInfoId)
@@ -168,14 +168,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return new Guid[] { };
             }
 
-            var @params = new[] { DataStore.CreateParameter(QueryParameterKeys.Id, DataStore.GetGuidValue(userInfoId)) };
+            var @params = new[] { DbSource.CreateParameter(QueryParameterKeys.Id, DbSource.GetGuidValue(userInfoId)) };
 
-            using (IDbConnection connection = DataStore.CreateDbConnection())
+            using (IDbConnection connection = DbSource.CreateDbConnection())
             {
-                DataStore.OpenConnection(connection);
+                DbSource.OpenConnection(connection);
 
                 List<Guid> listValue = new List<Guid>();
-                using (IDataReader dataReader = DataStore.ExecuteReader(string.Format(Queries.GetUserGroupInfos, DataStore.SQLTablePrefix), connection, @params))
+                using (IDataReader dataReader = DbSource.ExecuteReader(string.Format(Queries.GetUserGroupInfos, DbSource.SQLTablePrefix), connection, @params))
                 {
                     while (dataReader.Read())
                     {
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // actual group IDs and may be empty.
                         if (!dataReader.IsDBNull(0))
                         {
-                            listValue.Add(dataReader[0].ToGuid());
+                            listValue.Add(dataReader[0].ToString().ToGuid());
                         }
                     }
                 }
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override UserEntity[] GetUsers()
         {
-            return GetUsers<UserEntity>();
+            return GetUsers<UserEntity>(0);
         }
         public override RoleEntity[] GetRoles()
         {
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override string[] GetUsersLocked()
         {
-            DataTable dataTable = DataStore.GetData(string.Format(Queries.GetUsersLocked, DataStore.SQLTablePrefix));
+            DataTable dataTable = DbSource.GetData(string.Format(Queries.GetUsersLocked, DbSource.SQLTablePrefix));
 
             List<string> result = new List<string>();
 
@@ -224,13 +224,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 string query = Queries.GetPrivateConnectionsRoamingCacheID;
 
-                query = string.Format(query, DataStore.SQLTablePrefix);
+                query = string.Format(query, DbSource.SQLTablePrefix);
 
-                object userInfoId = DataStore.GetGuidValue(SecurityManager.UserInfoID);
+                object userInfoId = DbSource.GetGuidValue(SecurityManager.UserInfoID);
 
-                var @params = new[] { DataStore.CreateParameter(QueryParameterKeys.UserInfoId, userInfoId) };
+                var @params = new[] { DbSource.CreateParameter(QueryParameterKeys.UserInfoId, userInfoId) };
 
-                string result = DataStore.ExecuteScalar<string>(query, @params);
+                string result = DbSource.ExecuteScalar<string>(query, @params);
 
                 // With no stored cache ID, the user's own ID string is used instead, so a user
                 // with an ID always gets a non-null cache ID.
@@ -258,10 +258,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     return false;
                 }
-                SecurityManager.LoadSecurity(DataStore);
+                SecurityManager.GetCurrentLoggedInUserNotCached(DbSource);
             }
 
-            SavePersonalConnectionsInternal(content);
+            SaveOrUpdateUserGrouping(content);
             return true;
         }
 
@@ -270,9 +270,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             SaveDataRowResult result;
 
-            using (IDbConnection connection = DataStore.CreateDbConnection())
+            using (IDbConnection connection = DbSource.CreateDbConnection())
             {
-                DataStore.OpenConnection(connection);
+                DbSource.OpenConnection(connection);
 
                 // The duplicate check, the existence check and the insert or update all run in one
                 // transaction, so they see a consistent state and either all commit or none do.
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // a message in place of an exception.
                     if (GroupInfoIsDuplicate(groupInfo, transaction))
                     {
-                        DataStore.Rollback(transaction);
+                        DbSource.Rollback(transaction);
                         MessageBoxHelper.ShowErrorMessage(Properties.MsgResources.TheGroupAlreadyExists);
                         return SaveDataRowResult.Error;
                     }
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 catch (Exception ex)
                 {
-                    DataStore.Rollback(transaction);
+                    DbSource.Rollback(transaction);
                     result = SaveDataRowResult.Error;
                     Parent.LogError(ex);
                     MessageBoxHelper.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheGroupCrLfCrLf + ex.Message);
@@ -358,10 +358,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override bool IsRepositoryEmpty(Guid repositoryID)
         {
             var query = Queries.IsRepositoryEmpty;
-            var @params = new[] { DataStore.CreateParameter(QueryParameterKeys.ID, DataStore.GetGuidValue(repositoryID)) };
+            var @params = new[] { DbSource.CreateParameter(QueryParameterKeys.ID, DbSource.GetGuidValue(repositoryID)) };
 
             // The repository counts as empty when the query returns no value at all.
-            return null == this.DataStore.ExecuteScalar<object>(string.Format(query, DataStore.SQLTablePrefix), @params);
+            return null == this.DbSource.ExecuteScalar<object>(string.Format(query, DbSource.SQLTablePrefix), @params);
         }
         /// <summary>
         /// Clearing the cache forces the next GetUser call to query the database again.

@@ -33,10 +33,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         // A false result means the repository already exists; the transaction is
                         // rolled back and the user is told before anything else is written.
-                        if (this.SaveUser(repository, transaction) == false)
+                        if (this.RepositoryExistsFieldName(repository, transaction) && !this.RepositoryExists(repository, transaction))
                         {
                             DbSource.Rollback(transaction);
-                            AvManager.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
+                            MessageBoxHelper.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
                             return SaveDataRowResult.Failed;
                         }
 
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // False means the info row did not exist before, so this is a new
                         // repository and it needs a root folder. True means it was already saved,
                         // and the existing folder tree is left alone.
-                        bool boolResult = this.SaveUserInfo(repository, transaction);
+                        bool boolResult = this.SaveRepository(repository, transaction);
 
                         if (boolResult == false)
                         {
@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         // True means the role row already existed. The group links are rewritten
                         // either way.
-                        var alreadySaved = this.SaveRole(role, transaction);
+                        var alreadySaved = this.SaveUserAccount(role, transaction);
                                                     
                         this.SaveRoleInfoGroups(role, userGroupInfos, transaction);
 
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         DbSource.Rollback(transaction);
 
                         Parent.LogError(ex, true);
-                        AvManager.ShowErrorMessage(MsgResources.UnableToSaveRole + Environment.NewLine + Environment.NewLine + ex.Message);
+                        MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveRole + Environment.NewLine + Environment.NewLine + ex.Message);
                         return SaveDataRowResult.Failed;
                     }
                 }
@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 parameters = new[]
                 {
-                    DbSource.CreateParameter("@FullName", this.GetFullName(user)),
+                    DbSource.CreateParameter("@FullName", GetFullName(user)),
                     DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
                     DbSource.CreateParameter("@Email", user.UserAccount.Email),
                     DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 parameters = new[]
                 {
-                    DbSource.CreateParameter("@FullName", this.GetFullName(user)),
+                    DbSource.CreateParameter("@FullName", GetFullName(user)),
                     DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
                     DbSource.CreateParameter("@Email", user.UserAccount.Email),
                     DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
@@ -244,9 +244,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override void SetCachedUserOverrides(string value)
         {
             // Nothing is cached yet when this is null, so the value is dropped rather than stored.
-            if (this.jow != null)
+            if (this._currentUser != null)
             {
-                this.jow.UserAccount.ConnectionOverrides = value;
+                this._currentUser.UserAccount.ConnectionOverrides = value;
             }
         }
 
@@ -260,13 +260,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (this.CreateInternalUserInfo())
                 {
-                    this.SaveUserPreferences();
+                    this.EditUserInformation();
                     return;
                 }
                 return;
             }
 
-            this.SaveUserPreferences();
+            this.EditUserInformation();
         }
 
         public override ServerUserType[] SupportedServerUserTypes()

@@ -292,7 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     users.Add(user);
                 }
 
-                LoadGroupInfos(ds.Tables[1], users);
+                AddGroup(ds.Tables[1], users);
 
                 return users.ToArray();
             }

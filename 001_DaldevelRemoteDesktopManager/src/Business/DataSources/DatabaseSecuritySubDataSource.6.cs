@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // At Critical debug level the warning becomes a detailed message. The connection
             // details and the raw command list, without bullets, go in the details pane. The
             // bulleted warning below is then not shown.
-            if (RemoteDesktopManager.Managers.AppManager.Instance.IsDebugLevel(DebugLevel.Critical))
+            if (Kernel.OptionService.IsDebugLevel(DebugLevel.Critical))
             {
                 string details = ConnectionDetails;
                 details += Environment.NewLine;
@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             message += "\n\n";
             message += MsgResources.PleaseMakeSureUserHasRequiredPrivileges;
 
-            Managers.UIManager.ShowWarningMessage(message, null);
+            Managers.UIManager.ShowWarningMessage(message);
         }
 
         protected void UpdateGroupInfo(GroupInfoEntity groupInfo, IDbTransaction dbTransaction)

@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // The settings value is protected with the user-info ID as key material,
                         // falling back to Guid.Empty when no ID is set; the same ID must be used
                         // to read it back.
-                        var valueToUpdate = UserSecurityEntity.ProtectUserInformation(SecurityManager.UserInfoID ?? Guid.Empty, SecurityManager.CustomSecurity.UserSettingsValue);
+                        var valueToUpdate = UserSecurityEntity.ProtectCustomSecurity((SecurityManager.UserInfoID ?? Guid.Empty).ToString(), SecurityManager.CustomSecurity.UserSettingsValue);
 
                         string query = "UPDATE {0}USER_INFORMATION SET value = @value where userInformationID = @id";
 

@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // The global repository is added to the list so its entries are also re-saved
                 // under the new provider; without it they would stay under the old provider.
-                List<Guid> repositoriesGuid = dbSource.Security.GetRepositories(true).Select(x => x.RepositoryID).ToList();
+                List<Guid> repositoriesGuid = dbSource.Security.GetRepositories(true).Select(x => x.ID).ToList();
                 repositoriesGuid.Add(BusinessManager.RepositoryService.GlobalRepositoryID);
 
                 DbSource.OpenConnection(mainConnection);

@@ -65,6 +65,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [DefaultValue("")]
         public string Name { get; set; }
 
+        /// <summary>The name the group had when it was read, which an update matches on.</summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public string OriginalName { get; set; }
+
         /// <summary>
         /// The current user's rights on the group's entries, filled by SecurityGroupManager.
         /// </summary>
@@ -147,6 +151,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.ModifiedLoggedUserName = DataRowHelper.GetNullableStringField(row, "ModifiedLoggedUserName");
             this.ModifiedUserName = DataRowHelper.GetNullableStringField(row, "ModifiedUserName");
             this.Name = DataRowHelper.GetStringField(row, "Name");
+            this.OriginalName = this.Name;
+        }
+
+        /// <summary>
+        /// Returns null for a null row.
+        /// </summary>
+        public static GroupInfoEntity ToEntity(DataRow row)
+        {
+            if (row == null)
+            {
+                return null;
+            }
+
+            var entity = new GroupInfoEntity();
+            entity.FromDataRow(row);
+            return entity;
         }
         #endregion Methods
 

@@ -102,6 +102,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public bool IsPrivate { get; set; }
 
+        [XmlIgnore]
+        public byte[] ImageBytes { get; set; }
+
+        [DefaultValue("")]
+        public string ImageName { get; set; }
+
+        public bool IsAllowedOffline { get; set; } = true;
+
+        public RepositorySettings RepositorySettings { get; set; }
+
         public DateTime ModifiedDate { get; set; }
         [DefaultValue("")]
         public string ModifiedLoggedUserName { get; set; }
