@@ -2,7 +2,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 {
     using System;
     using System.Xml.Serialization;
-    using Daldevel.RemoteDesktopManager.Managers;
+    using System.IO;
 
     /// <summary>
     /// The settings of a repository (vault), stored as XML in its settings column.
@@ -13,7 +13,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     {
         public string ToXML()
         {
-            return SerializationManager.SaveObjectToString(this);
+            using (var writer = new StringWriter())
+            {
+                new XmlSerializer(typeof(RepositorySettings)).Serialize(writer, this);
+                return writer.ToString();
+            }
         }
     }
 }
