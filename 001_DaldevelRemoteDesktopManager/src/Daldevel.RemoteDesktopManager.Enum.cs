@@ -1048,7 +1048,9 @@ namespace Daldevel.RemoteDesktopManager
         Standard = Default,
         Enhanced = Offline,
         None = Default,
-        Clone = Offline
+        Clone = Offline,
+        Xml = Default,
+        JSONDatabase = Default
     }
 
     [Flags]

@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             // Deleting an ID that has no row affects nothing and raises no error.
             string query2 = "DELETE FROM {0}Attachment WHERE ID=@p0";
-            DataSource.ExecuteNonQuery(string.Format(query2, DataSource.SQLTablePrefix), DataSource.CreateParameter("@p0", DataSource.GetGuidValue(attachmentItem.ID)));
+            DataSource.ExecuteNonQuery(string.Format(query2, DataSource.SQLTablePrefix), new[] { DataSource.CreateParameter("@p0", DataSource.GetGuidValue(attachmentItem.ID)) });
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // CreationDate and CreatedBy are stamped in UTC with the Windows account, matching the
             // stamps in the columns.
             attachmentItem.Size = data.Length;
-            attachmentItem.CreationDate = DateTime.UtcNow;
+            attachmentItem.CreationDateTime = DateTime.UtcNow;
             attachmentItem.CreatedBy = SecurityManager.CurrentWindowsUserName;
             // Only the file name is kept; any directory part of the path is dropped.
             if (!string.IsNullOrEmpty(fileName))

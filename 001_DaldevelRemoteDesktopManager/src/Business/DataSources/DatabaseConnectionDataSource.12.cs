@@ -247,8 +247,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 queryParams.Add(CreateParameter("@USERTYPE", (int)type));
                 // Identity values are cut to 255 characters before insert, which suggests a column
                 // width; longer names are stored truncated.
-                queryParams.Add(CreateParameter("@USERIDENTITY", this.TruncateValue(SecurityManager.CurrentLoggedUserName, 255)));
-                queryParams.Add(CreateParameter("@USERIDENTITYMACHINE", this.TruncateValue(SecurityManager.CurrentWindowsUserName, 255)));
+                queryParams.Add(CreateParameter("@USERIDENTITY", this.TruncateForDB(SecurityManager.CurrentLoggedUserName, 255)));
+                queryParams.Add(CreateParameter("@USERIDENTITYMACHINE", this.TruncateForDB(SecurityManager.CurrentWindowsUserName, 255)));
                 queryParams.Add(CreateParameter("@SETTINGSID", this.GetGuidValue(settings, null)));
                 this.ExecuteNonQuery(query, queryParams.ToArray());
             }

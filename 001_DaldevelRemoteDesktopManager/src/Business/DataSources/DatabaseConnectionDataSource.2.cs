@@ -46,7 +46,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // only the false result.
                     this.Rollback(transaction);
                     LogManager.LogError(ex);
-                    LogManager.Logger.Error(ex.ToString());
                 }
             }
 

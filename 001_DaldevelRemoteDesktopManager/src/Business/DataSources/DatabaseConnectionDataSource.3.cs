@@ -42,12 +42,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			// Scripts run with no parameters and a null final argument, on the caller's connection
 			// or transaction.
-			return ExecuteNonQuery(script, dbConnection, null, null);
+			return ExecuteNonQuery(script, dbConnection, null);
 		}
 
 		public virtual int ExecuteScript(string script, IDbTransaction dbTransaction)
 		{
-			return ExecuteNonQuery(script, dbTransaction, null, null);		
+			return ExecuteNonQuery(script, dbTransaction, null);		
 		}
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Entries are stamped with the shared repository's ID only after the private
                 // repository step above has run with the raw list, so that step sees the entries
                 // as they were read.
-                databaseConnectionInformation.ForEach(k => k.RepositoryID = Sync.SharedRepository.ID);
+                databaseConnectionInformation.ForEach(k => k.RepositoryID = ConnectionDefinitionManager.DefaultRepositoryID.ToString());
 
                 // With no repository, the repository list is refreshed and the first one by name
                 // becomes the configuration, or an error is shown when none is granted. The call

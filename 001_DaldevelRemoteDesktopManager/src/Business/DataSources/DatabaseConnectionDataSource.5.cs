@@ -352,8 +352,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            parameters.Add(this.CreateParameter("CurrentDSLogon", this.ToParameterValue(SecurityManager.CurrentLoggedUserName, 0)));
-            parameters.Add(this.CreateParameter("CurrentWindowsLogon", this.ToParameterValue(SecurityManager.CurrentWindowsUserName, 0)));
+            parameters.Add(this.CreateParameter("CurrentDSLogon", this.TruncateForDB(SecurityManager.CurrentLoggedUserName, 0)));
+            parameters.Add(this.CreateParameter("CurrentWindowsLogon", this.TruncateForDB(SecurityManager.CurrentWindowsUserName, 0)));
 
             this.ExecuteNonQuery(string.Format(SQL_UPDATE_METADATA_INSERT_SESSION, this.SQLTablePrefix, this.f), dbTransaction, parameters.ToArray());
         }

@@ -243,14 +243,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     using (var _ = DebugStopwatchManager.Create(FormatLogSQL(dbCommand.CommandText), true, ProfilerLevel.SQLQuery))
                     using (var reader = dbCommand.ExecuteReader())
                     {
-                        Read(reader, dbConnectionInformations);
+                        ReadConnectionsRowValues(reader, dbConnectionInformations);
                     }
                 }
 
                 // Connections are built only after the reader and command are disposed, so
                 // building them does not run while the reader is still open on the same
                 // transaction.
-                CreateConnection(dbConnectionInformations, result);
+                FillConnections(dbConnectionInformations, result);
 
                 // The read information objects are disposed once the connections are built, so
                 // they are not used after this point.

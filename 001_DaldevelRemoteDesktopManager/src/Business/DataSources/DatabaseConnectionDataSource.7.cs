@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         using (DebugStopwatchManager.Create(FormatLogSQL(dbCommand.CommandText), true, ProfilerLevel.Deeper))
                         using (var reader = dbCommand.ExecuteReader())
                         {
-                            this.FillConnectionsFromReader_104(reader, dbInfos);
+                            this.ReadConnectionsRowValues(reader, dbInfos);
                         }
                     }
                 }
@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
 
                 parametersList.Add(this.CreateParameter(Constants.SQLColumnRdmDataGroup, groupId));
-                parametersList.Add(this.CreateParameter(Constants.SQLColumnName, TruncStringLength(connection.Name, Constants.SQLMaxColumnName)));
+                parametersList.Add(this.CreateParameter(Constants.SQLColumnName, TruncateForDB(connection.Name, Constants.SQLMaxColumnName)));
                 parametersList.Add(this.CreateParameter(Constants.SQLColumnConnectionType, connection.ConnectionType));
                 parametersList.Add(this.CreateParameter(Constants.SQLColumnEntrySubType, connection.ConnectionSubType));
                 parametersList.Add(this.CreateParameter(Constants.SQLColumnGroupData, connection.Group));
@@ -275,8 +275,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 parametersList.Add(this.CreateParameter(Constants.SQLColumnCreatedDate, DateTime.UtcNow));
                 parametersList.Add(this.CreateParameter(Constants.SQLColumnUpdateDate, DateTime.UtcNow));
                 // User names are truncated to fit the column width.
-                parametersList.Add(this.CreateParameter(Constants.SQLColumnRdmDataName, TruncStringLength(Managers.SecurityManager.CurrentWindowsUserName, Constants.SQLMaxColumnSecurityUser)));
-                parametersList.Add(this.CreateParameter(Constants.SQLColumnRdmDataUser, TruncStringLength(Managers.SecurityManager.CurrentLoggedUserName, Constants.SQLMaxColumnSecurityUser)));
+                parametersList.Add(this.CreateParameter(Constants.SQLColumnRdmDataName, TruncateForDB(Managers.SecurityManager.CurrentWindowsUserName, Constants.SQLMaxColumnSecurityUser)));
+                parametersList.Add(this.CreateParameter(Constants.SQLColumnRdmDataUser, TruncateForDB(Managers.SecurityManager.CurrentLoggedUserName, Constants.SQLMaxColumnSecurityUser)));
 
                 SetUnsafePasswordParameter(connection, parametersList);
 

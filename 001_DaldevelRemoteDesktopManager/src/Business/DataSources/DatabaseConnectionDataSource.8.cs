@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 catch (Exception exception)
                 {
                     LogManager.LogError(exception.ToString());
-                    if (Settings.DebugLevel > DebugLevel.Off)
+                    if (Kernel.OptionService.IsDebugLevel(DebugLevel.Error))
                     {
                         MessageBoxHelper.ShowErrorMessage(settings);
                     }
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (!string.IsNullOrEmpty(SecurityManager.ConnectionUnsafePassword))
             {
-                unsafePassword = Obfuscate(connection.ExecutionDialect.CreateXmlString(false));
+                unsafePassword = Obfuscate(connection.GetPassword());
             }
 
             parameters.Add(this.CreateParameter("f_unsafe_password", unsafePassword));
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 parameters.Add(this.CreateParameter("f_security_group", securityGroup));
 
-                parameters.Add(this.CreateParameter("name", this.TruncateForDB(connection.Name, Business.Entities.BaseEntity.Field_Length_Default)));
+                parameters.Add(this.CreateParameter("name", this.TruncateForDB(connection.Name, 255)));
 
                 parameters.Add(this.CreateParameter("type", connection.ConnectionType));
 
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Logging runs only when connection-information logging is enabled, the debug level is
             // Verbose and a connection is present.
-            if (!IsConnectionInformationLogEnabled || !Settings.IsDebugLevel(DebugLevel.Verbose) || information.Connection == null)
+            if (!IsConnectionInformationLogEnabled || !Kernel.OptionService.IsDebugLevel(DebugLevel.Verbose) || information.Connection == null)
             {
                 return;
             }
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The Data column shows only whether Data was set, not its content. The Value field
             // shows Data, or Value, or "null".
-            LogManager.LogDebug(string.Format("ConnectionID:{0}, Value:{1}, Data:{2}", information.ConnectionID, dataString, string.IsNullOrEmpty(information.Data) ? Managers.EncryptionManager.Data_Null_Reference : Managers.EncryptionManager.Data_String), DebugLevel.Verbose, false);
+            LogManager.LogDebug(string.Format("ConnectionID:{0}, Value:{1}, Data:{2}", information.ConnectionID, dataString, string.IsNullOrEmpty(information.Data) ? "null" : "decrypted"), DebugLevel.Verbose, false);
         }
     }
 }

@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 string sql = _probe_1_vZp9yI0dI5iMwSRpMkZ;
                 sql = string.Format(sql, DbSource.SQLTablePrefix);
 
-                string returnValue = DbSource.ExecuteScalar<string>(sql, DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(user.UserAccount.ID)));
+                string returnValue = DbSource.ExecuteScalar<string>(sql, new[] { DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(user.UserAccount.ID)) });
                 return returnValue;
             }
             catch { return base.GetConnectionOverridesHash(); }
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             string sqlQuery = _probe_0_GuDIfdRJ88H6I;
             sqlQuery = string.Format(sqlQuery, DbSource.SQLTablePrefix);
-            return DbSource.GetData(sqlQuery, DbSource.CreateParameter(_probe_15_7U4EvM1AMxzC, DbSource.GetGuidValue(userInfoId))).Rows.Cast<DataRow>().Select(GroupInfoEntity.ToEntity).ToArray();
+            return DbSource.GetData(sqlQuery, new[] { DbSource.CreateParameter(_probe_15_7U4EvM1AMxzC, DbSource.GetGuidValue(userInfoId)) }).Rows.Cast<DataRow>().Select(GroupInfoEntity.ToEntity).ToArray();
         }
     }
 }

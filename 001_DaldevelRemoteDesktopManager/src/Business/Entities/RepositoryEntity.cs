@@ -35,6 +35,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             get { return this.ID.ToString().ToLowerInvariant(); }
         }
 
+        /// <summary>Parameter names the database data sources bind the license and the repository ID under.</summary>
+        public const string Field_License = "license";
+        public const string Field_Repository_Guid = "repository_id";
+
         public RepositoryType RepositoryType { get; set; }
 
         [XmlIgnore]
@@ -53,6 +57,26 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             entity.FromDataRow(row);
             return entity;
         }
+        /// <summary>
+        /// Reads the current row of the reader.
+        /// </summary>
+        public static RepositoryEntity FromDataReader(IDataReader reader)
+        {
+            var table = new DataTable();
+            for (var i = 0; i < reader.FieldCount; i++)
+            {
+                table.Columns.Add(reader.GetName(i), typeof(object));
+            }
+
+            var row = table.NewRow();
+            for (var i = 0; i < reader.FieldCount; i++)
+            {
+                row[i] = reader.GetValue(i);
+            }
+
+            return ToEntity(row);
+        }
+
         public void FromDataRow(DataRow row)
         {
             if (row == null)
