@@ -1005,6 +1005,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return info != null && info.UserID != SecurityManager.UserInfoID;
         }
 
+        /// <summary>
+        /// True for a CheckedOut record owned by another user than SecurityManager.UserInfoID; a
+        /// null record gives false.
+        /// </summary>
+        public static bool IsCheckedOutByOtherUser(ConnectionStateInformation information)
+        {
+            return information != null && information.State == ConnectionStateType.CheckOut && information.UserID != SecurityManager.UserInfoID;
+        }
+
         static bool IsCheckedOutByOtherUserLocal(Connection connection)
         {
             if (connection == null)
