@@ -78,5 +78,7 @@ namespace Daldevel.RemoteDesktopManager
 		None = Default,
 		Shared = Default,
 		All = Undefined,
+		Inherited = Default,
+		OneTimePassword = OTP
 	}
 }

@@ -365,6 +365,9 @@ namespace Daldevel.RemoteDesktopManager
 
         [Description("The operation is forbidden.")]
         Forbidden,
+
+        [Description("The maximum attachment size was reached.")]
+        MaximumAttachmentSizeReached,
     }
 
     [Flags]
@@ -381,6 +384,10 @@ namespace Daldevel.RemoteDesktopManager
         /// is 1 &lt;&lt; 1.
         /// </summary>
         Repository = 1 << 0,
+        UserMustChangePasswordAtNextLogon = 1 << 1,
+        // Names the callers use for the members above.
+        Repositories = Repository,
+        All = Role
     }
 
     [Flags]
@@ -398,8 +405,10 @@ namespace Daldevel.RemoteDesktopManager
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
         Repository = 1 << 2,
+        Password = 1 << 3,
         // Names the callers use for the members above, and the members they add.
-        All = User
+        All = User,
+        GroupInfo = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -719,6 +728,13 @@ namespace Daldevel.RemoteDesktopManager
         Role,
 
         Unlock,
+        UserPermissions,
+        Licenses,
+        Favorites,
+        // Names the callers use for the members above.
+        Users = User,
+        Vaults = Repository,
+        Groups = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -833,12 +849,14 @@ namespace Daldevel.RemoteDesktopManager
         Denied,
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
+        FullControl,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
         Blocked = Never,
         Inherit = Inherited,
-        None = Default
+        None = Default,
+        Deny = Denied
     }
 
     [AngularModelGenerator]
@@ -1031,7 +1049,9 @@ namespace Daldevel.RemoteDesktopManager
         Standard = Default,
         Enhanced = Offline,
         None = Default,
-        Clone = Offline
+        Clone = Offline,
+        Xml = Default,
+        JSONDatabase = Default
     }
 
     [Flags]
@@ -1221,6 +1241,10 @@ namespace Daldevel.RemoteDesktopManager
         Cloud,
         Legacy,
         AzureAD,
+        // Names the callers use for the members above.
+        WindowsUserType = LocalWindows,
+        Daldevel = Cloud,
+        Database = Builtin
     }
 
     public enum SessionCachingType

@@ -308,6 +308,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		AutoReconnect = ReadOnly,
+		OFFLINE = ReadOnly,
 	}
 	public enum OfflineSecurity
 	{
@@ -540,9 +542,12 @@ namespace Daldevel.RemoteDesktopManager
 		EnabledWarning,
 		Inherited,
 		OverrideOnly,
+		Obsolete,
+		Restricted,
+		MaintainBackwardCompatibility,
 		// Names the callers use for the members above.
 		Disabled = None,
-		NoOverride = Default,
+		NoOverride = Default
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -693,7 +698,8 @@ namespace Daldevel.RemoteDesktopManager
 		Expired,
 		Error,
 		TrialNotValid,
-		MaximumReached
+		MaximumReached,
+		LicenseNotApplied
 	}
 	public enum RDMOBackupHistoryFileType
 	{
@@ -743,7 +749,15 @@ namespace Daldevel.RemoteDesktopManager
 		DriveUnavailable,
 		ExpiredLicenseDisabled,
 		ExpiredLicenseReadonly,
-		PartiallyExpiredLicense
+		PartiallyExpiredLicense,
+		// Names the callers use for the members above.
+		SubscriptionGracePeriod = InGracePeriod,
+		DataSourceDisabled = DisabledDataSource,
+		TooManyUsers = TooManyUserForTheLicense,
+		SubscriptionExpired = ExpiredSubscription,
+		UserDisabled = DisabledUser,
+		UserLocked = LockedUser,
+		UserNotApproved = NotApprovedUser
 	}
 	public enum RDMOMessageCategory
 	{
@@ -757,6 +771,9 @@ namespace Daldevel.RemoteDesktopManager
 		TrialExpireSoon,
 		SubscriptionExpireSoon,
 		SubscriptionExpired,
+		Default_LicenseExpired,
+		Default_TrialExpired,
+		Default_LicenseNotOperational,
 	}
 	public enum RDMOMessagePriority
 	{
@@ -813,7 +830,9 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		RDM_Lone,
 		RDM_Team,
-		RDM_xPack
+		RDM_xPack,
+		// Names the callers use for the members above.
+		Free = None
 	}
 	public enum RDMOUserType
 	{
@@ -1318,9 +1337,19 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		OnlineDrive,
 		Ferret,
+		RemoteSql,
+		Local,
+		Repository,
+		SecurityProviderRepository,
+		GoogleDrive,
+		RDMCloud,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
-		PrivateVaultCurrent = Default
+		PrivateVaultCurrent = Default,
+		Disabled = None,
+		DaldevelOnlineDrive = OnlineDrive,
+		Database = RemoteSql,
+		File = Local
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1339,7 +1368,10 @@ namespace Daldevel.RemoteDesktopManager
 
 		DocumentType,
 		// Names the callers use for the members above, and the members they add.
-		NotAttached = Default
+		NotAttached = Default,
+		None = Default,
+		Custom = Default,
+		Documentation = DocumentType
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1350,6 +1382,8 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
+		OnlyWhenEncrypted,
+		WhenServerNotAvailable = PromptOnOpenOffline
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]
@@ -1458,6 +1492,7 @@ namespace Daldevel.RemoteDesktopManager
 		Ping,
 		PortScan,
 		WebRequest,
+		Auto
 	}
 	public enum PlayListLocation
 	{

@@ -784,7 +784,10 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Grant,
         // Names that the callers use and that none of the members above stands for.
-        NONE
+        NONE,
+        UseCache,
+        Merge,
+        None = NONE
     }
 
     [Business.AngularModelGenerator]
@@ -1170,7 +1173,8 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Manual,
         ApplicationClose,
-        ClosingOpenedSession
+        ClosingOpenedSession,
+        Graceful = Default
     }
 
     public enum LogConnectionExportedFormat

@@ -1158,7 +1158,8 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Default,
 		ConnectionManagement,
-		PasswordManagement
+		PasswordManagement,
+		All
 	}
 
 	/// <summary>
@@ -1180,7 +1181,10 @@ namespace Daldevel.RemoteDesktopManager
 		RemoteDesktopManagerServer,
 		PasswordVaultManagerFree,
 		RemoteDesktopManagerFree,
-		Wayk
+		Wayk,
+		// How an edition is licensed: per user, or without a seat count.
+		LTUser,
+		LTUnlimited
 	}
 
 	/// <summary>
@@ -1190,7 +1194,9 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		Favorite,
 		MRU,
-		WebSettings
+		WebSettings,
+		// Names the callers use for the members above.
+		Favorites = Favorite
 	}
 
 	/// <summary>
@@ -1214,7 +1220,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Read Only user.
 		/// </summary>
-		ReadOnly
+		ReadOnly,
+		Role
 	}
 
 	/// <summary>
@@ -1600,6 +1607,8 @@ namespace Daldevel.RemoteDesktopManager
 		F5,
 		ForcePoint,
 		PassThrough,
+		AzureBastion,
+		OpenVPN
 	}
 
 	/// <summary>
@@ -1619,7 +1628,11 @@ namespace Daldevel.RemoteDesktopManager
 		/// Prompt when closing session to ask if VPN should be close or not.
 		/// </summary>
 		/// <remarks>Not working with SSH</remarks>
-		Confirm
+		Confirm,
+		/// <summary>
+		/// The VPN is tied to the connection itself and closes with it.
+		/// </summary>
+		Connection
 	}
 
 	/// <summary>
@@ -1701,8 +1714,9 @@ namespace Daldevel.RemoteDesktopManager
 		Detected,
 		DetectedAndAutomaticWithSpecificLocation,
 		Embedded,
+		Import,
 		// Names the callers use for the members above.
-		Off = None,
+		Off = None
 	}
 
 	/// <summary>
