@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 								sortedGroups.Add(currentPath, group);
 								connectionsById.Add(group.ID, group);
 
-								Entry entry = GetEntry(hubId, vaultId, group, true, connectionsById.Values.ToArray());
+								Entry entry = AsEntry(hubId, vaultId, group, true, connectionsById.Values.ToArray());
 								request.EntriesToMigrate.Add(entry);
 							}
 
@@ -169,14 +169,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					// find a folder created in this same pass.
 					Connection[] allConnections = connectionsById.Values.ToArray();
 					
-					Entry mEntry = GetEntry(hubId, vaultId, connection, true, allConnections);
+					Entry mEntry = AsEntry(hubId, vaultId, connection, true, allConnections);
 
 					// Every migrated entry is stamped V4, so a later run skips it under the V1
 					// check above.
 					mEntry.Metadata.VaultVersion = VaultVersion.V4;
 					mEntry.Metadata.Type = connection.ConnectionType != ConnectionType.Group ? EntryType.Connection : EntryType.Folder;
 					mEntry.Metadata.ConnectionType = (int)connection.ConnectionType;
-					mEntry.Metadata.ParentId = GetParentId(allConnections, parent, mEntry.Metadata.Type == EntryType.Folder);
+					mEntry.Metadata.ParentId = GetIdFromGroup(allConnections, parent, mEntry.Metadata.Type == EntryType.Folder);
 
 					request.EntriesToMigrate.Add(mEntry);
                 }
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				}
             }
 
-            hta.Remove(hubId, vaultId);
+            VaultCache.Remove(hubId, vaultId);
             UIService.ClearStatusBar();
         }
 
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 	    private static bool UpdateEntry(Guid hubId, Guid vaultId, Connection connection, Connection[] allConnections)
 	    {
-		    Entry mEntry = GetEntry(hubId, vaultId, connection, false, allConnections);
+		    Entry mEntry = AsEntry(hubId, vaultId, connection, false, allConnections);
 		    Connection entryQuickConnection = allConnections.FirstOrDefault(x => x.ID == connection.ID);
 		    if (entryQuickConnection != null)
 		    {
@@ -298,12 +298,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 	    private static void SetCachedHubClient(Guid hubId, HubClient client)
 	    {
-		    hsq.Set(hubId, client);
+		    AsyncHubClient.Set(hubId, client);
 	    }
 
 	    private static void SetCachedPrivateKey(Guid hubId, byte[] privateKey)
 	    {
-		    hsr.Set(hubId, privateKey);
+		    AsyncHubContext.Set(hubId, privateKey);
 	    }
 
 	    /// <summary>
@@ -318,7 +318,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 	    private static void SetCachedConnectionOverrides(Guid hubId, List<BaseConnectionOverride> overrides)
 	    {
-		    hsx.Set(hubId, overrides);
+		    AsyncUserConnectionOverrides.Set(hubId, overrides);
 	    }
 
 	    private static void SetCachedVaultTransactionState(Guid hubId, Guid vaultId, TransactionStates states)
@@ -335,7 +335,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 	    private static void SetCachedHubVersion(Guid hubId, Version version)
 	    {
-		    hss.Set(hubId, version);
+		    AsyncHubVersion.Set(hubId, version);
         }
         
 		private static bool TryGetOfflinePrivateKey(Daldevel.Hub.Lucid.Clients.EncryptionContext context, out byte[] privateKey)

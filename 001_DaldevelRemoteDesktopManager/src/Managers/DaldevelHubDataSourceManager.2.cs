@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
-            var client = GetHttpClient(dataSource);
+            var client = CreateHttpClient(dataSource);
 
             var hubClient = new HubClient(dataSource.HubHost, client);
             // Defaults to version 0.0 when the health check fails, and that value is still saved
@@ -161,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             client.DefaultRequestHeaders.Add("X-Hub-Security-Level", "2");
             client.DefaultRequestHeaders.UserAgent.Clear();
             client.DefaultRequestHeaders.UserAgent.Add(
-                new ProductInfoHeaderValue(UIResources.lblRDM, Application.ProductVersion));
+                new ProductInfoHeaderValue(UIResources.lblRDM, System.Windows.Forms.Application.ProductVersion));
             var hubClient = new HubClient(dataSource.HubHost, client);
             var loginResult = hubClient.PreLogin();
             // GetHealthz runs before the user checks, so a health failure throws rather than
@@ -218,8 +218,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void DecryptHubConnectionKeys(Guid dataSourceID, Connection connection)
         {
-            connection.Hub.SensitiveKey = DecryptConnectionKey(dataSourceID, connection.Hub.EncryptedSensitiveKey);
-            connection.Hub.PasswordKey = DecryptConnectionKey(dataSourceID, connection.Hub.EncryptedPasswordKey);
+            connection.Hub.SensitiveKey = DecryptWithVaultKey(dataSourceID, connection.Hub.EncryptedSensitiveKey);
+            connection.Hub.PasswordKey = DecryptWithVaultKey(dataSourceID, connection.Hub.EncryptedPasswordKey);
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static void DeleteAttachment(Guid dataSourceID, Guid repositoryID, Guid connectionID, Guid attachmentID)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceID);
+            var client = GetHubClient(dataSourceID);
             client.DeleteAttachment(repositoryID, connectionID, attachmentID);
         }
 
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="connectionId">The unique identifier for a specific connection</param>
         public static bool DeleteConnection(Guid dataSourceId, Guid repositoryId, Guid connectionId)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceId);
+            var client = GetHubClient(dataSourceId);
             // Always returns true; a failure surfaces as an exception from the client rather than
             // as false.
             client.DeleteEntry(repositoryId, connectionId);
@@ -366,7 +366,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void DeleteHandbookPage(Guid dataSourceID, Guid repositoryID, Guid connectionID,
             Guid handbookPageID)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceID);
+            var client = GetHubClient(dataSourceID);
             client.DeleteHandbookPage(repositoryID, connectionID, handbookPageID);
         }
 
@@ -381,7 +381,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void DeleteHandbookPageHistory(Guid dataSourceID, Guid repositoryID, Guid connectionID,
             Guid handbookPageID, int version)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceID);
+            var client = GetHubClient(dataSourceID);
             client.DeleteHandbookPageHistory(repositoryID, connectionID, handbookPageID, version);
         }
 
@@ -392,7 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="templateId">The Id of the template to delete</param>
         public static void DeletePasswordTemplate(Guid dataSourceId, Guid templateId)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceId);
+            var client = GetHubClient(dataSourceId);
             client.DeletePasswordTemplate(templateId);
         }
 
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="templateId">The  Id of the template to delete</param>
         public static bool DeleteTemplate(Guid dataSourceId, Guid templateId)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceId);
+            var client = GetHubClient(dataSourceId);
             try
             {
                 // Only API errors map to false; any other exception escapes to the caller.
@@ -424,17 +424,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <param name="connectionID">The unique identifier for a specific connection</param>
         public static void DeleteUserConnectionOverride(Guid dataSourceID, Guid repositoryID, Guid connectionID)
         {
-            var client = GetHubClientFromDataSourceID(dataSourceID);
+            var client = GetHubClient(dataSourceID);
 
             // Overrides are keyed by the current hub user's Id, so this removes only that user's
             // override for the entry.
-            var authUser = GetHubCurrentUser(dataSourceID);
+            var authUser = GetUserFromCacheOrFetch(dataSourceID);
 
             client.DeleteUserEntryOverride(((User) authUser).Id, repositoryID, connectionID);
 
             // Removing the cached entry after deletion makes the next lookup reload the state
             // without the override.
-            hsx.Remove(dataSourceID);
+            AsyncUserConnectionOverrides.Remove(dataSourceID);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var fileKey = Managed.DecryptWithKey(fileResponse.Headers.ContainsKey(Constants.ControllersHeader.EncryptedFileKey)
                     ? fileResponse.Headers[Constants.ControllersHeader.EncryptedFileKey].First()
                     : string.Empty,
-                GetDatasourceDecryptionKey(dataSourceId), null);
+                GetPrivateKey(dataSourceId), null);
 
             using (var ms = new MemoryStream())
             {
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static AuthenticatedUser GetAuthenticatedUser(Guid dataSourceID)
         {
-            return GetCurrentUserInternal(dataSourceID);
+            return GetUserFromCacheOrFetch(dataSourceID);
         }
 
         /// <summary>
@@ -58,16 +58,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static TransactionStates GetCachedTransactionStates(Guid dataSourceID)
         {
-            if (!hsw.Contains(dataSourceID))
+            if (!AsyncTransactionsResult.Contains(dataSourceID))
             {
                 var transactionStates = new TransactionStates();
                 transactionStates.Vaults = new Dictionary<string, VaultTransactionState>();
                 transactionStates.System = new HubTransactionState();
 
-                hsw.Set(dataSourceID, transactionStates);
+                AsyncTransactionsResult.Set(dataSourceID, transactionStates);
             }
 
-            return hsw.Get(dataSourceID);
+            return AsyncTransactionsResult.Get(dataSourceID);
         }
 
         public static ConnectionHistoryEntity[] GetConnectionHistories(Guid dataSourceID, Guid repositoryID, Guid connectionID)
@@ -125,8 +125,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var vault = GetVault(dataSourceID, repositoryID);
 
                 var permissions = vault.AggregatedUserPermissions;
-                var usersCache = GetUsersHistory(dataSourceID);
-                var transactionStates = GetTransactionStates(dataSourceID);
+                var usersCache = GetUsersHistoryFromCacheOrFetch(dataSourceID);
+                var transactionStates = FetchTransactionAndUpdateTransactionCache(dataSourceID);
                 // The state cache is validated before entries are fetched, so the cached entry
                 // proxy below sees current transaction states.
                 ValidateStateCache(dataSourceID, repositoryID, transactionStates);
@@ -176,7 +176,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     if (connection.ConnectionType == ConnectionType.Root)
                     {
                         hasRoot = true;
-                        AggregateCurrentUserVaultPermissions(connection, currentUser, permissions);
+                        AssignVaultPermission(connection, currentUser, permissions);
                     }
                     else
                     {
@@ -184,15 +184,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // vault-wide permissions, as the root entry always does.
                         if (hubEntry.AggregatedUserPermissions is null)
                         {
-                            AggregateCurrentUserVaultPermissions(connection, currentUser, permissions);
+                            AssignVaultPermission(connection, currentUser, permissions);
                         }
                         else
                         {
-                            AggregateCurrentUserEntryPermissions(connection, currentUser, hubEntry.AggregatedUserPermissions);
+                            AssignPermission(connection, currentUser, hubEntry.AggregatedUserPermissions);
                         }
                     }
 
-                    ReplaceVaultIds(hubEntry, connection, usersCache);
+                    AssignAuditFields(hubEntry, connection, usersCache);
 
                     // Sensitive fields and passwords are prepared only after vault ids are
                     // replaced, and only for regular entries; templates use their own resolver
@@ -235,7 +235,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                             // Vault ids are taken from the target entry, not the shortcut, so the
                             // shortcut carries the target's vault identity.
-                            ReplaceVaultIds(parentEntry, connection, usersCache);
+                            AssignAuditFields(parentEntry, connection, usersCache);
 
                             // A shortcut grants viewing, plus deletion only when the shortcut's
                             // own entry permissions allow it; every other right is off, matching
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 ExecuteEntries = false
                             };
 
-                            AggregateCurrentUserEntryPermissions(connection, currentUser, permission);
+                            AssignPermission(connection, currentUser, permission);
 
                             connectionsCache.Add(connection.ID, connection);
                         }
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     connection.SharedTemplate = true;
                     connection.TemplateName = hubEntryTemplate.Metadata.Name;
-                    ReplaceVaultIds(hubEntryTemplate, connection, usersCache);
+                    AssignAuditFields(hubEntryTemplate, connection, usersCache);
                     ResolveEntryTemplateSensitivesAndPasswords(hubEntryTemplate, connection);
                     // Templates are keyed by the template id; a template id that equals an entry
                     // id already in the cache makes Add throw.
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // as already at the latest data version.
                     rootConnection.Root.DataVersion = DataUpgradeManager.Upgrades.Length;
 
-                    AggregateCurrentUserVaultPermissions(rootConnection, currentUser, permissions);
+                    AssignVaultPermission(rootConnection, currentUser, permissions);
 
                     connectionsCache.Add(rootConnection.ID, rootConnection);
 

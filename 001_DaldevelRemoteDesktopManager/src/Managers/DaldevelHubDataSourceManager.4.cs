@@ -80,14 +80,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static ICollection<Group> GetGroups(Guid dataSourceID)
         {
-            // Groups are fetched once per data source and then served from hsp; later calls never
+            // Groups are fetched once per data source and then served from AsyncGroups; later calls never
             // see server-side group changes until that cache entry is replaced.
-            if (!hsp.Contains(dataSourceID))
+            if (!AsyncGroups.Contains(dataSourceID))
             {
-                hsp.Set(dataSourceID, GetHubClient(dataSourceID).GetGroups());
+                AsyncGroups.Set(dataSourceID, GetHubClient(dataSourceID).GetGroups());
             }
 
-            return hsp.Get(dataSourceID);
+            return AsyncGroups.Get(dataSourceID);
         }
 
         public static ConnectionHandbookPage GetHandbookPage(Guid dataSourceID, Guid repositoryID, Guid connectionID, Guid handbookPageID)
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Page data is encrypted with the data source's shared key; it is decrypted to UTF-8
             // JSON before being loaded as a ConnectionHandbookPage.
             return JsonManager.LoadObjectFromString<ConnectionHandbookPage>(Cryptography.Managed.DecryptWithKeyAsUtf8String(handbookPage.Data,
-                GetSharedKey(dataSourceID)));
+                GetPrivateKey(dataSourceID)));
         }
 
         public static ConnectionHandbookPageHistory[] GetHandbookPageHistories(Guid dataSourceID, Guid repositoryID, Guid connectionID, Guid handbookPageID)
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Lazily evaluated: the hub call is made on enumeration and GetSharedKey is called
             // once per page, so a failing decrypt surfaces while the caller iterates.
-            return GetHubClient(dataSourceID).GetHandbookPages(repositoryID, connectionID).Select(h => Cryptography.Managed.DecryptWithKeyAsUtf8String(h.Data, GetSharedKey(dataSourceID))).Select(JsonManager.LoadObjectFromString<ConnectionHandbookPage>);
+            return GetHubClient(dataSourceID).GetHandbookPages(repositoryID, connectionID).Select(h => Cryptography.Managed.DecryptWithKeyAsUtf8String(h.Data, GetPrivateKey(dataSourceID))).Select(JsonManager.LoadObjectFromString<ConnectionHandbookPage>);
         }
 
         public static EncryptionContext GetLucidEncryptionContext(HubConnectionDataSource dataSource, HttpClient httpClient)

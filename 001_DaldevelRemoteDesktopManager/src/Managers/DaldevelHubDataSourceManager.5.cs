@@ -24,13 +24,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Fetches a vault from the hub only on a cache miss; later calls for the same data
             // source and repository return the cached instance until LogOff clears it.
-            if (!hta.Contains(dataSourceId, currentRepositoryID))
+            if (!VaultCache.Contains(dataSourceId, currentRepositoryID))
             {
                 var vault = GetHubClient(dataSourceId).GetVault(currentRepositoryID);
-                hta.Set(dataSourceId, currentRepositoryID, vault);
+                VaultCache.Set(dataSourceId, currentRepositoryID, vault);
             }
 
-            return hta.Get(dataSourceId, currentRepositoryID);
+            return VaultCache.Get(dataSourceId, currentRepositoryID);
         }
 
         public static ConnectionLogEntity[] GetVaultLogs(Guid dataSourceID, Guid repositoryID)
@@ -45,21 +45,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool HasClient(Guid dataSourceID)
         {
-            return hsq.Contains(dataSourceID);
+            return AsyncHubClient.Contains(dataSourceID);
         }
 
         public static bool HasHubKey(Guid dataSourceID)
         {
-            return GetHubKey(dataSourceID) != null;
+            return GetPrivateKey(dataSourceID) != null;
         }
 
         public static bool HasSystemChanged(Guid dataSourceID, Guid dataSourceVersionId)
         {
-            var timespan = DateTime.Now - hsv.UpdatedOn;
+            var timespan = DateTime.Now - AsyncTransactionStates.UpdatedOn;
             // Re-queries the server only when the cached timestamp state is older than
             // Constants.TimestampsThrottlingInMs, so frequent change checks within that window
-            // reuse hsv instead of issuing a request each time.
-            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? GetUserSpecificTimestampTransactionStates(dataSourceID) : hsv;
+            // reuse AsyncTransactionStates instead of issuing a request each time.
+            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? GetUserSpecificTimestampTransactionStates(dataSourceID) : AsyncTransactionStates;
             var currentSystemId = tss.System.Id;
             // Any difference between the server's current system id and the caller's version id
             // counts as a change; there is no ordering between ids, only equality.
@@ -68,8 +68,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool HasVaultChanged(Guid dataSourceID, Guid repositoryID, long repositoryVersion)
         {
-            var timespan = DateTime.Now - hsv.UpdatedOn;
-            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? GetUserSpecificTimestampTransactionStates(dataSourceID) : hsv;
+            var timespan = DateTime.Now - AsyncTransactionStates.UpdatedOn;
+            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? GetUserSpecificTimestampTransactionStates(dataSourceID) : AsyncTransactionStates;
             var key = repositoryID.ToString();
 
             // A vault missing from the timestamp state gets tick 0, which is never greater than a
@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool IsSupportedByServerSince(Guid dataSourceID, Version sinceVersion)
         {
-            return DaldevelHubServerSoftwareVersion(dataSourceID) >= sinceVersion;
+            return GetHubVersion(dataSourceID) >= sinceVersion;
         }
 
         /// <summary>
@@ -91,17 +91,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static void LogOff(Guid dataSourceId)
         {
-            hsr.Remove(dataSourceId);
-            hss.Remove(dataSourceId);
-            hsw.Remove(dataSourceId);
-            hsp.Remove(dataSourceId);
-            hta.Clear(dataSourceId);
-            hsq.Remove(dataSourceId);
-            hsx.Remove(dataSourceId);
-            hsy.Remove(dataSourceId);
-            hsz.Remove(dataSourceId);
-            hst.Clear(dataSourceId);
-            hsu.Clear(dataSourceId);
+            AsyncHubContext.Remove(dataSourceId);
+            AsyncHubVersion.Remove(dataSourceId);
+            AsyncTransactionsResult.Remove(dataSourceId);
+            AsyncGroups.Remove(dataSourceId);
+            VaultCache.Clear(dataSourceId);
+            AsyncHubClient.Remove(dataSourceId);
+            AsyncUserConnectionOverrides.Remove(dataSourceId);
+            AsyncUserHistories.Remove(dataSourceId);
+            UserInfo.Remove(dataSourceId);
+            AsyncPasswords.Clear(dataSourceId);
+            AsyncSecurePasswords.Clear(dataSourceId);
         }
 
         public static void OpenConnection(Guid dataSourceID, LogConnectionOpenedInfo info)
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 // A missing password key becomes an empty string; Convert.FromBase64String then
                 // yields an empty array instead of throwing on null.
-                var key = (GetEntryPasswordKey(dataSourceID, repositoryId, connectionId).PasswordKey ?? string.Empty);
+                var key = (GetEntryPassword(dataSourceID, repositoryId, connectionId).PasswordKey ?? string.Empty);
                 var keyBytes = Convert.FromBase64String(key);
 
                 // Falls back to the raw stored data when decryption returns null, so the caller
@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             var repositoryId = Guid.Parse(connection.RepositoryID);
-            var key = (GetEntryPasswordKey(dataSourceID, repositoryId, connection.ID).PasswordKey ?? string.Empty);
+            var key = (GetEntryPassword(dataSourceID, repositoryId, connection.ID).PasswordKey ?? string.Empty);
             var keyBytes = Convert.FromBase64String(key);
             connection.DecryptPasswords(keyBytes);
         }
@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var repositoryId = Guid.Parse(sp.SourceRepositoryId);
                 var connectionId = Guid.Parse(sp.SourceConnectionId);
 
-                var key = (GetEntrySensitiveKey(dataSourceId, repositoryId, connectionId).SensitiveKey ?? string.Empty);
+                var key = (GetEntrySensitive(dataSourceId, repositoryId, connectionId).SensitiveKey ?? string.Empty);
                 var keyBytes = Convert.FromBase64String(key);
 
                 return Managed.DecryptWithKeyAsUtf8String(sp.Data, keyBytes, (ILegacyDecryptor)null) ?? sp.Data;
@@ -274,8 +274,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var connectionId = connection.ID;
 
                 var key = sp.Type == SensitivePropertyType.Sensitive
-                    ? (GetEntrySensitiveKey(dataSourceID, repositoryId, connectionId).SensitiveKey ?? string.Empty)
-                    : (GetEntryPasswordKey(dataSourceID, repositoryId, connectionId).PasswordKey ?? string.Empty);
+                    ? (GetEntrySensitive(dataSourceID, repositoryId, connectionId).SensitiveKey ?? string.Empty)
+                    : (GetEntryPassword(dataSourceID, repositoryId, connectionId).PasswordKey ?? string.Empty);
 
                 var keyBytes = Convert.FromBase64String(key);
 
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             var repositoryId = Guid.Parse(connection.RepositoryID);
-            var key = (GetEntrySensitiveKey(dataSourceID, repositoryId, connection.ID).SensitiveKey ?? string.Empty);
+            var key = (GetEntrySensitive(dataSourceID, repositoryId, connection.ID).SensitiveKey ?? string.Empty);
             var keyBytes = Convert.FromBase64String(key);
             connection.DecryptSensitives(keyBytes);
         }

@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Each attachment gets its own random 32-byte key; the file bytes are encrypted
                 // with it and the key itself is stored only encrypted under the data source key.
                 byte[] dataKey = Cryptography.Managed.GenerateKey(32);
-                attachment.Metadata.DataKey = Convert.ToBase64String(Cryptography.Managed.EncryptWithKey(dataKey, GetDataSourceKey(dataSourceID)));
+                attachment.Metadata.DataKey = Convert.ToBase64String(Cryptography.Managed.EncryptWithKey(dataKey, GetPrivateKey(dataSourceID)));
 
                 dataToSave = Cryptography.Managed.EncryptWithKey(data, dataKey);
             }
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The item is serialized only after its password has been protected, so the JSON never
             // holds the plain text.
             attachment.Data = JsonManager.SaveObjectToString(attachmentItem, Formatting.None);
-            attachment.Data = Cryptography.Managed.EncryptWithKeyAsBase64String(attachment.Data, GetDataSourceKey(dataSourceID));
+            attachment.Data = Cryptography.Managed.EncryptWithKeyAsBase64String(attachment.Data, GetPrivateKey(dataSourceID));
 
             // The metadata needs a file name; with no data or name supplied, the attachment ID is
             // used instead.
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             List<Connection> connections;
             bool wasCachePresent;
 
-            connections = GetConnectionsFromCache(dataSourceID, repositoryID, out wasCachePresent);
+            connections = GetCachedConnections(dataSourceID, repositoryID, out wasCachePresent);
 
             ConnectionEngine engine = EngineCurrencyManager.Engine(dataSourceID);
 
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static bool SaveTemplate(Guid dataSourceID, Connection toSave)
         {
             // An empty vault ID is passed because templates do not belong to a vault.
-            var connection = CreateEntry(dataSourceID, Guid.Empty, toSave, false, Array.Empty<Connection>());
+            var connection = AsEntry(dataSourceID, Guid.Empty, toSave, false, Array.Empty<Connection>());
 
             EntryTemplate template = new EntryTemplate
             {
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void SetConnectionCache(Guid dataSourceID, Guid repositoryID, Dictionary<Guid, Connection> connections)
         {
-            hso.Set(dataSourceID, repositoryID, connections);
+            AsyncConnections.Set(dataSourceID, repositoryID, connections);
         }
     }
 }

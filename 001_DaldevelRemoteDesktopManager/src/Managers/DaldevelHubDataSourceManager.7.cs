@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			mainConnectionOriginalID = connectionsToTransfer.First().ID;
 			moveRequest.MainEntryRequest = new EntryRequest();
 			moveRequest.MainEntryRequest.OriginalId = mainConnectionOriginalID;
-			moveRequest.MainEntryRequest.Entry = AsEntry(dataSourceID, sourceRepositoryID, destinationRepositoryID, mainConnectionObject, true, null);
+			moveRequest.MainEntryRequest.Entry = CreateEntry(dataSourceID, sourceRepositoryID, destinationRepositoryID, mainConnectionObject, true, null);
 			moveRequest.DestinationEntryRequests = new List<EntryRequest>();
 
 			foreach (var connectionToTransfer in connectionsToTransfer.Skip(1))
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// A connection whose ID was rewritten by de-duplication reports its original ID,
 				// so the hub can match it. Every other connection reports its own ID.
 				mainConnection.OriginalId = hashIDToOriginalIDDictionaryWithGuid.ContainsKey(connectionToTransfer.ID) ? hashIDToOriginalIDDictionaryWithGuid[connectionToTransfer.ID] : connectionToTransfer.ID;
-				mainConnection.Entry = AsEntry(dataSourceID, sourceRepositoryID, destinationRepositoryID, connectionToTransfer, true, connectionsToTransfer);
+				mainConnection.Entry = CreateEntry(dataSourceID, sourceRepositoryID, destinationRepositoryID, connectionToTransfer, true, connectionsToTransfer);
 				moveRequest.DestinationEntryRequests.Add(mainConnection);
 			}
 
@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // source key. As a result, the name is also sent in clear beside the ciphertext.
             handbookPage.Data = JsonManager.SaveObjectToString(handbook, Formatting.None);
 
-            var encryptionKey = GetEncryptionKeyFromDataSource(dataSourceID);
+            var encryptionKey = GetPrivateKey(dataSourceID);
 
             var encryptedHandbookPageJson = Cryptography.Managed.EncryptWithKeyAsBase64String(handbookPage.Data, encryptionKey,
                 CipherTextVersion.Latest);
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static OpenedEntry CreateOpenedEntry(Guid dataSourceId, ConnectionLogEntity connectionLog)
 		{
-			var key = GetEncryptionKeyFromDataSource(dataSourceId);
+			var key = GetPrivateKey(dataSourceId);
 
 			// The whole log is serialized and encrypted. Null connection or repository IDs are
 			// stored as Guid.Empty.
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static EntryOverride CreateEntryOverride(Guid dataSourceId, Guid vaultId, BaseConnectionOverride connection)
 		{
-			var key = GetEncryptionKeyFromDataSource(dataSourceId);
+			var key = GetPrivateKey(dataSourceId);
 
 			// The JSON is converted to UTF-8 bytes before encryption, then stored as Base64.
 			var data = Cryptography.Utils.EncodeToBase64String(
@@ -294,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		private static Entry AsEntry(Guid dataSourceID, Guid repositoryID, Daldevel.RemoteDesktopManager.Business.Connection connection, bool setGroupToConnection, Daldevel.RemoteDesktopManager.Business.Connection[] allTransferedConnections)
 		{
 			// This overload passes null as the third Guid argument.
-			return AsEntry(dataSourceID, repositoryID, null, connection, setGroupToConnection, allTransferedConnections);
+			return CreateEntry(dataSourceID, repositoryID, null, connection, setGroupToConnection, allTransferedConnections);
 		}
 		
 	}

@@ -40,7 +40,7 @@ public static partial class DaldevelHubDataSourceManager
 			connection.RepositoryID = targetVaultId.Value.ToString();
 		}
 		// With no connection list, ParentId stays null and the entry is placed without a parent.
-		entry.Metadata.ParentId = ((connections != null) ? ao(connections, connection) : ((Guid?)null));
+		entry.Metadata.ParentId = ((connections != null) ? GetIdFromGroup(connections, connection) : ((Guid?)null));
 		// Shortcuts carry only their target id and no encrypted data, so they return before any
 		// key or Data handling.
 		if (entry.Metadata.Type == EntryType.Shortcut)
@@ -54,7 +54,7 @@ public static partial class DaldevelHubDataSourceManager
 			// existing-entry lookup and the key reads below use the target vault, while au and at
 			// still read from vaultId.
 			Guid guid = connection.RepositoryID.ToGuid();
-			Dictionary<Guid, Connection> dictionary = hso.Contains(dataSourceId, guid) ? hso.Get(dataSourceId, guid) : new Dictionary<Guid, Connection>();
+			Dictionary<Guid, Connection> dictionary = AsyncConnections.Contains(dataSourceId, guid) ? AsyncConnections.Get(dataSourceId, guid) : new Dictionary<Guid, Connection>();
 			// New entries and shared templates always get fresh sensitive and password keys, and
 			// only then are the keys put in the metadata; an entry already cached for this vault
 			// keeps the keys it had on the server.
@@ -69,12 +69,12 @@ public static partial class DaldevelHubDataSourceManager
 			{
 				// A missing stored key falls back to an empty string, so the decode yields an
 				// empty byte array instead of throwing on null.
-				EntrySensitive entrySensitive = au(dataSourceId, vaultId, connection.ID);
+				EntrySensitive entrySensitive = GetEntrySensitive(dataSourceId, vaultId, connection.ID);
 				connection.Hub.SensitiveKey = Cryptography.Utils.Base64StringToByteArray(entrySensitive.SensitiveKey ?? string.Empty);
 				// The existing sensitives and passwords are resolved with the old keys before
 				// being re-encrypted below, so values already on the server are carried over.
 				ResolveSensitives(dataSourceId, connection);
-				EntryPassword entryPassword = at(dataSourceId, vaultId, connection.ID);
+				EntryPassword entryPassword = GetEntryPassword(dataSourceId, vaultId, connection.ID);
 				connection.Hub.PasswordKey = Cryptography.Utils.Base64StringToByteArray(entryPassword.PasswordKey ?? string.Empty);
 				ResolvePasswords(dataSourceId, connection);
 			}
@@ -86,7 +86,7 @@ public static partial class DaldevelHubDataSourceManager
 		string data = JsonManager.SaveObjectToString(connection, Formatting.None);
 		// Whatever happens above, the serialized connection is encrypted again as a whole with the
 		// data source key from ay.
-		entry.Data = Cryptography.Managed.EncryptWithKeyAsBase64String(data, ay(dataSourceId));
+		entry.Data = Cryptography.Managed.EncryptWithKeyAsBase64String(data, GetPrivateKey(dataSourceId));
 		return entry;
 	}
 
@@ -112,7 +112,7 @@ public static partial class DaldevelHubDataSourceManager
 
 	private static BaseConnectionOverride ToConnectionOverride(Guid dataSourceId, EntryOverride entryOverride)
 	{
-		byte[] key = ay(dataSourceId);
+		byte[] key = GetPrivateKey(dataSourceId);
 		// Override data is Base64 text encrypted with the same data source key as entry data.
 		string s = Cryptography.Utils.ByteArrayToUtf8String(Cryptography.Managed.DecryptWithKey(Cryptography.Utils.Base64StringToByteArray(entryOverride.Data), key));
 		BaseConnectionOverride baseConnectionOverride = JsonManager.LoadObjectFromString<BaseConnectionOverride>(s);
@@ -122,15 +122,15 @@ public static partial class DaldevelHubDataSourceManager
 
 	private static Connection DecryptConnection(Guid dataSourceId, Guid vaultId, Entry entry)
 	{
-		Connection connection = JsonManager.LoadObjectFromString<Connection>(Cryptography.Managed.DecryptWithKeyAsUtf8String(entry.Data, ay(dataSourceId)));
+		Connection connection = JsonManager.LoadObjectFromString<Connection>(Cryptography.Managed.DecryptWithKeyAsUtf8String(entry.Data, GetPrivateKey(dataSourceId)));
 		connection.RepositoryID = vaultId.ToString();
 		connection.ID = entry.Id;
 		connection.Name = ((!string.IsNullOrEmpty(entry.Metadata.Name)) ? entry.Metadata.Name : connection.ConnectionType.ToString());
 		connection.IsPrivate = PrivateConnectionManager.IsCurrent;
 		// The item keys stay encrypted on the connection; they are only unwrapped when sensitives
 		// or passwords are resolved.
-		connection.Hub.EncryptedPasswordKey = ag(dataSourceId, entry.Metadata.PasswordKey);
-		connection.Hub.EncryptedSensitiveKey = ag(dataSourceId, entry.Metadata.SensitiveKey);
+		connection.Hub.EncryptedPasswordKey = EncryptWithVaultKey(dataSourceId, entry.Metadata.PasswordKey);
+		connection.Hub.EncryptedSensitiveKey = EncryptWithVaultKey(dataSourceId, entry.Metadata.SensitiveKey);
 		return connection;
 	}
 
@@ -138,14 +138,14 @@ public static partial class DaldevelHubDataSourceManager
 	{
 		Connection connection = DecryptConnection(dataSourceId, vaultId, entry);
 		// ToDictionary throws on duplicate IDs, so connections must hold each ID only once.
-		connection.Group = f(connections.ToDictionary((Connection item) => item.ID), entry, connection.Group);
+		connection.Group = GetConnectionFullPath(connections.ToDictionary((Connection item) => item.ID), entry, connection.Group);
 		return connection;
 	}
 
 	private static Connection ToConnection(Guid dataSourceId, Guid vaultId, Entry entry, ICollection<Entry> entries)
 	{
 		Connection connection = DecryptConnection(dataSourceId, vaultId, entry);
-		connection.Group = g(entries, entry, connection.Group);
+		connection.Group = GetParentFullPath(entries, entry, connection.Group);
 		return connection;
 	}
 
@@ -178,7 +178,7 @@ public static partial class DaldevelHubDataSourceManager
 
 	private static ConnectionLogEntity ToOpenedEntryLog(Guid dataSourceId, OpenedEntry openedEntry, Dictionary<Guid, UserHistory> users)
 	{
-		byte[] key = ay(dataSourceId);
+		byte[] key = GetPrivateKey(dataSourceId);
 		ConnectionLogEntity connectionLogEntity = JsonManager.LoadObjectFromString<ConnectionLogEntity>(Cryptography.Managed.DecryptWithKeyAsUtf8String(Cryptography.Utils.Base64StringToByteArray(openedEntry.Data), key));
 		// An unknown creator is allowed here, and it leaves LoggedUserName null instead of
 		// failing.
@@ -306,7 +306,7 @@ public static partial class DaldevelHubDataSourceManager
 		HttpClient httpClient = new HttpClient(new HubClientDelegate(dataSource.WebAuthentication));
 		// The default User-Agent is cleared first, so only the app's own product token is sent.
 		httpClient.DefaultRequestHeaders.UserAgent.Clear();
-		httpClient.DefaultRequestHeaders.UserAgent.Add(new ProductInfoHeaderValue(UIResources.lblRDM, v.g));
+		httpClient.DefaultRequestHeaders.UserAgent.Add(new ProductInfoHeaderValue(UIResources.lblRDM, System.Windows.Forms.Application.ProductVersion));
 		return httpClient;
 	}
 }

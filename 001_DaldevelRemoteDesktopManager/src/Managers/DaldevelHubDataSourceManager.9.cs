@@ -200,9 +200,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
         private static HubClient GetHubClient(Guid vaultId)
         {
-            if (hsq.Contains(vaultId))
+            if (AsyncHubClient.Contains(vaultId))
             {
-                return hsq.Get(vaultId);
+                return AsyncHubClient.Get(vaultId);
             }
 
             // Reaching here means no client was registered for this vault, so there is no way to
@@ -236,12 +236,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         
         private static List<BaseConnectionOverride> GetPolicyFromCache(Guid vaultId)
         {
-            if (!hsx.Contains(vaultId))
+            if (!AsyncUserConnectionOverrides.Contains(vaultId))
             {
                 return null;
             }
 
-            return hsx.Get(vaultId);
+            return AsyncUserConnectionOverrides.Get(vaultId);
         }
         
         private static List<Connection> GetCachedConnections(Guid dataSourceId, Guid vaultId, out bool fromCache)
@@ -255,19 +255,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return engine.Connections.ToList();
             }
 
-            if (!hso.Contains(dataSourceId, vaultId))
+            if (!AsyncConnections.Contains(dataSourceId, vaultId))
             {
                 fromCache = false;
                 return new List<Connection>();
             }
 
             fromCache = true;
-            return hso.Get(dataSourceId, vaultId).Values.ToList();
+            return AsyncConnections.Get(dataSourceId, vaultId).Values.ToList();
         }
         
         private static AuthenticatedUser GetUserFromCacheOrFetch(Guid vaultId)
         {
-            if (!hsz.Contains(vaultId))
+            if (!UserInfo.Contains(vaultId))
             {
                 var authenticatedUser = GetHubClient(vaultId).GetCurrentUser();
                 // ProductLicenses is never null once the user is cached, so callers can enumerate
@@ -277,14 +277,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     authenticatedUser.ProductLicenses = new List<ProductLicense>();
                 }
                 
-                hsz.Set(vaultId, authenticatedUser);
+                UserInfo.Set(vaultId, authenticatedUser);
                 // The user is stored under both the requested vault and its own VaultId, so a
                 // later lookup by either id is a cache hit. Only the requested id is checked
                 // before fetching.
-                hsz.Set(authenticatedUser.VaultId, authenticatedUser);
+                UserInfo.Set(authenticatedUser.VaultId, authenticatedUser);
             }
 
-            return hsz.Get(vaultId);
+            return UserInfo.Get(vaultId);
         }
         
         private static Dictionary<string, Connection> ConvertConnectionsToGroupLookupTable(Dictionary<Guid, Connection> connections)
@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static byte[] GetPrivateKey(Guid vaultId)
         {
-            return !hsr.Contains(vaultId) ? null : hsr.Get(vaultId);
+            return !AsyncHubContext.Contains(vaultId) ? null : AsyncHubContext.Get(vaultId);
         }
 
         private static TransactionStates FetchTransactionAndUpdateTransactionCache(Guid vaultId)
@@ -318,22 +318,22 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The timestamp is local time and is set for any vault, because this cache holds one
             // shared state rather than one per vault.
-            hsv.UpdatedOn = DateTime.Now;
-            hsv.Vaults = states.Vaults;
-            hsv.System = states.System;
+            AsyncTransactionStates.UpdatedOn = DateTime.Now;
+            AsyncTransactionStates.Vaults = states.Vaults;
+            AsyncTransactionStates.System = states.System;
             return states;
         }
         
         private static Dictionary<Guid, UserHistory> GetUsersHistoryFromCacheOrFetch(Guid vaultId)
         {
-            if (!hsy.Contains(vaultId))
+            if (!AsyncUserHistories.Contains(vaultId))
             {
                 var usersHistory = GetHubClient(vaultId).GetUsersHistory();
                 // ToDictionary throws if the service returns two history records with the same Id.
-                hsy.Set(vaultId, usersHistory.ToDictionary(i => i.Id));
+                AsyncUserHistories.Set(vaultId, usersHistory.ToDictionary(i => i.Id));
             }
 
-            return hsy.Get(vaultId);
+            return AsyncUserHistories.Get(vaultId);
         }
         
         private static ICollection<Entry> GetEntriesFromVault(HubClient client, AuthenticatedUser user, Guid vaultId, Guid syncPointId, long clientOfflineLocalVersion)
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static Version GetHubVersion(Guid vaultId)
         {
             // An uncached vault reports version 0.0, which compares lower than any real version.
-            return !hss.Contains(vaultId) ? new Version() : hss.Get(vaultId);
+            return !AsyncHubVersion.Contains(vaultId) ? new Version() : AsyncHubVersion.Get(vaultId);
         }
     }
 }

@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The entry is built with an empty child list. Only this single connection is stored
             // in the recent record.
-            Entry entry = CreateEntry(dataSourceID, repositoryID, connection, true, Array.Empty<Connection>());
+            Entry entry = AsEntry(dataSourceID, repositoryID, connection, true, Array.Empty<Connection>());
 
             RecentEntry addEntry = new RecentEntry
             {
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static ConnectionStateInformation[] GetAllConnectionStates(Guid dataSourceId, Guid repositoryId)
         {
              var hubClient = GetHubClient(dataSourceId);
-            var userCache = GetUserCache(dataSourceId);
+            var userCache = GetUsersHistoryFromCacheOrFetch(dataSourceId);
             var entries = hubClient.GetEntryStates(repositoryId);
             var result = new List<ConnectionStateInformation>();
 
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static ConnectionStateInformationDetail GetCheckOut(Guid dataSourceId, Guid repositoryId, Guid connectionId)
         {
             var hubClient = GetHubClient(dataSourceId);
-            var userCache = GetUserCache(dataSourceId);
+            var userCache = GetUsersHistoryFromCacheOrFetch(dataSourceId);
             var entry = hubClient.GetEntryState(repositoryId, connectionId);
 
             // Returns null when the entry is not checked out, even if it is locked or open.
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static ConnectionStateInformationDetail GetLockEdit(Guid dataSourceId, Guid repositoryId, Guid connectionId)
         {
             var hubClient = GetHubClient(dataSourceId);
-            var userCache = GetUserCache(dataSourceId);
+            var userCache = GetUsersHistoryFromCacheOrFetch(dataSourceId);
             var entry = hubClient.GetEntryState(repositoryId, connectionId);
             
             // Returns null when the entry is not locked for edit, even if it is checked out.
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void AddUserConnectionOverride(Guid dataSourceID, Guid repositoryID, BaseConnectionOverride connectionOverride)
         {
             var hubClient = GetHubClient(dataSourceID);
-            var user = GetUserInfo(dataSourceID);
+            var user = GetUserFromCacheOrFetch(dataSourceID);
             var entryOverride = CreateEntryOverride(dataSourceID, repositoryID, connectionOverride);
             // The override is keyed by the current user, the vault and the connection.
             hubClient.PutUserEntryOverride(user.Id, repositoryID, connectionOverride.ConnectionID, entryOverride);
@@ -272,10 +272,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The same client and version are cached under both the data source ID and the user
             // vault ID, so lookups by either ID find this session.
-            SetHubClient(dataSource.ID, hubClient);
-            SetHubClient(dataSource.UserVaultId, hubClient);
-            SetHubVersion(dataSource.ID, hubVersion);
-            SetHubVersion(dataSource.UserVaultId, hubVersion);
+            SetCachedHubClient(dataSource.ID, hubClient);
+            SetCachedHubClient(dataSource.UserVaultId, hubClient);
+            SetCachedHubVersion(dataSource.ID, hubVersion);
+            SetCachedHubVersion(dataSource.UserVaultId, hubVersion);
 
             return true;
         }
