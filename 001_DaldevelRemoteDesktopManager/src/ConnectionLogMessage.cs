@@ -96,6 +96,12 @@ namespace Daldevel.RemoteDesktopManager
 		CopyOneTimePassword,
 		CopyUsername,
 		ExecuteQuickConnect,
-		SensitiveDataViewed
+		SensitiveDataViewed,
+		DB_ADM_CONNECTED,
+		DB_ADM_DISCONNECTED,
+		DB_ADM_LOGIN_ONLY,
+		DB_ADM_LOGOUT,
+		RDCProcessInvoked,
+		RemoteRecordingInterrupted,
 	}
 }

@@ -365,6 +365,7 @@ namespace Daldevel.RemoteDesktopManager
 
         [Description("The operation is forbidden.")]
         Forbidden,
+        Canceled,
     }
 
     [Flags]
@@ -398,6 +399,8 @@ namespace Daldevel.RemoteDesktopManager
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
         Repository = 1 << 2,
+        Serials = 1 << 3,
+        UserInfo = 1 << 4,
         // Names the callers use for the members above, and the members they add.
         All = User
     }
@@ -718,6 +721,8 @@ namespace Daldevel.RemoteDesktopManager
         Role,
 
         Unlock,
+        AddUser,
+        AddRole,
     }
 
     [AngularModelGenerator]
@@ -832,6 +837,7 @@ namespace Daldevel.RemoteDesktopManager
         Denied,
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
+        Administrator,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -1206,6 +1212,9 @@ namespace Daldevel.RemoteDesktopManager
         WindowsAuthenticationFailure,
 
         ForcePasswordChange,
+        CanceledByUser,
+        TwoFactorEmailSend,
+        WindowsSsoFailWithoutUserPassword,
     }
 
     [AngularModelGenerator]
@@ -1487,6 +1496,12 @@ namespace Daldevel.RemoteDesktopManager
         /// Connects to Azure SQL using Azure Active Directory Integrated authentication.
         /// </summary>
         AzureActiveDirectoryIntegrated,
+        AzureActiveDirectoryInteractive,
+        Database,
+        AzureGlobal,
+        IntegratedSecurityEncryptedPassword,
+        SharedPassword,
+        CyberArk,
     }
 
     public enum StartupFormState

@@ -118,6 +118,7 @@ namespace Daldevel.RemoteDesktopManager
 		WebHook,
 		Report,
 		Error,
+		Acknowledgment,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum LogoMode

@@ -138,7 +138,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum ExecuteActionLogMode
     {
         LogSilent,
-        LogDebug
+        LogDebug,
+        None,
     }
 
     public enum ExecuteMacroScriptMode

@@ -1140,7 +1140,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Read Only user.
 		/// </summary>
-		ReadOnly
+		ReadOnly,
+		WebUser,
 	}
 
 	/// <summary>

@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
         }
 
-        public UserEntityPasswordFormat DefaultUserEntityPasswordFormat => UserEntityPasswordFormat.Strong;
+        public UserEntityPasswordFormat DefaultUserEntityPasswordFormat => UserEntityPasswordFormat.IdentityV3;
 
         public override bool IsAdministratorChangePasswordAllowed => true;
 
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override bool IsUserTemplateSupported => true;
         public override bool IsWindowsAuthenticationSupported => false;
 
-        public override string OfflinePasswordValidationWarning => string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.SqlServer.GetLocalizedEnum());
+        public override string OfflinePasswordValidationWarning => string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.Custom.GetLocalizedEnum());
 
         private MySQLConnectionDataSource MySQLServerConnection => this.Parent as MySQLConnectionDataSource;
 
@@ -364,7 +364,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                 {
                                     switch (user.UserSecurity.ServerUserType)
                                     {
-                                        case ServerUserType.DatabaseUser:
+                                        case ServerUserType.SqlServer:
                                         {
                                             // skipValidation is true here, so the second attempt
                                             // in UpdateUserPassword includes the drop statement.
@@ -442,18 +442,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var result = SaveDataRowResult.Ok;
 
-                if ((saveElement & SaveUserElement.UserRepository) == SaveUserElement.UserRepository)
+                if ((saveElement & SaveUserElement.Repository) == SaveUserElement.Repository)
                 {
                     result = this.SaveUserRepository(user);
                     // Subtracting is the same as clearing the bit here, because the bit was just
                     // checked as set.
-                    saveElement -= SaveUserElement.UserRepository;
+                    saveElement -= SaveUserElement.Repository;
                 }
 
-                if ((saveElement & SaveUserElement.UserSerial) == SaveUserElement.UserSerial)
+                if ((saveElement & SaveUserElement.Serials) == SaveUserElement.Serials)
                 {
                     result = this.SaveUserSerials(user);
-                    saveElement -= SaveUserElement.UserSerial;
+                    saveElement -= SaveUserElement.Serials;
                 }
 
                 if (saveElement == 0)
@@ -513,9 +513,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             switch (tlsOption)
             {
-                case TlsOption.Optional:
-                case TlsOption.Required:
-                case TlsOption.Off:
+                case TlsOption.None:
+                case TlsOption.Ssl:
+                case TlsOption.X509:
                 {
                     var failedAlterCommands = new List<FailedCommand>();
                     var alterCommand =
@@ -623,7 +623,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return null;
             }
 
-            if (this.DefaultUserEntityPasswordFormat == UserEntityPasswordFormat.Strong)
+            if (this.DefaultUserEntityPasswordFormat == UserEntityPasswordFormat.IdentityV3)
             {
                 return UnsafeAdvancedEncryptionManager.HashPassword(password);
             }
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if (user.UserSecurity.AuthenticationType == null)
             {
-                user.UserSecurity.ServerUserType = ServerUserType.DatabaseUser;
+                user.UserSecurity.ServerUserType = ServerUserType.SqlServer;
             }
             
             user.UserSecurity.IsServerUserTypeAssumed = false;

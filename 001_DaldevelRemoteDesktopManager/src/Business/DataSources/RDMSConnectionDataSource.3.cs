@@ -298,7 +298,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var result = PowerShellManager.IsPowerShell && string.IsNullOrEmpty(ScriptingApplicationPassword) == false;
             if (result && IsLogged)
             {
-                return ServerLoginResult.LoginSucceed;
+                return ServerLoginResult.Success;
             }
 
             if (result)
@@ -324,12 +324,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 MessageBoxHelper.ShowErrorMessage(MsgResources.WindowsAuthenticationIsDisabled);
                 UserCancelled = true;
-                return ServerLoginResult.ServerOffline;
+                return ServerLoginResult.ServerNotResponding;
             }
 
             if (IsLogged)
             {
-                return ServerLoginResult.LoginSucceed;
+                return ServerLoginResult.Success;
             }
 
             // An interactive login may show a prompt, so it has to run on a thread that is allowed

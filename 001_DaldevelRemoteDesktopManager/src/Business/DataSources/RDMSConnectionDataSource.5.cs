@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 this.LoginInfo = this.GetLoginInfo();
 
-                if (this.LoginInfo != null && this.LoginInfo.Result == ServerLoginResult.Succeed)
+                if (this.LoginInfo != null && this.LoginInfo.Result == ServerLoginResult.Success)
                 {
 					// The token is kept only after the login info confirms success. Otherwise it
 					// is cleared so a rejected token is not reused.
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // A null LoginInfo can mean the OAuth login failed before any login info was fetched,
             // or that the server does not support OAuth.
             if (this.LoginInfo == null)
-                return ServerLoginResult.FailedUnknown;
+                return ServerLoginResult.Error;
 
             // The offline user name matches the online identity so that offline data is keyed to
             // the same user.
@@ -314,7 +314,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 loginInfo = new Entities.RDMSLoginInfo()
                 {
-                    Result = ServerLoginResult.FailedUnknown,
+                    Result = ServerLoginResult.Error,
                     ErrorMessage = ex.GetAllMessages()
                 };
 
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // unknown, with all exception messages attached.
                     if (httpWebResponse != null && httpWebResponse.StatusCode == HttpStatusCode.Unauthorized)
                     {
-                        loginInfo.Result = ServerLoginResult.FailedPasswordOrLogin;
+                        loginInfo.Result = ServerLoginResult.InvalidUserNamePassword;
                     }
                 }
             }

@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // When no server reply is stored, the default is Successful in offline mode and
                 // CanceledByUser otherwise. CanceledByUser matches none of the cases below, so it
                 // falls through to the invalid-credentials exception.
-                LoginInfo = new RDMSLoginInfo(IsOffline ? RemoteDesktopManager.ServerLoginResult.Successful : RemoteDesktopManager.ServerLoginResult.CanceledByUser);
+                LoginInfo = new RDMSLoginInfo(IsOffline ? RemoteDesktopManager.ServerLoginResult.Success : RemoteDesktopManager.ServerLoginResult.CanceledByUser);
             }
 
             // A cancel already flagged on the client stops the attempt with no error. The
@@ -56,17 +56,17 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             switch (LoginInfo.Result)
             {
-                case RemoteDesktopManager.ServerLoginResult.Successful:
-                case RemoteDesktopManager.ServerLoginResult.SuccessfullButGracePeriod:
+                case RemoteDesktopManager.ServerLoginResult.Success:
+                case RemoteDesktopManager.ServerLoginResult.InGracePeriod:
                 case RemoteDesktopManager.ServerLoginResult.TwoFactorEmailSend:
-                case RemoteDesktopManager.ServerLoginResult.TwoFactorSmsSend:
-                case RemoteDesktopManager.ServerLoginResult.WindowsSsoFailWithUserPassword:
+                case RemoteDesktopManager.ServerLoginResult.TwoFactorSmsSended:
+                case RemoteDesktopManager.ServerLoginResult.WindowsAuthenticationFailure:
                 case RemoteDesktopManager.ServerLoginResult.WindowsSsoFailWithoutUserPassword:
                 {
                     // Two-factor and Windows SSO failure replies enter this block but leave
                     // IsLogged false. Their user name and cached password are still kept so a
                     // later pass can finish sign-in.
-                    IsLogged = LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.Successful || LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.SuccessfullButGracePeriod;
+                    IsLogged = LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.Success || LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.InGracePeriod;
 
                     LoggedUserName = userName;
                     SetCachePassword(password);
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     // Users in the grace period get a fixed warning, and the expiry popup is
                     // skipped for them.
-                    if (LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.SuccessfullButGracePeriod)
+                    if (LoginInfo.Result == RemoteDesktopManager.ServerLoginResult.InGracePeriod)
                     {
                         Managers.UIManager.ShowWarningMessage(MsgResources.YourRemoteDesktopManagerServerSubscriptionIsExpiredYouAreInGracePeriod);
                     }
@@ -111,42 +111,42 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Each licence or account refusal closes this data source's tabs and marks it
                 // cancelled, then throws. The server's message wins over the default text when it
                 // is not blank.
-                case RemoteDesktopManager.ServerLoginResult.ExpiredLicense:
+                case RemoteDesktopManager.ServerLoginResult.ExpiredSubscription:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.YourRemoteDesktopManagerServerSubscriptionIsExpired : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
                     UserCancelled = true;
                     throw ex;
                 }
-                case RemoteDesktopManager.ServerLoginResult.InvalidLicense:
+                case RemoteDesktopManager.ServerLoginResult.InvalidSubscription:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.TheCurrentDataSourceSubscriptionIsInvalid : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
                     UserCancelled = true;
                     throw ex;
                 }
-                case RemoteDesktopManager.ServerLoginResult.UserDisabled:
+                case RemoteDesktopManager.ServerLoginResult.DisabledUser:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.TheUserIsDisabled : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
                     UserCancelled = true;
                     throw ex;
                 }
-                case RemoteDesktopManager.ServerLoginResult.RdmsUserIsNotApproved:
+                case RemoteDesktopManager.ServerLoginResult.NotApprovedUser:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.RDMSUserIsNotApproved : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
                     UserCancelled = true;
                     throw ex;
                 }
-                case RemoteDesktopManager.ServerLoginResult.UserLockedOut:
+                case RemoteDesktopManager.ServerLoginResult.LockedUser:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.TheUserIsLocked : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
                     UserCancelled = true;
                     throw ex;
                 }
-                case RemoteDesktopManager.ServerLoginResult.RdmsTwoFactorActivatedNotAllowedClientSide:
+                case RemoteDesktopManager.ServerLoginResult.TwoFactorTypeActivatedNotAllowedClientSide:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.RDMSTwoFactorActivatedNotAllowedClientSide : LoginInfo.ErrorMessage);
                     // Unlike the cases around it, this one does not throw. It sets the client
@@ -156,14 +156,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     UserCancelled = true;
                     return;
                 }
-                case RemoteDesktopManager.ServerLoginResult.RdmsTwoFactorCannotConfigureEmail:
+                case RemoteDesktopManager.ServerLoginResult.TwoFactorUserEmailNotConfigured:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.RDMSTwoFactorYouCantConfigureEmail : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
                     UserCancelled = true;
                     throw ex;
                 }
-                case RemoteDesktopManager.ServerLoginResult.RdmsTwoFactorCannotConfigureSMS:
+                case RemoteDesktopManager.ServerLoginResult.TwoFactorUserSmsNotConfigured:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.RDMSTwoFactorYouCantConfigureSMS : LoginInfo.ErrorMessage);
                     CloseTabsForDataSource(ex);
@@ -172,7 +172,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 // Offline mode always names the unresponsive server. Any server detail is added
                 // after a blank line, and the exception asks the caller to try working offline.
-                case RemoteDesktopManager.ServerLoginResult.OfflineMode:
+                case RemoteDesktopManager.ServerLoginResult.ServerNotResponding:
                     var errorMessage = MsgResources.BRAROVANNotResponding;
 
                     if (!string.IsNullOrEmpty(LoginInfo.ErrorMessage))
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     throw new TryGoOfflineException(errorMessage);
                 // Like the two-factor-not-allowed case, this cancels quietly through the client
                 // flag and throws nothing.
-                case RemoteDesktopManager.ServerLoginResult.ClientAccessDenied:
+                case RemoteDesktopManager.ServerLoginResult.NotAccessToApplication:
                 {
                     var ex = new RDMSLoginException(string.IsNullOrWhiteSpace(LoginInfo.ErrorMessage) ? MsgResources.AccessToTheDataSourceRefusedPleaseContactYourAdministrator : LoginInfo.ErrorMessage);
                     this.Client.UserCanceled = true;
@@ -205,10 +205,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         
         private void ManageExpirationPopup(DateTime? expirationDate, string licenceIdentity)
         {
-            if (PopupLicenseExpiration == RemoteDesktopManager.PopupLicenseExpirationType.Never)
+            if (PopupLicenseExpiration == RemoteDesktopManager.PopupLicenseExpirationType.Disabled)
                 return;
 
-            if (PopupLicenseExpiration == RemoteDesktopManager.PopupLicenseExpirationType.Administrator &&
+            if (PopupLicenseExpiration == RemoteDesktopManager.PopupLicenseExpirationType.Admin &&
                 !SecurityManager.IsAdministrator)
                 return;
 

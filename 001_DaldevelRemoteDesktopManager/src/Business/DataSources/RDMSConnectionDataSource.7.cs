@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				var permission = Permissions.FirstOrDefault(x => x.Right == right);
 				return new PermissionDataSourceSecurityRoleInfo(right)
 				{
-					Override = permission?.Override ?? SecurityRoleOverride.Normal,
+					Override = permission?.Override ?? SecurityRoleOverride.Default,
 					Roles = permission?.Roles
 				};
 			}
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				// A Custom override with no roles is downgraded to Normal before it is stored.
 				if (roleInfo.Override == SecurityRoleOverride.Custom && roleInfo.Roles.IsEmpty())
 				{
-					roleInfo.Override = SecurityRoleOverride.Normal;
+					roleInfo.Override = SecurityRoleOverride.Default;
 				}
 				// Drops any existing entry for this right before adding the new one, so each right
 				// appears at most once; for example, setting a right already present replaces it

@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return;
             }
-            InsertLog(info, ConnectionLogMessage.ConnectionCheckedIn);
+            InsertLog(info, ConnectionLogMessage.Checkin);
         }
 
         public override void LogConnectionCheckedOut(LogConnectionCheckedOutInfo info)
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return;
             }
-            InsertLog(info, ConnectionLogMessage.ConnectionCheckedOut);
+            InsertLog(info, ConnectionLogMessage.Checkout);
         }
 
         public override void LogConnectionClosed(LogConnectionClosedInfo info)
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 HostName = connection.Host,
                 StartDateTime = info.StartDateTime,
                 EndDateTime = null,
-                MessageType = (int)ConnectionLogMessage.VPN_CLOSED,
+                MessageType = (int)ConnectionLogMessage.CloseVPN,
                 ConnectionUsername = z.i(connection, false),
                 Message = info.Message,
                 Prompt = null,
@@ -383,7 +383,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 HostName = connection.Host,
                 StartDateTime = info.StartDateTime,
                 EndDateTime = null,
-                MessageType = (int)ConnectionLogMessage.VPN_OPENED,
+                MessageType = (int)ConnectionLogMessage.OpenVPN,
                 ConnectionUsername = z.i(connection, false),
                 Message = info.Message,
                 Prompt = null,

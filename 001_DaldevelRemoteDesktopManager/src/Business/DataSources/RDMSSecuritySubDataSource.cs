@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Goes through the 30 second cache, so a change in server user types can take up
                 // to that long to show here.
                 var serverUserTypes = SupportedServerUserTypes();
-                return serverUserTypes.Contains(ServerUserType.NTFSUser) || serverUserTypes.Contains(ServerUserType.Builtin);
+                return serverUserTypes.Contains(ServerUserType.LocalWindows) || serverUserTypes.Contains(ServerUserType.Builtin);
             }
         }
 
@@ -427,10 +427,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override Daldevel.RemoteDesktopManager.UserLicenceTypeMode GetUserLicenseType()
         {
             if (DataSource == null)
-                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.UserDefined;
+                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.Default;
 
             if (DataSource.LoginInfo == null)
-                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.UserDefined;
+                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.Default;
 
             return DataSource.LoginInfo.UserLicenseType;
         }
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Always sends SaveRoleElement.Everything, so the saveElement argument has no effect
             // on what is saved.
-            var result = DataSource.Client.SaveRole(role, SaveRoleElement.Everything);
+            var result = DataSource.Client.SaveRole(role, SaveRoleElement.Role);
 
             if (result.Result != SaveUserResult.Success)
                 return SaveDataRowResult.Error;
@@ -705,13 +705,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return uri + WebUrl.MenuUsers + WebUrl.sAdd;
                 case SecurityManagementOpenMode.AddRole:
                     return uri + WebUrl.MenuRoles + WebUrl.sAdd;
-                case SecurityManagementOpenMode.ListRepositoriesRoles:
+                case SecurityManagementOpenMode.Repository:
                     // Server versions since 2021.1.2 use the roles-first path; older servers use
                     // the repositories-first path.
                     return uri + (IsUserGroupsURLSupported ? WebUrl.RolesRepositories : WebUrl.RepositoriesRoles);
-                case SecurityManagementOpenMode.ListUsers:
+                case SecurityManagementOpenMode.User:
                     return uri + WebUrl.MenuUsers;
-                case SecurityManagementOpenMode.ListRoles:
+                case SecurityManagementOpenMode.Role:
                     return uri + WebUrl.MenuRoles;
             }
 

@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				this.Update(() =>
 				{
 					return this.WebClient.UnlockAccessRequest(id);
-				}, ExecuteActionLogMode.Never);
+				}, ExecuteActionLogMode.None);
 			}
         }
 
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				this.Update(() =>
 				{
 					return this.WebClient.UpdateAccessRequestStatus(id, status);
-				}, ExecuteActionLogMode.Never);
+				}, ExecuteActionLogMode.None);
 			}
         }
 

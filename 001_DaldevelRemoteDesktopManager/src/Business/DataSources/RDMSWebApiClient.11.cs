@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // first so the retry runs with IsLogged false.
                     if (result.ErrorMessage == "NOTLOGGED") // force new connection if disconnected
                     {
-                        if (this.DataSource.IsLogged && result.Result == SaveResult.BadRequest)
+                        if (this.DataSource.IsLogged && result.Result == SaveResult.InvalidData)
                         {
                             return this.Update(webMethodAction, logMode);
                         }

@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // A canceled user gets null here without the server being called at all.
                 if (!UserCanceled)
                 {
-                    var resultEntity = Update(() => WebClient.GetData(_dataOptionsEntity), ExecuteActionLogMode.Word);
+                    var resultEntity = Update(() => WebClient.GetData(_dataOptionsEntity), ExecuteActionLogMode.None);
 
                     // A null result is logged as "Not Modified": the server had nothing newer for
                     // this version and no cached copy could stand in, so the caller gets null.

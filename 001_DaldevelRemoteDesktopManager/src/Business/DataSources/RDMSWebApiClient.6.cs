@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // A missing payload is reported as an invalid login rather than as null, so
                 // callers always get an object and can branch on Result.
-                return new RDMSLoginInfo { Result = ServerLoginResult.InvalidLogin };
+                return new RDMSLoginInfo { Result = ServerLoginResult.InvalidUserNamePassword };
             }
 
             var login = ToRDMSLogin(result.Data);

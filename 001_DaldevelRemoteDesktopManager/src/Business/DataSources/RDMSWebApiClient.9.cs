@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
                 // A response without login data still counts as a reachable server: the result
                 // only says the connection worked, and nothing is saved as the last login.
                 if (loginInfo.Data == null) {
-                    return new RDMSLoginInfo() { Result = ServerLoginResult.ConnectionSascceded };
+                    return new RDMSLoginInfo() { Result = ServerLoginResult.Success };
                 }
 
                 var id = ToRDMSLogin(loginInfo.Data);

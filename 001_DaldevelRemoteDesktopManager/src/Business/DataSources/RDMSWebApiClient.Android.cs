@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Runs in SilentAuthentication mode, so LogException handles a failure with the silent
             // error log rather than the debug log.
-            BaseResultEntity result = Update(new WebMethodDelegate<T>(action), ExecuteActionLogMode.SilentAuthentication);
+            BaseResultEntity result = Update(new WebMethodDelegate<T>(action), ExecuteActionLogMode.LogSilent);
             if (result == null)
             {
                 LogProfilerNoRdmsMessage(action);
@@ -51,11 +51,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void LogException(Exception ex, ExecuteActionLogMode mode)
         {
             var logError = false;
-            if (mode == ExecuteActionLogMode.SilentAuthentication)
+            if (mode == ExecuteActionLogMode.LogSilent)
             {
                 logError = Managers.LogManager.LogSilentErrorWithoutErrorHandling(ex);
             }
-            else if (mode == ExecuteActionLogMode.Debug)
+            else if (mode == ExecuteActionLogMode.LogDebug)
             {
                 logError = Managers.LogManager.LogDebug(ex, true, true);
             }
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    Managers.BusinessManager.LogService.LogError("RDMS WEB API - Unable to authenticate azure", $"Web API Login Azure {username}", LogMessageCategory.Authentication, null);
+                    Managers.BusinessManager.LogService.LogError("RDMS WEB API - Unable to authenticate azure", $"Web API Login Azure {username}", LogMessageCategory.Login, null);
                     if (webClient != null)
                     {
                         webClient.BearerToken = null;

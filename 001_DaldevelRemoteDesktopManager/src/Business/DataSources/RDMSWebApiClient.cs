@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					if (IsBRAROVANCredentialMode == false) DataSourceException.ShowExceptionWasNotHandled = true;
 					if (UserCanceled == false) return null;
 					UserCanceled = true;
-					throw new WebException("User cancel", WebExceptionStatus.UserCancelled);
+					throw new WebException("User cancel", WebExceptionStatus.RequestCanceled);
 				}
 				finally
 				{

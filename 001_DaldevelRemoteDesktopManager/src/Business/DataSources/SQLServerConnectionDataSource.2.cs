@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var context = ex.GetType().Name + " @ GetDatabaseBackupJob" + ex.Message;
                 var resultToSend = BuildErrorMessage(ex);
-                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Information));
+                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Info));
             }
             return null;
         }
@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var context = ex.GetType().Name + " @ GetDatabaseBackupJob" + ex.Message;
                 var resultToSend = BuildErrorMessage(ex);
-                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Information));
+                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Info));
             }
             return null;
         }

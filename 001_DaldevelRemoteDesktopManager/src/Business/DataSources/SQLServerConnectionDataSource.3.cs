@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 switch (this.LoginMode)
                 {
-                    case SqlServerLoginMode.BasicAuthentication:
+                    case SqlServerLoginMode.Custom:
                         // Credentials are ensured before the string is built, because the builder
                         // reads ConnectionUserName and ConnectionPassword.
                         this.EnsureConnectionCredentials();
@@ -89,11 +89,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // Encrypted-password mode ensures its own credentials before building.
                         this.EnsureEncryptedPasswordCredentials();
                         return GetConnectionStringFromNoPasswordEncryptedPassword();
-                    case SqlServerLoginMode.None:
+                    case SqlServerLoginMode.Default:
                         this.EnsureConnectionCredentials();
                         // The SecureString is converted to plain text only for this build.
                         return this.BuildConnectionString(this.ConnectionUserName, string.Empty, Daldevel.Daldevel.Utils.StringUtils.FromSecureString(this.ConnectionPassword));
-                    case SqlServerLoginMode.DatabaseCredentials:
+                    case SqlServerLoginMode.Database:
                         // User name variables are expanded here. The password is passed as stored.
                         return this.BuildConnectionString(VariableManager.ExpandVariables(this.DBLoginUserName), string.Empty, this.DBLoginPassword);
                     case SqlServerLoginMode.IntegratedSecurity:
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             this.RememberCredentialsVisible = true;
             this.TrustServerCertificateMode = DefaultBoolean.False;
             this.SafeForceConnectionString = string.Empty;
-            this.LoginMode = SqlServerLoginMode.None;
+            this.LoginMode = SqlServerLoginMode.Default;
         }
 
         public SQLServerConnectionDataSource(bool sqlAzure) : this()

@@ -144,11 +144,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				// sets no user or password, and None still sends the user and password.
 				switch (this.LoginMode)
 				{
-					case SqlServerLoginMode.None:
+					case SqlServerLoginMode.Default:
 						scsb.UserID = StringUtils.NullToEmpty(VariableManager.ExpandVariables(this.User));
 						scsb.Password = StringUtils.NullToEmpty(this.Password);
 						break;
-					case SqlServerLoginMode.Windows:
+					case SqlServerLoginMode.IntegratedSecurity:
 						scsb.IntegratedSecurity = true;
 						this.AddDBSettingsToConnectionString(scsb);
 						break;
@@ -156,13 +156,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 						scsb.UserID = StringUtils.NullToEmpty(VariableManager.ExpandVariables(this.DBLoginUserName));
 						scsb.Password = StringUtils.NullToEmpty(this.DBLoginPassword);
 						break;
-					case SqlServerLoginMode.Integrated:
+					case SqlServerLoginMode.AzureActiveDirectoryIntegrated:
 						scsb.Authentication = SqlAuthenticationMethod.ActiveDirectoryIntegrated;
 						break;
-					case SqlServerLoginMode.Interactive:
+					case SqlServerLoginMode.AzureActiveDirectoryInteractive:
 						this.AddAzureSettingsToConnectionString(scsb);
 						break;
-					case SqlServerLoginMode.Password:
+					case SqlServerLoginMode.AzureActiveDirectoryPassword:
 						scsb.UserID = StringUtils.NullToEmpty(VariableManager.ExpandVariables(this.User));
 						scsb.Password = StringUtils.NullToEmpty(this.Password);
 						scsb.Authentication = SqlAuthenticationMethod.ActiveDirectoryPassword;
@@ -320,7 +320,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		public override void DatabaseVersionInit(int dbVersion)
 		{
-			((SQLServerSecuritySubDataSource)this.Security).DefaultUserEntityPasswordFormat = dbVersion < 312 ? UserEntityPasswordFormat.Rsa : UserEntityPasswordFormat.Hash;
+			((SQLServerSecuritySubDataSource)this.Security).DefaultUserEntityPasswordFormat = dbVersion < 312 ? UserEntityPasswordFormat.Legacy : UserEntityPasswordFormat.IdentityV3;
 		}
 
 		public override void DisableDataSourcePassword()

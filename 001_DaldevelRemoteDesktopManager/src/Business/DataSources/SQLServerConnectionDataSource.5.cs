@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			if (base.ShouldSerializeDBLoginUserName())
 			{
-				return this.loginMode == Daldevel.RemoteDesktopManager.SqlServerLoginMode.SQLServerAuthentication;
+				return this.loginMode == Daldevel.RemoteDesktopManager.SqlServerLoginMode.Custom;
 			}
 
 			return bj.c(0) != 0;
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// exactly the same conditions as the user name.
 			if (base.ShouldSerializeDBLoginUserName())
 			{
-				return this.loginMode == Daldevel.RemoteDesktopManager.SqlServerLoginMode.SQLServerAuthentication;
+				return this.loginMode == Daldevel.RemoteDesktopManager.SqlServerLoginMode.Custom;
 			}
 
 			return bj.c(0) != 0;

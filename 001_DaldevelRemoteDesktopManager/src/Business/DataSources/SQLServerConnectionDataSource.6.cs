@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			switch (this.LoginMode)
 			{
 				case SqlServerLoginMode.SharedPassword:
-				case SqlServerLoginMode.AadPassword:
+				case SqlServerLoginMode.AzureActiveDirectoryPassword:
 				case SqlServerLoginMode.CyberArk:
 					{
 						return true;
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			// With integrated security the password is never serialized for SqlAccount. The three
 			// modes above are always serialized when a password is set.
-			return this.IntegratedSecurity ? false : this.LoginMode == SqlServerLoginMode.SqlAccount;
+			return this.IntegratedSecurity ? false : this.LoginMode == SqlServerLoginMode.Custom;
 		}
 
 		public bool ShouldSerializeUserNameEditable()

@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override Image ImageSmall => Managers.ImageResources.DataSourceSQLServerSmall;
 
 
-        private bool IsDatabaseLogin => this.LoginMode == SqlServerLoginMode.DatabaseLogIn;
+        private bool IsDatabaseLogin => this.LoginMode == SqlServerLoginMode.Database;
 
         private string CredentialPassword => this.IsDatabaseLogin ? this.DBLoginPassword : this.Password;
 
@@ -247,9 +247,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				validatedSQLAzureAuthentication = true;
 				return;
 			}
-			if (this.LoginMode != SqlServerLoginMode.WindowsAuthentication)
+			if (this.LoginMode != SqlServerLoginMode.IntegratedSecurity)
 			{
-				if (this.LoginMode != SqlServerLoginMode.IntegratedSecurityLogin)
+				if (this.LoginMode != SqlServerLoginMode.IntegratedSecurity)
 				{
 					validatedSQLAzureAuthentication = true;
 					return;

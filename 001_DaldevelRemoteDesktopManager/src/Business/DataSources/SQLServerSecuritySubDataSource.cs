@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return base.CanUserSaveAzureADUser;
                 }  
 
-                return this.SQLServerDataSource.LoginMode == SqlServerLoginMode.AzureActiveDirectory;
+                return this.SQLServerDataSource.LoginMode == SqlServerLoginMode.AzureActiveDirectoryInteractive;
             }
         }
 
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     switch (this.SQLServerDataSource.LoginMode)
                     {
-                        case SqlServerLoginMode.AzureActiveDirectory:
+                        case SqlServerLoginMode.AzureActiveDirectoryInteractive:
                         case SqlServerLoginMode.AzureActiveDirectoryIntegrated:
                         case SqlServerLoginMode.AzureActiveDirectoryPassword:
                             return ServerUserType.AzureAD;
@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     || SQLServerDataSource.LoginMode == SqlServerLoginMode.AzureActiveDirectoryIntegrated)
                     return false;
 
-                return SQLServerDataSource.LoginMode != SqlServerLoginMode.Integrated;
+                return SQLServerDataSource.LoginMode != SqlServerLoginMode.IntegratedSecurity;
             }
         }
 
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.Integrated.DescriptionAttr());
+                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.IntegratedSecurity.DescriptionAttr());
                 }
             }
         }
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             CustomSecurity cs = userEntity.UserSecurity.GetCustomSecurityObject();
             if (cs == null)
                 cs = new CustomSecurity();
-            bool serverLogin = !cs.ContainedDatabaseUser && userEntity.UserSecurity.ServerUserType == ServerUserType.SSAuthentication;
+            bool serverLogin = !cs.ContainedDatabaseUser && userEntity.UserSecurity.ServerUserType == ServerUserType.SqlServer;
 
             using (IDbConnection dbConnection = sqlSource.CreateDbConnection())
             {
@@ -562,7 +562,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                             if (serverUserType != ServerUserType.Builtin)
                             {
-                                if (serverUserType != ServerUserType.SSAuthentication)
+                                if (serverUserType != ServerUserType.SqlServer)
                                 {
                                     return false;
                                 }
@@ -990,7 +990,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 cs = new CustomSecurity();
 
             var customSecurityObject = cs;
-            bool serverLogin = !customSecurityObject.ContainedDatabaseUser && user.UserSecurity.ServerUserType == ServerUserType.SSAuthentication;
+            bool serverLogin = !customSecurityObject.ContainedDatabaseUser && user.UserSecurity.ServerUserType == ServerUserType.SqlServer;
 
             try
             {
@@ -1006,7 +1006,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
                             if (serverUserType != ServerUserType.Builtin)
                             {
-                                if (serverUserType != ServerUserType.SSAuthentication)
+                                if (serverUserType != ServerUserType.SqlServer)
                                 {
                                     return false;
                                 }
@@ -1170,7 +1170,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
             }
 
             bool? oldDisableSaveFailedCommandsValue = null;
-            if (saveElement == SaveUserElement.Security)
+            if (saveElement == SaveUserElement.UserInfo)
             {
                 oldDisableSaveFailedCommandsValue = DisableSaveFailedCommands;
                 DisableSaveFailedCommands = true;
@@ -1227,11 +1227,11 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
             {
                 if (this.SQLServerDataSource.SqlAzure)
                 {
-                    return new[] { ServerUserType.SSAuthentication, ServerUserType.Builtin, ServerUserType.AzureAD };
+                    return new[] { ServerUserType.SqlServer, ServerUserType.Builtin, ServerUserType.AzureAD };
                 }
                 else
                 {
-                    return new[] { ServerUserType.SSAuthentication, ServerUserType.Builtin };
+                    return new[] { ServerUserType.SqlServer, ServerUserType.Builtin };
                 }
             }
 
@@ -1285,7 +1285,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
             if (user.UserSecurity.ServerUserType != ServerUserType.Builtin)
             {
-                if (user.UserSecurity.ServerUserType != ServerUserType.SSAuthentication)
+                if (user.UserSecurity.ServerUserType != ServerUserType.SqlServer)
                 {
                     return false;
                 }
@@ -1312,7 +1312,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
                         string oldUserName = this.SQLServerDataSource.ExecuteScalar<string>("SELECT [UserName] FROM [UserInfo] WHERE [ID] = @ID", dbTransaction, parameters);
 
-                        if (user.UserSecurity.ServerUserType == ServerUserType.SSAuthentication)
+                        if (user.UserSecurity.ServerUserType == ServerUserType.SqlServer)
                         {
                             var sql = string.Format("ALTER {0} [{1}] WITH NAME = [{2}]", user.UserSecurity.GetCustomSecurityObject().ContainedDatabaseUser ? "USER" : "LOGIN", EscapeName(oldUserName), EscapeName(user.UserSecurity.Name));
                             this.SQLServerDataSource.ExecuteNonQuery(sql, dbTransaction);
@@ -1346,7 +1346,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                         return true;
                 }
             }
-            else if (this.SQLServerDataSource.LoginMode == SqlServerLoginMode.Integrated)
+            else if (this.SQLServerDataSource.LoginMode == SqlServerLoginMode.IntegratedSecurity)
             {
                 return true;
             }
@@ -1362,7 +1362,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 return loginData.PasswordHash == passwordHash;
             }
 
-            if (loginData.PasswordFormat == UserEntityPasswordFormat.Advanced)
+            if (loginData.PasswordFormat == UserEntityPasswordFormat.IdentityV3)
             {
                 return UnsafeAdvancedEncryptionManager.VerifyHashedPassword(loginData.PasswordHash, password.FromSecureString());
             }
@@ -1519,7 +1519,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 return;
             }
 
-            if (this.DefaultUserEntityPasswordFormat == UserEntityPasswordFormat.Advanced)
+            if (this.DefaultUserEntityPasswordFormat == UserEntityPasswordFormat.IdentityV3)
             {
                 password = UnsafeAdvancedEncryptionManager.HashPassword(password);
             }
