@@ -10,6 +10,11 @@ namespace Daldevel.Utils
     {
         private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
+        /// <summary>
+        /// The date rounded down to a whole multiple of the interval, in the same kind.
+        /// </summary>
+        public static DateTime RoundDown(this DateTime date, TimeSpan interval) => new DateTime(date.Ticks - date.Ticks % interval.Ticks, date.Kind);
+
         public static DateTime GetStartOfDay(DateTime date) => date.Date;
 
         /// <summary>

@@ -202,6 +202,16 @@ namespace Daldevel.Utils
         /// Cuts the value to at most maxLength characters; with ellipsis the last three of them are
         /// "...".
         /// </summary>
+        /// <summary>
+        /// The text before the first separator (with the separator kept unless removeSeparator),
+        /// or the whole text when it holds no separator.
+        /// </summary>
+        public static string TrimAfter(this string value, string separator, bool removeSeparator)
+        {
+            int index = value == null ? -1 : value.IndexOf(separator, StringComparison.Ordinal);
+            return index < 0 ? value : value.Substring(0, removeSeparator ? index : index + separator.Length);
+        }
+
         public static string Trunc(string value, int maxLength, bool ellipsis)
         {
             if (string.IsNullOrEmpty(value) || value.Length <= maxLength)

@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// The text of the value's [Description] attribute, else the value's name.
         /// </summary>
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             FieldInfo field = value.GetType().GetField(value.ToString());
             DescriptionAttribute description = field == null ? null : field.GetCustomAttribute<DescriptionAttribute>();

@@ -253,7 +253,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Integrated security shows its mode description instead of a name. Otherwise the
                 // session user name wins over the stored User.
-                var login = IntegratedSecurity ? SqlServerLoginMode.IntegratedSecurity.GetDescription() : (!string.IsNullOrEmpty(ConnectionUserName) ? ConnectionUserName : User);
+                var login = IntegratedSecurity ? SqlServerLoginMode.IntegratedSecurity.GetEnumDescription() : (!string.IsNullOrEmpty(ConnectionUserName) ? ConnectionUserName : User);
                 return String.Format(MsgResources.MySQLConnectionDataSourceDescriptionFormat, base.Description, Database, login);
             }
         }

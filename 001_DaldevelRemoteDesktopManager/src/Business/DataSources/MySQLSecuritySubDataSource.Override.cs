@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override bool IsUserTemplateSupported => true;
         public override bool IsWindowsAuthenticationSupported => false;
 
-        public override string OfflinePasswordValidationWarning => string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.Custom.GetLocalizedEnum());
+        public override string OfflinePasswordValidationWarning => string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.Custom.GetEnumDescription());
 
         private MySQLConnectionDataSource MySQLServerConnection => this.Parent as MySQLConnectionDataSource;
 

@@ -7,6 +7,7 @@ using System.Threading;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources;
 /// <summary>
@@ -63,7 +64,7 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
         var cancellationTokenSource = new CancellationTokenSource();
         byte[]? bytes = null;
 
-        if (Ui.ProgressBox(Properties.MsgResources.DownloadingDocument, () =>
+        if (UIManager.ShowCancellableWaitProgress(Properties.MsgResources.DownloadingDocument, () =>
             {
                 try
                 {
@@ -78,7 +79,7 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
                         LogManager.LogSilentError(ex, true);
                     }
                 }
-            }, cancellationTokenSource.Cancel) != DialogResult.OK)
+            }, cancellationTokenSource.Cancel) != System.Windows.Forms.DialogResult.OK)
         {
             return null;
         }
@@ -94,7 +95,7 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
 
         // Stop runs in finally, so the progress box closes even when the download or
         // deserialization throws.
-        Ui.ProgressBoxStart(Properties.MsgResources.DownloadingDocument);
+        UIManager.ShowWaitProgress(Properties.MsgResources.DownloadingDocument);
         try
         {
             string data = DataSource!.Client.GetEmbeddedAttachment(connectionID, privateSubType, officeCacheSync);
@@ -102,7 +103,7 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
         }
         finally
         {
-            Ui.ProgressBoxStop();
+            UIManager.HideWaitProgress();
         }
     }
 
@@ -139,14 +140,14 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
 
         if (attachmentItem == null) return;
 
-        Ui.ProgressBoxStart(Properties.MsgResources.UploadingDocument);
+        UIManager.ShowWaitProgress(Properties.MsgResources.UploadingDocument);
         try
         {
             DataSource!.Client.SaveAttachment(attachmentItem);
         }
         finally
         {
-            Ui.ProgressBoxStop();
+            UIManager.HideWaitProgress();
         }
     }
 
@@ -170,12 +171,12 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
         // A null result means the server gave no answer, which is reported as an unknown error.
         if (result == null)
         {
-            Ui.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheDocumentAnUnknownErrorOccurred, null, null);
+            UIManager.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheDocumentAnUnknownErrorOccurred);
         }
-        else if (result.Result == SaveInfoEntity.LoadResult.Success)
+        else if (result.Result == SaveResult.Success)
         {
             var cancellationTokenSource = new CancellationTokenSource();
-            Ui.ProgressBox(Properties.MsgResources.UploadingDocument, () =>
+            UIManager.ShowCancellableWaitProgress(Properties.MsgResources.UploadingDocument, () =>
             {
                 try
                 {
@@ -190,15 +191,15 @@ public class RDMSAttachmentSubDataSource : AttachmentSubDataSource
                 }
             }, cancellationTokenSource.Cancel);
         }
-        else if (result.Result == SaveInfoEntity.LoadResult.MaxAttachmentStorageSizeReached)
+        else if (result.Result == SaveResult.MaximumReached)
         {
-            Ui.WarningMessage(Properties.MsgResources.UnableToSaveTheDocumentMaximumAttachmentSizeReached);
+            UIManager.ShowWarningMessage(Properties.MsgResources.UnableToSaveTheDocumentMaximumAttachmentSizeReached);
         }
         else
         {
             // Any other result is shown as an error code, with the result converted to a string
             // through its cast.
-            Ui.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheDocumentErrorCode + (string)result, null, null);
+            UIManager.ShowErrorMessage(Properties.MsgResources.UnableToSaveTheDocumentErrorCode + result.Result);
         }
     }
 

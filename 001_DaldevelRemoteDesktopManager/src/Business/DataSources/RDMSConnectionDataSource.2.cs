@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Older servers lack the separate settings-saving API, so the base path is used;
             // otherwise the template is deleted directly and settings are reloaded so the local
             // copy matches the server.
-            bool supportsSeparateSaving = ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs;
+            bool supportsSeparateSaving = ServerInfo.SupportsNewDataSourceSettingsAPI;
             if (!supportsSeparateSaving)
             {
                 base.DeletePasswordTemplate(template);

@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override DataSourceSettings GetEditDataSourceSettings()
         {
-            if (ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs)
+            if (ServerInfo.SupportsNewDataSourceSettingsAPI)
             {
                 return Client.GetEditDataSourceSettings();
             }
@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override IPermissionsProvider GetPermissionsProvider()
         {
-            if (ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs)
+            if (ServerInfo.SupportsNewDataSourceSettingsAPI)
             {
                 return new DataSourcePermissionsEntityProvider(Client.GetDataSourcePermissions());
             }

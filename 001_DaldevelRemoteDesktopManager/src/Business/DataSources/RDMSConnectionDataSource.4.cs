@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Older servers without the separate saving APIs fall back to the base behaviour;
             // newer ones use the template-specific calls below.
-            if (!ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs)
+            if (!ServerInfo.SupportsNewDataSourceSettingsAPI)
             {
                 return base.SavePasswordTemplate(passwordConfiguration, add);
             }
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override void SavePermissions(IPermissionsProvider permissionsProvider)
         {
-            if (!ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs)
+            if (!ServerInfo.SupportsNewDataSourceSettingsAPI)
             {
                 base.SavePermissions(permissionsProvider);
                 return;

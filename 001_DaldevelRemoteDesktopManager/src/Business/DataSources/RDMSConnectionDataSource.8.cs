@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				DataSourceInformationManager.AddRow(sb, UIResources.lblName, serverInfo.Name, null);
 				DataSourceInformationManager.AddRow(sb, UIResources.lblDescription, serverInfo.Description, null);
 				DataSourceInformationManager.AddRow(sb, UIResources.lblServerUrl, rdmsDataSource.Server, null);
-				DataSourceInformationManager.AddRow(sb, UIResources.gbDataSourceType, DataSourceManager.Current.DataSourceType.StringValue(), null);
+				DataSourceInformationManager.AddRow(sb, UIResources.gbDataSourceType, DataSourceManager.Current.DataSourceType.GetEnumDescription(), null);
 
 				// Invariant upper-casing keeps the ID text the same under every culture.
 				DataSourceInformationManager.AddRow(sb, UIResources.lblDataSourceID, rdmsDataSource.ID.ToString().ToUpperInvariant(), null);
@@ -189,27 +189,27 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				}
 
 				// This row also carries the formatted size of the offline file and its path.
-				DataSourceInformationManager.AddRow(sb, UIResources.lblOfflineMode, offlineMode.StringValue(), FormatManager.FormatFileSize(OfflineManager.OfflineFileSize(Parent)), offlineFilePath);
+				DataSourceInformationManager.AddRow(sb, UIResources.lblOfflineMode, offlineMode.GetEnumDescription(), FormatManager.FormatFileSize(OfflineManager.OfflineFileSize(Parent)), offlineFilePath);
 
 				// This prefix goes on both the label and the value of each following row, which
 				// sets them apart from the offline mode row above.
 				offline = "◊Ý ";
 
-				DataSourceInformationManager.AddRow(sb, offline + UIResources.lblGroupPolicySettings, offline + PolicyManager.Policy.OfflineMode.StringValue(), null);
+				DataSourceInformationManager.AddRow(sb, offline + UIResources.lblGroupPolicySettings, offline + PolicyManager.Policy.OfflineMode.GetEnumDescription(), null);
 
-				DataSourceInformationManager.AddRow(sb, offline + UIResources.lblDataSourceSettings, offline + Parent.Engine.DataSourceSettings.OfflineMode.StringValue(), null);
+				DataSourceInformationManager.AddRow(sb, offline + UIResources.lblDataSourceSettings, offline + Parent.Engine.DataSourceSettings.OfflineMode.GetEnumDescription(), null);
 
-				DataSourceInformationManager.AddRow(sb, offline + UIResources.lblUserSettings, offline + SecurityManager.CustomSecurity.OfflineMode.StringValue(), null);
+				DataSourceInformationManager.AddRow(sb, offline + UIResources.lblUserSettings, offline + SecurityManager.CustomSecurity.OfflineMode.GetEnumDescription(), null);
 
 				// Enable or Disable shows the session caching type; any other mode is shown by its
 				// own name instead.
 				if (Parent.OfflineMode == OfflineMode.Enable || Parent.OfflineMode == OfflineMode.Disable)
 				{
-					DataSourceInformationManager.AddRow(sb, offline + UIResources.lblDataSourceConfig, offline + Parent.SessionCachingType.StringValue(), null);
+					DataSourceInformationManager.AddRow(sb, offline + UIResources.lblDataSourceConfig, offline + Parent.SessionCachingType.GetEnumDescription(), null);
 				}
 				else
 				{
-					DataSourceInformationManager.AddRow(sb, offline + UIResources.lblDataSourceConfig, offline +  Parent.OfflineMode.StringValue(), null);
+					DataSourceInformationManager.AddRow(sb, offline + UIResources.lblDataSourceConfig, offline +  Parent.OfflineMode.GetEnumDescription(), null);
 				}
 
 				// Offline is reported as allowed when there is no current repository or it permits

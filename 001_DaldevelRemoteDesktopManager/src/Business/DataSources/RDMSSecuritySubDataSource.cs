@@ -169,14 +169,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool DeleteGroupInfo(Guid groupInfoId)
         {
-            // Blocks on the client call's result; only SaveUserResult.Success counts as deleted,
+            // Blocks on the client call's result; only SaveResult.Success counts as deleted,
             // and any other result gives false.
-            return DataSource.Client.DeleteGroupInfo(groupInfoId).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteGroupInfo(groupInfoId).Result == SaveResult.Success;
         }
 
         public override bool DeleteGroupInfoHistory(int historyID)
         {
-            return DataSource.Client.DeleteGroupInfoHistory(historyID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteGroupInfoHistory(historyID).Result == SaveResult.Success;
         }
 
         /// <summary>
@@ -189,22 +189,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool DeleteRepository(Guid repositoryId, Guid? newRepositoryID)
         {
-            return DataSource.Client.DeleteRepository(repositoryId, newRepositoryID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteRepository(repositoryId, newRepositoryID).Result == SaveResult.Success;
         }
 
         public override bool DeleteRole(RoleEntity role)
         {
-            return DataSource.Client.DeleteRoleInfo(role.UserAccount.ID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteRoleInfo(role.UserAccount.ID).Result == SaveResult.Success;
         }
 
         public override bool DeleteUser(UserEntity user)
         {
-            return DataSource.Client.DeleteUserInfo(user.UserSecurity.ID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteUserInfo(user.UserSecurity.ID).Result == SaveResult.Success;
         }
 
         public override bool DeleteUserInfoHistory(int historyID)
         {
-            return DataSource.Client.DeleteUserInfoHistory(historyID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteUserInfoHistory(historyID).Result == SaveResult.Success;
         }
 
         public override bool ForcePublicIPValidation()
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override UserInfoTemplate[] GetUserTemplates()
         {
-            if (DataSource.ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs)
+            if (DataSource.ServerInfo.SupportsNewDataSourceSettingsAPI)
                 return DataSource.Client.GetUserTemplates();
             else
                 return base.GetUserTemplates();
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // in every case and Modified could no longer be told apart from Success.
             bool exists = GroupInfoManager.GroupInfoExists(groupInfo);
 
-            if (DataSource.Client.SaveGroupInfo(groupInfo.Name, groupInfo).Result == SaveUserResult.Success)
+            if (DataSource.Client.SaveGroupInfo(groupInfo.Name, groupInfo).Result == SaveResult.Success)
             {
                 if (exists)
                     return SaveDataRowResult.Modified;
@@ -518,7 +518,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             switch (DataSource.Client.SaveRepository(repository).Result)
             {
-                case SaveUserResult.Success:
+                case SaveResult.Success:
                     if (!exists)
                         return SaveDataRowResult.Success;
                     else
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // on what is saved.
             var result = DataSource.Client.SaveRole(role, SaveRoleElement.Role);
 
-            if (result.Result != SaveUserResult.Success)
+            if (result.Result != SaveResult.Success)
                 return SaveDataRowResult.Error;
             else
                 exists = result.Exists ?? exists;
@@ -564,7 +564,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var result = editMode ? DataSource.Client.SaveUser(user, saveElement) : DataSource.Client.AddUser(user, password);
 
-            if (result.Result == SaveUserResult.Success)
+            if (result.Result == SaveResult.Success)
             {
                 return editMode ? SaveDataRowResult.Modified : SaveDataRowResult.Success;
             }
@@ -572,7 +572,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // A duplicate login email shows its own message yet returns Modified, not Error,
                 // so callers go on as if the save had worked.
-                if (result.Result == SaveUserResult.DuplicateLoginEmail)
+                if (result.Result == SaveResult.DuplicateLoginEmail)
                 {
                     AlertManager.ShowErrorMessage(MsgResources.UnableToSaveUserDuplicateLoginEmail);
                     return SaveDataRowResult.Modified;
@@ -620,7 +620,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override SaveDataRowResult UnlockUsers(string[] users)
         {
-            if (DataSource.Client.UnlockUsers(users).Result == SaveUserResult.Success)
+            if (DataSource.Client.UnlockUsers(users).Result == SaveResult.Success)
                 return SaveDataRowResult.Modified;
             else
                 return SaveDataRowResult.Error;
@@ -669,7 +669,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Any exception, including a network failure, is reported as false, the same as a
                 // rejected rename.
-                return DataSource.Client.UpdateUserName(user).Result == SaveUserResult.Success;
+                return DataSource.Client.UpdateUserName(user).Result == SaveResult.Success;
             }
             catch
             {

@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }            
             // Only a server result of exactly 1 counts as a successful check-in; any other value
             // returns false.
-            return DataSource.Client.CheckIn(connectionID).Result == 1;
+            return DataSource.Client.CheckIn(connectionID).Result == SaveResult.Success;
         }
 
         public override bool CheckOut(Connection connection, string comment, DateTime? expirationDate)

@@ -60,9 +60,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             BaseResultEntity result = DataSource.Client.SaveTodo(todo);
             // Any result other than 1 is shown to the user as an error; nothing is returned or
             // thrown to the caller.
-            if (result.Result != 1)
+            if (result.Result != SaveResult.Success)
             {
-                MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveToDo, (string)result, null);
+                MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToSaveToDo, result.Result.ToString(), null);
             }
         }
 

@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var result = (this.Update(() => WebClient.DeleteConnection(connection.ID.ToString())));
             // Returns false both when the call yields no result and when the status is anything
             // but Success.
-            return result?.Result == BaseResultStatus.Success;
+            return result?.Result == SaveResult.Success;
         }
 
 
@@ -32,14 +32,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using var _ = DebugStopwatchManager.Create("Webapi DeleteConnectionHandbookHistory");
             var result = (this.Update(() => WebClient.DeleteConnectionHandbookHistory(historyID)));
-            return result?.Result == BaseResultStatus.Success;
+            return result?.Result == SaveResult.Success;
         }
 
         public bool DeleteConnectionHandbookPage(Guid pageID)
         {
             using var _ = DebugStopwatchManager.Create("Webapi DeleteConnectionHandbookPage");
             var result = (this.Update(() => WebClient.DeleteConnectionHandbookPage(pageID)));
-            return result?.Result == BaseResultStatus.Success;
+            return result?.Result == SaveResult.Success;
         }
 
         public bool DeleteDataSourceSettingHistory(int historyId)
@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using var _ = DebugStopwatchManager.Create("Webapi DeleteDataSourceSettingHistory");
             var result = (this.Update(() => WebClient.DeleteDataSourceSettingHistory(historyId)));
             
-            return result?.Result == BaseResultStatus.Success;
+            return result?.Result == SaveResult.Success;
         }
 
 
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // A failed call, a null result or missing data all come back as (null, string.Empty),
             // so callers should check the bytes for null rather than the extension.
-            if (result?.Result != BaseResultStatus.Success || result.Data == null) return (null, string.Empty);
+            if (result?.Result != SaveResult.Success || result.Data == null) return (null, string.Empty);
 
             return (result.Data.FileBytes, result.Data.Extension);
         }

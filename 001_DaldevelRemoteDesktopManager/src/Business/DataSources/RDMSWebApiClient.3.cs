@@ -15,9 +15,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using (var stopWatch = DebugStopwatchManager.Create(nameof(RDMSWebApiClient)))
             {
                 var info = this.Update(() => WebClient.EntriesDeleteHistory(connectionID, historyID, date));
-                // Only a returned SaveInfoEntity whose Result equals SaveLoadResult.Success counts
+                // Only a returned SaveInfoEntity whose Result equals SaveResult.Success counts
                 // as deleted; a null response after retries reads as failure.
-                return info != null && info.Result == (int)SaveLoadResult.Success;
+                return info != null && info.Result == (int)SaveResult.Success;
             }
         }
 		
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return null;
                 }
 
-                if (result.Result != (int)SaveLoadResult.Success)
+                if (result.Result != (int)SaveResult.Success)
                 {
                     return null;
                 }

@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         LogManager.LogDebug("RDMSWebApiClient.GetData: Not Modified, No Cache available", DebugLevel.Debug);
                     }
-                    else if (resultEntity.Result != BaseResultEntity.ResultState.Success)
+                    else if (resultEntity.Result != SaveResult.Success)
                     {
                         LogManager.LogDebug($"RDMSWebApiClient.GetData: {resultEntity.Result}, {resultEntity.ErrorMessage ?? String.Empty}", DebugLevel.Debug);
                     }

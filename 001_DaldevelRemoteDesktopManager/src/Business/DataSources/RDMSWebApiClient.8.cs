@@ -95,9 +95,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using var debugInfo = DebugStopwatchManager.Create(nameof(RDMSWebApiClient));
             var result = Update(() => WebClient.GetTwoFactorEmailInterval());
-            // The server value is used only when the result code is ItemFound. A null result or
+            // The server value is used only when the result code is Success. A null result or
             // any other code falls back to 60.
-            return result?.Result == BrarovanServerConstants.ItemFound ? result.Data : 60;
+            return result?.Result == SaveResult.Success ? result.Data : 60;
         }
 
         public TwoFactorInfo GetTwoFactorInfo(string userSecurityEntityID)

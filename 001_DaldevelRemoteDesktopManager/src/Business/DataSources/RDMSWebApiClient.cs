@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				ProfilerLevel.DataSource);
 
 			// we should only checkin as primary user, if we are not logged in as primary user (ex: if we are impersonating, but credentials where checked out as primary user) we should not checkin
-			return !SecurityManager.UserInfoID.HasValue || WebClient.PamCheckin((Guid)SecurityManager.UserInfoID, pamCredentialID) == 1;
+			return !SecurityManager.UserInfoID.HasValue || WebClient.PamCheckin((Guid)SecurityManager.UserInfoID, pamCredentialID) == SaveResult.Success;
 		}
 
 		public BaseResultEntity CheckOut(Guid connectionID, string comment, DateTime? expirationDate)

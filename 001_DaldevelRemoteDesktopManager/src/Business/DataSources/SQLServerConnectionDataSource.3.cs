@@ -10,6 +10,7 @@ using System.Data;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
 using System.Diagnostics.CodeAnalysis;
+using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Managers.SecurityManagers;
 using System.Security.Cryptography;
@@ -92,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     case SqlServerLoginMode.Default:
                         this.EnsureConnectionCredentials();
                         // The SecureString is converted to plain text only for this build.
-                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, Daldevel.Daldevel.Utils.StringUtils.FromSecureString(this.ConnectionPassword));
+                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, StringUtils.FromSecureString(this.ConnectionPassword));
                     case SqlServerLoginMode.Database:
                         // User name variables are expanded here. The password is passed as stored.
                         return this.BuildConnectionString(VariableManager.ExpandVariables(this.DBLoginUserName), string.Empty, this.DBLoginPassword);
@@ -118,8 +119,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Integrated and Azure global modes show the mode's description. Otherwise the
                 // connection user is shown, or the expanded User when that is empty.
-                var userName = this.LoginMode == SqlServerLoginMode.IntegratedSecurity ? Enums.GetDescription(SqlServerLoginMode.IntegratedSecurity) :
-                                this.LoginMode == SqlServerLoginMode.AzureGlobal ? Enums.GetDescription(SqlServerLoginMode.AzureGlobal) : string.IsNullOrEmpty(this.ConnectionUserName) ? VariableManager.ExpandVariables(User) : this.ConnectionUserName;
+                var userName = this.LoginMode == SqlServerLoginMode.IntegratedSecurity ? SqlServerLoginMode.IntegratedSecurity.GetEnumDescription() :
+                                this.LoginMode == SqlServerLoginMode.AzureGlobal ? SqlServerLoginMode.AzureGlobal.GetEnumDescription() : string.IsNullOrEmpty(this.ConnectionUserName) ? VariableManager.ExpandVariables(User) : this.ConnectionUserName;
                 return string.Format(MsgResources.SQLServerConnectionDataSourceDescriptionFormat, base.Description, this.ResolvedDatabase, userName);
             }
         }

@@ -466,11 +466,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (this.IsSqlAzure)
                 {
-                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningDouble, SqlServerLoginMode.AzureActiveDirectoryIntegrated.DescriptionAttr(), SqlServerLoginMode.AzureActiveDirectoryPassword.DescriptionAttr());
+                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningDouble, SqlServerLoginMode.AzureActiveDirectoryIntegrated.GetEnumDescription(), SqlServerLoginMode.AzureActiveDirectoryPassword.GetEnumDescription());
                 }
                 else
                 {
-                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.IntegratedSecurity.DescriptionAttr());
+                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.IntegratedSecurity.GetEnumDescription());
                 }
             }
         }

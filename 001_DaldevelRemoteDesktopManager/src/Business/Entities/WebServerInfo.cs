@@ -263,5 +263,27 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public String Version { get; set; }
 
         public Boolean WindowsAuthenticationEnabled { get; set; }
+
+        public Boolean DaldevelGatewayEnabled { get; set; }
+
+        public Boolean IsLimitedMode { get; set; }
+
+        public Boolean SupportsChildGroupRename { get; set; }
+
+        public Boolean SupportsRecordingServer { get; set; }
+
+        public Boolean SupportsRemoteTRPRecording { get; set; }
+
+        public Boolean SupportsRoleAssignment { get; set; }
+
+        public Boolean SupportsSearchHandbookPagesAPI { get; set; }
+
+        public Boolean SupportsSecurityGroupAssignment { get; set; }
+
+        public Boolean SupportsServerAdminActionsLogging { get; set; }
+
+        public Boolean SupportsServerDiagnostics { get; set; }
+
+        public Boolean SupportsUserListItem { get; set; }
     }
 }
