@@ -146,6 +146,18 @@ namespace Daldevel.RemoteDesktopManager.Business
         public TlsOption TlsOption { get; set; }
 
         /// <summary>
+        /// The SQL Server user lives in the database only (a contained database user) and has no
+        /// server login.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool ContainedDatabaseUser { get; set; }
+
+        /// <summary>
+        /// The Azure AD domain the user's name is federated with (name@domain); empty when none.
+        /// </summary>
+        public string AzureADFederation { get; set; }
+
+        /// <summary>
         /// A deep copy made by an XML round trip. Members marked XmlIgnore, such as Invalidated,
         /// are not copied.
         /// </summary>

@@ -30,6 +30,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return reader.IsDBNull(index) ? 0 : Convert.ToInt32(reader.GetValue(index));
         }
 
+        public static int ReadInt(this IDataReader reader, int index, int defaultValue)
+        {
+            return reader.IsDBNull(index) ? defaultValue : Convert.ToInt32(reader.GetValue(index));
+        }
+
         public static T ReadEnum<T>(this IDataReader reader, int index) where T : struct, Enum
         {
             return reader.IsDBNull(index) ? default : (T)Enum.ToObject(typeof(T), Convert.ToInt64(reader.GetValue(index)));

@@ -400,7 +400,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             get
             {
-                return PrivateVaultConnectionType.SharedPasswordEncrypted;
+                return PrivateVaultConnectionType.Default;
             }
         }
 

@@ -500,7 +500,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 command = string.Format("", MySQLHelper.ProtectBacktick(userName), MySQLHelper.ProtectSingleQuote(password));
             }
 
-            this.ExecuteNonQueryOptList(command, null, dbTransaction, failedCommands, Array.Empty<int>());
+            this.SafeExecuteNonQuery(command, null, dbTransaction, failedCommands, Array.Empty<int>());
         }
 
         /// <summary>
@@ -633,7 +633,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         private void ExecuteNonQuery(IDbTransaction dbTransaction, string command, List<FailedCommand> failedCommands = null)
         {
-            this.ExecuteNonQueryOptList(command, null, dbTransaction, failedCommands, Array.Empty<int>());
+            this.SafeExecuteNonQuery(command, null, dbTransaction, failedCommands, Array.Empty<int>());
         }
 
         /// <summary>

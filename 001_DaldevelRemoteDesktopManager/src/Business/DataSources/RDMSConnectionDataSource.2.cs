@@ -100,9 +100,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The first flag only covers Advanced mode; the mode and engine details below are
             // appended when either Advanced or Forced mode is allowed, so with Forced alone the
             // line starts with "False" followed by those details.
-            bool allowOffline = OfflineManager.AllowOffline(OfflineMode.Advanced);
+            bool allowOffline = OfflineManager.AllowOffline(OfflineMode.ReadWrite);
             string offlineState = allowOffline.ToString();
-            if (OfflineManager.AllowOffline(OfflineMode.Advanced) || OfflineManager.AllowOffline(OfflineMode.Forced))
+            if (OfflineManager.AllowOffline(OfflineMode.ReadWrite) || OfflineManager.AllowOffline(OfflineMode.Forced))
             {
                 offlineState = string.Concat(
                     offlineState,

@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
         }
 
-        public override DataSourceType DataSourceType => DataSourceType.RDMSecure;
+        public override DataSourceType DataSourceType => DataSourceType.RDMS;
 
         public override DataSourceUsage DataSourceUsage => DataSourceUsage.Advanced;
 
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public PopupLicenseExpirationType PopupLicenseExpiration { get; set; }
 
-        public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue => PrivateVaultConnectionType.DataSourcePersonal;
+        public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue => PrivateVaultConnectionType.Default;
 
         public RDMSAttachmentSubDataSource RDMSAttachment => (RDMSAttachmentSubDataSource)Attachment;
 

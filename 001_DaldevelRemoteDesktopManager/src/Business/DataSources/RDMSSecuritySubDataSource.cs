@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // and an error message is shown.
             if (RepositoryManager.RepositoryNameExists(repository.Name, repository.ID.ToString(), SecurityManager.DefaultManager))
             {
-                AlertManager.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
+                UIManager.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
                 return SaveDataRowResult.Error;
             }
 
@@ -574,12 +574,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // so callers go on as if the save had worked.
                 if (result.Result == SaveResult.DuplicateLoginEmail)
                 {
-                    AlertManager.ShowErrorMessage(MsgResources.UnableToSaveUserDuplicateLoginEmail);
+                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveUserDuplicateLoginEmail);
                     return SaveDataRowResult.Modified;
                 }
                 else
                 {
-                    AlertManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser, result);
+                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser, result);
                 }
 
                 return SaveDataRowResult.Error;

@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // logged.
                         if (job.FailureNotification)
                         {
-                            AlertManager.ShowErrorMessage(MsgResources.TheWebBackupPathIsInvalid);
+                            UIManager.ShowErrorMessage(MsgResources.TheWebBackupPathIsInvalid);
                         }
                         return;
                     }
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     LogBackup(guid, false, string.Format("Job Info: {0} - {1}", job.Path, fileName), MsgResources.BackupFileNotCreated, stopwatch.Elapsed);
                     if (job.FailureNotification)
                     {
-                        AlertManager.ShowErrorMessage(MsgResources.UnableToCreateBRAROVANBackupZipFiles);
+                        UIManager.ShowErrorMessage(MsgResources.UnableToCreateBRAROVANBackupZipFiles);
                     }
                     return;
                 }
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 if (job.FailureNotification)
                 {
-                    AlertManager.ShowErrorMessage(e.Message);
+                    UIManager.ShowErrorMessage(e.Message);
                 }
             }
             finally

@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public string Domain { get; set; }
 
         [DefaultValue(false)]
-        public bool SqlAzure { get => SqlServerDataSourceType == SqlServerDataSourceType.SqlAzure; set => SqlServerDataSourceType = value ? SqlServerDataSourceType.SqlAzure : SqlServerDataSourceType; }
+        public bool SqlAzure { get => SqlServerDataSourceType == SqlServerDataSourceType.Azure; set => SqlServerDataSourceType = value ? SqlServerDataSourceType.Azure : SqlServerDataSourceType; }
 
         public string SchemaInfo { get; set; }
 
@@ -147,11 +147,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override DataSourceCategory DataSourceCategory => DataSourceCategory.DataSourceConnection;
 
-        public override DataSourceType DataSourceType => DataSourceType.DataSource;
+        public override DataSourceType DataSourceType => DataSourceType.SQLServer;
 
         public override string DefaultPrivateVaultSecurityProvider => SharedPasswordSecurityProvider.ProviderName;
 
-        public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue => PrivateVaultConnectionType.SQLServer;
+        public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue => PrivateVaultConnectionType.Default;
 
         [XmlIgnore]
         public bool IsRDMSMode { get; set; }

@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				{
 					OpenConnection(connection);
 
-					var task = ExecuteNonQueryAsync(indexes[index], connection);
+					var task = ExecuteNonQueryAsync(indexes[index], connection, null);
 
 					// Pumps application events while the rebuild runs so the caller's UI keeps
 					// responding instead of blocking on the task.
@@ -168,9 +168,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 			// After the base migration, the SynchronizeUpDelete offline mode is changed to
 			// SynchronizeUp.
-			if (OfflineMode == OfflineMode.SynchronizeUpDelete)
+			if (OfflineMode == OfflineMode.ReadWrite)
 			{
-				OfflineMode = OfflineMode.SynchronizeUp;
+				OfflineMode = OfflineMode.ReadWrite;
 			}
 		}
 
@@ -336,7 +336,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			using (var dbConnection = CreateDbConnection())
 			{
 				OpenConnection(dbConnection);
-				using (var reader = ExecuteReader(queryIndex, dbConnection))
+				using (var reader = ExecuteReader(queryIndex, dbConnection, null))
 				{
 					try
 					{
@@ -388,7 +388,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			catch (Exception e)
 			{
-				Core.ShowErrorMessage(e.Message, null, null);
+				UIManager.ShowErrorMessage(e.Message);
 			}
 		}
 

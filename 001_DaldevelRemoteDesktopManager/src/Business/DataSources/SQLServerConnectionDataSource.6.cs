@@ -264,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// as false. Callers see it as an exception, never as a "do not retry" result.
 			if (exception.IsConnectionCancelledException(new string[] { "Cancel", "database", "close" }))
 			{
-				throw new UserCancelConnectionException(exception);
+				throw new UserCancelConnectionException(exception.Message, exception);
 			}
 			return false;
 		}

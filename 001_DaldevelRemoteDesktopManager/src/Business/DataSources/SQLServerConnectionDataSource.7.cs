@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			if (SqlClientUtils.ExecuteScalar<int>(
 				"SELECT COUNT(1) FROM [DWSECRETSERVER].[DWKEY] WHERE (KEYDATA IS NULL) OR (KTYPE IS NULL) OR (KIV IS NULL)",
-				null, this.ConnectionString) == 1)
+				this.ConnectionString) == 1)
 			{
 				// The callback ignores the row and only adds parameters, leaving the statement
 				// text empty; batch size 1 makes each accepted row its own batch.
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			if (SqlClientUtils.ExecuteScalar<int>(
 				"SELECT COUNT(1) FROM [DWSECRETSERVER].[CPOPTIONS] WHERE (CPOKEYDATA IS NULL) OR (CPOKTYPE IS NULL) OR (CPOKIV IS NULL)",
-				null, this.ConnectionString) == 1)
+				this.ConnectionString) == 1)
 			{
 				ExecuteInBatches(
                     "UPDATE [DWSECRETSERVER].[CPOPTIONS] SET CPOKEYDATA=@CPOKEYDATA, CPOKTYPE=@CPOKTYPE, CPOKIV=@CPOKIV",
@@ -242,7 +242,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return;
 			}
-			if (this.SqlServerDataSourceType != SqlServerDataSourceType.SQLAzure)
+			if (this.SqlServerDataSourceType != SqlServerDataSourceType.Azure)
 			{
 				validatedSQLAzureAuthentication = true;
 				return;
@@ -382,7 +382,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // When the schema is behind, the result depends on the user answering Yes in the
                 // upgrade dialog.
-                databaseUpToDate = (ShowUpgradeNotAvailable(parentWindow, versions, showUpgrade, false) == DialogResult.Yes);
+                databaseUpToDate = (ShowUpgradeNotAvailable(parentWindow, versions, showUpgrade, false) == System.Windows.Forms.DialogResult.Yes);
             }
 
             return databaseUpToDate;

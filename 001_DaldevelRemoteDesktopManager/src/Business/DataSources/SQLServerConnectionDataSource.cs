@@ -380,7 +380,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
                         this.SaveBackupEnded(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.InvalidBackupPath, sw.Elapsed);
 
                         if (job.FailureNotification)
-                            Prompt.ShowErrorMessage(MsgResources.TheDatabaseBackupPathIsInvalid);
+                            UIManager.ShowErrorMessage(MsgResources.TheDatabaseBackupPathIsInvalid);
 
                         return false;
                     }
@@ -413,7 +413,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
                         sw.Stop();
                         this.SaveBackupEnded(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.BackupFileNotCreated, sw.Elapsed);
                         if (job.FailureNotification)
-                            Prompt.ShowErrorMessage(MsgResources.UnableToCreateDatabaseBackupFile);
+                            UIManager.ShowErrorMessage(MsgResources.UnableToCreateDatabaseBackupFile);
                         return false;
                     }
 
@@ -430,7 +430,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
                     // The alert only shows if the job has failure notification turned on. The
                     // audit entry is written either way.
                     if (job.FailureNotification)
-                        Prompt.ShowErrorMessage(ex.Message);
+                        UIManager.ShowErrorMessage(ex.Message);
                     return false;
                 }
                 finally

@@ -300,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count([name]) FROM sys.database_role_members r JOIN sys.database_principals u ON u.principal_id = r.member_principal_id WHERE r.role_principal_id=IS_ROLEMEMBER('db_owner') AND u.[name] = USER", dbConnection);
+                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count([name]) FROM sys.database_role_members r JOIN sys.database_principals u ON u.principal_id = r.member_principal_id WHERE r.role_principal_id=IS_ROLEMEMBER('db_owner') AND u.[name] = USER", dbConnection, null);
 
                             this.isDatabaseAdministrator = roleCount > 0;
                         }
@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection);
+                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection, null);
 
                             this.isDatabaseAdministrator = rCount == 0;
                         }
@@ -402,7 +402,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count(role_principal_id)  FROM sys.server_role_members where role_principal_id=IS_SRVROLEMEMBER('sysadmin') and member_principal_id=USER_ID()", dbConnection);
+                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count(role_principal_id)  FROM sys.server_role_members where role_principal_id=IS_SRVROLEMEMBER('sysadmin') and member_principal_id=USER_ID()", dbConnection, null);
 
                             this.isSystemAdministrator = roleCount > 0;
                         }
@@ -418,7 +418,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection);
+                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection, null);
 
                             this.isSystemAdministrator = rCount == 0;
                         }
@@ -1449,7 +1449,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
         {
             string sql = string.Format("DROP {0} [{1}]", isLogin ? "LOGIN" : "USER", EscapeName(name));
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void ApplySqlPermissions(IDbConnection dbConnection, SqlPermissionMode sqlPermissionMode, IEnumerable<SqlPermission> sqlPermissions, string databaseName, string[] destinationUserName, string objectName, List<FailedCommand> failedCommand)
@@ -1458,7 +1458,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
             string sql = string.Format("{0} {1} ON [{3}].[{2}{5}] TO {4}", sqlPermissionMode.ToString().ToUpper(), sqlPermissions.Select(x => x.ToString().ToUpper()).Aggregate((x, y) => x + ", " + y), this.SQLServerDataSource.SQLTablePrefix, databaseName, containsAll, EscapeName(objectName));
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void SaveLogin(string name, string password, bool exists, IDbConnection dbConnection, IDbTransaction dbTransaction, List<FailedCommand> failedCommand)
@@ -1479,7 +1479,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 return;
             }
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
 
         private void SavePrincipal(bool isLogin, string name, string password, bool exists, IDbConnection dbConnection, IDbTransaction dbTransaction, List<FailedCommand> failedCommand)
@@ -1495,7 +1495,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 sql = string.Format("CREATE {0} [{1}] WITH PASSWORD = '{2}'", sql, EscapeName(name), password != null ? password.Replace("'", "''") : null);
             }
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand, this.SQLERRORDBIDs);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand, this.SQLERRORDBIDs);
         }
 
         private void DropUser(string userName, IDbConnection dbConnection)
@@ -1705,28 +1705,28 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         {
             string sql = string.Format("{0} SELECT ON [{1}] TO [NullRole]{2}", check ? "GRANT" : "REVOKE", EscapeName(viewName), check ? " WITH GRANT OPTION" : " CASCADE");
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void ApplyDboViewPermission(string viewName, bool check, IDbConnection dbConnection, List<FailedCommand> failedCommand, IDbTransaction dbTransaction = null)
         {
             string sql = string.Format("{0} SELECT ON [dbo].[{1}] TO [NullRole]{2}", check ? "GRANT" : "REVOKE", EscapeName(viewName), check ? " WITH GRANT OPTION" : " CASCADE");
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
 
         private void ApplyProcedurePermission(string storedProcedureName, bool check, IDbConnection dbConnection, List<FailedCommand> failedCommand)
         {
             string sql = string.Format("{0} EXECUTE ON [{1}] TO [NullRole]{2}", check ? "GRANT" : "REVOKE", EscapeName(storedProcedureName), check ? " WITH GRANT OPTION" : " CASCADE");
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void ApplyUpdatePermission(IDbTransaction dbTransaction, string passwordListUserName, List<FailedCommand> failedCommand, bool revoke)
         {
             string sql = (revoke ? "REVOKE" : "GRANT") + " UPDATE ON SCHEMA::[dbo] TO [" + EscapeName(passwordListUserName) + "]";
 
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private void DropUserPrincipal(UserEntity user, IDbTransaction dbTransaction, List<FailedCommand> failedCommand, bool dropLogin = false)
@@ -1779,7 +1779,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         private void ApplyExecutePermission(IDbTransaction dbTransaction, string sqlDbName, List<FailedCommand> failedCommand, bool revoke)
         {
             string sql = (revoke ? "REVOKE" : "GRANT") + " EXECUTE ON SCHEMA::[dbo] TO [" + EscapeName(sqlDbName) + "]";
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private void ApplySchemaPermissions(UserEntity user, IDbTransaction dbTransaction, string sqlDbName, List<FailedCommand> failedCommand, bool revoke, bool asLogin)
@@ -1794,7 +1794,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                 sql = @"{1} ALTER ON SCHEMA::[dbo] TO [{0}]; {2} SELECT, INSERT, UPDATE, DELETE ON SCHEMA::[dbo] TO [{0}]";
             }
             sql = string.Format(sql, EscapeName(sqlDbName), revoke ? "REVOKE" : "DENY", revoke ? "REVOKE" : "GRANT");
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private void ApplyControlPermission(UserEntity user, IDbConnection dbConnection, List<FailedCommand> failedCommand, bool revokeOnly = false, bool withGrantOption = false)
@@ -1805,7 +1805,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 string sql = string.Format("{0} CONTROL {3} TO [{1}]{2}", "REVOKE", EscapeName(userName), " CASCADE", IsSqlAzure ? "ON SCHEMA::[dbo]" : "SERVER");
 
-                this.a(sql, dbConnection, null, failedCommand);
+                this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
             }
 
             if (revokeOnly)
@@ -1815,7 +1815,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
 
             string sql2 = string.Format("{0} CONTROL {3} TO [{1}]{2}", "GRANT", EscapeName(userName), (withGrantOption || user.UserSecurity.IsAdministrator) ? " WITH GRANT OPTION" : string.Empty, IsSqlAzure ? "ON SCHEMA::[dbo]" : "SERVER");
 
-            this.a(sql2, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql2, dbConnection, null, failedCommand);
         }
 
         private void KillUserSessions(string userName, bool containedDatabaseUser, IDbConnection dbConnection)
@@ -1870,7 +1870,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         {
             string sql = string.Format("IF EXISTS (SELECT name FROM sys.server_principals WHERE name = N'{0}') DROP LOGIN [{0}]", EscapeName(userName));
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
 
         private bool HasServerPermissions(bool isContainedDatabaseUser, string userName, IDbTransaction dbTransaction)
@@ -2003,7 +2003,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         {
             string sql = string.Format("DROP USER [{0}]", EscapeName(userName));
 
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private SaveDataRowResult SaveUserCore(UserEntity user, bool editMode, string password, IDbTransaction dbTransaction, Guid[] userGroupInfos, List<FailedCommand> failedCommand)
