@@ -1221,7 +1221,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// Read Only user.
 		/// </summary>
 		ReadOnly,
-		Role
+		Role,
+		WebUser
 	}
 
 	/// <summary>
