@@ -187,12 +187,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public DateTime ModifiedDate { get; set; }
 
-        public string ModifiedUsername { get; set; }
-
-        public string ModifiedLoggedUsername { get; set; }
-
-        public byte[] AttachmentData { get; set; }
-
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConnectionIDSpecified
         {

@@ -999,12 +999,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return IsCheckedOutByOtherUser((ConnectionStateInformation)ConnectionManager.DataSource.State.GetCheckOut(connection.ID.ToString(), true));
         }
 
-        // A check-out record held by a user other than the current one.
-        static bool IsCheckedOutByOtherUser(ConnectionStateInformation info)
-        {
-            return info != null && info.UserID != SecurityManager.UserInfoID;
-        }
-
         /// <summary>
         /// True for a CheckedOut record owned by another user than SecurityManager.UserInfoID; a
         /// null record gives false.

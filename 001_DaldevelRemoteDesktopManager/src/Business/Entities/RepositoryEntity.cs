@@ -137,8 +137,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [DefaultValue("")]
         public string ImageName { get; set; }
 
-        public bool IsAllowedOffline { get; set; } = true;
-
         public RepositorySettings RepositorySettings { get; set; }
 
         public DateTime ModifiedDate { get; set; }
