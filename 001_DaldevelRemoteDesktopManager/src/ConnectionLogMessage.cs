@@ -101,6 +101,12 @@ namespace Daldevel.RemoteDesktopManager
 		Shortcut,
 		ShortcutDeleted,
 		RecordingInterrupted,
+		DB_ADM_CONNECTED,
+		DB_ADM_DISCONNECTED,
+		DB_ADM_LOGIN_ONLY,
+		DB_ADM_LOGOUT,
+		RDCProcessInvoked,
+		RemoteRecordingInterrupted,
 		// Names the callers use for the members above.
 		ConnectionAdded = AddConnection,
 		ConnectionEdited = EditConnection,
@@ -115,6 +121,11 @@ namespace Daldevel.RemoteDesktopManager
 		CredentialsSent = CredentialsSentToPlugin,
 		VPNOpened = OpenVPN,
 		VPNClosed = CloseVPN,
-		MacroScriptToolExecution = MacroScriptTool
+		MacroScriptToolExecution = MacroScriptTool,
+		Opened = OpenConnection,
+		RDMConnectionOpened = OpenConnection,
+		RDMOpenVPNConnection = OpenVPN,
+		RDMClosedVPNConnection = CloseVPN,
+		RDMMacroScriptUsed = MacroScriptTool
 	}
 }

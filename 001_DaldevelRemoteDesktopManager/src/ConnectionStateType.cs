@@ -7,6 +7,11 @@ namespace Daldevel.RemoteDesktopManager
 	{
 		CheckOut,
 		LockEdit,
-		Running
+		Running,
+		Closed,
+		// Names the callers use for the members above.
+		CheckedOut = CheckOut,
+		Checkout = CheckOut,
+		Open = Running
 	}
 }

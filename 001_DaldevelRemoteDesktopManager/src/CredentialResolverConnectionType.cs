@@ -69,12 +69,17 @@ namespace Daldevel.RemoteDesktopManager
 		Password,
 		PrivateSearchString,
 		TrustedModule,
+		InheritFromParent,
+		Certificate,
 		ManagedAccount,
 		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
 		Undefined = -1,
 		// Names the callers use for the members above.
 		Unknown = Undefined,
 		None = Default,
-		Shared = Default
+		Shared = Default,
+		All = Undefined,
+		Inherited = Default,
+		OneTimePassword = OTP
 	}
 }

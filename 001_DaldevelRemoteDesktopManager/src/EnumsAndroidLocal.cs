@@ -138,7 +138,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum ExecuteActionLogMode
     {
         LogSilent,
-        LogDebug
+        LogDebug,
+        None,
     }
 
     public enum ExecuteMacroScriptMode
@@ -786,7 +787,8 @@ namespace Daldevel.RemoteDesktopManager
         // Names that the callers use and that none of the members above stands for.
         NONE,
         UseCache,
-        Merge
+        Merge,
+        None = NONE
     }
 
     [Business.AngularModelGenerator]
@@ -794,7 +796,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         IPv4,
-        IPv6
+        IPv6,
+        // Names the callers use for the members above.
+        Ipv4 = IPv4,
+        Ipv6 = IPv6,
+        Both = Default,
     }
 
     [Business.AngularModelGenerator]
@@ -901,7 +907,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Custom,
-        LastUsed
+        LastUsed,
+        Prompt,
+        // Names the callers use for the members above.
+        UseOptions = Custom,
     }
 
     /// <summary>
@@ -1016,7 +1025,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         Open,
         Close,
-        Expired
+        Expired,
+        // Names the callers use for the members above.
+        ConnectionOpened = Open,
+        ConnectionClosed = Close,
+        ConnectionWatcherEnded = Expired,
     }
 
     public enum JumpMessageType
@@ -1030,7 +1043,14 @@ namespace Daldevel.RemoteDesktopManager
         QuickScript,
         Session,
         SessionClose,
-        Text
+        Text,
+        // Names the callers use for the members above.
+        JumpAcknowledge = Acknowledge,
+        JumpConnectionClose = ChannelClose,
+        JumpConnectionOpen = ChannelOpen,
+        LogInfo = Log,
+        Message = Text,
+        QuickScriptMessage = QuickScript,
     }
 
 	[Business.AngularModelGenerator]
@@ -1045,7 +1065,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         LinkedConnection = 3,
         // Names that the callers use and that none of the members above stands for.
-        SessionID
+        SessionID,
+        Standalone,
+        // Names the callers use for the members above.
+        None = Default,
     }
 
     public enum KeePassMethod
@@ -1151,7 +1174,8 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Manual,
         ApplicationClose,
-        ClosingOpenedSession
+        ClosingOpenedSession,
+        Graceful = Default
     }
 
     public enum LogConnectionExportedFormat

@@ -39,6 +39,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ConnectionID = Guid.Empty;
         }
 
+        /// <summary>
+        /// The file's bytes while they are handed to the store; never written with the item.
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public byte[] AttachmentData { get; set; }
+
         [System.ComponentModel.DefaultValueAttribute("")]
         public string CreatedBy { get; set; }
 
@@ -179,9 +186,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         public Guid ConnectionID { get; set; }
 
         public DateTime ModifiedDate { get; set; }
-
-        /// <summary>The file's bytes; an export carries them with the item.</summary>
-        public byte[] AttachmentData { get; set; }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConnectionIDSpecified

@@ -64,13 +64,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public bool ShouldSerializeCyberArkPSM() => this.ConnectionType == ConnectionType.CyberArkPSM || this.ConnectionType == ConnectionType.CyberArkJump;
 
-		[System.ComponentModel.DefaultValue(HostSourceMode.Manual)]
-		public HostSourceMode HostSourceMode { get; set; }
-
-		/// <summary>The host entry the host is read from when HostSourceMode is Linked.</summary>
-		[System.ComponentModel.DefaultValue("")]
-		public string HostConnectionID { get; set; } = string.Empty;
-
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 
@@ -81,6 +74,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// <summary>Set on a folder whose children the current user may not see all of.</summary>
 		[XmlIgnore]
 		public bool IsProtectedGroup { get; set; }
+
+		/// <summary>Set on an entry that may be viewed but not saved.</summary>
+		[XmlIgnore]
+		public bool IsReadOnly { get; set; }
+
+		/// <summary>The database folder this entry is listed under, when it is; the entry list sorts by it first.</summary>
+		[XmlIgnore]
+		public GroupDatabaseConnection Database { get; set; }
+
+		/// <summary>Set on an entry of the old data source that already exists elsewhere, so a rename is not carried to the new one.</summary>
+		[XmlIgnore]
+		public bool IsAlreadyExistNotOnNewDatasource { get; set; }
 
 		[XmlIgnore]
 		public Guid? ParentID => this.Parent?.ID;

@@ -10,6 +10,7 @@ using System.Data;
 using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
 using System.Diagnostics.CodeAnalysis;
+using Daldevel.Utils;
 using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Managers.SecurityManagers;
 using System.Security.Cryptography;
@@ -47,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public string Domain { get; set; }
 
         [DefaultValue(false)]
-        public bool SqlAzure { get => SqlServerDataSourceType == SqlServerDataSourceType.SqlAzure; set => SqlServerDataSourceType = value ? SqlServerDataSourceType.SqlAzure : SqlServerDataSourceType; }
+        public bool SqlAzure { get => SqlServerDataSourceType == SqlServerDataSourceType.Azure; set => SqlServerDataSourceType = value ? SqlServerDataSourceType.Azure : SqlServerDataSourceType; }
 
         public string SchemaInfo { get; set; }
 
@@ -78,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 switch (this.LoginMode)
                 {
-                    case SqlServerLoginMode.BasicAuthentication:
+                    case SqlServerLoginMode.Custom:
                         // Credentials are ensured before the string is built, because the builder
                         // reads ConnectionUserName and ConnectionPassword.
                         this.EnsureConnectionCredentials();
@@ -89,11 +90,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // Encrypted-password mode ensures its own credentials before building.
                         this.EnsureEncryptedPasswordCredentials();
                         return GetConnectionStringFromNoPasswordEncryptedPassword();
-                    case SqlServerLoginMode.None:
+                    case SqlServerLoginMode.Default:
                         this.EnsureConnectionCredentials();
                         // The SecureString is converted to plain text only for this build.
-                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, Daldevel.Daldevel.Utils.StringUtils.FromSecureString(this.ConnectionPassword));
-                    case SqlServerLoginMode.DatabaseCredentials:
+                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, StringUtils.FromSecureString(this.ConnectionPassword));
+                    case SqlServerLoginMode.Database:
                         // User name variables are expanded here. The password is passed as stored.
                         return this.BuildConnectionString(VariableManager.ExpandVariables(this.DBLoginUserName), string.Empty, this.DBLoginPassword);
                     case SqlServerLoginMode.IntegratedSecurity:
@@ -118,8 +119,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Integrated and Azure global modes show the mode's description. Otherwise the
                 // connection user is shown, or the expanded User when that is empty.
-                var userName = this.LoginMode == SqlServerLoginMode.IntegratedSecurity ? Enums.GetDescription(SqlServerLoginMode.IntegratedSecurity) :
-                                this.LoginMode == SqlServerLoginMode.AzureGlobal ? Enums.GetDescription(SqlServerLoginMode.AzureGlobal) : string.IsNullOrEmpty(this.ConnectionUserName) ? VariableManager.ExpandVariables(User) : this.ConnectionUserName;
+                var userName = this.LoginMode == SqlServerLoginMode.IntegratedSecurity ? SqlServerLoginMode.IntegratedSecurity.GetEnumDescription() :
+                                this.LoginMode == SqlServerLoginMode.AzureGlobal ? SqlServerLoginMode.AzureGlobal.GetEnumDescription() : string.IsNullOrEmpty(this.ConnectionUserName) ? VariableManager.ExpandVariables(User) : this.ConnectionUserName;
                 return string.Format(MsgResources.SQLServerConnectionDataSourceDescriptionFormat, base.Description, this.ResolvedDatabase, userName);
             }
         }
@@ -146,11 +147,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override DataSourceCategory DataSourceCategory => DataSourceCategory.DataSourceConnection;
 
-        public override DataSourceType DataSourceType => DataSourceType.DataSource;
+        public override DataSourceType DataSourceType => DataSourceType.SQLServer;
 
         public override string DefaultPrivateVaultSecurityProvider => SharedPasswordSecurityProvider.ProviderName;
 
-        public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue => PrivateVaultConnectionType.SQLServer;
+        public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue => PrivateVaultConnectionType.Default;
 
         [XmlIgnore]
         public bool IsRDMSMode { get; set; }
@@ -193,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             this.RememberCredentialsVisible = true;
             this.TrustServerCertificateMode = DefaultBoolean.False;
             this.SafeForceConnectionString = string.Empty;
-            this.LoginMode = SqlServerLoginMode.None;
+            this.LoginMode = SqlServerLoginMode.Default;
         }
 
         public SQLServerConnectionDataSource(bool sqlAzure) : this()
