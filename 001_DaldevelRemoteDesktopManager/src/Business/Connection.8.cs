@@ -64,6 +64,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public bool ShouldSerializeCyberArkPSM() => this.ConnectionType == ConnectionType.CyberArkPSM || this.ConnectionType == ConnectionType.CyberArkJump;
 
+		[System.ComponentModel.DefaultValue(HostSourceMode.Manual)]
+		public HostSourceMode HostSourceMode { get; set; }
+
+		/// <summary>The host entry the host is read from when HostSourceMode is Linked.</summary>
+		[System.ComponentModel.DefaultValue("")]
+		public string HostConnectionID { get; set; } = string.Empty;
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 

@@ -961,7 +961,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     if (!PolicyManager.IsLoginRequired)
                     {
-                        SecurityManager.DisplayLogonWindow();
+                        AuthenticationManager.LockApplication(false, true);
                     }
                 }
 

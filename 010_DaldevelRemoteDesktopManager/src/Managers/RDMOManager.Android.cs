@@ -27,6 +27,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
     public static class RDMOManager
     {
         public static Boolean DisableGoOfflineFromLucidLogin = false;
+        /// <summary>
+        /// Set when the account signs in through the cloud identity (the online service): the
+        /// drive then asks for that sign-in instead of the stored password.
+        /// </summary>
+        public static Boolean DaldevelOnline = false;
         private static RDMOLoginEntity rdmoLoginInfo = null;
         private static SecureString loggedPassword = null;
         private static IRDMOClient webProxy = null;
