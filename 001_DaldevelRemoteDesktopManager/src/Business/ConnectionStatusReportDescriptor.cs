@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         Name = imgString,
                         Image = new[] { ConnectionPathManager.GetPathForDisplay(c), c.NameExpanded ?? ConnectionPathManager.GetPathForDisplay(c) },
                         Group = @"\" + c.GroupMain,
-                        ConnectionType = ConnectionTypeManager.GetConnectionTypeDescription(c),
+                        ConnectionType = ConnectionTypeManager.GetTypeName(c),
                         Status = ConnectionStatusManager.GetConnectionStatusText(c.Status),
                         StatusMessage = c.StatusMessage,
                     };
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         Name = imgString,
                         Image = new[] { ConnectionPathManager.GetPathForDisplay(c), c.NameExpanded ?? ConnectionPathManager.GetPathForDisplay(c) },
                         Group = @"\" + c.GroupMain,
-                        ConnectionType = ConnectionTypeManager.GetConnectionTypeDescription(c),
+                        ConnectionType = ConnectionTypeManager.GetTypeName(c),
                         Status = ConnectionStatusManager.GetConnectionStatusText(c.Status),
                     };
                 }).ToArray();

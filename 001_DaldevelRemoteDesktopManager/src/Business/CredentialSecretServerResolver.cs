@@ -2,6 +2,7 @@ using System;
 using System.Security;
 using Daldevel.RemoteDesktopManager.Business.SecretServer;
 using Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer;
+using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {

@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             Client.DeletePasswordConfiguration(template);
-            DataSourceManager.RefreshSettings();
+            ConnectionManager.RefreshDataSourceSettings();
         }
 
         public override void DenyAccessRequest(Guid id, string message, string authorizedUserName)

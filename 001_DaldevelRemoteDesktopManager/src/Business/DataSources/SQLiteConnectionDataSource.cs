@@ -171,7 +171,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 
 						// The underlying SQLite error text is shown only in full debug or
 						// development mode; otherwise the user sees just the generic message.
-						if (ApplicationManager.Logger.IsDebugLevel(DebugLevel.FullDebug) || ApplicationInfo.IsDevelopmentMode)
+						if (Kernel.OptionService.IsDebugLevel(DebugLevel.FullDebug) || ApplicationInfo.IsDevelopmentMode)
 						{
 							MessageBoxHelper.ShowErrorMessage(MsgResources.TheDatabasePasswordIsInvalid + EnvironmentUtils.NewLine + EnvironmentUtils.NewLine + databaseValidationInformation);
 						}
