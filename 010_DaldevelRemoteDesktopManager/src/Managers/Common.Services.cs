@@ -38,6 +38,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 while (line is not null)
                 {
+                    // The key is compared in one form whatever its case, spaces or underscores
+                    // ("full address", "full_address" and "Full Address" alike).
+                    line = NormalizeRDFileLine(line);
+
                     // This test is an exact, case-sensitive comparison, so a header line with
                     // surrounding whitespace does not switch the connection to full screen.
                     if (line.Equals("[rdp11]"))
@@ -58,20 +62,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         int.TryParse(line.Substring("desktopheight:i:".Length), out desktopHeight);
                     }
-                    else if (line.StartsWith("server_port:i:"))
+                    else if (line.StartsWith("serverport:i:"))
                     {
                         // The port changes only when the value parses, so a malformed port leaves
                         // the existing HostPort as it was.
-                        if (int.TryParse(line.Substring("server_port:i:".Length), out int newPort))
+                        if (int.TryParse(line.Substring("serverport:i:".Length), out int newPort))
                             connection.HostPort = newPort;
                     }
-                    else if (line.StartsWith("full_address:s:"))
+                    else if (line.StartsWith("fulladdress:s:"))
                     {
                         // The address is copied verbatim, including any trailing whitespace and
                         // any ":port" suffix; it is not split into host and port here.
-                        connection.Url = line.Substring("full_address:s:".Length);
+                        connection.Url = line.Substring("fulladdress:s:".Length);
                     }
-                    else if (line.Equals("RedirectDrives:i:1"))
+                    else if (line.Equals("redirectdrives:i:1"))
                     {
                         connection.UsesHardDrives = true;
                     }
@@ -83,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.UsesSerialPorts = true;
                     }
-                    else if (line.Equals("RedirectDrives:i:0"))
+                    else if (line.Equals("redirectdrives:i:0"))
                     {
                         connection.UsesHardDrives = false;
                     }
@@ -95,12 +99,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.UsesPrinters = false;
                     }
-                    else if (line.StartsWith("CameraStoreRedirect:s:"))
+                    else if (line.StartsWith("camerastoreredirect:s:"))
                     {
                         // Cameras are turned on only when WmiManager recognizes the listed ID. An
                         // unrecognized ID leaves the current setting unchanged and never turns it
                         // off.
-                        if (WmiManager.ContainsCameraID(line.Substring("CameraStoreRedirect:s:".Length)))
+                        if (WmiManager.ContainsCameraID(line.Substring("camerastoreredirect:s:".Length)))
                             connection.RDP.RedirectCameras = true;
                     }
                     else if (line.StartsWith("redirectwebauthn:i:"))
@@ -127,11 +131,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.Console = false;
                     }
-                    else if (line.Equals("ConnectToConsole:i:1"))
+                    else if (line.Equals("connecttoconsole:i:1"))
                     {
                         connection.Console = true;
                     }
-                    else if (line.Equals("ConnectToConsole:i:0"))
+                    else if (line.Equals("connecttoconsole:i:0"))
                     {
                         connection.Console = false;
                     }
@@ -143,51 +147,51 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.Compression = true;
                     }
-                    else if (line.Equals("DisableWallpaper:i:1"))
+                    else if (line.Equals("disablewallpaper:i:1"))
                     {
                         connection.DisableWallpaper = true;
                     }
-                    else if (line.Equals("DisableWallpaper:i:0"))
+                    else if (line.Equals("disablewallpaper:i:0"))
                     {
                         connection.DisableWallpaper = false;
                     }
-                    else if (line.Equals("disableFullWindowDrag:i:1"))
+                    else if (line.Equals("disablefullwindowdrag:i:1"))
                     {
                         connection.DisableFullWindowDrag = true;
                     }
-                    else if (line.Equals("disableFullWindowDrag:i:0"))
+                    else if (line.Equals("disablefullwindowdrag:i:0"))
                     {
                         connection.DisableFullWindowDrag = false;
                     }
-                    else if (line.Equals("disableMenuAnims:i:1"))
+                    else if (line.Equals("disablemenuanims:i:1"))
                     {
                         connection.DisableMenuAnims = true;
                     }
-                    else if (line.Equals("disableMenuAnims:i:0"))
+                    else if (line.Equals("disablemenuanims:i:0"))
                     {
                         connection.DisableMenuAnims = false;
                     }
-                    else if (line.Equals("disableThemes:i:1"))
+                    else if (line.Equals("disablethemes:i:1"))
                     {
                         connection.DisableThemes = true;
                     }
-                    else if (line.Equals("disableThemes:i:0"))
+                    else if (line.Equals("disablethemes:i:0"))
                     {
                         connection.DisableThemes = false;
                     }
-                    else if (line.Equals("disableBitmapCaching:i:0"))
+                    else if (line.Equals("disablebitmapcaching:i:0"))
                     {
                         connection.DisableBitmapCache = false;
                     }
-                    else if (line.Equals("disableBitmapCaching:i:1"))
+                    else if (line.Equals("disablebitmapcaching:i:1"))
                     {
                         connection.DisableBitmapCache = true;
                     }
-                    else if (line.Equals("promptForCredentials:i:1"))
+                    else if (line.Equals("promptforcredentials:i:1"))
                     {
                         connection.PromptCredentials = true;
                     }
-                    else if (line.Equals("promptForCredentials:i:0"))
+                    else if (line.Equals("promptforcredentials:i:0"))
                     {
                         connection.PromptCredentials = false;
                     }
@@ -199,11 +203,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.NetworkAutoDetect = false;
                     }
-                    else if (line.Equals("EnableCredSspSupport:i:1"))
+                    else if (line.Equals("enablecredsspsupport:i:1"))
                     {
                         connection.RDP.NetworkLevelAuthentication = true;
                     }
-                    else if (line.Equals("EnableCredSspSupport:i:0"))
+                    else if (line.Equals("enablecredsspsupport:i:0"))
                     {
                         connection.RDP.NetworkLevelAuthentication = false;
                     }
@@ -215,15 +219,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.DesktopComposition = false;
                     }
-                    else if (line.StartsWith("prompt_for_creds_on_client:i:1"))
+                    else if (line.StartsWith("promptforcredentialsonclient:i:1"))
                     {
                         connection.RDP.PromptForCredsOnClient = true;
                     }
-                    else if (line.StartsWith("disable_cursor_setting:i:1"))
+                    else if (line.StartsWith("disablecursorsetting:i:1"))
                     {
                         connection.DisableCursorSetting = true;
                     }
-                    else if (line.StartsWith("disable_cursor_setting:i:0"))
+                    else if (line.StartsWith("disablecursorsetting:i:0"))
                     {
                         connection.DisableCursorSetting = false;
                     }
@@ -235,11 +239,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.FontSmoothing = true;
                     }
-                    else if (line.StartsWith("autoreconnection_enabled:i:0"))
+                    else if (line.StartsWith("autoreconnectionenabled:i:0"))
                     {
                         connection.AutoReconnection = false;
                     }
-                    else if (line.StartsWith("autoreconnection_enabled:i:1"))
+                    else if (line.StartsWith("autoreconnectionenabled:i:1"))
                     {
                         connection.AutoReconnection = true;
                     }
@@ -253,39 +257,37 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else if (line.StartsWith("devicestoredirect:s:"))
                     {
-                        // Both device keys write UsesSmartDevices, so the flag ends up with
-                        // whichever of the two appears last, no matter what its value is.
-                        connection.UsesSmartDevices = false;
+                        connection.UsesDevices = true;
                     }
-                    else if (line.StartsWith("DevicestoredirectRDP5:s:"))
+                    else if (line.StartsWith("devicestoredirectrdp5:s:"))
                     {
                         connection.UsesSmartDevices = true;
                     }
-                    else if (line.StartsWith("RedirectSmartCards:i:0"))
+                    else if (line.StartsWith("redirectsmartcards:i:0"))
                     {
-                        connection.UsesSerialPorts = false;
+                        connection.UsesSmartDevices = false;
                     }
-                    else if (line.StartsWith("RedirectSmartCards:i:1"))
+                    else if (line.StartsWith("redirectsmartcards:i:1"))
                     {
-                        connection.UsesSerialPorts = true;
+                        connection.UsesSmartDevices = true;
                     }
-                    else if (line.StartsWith("session_bpp:i:8"))
+                    else if (line.StartsWith("sessionbpp:i:8"))
                     {
                         connection.ScreenColor = ScreenColor.C256;
                     }
-                    else if (line.StartsWith("session_bpp:i:15"))
+                    else if (line.StartsWith("sessionbpp:i:15"))
                     {
                         connection.ScreenColor = ScreenColor.C15Bits;
                     }
-                    else if (line.StartsWith("session_bpp:i:16"))
+                    else if (line.StartsWith("sessionbpp:i:16"))
                     {
                         connection.ScreenColor = ScreenColor.C16Bits;
                     }
-                    else if (line.StartsWith("session_bpp:i:24"))
+                    else if (line.StartsWith("sessionbpp:i:24"))
                     {
                         connection.ScreenColor = ScreenColor.C24Bits;
                     }
-                    else if (line.StartsWith("session_bpp:i:32"))
+                    else if (line.StartsWith("sessionbpp:i:32"))
                     {
                         connection.ScreenColor = ScreenColor.C32Bits;
                     }
@@ -333,15 +335,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.AuthentificationLevel = AuthentificationLevel.DontConnect;
                     }
-                    else if (line.StartsWith("AuthenticationLevel:i:2"))
+                    else if (line.StartsWith("authenticationlevel:i:2"))
                     {
                         connection.AuthentificationLevel = AuthentificationLevel.WarnMe;
                     }
-                    else if (line.StartsWith("pinnedmodebar:i:0"))
+                    else if (line.StartsWith("pinconnectionbar:i:0"))
                     {
                         connection.RDP.BarPinned = false;
                     }
-                    else if (line.StartsWith("pinnedmodebar:i:1"))
+                    else if (line.StartsWith("pinconnectionbar:i:1"))
                     {
                         connection.RDP.BarPinned = true;
                     }
@@ -353,29 +355,29 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.ScreenSizingMode = RDPScreenSizingMode.Resize;
                     }
-                    else if (line.StartsWith("gatewayCredentialsSource:i:0"))
+                    else if (line.StartsWith("gatewaycredentialssource:i:0"))
                     {
                         connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.SameAsRDPSession;
                     }
-                    else if (line.StartsWith("gatewayCredentialsSource:i:1"))
+                    else if (line.StartsWith("gatewaycredentialssource:i:1"))
                     {
                         connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.Smartcard;
                     }
-                    else if (line.StartsWith("gatewayCredentialsSource:i:10"))
+                    else if (line.StartsWith("gatewaycredentialssource:i:10"))
                     {
                         connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.RDGEmbedOneTimePasswordAuthentication;
                     }
-                    else if (line.StartsWith("gatewayCredentialsSource:i:5"))
+                    else if (line.StartsWith("gatewaycredentialssource:i:5"))
                     {
                         connection.RDP.GatewayCredentialsSource = RDPGatewayCredentialsSource.GatewayAccessToken;
                     }
-                    else if (line.StartsWith("gatewayAccessToken:s:"))
+                    else if (line.StartsWith("gatewayaccesstoken:s:"))
                     {
-                        connection.RDP.GatewayAccessToken = line.Substring("gatewayAccessToken:s:".Length);
+                        connection.RDP.GatewayAccessToken = line.Substring("gatewayaccesstoken:s:".Length);
                     }
-                    else if (line.StartsWith("GatewayHostname:s:"))
+                    else if (line.StartsWith("gatewayhostname:s:"))
                     {
-                        connection.RDP.GatewayHostname = line.Substring("GatewayHostname:s:".Length);
+                        connection.RDP.GatewayHostname = line.Substring("gatewayhostname:s:".Length);
                     }
                     else if (line.StartsWith("gatewayprofileusagemethod:i:0"))
                     {
@@ -393,7 +395,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Always;
                     }
-                    else if (line.StartsWith("GatewayusageMethod:i:4"))
+                    else if (line.StartsWith("gatewayusagemethod:i:4"))
                     {
                         connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Detect;
                     }
@@ -401,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Default;
                     }
-                    else if (line.StartsWith("GatewayUsageMethod:i:10"))
+                    else if (line.StartsWith("gatewayusagemethod:i:10"))
                     {
                         connection.RDP.GatewayUsageMethod = RDPGatewayUsageMethod.Use;
                     }
@@ -413,15 +415,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.PromptCredentialOnce = true;
                     }
-                    else if (line.StartsWith("use_multimon:i:0"))
+                    else if (line.StartsWith("usemultimon:i:0"))
                     {
                         connection.RDP.MultiMonitors = false;
                     }
-                    else if (line.StartsWith("use_multimon:i:1"))
+                    else if (line.StartsWith("usemultimon:i:1"))
                     {
                         connection.RDP.MultiMonitors = true;
                     }
-                    else if (line.StartsWith("RedirectDirectX:i:0"))
+                    else if (line.StartsWith("redirectdirectx:i:0"))
                     {
                         connection.RDP.RedirectDirectX = false;
                     }
@@ -445,31 +447,31 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.VideoPlaybackMode = RDPVideoPlaybackMode.Default;
                     }
-                    else if (line.StartsWith("connection_type:i:1"))
+                    else if (line.StartsWith("connectiontype:i:1"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.Modem;
                     }
-                    else if (line.StartsWith("connection_type:i:2"))
+                    else if (line.StartsWith("connectiontype:i:2"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.LowSpeedBroadband;
                     }
-                    else if (line.StartsWith("connection_type:i:4"))
+                    else if (line.StartsWith("connectiontype:i:4"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.Satellite;
                     }
-                    else if (line.StartsWith("connection_type:i:5"))
+                    else if (line.StartsWith("connectiontype:i:5"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.HighSpeedBroadband;
                     }
-                    else if (line.StartsWith("connection_type:i:6"))
+                    else if (line.StartsWith("connectiontype:i:6"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.LowSpeedBroadband;
                     }
-                    else if (line.StartsWith("connection_type:i:7"))
+                    else if (line.StartsWith("connectiontype:i:7"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.HighSpeedBroadband;
                     }
-                    else if (line.StartsWith("connection_type:i:8"))
+                    else if (line.StartsWith("connectiontype:i:8"))
                     {
                         connection.RDP.ConnectionType = RDPNetworkConnectionType.Satellite;
                     }
@@ -479,7 +481,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         {
                             // Everything after the key is treated as "role/instance". For example,
                             // "biogatewayserver:s:web/3" gives the role "web" and the instance 3.
-                            string azureInstanceAndRole = line.Substring("biogatewayServer:s:".Length);
+                            string azureInstanceAndRole = line.Substring("biogatewayserver:s:".Length);
 
                             int lastIndexOfSlash = azureInstanceAndRole.LastIndexOf('/');
                             // When there is no '/', LastIndexOf returns -1 and Substring throws.
@@ -516,9 +518,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         if (!string.IsNullOrEmpty(connection.RDP.RemoteApplicationProgram))
                             connection.RDP.RemoteApp = true;
                     }
-                    else if (line.ToLower().StartsWith("working_dir:s:"))
+                    else if (line.ToLower().StartsWith("shellworkingdirectory:s:"))
                     {
-                        connection.ShellWorkingDirectory = readRDFileString(line, "working_dir:s:");
+                        connection.ShellWorkingDirectory = readRDFileString(line, "shellworkingdirectory:s:");
                     }
                     else if (line.ToLower().StartsWith("remoteapplicationcmdline:s:"))
                     {
@@ -528,17 +530,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         connection.RDP.LoadBalanceInfo = readRDFileString(line, "loadbalanceinfo:s:");
                     }
-                    else if (line.ToLower().StartsWith("workspace id:s:"))
+                    else if (line.ToLower().StartsWith("workspaceid:s:"))
                     {
-                        connection.RDP.WorkspaceId = readRDFileString(line, "workspace id:s:");
+                        connection.RDP.WorkspaceId = readRDFileString(line, "workspaceid:s:");
                     }
-                    else if (line.ToLower().StartsWith("longstring_addr:s:"))
+                    else if (line.ToLower().StartsWith("alternatefulladdress:s:"))
                     {
-                        connection.RDP.AlternateFullAddress = readRDFileString(line, "longstring_addr:s:");
+                        connection.RDP.AlternateFullAddress = readRDFileString(line, "alternatefulladdress:s:");
                     }
-                    else if (line.ToLower().StartsWith("use redirection server name:i:"))
+                    else if (line.ToLower().StartsWith("useredirectionservername:i:"))
                     {
-                        connection.RDP.UseRedirectionServerName = readRDFileBool(line, "use redirection server name:i:");
+                        connection.RDP.UseRedirectionServerName = readRDFileBool(line, "useredirectionservername:i:");
                     }
                     else if (line.ToLower().StartsWith("bandwidthautodetect:i:"))
                     {
@@ -549,9 +551,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // This branch is only reached by a line that no earlier branch claimed.
                         connection.AlternateShell = readRDFileString(line, "alternateshell:s:");
                     }
-                    else if (line.ToLower().StartsWith("autoreconnect max retries:i:"))
+                    else if (line.ToLower().StartsWith("autoreconnectmaxretries:i:"))
                     {
-                        connection.RDP.AutoReconnectionAttempts = readRDFileInt(line, "autoreconnect max retries:i:");
+                        connection.RDP.AutoReconnectionAttempts = readRDFileInt(line, "autoreconnectmaxretries:i:");
                     }
                     else if (line.ToLower().StartsWith("rdgiskdcproxy:i:"))
                     {
@@ -590,9 +592,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         break;
 
                     case 1152:
-                        // The pair 1152x864 maps to Size12801024, the same preset used for
-                        // 1280x1024.
-                        connection.ScreenSize = desktopHeight == 864 ? ScreenSize.R1280x1024 : ScreenSize.Default;
+                        connection.ScreenSize = desktopHeight == 864 ? ScreenSize.R1152x864 : ScreenSize.Default;
                         break;
 
                     case 1280:
@@ -643,6 +643,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 DialogManager.ShowError(Properties.MsgResources.InvalidRemoteDesktopSession, null, null);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The line with its key (the text before the first ':') in lower case, without spaces
+        /// or underscores; the value is kept as it is.
+        /// </summary>
+        private static string NormalizeRDFileLine(string line)
+        {
+            int index = line.IndexOf(':');
+            if (index <= 0)
+                return line;
+
+            return line.Substring(0, index).Replace(" ", string.Empty).Replace("_", string.Empty).ToLowerInvariant() + line.Substring(index);
         }
 
         /// <summary>
