@@ -401,9 +401,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static Image LoadCustomImageStream(string imageName, int dimension)
         {
             string svgName = imageName;
-            // When no built-in colour name appears in the image name, "Large" itself is passed as
-            // the colour and appended to the tokens, giving "LargeLarge" and "SmallLarge".
-            string rawColor = LargeImageSuffix;
+            // When no built-in colour name appears in the image name, the default (blue) colour is
+            // used.
+            string rawColor = SharedColorManager.BlueColor;
 
             // The first colour whose name occurs anywhere in the image name wins, and only that
             // one occurrence pattern is stripped. Registration order in the static constructor

@@ -55,11 +55,6 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                                 // account, application, code size, hash and time step go with it,
                                 // since those values only have meaning together with that key.
                                 connection.OTP.SourceMode = CredentialSourceMode.None;
-                                // Clearing the old fields before the key is copied only works
-                                // because Web.OTPKey is read again after this call. The effect
-                                // depends on ActionWebOTPKey, whose shown body resets that field
-                                // to an empty string.
-                                this.ActionWebOTPKey(connection.Web);
 
                                 connection.OTP.QRCodeAccountName = connection.Web.OTPAccount;
                                 connection.OTP.QRCodeApplicationName = connection.Web.OTPApplication;
@@ -68,6 +63,8 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                                 connection.OTP.TimeStep = connection.Web.OTPTimeStep;
                                 connection.OTP.Key = connection.Web.OTPKey;
                                 connection.OTP.CombineMode = OTPCombineMode.ShowBoth;
+                                // The old fields are cleared only once their values are copied.
+                                this.ActionWebOTPKey(connection.Web);
                                 return true;
                             }
                             break;
@@ -98,7 +95,6 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                                 if (!String.IsNullOrEmpty(connection.DataEntry.WebOTPKey))
                                 {
                                     connection.OTP.SourceMode = CredentialSourceMode.None;
-                                    this.ActionWebOTPKey(connection.DataEntry);
 
                                     connection.OTP.QRCodeAccountName = connection.DataEntry.WebOTPAccount;
                                     connection.OTP.QRCodeApplicationName = connection.DataEntry.WebOTPApplication;
@@ -107,6 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                                     connection.OTP.TimeStep = connection.DataEntry.WebOTPTimeStep;
                                     connection.OTP.Key = connection.DataEntry.WebOTPKey;
                                     connection.OTP.CombineMode = OTPCombineMode.ShowBoth;
+                                    this.ActionWebOTPKey(connection.DataEntry);
                                     return true;
                                 }
                             }

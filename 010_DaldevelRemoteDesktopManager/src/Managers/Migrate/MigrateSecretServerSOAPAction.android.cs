@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
 
                     // Once a SecretServer entry is matched, the method always returns true, even
                     // if none of the later steps alter anything.
-                    connection.Credentials.CredentialType = CredentialResolverConnectionType.TrustedModule;
+                    connection.Credentials.CredentialType = CredentialResolverConnectionType.SecretServerRest;
 
                     // These checks must read the URL and host source before the rewrite at the end
                     // and the host-source reset below change them.

@@ -15,8 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             if (wallet == null)
                 return false;
 
-            // Wallet types not listed keep their current kind, but the entry is still reported as
-            // migrated.
+            // Wallet types not listed keep their current kind and report no change.
             switch (connection.DataEntry.WalletType)
             {
                 case DataEntryWalletType.MacOsKeychain:
@@ -28,6 +27,8 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                 case DataEntryWalletType.Kdbx:
                     wallet.DataEntryConnectionType = DataEntryConnectionType.Kdbx;
                     break;
+                default:
+                    return false;
             }
 
             return true;
