@@ -50,10 +50,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool Copy(string value, bool showEmptyMessage = false)
         {
-            // Empty and null values always show the toast, whatever showEmptyMessage is.
+            // Empty and null values copy nothing; the toast says so when showEmptyMessage is set.
             if (string.IsNullOrEmpty(value))
             {
-                ApplicationUtils.CurrentActivity.ShowToast(Properties.MsgResources.NothingToCopyToTtheClipboard, ToastLength.Long);
+                if (showEmptyMessage)
+                    ApplicationUtils.CurrentActivity.ShowToast(Properties.MsgResources.NothingToCopyToTtheClipboard, ToastLength.Long);
                 return false;
             }
 
