@@ -28,16 +28,15 @@ namespace Daldevel.RemoteDesktopManager.Business
    }
 
    // The comment is captured before the data check so it can be put back afterwards.
-   var commentSaved = TryGetConnectionComment(connection);
-   if (AppManager.CheckDataOrConnection(connection, true))
+   var commentSaved = connection.GetOpenSessionComment();
+   if (connection.IsProtocolGatewayUtilizable(true))
    {
     ClipboardService.Copy(connection.Credentials.APIKey);
 
-    commentSaved.Restore(connection);
     // Logs the copy event under the API key label after the comment is restored.
-    DataEntryConnectionTypeService.TouchCopyCustomData(connection, UIResources.lblApiKey);
+    DataEntryConnectionTypeService.TouchCopyCustomData(connection, UIResources.lblApiKey, commentSaved);
 
-    ToastMessageManager.Show(MsgResources.ClipboardNotification, string.Format(MsgResources.CustomDataCopiedInTheClipboard, UIResources.lblApiKey), ImageResources.GetSvgLargeImage(SvgNames.CopyApiKey));
+    Daldevel.Utils.Android.UIUtils.ShowToast(string.Format(MsgResources.CustomDataCopiedInTheClipboard, UIResources.lblApiKey));
    }
   }
 

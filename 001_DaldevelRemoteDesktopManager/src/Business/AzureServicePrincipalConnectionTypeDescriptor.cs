@@ -37,17 +37,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 case 1:
                     ClipboardService.Copy(connection.Credentials.ClientID);
-                    NotificationManager.LogToast(MsgResources.ClipboardNotification, string.Format(MsgResources.ClientIDWasCopiedInTheClipboard, UIResources.lblClientId), ImageResources.GetSvgLargeImage(SvgNames.CopyDomain, ImagePaletteType.Custom));
+                    Daldevel.Utils.Android.UIUtils.ShowToast(string.Format(MsgResources.ClientIDWasCopiedInTheClipboard, UIResources.lblClientId));
                     DataEntryConnectionTypeService.TouchCopyCustomData(connection, UIResources.lblClientId, openSessionComment);
                     break;
                 case 0:
                     ClipboardService.Copy(connection.Credentials.TenantID);
-                    NotificationManager.LogToast(MsgResources.ClipboardNotification, string.Format(MsgResources.TenantIDWasCopiedInTheClipboard, UIResources.lblTenantID), ImageResources.GetSvgLargeImage(SvgNames.CopyUserName, ImagePaletteType.Custom));
+                    Daldevel.Utils.Android.UIUtils.ShowToast(string.Format(MsgResources.TenantIDWasCopiedInTheClipboard, UIResources.lblTenantID));
                     DataEntryConnectionTypeService.TouchCopyCustomData(connection, UIResources.lblTenantID, openSessionComment);
                     break;
                 case 2:
                     ClipboardService.Copy(connection.Credentials.ClientSecret);
-                    NotificationManager.LogToast(MsgResources.ClipboardNotification, string.Format(MsgResources.ClientSecretWasCopiedInTheClipboard, UIResources.lblClientSecret), ImageResources.GetSvgLargeImage(SvgNames.CopyPassword, ImagePaletteType.Custom));
+                    Daldevel.Utils.Android.UIUtils.ShowToast(string.Format(MsgResources.ClientSecretWasCopiedInTheClipboard, UIResources.lblClientSecret));
                     DataEntryConnectionTypeService.TouchCopyCustomData(connection, UIResources.lblClientSecret, openSessionComment);
                     break;
             }

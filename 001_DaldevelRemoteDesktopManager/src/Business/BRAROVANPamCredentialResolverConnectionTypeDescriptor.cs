@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // The settings prompt is skipped when policy disables My Account Settings, so the
                 // session username may still be empty below.
-                if (!PolicyManager.Policy.DisableMyAccountSettings && string.IsNullOrEmpty(SessionManager.Session.DPSPamUsername))
+                if (!PolicyManager.Policy.DisableMyAccountSettings && string.IsNullOrEmpty(DataSourceService.UserSettings.DPSPamUsername))
                 {
                     if (!UIService.ShowBRAROVANPamMyAccountSettings())
                     {
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                 }
 
-                username = SessionManager.Session.DPSPamUsername;
+                username = DataSourceService.UserSettings.DPSPamUsername;
             }
 
             ds.UserName = username;

@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Kernel.RDMOService.DisableGoOfflineFromLucidLogin = true;
 
                 // Any log result other than Success counts as failure.
-                return Kernel.RDMOService.Backup(dataSource, connections, entryCount, itemCount, manualBackup) == BackupLogType.Success;
+                return Kernel.RDMOService.Backup(dataSource, connections, entryCount, itemCount, manualBackup) == RDMOSaveBackupResult.Success;
             }
             finally
             {

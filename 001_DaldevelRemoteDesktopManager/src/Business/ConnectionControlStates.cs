@@ -1073,11 +1073,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// passes once its descriptor supports credentials.
 			if (connection.ConnectionType == Daldevel.RemoteDesktopManager.ConnectionType.FileAttachment)
 			{
-				if (connection.Credentials.CredentialType == CredentialType.Inherit)
+				if (connection.CredentialConnectionID == Connection.InheritedCredentialConnectionID)
 				{
 					return false;
 				}
-				else if (connection.Credentials.CredentialType == CredentialType.Shared)
+				else if (connection.Credentials.CredentialType == CredentialResolverConnectionType.Shared)
 				{
 					return false;
 				}

@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // dark one.
             switch (theme)
             {
-                case WindowsUITheme.Light:
+                case Theme.Light:
                     css = GetCssText(Kernel.ReportService.CredentialEntryUsageReportStyle, ReportID, true);
                     break;
                 default:

@@ -64,6 +64,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string DPSUsername { get; set; } = string.Empty;
 
         [DefaultValue("")]
+        public string DPSPamUsername { get; set; } = string.Empty;
+
+        [DefaultValue("")]
         public string DashlaneUsername { get; set; } = string.Empty;
 
         [DefaultValue("")]

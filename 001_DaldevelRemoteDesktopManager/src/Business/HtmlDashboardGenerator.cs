@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             using (writer.PushTag("style", "dashboardStyle"))
             {
-                if (ThemeManager.Theme == WindowsUITheme.Office2016Dark)
+                if (ThemeManager.Theme == Theme.Dark)
                 {
                     writer.WriteLine(GetManifestHtmlRaw("Daldevel.RemoteDesktopManager.Business.Html.dashboard-dark.css"));
                 }
@@ -505,7 +505,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     string whiteBackground;
 
-                    if (ThemeManager.Theme == WindowsUITheme.Office2016Dark)
+                    if (ThemeManager.Theme == Theme.Dark)
                     {
                         whiteBackground = Drawing.ColorTranslator.ToHtml(Drawing.Color.FromArgb(59, 59, 59));
                     }
@@ -568,7 +568,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     string whiteBackground;
 
-                    if (ThemeManager.Theme == WindowsUITheme.Office2016Dark)
+                    if (ThemeManager.Theme == Theme.Dark)
                     {
                         whiteBackground = Drawing.ColorTranslator.ToHtml(Drawing.Color.FromArgb(32, 32, 32));
                     }
@@ -604,7 +604,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         startingValue += top.Percent * 100f;
                     }
 
-                    if (ThemeManager.Theme == WindowsUITheme.Office2016Dark)
+                    if (ThemeManager.Theme == Theme.Dark)
                     {
                         whiteBackground = Drawing.ColorTranslator.ToHtml(Drawing.Color.FromArgb(216, 216, 216));
                     }

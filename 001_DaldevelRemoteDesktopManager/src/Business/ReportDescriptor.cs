@@ -167,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static string GetHtmlStyle()
         {
-            return ThemeManager.Theme == WindowsUITheme.Office2016Dark
+            return ThemeManager.Theme == Theme.Dark
                 ? Properties.Resources.Main.report_css_1_1
                 : Properties.Resources.Main.report_css_1;
         }

@@ -36,10 +36,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Returns the opposite of the UI theme: dark when the UI is light, light for any
-        /// other UI theme.
+        /// The UI theme.
         /// </summary>
-        public static Theme Theme =>
-            UIService.Theme == Theme.Light ? Theme.Dark : Theme.Light;
+        public static Theme Theme => UIService.Theme;
     }
 }

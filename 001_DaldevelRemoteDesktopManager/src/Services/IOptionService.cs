@@ -11,6 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     public interface IOptionService : IService
     {
         int CommandLineCodePage { get; }
+        string CustomEmailProtocolHandler { get; }
         string[] ConnectionStatusReportSelectedStatusIDs { get; set; }
         string GoogleAuthenticatorAccountNameOverride { get; }
         bool IsDebugLevel(DebugLevel level);

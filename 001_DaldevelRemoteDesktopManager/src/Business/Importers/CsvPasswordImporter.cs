@@ -213,11 +213,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
                     if (dataEntry)
                     {
-                        if (dataEntryConnectionType == DataEntryConnectionType.WebPassword)
+                        if (dataEntryConnectionType == DataEntryConnectionType.Web)
                         {
                             connection.ConnectionType = ConnectionType.DataEntry;
 
-                            connection.DataEntry.ConnectionTypes.Add(new DataEntryConnectionTypeInfo(DataEntryConnectionType.WebPassword, String.Empty));
+                            connection.DataEntry.ConnectionTypes.Add(new DataEntryConnectionTypeInfo(DataEntryConnectionType.Web, String.Empty));
 
                             connection.DataEntry.WebUserName = GetData(csvRow, csv.Header, mapping.UserNameFieldName);
                             connection.DataEntry.WebDomain = GetData(csvRow, csv.Header, mapping.DomainFieldName);
@@ -242,7 +242,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
                                 continue;
                             }
                         }
-                        else if (dataEntryConnectionType == DataEntryConnectionType.Software)
+                        else if (dataEntryConnectionType == DataEntryConnectionType.Serial)
                         {
                             // A software licence is named by the name column, and the row is
                             // skipped when that column is empty.
@@ -263,14 +263,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
                             connection.ConnectionType = ConnectionType.DataEntry;
 
-                            DataEntryConnectionTypeInfo dataEntryConnectionTypeInfo = new DataEntryConnectionTypeInfo(DataEntryConnectionType.Software, String.Empty);
+                            DataEntryConnectionTypeInfo dataEntryConnectionTypeInfo = new DataEntryConnectionTypeInfo(DataEntryConnectionType.Serial, String.Empty);
                             connection.DataEntry.ConnectionTypes.Add(dataEntryConnectionTypeInfo);
                         }
                         else
                         {
                             connection.ConnectionType = ConnectionType.DataEntry;
 
-                            connection.DataEntry.ConnectionTypes.Add(new DataEntryConnectionTypeInfo(DataEntryConnectionType.User, String.Empty));
+                            connection.DataEntry.ConnectionTypes.Add(new DataEntryConnectionTypeInfo(DataEntryConnectionType.Credential, String.Empty));
 
                             connection.DataEntry.UserName = GetData(csvRow, csv.Header, mapping.UserNameFieldName);
                             connection.DataEntry.Domain = GetData(csvRow, csv.Header, mapping.DomainFieldName);
@@ -352,7 +352,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             }
             if (csv.Rows.Length == 0)
             {
-                AppManager.ShowErrorMessage(String.Format(MsgResources.UnableToLoadTheData, new object[0]), null, null);
+                Kernel.UIService.ShowErrorMessage(String.Format(MsgResources.UnableToLoadTheData, new object[0]));
                 return new Connection[0];
             }
 
@@ -420,7 +420,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
                         // The entry's own credentials inherit, and its passwords live only in the
                         // password list added below.
-                        connection.Credentials.CredentialType = CredentialResolverConnectionType.Inherit;
+                        connection.Credentials.CredentialType = CredentialResolverConnectionType.Default;
 
 
                         connections.Add(connection);
@@ -475,7 +475,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             // group.
             if (String.IsNullOrEmpty(tag))
             {
-                return ((IConnectionSource)AppManager.CurrentDataSource).CurrentGroup;
+                return ((IConnectionSource)Kernel.DataSourceService.GetCurrentDataSource()).CurrentGroup;
             }
 
             for (int i = 0; i < header.Length; i++)
@@ -486,10 +486,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
                 {
                     // The row's group is placed beneath the current group, so imported groups
                     // never land outside the folder the user is in.
-                    return FileUtils.Combine(((IConnectionSource)AppManager.CurrentDataSource).CurrentGroup, StringUtils.RemoveQuotes(csvRow.Values[i]));
+                    return FileUtils.Combine(((IConnectionSource)Kernel.DataSourceService.GetCurrentDataSource()).CurrentGroup, StringUtils.RemoveQuotes(csvRow.Values[i]));
                 }
             }
-            return ((IConnectionSource)AppManager.CurrentDataSource).CurrentGroup;
+            return ((IConnectionSource)Kernel.DataSourceService.GetCurrentDataSource()).CurrentGroup;
         }
     }
 }

@@ -191,6 +191,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string GoogleAuthenticatorAccountNameOverride { get; set; }
 
+        /// <summary>The mail link template (with {address}, {subject} and {body}) used in place of mailto:.</summary>
+        [DefaultValue("")]
+        public string CustomEmailProtocolHandler { get; set; } = string.Empty;
+
+        [DefaultValue(SecurityDashboardSortOrder.Severity)]
+        public SecurityDashboardSortOrder SecurityDashboardSortOrder { get; set; }
+
 
         [DefaultValue("")]
         public string GoogleChromeInstallationPath { get; set; }
