@@ -908,6 +908,8 @@ namespace Daldevel.RemoteDesktopManager
         InventoryEdit,
         Move,
         Export,
+        // No right at all: a permission not given yet.
+        None,
         CanView = View,
         CanEdit = Edit,
         CanDelete = Delete,

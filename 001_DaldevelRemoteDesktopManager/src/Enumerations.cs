@@ -391,6 +391,7 @@ namespace Daldevel.RemoteDesktopManager
 		NoUserSpecificSettingsWithInheritedCredentials,
 		NoUserSpecificSettingsWithOtherCredentials,
 		OpenReadonly,
+		MultipleScreen,
 		ExecuteOpen = View,
 		Drag = CopyPassword,
 		ExecuteOpenDisconnected = ViewDashboard,

@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager
 				// Loaded on first read and cached; a null result is fetched again on every read.
 				if (this._image == null)
 				{
-					this._image = BusinessManager.ImageService.GetLargeImage(this.Connection);
+					this._image = (Image)BusinessManager.ImageService.GetLargeImage(this.Connection);
 				}
 				return this._image;
 			}

@@ -71,6 +71,21 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[System.ComponentModel.DefaultValue("")]
 		public string HostConnectionID { get; set; } = string.Empty;
 
+		/// <summary>The comment the user gives for reading this entry's secrets, asked once before they are copied.</summary>
+		public OpenSessionComment GetOpenSessionComment()
+		{
+			return Kernel.ConnectionService.GetMessagePasswordViewed(this);
+		}
+
+		/// <summary>
+		/// Whether the entry may be reached through the protocol gateway. This host opens every
+		/// entry directly (no gateway stands between them), so it always may.
+		/// </summary>
+		public bool IsProtocolGatewayUtilizable(bool showMessage)
+		{
+			return true;
+		}
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 

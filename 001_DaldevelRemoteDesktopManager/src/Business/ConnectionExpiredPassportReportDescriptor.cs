@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 title = this.Title,
                 description = UIResources.mnuReport,
-                applicationName = RDMCore.CurrentApplication.ApplicationTag,
+                applicationName = Kernel.ApplicationService.Descriptor.ApplicationTag,
                 headers = new[]
                 {
                     string.Empty,

@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // Account settings are used only when the entry asks for them and policy does not
                 // disable them; otherwise the entry's own values apply.
-                if (useMyAccountSettings && !Daldevel.RemoteDesktopManager.PolicyManager.Policy.DisableMyAccountSettings)
+                if (useMyAccountSettings && !PolicyManager.Policy.DisableMyAccountSettings)
                 {
                     bitwardenAuthenticationMode = MyAccountSettingsManager.Settings.BitwardenAuthenticationMode;
 

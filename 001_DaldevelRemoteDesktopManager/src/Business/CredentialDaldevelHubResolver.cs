@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				var selectedVault = DaldevelHubCredentialManager.GetVault(authInfo.DaldevelHubServer, userName, authInfo.DaldevelHubVaultID.ToGuid());
 				if (selectedVault == null)
 				{
-					RDMCore.ShowErrorMessage(Properties.MsgResources.UnableToFindRepositoryPleaseVerifyYourSettings);
+					Kernel.UIService.ShowErrorMessage(Properties.MsgResources.UnableToFindRepositoryPleaseVerifyYourSettings);
 					throw new UserCancelConnectionException();
 				}
 
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 				if (connection == null)
 				{
-					RDMCore.ShowErrorMessage(Properties.MsgResources.UnableToRetrieveCredentialsPleaseCheckTheApplicationLogsForMoreInformation);
+					Kernel.UIService.ShowErrorMessage(Properties.MsgResources.UnableToRetrieveCredentialsPleaseCheckTheApplicationLogsForMoreInformation);
 					throw new UserCancelConnectionException();
 				}
 				

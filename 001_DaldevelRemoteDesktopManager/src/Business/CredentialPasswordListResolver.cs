@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Any failure in the event handler is reported and treated as "no prompt" rather
                 // than stopping the connection.
-                RDMCore.HandleException(ex);
+                Managers.LogManager.HandleException(ex);
                 return false;
             }
         }

@@ -62,6 +62,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue("")]
         public string Host { get; set; }
 
+        /// <summary>Whether the user is asked for the credentials (to change the password) when the item is used.</summary>
+        [DefaultValue(false)]
+        public bool PromptForChangePassword { get; set; }
+
         [DefaultValue("")]
         public string Id { get; set; }
 

@@ -212,6 +212,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return LoadObjectFromString<T>(ConvertXmlEncodingToUTF8(encodingName, data), createAnInstanceIfNotExists);
         }
 
+        public static object LoadObjectFromString(string str, Type type)
+        {
+            return LoadObjectFromString(str, type, false);
+        }
+
         public static object LoadObjectFromString(string str, Type type, bool createAnInstanceIfNotExists, string nameSpace = null)
         {
             if (IsEmptyXml(str))

@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public Daldevel.Drawing.Image GetRepositoryPrivateVaultImage(int size)
         {
-            return Managers.ImageResources.GetImage(Managers.SvgNames.PrivateVault, size);
+            return Daldevel.RemoteDesktopManager.Managers.ImageResources.GetImage(Daldevel.RemoteDesktopManager.Managers.SvgNames.PrivateVault, size);
         }
 
         public IImage GetLargeImage(Connection connection)

@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Connectors
                     if (this.Descriptor.SupportEmbedded)
                         return connectorFactory.ConnectorForAddOnConnectionTypeDescriptor(this.AddOnDescriptor, true, null);
                     break;
-                case OpenConnectionMode.Normal:
+                case OpenConnectionMode.Default:
                     // An entry set to open embedded falls back to external when embedding is
                     // unsupported, without checking SupportExternal.
                     if (connection.OpenEmbedded)

@@ -56,11 +56,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.AuthenticationType = DataRowHelper.GetIntField(row, "ic_authentication_type");
             // Stored dates are UTC and are shown in local time. Value throws if the conversion
             // yields no value, so a row with no date here fails the whole load.
-            this.CreatedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_created_date")).Value;
+            this.CreatedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_created_date"));
             this.CreatedLoggedUsername = DataRowHelper.GetStringField(row, "ic_created_logged_username");
             this.CreatedUsername = DataRowHelper.GetStringField(row, "ic_created_username");
             this.Domain = DataRowHelper.GetStringField(row, "ic_domain");
-            this.ModifiedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_modified_date")).Value;
+            this.ModifiedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_modified_date"));
             this.ModifiedLoggedUsername = DataRowHelper.GetStringField(row, "ic_modified_logged_username");
             this.ModifiedUsername = DataRowHelper.GetStringField(row, "ic_modified_username");
             // The password is copied as stored in the row; nothing here transforms it.

@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.ClientID = DataRowHelper.GetGuidField(row, "ic_client_id");
             // CreatedDate is not nullable here, so the converted value is taken with Value and a
             // missing date throws.
-            this.CreatedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_created_date")).Value;            
+            this.CreatedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_created_date"));            
             this.CreatedLoggedUsername = DataRowHelper.GetStringField(row, "ic_created_logged_username"); 
             this.CreatedUsername = DataRowHelper.GetStringField(row, "ic_created_username");
             this.IPRange = DataRowHelper.GetStringField(row, "ic_ip_range");
@@ -140,7 +140,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.StartDateTime = DataRowHelper.GetDateTimeField(row, "ic_start_datetime");
             this.FrequencyValue = DataRowHelper.GetIntField(row, "ic_frequency_value");
             this.FrequencyUnit = DataRowHelper.GetIntField(row, "ic_frequency_unit");
-            this.ModifiedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_modified_date")).Value;
+            this.ModifiedDate = DateUtils.ConvertUtcToLocalTime(DataRowHelper.GetDateTimeField(row, "ic_modified_date"));
             this.ModifiedLoggedUsername = DataRowHelper.GetStringField(row, "ic_modified_logged_username");
             this.ModifiedUsername = DataRowHelper.GetStringField(row, "ic_modified_username");
             this.ScanType = DataRowHelper.GetIntField(row, "ic_scan_type");

@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public static SubscriptionEntityFilter FromXml(string xml) => Daldevel.RemoteDesktopManager.Managers.SerializationManager.LoadObjectFromString<SubscriptionEntityFilter>(xml, true);
 
-        public string ToXml() => Daldevel.RemoteDesktopManager.Managers.SerializationManager.SaveObjectToString<SubscriptionEntityFilter>(this);
+        public string ToXml() => Daldevel.RemoteDesktopManager.Managers.SerializationManager.SaveObjectToString(this);
     }
 
     public class TodoSubscriptionEntity : SubscriptionEntity

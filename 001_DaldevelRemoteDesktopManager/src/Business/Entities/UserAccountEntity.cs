@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
                 // With authentication type None, configured flags are cleared on the returned copy
                 // only; the stored SecurityKey keeps them.
-                if (securityKeyInfo.TwoFactorInfo.AuthenticationType == Daldevel.RemoteDesktopManager.Business.TwoFactorInfo.TwoFactorAuthenticationType.None)
+                if (securityKeyInfo.TwoFactorInfo.AuthenticationType == TwoFactorAuthenticationType.None)
                 {
                     if (securityKeyInfo.TwoFactorInfo.IsConfigured || securityKeyInfo.TwoFactorInfo.IsPreConfigured)
                     {
@@ -261,11 +261,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
             int? authenticationType = DataRowHelper.GetNullableIntField(row, "AuthenticationType");
 
-            // A null AuthenticationType column counts as Undefined, which does not allow password
+            // A null AuthenticationType column counts as None, which does not allow password
             // changes.
-            ServerUserType type = (ServerUserType)(authenticationType.HasValue ? authenticationType.Value : (int)ServerUserType.Undefined);
+            ServerUserType type = (ServerUserType)(authenticationType.HasValue ? authenticationType.Value : (int)ServerUserType.None);
 
-            this.IsChangePasswordAllowed = (type == ServerUserType.RDMPassword || type == ServerUserType.SqlServer);
+            this.IsChangePasswordAllowed = (type == ServerUserType.Builtin || type == ServerUserType.SqlServer);
 
             // SQL Server users lose the password change right when their custom security uses
             // integrated security, and keep it when the column is empty.

@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 		{
 			// Null or empty yields a default object rather than null.
 			if (string.IsNullOrEmpty(this.CustomSecurity))
-				return new Xml.Security.CustomSecurity();
+				return new CustomSecurity();
 
 			return SerializationManager.LoadObjectFromString<CustomSecurity>(this.CustomSecurity, true);
 		}

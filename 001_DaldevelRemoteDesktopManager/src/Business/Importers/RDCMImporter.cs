@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             }
 
             // Null here means the XML could not be deserialized into RDCMan.
-            RemoteDesktopConnectionManager.RDCMan rdcMan = SerializationManager.LoadObjectFromFile<RemoteDesktopConnectionManager.RDCMan>(fileName);
+            RemoteDesktopConnectionManager.RDCMan rdcMan = SerializationManager.LoadObjectFromFile<RemoteDesktopConnectionManager.RDCMan>(fileName, false);
             
             if (rdcMan == null)
             {

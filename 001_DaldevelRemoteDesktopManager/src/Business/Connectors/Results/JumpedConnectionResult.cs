@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Connectors.Results
 				{
 					embeddedConnectionResult.Focus();
 				}
-				embeddedView.SendMessage(bi.a(29344), this.JumpID, JumpMessageType.EnterJump);
+				embeddedView.SendMessage(bi.a(29344), this.JumpID, JumpMessageType.Focus);
 				// If this connection was selected before the focus and the parent's focus moved
 				// the selection away, reselection is queued on the thread manager instead of done
 				// inline.
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Connectors.Results
 			var embeddedView = this.GetJumpView();
 			while (embeddedView != null)
 			{
-				embeddedView.SendMessage(bi.a(29344), this.JumpID, JumpMessageType.ForceTunnelClose);
+				embeddedView.SendMessage(bi.a(29344), this.JumpID, JumpMessageType.ChannelClose);
 				return;
 			}
 		}
