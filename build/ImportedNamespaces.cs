@@ -14,7 +14,6 @@ namespace Android.Views { }
 namespace Android.Views.InputMethods { }
 namespace AndroidX.Core.Graphics.Drawable { }
 namespace Com.Daldevel.Remote.Client.Bitmap { }
-namespace Core.ConnectionTypeDescriptors.AddOns { }
 namespace Core.Enum { }
 namespace Core.Enums { }
 namespace Core.Exceptions { }
@@ -46,7 +45,6 @@ namespace Daldevel.FontAwesome { }
 namespace Daldevel.Hub.Clients.Resources { }
 namespace Daldevel.Hub.Clients.Serialization { }
 namespace Daldevel.Hub.Clients.Utils { }
-namespace Daldevel.Hub.Core { }
 namespace Daldevel.Hub.Interfaces.Exceptions { }
 namespace Daldevel.IO { }
 namespace Daldevel.IdentityModel.Authentication { }
@@ -69,7 +67,6 @@ namespace Daldevel.Platform.Exceptions { }
 namespace Daldevel.Protocols.Backend { }
 namespace Daldevel.Protocols.Core.Business { }
 namespace Daldevel.RDM.Business.Utils.Json { }
-namespace Daldevel.RDM.Client.Business.Color.Constants { }
 namespace Daldevel.RemoteDesktopManager.Activities { }
 namespace Daldevel.RemoteDesktopManager.AddOn.Client { }
 namespace Daldevel.RemoteDesktopManager.Addon { }

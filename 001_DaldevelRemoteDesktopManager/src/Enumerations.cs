@@ -118,6 +118,7 @@ namespace Daldevel.RemoteDesktopManager
 		WebHook,
 		Report,
 		Error,
+		Acknowledgment,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum LogoMode
@@ -166,7 +167,8 @@ namespace Daldevel.RemoteDesktopManager
 		Windows = WindowsOnly,
 		Mac = MacOnly,
 		Container = Default,
-		UnixLinux = LinuxOnly
+		UnixLinux = LinuxOnly,
+		NoHostIfMac = WindowsOrMac,
 	}
 
 	public enum MarketType
@@ -307,6 +309,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		AutoReconnect = ReadOnly,
+		OFFLINE = ReadOnly,
 	}
 	public enum OfflineSecurity
 	{
@@ -423,11 +427,13 @@ namespace Daldevel.RemoteDesktopManager
 		SearchMode,
 		All,
 		Connection,
+		SessionTool,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
 		Override = All,
 		// Names the callers use for the members above, and the members they add.
-		ApplyIfHaveSameID = All
+		ApplyIfHaveSameID = All,
+		AlwaysOverride = All,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -537,6 +543,13 @@ namespace Daldevel.RemoteDesktopManager
 		Enabled,
 		EnabledWarning,
 		Inherited,
+		OverrideOnly,
+		Obsolete,
+		Restricted,
+		MaintainBackwardCompatibility,
+		// Names the callers use for the members above.
+		Disabled = None,
+		NoOverride = Default
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -546,6 +559,11 @@ namespace Daldevel.RemoteDesktopManager
 		Warn,
 		Required,
 		Inherited,
+		OverrideOnly,
+		// Names the callers use for the members above.
+		Disabled = None,
+		Enabled = Required,
+		Policy = Default,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordGeneratorMode
@@ -556,6 +574,9 @@ namespace Daldevel.RemoteDesktopManager
 		Pattern,
 		Pronounceable,
 		Strong,
+		// Names the callers use for the members above.
+		Intelligent = SpecifiedSettings,
+		UserPronounceable = Pronounceable,
 	}
 	public enum PasswordListSortPriority
 	{
@@ -679,7 +700,8 @@ namespace Daldevel.RemoteDesktopManager
 		Expired,
 		Error,
 		TrialNotValid,
-		MaximumReached
+		MaximumReached,
+		LicenseNotApplied
 	}
 	public enum RDMOBackupHistoryFileType
 	{
@@ -729,7 +751,15 @@ namespace Daldevel.RemoteDesktopManager
 		DriveUnavailable,
 		ExpiredLicenseDisabled,
 		ExpiredLicenseReadonly,
-		PartiallyExpiredLicense
+		PartiallyExpiredLicense,
+		// Names the callers use for the members above.
+		SubscriptionGracePeriod = InGracePeriod,
+		DataSourceDisabled = DisabledDataSource,
+		TooManyUsers = TooManyUserForTheLicense,
+		SubscriptionExpired = ExpiredSubscription,
+		UserDisabled = DisabledUser,
+		UserLocked = LockedUser,
+		UserNotApproved = NotApprovedUser
 	}
 	public enum RDMOMessageCategory
 	{
@@ -743,6 +773,9 @@ namespace Daldevel.RemoteDesktopManager
 		TrialExpireSoon,
 		SubscriptionExpireSoon,
 		SubscriptionExpired,
+		Default_LicenseExpired,
+		Default_TrialExpired,
+		Default_LicenseNotOperational,
 	}
 	public enum RDMOMessagePriority
 	{
@@ -799,7 +832,9 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		RDM_Lone,
 		RDM_Team,
-		RDM_xPack
+		RDM_xPack,
+		// Names the callers use for the members above.
+		Free = None
 	}
 	public enum RDMOUserType
 	{
@@ -1304,9 +1339,19 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		OnlineDrive,
 		Ferret,
+		RemoteSql,
+		Local,
+		Repository,
+		SecurityProviderRepository,
+		GoogleDrive,
+		RDMCloud,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
-		PrivateVaultCurrent = Default
+		PrivateVaultCurrent = Default,
+		Disabled = None,
+		DaldevelOnlineDrive = OnlineDrive,
+		Database = RemoteSql,
+		File = Local
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1325,7 +1370,10 @@ namespace Daldevel.RemoteDesktopManager
 
 		DocumentType,
 		// Names the callers use for the members above, and the members they add.
-		NotAttached = Default
+		NotAttached = Default,
+		None = Default,
+		Custom = Default,
+		Documentation = DocumentType
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1336,6 +1384,8 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
+		OnlyWhenEncrypted,
+		WhenServerNotAvailable = PromptOnOpenOffline
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]
@@ -1359,12 +1409,18 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		Public,
 		// Names the protocol client builders use for a key given as its text.
 		None = NoKey,
 		Text = Data,
 		DaldevelSsh = Data,
 		OpenSSH = Data,
-		CustomOpenSSH = Data
+		CustomOpenSSH = Data,
+		DataOpenSsh = Data,
+		UsePrivateKeyLinkedToOtherDataSourceConnection = Link,
+		UsePrivateKeyLinkedToAConnectionInMyPersonalPrivateVault = PrivateVault,
+		UseMyPersonalPrivateKey = MyDefault,
+		UsePassword = NoKey,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For
@@ -1438,6 +1494,7 @@ namespace Daldevel.RemoteDesktopManager
 		Ping,
 		PortScan,
 		WebRequest,
+		Auto
 	}
 	public enum PlayListLocation
 	{

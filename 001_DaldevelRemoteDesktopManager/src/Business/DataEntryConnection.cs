@@ -1118,6 +1118,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		public DataEntryAlarmValue[] Alarms { get; set; }
 
+		/// <summary>
+		/// The doors and their codes stored on the entry itself.
+		/// </summary>
+		public DataEntryDoorCodeValue[] DoorCodes { get; set; }
+
 		public CryptocurrencyStorage CryptocurrencyStorage
 		{
 			get { return cryptocurrencyStorage ?? (cryptocurrencyStorage = new CryptocurrencyStorage()); }
@@ -1879,6 +1884,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		[DefaultValue("")]
 		public string WebOTPApplication { get; set; }
+
+		[DefaultValue("")]
+		public string WebOTPCredentialId { get; set; }
 
 		[DefaultValue(OTPCodeSize.Six)]
 		public OTPCodeSize WebOTPCodeSize { get; set; }

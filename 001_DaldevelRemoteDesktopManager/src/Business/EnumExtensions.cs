@@ -9,11 +9,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// The text of the value's [Description] attribute, else the value's name.
         /// </summary>
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             FieldInfo field = value.GetType().GetField(value.ToString());
             DescriptionAttribute description = field == null ? null : field.GetCustomAttribute<DescriptionAttribute>();
             return description != null ? description.Description : value.ToString();
+        }
+
+        /// <summary>
+        /// The value's text from the business resources ("Type_Value"), else its description.
+        /// </summary>
+        public static string TranslatedEnum(this Enum value)
+        {
+            return Daldevel.RemoteDesktopManager.Properties.BusinessResources.ResourceManager.GetString(value.GetType().Name + "_" + value) ?? GetEnumDescription(value);
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // HideProgress in the finally block closes the progress display even when the download
             // throws.
-            UIManager.ShowProgress(MsgResources.DownloadingDocument, 169);
+            UIManager.ShowWaitProgress(MsgResources.DownloadingDocument, 169);
 
             try
             {
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                UIManager.HideProgress();
+                UIManager.HideWaitProgress();
             }
             return document;
         }
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (string.IsNullOrEmpty(connectionID))
                 return null;
-            UIManager.ShowProgress(MsgResources.DownloadingDocument, 169);
+            UIManager.ShowWaitProgress(MsgResources.DownloadingDocument, 169);
 
             try
             {
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                UIManager.HideProgress();
+                UIManager.HideWaitProgress();
             }
         }
 
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (attachmentItem == null)
                 return;
 
-            UIManager.ShowProgress(MsgResources.UploadingDocument);
+            UIManager.ShowWaitProgress(MsgResources.UploadingDocument);
 
             try
             {
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             finally
             {
-                UIManager.HideProgress();
+                UIManager.HideWaitProgress();
             }
             
         }
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Creator, UTC creation time, file name and size are stamped on the item before it is
             // sent, replacing any values it already had. A null data array gives a size of 0.
             attachmentItem.CreatedBy = SecurityManager.CurrentWindowsUserName;
-            attachmentItem.CreationDate = DateTime.UtcNow;
+            attachmentItem.CreationDateTime = DateTime.UtcNow;
             attachmentItem.Filename = Path.GetFileName(attachmentPath);
                 attachmentItem.Size = data?.Length ?? 0;
 
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Any other result is reported as an error, with the result converted to a string to
             // fill the error code.
-            UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheDocumentErrorCode, (string)saveResult, null);
+            UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheDocumentErrorCode, saveResult.Result.ToString(), (Core.IWindow)null);
         }
 
         /// <summary>

@@ -35,7 +35,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             get { return this.ID.ToString().ToLowerInvariant(); }
         }
 
+        /// <summary>Parameter names the database data sources bind the license and the repository ID under.</summary>
+        public const string Field_License = "license";
+        public const string Field_Repository_Guid = "repository_id";
+
         public RepositoryType RepositoryType { get; set; }
+
+        /// <summary>
+        /// Whether the vault may be used offline; a vault allows it until told otherwise.
+        /// </summary>
+        public bool IsAllowedOffline { get; set; } = true;
 
         [XmlIgnore]
         public bool Selected { get; set; }
@@ -53,6 +62,26 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             entity.FromDataRow(row);
             return entity;
         }
+        /// <summary>
+        /// Reads the current row of the reader.
+        /// </summary>
+        public static RepositoryEntity FromDataReader(IDataReader reader)
+        {
+            var table = new DataTable();
+            for (var i = 0; i < reader.FieldCount; i++)
+            {
+                table.Columns.Add(reader.GetName(i), typeof(object));
+            }
+
+            var row = table.NewRow();
+            for (var i = 0; i < reader.FieldCount; i++)
+            {
+                row[i] = reader.GetValue(i);
+            }
+
+            return ToEntity(row);
+        }
+
         public void FromDataRow(DataRow row)
         {
             if (row == null)
@@ -101,6 +130,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// Set by the server for a user's private vault.
         /// </summary>
         public bool IsPrivate { get; set; }
+
+        [XmlIgnore]
+        public byte[] ImageBytes { get; set; }
+
+        [DefaultValue("")]
+        public string ImageName { get; set; }
+
+        public RepositorySettings RepositorySettings { get; set; }
 
         public DateTime ModifiedDate { get; set; }
         [DefaultValue("")]

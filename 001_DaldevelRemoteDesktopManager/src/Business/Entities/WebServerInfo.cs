@@ -147,6 +147,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public Int32 MaxUploadSizeByte { get; set; }
 
+        public Boolean PamEnabled { get; set; }
+
         /// <summary>
         /// The Supports* flags below all default to false, so a server that does not send a flag is
         /// treated as lacking that feature.
@@ -263,5 +265,27 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public String Version { get; set; }
 
         public Boolean WindowsAuthenticationEnabled { get; set; }
+
+        public Boolean DaldevelGatewayEnabled { get; set; }
+
+        public Boolean IsLimitedMode { get; set; }
+
+        public Boolean SupportsChildGroupRename { get; set; }
+
+        public Boolean SupportsRecordingServer { get; set; }
+
+        public Boolean SupportsRemoteTRPRecording { get; set; }
+
+        public Boolean SupportsRoleAssignment { get; set; }
+
+        public Boolean SupportsSearchHandbookPagesAPI { get; set; }
+
+        public Boolean SupportsSecurityGroupAssignment { get; set; }
+
+        public Boolean SupportsServerAdminActionsLogging { get; set; }
+
+        public Boolean SupportsServerDiagnostics { get; set; }
+
+        public Boolean SupportsUserListItem { get; set; }
     }
 }
