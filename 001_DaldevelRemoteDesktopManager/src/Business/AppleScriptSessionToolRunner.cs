@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // osascript around an already wrapped line. Arguments are appended unquoted.
             sessionToolConnection.CommandLine = string.Format("osascript {0} {1}", StringUtils.EnsureQuote(sessionToolConnection.CommandLine), sessionToolConnection.Script.Arguments);
 
-            var connector = ConnectorFactory.ConnectorForConnectionTypeDescriptor(new CommandLineSessionToolConnectionTypeDescriptor(), false);
+            var connector = ConnectorFactory.ConnectorForConnectionTypeDescriptor(new CommandLineConnectionTypeDescriptor(), false);
 
             ConnectionResult connectionResult = connector.Connect(sessionToolConnection);
 

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Uses a fresh command-line descriptor to get the connector, so the tool connection is
             // opened as a plain command line in default mode.
-            ConnectionResult connectionResult = Kernel.ConnectorFactory.ConnectorForConnectionTypeDescriptor(new CommandLineSessionToolConnectionTypeDescriptor(), false, null).Connect(sessionToolConnection, OpenConnectionMode.Default);
+            ConnectionResult connectionResult = Kernel.ConnectorFactory.ConnectorForConnectionTypeDescriptor(new CommandLineConnectionTypeDescriptor(), false, null).Connect(sessionToolConnection, OpenConnectionMode.Default);
 
             // When the connector returns no result, the caller gets null instead of a
             // ToolExecuteResult.

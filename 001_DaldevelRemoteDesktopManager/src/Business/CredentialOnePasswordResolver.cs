@@ -192,7 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (credentialsConnection.OnePasswordUseMyAccountSettings)
             {
-                var userSettings = MyAccountSettingsManager.GetUserSettings(PM.OnePasswordSaveLocation);
+                var userSettings = MyAccountSettingsManager.GetUserSettings(MyAccountSettingsSaveLocation.Default);
 
                 // The account settings are incomplete if the username or secret key is missing, or
                 // if the password is missing and is not meant to be kept in memory. In Force mode
