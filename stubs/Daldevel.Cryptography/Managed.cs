@@ -146,6 +146,12 @@ namespace Daldevel.Cryptography
             return Utils.EncodeToBase64String(sealedData);
         }
 
+        public static string EncryptWithPasswordAsBase64String(byte[] data, string password, uint iterations = DefaultIterations, CipherTextVersion version = CipherTextVersion.Latest)
+        {
+            var salt = RandomNumberGenerator.GetBytes(SaltSize);
+            return Utils.EncodeToBase64String(Seal(data, PasswordKey(password, salt, iterations), salt));
+        }
+
         public static string EncryptWithPasswordAsString(string data, string password, uint iterations = DefaultIterations, CipherVersion version = CipherVersion.Latest)
         {
             return EncryptWithPasswordAsBase64String(data, password, iterations);

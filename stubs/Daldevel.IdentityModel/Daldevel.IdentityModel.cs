@@ -12,6 +12,14 @@ namespace Daldevel.IdentityModel
     {
     }
 
+    /// <summary>A browser shown as a dialog, which can be given the user name and page to open.</summary>
+    public interface IAuthenticationDialog : IDaldevelAuthenticationBrowser
+    {
+        string UserName { get; set; }
+
+        string Source { get; set; }
+    }
+
     public partial class DaldevelAuthenticationContext
     {
         public DaldevelAuthenticationContext(IDaldevelAuthenticationBrowser browser, string authority, string redirectUri, string clientId, string[] scope)

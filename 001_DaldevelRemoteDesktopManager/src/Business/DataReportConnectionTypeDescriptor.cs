@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string DefaultOS => "Windows";
 
-        public override string[] Keywords => new string[] {"Report",nameof(DatabaseCredentialType.None),"SQL", "Database"};
+        public override string[] Keywords => new string[] {"Report","None","SQL", "Database"};
 
         public override DataConnectionString GetConnectionString(Connection connection)
         {

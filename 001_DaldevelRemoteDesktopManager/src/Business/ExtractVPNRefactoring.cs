@@ -74,8 +74,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return false;
             }
 
-            if ((states.CurrentConnection.VPN.Application == VPN.VPNApplication.RoyalSecureGateway ||
-                states.CurrentConnection.VPN.Application == VPN.VPNApplication.Local))
+            if ((states.CurrentConnection.VPN.Application == VPNApplication.Gateway ||
+                states.CurrentConnection.VPN.Application == VPNApplication.None))
             {
                 return false;
             }

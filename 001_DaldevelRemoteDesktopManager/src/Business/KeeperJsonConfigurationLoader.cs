@@ -6,7 +6,7 @@ using KeeperSecurity.Configuration;
 namespace Daldevel.RemoteDesktopManager.Business
 {
 	/// <summary>
-	/// Persists the vault client's JSON configuration encrypted inside AdvancedSettings.
+	/// Persists the vault client's JSON configuration encrypted inside the option extension.
 	/// </summary>
 	public class KeeperJsonConfigurationLoader : IJsonConfigurationLoader
 	{
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				// Decryption must use the same password and iteration count as StoreJson, or
 				// stored settings cannot be read back.
-				return Cryptography.Managed.DecryptWithPassword(AdvancedSettings.Default.KeeperJsonConfiguration, KeeperConfigEncryptionPassword, Globals.KeeperKeyDerivationIterations);
+				return Cryptography.Managed.DecryptWithPassword(Kernel.OptionService.OptionExtension.KeeperJsonConfiguration, KeeperConfigEncryptionPassword);
 			}
 			catch (Exception e) 
 			{
@@ -33,7 +33,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			try
 			{
-				AdvancedSettings.Default.KeeperJsonConfiguration = Cryptography.Managed.EncryptWithPasswordAsBase64String(json, KeeperConfigEncryptionPassword, Globals.KeeperKeyDerivationIterations);
+				Kernel.OptionService.OptionExtension.KeeperJsonConfiguration = Cryptography.Managed.EncryptWithPasswordAsBase64String(json, KeeperConfigEncryptionPassword);
+				Kernel.OptionService.SaveOptionExtension();
 			}
 			catch (Exception e)
 			{

@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The expiring window is (0, preference]. For example, 2.3 days left with a preference
             // of 7 counts as expiring, and exactly 0 counts as expired instead.
-            return days > 0 && days <= PreferencesManager.CurrentPreferences.OfflineModeExpirationNotification;
+            return days > 0 && days <= Kernel.DataSourceService.DataSourceSettings.OfflineModeExpirationNotification;
         }
 
         public override NotificationInfo[] Refresh()

@@ -91,7 +91,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private string Password => _credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.MyAccountSettings ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerPassword : _credentialsConnection.PleasantPasswordServerPassword;
 
-        private decimal PleasantPasswordServerPort => _credentialsConnection.HostSource == ConnectionHostResolvingSource.DataSource ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerPort : _credentialsConnection.PleasantPasswordServerPort;
+        private decimal PleasantPasswordServerPort => _credentialsConnection.HostSource == CredentialHostResolvingSource.MyAccountSettings ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerPort : _credentialsConnection.PleasantPasswordServerPort;
 
         private string WebApiServiceUrl => new Uri(m_Uri, "ppm").ToString();
 
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         private string UserName => _credentialsConnection.HostCredentialSource == CredentialHostResolvingSource.MyAccountSettings ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerUserName : _credentialsConnection.PleasantPasswordServerUserName;
 
-        private string PleasantPasswordServerWebUrl => _credentialsConnection.HostSource == ConnectionHostResolvingSource.DataSource ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerWebUrl : _credentialsConnection.PleasantPasswordServerWebUrl;
+        private string PleasantPasswordServerWebUrl => _credentialsConnection.HostSource == CredentialHostResolvingSource.MyAccountSettings ? Kernel.DataSourceService.UserSettings.PleasantPasswordServerWebUrl : _credentialsConnection.PleasantPasswordServerWebUrl;
 
         public void Dispose()
         {
@@ -260,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return true;
             }
 
-            if (_credentialsConnection.HostSource == ConnectionHostResolvingSource.DataSource &&
+            if (_credentialsConnection.HostSource == CredentialHostResolvingSource.MyAccountSettings &&
                 string.IsNullOrEmpty(Kernel.DataSourceService.UserSettings.PleasantPasswordServerWebUrl))
             {
                 return Kernel.UIService.ShowPleasantPasswordServerMyAccountSettings(_credentialsConnection);

@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             try
             {
-                var fileExits = fileName.ExternalOrInternalFileExits(false);
+                var fileExits = ExternalOrInternalFileExits(fileName, false);
 
                 if (!fileExits)
                 {

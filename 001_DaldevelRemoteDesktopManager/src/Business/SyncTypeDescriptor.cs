@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string[] Keywords
         {
-            get { return new[] { nameof(SetupProperties.Sync) }; }
+            get { return new[] { "Sync" }; }
         }
 
         public override string NameID

@@ -13,12 +13,12 @@ namespace Daldevel.RemoteDesktopManager.Services
 
 		public DaldevelAuthenticationContext CreateAuthenticationContext(DaldevelLoginAuthenticationParameters parameters = null)
 		{
-			return CloudManager.CreateAuthenticationContext(null);
+			return CloudManager.CreateAuthenticationContext(parameters);
 		}
 
 		public DaldevelAuthenticationContext CreateAuthenticationContextWindowless(DaldevelLoginAuthenticationParameters parameters = null)
 		{
-			return CloudManager.CreateAuthenticationContext(null);
+			return CloudManager.CreateAuthenticationContext(parameters);
 		}
 
 		public IRDMOClient CreateWebClient(ICloudDataSource dataSource, string userName)

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
             // is returned instead of throwing.
             if (WebAuth == null)
             {
-                LogManager.LogError(Utils.Windows10NotSupported);
+                LogManager.LogError("The web sign-in is not initialized.");
                 return (null, null);
             }
 
@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
         {
             if (WebAuth == null)
             {
-                LogManager.LogError(Utils.Windows10NotSupported);
+                LogManager.LogError("The web sign-in is not initialized.");
                 return null;
             }
             
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
                 Scope = parameters.Scope.ToArray()
             };
 
-            AuthContext = authParams.Init();
+            AuthContext = Kernel.CloudService.CreateAuthenticationContext(authParams);
             WebAuth = new WebAuthentication.WebAuthentication(AuthContext);
         }
     }

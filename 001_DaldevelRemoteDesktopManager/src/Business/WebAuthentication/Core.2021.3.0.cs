@@ -18,6 +18,12 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
 			get => userId;
 			set => userId = value;
 		}
+
+		public Daldevel.IdentityModel.DaldevelAuthenticationContext AuthenticationContext { get; set; }
+
+		public string Email { get; set; }
+
+		public string GravatarImageUrl { get; set; }
 	}
 }
 namespace Daldevel.RemoteDesktopManager.Business.Options

@@ -128,8 +128,8 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                             {
                                 // Remove before add so an email already stored gets its token
                                 // replaced instead of added twice.
-                                LocalSettings.Instance.RemoveLucidRefreshToken(identityToken.Claim("email"));
-                                LocalSettings.Instance.AddLucidRefreshToken(identityToken.Claim("email"), result.RefreshToken);
+                                ApplicationSettings.Instance.RemoveLucidRefreshToken(identityToken.Claim("email"));
+                                ApplicationSettings.Instance.AddLucidRefreshToken(identityToken.Claim("email"), result.RefreshToken);
                             }
 
                             AuthenticatedUser = new WebAuthenticationUser
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                     {
                         // Logged through ThreadManager because this lambda runs inside the waiting
                         // dialog's work, not on the calling thread.
-                        ThreadManager.Invoke(() => LogManager.LogSilentError(err.Message, showLogByDefault: true), false);
+                        ThreadManager.Invoke(() => LogManager.LogSilentError(err.Message, true), false);
                         return DialogResult.Cancel;
                     }
                     finally
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             {
                 // Failures in discovery, the device request or deserialization all end here and
                 // give null, like a cancel.
-                LogManager.LogSilentError(err.Message, showLogByDefault: true);
+                LogManager.LogSilentError(err.Message, true);
                 return null;
             }
 
@@ -278,9 +278,9 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             // Default wait is 20 seconds; a setting of N (N >= 1) is in minutes, so 2 gives 2 * 60
             // * 1000 = 120000 ms.
             var timeout = 20000;
-            if (Managers.LocalSettings.Instance.DaldevelAccountConnectionTimeout >= 1)
+            if (ApplicationSettings.Instance.DaldevelAccountConnectionTimeout >= 1)
             {
-                timeout = Managers.LocalSettings.Instance.DaldevelAccountConnectionTimeout * 60 * 1000;
+                timeout = ApplicationSettings.Instance.DaldevelAccountConnectionTimeout * 60 * 1000;
             }
 
             // The timeout task holds a pool thread asleep for the full timeout even when discovery
@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                         .RequestRefreshTokenAsync(new RefreshTokenRequest
                         {
                             Address = endpoints.TokenEndpoint,
-                            ClientId = Managers.LocalSettings.Instance.AuthenticationContext().ClientID,
+                            ClientId = authenticationContext.ClientID,
                             ClientCredentialStyle = ClientCredentialStyle.PostBody,
 
                             RefreshToken = token,
@@ -445,7 +445,9 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             var identityEndpoint = GetEndpoints();
             var httpClient = GetHttpClient();
             //Generate the key associated to this new session
-            var newDeviceKey = PMGTeamManager.PMGetNewDeviceKey();
+            var newDeviceKey = new LucidDeviceKey();
+            OptionManager.OptionSensitive.DeviceKey = newDeviceKey;
+            OptionManager.SaveOptionsSensitive();
             var deviceKey = Daldevel.Cryptography.Utils.DecodeFromBase64Url(newDeviceKey.Key);
 
             var encryptedPrivateKey = Daldevel.Cryptography.Managed.Encrypt(privateKey, deviceKey, Daldevel.Cryptography.CipherTextVersion.Latest);
@@ -527,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             }
 
             // Else let's try to get it with the refresh token
-            var refreshToken = LocalSettings.Instance.GetLucidRefreshToken(username);
+            var refreshToken = ApplicationSettings.Instance.GetLucidRefreshToken(username);
             // Without a stored refresh token there is no lookup and the result is null, which is
             // not cached.
             if (refreshToken != null)
@@ -550,8 +552,8 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                 _usernameUserIDMapping[username] = userID;
                 // The rotated refresh token is stored without removing the old one first, unlike
                 // Authenticate; when the refresh failed an empty token is stored.
-                LocalSettings.Instance.AddLucidRefreshToken(username, token.Item1);
-                LocalSettings.Save(false);
+                ApplicationSettings.Instance.AddLucidRefreshToken(username, token.Item1);
+                OptionManager.SaveOptions(false);
                 return userID;
             }
             return null;

@@ -58,6 +58,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 
         public string KeeperEncryptedConfiguration { get; set; }
 
+        /// <summary>The vault client's own JSON configuration, encrypted.</summary>
+        public string KeeperJsonConfiguration { get; set; }
+
         /// <summary>
         /// LastPass device-trust tokens, one a user name.
         /// </summary>
