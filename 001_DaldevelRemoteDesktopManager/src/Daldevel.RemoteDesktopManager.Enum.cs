@@ -932,6 +932,8 @@ namespace Daldevel.RemoteDesktopManager
         InventoryEdit,
         Move,
         Export,
+        // No right at all: a permission not given yet.
+        None,
         CanView = View,
         CanEdit = Edit,
         CanDelete = Delete,

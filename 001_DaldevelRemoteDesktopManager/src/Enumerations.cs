@@ -395,6 +395,7 @@ namespace Daldevel.RemoteDesktopManager
 		NoUserSpecificSettingsWithInheritedCredentials,
 		NoUserSpecificSettingsWithOtherCredentials,
 		OpenReadonly,
+		MultipleScreen,
 		ExecuteOpen = View,
 		Drag = CopyPassword,
 		ExecuteOpenDisconnected = ViewDashboard,

@@ -71,6 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[System.ComponentModel.DefaultValue("")]
 		public string HostConnectionID { get; set; } = string.Empty;
 
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 
