@@ -15,6 +15,14 @@ namespace Daldevel.RemoteDesktopManager.Business
     public static class MySQLHelper
     {
         /// <summary>
+        /// What the server's refusal reads like when the connected user may not create or change
+        /// a user, and the statement it names.
+        /// </summary>
+        public const string ConnectionErrorMessage = "Access denied";
+
+        public const string SavePrincipalError = "CREATE USER";
+
+        /// <summary>
         /// Seven result sets in a fixed order: database info, columns, triggers, routines, views,
         /// table constraints and constraint key columns. GetDatabaseSchema reads result sets by
         /// position, so reordering these statements changes which list each one fills. Character

@@ -156,5 +156,26 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             return string.Empty;
         }
+
+        /// <summary>
+        /// Set when the database must be queried even though the login mode would wait (shared
+        /// password mode waits until it is set).
+        /// </summary>
+        public bool ForceInit { get; set; }
+
+        /// <summary>
+        /// The readiness every data source has before credentials come in: the database kinds
+        /// whose login needs no typed credentials use it.
+        /// </summary>
+        protected bool IsAccessRequestReadyByDefault => base.IsAccessRequestReady;
+
+        /// <summary>
+        /// A user name as stored procedures that match it with LIKE expect it: each backslash
+        /// doubled, or doubled twice (quadruple) when the text is escaped once more on the way.
+        /// </summary>
+        public static string CleanUserName(string userName, bool quadruple)
+        {
+            return string.IsNullOrEmpty(userName) ? userName : userName.Replace("\\", quadruple ? "\\\\\\\\" : "\\\\");
+        }
     }
 }

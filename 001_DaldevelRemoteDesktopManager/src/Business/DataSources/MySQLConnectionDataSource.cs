@@ -36,6 +36,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     [XmlSerializerAssemblyAttribute("RemoteDesktopManager.Core.XmlSerializers")]
     public class MySQLConnectionDataSource : DatabaseConnectionDataSource
     {
+        public const int MySQLDefaultPort = 3306;
+
+        private const int DefaultCommandTimeout = 60;
+
         #region Constructors
 
         /// <summary>
@@ -147,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                             // Credentials supplied for this data source's ID are used before
                             // falling back to the interactive login.
-                            var credentials = DataSourceCredentialManager.GetPowerShellCredentials(ID.ToString());
+                            var credentials = DataSourceManager.FindPowerShellCredentials(ID.ToString());
                             if (credentials != null)
                             {
                                 ConnectionUserName = credentials.UserName;
@@ -797,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return true;
                 }
 
-                return IsOnlineManager.Ping(new IsOnlineParameter(Host, Port));
+                return PingManager.IsOnline(new IsOnlineParameter(Host, Port));
             }
             catch (Exception ex)
             {
@@ -919,7 +923,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // errors use the base wording.
             if (exception != null && ex.Message.Contains(MySQLHelper.ConnectionErrorMessage) && ex.Message.Contains(MySQLHelper.SavePrincipalError))
             {
-                return String.Format(MsgResources.MySQLUnableToSaveTheUserInTheDatabase, ApplicationConstants.ApplicationName);
+                return String.Format(MsgResources.MySQLUnableToSaveTheUserInTheDatabase, Kernel.ApplicationService.ApplicationName);
             }
 
             return base.FormatConnectionErrorMessage(ex);
@@ -948,7 +952,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // The timeout is at least Transaction.DefaultTimeout and is multiplied by 1000.
                 // For example, 30 gives 30000 when the default is lower. The same value becomes
                 // the default command timeout.
-                builder.ConnectionTimeout = System.Convert.ToUInt32(Math.Max(commandTimeout.Value, Transaction.DefaultTimeout)) * 1000;
+                builder.ConnectionTimeout = System.Convert.ToUInt32(Math.Max(commandTimeout.Value, (int)System.Transactions.TransactionManager.DefaultTimeout.TotalSeconds)) * 1000;
                 builder.DefaultCommandTimeout = (uint)builder.ConnectionTimeout;
                 builder.Pooling = false;
             }
@@ -972,7 +976,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         protected override IDbDataAdapter CreateDbDataAdapter(IDbCommand dbCommand)
         {
-            return new MySqlDataAdapter { SelectCommand = dbCommand };
+            return new MySqlDataAdapter { SelectCommand = (MySqlCommand)dbCommand };
         }
 
         protected override HandbookSubDataSource CreateHandbookSubDataSource()
@@ -1245,12 +1249,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // The credentials are tested before they are kept, so a failed login never
                 // overwrites the session credentials.
-                var tryOpenDb = CheckConnection(result.UserName, result.Password.FromSecureString());
+                var tryOpenDb = CheckConnection(result.UserName, result.Password);
 
                 if (tryOpenDb == null)
                 {
                     ConnectionUserName = result.UserName;
-                    ConnectionPassword = result.Password;
+                    ConnectionPassword = result.Password.ToSecureString();
                     return;
                 }
                 else

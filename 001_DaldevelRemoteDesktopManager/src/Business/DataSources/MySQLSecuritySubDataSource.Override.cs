@@ -955,7 +955,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var query = UserTemplateResource.UserSecurity_Update;
             string temp = string.Empty;
 
-            var isWebUser = user.UserSecurity.UserType == UserType.WebUser;
+            var isWebUser = user.UserSecurity.UserType == (int)UserType.WebUser;
 #pragma warning disable format
             List<IDbDataParameter> parameters = new List<IDbDataParameter>()
             {
@@ -1002,7 +1002,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     temp += ", sa_login_email = @sa_login_email";
                     // A blank or whitespace-only email is stored as DBNull; any other value is
                     // stored untrimmed.
-                    if (!user.UserSecurity.LoginEmail.IsNullOrEmptyTrim())
+                    if (!StringUtils.IsNullOrEmptyTrim(user.UserSecurity.LoginEmail))
                     {
                         loginMail = user.UserSecurity.LoginEmail;
                     }
@@ -1091,7 +1091,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return false;
                 }
 
-                if (ValidateOfflinePassword(server.OfflineHash, result.Password))
+                if (ValidateOfflinePassword(server.OfflineHash, result.Password.ToSecureString()))
                 {
                     return true;
                 }

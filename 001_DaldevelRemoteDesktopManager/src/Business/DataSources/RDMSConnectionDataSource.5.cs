@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (!this.ServerInfo.SupportsOAuthAuthentication)
                 {
-					UIManager.ShowErrorMessage(string.Format(MsgResources.DataSourceMaximalVersionCheckFailed, GeneralAppInfo.ProductName, (string.IsNullOrEmpty(this.Name) ? this.Server : this.Name)), null, null);
+					UIManager.ShowErrorMessage(string.Format(MsgResources.DataSourceMaximalVersionCheckFailed, Kernel.ApplicationService.ApplicationName, (string.IsNullOrEmpty(this.Name) ? this.Server : this.Name)), null, null);
 					throw new UserCancelConnectionException();
                 }
             }

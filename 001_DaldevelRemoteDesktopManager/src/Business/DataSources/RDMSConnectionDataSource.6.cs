@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     var lastId = this.ID;
                     // The session state is registered before post-login actions run, with the ID
                     // as key and the cached password.
-                    SessionManager.AddSessionState(new DataSourceSessionState(lastId.ToString(), LoggedUserName, string.Empty, this.cachePassword));
+                    DataSourceManager.AddSessionState(new DataSourceSessionState(lastId.ToString(), LoggedUserName, string.Empty, this.cachePassword));
                     ProcessPostLoginActions();
                     return;
                 }

@@ -307,7 +307,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 						}
 					}
 
-					return PingHelper.IsOnline(new IsOnlineParameter(serverName)
+					return PingManager.IsOnline(new IsOnlineParameter(serverName)
 					{
 						Method = (PingConnectionMethod)((int)PingOnlineMethod == bj.c(1) ? bj.c(1) : bj.c(4)),
 						Port = port,

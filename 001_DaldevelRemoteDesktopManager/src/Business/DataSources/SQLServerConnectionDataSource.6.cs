@@ -399,7 +399,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		private void SqlServerSetDataSourceSessionState()
 		{
-			DataSourceSessionState dataSourceSessionState = DataSourceManager.SetDataSourceSessionState;
+			DataSourceSessionState dataSourceSessionState = DataSourceManager.CurrentSessionState;
 			// A user name already in the session state takes priority over the configured user.
 			if (!string.IsNullOrEmpty((dataSourceSessionState != null ? dataSourceSessionState.UserName : null)))
 			{
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				base.ConnectionUserName = VariableManager.ExpandVariables(this.User);
 			}
 			// Only the user name is stored here. The password slot is null.
-			DataSourceManager.DataSourceSetSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, null));
+			DataSourceManager.AddSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, null));
 		}
 
 		private void SqlServerSetDataSourceSessionStateCheckout()
@@ -436,12 +436,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				base.ConnectionDomain = this.Domain;
 			}
-			DataSourceManager.DataSourceSetSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
+			DataSourceManager.AddSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
 		}
 
 		private void SqlServerSetDataSourceSessionStatePowerShell()
 		{
-			DataSourcePowerShellCredentials dataSourcePowerShellCredential = DataSourceManager.DataSourceGetPowerShellCredentialState(ID.ToString());
+			DataSourcePowerShellCredentials dataSourcePowerShellCredential = DataSourceManager.FindPowerShellCredentials(ID.ToString());
 			// PowerShell credentials replace both the user name and the password before the
 			// completeness check.
 			if (dataSourcePowerShellCredential != null)
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				base.ConnectionDomain = Domain;
 			}
-			DataSourceManager.DataSourceSetSessionState(new DataSourceSessionState(ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
+			DataSourceManager.AddSessionState(new DataSourceSessionState(ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
 		}
 
 	}

@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             int retryCount = 3;
             var userID = this.ID;
-            DataSourcePowerShellCredentials dataSourcePowerShellCredentials = PowerShellCredentialsManager.GetCredentials(userID.ToString());
+            DataSourcePowerShellCredentials dataSourcePowerShellCredentials = DataSourceManager.FindPowerShellCredentials(userID.ToString());
             // Stored PowerShell credentials skip the prompt entirely and are not checked by
             // opening a connection.
             if (dataSourcePowerShellCredentials != null)

@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         return VariableManager.ExpandVariables(SecurityManager.CurrentWindowsUserName);
                     }
 
-                    if (((DatabaseConnectionDataSource)this.SQLServerDataSource).cr_)
+                    if (((DatabaseConnectionDataSource)this.SQLServerDataSource).IsDatabaseReachable)
                     {
                         this.currentLoggedUserName = this.ReadSessionUserName();
                     }
