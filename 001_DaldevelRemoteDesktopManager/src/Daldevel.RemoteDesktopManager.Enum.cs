@@ -365,6 +365,8 @@ namespace Daldevel.RemoteDesktopManager
 
         [Description("The operation is forbidden.")]
         Forbidden,
+        [Description("The maximum attachment size was reached.")]
+        MaximumAttachmentSizeReached,
         Canceled,
     }
 
@@ -382,6 +384,10 @@ namespace Daldevel.RemoteDesktopManager
         /// is 1 &lt;&lt; 1.
         /// </summary>
         Repository = 1 << 0,
+        UserMustChangePasswordAtNextLogon = 1 << 1,
+        // Names the callers use for the members above.
+        Repositories = Repository,
+        All = Role
     }
 
     [Flags]
@@ -399,10 +405,12 @@ namespace Daldevel.RemoteDesktopManager
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
         Repository = 1 << 2,
-        Serials = 1 << 3,
+        Password = 1 << 3,
+        Serials = 1 << 5,
         UserInfo = 1 << 4,
         // Names the callers use for the members above, and the members they add.
-        All = User
+        All = User,
+        GroupInfo = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -646,7 +654,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum SecretServerCredentialMode
     {
         Credential,
-        PrivateKey
+        PrivateKey,
+        External,
     }
 
     public enum SecretServerResult
@@ -721,8 +730,15 @@ namespace Daldevel.RemoteDesktopManager
         Role,
 
         Unlock,
+        UserPermissions,
+        Licenses,
+        Favorites,
         AddUser,
         AddRole,
+        // Names the callers use for the members above.
+        Users = User,
+        Vaults = Repository,
+        Groups = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -837,13 +853,15 @@ namespace Daldevel.RemoteDesktopManager
         Denied,
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
+        FullControl,
         Administrator,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
         Blocked = Never,
         Inherit = Inherited,
-        None = Default
+        None = Default,
+        Deny = Denied
     }
 
     [AngularModelGenerator]
@@ -1036,7 +1054,9 @@ namespace Daldevel.RemoteDesktopManager
         Standard = Default,
         Enhanced = Offline,
         None = Default,
-        Clone = Offline
+        Clone = Offline,
+        Xml = Default,
+        JSONDatabase = Default
     }
 
     [Flags]
@@ -1229,6 +1249,10 @@ namespace Daldevel.RemoteDesktopManager
         Cloud,
         Legacy,
         AzureAD,
+        // Names the callers use for the members above.
+        WindowsUserType = LocalWindows,
+        Daldevel = Cloud,
+        Database = Builtin
     }
 
     public enum SessionCachingType
@@ -1285,8 +1309,15 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        Telnet,
+        SerialSSHShell,
+        NmapScanner,
+        ScriptTool,
         // The name a descriptor uses for the member above.
         JitbitMacroRecorder = JitBit,
+        MacroTool = Macro,
+        SSHShell = SSHCommandLine,
+        Cmd = CommandLine,
     }
 
     public enum SettingOrigin

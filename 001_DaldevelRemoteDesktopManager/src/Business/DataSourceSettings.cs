@@ -561,6 +561,26 @@ namespace Daldevel.RemoteDesktopManager.Business
         [DefaultValue(false)]
         public bool AllowDatasourcePasswordVariable { get; set; }
 
+        [DefaultValue(false)]
+        public bool AllowDatasourceUsernameVariable { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowDatasourceDomainVariable { get; set; }
+
+        /// <summary>
+        /// Whether the rights given to a role pass on to the users of that role.
+        /// </summary>
+        [DefaultValue(false)]
+        public bool AllowRightsPropagationByRole { get; set; }
+
+        [DefaultValue(false)]
+        public bool AllowShortcuts { get; set; }
+
+        /// <summary>
+        /// The templates offered when a user is created.
+        /// </summary>
+        public UserInfoTemplate[] UserTemplatesArray { get; set; }
+
         [DefaultValue(RiskyEvents.None)]
         public RiskyEvents RiskyEvents { get; set; }
 
@@ -724,6 +744,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue(false)]
         public bool EnableSynchronizationByNonAdministrators { get; set; }
+
+        /// <summary>The add-ons the data source has every user install.</summary>
+        public string[] InstalledAddOns { get; set; }
 
         // Same copy-in, copy-out pattern. Null clears the list. An empty list is not serialized.
         public string[] ExcludedTypes
@@ -899,6 +922,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         [DefaultValue(PasswordComplexityUsage.Default)]
         public PasswordComplexityUsage PasswordComplexityUsage { get; set; }
+
+        /// <summary>Whether passwords are checked against the leaked-password list.</summary>
+        [DefaultValue(PasswordPwnedUsage.Disabled)]
+        public PasswordPwnedUsage PasswordPwnedUsage { get; set; } = PasswordPwnedUsage.Disabled;
 
         // Returns the live list, not a copy, and accepts null. Changes made by callers go straight
         // into the settings.

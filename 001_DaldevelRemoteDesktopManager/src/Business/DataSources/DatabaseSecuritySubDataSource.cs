@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // The global repository is added to the list so its entries are also re-saved
                 // under the new provider; without it they would stay under the old provider.
-                List<Guid> repositoriesGuid = dbSource.Security.GetRepositories(true).Select(x => x.RepositoryID).ToList();
+                List<Guid> repositoriesGuid = dbSource.Security.GetRepositories(true).Select(x => x.ID).ToList();
                 repositoriesGuid.Add(BusinessManager.RepositoryService.GlobalRepositoryID);
 
                 DbSource.OpenConnection(mainConnection);
@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 string sql = _probe_1_vZp9yI0dI5iMwSRpMkZ;
                 sql = string.Format(sql, DbSource.SQLTablePrefix);
 
-                string returnValue = DbSource.ExecuteScalar<string>(sql, DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(user.UserAccount.ID)));
+                string returnValue = DbSource.ExecuteScalar<string>(sql, new[] { DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(user.UserAccount.ID)) });
                 return returnValue;
             }
             catch { return base.GetConnectionOverridesHash(); }
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             string sqlQuery = _probe_0_GuDIfdRJ88H6I;
             sqlQuery = string.Format(sqlQuery, DbSource.SQLTablePrefix);
-            return DbSource.GetData(sqlQuery, DbSource.CreateParameter(_probe_15_7U4EvM1AMxzC, DbSource.GetGuidValue(userInfoId))).Rows.Cast<DataRow>().Select(GroupInfoEntity.ToEntity).ToArray();
+            return DbSource.GetData(sqlQuery, new[] { DbSource.CreateParameter(_probe_15_7U4EvM1AMxzC, DbSource.GetGuidValue(userInfoId)) }).Rows.Cast<DataRow>().Select(GroupInfoEntity.ToEntity).ToArray();
         }
     }
 }
