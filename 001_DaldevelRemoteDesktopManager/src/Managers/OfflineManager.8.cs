@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									return;
 								}
 								// Template groups are matched by name among non-private templates
-								// only, and skip the timestamp check below.
+								// only.
 								if (blame.Offline.ConnectionType == ConnectionType.TemplateGroup)
 								{
 									Connection template2 = (from blame1 in cachedConnections
@@ -146,24 +146,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 										return;
 									}
 									template2.Name = blame.Offline.Name;
-									template2.MacAddress = blame.Offline.MacAdress;
+									template2.MetaInformation.MAC = blame.Offline.MetaInformation.MAC;
 									template2.IsPrivate = true;
 									if (blame.Offline.OfflineAction != OfflineAction.Delete)
 									{
-										template2.InheritanceHelper.DisableAllInheritance();
+										template2.CredentialInheritedMode = CredentialInheritedMode.NoInherited;
 										template2.IsPrivate = false;
 									}
 									offlineRollback.AddChange(blame.Offline.Clone(true, true));
-									if (blame.Offline.OfflineAction == OfflineAction.Delete)
-									{
-										template2.InheritanceObject.Name.IsInherited = false;
-									}
 									return;
 								}
-								// Only changes stamped within the last 20 seconds are applied: one
-								// made 15 seconds ago is processed, one made 25 seconds ago is
-								// skipped.
-								if (DateTime.Now.AddSeconds(-20.0) <= blame.Offline.Timestamp)
+								// Every change is applied, however long ago it was made offline.
 								{
 									// The clone is taken before any action so the rollback holds
 									// the change as it was before this attempt.
@@ -175,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									Connection connection = (source != null) ? source.FirstOrDefault<Connection>() : null;
 									// A match on name and group comes first; the lookup by
 									// identifier is used only outside private vault mode.
-									Connection connectionCache = (connection != null) ? connection : ((engineBlamed.DataSource.PrivateVaultMode == false) ? engineBlamed.Connections.FirstOrDefault((Connection x) => x.ConnectionIdentifier == blame.Offline.Guid) : null);
+									Connection connectionCache = (connection != null) ? connection : ((engineBlamed.DataSource.PrivateVaultMode == false) ? engineBlamed.Connections.FirstOrDefault((Connection x) => x.ID == blame.Offline.ID) : null);
 									if (connectionCache != null)
 									{
 										connectionCache = Kernel.ConnectionService.CloneConnection(connectionCache, false);
@@ -205,7 +198,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
 													else
 													{
 														blame.Offline.ID = connectionCache.ID;
-														blame.Offline.ConnectionHistory = new AdvancedCollection<ConnectionHistory>();
 														if (OfflineManager.SaveOfflineConnection(blame.Offline, connectionCache, engineBlamed) == null)
 														{
 															offlineRollback.AddChange(backup);
@@ -217,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 															{
 																engineBlamed.DataSource.IsMetaLoaded = false;
 															}
-															if ((blame.Offline.IsTemplate && blame.Offline.IsPrivate) || blame.Offline.IsModeratorTemplate)
+															if ((blame.Offline.IsTemplate && blame.Offline.IsPrivate) || blame.Offline.SharedTemplate)
 															{
 																engineBlamed.LoadTemplates(false);
 															}
