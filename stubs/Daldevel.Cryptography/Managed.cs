@@ -124,7 +124,7 @@ namespace Daldevel.Cryptography
             return Decrypt(Utils.DecodeFromBase64(base64), key, legacyDecryptor);
         }
 
-        public static string EncryptWithKeyAsBase64String(string data, byte[] key, CipherTextVersion version = CipherTextVersion.Latest)
+        public static string EncryptWithKeyAsBase64String(this string data, byte[] key, CipherTextVersion version = CipherTextVersion.Latest)
         {
             return Utils.EncodeToBase64String(EncryptWithKey(data, key, version));
         }
@@ -134,7 +134,7 @@ namespace Daldevel.Cryptography
             return Utils.EncodeToBase64String(EncryptWithKey(data, key, version));
         }
 
-        public static string DecryptWithKeyAsUtf8String(string base64, byte[] key, ILegacyDecryptor legacyDecryptor = null)
+        public static string DecryptWithKeyAsUtf8String(this string base64, byte[] key, ILegacyDecryptor legacyDecryptor = null)
         {
             return Utils.ByteArrayToUtf8String(DecryptWithKey(base64, key, legacyDecryptor));
         }

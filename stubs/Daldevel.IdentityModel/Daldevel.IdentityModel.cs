@@ -12,6 +12,12 @@ namespace Daldevel.IdentityModel
     {
     }
 
+    /// <summary>A sign-in window that can be given the user name to show.</summary>
+    public interface IAuthenticationDialog
+    {
+        string UserName { get; set; }
+    }
+
     public partial class DaldevelAuthenticationContext
     {
         public DaldevelAuthenticationContext(IDaldevelAuthenticationBrowser browser, string authority, string redirectUri, string clientId, string[] scope)

@@ -20,6 +20,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 	[Serializable()]
 	public class DropBoxConnectionDataSource : BaseXmlConnectionDataSource
 	{
+		// Pause between two attempts to write the local copy while another process holds it.
+		private const int WaitOnSaveMs = 250;
 		private string directory;
 		private Connection[] buffer;
 		private DateTime? lastServerModifiedDate;
@@ -98,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 						return false;
 					}
 
-					var dropBoxClient = DropBoxManager.GetDropBoxClient(this.UserToken);
+					var dropBoxClient = new DropboxClient(this.UserToken);
 
                     var path = FileUtils.Combine(this.Directory, this.FileName);
 
@@ -281,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		{
 			try
 			{
-				return !string.IsNullOrEmpty(accessToken) && DropBoxManager.GetDropBoxClient(accessToken).Users.GetCurrentAccountAsync().Result != null;
+				return !string.IsNullOrEmpty(accessToken) && new DropboxClient(accessToken).Users.GetCurrentAccountAsync().Result != null;
 			}
 			catch (Exception exception)
 			{
@@ -426,7 +428,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     if (exception is XmlDeserializationException)
                     {
-                        PlatformManager.ShowMessage(MsgResources.UnableToDeserializeTheDropboxContentCrLfX + content);
+                        UIManager.ShowMessage(MsgResources.UnableToDeserializeTheDropboxContentCrLfX + content);
                     }
 
                     throw;
@@ -445,7 +447,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     this.VerifyAccessToken();
 
-                    var dropBoxClient = Managers.DropBoxManager.GetDropBoxClient(this.UserToken);
+                    var dropBoxClient = new DropboxClient(this.UserToken);
 
                     // Path.Combine may produce backslashes, and Dropbox paths need forward slashes
                     // and a leading "/". For example, Directory "/" with FileName "a.rdm" becomes
@@ -466,11 +468,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					{
                         var fileContent = dropBoxClient.Files.DownloadAsync(path).Result.GetContentAsByteArrayAsync().Result;
 
-                        File.WriteAllBytes(FileUtils.Combine(OfflineManager.GetDataSourceOfflineFolder(this), this.FileName), fileContent);
+                        File.WriteAllBytes(FileUtils.Combine(FileManager.GetOfflineDataDirectory(this), this.FileName), fileContent);
                         this.lastServerModifiedDate = dropBoxServerModifiedDate;
                     }
 
-                    connections = this.LoadLocal(FileUtils.Combine(OfflineManager.GetDataSourceOfflineFolder(this), this.FileName));
+                    connections = this.LoadLocal(FileUtils.Combine(FileManager.GetOfflineDataDirectory(this), this.FileName));
                 }
                 catch (Exception exception)
                 {
@@ -613,7 +615,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		protected Connection[] LoadData()
 		{
-			var fileContent = FileUtils.ReadAllText(FileUtils.Combine(OfflineManager.DefaultConnectionDataSourceOfflineFileLocation, this.FileName));
+			var fileContent = FileUtils.ReadAllText(FileUtils.Combine(FileManager.GetOfflineDataDirectory(this), this.FileName));
 			return this.ReadXml(fileContent);
 		}
 
@@ -762,11 +764,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// </summary>
 		private void SaveProfile()
 		{
-			var dataSource = DataSourceSettingsManager.Settings.DataSourceList.FirstOrDefault(this.FilterAccessTokens);
+			var dataSource = OptionManager.OptionSensitive.DataSourceList.FirstOrDefault(this.FilterAccessTokens);
 
-			DataSourceSettingsManager.Settings.DataSourceList.Remove(dataSource);
-			DataSourceSettingsManager.Settings.DataSourceList.Add(this);
-			DataSourceSettingsManager.SaveSettings();
+			OptionManager.OptionSensitive.DataSourceList.Remove(dataSource);
+			OptionManager.OptionSensitive.DataSourceList.Add(this);
+			OptionManager.SaveOptionsSensitive();
 		}
 
 		/// <summary>
@@ -788,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 if (!string.IsNullOrEmpty(localPath) && !System.IO.Directory.Exists(localPath))
                 {
-                    PlatformManager.ShowErrorMessage(MsgResources.UnableToSaveTheFileDirectoryDoesNotExistCrLfCrLf + localPath);
+                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheFileDirectoryDoesNotExistCrLfCrLf + localPath);
                     return false;
                 }
 
@@ -814,7 +816,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     catch (Exception)
                     {
                         count++;
-                        PlatformManager.Sleep(WaitOnSaveMs);
+                        UIManager.Sleep(WaitOnSaveMs);
                     }
                 }
 
@@ -834,7 +836,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         return false;
                     }
 
-                    File.WriteAllText(FileUtils.Combine(OfflineManager.DefaultConnectionDataSourceOfflineFileLocation, this.FileName), content);
+                    File.WriteAllText(FileUtils.Combine(FileManager.GetOfflineDataDirectory(this), this.FileName), content);
 
                     try
                     {
@@ -846,8 +848,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                             path = "/" + path;
                         }
 
-                        var dropBoxClient = DropBoxManager.GetDropBoxClient(this.UserToken);
-                        using (var fs = new FileStream(FileUtils.Combine(OfflineManager.DefaultConnectionDataSourceOfflineFileLocation, this.FileName), FileMode.Open))
+                        var dropBoxClient = new DropboxClient(this.UserToken);
+                        using (var fs = new FileStream(FileUtils.Combine(FileManager.GetOfflineDataDirectory(this), this.FileName), FileMode.Open))
                         {
                             dropBoxClient.Files.UploadAsync(path, WriteMode.Overwrite.Instance, false,
                                     DateTime.Now, false, null, false, fs)

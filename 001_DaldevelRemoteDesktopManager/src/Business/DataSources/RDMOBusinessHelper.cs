@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <summary>
         /// Unlike the other helpers, a null entity is not checked and dereferencing it throws.
         /// </summary>
-        public static RDMOGroupInfo ToRDMGroupInfo(GroupInfoEntity entity)
+        public static RDMOGroupInfo ToRDMGroupInfo(this GroupInfoEntity entity)
         {
             return new RDMOGroupInfo()
             {

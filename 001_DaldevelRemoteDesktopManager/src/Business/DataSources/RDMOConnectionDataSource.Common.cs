@@ -169,6 +169,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
         }
         
+        /// <summary>
+        /// The entry was decrypted and deserialized with the others above; one that failed there
+        /// has no connection and is left out.
+        /// </summary>
+        private bool TryLoadServerConnection(CachedConnectionInfos info, DebugStopwatch decryptDownload, DebugStopwatch deserializeDownload)
+        {
+            return info.ServerConnection != null;
+        }
+
         internal static DebugStopwatch GetDbConnectionInformationDownload()
         {
             return DebugStopwatchManager.Create("Connection Download", true, ProfilerLevel.Debug);

@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // set it to null.
             if (this.Client == null)
             {
-                DaldevelAuthenticationContext authenticationContext = AuthenticationContextManager.CreateAuthenticationContext(null);
+                DaldevelAuthenticationContext authenticationContext = CloudManager.CreateAuthenticationContext(null);
                 authenticationContext.ForcePrompt = this.AlwaysAskForPassword;
                 this.Client = new CloudClient(this.Server + API_ROUTE, authenticationContext);
 
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // the user is always prompted.
                 if (!this.AlwaysAskForPassword)
                 {
-                    refreshToken = RefreshTokenManager.GetRefreshToken(this.UserName);
+                    refreshToken = LucidManager.GetRefreshToken(this.UserName);
                 }
 
                 try
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                             if (this.LoginInfo != null && (this.LoginInfo.Result == RDMOLoginResult.Success || this.LoginInfo.Result == RDMOLoginResult.SubscriptionGracePeriod))
                             {
-                                RefreshTokenManager.SaveRefreshToken(this.UserName, this.Client.DaldevelLoginCredentials.RefreshToken);
+                                LucidManager.AddRefreshToken(this.UserName, this.Client.DaldevelLoginCredentials.RefreshToken);
                                 this.IsLogged = true;
                                 // Removing the handler before adding it keeps repeated logins from
                                 // attaching it more than once.
@@ -138,13 +138,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                             // A token that was refreshed but then rejected is deleted so the next
                             // attempt goes straight to browser login.
-                            RefreshTokenManager.DeleteRefreshToken(this.UserName);
+                            LucidManager.RemoveRefreshToken(this.UserName);
                         }
                     }
                 }
                 catch
                 {
-                    RefreshTokenManager.DeleteRefreshToken(this.UserName);
+                    LucidManager.RemoveRefreshToken(this.UserName);
                 }
 
                 var credentials = webAuthentication.Authenticate(this.UserName, true, null);
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // The token is saved after each successful login so the next session can skip the
                 // browser.
-                RefreshTokenManager.SaveRefreshToken(this.UserName, this.Client.DaldevelLoginCredentials.RefreshToken);
+                LucidManager.AddRefreshToken(this.UserName, this.Client.DaldevelLoginCredentials.RefreshToken);
             }
 
             return this.LoginInfo;
@@ -303,15 +303,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                             return this.Client.DaldevelLoginCredentials.BearerToken;
                         }
 
-                        var tokens = new WebAuthentication.WebAuthentication(this.Client.AuthenticationContext).RefreshToken(RefreshTokenManager.GetRefreshToken(this.UserName));
+                        var tokens = new WebAuthentication.WebAuthentication(this.Client.AuthenticationContext).RefreshToken(LucidManager.GetRefreshToken(this.UserName));
                         if (!string.IsNullOrWhiteSpace(tokens.Item1))
                         {
                             this.Client.DaldevelLoginCredentials.BearerToken = tokens.Item2;
                             this.Client.DaldevelLoginCredentials.RefreshToken = tokens.Item1;
                             // The old token is deleted before the new one is saved, so only the
                             // new refresh token is kept.
-                            RefreshTokenManager.DeleteRefreshToken(this.UserName);
-                            RefreshTokenManager.SaveRefreshToken(this.UserName, this.Client.DaldevelLoginCredentials.RefreshToken);
+                            LucidManager.RemoveRefreshToken(this.UserName);
+                            LucidManager.AddRefreshToken(this.UserName, this.Client.DaldevelLoginCredentials.RefreshToken);
                         }
                     }
                 }
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    return NetworkManager.PingHost(this.Server);
+                    return Kernel.PingService.IsUrlOnline(this.Server);
                 }
             }
             catch (Exception e)

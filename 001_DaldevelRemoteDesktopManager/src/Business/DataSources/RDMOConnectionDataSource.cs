@@ -308,7 +308,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             string securedData = securityProvider.Encrypt(dataSource, connection);
             ret.Data = securedData;
-            ret.MetaData = connection.ToMetaDataEntity();
+            ret.MetaData = connection.ToMetaData().ToConnectionMetaDataEntity();
             ret.SecurityGroup = connection.SecurityGroup;
 
             return ret;

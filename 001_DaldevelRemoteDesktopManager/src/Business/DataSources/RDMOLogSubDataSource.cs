@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			SaveInfoEntity saveInfoEntity = DataSource.HandleWebException<SaveInfoEntity>(() => DataSource.Client.DeleteHistory(filter.ConnectionID, filter.HistoryID, filter.ModifiedDate));
 			if (saveInfoEntity != null)
 			{
-				return saveInfoEntity.Result == 1;
+				return saveInfoEntity.Result == SaveResult.Success;
 			}
 			return false;
 		}
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			logEntryEntity.ID = Guid.NewGuid();
 			logEntryEntity.UserName = Managers.SecurityManager.CurrentWindowsUserName;
 			logEntryEntity.MachineName = Daldevel.Utils.EnvironmentUtils.MachineName;
-			logEntryEntity.SecurityGroup = securityGroup;
+			logEntryEntity.SecurityGoup = securityGroup;
 			logEntryEntity.ConnectionTypeName = connection.ConnectionTypeName;
 			logEntryEntity.GroupName = LogSubDataSource.GetConnectionGroup(connection);
 			logEntryEntity.ConnectionName = LogSubDataSource.GetConnectionName(connection);
@@ -345,7 +345,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			logEntryEntity.ID = Guid.NewGuid();
 			logEntryEntity.UserName = Managers.SecurityManager.CurrentWindowsUserName;
 			logEntryEntity.MachineName = Daldevel.Utils.EnvironmentUtils.MachineName;
-			logEntryEntity.SecurityGroup = securityGroup;
+			logEntryEntity.SecurityGoup = securityGroup;
 			logEntryEntity.ConnectionTypeName = connection.ConnectionTypeName;
 			logEntryEntity.GroupName = LogSubDataSource.GetConnectionGroup(connection);
 			logEntryEntity.ConnectionName = LogSubDataSource.GetConnectionName(connection);
@@ -382,7 +382,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				ID = Guid.NewGuid(),
 				UserName = Managers.SecurityManager.CurrentWindowsUserName,
 				MachineName = Daldevel.Utils.EnvironmentUtils.MachineName,
-				SecurityGroup = "",
+				SecurityGoup = "",
 				ConnectionTypeName = "",
 				GroupName = "",
 				ConnectionName = "",
@@ -420,7 +420,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			logEntryEntity.ID = Guid.NewGuid();
 			logEntryEntity.UserName = Managers.SecurityManager.CurrentWindowsUserName;
 			logEntryEntity.MachineName = Daldevel.Utils.EnvironmentUtils.MachineName;
-			logEntryEntity.SecurityGroup = securityGroup;
+			logEntryEntity.SecurityGoup = securityGroup;
 			logEntryEntity.ConnectionTypeName = connection.ConnectionTypeName;
 			logEntryEntity.GroupName = LogSubDataSource.GetConnectionGroup(connection);
 			logEntryEntity.ConnectionName = LogSubDataSource.GetConnectionName(connection);
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			logEntryEntity.ID = Guid.NewGuid();
 			logEntryEntity.UserName = Managers.SecurityManager.CurrentWindowsUserName;
 			logEntryEntity.MachineName = Daldevel.Utils.EnvironmentUtils.MachineName;
-			logEntryEntity.SecurityGroup = securityGroup;
+			logEntryEntity.SecurityGoup = securityGroup;
 			logEntryEntity.ConnectionTypeName = connection.ConnectionTypeName;
 			logEntryEntity.GroupName = LogSubDataSource.GetConnectionGroup(connection);
 			logEntryEntity.ConnectionName = LogSubDataSource.GetConnectionName(connection);
@@ -498,7 +498,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			logEntryEntity.UserName = Managers.SecurityManager.CurrentWindowsUserName;
 			logEntryEntity.MachineName = Daldevel.Utils.EnvironmentUtils.MachineName;
-			logEntryEntity.SecurityGroup = securityGroup;
+			logEntryEntity.SecurityGoup = securityGroup;
 			logEntryEntity.ConnectionTypeName = connection.ConnectionTypeName;
 			logEntryEntity.GroupName = LogSubDataSource.GetConnectionGroup(connection);
 			logEntryEntity.ConnectionName = LogSubDataSource.GetConnectionName(connection);
@@ -578,7 +578,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			SaveInfoEntity saveInfoEntity = DataSource.HandleWebException(() => DataSource.Client.TruncateHistory(modifier));
 			if (saveInfoEntity != null)
 			{
-				return saveInfoEntity.Result == 1;
+				return saveInfoEntity.Result == SaveResult.Success;
 			}
 			return false;
 		}

@@ -273,7 +273,7 @@ securityProvider.Initialize(Parent, configurationResult);
             catch (Exception ex)
             {
                 // Any failure is shown to the user and ends as false rather than being thrown.
-                DialogService.ShowErrorMessage(ex.ToString());
+                DialogManager.ShowErrorMessage(ex.ToString());
             }
 
             return false;
@@ -461,8 +461,8 @@ return SaveDataRowResult.Update;
             }
             else
             {
-                // The failure detail is appended through the result's string conversion.
-                DialogService.ShowErrorMessage(MsgResources.UnableToSaveTheUser + (string)saveResult);
+                // The failure detail is appended from the result's error message.
+                DialogManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser + saveResult.ErrorMessage);
             }
 
             return SaveDataRowResult.Error;
@@ -502,7 +502,7 @@ return false;
             {
                 if (!ValidationHelper.IsValidEmail(userName))
 {
-DialogService.ShowErrorMessage(MsgResources.TheUserNameMustBeAValidEmail);
+DialogManager.ShowErrorMessage(MsgResources.TheUserNameMustBeAValidEmail);
 }
 else
 {

@@ -81,6 +81,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public bool? SupportClose { get; set; }
 
+        /// <summary>The ticket number the user gave when opening the entry.</summary>
+        public string TicketNumber { get; set; }
+
         public string UserName { get; set; }
 
         public string Version { get; set; }

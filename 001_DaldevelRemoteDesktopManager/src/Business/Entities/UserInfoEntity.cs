@@ -354,6 +354,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public string FullName { get; set; }
         [DefaultValue(true)]
         public bool HasAccessPVM { get; set; }
+
+        public bool HasAccessLauncher { get; set; }
         [DefaultValue(true)]
         public bool HasAccessRDM { get; set; }
         [DefaultValue(true)]

@@ -141,14 +141,14 @@ namespace Daldevel.Cloud.ApiWrapper
         public InfoMultipleDataEntity<ConnectionHistoryEntity> GetHistoryDeleted() =>
             Call<InfoMultipleDataEntity<ConnectionHistoryEntity>>(nameof(GetHistoryDeleted), new { });
 
-        public SaveInfoEntity DeleteHistory(Guid connectionID, int historyID, DateTime modifiedDate) =>
+        public SaveInfoEntity DeleteHistory(Guid? connectionID, int? historyID, DateTime? modifiedDate) =>
             Call<SaveInfoEntity>(nameof(DeleteHistory), new { connectionID, historyID, modifiedDate });
 
         public SaveInfoEntity TruncateHistory(DateTime date) =>
             Call<SaveInfoEntity>(nameof(TruncateHistory), new { date });
 
-        public InfoDataEntity<LogEntriesEntity> GetLogEntries(string userName) =>
-            Call<InfoDataEntity<LogEntriesEntity>>(nameof(GetLogEntries), new { userName });
+        public InfoDataEntity<LogEntriesEntity> GetLogEntries(LogFilterEntity logFilter) =>
+            Call<InfoDataEntity<LogEntriesEntity>>(nameof(GetLogEntries), new { logFilter });
 
         public SaveInfoEntity AddLogEntry(LogEntryEntity logEntry) =>
             Call<SaveInfoEntity>(nameof(AddLogEntry), new { logEntry });
