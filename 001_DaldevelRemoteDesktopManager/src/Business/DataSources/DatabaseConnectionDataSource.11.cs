@@ -134,14 +134,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         private void LogConnectionsRead(int startingCount, List<Connection> connectionsRead)
         {
-            if (IsProfilingEnabled)
-                DataSourceProfiler.Trace(this);
+            if (DebugStopwatchManager.IsProfilingEnabled)
+                BusinessManager.ProfilerService.LogDebug($"Data source read: {Name}", ProfilerLevel.Debug, true);
 
             // Reports connections read beyond the starting count; with profiling and caching
             // enabled, the cached starting count is also logged.
             BusinessManager.ProfilerService.LogDebug($"Number of connections Opened: {connectionsRead.Count - startingCount}", ProfilerLevel.Debug, true);
 
-            if (IsProfilingEnabled)
+            if (DebugStopwatchManager.IsProfilingEnabled)
             {
                 if (CachingEnabled)
                     BusinessManager.ProfilerService.LogDebug($"Number of connections Opened: {startingCount}", ProfilerLevel.Debug, true);

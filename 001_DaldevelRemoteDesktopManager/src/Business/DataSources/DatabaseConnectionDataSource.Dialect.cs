@@ -38,6 +38,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <summary>The host address ResolveIp found first.</summary>
         private string jmo;
 
+        private const string COMMAND_PARAMETER_CACHE_VERSION = "@CacheVersion";
+
+        private const string COMMAND_PARAMETER_ONLINE = "@OnlineVersion";
+
         private const string SQL_UPDATE_METADATA_INSERT = "UPDATE {0}Setting SET MetaData = @MetaData";
 
         private const string SQL_UPDATE_METADATA_INSERT_SESSION = "UPDATE {0}Setting SET MetaData = @MetaData; UPDATE {1} SET CurrentDSLogon = @CurrentDSLogon, CurrentWindowsLogon = @CurrentWindowsLogon";

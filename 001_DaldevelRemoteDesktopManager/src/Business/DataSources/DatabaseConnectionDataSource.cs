@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public bool IsDebug => ApplicationManager.Options.IsDebugLevel(DebugLevel.Debug);
 
-        public bool IsDevelopmentComputer => AppInfo.IsDevelopmentComputer;
+        public bool IsDevelopmentComputer => Kernel.SystemService.IsDevelopmentComputer;
 
 		public virtual bool IsOriginalRepositoryIDSupported => false;
 

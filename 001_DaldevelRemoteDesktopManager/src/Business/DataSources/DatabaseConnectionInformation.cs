@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public static Connection[] DecryptAndDeserializeData(BaseConnectionDataSource dataSource, IEnumerable<DatabaseConnectionInformation> connections)
         {
-            using (DebugStopwatch ds = DebugStopwatchManager.Create(Global.FunctionProfiler, PasswordManager.StaticThreadMode,
+            using (DebugStopwatch ds = DebugStopwatchManager.Create(nameof(DecryptAndDeserializeData), true,
                 ProfilerLevel.DataSource))
             {
                 if (connections == null) return null;
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 connections = connections.ToList();
                 ds.Count = connections.Count();
 
-                if (AppInfo.Preferences.DisableMultiThreadLoading)
+                if (Kernel.OptionService.DisableMultiThreadLoading)
                 {
                     connections.ForEach(i => i.DecryptData(dataSource, false));
                 }
@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public static Connection[] DeserializeData(IEnumerable<DatabaseConnectionInformation> connections)
         {
-            using (DebugStopwatch ds = DebugStopwatchManager.Create(Global.FunctionProfiler, PasswordManager.StaticThreadMode, ProfilerLevel.DataSource))
+            using (DebugStopwatch ds = DebugStopwatchManager.Create(nameof(DeserializeData), true, ProfilerLevel.DataSource))
             {
                 if (connections == null) return null;
                 connections = connections.ToList();
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Reached when bulk loading fails, either because one payload failed or because an
                 // exception was thrown.
                 LogManager.LogDebug($@"Loading mode switch to single thread");
-                if (!AppInfo.Preferences.DisableMultiThreadLoading)
+                if (!Kernel.OptionService.DisableMultiThreadLoading)
                 {
                     System.Threading.Tasks.Parallel.ForEach(connections, i => DeserializeData(i, false));
 
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 conns = connections
                     .Where(i => i.Connection != null)
-                    .ForEach(i => i.Connection.RepositoryID = i.RepositoryID)
+                    .Select(i => { i.Connection.RepositoryID = i.RepositoryID; return i; })
                     .Select(i => i.Connection)
                     .ToList();
 
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             catch
             {
-                if (AppInfo.Preferences.IsDebugLevel(DebugLevel.Error)) 
+                if (Kernel.OptionService.IsDebugLevel(DebugLevel.Error)) 
                     MessageBoxHelper.ShowErrorMessage(MsgResources.UnableToReadTheConnectionData, null, null);
                 
                 // With allowFail false every decryption exception is swallowed and Data keeps
@@ -275,9 +275,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 LogManager.LogDebugErrorWithoutErrorHandling(new Exception($@"ConnectionID:{this.ConnectionID} ---> {StringUtils.SubString(this.Data, 0, 74)}[...] Length: {this.Data.Length}", ex));
                 if (throwException) throw;
                 
-                if (!AppInfo.Preferences.IsDebugLevel(DebugLevel.Error))
+                if (!Kernel.OptionService.IsDebugLevel(DebugLevel.Error))
                 {
-                    if (DocumentManager.CurrentDocument != null)
+                    if (Kernel.ConnectionService.DataSource != null)
                     {
                         LogManager.LogSilentError(ex);
                     }
@@ -320,7 +320,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private static void DecryptInvalidData(BaseConnectionDataSource dataSource, IEnumerable<DatabaseConnectionInformation> connections)
         {
             connections
-                .Where(i => string.IsNullOrEmpty(i.Data) || Extensions.ContainsInvalidXmlChar(i.Data))
+                .Where(i => string.IsNullOrEmpty(i.Data) || i.Data.Any(c => !System.Xml.XmlConvert.IsXmlChar(c)))
                 .ForEach(i => i.DecryptData(dataSource, false));
         }
     }
