@@ -115,6 +115,11 @@ namespace Daldevel.RemoteDesktopManager
 		CredentialsSent = CredentialsSentToPlugin,
 		VPNOpened = OpenVPN,
 		VPNClosed = CloseVPN,
-		MacroScriptToolExecution = MacroScriptTool
+		MacroScriptToolExecution = MacroScriptTool,
+		Opened = OpenConnection,
+		RDMConnectionOpened = OpenConnection,
+		RDMOpenVPNConnection = OpenVPN,
+		RDMClosedVPNConnection = CloseVPN,
+		RDMMacroScriptUsed = MacroScriptTool
 	}
 }

@@ -1368,7 +1368,8 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
-		OnlyWhenEncrypted
+		OnlyWhenEncrypted,
+		WhenServerNotAvailable = PromptOnOpenOffline
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]

@@ -445,6 +445,7 @@ namespace Daldevel.RemoteDesktopManager
         Domain,
         Software,
         Event,
+        Environment,
         // Names the callers use for the members above, and the members they add.
         DomainController = Domain
     }
@@ -642,6 +643,7 @@ namespace Daldevel.RemoteDesktopManager
         /// extendSelection defaults to false, so a call without it passes false.
         /// </summary>
         void SelectConnection(Connection connection, bool extendSelection = false);
+        void SelectConnections(Connection[] connections, bool extendSelection = false);
         void SelectGroup(string groupName, ConnectionRootType connectionRootType);
     }
 
@@ -784,7 +786,8 @@ namespace Daldevel.RemoteDesktopManager
         // Names that the callers use and that none of the members above stands for.
         NONE,
         UseCache,
-        Merge
+        Merge,
+        None = NONE
     }
 
     [Business.AngularModelGenerator]
@@ -1149,7 +1152,8 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Manual,
         ApplicationClose,
-        ClosingOpenedSession
+        ClosingOpenedSession,
+        Graceful = Default
     }
 
     public enum LogConnectionExportedFormat

@@ -1146,7 +1146,8 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Read Only user.
 		/// </summary>
-		ReadOnly
+		ReadOnly,
+		Role
 	}
 
 	/// <summary>
