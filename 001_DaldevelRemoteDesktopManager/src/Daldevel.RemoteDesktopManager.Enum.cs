@@ -365,9 +365,9 @@ namespace Daldevel.RemoteDesktopManager
 
         [Description("The operation is forbidden.")]
         Forbidden,
-
         [Description("The maximum attachment size was reached.")]
         MaximumAttachmentSizeReached,
+        Canceled,
     }
 
     [Flags]
@@ -406,6 +406,8 @@ namespace Daldevel.RemoteDesktopManager
         Role = 1 << 1,
         Repository = 1 << 2,
         Password = 1 << 3,
+        Serials = 1 << 5,
+        UserInfo = 1 << 4,
         // Names the callers use for the members above, and the members they add.
         All = User,
         GroupInfo = SecurityGroup
@@ -652,7 +654,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum SecretServerCredentialMode
     {
         Credential,
-        PrivateKey
+        PrivateKey,
+        External,
     }
 
     public enum SecretServerResult
@@ -730,6 +733,8 @@ namespace Daldevel.RemoteDesktopManager
         UserPermissions,
         Licenses,
         Favorites,
+        AddUser,
+        AddRole,
         // Names the callers use for the members above.
         Users = User,
         Vaults = Repository,
@@ -849,6 +854,7 @@ namespace Daldevel.RemoteDesktopManager
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
         FullControl,
+        Administrator,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -1226,6 +1232,9 @@ namespace Daldevel.RemoteDesktopManager
         WindowsAuthenticationFailure,
 
         ForcePasswordChange,
+        CanceledByUser,
+        TwoFactorEmailSend,
+        WindowsSsoFailWithoutUserPassword,
     }
 
     [AngularModelGenerator]
@@ -1300,8 +1309,15 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        Telnet,
+        SerialSSHShell,
+        NmapScanner,
+        ScriptTool,
         // The name a descriptor uses for the member above.
         JitbitMacroRecorder = JitBit,
+        MacroTool = Macro,
+        SSHShell = SSHCommandLine,
+        Cmd = CommandLine,
     }
 
     public enum SettingOrigin
@@ -1511,6 +1527,12 @@ namespace Daldevel.RemoteDesktopManager
         /// Connects to Azure SQL using Azure Active Directory Integrated authentication.
         /// </summary>
         AzureActiveDirectoryIntegrated,
+        AzureActiveDirectoryInteractive,
+        Database,
+        AzureGlobal,
+        IntegratedSecurityEncryptedPassword,
+        SharedPassword,
+        CyberArk,
     }
 
     public enum StartupFormState

@@ -118,6 +118,7 @@ namespace Daldevel.RemoteDesktopManager
 		WebHook,
 		Report,
 		Error,
+		Acknowledgment,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum LogoMode
@@ -166,7 +167,8 @@ namespace Daldevel.RemoteDesktopManager
 		Windows = WindowsOnly,
 		Mac = MacOnly,
 		Container = Default,
-		UnixLinux = LinuxOnly
+		UnixLinux = LinuxOnly,
+		NoHostIfMac = WindowsOrMac,
 	}
 
 	public enum MarketType
@@ -424,11 +426,13 @@ namespace Daldevel.RemoteDesktopManager
 		SearchMode,
 		All,
 		Connection,
+		SessionTool,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
 		Override = All,
 		// Names the callers use for the members above, and the members they add.
-		ApplyIfHaveSameID = All
+		ApplyIfHaveSameID = All,
+		AlwaysOverride = All,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -538,10 +542,13 @@ namespace Daldevel.RemoteDesktopManager
 		Enabled,
 		EnabledWarning,
 		Inherited,
-		// Names that the callers use and that none of the members above stands for.
+		OverrideOnly,
 		Obsolete,
 		Restricted,
 		MaintainBackwardCompatibility,
+		// Names the callers use for the members above.
+		Disabled = None,
+		NoOverride = Default
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -551,6 +558,11 @@ namespace Daldevel.RemoteDesktopManager
 		Warn,
 		Required,
 		Inherited,
+		OverrideOnly,
+		// Names the callers use for the members above.
+		Disabled = None,
+		Enabled = Required,
+		Policy = Default,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordGeneratorMode
@@ -561,6 +573,9 @@ namespace Daldevel.RemoteDesktopManager
 		Pattern,
 		Pronounceable,
 		Strong,
+		// Names the callers use for the members above.
+		Intelligent = SpecifiedSettings,
+		UserPronounceable = Pronounceable,
 	}
 	public enum PasswordListSortPriority
 	{
@@ -1393,12 +1408,18 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		Public,
 		// Names the protocol client builders use for a key given as its text.
 		None = NoKey,
 		Text = Data,
 		DaldevelSsh = Data,
 		OpenSSH = Data,
-		CustomOpenSSH = Data
+		CustomOpenSSH = Data,
+		DataOpenSsh = Data,
+		UsePrivateKeyLinkedToOtherDataSourceConnection = Link,
+		UsePrivateKeyLinkedToAConnectionInMyPersonalPrivateVault = PrivateVault,
+		UseMyPersonalPrivateKey = MyDefault,
+		UsePassword = NoKey,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For

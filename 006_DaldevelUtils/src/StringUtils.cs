@@ -202,6 +202,16 @@ namespace Daldevel.Utils
         /// Cuts the value to at most maxLength characters; with ellipsis the last three of them are
         /// "...".
         /// </summary>
+        /// <summary>
+        /// The text before the first separator (with the separator kept unless removeSeparator),
+        /// or the whole text when it holds no separator.
+        /// </summary>
+        public static string TrimAfter(this string value, string separator, bool removeSeparator)
+        {
+            int index = value == null ? -1 : value.IndexOf(separator, StringComparison.Ordinal);
+            return index < 0 ? value : value.Substring(0, removeSeparator ? index : index + separator.Length);
+        }
+
         public static string Trunc(string value, int maxLength, bool ellipsis)
         {
             if (string.IsNullOrEmpty(value) || value.Length <= maxLength)
@@ -344,6 +354,22 @@ namespace Daldevel.Utils
         public static string EncodeBase64(this byte[] bytes) => bytes == null ? string.Empty : Convert.ToBase64String(bytes);
 
         public static byte[] DecodeBase64(this string value) => string.IsNullOrEmpty(value) ? new byte[0] : Convert.FromBase64String(value);
+
+        /// <summary>The UTF-8 text as Base64.</summary>
+        public static string Encode64(this string value) => EncodeBase64(ToBytes(value));
+
+        /// <summary>The UTF-8 text a Base64 string holds, or an empty string when it is no Base64.</summary>
+        public static string Decode64(this string value)
+        {
+            try
+            {
+                return FromBytes(DecodeBase64(value));
+            }
+            catch (FormatException)
+            {
+                return string.Empty;
+            }
+        }
 
         /// <summary>
         /// Two upper-case hex digits per byte.
