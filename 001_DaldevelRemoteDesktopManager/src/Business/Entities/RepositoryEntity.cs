@@ -41,6 +41,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public RepositoryType RepositoryType { get; set; }
 
+        /// <summary>
+        /// Whether the vault may be used offline; a vault allows it until told otherwise.
+        /// </summary>
+        public bool IsAllowedOffline { get; set; } = true;
+
         [XmlIgnore]
         public bool Selected { get; set; }
 
