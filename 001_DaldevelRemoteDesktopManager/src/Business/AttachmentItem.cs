@@ -39,6 +39,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ConnectionID = Guid.Empty;
         }
 
+        /// <summary>
+        /// The file's bytes while they are handed to the store; never written with the item.
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public byte[] AttachmentData { get; set; }
+
         [System.ComponentModel.DefaultValueAttribute("")]
         public string CreatedBy { get; set; }
 
@@ -136,6 +143,13 @@ namespace Daldevel.RemoteDesktopManager.Business
                 this.SafePassword = Managers.BusinessManager.EncryptionService.EncryptBasic(value, GetCrypto());
             }
         }
+
+        /// <summary>
+        /// Who changed the attachment last: the machine's user name and the logged user name.
+        /// </summary>
+        public string ModifiedUsername { get; set; }
+
+        public string ModifiedLoggedUsername { get; set; }
 
         [System.ComponentModel.DefaultValueAttribute("")]
         public string PrivateSubType { get; set; }
