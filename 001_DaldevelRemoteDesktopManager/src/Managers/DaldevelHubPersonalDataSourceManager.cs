@@ -346,12 +346,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
   		return DecryptFromBase64(dataSourceID, response.Content);
   	}
   
-  	public static IEnumerable<AttachmentItem> GetConnectionAttachments(Guid dataSourceId, Connection connection, bool getContent)
+  	public static IEnumerable<AttachmentItem> GetConnectionAttachments(Guid dataSourceId, Connection connection, bool getContent = false)
     {
   		return GetConnectionAttachments(dataSourceId, connection.ID, getContent);
   	}
   
-  	public static IEnumerable<AttachmentItem> GetConnectionAttachments(Guid dataSourceId, Guid connectionId, bool getContent)
+  	public static IEnumerable<AttachmentItem> GetConnectionAttachments(Guid dataSourceId, Guid connectionId, bool getContent = false)
   	{
   		var client = GetClient(dataSourceId);
   		// The result is lazy, so each attachment's metadata is decrypted again every time the

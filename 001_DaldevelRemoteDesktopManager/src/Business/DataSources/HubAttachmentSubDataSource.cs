@@ -179,8 +179,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			var repositoryId = this.Parent.ID;
 			var connection = FindConnection(attachmentItem.ConnectionID);
 			// An entry not found in the data source, or with no RepositoryID, falls back to the
-			// non-persistent holder's RepositoryID.
-			var connectionInternalId = string.IsNullOrEmpty(connection?.RepositoryID) ? Guid.Parse(EngineCurrency.ConnectionsNonPersistentHolder.RepositoryID) : Guid.Parse(connection.RepositoryID);
+			// current data source's RepositoryID.
+			var connectionInternalId = string.IsNullOrEmpty(connection?.RepositoryID) ? Guid.Parse(EngineCurrencyManager.UserDataSource.RepositoryID) : Guid.Parse(connection.RepositoryID);
 			try
 			{
 				DaldevelHubDataSourceManager.SaveAttachment(repositoryId, connectionInternalId, attachmentItem.ConnectionID, attachmentItem.ID, attachmentItem, fileName, data);

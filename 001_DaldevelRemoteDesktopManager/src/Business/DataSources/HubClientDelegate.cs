@@ -14,6 +14,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     /// Adds the bearer token and the app version header to every outgoing hub request. On a 403 it
     /// refreshes the token once and resends the same request.
     /// </summary>
+    /// <summary>
+    /// The kind of program build the hub is told about in the version header.
+    /// </summary>
+    public enum RdmAppVersion
+    {
+        RDM,
+        Beta
+    }
+
     public class HubClientDelegate : DelegatingHandler
     {
         private readonly HubWebAuthentication _webAuthentication;
@@ -26,20 +35,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
-            ApplicationAnalytics.TrackEvent($"{request.Method} {request.RequestUri}", ProfilerChannel.HubHttpTrace);
+            ProfilerManager.Log($"{request.Method} {request.RequestUri}", ProfilerLevel.Web);
 
             PrepareRequest(request);
 
             var result = await base.SendAsync(request, cancellationToken);
             if (result.StatusCode == HttpStatusCode.Forbidden)
             {
-                ApplicationAnalytics.TrackEvent($"{request.Method} {request.RequestUri} -> {(int)result.StatusCode} {result.ReasonPhrase}", ProfilerChannel.HubHttpTrace);
+                ProfilerManager.Log($"{request.Method} {request.RequestUri} -> {(int)result.StatusCode} {result.ReasonPhrase}", ProfilerLevel.Web);
 
                 // The refresh runs synchronously. The retry below depends on BearerToken holding
                 // the renewed value once this returns.
                 _webAuthentication.RefreshBearerTokenWithoutBrowserWindow();
 
-                ApplicationAnalytics.TrackEvent($"{request.Method} {request.RequestUri} RETRY", ProfilerChannel.HubHttpTrace);
+                ProfilerManager.Log($"{request.Method} {request.RequestUri} RETRY", ProfilerLevel.Web);
 
                 // The headers must be rebuilt so the resent request carries the refreshed token
                 // and not the rejected one.
@@ -53,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // still returned to the caller, never thrown.
             if(result.StatusCode != HttpStatusCode.OK)
             {
-                ApplicationAnalytics.TrackEvent($"{request.Method} {request.RequestUri} -> {(int)result.StatusCode} {result.ReasonPhrase}", ProfilerChannel.HubHttpTrace);
+                ProfilerManager.Log($"{request.Method} {request.RequestUri} -> {(int)result.StatusCode} {result.ReasonPhrase}", ProfilerLevel.Web);
             }
 
             return result;
@@ -65,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Remove before Add, because Add would otherwise append a second value when the same
             // request object is prepared again for the retry.
             request.Headers.Remove("X-RDM-VERSION");
-            request.Headers.Add("X-RDM-VERSION", (CurrentProductVersion.IsBeta ? ((int)RdmAppVersion.Beta) : ((int)RdmAppVersion.RDM)).ToString());
+            request.Headers.Add("X-RDM-VERSION", (RegistrationManager.IsBeta ? ((int)RdmAppVersion.Beta) : ((int)RdmAppVersion.RDM)).ToString());
         }
     }
 }

@@ -614,10 +614,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // A user cancellation is rethrown unchanged; any other failure asks the user
                 // whether to go offline.
-                if (ExceptionManager.Contains<UserCancelConnectionException>(ex, Array.Empty<string>()))
+                if (ExceptionHelper.IsOrContains<UserCancelConnectionException>(ex, Array.Empty<string>()))
                     throw;
 
-                if (Managers.UIManager.ShowConfirmationMessage(this, ex, ex.Message, true, false))
+                if (DialogManager.ShowConfirmationMessage(this, ex, ex.Message, true, false))
                 {
                     OfflineManager.GoOffline(Engine, true);
                 }

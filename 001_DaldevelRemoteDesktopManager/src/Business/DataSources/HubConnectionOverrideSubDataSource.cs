@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var hubDataSourceId = Parent.ID;
 
-            var hubUserId = Guid.Parse(Managers.DeviceLocalSettings.CurrentLocalSettings.RepositoryID);
+            var hubUserId = Guid.Parse(Managers.RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var hubDataSourceId = Parent.ID;
 
-            var hubUserId = Guid.Parse(Managers.DeviceLocalSettings.CurrentLocalSettings.RepositoryID);
+            var hubUserId = Guid.Parse(Managers.RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {

@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 DaldevelHubDataSourceManager.CreateHandbookPage(repositoryId, vaultId, connectionId, handbook);
             }
-            catch (Hub.Clients.ApiException e)
+            catch (Daldevel.Hub.Clients.ApiException e)
             {
                 HandleApiException(e);
             }
@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 DaldevelHubDataSourceManager.DeleteHandbookPage(repositoryId, vaultId, connectionId, handbookId);
             }
-            catch (Hub.Clients.ApiException e)
+            catch (Daldevel.Hub.Clients.ApiException e)
             {
                 HandleApiException(e);
             }
@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 DaldevelHubDataSourceManager.DeleteHandbookPageHistory(repositoryId, vaultId, connectionId, handbookId, version);
             }
-            catch (Hub.Clients.ApiException e)
+            catch (Daldevel.Hub.Clients.ApiException e)
             {
                 HandleApiException(e);
             }
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return DaldevelHubDataSourceManager.GetHandbookPages(repositoryId, vaultId, connection.ID).ToArray();
             }
-            catch (Hub.Clients.ApiException e)
+            catch (Daldevel.Hub.Clients.ApiException e)
             {
                 HandleApiException(e);
             }
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Each page below costs its own request, so the loading indicator covers the whole
             // loop. The finally block always ends it, even when returning early or failing.
-            AppView.BeginLongOperation(MsgResources.Loading);
+            UIManager.ShowWaitProgress(MsgResources.Loading);
 
             try
             {
@@ -147,13 +147,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 return histories.ToArray();
             }
-            catch (Hub.Clients.ApiException e)
+            catch (Daldevel.Hub.Clients.ApiException e)
             {
                 HandleApiException(e);
             }
             finally
             {
-                AppView.EndLongOperation();
+                UIManager.HideWaitProgress();
             }
 
             return null;
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 DaldevelHubDataSourceManager.UpdateHandbookPage(repositoryId, vaultId, connectionId, handbookPage);
             }
-            catch (Hub.Clients.ApiException e)
+            catch (Daldevel.Hub.Clients.ApiException e)
             {
                 HandleApiException(e);
             }

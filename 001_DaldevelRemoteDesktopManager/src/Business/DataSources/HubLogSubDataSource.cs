@@ -133,9 +133,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             Guid dataSourceId = Parent.ID;
-            // Scoped to the vault currently selected in VaultManager, not the entry's own
+            // Scoped to the vault currently selected, not the entry's own
             // repository.
-            Guid repositoryId = Guid.Parse(VaultManager.GetCurrentVault().RepositoryID);
+            Guid repositoryId = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {

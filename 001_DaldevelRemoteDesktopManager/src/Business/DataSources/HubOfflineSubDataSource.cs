@@ -81,8 +81,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     foreach (var conn in connections)
                     {
-                        // Entries get the main repository id before their keys are decrypted.
-                        conn.RepositoryID = DaldevelHubDataSourceManager.MainRepositoryId;
+                        // Entries get the data source's vault id before their keys are decrypted.
+                        conn.RepositoryID = Parent.RepositoryID;
 
                         DaldevelHubDataSourceManager.DecryptHubConnectionKeys(dataSourceID, conn);
                         // The sensitive and password keys are separate and either may be null

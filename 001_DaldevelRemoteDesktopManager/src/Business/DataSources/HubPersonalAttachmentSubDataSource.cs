@@ -167,11 +167,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <param name="attachmentItem">attachment item</param>
         public override void SaveAttachment(AttachmentItem attachmentItem)
         {
-            // Private items go through SavePrivate with no file data; other items use the base
+            // Private items are saved without file data; other items use the base
             // behaviour.
-            if (attachmentItem is PrivateAttachmentItem privateItem)
+            if (attachmentItem.IsPrivate)
             {
-                DaldevelHubPersonalDataSourceManager.SavePrivate(DataSource.ID, privateItem, null);
+                DaldevelHubPersonalDataSourceManager.SaveAttachment(DataSource.ID, attachmentItem, null);
             }
             else
             {

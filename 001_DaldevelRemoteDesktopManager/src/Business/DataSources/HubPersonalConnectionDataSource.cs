@@ -285,14 +285,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // A user cancel is rethrown so callers such as GetDataSourceSettings can abort
                 // instead of being switched to offline mode.
-                if (ExceptionManager.HasException<UserCancelConnectionException>(ex))
+                if (ExceptionHelper.Contains<UserCancelConnectionException>(ex))
                 {
                     throw;
                 }
 
-                // The data source goes offline only when ErrorMessage returns true; otherwise the
+                // The data source goes offline only when the user answers yes; otherwise the
                 // failed sign-in is left as is and IsLogged stays false.
-                if (this.ErrorMessage(ex, ex.Message, true, false))
+                if (DialogManager.ShowConfirmationMessage(this, ex, ex.Message, true, false))
                 {
                     OfflineManager.GoOffline(this.Engine, true);
                 }

@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 			// The loading message is cleared in finally, so it never stays shown after an error or
 			// an early return.
-			Managers.Program.UpdateUICommonResource(Properties.MsgResources.Loading);
+			UIManager.ShowWaitProgress(Properties.MsgResources.Loading);
 
 			try
 			{
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			finally
 			{
-				Managers.Program.UpdateUICommonResource();
+				UIManager.HideWaitProgress();
 			}
 		}
 

@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// Deleted entries take their deletion time from the table entity's Timestamp; this
 			// cast throws InvalidCastException if the entry is not a FromJsonTableEntity.
 			history.ModifiedDate = ((FromJsonTableEntity)dsDeletedEntry).Timestamp;
-			history.HistoryType = DeletedHistoryType.Deleted.ToString();
+			history.HistoryType = ConnectionHistoryEntity.HistoryDeletedOperation;
 
 			return history;
 		}

@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var dataSourceID = Parent.ID;
             // Guid.Parse throws FormatException when the current repository ID is not a GUID. That
             // happens before the try, so it reaches the caller instead of being turned into false.
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return false;
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Unlike the other methods, this uses ToGuid, so the ID can be compared with
             // NoneRepositoryID. When no repository is selected, the method returns an empty array
             // without a server call.
-            var repositoryID = CurrentRepositoryManager.GetCurrentRepository().RepositoryID.ToGuid();
+            var repositoryID = RepositoryManager.CurrentRepository.RepositoryID.ToGuid();
 
             if (repositoryID.Equals(RepositoryManager.NoneRepositoryID))
                 return Array.Empty<ConnectionStateInformation>();
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return false;
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -192,7 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return false;
 
             var dataSourceID = Parent.ID;
-            var repositoryID = Guid.Parse(CurrentRepositoryManager.GetCurrentRepository().RepositoryID);
+            var repositoryID = Guid.Parse(RepositoryManager.CurrentRepository.RepositoryID);
 
             try
             {

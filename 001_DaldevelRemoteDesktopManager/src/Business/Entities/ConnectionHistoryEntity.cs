@@ -227,6 +227,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 		public string Groups { get; set; }
 		[DefaultValue("")]
 		public string HistoryType { get; set; }
+
+		/// <summary>The id of the version on a server that names versions by Guid.</summary>
+		public Guid? Uuid { get; set; }
 		[DefaultValue(0)]
 		public int ID { get; set; }
 		public byte[] Image { get; set; }
