@@ -16,7 +16,6 @@ namespace Daldevel.IdentityModel
     public interface IAuthenticationDialog : IDaldevelAuthenticationBrowser
     {
         string UserName { get; set; }
-
         string Source { get; set; }
     }
 
