@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         public static bool IsEnabled(ProfilerLevel level)
         {
-            var service = Kernel.ProfileService;
+            var service = global::Daldevel.RemoteDesktopManager.Kernel.ProfileService;
             return service != null && service.IsEnabled && service.IsProfilerLevel(level);
         }
 
@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void Log(string text, ProfilerLevel level, bool indent = false)
         {
             if (IsEnabled(level))
-                BusinessManager.ProfilerService.LogDebug(text, level, indent);
+                global::Daldevel.RemoteDesktopManager.Kernel.ProfileService.LogDebug(indent ? DebugStopwatchManager.IndentMessage(text) : text, level);
         }
 
         public static void AddRow(string text, ProfilerLevel level, bool indent = false) => Log(text, level, indent);
