@@ -236,6 +236,7 @@ namespace Daldevel.RemoteDesktopManager
 		Vault = Repository,
 		MicrosoftRemoteDesktop = RDPConfigured,
 		DataSourceSettings = DataSource,
-		Session = DataSource
+		Session = DataSource,
+		VirtualGroup = Group
 	}
 }

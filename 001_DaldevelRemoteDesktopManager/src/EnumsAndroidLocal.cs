@@ -787,7 +787,8 @@ namespace Daldevel.RemoteDesktopManager
         NONE,
         UseCache,
         Merge,
-        None = NONE
+        None = NONE,
+        SaveToIntelligentCache = AddUpdate
     }
 
     [Business.AngularModelGenerator]

@@ -1146,8 +1146,7 @@ namespace Daldevel.RemoteDesktopManager
 		/// <summary>
 		/// Read Only user.
 		/// </summary>
-		ReadOnly,
-		Role
+		ReadOnly
 	}
 
 	/// <summary>

@@ -131,22 +131,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                             }
                         case SearchItemType.Tags:
                             {
-                                // Tag predicates depend on the data source type; any other type
-                                // adds no tag condition.
+                                // The tags are matched against the entry's metadata, where the
+                                // keywords are kept.
                                 if (!String.IsNullOrWhiteSpace(searchItem.Value))
                                 {
-                                    switch (Security.DataSourceType)
-                                    {
-                                        case DataSourceType.RepositoryUser:
-                                            {
-                                                // The helpers receive queryInfo by ref so they can
-                                                // append their own predicates and parameters under
-                                                // the current ParamCount.
-                                                this.AddCustomTagSearchPredicate(searchItem, ref queryInfo);
-                                                break;
-                                            }
-                                        case DataSourceType.RdmRepository: AddTagSearchPredicate(searchItem, ref queryInfo); break;
-                                    }
+                                    // The helper receives queryInfo by ref so it can append its own
+                                    // predicate and parameter under the current ParamCount.
+                                    AddTagSearchPredicate(searchItem, ref queryInfo);
                                 }
                                 break;
                             }
@@ -202,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         }
                         else
                         {
-                            local_Connection = DataSourceManager.CreateConnection((ConnectionType)dataRow.GetIntField(DatabaseConnectionConstants.CONNECTION_TYPE));
+                            local_Connection = new Connection { ConnectionType = (ConnectionType)dataRow.GetIntField(DatabaseConnectionConstants.CONNECTION_TYPE) };
                             local_Connection.Group = dataRow.GetStringField(DatabaseConnectionConstants.GROUP);
                             // new Guid throws on a malformed id, and that exception is not caught
                             // in this loop.
@@ -378,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             if(this.IsAdvancedDataSource)
             {
-                string query = Resources.SQL_SEARCH_ADVANCED_SEARCH;
+                string query = SQL_SEARCH_ADVANCED_SEARCH;
 
                 // Each placeholder is always replaced, either with its SQL fragment or with an
                 // empty string, so none is left as a literal token in the query.

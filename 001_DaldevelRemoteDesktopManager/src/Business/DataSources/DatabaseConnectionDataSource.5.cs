@@ -246,9 +246,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return;
                 }
 
-                SecurityManager.LoadSecurity(this);
+                SecurityManager.GetCurrentLoggedInUserNotCached(this);
 
-                OverridePolicyManager.OverridesConnection = content;
+                ConnectionOverrideManager.ConnectionUserOverridesSaverString = content;
             }
 
             this.SaveConnectionOverridesContent(content);
@@ -311,7 +311,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Only group entries write a history row here, and this happens before the entry
                 // itself is inserted or updated. The existence flag is passed along so the history
                 // step knows which case applies.
-                if (connection.ConnectionType == Business.ConnectionType.Group)
+                if (connection.ConnectionType == ConnectionType.Group)
                 {
                     this.InsertOrUpdateConnectionHistory(connection, dbTransaction, repositoryID, connectionExists);
                 }

@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     tableAlias, movedJoinFilter));
 
             // A RepositoryID that is not a valid Guid falls back to the default repository.
-            Guid repositoryId = RepositoryID.IsGuid() ? new Guid(RepositoryID) : ConnectionDefinitionManager.DefaultRepositoryID;
+            Guid repositoryId = StringUtils.IsGuid(RepositoryID) ? new Guid(RepositoryID) : ConnectionDefinitionManager.DefaultRepositoryID;
 
             // Parameters are only added when absent, so a command that already carries them keeps
             // its values.

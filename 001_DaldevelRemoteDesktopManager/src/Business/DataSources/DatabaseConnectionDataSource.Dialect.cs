@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
@@ -157,5 +158,123 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public int ExecuteScalar(string sql, IDbConnection dbConnection) => ExecuteScalar(sql, dbConnection, null);
 
         public int ExecuteNonQuery(string sql, IDbConnection dbConnection) => ExecuteNonQuery(sql, dbConnection, null);
+        /// <summary>The columns the advanced search reads; the @@SUPPORT_...@@ markers are
+        /// replaced by the optional columns the data source supports.</summary>
+        private const string SQL_SEARCH_ADVANCED_SEARCH = "SELECT c.ID, c.Name, c.\"Group\", c.ConnectionType" + DatabaseConnectionConstants.SUPPORT_SECRET + DatabaseConnectionConstants.SUPPORT_ATTACHMENT_COUNT + DatabaseConnectionConstants.SUPPORT_TODO_COUNT + DatabaseConnectionConstants.SUPPORT_HANDBOOK_COUNT + " FROM Connection c";
+
+        /// <summary>The statement a search builds: its text, its predicates and their parameters.</summary>
+        private class QueryInfo
+        {
+            public string SQLQuery { get; set; }
+            public List<string> Predicates { get; set; }
+            public List<IDbDataParameter> Params { get; set; }
+            public int ParamCount { get; set; }
+        }
+
+        /// <summary>The case-sensitive forms of the start/end text searches.</summary>
+        private enum SearchExpressionMethod
+        {
+            STARTWITH_CASE_SENSITIVE = 101,
+            ENDWITH_CASE_SENSITIVE = 102
+        }
+
+        private static class EnterpriseConstants
+        {
+            internal const string DefaultSharedRepository = "Default";
+        }
+
+        /// <summary>Matches the tag text in the entry's metadata (where the keywords are kept).</summary>
+        private void AddTagSearchPredicate(MultiVaultSearchItemData searchItem, ref QueryInfo queryInfo)
+        {
+            queryInfo.Predicates.Add(string.Format("c.\"MetaData\" LIKE @{0} ESCAPE '!'", queryInfo.ParamCount));
+            queryInfo.Params.Add(CreateParameter(DatabaseConnectionConstants.PARAM_NAME + queryInfo.ParamCount, LikeEscapeString(searchItem.Value, true, true)));
+        }
+
+        /// <summary>Makes the repository the one this data source opens.</summary>
+        private void SetDataSourceConfig(RepositoryEntity repository)
+        {
+            this.RepositoryID = repository.ID.ToString();
+        }
+
+        /// <summary>The entries of the given vaults that match the search.</summary>
+        private Connection[] GetConnectionsWithVaultIds(Guid[] vaultIDs, MultiVaultSearchItemParameters searchParameters)
+        {
+            return SearchAll(vaultIDs, searchParameters);
+        }
+
+        /// <summary>Runs once after a batch of entries is saved, in the same transaction.</summary>
+        protected virtual void AfterConnectionsSaved(List<Connection> connections, IDbTransaction dbTransaction)
+        {
+            this.AddTags(connections, dbTransaction);
+        }
+
+        /// <summary>
+        /// Keeps a copy of the entry as it is saved in the ConnectionHistory table ("I" for a new
+        /// entry, "U" for a change), encrypted for the entry like the stored data.
+        /// </summary>
+        private void InsertOrUpdateConnectionHistory(Connection connection, IDbTransaction dbTransaction, Guid? repositoryID, bool connectionExists)
+        {
+            var data = Engine.SecurityProvider.Encrypt(this, connection);
+            ExecuteNonQuery($"INSERT INTO {SQLTablePrefix}ConnectionHistory (ID, HistoryType, ConnectionID, ConnectionType, ConnectionSubType, GroupName, Name, CreationDate, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName, Data) VALUES (@ID, @HistoryType, @ConnectionID, @ConnectionType, @ConnectionSubType, @GroupName, @Name, @CreationDate, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName, @Data)",
+                dbTransaction,
+                new[]
+                {
+                    CreateParameter("@ID", GetGuidValue(Guid.NewGuid())),
+                    CreateParameter("@HistoryType", connectionExists ? "U" : "I"),
+                    CreateParameter("@ConnectionID", GetGuidValue(connection.ID)),
+                    CreateParameter("@ConnectionType", (int)connection.ConnectionType),
+                    CreateParameter("@ConnectionSubType", connection.ConnectionSubType),
+                    CreateParameter("@GroupName", connection.Group),
+                    CreateParameter("@Name", connection.Name),
+                    CreateParameter("@CreationDate", DateTime.UtcNow),
+                    CreateParameter("@ModifiedDate", DateTime.UtcNow),
+                    CreateParameter("@ModifiedUsername", TruncateForDB(SecurityManager.CurrentWindowsUserName, 255)),
+                    CreateParameter("@ModifiedLoggedUserName", TruncateForDB(SecurityManager.CurrentLoggedUserName, 255)),
+                    CreateParameter("@Data", data),
+                });
+        }
+
+        /// <summary>
+        /// Finds the other root entries of the repository (same root type, another ID) and, when
+        /// asked, deletes them inside the caller's transaction.
+        /// </summary>
+        private void DetectDuplicateRoots(Connection connection, IDbTransaction transaction, string repositoryID, bool deleteIfFound)
+        {
+            var parameters = new[]
+            {
+                CreateParameter("@ConnectionType", (int)connection.ConnectionType),
+                CreateParameter("@RepositoryID", GetGuidValue(repositoryID, ConnectionDefinitionManager.DefaultRepositoryID)),
+                CreateParameter("@ID", GetGuidValue(connection.ID)),
+            };
+            const string where = " FROM {0}Connection WHERE ConnectionType = @ConnectionType AND RepositoryID = @RepositoryID AND ID <> @ID";
+            var duplicates = ExecuteScalar(string.Format("SELECT COUNT(*)" + where, SQLTablePrefix), transaction, parameters);
+            if (duplicates <= 0)
+                return;
+
+            LogManager.LogDebug($"{duplicates} duplicate root entries in repository {repositoryID}", DebugLevel.Error, false);
+            if (deleteIfFound)
+                ExecuteNonQuery(string.Format("DELETE" + where, SQLTablePrefix), transaction, parameters);
+        }
+
+        /// <summary>The overrides are kept with the current user (read back by the security sub data source).</summary>
+        private void SaveConnectionOverridesContent(string content)
+        {
+            Security.SetCachedUserOverrides(content);
+        }
+    }
+
+    internal static class DataReaderExtensions
+    {
+        /// <summary>The index of the column, or -1 when the result has no such column.</summary>
+        public static int TryGetOrdinal(this IDataReader reader, string name)
+        {
+            for (var i = 0; i < reader.FieldCount; i++)
+            {
+                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase))
+                    return i;
+            }
+
+            return -1;
+        }
     }
 }

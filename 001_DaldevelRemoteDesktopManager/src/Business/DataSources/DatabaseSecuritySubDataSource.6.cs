@@ -200,7 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // A Role takes a fixed set of Modified* and Expires assignments and gets a Name
             // parameter. Server user type and login email apply only to non-role users.
-            if (user.UserSecurity.UserType == UserType.Role)
+            if (user is RoleEntity)
             {
 
                 fields += "[ModifiedID] = @ModifiedID, [ModifiedIDPwd] = @ModifiedIDPwd,[ModifiedIDPrivate] = @ModifiedIDPrivate, [ModifiedIDSaveFromInterface] = @ModifiedIDSaveFromInterface ,[Expires] = @Expires";

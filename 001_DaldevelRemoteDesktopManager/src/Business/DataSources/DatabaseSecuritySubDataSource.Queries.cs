@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Daldevel.Utils;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {

@@ -366,7 +366,7 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             }
             catch (SqlException ex)
             {
-                if (DownloadDialog.IsDuplicateKeyException(ex) == false)
+                if ((ex.Number == 2627 || ex.Number == 2601) == false)
                     throw;
 
                 return true;
