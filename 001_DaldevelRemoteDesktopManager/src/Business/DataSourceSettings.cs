@@ -254,6 +254,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         // Null or empty XML yields a fresh instance with the constructor defaults. There is no
         // exception.
+        /// <summary>The settings of a data source that has none stored yet.</summary>
+        public static DataSourceSettings Default()
+        {
+            return new DataSourceSettings();
+        }
+
         public static DataSourceSettings FromXml(string xml)
         {
             if (string.IsNullOrEmpty(xml))

@@ -7,6 +7,9 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class MultiVaultSearchItemParameters
     {
         public MultiVaultSearchItemData[] Data { get; set; } = new MultiVaultSearchItemData[0];
+
+        /// <summary>Also searches the user's private vault.</summary>
+        public bool IncludePrivateVault { get; set; }
     }
 
     /// <summary>One criterion of a multi-vault search.</summary>

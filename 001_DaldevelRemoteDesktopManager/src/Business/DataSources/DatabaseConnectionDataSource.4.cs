@@ -331,8 +331,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     var list = new List<byte[]>();
                     // The array always holds two entries in this order: schema info at index 0 and
                     // app version at index 1.
-                    list.Add(ConvertVersionToBytes(row[DataVersionDataSourceSettingsDescriptor.SchemaInfoDescriptor]));
-                    list.Add(ConvertVersionToBytes(row[DataVersionDataSourceSettingsDescriptor.AppVersionDescriptor]));
+                    list.Add(ConvertVersionToBytes(row["SchemaInfo"]));
+                    list.Add(ConvertVersionToBytes(row["AppVersion"]));
                     return list.ToArray();
                 }
                 else

@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         internal Connection[] GetConnections(Guid repositoryID, IDbTransaction dbTransaction)
         {
             var informations = new List<DatabaseConnectionInformation>();
-            using (var command = this.CreateDbCommand($"SELECT * FROM {SQLTablePrefix}Connection WHERE RepositoryID = @RepositoryID", dbTransaction, new[] { CreateParameter("@RepositoryID", GetGuidValue(repositoryID)) }))
+            using (var command = this.CreateDbCommand(string.Format(SelectConnectionRowsSql, SQLTablePrefix) + " WHERE RepositoryID = @RepositoryID", dbTransaction, new[] { CreateParameter("@RepositoryID", GetGuidValue(repositoryID)) }))
             using (var reader = command.ExecuteReader())
             {
                 ReadConnectionsRowValues(reader, informations);
@@ -107,6 +107,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var connections = new List<Connection>();
             FillConnections(informations, connections);
             return connections.ToArray();
+        }
+
+        /// <summary>The entry rows under the column names ReadConnectionsRowValues reads ({0} is the table prefix).</summary>
+        private const string SelectConnectionRowsSql = "SELECT ID AS SQLDBCONNECTION_ID, Data AS DATA, ConnectionType AS CONNECTIONTYPEID, RepositoryID AS REPOSITORY_ID, SecurityGroup AS SECURITYGROUPID, 0 AS ATTACHMENTCOUNT, 0 AS ATTACHMENTPRIVATECOUNT, 0 AS TODOOPENCOUNT, 0 AS HANDBOOKCOUNT FROM {0}Connection";
+
+        /// <summary>Reads the row of one entry (by its ID) on the given connection.</summary>
+        private IDbCommand GetConnectionReadStatement(IDbConnection dbConnection, Guid connectionID)
+        {
+            return this.CreateDbCommand(string.Format(SelectConnectionRowsSql, SQLTablePrefix) + " WHERE ID = @ID", dbConnection, new[] { CreateParameter("@ID", GetGuidValue(connectionID)) });
+        }
+
+        /// <summary>The entries of the user's private vault (repository = user info ID) that match the search.</summary>
+        private Connection[] GetConnectionsWithMultiVaultDataModelEntityFramework(MultiVaultSearchItemParameters searchParameters)
+        {
+            var userInfoID = SecurityManager.UserInfoID;
+            return userInfoID.HasValue ? SearchAll(new[] { userInfoID.Value }, searchParameters) : new Connection[0];
         }
 
         /// <summary>The base data source keeps no user-level settings in its insert statements.</summary>

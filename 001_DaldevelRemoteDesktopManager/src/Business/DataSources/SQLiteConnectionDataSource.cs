@@ -34,7 +34,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 				return;
 			}
 
-			var folderName = Path.GetDirectoryName(PathManager.DataSourceSettingsFilePath);
+			var folderName = Path.GetDirectoryName(FileManager.DefaultConfigurationFileName);
 			var fileName = Path.GetFileName(dataSourceConnection.Database);
 
 			if (string.IsNullOrEmpty(folderName))
@@ -171,7 +171,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 
 						// The underlying SQLite error text is shown only in full debug or
 						// development mode; otherwise the user sees just the generic message.
-						if (ApplicationManager.Logger.IsDebugLevel(DebugLevel.FullDebug) || ApplicationInfo.IsDevelopmentMode)
+						if (Kernel.OptionService.IsDebugLevel(DebugLevel.FullDebug) || Kernel.SystemService.IsDevelopmentComputer)
 						{
 							MessageBoxHelper.ShowErrorMessage(MsgResources.TheDatabasePasswordIsInvalid + EnvironmentUtils.NewLine + EnvironmentUtils.NewLine + databaseValidationInformation);
 						}
@@ -425,7 +425,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 		// The path is already expanded; expanding it again is harmless for a path without
 		// variables.
 		var fileBackup = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(this.DatabasePathExpanded));
-		var fileNew = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileUtils.Combine(PathManager.StandardEditionFolder, Path.GetFileName(this.Database))));
+		var fileNew = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileUtils.Combine(FileManager.LocalApplicationDirectory, Path.GetFileName(this.Database))));
 
 		if (!BaseConnectionDataSource.CanMigrateStandardFile(fileBackup, fileNew))
 		{
@@ -549,7 +549,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 	{
 		base.SetDefaultSettings();
 
-		this.Database = System.IO.Path.Combine(PathManager.DefaultDataSourceFolder, global::bi.a(133511));
+		this.Database = System.IO.Path.Combine(FileManager.DataSourceDefaultDirectory, global::bi.a(133511));
 
 		var index = 0;
 
@@ -558,7 +558,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 		while (File.Exists(VariableManager.ExpandEnvironmentVariables(this.Database)))
 		{
 			index += 1;
-			this.Database = System.IO.Path.Combine(PathManager.DefaultDataSourceFolder, string.Format(global::bi.a(133524), index));
+			this.Database = System.IO.Path.Combine(FileManager.DataSourceDefaultDirectory, string.Format(global::bi.a(133524), index));
 		}
 	}
 
@@ -761,7 +761,7 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 			sqliteDataSource.AlwaysAskForPassword = false;
 		}
 
-		sqliteDataSource.SaveConnection();
-		ApplicationManager.SetRootGroup(false);
+		Kernel.DataSourceService.SaveUserSettings();
+		ConnectionManager.RefreshDataSourceSettings();
 	}
 }

@@ -20,6 +20,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public class SecuritySubDataSource : SubDataSource
     {
+        /// <summary>The suffix of the server roles (QUERY_ROLE_..., EXEC_ROLE_...) a standard user gets.</summary>
+        public virtual string StandardRole => "STANDARD";
+
         /// <summary>
         /// Carries the login options for a save. The parameterless form leaves both flags false,
         /// and that is what the membership updates below pass.

@@ -38,11 +38,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources.SQLite
 
                 DataSourceInformationManager.AddRow(sb, UIResources.lblDatabase, Path.GetFileName(databasePath), newVersion, databasePath, null);
 
-                DataSourceInformationManager.AddRow(sb, UIResources.gbDataSourceType, this.DataSource.DataSourceType.GetDescription());
+                DataSourceInformationManager.AddRow(sb, UIResources.gbDataSourceType, EnumExtensions.GetEnumDescription(sqliteDataSource.DataSourceType));
 
                 DataSourceInformationManager.AddRow(sb, UIResources.lblRequiresPassword, sqliteDataSource.RequiresPassword);
 
-                DataSourceInformationManager.AddRow(sb, UIResources.lblBackupConfigured, this.DataSource.BackupConnectionType > DataSourceConnectionType.None);
+                DataSourceInformationManager.AddRow(sb, UIResources.lblBackupConfigured, sqliteDataSource.BackupConnectionType > BackupConnectionType.None);
 
                 DataSourceInformationManager.EndTable(sb);
             }
