@@ -101,6 +101,12 @@ namespace Daldevel.RemoteDesktopManager
 		Shortcut,
 		ShortcutDeleted,
 		RecordingInterrupted,
+		DB_ADM_CONNECTED,
+		DB_ADM_DISCONNECTED,
+		DB_ADM_LOGIN_ONLY,
+		DB_ADM_LOGOUT,
+		RDCProcessInvoked,
+		RemoteRecordingInterrupted,
 		// Names the callers use for the members above.
 		ConnectionAdded = AddConnection,
 		ConnectionEdited = EditConnection,
