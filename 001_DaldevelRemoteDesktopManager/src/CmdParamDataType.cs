@@ -8,5 +8,8 @@ namespace Daldevel.RemoteDesktopManager
 		Unused,
 		Text,
 		Secured,
+		UseTemplate,
+		// The name the hub data source uses for the member above.
+		String = Text
 	}
 }

@@ -832,6 +832,7 @@ namespace Daldevel.RemoteDesktopManager
         Denied,
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
+        Role,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -908,6 +909,11 @@ namespace Daldevel.RemoteDesktopManager
         InventoryEdit,
         Move,
         Export,
+        ManageTemplates,
+        ActiveX,
+        ModifyRequirements,
+        CannotChangeValues,
+        EnforcePermissions,
         CanView = View,
         CanEdit = Edit,
         CanDelete = Delete,
@@ -921,7 +927,16 @@ namespace Daldevel.RemoteDesktopManager
         Remote = Execute,
         Macros = MacroScriptTools,
         Scripts = MacroScriptToolsEntry,
-        InventoryReport = Inventory
+        InventoryReport = Inventory,
+        Connect = Execute,
+        Run = Execute,
+        Update = Edit,
+        EditDelete = Delete,
+        AddConnection = Add,
+        Access = ViewPassword,
+        Logs = ViewLogs,
+        ManagePermissions = EditSecurity,
+        EnterCredentials = EditHandbook
     }
 
     public enum SecurityScoreScope

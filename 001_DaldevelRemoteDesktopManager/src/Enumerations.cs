@@ -307,6 +307,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		NoAccess = Disabled,
+		Password = ReadOnly,
 	}
 	public enum OfflineSecurity
 	{

@@ -370,9 +370,19 @@ namespace Daldevel.Hub.Clients
     /// <summary>The signed-in user with what the hub grants it.</summary>
     public partial class AuthenticatedUser : User
     {
-        public IDictionary<string, string> ProductLicenses { get; set; }
+        public ICollection<ProductLicense> ProductLicenses { get; set; }
 
         public SystemPermission SystemPermission { get; set; }
+    }
+
+    /// <summary>A licence the hub holds for the user: its serial, product and modules.</summary>
+    public partial class ProductLicense
+    {
+        public string SerialNumber { get; set; }
+
+        public int ProductCode { get; set; }
+
+        public ICollection<int> Modules { get; set; } = new List<int>();
     }
 
     public partial class SystemPermission
@@ -645,7 +655,7 @@ namespace Daldevel.Hub.Clients
     {
         public ICollection<Guid> Accepted { get; set; } = new List<Guid>();
 
-        public ICollection<Guid> Rejected { get; set; } = new List<Guid>();
+        public ICollection<Entry> Rejected { get; set; } = new List<Entry>();
     }
 
     public partial class EntrySearchCriteria

@@ -158,6 +158,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public Guid ConnectionID { get; set; }
 
+        /// <summary>Seconds between the keep-alive packets of the session, 0 for none.</summary>
+        public int ConnectionkeepaliveInterval { get; set; }
+
+        /// <summary>Seconds between the pings that check the host, 0 for none.</summary>
+        public int ConnectionPingInterval { get; set; }
+
         [DefaultValue("")]
         public string CredentialConnectionGroup { get; set; }
 

@@ -956,9 +956,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 			return Convert.ToBase64String(CompressBytes(data));
 		}
 
-		public static Connection CreateRoot()
+		public static Connection CreateRoot(Guid? id = null)
 		{
-			return new Connection() { ID = Guid.NewGuid(), ConnectionType = ConnectionType.Root, Name = "Root" };
+			return new Connection() { ID = id ?? Guid.NewGuid(), ConnectionType = ConnectionType.Root, Name = "Root" };
 		}
 
         public static byte[] DecompressBytes(byte[] data)

@@ -183,14 +183,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // never leaves a signed-in client.
             var login = client.Login();
 
-            if (login.StatusCode == 200)
+            if (login.StatusCode == StatusCode.Ok)
             {
                 // Every successful call adds a new entry, even for the same host and user. The
                 // lookups return the first matching entry.
                 HubClients.Add((decryptedHubKey, host, username, client));
             }
 
-            return (login.StatusCode == 200, username);
+            return (login.StatusCode == StatusCode.Ok, username);
         }
 
 

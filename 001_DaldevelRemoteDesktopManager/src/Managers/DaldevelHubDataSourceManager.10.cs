@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 VaultId = vaultId
             };
 
-            Dictionary<string, Connection> sortedGroups = GetGroupsByPath(connectionsById);
+            Dictionary<string, Connection> sortedGroups = ConvertConnectionsToGroupLookupTable(connectionsById);
             Connection[] connections = connectionsById.Values.ToArray();
             
             foreach (Connection connection in connections)
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									continue;
 								}
 
-								Connection group = Connection.CreateGroup(currentPath);
+								Connection group = ConnectionManager.CreateGroupConnection(currentPath);
 								// The new folder is registered in sortedGroups and connectionsById
 								// before GetEntry runs, so later lookups, including this
 								// connection's parent id, can resolve it.
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 							// the extra paths get a separate server path entry.
 							if (i > 0)
 							{
-								Entry serverPathEntry = GenerateServerPath(connectionsById.Values.ToList(), connection, path);
+								Entry serverPathEntry = GetEntryFromConnection(connectionsById.Values.ToList(), connection, path);
 								request.EntriesToMigrate.Add(serverPathEntry);
 							}
 						}
@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // All entries go out in one request; the server may reject some while accepting the
             // rest.
-            UpsertManyResult results = GetDataSourceHelper(hubId).MigrateManyEntries(request);
+            UpsertManyResult results = GetHubClient(hubId).MigrateEntries(request);
 
             // Rejections are reported as a count to the user and logged one by one by name and id,
             // and the method goes on with cleanup anyway.
@@ -286,11 +286,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			    entryQuickConnection.Name = connection.Name;
 			    entryQuickConnection.Group = connection.Group;
 			    entryQuickConnection.CredentialConnectionID = connection.CredentialConnectionID;
-			    GetConnectionEngine(hubId, vaultId)
+			    GetDataSourceEngine(hubId, vaultId)
 			        ?.InternalConnectionList.MarkAsDirty();
 		    }
 
-		    Entry entry = GetDataSourceHelper(hubId).PutEntry(vaultId, connection.ID, mEntry);
+		    Entry entry = GetHubClient(hubId).PutEntry(vaultId, connection.ID, mEntry);
 			// Returns true when the server's created and modified dates are equal, which is read
 			// as the entry having just been created.
 			return entry.Audit.CreatedDate.Equals(entry.Audit.ModifiedDate);

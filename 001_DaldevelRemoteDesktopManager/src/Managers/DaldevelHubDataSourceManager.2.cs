@@ -20,12 +20,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (dataSource == null) return false;
 
-            var cachedApplicationKey = GetDataSourceApplicationKey(dataSource.ID);
+            var cachedApplicationKey = GetPrivateKey(dataSource.ID);
             // A cached application key means the vault is already unlocked for this data source,
             // so no network round trip is made.
             if (cachedApplicationKey != null) return true;
 
-            var lucidDeviceKey = LucidKeyManager.Load();
+            var lucidDeviceKey = LucidManager.GetDeviceKey();
             if (lucidDeviceKey == null)
             {
                 return false;
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch (Exception e)
             {
-                Daldevel.RemoteDesktopManager.LogManager.LogError(e);
+                LogManager.LogError(e);
             }
 
             // A failure in either step inside the try is only logged; a missing context ends the
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // Only ApiException is caught here; other exceptions from PreLogin propagate to
                 // the caller.
-                Logout(ex);
+                HandleApiException(ex);
                 return false;
             }
 
@@ -93,10 +93,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             dataSource.LucidEncryptionContextJson = JsonManager.SaveObjectToString(ctx);
             dataSource.HubContextJson = JsonManager.SaveObjectToString(preLoginResult);
             dataSource.UserVaultId = ((User) preLoginResult.AuthenticatedUser).VaultId;
-            SaveUserToken(dataSource.ID, hubClient);
-            SaveUserToken(dataSource.UserVaultId, hubClient);
-            SaveCapabilityLevel(dataSource.ID, requiredVersion);
-            SaveCapabilityLevel(dataSource.UserVaultId, requiredVersion);
+            SetCachedHubClient(dataSource.ID, hubClient);
+            SetCachedHubClient(dataSource.UserVaultId, hubClient);
+            SetCachedHubVersion(dataSource.ID, requiredVersion);
+            SetCachedHubVersion(dataSource.UserVaultId, requiredVersion);
 
             return true;
         }
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (sharedDataSource == null) return false;
 
-            var cachedApplicationKey = GetDataSourceApplicationKey(sharedDataSource.ID);
+            var cachedApplicationKey = GetPrivateKey(sharedDataSource.ID);
             if (cachedApplicationKey != null) return true;
             // Both JSON blobs are written together only after a successful online connect, so
             // either one being empty means offline unlock is impossible.
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (userDataSource == null) return false;
 
-            var cachedApplicationKey = GetDataSourceApplicationKey(userDataSource.ID);
+            var cachedApplicationKey = GetPrivateKey(userDataSource.ID);
             return cachedApplicationKey != null;
         }
 
@@ -193,13 +193,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var requiredVersion = Version.Parse(health.Version);
 
             dataSource.UserVaultId = ((User) loginResult.AuthenticatedUser).VaultId;
-            SaveUserToken(dataSource.ID, hubClient);
-            SaveUserToken(dataSource.UserVaultId, hubClient);
+            SetCachedHubClient(dataSource.ID, hubClient);
+            SetCachedHubClient(dataSource.UserVaultId, hubClient);
 
-            SaveDataSourceApplicationKey(dataSource.ID, decryptedKey);
-            SaveDataSourceApplicationKey(dataSource.UserVaultId, decryptedKey);
-            SaveCapabilityLevel(dataSource.ID, requiredVersion);
-            SaveCapabilityLevel(dataSource.UserVaultId, requiredVersion);
+            SetCachedPrivateKey(dataSource.ID, decryptedKey);
+            SetCachedPrivateKey(dataSource.UserVaultId, decryptedKey);
+            SetCachedHubVersion(dataSource.ID, requiredVersion);
+            SetCachedHubVersion(dataSource.UserVaultId, requiredVersion);
 
             // The result reflects only the login status; keys and tokens saved above are not
             // rolled back on failure.
@@ -268,8 +268,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
-            SaveDataSourceApplicationKey(dataSource.ID, decryptedKey);
-            SaveDataSourceApplicationKey(((User) preLoginResult.AuthenticatedUser).VaultId, decryptedKey);
+            SetCachedPrivateKey(dataSource.ID, decryptedKey);
+            SetCachedPrivateKey(((User) preLoginResult.AuthenticatedUser).VaultId, decryptedKey);
             return true;
         }
 
@@ -298,7 +298,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // The device key is loaded again here because offline callers reach this method
             // without the check in ConnectFromDeviceKey.
-            var lucidDeviceKey = LucidKeyManager.Load();
+            var lucidDeviceKey = LucidManager.GetDeviceKey();
             if (lucidDeviceKey == null)
             {
                 return false;
@@ -327,8 +327,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
-            SaveDataSourceApplicationKey(dataSource.ID, decryptedKey);
-            SaveDataSourceApplicationKey(((User) preLoginResult.AuthenticatedUser).VaultId, decryptedKey);
+            SetCachedPrivateKey(dataSource.ID, decryptedKey);
+            SetCachedPrivateKey(((User) preLoginResult.AuthenticatedUser).VaultId, decryptedKey);
             return true;
         }
 

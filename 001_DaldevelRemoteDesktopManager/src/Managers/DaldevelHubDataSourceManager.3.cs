@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var vaults = GetHubClient(dataSourceId).GetVaults();
             var currentUser = GetCurrentUser(dataSourceId);
             // Only shared vaults created by someone other than the current user are returned.
-            return vaults.Where(v => v.State == VaultState.SHARED).Where(v => v.CreatorId != currentUser.UserId).Select(v => v.ToRemoteDesktopManagerEntity()).ToArray();
+            return vaults.Where(v => v.State == VaultState.SHARED).Where(v => v.CreatorId != currentUser.UserAccount.ID).Select(v => v.ToRemoteDesktopManagerEntity()).ToArray();
         }
 
         public static byte[] GetAttachmentContent(Guid dataSourceId, Guid repositoryId, Guid connectionId, Guid attachmentId)
@@ -75,22 +75,22 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var hubClient = GetHubClient(dataSourceID);
             // The vault's connections are loaded once so each history version can be matched to
             // its connection without a reload per item.
-            var connections = GetConnections(dataSourceID, repositoryID, out _).ToArray();
+            var connections = GetCachedConnections(dataSourceID, repositoryID, out _).ToArray();
             var usersHistory = hubClient.GetUsersHistory();
 
             // Every history item is resolved against the same connection array and users history
             // fetched above.
-            return hubClient.GetEntryHistory(repositoryID, connectionID).Select(h => ToConnectionHistoryEntity(h, GetConnection(dataSourceID, repositoryID, h, connections), usersHistory)).ToArray();
+            return hubClient.GetEntryHistory(repositoryID, connectionID).Select(h => AsConnectionHistory(h, ToConnection(dataSourceID, repositoryID, h, connections), usersHistory)).ToArray();
         }
 
         public static ConnectionHistoryEntity GetConnectionHistory(Guid dataSourceID, Guid repositoryID, Guid connectionID, int version)
         {
             var hubClient = GetHubClient(dataSourceID);
-            var connections = GetConnections(dataSourceID, repositoryID, out _).ToArray();
+            var connections = GetCachedConnections(dataSourceID, repositoryID, out _).ToArray();
             var usersHistory = hubClient.GetUsersHistory();
             var hist = hubClient.GetEntryHistoryVersion(repositoryID, connectionID, version);
-            var connection = GetConnection(dataSourceID, repositoryID, hist, connections);
-            return ToConnectionHistoryEntity(hist, connection, usersHistory);
+            var connection = ToConnection(dataSourceID, repositoryID, hist, connections);
+            return AsConnectionHistory(hist, connection, usersHistory);
         }
 
         public static ConnectionLogEntity[] GetConnectionLogs(Guid dataSourceID, Guid repositoryID, Guid connectionID)
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var hubClient = GetHubClient(dataSourceID);
             var usersHistory = hubClient.GetUsersHistory();
 
-            return hubClient.GetEntryLogs(repositoryID, connectionID).Select(l => l.ToRemoteDesktopManagerEntity(usersHistory)).ToArray();
+            return hubClient.GetEntryLogs(repositoryID, connectionID).Select(l => ToConnectionLog(l, repositoryID, connectionID, usersHistory)).ToArray();
         }
 
         public static PasswordHistory[] GetConnectionPasswordHistory(Guid dataSourceID, Guid repositoryID, Guid connectionID)
@@ -106,10 +106,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var hubClient = GetHubClient(dataSourceID);
             // Password history is built from the full entry history, resolving each version to a
             // history entity first.
-            var connections = GetConnections(dataSourceID, repositoryID, out _).ToArray();
+            var connections = GetCachedConnections(dataSourceID, repositoryID, out _).ToArray();
             var usersHistory = hubClient.GetUsersHistory();
 
-            return hubClient.GetEntryHistory(repositoryID, connectionID).Select(h => h.ToPasswordHistory(ToConnectionHistoryEntity(h, GetConnection(dataSourceID, repositoryID, h, connections), usersHistory))).ToArray();
+            return hubClient.GetEntryHistory(repositoryID, connectionID).Select(h => h.ToPasswordHistory(AsConnectionHistory(h, ToConnection(dataSourceID, repositoryID, h, connections), usersHistory))).ToArray();
         }
 
         public static Connection[] GetConnections(Guid dataSourceID, Guid repositoryID, Guid dataSourceVerison, long repositoryVersion)
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // The state cache is validated before entries are fetched, so the cached entry
                 // proxy below sees current transaction states.
                 ValidateStateCache(dataSourceID, repositoryID, transactionStates);
-                var hubEntries = GetHubEntriesCachedProxy(hubClient, currentUser, repositoryID, dataSourceVerison, repositoryVersion);
+                var hubEntries = GetEntriesFromVault(hubClient, currentUser, repositoryID, dataSourceVerison, repositoryVersion);
 
                 var hubEntryTemplates = hubClient.GetEntryTemplates();
 
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         continue;
                     }
 
-                    var connection = ToRemoteDesktopManagerEntity(dataSourceID, repositoryID, hubEntry, hubEntries);
+                    var connection = ToConnection(dataSourceID, repositoryID, hubEntry, hubEntries);
                     // A regular entry that converts to a shared template is logged and skipped, so
                     // only the entry templates fetched separately are marked as shared templates.
                     if (connection.SharedTemplate)
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     foreach (var hubEntry in entryParentsChildren[parentId])
                     {
-                        var groupName = GetEntryRootName(connectionsCache, hubEntry, string.Empty);
+                        var groupName = GetConnectionFullPath(connectionsCache, hubEntry, string.Empty);
 
                         // A shortcut placed in the same group as its target would duplicate it, so
                         // one is made only when the shortcut's resolved group differs from the
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         if (!groupName.Equals(parentConnection.Groups))
                         {
 
-                            var connection = ConnectionFactory.Create(ConnectionType.Shortcut, false);
+                            var connection = ConnectionManager.CreateConnectionInstance(ConnectionType.Shortcut, false);
 
                             connection.ID = hubEntry.Id;
                             connection.Name = parentConnection.Name;
@@ -264,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 foreach (var hubEntryTemplate in hubEntryTemplates)
                 {
-                    var connection = ToRemoteDesktopManagerEntity(dataSourceID, repositoryID, hubEntryTemplate, hubEntries);
+                    var connection = ToConnection(dataSourceID, repositoryID, hubEntryTemplate, hubEntries);
 
                     connection.SharedTemplate = true;
                     connection.TemplateName = hubEntryTemplate.Metadata.Name;
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     var rootConnection = Connection.CreateRoot(rootId);
                     // The new root is stamped with the number of known data upgrades, marking it
                     // as already at the latest data version.
-                    rootConnection.Root.DataVersion = DataUpgradeManager.Upgrades.Length;
+                    rootConnection.Root.DataVersion = MigrationConnectionManager.Actions.Length;
 
                     AssignVaultPermission(rootConnection, currentUser, permissions);
 

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static UserEntity GetCurrentUser(Guid dataSourceID)
         {
             var authenticatedUser = GetAuthenticatedUser(dataSourceID);
-            var result = ConvertUserToUserEntity(authenticatedUser);
+            var result = ToUserEntity(authenticatedUser);
             var userSecurity = result.UserSecurity;
             var productLicenses = authenticatedUser.ProductLicenses;
             // Licence product codes and module enums are cast to int because UserSerial stores
@@ -66,13 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // First throws InvalidOperationException when a deleted entry's UserId has no match in
             // the user history, failing the whole list; the handbook history below uses
             // FirstOrDefault and yields a null name instead.
-            return client.GetDeletedEntries(repositoryID).Select(d => new ConnectionHistoryEntity
-            {
-                    HistoryID = d.Id,
-                    User = users.First(u => u.Id == d.UserId).Name,
-                    IP = d.PublicIp,
-                    Date = d.AuditingAction.ModifiedDate,
-            }).ToArray();
+            return client.GetDeletedEntries(repositoryID).Select(d => CreateDeletedEntryHistory(d, repositoryID, users)).ToArray();
         }
 
         /// <summary>
@@ -106,14 +100,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var users = client.GetUsersHistory();
             return client.GetHandbookPageHistories(repositoryID, connectionID, handbookPageID).Select(c => new ConnectionHandbookPageHistory
             {
-                    HandbookPageHistoryID = c.Id,
-                    HandbookPageId = c.HandbookPageId,
-                    ConnectionID = c.EntryId,
+                    ID = c.Id.ToString(),
+                    ConnectionHandbookPageID = c.HandbookPageId.ToString(),
+                    ConnectionID = c.EntryId.ToString(),
                     RepositoryID = Convert.ToString(c.VaultId),
-                    User = users.FirstOrDefault(u => u.Id == c.UserId)?.Name,
+                    ModifiedUsername = users.FirstOrDefault(u => u.Id == c.UserId)?.Name,
                     Summary = c.AuditingAction.Summary,
                     IP = c.PublicIp,
-                    Date = c.AuditingAction.ModifiedDate,
+                    ModifiedDate = c.AuditingAction.ModifiedDate,
             }).ToArray();
         }
 
@@ -133,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static EncryptionContext GetLucidEncryptionContext(HubConnectionDataSource dataSource, HttpClient httpClient)
         {
             var lucidClient = new LucidClient(DaldevelHubEnvironmentManager.GetHubEnvironment(dataSource.IsProd).Authority, httpClient);
-            var key = LucidDeviceKeyManager.GetDeviceKey();
+            var key = LucidManager.GetDeviceKey();
             // A null device key sends a null key ID to the encryption context request.
             return lucidClient.ApiV1AccountEncryptionContext(key?.Id);
         }
@@ -146,8 +140,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var users = client.GetUsersHistory().ToDictionary(user => user.Id);
             return client.GetEntryOpenEntries(repositoryID, connectionID).Select(o => new ConnectionLogEntity()
             {
-                    User = GetUserFromId(o.UserId, users),
-                    Date = o.AuditingAction.ModifiedDate,
+                    Username = GetUserFromId(o.UserId, users),
+                    StartDateTime = o.AuditingAction.ModifiedDate,
             }).ToArray();
         }
 
@@ -157,8 +151,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var users = client.GetUsersHistory().ToDictionary(user => user.Id);
             return client.GetVaultOpenEntries(repositoryID).Select(o => new ConnectionLogEntity()
             {
-                    User = GetUserFromId(o.UserId, users),
-                    Date = o.AuditingAction.ModifiedDate,
+                    Username = GetUserFromId(o.UserId, users),
+                    StartDateTime = o.AuditingAction.ModifiedDate,
             })
                 .ToArray();
         }
@@ -169,8 +163,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var users = client.GetUsersHistory().ToDictionary(user => user.Id);
             return client.GetHubOpenEntries().Select(o => new ConnectionLogEntity()
             {
-                    User = GetUserFromId(o.UserId, users),
-                    Date = o.AuditingAction.ModifiedDate,
+                    Username = GetUserFromId(o.UserId, users),
+                    StartDateTime = o.AuditingAction.ModifiedDate,
             })
                 .ToArray();
         }
@@ -180,15 +174,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var client = GetHubClient(dataSourceID);
             // Materialized once with ToArray so every history version is decrypted against the
             // same connection set instead of re-enumerating the Lucid source per entry.
-            var connections = UseLucidConnections(dataSourceID, repositoryID, out _).ToArray();
+            var connections = GetCachedConnections(dataSourceID, repositoryID, out _).ToArray();
             var users = client.GetUsersHistory();
             var entryHistory = client.GetEntryHistory(repositoryID, connectionID);
             var histories = new List<PasswordHistory>();
 
             foreach (var entry in entryHistory)
             {
-                var connection = GetDecryptedConnection(dataSourceID, repositoryID, entry, connections);
-                var item = connection.Credentials.PasswordList.FirstOrDefault(i => i.ID == passwordListItemId);
+                var connection = ToConnection(dataSourceID, repositoryID, entry, connections);
+                var item = connection.Credentials.PasswordList.FirstOrDefault(i => i.Id == passwordListItemId);
                 if (item == null)
                 {
                     continue;
@@ -247,11 +241,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The same transaction states are applied to the private vault data source too, since
             // both share this hub client's response; a missing private vault just skips the second
             // sync.
-            SyncronizeTransaction(dataSource.ID, transactionStates);
+            SetCachedSystemTransactionState(dataSource.ID, transactionStates);
 
             if (dataSource.PrivateVaultDataSource != null)
             {
-                SyncronizeTransaction(dataSource.PrivateVaultDataSource.ID, transactionStates);
+                SetCachedSystemTransactionState(dataSource.PrivateVaultDataSource.ID, transactionStates);
             }
 
             return result;
@@ -261,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // A locally stored override list short-circuits the hub call; an empty list is not
             // null, so it is returned as is and the server is not asked again.
-            var connectionOverride = LoadUserConnectionOverrides(dataSourceID);
+            var connectionOverride = GetPolicyFromCache(dataSourceID);
 
             if (connectionOverride != null)
             {
@@ -278,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }).ToList();
 
             // Saving here means the next call is served from the stored copy.
-            SaveUserConnectionOverrides(dataSourceID, connectionOverride);
+            SetCachedConnectionOverrides(dataSourceID, connectionOverride);
 
             return connectionOverride;
         }
@@ -286,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static IEnumerable<UserEntity> GetUsers(Guid dataSourceID)
         {
-            return GetHubClient(dataSourceID).GetUsers().Select(ConvertUserToUserEntity);
+            return GetHubClient(dataSourceID).GetUsers().Select(ToUserEntity);
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // User histories are fetched once and shared by every log conversion rather than
             // requested per log.
-            return client.GetVaultLogs(repositoryID).Select(log => new ConnectionLogEntity(log, userHistories)).ToArray();
+            return client.GetVaultLogs(repositoryID).Select(log => ToConnectionLog(log, repositoryID, userHistories)).ToArray();
         }
 
         public static bool HasClient(Guid dataSourceID)
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Re-queries the server only when the cached timestamp state is older than
             // Constants.TimestampsThrottlingInMs, so frequent change checks within that window
             // reuse AsyncTransactionStates instead of issuing a request each time.
-            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? GetUserSpecificTimestampTransactionStates(dataSourceID) : AsyncTransactionStates;
+            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? FetchTransactionAndUpdateTransactionCache(dataSourceID) : AsyncTransactionStates;
             var currentSystemId = tss.System.Id;
             // Any difference between the server's current system id and the caller's version id
             // counts as a change; there is no ordering between ids, only equality.
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static bool HasVaultChanged(Guid dataSourceID, Guid repositoryID, long repositoryVersion)
         {
             var timespan = DateTime.Now - AsyncTransactionStates.UpdatedOn;
-            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? GetUserSpecificTimestampTransactionStates(dataSourceID) : AsyncTransactionStates;
+            var tss = timespan.TotalMilliseconds > Constants.TimestampsThrottlingInMs ? FetchTransactionAndUpdateTransactionCache(dataSourceID) : AsyncTransactionStates;
             var key = repositoryID.ToString();
 
             // A vault missing from the timestamp state gets tick 0, which is never greater than a
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // nothing is sent to the server.
             if (info.ResultID == null)
             {
-                Tools.ShowErrorMessage(MsgResources.NoConnectionIDSpecified);
+                DialogManager.ShowErrorMessage(MsgResources.NoConnectionIDSpecified);
                 return;
             }
 
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Linked passwords are resolved before the early return, so they are handled even when
             // the connection itself has no encrypted password.
-            ResolveLinkedPasswords(dataSourceID, connection);
+            SetForeignPasswordPropertyValue(dataSourceID, connection);
 
             if (!connection.IsAnyPasswordEncrypted())
             {
@@ -289,7 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // Linked sensitives are resolved first, independent of whether this connection has
             // encrypted sensitives of its own.
-            ResolveLinkedSensitives(dataSourceID, connection);
+            SetForeignSensitivePropertyValue(dataSourceID, connection);
 
             if (!connection.IsAnySensitiveEncrypted())
             {

@@ -109,8 +109,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // Groups split from the path are real entries once stored, so they are no
                     // longer marked virtual.
                     connection.GroupDetails.IsVirtual = false;
-                    PutGroupEntry(dataSourceID, repositoryID, connection, connections.ToArray());
-                    UpdateConnectionCache(dataSourceID, repositoryID, connection);
+                    UpdateEntry(dataSourceID, repositoryID, connection, connections.ToArray());
+                    InsertConnectionToCachedConnectionsList(dataSourceID, repositoryID, connection);
                     // Each new group is added to the working list so later parts of the path can
                     // find it as a parent.
                     connections.Add(connection);
@@ -119,25 +119,25 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             foreach (var s in groupParts.Skip(1))
             {
-                var newItem = CreateGroupEntry(connections, toSave, s);
+                var newItem = GetEntryFromConnection(connections, toSave, s);
                 GetHubClient(dataSourceID).PutEntry(repositoryID, newItem.Id, newItem);
             }
 
             // The connection is saved under the first path part only, for example "A" for "A\B\C".
             toSave.Group = groupParts.First();
 
-            bool res = PutGroupEntry(dataSourceID, repositoryID, toSave, connections.ToArray());
+            bool res = UpdateEntry(dataSourceID, repositoryID, toSave, connections.ToArray());
 
             // When the cache was already loaded it is not updated here again.
             if (!wasCachePresent)
-                UpdateConnectionCache(dataSourceID, repositoryID, toSave);
+                InsertConnectionToCachedConnectionsList(dataSourceID, repositoryID, toSave);
 
             return res;
         }
 
         public static string SavePasswordTemplate(Guid dataSourceID, Guid templateID, PasswordConfiguration passwordConfiguration)
         {
-            GetHubClient(dataSourceID).PutPasswordTemplate(templateID, ToHubConfiguration(passwordConfiguration));
+            GetHubClient(dataSourceID).PutPasswordTemplate(templateID, ToPasswordTemplate(passwordConfiguration));
 
             return passwordConfiguration.ID;
         }
@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
 
             var hubClient = GetHubClient(dataSourceID);
-            var hubVault = ToHubVault(vault);
+            var hubVault = ToVault(vault);
             var result = hubClient.PutVault(hubVault.Id, hubVault);
             // The vault is reported as new when its created and modified dates are equal after the
             // put.

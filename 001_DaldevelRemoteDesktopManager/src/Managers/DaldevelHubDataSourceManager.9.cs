@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // it without a null check.
                 if (authenticatedUser.ProductLicenses == null)
                 {
-                    authenticatedUser.ProductLicenses = new List<ProductLicense>();
+                    authenticatedUser.ProductLicenses = new List<Daldevel.Hub.Clients.ProductLicense>();
                 }
                 
                 UserInfo.Set(vaultId, authenticatedUser);
@@ -347,6 +347,68 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // An uncached vault reports version 0.0, which compares lower than any real version.
             return !AsyncHubVersion.Contains(vaultId) ? new Version() : AsyncHubVersion.Get(vaultId);
+        }
+
+        private static EntryPassword GetEntryPassword(Guid dataSourceId, Guid vaultId, Guid connectionId)
+        {
+            if (!AsyncPasswords.Contains(dataSourceId, vaultId, connectionId))
+            {
+                AsyncPasswords.Set(dataSourceId, vaultId, connectionId, GetHubClient(dataSourceId).GetEntryPasswordKey(vaultId, connectionId));
+            }
+
+            return AsyncPasswords.Get(dataSourceId, vaultId, connectionId);
+        }
+
+        private static EntrySensitive GetEntrySensitive(Guid dataSourceId, Guid vaultId, Guid connectionId)
+        {
+            if (!AsyncSecurePasswords.Contains(dataSourceId, vaultId, connectionId))
+            {
+                AsyncSecurePasswords.Set(dataSourceId, vaultId, connectionId, GetHubClient(dataSourceId).GetEntrySensitiveKey(vaultId, connectionId));
+            }
+
+            return AsyncSecurePasswords.Get(dataSourceId, vaultId, connectionId);
+        }
+
+        /// <summary>
+        /// Drops the cached entries of a vault whose tick on the hub differs from the cached one,
+        /// then keeps the hub's state of that vault.
+        /// </summary>
+        private static void ValidateStateCache(Guid dataSourceId, Guid vaultId, TransactionStates states)
+        {
+            var cached = GetCachedTransactionStates(dataSourceId);
+            var key = vaultId.ToString();
+
+            if (states?.Vaults == null || !states.Vaults.ContainsKey(key) || !cached.Vaults.ContainsKey(key) || cached.Vaults[key].Tick != states.Vaults[key].Tick)
+            {
+                AsyncConnections.Remove(dataSourceId, vaultId);
+            }
+
+            if (states?.Vaults != null)
+            {
+                SetCachedVaultTransactionState(dataSourceId, vaultId, states);
+            }
+        }
+
+        private static string GetUserFromId(Guid userId, Dictionary<Guid, UserHistory> users)
+        {
+            return users.ContainsKey(userId) ? users[userId].Name : null;
+        }
+
+        /// <summary>
+        /// The password of one version of an entry, with who changed it and when.
+        /// </summary>
+        private static PasswordHistory ToPasswordHistory(this EntryHistory entryHistory, Daldevel.RemoteDesktopManager.Business.Entities.ConnectionHistoryEntity history)
+        {
+            var connection = SerializationManager.LoadObjectFromString(history.Data, typeof(Connection), false, null) as Connection;
+
+            return new PasswordHistory
+            {
+                ItemID = entryHistory.Version.ToString(),
+                ModifiedBy = history.ModifiedUsername,
+                LoggedModifiedBy = history.ModifiedLoggedUserName,
+                ModifiedDateTime = history.ModifiedDate,
+                Password = connection?.GetPassword()
+            };
         }
     }
 }

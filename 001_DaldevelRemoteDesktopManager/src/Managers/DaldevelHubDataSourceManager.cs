@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void CheckOut(Guid dataSourceId, Guid repositoryId, Guid connectionId, string comment, DateTime? expirationDate)
         {
             HubClient client = GetHubClient(dataSourceId);
-            Connection connection = GetConnection(connectionId);
+            Connection connection = FindConnection(connectionId);
             EntryState state = new EntryState
             {
                 Comment = comment,
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
 
             // Any status other than 200 counts as failure, including other 2xx codes.
-            if (hubClient.Login().StatusCode != 200)
+            if (hubClient.Login().StatusCode != StatusCode.Ok)
                 return false;
 
             // The encryption context is fetched over the same HTTP client, after a successful

@@ -112,4 +112,27 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return Kernel.UIService.ShowConfirmationMessage(message) ? MessageBoxResult.Yes : MessageBoxResult.No;
         }
     }
+
+    /// <summary>
+    /// The error window of the desktop version, shown through the UI service with its detail
+    /// lines joined.
+    /// </summary>
+    public static class MessageBoxWindow
+    {
+        public static void ShowError(string message, params string[] details)
+        {
+            Kernel.UIService.ShowErrorMessage(message, details.Length == 0 ? null : string.Join(Environment.NewLine, details));
+        }
+    }
+
+    /// <summary>
+    /// The message box of the automatic vault sign-in, shown through the UI service.
+    /// </summary>
+    public static class AutoVaultCustomMessageBox
+    {
+        public static void ShowInformation(string message)
+        {
+            Kernel.UIService.ShowInformationMessage(message);
+        }
+    }
 }

@@ -12,6 +12,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return JsonConvert.SerializeObject(value);
         }
 
+        public static string SaveObjectToString(object value, Formatting formatting)
+        {
+            return JsonConvert.SerializeObject(value, formatting);
+        }
+
         /// <summary>Null for a null or empty text.</summary>
         public static T LoadObjectFromString<T>(string json)
         {

@@ -62,6 +62,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Connections
         public string ModifiedUsername { get; set; }
 
         public string ModifiedLoggedUsername { get; set; }
+
+        public string RepositoryID { get; set; }
+
+        public string Summary { get; set; }
+
+        public string IP { get; set; }
     }
 
     /// <summary>

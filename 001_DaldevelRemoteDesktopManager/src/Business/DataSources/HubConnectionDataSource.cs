@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 RDMMinimalVersion = serverConfiguration.Integration?.MinimalRDMVersion,
                 RDMMaximalVersion = serverConfiguration.Integration?.MaximalRDMVersion,
 
-                Licenses = user.ProductLicenses.Select(pl => new DataSourceLicense(pl.Key)).ToArray()
+                Licenses = user.ProductLicenses.Select(pl => new DataSourceLicense(pl.SerialNumber)).ToArray()
             };
 
             // A system permission that is set maps to Deny, and one that is not set maps to

@@ -199,6 +199,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public Guid? UserInfoID { get; set; }
         [DefaultValue("")]
         public string Username { get; set; }
+
+        [DefaultValue(true)]
+        public bool CanModify { get; set; } = true;
         [DefaultValue("")]
         public string Version { get; set; }
 
