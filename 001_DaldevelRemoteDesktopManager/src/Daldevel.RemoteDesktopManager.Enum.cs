@@ -365,6 +365,9 @@ namespace Daldevel.RemoteDesktopManager
 
         [Description("The operation is forbidden.")]
         Forbidden,
+        [Description("The maximum attachment size was reached.")]
+        MaximumAttachmentSizeReached,
+        Canceled,
     }
 
     [Flags]
@@ -381,6 +384,10 @@ namespace Daldevel.RemoteDesktopManager
         /// is 1 &lt;&lt; 1.
         /// </summary>
         Repository = 1 << 0,
+        UserMustChangePasswordAtNextLogon = 1 << 1,
+        // Names the callers use for the members above.
+        Repositories = Repository,
+        All = Role
     }
 
     [Flags]
@@ -398,8 +405,12 @@ namespace Daldevel.RemoteDesktopManager
         SecurityGroup = 1 << 0,
         Role = 1 << 1,
         Repository = 1 << 2,
+        Password = 1 << 3,
+        Serials = 1 << 5,
+        UserInfo = 1 << 4,
         // Names the callers use for the members above, and the members they add.
-        All = User
+        All = User,
+        GroupInfo = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -643,7 +654,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum SecretServerCredentialMode
     {
         Credential,
-        PrivateKey
+        PrivateKey,
+        External,
     }
 
     public enum SecretServerResult
@@ -718,6 +730,15 @@ namespace Daldevel.RemoteDesktopManager
         Role,
 
         Unlock,
+        UserPermissions,
+        Licenses,
+        Favorites,
+        AddUser,
+        AddRole,
+        // Names the callers use for the members above.
+        Users = User,
+        Vaults = Repository,
+        Groups = SecurityGroup
     }
 
     [AngularModelGenerator]
@@ -832,13 +853,16 @@ namespace Daldevel.RemoteDesktopManager
         Denied,
         // Names that the callers use and that none of the members above stands for.
         FallbackOnVaultRole,
+        FullControl,
+        Administrator,
         Role,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
         Blocked = Never,
         Inherit = Inherited,
-        None = Default
+        None = Default,
+        Deny = Denied
     }
 
     [AngularModelGenerator]
@@ -1045,7 +1069,9 @@ namespace Daldevel.RemoteDesktopManager
         Standard = Default,
         Enhanced = Offline,
         None = Default,
-        Clone = Offline
+        Clone = Offline,
+        Xml = Default,
+        JSONDatabase = Default
     }
 
     [Flags]
@@ -1221,6 +1247,9 @@ namespace Daldevel.RemoteDesktopManager
         WindowsAuthenticationFailure,
 
         ForcePasswordChange,
+        CanceledByUser,
+        TwoFactorEmailSend,
+        WindowsSsoFailWithoutUserPassword,
     }
 
     [AngularModelGenerator]
@@ -1235,6 +1264,10 @@ namespace Daldevel.RemoteDesktopManager
         Cloud,
         Legacy,
         AzureAD,
+        // Names the callers use for the members above.
+        WindowsUserType = LocalWindows,
+        Daldevel = Cloud,
+        Database = Builtin
     }
 
     public enum SessionCachingType
@@ -1291,8 +1324,15 @@ namespace Daldevel.RemoteDesktopManager
         ResetPassword = 15,
         RemoteDeploy = 16,
         Report = 17,
+        Telnet,
+        SerialSSHShell,
+        NmapScanner,
+        ScriptTool,
         // The name a descriptor uses for the member above.
         JitbitMacroRecorder = JitBit,
+        MacroTool = Macro,
+        SSHShell = SSHCommandLine,
+        Cmd = CommandLine,
     }
 
     public enum SettingOrigin
@@ -1502,6 +1542,12 @@ namespace Daldevel.RemoteDesktopManager
         /// Connects to Azure SQL using Azure Active Directory Integrated authentication.
         /// </summary>
         AzureActiveDirectoryIntegrated,
+        AzureActiveDirectoryInteractive,
+        Database,
+        AzureGlobal,
+        IntegratedSecurityEncryptedPassword,
+        SharedPassword,
+        CyberArk,
     }
 
     public enum StartupFormState

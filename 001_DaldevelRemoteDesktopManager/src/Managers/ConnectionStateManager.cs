@@ -999,10 +999,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return IsCheckedOutByOtherUser((ConnectionStateInformation)ConnectionManager.DataSource.State.GetCheckOut(connection.ID.ToString(), true));
         }
 
-        // A check-out record held by a user other than the current one.
-        static bool IsCheckedOutByOtherUser(ConnectionStateInformation info)
+        /// <summary>
+        /// True for a CheckedOut record owned by another user than SecurityManager.UserInfoID; a
+        /// null record gives false.
+        /// </summary>
+        public static bool IsCheckedOutByOtherUser(ConnectionStateInformation information)
         {
-            return info != null && info.UserID != SecurityManager.UserInfoID;
+            return information != null && information.State == ConnectionStateType.CheckOut && information.UserID != SecurityManager.UserInfoID;
         }
 
         static bool IsCheckedOutByOtherUserLocal(Connection connection)

@@ -77,6 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         PasswordManagerAccess.Dashlane.Account SelectDashlaneEntry(PasswordManagerAccess.Dashlane.Vault vault);
         BaseConnectionDataSource SelectDataSource();
         DuoDevice SelectDuoDevice(DuoDevice[] devices);
+        Daldevel.RemoteDesktopManager.Business.Models.DPS.EntrySummary SelectDpsEntry(RDMSConnectionDataSource dataSource, Guid? repositoryId, Connection connection);
         ISelectPamEntry SelectPamEntry(Daldevel.Server.ApiWrapper.Models.Pam.Dto.BrokeringTreeItem brokeringTree);
         ISelectPasswordSafeEntryResult SelectPasswordSafeEntry(CredentialsConnection credentials);
         ISelectRoboFormPasswordEntryResult SelectRoboFormPassword();
@@ -100,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         void ShowConnectionLogOpenPrompt(ConnectionLogEntity connectionLog);
         BaseConnectionOverride ShowConnectionOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode, bool supportPam);
         IStatusMessageResult ShowConnectionStatusMessage(Connection connection, string statusMessage);
-        IConnectionOverrideResult ShowCredentialOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
+        BaseConnectionOverride ShowCredentialOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
         bool ShowCustomConfirmationMessage(string message, string yesText, string noText);
         ICyberArkAskOptionsResult ShowCyberArkAskOptions(bool askForTicket, string ticketingSystem, bool askForReason);
         bool ShowCyberArkMyAccountSettings();
@@ -124,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         void ShowFeatureNotSupported(string message = null);
         Android.App.Result ShowGenericModalMessageDialog(string title, string message, DialogType type, string cancelText, string firstUserText, string okText);
         ISharePasswordResult ShowGoogleAuthenticatorLogin(string account);
-        IConnectionOverrideResult ShowGroupOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
+        BaseConnectionOverride ShowGroupOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode);
         IHubOfflinePasswordResult ShowHubOfflinePassword(Daldevel.Hub.Lucid.Clients.EncryptionContext encryptionContext);
         bool ShowHubCredentialsMyAccountSettings();
         void ShowInformationMessage(string message);
@@ -191,6 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         ISelectDaldevelHubEntryResult ShowSelectDaldevelHubEntry(string server, string userName, Daldevel.Hub.Clients.Vault vault);
         string ShowSelectFromAlternateHostList(string[] hosts);
         ISelectKasperskyPasswordManagerEntryResult ShowSelectKasperskyPasswordManagerEntry();
+        ISelectKeePassEntry ShowSelectKeePassEntry(KeePassSettings settings, KeePassAccount[] accounts);
         ISelectPasswordBoxEntryResult ShowSelectPasswordBoxEntry(IEnumerable<Daldevel.PasswordBoxManagement.Account> accounts, string accountName);
         ISelectKeeperEntry ShowSelectKeeperEntry(KeeperSecurity.Vault.VaultOnline vault, IKeeperRecord[] records, KeeperLoginType loginType, string username, string password, bool useAlternatePassword, Connection connection);
         ISelectLastPassResult ShowSelectLastPassEntry(CredentialsConnection credentialsConnection);
