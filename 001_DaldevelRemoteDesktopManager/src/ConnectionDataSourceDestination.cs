@@ -13,6 +13,7 @@ namespace Daldevel.RemoteDesktopManager
 		Offline,
 		// Names a notification uses for the members above.
 		Repository = DataSource,
-		Vault = PrivateVault
+		Vault = PrivateVault,
+		UserHome = Default
 	}
 }

@@ -1145,7 +1145,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         PrivateVault,
-        UserSpecificSettings
+        UserSpecificSettings,
+        // Names the engine uses for the members above.
+        Override = UserSpecificSettings,
+        Connection = Default
     }
 
     public enum ListPromptBehavior

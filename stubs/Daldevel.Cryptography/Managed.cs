@@ -93,7 +93,7 @@ namespace Daldevel.Cryptography
             return Seal(data ?? new byte[0], KeyOf(key), new byte[0]);
         }
 
-        public static byte[] Decrypt(byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
+        public static byte[] Decrypt(this byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
         {
             if (!Utils.ValidateHeader(data, DataType.Ciphertext))
             {
@@ -133,6 +133,8 @@ namespace Daldevel.Cryptography
         {
             return Utils.EncodeToBase64String(EncryptWithKey(data, key, version));
         }
+
+        public static string DecryptWithKeyAsUtf8String(byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null) => Utils.ByteArrayToUtf8String(DecryptWithKey(data, key, legacyDecryptor));
 
         public static string DecryptWithKeyAsUtf8String(string base64, byte[] key, ILegacyDecryptor legacyDecryptor = null)
         {
@@ -174,7 +176,7 @@ namespace Daldevel.Cryptography
         /// Opens data sealed for the public key of privateKey's pair: the sender's ephemeral
         /// public key (length-prefixed) followed by an AES-GCM ciphertext under the shared secret.
         /// </summary>
-        public static byte[] DecryptAsymmetric(byte[] data, byte[] privateKey)
+        public static byte[] DecryptAsymmetric(this byte[] data, byte[] privateKey)
         {
             try
             {
@@ -287,7 +289,7 @@ namespace Daldevel.Cryptography
 
         public static byte[] Base64StringToByteArray(string data) => DecodeFromBase64(data);
 
-        public static string ByteArrayToUtf8String(byte[] data) => data == null ? null : Encoding.UTF8.GetString(data);
+        public static string ByteArrayToUtf8String(this byte[] data) => data == null ? null : Encoding.UTF8.GetString(data);
 
         public static byte[] StringToUtf8ByteArray(string data) => Encoding.UTF8.GetBytes(data ?? string.Empty);
 

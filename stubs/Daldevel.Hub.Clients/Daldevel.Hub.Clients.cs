@@ -95,6 +95,10 @@ namespace Daldevel.Hub.Clients
 
         public void PutPasswordTemplate(Guid templateId, PasswordTemplate template) => Send(HttpMethod.Put, $"password-templates/{templateId}", template);
 
+        public void DeletePasswordTemplate(Guid templateId) => Send(HttpMethod.Delete, $"password-templates/{templateId}");
+
+        public void DeleteEntryTemplate(Guid templateId) => Send(HttpMethod.Delete, $"entry-templates/{templateId}");
+
         #endregion
 
         #region History and logs
@@ -161,6 +165,8 @@ namespace Daldevel.Hub.Clients
 
         public AttachmentPassword GetAttachmentPasswordKey(Guid vaultId, Guid entryId, Guid attachmentId) => Send<AttachmentPassword>(HttpMethod.Get, $"vaults/{vaultId}/entries/{entryId}/attachments/{attachmentId}/password-key");
 
+        public void DeleteAttachment(Guid vaultId, Guid entryId, Guid attachmentId) => Send(HttpMethod.Delete, $"vaults/{vaultId}/entries/{entryId}/attachments/{attachmentId}");
+
         public void PutAttachment(Guid vaultId, Guid entryId, Guid attachmentId, Attachment attachment, byte[] file)
         {
             Send(HttpMethod.Put, $"vaults/{vaultId}/entries/{entryId}/attachments/{attachmentId}", attachment);
@@ -177,6 +183,10 @@ namespace Daldevel.Hub.Clients
         public ICollection<HandbookPage> GetHandbookPageHistories(Guid vaultId, Guid entryId, Guid pageId) => Send<List<HandbookPage>>(HttpMethod.Get, $"vaults/{vaultId}/entries/{entryId}/handbook-pages/{pageId}/history");
 
         public void PutHandbookPage(Guid vaultId, Guid entryId, Guid pageId, HandbookPage page) => Send(HttpMethod.Put, $"vaults/{vaultId}/entries/{entryId}/handbook-pages/{pageId}", page);
+
+        public void DeleteHandbookPage(Guid vaultId, Guid entryId, Guid pageId) => Send(HttpMethod.Delete, $"vaults/{vaultId}/entries/{entryId}/handbook-pages/{pageId}");
+
+        public void DeleteHandbookPageHistory(Guid vaultId, Guid entryId, Guid pageId, int version) => Send(HttpMethod.Delete, $"vaults/{vaultId}/entries/{entryId}/handbook-pages/{pageId}/history/{version}");
 
         #endregion
 
@@ -197,6 +207,8 @@ namespace Daldevel.Hub.Clients
         public ICollection<EntryOverride> GetUserEntryOverrides(Guid userId) => Send<List<EntryOverride>>(HttpMethod.Get, $"users/{userId}/entry-overrides");
 
         public void PutUserEntryOverride(Guid userId, Guid vaultId, Guid entryId, EntryOverride entryOverride) => Send(HttpMethod.Put, $"users/{userId}/entry-overrides/{entryId}", entryOverride);
+
+        public void DeleteUserEntryOverride(Guid userId, Guid vaultId, Guid entryId) => Send(HttpMethod.Delete, $"users/{userId}/entry-overrides/{entryId}");
 
         #endregion
 

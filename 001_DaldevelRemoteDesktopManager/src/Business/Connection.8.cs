@@ -186,6 +186,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			return ConnectionOverrideManager.GetConnectionOverride(this, mode) ?? new BaseConnectionOverride { CredentialConnectionID = this.CredentialConnectionID, PersonalCredentialConnectionID = this.PersonalConnectionID };
 		}
 
+		/// <summary>Whether an override that replaces the credentials applies in the given mode.</summary>
+		public bool OverrideCred(OverrideMode mode)
+		{
+			return ConnectionOverrideManager.GetConnectionOverride(this, mode)?.OverrideCredential == true;
+		}
+
 		/// <summary>Expiration dates are kept as text in the entry's sortable date form.</summary>
 		public static DateTime? FromExpirationDateTimeString(string value) => ParseDateTime(value);
 

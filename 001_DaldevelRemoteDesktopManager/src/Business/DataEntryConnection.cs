@@ -536,6 +536,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue(false)]
 		public bool CreditCardHideSensitive { get; set; }
 
+		/// <summary>Whether the software fields are hidden; Default follows the settings.</summary>
+		[DefaultValue(DefaultBoolean.Default)]
+		public DefaultBoolean SoftwareHidden { get; set; }
+
 		[DefaultValue("")]
 		public string CreditCardInternationalServicePhone { get; set; }
 

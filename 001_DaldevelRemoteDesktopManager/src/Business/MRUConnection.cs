@@ -9,6 +9,19 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class MRUConnection
     {
+        public MRUConnection()
+        {
+        }
+
+        /// <summary>The values of an entry of the list, taken from that entry.</summary>
+        public MRUConnection(Connection connection)
+        {
+            ID = connection.ID.ToString();
+            Name = connection.Name;
+            ConnectionType = connection.ConnectionType;
+            Repository = connection.RepositoryID;
+        }
+
         public string ID { get; set; }
 
         public string Name { get; set; }

@@ -343,6 +343,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         [System.ComponentModel.DefaultValueAttribute("")]
         public string ExistingSessionID { get; set; }
 
+        /// <summary>The VPN entry the Windows version opens before this session, by ID.</summary>
+        public string VPNLinkWindowsID { get; set; }
+
+        /// <summary>The VPN entry the macOS version opens before this session, by ID.</summary>
+        public string VPNLinkMacID { get; set; }
+
         /// <summary>
         /// The field starts at -1 to match DefaultValue(-1). The constructor does not assign this
         /// member, so the initializer supplies the default.

@@ -237,5 +237,56 @@ namespace Daldevel.RemoteDesktopManager.Forms
 
             return freshClient;
         }
+
+        /// <summary>
+        /// The vault accounts the signed-in user can see; false when the tenant refuses or fails.
+        /// </summary>
+        public static (bool, IEnumerable<CentrifyCredential>) GetAccounts()
+        {
+            var client = GetAuthenticationClient();
+
+            if (client == null) return (false, null);
+
+            try
+            {
+                var reply = client.CallApi("/RedRock/Query", new Dictionary<string, object> { ["Script"] = "SELECT ID FROM VaultAccount" });
+
+                if (!(bool)reply[CentrifyOathApplication.Success]) return (false, null);
+
+                var rows = (Newtonsoft.Json.Linq.JArray)reply["Result"]["Results"];
+
+                return (true, rows.Select(row => new CentrifyCredential { Id = (string)row["Row"]["ID"] }).ToList());
+            }
+            catch (Exception e)
+            {
+                LogManager.LogDebug(e, false, true);
+                return (false, null);
+            }
+        }
+
+        /// <summary>
+        /// The account's user name and the kind of secret it holds; false when it is not found.
+        /// </summary>
+        private static (bool, string, string) GetAccount(string accountID, CentrifyRestClient client)
+        {
+            var reply = client.CallApi("/ServerManage/GetAccount", new Dictionary<string, object> { ["ID"] = accountID });
+
+            if (!(bool)reply[CentrifyOathApplication.Success]) return (false, null, null);
+
+            var result = reply["Result"];
+
+            return (true, (string)result["User"], (string)result["CredentialType"]);
+        }
+
+        private static (bool RetrieveSuccess, string Password) CheckOutPassword(string accountID, CentrifyRestClient client = null)
+        {
+            client = client ?? GetAuthenticationClient();
+
+            if (client == null) return (false, null);
+
+            var reply = client.CallApi("/ServerManage/CheckoutPassword", new Dictionary<string, object> { ["ID"] = accountID });
+
+            return (bool)reply[CentrifyOathApplication.Success] ? (true, (string)reply["Result"]["Password"]) : (false, null);
+        }
     }
 }

@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				{
 					// The provider is resolved lazily from the provider name and cached;
 					// ClearDataSourceSettings resets the cache so the next read resolves again.
-					result = (this.securityProvider = SecurityProviderManager.FindSecurityProvider(this.SecurityProviderName, true));
+					result = (this.securityProvider = SecurityProviderManager.CreateSecurityProvider(this.SecurityProviderName));
 				}
 				return result;
 			}
@@ -806,7 +806,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				ConnectionEngineStats connectionEngineStats = this.stats;
 				if (connectionEngineStats != null)
 				{
-					connectionEngineStats.RefreshAppDataStats();
+					connectionEngineStats.GenerateStats();
 				}
 				return this.stats;
 			}
@@ -921,7 +921,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				return;
 			}
-			this.securityProvider = this.DataSource.SetUserPrivateVaultPassword(this.UserPassphraseSalt);
+			this.securityProvider = this.DataSource.CreateSecurityProvider(this.UserPassphraseSalt);
 		}
 
 		public void Logoff()
@@ -1586,7 +1586,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				}
 				// Debug builds throw on a missing root; other builds log a warning and create a
 				// root anyway.
-				if (ApplicationState.IsDebug)
+				if (SystemUtils.IsDebug)
 				{
 					throw new RootException("Root connection is missing.");
 				}

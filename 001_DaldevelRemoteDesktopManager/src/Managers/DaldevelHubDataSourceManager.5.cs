@@ -184,8 +184,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 var repositoryId = Guid.Parse(connection.RepositoryID);
                 var result = GetHubClient(dataSourceID).GetAttachmentPasswordKey(repositoryId, attachmentItem.ConnectionID, attachmentItem.ID);
-                // The fetched key metadata is cached on the attachment before decryption.
-                UpdatePasswordMetadataLocalCache(result, attachmentItem);
+                // The fetched key is checked before decryption.
+                PostDecrypt(result, attachmentItem);
                 var key = Convert.FromBase64String(result.PasswordKey);
 
                 // Unlike the entry-level resolvers, this has no fallback: the password becomes
@@ -246,14 +246,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (sp.Type == SensitivePropertyType.Sensitive)
                 {
                     var result = GetHubClient(dataSourceID).GetEntryHistorySensitiveKey(repositoryId, connectionId, version);
-                    UpdateSensitiveMetadataLocalCache(result, connection);
+                    PostDecryptSensitiveCheck(result, connection);
 
                     keyBytes = Convert.FromBase64String(result.SensitiveKey);
                 }
                 else
                 {
                     var result = GetHubClient(dataSourceID).GetEntryHistoryPasswordKey(repositoryId, connectionId, version);
-                    UpdatePasswordMetadataLocalCache(result, connection);
+                    PostDecryptPasswordCheck(result, connection);
                     keyBytes = Convert.FromBase64String(result.PasswordKey);
                 }
 

@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 attachment.Metadata.FileSize = attachmentItem.Size;
                 attachment.Metadata.Filename = attachmentItem.Filename;
-                attachment.Metadata.MimeType = Utils.GetMimeTypeFromFileName(attachmentItem.Filename);
+                attachment.Metadata.MimeType = ScopedStorageHelper.GetMimeType(Path.GetExtension(attachmentItem.Filename));
 
                 // Each attachment gets its own random 32-byte key; the file bytes are encrypted
                 // with it and the key itself is stored only encrypted under the data source key.

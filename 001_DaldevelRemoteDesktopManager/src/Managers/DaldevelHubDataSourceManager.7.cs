@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Duplicates are removed before the request is built. The out dictionary maps the hash
 			// ID that replaces a duplicate back to its original ID, both as strings. Both strings
 			// must parse as Guids on the next line, or Guid.Parse throws.
-			connectionsToTransfer = Utils.RemoveDuplicateConnectionsFromConnectionsListAndReturnsHashConnectionIDDictionary(connectionsToTransfer, out hashIDToOriginalIDDictionary);
+			connectionsToTransfer = RemoveDuplicateConnectionsFromConnectionsListAndReturnsHashConnectionIDDictionary(connectionsToTransfer, out hashIDToOriginalIDDictionary);
 			var hashIDToOriginalIDDictionaryWithGuid = hashIDToOriginalIDDictionary.ToDictionary(kvp => Guid.Parse(kvp.Key), kvp => Guid.Parse(kvp.Value));
 			
 			moveRequest = new MoveRequest();
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static void InsertConnectionToCachedConnectionsList(Guid dataSourceID, Guid repositoryID, Daldevel.RemoteDesktopManager.Business.Connection connection)
 		{
-			var connectionsEngine = GetCachedConnections(dataSourceID, repositoryID);
+			var connectionsEngine = GetDataSourceEngine(dataSourceID, repositoryID);
 			// No cached list for this vault means nothing to update, so the connection is not
 			// added.
 			if (connectionsEngine == null)

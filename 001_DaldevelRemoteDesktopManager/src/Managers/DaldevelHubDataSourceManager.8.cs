@@ -19,10 +19,10 @@ public static partial class DaldevelHubDataSourceManager
 {
 	private static Entry CreateEntry(Guid dataSourceId, Guid vaultId, Guid? targetVaultId, Connection connection, bool skipEncryption, Connection[] connections)
 	{
-		// RepositoryID is set to the source vault first, so that bg and the name and type mapping
+		// RepositoryID is set to the source vault first, so that PrepareConnectionForMigration and the name and type mapping
 		// see the source vault; it may be overwritten with targetVaultId further down.
 		connection.RepositoryID = vaultId.ToString();
-		bg(connection);
+		PrepareConnectionForMigration(connection);
 		Entry entry = new Entry();
 		entry.Id = connection.ID;
 		entry.Metadata = new EntryMetadata();
@@ -170,7 +170,7 @@ public static partial class DaldevelHubDataSourceManager
 			StartDateTimeUTC = log.DateTime,
 			EndDateTime = log.DateTime.ToLocalTime(),
 			EndDateTimeUTC = log.DateTime,
-			Message = string.Format(global::Daldevel.RemoteDesktopManager.Managers.ai.b.GetTranslation(log.Message), log.Arguments.Select((string argument) => (object)argument).ToArray()),
+			Message = string.Format(log.Message.Translate(), log.Arguments.Select((string argument) => (object)argument).ToArray()),
 			Username = users.First((UserHistory userHistory) => userHistory.Id == log.AffectedId).Name,
 			CanModify = false
 		};

@@ -214,8 +214,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // An unknown data source id falls back to the default cached data source, so the vault
             // check below still applies to that fallback.
-            var ds = (DataStore.MyVaultsAndVaultSets.FirstOrDefault(i => i.ID == dataSourceId)
-                    ?? DataStore.DefaultCachedDataSource)?.PrivateVaultDataSource;
+            var ds = (DataSourceManager.DataSources.FirstOrDefault(i => i.ID == dataSourceId)
+                    ?? DataSourceManager.CurrentDataSource)?.PrivateVaultDataSource;
 
             if (ds == null)
             {
@@ -409,6 +409,49 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 ModifiedDateTime = history.ModifiedDate,
                 Password = connection?.GetPassword()
             };
+        }
+
+        private static Daldevel.RemoteDesktopManager.Business.Entities.RepositoryEntity ToRemoteDesktopManagerEntity(this Vault vault)
+        {
+            return new Daldevel.RemoteDesktopManager.Business.Entities.RepositoryEntity
+            {
+                ID = vault.Id,
+                Name = vault.Name,
+                Description = vault.Description
+            };
+        }
+
+        /// <summary>
+        /// Gives each repeat of an ID after its first a new ID, made from a hash of that ID and its
+        /// place in the list, and maps the new ID back to the original one (both as text).
+        /// </summary>
+        private static Connection[] RemoveDuplicateConnectionsFromConnectionsListAndReturnsHashConnectionIDDictionary(Connection[] connections, out Dictionary<string, string> hashIDToOriginalID)
+        {
+            hashIDToOriginalID = new Dictionary<string, string>();
+            var seen = new HashSet<Guid>();
+            var result = new List<Connection>();
+
+            for (int i = 0; i < connections.Length; i++)
+            {
+                var connection = connections[i];
+
+                if (!seen.Add(connection.ID))
+                {
+                    var originalID = connection.ID;
+                    connection = connection.Clone(false);
+
+                    using (var md5 = System.Security.Cryptography.MD5.Create())
+                    {
+                        connection.ID = new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(originalID + ":" + i)));
+                    }
+
+                    hashIDToOriginalID[connection.ID.ToString()] = originalID.ToString();
+                }
+
+                result.Add(connection);
+            }
+
+            return result.ToArray();
         }
     }
 }

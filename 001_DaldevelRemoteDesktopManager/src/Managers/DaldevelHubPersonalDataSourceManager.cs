@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool ConnectFromDeviceKey(HubPersonalConnectionDataSource dataSource)
         {
-            var deviceKey = DeviceKeyManager.GetDeviceKey();
+            var deviceKey = LucidManager.GetDeviceKey();
 
 			// Without a device key or refresh token this path cannot authenticate, so it returns
 			// false silently and the caller can fall back to another unlock method.
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				// The device key is read again here instead of reusing deviceKey; both reads are
 				// assumed to return the same key.
-				var privateKeyBytes = lucidContext.DeviceEncryptedPrivateKey.DecodeFromBase64Url().Decrypt(DeviceKeyManager.GetDeviceKey().Key.DecodeFromBase64Url());
+				var privateKeyBytes = lucidContext.DeviceEncryptedPrivateKey.DecodeFromBase64Url().Decrypt(LucidManager.GetDeviceKey().Key.DecodeFromBase64Url());
 				dataKey = user.DkPrivateKey.DecodeFromBase64().DecryptAsymmetric(privateKeyBytes);
 			}
 			catch (Exception e)
@@ -452,10 +452,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static EncryptionContext GetLucidEncryptionContext(HubPersonalConnectionDataSource dataSource)
         {
-            var serverConfig = ConfigurationHelper.GetServerConfig();
+            var serverConfig = DaldevelHubEnvironmentManager.GetHubEnvironment(true);
             var httpClient = new HttpClient(new HubPersonalClientDelegate(dataSource.WebAuthentication));
             var client = new LucidClient(serverConfig.Authority, httpClient);
-            var deviceKey = DeviceKeyManager.GetDeviceKey();
+            var deviceKey = LucidManager.GetDeviceKey();
             // With no device key, a null ID is sent, and the returned context may then have no
             // device-encrypted private key.
             return client.ApiV1AccountEncryptionContext(deviceKey?.Id);
@@ -625,7 +625,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				AttachmentId = attachmentItem.ID,
 				EntryId = attachmentItem.ConnectionID,
-				MimeType = MimeTypeHelper.GetMimeType(attachmentItem.Filename)
+				MimeType = ScopedStorageHelper.GetMimeType(System.IO.Path.GetExtension(attachmentItem.Filename))
 			};
 
 			// Passing no data updates only the metadata and leaves the stored content as it is.
@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		private static byte[] DecryptFromBase64(Guid dataSourceId, String base64Data)
 		{
-			var encryptedBytes = Utils.DecodeFromBase64(base64Data);
+			var encryptedBytes = Cryptography.Utils.DecodeFromBase64(base64Data);
 			return DecryptFromBytes(dataSourceId, encryptedBytes);
 		}
 
@@ -754,9 +754,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static String EncryptToBase64(Guid dataSourceId, String data)
 		{
-			var bytes = Utils.StringToUtf8ByteArray(data);
+			var bytes = Cryptography.Utils.StringToUtf8ByteArray(data);
 			var encryptedBytes = EncryptToBytes(dataSourceId, bytes);
-			return Utils.EncodeToBase64String(encryptedBytes);
+			return Cryptography.Utils.EncodeToBase64String(encryptedBytes);
 		}
 
     private static byte[] EncryptToBytes(Guid dataSourceId, Byte[] data)

@@ -94,6 +94,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <summary>
         /// Count property that user not control execution count
         /// </summary>
+        /// <summary>
+        /// Set by callers whose timing must be reported; the time is logged when profiling is on.
+        /// </summary>
+        public bool ForceOutput { get; set; }
+
         public int Count
         {
             get { return _count; }
