@@ -301,8 +301,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // is older than V2; only then is the fixed-version cache refreshed.
                 if (hasSandboxed)
                 {
-                    //Update DataSourceFixedVersion cache
-                    CacheUpdateDataSourceFixedVersion(dataSourceID, repositoryID, connectionsCache, hubEntriesIndex);
+                    // Entries still at the old vault versions are migrated to the current one.
+                    MigrateEntries(dataSourceID, repositoryID, connectionsCache, hubEntriesIndex);
                 }
 
                 // The cache is replaced with the full set, including shortcuts, templates and any

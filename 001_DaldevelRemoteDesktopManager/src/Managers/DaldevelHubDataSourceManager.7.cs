@@ -138,14 +138,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				? SecurityRoleOverride.Override
 				: SecurityRoleOverride.Inherit;
 
-			// This bool is passed where the other calls pass a role override. It is false for
-			// markdown documentation and password lists.
+			// This bool is the everyone flag of the add permission. It is false for markdown
+			// documentation and password lists.
 			var isReadOnlyCredentialsSet = connection.ConnectionType != ConnectionType.DocumentationMarkdown && connection.ConnectionType != ConnectionType.PasswordList;
 
 			connection.Security.Permissions = new[]
 			{
 				CreatePermission(SecurityRoleRight.Connect, true, user.Id, roleOverride),
-				CreatePermission(SecurityRoleRight.AddConnection, permission.AddEntries, user.Id, isReadOnlyCredentialsSet),
+				CreateRolePermission(SecurityRoleRight.AddConnection, permission.AddEntries, user.Id, isReadOnlyCredentialsSet),
 				CreatePermission(SecurityRoleRight.Logs, permission.ViewEntryHistory, user.Id, roleOverride),
 				CreatePermission(SecurityRoleRight.EditDelete, permission.DeleteEntries, user.Id, roleOverride),
 				CreatePermission(SecurityRoleRight.Edit, permission.EditEntries, user.Id, roleOverride),
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// in users. connection.RepositoryID must parse as a Guid.
 			var entity = new ConnectionHistoryEntity
 			{
-				ID = entry.Metadata.Version,
+				ID = (int)entry.Metadata.Version,
 				ConnectionID = connection.ID,
 				RepositoryID = Guid.Parse(connection.RepositoryID),
 				HistoryType = (entry.Audit.CreatedDate == entry.Audit.ModifiedDate) ? "Created" : "Modified",
@@ -280,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				ConnectionSubType = connection.ConnectionSubType,
 				GroupName = connection.Group,
 				Name = connection.Name,
-				CreationDate = connection.CreationDateTime,
+				CreationDate = connection.CreationDateTime.GetValueOrDefault(),
 				Description = connection.Description,
 				ModifiedDate = entry.Audit.ModifiedDate.ToLocalTime(),
 				ModifiedUsername = users.First(u => u.Id == entry.Audit.ModifiedBy).Name,

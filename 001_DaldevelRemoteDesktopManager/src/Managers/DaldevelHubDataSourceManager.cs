@@ -49,6 +49,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static readonly HubCache<AuthenticatedUser> UserInfo = new HubCache<AuthenticatedUser>();
         private static readonly HubVaultCache<Vault> VaultCache = new HubVaultCache<Vault>();
 
+        // The kind of the entries that a search across vaults turns into connections.
+        private const EntryType GenericEntryType = EntryType.Connection;
+
         static DaldevelHubDataSourceManager()
         {
             // Registered once, when the type is first used, so that the custom UTF-8 encoding is
