@@ -177,5 +177,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             return string.IsNullOrEmpty(userName) ? userName : userName.Replace("\\", quadruple ? "\\\\\\\\" : "\\\\");
         }
+        /// <summary>
+        /// The statement run in the transaction with the parameters listed one by one.
+        /// </summary>
+        public int ExecuteNonQuery(string sql, IDbTransaction dbTransaction, params IDbDataParameter[] parameters)
+        {
+            return this.ExecuteNonQuery(sql, dbTransaction, parameters, -1);
+        }
     }
 }

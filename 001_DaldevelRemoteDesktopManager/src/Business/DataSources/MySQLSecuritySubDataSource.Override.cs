@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     this.MySQLServerConnection.OpenConnection(connection);
 
-                    using (var reader = this.MySQLServerConnection.ExecuteReader(DatabaseVersionResource.GetConnectionStatus, connection))
+                    using (var reader = this.MySQLServerConnection.ExecuteReader(DatabaseVersionResource.GetConnectionStatus, connection, null))
                     {
                         while (reader.Read())
                         {
@@ -775,7 +775,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     this.MySQLServerConnection.OpenConnection(connection);
 
-                    this._connectionProtocol = (this.MySQLServerConnection).ExecuteScalar<string>(DatabaseVersionResource.GetLastConnectionProtocol, connection);
+                    this._connectionProtocol = (this.MySQLServerConnection).ExecuteScalar<string>(DatabaseVersionResource.GetLastConnectionProtocol, connection, null);
                     this._isConnectionSecured = string.Compare(this._connectionProtocol, "ssl", StringComparison.InvariantCultureIgnoreCase) == 0;
                 }
             }
