@@ -43,6 +43,18 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string[] Roles { get; set; }
 
         /// <summary>
+        /// The names the permission lists, read as user names and as role names: the list holds
+        /// both, and each reader keeps those that name a user (or a role).
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public string[] UsersOnly => Roles ?? ArrayUtils.Empty;
+
+        [XmlIgnore]
+        [JsonIgnore]
+        public string[] RolesOnly => Roles ?? ArrayUtils.Empty;
+
+        /// <summary>
         /// Serialized only for Custom overrides, as a case-insensitively sorted, ';'-joined list.
         /// </summary>
         [JsonIgnore]

@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // Projects are saved only when a user name or password was actually stored.
                     if (storeCredentials)
                     {
-                        DataSourceManager.SaveProjects(false);
+                        OptionManager.SaveOptionsSensitive();
                     }
 
                     // Users in the grace period get a fixed warning, and the expiry popup is

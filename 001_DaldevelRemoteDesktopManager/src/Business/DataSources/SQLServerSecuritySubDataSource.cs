@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (this.connectionProtocol == null)
                 {
-                    if (this.ae())
+                    if (this.EstablishConnectionDetails())
                     {
                         return this.connectionProtocol;
                     }
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (this.isConnectionSecured == null)
                 {
-                    if (this.ae())
+                    if (this.EstablishConnectionDetails())
                     {
                         return this.isConnectionSecured ?? false;
                     }
@@ -700,7 +700,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 sqlSource.Password = newPassword.FromSecureString();
             }
 
-            RecentPasswordManager.SavePassword(false);
+            OptionManager.SaveOptionsSensitive();
 
             sqlSource.ConnectionPassword = newPassword;
 
@@ -772,7 +772,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                 tmpUser.UserSecurity.IsAdministrator = false;
                                 this.ApplyLoginPermissions(tmpUser, dbTransaction, null, true, false);
 
-                                this.aj(tmpUser, null, true, false);
+                                this.ApplyServerControlPermission(tmpUser, null, true, false);
                             }
 
                             if (this.LoginExists(userName, dbTransaction, null))
@@ -1181,11 +1181,11 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 SaveDataRowResult secResult;
                 if (this.IsSqlAzure)
                 {
-                    secResult = this.j(user, editMode, password, saveUserInfoCustomData as SaveUserInfoAdvancedCustomData, userGroupInfos);
+                    secResult = this.SaveAzureUser(user, editMode, password, saveUserInfoCustomData as SaveUserInfoAdvancedCustomData, userGroupInfos);
                 }
                 else
                 {
-                    secResult = this.i(user, editMode, password, saveUserInfoCustomData as SaveUserInfoAdvancedCustomData, userGroupInfos);
+                    secResult = this.SaveServerUser(user, editMode, password, saveUserInfoCustomData as SaveUserInfoAdvancedCustomData, userGroupInfos);
                 }
 
                 return secResult;
@@ -1989,7 +1989,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 if (se.ContainsEx(new int[] { 15151 }))
                 {
-                    Managers.UIManager.ShowWarningMessage(string.Format(MsgResources.LoginForUserWillNotBeDeleted, user.UserSecurity.Name, Common.LinkForUserDatabaseAccess));
+                    Managers.UIManager.ShowWarningMessage(string.Format(MsgResources.LoginForUserWillNotBeDeleted, user.UserSecurity.Name, Daldevel.RemoteDesktopManager.Services.UrlConsts.CONTAINED_DATABASE_USER_HELP));
                     return false;
                 }
                 else
@@ -2034,7 +2034,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
 
             if (!user.UserSecurity.GetCustomSecurityObject().ContainedDatabaseUser)
             {
-                this.aj(user, null, false, false);
+                this.ApplyServerControlPermission(user, null, false, false);
             }
 
             return result;
@@ -2052,9 +2052,9 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             this.ApplyUpdatePermission(dbTransaction, userName, failedCommand, revoke);
             this.DropUserPrincipal(user, dbTransaction, failedCommand, asLogin);
             this.ApplyExecutePermission(dbTransaction, userName, failedCommand, revoke);
-            this.r(user, dbTransaction, userName, failedCommand, true, asLogin);
-            this.y(user, dbTransaction, userName, failedCommand, true, asLogin);
-            this.x(user, dbTransaction, userName, failedCommand, true, asLogin);
+            this.ApplyTablePermissions(user, dbTransaction, userName, failedCommand, true, asLogin);
+            this.ApplyViewPermissions(user, dbTransaction, userName, failedCommand, true, asLogin);
+            this.ApplyProcedurePermissions(user, dbTransaction, userName, failedCommand, true, asLogin);
             this.ApplySchemaPermissions(user, dbTransaction, userName, failedCommand, revoke, asLogin);
         }
 
