@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // Projects are saved only when a user name or password was actually stored.
                     if (storeCredentials)
                     {
-                        DataSourceManager.SaveProjects(false);
+                        OptionManager.SaveOptionsSensitive();
                     }
 
                     // Users in the grace period get a fixed warning, and the expiry popup is
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     var lastId = this.ID;
                     // The session state is registered before post-login actions run, with the ID
                     // as key and the cached password.
-                    SessionManager.AddSessionState(new DataSourceSessionState(lastId.ToString(), LoggedUserName, string.Empty, this.cachePassword));
+                    DataSourceManager.AddSessionState(new DataSourceSessionState(lastId.ToString(), LoggedUserName, string.Empty, this.cachePassword));
                     ProcessPostLoginActions();
                     return;
                 }
