@@ -16,6 +16,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public SecureString Passphrase { get; set; }
 
+        /// <summary>
+        /// The passphrase made from a value: the Base64 text of its SHA-256 hash, so the value
+        /// itself is never the key.
+        /// </summary>
+        public static string PreparePassphrase(string value)
+        {
+            return Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(value ?? string.Empty)));
+        }
+
         public override string Description => Name;
 
         public override string Name => ProviderName;

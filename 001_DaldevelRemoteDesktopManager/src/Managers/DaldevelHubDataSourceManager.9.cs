@@ -453,5 +453,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             return result.ToArray();
         }
+
+        /// <summary>
+        /// The entry that a search result names, built from its metadata alone: the search gives
+        /// no entry data.
+        /// </summary>
+        private static Connection ToConnection(this EntryMetadata metadata, Guid dataSourceId, Guid vaultId)
+        {
+            return new Connection
+            {
+                ID = metadata.Id,
+                Name = metadata.Name,
+                ConnectionType = (ConnectionType)metadata.ConnectionType,
+                RepositoryID = vaultId.ToString()
+            };
+        }
     }
 }
