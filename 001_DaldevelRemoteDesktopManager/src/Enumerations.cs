@@ -309,6 +309,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		NoAccess = Disabled,
+		Password = ReadOnly,
 		AutoReconnect = ReadOnly,
 		OFFLINE = ReadOnly,
 	}

@@ -99,7 +99,7 @@ namespace Daldevel.Cryptography
             return Seal(data ?? new byte[0], KeyOf(key), new byte[0]);
         }
 
-        public static byte[] Decrypt(byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
+        public static byte[] Decrypt(this byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
         {
             if (!Utils.ValidateHeader(data, DataType.Ciphertext))
             {
@@ -186,7 +186,7 @@ namespace Daldevel.Cryptography
         /// Opens data sealed for the public key of privateKey's pair: the sender's ephemeral
         /// public key (length-prefixed) followed by an AES-GCM ciphertext under the shared secret.
         /// </summary>
-        public static byte[] DecryptAsymmetric(byte[] data, byte[] privateKey)
+        public static byte[] DecryptAsymmetric(this byte[] data, byte[] privateKey)
         {
             try
             {
@@ -299,7 +299,7 @@ namespace Daldevel.Cryptography
 
         public static byte[] Base64StringToByteArray(string data) => DecodeFromBase64(data);
 
-        public static string ByteArrayToUtf8String(byte[] data) => data == null ? null : Encoding.UTF8.GetString(data);
+        public static string ByteArrayToUtf8String(this byte[] data) => data == null ? null : Encoding.UTF8.GetString(data);
 
         public static byte[] StringToUtf8ByteArray(string data) => Encoding.UTF8.GetBytes(data ?? string.Empty);
 

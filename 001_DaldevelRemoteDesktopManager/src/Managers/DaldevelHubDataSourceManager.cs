@@ -49,6 +49,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static readonly HubCache<AuthenticatedUser> UserInfo = new HubCache<AuthenticatedUser>();
         private static readonly HubVaultCache<Vault> VaultCache = new HubVaultCache<Vault>();
 
+        // The kind of the entries that a search across vaults turns into connections.
+        private const EntryType GenericEntryType = EntryType.Connection;
+
         static DaldevelHubDataSourceManager()
         {
             // Registered once, when the type is first used, so that the custom UTF-8 encoding is
@@ -75,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void CheckOut(Guid dataSourceId, Guid repositoryId, Guid connectionId, string comment, DateTime? expirationDate)
         {
             HubClient client = GetHubClient(dataSourceId);
-            Connection connection = GetConnection(connectionId);
+            Connection connection = FindConnection(connectionId);
             EntryState state = new EntryState
             {
                 Comment = comment,
@@ -259,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
 
             // Any status other than 200 counts as failure, including other 2xx codes.
-            if (hubClient.Login().StatusCode != 200)
+            if (hubClient.Login().StatusCode != StatusCode.Ok)
                 return false;
 
             // The encryption context is fetched over the same HTTP client, after a successful
