@@ -801,7 +801,8 @@ namespace Daldevel.RemoteDesktopManager
 		RDM,
 		RDM_Lone,
 		RDM_Team,
-		RDM_xPack
+		RDM_xPack,
+		EnterpriseWithoutTeams
 	}
 	public enum RDMOUserType
 	{
@@ -1306,6 +1307,7 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		OnlineDrive,
 		Ferret,
+		HubOnly,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
 		PrivateVaultCurrent = Default
@@ -1603,5 +1605,15 @@ namespace Daldevel.RemoteDesktopManager
 		Socks4,
 		Socks4A,
 		Socks5
+	}
+
+	/// <summary>
+	/// Which user name the entries' created-by and updated-by fields and the logs record.
+	/// </summary>
+	public enum ConnectionLogUserType
+	{
+		LoggedUser,
+		WindowsUser,
+		Both
 	}
 }

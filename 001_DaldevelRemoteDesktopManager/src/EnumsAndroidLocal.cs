@@ -782,7 +782,8 @@ namespace Daldevel.RemoteDesktopManager
         // Names the callers use for the members above, and the members they add.
         Grant,
         // Names that the callers use and that none of the members above stands for.
-        NONE
+        NONE,
+        Canceled
     }
 
     [Business.AngularModelGenerator]

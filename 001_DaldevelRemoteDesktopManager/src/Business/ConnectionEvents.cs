@@ -19,6 +19,24 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class ConnectionEvents : BaseConnection
     {
+        [System.ComponentModel.DefaultValue(false)]
+        public bool CredentialViewedPrompt { get; set; }
+
+        [System.ComponentModel.DefaultValue(false)]
+        public bool CredentialViewedCommentIsRequired { get; set; }
+
+        [System.ComponentModel.DefaultValue(false)]
+        public bool TicketNumberIsRequiredOnCredentialViewed { get; set; }
+
+        [System.ComponentModel.DefaultValue(false)]
+        public bool TicketNumberIsRequiredOnOpen { get; set; }
+
+        /// <summary>
+        /// Whether a ticket number was given when the entry was opened, and which (not saved).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public (bool, string) LogTicketNumber { get; set; }
+
         /// <summary>
         /// Strings start as empty strings, not null, so callers can compare and concatenate without
         /// null checks. Empty also matches the DefaultValue("") attributes, so these fields are

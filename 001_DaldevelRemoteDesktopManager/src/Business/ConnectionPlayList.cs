@@ -15,6 +15,8 @@ namespace Daldevel.RemoteDesktopManager.Business
     [XmlSerializerAssemblyAttribute("Core.XmlSerializers")]
     public class ConnectionPlayList: ICloneable
     {
+        public const string PlayListSuffix = "PlayList";
+
         private string imageMd5;
         private readonly List<ConnectionPlayListItem> list = new List<ConnectionPlayListItem>();
 

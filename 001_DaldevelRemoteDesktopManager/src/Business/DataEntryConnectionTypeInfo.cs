@@ -15,6 +15,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 	[Serializable]
     public class DataEntryConnectionTypeInfo 
     {
+        public bool CheckedForCredential { get; set; }
+
+        public bool DisplayCredentialsMessage { get; set; }
+
         public DataEntryConnectionTypeInfo(DataEntryConnectionType dataEntryConnectionType, string subConnectionType)
 		{
 			this.DataEntryConnectionType = dataEntryConnectionType;

@@ -9,6 +9,13 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class DataSourceLicense
     {
+        /// <summary>
+        /// Whether the license has been checked, and how many seats it counts.
+        /// </summary>
+        public bool Checked { get; set; }
+
+        public int Counting { get; set; }
+
         public DataSourceLicense()
         {
         }

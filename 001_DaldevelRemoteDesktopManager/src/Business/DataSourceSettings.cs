@@ -17,6 +17,9 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class DataSourceSettings : Interfaces.IPermissionsProvider
     {
+        [System.ComponentModel.DefaultValue(ConnectionLogUserType.LoggedUser)]
+        public ConnectionLogUserType ConnectionLogUserType { get; set; }
+
         private string jumpSerial;
         private string serial;
         private List<DataSourcePermission> permissions = new List<DataSourcePermission>();

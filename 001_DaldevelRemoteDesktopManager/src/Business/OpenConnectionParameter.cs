@@ -5,6 +5,21 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class OpenConnectionParameter
     {
+        /// <summary>
+        /// The message written to the connection log instead of the default one.
+        /// </summary>
+        public string LogMessageOverride { get; set; }
+
+        /// <summary>
+        /// The entry the connection log names instead of the opened one.
+        /// </summary>
+        public Connection LogConnectionOverride { get; set; }
+
+        /// <summary>
+        /// Set for opens made before the data source is loaded; they are not logged.
+        /// </summary>
+        public bool IsBeforeDataSourceLoad { get; set; }
+
         public OpenConnectionParameter()
             : this(OpenConnectionMode.Default)
         {

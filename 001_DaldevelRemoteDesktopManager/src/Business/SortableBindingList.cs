@@ -8,6 +8,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
     public class SortableBindingList<T> : BindingList<T>
     {
+        public void AddRange(IEnumerable<T> items)
+        {
+            foreach (var item in items)
+                Add(item);
+        }
+
         private bool isSortedCore;
         private ListSortDirection sortDirectionCore;
 

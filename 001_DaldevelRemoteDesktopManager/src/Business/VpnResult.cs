@@ -8,6 +8,14 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// </summary>
     public class VpnResult
     {
+        /// <summary>
+        /// Set when the host answered, so the VPN is not needed; connectionAltHost is the
+        /// alternate host that answered.
+        /// </summary>
+        public bool cancel { get; set; }
+
+        public string connectionAltHost { get; set; }
+
         public VpnResult(Connection owner, Connection vpnConnection, string name, bool opened, Process process, VPNApplication application, string applicationSubType, bool ready = false)
         {
             this.VPNConnection = vpnConnection;

@@ -16,6 +16,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 	[Serializable]
 	public class WebConnection : BaseConnection, IWebConnection
 	{
+        [System.ComponentModel.DefaultValue(false)]
+        public bool WebBrowserPersistConnection { get; set; }
+
 		private List<WebCustomAutoFillHtmlItem> customAutoFillHtmlItemsList;
 		private string webBrowserUrl;
 

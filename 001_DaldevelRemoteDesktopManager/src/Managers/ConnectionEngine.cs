@@ -924,6 +924,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			this.securityProvider = this.DataSource.SetUserPrivateVaultPassword(this.UserPassphraseSalt);
 		}
 
+		/// <summary>
+		/// Names the entry on each of its encrypted values, so each is resolved later with this
+		/// entry's key.
+		/// </summary>
+		public void LoadEncryptedPropertiesFromConnection(Connection connection)
+		{
+			connection.PreparePasswords();
+			connection.PrepareSensitives();
+		}
+
 		public void Logoff()
 		{
 			this.user = null;

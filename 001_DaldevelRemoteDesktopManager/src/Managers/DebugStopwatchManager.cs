@@ -151,6 +151,22 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// Pauses the given stopwatch, or every open one of this thread when none is given, so a
+        /// wait on the user is not measured; Resume runs them again.
+        /// </summary>
+        public static void Suspend(DebugStopwatch stopwatch)
+        {
+            foreach (var watch in stopwatch != null ? new List<DebugStopwatch> { stopwatch } : stopwatchStack.ToList())
+                watch.Pause();
+        }
+
+        public static void Resume(DebugStopwatch stopwatch)
+        {
+            foreach (var watch in stopwatch != null ? new List<DebugStopwatch> { stopwatch } : stopwatchStack.ToList())
+                watch.Run();
+        }
+
+        /// <summary>
         /// this method formats will format our message inheritting the current stack level indent.
         /// </summary>
         /// <param name="message"></param>

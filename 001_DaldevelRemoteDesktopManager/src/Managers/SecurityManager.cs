@@ -2045,6 +2045,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
+        /// Loads the security of the data source: the offline copy while offline, else the
+        /// vaults the user may reach.
+        /// </summary>
+        public static bool LoadSecurity(BaseConnectionDataSource dataSource)
+        {
+            if (OfflineManager.IsOffline)
+                return LoadOfflineSecurity(dataSource);
+
+            RepositoryManager.Refresh(false);
+            return true;
+        }
+
+        /// <summary>
         /// Loads the offline security.
         /// </summary>
         public static bool LoadOfflineSecurity(BaseConnectionDataSource dataSource)

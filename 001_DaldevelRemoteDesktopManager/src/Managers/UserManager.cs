@@ -17,6 +17,22 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static SecuritySubDataSource Security => ConnectionManager.DataSource?.Security;
 
+        /// <summary>
+        /// The user name that the entries and the logs record, in the form the data source asks.
+        /// </summary>
+        public static string FormatConnectionLogUser(ConnectionLogUserType type)
+        {
+            switch (type)
+            {
+                case ConnectionLogUserType.WindowsUser:
+                    return SecurityManager.CurrentWindowsUserName;
+                case ConnectionLogUserType.Both:
+                    return $"{SecurityManager.CurrentWindowsUserName} ({SecurityManager.CurrentLoggedUserName})";
+                default:
+                    return SecurityManager.CurrentLoggedUserName;
+            }
+        }
+
         public static UserEntity[] GetAllUsers(bool useCache = true)
         {
             if (users == null || !useCache)

@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                             // A group whose jump points back at the connection
                                             // being resolved gives null instead of returning that
                                             // same connection as its own jump host.
-                                            if (inheritedOverride.Jump.ConnectionID.ToGuid() != jumpHostConnection.ID)
+                                            if (inheritedOverride.Jump.ConnectionID != jumpHostConnection.ID)
                                             {
                                                 return EngineCurrencyManager.DataSourceEngine.FindConnection(inheritedOverride.Jump.ConnectionID);
                                             }

@@ -89,8 +89,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Null passwords are normalised to empty so that a null and an empty password count as
             // unchanged.
-            var passAll = Daldevel.Utils.StringUtils.NullToEmpty(ExtractPassword(allConnection));
-            var passConnection = Daldevel.Utils.StringUtils.NullToEmpty(ExtractPassword(currentConnection));
+            var passAll = Daldevel.Utils.StringUtils.NullToEmpty(ExtractPassword(allConnection, false));
+            var passConnection = Daldevel.Utils.StringUtils.NullToEmpty(ExtractPassword(currentConnection, false));
 
             return passAll != passConnection;
         }
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var result = vpnResult;
                 UIService.ShowWaitProgress(MsgResources.PingForVPN, () =>
                 {
-                    isOnline = CheckIsOnline(connection, CheckIsOnlineMode.TimeOutMedium);
+                    isOnline = PingManager.IsOnline(connection);
 
                     if (isOnline && result != null)
                     {
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         {
                             result.connectionAltHost = altHost;
                         }
-                        isOnline = CheckIsOnline(connection, CheckIsOnlineMode.TimeOutMedium);
+                        isOnline = PingManager.IsOnline(connection);
 
                         if (isOnline && result != null)
                         {

@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // A null response means the request threw and was only logged, so a failed request and
             // an error result both end here without changing the connection.
-            if (gatewayInformation == null || gatewayInformation.Result != ResultType.Success)
+            if (gatewayInformation == null || gatewayInformation.Result != SaveResult.Success)
             {
                 // The detailed error text is used as a resource key; a missing key yields an empty
                 // string, which triggers the fallback below.
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     message = gatewayInformation?.ErrorMessage ?? global::Daldevel.RemoteDesktopManager.Properties.MsgResources.DaldevelServerCouldNotGenerateATokenTowardsHostX;
                 }
 
-                UIService.UIThreadWithSyncContext(Kernel.UIService.ShowErrorMessage, new [] { string.Format(message, connection.Host), null, null });
+                Kernel.UIService.UIThreadWithSyncContext(_ => Kernel.UIService.ShowErrorMessage(string.Format(message, connection.Host), false));
 
                 LogManager.LogDebug($"Prepare gateway Connection:error", DebugLevel.Trace,false);
                 
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else
                     {
-                        UIService.UIThreadWithSyncContext( s => UIService.ShowInformationMessage(string.Format(MsgResources.CurrentlyUsingUnlicensedDaldevelGatewayRegistrationWillBeRequired)));
+                        Kernel.UIService.UIThreadWithSyncContext( s => Kernel.UIService.ShowInformationMessage(string.Format(MsgResources.CurrentlyUsingUnlicensedDaldevelGatewayRegistrationWillBeRequired)));
                         result = true;
                     }
                 }
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 RegistrationManager.IsRegisteredJump && 
                 connection.IsJump)
             {
-                Connection jumpParentConnection = Jump_Get(connection);
+                Connection jumpParentConnection = GetJumpConnection(connection);
                 
                 // Only an RDP parent can host the jump, so any other parent type skips jumping.
                 if (jumpParentConnection == null || jumpParentConnection.ConnectionType != ConnectionType.RDPConfigured)
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     Connection jumpConnection = EngineCurrencyManager.DataSourceEngine.FindConnection(jumpID);
                     if (jumpConnection != null)
                     {
-                        jumpConnection = Prepare(jumpConnection);
+                        jumpConnection = Prepare(jumpConnection, true, false, false);
                         jumpConnection.VPN.VPNGroupName = connection.VPN.VPNGroupName;
                         jumpConnection.VPN.AutoClose = connection.VPN.AutoClose;
                         jumpConnection.VPN.Mode = connection.VPN.Mode;

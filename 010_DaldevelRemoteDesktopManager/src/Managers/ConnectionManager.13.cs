@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // UserNameFormat.
             if (connection.ConnectionType == ConnectionType.AzureBastion && connection.RDP.IsAzureADHost)
             {
-                EnsureAzureADUpnIsUsedForAuthentication(connection);
+                EnsureCurrentUpnIsUsedForAuthenticationV2(connection);
                 return;
             }
 
@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // For SSH password lists each entry's user is reformatted with its own domain; the
             // connection's email and UPN are not used. Entries with an empty user are skipped, and
             // a null list changes nothing.
-            if (connection.ConnectionType == ConnectionType.SSH && connection.Credentials != null && connection.Credentials.CredentialType == CredentialConnectionType.PasswordList)
+            if (connection.ConnectionType == ConnectionType.SSH && connection.Credentials != null && connection.Credentials.CredentialType == CredentialResolverConnectionType.PasswordList)
             {
                 if (connection.Credentials.PasswordList == null)
                 {
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         continue;
                     }
 
-                    password.User = DomainManager.ReplaceDomain(password.User, password.Domain, string.Empty, string.Empty, connection.UserNameFormat);
+                    password.User = DomainManager.ReplaceDomain(password.User, password.Domain, connection.UserNameFormat);
                 }
 
                 return;
@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            connection.HostUserName = DomainManager.ReplaceDomain(userName, connection.HostDomain, connection.MetaInformation.AssociatedEmail, connection.MetaInformation.UPN, connection.UserNameFormat);
+            connection.HostUserName = DomainManager.ReplaceDomain(userName, connection.HostDomain, connection.UserNameFormat);
         }
 
         private static void EnsureCurrentUpnIsUsedForAuthenticationV2(Connection connection)
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     groupedConnections.ForEach(x =>
                     {
-                        DebugManager.SendMail("ConnectionManager.CleanupConnectionsToLoad", $"[Connection] Id '{x.ID}', Name '{x.Name}', to '{x.Group}' from '{x.HostWithPort}'", false);
+                        LogManager.LogInfo($"ConnectionManager.CleanupConnectionsToLoad: [Connection] Id '{x.ID}', Name '{x.Name}', to '{x.Group}' from '{x.HostWithPort}'");
                     });
                 }
                 // Only connections that have a GroupMain go through ApplyUserForCommandLine;
@@ -323,7 +323,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (ErrorManager.IsException<UserCancelConnectionException>(ex))
                 {
                     engine = engine ?? EngineCurrencyManager.CurrentUIEngine;
-                    engine.Reset(clearOfflineChanges: true, resetCurrentView: true, isConnected: true);
+                    engine.Reset(true, true, true);
                     IsReady = false;
                     LoadedDataSourceID = Guid.NewGuid();
                     return;

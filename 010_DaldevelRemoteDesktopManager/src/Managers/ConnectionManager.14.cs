@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (RegistrationManager.IsEnterpriseEdition == false)
                 {
-                    if (rdmo.SubscriptionType == DaldevelOnlineSubscriptionType.Enterprise || rdmo.SubscriptionType == DaldevelOnlineSubscriptionType.EnterpriseWithoutTeams)
+                    if (rdmo.SubscriptionType == RDMOSubscriptionType.Enterprise || rdmo.SubscriptionType == RDMOSubscriptionType.EnterpriseWithoutTeams)
                     {
                         UIService.ShowFeatureNotSupported(String.Format(MsgResources.EnterpriseAndProRDMODatabasesAreOnlySupportedInTheXEdition, RegistrationManager.EnterpriseLabel));
                         return false;
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     // Vault entries are saved directly unless the vault resolves to hub only; all
                     // other entries are synced into the offline store and listed locally.
-                    if (PrivateConnectionManager.IsCurrent && !isSharedTemplate && !forceSharedConnection && engine.DataSource.PrivateVaultConnectionTypeResolved != PrivateVaultConnectionTypes.HubOnly)
+                    if (PrivateConnectionManager.IsCurrent && !isSharedTemplate && !forceSharedConnection && engine.DataSource.PrivateVaultConnectionTypeResolved != PrivateVaultConnectionType.HubOnly)
                     {
                         AddConnection_SaveConnection(connection, null, dataSource);
                     }
@@ -195,7 +195,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 connection.Parent.AddChild(connection);
             }
-            else if (PrivateConnectionManager.IsCurrent && engine.DataSource.PrivateVaultConnectionTypeResolved != PrivateVaultConnectionTypes.HubOnly)
+            else if (PrivateConnectionManager.IsCurrent && engine.DataSource.PrivateVaultConnectionTypeResolved != PrivateVaultConnectionType.HubOnly)
             {
                 // Templates and hub-backed sources are not added to the in-memory list here, but
                 // are still saved below.

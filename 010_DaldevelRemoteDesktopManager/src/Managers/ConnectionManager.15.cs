@@ -140,7 +140,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             connection = connection.Clone(true, true);
 
             var mode = parameter.Mode;
-            if (!EnsureOpenConnectionModeMatchWithDisplayMode(connection, ref mode))
+            if (!PrepareOpen(connection, ref mode))
             {
                 return null;
             }
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
             }
 
-            connection = ResolveConnectionBeforeOpen(connection);
+            connection = GetConnectionBeforeConnect(connection);
 
             var connectorDescriptor = ConnectionTypeManager.FindConnector(connection.ConnectionType, connection.ConnectionSubType);
             if (connectorDescriptor == null)
@@ -264,13 +264,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (isJump == false && parameter.Mode != OpenConnectionMode.Edit)
             {
-                if (AskVPNWhenOpeningConnection(connection, out vpnResult) == true)
+                if (ValidateVpn(connection, ref vpnResult) == true)
                 {
                     var isGatewayVpn = VPNManager.Find(connection.VPN.Application, connection.VPN.ApplicationSubType) is DaldevelGatewayVPNTypeDescriptor;
                     if (isGatewayVpn)
                     {
                         LogManager.LogDebug("[ConnectionManager] OpenConnection (DaldevelGatewayVPN.Validate)", DebugLevel.All);
-                        if (!ValidateGatewayConnection(connection))
+                        if (!PrepareDaldevelGatewayConnection(connection))
                         {
                             return null;
                         }
@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // the negation of this flag.
                     if (connection.AlternalteHostVPNBefore)
                     {
-                        if (!ResolveAlternateHost(connection))
+                        if (!DoPingForAlternateHost(connection))
                         {
                             return null;
                         }
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 break;
                         }
 
-                        if (UIService.ShowYesNoQuestionMessage(vpnErrorMessage) == ConsoleDialogResult.No)
+                        if (UIService.ShowYesNoQuestionMessage(vpnErrorMessage) == System.Windows.Forms.DialogResult.No)
                         {
                             return null;
                         }
@@ -393,7 +393,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
 
                 logInfo.OpenConnectionMode = parameter.Mode;
-                logInfo.SupportClose = GetCloseSupport(connection, result) != 0;
+                logInfo.SupportClose = GetConnectionLogCloseMode(connection, result) != 0;
 
                 // && binds tighter than ||, so this is true for an embedded-by-default entry
                 // opened in another mode, or for any fullscreen open.

@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static void SetNeedWriteLockForLoad(BaseConnectionDataSource dataSource, bool needWriteLockForLoad)
         {
-            dataSourceLoadedStates.AddOrUpdate(dataSource, needWriteLockForLoad);
+            dataSourceLoadedStates[dataSource] = needWriteLockForLoad;
         }
     
         private static void _ProceedTemporaryAccess(Business.Connection connection)
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (accessRequests.Any(ar => ar.IsComplete == false))
             {
                 if (displayMessageBuilder.Length > 0)
-                    displayMessageBuilder.Append(Environment.NewLine);
+                    displayMessageBuilder.Append(System.Environment.NewLine);
 
                 var requestStillActiveEntry = accessRequests.FirstOrDefault(ar => ar.AuthorizedLoggedUserId != SecurityManager.UserInfoID && ar.IsComplete == false);
 
@@ -121,8 +121,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (hideConnectionNotificationMessage == false)
             {
-                Kernel.UIService.ShowOkMessageAsync(string.Format(UIResources.lblAuthorizedByX, authorizedLoggedUserName) + Environment.NewLine + Environment.NewLine +
-                                                              displayMessageBuilder + Environment.NewLine + Environment.NewLine + authorizationMessage, UIResources.lblRemoteDesktopManager, (FragmentActivity)null, false);
+                Kernel.UIService.ShowOkMessageAsync(string.Format(UIResources.lblAuthorizedByX, authorizedLoggedUserName) + System.Environment.NewLine + System.Environment.NewLine +
+                                                              displayMessageBuilder + System.Environment.NewLine + System.Environment.NewLine + authorizationMessage, UIResources.lblRemoteDesktopManager, (FragmentActivity)null, false);
 
             }
         }
@@ -154,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             else
             {
-                Kernel.UIService.ShowWarningMessage(versionCheckMessage + Environment.NewLine + MsgResources.PleaseContactYourRDMAdministrator, false);
+                Kernel.UIService.ShowWarningMessage(versionCheckMessage + System.Environment.NewLine + MsgResources.PleaseContactYourRDMAdministrator, false);
             }
 
             if (string.IsNullOrEmpty(rdmDownloadPath) == false)
@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             else
             {
-                Kernel.UIService.ShowWarningMessage(versionCheckMessage + Environment.NewLine + MsgResources.PleaseContactYourRDMAdministrator, false);
+                Kernel.UIService.ShowWarningMessage(versionCheckMessage + System.Environment.NewLine + MsgResources.PleaseContactYourRDMAdministrator, false);
             }
 
             if (string.IsNullOrEmpty(rdmDownloadPath) == false)

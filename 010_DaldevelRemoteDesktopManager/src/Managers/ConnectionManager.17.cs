@@ -27,7 +27,7 @@ public static partial class ConnectionManager
 
 			bool isAllowed = false;
 
-			isAllowed = DataSourceAccessManager.IsAllowed(engine.DataSource);
+			isAllowed = CheckDataSourceAccess(engine);
 			if (!isAllowed)
 				return;
 
@@ -40,7 +40,7 @@ public static partial class ConnectionManager
 				return;
 			}
 
-			if (engine.DataSource.DataSourceType == DataSourceTypeEnum.Database)
+			if (engine.DataSource is DatabaseConnectionDataSource)
 				if (!CheckDatabaseProvider(engine.DataSource))
 					return;
 
@@ -75,7 +75,7 @@ public static partial class ConnectionManager
 
 			IdentifyUser(engine);
 
-			if (!SecurityManager.UserHasAccess(engine.User))
+			if (!SecurityManager.UserHasAccess(engine.User, UserHasAccessMode.RDM))
 			{
 				if (!SecurityManager.UserAlreadyLostAccess)
 				{
@@ -107,7 +107,7 @@ public static partial class ConnectionManager
 					{
 						lstDatasWithID.RepositoryID = oRepositoryWithID.RepositoryID.ToString();
 						OptionManager.SaveOptions(true);
-						RepositoryManager.ChangeRepository(oRepositoryWithID.RepositoryID);
+						RepositoryManager.ChangeRepository(oRepositoryWithID.RepositoryID.ToString());
 
 						var frm = UIService.FrmMain;
 						if (frm is not null)
@@ -261,7 +261,7 @@ public static partial class ConnectionManager
 
 				// This runs after caching or icon loading, so encrypted properties are loaded on
 				// every fetched entry either way.
-				entries.ForEach(c => c.Engine.LoadEncryptedPropertiesFromConnection(c));
+				entries.ForEach(c => engine.LoadEncryptedPropertiesFromConnection(c));
 			}
 
 			// This also runs when calledFromUI is false and no entries were fetched. It does not

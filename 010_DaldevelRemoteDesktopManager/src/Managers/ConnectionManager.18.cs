@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!OfflineManager.AllowOffline(dataSource, OfflineMode.LoadConnections, true))
                 return true;
             
-            DebugStopwatch watch = DebugStopwatchManager.Create("LoadDataSourceSettings", starting: true, profilerLevel: ProfilerLevel.Default);
+            DebugStopwatch watch = DebugStopwatchManager.Create("LoadDataSourceSettings", true, ProfilerLevel.Default);
             try
             {
                 ProfileManager.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("Store Type: {0}", OptionManager.Options.OfflineEngineType)), ProfilerLevel.Default);
@@ -62,27 +62,27 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (!forceAutoSave)
                     engine.Reset(true, true, true);
 
-                // The entry flagged as System is the root. Without one the load stops with false,
+                // The Root entry is the root. Without one the load stops with false,
                 // and the engine has already been reset unless forceAutoSave is set.
-                var offlineRoot = offlineConnections.FirstOrDefault(x => x.Metadata.System);
+                var offlineRoot = offlineConnections.FirstOrDefault(x => x.ConnectionType == ConnectionType.Root);
 
                 if (offlineRoot == null)
                     return false;
 
                 engine.RootConnection = offlineRoot.Clone(true, true);
-                // Only entries flagged as Folder go into the connection list, and they are shallow
-                // clones made with both flags false. Template entries are added separately below
+                // The other entries, templates aside, go into the connection list as shallow clones
+                // made with both flags false. Template entries are added separately below
                 // without cloning.
-                var offlineConnectionList = offlineConnections.Where(x => x.Metadata.Folder).Select(x => x.Clone(false, false)).ToArray();
+                var offlineConnectionList = offlineConnections.Where(x => x.ConnectionType != ConnectionType.Root && !x.IsTemplate).Select(x => x.Clone(false, false)).ToArray();
 
-                Connection[] connectionArray = PrepareConnections(engine, offlineConnectionList, true);
+                Connection[] connectionArray = FilterConnection(engine, offlineConnectionList, true);
 
                 engine.InternalConnectionList.AddRange(connectionArray);
                 engine.InternalConnectionList.Sort(false);
 
                 // Templates are cleared first so repeated loads do not add duplicates.
                 engine.Templates.Clear();
-                engine.Templates.AddRange(from x in offlineConnections where x.Metadata.Template select x);
+                engine.Templates.AddRange(from x in offlineConnections where x.IsTemplate select x);
 
                 BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("Connections Processed: {0}", engine.InternalConnectionList.Count)), ProfilerLevel.Verbose);
                 
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // With AutoGoOffline set, the user is not asked, and the data source goes
                     // offline directly.
-                    if (!dataSource.AutoGoOffline && UIService.ShowYesNoQuestionMessage(MsgResources.TheDataSourceIsOfflineDoYouWantToConnectInOfflineMode) != Cloud.SDK.Entities.DialogResult.Yes)
+                    if (!dataSource.AutoGoOffline && UIService.ShowYesNoQuestionMessage(MsgResources.TheDataSourceIsOfflineDoYouWantToConnectInOfflineMode) != System.Windows.Forms.DialogResult.Yes)
                         UIService.ShowErrorMessage(MsgResources.TheDataSourceIsOffline, false);
                     else
                     {

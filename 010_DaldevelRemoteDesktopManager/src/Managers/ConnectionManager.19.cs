@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!dataSource.SupportOfflineMode)
                 return;
 
-            BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("{0}: {1}", UIResources.lblOfflineMode, OfflineManager.OfflineMode)), ProfilerLevel.Property);
+            BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("{0}: {1}", UIResources.lblOfflineMode, OfflineManager.IsOffline)), ProfilerLevel.Property);
             BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("{0}: {1}", UIResources.lblGroupPolicySettings, PolicyManager.Policy.OfflineMode)), ProfilerLevel.Property);
             // DataSourceSettings may not be loaded yet, so a missing value is logged as an empty
             // string.
@@ -41,9 +41,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static void DoDataSourceAfterConnect(BaseConnectionDataSource dataSource)
         {
-            BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("DataSource {0} found", OfflineManager.OfflineMode)), ProfilerLevel.Property);
+            BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("DataSource {0} found", OfflineManager.IsOffline)), ProfilerLevel.Property);
             BusinessManager.ProfilerService.LogDebug(DebugStopwatchManager.IndentMessage(string.Format("Session caching as {0}", dataSource.SessionCachingType)), ProfilerLevel.Property);
-            bu(dataSource);
+            DisplayCacheMessagesIfNeeded(dataSource);
         }
 
         private static void DoConnectingConnectionEngine(ConnectionEngine connectionEngine)
@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (DataSource.DataSourceType == DataSourceType.ZohoVault || DataSource.DataSourceType == DataSourceType.File)
                 return true;
 
-            if (!bl(DataSource))
+            if (!LoadVaultsIfNeeded(DataSource))
                 return false;
 
             // The wait progress is shown only after bl succeeds; it is left open here for later
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // returns false without calling bm.
                 if (OfflineManager.IsOffline)
                     return false;
-                return bm(connectionEngine);
+                return CheckLoadSettings(connectionEngine);
             }
             else
             {

@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // applyRDMDefaultOptions is not applied to it.
             if (useDefaultSettings)
             {
-                var template = TemplateManager.CreateDefaultTypeTemplate(connectionType, string.Empty, true, string.Empty);
+                var template = Kernel.TemplateService.CreateDefaultTypeTemplate(connectionType, string.Empty, true, string.Empty);
                 if (template != null)
                     return template;
             }

@@ -267,10 +267,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (connectionList.Length > 1)
                 {
-                    var batchWaitTime = OptionManager.Options.BatchOpenWaitInterval * StringHelper.ConvertSecondsToMilliseconds;
+                    var batchWaitTime = OptionManager.Options.BatchOpenWaitInterval * 1000;
                     if (batchWaitTime == 0)
                     {
-                        batchWaitTime = StringHelper.MillisecondsInMinute;
+                        batchWaitTime = 60 * 1000;
                     }
 
                     UIService.Sleep(batchWaitTime);

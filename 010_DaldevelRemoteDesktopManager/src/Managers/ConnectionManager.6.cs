@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Snapshot taken after overrides and host preparation but before credentials are
             // resolved; PostCopyConnection receives it alongside the fully prepared entry.
-            Connection clonedConnectionWithCredentials = connection.Clone();
+            Connection clonedConnectionWithCredentials = connection.Clone(true, true);
 
             if (applyCredentials)
             {
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (connection.ConnectionType == ConnectionType.WebBrowser)
                 {
-                    connection.WebBrowser.WebBrowserPersistConnection = true;
+                    connection.Web.WebBrowserPersistConnection = true;
                 }
             });
         }

@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             // Alphanumeric comparison; ties fall through to connection type so the order is stable
             // across types.
-            num = AlphaNumericComparator.Compare(StringUtils.NullToEmpty(text), StringUtils.NullToEmpty(text2), null);
+            num = AlphaNumericComparator.Compare(StringUtils.NullToEmpty(text), StringUtils.NullToEmpty(text2));
             if (num != 0)
             {
                 return num;
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // unexpanded empty text.
                         if (otpCredential == null)
                         {
-                            if (DialogManager.ShowQuestion(string.Format(MsgResources.UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry, text)) == DialogResult.Yes)
+                            if (DialogManager.ShowQuestion(string.Format(MsgResources.UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry, text)) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 // The user picks only among private-vault entries of the OTP
                                 // password type.

@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return conn;
             }
 
-            return conn.Where(c => dataSource.Filters.Filter(c)).ToArray();
+            return conn.Where(c => dataSource.Filters.Include(c)).ToArray();
         }
 
         private static bool PrepareOpen(Connection conn, ref OpenConnectionMode mode)
@@ -265,9 +265,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 case VPNMode.AlwaysConnect:
                     // Automatic mode requests the VPN only when CheckVpnConnection reports no
                     // active connection.
-                    return !CheckVpnConnection(conn, ref vpnResult);
+                    return !DoPingConnectionMethod(conn, ref vpnResult);
                 case VPNMode.Manual:
-                    return UIService.ShowYesNoQuestionMessage(MsgResources.DoYouWantToOpenTheVPN) == DialogResult.Yes;
+                    return UIService.ShowYesNoQuestionMessage(MsgResources.DoYouWantToOpenTheVPN) == System.Windows.Forms.DialogResult.Yes;
                 case VPNMode.Detected:
                     // Without an adapter name there is nothing to detect, so no VPN is requested.
                     if (string.IsNullOrEmpty(conn.VPN.DetectNetworkAdapterName))
@@ -280,11 +280,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Detected with location: an active VPN connection skips the prompt; otherwise the
                 // user decides whether to open it.
                 case VPNMode.DetectedAndAutomaticWithSpecificLocation:
-                    if (CheckVpnConnection(conn, ref vpnResult))
+                    if (DoPingConnectionMethod(conn, ref vpnResult))
                     {
                         return false;
                     }
-                    return UIService.ShowYesNoQuestionMessage(MsgResources.DoYouWantToOpenTheVPN) == DialogResult.Yes;
+                    return UIService.ShowYesNoQuestionMessage(MsgResources.DoYouWantToOpenTheVPN) == System.Windows.Forms.DialogResult.Yes;
                 default:
                     return false;
             }
@@ -320,7 +320,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 	        DebugStopwatchManager.Suspend(null);
 	        try
 	        {
-		        if (UIService.ShowYesNoQuestionMessage(MsgResources.DoYouWantToConnectInOfflineMode) == DialogResult.Yes)
+		        if (UIService.ShowYesNoQuestionMessage(MsgResources.DoYouWantToConnectInOfflineMode) == System.Windows.Forms.DialogResult.Yes)
 		        {
 			        OfflineManager.GoOffline(engine, true);
 			        // GoOffline can leave the manager online, so success is checked before marking

@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     case OTPResultStatus.Cancelled:
                         throw new UserCancelConnectionException();
                     case OTPResultStatus.Denied:
-                        UI.Show(string.Format(MsgResources.UnableToResolveTheOTPMakeSureYouHaveTheXPermission, BusinessResources.SecurityRoleRight_Execute));
+                        UIService.ShowErrorMessage(string.Format(MsgResources.UnableToResolveTheOTPMakeSureYouHaveTheXPermission, BusinessResources.SecurityRoleRight_Execute));
                         throw new UserCancelConnectionException();
                     default:
                         return;
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // connection.
             if (otp == null)
             {
-                UI.Show(MsgResources.CouldntFindOTPCredentialEntry);
+                UIService.ShowErrorMessage(MsgResources.CouldntFindOTPCredentialEntry);
                 throw new UserCancelConnectionException();
             }
 
@@ -84,32 +84,32 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (otpResult == null)
                 {
-                    UI.Show(MsgResources.FailedToGenerateTheOneTimePassword);
+                    UIService.ShowErrorMessage(MsgResources.FailedToGenerateTheOneTimePassword);
                     throw new UserCancelConnectionException();
                 }
 
                 switch (otpResult.Status)
                 {
                     case OTPResultStatus.KeyInvalid:
-                        UI.Show(MsgResources.TheKeyIsEitherEmptyOrContainsInvalidCharacters);
+                        UIService.ShowErrorMessage(MsgResources.TheKeyIsEitherEmptyOrContainsInvalidCharacters);
                         throw new UserCancelConnectionException();
                     case OTPResultStatus.CodeCouldNotBeGenerated:
-                        UI.Show(MsgResources.ThereWasAnErrorGeneratingTheCode);
+                        UIService.ShowErrorMessage(MsgResources.ThereWasAnErrorGeneratingTheCode);
                         throw new UserCancelConnectionException();
                     case OTPResultStatus.Cancelled:
                         throw new UserCancelConnectionException();
                     case OTPResultStatus.SourceNotFound:
-                        UI.Show(MsgResources.TheOTPAttachedToThisRecordCouldNotBeFound);
+                        UIService.ShowErrorMessage(MsgResources.TheOTPAttachedToThisRecordCouldNotBeFound);
                         throw new UserCancelConnectionException();
                     case OTPResultStatus.ClientExecutionFailed:
-                        UI.Show(MsgResources.ThereWasAnErrorParsingTheOTPData);
+                        UIService.ShowErrorMessage(MsgResources.ThereWasAnErrorParsingTheOTPData);
                         throw new UserCancelConnectionException();
                     default:
                         // Statuses not listed above reach here, so an empty code is checked before
                         // use.
                         if (string.IsNullOrEmpty(otpResult.Code))
                         {
-                            UI.Show(MsgResources.FailedToGenerateTheOneTimePassword);
+                            UIService.ShowErrorMessage(MsgResources.FailedToGenerateTheOneTimePassword);
                             throw new UserCancelConnectionException();
                         }
 
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (saveConnectionResult.Value)
                 {
-                    if (HasPermissionChanged(connection, parent))
+                    if (CheckIfPermissionChanged(connection, parent))
                     {
                         result = SaveConnectionLogResult.SuccessWithPermission;
                     }
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
             }
 
-            LogSaveConnection(result, connection);
+            LogSaveConnectionLogResult(result, connection);
 
             // The flag is cleared after logging so the next save starts without a pending
             // permission change.
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (connection.Item2)
                 {
-                    if (HasPermissionChanged(connection.Item1, null))
+                    if (CheckIfPermissionChanged(connection.Item1, null))
                     {
                         result = SaveConnectionLogResult.SuccessWithPermission;
                     }
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     result = SaveConnectionLogResult.Failure;
                 }
 
-                LogSaveConnection(result, connection.Item1);
+                LogSaveConnectionLogResult(result, connection.Item1);
 
                 connection.Item1.PermissionChanged = false;
 
@@ -409,7 +409,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 foreach (var connection in connections)
                 {
                     // Entries whose import was canceled are skipped.
-                    if (connection == null || connection.IntelligentCacheAction == IntelligentImportAction.Canceled)
+                    if (connection == null || connection.IntelligentCacheAction == IntelligentCacheAction.Canceled)
                     {
                         continue;
                     }
@@ -435,7 +435,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         if (ConnectionStatusManager.IsDefault(connection))
                         {
-                            connection.Status = ConnectionStatusManager.DefaultStatus;
+                            connection.Status = ConnectionStatusManager.ConnectionStatusDefaultID;
                         }
                     }
 
@@ -455,11 +455,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         if (connection.Groups.Length > 1)
                         {
                             var groupID = connection.Groups[0];
-                            AddConnectionToEngine(engine, connection, connection.GroupMain == groupID);
+                            AddInternal(engine, connection, connection.GroupMain == groupID);
                         }
                         else
                         {
-                            AddConnectionToEngine(engine, connection, true);
+                            AddInternal(engine, connection, true);
                         }
                     }
                 }

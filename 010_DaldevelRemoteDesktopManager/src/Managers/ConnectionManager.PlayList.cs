@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     if (File.Exists(path))
                     {
-                        return SerializationManager.LoadObjectFromFile<ConnectionPlayList>(path);
+                        return SerializationManager.LoadObjectFromFile<ConnectionPlayList>(path, false);
                     }
                 }
 

@@ -21,5 +21,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return new DefaultSecurityProvider();
             return Providers.FirstOrDefault(p => string.Equals(p.Name, securityProviderName, StringComparison.OrdinalIgnoreCase))?.Clone();
         }
+
+        /// <summary>
+        /// The provider of that name; an unknown or empty name gives the default provider when
+        /// useDefault is set, else null.
+        /// </summary>
+        public static ISecurityProvider FindSecurityProvider(string securityProviderName, bool useDefault)
+        {
+            var provider = string.IsNullOrEmpty(securityProviderName) ? null : CreateSecurityProvider(securityProviderName);
+            return provider ?? (useDefault ? new DefaultSecurityProvider() : null);
+        }
     }
 }

@@ -243,12 +243,12 @@ namespace Daldevel.RemoteDesktopManager.Services
 			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.DistinctGroupList(items);
 		}
 		/// <summary>
-		/// This forwards to the manager's member a. mergeToOffline defaults to true, so callers
+		/// This forwards to the manager's member DoMergeConnections. mergeToOffline defaults to true, so callers
 		/// that omit it merge into offline storage.
 		/// </summary>
 		public void DoMergeConnections(Daldevel.RemoteDesktopManager.Managers.ConnectionEngine engine, Connection[] connectionList, bool mergeToOffline = true)
 		{
-			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.a(engine, connectionList, mergeToOffline);
+			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.DoMergeConnections(engine, connectionList, mergeToOffline);
 		}
 		public bool Exists(System.Guid id)
 		{
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 		}
 		public bool IsExcludedType(Daldevel.RemoteDesktopManager.Business.IConnectionTypeDescriptor descriptor)
 		{
-			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.IsExcludedType(descriptor);
+			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.IsExcludedType(descriptor.TypeID);
 		}
 		public bool LoadConnections(BaseConnectionDataSource dataSource)
 		{
@@ -327,11 +327,11 @@ namespace Daldevel.RemoteDesktopManager.Services
 			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.LoadDataSourceSettingsFromOfflineIfNotYetLoaded(dataSource);
 		}
 		/// <summary>
-		/// This forwards to the manager's member bu.
+		/// This forwards to the manager's member DisplayCacheMessagesIfNeeded.
 		/// </summary>
 		public void LogConnectionCacheInfo(BaseConnectionDataSource dataSource)
 		{
-			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.bu(dataSource);
+			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.DisplayCacheMessagesIfNeeded(dataSource);
 		}
 		public void Logoff(bool clearAuthContext = true)
 		{
@@ -380,20 +380,20 @@ namespace Daldevel.RemoteDesktopManager.Services
 			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.RefreshDataSourceSettings(null);
 		}
 		/// <summary>
-		/// This forwards to the manager's member b. engine may be null, as in RefreshConnections.
+		/// This forwards to the manager's member RemoveConnection. engine may be null, as in RefreshConnections.
 		/// </summary>
 		public void RemoveConnectionByID(System.Guid id, ConnectionEngine engine = null)
 		{
-			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.b(id, engine);
+			Daldevel.RemoteDesktopManager.Managers.ConnectionManager.RemoveConnection(id, engine);
 		}
 		/// <summary>
-		/// This forwards to the manager's member c. result is a caller-owned list that the manager
+		/// This forwards to the manager's member RemoveGroupChildren. result is a caller-owned list that the manager
 		/// fills. dispose defaults to false, so removed entries are left undisposed unless a caller
 		/// asks otherwise.
 		/// </summary>
 		public bool RemoveConnectionsInGroup(Connection connectionGroup, System.Collections.Generic.List<Connection> result, bool dispose = false)
 		{
-			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.c(connectionGroup, result, dispose);
+			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.RemoveGroupChildren(connectionGroup, result, dispose);
 		}
 		/// <summary>
 		/// The manager's only parameter is always null here.

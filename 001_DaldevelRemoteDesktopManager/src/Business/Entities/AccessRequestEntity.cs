@@ -10,6 +10,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     /// </summary>
     public class AccessRequestEntity
     {
+        public Guid? AuthorizedLoggedUserId { get; set; }
+
+        public bool IsComplete { get; set; }
+
         public string ID { get; set; }
 
         public Guid ConnectionID { get; set; }

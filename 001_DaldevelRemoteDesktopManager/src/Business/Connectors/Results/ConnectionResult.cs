@@ -11,6 +11,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Connectors.Results
 	/// </summary>
 	public class ConnectionResult
 	{
+		/// <summary>
+		/// Identifies the session in the connection log.
+		/// </summary>
+		public Guid ID { get; } = Guid.NewGuid();
+
 		private bool _isClosed;
 
 		public ConnectionResult(ConnectionType connectionType, Connection connection, OpenConnectionMode openConnectionMode, Process process)
