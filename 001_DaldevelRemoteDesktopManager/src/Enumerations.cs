@@ -118,6 +118,7 @@ namespace Daldevel.RemoteDesktopManager
 		WebHook,
 		Report,
 		Error,
+		Acknowledgment,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum LogoMode
@@ -166,7 +167,8 @@ namespace Daldevel.RemoteDesktopManager
 		Windows = WindowsOnly,
 		Mac = MacOnly,
 		Container = Default,
-		UnixLinux = LinuxOnly
+		UnixLinux = LinuxOnly,
+		NoHostIfMac = WindowsOrMac,
 	}
 
 	public enum MarketType
@@ -307,6 +309,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		AutoReconnect = ReadOnly,
+		OFFLINE = ReadOnly,
 	}
 	public enum OfflineSecurity
 	{
@@ -422,11 +426,13 @@ namespace Daldevel.RemoteDesktopManager
 		SearchMode,
 		All,
 		Connection,
+		SessionTool,
 		// The name the credential resolvers use for the override that applies (user or local).
 		Credential = All,
 		Override = All,
 		// Names the callers use for the members above, and the members they add.
-		ApplyIfHaveSameID = All
+		ApplyIfHaveSameID = All,
+		AlwaysOverride = All,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PDFViewerType
@@ -536,6 +542,13 @@ namespace Daldevel.RemoteDesktopManager
 		Enabled,
 		EnabledWarning,
 		Inherited,
+		OverrideOnly,
+		Obsolete,
+		Restricted,
+		MaintainBackwardCompatibility,
+		// Names the callers use for the members above.
+		Disabled = None,
+		NoOverride = Default
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordComplexityValidation
@@ -545,6 +558,11 @@ namespace Daldevel.RemoteDesktopManager
 		Warn,
 		Required,
 		Inherited,
+		OverrideOnly,
+		// Names the callers use for the members above.
+		Disabled = None,
+		Enabled = Required,
+		Policy = Default,
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum PasswordGeneratorMode
@@ -555,6 +573,9 @@ namespace Daldevel.RemoteDesktopManager
 		Pattern,
 		Pronounceable,
 		Strong,
+		// Names the callers use for the members above.
+		Intelligent = SpecifiedSettings,
+		UserPronounceable = Pronounceable,
 	}
 	public enum PasswordListSortPriority
 	{
@@ -678,7 +699,8 @@ namespace Daldevel.RemoteDesktopManager
 		Expired,
 		Error,
 		TrialNotValid,
-		MaximumReached
+		MaximumReached,
+		LicenseNotApplied
 	}
 	public enum RDMOBackupHistoryFileType
 	{
@@ -728,7 +750,15 @@ namespace Daldevel.RemoteDesktopManager
 		DriveUnavailable,
 		ExpiredLicenseDisabled,
 		ExpiredLicenseReadonly,
-		PartiallyExpiredLicense
+		PartiallyExpiredLicense,
+		// Names the callers use for the members above.
+		SubscriptionGracePeriod = InGracePeriod,
+		DataSourceDisabled = DisabledDataSource,
+		TooManyUsers = TooManyUserForTheLicense,
+		SubscriptionExpired = ExpiredSubscription,
+		UserDisabled = DisabledUser,
+		UserLocked = LockedUser,
+		UserNotApproved = NotApprovedUser
 	}
 	public enum RDMOMessageCategory
 	{
@@ -802,7 +832,9 @@ namespace Daldevel.RemoteDesktopManager
 		RDM_Lone,
 		RDM_Team,
 		RDM_xPack,
-		EnterpriseWithoutTeams
+		EnterpriseWithoutTeams,
+		// Names the callers use for the members above.
+		Free = None
 	}
 	public enum RDMOUserType
 	{
@@ -1307,10 +1339,20 @@ namespace Daldevel.RemoteDesktopManager
 		None,
 		OnlineDrive,
 		Ferret,
+		RemoteSql,
+		Local,
+		Repository,
+		SecurityProviderRepository,
+		GoogleDrive,
+		RDMCloud,
 		HubOnly,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
-		PrivateVaultCurrent = Default
+		PrivateVaultCurrent = Default,
+		Disabled = None,
+		DaldevelOnlineDrive = OnlineDrive,
+		Database = RemoteSql,
+		File = Local
 	}
 
 	public enum PrivateVaultGlobalAvailability
@@ -1329,7 +1371,10 @@ namespace Daldevel.RemoteDesktopManager
 
 		DocumentType,
 		// Names the callers use for the members above, and the members they add.
-		NotAttached = Default
+		NotAttached = Default,
+		None = Default,
+		Custom = Default,
+		Documentation = DocumentType
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
@@ -1340,6 +1385,8 @@ namespace Daldevel.RemoteDesktopManager
 		PromptIfAskForPassword,
 		PromptOnOpenOffline,
 		PromptOnOpenOfflineIfAskForPassword,
+		OnlyWhenEncrypted,
+		WhenServerNotAvailable = PromptOnOpenOffline
 	}
 
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator]
@@ -1363,12 +1410,18 @@ namespace Daldevel.RemoteDesktopManager
 		Link,
 		MyDefault,
 		PrivateVault,
+		Public,
 		// Names the protocol client builders use for a key given as its text.
 		None = NoKey,
 		Text = Data,
 		DaldevelSsh = Data,
 		OpenSSH = Data,
-		CustomOpenSSH = Data
+		CustomOpenSSH = Data,
+		DataOpenSsh = Data,
+		UsePrivateKeyLinkedToOtherDataSourceConnection = Link,
+		UsePrivateKeyLinkedToAConnectionInMyPersonalPrivateVault = PrivateVault,
+		UseMyPersonalPrivateKey = MyDefault,
+		UsePassword = NoKey,
 	}
 	/// <summary>
 	/// Each level is one bit (Debug = 1 up to Controls = 64), so levels are combined with |. For
@@ -1442,6 +1495,7 @@ namespace Daldevel.RemoteDesktopManager
 		Ping,
 		PortScan,
 		WebRequest,
+		Auto
 	}
 	public enum PlayListLocation
 	{

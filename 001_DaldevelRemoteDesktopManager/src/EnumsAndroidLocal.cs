@@ -138,7 +138,8 @@ namespace Daldevel.RemoteDesktopManager
     public enum ExecuteActionLogMode
     {
         LogSilent,
-        LogDebug
+        LogDebug,
+        None,
     }
 
     public enum ExecuteMacroScriptMode
@@ -445,6 +446,7 @@ namespace Daldevel.RemoteDesktopManager
         Domain,
         Software,
         Event,
+        Environment,
         // Names the callers use for the members above, and the members they add.
         DomainController = Domain
     }
@@ -642,6 +644,7 @@ namespace Daldevel.RemoteDesktopManager
         /// extendSelection defaults to false, so a call without it passes false.
         /// </summary>
         void SelectConnection(Connection connection, bool extendSelection = false);
+        void SelectConnections(Connection[] connections, bool extendSelection = false);
         void SelectGroup(string groupName, ConnectionRootType connectionRootType);
     }
 
@@ -783,7 +786,10 @@ namespace Daldevel.RemoteDesktopManager
         Grant,
         // Names that the callers use and that none of the members above stands for.
         NONE,
-        Canceled
+        UseCache,
+        Merge,
+        Canceled,
+        None = NONE
     }
 
     [Business.AngularModelGenerator]
@@ -791,7 +797,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         IPv4,
-        IPv6
+        IPv6,
+        // Names the callers use for the members above.
+        Ipv4 = IPv4,
+        Ipv6 = IPv6,
+        Both = Default,
     }
 
     [Business.AngularModelGenerator]
@@ -898,7 +908,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         Custom,
-        LastUsed
+        LastUsed,
+        Prompt,
+        // Names the callers use for the members above.
+        UseOptions = Custom,
     }
 
     /// <summary>
@@ -1013,7 +1026,11 @@ namespace Daldevel.RemoteDesktopManager
     {
         Open,
         Close,
-        Expired
+        Expired,
+        // Names the callers use for the members above.
+        ConnectionOpened = Open,
+        ConnectionClosed = Close,
+        ConnectionWatcherEnded = Expired,
     }
 
     public enum JumpMessageType
@@ -1027,7 +1044,14 @@ namespace Daldevel.RemoteDesktopManager
         QuickScript,
         Session,
         SessionClose,
-        Text
+        Text,
+        // Names the callers use for the members above.
+        JumpAcknowledge = Acknowledge,
+        JumpConnectionClose = ChannelClose,
+        JumpConnectionOpen = ChannelOpen,
+        LogInfo = Log,
+        Message = Text,
+        QuickScriptMessage = QuickScript,
     }
 
 	[Business.AngularModelGenerator]
@@ -1042,7 +1066,10 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         LinkedConnection = 3,
         // Names that the callers use and that none of the members above stands for.
-        SessionID
+        SessionID,
+        Standalone,
+        // Names the callers use for the members above.
+        None = Default,
     }
 
     public enum KeePassMethod
@@ -1148,7 +1175,8 @@ namespace Daldevel.RemoteDesktopManager
         Default,
         Manual,
         ApplicationClose,
-        ClosingOpenedSession
+        ClosingOpenedSession,
+        Graceful = Default
     }
 
     public enum LogConnectionExportedFormat

@@ -310,6 +310,13 @@ namespace Daldevel.RemoteDesktopManager
         True,
         False,
         Inherited,
+        // Names the callers use for the members above.
+        Allow = True,
+        Deny = False,
+        Inherit = Inherited,
+        Full = True,
+        Disabled = False,
+        None = Default,
     }
 
     public enum AlternateHostMode
@@ -560,6 +567,7 @@ namespace Daldevel.RemoteDesktopManager
         /// AF_ENCRYPTED_BY_CUSTOM_KEY
         /// </summary>
         EncryptedWithCustomKey = 0x00000003,
+        IsEncrypted = Encrypted,
     }
 
     /// <summary>

@@ -39,6 +39,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.ConnectionID = Guid.Empty;
         }
 
+        /// <summary>
+        /// The file's bytes while they are handed to the store; never written with the item.
+        /// </summary>
+        [XmlIgnore]
+        [JsonIgnore]
+        public byte[] AttachmentData { get; set; }
+
         [System.ComponentModel.DefaultValueAttribute("")]
         public string CreatedBy { get; set; }
 
@@ -137,6 +144,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
+        /// <summary>
+        /// Who changed the attachment last: the machine's user name and the logged user name.
+        /// </summary>
+        public string ModifiedUsername { get; set; }
+
+        public string ModifiedLoggedUsername { get; set; }
+
         [System.ComponentModel.DefaultValueAttribute("")]
         public string PrivateSubType { get; set; }
 
@@ -172,12 +186,6 @@ namespace Daldevel.RemoteDesktopManager.Business
         public Guid ConnectionID { get; set; }
 
         public DateTime ModifiedDate { get; set; }
-
-        public string ModifiedUsername { get; set; }
-
-        public string ModifiedLoggedUsername { get; set; }
-
-        public byte[] AttachmentData { get; set; }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool ConnectionIDSpecified

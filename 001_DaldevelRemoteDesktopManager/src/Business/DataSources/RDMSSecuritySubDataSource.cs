@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Goes through the 30 second cache, so a change in server user types can take up
                 // to that long to show here.
                 var serverUserTypes = SupportedServerUserTypes();
-                return serverUserTypes.Contains(ServerUserType.NTFSUser) || serverUserTypes.Contains(ServerUserType.Builtin);
+                return serverUserTypes.Contains(ServerUserType.LocalWindows) || serverUserTypes.Contains(ServerUserType.Builtin);
             }
         }
 
@@ -169,14 +169,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool DeleteGroupInfo(Guid groupInfoId)
         {
-            // Blocks on the client call's result; only SaveUserResult.Success counts as deleted,
+            // Blocks on the client call's result; only SaveResult.Success counts as deleted,
             // and any other result gives false.
-            return DataSource.Client.DeleteGroupInfo(groupInfoId).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteGroupInfo(groupInfoId).Result == SaveResult.Success;
         }
 
         public override bool DeleteGroupInfoHistory(int historyID)
         {
-            return DataSource.Client.DeleteGroupInfoHistory(historyID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteGroupInfoHistory(historyID).Result == SaveResult.Success;
         }
 
         /// <summary>
@@ -189,22 +189,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool DeleteRepository(Guid repositoryId, Guid? newRepositoryID)
         {
-            return DataSource.Client.DeleteRepository(repositoryId, newRepositoryID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteRepository(repositoryId, newRepositoryID).Result == SaveResult.Success;
         }
 
         public override bool DeleteRole(RoleEntity role)
         {
-            return DataSource.Client.DeleteRoleInfo(role.UserAccount.ID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteRoleInfo(role.UserAccount.ID).Result == SaveResult.Success;
         }
 
         public override bool DeleteUser(UserEntity user)
         {
-            return DataSource.Client.DeleteUserInfo(user.UserSecurity.ID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteUserInfo(user.UserSecurity.ID).Result == SaveResult.Success;
         }
 
         public override bool DeleteUserInfoHistory(int historyID)
         {
-            return DataSource.Client.DeleteUserInfoHistory(historyID).Result == SaveUserResult.Success;
+            return DataSource.Client.DeleteUserInfoHistory(historyID).Result == SaveResult.Success;
         }
 
         public override bool ForcePublicIPValidation()
@@ -427,10 +427,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override Daldevel.RemoteDesktopManager.UserLicenceTypeMode GetUserLicenseType()
         {
             if (DataSource == null)
-                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.UserDefined;
+                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.Default;
 
             if (DataSource.LoginInfo == null)
-                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.UserDefined;
+                return Daldevel.RemoteDesktopManager.UserLicenceTypeMode.Default;
 
             return DataSource.LoginInfo.UserLicenseType;
         }
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override UserInfoTemplate[] GetUserTemplates()
         {
-            if (DataSource.ServerInfo.SupportsSeparateDataSourceSettingsSavingAPIs)
+            if (DataSource.ServerInfo.SupportsNewDataSourceSettingsAPI)
                 return DataSource.Client.GetUserTemplates();
             else
                 return base.GetUserTemplates();
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // in every case and Modified could no longer be told apart from Success.
             bool exists = GroupInfoManager.GroupInfoExists(groupInfo);
 
-            if (DataSource.Client.SaveGroupInfo(groupInfo.Name, groupInfo).Result == SaveUserResult.Success)
+            if (DataSource.Client.SaveGroupInfo(groupInfo.Name, groupInfo).Result == SaveResult.Success)
             {
                 if (exists)
                     return SaveDataRowResult.Modified;
@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // and an error message is shown.
             if (RepositoryManager.RepositoryNameExists(repository.Name, repository.ID.ToString(), SecurityManager.DefaultManager))
             {
-                AlertManager.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
+                UIManager.ShowErrorMessage(MsgResources.TheRepositoryAlreadyExists);
                 return SaveDataRowResult.Error;
             }
 
@@ -518,7 +518,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             switch (DataSource.Client.SaveRepository(repository).Result)
             {
-                case SaveUserResult.Success:
+                case SaveResult.Success:
                     if (!exists)
                         return SaveDataRowResult.Success;
                     else
@@ -538,9 +538,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Always sends SaveRoleElement.Everything, so the saveElement argument has no effect
             // on what is saved.
-            var result = DataSource.Client.SaveRole(role, SaveRoleElement.Everything);
+            var result = DataSource.Client.SaveRole(role, SaveRoleElement.Role);
 
-            if (result.Result != SaveUserResult.Success)
+            if (result.Result != SaveResult.Success)
                 return SaveDataRowResult.Error;
             else
                 exists = result.Exists ?? exists;
@@ -564,7 +564,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var result = editMode ? DataSource.Client.SaveUser(user, saveElement) : DataSource.Client.AddUser(user, password);
 
-            if (result.Result == SaveUserResult.Success)
+            if (result.Result == SaveResult.Success)
             {
                 return editMode ? SaveDataRowResult.Modified : SaveDataRowResult.Success;
             }
@@ -572,14 +572,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // A duplicate login email shows its own message yet returns Modified, not Error,
                 // so callers go on as if the save had worked.
-                if (result.Result == SaveUserResult.DuplicateLoginEmail)
+                if (result.Result == SaveResult.DuplicateLoginEmail)
                 {
-                    AlertManager.ShowErrorMessage(MsgResources.UnableToSaveUserDuplicateLoginEmail);
+                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveUserDuplicateLoginEmail);
                     return SaveDataRowResult.Modified;
                 }
                 else
                 {
-                    AlertManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser, result);
+                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser, result);
                 }
 
                 return SaveDataRowResult.Error;
@@ -620,7 +620,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override SaveDataRowResult UnlockUsers(string[] users)
         {
-            if (DataSource.Client.UnlockUsers(users).Result == SaveUserResult.Success)
+            if (DataSource.Client.UnlockUsers(users).Result == SaveResult.Success)
                 return SaveDataRowResult.Modified;
             else
                 return SaveDataRowResult.Error;
@@ -669,7 +669,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Any exception, including a network failure, is reported as false, the same as a
                 // rejected rename.
-                return DataSource.Client.UpdateUserName(user).Result == SaveUserResult.Success;
+                return DataSource.Client.UpdateUserName(user).Result == SaveResult.Success;
             }
             catch
             {
@@ -705,13 +705,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return uri + WebUrl.MenuUsers + WebUrl.sAdd;
                 case SecurityManagementOpenMode.AddRole:
                     return uri + WebUrl.MenuRoles + WebUrl.sAdd;
-                case SecurityManagementOpenMode.ListRepositoriesRoles:
+                case SecurityManagementOpenMode.Repository:
                     // Server versions since 2021.1.2 use the roles-first path; older servers use
                     // the repositories-first path.
                     return uri + (IsUserGroupsURLSupported ? WebUrl.RolesRepositories : WebUrl.RepositoriesRoles);
-                case SecurityManagementOpenMode.ListUsers:
+                case SecurityManagementOpenMode.User:
                     return uri + WebUrl.MenuUsers;
-                case SecurityManagementOpenMode.ListRoles:
+                case SecurityManagementOpenMode.Role:
                     return uri + WebUrl.MenuRoles;
             }
 

@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // logged.
                         if (job.FailureNotification)
                         {
-                            AlertManager.ShowErrorMessage(MsgResources.TheWebBackupPathIsInvalid);
+                            UIManager.ShowErrorMessage(MsgResources.TheWebBackupPathIsInvalid);
                         }
                         return;
                     }
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     LogBackup(guid, false, string.Format("Job Info: {0} - {1}", job.Path, fileName), MsgResources.BackupFileNotCreated, stopwatch.Elapsed);
                     if (job.FailureNotification)
                     {
-                        AlertManager.ShowErrorMessage(MsgResources.UnableToCreateBRAROVANBackupZipFiles);
+                        UIManager.ShowErrorMessage(MsgResources.UnableToCreateBRAROVANBackupZipFiles);
                     }
                     return;
                 }
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 if (job.FailureNotification)
                 {
-                    AlertManager.ShowErrorMessage(e.Message);
+                    UIManager.ShowErrorMessage(e.Message);
                 }
             }
             finally
@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var context = ex.GetType().Name + " @ GetDatabaseBackupJob" + ex.Message;
                 var resultToSend = BuildErrorMessage(ex);
-                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Information));
+                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Info));
             }
             return null;
         }
@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var context = ex.GetType().Name + " @ GetDatabaseBackupJob" + ex.Message;
                 var resultToSend = BuildErrorMessage(ex);
-                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Information));
+                Log.LogToServer(new LogServerInfo(context, resultToSend, LogMessageCategory.Acknowledgment, LogMessageType.Info));
             }
             return null;
         }

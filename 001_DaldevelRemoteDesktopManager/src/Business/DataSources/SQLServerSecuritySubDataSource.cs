@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return base.CanUserSaveAzureADUser;
                 }  
 
-                return this.SQLServerDataSource.LoginMode == SqlServerLoginMode.AzureActiveDirectory;
+                return this.SQLServerDataSource.LoginMode == SqlServerLoginMode.AzureActiveDirectoryInteractive;
             }
         }
 
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     switch (this.SQLServerDataSource.LoginMode)
                     {
-                        case SqlServerLoginMode.AzureActiveDirectory:
+                        case SqlServerLoginMode.AzureActiveDirectoryInteractive:
                         case SqlServerLoginMode.AzureActiveDirectoryIntegrated:
                         case SqlServerLoginMode.AzureActiveDirectoryPassword:
                             return ServerUserType.AzureAD;
@@ -300,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count([name]) FROM sys.database_role_members r JOIN sys.database_principals u ON u.principal_id = r.member_principal_id WHERE r.role_principal_id=IS_ROLEMEMBER('db_owner') AND u.[name] = USER", dbConnection);
+                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count([name]) FROM sys.database_role_members r JOIN sys.database_principals u ON u.principal_id = r.member_principal_id WHERE r.role_principal_id=IS_ROLEMEMBER('db_owner') AND u.[name] = USER", dbConnection, null);
 
                             this.isDatabaseAdministrator = roleCount > 0;
                         }
@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection);
+                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection, null);
 
                             this.isDatabaseAdministrator = rCount == 0;
                         }
@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     || SQLServerDataSource.LoginMode == SqlServerLoginMode.AzureActiveDirectoryIntegrated)
                     return false;
 
-                return SQLServerDataSource.LoginMode != SqlServerLoginMode.Integrated;
+                return SQLServerDataSource.LoginMode != SqlServerLoginMode.IntegratedSecurity;
             }
         }
 
@@ -402,7 +402,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count(role_principal_id)  FROM sys.server_role_members where role_principal_id=IS_SRVROLEMEMBER('sysadmin') and member_principal_id=USER_ID()", dbConnection);
+                            int roleCount = SQLServerDataSource.ExecuteScalar<int>("SELECT count(role_principal_id)  FROM sys.server_role_members where role_principal_id=IS_SRVROLEMEMBER('sysadmin') and member_principal_id=USER_ID()", dbConnection, null);
 
                             this.isSystemAdministrator = roleCount > 0;
                         }
@@ -418,7 +418,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         try
                         {
-                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection);
+                            int rCount = SQLServerDataSource.ExecuteScalar<int>("SELECT ISNULL(HAS_PERMS_BY_NAME('PasswordListUser.Table','OBJECT','INSERT'), 0)", dbConnection, null);
 
                             this.isSystemAdministrator = rCount == 0;
                         }
@@ -466,11 +466,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (this.IsSqlAzure)
                 {
-                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningDouble, SqlServerLoginMode.AzureActiveDirectoryIntegrated.DescriptionAttr(), SqlServerLoginMode.AzureActiveDirectoryPassword.DescriptionAttr());
+                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningDouble, SqlServerLoginMode.AzureActiveDirectoryIntegrated.GetEnumDescription(), SqlServerLoginMode.AzureActiveDirectoryPassword.GetEnumDescription());
                 }
                 else
                 {
-                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.Integrated.DescriptionAttr());
+                    return string.Format(UIResources.lblPromptForCredentialsOfflineWarningSingle, SqlServerLoginMode.IntegratedSecurity.GetEnumDescription());
                 }
             }
         }
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             CustomSecurity cs = userEntity.UserSecurity.GetCustomSecurityObject();
             if (cs == null)
                 cs = new CustomSecurity();
-            bool serverLogin = !cs.ContainedDatabaseUser && userEntity.UserSecurity.ServerUserType == ServerUserType.SSAuthentication;
+            bool serverLogin = !cs.ContainedDatabaseUser && userEntity.UserSecurity.ServerUserType == ServerUserType.SqlServer;
 
             using (IDbConnection dbConnection = sqlSource.CreateDbConnection())
             {
@@ -562,7 +562,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                             if (serverUserType != ServerUserType.Builtin)
                             {
-                                if (serverUserType != ServerUserType.SSAuthentication)
+                                if (serverUserType != ServerUserType.SqlServer)
                                 {
                                     return false;
                                 }
@@ -990,7 +990,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 cs = new CustomSecurity();
 
             var customSecurityObject = cs;
-            bool serverLogin = !customSecurityObject.ContainedDatabaseUser && user.UserSecurity.ServerUserType == ServerUserType.SSAuthentication;
+            bool serverLogin = !customSecurityObject.ContainedDatabaseUser && user.UserSecurity.ServerUserType == ServerUserType.SqlServer;
 
             try
             {
@@ -1006,7 +1006,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
                             if (serverUserType != ServerUserType.Builtin)
                             {
-                                if (serverUserType != ServerUserType.SSAuthentication)
+                                if (serverUserType != ServerUserType.SqlServer)
                                 {
                                     return false;
                                 }
@@ -1170,7 +1170,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
             }
 
             bool? oldDisableSaveFailedCommandsValue = null;
-            if (saveElement == SaveUserElement.Security)
+            if (saveElement == SaveUserElement.UserInfo)
             {
                 oldDisableSaveFailedCommandsValue = DisableSaveFailedCommands;
                 DisableSaveFailedCommands = true;
@@ -1227,11 +1227,11 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
             {
                 if (this.SQLServerDataSource.SqlAzure)
                 {
-                    return new[] { ServerUserType.SSAuthentication, ServerUserType.Builtin, ServerUserType.AzureAD };
+                    return new[] { ServerUserType.SqlServer, ServerUserType.Builtin, ServerUserType.AzureAD };
                 }
                 else
                 {
-                    return new[] { ServerUserType.SSAuthentication, ServerUserType.Builtin };
+                    return new[] { ServerUserType.SqlServer, ServerUserType.Builtin };
                 }
             }
 
@@ -1285,7 +1285,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
             if (user.UserSecurity.ServerUserType != ServerUserType.Builtin)
             {
-                if (user.UserSecurity.ServerUserType != ServerUserType.SSAuthentication)
+                if (user.UserSecurity.ServerUserType != ServerUserType.SqlServer)
                 {
                     return false;
                 }
@@ -1312,7 +1312,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
                         string oldUserName = this.SQLServerDataSource.ExecuteScalar<string>("SELECT [UserName] FROM [UserInfo] WHERE [ID] = @ID", dbTransaction, parameters);
 
-                        if (user.UserSecurity.ServerUserType == ServerUserType.SSAuthentication)
+                        if (user.UserSecurity.ServerUserType == ServerUserType.SqlServer)
                         {
                             var sql = string.Format("ALTER {0} [{1}] WITH NAME = [{2}]", user.UserSecurity.GetCustomSecurityObject().ContainedDatabaseUser ? "USER" : "LOGIN", EscapeName(oldUserName), EscapeName(user.UserSecurity.Name));
                             this.SQLServerDataSource.ExecuteNonQuery(sql, dbTransaction);
@@ -1346,7 +1346,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                         return true;
                 }
             }
-            else if (this.SQLServerDataSource.LoginMode == SqlServerLoginMode.Integrated)
+            else if (this.SQLServerDataSource.LoginMode == SqlServerLoginMode.IntegratedSecurity)
             {
                 return true;
             }
@@ -1362,7 +1362,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 return loginData.PasswordHash == passwordHash;
             }
 
-            if (loginData.PasswordFormat == UserEntityPasswordFormat.Advanced)
+            if (loginData.PasswordFormat == UserEntityPasswordFormat.IdentityV3)
             {
                 return UnsafeAdvancedEncryptionManager.VerifyHashedPassword(loginData.PasswordHash, password.FromSecureString());
             }
@@ -1449,7 +1449,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
         {
             string sql = string.Format("DROP {0} [{1}]", isLogin ? "LOGIN" : "USER", EscapeName(name));
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void ApplySqlPermissions(IDbConnection dbConnection, SqlPermissionMode sqlPermissionMode, IEnumerable<SqlPermission> sqlPermissions, string databaseName, string[] destinationUserName, string objectName, List<FailedCommand> failedCommand)
@@ -1458,7 +1458,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
             string sql = string.Format("{0} {1} ON [{3}].[{2}{5}] TO {4}", sqlPermissionMode.ToString().ToUpper(), sqlPermissions.Select(x => x.ToString().ToUpper()).Aggregate((x, y) => x + ", " + y), this.SQLServerDataSource.SQLTablePrefix, databaseName, containsAll, EscapeName(objectName));
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void SaveLogin(string name, string password, bool exists, IDbConnection dbConnection, IDbTransaction dbTransaction, List<FailedCommand> failedCommand)
@@ -1479,7 +1479,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 return;
             }
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
 
         private void SavePrincipal(bool isLogin, string name, string password, bool exists, IDbConnection dbConnection, IDbTransaction dbTransaction, List<FailedCommand> failedCommand)
@@ -1495,7 +1495,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 sql = string.Format("CREATE {0} [{1}] WITH PASSWORD = '{2}'", sql, EscapeName(name), password != null ? password.Replace("'", "''") : null);
             }
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand, this.SQLERRORDBIDs);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand, this.SQLERRORDBIDs);
         }
 
         private void DropUser(string userName, IDbConnection dbConnection)
@@ -1519,7 +1519,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                 return;
             }
 
-            if (this.DefaultUserEntityPasswordFormat == UserEntityPasswordFormat.Advanced)
+            if (this.DefaultUserEntityPasswordFormat == UserEntityPasswordFormat.IdentityV3)
             {
                 password = UnsafeAdvancedEncryptionManager.HashPassword(password);
             }
@@ -1705,28 +1705,28 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         {
             string sql = string.Format("{0} SELECT ON [{1}] TO [NullRole]{2}", check ? "GRANT" : "REVOKE", EscapeName(viewName), check ? " WITH GRANT OPTION" : " CASCADE");
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void ApplyDboViewPermission(string viewName, bool check, IDbConnection dbConnection, List<FailedCommand> failedCommand, IDbTransaction dbTransaction = null)
         {
             string sql = string.Format("{0} SELECT ON [dbo].[{1}] TO [NullRole]{2}", check ? "GRANT" : "REVOKE", EscapeName(viewName), check ? " WITH GRANT OPTION" : " CASCADE");
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
 
         private void ApplyProcedurePermission(string storedProcedureName, bool check, IDbConnection dbConnection, List<FailedCommand> failedCommand)
         {
             string sql = string.Format("{0} EXECUTE ON [{1}] TO [NullRole]{2}", check ? "GRANT" : "REVOKE", EscapeName(storedProcedureName), check ? " WITH GRANT OPTION" : " CASCADE");
 
-            this.a(sql, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
         }
 
         private void ApplyUpdatePermission(IDbTransaction dbTransaction, string passwordListUserName, List<FailedCommand> failedCommand, bool revoke)
         {
             string sql = (revoke ? "REVOKE" : "GRANT") + " UPDATE ON SCHEMA::[dbo] TO [" + EscapeName(passwordListUserName) + "]";
 
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private void DropUserPrincipal(UserEntity user, IDbTransaction dbTransaction, List<FailedCommand> failedCommand, bool dropLogin = false)
@@ -1779,7 +1779,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         private void ApplyExecutePermission(IDbTransaction dbTransaction, string sqlDbName, List<FailedCommand> failedCommand, bool revoke)
         {
             string sql = (revoke ? "REVOKE" : "GRANT") + " EXECUTE ON SCHEMA::[dbo] TO [" + EscapeName(sqlDbName) + "]";
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private void ApplySchemaPermissions(UserEntity user, IDbTransaction dbTransaction, string sqlDbName, List<FailedCommand> failedCommand, bool revoke, bool asLogin)
@@ -1794,7 +1794,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                 sql = @"{1} ALTER ON SCHEMA::[dbo] TO [{0}]; {2} SELECT, INSERT, UPDATE, DELETE ON SCHEMA::[dbo] TO [{0}]";
             }
             sql = string.Format(sql, EscapeName(sqlDbName), revoke ? "REVOKE" : "DENY", revoke ? "REVOKE" : "GRANT");
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private void ApplyControlPermission(UserEntity user, IDbConnection dbConnection, List<FailedCommand> failedCommand, bool revokeOnly = false, bool withGrantOption = false)
@@ -1805,7 +1805,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
             {
                 string sql = string.Format("{0} CONTROL {3} TO [{1}]{2}", "REVOKE", EscapeName(userName), " CASCADE", IsSqlAzure ? "ON SCHEMA::[dbo]" : "SERVER");
 
-                this.a(sql, dbConnection, null, failedCommand);
+                this.SafeExecuteNonQuery(sql, dbConnection, null, failedCommand);
             }
 
             if (revokeOnly)
@@ -1815,7 +1815,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
 
             string sql2 = string.Format("{0} CONTROL {3} TO [{1}]{2}", "GRANT", EscapeName(userName), (withGrantOption || user.UserSecurity.IsAdministrator) ? " WITH GRANT OPTION" : string.Empty, IsSqlAzure ? "ON SCHEMA::[dbo]" : "SERVER");
 
-            this.a(sql2, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(sql2, dbConnection, null, failedCommand);
         }
 
         private void KillUserSessions(string userName, bool containedDatabaseUser, IDbConnection dbConnection)
@@ -1870,7 +1870,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         {
             string sql = string.Format("IF EXISTS (SELECT name FROM sys.server_principals WHERE name = N'{0}') DROP LOGIN [{0}]", EscapeName(userName));
 
-            this.a(sql, dbConnection, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
 
         private bool HasServerPermissions(bool isContainedDatabaseUser, string userName, IDbTransaction dbTransaction)
@@ -2003,7 +2003,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
         {
             string sql = string.Format("DROP USER [{0}]", EscapeName(userName));
 
-            this.a(sql, null, dbTransaction, failedCommand);
+            this.SafeExecuteNonQuery(sql, null, dbTransaction, failedCommand);
         }
 
         private SaveDataRowResult SaveUserCore(UserEntity user, bool editMode, string password, IDbTransaction dbTransaction, Guid[] userGroupInfos, List<FailedCommand> failedCommand)
