@@ -16,12 +16,6 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class RDPConnection : BaseConnection
     {
-        /// <summary>
-        /// The token handed to the server before the session starts (a gateway's token).
-        /// </summary>
-        [System.ComponentModel.DefaultValue("")]
-        public string PreconnectionBlob { get; set; }
-
         [System.ComponentModel.DefaultValue(false)]
         public bool TerminalPersistConnection { get; set; }
 

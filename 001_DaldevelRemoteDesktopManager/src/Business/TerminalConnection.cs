@@ -18,9 +18,6 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable()]
     public class TerminalConnection : BaseConnection
     {
-        [System.ComponentModel.DefaultValue("")]
-        public string PreConnectionBlob { get; set; }
-
 
         #region Constants
         /// <summary>

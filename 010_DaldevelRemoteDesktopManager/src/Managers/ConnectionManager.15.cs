@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // configured.
             var credentialConnectionId = connection.CredentialConnectionID;
 
-            connection = Prepare(connection, true, connection.AlternalteHostVPNBefore == false, parameter.Mode != OpenConnectionMode.Edit, false, false == IsNonInteractiveMode(parameter.Mode), resolveHostVariables: CredentialResolveMode.Optionnal, parameter: parameter);
+            connection = Prepare(connection, true, connection.AlternalteHostVPNBefore == false, parameter.Mode != OpenConnectionMode.Edit, false, false == IsNonInteractiveMode(parameter.Mode), credentialResolveMode: CredentialResolveMode.Optionnal, openConnectionParameters: parameter);
             if (connection == null)
             {
                 return null;

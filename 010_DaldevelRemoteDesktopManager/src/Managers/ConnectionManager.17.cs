@@ -150,7 +150,7 @@ public static partial class ConnectionManager
 								var lstDatasWithIDAndSourceID = OptionManager.OptionSensitive.DataSourceList.FirstOrDefault(c => c.ID == oRepositoryWithIDAndSourceID.DataSourceID);
 								lstDatasWithIDAndSourceID.RepositoryID = oRepositoryWithIDAndSourceID.RepositoryID.ToString();
 								OptionManager.SaveOptions();
-								RepositoryManager.ChangeRepository(oRepositoryWithIDAndSourceID.RepositoryID);
+								RepositoryManager.ChangeRepository(oRepositoryWithIDAndSourceID.RepositoryID.ToString());
 								var frm = UIService.FrmMain;
 								if (frm is null)
 									return;

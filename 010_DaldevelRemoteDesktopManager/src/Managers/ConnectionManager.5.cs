@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             var name = group + "\\%";
             if (badGroups.Any(
-                c => c.Name == group || Core.Domain.Match.WildcardMatch(name, c.Name, true)))
+                c => c.Name == group || c.Name.StartsWith(name.TrimEnd('%'), StringComparison.OrdinalIgnoreCase)))
             {
                 return false;
             }

@@ -12,6 +12,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     {
         public Guid? AuthorizedLoggedUserId { get; set; }
 
+        public string AuthorizedLoggedUserName { get; set; }
+
         public bool IsComplete { get; set; }
 
         public string ID { get; set; }

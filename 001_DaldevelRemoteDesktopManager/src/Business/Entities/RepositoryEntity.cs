@@ -15,11 +15,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     public class RepositoryEntity : ISelectRow
     {
         /// <summary>
-        /// Whether the vault's entries may be kept for offline use.
-        /// </summary>
-        public bool IsAllowedOffline { get; set; } = true;
-
-        /// <summary>
         /// ID starts as Guid.Empty, not a new Guid, so an unsaved repository has no identity of its
         /// own.
         /// </summary>

@@ -8,8 +8,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
     [XmlSerializerAssembly("Core.XmlSerializers")]
     public class WebServerInfo
     {
-        public bool DaldevelGatewayEnabled { get; set; }
-
         /// <summary>
         /// Defaults describe a server with no two-factor setup and no optional features. Arrays
         /// start empty rather than null.
