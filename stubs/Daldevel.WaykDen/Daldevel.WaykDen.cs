@@ -1,7 +1,9 @@
 // Stands in for the maker's remote-access server client (Daldevel.WaykDen): the error its API
 // calls raise, the credential that signs in through a web sign-in provider and keeps the refresh
 // token in a token store, and the server client and its live connection that the (removed)
-// remote-access data source's manager keeps. The server itself is not available here.
+// remote-access data source's manager keeps. The server itself is not available here; the client
+// sends its entry calls (list, get, put, delete under db/connections) over HTTP to the server the
+// credential signed in to, with the access token as bearer.
 using System;
 using System.Net;
 using System.Net.Http;

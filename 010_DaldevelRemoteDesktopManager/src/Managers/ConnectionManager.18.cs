@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// Overrides are applied only after a successful load, so a failed load leaves the saved
         /// override string untouched.
         /// </summary>
-        private static bool LoadDataSourceConnections(BaseConnectionDataSource dataSource)
+        internal static bool LoadDataSourceConnections(BaseConnectionDataSource dataSource)
         {
             DebugStopwatch watch = DebugStopwatchManager.Create("LoadDataSourceConnections", true, ProfilerLevel.Default);
             try

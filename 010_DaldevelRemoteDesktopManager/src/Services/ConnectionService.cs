@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 		}
 		public bool LoadConnections(BaseConnectionDataSource dataSource)
 		{
-			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.LoadConnections(dataSource);
+			return Daldevel.RemoteDesktopManager.Managers.ConnectionManager.LoadDataSourceConnections(dataSource);
 		}
 		public void LoadDataSourceSettingsFromOffline(ConnectionEngine engine)
 		{
