@@ -17,8 +17,12 @@ internal static class WebBrowserManager
 
     public static Connection FindOTPPrivateVaultSearch(IWebConnection webCon)
     {
-        // Returns the kernel web browser service's result unchanged.
-        return Daldevel.RemoteDesktopManager.Kernel.WebBrowserService.FindOTPPrivateVaultSearch(webCon);
+        // The entry of the private vault whose name is the search string, or null.
+        var search = webCon?.OTPPrivateVaultSearchString;
+        if (string.IsNullOrEmpty(search))
+            return null;
+        return EngineCurrencyManager.PrivateVaultEngine?.InternalConnectionList.List
+            .FirstOrDefault(c => string.Equals(c.Name, search, StringComparison.OrdinalIgnoreCase));
     }
 
 
@@ -41,8 +45,22 @@ internal static class WebBrowserManager
     /// <returns>ModifiedSinceResponse, ModifiedSince, Bytes.</returns>
     public static ModifiedSinceResponse ReadBytesFromWebIfModifiedSince(string url, DateTime ifModifiedSince)
     {
-        // The result holds the response, the modified-since time and the bytes.
-        return Daldevel.RemoteDesktopManager.Kernel.WebBrowserService.ReadBytesFromWebIfModifiedSince(url, ifModifiedSince);
+        // The result holds the response, the modified-since time and the bytes (none when the
+        // server answers that nothing changed).
+        using (var client = new System.Net.Http.HttpClient())
+        using (var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, url))
+        {
+            request.Headers.IfModifiedSince = ifModifiedSince;
+            using (var response = client.SendAsync(request).GetAwaiter().GetResult())
+            {
+                return new ModifiedSinceResponse
+                {
+                    StatusCode = response.StatusCode,
+                    LastModified = response.Content.Headers.LastModified?.UtcDateTime ?? ifModifiedSince,
+                    ByteArray = response.StatusCode == System.Net.HttpStatusCode.NotModified ? new byte[0] : response.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult()
+                };
+            }
+        }
     }
 
     /// <summary>
@@ -51,8 +69,9 @@ internal static class WebBrowserManager
     /// <param name="con">The connection.</param>
     public static void ResolveCustomAutoFillSettings(Connection con)
     {
-        // The connection is handed to the kernel web browser service; nothing is returned.
-        Daldevel.RemoteDesktopManager.Kernel.WebBrowserService.ResolveCustomAutoFillSettings(con);
+        // The variables in the values of the custom auto-fill fields are replaced by the entry's.
+        foreach (var item in con?.Web?.CustomAutoFillHtmlItems ?? new WebCustomAutoFillHtmlItem[0])
+            item.Value = VariableManager.ReplaceVariables(item.Value, con);
     }
     /// <summary>
     /// The url as typed, with "http://" put in front when it names no scheme.

@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override void RemoveDuplicateFolders()
         {
-            ConnectionManager.GetConnections().ForEach(RemoveDuplicateFoldersFromConnection);
+            ConnectionManager.Connections.ForEach(RemoveDuplicateFoldersFromConnection);
         }
 
         public override void ResetConnectionCache()
