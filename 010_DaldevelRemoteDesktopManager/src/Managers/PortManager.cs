@@ -13,8 +13,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         #region Properties
 
         private static readonly Random s_random;
-        private static readonly PortInfo[] _wellKnownPorts;
-        private static readonly PortInfo[] _registeredPorts;
+        // The IANA ranges: well-known ports 0-1023, registered ports 1024-49151.
+        private static readonly PortInfo[] _wellKnownPorts = { new PortInfo(0, 1023, true, true, true) };
+        private static readonly PortInfo[] _registeredPorts = { new PortInfo(1024, 49151, true, true, true) };
         private static List<int> _sessionsPorts;
 
         #endregion

@@ -1,0 +1,65 @@
+using System.Linq;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Services;
+using Xunit;
+using Application = Daldevel.RemoteDesktopManager.Services.Application;
+
+namespace Daldevel.RemoteDesktopManager.Tests
+{
+    /// <summary>
+    /// The services and managers of 010 that the start registers, reached from the running program.
+    /// </summary>
+    [Collection("Program")]
+    public class Part9ServicesTests
+    {
+        [Fact]
+        public void RdpSettingsBecomeTheNumbersTheClientReads()
+        {
+            Assert.Equal(2u, RDPManager.GetAuthentificationLevelIntValue(AuthentificationLevel.WarnMe));
+            Assert.Equal(AuthentificationLevel.DontConnect, RDPManager.GetAuthentificationLevel(1));
+            Assert.Equal(16, RDPManager.GetColorIntValue(ScreenColor.C16Bits));
+            Assert.Equal(SoundHook.DoNotPlay, RDPManager.GetSoundHook(RDPManager.GetSoundHookIntValue(SoundHook.DoNotPlay)));
+        }
+
+        [Fact]
+        public void RandomPortsLeaveOutTheWellKnownAndRegisteredRanges()
+        {
+            var ports = PortManager.RandomPorts(0, 50000, excludeSessionsPorts: false, numberOfPorts: 20);
+
+            Assert.Equal(20, ports.Length);
+            Assert.All(ports, p => Assert.True(p > 49151, p.ToString()));
+        }
+
+        [Fact]
+        public void WebBrowserServicePutsTheCredentialsInTheUrl()
+        {
+            Assert.Equal("https://dom%5Cuser:p%20w@host/x", Kernel.WebBrowserService.InsertBasicAuthentication("https://host/x", "user", "dom", "p w", true));
+            Assert.Equal("http://host", Kernel.WebBrowserService.ExtractUrl("host"));
+        }
+
+        [Fact]
+        public void HtmlExportEncodesTheValuesOfItsTables()
+        {
+            Assert.Contains("<td>&lt;b&gt;</td>", HtmlExportManager.GetRowTable(new[] { "Name" }, new[] { new[] { "<b>" } }));
+            Assert.Equal(string.Empty, HtmlExportManager.GetRowTable(new[] { "Name" }, new string[0][]));
+        }
+
+        [Fact]
+        public void SecurityProvidersAreFoundByName()
+        {
+            Assert.IsType<NoSecurityProvider>(SecurityProviderManager.FindSecurityProvider(NoSecurityProvider.ProviderName, true));
+            Assert.IsType<DefaultSecurityProvider>(SecurityProviderManager.FindSecurityProvider("unknown", true));
+            Assert.Null(SecurityProviderManager.FindSecurityProvider("unknown", false));
+        }
+
+        [Fact]
+        public void TheDescriptorLinksPointAtTheSite()
+        {
+            var descriptor = Application.ActiveClient.ApplicationDescriptor;
+
+            Assert.Equal(UrlConsts.RDM_HELP_ONLINE + "TwoFactorAuthentication.htm", descriptor.WebSiteTwoFactorHelp);
+            Assert.Equal(UrlConsts.UPDATE_AREA + descriptor.OptionBaseFileName + "/rdmupdatemac.xml", descriptor.UpdateFeedUrl);
+        }
+    }
+}
