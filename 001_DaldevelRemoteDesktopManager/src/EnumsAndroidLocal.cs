@@ -788,6 +788,7 @@ namespace Daldevel.RemoteDesktopManager
         NONE,
         UseCache,
         Merge,
+        Canceled,
         None = NONE,
         SaveToIntelligentCache = AddUpdate
     }
