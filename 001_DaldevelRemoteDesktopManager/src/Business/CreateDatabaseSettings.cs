@@ -17,5 +17,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         public bool AllowVirtualGroups { get; set; }
 
         public bool IsLockedDownByDefault { get; set; }
+
+        public bool EnablePwnedCheckByDefault { get; set; }
+
+        public bool UseLegacySecurity { get; set; }
     }
 }

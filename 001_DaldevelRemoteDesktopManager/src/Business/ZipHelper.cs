@@ -67,6 +67,20 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
+        /// <summary>
+        /// Zips every file of the folder and its sub folders; an archive written inside that folder
+        /// leaves itself out. A password encrypts the entries, with ZipCrypto or AES as asked.
+        /// </summary>
+        public static void CreateZipFileFromFolder(string folderName, string outPathname, string password, bool useZipCrypto)
+        {
+            var fastZip = new FastZip
+            {
+                Password = string.IsNullOrEmpty(password) ? null : password,
+                EntryEncryptionMethod = useZipCrypto ? ZipEncryptionMethod.ZipCrypto : ZipEncryptionMethod.AES256
+            };
+            fastZip.CreateZip(outPathname, folderName, true, "-" + System.Text.RegularExpressions.Regex.Escape(Path.GetFileName(outPathname)) + "$");
+        }
+
         public static void CreateZipFileFromFile(string inFilename, string outPathname, string internalName)
         {
             // The file is decoded as text, then stored as UTF-8 whatever its original encoding.

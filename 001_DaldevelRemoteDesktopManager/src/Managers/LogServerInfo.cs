@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 	/// </summary>
 	public class LogServerInfo
 	{
-		public LogServerInfo(string title, string message, LogMessageCategory logMessageCategory, LogMessageType logMessageType, Guid? contextID)
+		public LogServerInfo(string title, string message, LogMessageCategory logMessageCategory, LogMessageType logMessageType, Guid? contextID = null)
 		{
 			Title = title;
 			Message = message;

@@ -83,26 +83,26 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // Credentials are ensured before the string is built, because the builder
                         // reads ConnectionUserName and ConnectionPassword.
                         this.EnsureConnectionCredentials();
-                        return this.GetConnectionStringFromBasicAuthentication();
+                        return this.GetConnectionString();
                     case SqlServerLoginMode.AzureGlobal:
-                        return GetConnectionStringFromAzureGlobal();
+                        return GetActiveDirectoryIntegratedConnectionString();
                     case SqlServerLoginMode.IntegratedSecurityEncryptedPassword:
                         // Encrypted-password mode ensures its own credentials before building.
                         this.EnsureEncryptedPasswordCredentials();
-                        return GetConnectionStringFromNoPasswordEncryptedPassword();
+                        return GetSqlAuthenticationMethodConnectionString();
                     case SqlServerLoginMode.Default:
                         this.EnsureConnectionCredentials();
                         // The SecureString is converted to plain text only for this build.
-                        return this.BuildConnectionString(this.ConnectionUserName, string.Empty, StringUtils.FromSecureString(this.ConnectionPassword));
+                        return this.GetConnectionString(this.ConnectionUserName, string.Empty, StringUtils.FromSecureString(this.ConnectionPassword));
                     case SqlServerLoginMode.Database:
                         // User name variables are expanded here. The password is passed as stored.
-                        return this.BuildConnectionString(VariableManager.ExpandVariables(this.DBLoginUserName), string.Empty, this.DBLoginPassword);
+                        return this.GetConnectionString(VariableManager.ExpandVariables(this.DBLoginUserName), string.Empty, this.DBLoginPassword);
                     case SqlServerLoginMode.IntegratedSecurity:
-                        return GetConnectionStringFromNoPasswordProtected();
+                        return GetIntegratedConnectionString();
                     default:
                         // For any other mode, the string is built with empty user, domain and
                         // password.
-                        return this.BuildConnectionString(string.Empty, string.Empty, string.Empty);
+                        return this.GetConnectionString(string.Empty, string.Empty, string.Empty);
                 }
             }
         }

@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			if (rootConnection is null)
 			{
 				var rootGuid = new Guid?();
-				rootConnectionStandAlone = Connection.CreateRoot(rootGuid);
+				rootConnectionStandAlone = Connection.CreateRoot();
 			}
 			else
 			{
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 			// Either switch returns an unopened connection with no retry, whatever openConnection
 			// says.
-			if (BusinessSettings.DisableResilientDatabaseConnectionHandling)
+			if (ApplicationSettings.Current.DisableResilientDatabaseConnectionHandling)
 			{
 				return new SqlConnection(connectionString);
 			}
@@ -253,7 +253,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				{
 					if (transientRetryCount > 1)
 					{
-						Profiler.Log(string.Format("[SQLServerConnectionDataSource] CreateDbConnection: retry count {0}, pwd size {1}, interval {2} ms", transientRetryCount, 3, 1000 * transientInterval), ProfilerLevel.Debug);
+						ProfileManager.LogDebug(string.Format("[SQLServerConnectionDataSource] CreateDbConnection: retry count {0}, pwd size {1}, interval {2} ms", transientRetryCount, 3, 1000 * transientInterval), ProfilerLevel.Debug);
 
 						Thread.Sleep(Convert.ToInt32(1000 * transientInterval));
 						// Dividing by 0.5 doubles the wait: 0.5 s before attempt 2, then 1 s
@@ -424,7 +424,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// Any value other than zero makes CreateDbConnection hand back unopened connections with
 		/// no retry.
 		/// </summary>
-		internal static int SuppressResilientConnection { get => kan;
-			set { kan = value; } }
+		internal static int SuppressResilientConnection { get => DisableResilientDatabaseConnectionHandling_;
+			set { DisableResilientDatabaseConnectionHandling_ = value; } }
 	}
 }

@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// table, so the query must return at least one row.
 			var columns = dataTable.AsEnumerable().Select(row => row.Field<string>(bj.c(322))).Aggregate((a, next) => a + bi.a(472784) + next);
 
-			var script = SqlClientUtils.ExecuteScalar<string>(string.Format(bi.a(104357), columns), ConnectionString, new SqlParameter[] { new SqlParameter(bi.a(104345), SecurityManager.BuiltInAdminLoggedUserName) });
+			var script = SqlClientUtils.ExecuteScalar<string>(string.Format(bi.a(104357), columns), ConnectionString, new SqlParameter[] { new SqlParameter(bi.a(104345), SecurityManager.CurrentLoggedUserName) });
 
 			// Schema info is inserted only into a script with the expected prefix, at a fixed
 			// offset after it.
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public void ReEncryptTokens(byte[] oldKey, byte[] newKey)
 		{
-			Execute(bi.a(151358), (IDataRecord dr, int recordsAffected, StringBuilder commandBuilder, List<IDbDataParameter> parameters) =>
+			ExecuteInBatches(bi.a(151358), (IDataRecord dr, int recordsAffected, StringBuilder commandBuilder, List<IDbDataParameter> parameters) =>
 				ReEncryptTokenRecord(dr, recordsAffected, commandBuilder, parameters, oldKey, newKey), bj.c(46));
 		}
 

@@ -393,7 +393,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// Each matched code is removed from the caller's list, so a given error code allows
 			// one retry per list. The list shrinks as retries are used.
 			sqlservice.Remove(error);
-			ProfilerManager.Log(string.Format("Retrying after SQL Server error {0}", error), ProfilerLevel.Normal);
+			ProfileManager.LogDebug(string.Format("Retrying after SQL Server error {0}", error), ProfilerLevel.Normal);
 			return true;
 		}
 
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			else if (base.UserNameEditable && string.IsNullOrEmpty(base.ConnectionUserName))
 			{
-				this.SqlServerSetDataSourceSessionStateRequest(this.User);
+				this.QueryAlternateCredentials(null);
 			}
 			else
 			{
@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// Validated credentials skip the prompt even when AlwaysAskForPassword is set.
 			if (!base.HasValidatedCredentials && (this.AlwaysAskForPassword || string.IsNullOrEmpty(this.User) || string.IsNullOrEmpty(this.Password)))
 			{
-				this.SqlServerSetDataSourceSessionStateRequest(this.User);
+				this.QueryAlternateCredentials(null);
 			}
 			else if (StringUtils.IsNullOrEmpty(base.ConnectionPassword))
 			{
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			bool hasConnectionCredentials = !StringUtils.IsNullOrEmpty(base.ConnectionPassword) && !string.IsNullOrEmpty(base.ConnectionUserName);
 			if (!hasConnectionCredentials && (this.AlwaysAskForPassword || string.IsNullOrEmpty(this.User) || string.IsNullOrEmpty(this.Password)))
 			{
-				this.SqlServerSetDataSourceSessionStatePowerShellRequest(this.User);
+				this.QueryAlternateCredentials(null);
 			}
 			else if (StringUtils.IsNullOrEmpty(base.ConnectionPassword))
 			{

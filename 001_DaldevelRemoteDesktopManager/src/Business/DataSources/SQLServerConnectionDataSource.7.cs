@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             try
             {
                 using var connection = new SqlConnection(connectionString);
-                if (Managers.ConfigurationManager.CurrentApplicationSetting.IsDebugLevel(DebugLevel.Debug))
+                if (ApplicationSettings.Current.IsDebugLevel(DebugLevel.Debug))
                 {
                     var builder = new SqlConnectionStringBuilder(connectionString);
                     if (!string.IsNullOrEmpty(builder.Password))
@@ -392,7 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override Daldevel.Analytics.EventInfos.DataSource.DataSourceEventInfo GetEventInfo(
             int numberOfConnections)
         {
-            var currentApplicationSetting = Managers.ConfigurationManager.CurrentApplicationSetting;
+            var currentApplicationSetting = ApplicationSettings.Current;
             var repositoryCount = 0;
             // The repository count is reported only when usage sharing is on and analytics are
             // disabled neither by policy nor by setting; otherwise 0 is sent.

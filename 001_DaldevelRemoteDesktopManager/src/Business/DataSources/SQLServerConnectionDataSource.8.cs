@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             SqlConnectionStringBuilder conn = new SqlConnectionStringBuilder
             {
-                DataSource = ResolveServerName(ResolvedServer),
+                DataSource = GetResolvedServerAddress(),
                 InitialCatalog = ResolvedDatabase,
                 Authentication = SqlAuthenticationMethod.ActiveDirectoryPassword,
                 ConnectTimeout = this.Timeout,
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             SqlConnectionStringBuilder sqlConnectionStringBuilder = new SqlConnectionStringBuilder
             {
-                DataSource = ResolveServerName(ResolvedServer),
+                DataSource = GetResolvedServerAddress(),
                 InitialCatalog = ResolvedDatabase,
                 Authentication = SqlAuthenticationMethod.ActiveDirectoryIntegrated,
                 ConnectTimeout = Timeout
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // The service is authenticated before the connection string is built from the
             // connection credentials.
-            AuthenticateService();
+            EnsureConnectionCredentials();
             var connectionString = InjectAdvancedSettings(string.Format(
                     "Data Source={0}; Initial Catalog={1}; User Id={2}; Connection Timeout={3}; Pooling=true",
                     GetResolvedServerAddress(), Database, Daldevel.RemoteDesktopManager.Kernel.DomainService.GetUserFullName(ConnectionDomain, ConnectionUserName), Timeout));

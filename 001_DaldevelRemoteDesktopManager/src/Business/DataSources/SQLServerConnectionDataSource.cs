@@ -339,7 +339,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
 
             // A trailing slash is added to mark the source as a directory. The password argument
             // is empty, and the ZipCrypto choice comes from the user's preferences.
-            ZipHelper.CreateZipFileFromFolder(folderName + "/", string.Format("{0}/{1}", folderName, fileZipName), "", Preferences.Current.UseZipCryptoCompression);
+            ZipHelper.CreateZipFileFromFolder(folderName + "/", string.Format("{0}/{1}", folderName, fileZipName), "", ApplicationSettings.Current.UseZipCryptoCompression);
         }
 
         public bool ExecuteDatabaseJob(BackupJobEntity job, string fileName)
@@ -354,8 +354,8 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
             SqlConnectionStringBuilderExtension.IncludeFailoverPartner(conn, connectionString);
 
             // The audit row is written before any check, so every path below must close it through
-            // SaveBackupEnded with the returned id.
-            Guid auditId = this.SaveBackupStarted(job, roundedDownDateTime, fileName);
+            // LogBackup with the returned id.
+            Guid auditId = this.RecordBackupInformation(job.ID, roundedDownDateTime, fileName);
 
             Stopwatch sw = Stopwatch.StartNew();
 
@@ -364,7 +364,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
             if (String.IsNullOrEmpty(fileName))
             {
                 sw.Stop();
-                this.SaveBackupEnded(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.UnableToRetrieveBackupFileNameInformation, sw.Elapsed);
+                this.LogBackup(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.UnableToRetrieveBackupFileNameInformation, sw.Elapsed);
                 return false;
             }
 
@@ -377,7 +377,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
                     if (!Directory.Exists(job.PathDatabase))
                     {
                         sw.Stop();
-                        this.SaveBackupEnded(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.InvalidBackupPath, sw.Elapsed);
+                        this.LogBackup(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.InvalidBackupPath, sw.Elapsed);
 
                         if (job.FailureNotification)
                             UIManager.ShowErrorMessage(MsgResources.TheDatabaseBackupPathIsInvalid);
@@ -411,7 +411,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
                     if (!FileUtils.FileIsValid(String.Format("{0}\\{1}", job.PathDatabase, fileName)))
                     {
                         sw.Stop();
-                        this.SaveBackupEnded(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.BackupFileNotCreated, sw.Elapsed);
+                        this.LogBackup(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.BackupFileNotCreated, sw.Elapsed);
                         if (job.FailureNotification)
                             UIManager.ShowErrorMessage(MsgResources.UnableToCreateDatabaseBackupFile);
                         return false;
@@ -425,7 +425,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
                 catch (Exception ex)
                 {
                     sw.Stop();
-                    this.SaveBackupEnded(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), ex.Message, sw.Elapsed);
+                    this.LogBackup(auditId, false, String.Format("{0}\\{1}", job.PathDatabase, fileName), ex.Message, sw.Elapsed);
 
                     // The alert only shows if the job has failure notification turned on. The
                     // audit entry is written either way.
@@ -444,7 +444,7 @@ IF @ConstraintName IS NOT NULL EXEC('alter table dbo.{0} drop constraint ' + @Co
             // Success is recorded only after the connection block has ended without an early
             // return, so the elapsed time covers the backup, the file check and the cleanup.
             sw.Stop();
-            this.SaveBackupEnded(auditId, true, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.DatabaseBackupCompleted, sw.Elapsed);
+            this.LogBackup(auditId, true, String.Format("{0}\\{1}", job.PathDatabase, fileName), MsgResources.DatabaseBackupCompleted, sw.Elapsed);
 
             return true;
         }
