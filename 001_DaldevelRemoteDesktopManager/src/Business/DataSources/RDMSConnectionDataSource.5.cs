@@ -140,7 +140,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Only runs when intelligent-deletion profiling is enabled and the counts differ.
                 // Any cached entry whose connection ID does not appear in the result is deleted
                 // locally, so deletion depends on this comparison.
-                if (ProfilerManager.IsEnabled(ProfilerLevel.IntelligentDeletion) && result.Count != dataSource.Count())
+                if (ProfileManager.IsProfilerLevel(ProfilerLevel.IntelligentDeletion) && result.Count != dataSource.Count())
                 {
                     foreach (var removedConnectionData in dataSource.Where(connectionData => result.All(c => c.ID != connectionData.Connection?.ID)).ToArray())
                     {
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             using (this.StartPushStopwatch())
             {
-                sourceData = data.Select(e => (CachedConnectionData)e.Object).ToList();
+                sourceData = data.Select(e => new CachedConnectionData { Entity = e }).ToList();
             }
 
             var result = new List<Connection>();
@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 if (!this.ServerInfo.SupportsOAuthAuthentication)
                 {
-					UIManager.ShowErrorMessage(string.Format(MsgResources.DataSourceMaximalVersionCheckFailed, Kernel.ApplicationService.ApplicationName, (string.IsNullOrEmpty(this.Name) ? this.Server : this.Name)), null, null);
+					UIManager.ShowErrorMessage(string.Format(MsgResources.DataSourceMaximalVersionCheckFailed, Kernel.ApplicationService.ApplicationName, (string.IsNullOrEmpty(this.Name) ? this.Server : this.Name)));
 					throw new UserCancelConnectionException();
                 }
             }

@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private void CreateAndNotifyTabFromUri(List<ActiveConnection> activeConnections)
         {
-            if (!Managers.ProfilerManager.IsEnabled(ProfilerLevel.Verbose))
+            if (!Managers.ProfileManager.IsProfilerLevel(ProfilerLevel.Verbose))
             {
                 return;
             }
@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            Managers.ProfilerManager.AddRow("CreateAndNotifyTabFromUri", ProfilerLevel.Verbose, true);
+            Managers.ProfileManager.LogDebug("CreateAndNotifyTabFromUri", ProfilerLevel.Verbose);
 
             var cntActive = 0;
             foreach (var grouping in connectionsToNotify)
@@ -303,21 +303,21 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (grouping.Key == RemoteDesktopManager.ConnectionType.Group)
                 {
                     // For Group entries, only the first connection's ID is logged as a sample.
-                    Managers.ProfilerManager.AddRow($"{grouping.Key} : {groupCount} ({grouping.First().Connection.ID})", ProfilerLevel.Verbose, true);
+                    Managers.ProfileManager.LogDebug($"{grouping.Key} : {groupCount} ({grouping.First().Connection.ID})", ProfilerLevel.Verbose);
                 }
                 else
                 {
-                    Managers.ProfilerManager.AddRow($"{grouping.Key} : {groupCount}", ProfilerLevel.Verbose, true);
+                    Managers.ProfileManager.LogDebug($"{grouping.Key} : {groupCount}", ProfilerLevel.Verbose);
                 }
             }
 
             if (cnt > 0) {
-                Managers.ProfilerManager.AddRow($"CreateAndNotifyTabsFromUri Ignored : {cnt}", ProfilerLevel.Verbose, true);
+                Managers.ProfileManager.LogDebug($"CreateAndNotifyTabsFromUri Ignored : {cnt}", ProfilerLevel.Verbose);
             }
 
             // The total is the sum of the grouped and ignored counts. For example, 3 grouped plus
             // 2 ignored logs 5.
-            Managers.ProfilerManager.AddRow($"CreateAndNotifyTabsFromUri Total : {cntActive + cnt}", ProfilerLevel.Verbose, true);
+            Managers.ProfileManager.LogDebug($"CreateAndNotifyTabsFromUri Total : {cntActive + cnt}", ProfilerLevel.Verbose);
         }
     }
 }

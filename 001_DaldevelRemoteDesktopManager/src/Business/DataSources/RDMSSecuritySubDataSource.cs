@@ -579,7 +579,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser, result);
+                    UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheUser, result.ErrorMessage);
                 }
 
                 return SaveDataRowResult.Error;

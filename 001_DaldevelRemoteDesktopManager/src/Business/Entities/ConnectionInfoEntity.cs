@@ -145,6 +145,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
 		public Guid SecurityGroup { get; set; }
 
+		public bool IsPrivate { get; set; }
+
 		[DefaultValue(0)]
 		public int TodoOpenCount { get; set; }
 

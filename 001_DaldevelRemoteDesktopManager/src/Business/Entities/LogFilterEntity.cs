@@ -41,6 +41,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string Prompt { get; set; }
 
+        public string TicketNumber { get; set; }
+
         public Guid? RepositoryID { get; set; }
 
         public DateTime? StartDate { get; set; }

@@ -104,5 +104,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public TwoFactorEntity TwoFactorEntity { get; set; }
         public UserEntity UserEntity { get; set; }
         public UserLicenceTypeMode UserLicenceType { get; set; }
+
+        /// <summary>
+        /// What the server says about a refused login; empty when it accepted it.
+        /// </summary>
+        public string Message { get; set; }
     }
 }
