@@ -30,19 +30,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public string BearerToken { get { return _bearerToken; } set { _bearerToken = value; } }
         public bool IsLogged { get => _isLogged; private set => _isLogged = value; }
-        public string RefreshToken => SecuredConnectionManager.GetRefresh(_username);
+        public string RefreshToken => LucidManager.GetRefreshToken(_username);
         public string Login()
         {
             string refreshToken = null;
 
             try
             {
-                WebAuthentication.WebAuthentication webAuthentication = new WebAuthentication.WebAuthentication(WebAuthManager.CreateCallbackListenerForConfiguration());
+                WebAuthentication.WebAuthentication webAuthentication = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContext());
 
                 // A new key pair is made for each login. Only the public half goes into the
                 // browser exchange; the private half stays local for Connect.
                 var keyPair = Managed.GenerateKeyPair();
-                string publicKey = Utils.EncodeToBase64UrlString(keyPair.PublicKey);
+                string publicKey = Daldevel.Cryptography.Utils.EncodeToBase64UrlString(keyPair.PublicKey);
 
                 Dictionary<string, string> keyExchange = new Dictionary<string, string>();
                 keyExchange.Add(KeyExchange.PublicKey, publicKey);
@@ -86,20 +86,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public void RefreshBearerTokenWithoutBrowserWindow()
         {
-            WebAuthentication.WebAuthentication webAuthentication = new WebAuthentication.WebAuthentication(WebAuthManager.CreateAdminCallbackListenerForConfiguration("localhost",443));
+            WebAuthentication.WebAuthentication webAuthentication = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContextWindowless());
             var result = webAuthentication.RefreshTokenWithoutAuthenticationContext(this.RefreshToken);
 
             // Both tokens must be present. If either is empty, the current bearer and the stored
             // refresh token are both kept unchanged.
-            if (string.IsNullOrEmpty(result.bearerToken) || string.IsNullOrEmpty(result.refreshToken))
+            if (string.IsNullOrEmpty(result.accessToken) || string.IsNullOrEmpty(result.refreshToken))
             {
                 return;
             }
 
-            BearerToken = result.bearerToken;
+            BearerToken = result.accessToken;
             // The refresh token is saved per username, so the next RefreshToken read returns this
             // new value.
-            SecuredConnectionManager.SetRefreshHub(_username, result.refreshToken);
+            LucidManager.AddRefreshToken(_username, result.refreshToken);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public string BearerToken { get; set; }
 
-        public string RefreshToken => DaldevelWebAccessManager.DaldevelWebAccessSettings.GetRefreshToken(_dataSource.UserName);
+        public string RefreshToken => LucidManager.GetRefreshToken(_dataSource.UserName);
 
         /// <summary>
         /// Tries the stored device key first and opens the browser only when that fails; it does
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (_dataSource.IsLogged) return;
             
-            var webAuthenticationUtil = new WebAuthentication.WebAuthentication(DaldevelWebAccessManager.GetDaldevelWebAccessWebAuthenticationOption());
+            var webAuthenticationUtil = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContext());
             if (DaldevelHubPersonalDataSourceManager.ConnectFromDeviceKey(_dataSource))
             {
                 // The device key path has no browser response, so the user ID is looked up from
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var optionalAuthenticationParameters = new Dictionary<string, string>();
 
-            optionalAuthenticationParameters.Add(DaldevelWebAccessProtocol.HubPersonalPublicKeyQueryParametersKey,
+            optionalAuthenticationParameters.Add(KeyExchange.PublicKey,
                 publicKeyBase64);
             var response = webAuthenticationUtil.Authenticate(_dataSource.UserName, false, optionalAuthenticationParameters);
             // A null response means the browser sign-in did not complete, which is reported as a
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public void ReEncryptWithDeviceKey(byte[] privateKey)
         {
-            var webAuthenticationUtil = new WebAuthentication.WebAuthentication(DaldevelWebAccessManager.GetDaldevelWebAccessWebAuthenticationOption());
+            var webAuthenticationUtil = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContext());
             webAuthenticationUtil.ReEncryptWithDeviceKey(privateKey, BearerToken);
         }
         
@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Uses an option that does not save an authentication context, so the refresh does not
             // replace the stored context.
-            var webAuthenticationUtil = new WebAuthentication.WebAuthentication(DaldevelWebAccessManager.GetDaldevelWebAccessWebAuthenticationOption(saveAuthenticationContext: false));
+            var webAuthenticationUtil = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContextWindowless());
 
             var refreshToken = this.RefreshToken;
             
@@ -104,20 +104,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             
             this.BearerToken = bearerToken;
 
-            switch (DaldevelWebAccessManager.DaldevelWebAccessSettings.GetActiveTokenStorageMechanism())
-            {
-                case TokenStorageMechanism.Secret:
-                    // Only the Secret mechanism saves the new refresh token here; Json instead
-                    // deletes the copy kept in secrets and saves nothing new.
-                    DaldevelWebAccessManager.DaldevelWebAccessSettings.SaveRefreshTokenWithoutAuthenticationContext(
-                        this._dataSource.UserName,
-                        newRefreshToken);
-                    break;
-
-                case TokenStorageMechanism.Json:
-                    DaldevelWebAccessManager.DaldevelWebAccessSettings.DeleteRefreshTokenInSecrets(this._dataSource.UserName);
-                    break;
-            }
+            // The tokens are kept in the one sign-in token store, so the new refresh token
+            // replaces the stored one.
+            LucidManager.AddRefreshToken(this._dataSource.UserName, newRefreshToken);
         }
     }
 }

@@ -10,7 +10,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     /// <summary>
-    /// Handles the bearer token in memory and the refresh token in the keychain, keyed by the user
+    /// Handles the bearer token in memory and the refresh token in the sign-in token store, keyed by the user
     /// name.
     /// </summary>
     public class HubWebAuthentication
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             set => _token = value;
         }
 
-        public string RefreshToken => KeychainManager.GetString(_dataSource.UserName);
+        public string RefreshToken => LucidManager.GetRefreshToken(_dataSource.UserName);
 
         public void Login(ServerConfiguration serverConfiguration)
 	    {
@@ -42,14 +42,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // a failed connection counts as a user cancel.
             if (PowerShellManager.IsPowerShell && !string.IsNullOrEmpty(_dataSource.ScriptingApplicationPassword))
             {
-                var encryptedApplicationPassword = Utils.DecodeFromBase64(_dataSource.ScriptingApplicationPassword);
+                var encryptedApplicationPassword = Daldevel.Cryptography.Utils.DecodeFromBase64(_dataSource.ScriptingApplicationPassword);
                 if (!DaldevelHubDataSourceManager.ConnectWithApplicationPassword(_dataSource, _dataSource.ScriptingTenantID, encryptedApplicationPassword))
                     throw new UserCancelConnectionException();
 
                 return;
             }
 
-            var webAuthentication = new WebAuthentication(PlatformDependentData.GetHubWebClient(StagingManager.GetHubPersonalServerUrl(_dataSource.IsProd)));
+            var webAuthentication = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContext());
 
 			// The stored device key is tried first, unless a prompt or SSO login is forced, since
 			// either would be bypassed by it.
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// A fresh key pair is made for each browser login; only the public half is sent, and
 			// the private half is later passed to Connect with the returned key.
 			var keypair = Managed.GenerateKeyPair();
-			var publicKeyString = Utils.EncodeToBase64UrlString(keypair.PublicKey);
+			var publicKeyString = Daldevel.Cryptography.Utils.EncodeToBase64UrlString(keypair.PublicKey);
 
 			var parameters = new Dictionary<string, string>();
 			parameters.Add("publicKey", publicKeyString);
@@ -100,24 +100,24 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Clears both tokens so that a later refresh cannot restore the session.
             BearerToken = string.Empty;
-            KeychainManager.RemoveString(_dataSource.UserName);
+            LucidManager.RemoveRefreshToken(_dataSource.UserName);
 		}
 
 
         public void ReEncryptWithDeviceKey(byte[] privateKey)
 		{
-            var webAuthentication = new WebAuthentication(PlatformDependentData.GetHubWebClient(StagingManager.GetHubPersonalServerUrl(_dataSource.IsProd)));
+            var webAuthentication = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContext());
 
 			webAuthentication.ReEncryptWithDeviceKey(privateKey, BearerToken);
         }
 
         public void RefreshBearerTokenWithoutBrowserWindow()
         {
-            var webAuthentication = new WebAuthentication(PlatformDependentData.GetHubWebClientHttp(StagingManager.GetHubPersonalServerUrl(_dataSource.IsProd)));
+            var webAuthentication = new WebAuthentication.WebAuthentication(CloudManager.CreateAuthenticationContextWindowless());
 
             var refreshToken = RefreshToken;
 
-            (string bearerToken, string newRefreshToken, int statusCode) refreshConnection = webAuthentication.RefreshToken(refreshToken);
+            (string newRefreshToken, string bearerToken, int expiresIn) refreshConnection = webAuthentication.RefreshToken(refreshToken);
 
             string returnBearerToken = refreshConnection.bearerToken;
             string newRefreshToken = refreshConnection.newRefreshToken;
@@ -132,19 +132,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (!string.IsNullOrEmpty(_dataSource.ScriptingApplicationPassword))
                 return;
 
-            // Only Standard and Free persist the rotated refresh token. Light removes it, so it
-            // needs a full login next time. Other flavors leave the old token in the keychain.
-            switch (LicenseManager.GetLocalFlavor())
-            {
-                case RemoteDesktopManager.Flavor.Standard:
-                case RemoteDesktopManager.Flavor.Free:
-                    KeychainManager.SetString(_dataSource.UserName, newRefreshToken);
-                    break;
-                case RemoteDesktopManager.Flavor.Light:
-                    LocalSettings.SetValue("IsWasRecentlyLogged", false);
-                    KeychainManager.RemoveString(_dataSource.UserName);
-                    break;
-            }
+            // The rotated refresh token replaces the stored one (this program has no light flavor
+            // that signs in anew each time).
+            LucidManager.AddRefreshToken(_dataSource.UserName, newRefreshToken);
         }
     }
 }
