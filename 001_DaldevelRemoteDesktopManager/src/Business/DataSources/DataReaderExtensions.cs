@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     /// Reads a column of the current row of a database reader by position; a database null
     /// gives the type's empty value (Guid.Empty, null, 0, the enum's zero, or no date).
     /// </summary>
-    public static class DataReaderExtensions
+    public static partial class DataReaderExtensions
     {
         public static Guid ReadGuid(this IDataReader reader, int index)
         {

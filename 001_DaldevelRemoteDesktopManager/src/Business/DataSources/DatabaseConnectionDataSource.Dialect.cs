@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
     }
 
-    internal static class DataReaderExtensions
+    public static partial class DataReaderExtensions
     {
         /// <summary>The index of the column, or -1 when the result has no such column.</summary>
         public static int TryGetOrdinal(this IDataReader reader, string name)
