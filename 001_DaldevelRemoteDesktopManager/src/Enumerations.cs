@@ -309,6 +309,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		NoAccess = Disabled,
+		Password = ReadOnly,
 		AutoReconnect = ReadOnly,
 		OFFLINE = ReadOnly,
 	}
@@ -395,6 +397,7 @@ namespace Daldevel.RemoteDesktopManager
 		NoUserSpecificSettingsWithInheritedCredentials,
 		NoUserSpecificSettingsWithOtherCredentials,
 		OpenReadonly,
+		MultipleScreen,
 		ExecuteOpen = View,
 		Drag = CopyPassword,
 		ExecuteOpenDisconnected = ViewDashboard,
@@ -832,6 +835,7 @@ namespace Daldevel.RemoteDesktopManager
 		RDM_Lone,
 		RDM_Team,
 		RDM_xPack,
+		EnterpriseWithoutTeams,
 		// Names the callers use for the members above.
 		Free = None
 	}
@@ -1346,6 +1350,7 @@ namespace Daldevel.RemoteDesktopManager
 		SecurityProviderRepository,
 		GoogleDrive,
 		RDMCloud,
+		HubOnly,
 		// Names the callers use for the members above, and the members they add.
 		Never = None,
 		PrivateVaultCurrent = Default,
@@ -1659,5 +1664,15 @@ namespace Daldevel.RemoteDesktopManager
 		Socks4,
 		Socks4A,
 		Socks5
+	}
+
+	/// <summary>
+	/// Which user name the entries' created-by and updated-by fields and the logs record.
+	/// </summary>
+	public enum ConnectionLogUserType
+	{
+		LoggedUser,
+		WindowsUser,
+		Both
 	}
 }

@@ -71,6 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[System.ComponentModel.DefaultValue("")]
 		public string HostConnectionID { get; set; } = string.Empty;
 
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 
@@ -191,6 +192,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public BaseConnectionOverride ResolveCredential(OverrideMode mode)
 		{
 			return ConnectionOverrideManager.GetConnectionOverride(this, mode) ?? new BaseConnectionOverride { CredentialConnectionID = this.CredentialConnectionID, PersonalCredentialConnectionID = this.PersonalConnectionID };
+		}
+
+		/// <summary>Whether an override that replaces the credentials applies in the given mode.</summary>
+		public bool OverrideCred(OverrideMode mode)
+		{
+			return ConnectionOverrideManager.GetConnectionOverride(this, mode)?.OverrideCredential == true;
 		}
 
 		/// <summary>Expiration dates are kept as text in the entry's sortable date form.</summary>

@@ -17,6 +17,9 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class DataSourceSettings : Interfaces.IPermissionsProvider
     {
+        [System.ComponentModel.DefaultValue(ConnectionLogUserType.LoggedUser)]
+        public ConnectionLogUserType ConnectionLogUserType { get; set; }
+
         private string jumpSerial;
         private string serial;
         private List<DataSourcePermission> permissions = new List<DataSourcePermission>();
@@ -254,6 +257,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         // Null or empty XML yields a fresh instance with the constructor defaults. There is no
         // exception.
+        /// <summary>The settings of a data source that has none stored yet.</summary>
+        public static DataSourceSettings Default()
+        {
+            return new DataSourceSettings();
+        }
+
         public static DataSourceSettings FromXml(string xml)
         {
             if (string.IsNullOrEmpty(xml))

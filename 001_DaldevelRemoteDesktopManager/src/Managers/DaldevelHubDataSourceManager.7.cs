@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Duplicates are removed before the request is built. The out dictionary maps the hash
 			// ID that replaces a duplicate back to its original ID, both as strings. Both strings
 			// must parse as Guids on the next line, or Guid.Parse throws.
-			connectionsToTransfer = Utils.RemoveDuplicateConnectionsFromConnectionsListAndReturnsHashConnectionIDDictionary(connectionsToTransfer, out hashIDToOriginalIDDictionary);
+			connectionsToTransfer = RemoveDuplicateConnectionsFromConnectionsListAndReturnsHashConnectionIDDictionary(connectionsToTransfer, out hashIDToOriginalIDDictionary);
 			var hashIDToOriginalIDDictionaryWithGuid = hashIDToOriginalIDDictionary.ToDictionary(kvp => Guid.Parse(kvp.Key), kvp => Guid.Parse(kvp.Value));
 			
 			moveRequest = new MoveRequest();
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static void InsertConnectionToCachedConnectionsList(Guid dataSourceID, Guid repositoryID, Daldevel.RemoteDesktopManager.Business.Connection connection)
 		{
-			var connectionsEngine = GetCachedConnections(dataSourceID, repositoryID);
+			var connectionsEngine = GetDataSourceEngine(dataSourceID, repositoryID);
 			// No cached list for this vault means nothing to update, so the connection is not
 			// added.
 			if (connectionsEngine == null)
@@ -138,14 +138,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				? SecurityRoleOverride.Override
 				: SecurityRoleOverride.Inherit;
 
-			// This bool is passed where the other calls pass a role override. It is false for
-			// markdown documentation and password lists.
+			// This bool is the everyone flag of the add permission. It is false for markdown
+			// documentation and password lists.
 			var isReadOnlyCredentialsSet = connection.ConnectionType != ConnectionType.DocumentationMarkdown && connection.ConnectionType != ConnectionType.PasswordList;
 
 			connection.Security.Permissions = new[]
 			{
 				CreatePermission(SecurityRoleRight.Connect, true, user.Id, roleOverride),
-				CreatePermission(SecurityRoleRight.AddConnection, permission.AddEntries, user.Id, isReadOnlyCredentialsSet),
+				CreateRolePermission(SecurityRoleRight.AddConnection, permission.AddEntries, user.Id, isReadOnlyCredentialsSet),
 				CreatePermission(SecurityRoleRight.Logs, permission.ViewEntryHistory, user.Id, roleOverride),
 				CreatePermission(SecurityRoleRight.EditDelete, permission.DeleteEntries, user.Id, roleOverride),
 				CreatePermission(SecurityRoleRight.Edit, permission.EditEntries, user.Id, roleOverride),
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// in users. connection.RepositoryID must parse as a Guid.
 			var entity = new ConnectionHistoryEntity
 			{
-				ID = entry.Metadata.Version,
+				ID = (int)entry.Metadata.Version,
 				ConnectionID = connection.ID,
 				RepositoryID = Guid.Parse(connection.RepositoryID),
 				HistoryType = (entry.Audit.CreatedDate == entry.Audit.ModifiedDate) ? "Created" : "Modified",
@@ -280,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				ConnectionSubType = connection.ConnectionSubType,
 				GroupName = connection.Group,
 				Name = connection.Name,
-				CreationDate = connection.CreationDateTime,
+				CreationDate = connection.CreationDateTime.GetValueOrDefault(),
 				Description = connection.Description,
 				ModifiedDate = entry.Audit.ModifiedDate.ToLocalTime(),
 				ModifiedUsername = users.First(u => u.Id == entry.Audit.ModifiedBy).Name,
