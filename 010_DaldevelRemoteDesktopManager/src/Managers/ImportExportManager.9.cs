@@ -212,8 +212,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
       try
       {
-        // The bytes are decoded as UTF-8, while export writes UTF-16.
-        using (StringStream stringStream = new StringStream(Encoding.UTF8.GetString(bytes)))
+        // The reader takes the encoding from the byte-order mark (the export writes UTF-16),
+        // else UTF-8.
+        using (MemoryStream stringStream = new MemoryStream(bytes))
         {
           using (StreamReader reader = new StreamReader((Stream) stringStream))
             return ImportExportManager.ImportFromRDPFile(connection, reader);
