@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The partials registered above must exist before compiling, since the template refers
             // to them by name.
-            var template = Handlebars.Compile(this.HtmlTemplate);
+            var template = Handlebars.Compile(Kernel.ReportService.GetResourceContent(Kernel.ReportService.ConnectionExpiredEntryReportTemplate));
 
             // Each row is a seven-item array, while the header has six labels and starts with an
             // empty column.
@@ -59,15 +59,15 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     title = this.Title,
                     subTitle = UIResources.mnuReport ,
-                    version = VersionManager.CurrentVersion.ApplicationTag,
+                    version = Kernel.ApplicationService.Descriptor.ApplicationTag,
                     tables = new [] { "", UIResources.lblName, UIResources.lblFolder, UIResources.lblConnectionType, UIResources.lblExpiration, UIResources.lblStatus },
                     entities = connections.Select(connection => new []
                         {
                             ReportDescriptor.GetImageFromConnection(connection),
-                            BoxControl.GetConnectionType(connection),
-                            connection.NameExpanded ?? BoxControl.GetConnectionName(connection),
+                            ConnectionTypeManager.GetTypeName(connection),
+                            connection.NameExpanded ?? connection.Name,
                             "/ " +connection.GroupMain,
-                            BoxControl.GetConnectionEndpoint(connection),
+                            ConnectionTypeManager.GetHostWithPort(connection),
                             (connection.MetaInformation.Expiration.HasValue ? connection.MetaInformation.Expiration.Value.ToString(FormatManager.GetDateFormat()) : string.Empty),
                             ConnectionStatusManager.IsExpired(connection) ? ConnectionStatusManager.GetConnectionStatusText(connection.Status) : FormatManager.GetRemaining(connection.MetaInformation.Expiration.GetValueOrDefault(DateTime.Today), true)
                         }

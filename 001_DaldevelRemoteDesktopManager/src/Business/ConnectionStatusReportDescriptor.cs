@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             get
             {
                 return
-                    ConnectionStatusManager.ConnectionStatusDecriptors.Where(x => x.ID != ConnectionStatusName.InProgress).ToArray();
+                    ConnectionStatusManager.ConnectionStatusDecriptors.Where(x => x.ID != ConnectionStatusManager.ConnectionStatusDefaultID).ToArray();
             }
         }
 
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             HandlebarsDotNet.Handlebars.RegisterTemplate("svgIcon", svgIcon);
             HandlebarsEq();
 
-            var source = ReportTemplateManager.GetResourceContent(ReportTemplateManager.ConnectionStatusReportTemplate);
+            var source = Kernel.ReportService.GetResourceContent(Kernel.ReportService.ConnectionStatusReportTemplate);
             var handlebarsTemplate = Handlebars.Compile(source);
 
             // The two branches differ only in the StatusMessage field and the Message column;
@@ -87,9 +87,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return new
                     {
                         Name = imgString,
-                        Image = new[] { ConnectionPathManager.GetPathForDisplay(c), c.NameExpanded ?? ConnectionPathManager.GetPathForDisplay(c) },
+                        Image = new[] { c.FullPath, c.NameExpanded ?? c.FullPath },
                         Group = @"\" + c.GroupMain,
-                        ConnectionType = ConnectionTypeManager.GetConnectionTypeDescription(c),
+                        ConnectionType = ConnectionTypeManager.GetTypeName(c),
                         Status = ConnectionStatusManager.GetConnectionStatusText(c.Status),
                         StatusMessage = c.StatusMessage,
                     };
@@ -119,9 +119,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return new
                     {
                         Name = imgString,
-                        Image = new[] { ConnectionPathManager.GetPathForDisplay(c), c.NameExpanded ?? ConnectionPathManager.GetPathForDisplay(c) },
+                        Image = new[] { c.FullPath, c.NameExpanded ?? c.FullPath },
                         Group = @"\" + c.GroupMain,
-                        ConnectionType = ConnectionTypeManager.GetConnectionTypeDescription(c),
+                        ConnectionType = ConnectionTypeManager.GetTypeName(c),
                         Status = ConnectionStatusManager.GetConnectionStatusText(c.Status),
                     };
                 }).ToArray();
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection.Status == status.ID)
                 return true;
 
-            if (status.ID == ConnectionStatusName.InProgress)
+            if (status.ID == ConnectionStatusManager.ConnectionStatusDefaultID)
                 return string.IsNullOrEmpty(connection.Status);
 
             return false;

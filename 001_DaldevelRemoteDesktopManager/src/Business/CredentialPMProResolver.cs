@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // A non-inherited source uses the token stored on the credential itself; an inherited
             // one falls back to the tokens in the user settings.
-            if (credentialsConnection.HostCredentialSource != CredentialSource.Inherit)
+            if (credentialsConnection.HostCredentialSource != CredentialHostResolvingSource.MyAccountSettings)
             {
                 credentialToken = Kernel.PMProService.ResolveLocalToken(credentialsConnection.PMProAuthToken);
             }
@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         return false;
                     }
 
-                    credentialToken = selection.Token;
+                    credentialToken = selection.Token.Token;
                 }
                 else
                 {

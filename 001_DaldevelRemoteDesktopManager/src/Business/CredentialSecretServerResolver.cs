@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					privateKey.PrivateKeyType = PrivateKeyType.OpenSSH;
 					if (owner != null)
 					{
-						ctDescriptor = ConnectionTypeManager.Find(owner);
+						ctDescriptor = Managers.ConnectionTypeManager.Find(owner);
 						// The passphrase comes from the vault, so the owner connection must not
 						// prompt for it.
 						privateKey.PrivateKeyPromptForPassPhrase = false;

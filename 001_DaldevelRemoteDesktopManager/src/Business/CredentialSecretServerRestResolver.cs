@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 password = DataSourceService.UserSettings.SecretServerPassword;
             }
 
-            var reader = SecretServerManager.InitializeReader(new SecretServerConfiguration(url, userName, domain, Utils.StringUtils.ToSecureString(password),
+            var reader = SecretServerManager.InitializeReader(new SecretServerConfiguration(url, userName, domain, Daldevel.Utils.StringUtils.ToSecureString(password),
                                                                                             credentialsConnection.SecretServerTwoFactorMode, credentialsConnection.SecretServerAlwaysAskPassword,
                                                                                             credentialsConnection.SecretServerUseWindowsAuthentication));
 
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return null;
                 else
                 {
-                    MainForm.ShowErrorMessage(ex.Message);
+                    Kernel.UIService.ShowErrorMessage(ex.Message);
                     return null;
                 }
             }

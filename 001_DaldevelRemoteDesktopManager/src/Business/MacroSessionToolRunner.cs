@@ -28,6 +28,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
+        /// Types the tool's macro into the session once, on the timer's first tick.
+        /// </summary>
+        private static void RaiseStartupScript(object sender, ElapsedEventArgs e)
+        {
+            var timer = (SessionToolTimer)sender;
+            timer.Stop();
+            Kernel.ActionService.ExecuteTypingMacro(timer.SessionToolConnection, ExecuteMacroScriptMode.Default, timer.Session);
+        }
+
+        /// <summary>
         /// Timer subclass that carries the session and tool connection, so the Elapsed handler can
         /// read them from the sender.
         /// </summary>

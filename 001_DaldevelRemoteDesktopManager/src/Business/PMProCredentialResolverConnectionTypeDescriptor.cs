@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						return false;
 					}
 
-					token = result.Token;
+					token = result.Token.Token;
 				}
 				else
 				{

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -465,6 +466,24 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return false;
             }
         }
+        /// <summary>
+        /// Types the entry's script lines (then its further lines), one after another at the
+        /// scripting delay, each followed by Enter when the entry asks for it.
+        /// </summary>
+        private static void SendCommands(Connection connection)
+        {
+            var ms = connection.Putty.ScriptingDelay;
+            foreach (var command in (connection.Putty.Scripting ?? new string[0]).Concat(connection.Putty.ScriptingMore ?? new string[0]))
+            {
+                UIService.Sleep(ms);
+                SendText(command);
+                if (connection.Putty.ScriptingEnterAfterCommand)
+                {
+                    SendEnter();
+                }
+            }
+        }
+
         private static void SendEnter()
         {
             SendKeyService.SendEnter();

@@ -15,17 +15,17 @@ public class ResilientDatabaseConnectionHandlingDisabler : IDisposable
 {
     public ResilientDatabaseConnectionHandlingDisabler()
     {
-        SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_++;
+        SQLServerConnectionDataSource.SuppressResilientConnection++;
     }
 
     public void Dispose()
     {
-        SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_--;
+        SQLServerConnectionDataSource.SuppressResilientConnection--;
         // Clamps at zero so an extra Dispose cannot leave the counter negative and offset a later
         // instance.
-        if (SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_ < 0)
+        if (SQLServerConnectionDataSource.SuppressResilientConnection < 0)
         {
-            SQLServerConnectionDataSource.DisableResilientDatabaseConnectionHandling_ = 0;
+            SQLServerConnectionDataSource.SuppressResilientConnection = 0;
         }
     }
 }

@@ -80,6 +80,62 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return dateTime.HasValue ? dateTime.Value.ToString(FormatManager.GetDateFormat(longDateFormat)) : string.Empty;
         }
 
+        /// <summary>
+        /// The style of an entry's image: its own when the entry has an image of its own (its
+        /// custom image), else the style of its kind.
+        /// </summary>
+        public static string GetImageStyleName(Connection connection, string connectionTypeStyleName)
+        {
+            return connection == null || string.IsNullOrEmpty(connection.ImageName) ? connectionTypeStyleName : "img" + connection.ID.ToString("N");
+        }
+
+        /// <summary>The image style of a kind: its large image, drawn 60 by 60.</summary>
+        public static string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
+        {
+            return largeImage == null ? string.Empty : InventoryManager.GetDefaultHtmlStyle(largeImage as Daldevel.Drawing.Image, htmlStyleName);
+        }
+
+        /// <summary>One row of an entry's block: its label and its value (HTML-encoded when asked).</summary>
+        public static string GetLabelValueRow(string id, string label, string value, bool encode)
+        {
+            return "<div class=\"row\" id=\"" + WebUtility.HtmlEncode(id ?? string.Empty) + "\"><span class=\"label\">" + WebUtility.HtmlEncode(label ?? string.Empty)
+                + "</span><span class=\"value\">" + (encode ? WebUtility.HtmlEncode(value ?? string.Empty) : value ?? string.Empty) + "</span></div>";
+        }
+
+        /// <summary>
+        /// A password as the export writes it: in clear only when the export allows unencrypted
+        /// passwords, else encrypted with the export's password (nothing without one).
+        /// </summary>
+        public static string GetProtectedBlock(string password, HtmlExportParameters parameters)
+        {
+            if (parameters == null || parameters.AllowUnencryptedPassword)
+            {
+                return WebUtility.HtmlEncode(password ?? string.Empty);
+            }
+
+            if (parameters.Password == null || parameters.Password.Length == 0)
+            {
+                return string.Empty;
+            }
+
+            var key = Daldevel.Utils.StringUtils.FromSecureString(parameters.Password);
+            return "<span class=\"protected\">" + Daldevel.Cryptography.Managed.EncryptWithPasswordAsBase64String(password ?? string.Empty, key) + "</span>";
+        }
+
+        public static void WriteItemContentEnd(bool withImage, StringBuilder div)
+        {
+            WriteItemContentEnd(div);
+        }
+
+        public static void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withImage, StringBuilder div)
+        {
+            WriteItemContentStart(htmlStyleName, div);
+            if (withImage)
+            {
+                div.Append("<img class=\"").Append(WebUtility.HtmlEncode(imageStyleName ?? string.Empty)).Append("\" />");
+            }
+        }
+
         public static void WriteItemContentEnd(StringBuilder div)
         {
             div.Append("</div>");

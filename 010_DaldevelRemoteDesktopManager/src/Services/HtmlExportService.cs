@@ -22,6 +22,26 @@ namespace Daldevel.RemoteDesktopManager.Services
             return HtmlExportManager.Export(connections, title, parameters);
         }
 
+        public string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
+        {
+            return HtmlExportManager.GetDefaultHtmlStyle(largeImage, htmlStyleName, mode);
+        }
+
+        public string GetImageStyleName(Connection connection, string connectionTypeStyleName)
+        {
+            return HtmlExportManager.GetImageStyleName(connection, connectionTypeStyleName);
+        }
+
+        public string GetLabelValueRow(string id, string label, string value, bool encode)
+        {
+            return HtmlExportManager.GetLabelValueRow(id, label, value, encode);
+        }
+
+        public string GetProtectedBlock(string password, HtmlExportParameters parameters)
+        {
+            return HtmlExportManager.GetProtectedBlock(password, parameters);
+        }
+
         public string GetImageFromConnection(Connection connection)
         {
             return HtmlExportManager.GetImageFromConnection(connection);
@@ -47,6 +67,16 @@ namespace Daldevel.RemoteDesktopManager.Services
         public string ToDateString(DateTime? dateTime)
         {
             return !dateTime.HasValue ? string.Empty : dateTime.Value.ToString(FormatManager.GetDateFormat());
+        }
+
+        public void WriteItemContentEnd(bool withImage, StringBuilder div)
+        {
+            HtmlExportManager.WriteItemContentEnd(withImage, div);
+        }
+
+        public void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withImage, StringBuilder div)
+        {
+            HtmlExportManager.WriteItemContentStart(htmlStyleName, imageStyleName, withImage, div);
         }
 
         public void WriteItemContentEnd(StringBuilder div)

@@ -7,5 +7,8 @@ namespace RemoteDesktopManager.AddOn
 	{
 		IDataEntryEditorUserControl CreateEditor();
 
+		/// <summary>The name of the vector image the add-on's entries are drawn with.</summary>
+		string SvgName { get; }
+
 	}
 }
