@@ -214,8 +214,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // An unknown data source id falls back to the default cached data source, so the vault
             // check below still applies to that fallback.
-            var ds = (DataStore.MyVaultsAndVaultSets.FirstOrDefault(i => i.ID == dataSourceId)
-                    ?? DataStore.DefaultCachedDataSource)?.PrivateVaultDataSource;
+            var ds = (DataSourceManager.DataSources.FirstOrDefault(i => i.ID == dataSourceId)
+                    ?? DataSourceManager.CurrentDataSource)?.PrivateVaultDataSource;
 
             if (ds == null)
             {
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // it without a null check.
                 if (authenticatedUser.ProductLicenses == null)
                 {
-                    authenticatedUser.ProductLicenses = new List<ProductLicense>();
+                    authenticatedUser.ProductLicenses = new List<Daldevel.Hub.Clients.ProductLicense>();
                 }
                 
                 UserInfo.Set(vaultId, authenticatedUser);
@@ -347,6 +347,126 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // An uncached vault reports version 0.0, which compares lower than any real version.
             return !AsyncHubVersion.Contains(vaultId) ? new Version() : AsyncHubVersion.Get(vaultId);
+        }
+
+        private static EntryPassword GetEntryPassword(Guid dataSourceId, Guid vaultId, Guid connectionId)
+        {
+            if (!AsyncPasswords.Contains(dataSourceId, vaultId, connectionId))
+            {
+                AsyncPasswords.Set(dataSourceId, vaultId, connectionId, GetHubClient(dataSourceId).GetEntryPasswordKey(vaultId, connectionId));
+            }
+
+            return AsyncPasswords.Get(dataSourceId, vaultId, connectionId);
+        }
+
+        private static EntrySensitive GetEntrySensitive(Guid dataSourceId, Guid vaultId, Guid connectionId)
+        {
+            if (!AsyncSecurePasswords.Contains(dataSourceId, vaultId, connectionId))
+            {
+                AsyncSecurePasswords.Set(dataSourceId, vaultId, connectionId, GetHubClient(dataSourceId).GetEntrySensitiveKey(vaultId, connectionId));
+            }
+
+            return AsyncSecurePasswords.Get(dataSourceId, vaultId, connectionId);
+        }
+
+        /// <summary>
+        /// Drops the cached entries of a vault whose tick on the hub differs from the cached one,
+        /// then keeps the hub's state of that vault.
+        /// </summary>
+        private static void ValidateStateCache(Guid dataSourceId, Guid vaultId, TransactionStates states)
+        {
+            var cached = GetCachedTransactionStates(dataSourceId);
+            var key = vaultId.ToString();
+
+            if (states?.Vaults == null || !states.Vaults.ContainsKey(key) || !cached.Vaults.ContainsKey(key) || cached.Vaults[key].Tick != states.Vaults[key].Tick)
+            {
+                AsyncConnections.Remove(dataSourceId, vaultId);
+            }
+
+            if (states?.Vaults != null)
+            {
+                SetCachedVaultTransactionState(dataSourceId, vaultId, states);
+            }
+        }
+
+        private static string GetUserFromId(Guid userId, Dictionary<Guid, UserHistory> users)
+        {
+            return users.ContainsKey(userId) ? users[userId].Name : null;
+        }
+
+        /// <summary>
+        /// The password of one version of an entry, with who changed it and when.
+        /// </summary>
+        private static PasswordHistory ToPasswordHistory(this EntryHistory entryHistory, Daldevel.RemoteDesktopManager.Business.Entities.ConnectionHistoryEntity history)
+        {
+            var connection = SerializationManager.LoadObjectFromString(history.Data, typeof(Connection), false, null) as Connection;
+
+            return new PasswordHistory
+            {
+                ItemID = entryHistory.Version.ToString(),
+                ModifiedBy = history.ModifiedUsername,
+                LoggedModifiedBy = history.ModifiedLoggedUserName,
+                ModifiedDateTime = history.ModifiedDate,
+                Password = connection?.GetPassword()
+            };
+        }
+
+        private static Daldevel.RemoteDesktopManager.Business.Entities.RepositoryEntity ToRemoteDesktopManagerEntity(this Vault vault)
+        {
+            return new Daldevel.RemoteDesktopManager.Business.Entities.RepositoryEntity
+            {
+                ID = vault.Id,
+                Name = vault.Name,
+                Description = vault.Description
+            };
+        }
+
+        /// <summary>
+        /// Gives each repeat of an ID after its first a new ID, made from a hash of that ID and its
+        /// place in the list, and maps the new ID back to the original one (both as text).
+        /// </summary>
+        private static Connection[] RemoveDuplicateConnectionsFromConnectionsListAndReturnsHashConnectionIDDictionary(Connection[] connections, out Dictionary<string, string> hashIDToOriginalID)
+        {
+            hashIDToOriginalID = new Dictionary<string, string>();
+            var seen = new HashSet<Guid>();
+            var result = new List<Connection>();
+
+            for (int i = 0; i < connections.Length; i++)
+            {
+                var connection = connections[i];
+
+                if (!seen.Add(connection.ID))
+                {
+                    var originalID = connection.ID;
+                    connection = connection.Clone(false);
+
+                    using (var md5 = System.Security.Cryptography.MD5.Create())
+                    {
+                        connection.ID = new Guid(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(originalID + ":" + i)));
+                    }
+
+                    hashIDToOriginalID[connection.ID.ToString()] = originalID.ToString();
+                }
+
+                result.Add(connection);
+            }
+
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// The entry that a search result names, built from its metadata alone: the search gives
+        /// no entry data.
+        /// </summary>
+        private static Connection ToConnection(this EntryMetadata metadata, Guid dataSourceId, Guid vaultId)
+        {
+            return new Connection
+            {
+                ID = metadata.Id,
+                Name = metadata.Name,
+                ConnectionType = (ConnectionType)metadata.ConnectionType,
+                RepositoryID = vaultId.ToString()
+            };
         }
     }
 }

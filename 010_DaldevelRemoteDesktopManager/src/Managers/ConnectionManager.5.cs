@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             var name = group + "\\%";
             if (badGroups.Any(
-                c => c.Name == group || Core.Domain.Match.WildcardMatch(name, c.Name, true)))
+                c => c.Name == group || c.Name.StartsWith(name.TrimEnd('%'), StringComparison.OrdinalIgnoreCase)))
             {
                 return false;
             }
@@ -267,10 +267,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (connectionList.Length > 1)
                 {
-                    var batchWaitTime = OptionManager.Options.BatchOpenWaitInterval * StringHelper.ConvertSecondsToMilliseconds;
+                    var batchWaitTime = OptionManager.Options.BatchOpenWaitInterval * 1000;
                     if (batchWaitTime == 0)
                     {
-                        batchWaitTime = StringHelper.MillisecondsInMinute;
+                        batchWaitTime = 60 * 1000;
                     }
 
                     UIService.Sleep(batchWaitTime);
