@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 var ppp = reader.GetPassPortalPassword();
                 description = string.Format(BusinessResources.PassPortal_DynamicValueBrowse_FormatDescription, ppp.Id, ppp.Username, ppp.Description, ppp.ClientId, ppp.ClientName, ppp.CredentialName);
-                pcsEntryId = string.Format(ResXResources.Value_PassPortal_Client_FormatId, ppp.ClientName, ppp.Username);
+                pcsEntryId = string.Format(BusinessResources.Value_PassPortal_Client_FormatId, ppp.ClientName, ppp.Username);
             }
 
 			// The description is passed second and the client/username identifier third.

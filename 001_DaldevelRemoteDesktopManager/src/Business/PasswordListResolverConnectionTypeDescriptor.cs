@@ -62,10 +62,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			// Column order must match the value order built in GetCsvValues.
 			string[] columns = new string[] {
-				ResXResources.CsvColumn_Username,
-				ResXResources.CsvColumn_Domain,
-				ResXResources.CsvColumn_Password,
-				ResXResources.CsvColumn_Description
+				BusinessResources.CsvColumn_Username,
+				BusinessResources.CsvColumn_Domain,
+				BusinessResources.CsvColumn_Password,
+				BusinessResources.CsvColumn_Description
 			};
 
 			var list = new List<string>(columns);

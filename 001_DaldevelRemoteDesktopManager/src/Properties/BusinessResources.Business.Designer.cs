@@ -54,5 +54,14 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string VPNApplication_VPNLink => ResourceManager.GetString("VPNApplication_VPNLink", resourceCulture);
 
         public static string lblSSHTunnel => ResourceManager.GetString("lblSSHTunnel", resourceCulture);
+        public static string CsvColumn_Username => ResourceManager.GetString("CsvColumn_Username", resourceCulture);
+
+        public static string CsvColumn_Domain => ResourceManager.GetString("CsvColumn_Domain", resourceCulture);
+
+        public static string CsvColumn_Password => ResourceManager.GetString("CsvColumn_Password", resourceCulture);
+
+        public static string CsvColumn_Description => ResourceManager.GetString("CsvColumn_Description", resourceCulture);
+
+        public static string Value_PassPortal_Client_FormatId => ResourceManager.GetString("Value_PassPortal_Client_FormatId", resourceCulture);
     }
 }
