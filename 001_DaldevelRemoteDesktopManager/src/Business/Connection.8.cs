@@ -72,6 +72,43 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public string HostConnectionID { get; set; } = string.Empty;
 
 
+		/// <summary>The comment the user gives for reading this entry's secrets, asked once before they are copied.</summary>
+		public OpenSessionComment GetOpenSessionComment()
+		{
+			return Kernel.ConnectionService.GetMessagePasswordViewed(this);
+		}
+
+		/// <summary>
+		/// Whether the entry may be reached through the protocol gateway. This host opens every
+		/// entry directly (no gateway stands between them), so it always may.
+		/// </summary>
+		public bool IsProtocolGatewayUtilizable(bool showMessage)
+		{
+			return true;
+		}
+
+		/// <summary>The entry's fields that a server keeps in clear beside its encrypted data.</summary>
+		public Entities.ConnectionMetaDataEntity ToMetaDataEntity()
+		{
+			return new Entities.ConnectionMetaDataEntity
+			{
+				Name = Name,
+				ConnectionType = ConnectionType,
+				ConnectionSubType = ConnectionSubType,
+				Description = Description,
+				Group = Group,
+				GroupMain = GroupMain,
+				ImageName = ImageName,
+				Url = Url,
+				Host = Host,
+				Security = Security.Clone(),
+				Status = Status,
+				StatusMessage = StatusMessage,
+				Keywords = MetaInformation.Keywords,
+				Expiration = MetaInformation.Expiration
+			};
+		}
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Security;
@@ -809,6 +810,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public abstract string SvgName { get; }
         public abstract string TypeName { get; }
         public abstract Connection[] GetConnections();
+
+        /// <summary>The items of the data source's password list entries (credential entries of the password list kind).</summary>
+        public virtual PasswordListItem[] GetPasswordLists()
+        {
+            return (GetConnections() ?? new Connection[0])
+                .Where(c => c.Credentials?.CredentialType == CredentialResolverConnectionType.PasswordList && c.Credentials.PasswordList != null)
+                .SelectMany(c => c.Credentials.PasswordList)
+                .ToArray();
+        }
         public abstract bool? SaveConnection(Connection connection);
         public virtual bool NeedsAutoRefresh { get { return false; } }
 
