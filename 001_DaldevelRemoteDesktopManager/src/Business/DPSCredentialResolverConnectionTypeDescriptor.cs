@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // Value uses the entry Id and description uses its Name, both in the same
                 // connection string form.
-                return new CredentialDynamicParameterBrowseResult(true, $"rdmconnectionstring://?id={summary.Name}{{&brarovanEntry|version=2}}", $"rdmconnectionstring://?id={summary.Id}{{&brarovanEntry|version=2}}");
+                return new CredentialDynamicParameterBrowseResult(true, $"rdmconnectionstring://?id={summary.Id}{{&brarovanEntry|version=2}}", $"rdmconnectionstring://?id={summary.Name}{{&brarovanEntry|version=2}}");
             }
             catch (Exception ex)
             {
