@@ -26,7 +26,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using var stw = DebugStopwatchManager.Create(typeof(RDMSWebApiClient) + $".{nameof(Update)}", false);
 
-            return this.Update<SaveInfoEntity>(() => webClient.UpdateLogEntryEnd(logEntryId, endDateTime, closePrompt));
+            var entity = logEntryId.ToEntity();
+            entity.DateTime = endDateTime;
+            entity.ClosePrompt = closePrompt;
+            return this.Update<SaveInfoEntity>(() => webClient.UpdateLogEntryEnd(entity));
         }
 
         public BaseResultEntity UpdatePasswordConfiguration(PasswordConfiguration passwordConfiguration)
@@ -84,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    ExceptionCatchHelper.Catch(e);
+                    ErrorManager.ProcessConnectionException(this.DataSource, e);
                 }
                 result = false;
             }
@@ -97,6 +100,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         #region Handle web client
 
         /// <summary>
+        /// The error text the server gives, like "NOTLOGGED", for a call made with an expired
+        /// authentication key.
+        /// </summary>
+        private const string AuthenticationKeyExpirationMessage = "AUTHENTICATIONKEYEXPIRED";
+
+        /// <summary>
         /// Writes server-side profiler lines to the silent log. This only happens when profiling is
         /// enabled in settings and the login info carries logs.
         /// </summary>
@@ -107,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            if (!ApplicationSettingsRepository.LogServerProfilerAvailable) 
+            if (!ProfilerManager.IsEnabled(ProfilerLevel.Web)) 
             {
                 return;
             }
@@ -127,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void InitializeClient()
         {
             if (this.webClient == null) return;
-            this.webClient.ProfilerEnabled = ApplicationSettingsRepository.LogServerProfilerAvailable;
+            this.webClient.ProfilerEnabled = ProfilerManager.IsEnabled(ProfilerLevel.Web);
             PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
         }
 
@@ -178,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
 
                     // An expired authentication key is retried directly.
-                    if (result.ErrorMessage == StringHelper.AuthenticationKeyExpirationMessage)
+                    if (result.ErrorMessage == AuthenticationKeyExpirationMessage)
                     {
                         return this.Update(webMethodAction, logMode);
                     }

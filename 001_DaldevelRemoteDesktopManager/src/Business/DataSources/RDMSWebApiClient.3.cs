@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 var info = this.Update(() => WebClient.EntriesDeleteHistory(connectionID, historyID, date));
                 // Only a returned SaveInfoEntity whose Result equals SaveResult.Success counts
                 // as deleted; a null response after retries reads as failure.
-                return info != null && info.Result == (int)SaveResult.Success;
+                return info != null && info.Result == SaveResult.Success;
             }
         }
 		
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return null;
                 }
 
-                if (result.Result != (int)SaveResult.Success)
+                if (result.Result != SaveResult.Success)
                 {
                     return null;
                 }

@@ -104,5 +104,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public TwoFactorEntity TwoFactorEntity { get; set; }
         public UserEntity UserEntity { get; set; }
         public UserLicenceTypeMode UserLicenceType { get; set; }
+
+        /// <summary>
+        /// The server's error text for a login that failed.
+        /// </summary>
+        public string Message { get; set; }
     }
 }

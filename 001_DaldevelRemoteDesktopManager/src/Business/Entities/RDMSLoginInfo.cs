@@ -72,5 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public TwoFactorEntity TwoFactorEntity { get; set; }
 
         public UserEntity User { get; set; }
+
+        public UserLicenceTypeMode UserLicenseType { get; set; }
     }
 }

@@ -94,6 +94,17 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public string[] Roles { get; set; }
 
+        /// <summary>
+        /// The roles as one text, null when the user has none set.
+        /// </summary>
+        [XmlIgnore]
+        public string RolesString => Roles == null ? null : string.Join(";", Roles);
+
+        /// <summary>
+        /// Whether the user's secret policy comes from the data source or is the user's own.
+        /// </summary>
+        public SecretServerFrequencyPolicyLevel SecretPolicyEffective { get; set; }
+
         public bool SendEmailInvite { get; set; }
 
         /// <summary>
