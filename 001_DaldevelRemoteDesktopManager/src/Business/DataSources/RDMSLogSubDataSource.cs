@@ -344,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 StartDateTime = info.StartDateTime,
                 EndDateTime = null,
                 MessageType = (int)ConnectionLogMessage.CloseVPN,
-                ConnectionUsername = z.i(connection, false),
+                ConnectionUsername = connection.GetLogin(false),
                 Message = info.Message,
                 Prompt = null,
                 TicketNumber = null,
@@ -384,7 +384,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 StartDateTime = info.StartDateTime,
                 EndDateTime = null,
                 MessageType = (int)ConnectionLogMessage.OpenVPN,
-                ConnectionUsername = z.i(connection, false),
+                ConnectionUsername = connection.GetLogin(false),
                 Message = info.Message,
                 Prompt = null,
                 TicketNumber = null,
@@ -437,7 +437,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The message type comes from the caller, so one builder serves check-in, check-out,
             // recording interruption and other connection events.
             logEntry.MessageType = (int)connectionLogMessage;
-            logEntry.ConnectionUsername = z.i(connection, false);
+            logEntry.ConnectionUsername = connection.GetLogin(false);
             logEntry.Message = info.Message;
             logEntry.Prompt = info.Prompt;
             logEntry.TicketNumber = null;
@@ -481,7 +481,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 StartDateTime = info.StartDateTime,
                 EndDateTime = null,
                 MessageType = (int)ConnectionLogMessage.RDCProcessInvoked,
-                ConnectionUsername = z.i(connection, false),
+                ConnectionUsername = connection.GetLogin(false),
                 Message = info.Message,
                 Prompt = null,
                 TicketNumber = null,
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             logEntry.StartDateTime = info.StartDateTime;
             logEntry.EndDateTime = null;
             logEntry.MessageType = (int)info.ConnectionLogMessage;
-            logEntry.ConnectionUsername = z.i(connection, false);
+            logEntry.ConnectionUsername = connection.GetLogin(false);
             logEntry.Message = info.Message;
             logEntry.Prompt = info.Prompt;
             logEntry.TicketNumber = info.TicketNumber;
