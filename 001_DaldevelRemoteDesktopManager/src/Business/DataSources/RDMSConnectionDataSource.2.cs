@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 offlineState = string.Concat(
                     offlineState,
                     StringTable.Get(20713),
-                    OfflineManager.OfflineMode.ToString(),
+                    OfflineMode.ToString(),
                     StringTable.Get(19848),
                     OfflineManager.OfflineEngineType.ToString(),
                     StringTable.Get(20714));
@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             Client.DeletePasswordConfiguration(template);
-            DataSourceManager.RefreshSettings();
+            ConnectionManager.RefreshDataSourceSettings();
         }
 
         public override void DenyAccessRequest(Guid id, string message, string authorizedUserName)

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 repositoryID = repositories.OrderBy(x => x.Name).FirstOrDefault()?.ID.ToString();
                 if (Guid.TryParse(repositoryID, out var repoId))
                 {
-                    RepositoryManager.ChangeRepository(repoId);
+                    RepositoryManager.ChangeRepository(repoId.ToString());
                 }
             }
 
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     // An empty repository ID, or one equal to Connection.StaticID, falls back to
                     // the default repository.
-                    if (string.IsNullOrEmpty(result.RepositoryID) || result.RepositoryID == Business.Connection.StaticID)
+                    if (string.IsNullOrEmpty(result.RepositoryID) || result.RepositoryID == BusinessManager.RepositoryService.DefaultRepositoryIDString)
                     {
                         RepositoryID = BusinessManager.RepositoryService.DefaultRepositoryIDString;
                         this.Repository = this.Security.GetRepository(RepositoryID);
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // offline login with the same password can later be checked.
                 OfflineEngine.OfflineHash = ComputeOfflineHash(ScriptingApplicationPassword);
                 OfflineEngine.OfflineUserName = GetUserNameOnly(true, true);
-                Login(ScriptingTenantID, ScriptingApplicationPassword, false, true);
+                Authenticate(ScriptingTenantID, ScriptingApplicationPassword, false, true);
                 return LoginInfo.Result;
             }
 

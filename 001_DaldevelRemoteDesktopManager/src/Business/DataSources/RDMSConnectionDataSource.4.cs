@@ -65,9 +65,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 if (resultEntity != null)
                 {
-                    if (resultEntity.Result != WebApiResult.Ok)
+                    if (resultEntity.Result != SaveResult.Success)
                     {
-                        WebApiErrorManager.ShowError(resultEntity.Result, resultEntity.ErrorMessage);
+                        UIManager.ShowErrorMessage(resultEntity.ErrorMessage, resultEntity.Result.ToString());
                     }
 
                     // Exists is returned even when Result is not Ok, after the error is shown;
@@ -96,14 +96,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // throw.
             var resultEntity = Client.SaveConnections(RDMSBusinessHelper.ToConnectionInfos(this, connections, Engine.SecurityProvider));
 
-            if (resultEntity.Result != WebApiResult.Ok)
+            if (resultEntity.Result != SaveResult.Success)
             {
-                WebApiErrorManager.ShowError(resultEntity.Result, resultEntity.ErrorMessage);
+                UIManager.ShowErrorMessage(resultEntity.ErrorMessage, resultEntity.Result.ToString());
             }
 
             // Success means Result is Ok only; the error is shown to the user before false is
             // returned.
-            return resultEntity.Result == WebApiResult.Ok;
+            return resultEntity.Result == SaveResult.Success;
         }
 
         public override void SaveDataSourceSettings(DataSourceSettings dataSourceSettings)
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Settings are reloaded after either path so cached data source settings reflect the
             // template just saved.
-            DataSourceSettingsManager.Reload();
+            ConnectionManager.RefreshDataSourceSettings();
             return passwordConfiguration.ID;
         }
 

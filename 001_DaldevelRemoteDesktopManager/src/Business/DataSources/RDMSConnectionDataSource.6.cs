@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // The repository count is sent only when the user shares usage data. Otherwise it is
             // 0.
-            var repositoryCount = DataSourceManager.Settings.ShareUsageData ? Managers.RepositoryManager.Repositories.Length : 0;
+            var repositoryCount = ApplicationManager.Options.ShareUsageData ? Managers.RepositoryManager.Repositories.Length : 0;
             return new Daldevel.Analytics.EventInfos.DataSource.DataSourceEventInfo(DataSourceType.ToString(), numberOfConnections, new Daldevel.Analytics.EventInfos.DataSource.DPSEventInfo(repositoryCount));
         }
 

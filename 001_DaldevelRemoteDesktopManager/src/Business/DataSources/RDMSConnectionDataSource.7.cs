@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// the error, if there is one, and returns null.
 			while (!TestConnection(out var error, out var ex))
 			{
-				if (Managers.ExceptionManager.ContainsException<UserCancelConnectionException>(ex))
+				if (ex.IsOfType<UserCancelConnectionException>())
 				{
 					break;
 				}
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			using var sw = DebugStopwatchManager.Create("CheckLoginInfo", true, ProfilerLevel.CheckValue);
 			try
 			{
-				if (LoginInfo == null || LoginInfo.Result != LoginResult.Successful)
+				if (LoginInfo == null || LoginInfo.Result != ServerLoginResult.Success)
 					return;
 
 				// The cached password is turned into a plain string so it can be passed to

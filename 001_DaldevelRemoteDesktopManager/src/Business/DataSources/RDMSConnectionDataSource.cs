@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             get
             {
-                return MainForm.Instance.DisableMultiThreadLoading == false;
+                return ApplicationManager.Options.DisableMultiThreadLoading == false;
             }
         }
 
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return dataSourceInfo;
                 if (OfflineManager.IsOffline)
                 {
-                    return MainForm.Instance.OfflineEngine.DataSourceInfo;
+                    return OfflineEngine.DataSourceInfo;
                 }
 
                 if (Client == null)
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 try
                 {
                     dataSourceInfo = Client.GetDataSourceInfo();
-                    MainForm.Instance.OfflineEngine.DataSourceInfo = dataSourceInfo;
+                    OfflineEngine.DataSourceInfo = dataSourceInfo;
                 }
                 catch (Exception ex)
                 {
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // In command-line, offline, going-offline or not-ready states the server is never
                 // called. The last server info saved by the offline engine is used, or the failed
                 // placeholder when none exists.
-                if (MainForm.Instance.IsCommandLine)
+                if (ApplicationManager.IsBRAROVANConsole)
                 {
                     return OfflineEngine.WebServerInfo ?? failedWebServerInfo;
                 }
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <summary>
         /// Ping is supported for any method above None.
         /// </summary>
-        public override bool SupportPingOnline => PingOnlineMethod > PingOnlineMethodType.None;
+        public override bool SupportPingOnline => PingOnlineMethod > PingOnlineMethod.None;
 
         public override bool SupportPrivateVaultRootCreation => false;
 

@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             Thread.Sleep(100);
 
-            Managers.ApplicationManager.ProcessPendingEvents();
+            Managers.ApplicationManager.DoEvents();
             // The current session is logged off before the action runs, so the action starts
             // without the previous login.
             DataSource.Logoff(false, true);
