@@ -275,8 +275,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 // Connections are prepared after creation so callers always receive fully
                 // initialized entries.
-                List<Connection> connections = CreateConnections(connectionInfos);
-                PrepareConnections(connections);
+                List<Connection> connections = PushDataSource(connectionInfos);
+                Offline.PrepareConnections(connections);
                 return connections.ToArray();
             }
             finally
@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override Connection[] GetConnectionsWithMultiVaultFilter(Guid[] repositoryIDs, MultiVaultSearchItemParameters searchParameters)
         {
             ConnectionInfoEntity[] ent = Client.GetConnectionsWithMultiVaultFilter(repositoryIDs, searchParameters);
-            return CreateConnections(ent).ToArray();
+            return PushDataSource(ent).ToArray();
         }
 
         public override ConnectionType[] GetConnectionTypes(Guid[] repositoryIDs)
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // locally before being returned.
             this.Client.IsBRAROVANCredentialMode = true;
             EntrySummary credentialsTree = this.Client.GetCredentialsTree(repositoryId);
-            PrepareCredentialTree(credentialsTree);
+            FixParent(credentialsTree);
             return credentialsTree;
         }
 

@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // they were.
             if (result.IncludeConnections == false)
             {
-                return GetResult(result);
+                return GetDataSourceSettings(result);
             }
 
             // Intelligent caching tracks the server's intelligent cache ID rather than the plain
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 connectionDataCache = result.Connections;
             }
 
-            return GetResult(result);
+            return GetDataSourceSettings(result);
         }
 
         public override DataSourceSettings GetEditDataSourceSettings()
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (ServerInfo.SupportsNewDataSourceSettingsAPI)
             {
-                return new DataSourcePermissionsEntityProvider(Client.GetDataSourcePermissions());
+                return new PermissionsProvider(Client.GetDataSourcePermissions());
             }
 
             return base.GetPermissionsProvider();
@@ -311,8 +311,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 LoginInfo = Client.Login(ScriptingTenantID, login, null);
                 // The offline hash and user name are set before the second login so that an
                 // offline login with the same password can later be checked.
-                OfflineEngine.OfflineHash = ComputeOfflineHash(ScriptingApplicationPassword);
-                OfflineEngine.OfflineUserName = GetUserNameOnly(true, true);
+                OfflineEngine.OfflineHash = GetPasswordHash(ScriptingApplicationPassword);
+                OfflineEngine.OfflineUserName = GetUserName(true, true);
                 Authenticate(ScriptingTenantID, ScriptingApplicationPassword, false, true);
                 return LoginInfo.Result;
             }
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 Client.PrepareLogin();
             }
 
-            var username = GetUserNameOnly(true, false);
+            var username = GetUserName(true, false);
             return Login(username);
         }
 

@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Cached credentials are cleared before the base class resets the rest of the user
             // cache.
-            ResetCachedCredentials();
+            ResetCredentialCache();
             base.ResetUserCache();
         }
 
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private static IgnoredSystemMessageInfo GetIgnoredSystemMessageInfo(string secretName, DateTime lastChanged, bool checkOnly)
         {
             var message = $"{secretName} {lastChanged}";
-            var foundMessage = SettingsManager.LocalSettings.IgnoredSystemMessageList.FirstOrDefault(x => x.Message == message);
+            var foundMessage = OptionManager.OptionExtension.IgnoredSystemMessageList.FirstOrDefault(x => x.Message == message);
 
             if (foundMessage != null)
             {
@@ -317,10 +317,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // This RemoveAll can never match, because FirstOrDefault above already returned any
             // entry with the same message; the list keeps at most one entry per message.
-            SettingsManager.LocalSettings.IgnoredSystemMessageList.RemoveAll(x => x.Message == message);
+            OptionManager.OptionExtension.IgnoredSystemMessageList.RemoveAll(x => x.Message == message);
 
             var ignoredMessage = new IgnoredSystemMessageInfo(message);
-            SettingsManager.LocalSettings.IgnoredSystemMessageList.Add(ignoredMessage);
+            OptionManager.OptionExtension.IgnoredSystemMessageList.Add(ignoredMessage);
 
             return ignoredMessage;
         }
@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // output is measured apart from the caller's own work.
             dSw.Run(false);
 
-            if (IsDebugLogEnabled && SettingsManager.DebugSettings.IsDebugLevel(DebugLevel.DebugConnectionPrepareObject))
+            if (IsDebugLogEnabled && ApplicationSettings.Current.IsDebugLevel(DebugLevel.DebugConnectionPrepareObject))
             {
                 Connection conn = databaseInformation.Connection;
 
@@ -421,16 +421,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private static void RecursivelyLogConnection(List<Connection> cons)
         {
-            var message = StringTable.Connections;
+            var message = UIResources.lblEntries;
             LogManager.LogDebug(
                 DebugStopwatchManager.IndentMessage(
-                    $"{message}: {cons.Count(x => x is RemoteConnection)}"),
+                    $"{message}: {cons.Count(x => x.ConnectionType != ConnectionType.Group)}"),
                 DebugLevel.DebugConnectionPrepareList,
                 false);
 
-            message = StringTable.Groups;
+            message = UIResources.lblGroups;
             LogManager.LogDebug(
-                DebugStopwatchManager.IndentMessage($"{message}: {cons.Count(x => x is ConnectionGroup)}"),
+                DebugStopwatchManager.IndentMessage($"{message}: {cons.Count(x => x.ConnectionType == ConnectionType.Group)}"),
                 DebugLevel.DebugConnectionPrepareList,
                 false);
         }

@@ -298,7 +298,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         private Entities.RDMSLoginInfo GetLoginInfo()
         {
-			UIManager.SetStatusText(MsgResources.AuthenticationInProgress);
+			UIManager.ShowWaitProgress(MsgResources.AuthenticationInProgress);
 
             Entities.RDMSLoginInfo loginInfo = null;
 
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             finally
             {
                 // The status text is cleared on both the success and the failure path.
-                UIManager.ClearStatusText();
+                UIManager.HideWaitProgress();
             }
 
             return loginInfo;

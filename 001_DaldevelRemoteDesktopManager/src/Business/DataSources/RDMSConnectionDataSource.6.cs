@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             IgnoredSystemMessageInfo ignoredMessage;
 
-            ignoredMessage = GetIgnoredSystemMessage(licenceIdentity, expirationDate.Value, true);
+            ignoredMessage = GetIgnoredSystemMessageInfo(licenceIdentity, expirationDate.Value, true);
             // The hash joins the identity and the day of expiry, for example the identity followed
             // by "20250131". A dismissal then holds only for that exact date, and a renewed expiry
             // date shows the popup again.
@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The record is fetched again with the last argument false and then stamped with the
             // hash, so the same identity and date are skipped from then on.
-            ignoredMessage = GetIgnoredSystemMessage(licenceIdentity, expirationDate.Value, false);
+            ignoredMessage = GetIgnoredSystemMessageInfo(licenceIdentity, expirationDate.Value, false);
             ignoredMessage.Message = hash;
         }
         

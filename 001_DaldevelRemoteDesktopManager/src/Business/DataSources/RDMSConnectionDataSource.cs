@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             set
             {
                 oAuthRefreshToken = value;
-                ChangeCurrentDataSourceManager.FireUpdateConnectionToolBar();
+                Kernel.UIService.RefreshNavigationToolbar();
             }
         }
 
