@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // The repository count is sent only when the user shares usage data. Otherwise it is
             // 0.
-            var repositoryCount = DataSourceManager.Settings.ShareUsageData ? Managers.RepositoryManager.Repositories.Length : 0;
+            var repositoryCount = ApplicationManager.Options.ShareUsageData ? Managers.RepositoryManager.Repositories.Length : 0;
             return new Daldevel.Analytics.EventInfos.DataSource.DataSourceEventInfo(DataSourceType.ToString(), numberOfConnections, new Daldevel.Analytics.EventInfos.DataSource.DPSEventInfo(repositoryCount));
         }
 
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // Projects are saved only when a user name or password was actually stored.
                     if (storeCredentials)
                     {
-                        DataSourceManager.SaveProjects(false);
+                        OptionManager.SaveOptionsSensitive();
                     }
 
                     // Users in the grace period get a fixed warning, and the expiry popup is
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             IgnoredSystemMessageInfo ignoredMessage;
 
-            ignoredMessage = GetIgnoredSystemMessage(licenceIdentity, expirationDate.Value, true);
+            ignoredMessage = GetIgnoredSystemMessageInfo(licenceIdentity, expirationDate.Value, true);
             // The hash joins the identity and the day of expiry, for example the identity followed
             // by "20250131". A dismissal then holds only for that exact date, and a renewed expiry
             // date shows the popup again.
@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The record is fetched again with the last argument false and then stamped with the
             // hash, so the same identity and date are skipped from then on.
-            ignoredMessage = GetIgnoredSystemMessage(licenceIdentity, expirationDate.Value, false);
+            ignoredMessage = GetIgnoredSystemMessageInfo(licenceIdentity, expirationDate.Value, false);
             ignoredMessage.Message = hash;
         }
         
@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private void CreateAndNotifyTabFromUri(List<ActiveConnection> activeConnections)
         {
-            if (!Managers.ProfilerManager.IsEnabled(ProfilerLevel.Verbose))
+            if (!Managers.ProfileManager.IsProfilerLevel(ProfilerLevel.Verbose))
             {
                 return;
             }
@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            Managers.ProfilerManager.AddRow("CreateAndNotifyTabFromUri", ProfilerLevel.Verbose, true);
+            Managers.ProfileManager.LogDebug("CreateAndNotifyTabFromUri", ProfilerLevel.Verbose);
 
             var cntActive = 0;
             foreach (var grouping in connectionsToNotify)
@@ -303,21 +303,21 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (grouping.Key == RemoteDesktopManager.ConnectionType.Group)
                 {
                     // For Group entries, only the first connection's ID is logged as a sample.
-                    Managers.ProfilerManager.AddRow($"{grouping.Key} : {groupCount} ({grouping.First().Connection.ID})", ProfilerLevel.Verbose, true);
+                    Managers.ProfileManager.LogDebug($"{grouping.Key} : {groupCount} ({grouping.First().Connection.ID})", ProfilerLevel.Verbose);
                 }
                 else
                 {
-                    Managers.ProfilerManager.AddRow($"{grouping.Key} : {groupCount}", ProfilerLevel.Verbose, true);
+                    Managers.ProfileManager.LogDebug($"{grouping.Key} : {groupCount}", ProfilerLevel.Verbose);
                 }
             }
 
             if (cnt > 0) {
-                Managers.ProfilerManager.AddRow($"CreateAndNotifyTabsFromUri Ignored : {cnt}", ProfilerLevel.Verbose, true);
+                Managers.ProfileManager.LogDebug($"CreateAndNotifyTabsFromUri Ignored : {cnt}", ProfilerLevel.Verbose);
             }
 
             // The total is the sum of the grouped and ignored counts. For example, 3 grouped plus
             // 2 ignored logs 5.
-            Managers.ProfilerManager.AddRow($"CreateAndNotifyTabsFromUri Total : {cntActive + cnt}", ProfilerLevel.Verbose, true);
+            Managers.ProfileManager.LogDebug($"CreateAndNotifyTabsFromUri Total : {cntActive + cnt}", ProfilerLevel.Verbose);
         }
     }
 }

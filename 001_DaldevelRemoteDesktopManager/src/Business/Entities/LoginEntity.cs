@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public UserLicenceTypeMode UserLicenceType { get; set; }
 
         /// <summary>
-        /// The server's error text for a login that failed.
+        /// What the server says about a refused login; empty when it accepted it.
         /// </summary>
         public string Message { get; set; }
     }

@@ -1,14 +1,13 @@
 namespace Core.Android
 {
     /// <summary>
-    /// Facts about the app that hosts this core. The core is built for the Android app alone
-    /// (its platform is the Android API), so it always runs on Android.
+    /// Facts about the application as the Android edition sees them.
     /// </summary>
     public static class AppInfo
     {
-        public static bool RunningOnAndroid()
-        {
-            return true;
-        }
+        /// <summary>
+        /// This core is the one the Android host runs, so it is always on Android.
+        /// </summary>
+        public static bool RunningOnAndroid() => true;
     }
 }
