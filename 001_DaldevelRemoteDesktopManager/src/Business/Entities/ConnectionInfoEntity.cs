@@ -98,9 +98,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
 		public Guid ID { get; set; }
 
-		/// <summary>Whether the entry lies in the user's private vault.</summary>
-		public bool IsPrivate { get; set; }
-
 		[DefaultValue(IntelligentCacheAction.AddUpdate)]
 		public IntelligentCacheAction IntelligentCacheAction
 		{

@@ -51,9 +51,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string UserName { get; set; }
 
-        /// <summary>The ticket number the user gave when opening the entry.</summary>
-        public string TicketNumber { get; set; }
-
         /// <summary>
         /// These flags default to false, so a text criterion counts only once its flag is set.
         /// </summary>
