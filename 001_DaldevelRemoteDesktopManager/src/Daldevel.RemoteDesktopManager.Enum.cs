@@ -855,6 +855,7 @@ namespace Daldevel.RemoteDesktopManager
         FallbackOnVaultRole,
         FullControl,
         Administrator,
+        Role,
         // Names the callers use for the members above, and the members they add.
         Allow = Custom,
         Disallow = Everyone,
@@ -932,6 +933,13 @@ namespace Daldevel.RemoteDesktopManager
         InventoryEdit,
         Move,
         Export,
+        None,
+        ManageTemplates,
+        ActiveX,
+        ModifyRequirements,
+        CannotChangeValues,
+        EnforcePermissions,
+        // No right at all: a permission not given yet.
         CanView = View,
         CanEdit = Edit,
         CanDelete = Delete,
@@ -945,7 +953,16 @@ namespace Daldevel.RemoteDesktopManager
         Remote = Execute,
         Macros = MacroScriptTools,
         Scripts = MacroScriptToolsEntry,
-        InventoryReport = Inventory
+        InventoryReport = Inventory,
+        Connect = Execute,
+        Run = Execute,
+        Update = Edit,
+        EditDelete = Delete,
+        AddConnection = Add,
+        Access = ViewPassword,
+        Logs = ViewLogs,
+        ManagePermissions = EditSecurity,
+        EnterCredentials = EditHandbook
     }
 
     public enum SecurityScoreScope

@@ -788,7 +788,9 @@ namespace Daldevel.RemoteDesktopManager
         NONE,
         UseCache,
         Merge,
-        None = NONE
+        Canceled,
+        None = NONE,
+        SaveToIntelligentCache = AddUpdate
     }
 
     [Business.AngularModelGenerator]
@@ -1145,7 +1147,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         PrivateVault,
-        UserSpecificSettings
+        UserSpecificSettings,
+        // Names the engine uses for the members above.
+        Override = UserSpecificSettings,
+        Connection = Default
     }
 
     public enum ListPromptBehavior

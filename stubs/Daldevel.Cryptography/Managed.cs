@@ -82,6 +82,12 @@ namespace Daldevel.Cryptography
             }
         }
 
+        /// <summary>A key of the given length derived from the password with PBKDF2-SHA256; a null salt is empty.</summary>
+        public static byte[] DeriveKey(byte[] password, byte[] salt, int iterations, int length)
+        {
+            return Rfc2898DeriveBytes.Pbkdf2(password, salt ?? new byte[0], iterations, HashAlgorithmName.SHA256, length);
+        }
+
         public static byte[] DeriveKey(byte[] password, Argon2Parameters parameters)
         {
             parameters = parameters ?? new Argon2Parameters();
@@ -93,7 +99,7 @@ namespace Daldevel.Cryptography
             return Seal(data ?? new byte[0], KeyOf(key), new byte[0]);
         }
 
-        public static byte[] Decrypt(byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
+        public static byte[] Decrypt(this byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
         {
             if (!Utils.ValidateHeader(data, DataType.Ciphertext))
             {
@@ -146,6 +152,12 @@ namespace Daldevel.Cryptography
             return Utils.EncodeToBase64String(sealedData);
         }
 
+        public static string EncryptWithPasswordAsBase64String(byte[] data, string password, uint iterations = DefaultIterations, CipherTextVersion version = CipherTextVersion.Latest)
+        {
+            var salt = RandomNumberGenerator.GetBytes(SaltSize);
+            return Utils.EncodeToBase64String(Seal(data, PasswordKey(password, salt, iterations), salt));
+        }
+
         public static string EncryptWithPasswordAsString(string data, string password, uint iterations = DefaultIterations, CipherVersion version = CipherVersion.Latest)
         {
             return EncryptWithPasswordAsBase64String(data, password, iterations);
@@ -174,7 +186,7 @@ namespace Daldevel.Cryptography
         /// Opens data sealed for the public key of privateKey's pair: the sender's ephemeral
         /// public key (length-prefixed) followed by an AES-GCM ciphertext under the shared secret.
         /// </summary>
-        public static byte[] DecryptAsymmetric(byte[] data, byte[] privateKey)
+        public static byte[] DecryptAsymmetric(this byte[] data, byte[] privateKey)
         {
             try
             {
@@ -287,7 +299,7 @@ namespace Daldevel.Cryptography
 
         public static byte[] Base64StringToByteArray(string data) => DecodeFromBase64(data);
 
-        public static string ByteArrayToUtf8String(byte[] data) => data == null ? null : Encoding.UTF8.GetString(data);
+        public static string ByteArrayToUtf8String(this byte[] data) => data == null ? null : Encoding.UTF8.GetString(data);
 
         public static byte[] StringToUtf8ByteArray(string data) => Encoding.UTF8.GetBytes(data ?? string.Empty);
 

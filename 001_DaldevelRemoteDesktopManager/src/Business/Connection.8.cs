@@ -64,6 +64,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public bool ShouldSerializeCyberArkPSM() => this.ConnectionType == ConnectionType.CyberArkPSM || this.ConnectionType == ConnectionType.CyberArkJump;
 
+		[System.ComponentModel.DefaultValue(HostSourceMode.Manual)]
+		public HostSourceMode HostSourceMode { get; set; }
+
+		/// <summary>The host entry the host is read from when HostSourceMode is Linked.</summary>
+		[System.ComponentModel.DefaultValue("")]
+		public string HostConnectionID { get; set; } = string.Empty;
+
+
 		/// <summary>The id of the entry this one was copied from when it moved to the user vault.</summary>
 		public Guid UserVaultMigrationID { get; set; }
 
@@ -184,6 +192,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public BaseConnectionOverride ResolveCredential(OverrideMode mode)
 		{
 			return ConnectionOverrideManager.GetConnectionOverride(this, mode) ?? new BaseConnectionOverride { CredentialConnectionID = this.CredentialConnectionID, PersonalCredentialConnectionID = this.PersonalConnectionID };
+		}
+
+		/// <summary>Whether an override that replaces the credentials applies in the given mode.</summary>
+		public bool OverrideCred(OverrideMode mode)
+		{
+			return ConnectionOverrideManager.GetConnectionOverride(this, mode)?.OverrideCredential == true;
 		}
 
 		/// <summary>Expiration dates are kept as text in the entry's sortable date form.</summary>
