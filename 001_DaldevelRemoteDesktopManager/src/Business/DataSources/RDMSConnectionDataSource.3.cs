@@ -344,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             var username = GetUserName(true, false);
-            return Login(username);
+            return LoginForOAuth(username);
         }
 
         public override void Logoff(bool resetCredentials = true, bool clearAuthContext = true)
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override void RemoveDuplicateFolders()
         {
-            ConnectionManager.GetConnections().ForEach(RemoveDuplicateFoldersFromConnection);
+            ConnectionManager.Connections.ToList().ForEach(RemoveDuplicateFoldersFromConnection);
         }
 
         public override void ResetConnectionCache()

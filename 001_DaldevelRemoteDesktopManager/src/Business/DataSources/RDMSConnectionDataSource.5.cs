@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var engine = Engine;
 
-                var connectionInformations = dataSource.Select(x => new DatabaseConnectionInformation(engine, x.Entity) { Object = x }).ToList();
+                var connectionInformations = dataSource.Select(x => CreateDatabaseConnectionInformation(x, engine)).ToList();
 
                 // Decrypts all entries in one batch before the loop, so item.Connection and
                 // item.Data are filled in by the time each entry is read.
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                     else
                     {
-                        this.ImportConnection(entity.ID, item, importStopwatch);
+                        LogDatabaseInformation(entity.ID, item, importStopwatch);
 
                         // Only connections that pass this check are added to the result. A
                         // connection that was imported but fails the check is left out.
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     foreach (var removedConnectionData in dataSource.Where(connectionData => result.All(c => c.ID != connectionData.Connection?.ID)).ToArray())
                     {
-                        removedConnectionData.Connection?.Delete();
+                        this.RemoveCachedConnection(removedConnectionData.Connection);
                     }
                 }
             }

@@ -148,5 +148,55 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             LogManager.LogDebug($"{ConnectionID} signed in as {displayName}");
         }
+        /// <summary>
+        /// Wrappers the server sent without an entry are left out of the merge.
+        /// </summary>
+        private void PrepareCachedConnections(System.Collections.Generic.List<CachedConnectionData> dataSource)
+        {
+            dataSource.RemoveAll(x => x?.Entity == null);
+        }
+
+        /// <summary>
+        /// An entry whose payload could not be read is left out; the others take the server's id.
+        /// </summary>
+        private bool CheckIfNeedToChangeConnectionId(CachedConnectionData cacheData, DebugStopwatch checkStopwatch, DebugStopwatch updateStopwatch, DebugStopwatch importStopwatch)
+        {
+            return cacheData.Connection != null;
+        }
+
+        /// <summary>
+        /// Drops an entry from the entries kept from the last reply of the server.
+        /// </summary>
+        private void RemoveCachedConnection(Connection connection)
+        {
+            if (connection == null || connectionDataCache == null)
+            {
+                return;
+            }
+
+            connectionDataCache = connectionDataCache.Where(x => x.ID != connection.ID).ToArray();
+        }
+
+        /// <summary>
+        /// A folder that stands twice at the same place of the same vault is deleted on the server,
+        /// keeping the one with the lowest id.
+        /// </summary>
+        private void RemoveDuplicateFoldersFromConnection(Connection connection)
+        {
+            if (connection.ConnectionType != ConnectionType.Group)
+            {
+                return;
+            }
+
+            var duplicates = ConnectionManager.Connections.Where(c => c.ConnectionType == ConnectionType.Group
+                && c.ID.CompareTo(connection.ID) > 0
+                && string.Equals(c.Group, connection.Group, StringComparison.OrdinalIgnoreCase)
+                && c.RepositoryID == connection.RepositoryID).ToArray();
+
+            foreach (var duplicate in duplicates)
+            {
+                Client.DeleteConnection(duplicate);
+            }
+        }
     }
 }

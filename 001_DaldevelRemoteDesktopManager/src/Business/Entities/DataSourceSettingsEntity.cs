@@ -76,6 +76,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [System.ComponentModel.DefaultValue("")]
 
         public string Settings { get; set; }
+
+        /// <summary>
+        /// The vault the server opened, when it names one.
+        /// </summary>
+        public RepositoryEntity Repository { get; set; }
         /// <summary>
         /// Raw byte array, used here as a row-version marker. XmlSerializer writes it as base64.
         /// </summary>

@@ -46,6 +46,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public bool IsAllowedOffline { get; set; } = true;
 
+        /// <summary>
+        /// The vault the user is sent to by default; it is listed first.
+        /// </summary>
+        public bool IsTarget { get; set; }
+
         [XmlIgnore]
         public bool Selected { get; set; }
 

@@ -23,6 +23,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         
         public bool IsFromActiveDirectory { get; set; }
 
+        /// <summary>
+        /// The vaults the role gives access to.
+        /// </summary>
+        public System.Guid[] RepositoriesId { get; set; } = new System.Guid[0];
+
         // A new role starts with an empty repository list saved, so it begins with no
         // repositories.
         public static RoleEntity Create()
