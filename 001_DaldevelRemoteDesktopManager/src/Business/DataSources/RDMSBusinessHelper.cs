@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 Data = data,
                 IsPrivate = connection.IsPrivate,
                 GroupMain = connection.GroupMain,
-                MetaData = connection.ToMetaDataEntity(),
+                MetaData = connection.ToMetaData().ToConnectionMetaDataEntity(),
                 SecurityGroup = connection.SecurityGroup,
                 RepositoryID = connection.RepositoryID.ToGuidNullable()
             };

@@ -680,7 +680,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool ValidateUserName(string userName, bool integratedSecurity, bool isNew)
         {
-            return Validate(userName, integratedSecurity, isNew);
+            return base.ValidateUserName(userName, integratedSecurity, isNew);
         }
 
         protected override string GetWebUIUrl(SecurityManagementOpenMode mode)

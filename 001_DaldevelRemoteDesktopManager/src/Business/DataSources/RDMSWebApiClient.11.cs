@@ -26,7 +26,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using var stw = DebugStopwatchManager.Create(typeof(RDMSWebApiClient) + $".{nameof(Update)}", false);
 
-            return this.Update<SaveInfoEntity>(() => webClient.UpdateLogEntryEnd(logEntryId, endDateTime, closePrompt));
+            var closeEntity = logEntryId.ToEntity();
+            closeEntity.DateTime = endDateTime;
+            closeEntity.ClosePrompt = closePrompt;
+            return this.Update<SaveInfoEntity>(() => webClient.UpdateLogEntryEnd(closeEntity));
         }
 
         public BaseResultEntity UpdatePasswordConfiguration(PasswordConfiguration passwordConfiguration)
@@ -84,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    ExceptionCatchHelper.Catch(e);
+                    LogManager.LogSilentError(e);
                 }
                 result = false;
             }
@@ -107,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            if (!ApplicationSettingsRepository.LogServerProfilerAvailable) 
+            if (!Kernel.ApplicationService.IsProfileEnabled) 
             {
                 return;
             }
@@ -127,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void InitializeClient()
         {
             if (this.webClient == null) return;
-            this.webClient.ProfilerEnabled = ApplicationSettingsRepository.LogServerProfilerAvailable;
+            this.webClient.ProfilerEnabled = Kernel.ApplicationService.IsProfileEnabled;
             PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
         }
 
@@ -178,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
 
                     // An expired authentication key is retried directly.
-                    if (result.ErrorMessage == StringHelper.AuthenticationKeyExpirationMessage)
+                    if (result.ErrorMessage == AuthenticationKeyExpirationMessage)
                     {
                         return this.Update(webMethodAction, logMode);
                     }

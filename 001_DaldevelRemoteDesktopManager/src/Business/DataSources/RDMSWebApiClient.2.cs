@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             using var _ = DebugStopwatchManager.Create("Webapi DownloadAttachmentDocument");
             // The returned InfoDataEntity<byte[]> is handed back as byte[] with no check of its
             // status.
-            return this.Update(() => WebClient.DownloadAttachmentDocument(attachmentID, officeCacheSync, cancellationToken));
+            return this.Update(() => WebClient.DownloadAttachmentDocument(attachmentID, officeCacheSync, cancellationToken))?.Data;
         }
 
         public (byte[] bytes, string extension) DownloadRecording(Guid recordingId)

@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var login = ToRDMSLogin(result.Data);
             // Logging happens only after a payload was converted; the InvalidLogin path returns
             // without calling LogConnectionStatus.
-            this.LogConnectionStatus(login);
+            ProceedLogEntries(login);
             return login;
         }
         public LogMessageEntity[] GetLogMessages(LogServerFilter filter)

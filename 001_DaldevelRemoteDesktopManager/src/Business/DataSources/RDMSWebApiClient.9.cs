@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
 
                 var id = ToRDMSLogin(loginInfo.Data);
                 // Only a login that returned data is recorded as the last login.
-                SaveLastLogin(id);
+                DataSource.LoginInfo = id;
                 return id;
             }
         }
@@ -106,11 +106,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
                 return;
 
             if (webClient == null) {
-                webClient = new RDMSWebClient(DataSource.Server + @"/modules/remotedesktopmanager", Timeout, AppInfo.ClientApplication.ToString(), AppInfo.ClientVersionRaw, AppInfo.ClientPlatform.ToString());
+                webClient = new RDMSWebClient(DataSource.Server + @"/modules/remotedesktopmanager", Timeout, ApplicationManager.Current.ClientApplication.ToString(), ApplicationManager.Version, ApplicationManager.Current.ClientPlatform.ToString());
             }
             PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
             webClient.UseWindowsAuthentication = DataSource.UseWindowsAuthentication;
-            webClient.ProfilerEnabled = Settings.Default.ProfilerEnabled;
+            webClient.ProfilerEnabled = Kernel.ApplicationService.IsProfileEnabled;
             // Clears the canceled flag so later requests are not blocked.
             UserCanceled = false;
         }
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
         /// </summary>
         public void ResetServerCache(ServerCacheElement cacheElement) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.ResetServerCache", true, ProfilerLevel.Light)) {
-                ServerInfo.InvalidateCacheElement(cacheElement);
+                DataSource.ResetConnectionCache();
             }
         }
 

@@ -55,6 +55,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public int OfflineModeExpiration { get; set; }
 
+        public int OfflineModeExpirationNotification { get; set; }
+
         /// <summary>
         /// Backing field, so the setter can replace null with the repository service's default ID.
         /// </summary>
