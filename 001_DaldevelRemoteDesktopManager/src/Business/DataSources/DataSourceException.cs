@@ -2,13 +2,15 @@ using System;
 
 namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
-	/// <summary>
-	/// An error of a data source. ShowExceptionWasNotHandled says whether the last failure of a
-	/// data source's client is still to be shown to the user (a cancel or an error) or not (going
-	/// offline).
-	/// </summary>
-	public class DataSourceException : Exception
-	{
-		public static bool ShowExceptionWasNotHandled { get; set; }
-	}
+    /// <summary>
+    /// A data source's failure to reach or read its store.
+    /// </summary>
+    public class DataSourceException : Exception
+    {
+        /// <summary>
+        /// Whether a failure that reaches the top without being handled is shown to the user; the
+        /// server client turns it off while it sends the program offline.
+        /// </summary>
+        public static bool ShowExceptionWasNotHandled { get; set; } = true;
+    }
 }

@@ -26,10 +26,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             using var stw = DebugStopwatchManager.Create(typeof(RDMSWebApiClient) + $".{nameof(Update)}", false);
 
-            var entity = logEntryId.ToEntity();
-            entity.DateTime = endDateTime;
-            entity.ClosePrompt = closePrompt;
-            return this.Update<SaveInfoEntity>(() => webClient.UpdateLogEntryEnd(entity));
+            var closeEntity = logEntryId.ToEntity();
+            closeEntity.DateTime = endDateTime;
+            closeEntity.ClosePrompt = closePrompt;
+            return this.Update<SaveInfoEntity>(() => webClient.UpdateLogEntryEnd(closeEntity));
         }
 
         public BaseResultEntity UpdatePasswordConfiguration(PasswordConfiguration passwordConfiguration)
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    ErrorManager.ProcessConnectionException(this.DataSource, e);
+                    LogManager.LogSilentError(e);
                 }
                 result = false;
             }
@@ -100,12 +100,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         #region Handle web client
 
         /// <summary>
-        /// The error text the server gives, like "NOTLOGGED", for a call made with an expired
-        /// authentication key.
-        /// </summary>
-        private const string AuthenticationKeyExpirationMessage = "AUTHENTICATIONKEYEXPIRED";
-
-        /// <summary>
         /// Writes server-side profiler lines to the silent log. This only happens when profiling is
         /// enabled in settings and the login info carries logs.
         /// </summary>
@@ -116,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
 
-            if (!ProfilerManager.IsEnabled(ProfilerLevel.Web)) 
+            if (!Kernel.ApplicationService.IsProfileEnabled) 
             {
                 return;
             }
@@ -136,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void InitializeClient()
         {
             if (this.webClient == null) return;
-            this.webClient.ProfilerEnabled = ProfilerManager.IsEnabled(ProfilerLevel.Web);
+            this.webClient.ProfilerEnabled = Kernel.ApplicationService.IsProfileEnabled;
             PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
         }
 

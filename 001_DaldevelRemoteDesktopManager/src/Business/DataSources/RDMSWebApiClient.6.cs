@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var login = ToRDMSLogin(result.Data);
             // Logging happens only after a payload was converted; the InvalidLogin path returns
-            // without writing the server-side profiler lines.
+            // without calling LogConnectionStatus.
             ProceedLogEntries(login);
             return login;
         }

@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
             }
             PrepareClientCertificate(this.ClientCertificateAuthentication, this.ClientCertificateThumbprint);
             webClient.UseWindowsAuthentication = DataSource.UseWindowsAuthentication;
-            webClient.ProfilerEnabled = ProfilerManager.IsEnabled(ProfilerLevel.Web);
+            webClient.ProfilerEnabled = Kernel.ApplicationService.IsProfileEnabled;
             // Clears the canceled flag so later requests are not blocked.
             UserCanceled = false;
         }
@@ -132,11 +132,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources {
         }
 
         /// <summary>
-        /// Asks the server to invalidate the given cached element.
+        /// Only invalidates the locally cached server info element; no request is sent.
         /// </summary>
         public void ResetServerCache(ServerCacheElement cacheElement) {
             using (Daldevel.RemoteDesktopManager.Managers.DebugStopwatchManager.Create(@"RDMSWebApiClient.ResetServerCache", true, ProfilerLevel.Light)) {
-                Update(() => webClient.InvalidateCacheElement(cacheElement));
+                DataSource.ResetConnectionCache();
             }
         }
 
