@@ -58,11 +58,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public int OfflineModeExpirationNotification { get; set; }
 
         /// <summary>
-        /// How many days before the offline cache expires the user is told so.
-        /// </summary>
-        public int OfflineModeExpirationNotification { get; set; }
-
-        /// <summary>
         /// Backing field, so the setter can replace null with the repository service's default ID.
         /// </summary>
         private string repositoryID;
