@@ -145,6 +145,11 @@ namespace Daldevel.Cryptography
             return Utils.ByteArrayToUtf8String(DecryptWithKey(base64, key, legacyDecryptor));
         }
 
+        public static string DecryptWithKeyAsUtf8String(byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null)
+        {
+            return Utils.ByteArrayToUtf8String(DecryptWithKey(data, key, legacyDecryptor));
+        }
+
         public static string EncryptWithPasswordAsBase64String(string data, string password, uint iterations = DefaultIterations, CipherTextVersion version = CipherTextVersion.Latest)
         {
             var salt = RandomNumberGenerator.GetBytes(SaltSize);

@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     public static class KeePassManager
     {
         /// <summary>The master passwords asked once per credential entry (its ID), kept encrypted.</summary>
-        public static Dictionary<Guid, byte[]> PasswordCache { get; } = new Dictionary<string, byte[]>();
+        public static Dictionary<Guid, byte[]> PasswordCache { get; } = new Dictionary<Guid, byte[]>();
 
         /// <summary>The bytes of a file of the device; none for an empty path.</summary>
         public static byte[] GetAndroidFileBytes(string path)
