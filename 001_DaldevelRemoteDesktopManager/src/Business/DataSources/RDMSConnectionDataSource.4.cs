@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             // Cached credentials are cleared before the base class resets the rest of the user
             // cache.
-            ResetCachedCredentials();
+            ResetCredentialCache();
             base.ResetUserCache();
         }
 
@@ -65,9 +65,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 if (resultEntity != null)
                 {
-                    if (resultEntity.Result != WebApiResult.Ok)
+                    if (resultEntity.Result != SaveResult.Success)
                     {
-                        WebApiErrorManager.ShowError(resultEntity.Result, resultEntity.ErrorMessage);
+                        UIManager.ShowErrorMessage(resultEntity.ErrorMessage, resultEntity.Result.ToString());
                     }
 
                     // Exists is returned even when Result is not Ok, after the error is shown;
@@ -96,14 +96,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // throw.
             var resultEntity = Client.SaveConnections(RDMSBusinessHelper.ToConnectionInfos(this, connections, Engine.SecurityProvider));
 
-            if (resultEntity.Result != WebApiResult.Ok)
+            if (resultEntity.Result != SaveResult.Success)
             {
-                WebApiErrorManager.ShowError(resultEntity.Result, resultEntity.ErrorMessage);
+                UIManager.ShowErrorMessage(resultEntity.ErrorMessage, resultEntity.Result.ToString());
             }
 
             // Success means Result is Ok only; the error is shown to the user before false is
             // returned.
-            return resultEntity.Result == WebApiResult.Ok;
+            return resultEntity.Result == SaveResult.Success;
         }
 
         public override void SaveDataSourceSettings(DataSourceSettings dataSourceSettings)
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Settings are reloaded after either path so cached data source settings reflect the
             // template just saved.
-            DataSourceSettingsManager.Reload();
+            ConnectionManager.RefreshDataSourceSettings();
             return passwordConfiguration.ID;
         }
 
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private static IgnoredSystemMessageInfo GetIgnoredSystemMessageInfo(string secretName, DateTime lastChanged, bool checkOnly)
         {
             var message = $"{secretName} {lastChanged}";
-            var foundMessage = SettingsManager.LocalSettings.IgnoredSystemMessageList.FirstOrDefault(x => x.Message == message);
+            var foundMessage = OptionManager.OptionExtension.IgnoredSystemMessageList.FirstOrDefault(x => x.Message == message);
 
             if (foundMessage != null)
             {
@@ -317,10 +317,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // This RemoveAll can never match, because FirstOrDefault above already returned any
             // entry with the same message; the list keeps at most one entry per message.
-            SettingsManager.LocalSettings.IgnoredSystemMessageList.RemoveAll(x => x.Message == message);
+            OptionManager.OptionExtension.IgnoredSystemMessageList.RemoveAll(x => x.Message == message);
 
             var ignoredMessage = new IgnoredSystemMessageInfo(message);
-            SettingsManager.LocalSettings.IgnoredSystemMessageList.Add(ignoredMessage);
+            OptionManager.OptionExtension.IgnoredSystemMessageList.Add(ignoredMessage);
 
             return ignoredMessage;
         }
@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // output is measured apart from the caller's own work.
             dSw.Run(false);
 
-            if (IsDebugLogEnabled && SettingsManager.DebugSettings.IsDebugLevel(DebugLevel.DebugConnectionPrepareObject))
+            if (IsDebugLogEnabled && ApplicationSettings.Current.IsDebugLevel(DebugLevel.DebugConnectionPrepareObject))
             {
                 Connection conn = databaseInformation.Connection;
 
@@ -421,16 +421,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private static void RecursivelyLogConnection(List<Connection> cons)
         {
-            var message = StringTable.Connections;
+            var message = UIResources.lblEntries;
             LogManager.LogDebug(
                 DebugStopwatchManager.IndentMessage(
-                    $"{message}: {cons.Count(x => x is RemoteConnection)}"),
+                    $"{message}: {cons.Count(x => x.ConnectionType != ConnectionType.Group)}"),
                 DebugLevel.DebugConnectionPrepareList,
                 false);
 
-            message = StringTable.Groups;
+            message = UIResources.lblGroups;
             LogManager.LogDebug(
-                DebugStopwatchManager.IndentMessage($"{message}: {cons.Count(x => x is ConnectionGroup)}"),
+                DebugStopwatchManager.IndentMessage($"{message}: {cons.Count(x => x.ConnectionType == ConnectionType.Group)}"),
                 DebugLevel.DebugConnectionPrepareList,
                 false);
         }
