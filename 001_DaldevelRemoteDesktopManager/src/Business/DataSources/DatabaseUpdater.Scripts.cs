@@ -66,7 +66,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 ("ConnectionName", 's'), ("ConnectionTypeName", 's'), ("ConnectionID", 'g'), ("StartDateTime", 'd'),
                 ("EndDateTime", 'd'), ("StartDateTimeUTC", 'd'), ("EndDateTimeUTC", 'd'), ("GroupName", 's'), ("Comment", 's'),
                 ("Prompt", 's'), ("SecurityGroup", 'g'), ("Cost", 'i'), ("Data", 's'), ("UserInfoID", 'g'), ("SupportClose", 'b'),
-                ("CloseMode", 'i'), ("TicketNumber", 's'), ("RepositoryID", 'g'), ("ContextID", 'g')
+                ("CloseMode", 'i'), ("TicketNumber", 's'), ("RepositoryID", 'g'), ("ContextID", 'g'), ("ConnectionUserName", 's'),
+                ("ClosePrompt", 's'), ("OpenMode", 'i'), ("HostName", 's'), ("Application", 's'), ("Version", 's'), ("IsEmbedded", 'b'),
+                ("CreationDate", 'd'), ("IsPrivate", 'b')
+            }),
+            ("ServerLog", null, new[]
+            {
+                ("ID", 'g'), ("Title", 's'), ("UserName", 's'), ("MachineName", 's'), ("MessageType", 'i'), ("Category", 'i'),
+                ("CreationDate", 'd'), ("Message", 's'), ("Data", 's'), ("UserInfoID", 'g'), ("ContextID", 'g')
+            }),
+            ("UserSetting", null, new[]
+            {
+                ("UserInfoID", 'g'), ("SettingType", 'i'), ("CacheID", 's'), ("Data", 's'), ("ModifiedDate", 'd')
             }),
             ("ConnectionState", "Guid", new[]
             {
