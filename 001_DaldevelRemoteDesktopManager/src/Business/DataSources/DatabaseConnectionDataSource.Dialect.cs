@@ -231,11 +231,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void InsertOrUpdateConnectionHistory(Connection connection, IDbTransaction dbTransaction, Guid? repositoryID, bool connectionExists)
         {
             var data = Engine.SecurityProvider.Encrypt(this, connection);
-            ExecuteNonQuery($"INSERT INTO {SQLTablePrefix}ConnectionHistory (ID, HistoryType, ConnectionID, ConnectionType, ConnectionSubType, GroupName, Name, CreationDate, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName, Data) VALUES (@ID, @HistoryType, @ConnectionID, @ConnectionType, @ConnectionSubType, @GroupName, @Name, @CreationDate, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName, @Data)",
+            ExecuteNonQuery($"INSERT INTO {SQLTablePrefix}ConnectionHistory (HistoryType, ConnectionID, ConnectionType, ConnectionSubType, GroupName, Name, CreationDate, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName, Data) VALUES (@HistoryType, @ConnectionID, @ConnectionType, @ConnectionSubType, @GroupName, @Name, @CreationDate, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName, @Data)",
                 dbTransaction,
                 new[]
                 {
-                    CreateParameter("@ID", GetGuidValue(Guid.NewGuid())),
                     CreateParameter("@HistoryType", connectionExists ? "U" : "I"),
                     CreateParameter("@ConnectionID", GetGuidValue(connection.ID)),
                     CreateParameter("@ConnectionType", (int)connection.ConnectionType),

@@ -12,8 +12,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <summary>The version a database created by DBScriptInit starts at.</summary>
         public const int InitVersion = 1;
 
-        // Column kinds: g = id (Guid), s = text, d = date and time, b = yes/no, i = number,
-        // l = large number, x = binary data.
+        // Column kinds: g = id (Guid), n = number the server counts up (history IDs), s = text,
+        // d = date and time, b = yes/no, i = number, l = large number, x = binary data.
         private static readonly (string Table, string Key, (string Name, char Kind)[] Columns)[] Tables =
         {
             ("DatabaseInfo", null, new[] { ("DatabaseVersion", 'i') }),
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }),
             ("ConnectionHistory", "ID", new[]
             {
-                ("ID", 'g'), ("HistoryType", 's'), ("ConnectionID", 'g'), ("SecurityGroup", 'g'), ("ConnectionType", 'i'),
+                ("ID", 'n'), ("HistoryType", 's'), ("ConnectionID", 'g'), ("SecurityGroup", 'g'), ("ConnectionType", 'i'),
                 ("ConnectionSubType", 's'), ("GroupName", 's'), ("Name", 's'), ("CreationDate", 'd'), ("Description", 's'),
                 ("ModifiedDate", 'd'), ("ModifiedUsername", 's'), ("ModifiedLoggedUserName", 's'), ("MetaData", 's'), ("Data", 's')
             }),
@@ -147,11 +147,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             switch (serverType)
             {
                 case ServerType.Dedicated:
-                    return kind switch { 'g' => "CHAR(36)", 'd' => "DATETIME(6)", 'b' => "TINYINT(1)", 'i' => "INT", 'l' => "BIGINT", 'x' => "LONGBLOB", _ => "LONGTEXT" };
+                    return kind switch { 'g' => "CHAR(36)", 'n' => "INT AUTO_INCREMENT", 'd' => "DATETIME(6)", 'b' => "TINYINT(1)", 'i' => "INT", 'l' => "BIGINT", 'x' => "LONGBLOB", _ => "LONGTEXT" };
                 case ServerType.SQLServer:
-                    return kind switch { 'g' => "UNIQUEIDENTIFIER", 'd' => "DATETIME2", 'b' => "BIT", 'i' => "INT", 'l' => "BIGINT", 'x' => "VARBINARY(MAX)", _ => "NVARCHAR(MAX)" };
+                    return kind switch { 'g' => "UNIQUEIDENTIFIER", 'n' => "INT IDENTITY(1,1)", 'd' => "DATETIME2", 'b' => "BIT", 'i' => "INT", 'l' => "BIGINT", 'x' => "VARBINARY(MAX)", _ => "NVARCHAR(MAX)" };
                 default:
-                    return kind switch { 'g' => "GUID", 'd' => "DATETIME", 'b' => "BIT", 'i' => "INT", 'l' => "INTEGER", 'x' => "BLOB", _ => "TEXT" };
+                    return kind switch { 'g' => "GUID", 'n' => "INTEGER", 'd' => "DATETIME", 'b' => "BIT", 'i' => "INT", 'l' => "INTEGER", 'x' => "BLOB", _ => "TEXT" };
             }
         }
     }
