@@ -110,13 +110,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override SortableBindingList<AttachmentHistoryEntity> GetAttachmentHistory(Guid connectionID, Guid attachmentID)
         {
             string query =
-                "SELECT AD.*, C.[Name] AS ConnectionName FROM {0}AttachmentDeleted AD INNER JOIN {0}Connections C ON AD.ConnectionID = C.ID " +
+                "SELECT AD.*, C.[Name] AS ConnectionName FROM {0}AttachmentDeleted AD INNER JOIN {0}Connection C ON AD.ConnectionID = C.ID " +
                 "WHERE ConnectionID=@p0 AND AttachmentID=@p1 " +
                 "ORDER BY SystemDate DESC";
             IDbDataParameter[] parameters = new IDbDataParameter[2];
             parameters[0] = DataSource.CreateParameter("@p0", connectionID);
             parameters[1] = DataSource.CreateParameter("@p1", attachmentID);
-            // The inner join drops history rows whose entry no longer exists in the Connections
+            // The inner join drops history rows whose entry no longer exists in the Connection
             // table. Results are ordered newest deletion first.
             return LogConverterHelper.ToAttachmentHistoryEntities(DataSource.GetData(string.Format(query, DataSource.SQLTablePrefix), parameters)).ToSortableBindingList();
         }
@@ -136,9 +136,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public override SortableBindingList<AttachmentHistoryEntity> GetAttachmentsHistoryDeleted(Guid connectionID)
         {
             // Returns every deleted attachment of one entry, newest first. Rows for entries
-            // missing from Connections are left out by the join.
+            // missing from the Connection table are left out by the join.
             string query =
-                "SELECT AD.*, C.[Name] AS ConnectionName FROM {0}AttachmentDeleted AD INNER JOIN {0}Connections C ON AD.ConnectionID = C.ID " +
+                "SELECT AD.*, C.[Name] AS ConnectionName FROM {0}AttachmentDeleted AD INNER JOIN {0}Connection C ON AD.ConnectionID = C.ID " +
                 "WHERE ConnectionID = @p0 " +
                 "ORDER BY SystemDate DESC";
             IDbDataParameter[] parameters = new IDbDataParameter[1];
