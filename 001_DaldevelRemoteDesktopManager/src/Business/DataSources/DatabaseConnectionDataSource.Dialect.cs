@@ -277,19 +277,4 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             Security.SetCachedUserOverrides(content);
         }
     }
-
-    internal static class DataReaderExtensions
-    {
-        /// <summary>The index of the column, or -1 when the result has no such column.</summary>
-        public static int TryGetOrdinal(this IDataReader reader, string name)
-        {
-            for (var i = 0; i < reader.FieldCount; i++)
-            {
-                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase))
-                    return i;
-            }
-
-            return -1;
-        }
-    }
 }
