@@ -71,6 +71,7 @@ namespace Daldevel.RemoteDesktopManager
 		TrustedModule,
 		InheritFromParent,
 		Certificate,
+		ManagedAccount,
 		/// <summary>No kind at all: a search given it takes entries of every kind.</summary>
 		Undefined = -1,
 		// Names the callers use for the members above.

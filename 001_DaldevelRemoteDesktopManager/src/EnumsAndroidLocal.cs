@@ -788,6 +788,7 @@ namespace Daldevel.RemoteDesktopManager
         NONE,
         UseCache,
         Merge,
+        Canceled,
         None = NONE,
         SaveToIntelligentCache = AddUpdate
     }
@@ -1146,7 +1147,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         PrivateVault,
-        UserSpecificSettings
+        UserSpecificSettings,
+        // Names the engine uses for the members above.
+        Override = UserSpecificSettings,
+        Connection = Default
     }
 
     public enum ListPromptBehavior

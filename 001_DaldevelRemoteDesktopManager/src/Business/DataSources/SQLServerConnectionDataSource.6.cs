@@ -393,13 +393,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// Each matched code is removed from the caller's list, so a given error code allows
 			// one retry per list. The list shrinks as retries are used.
 			sqlservice.Remove(error);
-			ProfilerManager.Log(string.Format("Retrying after SQL Server error {0}", error), ProfilerLevel.Normal);
+			ProfileManager.LogDebug(string.Format("Retrying after SQL Server error {0}", error), ProfilerLevel.Normal);
 			return true;
 		}
 
 		private void SqlServerSetDataSourceSessionState()
 		{
-			DataSourceSessionState dataSourceSessionState = DataSourceManager.SetDataSourceSessionState;
+			DataSourceSessionState dataSourceSessionState = DataSourceManager.CurrentSessionState;
 			// A user name already in the session state takes priority over the configured user.
 			if (!string.IsNullOrEmpty((dataSourceSessionState != null ? dataSourceSessionState.UserName : null)))
 			{
@@ -407,14 +407,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			else if (base.UserNameEditable && string.IsNullOrEmpty(base.ConnectionUserName))
 			{
-				this.SqlServerSetDataSourceSessionStateRequest(this.User);
+				this.QueryAlternateCredentials(null);
 			}
 			else
 			{
 				base.ConnectionUserName = VariableManager.ExpandVariables(this.User);
 			}
 			// Only the user name is stored here. The password slot is null.
-			DataSourceManager.DataSourceSetSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, null));
+			DataSourceManager.AddSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, null));
 		}
 
 		private void SqlServerSetDataSourceSessionStateCheckout()
@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// Validated credentials skip the prompt even when AlwaysAskForPassword is set.
 			if (!base.HasValidatedCredentials && (this.AlwaysAskForPassword || string.IsNullOrEmpty(this.User) || string.IsNullOrEmpty(this.Password)))
 			{
-				this.SqlServerSetDataSourceSessionStateRequest(this.User);
+				this.QueryAlternateCredentials(null);
 			}
 			else if (StringUtils.IsNullOrEmpty(base.ConnectionPassword))
 			{
@@ -436,12 +436,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				base.ConnectionDomain = this.Domain;
 			}
-			DataSourceManager.DataSourceSetSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
+			DataSourceManager.AddSessionState(new DataSourceSessionState(base.ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
 		}
 
 		private void SqlServerSetDataSourceSessionStatePowerShell()
 		{
-			DataSourcePowerShellCredentials dataSourcePowerShellCredential = DataSourceManager.DataSourceGetPowerShellCredentialState(ID.ToString());
+			DataSourcePowerShellCredentials dataSourcePowerShellCredential = DataSourceManager.FindPowerShellCredentials(ID.ToString());
 			// PowerShell credentials replace both the user name and the password before the
 			// completeness check.
 			if (dataSourcePowerShellCredential != null)
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			bool hasConnectionCredentials = !StringUtils.IsNullOrEmpty(base.ConnectionPassword) && !string.IsNullOrEmpty(base.ConnectionUserName);
 			if (!hasConnectionCredentials && (this.AlwaysAskForPassword || string.IsNullOrEmpty(this.User) || string.IsNullOrEmpty(this.Password)))
 			{
-				this.SqlServerSetDataSourceSessionStatePowerShellRequest(this.User);
+				this.QueryAlternateCredentials(null);
 			}
 			else if (StringUtils.IsNullOrEmpty(base.ConnectionPassword))
 			{
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				base.ConnectionDomain = Domain;
 			}
-			DataSourceManager.DataSourceSetSessionState(new DataSourceSessionState(ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
+			DataSourceManager.AddSessionState(new DataSourceSessionState(ID.ToString(), base.ConnectionUserName, string.Empty, base.ConnectionPassword));
 		}
 
 	}
