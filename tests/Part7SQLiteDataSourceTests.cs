@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Xunit;
+
+namespace Daldevel.RemoteDesktopManager.Tests
+{
+    /// <summary>
+    /// The SQLite file data source: its schema is created by the project's own updater when the
+    /// file is opened the first time, and the entries it saves are read again after reopening.
+    /// </summary>
+    [Collection("Program")]
+    public class Part7SQLiteDataSourceTests
+    {
+        private readonly ProgramFixture program;
+
+        public Part7SQLiteDataSourceTests(ProgramFixture program)
+        {
+            this.program = program;
+        }
+
+        private SQLiteConnectionDataSource Open(string name)
+        {
+            var dataSource = new SQLiteConnectionDataSource { Name = name, Database = Path.Combine(program.DataRoot, name + ".db") };
+            Assert.True(dataSource.Initialize());
+            return dataSource;
+        }
+
+        [Fact]
+        public void EntriesAreAddedEditedAndDeletedAndSeenAgainAfterReopening()
+        {
+            var dataSource = Open("entries");
+            var entry = new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured };
+
+            Assert.NotNull(dataSource.SaveConnection(entry));
+            Assert.Contains(Open("entries").GetConnections(), c => c.ID == entry.ID && c.Name == "web01");
+
+            entry.Name = "web02";
+            Assert.NotNull(dataSource.SaveConnection(entry));
+            Assert.Equal("web02", Open("entries").GetConnections().Single(c => c.ID == entry.ID).Name);
+
+            Assert.True(dataSource.DeleteConnection(entry));
+            Assert.DoesNotContain(Open("entries").GetConnections(), c => c.ID == entry.ID);
+        }
+
+        [Fact]
+        public void AnEmptyDatabasePathIsRefused()
+        {
+            var dataSource = new SQLiteConnectionDataSource { Name = "none", Database = string.Empty };
+
+            Assert.False(dataSource.Initialize());
+        }
+    }
+}
