@@ -63,6 +63,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         //-----------------
         public static bool IsCurrentDataSource => ConnectionManager.DataSource is HubConnectionDataSource;
 
+        /// <summary>The repository the current data source has open; offline entries are put in it.</summary>
+        public static string MainRepositoryId => RepositoryManager.RepositoryID;
+
         // Hub Dedicated Methods
         //-----------------
         public static void CheckIn(Guid dataSourceId, Guid repositoryId, Guid connectionId)

@@ -619,6 +619,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
       }
     }
 
+		/// <summary>A private attachment is saved like any other.</summary>
+		public static void SavePrivate(Guid dataSourceID, AttachmentItem attachmentItem, byte[] data)
+		{
+			SaveAttachment(dataSourceID, attachmentItem, data);
+		}
+
 		public static void SaveAttachment(Guid dataSourceID, AttachmentItem attachmentItem, byte[] data = null)
 		{
 			var request = new UpdateAttachmentRequest

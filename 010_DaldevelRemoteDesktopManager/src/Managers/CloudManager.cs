@@ -22,6 +22,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             get { return IsStaging ? _myClientIdStaging : _myClientId; }
         }
 
+        /// <summary>The sign-in context for the given values, with the application's sign-in window.</summary>
+        public static DaldevelAuthenticationContext Init(this DaldevelLoginAuthenticationParameters parameters)
+        {
+            return CreateAuthenticationContext(parameters);
+        }
+
         public static DaldevelAuthenticationContext CreateAuthenticationContext(
             DaldevelLoginAuthenticationParameters parameters = null)
         {

@@ -435,7 +435,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         if (ConnectionStatusManager.IsDefault(connection))
                         {
-                            connection.Status = ConnectionStatusManager.DefaultStatus;
+                            connection.Status = ConnectionStatusManager.ConnectionStatusExpiredID;
                         }
                     }
 
