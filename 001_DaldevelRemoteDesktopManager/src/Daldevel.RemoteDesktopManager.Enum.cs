@@ -933,11 +933,13 @@ namespace Daldevel.RemoteDesktopManager
         InventoryEdit,
         Move,
         Export,
+        None,
         ManageTemplates,
         ActiveX,
         ModifyRequirements,
         CannotChangeValues,
         EnforcePermissions,
+        // No right at all: a permission not given yet.
         CanView = View,
         CanEdit = Edit,
         CanDelete = Delete,

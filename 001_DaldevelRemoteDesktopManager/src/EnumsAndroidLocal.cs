@@ -788,7 +788,9 @@ namespace Daldevel.RemoteDesktopManager
         NONE,
         UseCache,
         Merge,
-        None = NONE
+        Canceled,
+        None = NONE,
+        SaveToIntelligentCache = AddUpdate
     }
 
     [Business.AngularModelGenerator]

@@ -82,6 +82,12 @@ namespace Daldevel.Cryptography
             }
         }
 
+        /// <summary>A key of the given length derived from the password with PBKDF2-SHA256; a null salt is empty.</summary>
+        public static byte[] DeriveKey(byte[] password, byte[] salt, int iterations, int length)
+        {
+            return Rfc2898DeriveBytes.Pbkdf2(password, salt ?? new byte[0], iterations, HashAlgorithmName.SHA256, length);
+        }
+
         public static byte[] DeriveKey(byte[] password, Argon2Parameters parameters)
         {
             parameters = parameters ?? new Argon2Parameters();
@@ -124,7 +130,7 @@ namespace Daldevel.Cryptography
             return Decrypt(Utils.DecodeFromBase64(base64), key, legacyDecryptor);
         }
 
-        public static string EncryptWithKeyAsBase64String(string data, byte[] key, CipherTextVersion version = CipherTextVersion.Latest)
+        public static string EncryptWithKeyAsBase64String(this string data, byte[] key, CipherTextVersion version = CipherTextVersion.Latest)
         {
             return Utils.EncodeToBase64String(EncryptWithKey(data, key, version));
         }
@@ -134,9 +140,7 @@ namespace Daldevel.Cryptography
             return Utils.EncodeToBase64String(EncryptWithKey(data, key, version));
         }
 
-        public static string DecryptWithKeyAsUtf8String(byte[] data, byte[] key, ILegacyDecryptor legacyDecryptor = null) => Utils.ByteArrayToUtf8String(DecryptWithKey(data, key, legacyDecryptor));
-
-        public static string DecryptWithKeyAsUtf8String(string base64, byte[] key, ILegacyDecryptor legacyDecryptor = null)
+        public static string DecryptWithKeyAsUtf8String(this string base64, byte[] key, ILegacyDecryptor legacyDecryptor = null)
         {
             return Utils.ByteArrayToUtf8String(DecryptWithKey(base64, key, legacyDecryptor));
         }
@@ -146,6 +150,12 @@ namespace Daldevel.Cryptography
             var salt = RandomNumberGenerator.GetBytes(SaltSize);
             var sealedData = Seal(Utils.StringToUtf8ByteArray(data), PasswordKey(password, salt, iterations), salt);
             return Utils.EncodeToBase64String(sealedData);
+        }
+
+        public static string EncryptWithPasswordAsBase64String(byte[] data, string password, uint iterations = DefaultIterations, CipherTextVersion version = CipherTextVersion.Latest)
+        {
+            var salt = RandomNumberGenerator.GetBytes(SaltSize);
+            return Utils.EncodeToBase64String(Seal(data, PasswordKey(password, salt, iterations), salt));
         }
 
         public static string EncryptWithPasswordAsString(string data, string password, uint iterations = DefaultIterations, CipherVersion version = CipherVersion.Latest)

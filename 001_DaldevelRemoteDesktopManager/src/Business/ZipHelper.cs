@@ -22,7 +22,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             return CreateZipBytesFromString(internalName, data, string.Empty);
         }
 
-        public static byte[] CreateZipBytesFromString(string internalName, string data, string password)
+        /// <summary>
+        /// With a password, useZipCrypto false encrypts the entry with AES-256 instead of the
+        /// older ZipCrypto.
+        /// </summary>
+        public static byte[] CreateZipBytesFromString(string internalName, string data, string password, bool useZipCrypto = true)
         {
             using (MemoryStream outputMS = new MemoryStream())
             using (var zipWriter = new ZipOutputStream(outputMS))
@@ -36,6 +40,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 ZipEntry entry = new ZipEntry(internalName);
                 entry.DateTime = DateTime.Now;
+                if (!useZipCrypto && !string.IsNullOrEmpty(password))
+                    entry.AESKeySize = 256;
 
                 // The text is stored as UTF-8, which the StreamReader readers below decode by
                 // default, so text round-trips.
@@ -67,6 +73,20 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
+        /// <summary>
+        /// Zips every file of the folder and its sub folders; an archive written inside that folder
+        /// leaves itself out. A password encrypts the entries, with ZipCrypto or AES as asked.
+        /// </summary>
+        public static void CreateZipFileFromFolder(string folderName, string outPathname, string password, bool useZipCrypto)
+        {
+            var fastZip = new FastZip
+            {
+                Password = string.IsNullOrEmpty(password) ? null : password,
+                EntryEncryptionMethod = useZipCrypto ? ZipEncryptionMethod.ZipCrypto : ZipEncryptionMethod.AES256
+            };
+            fastZip.CreateZip(outPathname, folderName, true, "-" + System.Text.RegularExpressions.Regex.Escape(Path.GetFileName(outPathname)) + "$");
+        }
+
         public static void CreateZipFileFromFile(string inFilename, string outPathname, string internalName)
         {
             // The file is decoded as text, then stored as UTF-8 whatever its original encoding.
@@ -84,6 +104,16 @@ namespace Daldevel.RemoteDesktopManager.Business
             byte[] allText = ZipHelper.CreateZipBytesFromString(internalName, data, password);
 
             File.WriteAllBytes(outPathname, allText);
+        }
+
+        public static void CreateZipFileFromString(string outPathname, string internalName, string data, string password, bool useZipCrypto)
+        {
+            File.WriteAllBytes(outPathname, ZipHelper.CreateZipBytesFromString(internalName, data, password, useZipCrypto));
+        }
+
+        public static void CreateZipFileFromFile(string inFilename, string outPathname, string internalName, string password, bool useZipCrypto)
+        {
+            CreateZipFileFromString(outPathname, internalName, File.ReadAllText(inFilename), password, useZipCrypto);
         }
 
         public static string GetFileInZipFile(string zipFilename, string internalFilename)
