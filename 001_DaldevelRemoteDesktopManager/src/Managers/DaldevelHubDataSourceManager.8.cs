@@ -179,7 +179,7 @@ public static partial class DaldevelHubDataSourceManager
 	private static ConnectionLogEntity ToOpenedEntryLog(Guid dataSourceId, OpenedEntry openedEntry, Dictionary<Guid, UserHistory> users)
 	{
 		byte[] key = GetPrivateKey(dataSourceId);
-		ConnectionLogEntity connectionLogEntity = JsonManager.LoadObjectFromString<ConnectionLogEntity>(Cryptography.Managed.DecryptWithKeyAsUtf8String(Cryptography.Utils.Base64StringToByteArray(openedEntry.Data), key));
+		ConnectionLogEntity connectionLogEntity = JsonManager.LoadObjectFromString<ConnectionLogEntity>(Cryptography.Utils.ByteArrayToUtf8String(Cryptography.Managed.DecryptWithKey(Cryptography.Utils.Base64StringToByteArray(openedEntry.Data), key)));
 		// An unknown creator is allowed here, and it leaves LoggedUserName null instead of
 		// failing.
 		UserHistory userHistory = (users.ContainsKey(openedEntry.Audit.CreatedBy) ? users[openedEntry.Audit.CreatedBy] : null);

@@ -211,23 +211,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// twice for the same instance, because the stack.Remove method only ever
         /// returns true the first time, and will log an error if it returns false.
         /// This is still a bad practice to depend on this.</remarks>
-        public static void Suspend(DebugStopwatch stopwatch)
-        {
-            // With no stopwatch given, every stopwatch of this thread is paused.
-            foreach (var item in stopwatch != null ? new List<DebugStopwatch> { stopwatch } : stopwatchStack.ToList())
-            {
-                item.Pause();
-            }
-        }
-
-        public static void Resume(DebugStopwatch stopwatch)
-        {
-            foreach (var item in stopwatch != null ? new List<DebugStopwatch> { stopwatch } : stopwatchStack.ToList())
-            {
-                item.Run();
-            }
-        }
-
         public static void Remove(DebugStopwatch stopwatch)
         {
             var stack = stopwatchStack;
