@@ -1,0 +1,60 @@
+using System.Linq;
+using Daldevel.RemoteDesktopManager.Managers;
+using Xunit;
+
+namespace Daldevel.RemoteDesktopManager.Tests
+{
+    /// <summary>
+    /// The CSV import of the managers (the import job): rows of a pasted CSV text become entries
+    /// through the mappings of the import settings.
+    /// </summary>
+    [Collection("Program")]
+    public class Part8ManagersTests
+    {
+        private static CsvImportManager.CsvImportSettings Settings(string csv, params (ImportProperty Property, string Field)[] mappings)
+        {
+            return new CsvImportManager.CsvImportSettings
+            {
+                ConnectionType = GenericCsvImportMode.KeeperSecurity,
+                CsvPasteValue = csv,
+                Delimiter = ",",
+                Group = "Imported",
+                HasHeader = true,
+                IsUsingFilePath = false,
+                ImportMappings = mappings.Select(m => new CsvImportManager.CsvImportMapping { ImportProperty = m.Property, MappingField = m.Field }).ToArray()
+            };
+        }
+
+        [Fact]
+        public void ImportsOneEntryPerRow()
+        {
+            var result = CsvImportManager.Import(Settings("Name,Host,User\nweb,srv1,admin\ndb,srv2,sa\n",
+                (ImportProperty.Name, "{Name}"), (ImportProperty.Host, "{Host}"), (ImportProperty.UserName, "{User}")));
+
+            Assert.Equal(2, result.Connections.Length);
+            Assert.Equal(new[] { "web", "db" }, result.Connections.Select(c => c.Name));
+            Assert.Equal("srv2", result.Connections[1].Host);
+            Assert.Equal("admin", result.Connections[0].HostUserName);
+            Assert.All(result.Connections, c => Assert.StartsWith("Imported", c.Group));
+        }
+
+        [Fact]
+        public void AnEmptyHostCellIsReadFromTheUrlColumn()
+        {
+            var result = CsvImportManager.Import(Settings("Name,Host,Url\nportal,,portal.example\n",
+                (ImportProperty.Name, "{Name}"), (ImportProperty.Host, "{Host}")));
+
+            Assert.Equal("portal.example", Assert.Single(result.Connections).Host);
+        }
+
+        [Fact]
+        public void ARowWithoutANameIsSkipped()
+        {
+            var result = CsvImportManager.Import(Settings("Name,Host\n,srv1\nweb,srv2\n",
+                (ImportProperty.Name, "{Name}"), (ImportProperty.Host, "{Host}")));
+
+            Assert.Equal("web", Assert.Single(result.Connections).Name);
+            Assert.Equal(new[] { 2 }, result.SkippedLines);
+        }
+    }
+}
