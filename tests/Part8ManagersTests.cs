@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.Results;
 using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
 
@@ -6,7 +9,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
 {
     /// <summary>
     /// The CSV import of the managers (the import job): rows of a pasted CSV text become entries
-    /// through the mappings of the import settings.
+    /// through the mappings of the import settings. Then the check-out states that the connection
+    /// state manager keeps for the entries.
     /// </summary>
     [Collection("Program")]
     public class Part8ManagersTests
@@ -55,6 +59,28 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal("web", Assert.Single(result.Connections).Name);
             Assert.Equal(new[] { 2 }, result.SkippedLines);
+        }
+
+        [Fact]
+        public void ACheckOutHeldByAnotherUserIsFoundAmongTheStatesOfTheEntry()
+        {
+            var connection = new Connection { ID = Guid.NewGuid() };
+            ConnectionStateManager.ConnectionStateInformations = new[]
+            {
+                new ConnectionStateInformation { ConnectionID = connection.ID, State = ConnectionStateType.Running },
+                new ConnectionStateInformation { ConnectionID = connection.ID, State = ConnectionStateType.CheckOut, UserID = Guid.NewGuid() }
+            };
+
+            try
+            {
+                Assert.Equal(ConnectionStateType.CheckOut, ConnectionStateManager.FindCheckOutState(connection).State);
+                Assert.True(ConnectionStateManager.IsCheckedOutByOtherUser(connection, true));
+                Assert.False(ConnectionStateManager.IsCheckOutFromCurrentUser(connection));
+            }
+            finally
+            {
+                ConnectionStateManager.ConnectionStateInformations = null;
+            }
         }
     }
 }
