@@ -352,9 +352,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             MRUConnectionManager.Add(connection);
         }
 
+        /// <summary>
+        /// False when the entry is already opened elsewhere and the user does not go ahead.
+        /// </summary>
         private static bool ValidateConnection(Connection connection)
         {
-            return !WarnAlreadyOpened(connection);
+            return WarnAlreadyOpened(connection);
         }
 
         private static bool IsNonInteractiveMode(OpenConnectionMode mode)
