@@ -15,5 +15,12 @@ namespace Daldevel.RemoteDesktopManager.Services
         string GetRowValueDate(DateTime? dateTime, bool longDateFormat = false);
         void WriteItemContentEnd(StringBuilder div);
         void WriteItemContentStart(string htmlStyleName, StringBuilder div);
+        void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withTable, StringBuilder html);
+        void WriteItemContentEnd(bool withTable, StringBuilder html);
+        string GetImageStyleName(Connection connection, string htmlStyleName);
+        string GetLabelValueRow(string id, string label, string value, bool encode);
+        void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode);
+        string GetProtectedBlock(string value, HtmlExportParameters parameters);
+        string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode);
     }
 }

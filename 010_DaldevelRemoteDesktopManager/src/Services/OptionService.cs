@@ -80,6 +80,8 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string GoogleAuthenticatorAccountNameOverride => OptionManager.Options.GoogleAuthenticatorAccountNameOverride;
 
+        public string CustomEmailProtocolHandler => OptionManager.Options.CustomEmailProtocolHandler;
+
         /// <summary>
         /// Read from the option extension rather than the main options, so it is saved through
         /// SaveOptionExtension and not SaveOptions.
