@@ -309,6 +309,8 @@ namespace Daldevel.RemoteDesktopManager
 		WhenDSConnectionFailed = Cache,
 		Forced = Cache,
 		SynchronizeOnline = ReadWrite,
+		NoAccess = Disabled,
+		Password = ReadOnly,
 		AutoReconnect = ReadOnly,
 		OFFLINE = ReadOnly,
 	}
@@ -395,6 +397,7 @@ namespace Daldevel.RemoteDesktopManager
 		NoUserSpecificSettingsWithInheritedCredentials,
 		NoUserSpecificSettingsWithOtherCredentials,
 		OpenReadonly,
+		MultipleScreen,
 		ExecuteOpen = View,
 		Drag = CopyPassword,
 		ExecuteOpenDisconnected = ViewDashboard,
@@ -849,7 +852,9 @@ namespace Daldevel.RemoteDesktopManager
 		High,
 		Medium,
 		// Names that the callers use and that none of the members above stands for.
-		Disabled
+		Disabled,
+		/// <summary>The entry takes the mode of the options.</summary>
+		Default
 	}
 	[Daldevel.RemoteDesktopManager.Business.AngularModelGenerator()]
 	public enum RDPAudioCaptureRedirectionMode

@@ -789,7 +789,8 @@ namespace Daldevel.RemoteDesktopManager
         UseCache,
         Merge,
         Canceled,
-        None = NONE
+        None = NONE,
+        SaveToIntelligentCache = AddUpdate
     }
 
     [Business.AngularModelGenerator]
@@ -1146,7 +1147,10 @@ namespace Daldevel.RemoteDesktopManager
     {
         Default,
         PrivateVault,
-        UserSpecificSettings
+        UserSpecificSettings,
+        // Names the engine uses for the members above.
+        Override = UserSpecificSettings,
+        Connection = Default
     }
 
     public enum ListPromptBehavior

@@ -41,6 +41,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string Prompt { get; set; }
 
+        public string TicketNumber { get; set; }
+
         public Guid? RepositoryID { get; set; }
 
         public DateTime? StartDate { get; set; }
@@ -48,6 +50,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public DateTime? StartDateUTC { get; set; }
 
         public string UserName { get; set; }
+
+        /// <summary>The ticket number the user gave when opening the entry.</summary>
+        public string TicketNumber { get; set; }
 
         /// <summary>
         /// These flags default to false, so a text criterion counts only once its flag is set.
