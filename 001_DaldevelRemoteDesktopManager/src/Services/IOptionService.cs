@@ -15,7 +15,6 @@ namespace Daldevel.RemoteDesktopManager.Services
         string[] ConnectionStatusReportSelectedStatusIDs { get; set; }
         bool DisableMultiThreadLoading { get; set; }
         string GoogleAuthenticatorAccountNameOverride { get; }
-        string CustomEmailProtocolHandler { get; }
         bool IsDebugLevel(DebugLevel level);
         int KeePassDelay { get; }
         OptionExtension OptionExtension { get; }

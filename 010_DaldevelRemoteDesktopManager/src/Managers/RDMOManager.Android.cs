@@ -197,11 +197,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
             set => RDMOManager.isLogged = value;
         }
 
-        /// <summary>
-        /// True while no cloud account is signed in, so the online drive has to ask for one.
-        /// </summary>
-        public static bool DaldevelOnline => !IsLogged;
-
         public static string LoggedPassword => IsLogged ? StringUtils.FromSecureString(loggedPassword) : null;
 
         public static string LoggedUserName => isLogged ? OptionManager.Options.RDMOUserName : null;

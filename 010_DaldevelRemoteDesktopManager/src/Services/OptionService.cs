@@ -88,8 +88,6 @@ namespace Daldevel.RemoteDesktopManager.Services
         /// </summary>
         public string HttpBrowserLinkerApplicationKey => OptionManager.OptionExtension.HttpBrowserLinkerApplicationKey;
 
-        public string CustomEmailProtocolHandler => OptionManager.Options.CustomEmailProtocolHandler;
-
         public int KeePassDelay => OptionManager.Options.KeePassDelay;
 
         public int LogMeInProcessTime => OptionManager.Options.LogMeInProcessTime;

@@ -459,12 +459,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(true)]
         public bool EnsureKeePassPresent { get; set; }
 
-        /// <summary>
-        /// The link that sends a mail; {address}, {subject} and {body} are put in.
-        /// </summary>
-        [DefaultValue("mailto:{address}?subject={subject}&body={body}")]
-        public string CustomEmailProtocolHandler { get; set; } = "mailto:{address}?subject={subject}&body={body}";
-
         [DefaultValue("")]
         public string ErrorCompany { get; set; }
 
