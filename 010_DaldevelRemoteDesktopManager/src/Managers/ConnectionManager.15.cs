@@ -404,14 +404,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (connection.VPN.Application == VPNApplication.Gateway)
                 {
-                    if (!string.IsNullOrEmpty(GetGatewayToken(connection)))
+                    if (!string.IsNullOrEmpty(ExtractGatewayFromRDPConnectionBlob(connection)))
                     {
                         AnalyticsManager.AddFeatureEvent("GatewaySession", connection.ConnectionType.ToString());
 
                         var handler = new JwtSecurityTokenHandler();
                         // A malformed token makes ReadJwtToken throw here, before the try, so that
                         // failure is not caught by the silent-error handler below.
-                        var jwt = handler.ReadJwtToken(GetGatewayToken(connection));
+                        var jwt = handler.ReadJwtToken(ExtractGatewayFromRDPConnectionBlob(connection));
                         try
                         {
                             if (jwt.Payload.ContainsKey("jti"))

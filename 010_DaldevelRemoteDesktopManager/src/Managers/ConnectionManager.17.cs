@@ -22,7 +22,7 @@ public static partial class ConnectionManager
 			// false, and it is set true only on the non-UI path or after entries are fetched.
 			IsReady = false;
 
-			if (!CanLoadEngine(engine, calledFromUI))
+			if (!DoConnectConnectionEngine(engine, calledFromUI))
 				return;
 
 			bool isAllowed = false;

@@ -87,11 +87,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
             SecurityManager.ApplyDataSourceSettings(engine);
         }
 
-        private static bool CanLoadEngine(ConnectionEngine engine, bool calledFromUI)
-        {
-            return engine?.DataSource != null && (!calledFromUI || !engine.DataSource.IsExpired);
-        }
-
         /// <summary>
         /// A database data source needs its provider's client library; it is there when the data
         /// source can open its connection.
@@ -383,38 +378,40 @@ namespace Daldevel.RemoteDesktopManager.Managers
             _ProceedTemporaryAccess(connection);
         }
 
-        private static string GetGatewayToken(Connection connection)
-        {
-            return connection.RDP?.GatewayAccessToken;
-        }
-
         #endregion
 
         #region Prepare
 
-        private static bool PrepareAlternate(Connection connection)
-        {
-            return !connection.AlternalteHostVPNBefore || DoPingForAlternateHost(connection);
-        }
-
+        /// <summary>
+        /// The command run before the session gets the entry's variables.
+        /// </summary>
         private static void PreparePreExecutionCommand(Connection connection)
         {
-            CheckWindowsDomain(connection);
+            if (!string.IsNullOrEmpty(connection.Events.BeforeConnectionCommandLine))
+                connection.Events.BeforeConnectionCommandLine = VariableManager.ReplaceVariables(connection.Events.BeforeConnectionCommandLine, connection);
         }
 
+        /// <summary>
+        /// The message shown before the session gets the entry's variables.
+        /// </summary>
         private static void PrepareConnectionMessages(Connection connection)
         {
-            InsertDefaultDisplayModeForRDPConnection(connection);
+            if (!string.IsNullOrEmpty(connection.Events.BeforeConnectionPromptMessage))
+                connection.Events.BeforeConnectionPromptMessage = VariableManager.ReplaceVariables(connection.Events.BeforeConnectionPromptMessage, connection);
         }
 
+        /// <summary>
+        /// SSH tunnels, then the other entries whose type takes a private key, get their key.
+        /// </summary>
         private static void PrepareSSHTunnels(Connection connection)
         {
-            PreparePrivateKey(connection);
+            if (connection.ConnectionType == ConnectionType.SSHTunnel)
+                PreparePrivateKey(connection);
         }
 
         private static void PrepareSSHConnections(Connection connection)
         {
-            if (connection.ConnectionType == ConnectionType.SSHTunnel || connection.ConnectionType == ConnectionType.SSHShell)
+            if (connection.ConnectionType != ConnectionType.SSHTunnel)
                 PreparePrivateKey(connection);
         }
 
@@ -423,7 +420,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static void PostCopyConnection(Connection connection, Connection original)
         {
-            if (original != null)
+            if (original != null && connection.ID != original.ID)
                 connection.ID = original.ID;
         }
 

@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // A failed alternate preparation aborts the whole preparation and the caller
                 // receives null.
-                if (!PrepareAlternate(connection))
+                if (!DoPingForAlternateHost(connection))
                 {
                     return null;
                 }
