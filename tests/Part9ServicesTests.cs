@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Services;
@@ -29,6 +31,24 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal(20, ports.Length);
             Assert.All(ports, p => Assert.True(p > 49151, p.ToString()));
+        }
+
+        [Fact]
+        public void PingServiceFindsAHostListeningOnItsPort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            try
+            {
+                Assert.True(Kernel.PingService.IsOnline(new IsOnlineParameter("127.0.0.1", port)));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+
+            Assert.False(Kernel.PingService.IsOnline(new IsOnlineParameter("127.0.0.1", port)));
         }
 
         [Fact]
