@@ -16,6 +16,16 @@ namespace Daldevel.RemoteDesktopManager.Tests
     public class Part9ServicesTests
     {
         [Fact]
+        public void ConnectionServiceCreatesEntriesWithTheDefaultOptions()
+        {
+            var connection = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+
+            Assert.Equal(ConnectionType.RDPConfigured, connection.ConnectionType);
+            Assert.Equal(ConnectionDisplayMode.AlwaysFullScreen, connection.DisplayMode);
+            Assert.True(connection.RDP.NetworkLevelAuthentication);
+        }
+
+        [Fact]
         public void RdpSettingsBecomeTheNumbersTheClientReads()
         {
             Assert.Equal(2u, RDPManager.GetAuthentificationLevelIntValue(AuthentificationLevel.WarnMe));
