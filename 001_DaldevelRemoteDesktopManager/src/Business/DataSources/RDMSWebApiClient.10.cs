@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					// non-null RolesString leaves the value the caller set.
 					if (user.RolesString == null)
 					{
-						user.SecretPolicyEffective = (DataSourceInfo.SecretPolicyLevel == SecretPolicyLevel.Inherited ? SecretServerFrequencyPolicyLevel.Inherited : SecretServerFrequencyPolicyLevel.Overridden);
+						user.SecretPolicyEffective = (DataSource.DataSourceInfo.SecretPolicyLevel == SecretPolicyLevel.Inherited ? SecretServerFrequencyPolicyLevel.Inherited : SecretServerFrequencyPolicyLevel.Overridden);
 					}
 					return this.WebClient.SaveUser(user, saveElement);
 				});

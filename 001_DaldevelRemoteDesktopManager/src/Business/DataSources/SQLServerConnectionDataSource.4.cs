@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 						scsb.Password = StringUtils.NullToEmpty(this.DBLoginPassword);
 						break;
 					case SqlServerLoginMode.AzureActiveDirectoryIntegrated:
-						scsb.Authentication = SqlAuthenticationMethod.ActiveDirectoryIntegrated;
+						scsb["Authentication"] = "Active Directory Integrated";
 						break;
 					case SqlServerLoginMode.AzureActiveDirectoryInteractive:
 						this.AddAzureSettingsToConnectionString(scsb);
@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					case SqlServerLoginMode.AzureActiveDirectoryPassword:
 						scsb.UserID = StringUtils.NullToEmpty(VariableManager.ExpandVariables(this.User));
 						scsb.Password = StringUtils.NullToEmpty(this.Password);
-						scsb.Authentication = SqlAuthenticationMethod.ActiveDirectoryPassword;
+						scsb["Authentication"] = "Active Directory Password";
 						break;
 				}
 

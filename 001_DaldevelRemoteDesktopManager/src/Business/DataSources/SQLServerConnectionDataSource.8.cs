@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 DataSource = GetResolvedServerAddress(),
                 InitialCatalog = ResolvedDatabase,
-                Authentication = SqlAuthenticationMethod.ActiveDirectoryPassword,
+                ["Authentication"] = "Active Directory Password",
                 ConnectTimeout = this.Timeout,
                 UserID = ConnectionUserName,
                 Password = StringUtils.FromSecureString(ConnectionPassword)
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 DataSource = GetResolvedServerAddress(),
                 InitialCatalog = ResolvedDatabase,
-                Authentication = SqlAuthenticationMethod.ActiveDirectoryIntegrated,
+                ["Authentication"] = "Active Directory Integrated",
                 ConnectTimeout = Timeout
             };
 

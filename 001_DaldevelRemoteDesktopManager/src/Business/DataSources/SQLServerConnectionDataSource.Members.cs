@@ -186,5 +186,51 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             this.WriteVirtualSessionCalls(connection, userName ?? new SqlConnectionStringBuilder(connectionString).UserID, null);
         }
+        /// <summary>
+        /// The passwords of the PAM accounts waiting for their missing information, re-encrypted
+        /// from the old key to the new one.
+        /// </summary>
+        private void ReEncryptPamImportMissingInfoPasswords(byte[] oldKey, byte[] newKey)
+        {
+            this.ReEncryptColumn("[DWSECRETSERVER].[PAMIMPORTMISSINGINFO]", "ID", "PASSWORD", oldKey, newKey);
+        }
+
+        /// <summary>
+        /// The passwords of the PAM credentials re-encrypted from the old key to the new one.
+        /// </summary>
+        private void ReEncryptPamCredentialPasswords(byte[] oldKey, byte[] newKey)
+        {
+            this.ReEncryptColumn("[DWSECRETSERVER].[PAMCREDENTIAL]", "ID", "PASSWORD", oldKey, newKey);
+        }
+
+        private void ReEncryptColumn(string table, string idColumn, string valueColumn, byte[] oldKey, byte[] newKey)
+        {
+            this.ExecuteInBatches(
+                string.Format("SELECT {0}, {1} FROM {2} WHERE {1} IS NOT NULL", idColumn, valueColumn, table),
+                (record, index, builder, parameters) =>
+                {
+                    builder.AppendLine(string.Format("UPDATE {0} SET {1} = @V{3} WHERE {2} = @I{3};", table, valueColumn, idColumn, index));
+                    parameters.Add(this.CreateParameter("@V" + index, this.ReEncrypt(record.GetString(1), oldKey, newKey)));
+                    parameters.Add(this.CreateParameter("@I" + index, record.GetValue(0)));
+                    return true;
+                });
+        }
+
+        /// <summary>
+        /// One row of the token query (its id, then its token) re-encrypted from the old key to the
+        /// new one, as an update of the token table.
+        /// </summary>
+        private bool ReEncryptTokenRecord(IDataRecord record, int index, System.Text.StringBuilder builder, List<IDbDataParameter> parameters, byte[] oldKey, byte[] newKey)
+        {
+            if (record.IsDBNull(1))
+            {
+                return false;
+            }
+
+            builder.AppendLine(string.Format("UPDATE [DWSECRETSERVER].[TOKEN] SET TOKENDATA = @V{0} WHERE TOKENID = @I{0};", index));
+            parameters.Add(this.CreateParameter("@V" + index, this.ReEncrypt(record.GetString(1), oldKey, newKey)));
+            parameters.Add(this.CreateParameter("@I" + index, record.GetValue(0)));
+            return true;
+        }
     }
 }

@@ -94,6 +94,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public string[] Roles { get; set; }
 
+        /// <summary>
+        /// The roles as the server lists them; null until the server has sent them.
+        /// </summary>
+        public string RolesString { get; set; }
+
+        public SecretServerFrequencyPolicyLevel SecretPolicyEffective { get; set; }
+
         public bool SendEmailInvite { get; set; }
 
         /// <summary>

@@ -1,0 +1,10 @@
+namespace Daldevel.RemoteDesktopManager
+{
+    /// <summary>
+    /// Where the password-change policy of the vaults' secrets is set.
+    /// </summary>
+    public enum SecretPolicyLevel
+    {
+        Inherited
+    }
+}
