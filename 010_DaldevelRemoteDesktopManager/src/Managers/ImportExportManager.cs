@@ -113,9 +113,33 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
         public static ISessionImportAddOn[] ImportAddOns => SessionImportAddOns.ToArray();
+        /// <summary>
+        /// Adds to the column list each of the given columns it does not hold yet, in order; null
+        /// adds nothing.
+        /// </summary>
+        private static void AddCsvColumns(string[] columns, List<string> columnList)
+        {
+            if (columns == null)
+                return;
+
+            foreach (var column in columns)
+            {
+                if (!columnList.Contains(column))
+                    columnList.Add(column);
+            }
+        }
         private static void ClearTextSecureNote(Connection connection)
         {
             connection.DataEntry.ClearTextSecureNote = string.Empty;
+        }
+        /// <summary>
+        /// The imported clear-text note becomes the entry's encrypted note, and the clear copy is
+        /// emptied.
+        /// </summary>
+        private static void SetSecureNotePassword(Connection connection)
+        {
+            connection.DataEntry.SecureNoteRtf = connection.DataEntry.ClearTextSecureNote;
+            ClearTextSecureNote(connection);
         }
         private static void QuerySessionsInformationAndForget(IEnumerable<Connection> connection)
         {
@@ -208,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 parameters = new ImportParameter();
             }
 
-            var importResult = ImportRDM(currentGroup, export, callBeforeImportFromFile, parameters);
+            var importResult = ImportConnections(currentGroup, export, callBeforeImportFromFile, parameters);
 
             if (importResult is null == false)
             {

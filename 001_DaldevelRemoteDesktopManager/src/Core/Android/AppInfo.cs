@@ -1,13 +1,14 @@
 namespace Core.Android
 {
     /// <summary>
-    /// Facts about the application as the Android edition sees them.
+    /// Facts about the app that hosts this core. The core is built for the Android app alone
+    /// (its platform is the Android API), so it always runs on Android.
     /// </summary>
     public static class AppInfo
     {
-        /// <summary>
-        /// This core is the one the Android host runs, so it is always on Android.
-        /// </summary>
-        public static bool RunningOnAndroid() => true;
+        public static bool RunningOnAndroid()
+        {
+            return true;
+        }
     }
 }
