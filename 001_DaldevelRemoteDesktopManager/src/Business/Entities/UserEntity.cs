@@ -99,7 +99,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         [XmlIgnore]
         public string RolesString => Roles == null ? null : string.Join(";", Roles);
-
         /// <summary>
         /// Whether the user's secret policy comes from the data source or is the user's own.
         /// </summary>
