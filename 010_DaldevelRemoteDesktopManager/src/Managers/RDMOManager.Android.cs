@@ -443,6 +443,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return true;
         }
 
+        /// <summary>
+        /// Shares the login of a data source signed in to the same service with the session.
+        /// </summary>
+        public static void SetLoginInfo(RDMOLoginEntity loginInfo)
+        {
+            rdmoLoginInfo = loginInfo;
+        }
+
         public static void ProcessMessages(RDMOLoginEntity rdmoLoginInfo)
         {
             if (rdmoLoginInfo == null)

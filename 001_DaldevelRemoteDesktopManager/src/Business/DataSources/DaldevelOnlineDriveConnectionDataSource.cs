@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             get
             {
-                return this.client ?? (this.client = RDMOClientManager.GetRDMOClientFromDataSource(this, this.UserName));
+                return this.client ?? (this.client = Kernel.CloudService.CreateWebClient(this, this.UserName));
             }
         }
 
@@ -166,14 +166,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // vault gives "bob_Connections.xml" inside the configuration path for this
                         // data source.
                         this.fullFileName = FileUtils.TrimIllegalFileChars(userName + "_" + (this.PrivateVaultMode ? UserName : string.Empty) + this.FileName);
-                        this.fullFileName = FileUtils.Combine(ConfigurationPathManager.Get(this), this.fullFileName);
+                        this.fullFileName = FileUtils.Combine(FileManager.GetDataSourceDirectory(this), this.fullFileName);
                     }
                     else
                     {
                         // Without any user name, the code searches for a single file ending in the
                         // file name. The path stays null when zero or several files match, so
                         // callers must handle a null path.
-                        var fileName = Directory.GetFiles(ConfigurationPathManager.Get(this), "*" + (this.PrivateVaultMode ? @"\" + UserName : string.Empty) + this.FileName);
+                        var fileName = Directory.GetFiles(FileManager.GetDataSourceDirectory(this), "*" + (this.PrivateVaultMode ? @"\" + UserName : string.Empty) + this.FileName);
                         if (fileName.Length == 1)
                         {
                             this.fullFileName = fileName[0];
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             this.DoLogin(this.AlwaysAskForPassword);
             // The login result is shared with the session manager before it is checked, including
             // on failure.
-            RDMOSessionManager.SetLoginInfo(this.LoginInfo);
+            RDMOManager.SetLoginInfo(this.LoginInfo);
 
             switch (this.LoginInfo.Result)
             {
@@ -656,9 +656,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // An existing session is reused only when its user name matches this non-blank one
                 // and a password prompt is not required. A client of another type falls back to a
                 // full login.
-                if (!this.AlwaysAskForPassword && RDMOSessionManager.IsLogged && this.UserName == RDMOSessionManager.UserName && !string.IsNullOrWhiteSpace(this.UserName))
+                if (!this.AlwaysAskForPassword && RDMOManager.IsLogged && this.UserName == RDMOManager.LoggedUserName && !string.IsNullOrWhiteSpace(this.UserName))
                 {
-                    this.client = RDMOSessionManager.WebApiClient as RDMOWebApiClient;
+                    this.client = RDMOManager.WebProxy as RDMOWebApiClient;
 
                     if (this.client != null)
                     {
@@ -735,7 +735,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // FileDateTime is sent as the modified-since time. It starts at DateTime.MinValue, and
             // ResetFileDateTime sets it to one tick, so either value asks the server for the full
             // file.
-            var fileResponse = ABWebApi.GetFileContentIfModifiedSince(fileUrl, this.FileDateTime);
+            var fileResponse = WebBrowserManager.ReadBytesFromWebIfModifiedSince(fileUrl, this.FileDateTime);
 
             if (fileResponse == null)
             {
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (dataSource != null)
                 {
                     dataSource.FileDateTime = fileResponse.LastModified;
-                    Managers.DataManager.SaveDataSources(true);
+                    OptionManager.SaveOptionsSensitive();
                 }
 
                 // The lock is shared with PutFile. A download and a local save can then never
