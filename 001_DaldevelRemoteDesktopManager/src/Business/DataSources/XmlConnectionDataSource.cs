@@ -595,9 +595,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return;
                 }
 
-                // The file keeps its name and moves into the folder that holds the profile's data
-                // source path.
-                string pathDataSource = Path.GetDirectoryName(ProfileDirEntry.DataSourcePath);
+                // The file keeps its name and moves into the folder that holds the data sources.
+                string pathDataSource = FileManager.DataSourceDefaultDirectory;
                 string pathFileName = Path.GetFileName(xmlData.FileName);
 
                 if (string.IsNullOrEmpty(pathDataSource) || string.IsNullOrEmpty(pathFileName))
