@@ -26,6 +26,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override string TypeName => BusinessResources.DataSourceType_Wayk;
 
+        /// <summary>The server the data source signs in to, and the account it signs in as.</summary>
+        public string WaykHost { get; set; }
+
+        public string UserName { get; set; }
+
         private Wayk.WaykWebAuthentication webAuthentication;
 
         public Wayk.WaykWebAuthentication WebAuthentication => webAuthentication ??= new Wayk.WaykWebAuthentication(this);

@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			if (!success)
 			{
 				UIService.ShowErrorMessage (MsgResources.AnErrorOccuredWhileTryingToDownloadTheFilePleaseMakeSureThePathToTheFileExistsAndIsValid, false);
-				Client.RemoteConnectionRefreshNow = false; 
+				DataSourceManager.IsRefreshViewOnResume = false;
 				return connections;
 			}
 

@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources.Wayk
                     throw new UserCancelConnectionException();
 
                 // An account whose user name does not match is also treated as a cancel.
-                if (WebAuthenticationManager.IsUsernameMatching(_dataSource))
+                if (string.Equals(Credential.User, _dataSource.UserName, StringComparison.OrdinalIgnoreCase))
                 {
                     _dataSource.IsLogged = true;
                 }
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources.Wayk
         public void Logoff()
         {
             // Only clears cached credentials. IsLogged is left unchanged.
-            WebAuthenticationManager.ClearCachedCredentials(_dataSource.ID);
+            new TokenStore(_dataSource.ID).Remove();
         }
     }
 }
