@@ -12,10 +12,12 @@ namespace Daldevel.IdentityModel
     {
     }
 
-    /// <summary>A sign-in window that can be given the user name to show.</summary>
+    /// <summary>A sign-in window that can be given the user name to show and the page it opens.</summary>
     public interface IAuthenticationDialog
     {
         string UserName { get; set; }
+
+        string Source { get; set; }
     }
 
     public partial class DaldevelAuthenticationContext

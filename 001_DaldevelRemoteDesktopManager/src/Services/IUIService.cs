@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         (DialogResult, KeeperSecurity.Authentication.IDataKeyChannelInfo) ShowWaitingForKeeperDataKeyChannelInfo(KeeperSecurity.Authentication.IDataKeyChannelInfo[] channels);
         (DialogResult, KeeperSecurity.Authentication.IDeviceApprovalChannelInfo) ShowWaitingForKeeperDeviceApprovalChannelInfo(KeeperSecurity.Authentication.IDeviceApprovalChannelInfo[] channels);
         IKeeperTwoFactorResult ShowWaitingForKeeperTwoFactor(bool badCode, KeeperSecurity.Authentication.ITwoFactorChannelInfo[] channels);
-        DialogResult ShowWaitingForLucid(Action cancel);
+        DialogResult ShowWaitingForLucid(Func<DialogResult> job);
         void ShowWaitingForVPN(int seconds, string message);
         void ShowWaitProgress(string message, int delay = 0);
         void ShowWaitProgress(string message, int maxProgress, Action<IWaitProgressWindow> job);

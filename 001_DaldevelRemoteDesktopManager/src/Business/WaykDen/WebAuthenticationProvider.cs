@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
             // is returned instead of throwing.
             if (WebAuth == null)
             {
-                LogManager.LogError(Utils.Windows10NotSupported);
+                LogManager.LogError(Daldevel.RemoteDesktopManager.Properties.MsgResources.TheNETHttpListenerIsNotSupportedOnYourOS);
                 return (null, null);
             }
 
@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
         {
             if (WebAuth == null)
             {
-                LogManager.LogError(Utils.Windows10NotSupported);
+                LogManager.LogError(Daldevel.RemoteDesktopManager.Properties.MsgResources.TheNETHttpListenerIsNotSupportedOnYourOS);
                 return null;
             }
             
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
                 Scope = parameters.Scope.ToArray()
             };
 
-            AuthContext = authParams.Init();
+            AuthContext = CloudManager.CreateAuthenticationContext(authParams);
             WebAuth = new WebAuthentication.WebAuthentication(AuthContext);
         }
     }

@@ -18,6 +18,13 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
 			get => userId;
 			set => userId = value;
 		}
+
+		/// <summary>The sign-in context the user signed in through, and the account's e-mail and picture.</summary>
+		public Daldevel.IdentityModel.DaldevelAuthenticationContext AuthenticationContext { get; set; }
+
+		public string Email { get; set; }
+
+		public string GravatarImageUrl { get; set; }
 	}
 }
 namespace Daldevel.RemoteDesktopManager.Business.Options

@@ -122,14 +122,14 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                                 continue;
                             }
 
-                            var identityToken = IdentityToken.Parse(result.IDToken, authenticationContext.ClientID, deviceAuthorizationEndpoint);
+                            var identityToken = OidcJwtValidator.Validate(result.IDToken, authenticationContext.ClientID, deviceAuthorizationEndpoint);
 
                             if (persistToken)
                             {
                                 // Remove before add so an email already stored gets its token
                                 // replaced instead of added twice.
-                                LocalSettings.Instance.RemoveLucidRefreshToken(identityToken.Claim("email"));
-                                LocalSettings.Instance.AddLucidRefreshToken(identityToken.Claim("email"), result.RefreshToken);
+                                LucidManager.RemoveRefreshToken(identityToken.GetClaimValue("email"));
+                                LucidManager.AddRefreshToken(identityToken.GetClaimValue("email"), result.RefreshToken);
                             }
 
                             AuthenticatedUser = new WebAuthenticationUser
@@ -137,10 +137,10 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                                 AuthenticationContext = authenticationContext,
                                 BearerToken = result.AccessToken,
                                 RefreshToken = result.RefreshToken,
-                                Email = identityToken.Claim("email"),
-                                GravatarImageUrl = identityToken.Claim("gravatarImageUrl"),
-                                PrivateKeyBase64Url = identityToken.Claim("privateKey"),
-                                UserId = identityToken.Claim("sub"),
+                                Email = identityToken.GetClaimValue("email"),
+                                GravatarImageUrl = identityToken.GetClaimValue("gravatarImageUrl"),
+                                PrivateKeyBase64Url = identityToken.GetClaimValue("privateKey"),
+                                UserId = identityToken.GetClaimValue("sub"),
                             };
 
                             AuthenticationComplete = true;
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                     {
                         // Logged through ThreadManager because this lambda runs inside the waiting
                         // dialog's work, not on the calling thread.
-                        ThreadManager.Invoke(() => LogManager.LogSilentError(err.Message, showLogByDefault: true), false);
+                        ThreadManager.Invoke(() => LogManager.LogSilentError(err.Message, showPrompt: true), false);
                         return DialogResult.Cancel;
                     }
                     finally
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             {
                 // Failures in discovery, the device request or deserialization all end here and
                 // give null, like a cancel.
-                LogManager.LogSilentError(err.Message, showLogByDefault: true);
+                LogManager.LogSilentError(err.Message, showPrompt: true);
                 return null;
             }
 
@@ -278,9 +278,9 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             // Default wait is 20 seconds; a setting of N (N >= 1) is in minutes, so 2 gives 2 * 60
             // * 1000 = 120000 ms.
             var timeout = 20000;
-            if (Managers.LocalSettings.Instance.DaldevelAccountConnectionTimeout >= 1)
+            if (OptionManager.Options.DaldevelAccountConnectionTimeout >= 1)
             {
-                timeout = Managers.LocalSettings.Instance.DaldevelAccountConnectionTimeout * 60 * 1000;
+                timeout = OptionManager.Options.DaldevelAccountConnectionTimeout * 60 * 1000;
             }
 
             // The timeout task holds a pool thread asleep for the full timeout even when discovery
@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                         .RequestRefreshTokenAsync(new RefreshTokenRequest
                         {
                             Address = endpoints.TokenEndpoint,
-                            ClientId = Managers.LocalSettings.Instance.AuthenticationContext().ClientID,
+                            ClientId = CloudManager.ClientId,
                             ClientCredentialStyle = ClientCredentialStyle.PostBody,
 
                             RefreshToken = token,
@@ -444,8 +444,8 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
         {
             var identityEndpoint = GetEndpoints();
             var httpClient = GetHttpClient();
-            //Generate the key associated to this new session
-            var newDeviceKey = PMGTeamManager.PMGetNewDeviceKey();
+            //The key of this device, made and stored on first use
+            var newDeviceKey = LucidManager.GetOrSetDeviceKey();
             var deviceKey = Daldevel.Cryptography.Utils.DecodeFromBase64Url(newDeviceKey.Key);
 
             var encryptedPrivateKey = Daldevel.Cryptography.Managed.Encrypt(privateKey, deviceKey, Daldevel.Cryptography.CipherTextVersion.Latest);
@@ -527,7 +527,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             }
 
             // Else let's try to get it with the refresh token
-            var refreshToken = LocalSettings.Instance.GetLucidRefreshToken(username);
+            var refreshToken = LucidManager.GetRefreshToken(username);
             // Without a stored refresh token there is no lookup and the result is null, which is
             // not cached.
             if (refreshToken != null)
@@ -550,8 +550,8 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                 _usernameUserIDMapping[username] = userID;
                 // The rotated refresh token is stored without removing the old one first, unlike
                 // Authenticate; when the refresh failed an empty token is stored.
-                LocalSettings.Instance.AddLucidRefreshToken(username, token.Item1);
-                LocalSettings.Save(false);
+                LucidManager.AddRefreshToken(username, token.Item1);
+                OptionManager.SaveOptions(false);
                 return userID;
             }
             return null;
