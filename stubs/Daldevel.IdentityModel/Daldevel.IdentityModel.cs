@@ -12,11 +12,10 @@ namespace Daldevel.IdentityModel
     {
     }
 
-    /// <summary>A sign-in window that can be given the user name to show and the page it opens.</summary>
-    public interface IAuthenticationDialog
+    /// <summary>A browser shown as a dialog, which can be given the user name and page to open.</summary>
+    public interface IAuthenticationDialog : IDaldevelAuthenticationBrowser
     {
         string UserName { get; set; }
-
         string Source { get; set; }
     }
 

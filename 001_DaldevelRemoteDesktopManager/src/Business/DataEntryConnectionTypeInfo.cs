@@ -15,6 +15,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 	[Serializable]
     public class DataEntryConnectionTypeInfo 
     {
+        public bool CheckedForCredential { get; set; }
+
+        public bool DisplayCredentialsMessage { get; set; }
+
         public DataEntryConnectionTypeInfo(DataEntryConnectionType dataEntryConnectionType, string subConnectionType)
 		{
 			this.DataEntryConnectionType = dataEntryConnectionType;
@@ -35,6 +39,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		public DataEntryConnectionType DataEntryConnectionType { get; set; }
+
+		/// <summary>The descriptor of the info's type and sub-type; null when none is registered.</summary>
+		[XmlIgnore]
+		public DataEntryConnectionTypeDescriptor Descriptor => Managers.DataEntryConnectionTypeManager.Find(this.DataEntryConnectionType, this.SubConnectionType);
 
 		[DefaultValue("")]
 		public string SafeData { get; set; }

@@ -16,6 +16,12 @@ namespace Daldevel.RemoteDesktopManager.Business
     [Serializable]
     public class RDPConnection : BaseConnection
     {
+        [System.ComponentModel.DefaultValue(false)]
+        public bool TerminalPersistConnection { get; set; }
+
+        [System.ComponentModel.DefaultValue(false)]
+        public bool IsAzureADHost { get; set; }
+
         #region Contructor
 
         /// <summary>

@@ -19,7 +19,6 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
 			set => userId = value;
 		}
 
-		/// <summary>The sign-in context the user signed in through, and the account's e-mail and picture.</summary>
 		public Daldevel.IdentityModel.DaldevelAuthenticationContext AuthenticationContext { get; set; }
 
 		public string Email { get; set; }
