@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     /// <summary>
     /// The content of a data source export file: the data source definitions, each written under
-    /// its own kind.
+    /// its own kind (the kinds the options list).
     /// </summary>
     [Serializable]
     public class DataSourceExporter
@@ -18,17 +18,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         [XmlArrayItem(typeof(DropBoxConnectionDataSource))]
         [XmlArrayItem(typeof(FtpConnectionDataSource))]
         [XmlArrayItem(typeof(GoogleDriveConnectionDataSource))]
-        [XmlArrayItem(typeof(HubConnectionDataSource))]
-        [XmlArrayItem(typeof(HubPersonalConnectionDataSource))]
         [XmlArrayItem(typeof(MariaDBConnectionDataSource))]
         [XmlArrayItem(typeof(MySQLConnectionDataSource))]
-        [XmlArrayItem(typeof(SFTPConnectionDataSource))]
-        [XmlArrayItem(typeof(WebDavConnectionDataSource))]
-        [XmlArrayItem(typeof(XmlConnectionDataSource))]
         [XmlArrayItem(typeof(RDMOConnectionDataSource))]
         [XmlArrayItem(typeof(RDMSConnectionDataSource))]
+        [XmlArrayItem(typeof(S3ConnectionDataSource))]
+        [XmlArrayItem(typeof(SFTPConnectionDataSource))]
         [XmlArrayItem(typeof(SQLServerConnectionDataSource))]
         [XmlArrayItem(typeof(SQLiteConnectionDataSource))]
+        [XmlArrayItem(typeof(WebDavConnectionDataSource))]
+        [XmlArrayItem(typeof(XmlConnectionDataSource))]
+        [XmlArrayItem(typeof(HubConnectionDataSource))]
+        [XmlArrayItem(typeof(HubPersonalConnectionDataSource))]
         public BaseConnectionDataSource[] DataSources
         {
             get { return DataSourceList.ToArray(); }
