@@ -435,7 +435,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         if (ConnectionStatusManager.IsDefault(connection))
                         {
-                            connection.Status = ConnectionStatusManager.ConnectionStatusDefaultID;
+                            connection.Status = ConnectionStatusManager.ConnectionStatusExpiredID;
                         }
                     }
 
