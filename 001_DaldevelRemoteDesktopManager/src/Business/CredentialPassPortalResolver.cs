@@ -110,13 +110,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             string prompForCredentialName = values[16];
 
             // PassPortalPasswordID
-            credentialConnection.PassPortalPasswordID = passwordID;
+            credentialConnection.PassPortalPasswordID = int.Parse(passwordID);
             // PassPortalPasswordUserName
             credentialConnection.PassPortalPasswordUserName = passPortalPasswordUserName;
             // PassPortalPasswordDescription
             credentialConnection.PassPortalPasswordDescription = description;
             // PassPortalPasswordClientID
-            credentialConnection.PassPortalPasswordClientID = clientID;
+            credentialConnection.PassPortalPasswordClientID = int.Parse(clientID);
             // PassPortalPasswordClientName
             credentialConnection.PassPortalPasswordClientName = clientName;
 
