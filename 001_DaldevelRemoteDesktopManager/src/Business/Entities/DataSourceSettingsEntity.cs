@@ -55,6 +55,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// </summary>
         public int OfflineModeExpiration { get; set; }
 
+        public int OfflineModeExpirationNotification { get; set; }
+
         /// <summary>
         /// Backing field, so the setter can replace null with the repository service's default ID.
         /// </summary>
@@ -76,6 +78,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [System.ComponentModel.DefaultValue("")]
 
         public string Settings { get; set; }
+
+        /// <summary>
+        /// The vault the server opened, when it names one.
+        /// </summary>
+        public RepositoryEntity Repository { get; set; }
         /// <summary>
         /// Raw byte array, used here as a row-version marker. XmlSerializer writes it as base64.
         /// </summary>
