@@ -298,14 +298,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						{
 							blame.Engine = engine.ConnectionEngine;
 						}
-						// errorCount ends as the largest restored count of any single rollback,
-						// not their sum.
-						int count = errorCount;
+						// errorCount ends as the sum of the restored counts of all rollbacks.
 						blame.Restore(rollback.Value);
-						if (rollback.Key.RestoredChanges.Count != count)
-						{
-							errorCount = Math.Max(rollback.Key.RestoredChanges.Count, errorCount);
-						}
+						errorCount += rollback.Key.RestoredChanges.Count;
 					});
 					if (errorCount > 0)
 					{
