@@ -80,9 +80,134 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return dateTime.HasValue ? dateTime.Value.ToString(FormatManager.GetDateFormat(longDateFormat)) : string.Empty;
         }
 
+        /// <summary>
+        /// The style of an entry's image: its own when the entry has an image of its own (its
+        /// custom image), else the style of its kind.
+        /// </summary>
+        public static string GetImageStyleName(Connection connection, string connectionTypeStyleName)
+        {
+            return connection == null || string.IsNullOrEmpty(connection.ImageName) ? connectionTypeStyleName : "img" + connection.ID.ToString("N");
+        }
+
+        /// <summary>The image style of a kind: its large image, drawn 60 by 60.</summary>
+        public static string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
+        {
+            return largeImage == null ? string.Empty : InventoryManager.GetDefaultHtmlStyle(largeImage as Daldevel.Drawing.Image, htmlStyleName);
+        }
+
+        /// <summary>One row of an entry's block: its label and its value (HTML-encoded when asked).</summary>
+        public static string GetLabelValueRow(string id, string label, string value, bool encode)
+        {
+            return "<div class=\"row\" id=\"" + WebUtility.HtmlEncode(id ?? string.Empty) + "\"><span class=\"label\">" + WebUtility.HtmlEncode(label ?? string.Empty)
+                + "</span><span class=\"value\">" + (encode ? WebUtility.HtmlEncode(value ?? string.Empty) : value ?? string.Empty) + "</span></div>";
+        }
+
+        /// <summary>
+        /// A password as the export writes it: in clear only when the export allows unencrypted
+        /// passwords, else encrypted with the export's password (nothing without one).
+        /// </summary>
+        public static string GetProtectedBlock(string password, HtmlExportParameters parameters)
+        {
+            if (parameters == null || parameters.AllowUnencryptedPassword)
+            {
+                return WebUtility.HtmlEncode(password ?? string.Empty);
+            }
+
+            if (parameters.Password == null || parameters.Password.Length == 0)
+            {
+                return string.Empty;
+            }
+
+            var key = Daldevel.Utils.StringUtils.FromSecureString(parameters.Password);
+            return "<span class=\"protected\">" + Daldevel.Cryptography.Managed.EncryptWithPasswordAsBase64String(password ?? string.Empty, key) + "</span>";
+        }
+
+        public static void WriteItemContentEnd(bool withImage, StringBuilder div)
+        {
+            WriteItemContentEnd(div);
+        }
+
+        public static void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withImage, StringBuilder div)
+        {
+            WriteItemContentStart(htmlStyleName, div);
+            if (withImage)
+            {
+                div.Append("<img class=\"").Append(WebUtility.HtmlEncode(imageStyleName ?? string.Empty)).Append("\" />");
+            }
+        }
+
         public static void WriteItemContentEnd(StringBuilder div)
         {
             div.Append("</div>");
+        }
+
+        /// <summary>
+        /// Closes the block that the four-argument WriteItemContentStart opened, with its table
+        /// when it has one.
+        /// </summary>
+        public static void WriteItemContentEnd(bool withTable, StringBuilder html)
+        {
+            if (withTable)
+                html.Append("</table>");
+            html.Append("</div>");
+        }
+
+        /// <summary>
+        /// Opens the block of one entry: its type's style, an icon in the entry's own image style
+        /// (the type's when it has none) and, when asked, the table of its rows.
+        /// </summary>
+        public static void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withTable, StringBuilder html)
+        {
+            WriteItemContentStart(htmlStyleName, html);
+            html.Append("<div class=\"").Append(WebUtility.HtmlEncode(imageStyleName ?? htmlStyleName ?? string.Empty)).Append("\"></div>");
+            if (withTable)
+                html.Append("<table>");
+        }
+
+        /// <summary>
+        /// The style name of the entry's image: the entry's own when it has a custom image, else
+        /// the one of its type.
+        /// </summary>
+        public static string GetImageStyleName(Connection connection, string htmlStyleName)
+        {
+            return connection != null && !string.IsNullOrEmpty(connection.ImageName) ? "img_" + connection.ID.ToString("N") : htmlStyleName;
+        }
+
+        /// <summary>
+        /// One row of label and value; the value is HTML-encoded when encode is set (a value that
+        /// is already markup, such as a protected block, is not).
+        /// </summary>
+        public static string GetLabelValueRow(string id, string label, string value, bool encode)
+        {
+            return $"<tr id=\"{WebUtility.HtmlEncode(id)}\"><td class=\"label\">{WebUtility.HtmlEncode(label)}</td><td class=\"value\">{(encode ? WebUtility.HtmlEncode(value ?? string.Empty) : value)}</td></tr>";
+        }
+
+        public static void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode)
+        {
+            html.Append(GetLabelValueRow(id, label, value, encode));
+        }
+
+        /// <summary>
+        /// A secret as the export shows it: in clear only when the export allows unencrypted
+        /// passwords, else masked.
+        /// </summary>
+        public static string GetProtectedBlock(string value, HtmlExportParameters parameters)
+        {
+            if (string.IsNullOrEmpty(value))
+                return string.Empty;
+            var shown = parameters != null && parameters.AllowUnencryptedPassword ? WebUtility.HtmlEncode(value) : "********";
+            return $"<span class=\"protected\">{shown}</span>";
+        }
+
+        /// <summary>
+        /// The CSS class of an entry type: its large image as the background of its icon.
+        /// </summary>
+        public static string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
+        {
+            var data = largeImage is Daldevel.Drawing.Image image ? Kernel.ImageUtilsService.ImageToBase64(image, System.Drawing.Imaging.ImageFormat.Png) : null;
+            return string.IsNullOrEmpty(data)
+                ? string.Empty
+                : $".{htmlStyleName} {{ background-image: url(data:image/png;base64,{data}); background-repeat: no-repeat; }}";
         }
 
         public static void WriteItemContentStart(string htmlStyleName, StringBuilder div)

@@ -231,11 +231,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void InsertOrUpdateConnectionHistory(Connection connection, IDbTransaction dbTransaction, Guid? repositoryID, bool connectionExists)
         {
             var data = Engine.SecurityProvider.Encrypt(this, connection);
-            ExecuteNonQuery($"INSERT INTO {SQLTablePrefix}ConnectionHistory (ID, HistoryType, ConnectionID, ConnectionType, ConnectionSubType, GroupName, Name, CreationDate, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName, Data) VALUES (@ID, @HistoryType, @ConnectionID, @ConnectionType, @ConnectionSubType, @GroupName, @Name, @CreationDate, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName, @Data)",
+            ExecuteNonQuery($"INSERT INTO {SQLTablePrefix}ConnectionHistory (HistoryType, ConnectionID, ConnectionType, ConnectionSubType, GroupName, Name, CreationDate, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName, Data) VALUES (@HistoryType, @ConnectionID, @ConnectionType, @ConnectionSubType, @GroupName, @Name, @CreationDate, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName, @Data)",
                 dbTransaction,
                 new[]
                 {
-                    CreateParameter("@ID", GetGuidValue(Guid.NewGuid())),
                     CreateParameter("@HistoryType", connectionExists ? "U" : "I"),
                     CreateParameter("@ConnectionID", GetGuidValue(connection.ID)),
                     CreateParameter("@ConnectionType", (int)connection.ConnectionType),
@@ -276,21 +275,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private void SaveConnectionOverridesContent(string content)
         {
             Security.SetCachedUserOverrides(content);
-        }
-    }
-
-    public static partial class DataReaderExtensions
-    {
-        /// <summary>The index of the column, or -1 when the result has no such column.</summary>
-        public static int TryGetOrdinal(this IDataReader reader, string name)
-        {
-            for (var i = 0; i < reader.FieldCount; i++)
-            {
-                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase))
-                    return i;
-            }
-
-            return -1;
         }
     }
 }
