@@ -960,6 +960,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             return builder.ToString();
         }
 
+        /// <summary>
+        /// The statements name the tables with the %Prefix% placeholder; the data source's table
+        /// prefix takes its place before the command runs.
+        /// </summary>
+        public override void PrepareDbCommand(IDbCommand dbCommand)
+        {
+            dbCommand.CommandText = dbCommand.CommandText?.Replace("%Prefix%", SQLTablePrefix);
+            base.PrepareDbCommand(dbCommand);
+        }
+
         internal override string FormatNextIDSSQL(int idCount = 1)
         {
             // The count is clamped to at least 1. LAST_INSERT_ID(expr) stores the new TableID for
@@ -1160,9 +1170,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 @params.Add(CreateParameter("@EntryDBSGuid", GetGuidValue(connection.ID)));
             }
 
-            // Fills the table prefix into the call text; only "@Prefix%" is matched, so the
-            // leading percent sign stays in the text.
-            command = command.Replace("@Prefix%", SQLTablePrefix);
+            // Fills the table prefix into the call text.
+            command = command.Replace("%Prefix%", SQLTablePrefix);
 
             this.ExecuteNonQuery(command, dbTransaction, @params.ToArray());
         }
