@@ -504,10 +504,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         /// <summary>
-        /// Only Optional, Required and Off are applied; any other value does nothing. The GRANT
-        /// USAGE form is tried first, and the alternative statement runs only if the first fails.
-        /// The enum name in upper case becomes the REQUIRE clause, for example Required gives
-        /// REQUIRE REQUIRED.
+        /// Only None, Ssl and X509 are applied; NotSpecified does nothing. The GRANT USAGE form
+        /// is tried first, and the alternative statement runs only if the first fails. The enum
+        /// name in upper case becomes the REQUIRE clause, for example Ssl gives REQUIRE SSL.
         /// </summary>
         private void ChangeDatabaseTlsOption(IDbTransaction dbTransaction, string databaseName, string userName, TlsOption tlsOption, List<FailedCommand> failedCommands)
         {
