@@ -11,6 +11,29 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         private Connection _connection;
 
+        public DatabaseConnectionInformation()
+        {
+        }
+
+        /// <summary>
+        /// An entry of a server's entry list: its encrypted payload (decrypted into Data by
+        /// DecryptData) and what the list already tells about it.
+        /// </summary>
+        public DatabaseConnectionInformation(ConnectionEngine engine, Entities.ConnectionInfoEntity entity)
+        {
+            this.Engine = engine;
+            this.ConnectionID = entity.ID;
+            this.ConnectionType = entity.ConnectionType;
+            this.Value = entity.Data;
+            this.AttachmentCount = entity.AttachmentCount;
+            this.AttachmentPrivateCount = entity.AttachmentPrivateCount;
+            this.HandbookCount = entity.HandbookCount;
+            this.TodoOpenCount = entity.TodoOpenCount;
+            this.IntelligentCacheAction = entity.IntelligentCacheAction;
+            this.RepositoryID = entity.RepositoryID?.ToString();
+            this.SecurityGroup = entity.SecurityGroup;
+        }
+
         public int? AttachmentCount { get; set; }
         public int? AttachmentPrivateCount { get; set; }
 
