@@ -1,8 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Results;
 using Daldevel.RemoteDesktopManager.Managers;
+using PasswordManagerAccess.Common;
 using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
@@ -10,7 +12,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// <summary>
     /// The CSV import of the managers (the import job): rows of a pasted CSV text become entries
     /// through the mappings of the import settings. Then the check-out states that the connection
-    /// state manager keeps for the entries.
+    /// state manager keeps for the entries, and the credentials the Bitwarden manager fetches from
+    /// its vault (the stand-in's local vault folder).
     /// </summary>
     [Collection("Program")]
     public class Part8ManagersTests
@@ -80,6 +83,53 @@ namespace Daldevel.RemoteDesktopManager.Tests
             finally
             {
                 ConnectionStateManager.ConnectionStateInformations = null;
+            }
+        }
+
+        private static string BitwardenVault()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "rdm-part8-vaults-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "bitwarden"));
+            File.WriteAllText(Path.Combine(folder, "bitwarden", "client-1.json"),
+                "{ \"password\": \"master\", \"accounts\": [ { \"id\": \"1\", \"name\": \"router\", \"username\": \"admin\", \"password\": \"r0uter!\" } ] }");
+            LocalVaultStore.Folder = folder;
+            return folder;
+        }
+
+        [Fact]
+        public void FetchesTheCredentialsOfAnAccountFromTheBitwardenVault()
+        {
+            var folder = BitwardenVault();
+            try
+            {
+                Assert.True(BitwardenManager.InitializeAPIKey("client-1", "secret", "master"));
+
+                var account = BitwardenManager.GetAccount("router");
+                Assert.Equal("admin", account.Username);
+                Assert.Equal("r0uter!", account.Password);
+            }
+            finally
+            {
+                LocalVaultStore.Folder = null;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AWrongMasterPasswordIsRefusedAndTheOpenVaultIsKept()
+        {
+            var folder = BitwardenVault();
+            try
+            {
+                Assert.True(BitwardenManager.InitializeAPIKey("client-1", "secret", "master"));
+
+                Assert.False(BitwardenManager.InitializeAPIKey("client-1", "secret", "wrong"));
+                Assert.Equal("admin", BitwardenManager.GetAccount("router").Username);
+            }
+            finally
+            {
+                LocalVaultStore.Folder = null;
+                Directory.Delete(folder, true);
             }
         }
     }
