@@ -2,6 +2,7 @@ using System;
 using System.Security;
 using Daldevel.RemoteDesktopManager.Business.SecretServer;
 using Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer;
+using Daldevel.RemoteDesktopManager.Managers;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -121,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					privateKey.PrivateKeyType = PrivateKeyType.OpenSSH;
 					if (owner != null)
 					{
-						ctDescriptor = ConnectionTypeManager.Find(owner);
+						ctDescriptor = Managers.ConnectionTypeManager.Find(owner);
 						// The passphrase comes from the vault, so the owner connection must not
 						// prompt for it.
 						privateKey.PrivateKeyPromptForPassPhrase = false;

@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 repositoryID = repositories.OrderBy(x => x.Name).FirstOrDefault()?.ID.ToString();
                 if (Guid.TryParse(repositoryID, out var repoId))
                 {
-                    RepositoryManager.ChangeRepository(repoId);
+                    RepositoryManager.ChangeRepository(repoId.ToString());
                 }
             }
 
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // they were.
             if (result.IncludeConnections == false)
             {
-                return GetResult(result);
+                return GetDataSourceSettings(result);
             }
 
             // Intelligent caching tracks the server's intelligent cache ID rather than the plain
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     // An empty repository ID, or one equal to Connection.StaticID, falls back to
                     // the default repository.
-                    if (string.IsNullOrEmpty(result.RepositoryID) || result.RepositoryID == Business.Connection.StaticID)
+                    if (string.IsNullOrEmpty(result.RepositoryID) || result.RepositoryID == BusinessManager.RepositoryService.DefaultRepositoryIDString)
                     {
                         RepositoryID = BusinessManager.RepositoryService.DefaultRepositoryIDString;
                         this.Repository = this.Security.GetRepository(RepositoryID);
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 connectionDataCache = result.Connections;
             }
 
-            return GetResult(result);
+            return GetDataSourceSettings(result);
         }
 
         public override DataSourceSettings GetEditDataSourceSettings()
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (ServerInfo.SupportsNewDataSourceSettingsAPI)
             {
-                return new DataSourcePermissionsEntityProvider(Client.GetDataSourcePermissions());
+                return new PermissionsProvider(Client.GetDataSourcePermissions());
             }
 
             return base.GetPermissionsProvider();
@@ -311,9 +311,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 LoginInfo = Client.Login(ScriptingTenantID, login, null);
                 // The offline hash and user name are set before the second login so that an
                 // offline login with the same password can later be checked.
-                OfflineEngine.OfflineHash = ComputeOfflineHash(ScriptingApplicationPassword);
-                OfflineEngine.OfflineUserName = GetUserNameOnly(true, true);
-                Login(ScriptingTenantID, ScriptingApplicationPassword, false, true);
+                OfflineEngine.OfflineHash = GetPasswordHash(ScriptingApplicationPassword);
+                OfflineEngine.OfflineUserName = GetUserName(true, true);
+                Authenticate(ScriptingTenantID, ScriptingApplicationPassword, false, true);
                 return LoginInfo.Result;
             }
 
@@ -343,8 +343,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 Client.PrepareLogin();
             }
 
-            var username = GetUserNameOnly(true, false);
-            return Login(username);
+            var username = GetUserName(true, false);
+            return LoginForOAuth(username);
         }
 
         public override void Logoff(bool resetCredentials = true, bool clearAuthContext = true)
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override void RemoveDuplicateFolders()
         {
-            ConnectionManager.Connections.ForEach(RemoveDuplicateFoldersFromConnection);
+            ConnectionManager.Connections.ToList().ForEach(RemoveDuplicateFoldersFromConnection);
         }
 
         public override void ResetConnectionCache()
