@@ -41,7 +41,7 @@ public static partial class ConnectionManager
 			}
 
 			if (engine.DataSource is DatabaseConnectionDataSource)
-				if (!CheckDatabaseProvider(engine.DataSource))
+				if (!IsDataSourceHealthy(engine.DataSource))
 					return;
 
 			if (!engine.DataSource.Initialize())

@@ -82,20 +82,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 engine.DataSourceSettings = engine.DataSource.GetDataSourceSettings();
         }
 
-        private static void ApplyDataSourceSettings(ConnectionEngine engine)
-        {
-            SecurityManager.ApplyDataSourceSettings(engine);
-        }
-
-        /// <summary>
-        /// A database data source needs its provider's client library; it is there when the data
-        /// source can open its connection.
-        /// </summary>
-        private static bool CheckDatabaseProvider(BaseConnectionDataSource dataSource)
-        {
-            return IsDataSourceHealthy(dataSource);
-        }
-
         private static bool CheckLoadSettings(ConnectionEngine engine)
         {
             return _ProceedMinimalVersionCheck(engine) && _ProceedVersionCheck(engine);

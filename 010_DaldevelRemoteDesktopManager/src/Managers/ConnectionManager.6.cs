@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Settings are prepared, then applied, and the policies are processed last, after the
             // settings are applied.
             PrepareDataSourceSettings(engine);
-            ApplyDataSourceSettings(engine);
+            SecurityManager.ApplyDataSourceSettings(engine);
             DataSourceManager.ProcesDataSourceSettingsPolicies(engine);
         }
 
