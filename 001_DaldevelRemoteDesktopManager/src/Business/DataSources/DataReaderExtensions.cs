@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     /// Reads a column of the current row of a database reader by position; a database null
     /// gives the type's empty value (Guid.Empty, null, 0, the enum's zero, or no date).
     /// </summary>
-    public static class DataReaderExtensions
+    public static partial class DataReaderExtensions
     {
         public static Guid ReadGuid(this IDataReader reader, int index)
         {
@@ -48,6 +48,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public static DateTime? ReadNullableDateTime(this IDataReader reader, int index)
         {
             return reader.IsDBNull(index) ? (DateTime?)null : Convert.ToDateTime(reader.GetValue(index));
+        }
+
+        /// <summary>The index of the column, or -1 when the result has no such column.</summary>
+        public static int TryGetOrdinal(this IDataReader reader, string name)
+        {
+            for (var i = 0; i < reader.FieldCount; i++)
+            {
+                if (string.Equals(reader.GetName(i), name, StringComparison.OrdinalIgnoreCase))
+                    return i;
+            }
+
+            return -1;
         }
     }
 }
