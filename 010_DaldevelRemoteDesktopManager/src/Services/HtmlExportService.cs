@@ -92,11 +92,9 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             HtmlExportManager.WriteItemContentStart(htmlStyleName, div);
         }
-
         public void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode)
         {
             HtmlExportManager.WriteLabelRow(id, label, value, html, encode);
         }
-
     }
 }
