@@ -22,6 +22,26 @@ namespace Daldevel.RemoteDesktopManager.Services
             return HtmlExportManager.Export(connections, title, parameters);
         }
 
+        public string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
+        {
+            return HtmlExportManager.GetDefaultHtmlStyle(largeImage, htmlStyleName, mode);
+        }
+
+        public string GetImageStyleName(Connection connection, string connectionTypeStyleName)
+        {
+            return HtmlExportManager.GetImageStyleName(connection, connectionTypeStyleName);
+        }
+
+        public string GetLabelValueRow(string id, string label, string value, bool encode)
+        {
+            return HtmlExportManager.GetLabelValueRow(id, label, value, encode);
+        }
+
+        public string GetProtectedBlock(string password, HtmlExportParameters parameters)
+        {
+            return HtmlExportManager.GetProtectedBlock(password, parameters);
+        }
+
         public string GetImageFromConnection(Connection connection)
         {
             return HtmlExportManager.GetImageFromConnection(connection);
@@ -49,6 +69,16 @@ namespace Daldevel.RemoteDesktopManager.Services
             return !dateTime.HasValue ? string.Empty : dateTime.Value.ToString(FormatManager.GetDateFormat());
         }
 
+        public void WriteItemContentEnd(bool withImage, StringBuilder div)
+        {
+            HtmlExportManager.WriteItemContentEnd(withImage, div);
+        }
+
+        public void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withImage, StringBuilder div)
+        {
+            HtmlExportManager.WriteItemContentStart(htmlStyleName, imageStyleName, withImage, div);
+        }
+
         public void WriteItemContentEnd(StringBuilder div)
         {
             HtmlExportManager.WriteItemContentEnd(div);
@@ -61,6 +91,41 @@ namespace Daldevel.RemoteDesktopManager.Services
         public void WriteItemContentStart(string htmlStyleName, StringBuilder div)
         {
             HtmlExportManager.WriteItemContentStart(htmlStyleName, div);
+        }
+
+        public void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withTable, StringBuilder html)
+        {
+            HtmlExportManager.WriteItemContentStart(htmlStyleName, imageStyleName, withTable, html);
+        }
+
+        public void WriteItemContentEnd(bool withTable, StringBuilder html)
+        {
+            HtmlExportManager.WriteItemContentEnd(withTable, html);
+        }
+
+        public string GetImageStyleName(Connection connection, string htmlStyleName)
+        {
+            return HtmlExportManager.GetImageStyleName(connection, htmlStyleName);
+        }
+
+        public string GetLabelValueRow(string id, string label, string value, bool encode)
+        {
+            return HtmlExportManager.GetLabelValueRow(id, label, value, encode);
+        }
+
+        public void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode)
+        {
+            HtmlExportManager.WriteLabelRow(id, label, value, html, encode);
+        }
+
+        public string GetProtectedBlock(string value, HtmlExportParameters parameters)
+        {
+            return HtmlExportManager.GetProtectedBlock(value, parameters);
+        }
+
+        public string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
+        {
+            return HtmlExportManager.GetDefaultHtmlStyle(largeImage, htmlStyleName, mode);
         }
     }
 }

@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override void RemoveDuplicateFolders()
         {
-            ConnectionManager.Connections.ForEach(RemoveDuplicateFoldersFromConnection);
+            ConnectionManager.Connections.ToList().ForEach(RemoveDuplicateFoldersFromConnection);
         }
 
         public override void ResetConnectionCache()

@@ -95,10 +95,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         public string[] Roles { get; set; }
 
         /// <summary>
-        /// The roles as the server lists them; null until the server has sent them.
+        /// The roles as one text, null when the user has none set.
         /// </summary>
-        public string RolesString { get; set; }
-
+        [XmlIgnore]
+        public string RolesString => Roles == null ? null : string.Join(";", Roles);
+        /// <summary>
+        /// Whether the user's secret policy comes from the data source or is the user's own.
+        /// </summary>
         public SecretServerFrequencyPolicyLevel SecretPolicyEffective { get; set; }
 
         public bool SendEmailInvite { get; set; }
