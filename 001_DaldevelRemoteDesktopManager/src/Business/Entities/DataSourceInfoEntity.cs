@@ -102,8 +102,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string Name { get; set; }
 
-        public SecretPolicyLevel SecretPolicyLevel { get; set; }
-
         /// <summary>
         /// Must stay equal to the value the constructor assigns, or the serializer would drop a
         /// non-default value it takes to be the default.
