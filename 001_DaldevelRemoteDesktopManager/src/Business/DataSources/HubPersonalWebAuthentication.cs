@@ -92,8 +92,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             
             var tokens = webAuthenticationUtil.RefreshTokenWithoutAuthenticationContext(refreshToken);
             
-            var bearerToken = tokens.Item1;
-            var newRefreshToken = tokens.Item2;
+            var bearerToken = tokens.accessToken;
+            var newRefreshToken = tokens.refreshToken;
 
             // If either token is missing, nothing changes: BearerToken and the stored refresh
             // token keep their old values.
