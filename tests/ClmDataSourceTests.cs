@@ -67,6 +67,34 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Contains(OptionManager.OptionSensitive.DataSources, d => d.ID == dataSource.ID);
         }
 
+        private static string Setting(string name, string fallback)
+        {
+            return Environment.GetEnvironmentVariable(name) ?? fallback;
+        }
+
+        /// <summary>
+        /// The FTP server that .ci/run starts on this machine, with a user whose home is writable.
+        /// </summary>
+        [Fact]
+        public void FtpDataSourceKeepsItsEntriesOnTheServer()
+        {
+            var dataSource = new FtpConnectionDataSource { Name = "clm-ftp", Filename = "clm-" + Guid.NewGuid().ToString("N") + ".xml" };
+            dataSource.FtpConnection.Host = Setting("CLM_FTP_HOST", "127.0.0.1");
+            dataSource.FtpConnection.UserName = Setting("CLM_FTP_USER", "rdmtest");
+            dataSource.FtpConnection.Password = Setting("CLM_FTP_PASSWORD", "rdmtest");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(dataSource.Initialize());
+
+            // A new file on the server reads as an empty list until the first save writes it.
+            Assert.Empty(dataSource.GetConnections());
+            var entry = NewEntry("Ftp01", "10.0.0.7");
+            Assert.True(dataSource.SaveConnection(entry) ?? false);
+
+            var reopened = new FtpConnectionDataSource { Filename = dataSource.Filename, FtpConnection = dataSource.FtpConnection.Clone() };
+            Assert.True(reopened.Initialize());
+            Assert.Equal(entry.ID, Assert.Single(reopened.GetConnections()).ID);
+        }
+
         private const string RoyalTs3Document =
             "<RTSZDocument>" +
             "<RoyalFolder><ID>f1</ID><Name>Servers</Name></RoyalFolder>" +
