@@ -109,6 +109,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [System.ComponentModel.DefaultValue(SubscriptionProductType.None)]
         public SubscriptionProductType SubscriptionType { get; set; }
 
+        /// <summary>The secret policy of the data source: inherited, or its own.</summary>
+        public SecretPolicyLevel SecretPolicyLevel { get; set; }
+
         [System.ComponentModel.DefaultValue(0)]
 
         public int UserCount { get; set; }

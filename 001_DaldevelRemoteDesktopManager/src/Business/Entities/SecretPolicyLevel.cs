@@ -1,0 +1,20 @@
+namespace Daldevel.RemoteDesktopManager.Business.Entities
+{
+	/// <summary>
+	/// Where a data source's secret policy comes from.
+	/// </summary>
+	public enum SecretPolicyLevel
+	{
+		Inherited,
+		Overridden
+	}
+
+	/// <summary>
+	/// Where a user's effective secret policy comes from.
+	/// </summary>
+	public enum SecretServerFrequencyPolicyLevel
+	{
+		Inherited,
+		Overridden
+	}
+}
