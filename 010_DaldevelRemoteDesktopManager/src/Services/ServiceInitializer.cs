@@ -93,6 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IAnalyticsService), new AnalyticsService());
             ServiceContainer.Register(typeof(IPAMService), new PAMService());
             ServiceContainer.Register(typeof(IConnectionStatusUIService), new ConnectionStatusUIService());
+            ServiceContainer.Register(typeof(IUIService), new HostUIService());
         }
     }
 }
