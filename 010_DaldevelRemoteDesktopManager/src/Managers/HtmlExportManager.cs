@@ -145,7 +145,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             html.Append(GetLabelValueRow(id, label, value, encode));
         }
-
         public static void WriteItemContentStart(string htmlStyleName, StringBuilder div)
         {
             div.Append("<div class=\"").Append(WebUtility.HtmlEncode(htmlStyleName ?? string.Empty)).Append("\">");
