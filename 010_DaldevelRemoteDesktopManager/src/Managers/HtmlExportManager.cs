@@ -141,75 +141,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             div.Append("</div>");
         }
 
-        /// <summary>
-        /// Closes the block that the four-argument WriteItemContentStart opened, with its table
-        /// when it has one.
-        /// </summary>
-        public static void WriteItemContentEnd(bool withTable, StringBuilder html)
-        {
-            if (withTable)
-                html.Append("</table>");
-            html.Append("</div>");
-        }
-
-        /// <summary>
-        /// Opens the block of one entry: its type's style, an icon in the entry's own image style
-        /// (the type's when it has none) and, when asked, the table of its rows.
-        /// </summary>
-        public static void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withTable, StringBuilder html)
-        {
-            WriteItemContentStart(htmlStyleName, html);
-            html.Append("<div class=\"").Append(WebUtility.HtmlEncode(imageStyleName ?? htmlStyleName ?? string.Empty)).Append("\"></div>");
-            if (withTable)
-                html.Append("<table>");
-        }
-
-        /// <summary>
-        /// The style name of the entry's image: the entry's own when it has a custom image, else
-        /// the one of its type.
-        /// </summary>
-        public static string GetImageStyleName(Connection connection, string htmlStyleName)
-        {
-            return connection != null && !string.IsNullOrEmpty(connection.ImageName) ? "img_" + connection.ID.ToString("N") : htmlStyleName;
-        }
-
-        /// <summary>
-        /// One row of label and value; the value is HTML-encoded when encode is set (a value that
-        /// is already markup, such as a protected block, is not).
-        /// </summary>
-        public static string GetLabelValueRow(string id, string label, string value, bool encode)
-        {
-            return $"<tr id=\"{WebUtility.HtmlEncode(id)}\"><td class=\"label\">{WebUtility.HtmlEncode(label)}</td><td class=\"value\">{(encode ? WebUtility.HtmlEncode(value ?? string.Empty) : value)}</td></tr>";
-        }
-
         public static void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode)
         {
             html.Append(GetLabelValueRow(id, label, value, encode));
         }
-
-        /// <summary>
-        /// A secret as the export shows it: in clear only when the export allows unencrypted
-        /// passwords, else masked.
-        /// </summary>
-        public static string GetProtectedBlock(string value, HtmlExportParameters parameters)
-        {
-            if (string.IsNullOrEmpty(value))
-                return string.Empty;
-            var shown = parameters != null && parameters.AllowUnencryptedPassword ? WebUtility.HtmlEncode(value) : "********";
-            return $"<span class=\"protected\">{shown}</span>";
-        }
-
-        /// <summary>
-        /// The CSS class of an entry type: its large image as the background of its icon.
-        /// </summary>
-        public static string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
-        {
-            var data = largeImage is Daldevel.Drawing.Image image ? Kernel.ImageUtilsService.ImageToBase64(image, System.Drawing.Imaging.ImageFormat.Png) : null;
-            return string.IsNullOrEmpty(data)
-                ? string.Empty
-                : $".{htmlStyleName} {{ background-image: url(data:image/png;base64,{data}); background-repeat: no-repeat; }}";
-        }
-
         public static void WriteItemContentStart(string htmlStyleName, StringBuilder div)
         {
             div.Append("<div class=\"").Append(WebUtility.HtmlEncode(htmlStyleName ?? string.Empty)).Append("\">");

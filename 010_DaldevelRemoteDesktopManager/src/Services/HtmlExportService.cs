@@ -92,40 +92,9 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             HtmlExportManager.WriteItemContentStart(htmlStyleName, div);
         }
-
-        public void WriteItemContentStart(string htmlStyleName, string imageStyleName, bool withTable, StringBuilder html)
-        {
-            HtmlExportManager.WriteItemContentStart(htmlStyleName, imageStyleName, withTable, html);
-        }
-
-        public void WriteItemContentEnd(bool withTable, StringBuilder html)
-        {
-            HtmlExportManager.WriteItemContentEnd(withTable, html);
-        }
-
-        public string GetImageStyleName(Connection connection, string htmlStyleName)
-        {
-            return HtmlExportManager.GetImageStyleName(connection, htmlStyleName);
-        }
-
-        public string GetLabelValueRow(string id, string label, string value, bool encode)
-        {
-            return HtmlExportManager.GetLabelValueRow(id, label, value, encode);
-        }
-
         public void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode)
         {
             HtmlExportManager.WriteLabelRow(id, label, value, html, encode);
-        }
-
-        public string GetProtectedBlock(string value, HtmlExportParameters parameters)
-        {
-            return HtmlExportManager.GetProtectedBlock(value, parameters);
-        }
-
-        public string GetDefaultHtmlStyle(Core.Graphics.IImage largeImage, string htmlStyleName, HtmlExportMode mode)
-        {
-            return HtmlExportManager.GetDefaultHtmlStyle(largeImage, htmlStyleName, mode);
         }
     }
 }

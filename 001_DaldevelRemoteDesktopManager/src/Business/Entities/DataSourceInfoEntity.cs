@@ -102,8 +102,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         public string Name { get; set; }
 
-        public SecretPolicyLevel SecretPolicyLevel { get; set; }
-
         /// <summary>
         /// Must stay equal to the value the constructor assigns, or the serializer would drop a
         /// non-default value it takes to be the default.
@@ -111,8 +109,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         [System.ComponentModel.DefaultValue(SubscriptionProductType.None)]
         public SubscriptionProductType SubscriptionType { get; set; }
 
-        /// <summary>The secret policy of the data source: inherited, or its own.</summary>
-        public SecretPolicyLevel SecretPolicyLevel { get; set; }
         [System.ComponentModel.DefaultValue(0)]
 
         public int UserCount { get; set; }
