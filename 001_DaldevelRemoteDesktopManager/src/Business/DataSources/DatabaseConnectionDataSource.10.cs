@@ -193,11 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         }
                         else
                         {
-<<<<<<< HEAD
                             local_Connection = ConnectionManager.CreateConnectionInstance((ConnectionType)dataRow.GetIntField(DatabaseConnectionConstants.CONNECTION_TYPE), false, false);
-=======
-                            local_Connection = new Connection { ConnectionType = (ConnectionType)dataRow.GetIntField(DatabaseConnectionConstants.CONNECTION_TYPE) };
->>>>>>> main
                             local_Connection.Group = dataRow.GetStringField(DatabaseConnectionConstants.GROUP);
                             // new Guid throws on a malformed id, and that exception is not caught
                             // in this loop.
