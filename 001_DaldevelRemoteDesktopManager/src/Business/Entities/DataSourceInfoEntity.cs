@@ -111,6 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 
         /// <summary>The secret policy of the data source: inherited, or its own.</summary>
         public SecretPolicyLevel SecretPolicyLevel { get; set; }
+
         [System.ComponentModel.DefaultValue(0)]
 
         public int UserCount { get; set; }
