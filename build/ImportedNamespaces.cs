@@ -419,7 +419,6 @@ namespace Daldevel.RemoteDesktopManager.Web { }
 namespace Daldevel.RemoteDesktopManager.WebAction { }
 namespace Daldevel.RemoteDesktopManagerXamarin.Managers.Sync { }
 namespace Daldevel.RemoteDesktopManagerXamarin.Properties { }
-namespace Daldevel.Reports.Html.Fields { }
 namespace Daldevel.Resources.Language { }
 namespace Daldevel.Resources.Properties { }
 namespace Daldevel.RollingFileHandler { }

@@ -205,6 +205,8 @@ namespace Daldevel.RemoteDesktopManager
         /// </summary>
         public static IUnsafeEncryptionService UnsafeEncryptionService => ServiceContainer.Resolve<IUnsafeEncryptionService>();
 
+        public static IPasswordGeneratorService PasswordGeneratorService => ServiceContainer.Resolve<IPasswordGeneratorService>();
+
         public static IUpdateService UpdateService => ServiceContainer.Resolve<IUpdateService>();
 
         public static IVPNService VPNService => ServiceContainer.Resolve<IVPNService>();

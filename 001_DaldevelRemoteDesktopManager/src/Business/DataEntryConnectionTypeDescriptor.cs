@@ -18,6 +18,10 @@ namespace Daldevel.RemoteDesktopManager.Business
     public abstract class DataEntryConnectionTypeDescriptor : BaseConnectionTypeDescriptor, IConnectionTypeDescriptor
     {
         private readonly List<ConnectionCustomAction> clipboardCustomActionList = new List<ConnectionCustomAction>();
+
+        /// <summary>The settings of the HTML overview the kinds add their parts to.</summary>
+        protected static HtmlOverviewParameters Params { get; } = new HtmlOverviewParameters();
+
         protected DataEntryConnectionTypeDescriptor(string name, DataEntryConnectionType connectionType, string svgName)
             : base(name, connectionType, null, null, svgName)
         {

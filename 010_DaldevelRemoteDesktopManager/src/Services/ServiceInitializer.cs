@@ -80,6 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IGroupConnectionService), new GroupConnectionService());
             ServiceContainer.Register(typeof(ILocalLogService), new LocalLogService());
             ServiceContainer.Register(typeof(IUnsafeEncryptionService), new UnsafeEncryptionService());
+            ServiceContainer.Register(typeof(IPasswordGeneratorService), new PasswordGeneratorService());
             ServiceContainer.Register(typeof(IOnePasswordService), new OnePasswordService());
             ServiceContainer.Register(typeof(IOpenedConnectionService), new OpenedConnectionService());
             ServiceContainer.Register(typeof(IPMProService), new PmProService());
