@@ -21,8 +21,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var connection = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
 
             Assert.Equal(ConnectionType.RDPConfigured, connection.ConnectionType);
-            Assert.Equal(ConnectionDisplayMode.AlwaysFullScreen, connection.DisplayMode);
             Assert.True(connection.RDP.NetworkLevelAuthentication);
+            Assert.Equal(RDPVideoPlaybackMode.RDPVideoPlaybackModeHigh, connection.RDP.VideoPlaybackMode);
         }
 
         [Fact]
