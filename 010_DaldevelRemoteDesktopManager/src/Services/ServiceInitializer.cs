@@ -79,6 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(ISyncTypeService), new SyncTypeService());
             ServiceContainer.Register(typeof(IGroupConnectionService), new GroupConnectionService());
             ServiceContainer.Register(typeof(ILocalLogService), new LocalLogService());
+            ServiceContainer.Register(typeof(ILogService), new LogService());
             ServiceContainer.Register(typeof(IUnsafeEncryptionService), new UnsafeEncryptionService());
             ServiceContainer.Register(typeof(IOnePasswordService), new OnePasswordService());
             ServiceContainer.Register(typeof(IOpenedConnectionService), new OpenedConnectionService());
