@@ -74,6 +74,31 @@ namespace PasswordManagerAccess.Common
         }
     }
 
+    /// <summary>An account of a local vault, for stand-ins of services kept outside this library.</summary>
+    public class LocalVaultAccount
+    {
+        public string Id { get; internal set; }
+        public string Name { get; internal set; }
+        public string Username { get; internal set; }
+        public string Password { get; internal set; }
+        public string Url { get; internal set; }
+        public string Notes { get; internal set; }
+        public string Folder { get; internal set; }
+        public IReadOnlyList<KeyValuePair<string, string>> Fields { get; internal set; }
+    }
+
+    public static class LocalVaults
+    {
+        /// <summary>The accounts of a provider's vault of the user; unknown user or wrong password throw BadCredentialsException.</summary>
+        public static LocalVaultAccount[] Open(string provider, string username, string password)
+        {
+            return LocalVaultStore.Open(provider, username, password).Entries.Select(e => new LocalVaultAccount
+            {
+                Id = e.Id, Name = e.Name, Username = e.Username, Password = e.Password, Url = e.Url, Notes = e.Notes, Folder = e.Folder, Fields = e.Fields,
+            }).ToArray();
+        }
+    }
+
     internal class LocalVault
     {
         public bool CheckPassword(string password)

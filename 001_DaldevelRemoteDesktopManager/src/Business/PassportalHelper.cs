@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static bool CanGetClient(string endPoint, string token, string userId, string clientId)
         {
-            LogManager.LogDebug(string.Format(identifier, RDMCoreBusiness.I18n.Strings.PassportalUnknowError), DebugLevel.Debug);
+            LogManager.LogDebug(string.Format(identifier, Properties.BusinessResources.PassportalUnknowError), DebugLevel.Debug);
             return true;
         }
 

@@ -63,5 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string CsvColumn_Description => ResourceManager.GetString("CsvColumn_Description", resourceCulture);
 
         public static string Value_PassPortal_Client_FormatId => ResourceManager.GetString("Value_PassPortal_Client_FormatId", resourceCulture);
+
+        public static string PassportalUnknowError => ResourceManager.GetString("PassportalUnknowError", resourceCulture);
     }
 }
