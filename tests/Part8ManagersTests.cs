@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Business.Results;
 using Daldevel.RemoteDesktopManager.Managers;
 using PasswordManagerAccess.Common;
@@ -18,6 +19,75 @@ namespace Daldevel.RemoteDesktopManager.Tests
     [Collection("Program")]
     public class Part8ManagersTests
     {
+        private readonly ProgramFixture program;
+
+        public Part8ManagersTests(ProgramFixture program)
+        {
+            this.program = program;
+        }
+
+        private SQLiteConnectionDataSource AddSQLiteDataSource(string name)
+        {
+            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = name, Database = Path.Combine(program.DataRoot, name + ".db") };
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            return dataSource;
+        }
+
+        [Fact]
+        public void DataSourcesAreOpenedSwitchedAndClosedThroughTheDataSourceManager()
+        {
+            var first = AddSQLiteDataSource("part8-first");
+            var second = AddSQLiteDataSource("part8-second");
+
+            Assert.True(DataSourceManager.SelectDataSource(first.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            Assert.Same(first, DataSourceManager.GetCurrentDataSource());
+            Assert.True(DataSourceManager.SelectDataSource(second.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            Assert.Same(second, ConnectionManager.DataSource);
+            Assert.Equal(second.ID, OptionManager.Options.LastDataSourceGuid);
+
+            Assert.True(DataSourceManager.DeleteConnectionDataSource(first.ID.ToString()) >= 0);
+            Assert.Null(DataSourceManager.FindDataSource(first.ID));
+            Assert.False(DataSourceManager.SelectDataSource(first.ID));
+            DataSourceManager.DeleteConnectionDataSource(second.ID.ToString());
+        }
+
+        [Fact]
+        public void EntriesAreAddedEditedMovedDuplicatedAndDeletedThroughTheConnectionManager()
+        {
+            var dataSource = AddSQLiteDataSource("part8-entries");
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured, Group = "Servers" };
+                ConnectionManager.AddConnection(dataSource, entry, false);
+                Assert.Contains(dataSource.GetConnections(), c => c.ID == entry.ID);
+
+                entry.Name = "web02";
+                entry.Group = "Servers\\Web";
+                ConnectionManager.SaveConnection(dataSource, entry);
+                var saved = dataSource.GetConnections().Single(c => c.ID == entry.ID);
+                Assert.Equal(("web02", "Servers\\Web"), (saved.Name, saved.Group));
+
+                var copy = ConnectionManager.CloneConnection(entry, false);
+                copy.ID = Guid.NewGuid();
+                copy.Name = ConnectionManager.FormatCopyName(entry, entry.Group, dataSource.Engine);
+                ConnectionManager.AddConnection(dataSource, copy, false);
+                Assert.NotEqual("web02", copy.Name);
+                Assert.StartsWith("web02", copy.Name);
+                Assert.Equal(2, dataSource.GetConnections().Count(c => c.Group == "Servers\\Web"));
+
+                Assert.True(ConnectionManager.DeleteConnection(dataSource, entry));
+                Assert.DoesNotContain(dataSource.GetConnections(), c => c.ID == entry.ID);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
         private static CsvImportManager.CsvImportSettings Settings(string csv, params (ImportProperty Property, string Field)[] mappings)
         {
             return new CsvImportManager.CsvImportSettings

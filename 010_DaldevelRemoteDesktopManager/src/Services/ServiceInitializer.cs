@@ -60,6 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(ITrayNotifierService), new TrayNotifierService());
             ServiceContainer.Register(typeof(IUpdateService), new UpdateService());
             ServiceContainer.Register(typeof(IVPNService), new VPNService());
+            ServiceContainer.Register(typeof(IVariableService), new VariableService());
             ServiceContainer.Register(typeof(ITwoFactorService), new TwoFactorService());
             ServiceContainer.Register(typeof(IPingService), new PingService());
             ServiceContainer.Register(typeof(IImportExportService), new ImportExportService());

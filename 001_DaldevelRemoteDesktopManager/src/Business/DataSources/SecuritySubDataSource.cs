@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public virtual bool CreateDynamicUserIntegratedSecurity => false;
 
-        public virtual string CurrentLoggedUserName => SecurityManager.CurrentWindowsUserName;
+        public virtual string CurrentLoggedUserName => EnvironmentUtils.UserName;
 
         public bool DisableSaveFailedCommands { get; set; }
 
