@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -15,6 +16,24 @@ namespace Daldevel.RemoteDesktopManager.Tests
     [Collection("Program")]
     public class Part9ServicesTests
     {
+        private readonly ProgramFixture program;
+
+        public Part9ServicesTests(ProgramFixture program)
+        {
+            this.program = program;
+        }
+
+        [Fact]
+        public void LogServiceWritesToTheLogFileInItsNewFolder()
+        {
+            var path = Path.Combine(program.DataRoot, "logs", "part9.log");
+
+            Kernel.LogService.LogToFile(path, "first ");
+            Kernel.LogService.LogToFile(path, "second");
+
+            Assert.Equal("first second", File.ReadAllText(path));
+        }
+
         [Fact]
         public void ConnectionServiceCreatesEntriesWithTheDefaultOptions()
         {
