@@ -141,6 +141,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             div.Append("</div>");
         }
 
+        public static void WriteLabelRow(string id, string label, string value, StringBuilder html, bool encode)
+        {
+            html.Append(GetLabelValueRow(id, label, value, encode));
+        }
         public static void WriteItemContentStart(string htmlStyleName, StringBuilder div)
         {
             div.Append("<div class=\"").Append(WebUtility.HtmlEncode(htmlStyleName ?? string.Empty)).Append("\">");
