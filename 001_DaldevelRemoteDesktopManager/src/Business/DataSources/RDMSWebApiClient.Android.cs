@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             // The exception is turned into a connection-ending exception only when the chosen log
-            // call returns true. Any mode other than SilentAuthentication or Debug never logs and
+            // call returns true. Any mode other than LogSilent or LogDebug never logs and
             // so never throws.
             if (!logError)
             {
