@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             if (LoginInfo == null)
             {
-                // When no server reply is stored, the default is Successful in offline mode and
+                // When no server reply is stored, the default is Success in offline mode and
                 // CanceledByUser otherwise. CanceledByUser matches none of the cases below, so it
                 // falls through to the invalid-credentials exception.
                 LoginInfo = new RDMSLoginInfo(IsOffline ? RemoteDesktopManager.ServerLoginResult.Success : RemoteDesktopManager.ServerLoginResult.CanceledByUser);

@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
 
             var login = ToRDMSLogin(result.Data);
-            // Logging happens only after a payload was converted; the InvalidLogin path returns
+            // Logging happens only after a payload was converted; the InvalidUserNamePassword path returns
             // without calling LogConnectionStatus.
             ProceedLogEntries(login);
             return login;

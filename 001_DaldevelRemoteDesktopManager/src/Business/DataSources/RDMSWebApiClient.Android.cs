@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         private BaseResultEntity Execute<T>(Func<T> action) where T : BaseResultEntity
         {
-            // Runs in SilentAuthentication mode, so LogException handles a failure with the silent
+            // Runs in LogSilent mode, so LogException handles a failure with the silent
             // error log rather than the debug log.
             BaseResultEntity result = Update(new WebMethodDelegate<T>(action), ExecuteActionLogMode.LogSilent);
             if (result == null)

@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 						return true;
 					}
 			}
-			// With integrated security the password is never serialized for SqlAccount. The three
+			// With integrated security the password is never serialized for Custom. The three
 			// modes above are always serialized when a password is set.
 			return this.IntegratedSecurity ? false : this.LoginMode == SqlServerLoginMode.Custom;
 		}
