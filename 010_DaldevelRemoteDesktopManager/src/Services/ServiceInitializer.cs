@@ -80,6 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IGroupConnectionService), new GroupConnectionService());
             ServiceContainer.Register(typeof(ILocalLogService), new LocalLogService());
             ServiceContainer.Register(typeof(ILogService), new LogService());
+            ServiceContainer.Register(typeof(IEncryptionService), new EncryptionService());
             ServiceContainer.Register(typeof(IUnsafeEncryptionService), new UnsafeEncryptionService());
             ServiceContainer.Register(typeof(IPasswordGeneratorService), new PasswordGeneratorService());
             ServiceContainer.Register(typeof(IOnePasswordService), new OnePasswordService());
