@@ -10,6 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// <summary>
     /// The SQLite file data source: its schema is created by the project's own updater when the
     /// file is opened the first time, and the entries it saves are read again after reopening.
+    /// The refusal and any save failure are shown through the UI service the start registers.
     /// </summary>
     [Collection("Program")]
     public class Part7SQLiteDataSourceTests
