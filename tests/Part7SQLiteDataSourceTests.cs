@@ -47,6 +47,21 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AttachmentsAndTodosOfAnEntryAreKeptInTheSameFile()
+        {
+            var dataSource = Open("subs");
+            var entry = new Connection { ID = Guid.NewGuid(), Name = "db01", ConnectionType = ConnectionType.RDPConfigured };
+            Assert.NotNull(dataSource.SaveConnection(entry));
+
+            dataSource.Attachment.SaveAttachment(new AttachmentItem { ConnectionID = entry.ID, Title = "notes" }, "notes.txt", new byte[] { 1, 2, 3 });
+            var attachment = Assert.Single(Open("subs").Attachment.GetAttachments(entry));
+            Assert.Equal(new byte[] { 1, 2, 3 }, dataSource.Attachment.GetDocument(attachment));
+
+            dataSource.Todo.SaveTodo(new Business.Entities.TodoEntity { ID = Guid.NewGuid(), ConnectionID = entry.ID, Name = "patch" });
+            Assert.Equal("patch", Assert.Single(Open("subs").Todo.GetTodo(new TodoFilter { ConnectionID = entry.ID })).Name);
+        }
+
+        [Fact]
         public void AnEmptyDatabasePathIsRefused()
         {
             var dataSource = new SQLiteConnectionDataSource { Name = "none", Database = string.Empty };
