@@ -79,6 +79,8 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(ISyncTypeService), new SyncTypeService());
             ServiceContainer.Register(typeof(IGroupConnectionService), new GroupConnectionService());
             ServiceContainer.Register(typeof(ILocalLogService), new LocalLogService());
+            ServiceContainer.Register(typeof(ILogService), new LogService());
+            ServiceContainer.Register(typeof(IEncryptionService), new EncryptionService());
             ServiceContainer.Register(typeof(IUnsafeEncryptionService), new UnsafeEncryptionService());
             ServiceContainer.Register(typeof(IPasswordGeneratorService), new PasswordGeneratorService());
             ServiceContainer.Register(typeof(IOnePasswordService), new OnePasswordService());
@@ -94,6 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IAnalyticsService), new AnalyticsService());
             ServiceContainer.Register(typeof(IPAMService), new PAMService());
             ServiceContainer.Register(typeof(IConnectionStatusUIService), new ConnectionStatusUIService());
+            ServiceContainer.Register(typeof(IUIService), new HostUIService());
         }
     }
 }
