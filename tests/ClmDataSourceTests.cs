@@ -49,12 +49,13 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             var web = NewEntry("Web01", "10.0.0.5");
             var db = NewEntry("Db01", "10.0.0.6");
-            Assert.True(dataSource.SaveConnection(web) ?? false);
-            Assert.True(dataSource.SaveConnection(db) ?? false);
+            // A new entry is saved as false, a replaced one as true (null is a failed save).
+            Assert.False(dataSource.SaveConnection(web));
+            Assert.False(dataSource.SaveConnection(db));
 
             // Edited: the same entry is saved again under a new name.
             web.Name = "Web01-renamed";
-            dataSource.SaveConnection(web);
+            Assert.True(dataSource.SaveConnection(web));
             Assert.True(dataSource.DeleteConnection(db));
 
             var reopened = new XmlConnectionDataSource { FileName = dataSource.FileName };
@@ -73,13 +74,14 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         /// <summary>
-        /// The FTP server that .ci/run starts on this machine, with a user whose home is writable.
+        /// The FTP server that .ci/servers.sh starts on this machine (port 2121, user rdmtest).
         /// </summary>
         [Fact]
         public void FtpDataSourceKeepsItsEntriesOnTheServer()
         {
             var dataSource = new FtpConnectionDataSource { Name = "clm-ftp", Filename = "clm-" + Guid.NewGuid().ToString("N") + ".xml" };
             dataSource.FtpConnection.Host = Setting("CLM_FTP_HOST", "127.0.0.1");
+            dataSource.FtpConnection.Port = int.Parse(Setting("CLM_FTP_PORT", "2121"));
             dataSource.FtpConnection.UserName = Setting("CLM_FTP_USER", "rdmtest");
             dataSource.FtpConnection.Password = Setting("CLM_FTP_PASSWORD", "rdmtest");
             OptionManager.OptionSensitive.AddDataSource(dataSource);

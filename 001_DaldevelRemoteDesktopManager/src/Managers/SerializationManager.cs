@@ -119,7 +119,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
-            return content.StartsWith(DefaultEncoding);
+            // The serializer writes the declaration with its encoding ("<?xml version="1.0"
+            // encoding="utf-8"?>"), so only the part before the closing "?>" is compared.
+            return content.StartsWith(DefaultEncoding.TrimEnd('?', '>'));
         }
 
         public static object LoadObjectFromBytes(byte[] data, Type type)
