@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     public abstract partial class BaseConnectionDataSource
     {
         /// <summary>When entries of the data source were last imported or exported (UTC); null before.</summary>
-        public DateTime? ImportExportDate { get; private set; }
+        public DateTime? ImportExportDate { get; set; }
 
         public void UpdateImportExportDateProject()
         {
