@@ -10,6 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// <summary>
     /// The SQLite file data source: its schema is created by the project's own updater when the
     /// file is opened the first time, and the entries it saves are read again after reopening.
+    /// The refusal and any save failure are shown through the UI service the start registers.
     /// </summary>
     [Collection("Program")]
     public class Part7SQLiteDataSourceTests
@@ -43,6 +44,21 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.True(dataSource.DeleteConnection(entry));
             Assert.DoesNotContain(Open("entries").GetConnections(), c => c.ID == entry.ID);
+        }
+
+        [Fact]
+        public void AttachmentsAndTodosOfAnEntryAreKeptInTheSameFile()
+        {
+            var dataSource = Open("subs");
+            var entry = new Connection { ID = Guid.NewGuid(), Name = "db01", ConnectionType = ConnectionType.RDPConfigured };
+            Assert.NotNull(dataSource.SaveConnection(entry));
+
+            dataSource.Attachment.SaveAttachment(new AttachmentItem { ConnectionID = entry.ID, Title = "notes" }, "notes.txt", new byte[] { 1, 2, 3 });
+            var attachment = Assert.Single(Open("subs").Attachment.GetAttachments(entry));
+            Assert.Equal(new byte[] { 1, 2, 3 }, dataSource.Attachment.GetDocument(attachment));
+
+            dataSource.Todo.SaveTodo(new Business.Entities.TodoEntity { ID = Guid.NewGuid(), ConnectionID = entry.ID, Name = "patch" });
+            Assert.Equal("patch", Assert.Single(Open("subs").Todo.GetTodo(new TodoFilter { ConnectionID = entry.ID })).Name);
         }
 
         [Fact]
