@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Business.Options;
 using Daldevel.RemoteDesktopManager.Business.Results;
 using Daldevel.RemoteDesktopManager.Managers;
 using PasswordManagerAccess.Common;
@@ -81,6 +82,99 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
                 Assert.True(ConnectionManager.DeleteConnection(dataSource, entry));
                 Assert.DoesNotContain(dataSource.GetConnections(), c => c.ID == entry.ID);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        private SQLiteConnectionDataSource OpenSQLiteDataSource(string name)
+        {
+            var dataSource = AddSQLiteDataSource(name);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            return dataSource;
+        }
+
+        [Fact]
+        public void VariablesOfTheOptionsAreReplacedInAnEntrysFields()
+        {
+            var dataSource = OpenSQLiteDataSource("part8-variables");
+            var variables = OptionManager.Options.VariablesArray;
+            OptionManager.Options.VariablesArray = new[] { new OptionVariable { Name = "${SITE}", Value = "paris" } };
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "files", ConnectionType = ConnectionType.RDPConfigured };
+
+                Assert.Equal(@"\\paris\share", Kernel.VariableService.ReplaceVariables(@"\\${SITE}\share", entry));
+            }
+            finally
+            {
+                OptionManager.Options.VariablesArray = variables;
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void ConnectionLogsAreWrittenToTheConnectionLogFile()
+        {
+            var dataSource = OpenSQLiteDataSource("part8-logs");
+            var logging = OptionManager.Options.LogConnection;
+            OptionManager.Options.LogConnection = LogConnectionType.File;
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "logged", ConnectionType = ConnectionType.RDPConfigured };
+                Kernel.LogService.LogConnectionInformation(entry, "checked by part 8");
+
+                Assert.Contains("logged: checked by part 8", File.ReadAllText(Kernel.FileService.ConnectionLogFileName));
+            }
+            finally
+            {
+                OptionManager.Options.LogConnection = logging;
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndLoadedAgain()
+        {
+            var suffix = OptionManager.Options.DuplicateEntrySuffix;
+            try
+            {
+                OptionManager.Options.DuplicateEntrySuffix = "(part 8)";
+                OptionManager.SaveOptions(true);
+                OptionManager.Options.DuplicateEntrySuffix = "changed";
+
+                OptionManager.LoadOptions();
+                Assert.Equal("(part 8)", OptionManager.Options.DuplicateEntrySuffix);
+            }
+            finally
+            {
+                OptionManager.Options.DuplicateEntrySuffix = suffix;
+                OptionManager.SaveOptions(true);
+            }
+        }
+
+        [Fact]
+        public void ABackupOfTheEntriesIsWrittenEncryptedToTheBackupFile()
+        {
+            var dataSource = AddSQLiteDataSource("part8-backup");
+            dataSource.BackupConnectionType = BackupConnectionType.File;
+            dataSource.BackupDirectory = program.DataRoot;
+            dataSource.BackupFileName = "part8-backup.rdm";
+            dataSource.BackupMasterkey = "backup-key";
+            var file = Path.Combine(program.DataRoot, "part8-backup.rdm");
+            File.WriteAllText(file, string.Empty);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "backed-up", ConnectionType = ConnectionType.RDPConfigured };
+                Assert.True(BackupManager.BackupForce(dataSource, new[] { entry }, 1));
+
+                var content = File.ReadAllText(file);
+                Assert.DoesNotContain("backed-up", content);
+                Assert.NotEmpty(content);
             }
             finally
             {
