@@ -182,6 +182,48 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
+        [Fact]
+        public void EntriesExportedToAnRdmFileAreImportedAgain()
+        {
+            var dataSource = OpenSQLiteDataSource("part8-export");
+            try
+            {
+                var file = Path.Combine(program.DataRoot, "part8-export.rdm");
+                File.WriteAllText(file, string.Empty);
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "exported", Host = "srv9", ConnectionType = ConnectionType.RDPConfigured };
+                ImportExportManager.ExportToRDMFile(file, new[] { entry }, false, false, false, false);
+
+                Assert.NotEmpty(File.ReadAllText(file));
+                var result = ImportExportManager.ImportFromRDMFile("Imported", file);
+                var imported = Assert.Single(result.Connections);
+                Assert.Equal(("exported", "srv9"), (imported.Name, imported.Host));
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void SecurityChecksAllowTheOwnerOfAFileDataSourceAndDenyListedGroups()
+        {
+            var dataSource = OpenSQLiteDataSource("part8-security");
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "guarded", ConnectionType = ConnectionType.RDPConfigured, Group = "Servers" };
+                ConnectionManager.AddConnection(dataSource, entry, false);
+
+                Assert.True(SecurityManager.CanDelete(new[] { entry }));
+                Assert.True(SecurityManager.CanDeleteInGroup("Servers").Result);
+                Assert.True(SecurityManager.IsDenied("Servers", false, new[] { "servers" }));
+                Assert.False(SecurityManager.IsDenied("Servers", true, new[] { "servers" }));
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
         private static CsvImportManager.CsvImportSettings Settings(string csv, params (ImportProperty Property, string Field)[] mappings)
         {
             return new CsvImportManager.CsvImportSettings

@@ -2045,13 +2045,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Loads the security of the data source: the offline copy while offline, else the
-        /// vaults the user may reach.
+        /// Loads the security of the data source: the offline copy while offline, else full
+        /// rights when the data source has no users, and the vaults the user may reach.
         /// </summary>
         public static bool LoadSecurity(BaseConnectionDataSource dataSource)
         {
             if (OfflineManager.IsOffline)
                 return LoadOfflineSecurity(dataSource);
+
+            if (!dataSource.Security.IsUserSupported)
+                ClearSecurity();
 
             RepositoryManager.Refresh(false);
             return true;
