@@ -4,11 +4,15 @@ using Daldevel.RemoteDesktopManager.Managers;
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Hashes and the passphrase encryption of entry fields and files, forwarded to
-    /// EncryptionManager.
+    /// Pass-through to the encryption manager, registered at start as IEncryptionService.
     /// </summary>
     public class EncryptionService : IEncryptionService
     {
+        public string ServiceName
+        {
+            get { return "EncryptionService"; }
+        }
+
         public string CalculateMD5(byte[] image) => EncryptionManager.CalculateMD5(image);
 
         public string CalculateMD5(string value) => EncryptionManager.CalculateMD5(value);
