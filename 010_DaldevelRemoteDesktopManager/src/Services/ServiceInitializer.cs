@@ -33,7 +33,6 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IDataSourceTypeService), new DataSourceTypeService());
             ServiceContainer.Register(typeof(IDocumentTypeService), new DocumentTypeService());
             ServiceContainer.Register(typeof(IDomainService), new DomainService());
-            ServiceContainer.Register(typeof(IEncryptionService), new EncryptionService());
             ServiceContainer.Register(typeof(IFileService), new FileService());
             ServiceContainer.Register(typeof(IHtmlExportService), new HtmlExportService());
             ServiceContainer.Register(typeof(IImageService), new ImageService());
