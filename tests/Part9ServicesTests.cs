@@ -110,5 +110,14 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal(UrlConsts.RDM_HELP_ONLINE + "TwoFactorAuthentication.htm", descriptor.WebSiteTwoFactorHelp);
             Assert.Equal(UrlConsts.UPDATE_AREA + descriptor.OptionBaseFileName + "/rdmupdatemac.xml", descriptor.UpdateFeedUrl);
         }
+
+        [Fact]
+        public void EveryServiceOfTheKernelResolvesAfterTheStart()
+        {
+            var missing = typeof(Kernel).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Where(p => p.GetValue(null) == null).Select(p => p.Name).ToArray();
+
+            Assert.Empty(missing);
+        }
     }
 }

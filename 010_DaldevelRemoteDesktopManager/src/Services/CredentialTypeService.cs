@@ -7,11 +7,15 @@ namespace Daldevel.RemoteDesktopManager.Services
     /// Exposes CredentialTypeManager through both the generic and the non-generic connection type
     /// service interfaces.
     /// </summary>
-    public class CredentialTypeService : IBaseConnectionTypeService<CredentialResolverConnectionType, CredentialResolverConnectionTypeDescriptor>, IBaseConnectionTypeService, IService
+    public class CredentialTypeService : IBaseConnectionTypeService<CredentialResolverConnectionType, CredentialResolverConnectionTypeDescriptor>, IBaseConnectionTypeService, ICredentialTypeService
     {
         public IConnectionTypeDescriptor[] Descriptors => CredentialTypeManager.Descriptors;
 
         public string ServiceName => "CredentialType";
+
+        CredentialResolverConnectionTypeDescriptor[] ICredentialTypeService.Descriptors => (CredentialResolverConnectionTypeDescriptor[])Descriptors;
+
+        public CredentialResolver ResolveCredentials(CredentialsConnection credentialConnection, Connection owner, CredentialRepositoryDestination destination, CredentialResolveMode credentialResolveMode = CredentialResolveMode.Resolve) => default;
 
         /// <summary>
         /// The cast succeeds only if the manager's array really is a

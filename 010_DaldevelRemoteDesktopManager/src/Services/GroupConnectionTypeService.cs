@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Services
     /// Group connection type service; all descriptor lookups and host get and set calls go to the
     /// group type manager.
     /// </summary>
-    public class GroupConnectionTypeService : BaseConnectionTypeService<GroupConnectionType, GroupConnectionTypeDescriptor>
+    public class GroupConnectionTypeService : BaseConnectionTypeService<GroupConnectionType, GroupConnectionTypeDescriptor>, IGroupConnectionTypeService
     {
         public override IConnectionTypeDescriptor[] Descriptors => GroupConnectionTypeManager.Descriptors;
 
@@ -83,5 +83,23 @@ namespace Daldevel.RemoteDesktopManager.Services
         {
             GroupConnectionTypeManager.SetHostWithPort(connection, host);
         }
+
+        public void EnsureNonVirtualGroup(Connection connection) => GroupConnectionTypeManager.EnsureNonVirtualGroup(connection);
+
+        public Connection[] GetInheritedGroups(Connection connection, bool includeParent) => GroupConnectionTypeManager.GetInheritedGroups(connection, includeParent);
+
+        public string[] GetMultiGroups(string groupName) => GroupConnectionTypeManager.GetMultiGroups(groupName);
+
+        public string GetParentGroup(string group) => GroupConnectionTypeManager.GetParentGroup(group);
+
+        public string GetTypeID(GroupConnectionType connectionType, string connectionSubType) => GroupConnectionTypeManager.GetTypeID(connectionType, connectionSubType);
+
+        public bool IsCrossDepartment(string groupName) => GroupConnectionTypeManager.IsCrossDepartment(groupName);
+
+        public void SetMultiGroups(Connection currentConnection, string[] groupList) => GroupConnectionTypeManager.SetMultiGroups(currentConnection, groupList);
+
+        public string[] SplitGroup(string groupName) => Connection.SplitGroup(groupName);
+
+        public Connection[] SplitInGroupConnections(string groupName, bool allowNull, bool isPrivateConnection = false) => GroupConnectionManager.SplitInGroupConnections(EngineCurrencyManager.DataSourceEngine, groupName, allowNull);
     }
 }

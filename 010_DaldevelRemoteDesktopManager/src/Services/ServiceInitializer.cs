@@ -1,6 +1,8 @@
 namespace Daldevel.RemoteDesktopManager.Services
 {
     using ServiceStack;
+    using Core;
+    using Core.Graphics;
     /// <summary>
     /// Single place where every application service is put into the shared container at startup.
     /// </summary>
@@ -97,6 +99,36 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IPAMService), new PAMService());
             ServiceContainer.Register(typeof(IConnectionStatusUIService), new ConnectionStatusUIService());
             ServiceContainer.Register(typeof(IUIService), new HostUIService());
+            ServiceContainer.Register(typeof(IActionService), new HostActionService());
+            ServiceContainer.Register(typeof(ISecurityService), new SecurityService());
+            ServiceContainer.Register(typeof(IFormatService), new FormatService());
+            ServiceContainer.Register(typeof(IPasswordBoxService), new PasswordBoxService());
+            ServiceContainer.Register(typeof(ILucidService), new LucidService());
+            ServiceContainer.Register(typeof(IConnectorFactory), new HostConnectorFactory());
+            ServiceContainer.Register(typeof(IImageUtilsService), new ImageUtilsService());
+            ServiceContainer.Register(typeof(IScreenHelperService), new HostScreenHelperService());
+            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
+            ServiceContainer.Register(typeof(IVariableService), new VariableService());
+            ServiceContainer.Register(typeof(INavigationInternalService), new HostNavigationInternalService());
+            ServiceContainer.Register(typeof(IAuthenticationService), new AuthenticationService());
+            ServiceContainer.Register(typeof(ICredentialService), new CredentialService());
+            ServiceContainer.Register(typeof(IAdvancedSearchService), new AdvancedSearchService());
+            ServiceContainer.Register(typeof(IFavoriteService), new FavoriteService());
+            ServiceContainer.Register(typeof(IGroupConnectionTypeService), new GroupConnectionTypeService());
+            ServiceContainer.Register(typeof(IKeywordsService), new KeywordsService());
+            ServiceContainer.Register(typeof(INetworkService), new NetworkService());
+            ServiceContainer.Register(typeof(ISendKeyService), new HostSendKeyService());
+            ServiceContainer.Register(typeof(IVPNOpenerFactory), new HostVPNOpenerFactory());
+            ServiceContainer.Register(typeof(ICredentialTypeService), new CredentialTypeService());
+            ServiceContainer.Register(typeof(IGroupInfoService), new GroupInfoService());
+            ServiceContainer.Register(typeof(IOfflineService), new OfflineService());
+            ServiceContainer.Register(typeof(IPasswordStrengthService), new PasswordStrengthService());
+            ServiceContainer.Register(typeof(ISecurityRoleService), new SecurityRoleService());
+            ServiceContainer.Register(typeof(ISessionToolService), new SessionToolService());
+            ServiceContainer.Register(typeof(IUserService), new UserService());
+            ServiceContainer.Register(typeof(IBitmapWrapperFactory), new HostBitmapWrapperFactory());
+            ServiceContainer.Register(typeof(IPlayListService), new HostPlayListService());
+            ServiceContainer.Register(typeof(ITrayiconService), new HostTrayiconService());
         }
     }
 }
