@@ -15,11 +15,11 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string DefaultRepositoryIDString { get => RepositoryManager.DefaultRepositoryIDString; }
 
-        public Guid GlobalRepositoryID { get; }
+        public Guid GlobalRepositoryID => RepositoryManager.GlobalRepositoryID;
 
         public bool IsSupported { get => RepositoryManager.IsSupported; }
 
-        public Guid NoneRepositoryID { get; }
+        public Guid NoneRepositoryID => RepositoryManager.NoneRepositoryID;
 
         public string RepositoryID { get => RepositoryManager.RepositoryID; }
 
