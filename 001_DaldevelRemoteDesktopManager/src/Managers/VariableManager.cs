@@ -768,7 +768,7 @@ public static partial class VariableManager
         return cn;
     }
 
-    private static String ReplaceParentVariables(String value, Connection connection, Connection parentConnection, Boolean isAddhoc, int nesting)
+    internal static String ReplaceParentVariables(String value, Connection connection, Connection parentConnection, Boolean isAddhoc, int nesting)
     {
         if (connection == null || value == null || parentConnection == null)
         {

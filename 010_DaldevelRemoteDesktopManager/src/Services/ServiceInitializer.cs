@@ -83,6 +83,8 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IEncryptionService), new EncryptionService());
             ServiceContainer.Register(typeof(IUnsafeEncryptionService), new UnsafeEncryptionService());
             ServiceContainer.Register(typeof(IPasswordGeneratorService), new PasswordGeneratorService());
+            ServiceContainer.Register(typeof(IVariableService), new VariableService());
+            ServiceContainer.Register(typeof(global::Core.Graphics.IImageFactory), new global::Core.Graphics.ImageFactory());
             ServiceContainer.Register(typeof(IOnePasswordService), new OnePasswordService());
             ServiceContainer.Register(typeof(IOpenedConnectionService), new OpenedConnectionService());
             ServiceContainer.Register(typeof(IPMProService), new PmProService());

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.CsvFormat;
+using Daldevel.RemoteDesktopManager.Managers;
+using Xunit;
+
+namespace Daldevel.RemoteDesktopManager.Tests
+{
+    /// <summary>The business jobs of the running program: passwords, codes, CSV, data entries.</summary>
+    [Collection("Program")]
+    public class Part6JobsTests
+    {
+        private readonly ProgramFixture program;
+
+        public Part6JobsTests(ProgramFixture program)
+        {
+            this.program = program;
+        }
+
+        [Fact]
+        public void PasswordFromATemplateFollowsItsPattern()
+        {
+            var template = new PasswordConfiguration { Mode = PasswordGeneratorMode.Pattern, Pattern = "uuu-ddd", PatternShuffleCharacters = false };
+
+            string password = PasswordGeneratorHelper.Generate(template);
+
+            Assert.Matches("^[A-Z]{3}-[0-9]{3}$", password);
+        }
+
+        [Fact]
+        public void PasswordFromTheGeneratorSettingsMeetsThePolicyMinimums()
+        {
+            var settings = new PasswordConfiguration();
+            PasswordGeneratorHelper.SetSpecifiedSettings(new PasswordComplexity { MinimumLengthCount = 16, MinimumUpperCaseCount = 2, MinimumNumericCount = 3, MinimumLowerCaseCount = 1 }, settings);
+
+            string password = PasswordGeneratorHelper.Generate(settings);
+
+            Assert.Equal(16, password.Length);
+            Assert.True(password.Count(char.IsUpper) >= 2);
+            Assert.True(password.Count(char.IsDigit) >= 3);
+            Assert.True(password.Count(char.IsLower) >= 1);
+        }
+
+        [Fact]
+        public void ZxcvbnRatesACommonWordBelowARandomPassword()
+        {
+            int weak = PasswordQualityHelper.EstimatePasswordWithZxcvbnMethod("password");
+            int strong = PasswordQualityHelper.EstimatePasswordWithZxcvbnMethod("q7#Vr9!mZp2$Lx8w");
+
+            Assert.True(weak < strong, $"{weak} < {strong}");
+            Assert.Equal(100, strong);
+        }
+
+        private static string ExpectedTotp(byte[] key, long window)
+        {
+            var counter = BitConverter.GetBytes(window);
+            Array.Reverse(counter);
+            using var hmac = new HMACSHA1(key);
+            var hash = hmac.ComputeHash(counter);
+            int offset = hash[hash.Length - 1] & 0x0f;
+            int code = ((hash[offset] & 0x7f) << 24 | hash[offset + 1] << 16 | hash[offset + 2] << 8 | hash[offset + 3]) % 1000000;
+            return code.ToString("D6");
+        }
+
+        [Fact]
+        public void TimeBasedCodeIsComputedFromABase32Secret()
+        {
+            // "GEZDGNBVGY3TQOJQ" is the Base32 form of "1234567890".
+            long window = DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 30;
+            var result = OtpHelper.Generate("GEZDGNBVGY3TQOJQ", 30, OTPHashAlgorithm.SHA1, OTPCodeSize.Six, "me", "app");
+
+            Assert.Equal(OTPResultStatus.Success, result.Status);
+            var key = System.Text.Encoding.ASCII.GetBytes("1234567890");
+            Assert.Contains(result.Code, new[] { ExpectedTotp(key, window), ExpectedTotp(key, window + 1) });
+        }
+
+        [Fact]
+        public void EntriesExportedToCsvAreReadBack()
+        {
+            string file = Path.Combine(program.DataRoot, "export.csv");
+            var entry = new Connection { Name = "Web server", Host = "web1.example.test", HostPort = 3390, Description = "front" };
+
+            ImportExportManager.ExportToCsvFile(file, new[] { entry }, true);
+            string message = null;
+            var read = new System.Collections.Generic.List<Connection>();
+            bool ok = CsvImport.ImportFromCsv(file, "Imported", null, ref message, read);
+
+            Assert.True(ok, message);
+            var back = Assert.Single(read);
+            Assert.Equal("web1.example.test", back.Host);
+            Assert.Equal(3390, back.HostPort);
+            Assert.Equal("Web server", back.Name);
+        }
+
+        [Fact]
+        public void BankDataEntryIsKeptWithItsFields()
+        {
+            var entry = new Connection { Name = "Bank", ConnectionType = ConnectionType.DataEntry };
+            entry.DataEntry = new DataEntryConnection();
+            entry.DataEntry.ConnectionTypeInfos = new[] { new DataEntryConnectionTypeInfo { DataEntryConnectionType = DataEntryConnectionType.BankInfo } };
+            entry.DataEntry.BankName = "First Bank";
+            entry.DataEntry.BankAccountNumber = "12-345";
+
+            var back = SerializationManager.LoadObjectFromString<Connection>(SerializationManager.SaveObjectToString(entry));
+
+            Assert.Equal(ConnectionType.DataEntry, back.ConnectionType);
+            Assert.Equal(DataEntryConnectionType.BankInfo, back.DataEntry.ConnectionTypes[0].DataEntryConnectionType);
+            Assert.Equal("First Bank", back.DataEntry.BankName);
+            Assert.Equal("12-345", back.DataEntry.BankAccountNumber);
+        }
+    }
+}
