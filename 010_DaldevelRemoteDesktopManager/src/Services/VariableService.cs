@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ReplaceImportVariables(string value, string computer) => VariableManager.ReplaceImportVariables(value, computer);
 
-        public string ReplaceParentVariables(string value, Connection connection, bool isAddhoc) => default;
+        public string ReplaceParentVariables(string value, Connection connection, bool isAddhoc) => VariableManager.ReplaceParentVariables(value, connection, connection?.Parent, isAddhoc, 0);
 
         public string ReplaceVariables(string value, Connection connection) => VariableManager.ReplaceVariables(value, connection);
 
