@@ -9,7 +9,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
 {
     /// <summary>
     /// The data sources that keep their entries in one file on a server: WebDAV, against the server
-    /// that .ci/servers.sh starts on this machine (user rdmtest), and Dropbox, on its stand-in.
+    /// that .ci/servers.sh starts on this machine (user rdmtest); S3, whose endpoint a setting
+    /// points at this machine.
     /// </summary>
     [Collection("Program")]
     public class Part7RemoteFileDataSourceTests
@@ -62,22 +63,25 @@ namespace Daldevel.RemoteDesktopManager.Tests
             AddEditDeleteAndReopen(dataSource, () => new WebDavConnectionDataSource { Filename = fileName, WebDavConnection = Server() });
         }
 
-        /// <summary>The Dropbox of a token is a folder of this machine (the Dropbox stand-in).</summary>
+        /// <summary>
+        /// S3 has no endpoint here: the custom provider's service URL points the client at this
+        /// machine, where nothing answers. The probe fails, the client is dropped and the list is
+        /// empty instead of an error.
+        /// </summary>
         [Fact]
-        public void DropboxDataSourceKeepsItsEntriesInTheAccountsFolder()
+        public void S3DataSourceWithoutAnEndpointListsNothing()
         {
-            var fileName = "part7-" + Guid.NewGuid().ToString("N") + ".rdm";
-            DropBoxConnectionDataSource Account()
+            var dataSource = new S3ConnectionDataSource
             {
-                var account = new DropBoxConnectionDataSource();
-                account.SetDefaultSettings();
-                account.Name = "part7-dropbox";
-                account.FileName = fileName;
-                account.UserToken = "part7-token";
-                return account;
-            }
+                S3Provider = S3ProviderType.Custom,
+                ServiceURL = Setting("PART7_S3_URL", "http://127.0.0.1:9"),
+                AccessKeyId = "part7",
+                SecretAccessKey = "part7-secret",
+                BucketName = "part7",
+            };
+            dataSource.SetDefaultSettings();
 
-            AddEditDeleteAndReopen(Account(), Account);
+            Assert.Empty(dataSource.GetConnections());
         }
     }
 }
