@@ -49,6 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IRDPService), new RDPService());
             ServiceContainer.Register(typeof(IRegistrationService), new RegistrationService());
             ServiceContainer.Register(typeof(IReportService), new ReportService());
+            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
             ServiceContainer.Register(typeof(IRtfHelperService), new RtfHelperService());
             ServiceContainer.Register(typeof(ISecurityProviderService), new SecurityProviderService());
             // The interface name and the class name differ here; the key is
