@@ -110,8 +110,6 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IConnectorFactory), new HostConnectorFactory());
             ServiceContainer.Register(typeof(IImageUtilsService), new ImageUtilsService());
             ServiceContainer.Register(typeof(IScreenHelperService), new HostScreenHelperService());
-            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
-            ServiceContainer.Register(typeof(IVariableService), new VariableService());
             ServiceContainer.Register(typeof(INavigationInternalService), new HostNavigationInternalService());
             ServiceContainer.Register(typeof(IAuthenticationService), new AuthenticationService());
             ServiceContainer.Register(typeof(ICredentialService), new CredentialService());
