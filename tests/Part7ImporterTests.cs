@@ -9,9 +9,9 @@ using Xunit;
 namespace Daldevel.RemoteDesktopManager.Tests
 {
     /// <summary>
-    /// Royal TS (first format, .rtsz): the file opens as a read-only file data source of the
-    /// program's list, and its entries are saved into a SQLite data source, where they are seen
-    /// again after reopening.
+    /// Imports into a data source: Royal TS (first format, .rtsz) opens as a read-only file data
+    /// source of the program's list, a CSV file is read by the generic CSV import; the entries are
+    /// saved into a SQLite data source, where they are seen again after reopening.
     /// </summary>
     [Collection("Program")]
     public class Part7ImporterTests
@@ -63,6 +63,32 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("admin", web.RDP.UserName);
             Assert.Equal("corp", web.RDP.Domain);
             Assert.Equal("db01.example", Assert.Single(entries, e => e.Name == "Db01").Url);
+        }
+
+        /// <summary>
+        /// A CSV file of entries (the generic import): each row with a host becomes an entry under
+        /// the chosen root folder, and the entries are saved into a SQLite data source.
+        /// </summary>
+        [Fact]
+        public void CsvEntriesAreImportedIntoADataSource()
+        {
+            var fileName = Path.Combine(program.DataRoot, "part7-entries.csv");
+            File.WriteAllText(fileName, "Name,Host,Port,Username,Group\r\nFile01,10.0.0.8,3390,ops,Lyon\r\n");
+            string error = null;
+            var imported = new System.Collections.Generic.List<Connection>();
+            var template = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
+
+            Assert.True(Daldevel.RemoteDesktopManager.Business.CsvFormat.CsvImport.ImportFromCsv(new Uri(fileName).AbsoluteUri, "Imported", template, ref error, imported), error);
+
+            var target = OpenSQLite();
+            foreach (var entry in imported)
+                Assert.NotNull(target.SaveConnection(entry));
+
+            var kept = Assert.Single(OpenSQLite().GetConnections(), e => e.Name == "File01");
+            Assert.Equal("10.0.0.8", kept.Host);
+            Assert.Equal(3390, kept.HostPort);
+            Assert.Equal("ops", kept.HostUserName);
+            Assert.Equal("Imported\\Lyon", kept.Group);
         }
     }
 }
