@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // This FromXml call consumes the child up to and including its own end
                         // tag. As a result, the next EndElement this loop sees belongs to the
                         // enclosing element.
-                        FromXml(reader, permission, "Permission");
+                        FromXml(reader, permission, "ConnectionPermission");
                         list.Add(permission);
                         break;
                     case XmlNodeType.EndElement:

@@ -238,10 +238,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                var session = CurrentLoggedUserName;
-                if (!string.IsNullOrEmpty(session))
+                var session = SessionManager.CurrentSession;
+                if (!string.IsNullOrEmpty(session?.UserName))
                 {
-                    return string.Format(BusinessResources.LogXOnY, session, EnvironmentUtils.UserName);
+                    return string.Format(BusinessResources.LogXOnY, SessionManager.CurrentSession.UserName, EnvironmentUtils.UserName);
                 }
 
                 return EnvironmentUtils.UserName;

@@ -10,6 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         public static bool CheckAllSessionConnection { get; set; }
 
+        /// <summary>The logon kept for the current data source, or null when none is open.</summary>
+        public static DataSourceSessionState CurrentSession => ConnectionManager.DataSource != null ? DataSourceManager.CurrentSessionState : null;
+
         public static void AddSessionState(DataSourceSessionState state)
         {
             DataSourceManager.AddSessionState(state);
