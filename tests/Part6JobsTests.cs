@@ -111,5 +111,37 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("First Bank", back.DataEntry.BankName);
             Assert.Equal("12-345", back.DataEntry.BankAccountNumber);
         }
+            [Fact]
+        public void CustomVpnOfAnEntryIsOpenedThroughTheVpnService()
+        {
+            string mark = Path.Combine(program.DataRoot, "vpn-up");
+            var entry = new Connection { Name = "Behind VPN", Host = "inner.example.test" };
+            entry.VPN.Application = VPNApplication.Custom;
+            entry.VPN.VPNCredentialConnectionID = Connection.NoneCredentialConnectionID;
+            entry.VPN.ExecutableFileName = "/bin/sh";
+            entry.VPN.OpenArguments = "-c \"echo up > '" + mark + "'\"";
+
+            var result = Kernel.VPNService.OpenVPN(entry, null);
+
+            Assert.NotNull(result);
+            Assert.True(result.Opened);
+            for (int i = 0; i < 50 && !File.Exists(mark); i++) System.Threading.Thread.Sleep(100);
+            Assert.True(File.Exists(mark));
+        }
+
+        [Fact]
+        public void SshTerminalSettingsArePreparedForAnEntry()
+        {
+            var entry = new Connection { Name = "Shell", ConnectionType = ConnectionType.SSHShell };
+            var types = Kernel.ConnectionTypeService;
+            types.SetHost(entry, "ssh1.example.test");
+            types.SetHostPort(entry, 2222);
+            types.SetHostUserName(entry, "admin");
+
+            Assert.Equal("ssh1.example.test", entry.Terminal.Host);
+            Assert.Equal("ssh1.example.test", types.GetHost(entry));
+            Assert.Equal(2222, types.GetHostPort(entry));
+            Assert.Equal("admin", types.GetHostUserName(entry, false));
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Core;
 using Core.Graphics;
 using Daldevel.RemoteDesktopManager.Business;
@@ -60,6 +61,9 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         public string ServiceName => "VPNOpenerFactory";
         public VPNOpener OpenerForAddOnVPNTypeDescriptor(AddOnVPNTypeDescriptor addOnVPNTypeDescriptor) => null;
-        public VPNOpener OpenerForVPNTypeDescriptor(VPNTypeDescriptor vpnTypeDescriptor) => null;
+        /// <summary>The project's own opener for the kind's application (the first that has no add-on).</summary>
+        public VPNOpener OpenerForVPNTypeDescriptor(VPNTypeDescriptor vpnTypeDescriptor) => typeof(VPNOpener).Assembly.GetTypes()
+            .Where(t => t.IsSubclassOf(typeof(VPNOpener)) && !t.IsAbstract && t.GetConstructor(System.Type.EmptyTypes) != null)
+            .Select(t => (VPNOpener)System.Activator.CreateInstance(t)).FirstOrDefault(o => o.Application == vpnTypeDescriptor.Application);
     }
 }

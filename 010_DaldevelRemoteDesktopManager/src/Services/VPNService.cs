@@ -86,20 +86,11 @@ namespace Daldevel.RemoteDesktopManager.Services
             return false;
         }
 
-        /// <summary>
-        /// This overload, the one the interface declares, always returns null and never reaches
-        /// VPNManager; callers through IVPNService get null even when they pass no parameter.
-        /// </summary>
         public VpnResult OpenVPN(Connection connection, OpenConnectionParameter parameter = null)
         {
-            return null;
+            return VPNManager.OpenVPN(connection, parameter);
         }
 
-        /// <summary>
-        /// Only a caller holding the concrete VPNService type reaches this overload and the real
-        /// VPNManager.OpenVPN call; calls through the interface bind to the two-argument version
-        /// above.
-        /// </summary>
         public VpnResult OpenVPN(Connection connection)
         {
             return VPNManager.OpenVPN(connection, null);
