@@ -143,5 +143,18 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal(2222, types.GetHostPort(entry));
             Assert.Equal("admin", types.GetHostUserName(entry, false));
         }
+
+        [Fact]
+        public void AddOnsAreListedAndAnAddOnEntryKeepsItsSettings()
+        {
+            var types = Kernel.ConnectionTypeService;
+            var entry = new Connection { Name = "Desk", ConnectionType = ConnectionType.AddOn, ConnectionSubType = new Guid(global::RemoteDesktopManager.AddOn.AnyDeskAddOn.ADDON_ID).ToString() };
+            types.SetHost(entry, "123456789");
+            Assert.False(AddOnManager.IsMissingAddOn(entry));
+            Assert.Equal("AnyDesk", Kernel.AddOnService.AddOnName(new Guid(global::RemoteDesktopManager.AddOn.AnyDeskAddOn.ADDON_ID).ToString()));
+
+            var back = SerializationManager.LoadObjectFromString<Connection>(SerializationManager.SaveObjectToString(entry));
+            Assert.Equal("123456789", types.GetHost(back));
+        }
     }
 }

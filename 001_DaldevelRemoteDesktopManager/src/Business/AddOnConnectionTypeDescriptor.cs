@@ -24,5 +24,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// The add-on as a second-generation session add-on (with its close hook), or null.
         /// </summary>
         public ISessionAddOn2 SessionAddOn2 => SessionAddOn as ISessionAddOn2;
+
+        /// <summary>The host is kept in the add-on's own settings of the entry.</summary>
+        public override string GetHost(Connection connection) => SessionAddOn.GetHost(connection.AddOn.Properties);
+
+        public override void SetHost(Connection connection, string host) => connection.AddOn.Properties = SessionAddOn.SetHost(connection.AddOn.Properties, host);
     }
 }
