@@ -1,25 +1,25 @@
+using System.Collections.Generic;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
-using System.Collections.Generic;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Pass-through to VariableManager, registered at start as IVariableService.
+    /// Forwards the variable calls to VariableManager, which holds the variables and replaces them.
     /// </summary>
     public class VariableService : IVariableService
     {
-        public string ServiceName => "VariableService";
+        public string ServiceName => nameof(VariableService);
 
-        public EnvironmentVariableDefinition[] EnvironmentVariables { get => VariableManager.EnvironmentVariables; }
+        public EnvironmentVariableDefinition[] EnvironmentVariables => VariableManager.EnvironmentVariables;
 
-        public string HostParentVariable { get => VariableManager.HostParentVariable; }
+        public string HostParentVariable => VariableManager.HostParentVariable;
 
-        public string HostVariable { get => VariableManager.HostVariable; }
+        public string HostVariable => VariableManager.HostVariable;
 
-        public string HostWithoutDomainVariable { get => VariableManager.HostWithoutDomainVariable; }
+        public string HostWithoutDomainVariable => VariableManager.HostWithoutDomainVariable;
 
-        public VariableDefinition[] Variables { get => VariableManager.Variables; }
+        public VariableDefinition[] Variables => VariableManager.Variables;
 
         public Connection ApplyVariables(bool isUri, bool isAddhoc, Connection connection) => VariableManager.ApplyVariables(isUri, isAddhoc, connection);
 
@@ -47,6 +47,6 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string ReplaceVariables(string value, Connection connection) => VariableManager.ReplaceVariables(value, connection);
 
-        public string ReplaceVariables(string value, bool isUri, bool isAddhoc, Connection connection) => VariableManager.ReplaceVariables(value, isUri, isAddhoc, connection, 0, true, true);
+        public string ReplaceVariables(string value, bool isUri, bool isAddhoc, Connection connection) => VariableManager.ReplaceVariables(value, isUri, isAddhoc, connection, 0, true, false);
     }
 }
