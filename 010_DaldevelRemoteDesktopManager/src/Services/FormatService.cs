@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string GetDateTimeFormat(bool longDateFormat = false, bool longTimeFormat = false) => FormatManager.GetDateTimeFormat(longDateFormat, longTimeFormat);
 
-        public string GetDurationText(DateTime? startDateTime, DateTime? endDateTime) => default;
+        public string GetDurationText(DateTime? startDateTime, DateTime? endDateTime) => startDateTime.HasValue && endDateTime.HasValue ? FormatManager.FormatTimeSpan(endDateTime.Value - startDateTime.Value) : string.Empty;
 
         public string GetRemaining(DateTime endDate, bool longDesc = false) => FormatManager.GetRemaining(endDate, longDesc);
     }

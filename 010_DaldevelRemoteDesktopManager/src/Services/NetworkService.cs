@@ -1,4 +1,5 @@
-
+using System.Linq;
+using System.Net.NetworkInformation;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
@@ -9,6 +10,10 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         public string ServiceName => "NetworkService";
 
-        public string GetPrimaryNetworkInterface() => default;
+        /// <summary>
+        /// The name of the first interface that is up and is no loopback (the zone that an IPv6
+        /// address of this device names), or null when there is none.
+        /// </summary>
+        public string GetPrimaryNetworkInterface() => NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(n => n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback)?.Name;
     }
 }

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public UserEntity[] GetAllUsers(bool useCache = true) => UserManager.GetAllUsers(useCache);
 
-        public string GetUserNameByUserInfoID(Guid userInfoID) => default;
+        public string GetUserNameByUserInfoID(Guid userInfoID) => UserManager.GetUserName(userInfoID);
 
         public List<KeyValuePair<string, Guid>> GetUserNamesForComboBox() => UserManager.GetUserNamesForComboBox().ToList();
 
