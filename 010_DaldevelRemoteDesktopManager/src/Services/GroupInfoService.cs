@@ -19,7 +19,16 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool DuplicateExists(string name, string existingID, ISecurityManager manager) => default;
 
-        public DataTable GetAllGroupInfos() => default;
+        /// <summary>
+        /// The manager's group infos in the table that CreateGroupInfoDataTable lays out.
+        /// </summary>
+        public DataTable GetAllGroupInfos()
+        {
+            var table = GroupInfoManager.CreateGroupInfoDataTable();
+            foreach (var groupInfo in GroupInfoManager.GetAllGroupInfos() ?? Array.Empty<Business.Entities.GroupInfoEntity>())
+                table.Rows.Add(groupInfo.ID, groupInfo.Name, groupInfo.Description);
+            return table;
+        }
 
         public DataTable GetGroupInfos(System.Guid userInfoID) => default;
 

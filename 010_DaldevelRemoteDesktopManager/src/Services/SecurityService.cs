@@ -5,6 +5,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using System.Collections.Generic;
 using System.Data;
 using System;
+using System.Linq;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
@@ -131,9 +132,9 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string GetEditPermissions(Connection connection) => SecurityManager.GetEditPermissions(connection);
 
-        public string GetSecurityGroupName(string securityId, System.Data.DataTable groupInfos) => default;
+        public string GetSecurityGroupName(string securityId, System.Data.DataTable groupInfos) => string.IsNullOrEmpty(securityId) ? string.Empty : GetSecurityGroupName(new Guid(securityId), groupInfos);
 
-        public string GetSecurityGroupName(Guid securityId, System.Data.DataTable groupInfos) => default;
+        public string GetSecurityGroupName(Guid securityId, System.Data.DataTable groupInfos) => groupInfos == null ? string.Empty : groupInfos.Rows.Cast<DataRow>().Where(r => (Guid)r[GroupInfoEntity._ID] == securityId).Select(r => r[GroupInfoEntity._NAME] as string).FirstOrDefault();
 
         public string GetSecurityGroupNames(Connection connection, string separator = ", ") => SecurityManager.GetSecurityGroupNames(connection, separator);
 
