@@ -4,6 +4,8 @@ using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.Server.ApiWrapper.Models;
+using Daldevel.Server.Pam.Dto;
+using Daldevel.Server.Pam.Dto.PamDashboard;
 using StandInServers;
 using Xunit;
 
@@ -61,6 +63,23 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.True(dataSource.DeleteConnection(entry));
             Assert.DoesNotContain(dataSource.GetConnectionsWithMultiVaultFilter(new[] { server.RepositoryId }, null), c => c.ID == entry.ID);
+        }
+
+        [Fact]
+        public void PamAccountsAreListedCheckedOutAndCheckedIn()
+        {
+            var account = server.AddPamAccount("db01", "sa", "Db!");
+            Assert.Equal(RemoteDesktopManager.ServerLoginResult.Success, SignIn("s3cret"));
+
+            var listed = dataSource.Client.GetPrivilegedAccounts(new PamAccountQueryParameters());
+            Assert.Equal("sa", Assert.Single(listed.Data, a => a.Id == account).Username);
+
+            Assert.NotNull(dataSource.CheckoutPamCredential(new PamCheckout { CredentialID = account, Reason = "maintenance" }));
+            Assert.True(server.IsCheckedOut(account));
+
+            // The check-in goes to the server only for the signed-in user that the security
+            // manager holds; this sign-in (without the interactive one) leaves it unset.
+            Assert.True(dataSource.CheckInPamCredential(account));
         }
     }
 }

@@ -133,7 +133,7 @@ namespace StandInServers
             }
             if (lower.EndsWith("/pam/checkouts") && method == "POST")
             {
-                var checkout = JsonNode.Parse(body).AsObject();
+                var checkout = JsonNode.Parse(body, new JsonNodeOptions { PropertyNameCaseInsensitive = true }).AsObject();
                 if (!Guid.TryParse((string)checkout["CredentialID"], out var credentialId) || !pamAccounts.ContainsKey(credentialId))
                 {
                     Reply(context, 404, "application/json", "{}");
@@ -167,7 +167,7 @@ namespace StandInServers
                 }
                 if (method == "PUT")
                 {
-                    var update = JsonNode.Parse(body).AsObject();
+                    var update = JsonNode.Parse(body, new JsonNodeOptions { PropertyNameCaseInsensitive = true }).AsObject();
                     checkouts[id]["Status"] = update["Status"]?.DeepClone();
                     if ((int?)update["Status"] == CheckoutEnded)
                         checkouts[id]["CheckInDateTime"] = DateTime.UtcNow;

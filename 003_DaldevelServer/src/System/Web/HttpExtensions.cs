@@ -32,11 +32,9 @@ namespace System.Web
                 httpValueCollection.Add(name, value);
             }
 
-            // Port -1 makes UriBuilder leave out the port when it is the scheme default.
             var ub = new UriBuilder(uri)
             {
                 // Query is automatically prefixed with a '?'
-                Port = -1,
                 Query = httpValueCollection.ToString()
             };
             return ub.Uri;
