@@ -1,27 +1,27 @@
-using System;
-using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.Data;
 using Daldevel.RemoteDesktopManager.Business.Entities;
+using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
+using System;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Forwards the repository calls to RepositoryManager, which reads the current data source's
-    /// repositories.
+    /// Pass-through to RepositoryManager, registered at start as IRepositoryService.
     /// </summary>
     public class RepositoryService : IRepositoryService
     {
-        public string ServiceName => nameof(RepositoryService);
+        public string ServiceName => "RepositoryService";
 
-        public string DefaultRepositoryIDString => RepositoryManager.DefaultRepositoryIDString;
+        public string DefaultRepositoryIDString { get => RepositoryManager.DefaultRepositoryIDString; }
 
         public Guid GlobalRepositoryID => RepositoryManager.GlobalRepositoryID;
 
-        public bool IsSupported => RepositoryManager.IsSupported;
+        public bool IsSupported { get => RepositoryManager.IsSupported; }
 
         public Guid NoneRepositoryID => RepositoryManager.NoneRepositoryID;
 
-        public string RepositoryID => RepositoryManager.RepositoryID;
+        public string RepositoryID { get => RepositoryManager.RepositoryID; }
 
         public bool DeleteRepository(Guid repositoryID, Guid? newRepositoryID) => RepositoryManager.DeleteRepository(repositoryID, newRepositoryID);
 
