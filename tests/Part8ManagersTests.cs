@@ -224,6 +224,29 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
+        [Fact]
+        public void ANewEntryTakesTheSettingsOfItsTemplate()
+        {
+            var dataSource = OpenSQLiteDataSource("part8-templates");
+            try
+            {
+                var template = new Connection { ID = Guid.NewGuid(), Name = "rdp template", Host = "gateway", ConnectionType = ConnectionType.RDPConfigured, LocalTemplate = true };
+                Kernel.TemplateService.AddTemplate(template);
+
+                var entry = Kernel.TemplateService.CreateFromTemplate(template.ID.ToString());
+                Assert.NotEqual(template.ID, entry.ID);
+                Assert.Equal(("gateway", ConnectionType.RDPConfigured), (entry.Host, entry.ConnectionType));
+                Assert.False(entry.LocalTemplate);
+                ConnectionManager.AddConnection(dataSource, entry, false);
+                Assert.Contains(dataSource.GetConnections(), c => c.ID == entry.ID && c.Host == "gateway");
+            }
+            finally
+            {
+                OptionManager.Options.Templates.Remove(OptionManager.Options.Templates.First(t => t.Name == "rdp template"));
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
         private static CsvImportManager.CsvImportSettings Settings(string csv, params (ImportProperty Property, string Field)[] mappings)
         {
             return new CsvImportManager.CsvImportSettings

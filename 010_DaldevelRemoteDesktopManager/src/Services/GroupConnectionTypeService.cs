@@ -11,25 +11,6 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         public override IConnectionTypeDescriptor[] Descriptors => GroupConnectionTypeManager.Descriptors;
 
-        public void EnsureNonVirtualGroup(Connection connection) => GroupConnectionTypeManager.EnsureNonVirtualGroup(connection);
-
-        public Connection[] GetInheritedGroups(Connection connection, bool includeParent) => GroupConnectionTypeManager.GetInheritedGroups(connection, includeParent);
-
-        public string[] GetMultiGroups(string groupName) => GroupConnectionTypeManager.GetMultiGroups(groupName);
-
-        public string GetParentGroup(string group) => GroupConnectionTypeManager.GetParentGroup(group);
-
-        public string GetTypeID(GroupConnectionType connectionType, string connectionSubType) => GroupConnectionTypeManager.GetTypeID(connectionType, connectionSubType);
-
-        public bool IsCrossDepartment(string groupName) => GroupConnectionTypeManager.IsCrossDepartment(groupName);
-
-        public void SetMultiGroups(Connection currentConnection, string[] groupList) => GroupConnectionTypeManager.SetMultiGroups(currentConnection, groupList);
-
-        public string[] SplitGroup(string groupName) => Connection.SplitGroup(groupName);
-
-        public Connection[] SplitInGroupConnections(string groupName, bool allowNull, bool isPrivateConnection = false) =>
-            GroupConnectionManager.SplitInGroupConnections(isPrivateConnection ? PrivateConnectionManager.Engine : EngineCurrencyManager.DataSourceEngine, groupName, allowNull);
-
         public override string ServiceName
         {
             get { return "GroupConnectionTypeService"; }

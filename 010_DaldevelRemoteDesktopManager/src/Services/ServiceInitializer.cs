@@ -82,7 +82,6 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IDiagnosticService), new DiagnosticService());
             ServiceContainer.Register(typeof(ISyncTypeService), new SyncTypeService());
             ServiceContainer.Register(typeof(IGroupConnectionService), new GroupConnectionService());
-            ServiceContainer.Register(typeof(IGroupConnectionTypeService), new GroupConnectionTypeService());
             ServiceContainer.Register(typeof(ILocalLogService), new LocalLogService());
             ServiceContainer.Register(typeof(ILogService), new LogService());
             ServiceContainer.Register(typeof(IEncryptionService), new EncryptionService());
