@@ -51,6 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IRDPService), new RDPService());
             ServiceContainer.Register(typeof(IRegistrationService), new RegistrationService());
             ServiceContainer.Register(typeof(IReportService), new ReportService());
+            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
             ServiceContainer.Register(typeof(IRtfHelperService), new RtfHelperService());
             ServiceContainer.Register(typeof(ISecurityProviderService), new SecurityProviderService());
             // The interface name and the class name differ here; the key is
@@ -86,6 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IEncryptionService), new EncryptionService());
             ServiceContainer.Register(typeof(IUnsafeEncryptionService), new UnsafeEncryptionService());
             ServiceContainer.Register(typeof(IPasswordGeneratorService), new PasswordGeneratorService());
+            ServiceContainer.Register(typeof(global::Core.Graphics.IImageFactory), new global::Core.Graphics.ImageFactory());
             ServiceContainer.Register(typeof(IOnePasswordService), new OnePasswordService());
             ServiceContainer.Register(typeof(IOpenedConnectionService), new OpenedConnectionService());
             ServiceContainer.Register(typeof(IPMProService), new PmProService());
@@ -108,7 +110,6 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IConnectorFactory), new HostConnectorFactory());
             ServiceContainer.Register(typeof(IImageUtilsService), new ImageUtilsService());
             ServiceContainer.Register(typeof(IScreenHelperService), new HostScreenHelperService());
-            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
             ServiceContainer.Register(typeof(INavigationInternalService), new HostNavigationInternalService());
             ServiceContainer.Register(typeof(IAuthenticationService), new AuthenticationService());
             ServiceContainer.Register(typeof(ICredentialService), new CredentialService());
