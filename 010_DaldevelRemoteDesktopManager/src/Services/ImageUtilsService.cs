@@ -10,7 +10,11 @@ namespace Daldevel.RemoteDesktopManager.Services
     {
         public string ServiceName => "ImageUtilsService";
 
-        public string ImageToBase64(Image image, ImageFormat format) => default;
+        /// <summary>
+        /// The image's bytes as they were read, in base64; re-encoding to another format and resizing
+        /// are the host's bitmap work, which is not shipped (ResizeImage gives null).
+        /// </summary>
+        public string ImageToBase64(Image image, ImageFormat format) => System.Convert.ToBase64String(image.ToByteArray());
 
         public Image ResizeImage(Image image, int width, int height) => default;
     }
