@@ -22,6 +22,19 @@ namespace Daldevel.RemoteDesktopManager.Tests
             this.program = program;
         }
 
+        /// <summary>Opened as the program opens a data source: added, selected, then loaded.</summary>
+        private XmlConnectionDataSource OpenXmlDataSource(string name)
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = name;
+            dataSource.FileName = Path.Combine(program.DataRoot, name + ".xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            return dataSource;
+        }
+
         [Fact]
         public void EntryOfEachKindIsCreatedAndFoundByItsDescriptor()
         {
@@ -43,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             var document = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Document, false);
             Assert.Equal(ConnectionType.Document, document.ConnectionType);
-            Assert.NotNull(DocumentTypeManager.Find(document.Document.DocumentType, document.Document.ConnectionSubType));
+            Assert.NotNull(DocumentTypeManager.Find(document));
 
             var folder = Kernel.ConnectionService.CreateGroupConnection(@"Servers\Paris");
             Assert.Equal(ConnectionType.MultiGroup, folder.ConnectionType);
@@ -54,12 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntryCredentialsResolveFromTheLinkedCredentialEntry()
         {
-            var dataSource = new XmlConnectionDataSource();
-            dataSource.SetDefaultSettings();
-            dataSource.Name = "part5-credentials";
-            dataSource.FileName = Path.Combine(program.DataRoot, "part5-credentials.xml");
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
-            Assert.True(dataSource.Initialize());
+            var dataSource = OpenXmlDataSource("part5-credentials");
 
             var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
             credential.Name = "Admin";
@@ -70,9 +78,6 @@ namespace Daldevel.RemoteDesktopManager.Tests
             session.Name = "Web01";
             session.CredentialConnectionID = credential.ID.ToString();
 
-            // Opened as the program opens a data source: selected, loaded, then entries added.
-            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
-            Assert.True(ConnectionManager.RefreshConnections());
             ConnectionManager.AddConnection(dataSource, credential, false);
             ConnectionManager.AddConnection(dataSource, session, false);
 
@@ -80,6 +85,23 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("admin", info.UserName);
             Assert.Equal("corp", info.Domain);
             Assert.Equal("Pa55word", info.Password);
+        }
+    
+        [Fact]
+        public void LinkToNoStoredEntryGivesEmptyCredentialsAndTheUserNameDoesNotLoop()
+        {
+            OpenXmlDataSource("part5-empty");
+            var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
+            session.CredentialConnectionID = System.Guid.NewGuid().ToString();
+
+            var info = CredentialTypeManager.GetCredentialResolved(session, session.CredentialConnectionID, CredentialRepositoryDestination.Default);
+            Assert.NotNull(info);
+            Assert.True(string.IsNullOrEmpty(info.UserName));
+            Assert.True(string.IsNullOrEmpty(info.Password));
+
+            // The data source's security asks the security manager for the user's name, which
+            // asked the data source's security again until the stack overflowed.
+            Assert.False(string.IsNullOrEmpty(SecurityManager.CurrentWindowsUserName));
         }
     }
 }
