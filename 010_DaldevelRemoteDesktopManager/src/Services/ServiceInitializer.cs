@@ -51,6 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IRDPService), new RDPService());
             ServiceContainer.Register(typeof(IRegistrationService), new RegistrationService());
             ServiceContainer.Register(typeof(IReportService), new ReportService());
+            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
             ServiceContainer.Register(typeof(IRtfHelperService), new RtfHelperService());
             ServiceContainer.Register(typeof(ISecurityProviderService), new SecurityProviderService());
             // The interface name and the class name differ here; the key is
@@ -62,6 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(ITrayNotifierService), new TrayNotifierService());
             ServiceContainer.Register(typeof(IUpdateService), new UpdateService());
             ServiceContainer.Register(typeof(IVPNService), new VPNService());
+            ServiceContainer.Register(typeof(IVariableService), new VariableService());
             ServiceContainer.Register(typeof(ITwoFactorService), new TwoFactorService());
             ServiceContainer.Register(typeof(IPingService), new PingService());
             ServiceContainer.Register(typeof(IImportExportService), new ImportExportService());
@@ -108,8 +110,6 @@ namespace Daldevel.RemoteDesktopManager.Services
             ServiceContainer.Register(typeof(IConnectorFactory), new HostConnectorFactory());
             ServiceContainer.Register(typeof(IImageUtilsService), new ImageUtilsService());
             ServiceContainer.Register(typeof(IScreenHelperService), new HostScreenHelperService());
-            ServiceContainer.Register(typeof(IRepositoryService), new RepositoryService());
-            ServiceContainer.Register(typeof(IVariableService), new VariableService());
             ServiceContainer.Register(typeof(INavigationInternalService), new HostNavigationInternalService());
             ServiceContainer.Register(typeof(IAuthenticationService), new AuthenticationService());
             ServiceContainer.Register(typeof(ICredentialService), new CredentialService());
