@@ -88,6 +88,38 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
     
         [Fact]
+        public void NewEntryTakesTheCurrentFolderAndAFolderKindIsMadeByItsName()
+        {
+            OpenXmlDataSource("part5-new");
+
+            var contact = ConnectionManager.CreateNewConnection(@"Servers\Paris", string.Empty, ConnectionType.Contact);
+            Assert.Equal(ConnectionType.Contact, contact.ConnectionType);
+            Assert.Equal(@"Servers\Paris", contact.Group);
+
+            var descriptor = GroupConnectionTypeManager.Descriptors.Last(d => d.Name != null);
+            var folder = ConnectionManager.CreateConnectionByTypeName(descriptor.Name.ToUpperInvariant(), null);
+            Assert.Equal(ConnectionType.MultiGroup, folder.ConnectionType);
+            Assert.Equal(descriptor.ConnectionType, folder.GroupDetails.GroupType);
+        }
+
+        [Fact]
+        public void DataEntryTakesItsCredentialsThroughItsOwnLink()
+        {
+            var dataSource = OpenXmlDataSource("part5-data-entry");
+            var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
+            credential.Credentials.UserName = "ops";
+            credential.Credentials.Password = "0ps-pass";
+            ConnectionManager.AddConnection(dataSource, credential, false);
+
+            var dataEntry = DataEntryConnectionTypeManager.CreateConnection(DataEntryConnectionTypeManager.Descriptors[0].ConnectionType);
+            dataEntry.DataEntry.CredentialConnectionID = credential.ID.ToString();
+
+            var info = CredentialTypeManager.GetProcessedCredentials(dataEntry);
+            Assert.Equal("ops", info.UserName);
+            Assert.Equal("0ps-pass", info.Password);
+        }
+
+        [Fact]
         public void LinkToNoStoredEntryGivesEmptyCredentialsAndTheUserNameDoesNotLoop()
         {
             OpenXmlDataSource("part5-empty");
