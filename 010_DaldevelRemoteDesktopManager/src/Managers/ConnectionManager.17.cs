@@ -219,6 +219,8 @@ public static partial class ConnectionManager
 					{
 						engine.DataSource.Engine.RootConnection = oRootEntry;
 					}
+
+					Reset(engine, entries);
 				}
 				finally
 				{

@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (engine?.DataSource == null)
                 return false;
 
-            Load(engine, false);
+            Load(engine, true);
             return IsReady;
         }
 
