@@ -89,6 +89,36 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
+        [Fact]
+        public void AnOlderEntryIsMigratedAndSavedEntriesAreInTheEngineWhenTheDataSourceIsOpened()
+        {
+            var dataSource = AddSQLiteDataSource("part8-migrate");
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            try
+            {
+                // The web one-time key of an older entry, kept on the web settings.
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "portal", ConnectionType = ConnectionType.WebBrowser };
+                entry.OTP.SourceMode = CredentialSourceMode.Connection;
+                entry.Web.OTPKey = "JBSWY3DPEHPK3PXP";
+                ConnectionManager.AddConnection(dataSource, entry, false);
+                Assert.Equal("JBSWY3DPEHPK3PXP", dataSource.GetConnections().Single(c => c.ID == entry.ID).Web.OTPKey);
+
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                Assert.True(ConnectionManager.RefreshConnections());
+
+                var loaded = dataSource.Engine.Connections.Single(c => c.ID == entry.ID);
+                Assert.NotSame(entry, loaded);
+                Assert.Equal(("JBSWY3DPEHPK3PXP", CredentialSourceMode.None, ""), (loaded.OTP.Key, loaded.OTP.SourceMode, loaded.Web.OTPKey));
+                var saved = dataSource.GetConnections().Single(c => c.ID == entry.ID);
+                Assert.Equal(("JBSWY3DPEHPK3PXP", ""), (saved.OTP.Key, saved.Web.OTPKey));
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
         private SQLiteConnectionDataSource OpenSQLiteDataSource(string name)
         {
             var dataSource = AddSQLiteDataSource(name);
