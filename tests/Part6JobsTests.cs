@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.CsvFormat;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
 
@@ -155,6 +156,31 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             var back = SerializationManager.LoadObjectFromString<Connection>(SerializationManager.SaveObjectToString(entry));
             Assert.Equal("123456789", types.GetHost(back));
+        }
+
+        [Fact]
+        public void EntriesReportListsTheEntriesOfTheOpenDataSource()
+        {
+            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part6-report", Database = Path.Combine(program.DataRoot, "part6-report.db") };
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            try
+            {
+                ConnectionManager.AddConnection(dataSource, new Connection { ID = Guid.NewGuid(), Name = "mail01", ConnectionType = ConnectionType.RDPConfigured, Group = "Servers", Description = "mail relay" }, false);
+                ConnectionManager.AddConnection(dataSource, new Connection { ID = Guid.NewGuid(), Name = "db01", ConnectionType = ConnectionType.SSHShell, Group = "Servers", Description = "primary database" }, false);
+
+                var report = Kernel.ReportService.GetReportDescriptor(new Guid("A813D8FB-D9CE-467A-8852-F0F69CBB4D88"));
+                string html = report.Refresh(report.Configure()).Content;
+
+                Assert.Contains("mail01", html);
+                Assert.Contains("primary database", html);
+                Assert.Contains("Servers", html);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
         }
     }
 }

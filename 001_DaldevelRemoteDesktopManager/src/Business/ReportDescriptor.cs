@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (string.IsNullOrEmpty(svgRaw))
                 svgRaw = ImageResources.GetCustomSvgRaw(SvgName, ImagePaletteType.ColoredByThumbprint);
 
-            return svgRaw;
+            return svgRaw ?? string.Empty;
         }
 
         private static string HtmlImage(Image img)

@@ -5,34 +5,29 @@ using Daldevel.RemoteDesktopManager.Managers;
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Each template property returns the member's name through nameof, not the template content,
-    /// so these are keys that stay in step with ReportManager's member names.
+    /// Each template property returns the embedded-resource name that ReportManager holds for the
+    /// template (not its content); GetResourceContent reads the template under that name.
     /// </summary>
     public class ReportService : IReportService
     {
-        /// <summary>
-        /// Renaming a ReportManager member silently changes the key string returned here, so
-        /// anything that stored or matches on the old string no longer finds it.
-        /// </summary>
-        public string ConnectionExpiredEntryReportTemplate => nameof(ReportManager.ConnectionExpiredEntryReportTemplate);
+        public string ConnectionExpiredEntryReportTemplate => ReportManager.ConnectionExpiredEntryReportTemplate;
 
-        public string ConnectionExpiredPassportReportTemplate => nameof(ReportManager.ConnectionExpiredPassportReportTemplate);
+        public string ConnectionExpiredPassportReportTemplate => ReportManager.ConnectionExpiredPassportReportTemplate;
 
-        public string ConnectionExpiredSoftwareReportTemplate => nameof(ReportManager.ConnectionExpiredSoftwareReportTemplate);
+        public string ConnectionExpiredSoftwareReportTemplate => ReportManager.ConnectionExpiredSoftwareReportTemplate;
 
         /// <summary>
-        /// The spelling follows the ReportManager member. Correcting it in one place only would
-        /// change the returned key.
+        /// The spelling follows the ReportManager member.
         /// </summary>
-        public string ConnectionExpiredWarantyReportTemplate => nameof(ReportManager.ConnectionExpiredWarantyReportTemplate);
+        public string ConnectionExpiredWarantyReportTemplate => ReportManager.ConnectionExpiredWarantyReportTemplate;
 
-        public string ConnectionInformationReportTemplate => nameof(ReportManager.ConnectionInformationReportTemplate);
+        public string ConnectionInformationReportTemplate => ReportManager.ConnectionInformationReportTemplate;
 
-        public string ConnectionReportTemplate => nameof(ReportManager.ConnectionReportTemplate);
+        public string ConnectionReportTemplate => ReportManager.ConnectionReportTemplate;
 
-        public string ConnectionStatusReportTemplate => nameof(ReportManager.ConnectionStatusReportTemplate);
+        public string ConnectionStatusReportTemplate => ReportManager.ConnectionStatusReportTemplate;
 
-        public string ConnectionValidityReportTemplate => nameof(ReportManager.ConnectionValidityReportTemplate);
+        public string ConnectionValidityReportTemplate => ReportManager.ConnectionValidityReportTemplate;
 
         /// <summary>
         /// The style sheets of the credential usage report (dark and light themes), looked up under
@@ -42,33 +37,33 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public string CredentialEntryUsageReportStyle => "CredentialEntryUsageReport";
 
-        public string CredentialEntryUsageReportTemplate => nameof(ReportManager.CredentialEntryUsageReportTemplate);
+        public string CredentialEntryUsageReportTemplate => ReportManager.CredentialEntryUsageReportTemplate;
 
-        public string DataSourceSecurityReportTemplate => nameof(ReportManager.DataSourceSecurityReportTemplate);
+        public string DataSourceSecurityReportTemplate => ReportManager.DataSourceSecurityReportTemplate;
 
-        public string LastUsageLogReportTemplate => nameof(ReportManager.LastUsageLogReportTemplate);
+        public string LastUsageLogReportTemplate => ReportManager.LastUsageLogReportTemplate;
 
-        public string NonDefaultPermissionReportTemplate => nameof(ReportManager.NonDefaultPermissionReportTemplate);
+        public string NonDefaultPermissionReportTemplate => ReportManager.NonDefaultPermissionReportTemplate;
 
-        public string ReportToolReportTemplate => nameof(ReportManager.ReportToolReportTemplate);
+        public string ReportToolReportTemplate => ReportManager.ReportToolReportTemplate;
 
-        public string RoleReportTemplate => nameof(ReportManager.RoleReportTemplate);
+        public string RoleReportTemplate => ReportManager.RoleReportTemplate;
 
-        public string SharedConnectionLogReportTemplate => nameof(ReportManager.SharedConnectionLogReportTemplate);
+        public string SharedConnectionLogReportTemplate => ReportManager.SharedConnectionLogReportTemplate;
 
-        public string SoftwareLicenseReportTemplate => nameof(ReportManager.SoftwareLicenseReportTemplate);
+        public string SoftwareLicenseReportTemplate => ReportManager.SoftwareLicenseReportTemplate;
 
-        public string SQLPermissionReportTemplate => nameof(ReportManager.SQLPermissionReportTemplate);
+        public string SQLPermissionReportTemplate => ReportManager.SQLPermissionReportTemplate;
 
-        public string TemporaryAccessRequestsReportTemplate => nameof(ReportManager.TemporaryAccessRequestsReportTemplate);
+        public string TemporaryAccessRequestsReportTemplate => ReportManager.TemporaryAccessRequestsReportTemplate;
 
-        public string UserActivityReportTemplate => nameof(ReportManager.UserActivityReportTemplate);
+        public string UserActivityReportTemplate => ReportManager.UserActivityReportTemplate;
 
-        public string UserReportTemplate => nameof(ReportManager.UserReportTemplate);
+        public string UserReportTemplate => ReportManager.UserReportTemplate;
 
-        public string UserRepositoryReportTemplate => nameof(ReportManager.UserRepositoryReportTemplate);
+        public string UserRepositoryReportTemplate => ReportManager.UserRepositoryReportTemplate;
 
-        public string VPNEntryUsageReportTemplate => nameof(ReportManager.VPNEntryUsageReportTemplate);
+        public string VPNEntryUsageReportTemplate => ReportManager.VPNEntryUsageReportTemplate;
 
         public string ServiceName => nameof(ReportService);
 
