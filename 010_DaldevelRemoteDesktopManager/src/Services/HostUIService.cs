@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         public bool ShowExpiredSubscriptionMessage() => false;
         public void ShowFeatureNotSupported(string message = null) { LogManager.LogInfo(message); }
         public Android.App.Result ShowGenericModalMessageDialog(string title, string message, DialogType type, string cancelText, string firstUserText, string okText) { LogManager.LogInfo(message); return Android.App.Result.Canceled; }
-        public ISharePasswordResult ShowGoogleAuthenticatorLogin(string account) => null;
+        public ISharePasswordResult ShowGoogleAuthenticatorLogin(string account) => new CanceledLogin();
         public BaseConnectionOverride ShowGroupOverrideView(Connection connection, BaseConnectionOverride connectionOverride, ConnectionOverrideMode mode) => null;
         public IHubOfflinePasswordResult ShowHubOfflinePassword(Daldevel.Hub.Lucid.Clients.EncryptionContext encryptionContext) => null;
         public bool ShowHubCredentialsMyAccountSettings() => false;
@@ -254,7 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Services
         public DialogResult ShowYesNoCancelMessage(Image image, string title, string message, string yesText, string cancelText = null, string noText = null) => DialogResult.Cancel;
         public DialogResult ShowYesNoCancelWarningMessage(string message) => DialogResult.Cancel;
         public DialogResult ShowYesNoQuestionMessage(string message) => DialogResult.No;
-        public ISharePasswordResult ShowYubikeyLogin() => null;
+        public ISharePasswordResult ShowYubikeyLogin() => new CanceledLogin();
         public IZohoLoginResult ShowZohoLogin() => null;
         public string ShowZohoVaultTwoFactorAuthentification() => null;
         public void Sleep(int milliseconds) { System.Threading.Thread.Sleep(milliseconds); }
@@ -262,5 +262,14 @@ namespace Daldevel.RemoteDesktopManager.Services
         public void UIThreadWithSyncContext(Action<object> action, object state = null) { action(state); }
 
         public void SetProgress(int progress) { }
+
+        /// <summary>A second-factor prompt that no one answers: cancelled, with no code.</summary>
+        private sealed class CanceledLogin : ISharePasswordResult
+        {
+            public bool Canceled => true;
+            public string Key => null;
+            public string Passphrase => null;
+            public bool TrustThisDevice => false;
+        }
     }
 }
