@@ -19,8 +19,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (guid != Guid.Empty)
                 return guid;
 
+            // A default given by the caller is its value, the empty id of the default repository too.
             if (defaultValue != null && !(defaultValue is DBNull))
-                return GetGuidValue(defaultValue, null);
+                return defaultValue is Guid d ? d : StringUtils.ToGuid(defaultValue.ToString());
 
             return DBNull.Value;
         }
@@ -52,6 +53,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 columns.Add("c.RepositoryID AS REPOSITORY_ID");
 
             var command = this.CreateDbCommand($"SELECT {string.Join(", ", columns)} FROM {this.SQLTablePrefix}Connection c {Constants.SQLInjectRepositoryExpression}", dbConnection);
+
+            // The repository the entries are read from comes last; the read takes it as the data
+            // source's repository.
+            if (this.Security.IsRepositorySupported && !allEntries)
+                command.CommandText += $"; SELECT * FROM {this.e} WHERE ID = {Constants.SQLInjectRepositoryCurrentRepoParameter}";
             // The repository placeholder becomes a join, so the keyword before it is the join's.
             string filterPrefix = " INNER";
             this.InjectRepositorySql(command, ref filterPrefix, allEntries);

@@ -120,8 +120,33 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 script.Append(')');
             }
 
+            if (serverType == ServerType.Dedicated)
+                script.Append(';').Append(MySQLInitScript);
+
             return script.ToString();
         }
+
+        // What the MySQL/MariaDB data source reads and calls besides the tables above: its schema
+        // table, the id the server gives a deleted attachment's copy, the default repository its
+        // entries are joined to, its ID cache and the procedures that save an entry (one
+        // statement each, since scripts are split on the separator).
+        private const string MySQLEntryColumns = "`ID`, `Data`, `ConnectionType`, `ConnectionSubType`, `Name`, `Group`, `MetaData`, `SecurityGroup`, `RepositoryID`, `DateCreated`, `DateModified`, `CreatedBy`, `ModifiedBy`, `ModifiedLoggedUserName`";
+
+        private const string MySQLEntryParameters = "pEntryDBSGuid CHAR(36), pEntryDBOwner LONGTEXT, pName LONGTEXT, pGroup LONGTEXT, pConnectionType INT, pConnectionSubType LONGTEXT, pProviderData LONGTEXT, pIcon LONGTEXT, pMetaInformation LONGTEXT, pSecurityGroup CHAR(36), pCreateTime DATETIME(6), pModifiedTime DATETIME(6), pCreatedByUser LONGTEXT, pCreatedByWinUser LONGTEXT, pModifiedByUser LONGTEXT, pModifiedByWinUser LONGTEXT";
+
+        private const string MySQLEntrySave = " INSERT INTO `{prefix}Connection` (" + MySQLEntryColumns + ") VALUES (pEntryDBSGuid, pProviderData, pConnectionType, pConnectionSubType, pName, pGroup, pIcon, pSecurityGroup, @RepositoryID, pCreateTime, pCreateTime, pCreatedByWinUser, pCreatedByWinUser, pCreatedByUser)"
+            + " ON DUPLICATE KEY UPDATE `Data` = pProviderData, `ConnectionType` = pConnectionType, `ConnectionSubType` = pConnectionSubType, `Name` = pName, `Group` = pGroup, `MetaData` = pIcon, `SecurityGroup` = pSecurityGroup, `DateModified` = pCreateTime, `ModifiedBy` = pCreatedByWinUser, `ModifiedLoggedUserName` = pCreatedByUser";
+
+        private static readonly string MySQLInitScript =
+            "CREATE TABLE `{prefix}__SchemaInformation` (`SchemaName` VARCHAR(100) NOT NULL PRIMARY KEY, `Version` INT NULL);"
+            + "INSERT INTO `{prefix}__SchemaInformation` (`SchemaName`, `Version`) VALUES ('Core', 1);"
+            + "ALTER TABLE `{prefix}AttachmentDeleted` MODIFY `ID` CHAR(36) NOT NULL DEFAULT (UUID());"
+            + "CREATE TABLE `{prefix}Repository` (`ID` CHAR(36) NOT NULL PRIMARY KEY, `Name` LONGTEXT NULL, `Description` LONGTEXT NULL, `RepositoryType` INT NOT NULL DEFAULT 0, `CreationDate` DATETIME(6) NULL, `ModifiedDate` DATETIME(6) NULL, `ModifiedUserName` LONGTEXT NULL, `ModifiedLoggedUserName` LONGTEXT NULL, `Deleted` TINYINT(1) NOT NULL DEFAULT 0);"
+            + "INSERT INTO `{prefix}Repository` (`ID`, `Name`) VALUES ('00000000-0000-0000-0000-000000000000', 'Default');"
+            + "CREATE TABLE `{prefix}Cache` (`ID` VARCHAR(100) NOT NULL PRIMARY KEY, `TableID` INT NULL, `IsGloballyID` TINYINT(1) NULL);"
+            + "INSERT INTO `{prefix}Cache` (`ID`, `TableID`, `IsGloballyID`) VALUES ('Connection', 0, 0);"
+            + "CREATE PROCEDURE `{prefix}AddConnection` (" + MySQLEntryParameters + ", pPermissionChanged CHAR(36))" + MySQLEntrySave.Replace("@RepositoryID", "NULL") + ";"
+            + "CREATE PROCEDURE `{prefix}MergeConnection` (" + MySQLEntryParameters + ", pPermissionChanged CHAR(36), pRepositoryID CHAR(36), pOriginalRepositoryID CHAR(36))" + MySQLEntrySave.Replace("@RepositoryID", "pRepositoryID");
 
         /// <summary>The steps after the first version, oldest first; none yet.</summary>
         private static IEnumerable<DatabaseUpgradeAction> GetUpgradeActions(ServerType serverType)

@@ -71,6 +71,33 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public bool Upgrade(bool silent, global::Core.IWindow parentWindow)
         {
             int version = DatabaseVersion;
+
+            // The MySQL/MariaDB kind has no create step of its own (the SQLite kind runs
+            // DBScriptInit when it creates its file): an empty database gets the whole schema here.
+            if (version == 0 && Updater.ServerType == ServerType.Dedicated)
+            {
+                try
+                {
+                    using (var connection = Updater.CreateDbConnection())
+                    {
+                        Updater.OpenConnection(connection);
+                        using (var transaction = connection.BeginTransaction())
+                        {
+                            Updater.ExecuteScript(DBScriptInit, transaction);
+                            transaction.Commit();
+                        }
+                    }
+
+                    version = CurrentVersion;
+                    Updater.DatabaseVersionInit(version);
+                }
+                catch (Exception ex)
+                {
+                    Updater.ShowUpgradeError(ex, new DatabaseUpgradeAction(CurrentVersion, DBScriptInit));
+                    return false;
+                }
+            }
+
             var actions = GetUpgradeActions(Updater.ServerType).Where(a => a.Version > version).OrderBy(a => a.Version).ToList();
 
             if (actions.Count == 0)

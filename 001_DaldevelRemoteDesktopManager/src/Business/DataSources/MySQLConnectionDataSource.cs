@@ -480,6 +480,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         internal override string LogUsernameColumnName => "LogLogin";
 
+        // The statements shared with the other kinds of server quote names with double quotes.
+        internal override string ConnectionInitializerQuery => "SET SESSION sql_mode = CONCAT(@@sql_mode, ',ANSI_QUOTES')";
+
         /// <summary>
         /// SQL text literal placed between concatenated values, here a quoted dot.
         /// </summary>
@@ -782,6 +785,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (MySQLHelper.OpenConnectionSafe(dbConnection, this))
             {
                 IsReady = true;
+
+                using (var command = dbConnection.CreateCommand())
+                {
+                    command.CommandText = ConnectionInitializerQuery;
+                    command.ExecuteNonQuery();
+                }
             }
         }
 
@@ -962,11 +971,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         /// <summary>
         /// The statements name the tables with the %Prefix% placeholder; the data source's table
-        /// prefix takes its place before the command runs.
+        /// prefix takes its place before the command runs. The names that the statements shared
+        /// with SQL Server put in brackets are quoted the way this server reads them.
         /// </summary>
         public override void PrepareDbCommand(IDbCommand dbCommand)
         {
             dbCommand.CommandText = dbCommand.CommandText?.Replace("%Prefix%", SQLTablePrefix);
+            if (dbCommand.CommandText != null)
+                dbCommand.CommandText = System.Text.RegularExpressions.Regex.Replace(dbCommand.CommandText, @"\[(\w+)\]", "\"$1\"");
             base.PrepareDbCommand(dbCommand);
         }
 
@@ -1128,7 +1140,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 SetUnsafePasswordParameter(connection, @params);
 
                 // When a permission change is flagged, the argument is renamed and given a fresh
-                // Guid. Otherwise the placeholder is removed from the call text.
+                // Guid. Otherwise the call passes NULL in its place.
                 if (Security != null && Security.IsPermissionChangedSupported && connection.PermissionChanged)
                 {
                     command = command.Replace("@PermissionChanged", string.Format("@PermissionChanged{0}", "NotChanged"));
@@ -1136,7 +1148,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 else
                 {
-                    command = command.Replace("@PermissionChanged", string.Empty);
+                    command = command.Replace("@PermissionChanged", "NULL");
                 }
 
                 // Repository support switches to the merge call, which carries the repository and
