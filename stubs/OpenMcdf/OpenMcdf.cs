@@ -68,7 +68,9 @@ namespace OpenMcdf
             using (var stream = Parent.OpenStream(Name))
             {
                 stream.SetLength(0);
-                stream.Write(data, 0, data.Length);
+                // No data (an unknown cache version) leaves the stream empty.
+                if (data != null)
+                    stream.Write(data, 0, data.Length);
             }
         }
     }

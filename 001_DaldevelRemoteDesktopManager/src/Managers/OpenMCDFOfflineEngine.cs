@@ -474,12 +474,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		}
 
 		/// <summary>
-		/// A Guid's 16 bytes give a 24-character Base64 name; '+' is replaced, but '/' and the "=="
-		/// padding stay as they are.
+		/// A Guid's 16 bytes give a 24-character Base64 name; '+' and '/' (which a compound file
+		/// name may not hold) are replaced, the "==" padding stays as it is.
 		/// </summary>
 		private static String GetStreamName(Guid guid)
 		{
-			return Convert.ToBase64String(guid.ToByteArray()).Replace("+", "__plus__");
+			return Convert.ToBase64String(guid.ToByteArray()).Replace("+", "__plus__").Replace("/", "__slash__");
 		}
 
 		/// <summary>

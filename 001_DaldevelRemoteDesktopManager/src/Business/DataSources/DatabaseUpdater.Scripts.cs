@@ -145,6 +145,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             + "INSERT INTO `{prefix}Repository` (`ID`, `Name`) VALUES ('00000000-0000-0000-0000-000000000000', 'Default');"
             + "CREATE TABLE `{prefix}Cache` (`ID` VARCHAR(100) NOT NULL PRIMARY KEY, `TableID` INT NULL, `IsGloballyID` TINYINT(1) NULL);"
             + "INSERT INTO `{prefix}Cache` (`ID`, `TableID`, `IsGloballyID`) VALUES ('Connection', 0, 0);"
+            + "CREATE TABLE `{prefix}UserSecurity` (`ID` CHAR(36) NOT NULL PRIMARY KEY, `LoginName` VARCHAR(255) NULL, `Name` LONGTEXT NULL);"
+            + "CREATE TABLE `{prefix}DataGroup` (`DataGroup_ID` CHAR(36) NOT NULL PRIMARY KEY, `Name` LONGTEXT NULL);"
+            + "CREATE TABLE `{prefix}DataGroupHasUser` (`DataGroup_ID` CHAR(36) NOT NULL, `UserSecurity_ID` CHAR(36) NOT NULL);"
+            + "CREATE TABLE `{prefix}REPOSITORY` (`id` CHAR(36) NOT NULL PRIMARY KEY, `name` LONGTEXT NULL, `description` LONGTEXT NULL, `image` LONGTEXT NULL, `imageName` LONGTEXT NULL, `isAllowedOffline` TINYINT(1) NULL, `settings` LONGTEXT NULL, `createDateTime` DATETIME(6) NULL, `modifyDateTime` DATETIME(6) NULL, `createByUser` LONGTEXT NULL, `createByComputer` LONGTEXT NULL);"
             + "CREATE PROCEDURE `{prefix}AddConnection` (" + MySQLEntryParameters + ", pPermissionChanged CHAR(36))" + MySQLEntrySave.Replace("@RepositoryID", "NULL") + ";"
             + "CREATE PROCEDURE `{prefix}MergeConnection` (" + MySQLEntryParameters + ", pPermissionChanged CHAR(36), pRepositoryID CHAR(36), pOriginalRepositoryID CHAR(36))" + MySQLEntrySave.Replace("@RepositoryID", "pRepositoryID");
 
