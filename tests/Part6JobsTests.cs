@@ -182,5 +182,45 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             }
         }
+
+        /// <summary>A port on this machine that takes each connection and closes it at once, answering nothing.</summary>
+        private static (System.Net.Sockets.TcpListener listener, System.Func<int> accepted) SilentPort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int count = 0;
+            System.Threading.Tasks.Task.Run(async () =>
+            {
+                try { while (true) { using var c = await listener.AcceptTcpClientAsync(); System.Threading.Interlocked.Increment(ref count); } }
+                catch (Exception) { }
+            });
+            return (listener, () => System.Threading.Volatile.Read(ref count));
+        }
+
+        [Fact]
+        public void Ec2ImportWithNothingAnsweringGivesNoEntries()
+        {
+            var (listener, accepted) = SilentPort();
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+            try
+            {
+                var sync = new Connection { ID = Guid.NewGuid(), Name = "ec2", ConnectionType = ConnectionType.Sync };
+                sync.Sync.SyncType = SyncConnectionType.EC2;
+                sync.Sync.Region = Amazon.RegionEndpoint.USEast1.DisplayName;
+                sync.Sync.UserName = "AKIDEXAMPLE";
+                sync.Sync.Password = "secret";
+                var entries = new System.Collections.Generic.List<Connection>();
+
+                ((EC2SyncDescriptor)SyncTypeManager.Find(sync)).ImportFromEC2(sync, entries);
+
+                Assert.Empty(entries);
+                Assert.True(accepted() > 0);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", null);
+                listener.Stop();
+            }
+        }
     }
 }
