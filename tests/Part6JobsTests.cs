@@ -222,5 +222,24 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 listener.Stop();
             }
         }
+
+        [Fact]
+        public void TwilioMessageWithNothingAnsweringGivesNoMessage()
+        {
+            var (listener, accepted) = SilentPort();
+            try
+            {
+                var client = new TwilioRestClient("AC01", "token", "AC01", "2010-04-01", "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+
+                var message = client.SendMessage("+15550001", "+15550002", "Daldevel TOTP - 123456");
+
+                Assert.Null(message);
+                Assert.True(accepted() > 0);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
     }
 }

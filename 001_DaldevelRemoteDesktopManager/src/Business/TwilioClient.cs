@@ -27,12 +27,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			this.ApiVersion = apiVersion;
 			this.BaseUrl = baseUrl;
-			this.client = new RestClient();
+			this.client = new RestClient(baseUrl.TrimEnd('/') + "/" + apiVersion + "/");
 			this.AccountSid = accountSid;
 			// Fixed +0000 offset. It is copied onto each request in Execute for date parsing.
 			this.DateFormat = "ddd, dd MMM yyyy HH:mm:ss +0000";
 			this.AuthToken = authToken;
 			this.AccountResourceSid = accountResourceSid;
+			this.client.Authenticator = new RestSharp.Authenticators.HttpBasicAuthenticator(accountSid, authToken);
 			// The version can be null. string.Concat then treats it as empty, which gives
 			// "twilio-csharp/ (...)".
 			Version clientVersion = new AssemblyName(Assembly.GetExecutingAssembly().FullName).Version;
@@ -52,6 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			request.OnBeforeDeserialization = TwilioClient.PrepareErrorResponse;
 			request.DateFormat = this.DateFormat;
+			request.AddUrlSegment("AccountSid", this.AccountResourceSid);
 			// Only the deserialized Data goes back. Status and error details do not reach the
 			// caller.
 			return this.client.Execute<T>(request).Data;

@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			Require.Argument("To", to);
 			RestRequest request = new RestRequest(Method.POST);
 			request.AddParameter("To", to);
-			request.Resource = "Messages";
+			request.Resource = "Accounts/{AccountSid}/Messages";
 			request.AddParameter("From", from);
 			if (body.HasValue())
 			{
