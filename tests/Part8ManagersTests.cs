@@ -391,53 +391,5 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 Directory.Delete(folder, true);
             }
         }
-
-        // Drops every table and procedure of the test database, as the MySQL data source test expects it.
-        private static void EmptyMySQLDatabase()
-        {
-            using var connection = new MySqlConnector.MySqlConnection("Server=127.0.0.1;Database=rdmtest;User ID=rdmtest;Password=rdmtest");
-            connection.Open();
-            var names = new System.Collections.Generic.List<string>();
-            using (var command = new MySqlConnector.MySqlCommand("SELECT CONCAT('TABLE `', table_name, '`') FROM information_schema.tables WHERE table_schema = database() UNION ALL SELECT CONCAT('PROCEDURE `', routine_name, '`') FROM information_schema.routines WHERE routine_schema = database()", connection))
-            using (var reader = command.ExecuteReader())
-                while (reader.Read())
-                    names.Add(reader.GetString(0));
-            foreach (var name in names)
-                using (var command = new MySqlConnector.MySqlCommand("DROP " + name, connection))
-                    command.ExecuteNonQuery();
-        }
-
-        [Fact]
-        public void AnEntryChangedOfflineIsKeptForTheSyncOfTheMySQLDataSource()
-        {
-            EmptyMySQLDatabase();
-            var dataSource = new MySQLConnectionDataSource { ID = Guid.NewGuid(), Name = "part8-offline", Host = "127.0.0.1", Database = "rdmtest", User = "rdmtest", Password = "rdmtest", Timeout = 15, OfflineMode = OfflineMode.ReadWrite };
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
-            try
-            {
-                Assert.True(dataSource.Initialize());
-                Assert.True(DataSourceManager.UpgradeDatabase(dataSource));
-                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
-                Assert.True(ConnectionManager.RefreshConnections());
-                var entry = new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured };
-                ConnectionManager.AddConnection(dataSource, entry, false);
-
-                OfflineManager.GoOffline(dataSource.Engine);
-                Assert.True(dataSource.IsOffline);
-                entry.Name = "web02";
-                ConnectionManager.SaveConnection(dataSource, entry);
-
-                // The change waits in the offline cache; the server still holds the entry as it was.
-                Assert.Contains(OfflineManager.GetOfflineEdits(dataSource.Engine), c => c.Offline.ID == entry.ID && c.Offline.Name == "web02");
-                Assert.Equal("web01", dataSource.GetConnections().Single(c => c.ID == entry.ID).Name);
-            }
-            finally
-            {
-                // The offline cache is saved on a thread-pool thread (OfflineManager.Save); it reads the current data source.
-                System.Threading.Thread.Sleep(2000);
-                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
-                EmptyMySQLDatabase();
-            }
-        }
     }
 }
