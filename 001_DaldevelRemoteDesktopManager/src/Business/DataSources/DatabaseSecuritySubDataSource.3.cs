@@ -207,38 +207,23 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 query = DBResource.SSUserUserAccountUpdateFromUserFull;
             }
 
-            IDbDataParameter[] parameters;
+            var parameters = new List<IDbDataParameter>
+            {
+                DbSource.CreateParameter("@FullName", GetFullName(user)),
+                DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
+                DbSource.CreateParameter("@Email", user.UserAccount.Email),
+                DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
+                DbSource.CreateParameter("@UserModification", DateTime.UtcNow),
+                DbSource.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
+                DbSource.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName))
+            };
             if (IsUserMustChangePasswordAtNextLogonSupported)
             {
-                parameters = new[]
-                {
-                    DbSource.CreateParameter("@FullName", GetFullName(user)),
-                    DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
-                    DbSource.CreateParameter("@Email", user.UserAccount.Email),
-                    DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
-                    DbSource.CreateParameter("@UserModification", DateTime.UtcNow),
-                    DbSource.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    DbSource.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    DbSource.CreateParameter("@UserMustChangePasswordAtNextLogon", user.UserAccount.UserMustChangePasswordAtNextLogon),
-                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID))
-                };
+                parameters.Add(DbSource.CreateParameter("@UserMustChangePasswordAtNextLogon", user.UserAccount.UserMustChangePasswordAtNextLogon));
             }
-            else
-            {
-                parameters = new[]
-                {
-                    DbSource.CreateParameter("@FullName", GetFullName(user)),
-                    DbSource.CreateParameter("@IsTemplate", user.UserAccount.IsTemplate),
-                    DbSource.CreateParameter("@Email", user.UserAccount.Email),
-                    DbSource.CreateParameter("@Metadata", user.GetMetaData().ToXml()),
-                    DbSource.CreateParameter("@UserModification", DateTime.UtcNow),
-                    DbSource.CreateParameter("@LastWindowsUserLogin", ToDBString(SecurityManager.CurrentWindowsUserName)),
-                    DbSource.CreateParameter("@LastSQLUserLogin", ToDBString(SecurityManager.CurrentLoggedUserName)),
-                    DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID))
-                };
-            }
+            parameters.Add(DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID)));
 
-            DbSource.ExecuteNonQuery(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters);
+            DbSource.ExecuteNonQuery(string.Format(query, DbSource.SQLTablePrefix), dbTransaction, parameters.ToArray());
         }
 
         public override void SetCachedUserOverrides(string value)
