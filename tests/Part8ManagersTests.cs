@@ -391,5 +391,45 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void AnEntryChangedOfflineIsWrittenBackToTheXmlDataSourceWhenItGoesOnline()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "part8-offline";
+            dataSource.FileName = Path.Combine(program.DataRoot, "part8-offline.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            try
+            {
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                Assert.True(ConnectionManager.RefreshConnections());
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured };
+                ConnectionManager.AddConnection(dataSource, entry, false);
+                Assert.True(ConnectionManager.RefreshConnections());
+                // The loaded entries reach the offline cache on a pool thread (OfflineManager.Save).
+                for (var i = 0; i < 50 && dataSource.OfflineEngine.GetConnectionContent(entry) == null; i++)
+                    System.Threading.Thread.Sleep(100);
+
+                Kernel.OfflineService.GoOffline(dataSource);
+                Assert.True(dataSource.IsOffline);
+                var edited = ConnectionManager.Connections.Single(c => c.ID == entry.ID);
+                edited.Name = "web02";
+                ConnectionManager.SaveConnection(dataSource, edited);
+                Assert.Contains(OfflineManager.GetOfflineEdits(dataSource.Engine), c => c.Offline.ID == entry.ID && c.Offline.Name == "web02");
+                Assert.Equal("web01", dataSource.GetConnections().Single(c => c.ID == entry.ID).Name);
+
+                Kernel.OfflineService.GoOnline();
+                Assert.Equal("web02", dataSource.GetConnections().Single(c => c.ID == entry.ID).Name);
+                // The host's review of the synced changes answers no, which keeps the data source offline.
+                Assert.True(dataSource.IsOffline);
+            }
+            finally
+            {
+                // Lets the offline cache saves queued on pool threads finish before the data source goes.
+                System.Threading.Thread.Sleep(1000);
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
     }
 }

@@ -784,11 +784,12 @@ namespace Daldevel.RemoteDesktopManager
         Delete,
         // Names the callers use for the members above, and the members they add.
         Grant,
-        // Names that the callers use and that none of the members above stands for.
-        NONE,
         UseCache,
         Merge,
         Canceled,
+        // An entry without a pending cache action keeps the default AddUpdate (the only other
+        // action written with it is Delete).
+        NONE = AddUpdate,
         None = NONE,
         SaveToIntelligentCache = AddUpdate
     }

@@ -222,6 +222,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         return;
                     }
 
+                    // The entries merged since the last save are written to their offline files.
+                    ProcessQueue(_mergeQueue, false);
+
                     // Private vault mode saves no security info and no repository, only the cache
                     // and settings steps.
                     if (!dataSource.PrivateVaultMode)

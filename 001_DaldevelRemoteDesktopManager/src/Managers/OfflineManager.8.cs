@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 									Connection connectionCache = (connection != null) ? connection : ((engineBlamed.DataSource.PrivateVaultMode == false) ? engineBlamed.Connections.FirstOrDefault((Connection x) => x.ID == blame.Offline.ID) : null);
 									if (connectionCache != null)
 									{
-										connectionCache = Kernel.ConnectionService.CloneConnection(connectionCache, false);
+										connectionCache = connectionCache.Clone(true, false);
 									}
 									if (connectionCache != null)
 									{

@@ -475,11 +475,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		/// <summary>
 		/// A Guid's 16 bytes give a 24-character Base64 name; '+' and '/' (which a compound file
-		/// name may not hold) are replaced, the "==" padding stays as it is.
+		/// name may not hold) are replaced by one character each, so the name keeps within the 31
+		/// characters a compound file name may have; the "==" padding stays as it is.
 		/// </summary>
 		private static String GetStreamName(Guid guid)
 		{
-			return Convert.ToBase64String(guid.ToByteArray()).Replace("+", "__plus__").Replace("/", "__slash__");
+			return Convert.ToBase64String(guid.ToByteArray()).Replace("+", "-").Replace("/", "_");
 		}
 
 		/// <summary>

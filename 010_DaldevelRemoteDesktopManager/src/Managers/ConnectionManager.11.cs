@@ -32,12 +32,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                   ? (itemsInGroup.ContainsKey(connection.ID) ? itemsInGroup[connection.ID] : new List<Connection>())
                                   : p.InternalConnectionList.List.Where(c => c.ManagedBy.HasConnection() && c.ManagedBy.ParentID == connection.ID).ToList();
 
-            // Entries with no cache action are appended as they are; other cached entries are only
-            // merged here when they are group types, so non-group cached entries are not added to
-            // the list by this branch.
+            // Entries with no cache action are appended (or take the place of the one of the same
+            // ID that a migration's save put there); other cached entries are only merged here
+            // when they are group types, so non-group cached entries are not added to the list by
+            // this branch.
             if (connection.IntelligentCacheAction == IntelligentCacheAction.NONE)
             {
-                p.InternalConnectionList.Add(connection);
+                AddOrSetConnection(connection, p.InternalConnectionList, true);
             }
             else if (ConnectionDefinitionManager.IsGroupType(connection, false))
             {

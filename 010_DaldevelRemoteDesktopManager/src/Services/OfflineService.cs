@@ -17,13 +17,13 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool AllowExport { get => OfflineManager.AllowExport; }
 
-        public bool HasOfflineChanges { get; }
+        public bool HasOfflineChanges { get => OfflineManager.CurrentOfflineEngine?.HasOfflineChanges ?? false; }
 
         public bool IsOffline { get => OfflineManager.IsOffline; }
 
         public bool IsOnlineOrWritableOffline { get => OfflineManager.IsOnlineOrWritableOffline; }
 
-        public OfflineMode OfflineMode { get; }
+        public OfflineMode OfflineMode { get => ConnectionManager.DataSource?.OfflineMode ?? OfflineMode.Disabled; }
 
         public bool AllowOffline(OfflineMode mode = OfflineMode.ReadOnly) => OfflineManager.AllowOffline(mode);
 
@@ -39,11 +39,11 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool DiagnoseOfflineCache(BaseConnectionDataSource dataSource) => OfflineManager.DiagnoseOfflineCache(dataSource);
 
-        public BaseOfflineEngine GetOfflineEngine(BaseConnectionDataSource dataSource) => default;
+        public BaseOfflineEngine GetOfflineEngine(BaseConnectionDataSource dataSource) => OfflineManager.GetOfflineEngine(dataSource?.Engine);
 
-        public RepositoryEntity[] GetOfflineRepositories() => default;
+        public RepositoryEntity[] GetOfflineRepositories() => OfflineManager.CurrentOfflineEngine?.GetOfflineRepositories();
 
-        public void GoOffline(BaseConnectionDataSource connectionDataSource) { }
+        public void GoOffline(BaseConnectionDataSource connectionDataSource) => OfflineManager.GoOffline(connectionDataSource?.Engine);
 
         public bool GoOfflineFromException() => OfflineManager.GoOfflineFromException();
 
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public void LogConnectionClosed(LogConnectionClosedInfo logConnectionClosedInfo) => OfflineManager.LogConnectionClosed(logConnectionClosedInfo);
 
-        public void LogConnectionInformation(Connection connection, string dataSourceID, string message) { }
+        public void LogConnectionInformation(Connection connection, string dataSourceID, string message) => OfflineManager.LogConnectionInformation(new LogConnectionInformationInfo(connection, dataSourceID, connection.RepositoryID, message));
 
         public void LogConnectionOpened(LogConnectionOpenedInfo logConnectionOpenedInfo) => OfflineManager.LogConnectionOpened(logConnectionOpenedInfo);
 
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public void LogVPNOpened(LogVPNOpenedInfo logVpnOpenedInfo) => OfflineManager.LogVPNOpened(logVpnOpenedInfo);
 
-        public void MergeOfflineChanges() { }
+        public void MergeOfflineChanges() => OfflineManager.SyncOfflineChanges(OfflineManager.GetOfflineEdits(ConnectionManager.DataSource.Engine));
 
         public string OfflineFileName(BaseConnectionDataSource dataSource) => OfflineManager.OfflineFileName(dataSource);
 
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool OfflineModeAvailable(BaseConnectionDataSource connectionDataSource) => OfflineManager.OfflineModeAvailable(connectionDataSource);
 
-        public void SaveOfflineRepositories(RepositoryEntity[] entities) { }
+        public void SaveOfflineRepositories(RepositoryEntity[] entities) => OfflineManager.CurrentOfflineEngine?.SaveOfflineRepositories(entities);
 
         public void SetUserOverrides(string content) => OfflineManager.SetUserOverrides(content);
 
