@@ -1,5 +1,6 @@
 // Base of the small stand-in HTTP servers that take the place of the services the program talks to
-// (its own server, the hub, the online drive, PassMan, the password vault, TeamPass). Each listens on
+// (its own server, the hub, the online drive, PassMan, the password vault, TeamPass, Password Manager
+// Pro). Each listens on
 // 127.0.0.1 at the port the entry's or data source's settings name and keeps what it was sent in
 // memory.
 using System;

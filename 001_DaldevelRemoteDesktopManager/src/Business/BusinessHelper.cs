@@ -39,20 +39,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Places the port inside the closing bracket when there is one. For example, "[fe80::1]"
-        /// with 22 gives "[fe80::1:22]". A host without a bracket still gets "]" added. A port of 0
-        /// leaves the host unchanged.
+        /// Appends the port after the host, after the closing bracket of an IPv6 address too: for
+        /// example, "[fe80::1]" with 22 gives "[fe80::1]:22". A port of 0 leaves the host unchanged.
         /// </summary>
         public static string AddPortToHost(this string host, int port)
         {
             if (port != 0)
             {
-                if (host.EndsWith("]"))
-                {
-                    host = host.Substring(0, host.Length - 1);
-                }
-
-                host = host + ":" + port.ToString() + "]";
+                host = host + ":" + port.ToString();
             }
 
             return host;

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Managers;
+using PasswordManagerAccess.Common;
+using StandInServers;
+using Xunit;
+
+namespace Daldevel.RemoteDesktopManager.Tests
+{
+    /// <summary>
+    /// Credential entries of the outside password managers, resolved after the start through the
+    /// program's own credential types, services and managers. The vaults come from the local vault
+    /// folder of the password manager stand-in.
+    /// </summary>
+    [Collection("Program")]
+    public class Part9PasswordManagersTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "rdm-part9-vaults-" + Guid.NewGuid().ToString("N"));
+
+        public Part9PasswordManagersTests()
+        {
+            Directory.CreateDirectory(folder);
+            LocalVaultStore.Folder = folder;
+        }
+
+        public void Dispose()
+        {
+            LocalVaultStore.Folder = null;
+            Directory.Delete(folder, true);
+        }
+
+        private string Vault(string provider, string user)
+        {
+            var path = Path.Combine(folder, provider, user + ".json");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "{ \"password\": \"master\", \"accounts\": [ { \"id\": \"7\", \"name\": \"router\", \"username\": \"admin\", \"password\": \"r0uter!\", \"folder\": \"Private\" } ] }");
+            return path;
+        }
+
+        private static CredentialResolver Resolve(CredentialResolverConnectionType kind, Action<CredentialsConnection> set)
+        {
+            var credential = new Connection { ConnectionType = ConnectionType.Credential, Name = kind.ToString() };
+            credential.Credentials.CredentialType = kind;
+            set(credential.Credentials);
+            return CredentialTypeManager.ResolveCredentials(credential, null, CredentialRepositoryDestination.Session, CredentialResolveMode.Resolve, false);
+        }
+
+        private static void AssertRouter(CredentialResolver resolver)
+        {
+            Assert.NotNull(resolver);
+            Assert.Equal("admin", resolver.UserName);
+            Assert.Equal("r0uter!", resolver.Password);
+        }
+
+        [Fact]
+        public void AZohoVaultEntryGivesTheAccountsCredentials()
+        {
+            Vault("zohovault", "alice");
+
+            AssertRouter(Resolve(CredentialResolverConnectionType.ZohoPassword, c =>
+            {
+                c.ZohoVaultUsername = "alice";
+                c.ZohoVaultPassword = "web";
+                c.ZohoVaultPassphrase = "master";
+                c.ZohoVaultAccountID = "7";
+            }));
+        }
+
+        [Fact]
+        public void ALastPassEntryGivesTheAccountsCredentials()
+        {
+            Vault("lastpass", "alice");
+
+            AssertRouter(Resolve(CredentialResolverConnectionType.LastPass, c =>
+            {
+                c.LastPassMode = LastPassModeType.Integrated;
+                c.LastPassAccountName = "alice";
+                c.LastPassPassword = "master";
+                c.LastPassUuid = "7";
+            }));
+        }
+
+        [Fact]
+        public void AStickyPasswordEntryGivesTheAccountsCredentials()
+        {
+            Vault("stickypassword", "alice");
+
+            AssertRouter(Resolve(CredentialResolverConnectionType.StickyPassword, c =>
+            {
+                c.StickyPasswordUsername = "alice";
+                c.StickyPasswordPassword = "master";
+                c.StickyPasswordAccountId = 7;
+                c.StickyPasswordCredentialUsername = "admin";
+            }));
+        }
+
+        [Fact]
+        public void AOnePasswordEntryGivesTheItemOfTheLocalKeychain()
+        {
+            var keychain = Vault("keychain", "alice");
+
+            AssertRouter(Resolve(CredentialResolverConnectionType.OnePassword, c =>
+            {
+                c.OnePasswordDatabase = keychain;
+                c.OnePasswordDatabasePassword = "master";
+                c.OnePasswordUuid = "7";
+            }));
+        }
+
+        /// <summary>
+        /// The entry names the server and its port; the token stored on it is among the user's
+        /// tokens (kept in the open data source's user settings), and the account name and password
+        /// come from the server's REST API.
+        /// </summary>
+        [Fact]
+        public void APasswordManagerProEntryGivesTheAccountsNameAndPassword()
+        {
+            using (var server = new PMProServer(StandInHttpServer.FreePort(), "tok-1"))
+            {
+                server.Start();
+                var (resourceId, accountId) = server.AddAccount("admin", "r0uter!");
+                var dataSource = new XmlConnectionDataSource { ID = Guid.NewGuid(), Name = "part9-pmpro", FileName = Path.Combine(folder, "part9-pmpro.xml") };
+                dataSource.UserSettings = new DataSourceUserSettings { PMProTokenArray = new[] { new PMProToken { UserName = "alice", Token = "tok-1", Workstation = Environment.MachineName } } };
+                OptionManager.OptionSensitive.AddDataSource(dataSource);
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                try
+                {
+
+                    AssertRouter(Resolve(CredentialResolverConnectionType.PMPro, c =>
+                    {
+                        c.PMProWebUrl = "http://127.0.0.1";
+                        c.PMProPort = server.Port;
+                        c.PMProAuthToken = "tok-1";
+                        c.PMProResourceID = resourceId;
+                        c.PMProAccountID = accountId;
+                    }));
+                }
+                finally
+                {
+                    DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+                }
+            }
+        }
+    }
+}
