@@ -31,11 +31,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Directory.Delete(folder, true);
         }
 
-        private string Vault(string provider, string user)
+        private string Vault(string provider, string user, bool withAccount = true)
         {
             var path = Path.Combine(folder, provider, user + ".json");
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, "{ \"password\": \"master\", \"accounts\": [ { \"id\": \"7\", \"name\": \"router\", \"username\": \"admin\", \"password\": \"r0uter!\", \"folder\": \"Private\" } ] }");
+            File.WriteAllText(path, "{ \"password\": \"master\", \"accounts\": [ " +
+                (withAccount ? "{ \"id\": \"7\", \"name\": \"router\", \"username\": \"admin\", \"password\": \"r0uter!\", \"folder\": \"Private\" }" : "") + " ] }");
             return path;
         }
 
@@ -85,7 +86,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void AStickyPasswordEntryGivesTheAccountsCredentials()
         {
-            Vault("stickypassword", "alice");
+            // The service hands its vault over as a SQLite database, which the manager's provider
+            // writes to a temporary file and reads.
+            var vault = Vault("stickypassword", "alice", false);
+            using (var db = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Path.ChangeExtension(vault, ".db") + ";Pooling=False"))
+            {
+                db.Open();
+                var command = db.CreateCommand();
+                command.CommandText = "CREATE TABLE ENTRY (ENTRY_ID INTEGER, NAME TEXT, UDC_ENTRY_URL TEXT, LOGIN_NAME TEXT, PASSWORD TEXT);" +
+                    "INSERT INTO ENTRY VALUES (7, 'router', 'https://router', 'admin', 'r0uter!');";
+                command.ExecuteNonQuery();
+            }
 
             AssertRouter(Resolve(CredentialResolverConnectionType.StickyPassword, c =>
             {
