@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Services;
 using Xunit;
@@ -109,6 +110,27 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal(UrlConsts.RDM_HELP_ONLINE + "TwoFactorAuthentication.htm", descriptor.WebSiteTwoFactorHelp);
             Assert.Equal(UrlConsts.UPDATE_AREA + descriptor.OptionBaseFileName + "/rdmupdatemac.xml", descriptor.UpdateFeedUrl);
+        }
+
+        [Fact]
+        public void AnEntryExportedToXmlCarriesItsPasswordOnlyWhileTheDataSourceAllowsRevealingIt()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "part9-export";
+            dataSource.FileName = Path.Combine(program.DataRoot, "part9-export.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
+            session.Url = "web01";
+            session.HostUserName = "admin";
+            session.HostPassword = "Pa55word";
+            var descriptor = ConnectionTypeManager.Find(session);
+
+            Assert.Contains("Pa55word", descriptor.ExportToXml(session));
+
+            dataSource.DisableRevealPassword = true;
+            Assert.DoesNotContain("Pa55word", descriptor.ExportToXml(session));
         }
 
         [Fact]

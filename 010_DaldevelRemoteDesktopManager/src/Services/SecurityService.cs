@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool AllowOfflineMode { get => SecurityManager.AllowOfflineMode; }
 
-        public bool AllowRevealPassword { get; }
+        public bool AllowRevealPassword { get => SecurityManager.AllowRevealPassword(null, true); }
 
         public bool AllowSendKeyPassword { get => SecurityManager.AllowSendKeyPassword; }
 
