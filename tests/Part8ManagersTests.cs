@@ -128,16 +128,23 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
-        public void VariablesOfTheOptionsAreReplacedInAnEntrysFields()
+        public void VariablesOfTheOptionsAndOfTheEntryAreReplacedInAnEntrysFields()
         {
             var dataSource = OpenSQLiteDataSource("part8-variables");
             var variables = OptionManager.Options.VariablesArray;
             OptionManager.Options.VariablesArray = new[] { new OptionVariable { Name = "${SITE}", Value = "paris" } };
             try
             {
-                var entry = new Connection { ID = Guid.NewGuid(), Name = "files", ConnectionType = ConnectionType.RDPConfigured };
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "files", ConnectionType = ConnectionType.RDPConfigured, Host = "srv01\\inst" };
+                entry.HostUserName = "admin";
+                ConnectionManager.AddConnection(dataSource, entry, false);
+                var saved = dataSource.GetConnections().Single(c => c.ID == entry.ID);
 
-                Assert.Equal(@"\\paris\share", Kernel.VariableService.ReplaceVariables(@"\\${SITE}\share", entry));
+                Assert.Equal(@"\\paris\share", Kernel.VariableService.ReplaceVariables(@"\\${SITE}\share", saved));
+                Assert.Equal(@"admin@srv01 on \\paris", VariableManager.ReplaceVariables(@"${USERNAME}@${HOST_WITHOUT_DOMAIN} on \\${SITE}", saved));
+                Assert.Equal(@"srv01\inst:" + entry.ID, Kernel.VariableService.FormatAddhoc("${HOST}:${SESSION_ID}", false, saved));
+                var child = new Connection { ID = Guid.NewGuid(), Name = "tunnel", ConnectionType = ConnectionType.RDPConfigured, Host = "srv02", Parent = saved };
+                Assert.Equal("srv02 as admin", VariableManager.ReplaceVariables("${HOST} as ${PARENT:USERNAME}", child));
             }
             finally
             {

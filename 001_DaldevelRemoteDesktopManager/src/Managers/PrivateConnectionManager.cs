@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 return null;
             }
-            if (dataSourceTable.ContainsKey(dataSource.ID) && !dataSourceTable[dataSource.ID].IsDisposed)
+            if (dataSourceTable.ContainsKey(dataSource.ID) && dataSourceTable[dataSource.ID]?.IsDisposed == false)
             {
                 BaseConnectionDataSource cachedDataSource = dataSourceTable[dataSource.ID];
                 // A cached source is reused while the private vault is not set to Never, or when
@@ -277,7 +277,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 s_fallbackDataSource.SetPrivateVaultMode(dataSource, new Guid?(Guid.NewGuid()));
                 return s_fallbackDataSource;
             }
-            // Replaces any disposed or stale entry for this data source ID.
+            // Replaces any disposed, stale or empty entry (a kind without a private vault gives
+            // null) for this data source ID.
             dataSourceTable[dataSource.ID] = dataSource.CreatePrivateVaultDataSource();
             return dataSourceTable[dataSource.ID];
         }

@@ -116,6 +116,7 @@ public static partial class VariableManager
     static VariableManager()
     {
         SystemVariableDefinitions = new List<VariableDefinition>();
+        LoadDefaultSystemVariableDefinitions();
     }
 
     public static VariableDefinition AddVariable(String name, String groupName, String description, VariableMode[] supportedMode, ProcessVariableAction action)
@@ -506,6 +507,18 @@ public static partial class VariableManager
                 new EnvironmentVariableDefinition("", ""),
                 new EnvironmentVariableDefinition("", "")
             };
+
+        // The variables every entry offers, read from the entry (or its prepared copy) they are
+        // resolved for; ad hoc too, since a value holding variables is resolved in turn ad hoc.
+        VariableMode[] connectionMode = { VariableMode.Connection };
+        AddVariable(VariableDefinition.HostVariable[2..^1], GlobalGroupName, UIResources.lblHost, connectionMode, (c, m, u, a) => c.Host, true, true);
+        AddVariable(VariableDefinition.HostWithoutDomainVariable[2..^1], GlobalGroupName, UIResources.lblHost, connectionMode, (c, m, u, a) => GetHostWithoutDomain(c.Host), true, true);
+        AddVariable(VariableDefinition.UserNameVariable[2..^1], GlobalGroupName, UIResources.lblVariableUsername, connectionMode, (c, m, u, a) => c.HostUserName, true, true);
+        AddVariable(VariableDefinition.PasswordVariable[2..^1], GlobalGroupName, UIResources.lblVariablePassword, connectionMode, (c, m, u, a) => c.HostPassword, true, true);
+        AddVariable(VariableDefinition.IdVariable[2..^1], GlobalGroupName, UIResources.lblVariableCurrentSessionID, connectionMode, (c, m, u, a) => c.ID.ToString(), true, true);
+        AddVariable(VariableDefinition.IdDataSourceVariable[2..^1], GlobalGroupName, UIResources.lblVariableDataSourceID, connectionMode, (c, m, u, a) => c.DataSourceID.ToString(), true, true);
+        AddVariable(VariableDefinition.GroupVariable[2..^1], GlobalGroupName, UIResources.lblVariableFolder, connectionMode, (c, m, u, a) => c.Group, true, true);
+        AddVariable(VariableDefinition.QuickConnectVariable[2..^1], GlobalGroupName, UIResources.lblVariableQuickConnect, connectionMode, (c, m, u, a) => c.QuickConnectValue, true, true);
     }
 
     public static String FormatUri(String str, Connection connection)
@@ -729,6 +742,13 @@ public static partial class VariableManager
             return value;
         }
 
+        // The dynamic port is the entry's port once its VPN has opened, so it is resolved only when asked.
+        if (resolveDynamicPort && connection != null)
+        {
+            value = ProcessVariable(value, VariableDefinition.DynamicPortVariable, () => connection.HostPort.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        value = ReplaceParentVariables(value, connection, connection?.Parent, isAddhoc, nesting);
         Connection connectionContext = resolvePassword && connection != null ? PrepareUserCredentials(connection) : connection;
 
         return ReplaceVariablesOnAllVariables(value, isUri, isAddhoc, connection, connectionContext, nesting);
@@ -779,8 +799,8 @@ public static partial class VariableManager
 
         try
         {
-            // Parent placeholders use the connection-mode names, but are evaluated against the
-            // parent entry.
+            // Parent placeholders ("${PARENT:HOST}") are the parent-mode names of the
+            // connection-mode definitions, evaluated against the parent entry.
             foreach (VariableDefinition variableDefinition in SystemVariableDefinitions)
             {
                 if (!variableDefinition.IsSupportedMode(VariableMode.Connection))
@@ -788,7 +808,7 @@ public static partial class VariableManager
                     continue;
                 }
 
-                value = ReplaceVariablesForVariable(value, variableDefinition.GetVariableName(VariableMode.Connection), variableDefinition.Action, parentConnection, VariableMode.Connection, false, isAddhoc, nesting + 1);
+                value = ReplaceVariablesForVariable(value, variableDefinition.GetVariableName(VariableMode.Parent), variableDefinition.Action, parentConnection, VariableMode.Connection, false, isAddhoc, nesting + 1);
                 if (value.ContainsTwo(Encryption.StringStartIdentifier))
                 {
                     continue;
