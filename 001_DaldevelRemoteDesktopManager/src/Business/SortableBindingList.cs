@@ -70,13 +70,15 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Copies items in the list's current order, including any sort applied.
+        /// Copies items in the list's current order, including any sort applied. The copy runs to
+        /// the length taken at the start, so an item added meanwhile (the offline save reads the
+        /// data sources on a pool thread) does not run past the array.
         /// </summary>
         public T[] ToArray()
         {
             T[] arr = new T[Count];
 
-            for (int i = 0; i < Count; i++)
+            for (int i = 0; i < arr.Length; i++)
             {
                 arr[i] = this[i];
             }
