@@ -1,8 +1,10 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Services;
 using Xunit;
@@ -109,6 +111,75 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal(UrlConsts.RDM_HELP_ONLINE + "TwoFactorAuthentication.htm", descriptor.WebSiteTwoFactorHelp);
             Assert.Equal(UrlConsts.UPDATE_AREA + descriptor.OptionBaseFileName + "/rdmupdatemac.xml", descriptor.UpdateFeedUrl);
+        }
+
+        // Makes a new SQLite data source the current one, as the host does when the user picks it.
+        private SQLiteConnectionDataSource OpenSQLiteDataSource(string name)
+        {
+            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = name, Database = Path.Combine(program.DataRoot, name + ".db") };
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Kernel.ActionService.SelectDataSource(dataSource.ID);
+            Kernel.ActionService.RefreshConnections();
+            Assert.Same(dataSource, DataSourceManager.GetCurrentDataSource());
+            return dataSource;
+        }
+
+        [Fact]
+        public void TheCredentialsOfAnEntryKeptByTheDataSourceResolveForTheSession()
+        {
+            var dataSource = OpenSQLiteDataSource("part9-resolve");
+            try
+            {
+                var entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+                entry.Name = "web01";
+                Kernel.ConnectionTypeService.SetHostUserName(entry, "ops");
+                Kernel.ConnectionTypeService.SetHostPassword(entry, "s3cret");
+                Assert.True(Kernel.ActionService.AddConnection(entry, false, false));
+                var kept = dataSource.GetConnections().Single(c => c.ID == entry.ID);
+
+                // Both resolve through Kernel.ActionService on the current data source.
+                var info = ConnectionTypeManager.GetHostCredentialInfo(kept);
+                Assert.Equal("ops", info.UserName);
+                Assert.Equal("s3cret", info.Password);
+                Assert.Equal("s3cret", Kernel.ActionService.ResolveSensitiveOrPassword(kept, info.Password));
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void EntriesOfACsvFileAreImportedIntoTheCurrentDataSource()
+        {
+            var dataSource = OpenSQLiteDataSource("part9-csv");
+            try
+            {
+                var fileName = Path.Combine(program.DataRoot, "part9-entries.csv");
+                File.WriteAllText(fileName, "Name,Host,Port\r\nweb01,10.0.0.8,3390\r\ndb01,10.0.0.9,3391\r\n");
+
+                ImportExportManager.ImportFromCsv(new Uri(fileName).AbsoluteUri, "Imported");
+
+                var kept = dataSource.GetConnections().Where(c => c.Group == "Imported").OrderBy(c => c.Name).ToArray();
+                Assert.Equal(new[] { "db01", "web01" }, kept.Select(c => c.Name));
+                Assert.Equal(3390, kept[1].HostPort);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void AnAdvancedSearchItemFiltersTheEntriesByItsField()
+        {
+            var byHost = new SearchItemData { SearchItemType = SearchItemType.Host, Value = "SRV", ExpressionOption = SearchItemText.Start };
+            var byCreation = new SearchItemData { SearchItemType = SearchItemType.CreationDate, BeginDate = new DateTime(2024, 1, 1) };
+            var entry = new Connection { Host = "srv1.example", CreationDateTime = new DateTime(2023, 6, 1) };
+
+            Assert.True(byHost.IsIncluded(entry));
+            Assert.False(byHost.IsIncluded(new Connection { Host = "web1" }));
+            Assert.False(byCreation.IsIncluded(entry));
         }
 
         [Fact]

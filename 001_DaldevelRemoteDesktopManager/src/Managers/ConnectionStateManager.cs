@@ -961,7 +961,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return dataSource != null && dataSource.HasSessionChanged() && ConnectionService.RefreshConnections((ConnectionEngine)null);
         }
 
-        static void CheckInState(Connection connection)
+        internal static void CheckInState(Connection connection)
         {
             if (connection == null)
             {

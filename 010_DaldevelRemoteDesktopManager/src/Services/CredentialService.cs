@@ -3,7 +3,9 @@ using Daldevel.RemoteDesktopManager.Business;
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Registered at start as ICredentialService.
+    /// Registered at start as ICredentialService. Both members stand in: Read reads the Apple keychain,
+    /// which this platform lacks, and no manager holds the resolution of an entry's PAM credentials
+    /// (the server's brokering); both find nothing.
     /// </summary>
     public class CredentialService : ICredentialService
     {

@@ -1,12 +1,19 @@
 using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Managers;
 using System.Collections.Generic;
 using System;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Stands in for the host's entry actions (its edit, browse, license and dashboard screens, which
-    /// are not shipped), as HostUIService does for its screens; registered at start as IActionService.
+    /// The host's entry actions, registered at start as IActionService. Its screens are not shipped
+    /// and stand in here as HostUIService's do (they return default or do nothing): edit, browse
+    /// credentials, open, select an entry, data source settings, licences, dashboard, register,
+    /// backup subscription, change master key, view password, macros and typing, parent and
+    /// un-parent (no manager holds that work). The other members forward to the managers and the
+    /// current data source: resolving passwords and sensitives, check-out and check-in (with no
+    /// comment or expiration, as a host that asks nothing), the edit, view password and OTP rules,
+    /// adding and reloading entries, and selecting a data source.
     /// </summary>
     public class HostActionService : IActionService
     {
@@ -14,23 +21,51 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool SupportPasswordAnalyzer { get; }
 
-        public bool AddConnection(Connection connection, bool selectConnection, bool refresh) => default;
+        public bool AddConnection(Connection connection, bool selectConnection, bool refresh)
+        {
+            // The manager reports no failure; selecting the entry and refreshing are the host's screens.
+            ConnectionManager.AddConnection(ConnectionManager.DataSource, connection, connection.SharedTemplate, false, false);
+            return true;
+        }
 
         public Connection BrowseCredentials(Connection[] connections) => default;
 
-        public bool CanCopyOTP(Connection connection) => default;
+        public bool CanCopyOTP(Connection connection) => OtpHelper.UsesOTP(connection);
 
-        public bool CanEdit(Connection connection) => default;
+        public bool CanEdit(Connection connection) => SecurityManager.CanEdit(connection).Result;
 
-        public bool CanViewPassword(Connection connection, bool showMessage) => default;
+        public bool CanViewPassword(Connection connection, bool showMessage) => SecurityManager.CanViewPassword(connection);
 
         public bool ChangeMasterKey() => default;
 
-        public void CheckIn(Connection connection, bool showMessage) { }
+        public void CheckIn(Connection connection, bool showMessage)
+        {
+            ConnectionStateManager.CheckInState(connection);
+            ConnectionStateManager.RefreshConnectionStates();
+        }
 
-        public void CheckInAutomaticallyOnClose(Connection connection) { }
+        public void CheckInAutomaticallyOnClose(Connection connection)
+        {
+            if (ConnectionStateManager.IsAutomaticCheckOut(connection) && ConnectionStateManager.IsCheckOutFromCurrentUser(connection))
+            {
+                CheckIn(connection, false);
+            }
+        }
 
-        public void CheckOut(Connection connection) { }
+        public void CheckOut(Connection connection)
+        {
+            // As CheckInState does: the state is kept on the parent entry.
+            if (connection.IsChild)
+            {
+                connection = connection.Parent;
+            }
+
+            if (ConnectionStateManager.IsSupported && ConnectionManager.DataSource.State.CheckOut(connection, null, null))
+            {
+                LogManager.LogConnectionCheckedOut(connection, null, null);
+                ConnectionStateManager.RefreshConnectionStates();
+            }
+        }
 
         public bool EditConnection(Connection connection, OpenConnectionMode? mode, ConnectionDataSourceDestination destination) => default;
 
@@ -46,25 +81,35 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public Connection ParentConnections(Connection parent, Connection[] connections, bool useParentCredentials, bool useInheritedVPN) => default;
 
-        public void RefreshConnections(bool reload = false, bool keepSelection = false, bool refreshView = true, bool force = false) { }
+        public void RefreshConnections(bool reload = false, bool keepSelection = false, bool refreshView = true, bool force = false) => ConnectionManager.RefreshConnections();
 
         public void RefreshDashboard() { }
 
         public void RegisterVersion() { }
 
-        public void ResolvePasswords(Connection connection) { }
+        public void ResolvePasswords(Connection connection) => DataSourceManager.ResolvePasswords(connection);
 
-        public string ResolveSensitiveOrPassword(string sensitiveOrPassword) => default;
+        public string ResolveSensitiveOrPassword(string sensitiveOrPassword) => DataSourceManager.ResolveSensitiveOrPassword(sensitiveOrPassword);
 
-        public string ResolveSensitiveOrPassword(Connection connection, string sensitiveOrPassword) => default;
+        public string ResolveSensitiveOrPassword(Connection connection, string sensitiveOrPassword) => DataSourceManager.ResolveSensitiveOrPassword(connection, sensitiveOrPassword);
 
-        public void ResolveSensitivesAndPasswords(Connection connection) { }
+        public void ResolveSensitivesAndPasswords(Connection connection)
+        {
+            DataSourceManager.ResolveSensitives(connection);
+            DataSourceManager.ResolvePasswords(connection);
+        }
 
-        public void ResolveSensitivesAndPasswords(IEnumerable<Connection> connections) { }
+        public void ResolveSensitivesAndPasswords(IEnumerable<Connection> connections)
+        {
+            foreach (var connection in connections)
+            {
+                ResolveSensitivesAndPasswords(connection);
+            }
+        }
 
         public void SelectConnection(string connectionID) { }
 
-        public void SelectDataSource(Guid dataSourceID) { }
+        public void SelectDataSource(Guid dataSourceID) => DataSourceManager.SelectDataSource(dataSourceID);
 
         public Connection[] UnParentSubConnections(Connection[] connections) => default;
 
