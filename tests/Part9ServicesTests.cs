@@ -183,6 +183,27 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AnEntryExportedToXmlCarriesItsPasswordOnlyWhileTheDataSourceAllowsRevealingIt()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "part9-export";
+            dataSource.FileName = Path.Combine(program.DataRoot, "part9-export.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
+            session.Url = "web01";
+            session.HostUserName = "admin";
+            session.HostPassword = "Pa55word";
+            var descriptor = ConnectionTypeManager.Find(session);
+
+            Assert.Contains("Pa55word", descriptor.ExportToXml(session));
+
+            dataSource.DisableRevealPassword = true;
+            Assert.DoesNotContain("Pa55word", descriptor.ExportToXml(session));
+        }
+
+        [Fact]
         public void EveryServiceOfTheKernelResolvesAfterTheStart()
         {
             var missing = typeof(Kernel).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
