@@ -204,6 +204,20 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void CopyingTheClientIdOfACredentialEntryPutsItOnTheDeviceClipboard()
+        {
+            var entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential);
+            entry.Credentials.CredentialType = CredentialResolverConnectionType.AzureServicePrincipal;
+            entry.Credentials.ClientID = "client-42";
+
+            // The host's copy button on the entry: index 1 of the descriptor's custom clipboard.
+            Kernel.ConnectionTypeService.GetDescriptor(entry).ExecuteCustomClipboard(entry, 1);
+
+            var clipboard = (Android.Content.ClipboardManager)Android.App.Application.Context.ApplicationContext.GetSystemService(Android.Content.Context.ClipboardService);
+            Assert.Equal("client-42", clipboard.PrimaryClip.GetItemAt(0).Text);
+        }
+
+        [Fact]
         public void EveryServiceOfTheKernelResolvesAfterTheStart()
         {
             var missing = typeof(Kernel).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
