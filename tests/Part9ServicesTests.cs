@@ -218,6 +218,37 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AnEntryAddedAfterTheStartGetsThePictureOfItsKindAndACustomOneFromItsBytes()
+        {
+            var dataSource = OpenSQLiteDataSource("part9-images");
+            try
+            {
+                var plain = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+                plain.Name = "plain";
+                var custom = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+                custom.Name = "custom";
+                // A 1x1 PNG header: the picture stand-in reads its size and keeps its bytes.
+                custom.Image = new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A, 0, 0, 0, 13, 0x49, 0x48, 0x44, 0x52, 0, 0, 0, 1, 0, 0, 0, 1, 8, 6, 0, 0 };
+                Assert.True(Kernel.ActionService.AddConnection(plain, false, false));
+                Assert.True(Kernel.ActionService.AddConnection(custom, false, false));
+                var kept = dataSource.GetConnections();
+                var keptPlain = kept.Single(c => c.ID == plain.ID);
+                var keptCustom = kept.Single(c => c.ID == custom.ID);
+
+                // The picture of its kind (drawn from the kind's vector image name), directly and
+                // through the image lists the refresh of the data source fills.
+                Assert.Equal(SvgNames.RDP, Kernel.ImageService.GetSmallImage(keptPlain).ImageName);
+                Assert.Equal(SvgNames.RDP, Kernel.ImageService.GetSmallImage(Kernel.ImageService.GetImageIndex(keptPlain)).ImageName);
+                Assert.Equal(custom.Image, Kernel.ImageService.GetSmallImage(keptCustom).ToByteArray());
+                Assert.Equal(ImageResources.StatusConnectedSmall.ImageName, Kernel.ImageService.GetSmallImage(Kernel.ImageService.RunningImageIndex).ImageName);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
         public void EveryServiceOfTheKernelResolvesAfterTheStart()
         {
             var missing = typeof(Kernel).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)

@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public virtual IImage GetLargeImage(string subType)
 		{
-			return this.DefaultLargeImage;
+			return this.DefaultLargeImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgLargeImage(this.GetSvgName(subType));
 		}
 
 		public virtual IImage GetXLargeImage(string subType)
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public virtual IImage GetSmallImage(string subType)
 		{
-			return this.DefaultSmallImage;
+			return this.DefaultSmallImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgSmallImage(this.GetSvgName(subType));
 		}
 
 		public virtual string[] GetSubModes()

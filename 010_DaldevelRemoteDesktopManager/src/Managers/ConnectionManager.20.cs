@@ -97,8 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         private static void LoadIcons(ConnectionEngine engine, Connection[] entries)
         {
-            foreach (var c in entries ?? new Connection[0])
-                ImageService.GetLargeImage(c);
+            ImageService.LoadConnectionImages();
         }
 
         private static void CacheOfflineConnection(ConnectionEngine engine, Connection[] entries, bool save)

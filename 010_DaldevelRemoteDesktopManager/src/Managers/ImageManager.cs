@@ -1191,9 +1191,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			ClearImages();
 
-			// Each AddImage here is meant to take two slots, unselected and selected. That is how
-			// group gets 0, selected group 1, running 2, selected running 3, and so on up to root
-			// 6 and selected root 7.
+			// Each AddImage here takes two slots, unselected and selected. That is how group gets
+			// 0, selected group 1, running 2, selected running 3, and so on up to root 6 and
+			// selected root 7.
 			AddImage(GroupSmall, GroupLarge, GroupKey, true);
 			AddImage(ImageResources.StatusConnectedSmall, ImageResources.StatusConnectedLarge, RunningKey, true);
 			AddImage(ImageResources.SessionAddOnSmall, ImageResources.SessionAddOnLarge, NotFoundKey, true);
@@ -1319,6 +1319,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// The stored index is the position just added; ImagesCache stays valid only while the
 			// three lists stay in step.
 			ImagesCache.Add(key, SmallImages.Count - 1);
+
+			// A default image takes a second slot right after it: its selected variant, dimmed
+			// like the add-on's, under the key with "_Selected".
+			if (isDefault)
+			{
+				SmallImages.Add(smallImage.Copy());
+				ImageTransforms.Add(overlayRunningBitmapImage);
+				LargeImages.Add(largeImage.Copy());
+				ImagesCache.Add(key + "_SELECTED", SmallImages.Count - 1);
+			}
 		}
 
 		/// <summary>

@@ -5,17 +5,12 @@ using Core.Graphics;
 namespace Daldevel.RemoteDesktopManager.Services
 {
     /// <summary>
-    /// Image service passing image and icon requests on to the shared image manager; one index is
-    /// fixed here.
+    /// Image service passing image and icon requests on to the shared image manager.
     /// </summary>
     public class ImageService : IImageService
     {
         public ImageList LargeImageList => ImageManager.LargeImageList;
-        /// <summary>
-        /// Fixed index 4 into the image lists, not looked up from the manager, so the lists must
-        /// keep the running image at that position.
-        /// </summary>
-        public int RunningImageIndex => 4;
+        public int RunningImageIndex => ImageManager.RunningImageIndex;
         public ImageList SmallImageList => ImageManager.SmallImageList;
 
         public string ServiceName
