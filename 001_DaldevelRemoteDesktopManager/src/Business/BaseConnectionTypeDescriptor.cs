@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return this.defaultLargeImage;
+				return this.defaultLargeImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgLargeImage(this.SvgName);
 			}
 			private set
 			{
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return this.defaultSmallImage;
+				return this.defaultSmallImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgSmallImage(this.SvgName);
 			}
 			private set
 			{
@@ -276,7 +276,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		/// <summary>
-		/// The vector image name is kept with the images; the kinds drawn from it give no bitmaps.
+		/// The vector image name is kept with the images; a kind given no image gets the picture
+		/// drawn from that name.
 		/// </summary>
 		protected BaseConnectionTypeDescriptor(string name, object connectionType, IImage smallImage, IImage largeImage, string svgName)
 			: this(name, connectionType, smallImage, largeImage, (IImage)null)
@@ -359,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public virtual IImage GetLargeImage(string subType)
 		{
-			return this.DefaultLargeImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgLargeImage(this.GetSvgName(subType));
+			return this.defaultLargeImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgLargeImage(this.GetSvgName(subType));
 		}
 
 		public virtual IImage GetXLargeImage(string subType)
@@ -369,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public virtual IImage GetSmallImage(string subType)
 		{
-			return this.DefaultSmallImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgSmallImage(this.GetSvgName(subType));
+			return this.defaultSmallImage ?? Daldevel.RemoteDesktopManager.Managers.ImageResources.GetSvgSmallImage(this.GetSvgName(subType));
 		}
 
 		public virtual string[] GetSubModes()
