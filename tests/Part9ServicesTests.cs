@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -183,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
-        public void AnEntryExportedToXmlCarriesItsPasswordOnlyWhileTheDataSourceAllowsRevealingIt()
+        public void AnEntryExportedToXmlOrHtmlCarriesItsPasswordOnlyWhileTheDataSourceAllowsRevealingIt()
         {
             var dataSource = new XmlConnectionDataSource();
             dataSource.SetDefaultSettings();
@@ -196,11 +197,16 @@ namespace Daldevel.RemoteDesktopManager.Tests
             session.HostUserName = "admin";
             session.HostPassword = "Pa55word";
             var descriptor = ConnectionTypeManager.Find(session);
+            var toHtml = new HtmlExportParameters { AllowUnencryptedPassword = true };
 
             Assert.Contains("Pa55word", descriptor.ExportToXml(session));
+            string html = HtmlExportManager.Export(new List<Connection> { session }, "export", toHtml);
+            Assert.Contains("<span class=\"value\">admin</span>", html);
+            Assert.Contains("<span class=\"value\">Pa55word</span>", html);
 
             dataSource.DisableRevealPassword = true;
             Assert.DoesNotContain("Pa55word", descriptor.ExportToXml(session));
+            Assert.DoesNotContain("Pa55word", HtmlExportManager.Export(new List<Connection> { session }, "export", toHtml));
         }
 
         [Fact]

@@ -7,8 +7,8 @@ using Daldevel.RemoteDesktopManager.Business;
 namespace Daldevel.RemoteDesktopManager.Managers
 {
     /// <summary>
-    /// Writes entries as an HTML page: a title, then one block per entry with its image, name,
-    /// group and host, and tables of rows.
+    /// Writes entries as an HTML page: a title, then one block per entry with its image, name and
+    /// group, followed by the rows its kind's descriptor writes (host, credentials, its own rows).
     /// </summary>
     public static class HtmlExportManager
     {
@@ -24,7 +24,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     html.Append(GetImageFromConnection(connection));
                 }
-                html.Append(GetRowTable(new[] { "Name", "Group", "Host" }, new[] { new[] { connection.Name, connection.Group, connection.HostWithPort } }));
+                html.Append(GetRowTable(new[] { "Name", "Group" }, new[] { new[] { connection.Name, connection.Group } }));
+                html.Append(ConnectionTypeManager.Find(connection)?.ExportToHtml(connection, parameters));
                 WriteItemContentEnd(html);
             }
             html.Append("</body></html>");
