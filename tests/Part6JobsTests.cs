@@ -183,6 +183,36 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
+        [Fact]
+        public void UsageReportsListEachCredentialAndVpnEntryWithTheEntriesThatUseIt()
+        {
+            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part6-usage", Database = Path.Combine(program.DataRoot, "part6-usage.db") };
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            try
+            {
+                var credential = new Connection { ID = Guid.NewGuid(), Name = "cred01", ConnectionType = ConnectionType.Credential };
+                var vpn = new Connection { ID = Guid.NewGuid(), Name = "vpn01", ConnectionType = ConnectionType.VPN };
+                var web = new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured, CredentialConnectionID = credential.ID.ToString() };
+                web.VPN.ExistingSessionID = vpn.ID.ToString();
+                foreach (var entry in new[] { credential, vpn, web })
+                {
+                    ConnectionManager.AddConnection(dataSource, entry, false);
+                }
+
+                foreach (var (reportId, used) in new[] { ("f138ecfa-935a-4d65-8b26-c3c8ad37bb89", "cred01"), ("00000000-0000-0000-0000-000000000004", "vpn01") })
+                {
+                    var report = Kernel.ReportService.GetReportDescriptor(new Guid(reportId));
+                    Assert.Matches("<td>" + used + "</td><td><div>[^<]*web01</div></td>", report.Refresh(report.Configure()).Content);
+                }
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
         /// <summary>A port on this machine that takes each connection and closes it at once, answering nothing.</summary>
         private static (System.Net.Sockets.TcpListener listener, System.Func<int> accepted) SilentPort()
         {
