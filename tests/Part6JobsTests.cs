@@ -150,12 +150,14 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             var types = Kernel.ConnectionTypeService;
             var entry = new Connection { Name = "Desk", ConnectionType = ConnectionType.AddOn, ConnectionSubType = new Guid(global::RemoteDesktopManager.AddOn.AnyDeskAddOn.ADDON_ID).ToString() };
+            Assert.True(types.SetHostPassword(entry, "Pa55word"));
             types.SetHost(entry, "123456789");
             Assert.False(AddOnManager.IsMissingAddOn(entry));
             Assert.Equal("AnyDesk", Kernel.AddOnService.AddOnName(new Guid(global::RemoteDesktopManager.AddOn.AnyDeskAddOn.ADDON_ID).ToString()));
 
             var back = SerializationManager.LoadObjectFromString<Connection>(SerializationManager.SaveObjectToString(entry));
             Assert.Equal("123456789", types.GetHost(back));
+            Assert.Equal("Pa55word", types.GetHostPassword(back));
         }
 
         [Fact]

@@ -88,7 +88,7 @@ namespace RemoteDesktopManager.AddOn
     /// Getters return null or 0, and setters hand back the parameters unchanged, so a setter that
     /// is not overridden drops the value without error.
     /// </summary>
-    public abstract class BaseSessionAddOn : ISessionAddOn
+    public abstract class BaseSessionAddOn : ISessionAddOn4
     {
         /// <summary>
         /// GetType() is the runtime type, so this reports the version of the subclass's assembly,
@@ -208,6 +208,14 @@ namespace RemoteDesktopManager.AddOn
         {
             return null;
         }
+
+        ExternalConnectionAddOnResult ISessionAddOn3.ConnectExternal(string parameters, ISession2 session) => ConnectExternal(parameters, session);
+
+        IEmbeddedSessionUserControl ISessionAddOn3.CreateEmbeddedFrame(string parameters, ISession2 session) => CreateEmbeddedFrame(parameters, session);
+
+        public virtual IOpenedProcessAction[] OpenedProcessActions => Array.Empty<IOpenedProcessAction>();
+
+        public virtual ISessionAction[] SessionActions => Array.Empty<ISessionAction>();
 
         public abstract ISessionEditorUserControl CreateEditor();
 
