@@ -33,6 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         public void Dispose()
         {
             OptionManager.OptionSensitive.RemoveDataSource(dataSource);
+            SecurityManager.ClearUserInfo();
             server.Dispose();
         }
 
@@ -77,9 +78,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.NotNull(dataSource.CheckoutPamCredential(new PamCheckout { CredentialID = account, Reason = "maintenance" }));
             Assert.True(server.IsCheckedOut(account));
 
-            // The check-in goes to the server only for the signed-in user that the security
-            // manager holds; this sign-in (without the interactive one) leaves it unset.
-            Assert.True(dataSource.CheckInPamCredential(account));
+            // The security loaded after the sign-in holds the user the check-in is made for.
+            SecurityManager.LoadSecurity(dataSource);
+            dataSource.CheckInPamCredential(account);
+            Assert.False(server.IsCheckedOut(account));
         }
     }
 }

@@ -225,7 +225,11 @@ namespace StandInServers
                 {
                     ["Result"] = Success,
                     ["TokenId"] = Guid.NewGuid().ToString(),
-                    ["UserEntity"] = new JsonObject { ["ID"] = user.Id.ToString(), ["Name"] = name },
+                    ["UserEntity"] = new JsonObject
+                    {
+                        ["UserAccount"] = new JsonObject { ["ID"] = user.Id.ToString() },
+                        ["UserSecurity"] = new JsonObject { ["ID"] = user.Id.ToString(), ["Name"] = name },
+                    },
                     ["Repositories"] = new JsonArray(new JsonObject { ["ID"] = RepositoryId.ToString(), ["Name"] = "Default" }),
                     ["SelectedRepositoryId"] = RepositoryId.ToString(),
                 },

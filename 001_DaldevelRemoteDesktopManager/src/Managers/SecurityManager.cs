@@ -2046,7 +2046,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         /// <summary>
         /// Loads the security of the data source: the offline copy while offline, else full
-        /// rights when the data source has no users, and the vaults the user may reach.
+        /// rights when the data source has no users or the signed-in user's ID when it has, and
+        /// the vaults the user may reach.
         /// </summary>
         public static bool LoadSecurity(BaseConnectionDataSource dataSource)
         {
@@ -2055,6 +2056,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (!dataSource.Security.IsUserSupported)
                 ClearSecurity();
+            else
+                UserInfoID = dataSource.Security.GetUser()?.ID;
 
             RepositoryManager.Refresh(false);
             return true;
