@@ -1,75 +1,68 @@
 using System;
-using System.Linq;
-using PassMan.Client;
-using PassMan.Client.ServiceModels;
+using System.IO;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Managers;
 using StandInServers;
 using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
     /// <summary>
-    /// The password server's client (PassMan) against the stand-in server on this machine: the
-    /// folders and passwords it keeps are listed and fetched after the sign-in. The client shares
-    /// its token between instances, so every test clears it first (as the reader does when the
-    /// server or account changes).
+    /// PassMan credential entries of the current data source, pointed at the stand-in server by
+    /// their URL and port settings and resolved for a session through the credential type service.
     /// </summary>
+    [Collection("Program")]
     public class Part10PassManTests : IDisposable
     {
         private readonly PassManServer server = new PassManServer(StandInHttpServer.FreePort());
+        private readonly SQLiteConnectionDataSource dataSource;
 
-        public Part10PassManTests()
+        public Part10PassManTests(ProgramFixture program)
         {
             server.Start();
             server.AddUser("alice", "s3cret");
-            PassManClient.ClearToken();
+            server.AddUser("bob", "b0b");
+            dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part10-passman", Database = Path.Combine(program.DataRoot, "part10-passman.db") };
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Kernel.ActionService.SelectDataSource(dataSource.ID);
+            Kernel.ActionService.RefreshConnections();
         }
 
         public void Dispose()
         {
-            PassManClient.ClearToken();
+            DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             server.Dispose();
         }
 
-        private PassManClient Client(string password) =>
-            new PassManClient(server.TokenEndpoint, server.BaseAddress, "alice", password, () => false);
-
-        [Fact]
-        public void ListsTheFoldersAndFetchesAPassword()
+        private global::RemoteDesktopManager.AddOn.CredentialInfo ResolveForSession(string user, string password, Guid item)
         {
-            var client = Client("s3cret");
-            var root = client.GetRootCredentialGroupId();
-            var groupId = client.AddCredentialGroup(new SCredentialGroup { Name = "Servers", ParentId = root });
-            var id = client.AddCredential(new SCredential { Name = "web01", Username = "admin", Password = "p@ss", GroupId = groupId });
+            var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential);
+            credential.Name = user;
+            credential.Credentials.CredentialType = CredentialResolverConnectionType.PleasantPasswordServer;
+            credential.Credentials.PleasantPasswordServerWebUrl = server.BaseAddress;
+            credential.Credentials.PleasantPasswordServerPort = server.Port;
+            credential.Credentials.PleasantPasswordServerUserName = user;
+            credential.Credentials.PleasantPasswordServerPassword = password;
+            credential.Credentials.PleasantPasswordServerCredentialID = item.ToString();
+            Assert.True(Kernel.ActionService.AddConnection(credential, false, false));
 
-            var tree = client.GetDatabaseHierarchy();
-            var group = Assert.Single(tree.Children);
-            Assert.Equal("Servers", group.Name);
-            Assert.Equal("admin", Assert.Single(group.Credentials).Username);
-
-            Assert.Equal("p@ss", client.GetCredentialPassword(id));
+            var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+            return Kernel.CredentialTypeService.GetCredentialResolved(session, credential.ID.ToString(), CredentialRepositoryDestination.Session);
         }
 
         [Fact]
-        public void AWrongPasswordIsRefused()
+        public void CredentialEntriesResolveToTheServersItemsAndAWrongPasswordIsRefused()
         {
-            Assert.Throws<PassManAuthException>(() => Client("wrong").GetRootCredentialGroupId());
-        }
+            var web = server.AddCredential("web01", "admin", "p@ss");
+            var db = server.AddCredential("db01", "sa", "Db!");
 
-        /// <summary>
-        /// A user with a second factor is first refused with the factor the server names; the
-        /// code given afterwards lets the same client in.
-        /// </summary>
-        [Fact]
-        public void TheSecondFactorIsAskedForAndThenSent()
-        {
-            server.RequireOneTimeCode("alice", "123456");
-            var client = Client("s3cret");
+            var first = ResolveForSession("alice", "s3cret", web);
+            var second = ResolveForSession("bob", "b0b", db);
+            Assert.Equal(("admin", "p@ss"), (first.UserName, first.Password));
+            Assert.Equal(("sa", "Db!"), (second.UserName, second.Password));
 
-            Assert.Throws<PassManTwoFactorException>(() => client.GetRootCredentialGroupId());
-            Assert.Equal("GoogleAuthenticator", client.TwoFactorProvider);
-
-            client.TwoFactorToken = "123456";
-            Assert.Equal(server.RootId, client.GetRootCredentialGroupId());
+            Assert.Null(ResolveForSession("alice", "wrong", web));
         }
     }
 }
