@@ -74,7 +74,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         /// <summary>
-        /// The FTP server that .ci/servers.sh starts on this machine (port 2121, user rdmtest).
+        /// The FTP server that .ci/servers.sh starts on this machine (port 2121, user rdmtest), the
+        /// data source made current through the data source manager.
         /// </summary>
         [Fact]
         public void FtpDataSourceKeepsItsEntriesOnTheServer()
@@ -85,7 +86,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
             dataSource.FtpConnection.UserName = Setting("CLM_FTP_USER", "rdmtest");
             dataSource.FtpConnection.Password = Setting("CLM_FTP_PASSWORD", "rdmtest");
             OptionManager.OptionSensitive.AddDataSource(dataSource);
-            Assert.True(dataSource.Initialize());
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
 
             // A new file on the server reads as an empty list until the first save writes it.
             Assert.Empty(dataSource.GetConnections());
@@ -95,6 +97,9 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var reopened = new FtpConnectionDataSource { Filename = dataSource.Filename, FtpConnection = dataSource.FtpConnection.Clone() };
             Assert.True(reopened.Initialize());
             Assert.Equal(entry.ID, Assert.Single(reopened.GetConnections()).ID);
+            // Lets the offline cache save that the refresh queued on a pool thread finish first.
+            System.Threading.Thread.Sleep(1000);
+            DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
         }
 
         private const string RoyalTs3Document =

@@ -17,27 +17,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static bool IsNetworkAvailable => NetworkInterface.GetIsNetworkAvailable();
 
         /// <summary>
-        /// True when a network is up and a public name resolves through it.
+        /// The device's connectivity state: true when a network interface other than the loopback is up.
         /// </summary>
-        public static bool HasActiveInternetConnection
-        {
-            get
-            {
-                if (!IsNetworkAvailable)
-                {
-                    return false;
-                }
-
-                try
-                {
-                    return Dns.GetHostAddresses("www.microsoft.com").Length > 0;
-                }
-                catch (Exception)
-                {
-                    return false;
-                }
-            }
-        }
+        public static bool HasActiveInternetConnection => IsNetworkAvailable;
 
         /// <summary>
         /// The first IPv4 address of an interface that is up and not the loopback.
