@@ -690,8 +690,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		}
 
         /// <summary>
-        /// Only ".xml" and the Royal TS extensions are read. Any other extension, including the
-        /// default "dropbox.rdm", yields an empty list here.
+        /// The Royal TS extensions are imported; any other extension, including the default
+        /// "dropbox.rdm", is read as the XML that Save writes.
         /// </summary>
         private Connection[] LoadLocal(string filepath)
         {
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         this.IsReadOnly = true;
                         return RoyalTSV3Importer.Import(filepath);
                     default:
-                        return new Connection[] { };
+                        return this.ReadXml(File.ReadAllText(filepath));
                 }
             }
         }
