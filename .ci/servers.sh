@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Installs and starts, on 127.0.0.1, the servers the data source tests connect to: MariaDB
-# (port 3306), an FTP server (vsftpd, port 2121), an SFTP server (OpenSSH, port 2222) and a
-# WebDAV server (lighttpd, port 8080). All of them take the user "rdmtest" with the password
-# "rdmtest"; MariaDB holds an empty database "rdmtest" for it.
+# (port 3306), an FTP server (vsftpd, port 2121), an SFTP server (OpenSSH, port 2222), a
+# WebDAV server (lighttpd, port 8080) and an S3 stand-in (moto's server, port 5000, which takes
+# any access key). All but S3 take the user "rdmtest" with the password "rdmtest"; MariaDB holds
+# an empty database "rdmtest" for it.
 set -euo pipefail
 
 export DEBIAN_FRONTEND=noninteractive
@@ -68,6 +69,16 @@ auth.backend.plain.userfile = "/tmp/rdm-webdav.users"
 auth.require = ( "/" => ( "method" => "basic", "realm" => "rdm", "require" => "valid-user" ) )
 CONF
 pgrep -f rdm-lighttpd.conf >/dev/null || lighttpd -f /tmp/rdm-lighttpd.conf
+
+# S3
+if ! command -v moto_server >/dev/null; then
+    apt-get install -y -qq python3-pip >/dev/null
+    PIP_BREAK_SYSTEM_PACKAGES=1 python3 -m pip install -q 'moto[server]'
+fi
+if ! (exec 3<>/dev/tcp/127.0.0.1/5000) 2>/dev/null; then
+    (moto_server -H 127.0.0.1 -p 5000 >/tmp/rdm-moto.log 2>&1 &)
+    for _ in $(seq 1 30); do (exec 3<>/dev/tcp/127.0.0.1/5000) 2>/dev/null && break; sleep 1; done
+fi
 
 # MariaDB
 if ! mysqladmin ping --silent 2>/dev/null; then

@@ -204,9 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             BaseConnectionDataSource.DoRemove(connectionList, connection);
             connectionList.Add(connection);
 
-            this.SaveConnections(SerializationManager.SaveObjectToString(connectionList.ToArray()));
-
-            return true;
+            return this.SaveConnections(SerializationManager.SaveObjectToString(connectionList.ToArray()));
         }
 
         public override void SetDefaultSettings()
@@ -392,9 +390,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         /// <summary>
         /// Uploads the whole document as the object body, replacing any previous content of the
-        /// key.
+        /// key; false when nothing was stored.
         /// </summary>
-        private void SaveConnections(String document)
+        private bool SaveConnections(String document)
         {
             amazonS3Client = EstablishConnection();
 
@@ -410,16 +408,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     request.Key = this.KeyName;
 
                     amazonS3Client.PutObjectAsync(request).Wait();
+                    return true;
                 }
                 catch (AmazonS3Exception ex)
                 {
                     // Handled S3 errors are shown to the user; the save is not retried.
                     this.CheckAndHandleErrors(ex, "SaveConnections");
+                    return false;
                 }
                 catch (Exception ex)
                 {
                     LogManager.LogSilentError(ex, true);
-                    return;
+                    return false;
                 }
             }
         }
