@@ -8,9 +8,9 @@ using Xunit;
 namespace Daldevel.RemoteDesktopManager.Tests
 {
     /// <summary>
-    /// The data sources that keep their entries in one file on a server: WebDAV, against the server
-    /// that .ci/servers.sh starts on this machine (user rdmtest); S3, whose endpoint a setting
-    /// points at this machine.
+    /// The data sources that keep their entries in one file on a server, made current through the
+    /// data source manager: WebDAV and S3 against the servers that .ci/servers.sh starts on this
+    /// machine (S3's endpoint is a setting); Dropbox on its folder stand-in.
     /// </summary>
     [Collection("Program")]
     public class Part7RemoteFileDataSourceTests
@@ -30,7 +30,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         private static void AddEditDeleteAndReopen(BaseConnectionDataSource dataSource, Func<BaseConnectionDataSource> reopen)
         {
             OptionManager.OptionSensitive.AddDataSource(dataSource);
-            Assert.True(dataSource.Initialize());
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
 
             var entry = NewEntry("srv01");
             var other = NewEntry("srv02");
@@ -45,6 +46,9 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var kept = Assert.Single(reopened.GetConnections().Where(c => c.ConnectionType != ConnectionType.DataSourceSettings));
             Assert.Equal(entry.ID, kept.ID);
             Assert.Equal("srv01-renamed", kept.Name);
+            // Lets the offline cache save that the refresh queued on a pool thread finish first.
+            System.Threading.Thread.Sleep(1000);
+            DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
         }
 
         [Fact]
@@ -63,25 +67,46 @@ namespace Daldevel.RemoteDesktopManager.Tests
             AddEditDeleteAndReopen(dataSource, () => new WebDavConnectionDataSource { Filename = fileName, WebDavConnection = Server() });
         }
 
-        /// <summary>
-        /// S3 has no endpoint here: the custom provider's service URL points the client at this
-        /// machine, where nothing answers. The probe fails, the client is dropped and the list is
-        /// empty instead of an error.
-        /// </summary>
         [Fact]
-        public void S3DataSourceWithoutAnEndpointListsNothing()
+        public void DropboxDataSourceKeepsItsEntriesUnderItsDefaultFileName()
         {
-            var dataSource = new S3ConnectionDataSource
+            DropBoxConnectionDataSource Open(string token)
             {
-                S3Provider = S3ProviderType.Custom,
-                ServiceURL = Setting("PART7_S3_URL", "http://127.0.0.1:9"),
-                AccessKeyId = "part7",
-                SecretAccessKey = "part7-secret",
-                BucketName = "part7",
-            };
-            dataSource.SetDefaultSettings();
+                var dropbox = new DropBoxConnectionDataSource { UserToken = token };
+                dropbox.SetDefaultSettings();
+                return dropbox;
+            }
+            var userToken = Guid.NewGuid().ToString("N");
+
+            AddEditDeleteAndReopen(Open(userToken), () => Open(userToken));
+        }
+
+        private static S3ConnectionDataSource S3(string bucketName) => new S3ConnectionDataSource
+        {
+            S3Provider = S3ProviderType.Custom,
+            ServiceURL = Setting("PART7_S3_URL", "http://127.0.0.1:5000"),
+            AccessKeyId = "part7",
+            SecretAccessKey = "part7-secret",
+            BucketName = bucketName,
+            KeyName = "part7.xml",
+        };
+
+        [Fact]
+        public void S3DataSourceKeepsItsEntriesInItsBucket()
+        {
+            var bucketName = "part7-" + Guid.NewGuid().ToString("N");
+            new Amazon.S3.AmazonS3Client("part7", "part7-secret", new Amazon.S3.AmazonS3Config { ServiceURL = S3(null).ServiceURL }).PutBucketAsync(bucketName).Wait();
+
+            AddEditDeleteAndReopen(S3(bucketName), () => S3(bucketName));
+        }
+
+        [Fact]
+        public void S3DataSourceRefusesToSaveIntoAMissingBucket()
+        {
+            var dataSource = S3("part7-missing-" + Guid.NewGuid().ToString("N"));
 
             Assert.Empty(dataSource.GetConnections());
+            Assert.False(dataSource.SaveConnection(NewEntry("srv01")) ?? true);
         }
     }
 }
