@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Business.Importers;
 using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
 
@@ -23,6 +24,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
             "<RTSConnection><ConnectionName>Db01</ConnectionName><Host>db01.example</Host><RdpPort>3389</RdpPort></RTSConnection>" +
             "</Connections></RTSCategory>" +
             "</Categories></RTSDocument>";
+
+        // The same server in version 2.7 and 2.2 files: the file and the inner group each set a port.
+        private const string RdcMan27Document =
+            "<RDCMan programVersion=\"2.7\" schemaVersion=\"3\"><file><properties><name>Lab</name></properties><connectionSettings inherit=\"None\"><port>3391</port></connectionSettings>" +
+            "<group><properties><name>Stations</name></properties><group><properties><name>Lunar</name></properties><connectionSettings inherit=\"None\"><port>3390</port></connectionSettings>" +
+            "<server><properties><displayName>Moon base</displayName><name>moon.example</name></properties></server></group></group></file></RDCMan>";
+
+        private const string RdcMan22Document =
+            "<RDCMan schemaVersion=\"1\"><version>2.2</version><file><properties><name>Lab</name><connectionSettings><port>3391</port></connectionSettings></properties>" +
+            "<group><properties><name>Stations</name></properties><group><properties><name>Lunar</name><connectionSettings><port>3390</port></connectionSettings></properties>" +
+            "<server><name>moon.example</name><displayName>Moon base</displayName></server></group></group></file></RDCMan>";
 
         private readonly ProgramFixture program;
 
@@ -63,6 +75,25 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("admin", web.RDP.UserName);
             Assert.Equal("corp", web.RDP.Domain);
             Assert.Equal("db01.example", Assert.Single(entries, e => e.Name == "Db01").Url);
+        }
+
+        /// <summary>
+        /// RDCMan files (the importer of the host's import menu), of version 2.7 and 2.2: the server
+        /// comes with its name, its host, the port of its nearest group and its folders from the
+        /// file down.
+        /// </summary>
+        [Fact]
+        public void RdcManFilesAreImportedWithTheirHostsPortsAndFolders()
+        {
+            foreach (var (version, document) in new[] { ("27", RdcMan27Document), ("22", RdcMan22Document) })
+            {
+                var fileName = Path.Combine(program.DataRoot, "part7-rdcman" + version + ".rdg");
+                File.WriteAllText(fileName, document);
+
+                var moon = Assert.Single(RDCMImporter.Import(fileName));
+
+                Assert.Equal(("Moon base", "moon.example", 3390, @"Lab\Stations\Lunar"), (moon.Name, moon.Host, moon.HostPort, moon.Group));
+            }
         }
 
         /// <summary>

@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
             if (!string.IsNullOrEmpty(versionProgram))
             {
-                var v2700 = new Version("2.7.0.0");
+                var v2700 = new Version("2.7");
                 var pVersionprogram = new Version(versionProgram);
 
                 if (pVersionprogram >= v2700)
@@ -256,6 +256,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             connection.Group = GetParent(parents);
 
             connectionSettings connectionSettings = GetConnectionSettings(server, parents);
+
+            connection.HostWithPort = server.name;
 
             // 3389 is the default RDP port, so it is not appended. A port already at the end of
             // the URL is not added twice.
@@ -276,8 +278,6 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             // These come straight from the server node with no null conversion, unlike
             // AlternateShell and ShellWorkingDirectory.
             connection.Name = server.displayName;
-            
-            connection.HostWithPort = server.name;
             connection.Description = server.comment;
 
             securitySettings securitySettings = GetSecuritySettings(server, parents);
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         }
 
         /// <summary>
-        /// Names are joined in list order, nearest group first, so [B, A, F] gives "B\A\F". Levels
+        /// Names are joined in list order, the file first, so [F, A, B] gives "F\A\B". Levels
         /// without a name are skipped. An empty or null list gives null, not an empty string.
         /// </summary>
         private static string GetParent(List<object> parents)
@@ -376,9 +376,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
                 return null;
             }
 
-            // The search runs from the end of the list, which is the file, so the outermost level
-            // that sets this section itself wins over nearer groups. For [B, A, F], F is checked
-            // first, then A, then B.
+            // The search runs from the end of the list, which is the server's own group, so the
+            // nearest level that sets this section itself wins over outer ones. For [F, A, B], B is
+            // checked first, then A, then F.
             for (int i = parents.Count - 1; i > -1; i--)
             {
                 object item = parents[i];
@@ -395,17 +395,17 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
         }
 
         /// <summary>
-        /// The new list puts this group first and its ancestors after it, ending with the file. For
-        /// file F holding group A holding group B, a server in B gets [B, A, F].
+        /// The new list holds the ancestors, starting with the file, and then this group. For file F
+        /// holding group A holding group B, a server in B gets [F, A, B].
         /// </summary>
         private static void CreateConnectionsFormDocument(RemoteDesktopConnectionManager.group group, IEnumerable<object> parents, List<Connection> connections, string versionProgram)
         {
             if (group == null) { return;}
 
             List<object> parentsTemp = new List<object>();
-            parentsTemp.Add(group);
-
             parentsTemp.AddRange(parents);
+
+            parentsTemp.Add(group);
 
             if (group.group1 != null)
             {
