@@ -20,7 +20,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 {
     public partial class SQLServerConnectionDataSource : DatabaseConnectionDataSource
     {
-        private static readonly int[] TRANSIENT_ERROR_NUMBERS;
+        // SQL Server's transient faults (service busy, moved or starting, resources, network
+        // drops), which a new attempt may get past; the others end the open at once.
+        private static readonly int[] TRANSIENT_ERROR_NUMBERS = { 4060, 40197, 40501, 40613, 49918, 49919, 49920, 11001, 4221, 10928, 10929, 10053, 10054, 10060, 40143, 233, 64 };
 
         #region Diagnostic
 
