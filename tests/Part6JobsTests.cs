@@ -197,11 +197,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
             return (listener, () => System.Threading.Volatile.Read(ref count));
         }
 
-        [Fact]
-        public void Ec2ImportWithNothingAnsweringGivesNoEntries()
+        // The EC2 import of a sync entry, its client pointed at the given endpoint by the SDK's setting.
+        private static System.Collections.Generic.List<Connection> ImportFromEC2(string endpoint)
         {
-            var (listener, accepted) = SilentPort();
-            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", endpoint);
             try
             {
                 var sync = new Connection { ID = Guid.NewGuid(), Name = "ec2", ConnectionType = ConnectionType.Sync };
@@ -210,17 +209,44 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 sync.Sync.UserName = "AKIDEXAMPLE";
                 sync.Sync.Password = "secret";
                 var entries = new System.Collections.Generic.List<Connection>();
-
                 ((EC2SyncDescriptor)SyncTypeManager.Find(sync)).ImportFromEC2(sync, entries);
-
-                Assert.Empty(entries);
-                Assert.True(accepted() > 0);
+                return entries;
             }
             finally
             {
                 Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", null);
+            }
+        }
+
+        [Fact]
+        public void Ec2ImportWithNothingAnsweringGivesNoEntries()
+        {
+            var (listener, accepted) = SilentPort();
+            try
+            {
+                Assert.Empty(ImportFromEC2("http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port));
+                Assert.True(accepted() > 0);
+            }
+            finally
+            {
                 listener.Stop();
             }
+        }
+
+        /// <summary>
+        /// Against the EC2 stand-in that .ci/servers.sh starts (moto, 127.0.0.1:5000): an instance
+        /// started without security groups (its reply carries no group list) gives its entry.
+        /// </summary>
+        [Fact]
+        public void Ec2ImportGivesTheEntryOfAnInstanceWithoutSecurityGroups()
+        {
+            const string endpoint = "http://127.0.0.1:5000";
+            using var ec2 = new Amazon.EC2.AmazonEC2Client("AKIDEXAMPLE", "secret", new Amazon.EC2.AmazonEC2Config { ServiceURL = endpoint });
+            var instance = ec2.RunInstancesAsync(new Amazon.EC2.Model.RunInstancesRequest { ImageId = "ami-12345678", MinCount = 1, MaxCount = 1 }).Result.Reservation.Instances[0];
+
+            var entry = Assert.Single(ImportFromEC2(endpoint), e => e.Host == instance.PublicDnsName);
+
+            Assert.Equal(instance.PublicDnsName, entry.Name);
         }
 
         [Fact]

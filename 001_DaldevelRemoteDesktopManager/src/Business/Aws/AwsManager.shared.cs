@@ -31,6 +31,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
 
         #endregion
 
+        /// <summary>
+        /// Lists that a reply leaves out come as empty lists, not null, as the code reads them
+        /// (an instance without security groups or tags).
+        /// </summary>
+        static AwsManager()
+        {
+            AWSConfigs.InitializeCollections = true;
+        }
+
         #region Nested Types
 
         public class AwsApiCallInfo
