@@ -8,7 +8,8 @@ namespace Daldevel.RemoteDesktopManager.Example
 {
     /// <summary>
     /// Plays the Android host: it creates the app's application class and calls OnCreate as the
-    /// host would, shows which client is running, and shuts the program down.
+    /// host would, unlocks with no password as the app's launch screen does, shows which client
+    /// is running, and shuts the program down.
     /// </summary>
     public static class Program
     {
@@ -16,6 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Example
         {
             var app = new RemoteDesktopManagerApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             app.OnCreate();
+            Kernel.LockService.EnsureApplicationUnlocked(null);
 
             var client = Application.ActiveClient;
             Console.WriteLine($"{client.ApplicationDescriptor.ApplicationName} {ApplicationManager.Version}");

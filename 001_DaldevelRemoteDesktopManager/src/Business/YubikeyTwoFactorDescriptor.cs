@@ -59,8 +59,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         public override bool ValidateApplicationMode()
         {
             // Application mode checks against the key held by LockService, not against a
-            // TwoFactorInfo.
-            return Validate(LockService.Yubikey);
+            // TwoFactorInfo; with no key set for the lock it passes without any prompt.
+            return string.IsNullOrEmpty(LockService.Yubikey) || Validate(LockService.Yubikey);
         }
 
         public override bool ValidateDataSourceMode(TwoFactorInfo info, BaseConnectionDataSource dataSource)

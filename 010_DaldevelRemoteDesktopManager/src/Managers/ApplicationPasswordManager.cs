@@ -40,8 +40,17 @@ namespace RemoteDesktopManager.Business.Shared.Managers
 
         public static bool CanLockApplication => CanLockWithApplicationPassword || CanLockWithWindowsPassword || CanLockWithDuo || CanLockWithGoogleAuthenticator || CanLockWithYubikey;
 
-        /// <summary>The account that the Duo prompt of the lock is sent to; the system user by default.</summary>
-        public static string DuoAuthenticationAccountName { get; set; } = Environment.UserName;
+        private static string duoAuthenticationAccountName;
+
+        /// <summary>
+        /// The account that the Duo prompt of the lock is sent to: until one is set, the system user
+        /// when the lock has Duo, and none (no prompt) when it has not.
+        /// </summary>
+        public static string DuoAuthenticationAccountName
+        {
+            get => duoAuthenticationAccountName ?? (CanLockWithDuo ? Environment.UserName : null);
+            set => duoAuthenticationAccountName = value;
+        }
 
         public static string GoogleAuthenticatorKey
         {
