@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using Android.Runtime;
+using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
 using Daldevel.RemoteDesktopManager.Services;
+using RemoteDesktopManager.Business.Shared.Managers;
 using Xunit;
 using Application = Daldevel.RemoteDesktopManager.Services.Application;
 
@@ -56,8 +59,65 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.False(Application.HasClient);
 
             // The other tests of the collection still expect a running program.
-            program.App.OnCreate();
+            Assert.True(program.Start());
             Assert.True(Application.HasClient);
+        }
+
+        /// <summary>
+        /// An XML and a SQLite data source, added with an entry each and saved with the sensitive
+        /// options, are read back from the app's storage at the next start once it is unlocked.
+        /// </summary>
+        [Fact]
+        public void DataSourcesAndTheirEntriesComeBackAfterARestart()
+        {
+            var added = new (BaseConnectionDataSource DataSource, Connection Entry)[]
+            {
+                (new XmlConnectionDataSource { Name = "restart-xml", FileName = Path.Combine(program.DataRoot, "restart.xml") }, null),
+                (new SQLiteConnectionDataSource { Name = "restart-sqlite", Database = Path.Combine(program.DataRoot, "restart.db") }, null),
+            };
+            for (var i = 0; i < added.Length; i++)
+            {
+                OptionManager.OptionSensitive.AddDataSource(added[i].DataSource);
+                Kernel.ActionService.SelectDataSource(added[i].DataSource.ID);
+                Kernel.ActionService.RefreshConnections();
+                added[i].Entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+                Assert.True(Kernel.ActionService.AddConnection(added[i].Entry, false, false));
+            }
+            OptionManager.SaveOptionsSensitive();
+
+            Application.Shutdown();
+            Assert.True(program.Start());
+
+            foreach (var (dataSource, entry) in added)
+            {
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                var reloaded = DataSourceManager.GetCurrentDataSource();
+                Assert.NotSame(dataSource, reloaded);
+                Assert.Contains(reloaded.GetConnections(), c => c.ID == entry.ID);
+            }
+        }
+
+        /// <summary>
+        /// A set application password is asked back at the next start: the launch screen's unlock
+        /// with no password, or with a wrong one, is refused.
+        /// </summary>
+        [Fact]
+        public void AnApplicationPasswordIsAskedBackAtTheNextStart()
+        {
+            Kernel.LockService.SaveApplicationLogon("s3cret");
+            Application.Shutdown();
+            try
+            {
+                Assert.False(program.Start());
+                Assert.False(Kernel.LockService.EnsureApplicationUnlocked("wrong"));
+                Assert.True(Kernel.LockService.EnsureApplicationUnlocked("s3cret"));
+            }
+            finally
+            {
+                OptionManager.OptionEncryption.Hash = null;
+                OptionManager.SaveOptionsEncryption();
+                ApplicationPasswordManager.ClearApplicationLogon();
+            }
         }
 
         private sealed class RecordingClient : IBaseClient

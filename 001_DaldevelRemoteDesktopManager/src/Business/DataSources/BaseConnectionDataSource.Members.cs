@@ -31,6 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             this.LastKnownOfflineMode = OfflineMode.Unknown;
             this.BackupFileVersion = RDMExportVersion.RDM_13_3;
             this.PrivateVaultPromptForMasterKeyPassword = true;
+            this.VPN = new VPNConnection();
 
             this.Attachment = Attach(this.CreateAttachmentSubDataSource());
             this.ConnectionOverride = Attach(this.CreateConnectionOverrideSubDataSource());
