@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             private set { isRefreshing = value; }
         }
 
-        public static void AddConnection(BaseConnectionDataSource dataSource, Connection connection, bool isSharedTemplate, bool forceSharedConnection = false,
+        public static bool AddConnection(BaseConnectionDataSource dataSource, Connection connection, bool isSharedTemplate, bool forceSharedConnection = false,
                                          bool skipPrivateVaultDataSourceCheck = false)
         {
             // A non-template, non-forced add while the private vault is current goes to the
@@ -163,19 +163,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     UIService.LoadAllConnectionView(true);
                 }
 
-                return;
+                return OfflineManager.AllowOfflineEdit;
             }
 
             if (IsReady == false)
-                return;
+                return false;
 
             if (OfflineManager.IsOffline)
-                return;
+                return false;
 
             if (dataSource.IsExpired)
             {
                 UIService.ShowExpiredSubscriptionMessage();
-                return;
+                return false;
             }
 
             // An existing entry with the same ID is removed and disposed first, so re-adding
@@ -216,8 +216,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 OfflineManager.Merge(engine, connection);
             }
 
-            AddConnection_SaveConnection(connection, null, dataSource);
+            var saved = AddConnection_SaveConnection(connection, null, dataSource);
             AddConnection_SaveEmbeddedData(connection, connection.EmbeddedDataInfo, dataSource, true);
+            return saved;
         }
     }
 }

@@ -222,11 +222,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 RefreshConnectionViews(engine);
         }
 
-        private static void PreSaveConnection(Connection connection, Connection original, BaseConnectionDataSource dataSource)
+        /// <summary>
+        /// False when the data source failed to save the entry.
+        /// </summary>
+        private static bool PreSaveConnection(Connection connection, Connection original, BaseConnectionDataSource dataSource)
         {
             NormalizePasswordHistories(dataSource, connection);
-            dataSource.SaveConnection(connection);
+            var saved = dataSource.SaveConnection(connection) != null;
             AddOrSetConnection(connection, dataSource.Engine.InternalConnectionList, true);
+            return saved;
         }
 
         private static void SaveEmbedded(Connection connection, EmbeddedDataInfo info, BaseConnectionDataSource dataSource)
@@ -241,9 +245,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             InvokeConnectionChanged();
         }
 
-        private static void AddConnection_SaveConnection(Connection connection, Connection original, BaseConnectionDataSource dataSource)
+        private static bool AddConnection_SaveConnection(Connection connection, Connection original, BaseConnectionDataSource dataSource)
         {
-            PreSaveConnection(connection, original, dataSource);
+            return PreSaveConnection(connection, original, dataSource);
         }
 
         private static void AddConnection_SaveEmbeddedData(Connection connection, EmbeddedDataInfo info, BaseConnectionDataSource dataSource, bool isNew)

@@ -23,9 +23,8 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public bool AddConnection(Connection connection, bool selectConnection, bool refresh)
         {
-            // The manager reports no failure; selecting the entry and refreshing are the host's screens.
-            ConnectionManager.AddConnection(ConnectionManager.DataSource, connection, connection.SharedTemplate, false, false);
-            return true;
+            // Selecting the entry and refreshing are the host's screens.
+            return ConnectionManager.AddConnection(ConnectionManager.DataSource, connection, connection.SharedTemplate, false, false);
         }
 
         public Connection BrowseCredentials(Connection[] connections) => default;
