@@ -280,12 +280,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// <summary>
 		/// The credentials an entry gets through a credential link: the linked credential entry
 		/// (or the inherited, personal or vault one the reserved link values name) is resolved by
-		/// its kind's resolver for the owner. A link to no stored entry gives empty credentials.
+		/// its kind's resolver for the owner. A link to no stored entry gives empty credentials; no
+		/// link at all gives null, so the entry keeps its own.
 		/// </summary>
 		public static CredentialInfo GetCredentialResolved(Business.Connection connection, string credentialConnectionID, CredentialRepositoryDestination destination,
 			CredentialResolveMode credentialResolveMode = CredentialResolveMode.OriginatingConnection, Business.Connection inheritingConnection = null, Business.OpenConnectionParameter openConnectionParameters = null)
 		{
-			if (connection == null) { return null; }
+			if (connection == null || string.IsNullOrEmpty(credentialConnectionID)) { return null; }
 
 			Business.Connection owner = connection.Clone(true, false);
 			owner.CredentialConnectionID = credentialConnectionID;
