@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Threading;
 using Daldevel.Rdp;
 using Daldevel.Rdp.Native;
+using Daldevel.RemoteDesktopManager.Services;
 using Daldevel.Sessions;
 using Daldevel.Sessions.Input;
 using Daldevel.Sessions.Logging;
@@ -14,45 +14,21 @@ using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
-    [Collection("RdpEngine")]
+    // The engine's instances and accepted credentials are shared with the RDP sessions the program opens.
+    [Collection("Program")]
     public class Part4SessionsTests
     {
-        /// <summary>The screen the session draws to: a 32-bit buffer in unmanaged memory.</summary>
-        private sealed class ScreenBuffer : IRenderer, IMemoryBuffer
+        /// <summary>The screen the session draws to: the host's view, with its updates recorded.</summary>
+        private sealed class ScreenBuffer : HostSessionView, IRenderer
         {
             public readonly List<(int x, int y, int w, int h)> Updates = new List<(int, int, int, int)>();
             public bool DropBuffer;
 
-            public IntPtr Handle { get; private set; }
-            public int Width { get; private set; }
-            public int Height { get; private set; }
-            public int Stride => Width * 4;
-            public int Size => Stride * Height;
-            public IMemoryBuffer Buffer => DropBuffer ? null : this;
-            public ISession Session => null;
-            public bool Scaled { get; set; }
-            public float ZoomScale { get; set; }
-            public bool DisableClipboardSync { get; set; }
+            IMemoryBuffer IRenderer.Buffer => DropBuffer ? null : this;
 
-            public void Resize(int width, int height)
-            {
-                Dispose();
-                Width = width;
-                Height = height;
-                Handle = Marshal.AllocHGlobal(Size);
-            }
-
-            public void Update() { }
-
-            public void UpdateRegion(int x, int y, int width, int height)
+            void IRenderer.UpdateRegion(int x, int y, int width, int height)
             {
                 lock (Updates) Updates.Add((x, y, width, height));
-            }
-
-            public void Dispose()
-            {
-                if (Handle != IntPtr.Zero) Marshal.FreeHGlobal(Handle);
-                Handle = IntPtr.Zero;
             }
         }
 

@@ -3,9 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using Daldevel.Rdp;
+using Daldevel.Rdp.Native;
 using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.Connectors.Results;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
+using Daldevel.RemoteDesktopManager.Properties;
 using Daldevel.RemoteDesktopManager.Services;
 using Xunit;
 using Application = Daldevel.RemoteDesktopManager.Services.Application;
@@ -145,6 +149,48 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
             finally
             {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void AnRdpEntryOpensASessionOnTheEngineAndAPasswordTheHostRefusesIsReported()
+        {
+            var dataSource = OpenSQLiteDataSource("part9-rdp");
+            NativeRdp.AcceptedUsername = "ops";
+            NativeRdp.AcceptedPassword = "s3cret";
+            try
+            {
+                var entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
+                entry.Name = "desk01";
+                entry.Url = "desk01.example.test:3390";
+                entry.ScreenSize = ScreenSize.Custom;
+                entry.RDP.CustomWidth = 1600;
+                entry.RDP.CustomHeight = 900;
+                entry.RDP.Domain = "CORP";
+                Kernel.ConnectionTypeService.SetHostUserName(entry, "ops");
+                Kernel.ConnectionTypeService.SetHostPassword(entry, "s3cret");
+                Assert.True(Kernel.ActionService.AddConnection(entry, false, false));
+                var kept = dataSource.GetConnections().Single(c => c.ID == entry.ID);
+
+                var result = Assert.IsType<RdpConnectionResult>(Kernel.ConnectionService.OpenConnection(kept));
+                var settings = (RdpSessionSettings)result.Session.Settings;
+                Assert.True(result.Session.IsConnected);
+                Assert.Equal(("desk01.example.test", 3390u, "ops", "CORP"), (settings.Hostname, settings.Port, settings.Username, settings.Domain));
+                Assert.Equal((1600, 900), (result.Session.Renderer.Buffer.Width, result.Session.Renderer.Buffer.Height));
+                OpenedConnectionManager.Close(kept.ID);
+                Assert.False(result.Session.IsConnected);
+
+                // The host's error message goes to the program's log.
+                var log = Kernel.FileService.LogFileName;
+                var logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+                Kernel.ConnectionTypeService.SetHostPassword(kept, "wrong");
+                Assert.Null(Kernel.ConnectionService.OpenConnection(kept));
+                Assert.Contains(MsgResources.InvalidUserNameOrPasswordPleaseVerifyYourCredentials, File.ReadAllText(log).Substring(logged));
+            }
+            finally
+            {
+                NativeRdp.AcceptedUsername = NativeRdp.AcceptedPassword = null;
                 DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             }
         }

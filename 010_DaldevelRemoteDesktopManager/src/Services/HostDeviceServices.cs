@@ -1,10 +1,15 @@
+using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Core;
 using Core.Graphics;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.Connectors;
 using Daldevel.RemoteDesktopManager.Business.VPNOpeners;
 using Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors;
+using Daldevel.Sessions;
+using Daldevel.Sessions.Memory;
+using Daldevel.Sessions.Rendering;
 
 namespace Daldevel.RemoteDesktopManager.Services
 {
@@ -49,12 +54,46 @@ namespace Daldevel.RemoteDesktopManager.Services
         public string GenerateOpenConnectionUri(Connection connection) => null;
     }
 
-    // The connectors and VPN openers are the host's views and device services: none is shipped.
+    // The host's view of a remote desktop: the desktop is kept in a 32-bit buffer of the session's
+    // size, and nothing is shown.
+    public class HostSessionView : IRenderer, IMemoryBuffer
+    {
+        public IntPtr Handle { get; private set; }
+        public int Width { get; private set; }
+        public int Height { get; private set; }
+        public int Stride => Width * 4;
+        public int Size => Stride * Height;
+        public IMemoryBuffer Buffer => this;
+        public ISession Session => null;
+        public bool Scaled { get; set; }
+        public float ZoomScale { get; set; }
+        public bool DisableClipboardSync { get; set; }
+
+        public void Resize(int width, int height)
+        {
+            Dispose();
+            Width = width;
+            Height = height;
+            Handle = Marshal.AllocHGlobal(Size);
+        }
+
+        public void Update() { }
+        public void UpdateRegion(int x, int y, int width, int height) { }
+
+        public void Dispose()
+        {
+            if (Handle != IntPtr.Zero) Marshal.FreeHGlobal(Handle);
+            Handle = IntPtr.Zero;
+        }
+    }
+
+    // RDP entries open on the project's own engine, in a view of the host; the other kinds' sessions
+    // (VNC, terminals, web views...) are the host's views, which are not shipped.
     public class HostConnectorFactory : IConnectorFactory
     {
         public string ServiceName => "ConnectorFactory";
         public BaseConnector ConnectorForAddOnConnectionTypeDescriptor(AddOnConnectionTypeDescriptor descriptor, bool embedded, object parameters) => null;
-        public BaseConnector ConnectorForConnectionTypeDescriptor(BaseConnectionTypeDescriptor descriptor, bool embedded = false, object parameters = null) => null;
+        public BaseConnector ConnectorForConnectionTypeDescriptor(BaseConnectionTypeDescriptor descriptor, bool embedded = false, object parameters = null) => descriptor is RDPConnectionTypeDescriptor ? new RdpConnector(new HostSessionView()) : null;
     }
 
     public class HostVPNOpenerFactory : IVPNOpenerFactory
