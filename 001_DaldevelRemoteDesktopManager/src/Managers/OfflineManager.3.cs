@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             if (!dataSource.IsOffline && dataSource.IsLogged && dataSource.OfflineEngine != null)
             {
-                dataSource.OfflineEngine.SecurityInfoObject = SecurityManager.GetOfflineSecurityInfo();
+                dataSource.OfflineEngine.SecurityInfoObject = SecurityManager.GetOfflineSecurityInfo(dataSource);
             }
         }
 

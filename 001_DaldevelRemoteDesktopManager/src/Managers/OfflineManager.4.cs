@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         using (var stopWatch = DebugStopwatchManager.Create("SecurityInfoObject", true, ProfilerLevel.Normal))
                         {
-                            var securityInfo = SecurityManager.GetOfflineSecurityInfo();
+                            var securityInfo = SecurityManager.GetOfflineSecurityInfo(dataSource);
                             var currentOfflineSecurityInfo = dataSource.OfflineEngine.SecurityInfoObject ?? new SecurityInfo();
                             var originalSecurityInfo = currentOfflineSecurityInfo;
                             // An offline user already set on the fresh security info is kept.
@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // OfflineModeExpiration is a day count. Below 1 (zero or negative) the
                         // cache gets one year; otherwise it gets that many days, so 30 expires 30
                         // days from now.
-                        var expirationDays = EngineCurrencyManager.DataSourceEngine.DataSourceSettings.OfflineModeExpiration;
+                        var expirationDays = dataSource.Engine.DataSourceSettings.OfflineModeExpiration;
                         var expirationDate = expirationDays < 1 ? DateTime.Now.AddYears(1) : DateTime.Now.AddDays(expirationDays);
                         // In debug mode only, a setting of exactly 0 overrides the one-year
                         // default with four minutes. Negative values still get a year.

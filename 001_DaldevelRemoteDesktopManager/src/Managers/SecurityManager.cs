@@ -1169,7 +1169,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return null;
         }
 
-        public static SecurityInfo GetOfflineSecurityInfo()
+        public static SecurityInfo GetOfflineSecurityInfo(BaseConnectionDataSource dataSource)
         {
             if (UserInfoID.HasValue)
             {
@@ -1186,7 +1186,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 CustomSecurity = CustomSecurity,
                 GroupInfos = GroupInfoManager.GroupInfoRole,
                 AllGroupInfos = GroupInfoManager.GetAllGroupInfos(),
-                SecurityValues = ConnectionService.DataSource.GetOfflineValues(),
+                SecurityValues = dataSource.GetOfflineValues(),
                 Repositories = RepositoryManager.UserRepositoryInfos,
                 IsChangePasswordAllowed = IsChangePasswordAllowed,
                 CurrentRolesForOfflineOnly = CurrentRoles,

@@ -661,7 +661,7 @@ public static class ConnectionOverrideManager
     {
         using var profilerLogger = DebugStopwatchManager.Create(nameof(OfflineManager), true, ProfilerLevel.BusinessLogic);
 
-        if (IsConnectionUserOverrideSupported == false)
+        if (dataSource.Security.IsConnectionUserOverrideSupported == false)
         {
             return;
         }
