@@ -97,8 +97,6 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var reopened = new FtpConnectionDataSource { Filename = dataSource.Filename, FtpConnection = dataSource.FtpConnection.Clone() };
             Assert.True(reopened.Initialize());
             Assert.Equal(entry.ID, Assert.Single(reopened.GetConnections()).ID);
-            // Lets the offline cache save that the refresh queued on a pool thread finish first.
-            System.Threading.Thread.Sleep(1000);
             DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
         }
 

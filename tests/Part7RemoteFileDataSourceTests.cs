@@ -46,8 +46,6 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var kept = Assert.Single(reopened.GetConnections().Where(c => c.ConnectionType != ConnectionType.DataSourceSettings));
             Assert.Equal(entry.ID, kept.ID);
             Assert.Equal("srv01-renamed", kept.Name);
-            // Lets the offline cache save that the refresh queued on a pool thread finish first.
-            System.Threading.Thread.Sleep(1000);
             DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
         }
 

@@ -433,8 +433,6 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
             finally
             {
-                // Lets the offline cache saves queued on pool threads finish before the data source goes.
-                System.Threading.Thread.Sleep(1000);
                 DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             }
         }
