@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Trims the old port first so the new one replaces it, then writes via
             // SetHostWithPort's raw store path; SetHost would trim the port again.
-            SetHost(connection, Managers.BusinessManager.HelperService.BuildHost(Managers.BusinessManager.HelperService.TrimPort(connection.VNC.Host), port));
+            SetHostWithPort(connection, Managers.BusinessManager.HelperService.BuildHost(Managers.BusinessManager.HelperService.TrimPort(connection.VNC.Host), port));
         }
 
         public override void SetHostUserName(Connection connection, string userName)
