@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 // calls block on the result, so they must not run on a thread that the async work
                 // depends on.
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
-                amazonEc2Client.AuthorizeSecurityGroupEgressAsync(authorizeSecurityGroupEgressRequest).Wait();
+                amazonEc2Client.AuthorizeSecurityGroupEgressAsync(authorizeSecurityGroupEgressRequest).GetAwaiter().GetResult();
             }
             catch (AmazonEC2Exception exec)
             {
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             try
             {
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
-                amazonEc2Client.AuthorizeSecurityGroupIngressAsync(authorizeSecurityGroupIngressRequest).Wait();
+                amazonEc2Client.AuthorizeSecurityGroupIngressAsync(authorizeSecurityGroupIngressRequest).GetAwaiter().GetResult();
             }
             catch (AmazonEC2Exception exec)
             {
@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             {
                 newCon.ConnectionType = ConnectionType.SSHShell;
                 newCon.SubMode = (int)Putty.SshSubMode.ShellOnly;
-                newCon.HostPort = 58;
+                newCon.HostPort = 22;
                 newCon.HostUserName = DefaultLinuxUserName;
                 newCon.Putty.LoginName = DefaultLinuxUserName;
             }
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
 
                 // The key material is returned only once, in this response, so a caller that loses
                 // it cannot fetch it again.
-                var response = amazonEc2Client.CreateKeyPairAsync(request).Result;
+                var response = amazonEc2Client.CreateKeyPairAsync(request).GetAwaiter().GetResult();
 
                 keyMaterial = response.KeyPair.KeyMaterial;
                 success = true;
@@ -318,7 +318,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 request.Description = securityGroupDescription;
                 request.VpcId = vpcId;
 
-                var response = amazonEc2Client.CreateSecurityGroupAsync(request).Result;
+                var response = amazonEc2Client.CreateSecurityGroupAsync(request).GetAwaiter().GetResult();
 
                 return response.GroupId;
             }
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new DescribeAvailabilityZonesRequest();
 
-                var response = amazonEc2Client.DescribeAvailabilityZonesAsync(request).Result;
+                var response = amazonEc2Client.DescribeAvailabilityZonesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.AvailabilityZones);
             }
             catch (Exception exec)
@@ -383,7 +383,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             {
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new DescribeAddressesRequest();
-                var response = amazonEc2Client.DescribeAddressesAsync(request).Result;
+                var response = amazonEc2Client.DescribeAddressesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.Addresses);
             }
             catch (AmazonEC2Exception exec)
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 // A null or empty owner list leaves the owner filter unset.
                 request.Owners = ownerList;
 
-                var response = amazonEc2Client.DescribeImagesAsync(request).Result;
+                var response = amazonEc2Client.DescribeImagesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.Images);
             }
             catch (AmazonEC2Exception exec)
@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 filter.Values.Add(direction);
                 request.Filters.Add(filter);
 
-                var response = amazonRoute53ResolverClient.ListResolverEndpointsAsync(request).Result;
+                var response = amazonRoute53ResolverClient.ListResolverEndpointsAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.ResolverEndpoints);
             }
             catch (AmazonRoute53Exception exec)
@@ -476,7 +476,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonRoute53Client = new AmazonRoute53Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new ListHostedZonesRequest();
 
-                var response = amazonRoute53Client.ListHostedZonesAsync(request).Result;
+                var response = amazonRoute53Client.ListHostedZonesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.HostedZones);
             }
             catch (AmazonRoute53Exception exec)
@@ -511,7 +511,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                     // Makes one request per hosted zone. The records from all zones are merged
                     // into a single list with no zone marker.
                     var request = new ListResourceRecordSetsRequest(hostedZone.Id);
-                    var response = route53.ListResourceRecordSetsAsync(request).Result;
+                    var response = route53.ListResourceRecordSetsAsync(request).GetAwaiter().GetResult();
                     returnList.AddRange(response.ResourceRecordSets);
                 }
 
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new DescribeKeyPairsRequest();
 
-                var response = amazonEc2Client.DescribeKeyPairsAsync(request).Result;
+                var response = amazonEc2Client.DescribeKeyPairsAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.KeyPairs);
             }
             catch (AmazonEC2Exception exec)
@@ -571,7 +571,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                     instanceId
                 };
 
-                var response = amazonEc2Client.DescribeInstanceStatusAsync(request).Result;
+                var response = amazonEc2Client.DescribeInstanceStatusAsync(request).GetAwaiter().GetResult();
 
                 // Returns only the first status. An empty result list throws here, which is
                 // handled by the general catch and gives null.
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonRoute53DomainsClient = new AmazonRoute53DomainsClient(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new ListOperationsRequest();
 
-                var response = amazonRoute53DomainsClient.ListOperationsAsync(request).Result;
+                var response = amazonRoute53DomainsClient.ListOperationsAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.Operations);
             }
             catch (AmazonRoute53Exception exec)
@@ -631,7 +631,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonRoute53DomainsClient = new AmazonRoute53DomainsClient(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new ListDomainsRequest();
 
-                var response = amazonRoute53DomainsClient.ListDomainsAsync(request).Result;
+                var response = amazonRoute53DomainsClient.ListDomainsAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.Domains);
             }
             catch (AmazonRoute53Exception exec)
@@ -660,7 +660,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonRoute53ResolverClient = new AmazonRoute53ResolverClient(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new ListResolverRulesRequest();
 
-                var response = amazonRoute53ResolverClient.ListResolverRulesAsync(request).Result;
+                var response = amazonRoute53ResolverClient.ListResolverRulesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.ResolverRules);
             }
             catch (AmazonRoute53Exception exec)
@@ -694,7 +694,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var request = new DescribeInstancesRequest();
                 LogManager.LogDebug(dbgKey + ": request created.");
 
-                var response = amazonEc2Client.DescribeInstancesAsync(request).Result;
+                var response = amazonEc2Client.DescribeInstancesAsync(request).GetAwaiter().GetResult();
 
                 // A null Reservations gives null, which is the same result as a failure. An empty
                 // reservation list gives an empty list.
@@ -800,7 +800,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new DescribeSecurityGroupsRequest();
 
-                var response = amazonEc2Client.DescribeSecurityGroupsAsync(request).Result;
+                var response = amazonEc2Client.DescribeSecurityGroupsAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.SecurityGroups);
             }
             catch (AmazonEC2Exception exec)
@@ -830,7 +830,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 // Restricts the result to snapshots owned by the calling account, so public
                 // snapshots are not listed.
                 request.OwnerIds.Add("self");
-                var response = amazonEc2Client.DescribeSnapshotsAsync(request).Result;
+                var response = amazonEc2Client.DescribeSnapshotsAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.Snapshots);
             }
             catch (AmazonEC2Exception exec)
@@ -859,7 +859,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonRoute53Client = new AmazonRoute53Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new ListTrafficPoliciesRequest();
 
-                var response = amazonRoute53Client.ListTrafficPoliciesAsync(request).Result;
+                var response = amazonRoute53Client.ListTrafficPoliciesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.TrafficPolicySummaries);
             }
             catch (AmazonRoute53Exception exec)
@@ -888,7 +888,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonRoute53Client = new AmazonRoute53Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new ListTrafficPolicyInstancesRequest();
 
-                var response = amazonRoute53Client.ListTrafficPolicyInstancesAsync(request).Result;
+                var response = amazonRoute53Client.ListTrafficPolicyInstancesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.TrafficPolicyInstances);
             }
             catch (AmazonRoute53Exception exec)
@@ -915,7 +915,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             {
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new DescribeVolumesRequest();
-                var response = amazonEc2Client.DescribeVolumesAsync(request).Result;
+                var response = amazonEc2Client.DescribeVolumesAsync(request).GetAwaiter().GetResult();
                 returnList.AddRange(response.Volumes);
             }
             catch (AmazonEC2Exception exec)
@@ -940,7 +940,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             try
             {
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
-                var response = amazonEc2Client.RunInstancesAsync(runInstancesRequest).Result;
+                var response = amazonEc2Client.RunInstancesAsync(runInstancesRequest).GetAwaiter().GetResult();
 
                 // The reservation is returned as it is, even when it is null or has no instances.
                 // Callers must check both.
@@ -991,7 +991,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             if (conType == ConnectionType.SSHShell)
             {
                 newCon.SubMode = (int)Putty.SshSubMode.ShellOnly;
-                newCon.HostPort = 58;
+                newCon.HostPort = 22;
             }
 
             var hosts = new List<KeyValuePair<AwsHostType, string>>();
@@ -1051,7 +1051,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var rebootInstanceRequest = new RebootInstancesRequest();
                 rebootInstanceRequest.InstanceIds.Add(instanceId);
 
-                var response = amazonEc2Client.RebootInstancesAsync(rebootInstanceRequest).Result;
+                var response = amazonEc2Client.RebootInstancesAsync(rebootInstanceRequest).GetAwaiter().GetResult();
 
                 // A non-empty request id is the only success signal here, since the reboot
                 // response carries no instance list.
@@ -1102,7 +1102,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             try
             {
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
-                amazonEc2Client.RevokeSecurityGroupIngressAsync(revokeSecurityGroupIngressRequest).Wait();
+                amazonEc2Client.RevokeSecurityGroupIngressAsync(revokeSecurityGroupIngressRequest).GetAwaiter().GetResult();
             }
             catch (AmazonEC2Exception exec)
             {
@@ -1148,7 +1148,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new StartInstancesRequest();
                 request.InstanceIds.Add(instanceId);
-                var response = amazonEc2Client.StartInstancesAsync(request).Result;
+                var response = amazonEc2Client.StartInstancesAsync(request).GetAwaiter().GetResult();
 
                 // Success means the service reported at least one instance changing state. An
                 // empty list is logged and returned as false, even though no exception was raised.
@@ -1178,7 +1178,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new StopInstancesRequest();
                 request.InstanceIds.Add(instanceId);
-                var response = amazonEc2Client.StopInstancesAsync(request).Result;
+                var response = amazonEc2Client.StopInstancesAsync(request).GetAwaiter().GetResult();
 
                 // The same rule applies as for starting: an empty StoppingInstances list is logged
                 // and treated as failure.
@@ -1209,7 +1209,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
                 var amazonEc2Client = new AmazonEC2Client(awsApiCallInfo.AccessKeyId, awsApiCallInfo.SecretAccessKey, awsApiCallInfo.Endpoint);
                 var request = new TerminateInstancesRequest();
                 request.InstanceIds.Add(instanceId);
-                var response = amazonEc2Client.TerminateInstancesAsync(request).Result;
+                var response = amazonEc2Client.TerminateInstancesAsync(request).GetAwaiter().GetResult();
 
                 // An empty TerminatingInstances list is logged and treated as failure.
                 if (response.TerminatingInstances.Count == 0)
