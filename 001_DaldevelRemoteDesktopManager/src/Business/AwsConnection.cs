@@ -26,6 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             QuickConnectPrivateKeyType = PrivateKeyType.NoKey;
             QuickConnectPrivateKeyConnectionID = string.Empty;
             QuickConnectPrivateKeyFileName = string.Empty;
+            QuickConnectPrivateKeyPromptForPassPhrase = true;
             QuickConnectUsername = string.Empty;
             SafeQuickConnectPassword = string.Empty;
             SafeQuickConnectPrivateKeyData = string.Empty;
