@@ -7,6 +7,8 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         private string _requestAccessTypeString;
 
+        private string _requestStatus;
+
         public string Account { get; set; }
 
         public string AccountID { get; set; }
@@ -29,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                if (!string.IsNullOrEmpty(_requestAccessTypeString))
+                if (!string.IsNullOrEmpty(RequestAccessType))
                 {
                     if (RequestAccessType.ToLowerInvariant().Contains("view"))
                     {
@@ -59,16 +61,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                if (!string.IsNullOrEmpty(_requestAccessTypeString))
+                if (!string.IsNullOrEmpty(_requestStatus))
                 {
-                    return _requestAccessTypeString.ToPascalCase(CultureInfo.InvariantCulture);
+                    return _requestStatus.ToPascalCase(CultureInfo.InvariantCulture);
                 }
 
                 return string.Empty;
             }
             set
             {
-                _requestAccessTypeString = value;
+                _requestStatus = value;
             }
         }
 
