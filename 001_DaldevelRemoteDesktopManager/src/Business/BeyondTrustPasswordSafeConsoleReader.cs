@@ -512,7 +512,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 while (moreMessagesToFetch)
                 {
-                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create($"{uri}/{API_PATH}/{ACCOUNTS_PATH}?limit={maxPerPage}");
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create($"{uri}{API_PATH}/{ACCOUNTS_PATH}?limit={maxPerPage}");
 
                     request.CookieContainer = _cookieContainer;
                     request.UserAgent = _agent;
@@ -1001,12 +1001,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Appends "BeyondTrust" to the host as returned by StringUtils.EnsureTraillingString with
-        /// "/".
+        /// Returns the host as returned by StringUtils.EnsureTraillingString with "/".
         /// </summary>
         private string Host(string host)
         {
-            return StringUtils.EnsureTraillingString(host, "/") + "BeyondTrust";
+            return StringUtils.EnsureTraillingString(host, "/");
         }
 
         private int GetSystemPort(string systemId)
@@ -1162,7 +1161,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // next request uses limit=300 and the loop ends when 300 arrive.
                 while (total == null || result.Count < total.Value)
                 {
-                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create($"{uri}/{API_PATH}/{SYSTEMS_PATH}?limit={total ?? 142}");
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create($"{uri}{API_PATH}/{SYSTEMS_PATH}?limit={total ?? 142}");
 
                     request.CookieContainer = _cookieContainer;
                     request.UserAgent = _agent;
