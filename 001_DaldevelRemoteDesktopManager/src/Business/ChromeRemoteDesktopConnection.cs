@@ -59,10 +59,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Has no XmlIgnore, unlike Password, so the decrypted PIN may also be written beside
-        /// SafePIN.
+        /// XmlIgnore means only SafePIN is written to XML.
         /// </summary>
-        [DefaultValue("")]
+        [XmlIgnore]
         public string PIN
         {
             get
