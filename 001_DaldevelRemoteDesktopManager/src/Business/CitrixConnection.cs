@@ -38,6 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             EnableCompression = true;
             EnableAudioMapping = true;
             BitmapCaching = true;
+            DisableCtrlAltDel = true;
             CustomUserNameControlId = string.Empty;
         }
         /// <summary>
