@@ -290,6 +290,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             connection.XenServer = (xenServer == null) ? null : this.XenServer.Clone();
             connection.XWindow = (xwindow == null) ? null : this.XWindow.Clone();
             connection.TeamViewerConsole = (teamViewerConsole == null) ? null : this.TeamViewerConsole.Clone();
+            connection.activeDirectoryConsole = (activeDirectoryConsole == null) ? null : this.activeDirectoryConsole.Clone();
+            connection.aws = (aws == null) ? null : this.aws.Clone();
+            connection.spiceworks = (spiceworks == null) ? null : (SpiceworksConnection)this.spiceworks.Clone();
+            connection.splunk = (splunk == null) ? null : (SplunkConnection)this.splunk.Clone();
+            connection.deskRoll = (deskRoll == null) ? null : (DeskRollConnection)this.deskRoll.Clone();
+            connection.terminalConsole = (terminalConsole == null) ? null : this.terminalConsole.Clone();
+            connection.controlUp = (controlUp == null) ? null : (ControlUpConnection)this.controlUp.Clone();
+            connection.rdcommander = (rdcommander == null) ? null : this.rdcommander.Clone();
+            connection.gotoassist = (gotoassist == null) ? null : this.gotoassist.Clone();
         }
 
         #endregion Clone

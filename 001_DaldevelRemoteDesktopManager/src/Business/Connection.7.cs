@@ -58,7 +58,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 				MethodInfo clone = field.FieldType.GetMethod("Clone", BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
 
-				if (clone != null && field.FieldType.IsAssignableFrom(clone.ReturnType))
+				// A Clone inherited from WebConnection (Spiceworks, Splunk, DeskRoll, ControlUp)
+				// copies the object as its own kind, so its copy fits the field as well.
+				if (clone != null && (field.FieldType.IsAssignableFrom(clone.ReturnType) || clone.ReturnType != typeof(object) && clone.ReturnType.IsAssignableFrom(field.FieldType)))
 				{
 					field.SetValue(connection, clone.Invoke(value, null));
 				}

@@ -69,5 +69,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public string SafePassword { get; set; }
 
 		#endregion
+
+		public GoToAssistConnection Clone()
+		{
+			return this.MemberwiseClone() as GoToAssistConnection;
+		}
 	}
 }

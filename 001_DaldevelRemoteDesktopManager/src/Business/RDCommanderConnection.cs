@@ -21,5 +21,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public RDCommanderEdition Edition { get; set; }
         [DefaultValue("")]
         public string Host { get; set; }
+
+        public RDCommanderConnection Clone()
+        {
+            return this.MemberwiseClone() as RDCommanderConnection;
+        }
     }
 }
