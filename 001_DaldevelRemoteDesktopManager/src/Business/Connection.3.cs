@@ -35,12 +35,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 					// A null or empty AlternateHosts yields an empty array, never null.
 					return ArrayUtils.Empty;
 				}
-				// Normalises the stored list in place on every read: single quotes and opening
-				// brackets become double quotes, so the split below treats all three as
-				// separators. Example: "['a','b']" becomes "\"a\",\"b\"]" and splits into a, ",",
-				// b].
-				this.AlternateHosts = this.AlternateHosts.Replace("'", "\"").Replace("[", "\"");
-				return this.AlternateHosts.Split(new string[] { "\"" }, StringSplitOptions.RemoveEmptyEntries);
+				// Normalises a copy of the stored list on every read: single quotes and both
+				// brackets become double quotes, and the split below treats double quotes and
+				// commas as separators and trims the spaces around each name. Example:
+				// "['a', 'b']" splits into a, b.
+				string hosts = this.AlternateHosts.Replace("'", "\"").Replace("[", "\"").Replace("]", "\"");
+				return hosts.Split(new string[] { "\"", "," }, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
 			}
 		}
 
