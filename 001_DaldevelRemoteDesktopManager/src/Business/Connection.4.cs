@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 if (!stringValue.ToLowerInvariant().StartsWith("http:") && !stringValue.ToLowerInvariant().StartsWith("https:"))
                 {
-                    stringValue = "https:" + stringValue;
+                    stringValue = "https://" + stringValue;
                 }
 
                 if (stringValue.ToLowerInvariant().StartsWith("http:"))
