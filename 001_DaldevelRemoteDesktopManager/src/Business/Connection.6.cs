@@ -417,9 +417,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		public void ResetParameter()
 		{
-			// This sets the field to "" rather than null, and Parameter only recomputes on null,
-			// so after this call Parameter keeps returning "".
-			parameter = string.Empty;
+			// Clearing the field to null makes the next read of Parameter recompute it.
+			parameter = null;
 		}
 
 		/// <summary>
