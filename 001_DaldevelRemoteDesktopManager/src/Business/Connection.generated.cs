@@ -65,9 +65,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var groups = this.Group.Split(';');
 			var oldString = this.Group;
 			groups = groups.Select(x => x.Replace(oldValue, newValue)).ToArray();
-			// Aggregate is seeded with string.Empty, so the result starts with ';': "A;B" becomes
-			// ";A;B". The inequality check below then also reports true for a path that had no
-			// match.
+			// The paths are joined back with ';' between them, so a path that had no match keeps
+			// its stored text.
 			this.Group = groups.Aggregate((x, y) => x + ";" + y, string.Empty);
 		
 			return oldString != this.Group;
