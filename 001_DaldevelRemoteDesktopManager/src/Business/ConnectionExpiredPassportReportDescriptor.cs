@@ -113,9 +113,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 var folder = "Path" + "/" + connection.GroupMain;
                 var name = connection.NameExpanded ?? connection.PathWithSeparator;
-                // The name is passed as a two-item array, path first and then display name, rather
-                // than a single string.
-                var names = new[] { connection.PathWithSeparator, name };
+                // The name is passed as a single display name string.
+                var names = name;
                 var userName = connection.GetUserName();
                 var expiration = connection.DataEntry.PassportExpiration.ToString(FormatManager.GetDateFormat());
                 // Already expired entries show the expired message; all others show the time left
@@ -145,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 emptyString = UIResources.lblNoDataToDisplay
             };
 
-            var result = template(content, null);
+            var result = template(new { data = content }, null);
 
             html.Append(result);
 
