@@ -47,12 +47,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
 
-            // Fast path for an empty container: the whole array goes into the list as is, so nulls
-            // and duplicates in the input stay in the list. Only the dictionary rejects them, and
-            // each rejected duplicate is logged.
+            // Fast path for an empty container: nulls in the input are skipped, and the dictionary
+            // rejects duplicates before they reach the list. Each rejected duplicate is logged.
             if (list.Count == 0)
             {
-                list.AddRange(connections);
                 foreach (Connection conn in connections)
                 {
                     if (conn == null)
@@ -63,6 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     try
                     {
                         hashList.Add(conn, conn);
+                        list.Add(conn);
                     }
                     catch (ArgumentException ex)
                     {
@@ -72,10 +71,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else
             {
-                // Once items exist, each one goes through Add, so duplicates are dropped. A null
-                // here reaches ContainsKey.
+                // Once items exist, each one goes through Add, so duplicates are dropped. Nulls
+                // are skipped.
                 foreach (Connection conn in connections)
                 {
+                    if (conn == null)
+                    {
+                        continue;
+                    }
+
                     Add(conn);
 
                 }
