@@ -425,8 +425,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var endOfConnection = false;
-            while (!endOfConnection && reader.Read())
+            var elementConsumed = false;
+            while (!endOfConnection && (elementConsumed || reader.Read()))
             {
+                elementConsumed = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
@@ -456,6 +458,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 reader.Skip();
                                 break;
                         }
+                        elementConsumed = true;
                         break;
                     case XmlNodeType.EndElement:
                         // The loop ends on the end tag's name alone, not on its depth. Any end tag
