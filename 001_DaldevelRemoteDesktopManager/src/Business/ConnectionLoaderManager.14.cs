@@ -54,11 +54,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			bool isEndElement = false;
+			bool isPositioned = false;
 			// The loop stops at the first end tag whose name equals param, which is why param must
 			// match the wrapper element name; a nested element with the same name would end
 			// reading early.
-			while (!isEndElement && reader.Read())
+			while (!isEndElement && (isPositioned || reader.Read()))
 			{
+				isPositioned = false;
 				XmlNodeType xmlNodeType = reader.NodeType;
 				if (xmlNodeType == XmlNodeType.Element)
 				{
@@ -84,6 +86,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 							reader.Skip();
 							break;
 					}
+					// Every branch above has already moved the reader past the element, so the
+					// node it now rests on is examined without another Read call.
+					isPositioned = true;
 
 				}
 				else if (xmlNodeType == XmlNodeType.EndElement)
@@ -274,8 +279,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool isEndElement = false;
-			while (!isEndElement && reader.Read())
+			bool isPositioned = false;
+			while (!isEndElement && (isPositioned || reader.Read()))
 			{
+				isPositioned = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
@@ -298,12 +305,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 								break;
 							default:
 								LogUnknownElement(reader.Name);
-								// Skip leaves the reader on the node after the unknown element, so
-								// the next Read call may move past a sibling; the loop tolerates
-								// this because it only reacts to Element and EndElement nodes.
+								// Skip leaves the reader on the node after the unknown element, which
+								// the loop then examines without another Read call.
 								reader.Skip();
 								break;
 						}
+						isPositioned = true;
 						break;
 					case XmlNodeType.EndElement:
 						// Inner end tags, such as those of nested elements, fall through here
