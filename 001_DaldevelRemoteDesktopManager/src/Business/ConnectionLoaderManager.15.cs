@@ -91,11 +91,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Each helper and Skip() already moves past its element, so Read() must not be called
             // again before the next switch; otherwise the following sibling would be stepped over
             // unread.
-            while (!rFlag && reader.Read())
+            var lMoved = false;
+            while (!rFlag && (lMoved || reader.Read()))
             {
+                lMoved = false;
                 switch (reader.NodeType)
                 {
                 case XmlNodeType.Element:
+                    lMoved = true;
                     // The table decides which typed reader gets the element; a name missing from
                     // it falls to the default branch, never to a typed reader.
                     switch (GetPropertyType(c4050520d1891d8949797acd39879b89f, reader.Name))
@@ -216,11 +219,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Read values
             var rFlag = false;
 
-            while (!rFlag && reader.Read())
+            var lMoved = false;
+            while (!rFlag && (lMoved || reader.Read()))
             {
+                lMoved = false;
                 switch (reader.NodeType)
                 {
                 case XmlNodeType.Element:
+                    lMoved = true;
                     switch (GetPropertyType(cc89d23915c5c290ab944a207ae8e490b, reader.Name))
                     {
                         case ConnectionLoaderPropertyType.Bool: ReadGoogleDriveConnectionBool(connection, reader); break;
@@ -293,11 +299,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Read values
             var rFlag = false;
 
-            while (!rFlag && reader.Read())
+            var lMoved = false;
+            while (!rFlag && (lMoved || reader.Read()))
             {
+                lMoved = false;
                 switch (reader.NodeType)
                 {
                 case XmlNodeType.Element:
+                    lMoved = true;
                     switch (GetPropertyType(cf2f4372905650da1bb56024a02ab01a8, reader.Name))
                     {
                         case ConnectionLoaderPropertyType.Enum: ReadGoToAssistConnectionEnum(connection, reader); break;
