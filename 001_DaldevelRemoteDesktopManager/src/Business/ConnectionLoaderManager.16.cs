@@ -366,11 +366,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (reader.IsEmptyElement) return;
 
 			var exitLoop = false;
+			var advanced = false;
 			// Each typed loader consumes its whole element through ReadElementContentAsString, so
-			// the next Read here lands after that element. End tags with names other than
+			// the reader already rests on the next node and no Read is made here. End tags with names other than
 			// exitElementName, such as those of nested items, do not end the loop.
-			while (!exitLoop && reader.Read())
+			while (!exitLoop && (advanced || reader.Read()))
 			{
+				advanced = false;
 				var nodeType = reader.NodeType;
 				if (nodeType == XmlNodeType.Element)
 				{
@@ -383,18 +385,22 @@ namespace Daldevel.RemoteDesktopManager.Business
 					{
 						case ConnectionLoaderPropertyType.Bool:
 							LoadDracConnection(iDracConnection, reader);
+							advanced = true;
 							break;
 						case ConnectionLoaderPropertyType.Enum:
 							LoadIDracConnectionEnum(iDracConnection, reader);
+							advanced = true;
 							break;
 						case ConnectionLoaderPropertyType.Int:
 							LoadIDracConnectionInt(iDracConnection, reader);
+							advanced = true;
 							break;
 						case ConnectionLoaderPropertyType.Complex:
 							LoadIDracConnectionComplexType(iDracConnection, reader);
 							break;
 						case ConnectionLoaderPropertyType.String:
 							LoadIDracConnectionString(iDracConnection, reader);
+							advanced = true;
 							break;
 						// An unknown property type is logged and its whole element skipped, so a
 						// stored field the lookup cannot classify never stops the rest of the
@@ -402,6 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						default:
 							Logger.Error("Do not handle the following property type : " + reader.Name);
 							reader.Skip();
+							advanced = true;
 							break;
 					}
 				}
