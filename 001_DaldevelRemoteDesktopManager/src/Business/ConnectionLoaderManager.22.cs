@@ -249,13 +249,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 			}
 			var done = false;
+			var consumed = false;
 			// Exits when the end tag is reached. It also exits when Read returns false, so a
 			// truncated document ends the loop instead of hanging it.
-			while (!done && reader.Read()) {
+			while (!done && (consumed || reader.Read())) {
+				consumed = false;
 				switch (reader.NodeType) {
 					case System.Xml.XmlNodeType.Element:
 					// The property type is looked up from the child's name alone. Every handler
-					// below must consume the whole child element, so the next Read lands after it.
+					// below must consume the whole child element, so the reader then sits on the node after it.
 					switch (c71c5853227761e60b9c0d475d198ce2c(ce43dec3f071469b220cf8ec96572c6f7, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						c55e2756a8e11c5301b1904fcb3293376(connection, reader);
@@ -274,7 +276,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 						break;
 						case ConnectionLoaderPropertyType.StringArray:
 						ReadPuttyStringArrayProperty(connection, reader);
-						break;
+						// The array reader stops on the array's end tag, or does not move on an
+						// empty array, so the loop reads on from there.
+						continue;
 						case ConnectionLoaderPropertyType.String:
 						ReadPuttyStringProperty(connection, reader);
 						break;
@@ -288,6 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						reader.Skip();
 						break;
 					}
+					consumed = true;
 					break;
 					case System.Xml.XmlNodeType.EndElement:
 					// Only an end tag with the expected name stops the loop. End tags of nested
@@ -385,9 +390,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 			}
 			var done = false;
-			while (!done && reader.Read()) {
+			var advanced = false;
+			while (!done && (advanced || reader.Read())) {
+				advanced = false;
 				switch (reader.NodeType) {
 					case System.Xml.XmlNodeType.Element:
+					advanced = true;
 					// The lookup uses this connection kind's own table, so a name can map to a
 					// different type here than for other kinds.
 					switch (c71c5853227761e60b9c0d475d198ce2c(cf53345da26587fff80bc3eb1c4b51029, reader.Name)) {
@@ -468,9 +476,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 			}
 			var done = false;
-			while (!done && reader.Read()) {
+			var advanced = false;
+			while (!done && (advanced || reader.Read())) {
+				advanced = false;
 				switch (reader.NodeType) {
 					case System.Xml.XmlNodeType.Element:
+					advanced = true;
 					switch (c71c5853227761e60b9c0d475d198ce2c(c9db0864877c304955a8f5924dd6de8c4, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						ReadRDCommanderBoolProperty(connection, reader);
