@@ -186,9 +186,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
+            bool advanced = false;
 
-            while (!done && reader.Read())
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
@@ -197,6 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // branch. That element's content is still consumed but nothing is
                         // assigned.
                         ConnectionLoaderPropertyType propType = c71c5853227761e60b9c0d475d198ce2c(c8056502692e4f6d99559aac178a98e2c, reader.Name);
+                        advanced = true;
 
                         switch (propType)
                         {
@@ -211,20 +214,22 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 c3fe0a132a6c7ef07a3923e88cf7f199b(connection, reader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 c7f6f99d7e6542fd23e1277c94b512b81(connection, reader);
                                 break;
                             // Unknown names are reported and then skipped as a whole subtree. Skip
-                            // leaves the reader on the node after the element, so the next Read
-                            // does not step into its children.
+                            // leaves the reader on the node after the element, so its children are
+                            // never read as settings.
                             default:
                                 c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
                                 reader.Skip();
                                 break;
                         }
-                        // Every branch either consumed the element or skipped it. Continuing lets
-                        // the outer Read advance from the node after that element.
+                        // Every branch either consumed the element or skipped it. Apart from the
+                        // complex case, the reader already rests on the node after that element,
+                        // so the loop handles that node without another Read.
                         continue;
                     case XmlNodeType.EndElement:
                         // Only the matching end tag ends the loop. End tags of other names, such
