@@ -23,13 +23,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			bool fCancel = false;
+			bool fSkipRead = false;
 
-			while (!fCancel && xmlReader.Read())
+			while (!fCancel && (fSkipRead || xmlReader.Read()))
 			{
+				fSkipRead = false;
 				switch (xmlReader.NodeType)
 				{
 					case XmlNodeType.Element:
 
+						// Every branch below moves the reader past the element, so the next node
+						// is already current.
+						fSkipRead = true;
 						// Each element name is looked up in the sync property table to choose a
 						// reader. Names missing from the table fall through to the default branch.
 						switch (GetPropertyKind(mSyncConnectionProperties, xmlReader.Name))
@@ -88,12 +93,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			// Same loop as the sync loader, but it uses the TeamViewer property table and stops at
 			// this connection's end tag.
-			while (!fCancel && xmlReader.Read())
+			bool fSkipRead = false;
+			while (!fCancel && (fSkipRead || xmlReader.Read()))
 			{
+				fSkipRead = false;
 				switch (xmlReader.NodeType)
 				{
 					case XmlNodeType.Element:
 
+						// Every branch below moves the reader past the element.
+						fSkipRead = true;
 						switch (GetPropertyKind(mTeamViewerConnectionProperties, xmlReader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
