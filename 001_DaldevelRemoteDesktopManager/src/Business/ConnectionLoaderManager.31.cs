@@ -24,18 +24,21 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             bool done = false;
+            bool advance = true;
             // The loop stops only at an end tag named terminatingNodeName. End tags of nested
             // elements with other names fall through, but a nested element with that same name
             // would stop the parse early.
-            while (!done && reader.Read())
+            while (!done && (!advance || reader.Read()))
             {
+                advance = true;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         // The element name is looked up in the property table to pick a typed
                         // parser. Each parser reads the element content itself and sets the
                         // matching property.
-                        switch (GetPropertyType(cb3e5b9dd1f73121867c85b4f7d9fbbea, reader.Name))
+                        ConnectionLoaderPropertyType propertyType = GetPropertyType(cb3e5b9dd1f73121867c85b4f7d9fbbea, reader.Name);
+                        switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ParseBoolConnectionAttributes(connection, reader);
@@ -59,6 +62,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 reader.Skip();
                                 break;
                         }
+                        // A parser that consumed the element leaves the reader on the node after
+                        // it, which must be examined before reading on. The list parser stops on
+                        // the list's end tag, or does not move on an empty list.
+                        advance = propertyType == ConnectionLoaderPropertyType.Complex;
                         break;
 
                     case XmlNodeType.EndElement:
@@ -116,11 +123,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetPropertyType(cf775f203b1737a30d6b28902b208ee43, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
