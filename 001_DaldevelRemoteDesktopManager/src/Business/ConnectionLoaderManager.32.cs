@@ -351,8 +351,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool finish = false;
-            while (!finish && xmlReader.Read())
+            bool advanced = false;
+            while (!finish && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
@@ -364,17 +366,20 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 SetTerminalConnectionPropertyBool(terminalConnection, xmlReader);
+                                advanced = true;
                                 break;
 
                             case ConnectionLoaderPropertyType.Enum:
                                 SetTerminalConnectionPropertyEnum(terminalConnection, xmlReader);
+                                advanced = true;
                                 break;
 
                             case ConnectionLoaderPropertyType.Int:
                                 // The Int setter reads the element content, which moves the reader
-                                // past the end tag. The outer Read then lands on the next sibling
-                                // and does not see that end tag.
+                                // past the end tag onto the next node, so the outer Read is not
+                                // called for that node.
                                 SetTerminalConnectionPropertyInt(terminalConnection, xmlReader);
+                                advanced = true;
                                 break;
 
                             case ConnectionLoaderPropertyType.Complex:
@@ -387,6 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                             case ConnectionLoaderPropertyType.String:
                                 SetTerminalConnectionPropertyString(terminalConnection, xmlReader);
+                                advanced = true;
                                 break;
 
                             // Unknown elements are logged and skipped whole, including any
@@ -396,6 +402,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             default:
                                 LogUnknownProperty(xmlReader.Name);
                                 xmlReader.Skip();
+                                advanced = true;
                                 break;
                         }
                         break;
@@ -467,11 +474,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool finish = false;
-            while (!finish && xmlReader.Read())
+            bool advanced = false;
+            while (!finish && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetPropertyTypeByName(c7cf1a69a6bf77a2f684c982f3ffff3ef, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
