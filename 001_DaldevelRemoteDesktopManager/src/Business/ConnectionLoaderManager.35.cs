@@ -165,10 +165,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 			
 			var exit = false;
+			var read = true;
 			// The loop also ends when the reader runs out of input. In that case, no error is
 			// raised here.
-			while (!exit && r.Read())
+			while (!exit && (!read || r.Read()))
 			{
+				read = true;
 				switch (r.NodeType)
 				{
 					case XmlNodeType.Element:
@@ -176,6 +178,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 							// The lookup table decides which typed reader handles each child
 							// element name. Names it does not classify fall through to the default
 							// branch.
+							var depth = r.Depth;
+							var name = r.Name;
+							var consumed = false;
 							switch (GetPropertyType(c31015a0cb6d1490ca2b2a373cd4affaa, r.Name))
 							{
 								case ConnectionLoaderPropertyType.Bool:
@@ -195,6 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 									break;
 								case ConnectionLoaderPropertyType.String:
 									ReadInToolConnectionString(connection, r);
+									consumed = true;
 									break;
 								default:
 									LogUnknownElement(r.Name);
@@ -202,8 +208,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 									// its nested children are never mistaken for properties of
 									// this connection.
 									r.Skip();
+									consumed = true;
 									break;
 							}
+							// A handler that consumed its element leaves the reader on the node after
+							// it, which must not be read past. Otherwise the reader is still on this
+							// element or its end tag.
+							read = !consumed && r.Depth == depth && r.Name == name;
 							break;
 						}
 					case XmlNodeType.EndElement:
@@ -242,14 +253,17 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			var exit = false;
-			while (!exit && r.Read())
+			var advanced = false;
+			while (!exit && (advanced || r.Read()))
 			{
+				advanced = false;
 				var nodeType = r.NodeType;
 
 				switch (nodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							ConnectionLoaderPropertyType type = GetPropertyType(c5768421b564f04e6d38e1fcb57db5279, r.Name);
 
 							switch (type)
@@ -310,12 +324,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			var exit = false;
-			while (!exit && r.Read())
+			var advanced = false;
+			while (!exit && (advanced || r.Read()))
 			{
+				advanced = false;
 				switch (r.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							ConnectionLoaderPropertyType type = GetPropertyType(c2922617fe9dc44174383a6df88906104, r.Name);
 
 							switch (type)
@@ -409,12 +426,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			var exit = false;
-			while (!exit && r.Read())
+			var advanced = false;
+			while (!exit && (advanced || r.Read()))
 			{
+				advanced = false;
 				switch (r.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							ConnectionLoaderPropertyType type = GetPropertyType(c5e1d033e9ea741d2d30b872dfb9d2b2f, r.Name);
 
 							switch (type)
@@ -526,12 +546,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool exit = false;
-			while (!exit && r.Read())
+			bool advanced = false;
+			while (!exit && (advanced || r.Read()))
 			{
+				advanced = false;
 				switch (r.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							ConnectionLoaderPropertyType type = GetPropertyType(c29579ab07f5260866860c265d8c8b8aa, r.Name);
 
 							switch (type)
