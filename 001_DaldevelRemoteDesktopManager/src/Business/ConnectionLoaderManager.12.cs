@@ -109,15 +109,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			var exitLoop = false;
+			var advanced = false;
 
 			// The loop also ends if the input runs out before the closing tag. Whatever was set so
 			// far is kept.
-			while (!exitLoop && reader.Read())
+			while (!exitLoop && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							// The property table decides which reader handles each name. A name
 							// must be listed both in the table and in the matching reader to take
 							// effect.
@@ -134,6 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 									break;
 								case ConnectionLoaderPropertyType.Complex:
 									ReadComplex(connection, reader);
+									advanced = false;
 									break;
 								case ConnectionLoaderPropertyType.String:
 									ReadCustomDescription(connection, reader);
@@ -269,13 +273,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			var exitLoop = false;
+			var advanced = false;
 
-			while (!exitLoop && reader.Read())
+			while (!exitLoop && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							// Names the table classes as Int or Complex are not handled for
 							// documents and fall to the logging branch.
 							switch (TryGetPropertyType(cb39bc788ba8f2bb5dc4338b0461c9f2b, reader.Name))
@@ -369,13 +376,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			var exitLoop = false;
+			var advanced = false;
 
-			while (!exitLoop && reader.Read())
+			while (!exitLoop && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
+							advanced = true;
 							// Names the table classes under any other type are logged as unknown
 							// and skipped.
 							switch (TryGetPropertyType(c8d09eed5bac9ca22683bf12b256e933f, reader.Name))

@@ -262,14 +262,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var wrapUp = false;
+            var advanced = false;
 
             // The loop ends on the matching end tag or at the end of the input, so a truncated
             // document returns a partially filled object instead of failing here.
-            while (wrapUp == false && reader.Read())
+            while (wrapUp == false && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetKey(ConnectionLoaderManager.cdf2a37f0e12e7e47e46d5f3a9176b6c2, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -286,6 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.StringArray:
                                 ConnectionLoaderManager.StringArrayDeserializer(ret, reader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 ConnectionLoaderManager.StringDeserializer(ret, reader);
@@ -416,12 +420,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var wrapUp = false;
+            var advanced = false;
 
-            while (wrapUp == false && reader.Read())
+            while (wrapUp == false && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetKey(ConnectionLoaderManager.c19973cd888730ef422a5105b203a8ded, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -497,12 +504,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var wrapUp = false;
+            var advanced = false;
 
-            while (wrapUp == false && reader.Read())
+            while (wrapUp == false && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetKey(ConnectionLoaderManager.c53b07eeed9251eed3caf7778550b8838, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -643,12 +653,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var wrapUp = false;
+            var advanced = false;
 
-            while (wrapUp == false && reader.Read())
+            while (wrapUp == false && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetKey(ConnectionLoaderManager.c33f47c8adc95d7143f9d313085a4b5af, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Guid:
@@ -659,6 +672,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 ConnectionLoaderManager.JumpCommandDeserializerGroup4(ret, reader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 ConnectionLoaderManager.JumpCommandDeserializerGroup2(ret, reader);

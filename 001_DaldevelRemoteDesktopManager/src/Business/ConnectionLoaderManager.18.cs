@@ -480,14 +480,17 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             
             bool done = false;
+            bool advanced = false;
 
             // The loop ends on the matching end tag or at the end of the input, whichever comes
             // first; an unclosed entry therefore reads to the end of the document.
-            while (!done && reader.Read())
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
 
                         // The table of known names decides which parser gets the element, so a
                         // name must be listed there as well as handled in the matching parser to
@@ -514,6 +517,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             case ConnectionLoaderPropertyType.Complex:
                                 {
                                     ParseLogMeInComplex(connection, reader);
+                                    advanced = false;
                                     break;
                                 }
                             case ConnectionLoaderPropertyType.String:

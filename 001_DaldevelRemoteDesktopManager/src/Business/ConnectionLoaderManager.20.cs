@@ -25,11 +25,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             // children are passed over, but a nested child with the same name as endElement would
             // stop it early.
             bool readEnd = false;
-            while (!readEnd && r.Read())
+            bool advanced = false;
+            while (!readEnd && (advanced || r.Read()))
             {
+                advanced = false;
                 switch (r.NodeType)
                 {
                     case System.Xml.XmlNodeType.Element:
+                        advanced = true;
                         // The property table decides which typed setter handles each child element
                         // name. A name not in the table falls to default, where it is logged and
                         // its whole subtree is skipped.
@@ -53,9 +56,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                             case ConnectionLoaderPropertyType.Complex:
                                 SetComplex(instance, r);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.StringArray:
                                 SetStringArray(instance, r);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 SetString(instance, r);
@@ -118,11 +123,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool readEnd = false;
-            while (!readEnd && r.Read())
+            bool advanced = false;
+            while (!readEnd && (advanced || r.Read()))
             {
+                advanced = false;
                 switch (r.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetType(ccef098a3093057229615d6dc790e3777, r.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -220,11 +228,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool readEnd = false;
-            while (!readEnd && r.Read())
+            bool advanced = false;
+            while (!readEnd && (advanced || r.Read()))
             {
+                advanced = false;
                 switch (r.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetType(c0608274fced3120acd1a41338b74f4b3, r.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
@@ -233,6 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                             case ConnectionLoaderPropertyType.Complex:
                                 SetComplex(instance, r);
+                                advanced = false;
                                 break;
 
                             default:
@@ -510,11 +522,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool readEnd = false;
-            while (!readEnd && r.Read())
+            bool advanced = false;
+            while (!readEnd && (advanced || r.Read()))
             {
+                advanced = false;
                 switch (r.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetType(cffb05eb63b300ea8da81d8240763960b, r.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -593,11 +608,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool readEnd = false;
-            while (!readEnd && r.Read())
+            bool advanced = false;
+            while (!readEnd && (advanced || r.Read()))
             {
+                advanced = false;
                 switch (r.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetType(c4336ff1cf8cd5334bfd0488920a0b647, r.Name))
                         {
                             case ConnectionLoaderPropertyType.String:

@@ -20,11 +20,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var end = false;
-            while (!end && child.Read())
+            var advanced = false;
+            while (!end && (advanced || child.Read()))
             {
+                advanced = false;
                 switch (child.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (ConvertPropType(c0dfd4184071d72ca3ec73d9e9d2ca4b5, child.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
@@ -61,11 +64,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var end = false;
-            while (!end && child.Read())
+            var advanced = false;
+            while (!end && (advanced || child.Read()))
             {
+                advanced = false;
                 switch (child.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (ConvertPropType(cc57f5b48d97b706ee181f6fa4956ecd6, child.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:

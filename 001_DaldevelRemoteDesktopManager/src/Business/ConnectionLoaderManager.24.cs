@@ -46,11 +46,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (reader.IsEmptyElement) return;
 
 			var done = false;
-			while (!done && reader.Read())
+			var advanced = false;
+			while (!done && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						// The lookup table decides which setter group handles this tag. The group
 						// must match how the setter reads the value: text for scalar values, child
 						// elements for arrays and complex values.
@@ -70,6 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 							case ConnectionLoaderPropertyType.StringArray:
 								SetPropertiesRDPConnection(obj, reader);
+								advanced = false;
 								break;
 
 							case ConnectionLoaderPropertyType.String:
@@ -130,11 +134,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (reader.IsEmptyElement) return;
 
 			var done = false;
-			while (!done && reader.Read())
+			var advanced = false;
+			while (!done && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetPropertyType(ca7b4776c396301ee959a4cef2a4d8389, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
@@ -220,11 +227,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (reader.IsEmptyElement) return;
 
 			var done = false;
-			while (!done && reader.Read())
+			var advanced = false;
+			while (!done && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetPropertyType(c26dd4f5e2b2e63383bf1172ba4551cb6, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
@@ -329,11 +339,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (reader.IsEmptyElement) return;
 
 			var done = false;
-			while (!done && reader.Read())
+			var advanced = false;
+			while (!done && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetPropertyType(c649977f04d44ccd63bbdbf397f2ebad6, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
@@ -574,11 +587,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (reader.IsEmptyElement) return;
 
 			var done = false;
-			while (!done && reader.Read())
+			var advanced = false;
+			while (!done && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetPropertyType(c667c75bde0d28ed03404195c1603062a, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -597,6 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 							// through their own list readers, which consume the child elements.
 							case ConnectionLoaderPropertyType.Complex:
 								SetPropertiesRootConnection5(obj, reader);
+								advanced = false;
 								break;
 
 							case ConnectionLoaderPropertyType.String:

@@ -76,13 +76,16 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
+            bool advanced = false;
             // Read comes after the done test, so once the end tag is seen the reader is not moved
             // again and the caller sees the end tag as the current node.
-            while (!done && reader.Read())
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // A name missing from the map, or mapped to a kind this connection has no
                         // reader for, such as Int here, reaches the default branch.
                         switch (ConvertPropType(c4be9174cc3e841e977f30bc212b3421d, reader.Name))
@@ -224,11 +227,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // This uses the S3 name map. A name absent from it is logged and skipped.
                         switch (ConvertPropType(c8a784350944bd51fb98bc7ec3b4d3d61, reader.Name))
                         {
@@ -485,11 +491,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // This uses the SCP name map. A missing key, or a key mapped to an unhandled
                         // kind, falls to the logged skip.
                         switch (ConvertPropType(cf0044fbd91b8c8e381a20b6ec11c50c7, reader.Name))

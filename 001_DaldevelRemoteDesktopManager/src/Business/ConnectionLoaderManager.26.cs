@@ -48,11 +48,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var done = false;
-            while (!done && connectionReader.Read())
+            var advanced = false;
+            while (!done && (advanced || connectionReader.Read()))
             {
+                advanced = false;
                 switch (connectionReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The property table decides which typed loader handles the element. Names
                         // it does not list fall through to the default case.
                         switch (GetPropertyType(s_screenConnectConnectionProperties, connectionReader.Name))
@@ -149,11 +152,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var done = false;
-            while (!done && connectionReader.Read())
+            var advanced = false;
+            while (!done && (advanced || connectionReader.Read()))
             {
+                advanced = false;
                 switch (connectionReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (
                             GetPropertyType(s_scriptConnectionProperties, connectionReader.Name))
                         {
@@ -331,11 +337,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             return;
 
         var done = false;
-        while (!done && connectionReader.Read())
+        var advanced = false;
+        while (!done && (advanced || connectionReader.Read()))
         {
+            advanced = false;
             switch (connectionReader.NodeType)
             {
                 case XmlNodeType.Element:
+                    advanced = true;
                     switch (GetPropertyType(s_securityConnectionProperties, connectionReader.Name))
                     {
                         case ConnectionLoaderPropertyType.Enum:
@@ -348,9 +357,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // the nested end tags.
                         case ConnectionLoaderPropertyType.Complex:
                             LoadSecurityConnectionPropertycomplex(connection, connectionReader);
+                            advanced = false;
                             break;
                         case ConnectionLoaderPropertyType.StringArray:
                             LoadSecurityConnectionPropertystring_array(connection, connectionReader);
+                            advanced = false;
                             break;
                         case ConnectionLoaderPropertyType.String:
                             LoadSecurityConnectionPropertystring(connection, connectionReader);
@@ -402,11 +413,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var done = false;
-            while (!done && connectionReader.Read())
+            var advanced = false;
+            while (!done && (advanced || connectionReader.Read()))
             {
+                advanced = false;
                 switch (connectionReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The property type is looked up in the shortcut table. Names missing from
                         // it take the default branch.
                         var propType = GetPropertyType(s_shortcutConnectionProperties, connectionReader.Name);

@@ -30,14 +30,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var ended = false;
+            var advanced = false;
             // The loop stops at the first end tag named endElementName. A nested child that
             // carries the same name would end the loop early, and its parent's remaining children
             // would be left for the caller.
-            while (!ended && xmlReader.Read())
+            while (!ended && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The lookup table decides how each child element is parsed. A name it
                         // does not map falls to the default branch and is reported, even if a
                         // handler below would accept it.
@@ -47,8 +50,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             case ConnectionLoaderPropertyType.Bool:
 									// The typed handlers read the element's content and leave the
-									// reader after its end tag. Read then moves to the next
-									// sibling, so no end tag belongs to this loop except the
+									// reader on the node after its end tag, which the loop examines
+									// next, so no end tag belongs to this loop except the
 									// connection's own.
 									OnLoadBoolElement(connection, xmlReader);
                                     break;
@@ -212,11 +215,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var ended = false;
-            while (!ended && xmlReader.Read())
+            var advanced = false;
+            while (!ended && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The name is classified by this connection type's own table. A name that
                         // table maps to a type, but that the handler below does not list, is still
                         // consumed and then ignored without being reported.

@@ -280,13 +280,16 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (reader.IsEmptyElement) { return; }
 
             bool done = false;
+            bool advanced = false;
             // The loop also stops when Read returns false, so a truncated document ends the load
             // quietly instead of throwing here.
-            while (!done && reader.Read())
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The lookup depends only on the element name, not on its depth. A nested
                         // element whose name matches a dictionary key is loaded as if it were a
                         // direct child.
@@ -304,6 +307,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 _LoadSplunkItemsFromReader(connection, reader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 _LoadSplunkFromReader(connection, reader);
@@ -387,11 +391,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (reader.IsEmptyElement) { return; }
 
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         var type = _GetXmlElementType(_StatsLoaderDictionaryConnectionType, reader.Name);
                         switch (type)
                         {

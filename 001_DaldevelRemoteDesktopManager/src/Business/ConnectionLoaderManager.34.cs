@@ -76,12 +76,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool afterEnd = false;
+			bool advanced = false;
 
-			while (!afterEnd && reader.Read())
+			while (!afterEnd && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetValueOrDefault(c5abfcd6168cf0d059bf8007fb3cfe63b, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -95,9 +98,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 								break;
                             case ConnectionLoaderPropertyType.Complex:
                                 ParseTerminalComplex(connection, reader);
+                                advanced = false;
                                 break;
 							case ConnectionLoaderPropertyType.StringArray:
 								ParseTerminalStringArray(connection, reader);
+								advanced = false;
 								break;
 							case ConnectionLoaderPropertyType.String:
 								ParseTerminalConnectionMac(connection, reader);

@@ -333,15 +333,18 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool finished = false;
+            bool advanced = false;
 
             // Loops until the end tag named by nodeName is reached or the input runs out. Only an
             // end tag with that name stops the loop, so end tags of nested children do not end the
             // read early.
-            while (!finished && reader.Read())
+            while (!finished && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {	
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The looked-up type picks one of four readers, and each reader handles
                         // only names of its own kind. A name listed under one type in the lookup
                         // table but handled in a different reader is consumed and then silently

@@ -399,14 +399,18 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool exit = false;
+            bool advanced = false;
 
-            // The loop stops at the matching end tag or at the end of input. Each handler must
-            // leave the reader positioned so that the next Read lands on the following sibling.
-            while (!exit && reader.Read())
+            // The loop stops at the matching end tag or at the end of input. Each handler reads
+            // past its element, and the node after it is examined without another Read; the
+            // complex handler stops on its element's end tag, from which the loop reads on.
+            while (!exit && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element: // The node is an element.
+                        advanced = true;
                         // Each element name is looked up to find its property type. The handler
                         // for that type decides which property the element sets.
                         switch (ConvertPropType(ce660cfffacd21afeec3b0a91a1049de3, reader.Name))
@@ -425,6 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 elementCallback_VPNConnection_Complex(connection, reader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 elementCallback_VPNConnection_String(connection, reader);

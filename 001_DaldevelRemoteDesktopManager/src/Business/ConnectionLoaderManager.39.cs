@@ -76,11 +76,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             bool finished = false;
-            while (!finished && rdr.Read())
+            bool advanced = false;
+            while (!finished && (advanced || rdr.Read()))
             {
+                advanced = false;
                 switch (rdr.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The mapping table decides how each element is parsed. A name missing
                         // from it falls to the default branch.
                         switch (GetPropertyMappingType(cc1ebd2a2883a8459784ee1901af7d828, rdr.Name))
@@ -89,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             case ConnectionLoaderPropertyType.ByteArray: LoadVPNConnectionMacBytearray(connection, rdr); break;
                             case ConnectionLoaderPropertyType.Enum: LoadVPNConnectionMacEnum(connection, rdr); break;
                             case ConnectionLoaderPropertyType.Int: LoadVPNConnectionMacInt(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.Complex: LoadVPNConnectionMacComplex(connection, rdr); break;
+                            case ConnectionLoaderPropertyType.Complex: LoadVPNConnectionMacComplex(connection, rdr); advanced = false; break;
                             case ConnectionLoaderPropertyType.String: LoadVPNConnectionMacString(connection, rdr); break;
                             case ConnectionLoaderPropertyType.NullOrEmpty:
                             default:
@@ -174,11 +177,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             bool finished = false;
-            while (!finished && rdr.Read())
+            bool advanced = false;
+            while (!finished && (advanced || rdr.Read()))
             {
+                advanced = false;
                 switch (rdr.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetPropertyMappingType(c3c99e8ea1adc080d551ae8f5ede60e9b, rdr.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool: LoadWaykConnectionBool(connection, rdr); break;

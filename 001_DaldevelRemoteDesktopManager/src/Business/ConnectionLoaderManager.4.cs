@@ -20,16 +20,19 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool ok = false;
+			bool advanced = false;
 
-			while (!ok && reader.Read())
+			while (!ok && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 					{
 						// Each Read helper consumes the whole child element, so the loop continues
 						// after that child's content.
-						switch (GetPropertyType(cc7141265a91bcee04676f36f59b72df1, reader.Name))
+						ConnectionLoaderPropertyType propertyType = GetPropertyType(cc7141265a91bcee04676f36f59b72df1, reader.Name);
+						switch (propertyType)
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								ReadBool(connection, reader);
@@ -66,6 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 								reader.Skip();
 								break;
 						}
+						advanced = propertyType != ConnectionLoaderPropertyType.Complex;
 					}
 					break;
 
@@ -228,13 +232,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool ok = false;
+			bool advanced = false;
 
-			while (!ok && reader.Read())
+			while (!ok && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 					{
+						advanced = true;
 						switch (GetPropertyType(cacd45690ed411f4cc339f43a1759ffcb, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -305,13 +312,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool ok = false;
+			bool advanced = false;
 
-			while (!ok && reader.Read())
+			while (!ok && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 					{
+						advanced = true;
 						// check property
 						ConnectionLoaderPropertyType loaderType = GetPropertyType(c99dbade154be8e42646feb90e9dadca8, reader.Name);
 						if (loaderType == ConnectionLoaderPropertyType.String)
@@ -349,13 +359,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool ok = false;
+			bool advanced = false;
 
-			while (!ok && reader.Read())
+			while (!ok && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 					{
+						advanced = true;
 						// check property
 						ConnectionLoaderPropertyType loaderType = GetPropertyType(c665d8e2bf610c751c1cbeee978340834, reader.Name);
 
@@ -486,13 +499,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool ok = false;
+			bool advanced = false;
 
-			while (!ok && reader.Read())
+			while (!ok && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 					{
+						advanced = true;
 						switch (GetPropertyType(c86ee06090206c0a8151566f044a8deb0, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -596,9 +612,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return;
 
 			bool ok = false;
+			bool advanced = false;
 
-			while (!ok && reader.Read())
+			while (!ok && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
@@ -612,6 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						{
 							LogUnknown(reader.Name);
 							reader.Skip();
+							advanced = true;
 						}
 					}
 					break;

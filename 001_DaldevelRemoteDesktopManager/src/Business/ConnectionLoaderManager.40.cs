@@ -126,11 +126,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetPropertyType(c04384db595b683feb82325c435fd19a2, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -144,6 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 ReadWebConnectionComplexProperty(connection, reader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 ReadWebConnectionStringProperty(connection, reader);
@@ -351,11 +355,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetPropertyType(c360ff8458b695634f3732024bc6d48cb, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -409,11 +416,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         if (GetPropertyType(c2966a2739435ab59efe9280e34c40409, reader.Name) == ConnectionLoaderPropertyType.String)
                         {
                             ReadWindowsVirtualPCConnectionStringProperty(connection, reader);

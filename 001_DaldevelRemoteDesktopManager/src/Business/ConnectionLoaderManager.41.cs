@@ -31,11 +31,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             // nested children with other names pass through, so a child must never share the
             // closing name. If the stream runs out first, Read returns false and the method
             // returns quietly.
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The element name is looked up in the table for this type. Names it does
                         // not list fall through to the default branch below.
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(ce0df85450ab0f97632695a6ab46d6c3b, reader.Name);
@@ -97,11 +100,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c5fd84a789654371680a9af75020082e9, reader.Name);
                         switch (propertyType)
                         {
@@ -160,11 +166,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(cbfce7a9e9f83765dba96f657ab604824, reader.Name);
                         switch (propertyType)
                         {
@@ -243,11 +252,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(cb81e91085d9c3b14fa42b625788b4e59, reader.Name);
                         switch (propertyType)
                         {
@@ -370,11 +382,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c2ed9bc1fca60d45d411fcd3141b51f01, reader.Name);
                         switch (propertyType)
                         {
@@ -389,6 +404,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.StringArray:
                                 SetPasswordListItemStringArray(target, reader);
+                                advanced = false;
                                 break;
                             default:
                                 c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
@@ -445,11 +461,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(ce948c9c6887218f1b273c27fcb1e38b2, reader.Name);
                         switch (propertyType)
                         {
@@ -528,11 +547,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c6aee8cdca6e3c30ecc452f496e8290d5, reader.Name);
                         switch (propertyType)
                         {
@@ -604,11 +626,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
             Boolean done = false;
-            while (!done && reader.Read())
+            bool advanced = false;
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c7eed21a044449846d16e3949dc11962b, reader.Name);
                         switch (propertyType)
                         {

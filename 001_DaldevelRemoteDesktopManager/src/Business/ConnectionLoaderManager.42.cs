@@ -81,16 +81,19 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
 			// The outer element's end tag ends the loop; end tags of nested elements with a
 			// different name are passed over, so the reader stops positioned on the end tag named
 			// by inExpectedEndElementName.
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				if (type == XmlNodeType.Element)
 				{
+					advanced = true;
 					// The element name is mapped to a value kind through this table; a name it
 					// does not classify falls to the default branch and is reported and skipped.
 					var propertyType = GetPropertyType(c0e29811549226899521f13824a28d841, inXmlReader.Name);
@@ -113,6 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 							break;
 						case ConnectionLoaderPropertyType.Complex:
 							LoadConnectionPlayListComplexProperty(inConnectionPlayList, inXmlReader);
+							advanced = false;
 							break;
 						default:
 							InspectionUnhandledElement(inXmlReader.Name);
@@ -172,13 +176,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				if (type == XmlNodeType.Element)
 				{
+					advanced = true;
 					// Only text values are expected here; any other kind of element is reported
 					// and skipped.
 					var propertyType = GetPropertyType(c1cf1eed1d1d95e6e16ed11b464d7b472, inXmlReader.Name);
@@ -259,13 +266,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				if (type == XmlNodeType.Element)
 				{
+					advanced = true;
 					var propertyType = GetPropertyType(cc061ef0a696200b8b70dd7dc1f57fcda, inXmlReader.Name);
 
 					switch (propertyType)
@@ -341,9 +351,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				// The switch form here behaves the same as the if/else form used by the other
@@ -351,6 +363,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				switch (type)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						var propertyType = GetPropertyType(c499c494e8f4a2c38709e167d28dfce07, inXmlReader.Name);
 
 						switch (propertyType)
@@ -427,14 +440,17 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				switch (type)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						var propertyType = GetPropertyType(cb71ec1040023b3f0a333282e4815fae1, inXmlReader.Name);
 
 						switch (propertyType)
@@ -538,14 +554,17 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				switch (type)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						var propertyType = GetPropertyType(cc06e5adecbae87caf6889cecd70486c4, inXmlReader.Name);
 
 						switch (propertyType)
@@ -679,14 +698,17 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return ;
 
 			var isDone = false;
+			var advanced = false;
 
-			while (!isDone && inXmlReader.Read())
+			while (!isDone && (advanced || inXmlReader.Read()))
 			{
+				advanced = false;
 				var type = inXmlReader.NodeType;
 
 				switch (type)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						var propertyType = GetPropertyType(c727626ebc066040665c012a944f2beb8, inXmlReader.Name);
 
 						switch (propertyType)

@@ -93,15 +93,18 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var isRead = false;
+            var advanced = false;
 
             // Stops at the first EndElement whose name equals rootNodeName, so a nested property
             // element with the same name as the root would end the loop early; callers pass a
             // different root name when the command is stored under another element.
-            while (!isRead && xmlReader.Read())
+            while (!isRead && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The property's declared type in the lookup table picks the Fill method;
                         // a name absent from the table falls to the default branch, which logs it
                         // and skips its whole subtree so that child elements are not read as
@@ -199,12 +202,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             var isRead = false;
+            var advanced = false;
 
-            while (!isRead && xmlReader.Read())
+            while (!isRead && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The Guid branch lets ConnectionID and DataSourceID be converted, while
                         // names not found in the table are logged and skipped.
                         switch (GetPropertyType(cc65cc9ab8f0296935280974c0d51c447, xmlReader.Name))

@@ -98,11 +98,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             Boolean isDone = false;
             // Stops at the matching end tag or when the input runs out. A truncated document
             // leaves the connection partly filled, without an error.
-            while (!isDone && reader.Read())
+            bool advanced = false;
+            while (!isDone && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The property type is looked up per element name. This decides which
                         // typed loader converts the text.
                         switch (GetPropertyType(c6a8dbfc45f4ee3253d40292651bfb43e, reader.Name))
@@ -129,6 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                             case ConnectionLoaderPropertyType.Complex:
                                 LoadDataEntryConnectionComplexProperty(connection, reader);
+                                advanced = false;
                                 break;
 
                             case ConnectionLoaderPropertyType.String:
@@ -323,11 +327,14 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             Boolean isDone = false;
-            while (!isDone && reader.Read())
+            bool advanced = false;
+            while (!isDone && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (GetPropertyType(c4b4e4b3767b184d0a1d60f1c7d075778, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -340,6 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                             case ConnectionLoaderPropertyType.Complex:
                                 LoadDataReportConnectionComplexProperty(connection, reader);
+                                advanced = false;
                                 break;
 
                             case ConnectionLoaderPropertyType.String:

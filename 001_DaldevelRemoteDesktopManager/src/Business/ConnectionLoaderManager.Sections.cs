@@ -29,12 +29,15 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var done = false;
+            var advanced = false;
 
-            while (!done && reader.Read())
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (ConvertPropType(s_groupConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -71,9 +74,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var done = false;
+            var advanced = false;
 
-            while (!done && reader.Read())
+            while (!done && (advanced || reader.Read()))
             {
+                advanced = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
@@ -83,10 +88,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             WriteMessage(reader.Name);
                             reader.Skip();
+                            advanced = true;
                             break;
                         }
 
                         property.SetValue(section, value);
+                        // A list is read up to its own end tag, or not moved when it is empty; any
+                        // other value is read past its element.
+                        advanced = property.PropertyType != typeof(string[]) && property.PropertyType != typeof(Guid[]);
                         break;
                     case XmlNodeType.EndElement:
                         if (reader.Name == endElementName)

@@ -46,14 +46,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool exitLoop = false;
+            bool advanced = false;
 
             // Stopping on exitLoop keeps the reader on this element's closing tag. The caller then
             // continues from the next sibling.
-            while (!exitLoop && xmlReader.Read())
+            while (!exitLoop && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // The name-to-type table decides which loader reads the value. A name must
                         // be listed in that table before any of the Load methods can see it.
                         switch (ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.cda6662a07ee7e5f727b1258960d8abf2, xmlReader.Name))
@@ -75,6 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 ConnectionLoaderManager.LoadCredentialsProperty(connectionCredentials, xmlReader);
+                                advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 ConnectionLoaderManager.LoadGeneralStringProperty(connectionCredentials, xmlReader);
@@ -210,12 +214,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool exitLoop = false;
+            bool advanced = false;
 
-            while (!exitLoop && xmlReader.Read())
+            while (!exitLoop && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         switch (ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.ca6f2073d39708b9869b4159de41d220b, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -260,15 +267,18 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool exitLoop = false;
+            bool advanced = false;
 
-            while (!exitLoop && xmlReader.Read())
+            while (!exitLoop && (advanced || xmlReader.Read()))
             {
+                advanced = false;
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
                         ConnectionLoaderPropertyType connectionProperty = ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.c67a2243d1d08d16e7177e59b17541500, xmlReader.Name);
                         ConnectionLoaderManager.raiseMessageLogger(xmlReader.Name);
                         xmlReader.Skip();
+                        advanced = true;
                         continue;
                     case XmlNodeType.EndElement:
                         if (xmlReader.Name == elementName)
