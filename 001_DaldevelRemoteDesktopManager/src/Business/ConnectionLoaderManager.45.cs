@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void InitializeHttpClientFields()
         {
             c86ee06090206c0a8151566f044a8deb0.Add("Method", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("Url", ConnectionLoaderPropertyType.Enum);
+            c86ee06090206c0a8151566f044a8deb0.Add("Url", ConnectionLoaderPropertyType.String);
             c86ee06090206c0a8151566f044a8deb0.Add("Content", ConnectionLoaderPropertyType.String);
             c86ee06090206c0a8151566f044a8deb0.Add("UseCustomUserAgent", ConnectionLoaderPropertyType.String);
             c86ee06090206c0a8151566f044a8deb0.Add("CustomUserAgent", ConnectionLoaderPropertyType.String);
