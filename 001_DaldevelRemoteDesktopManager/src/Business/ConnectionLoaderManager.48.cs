@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM1", ConnectionLoaderPropertyType.String);
             c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM2", ConnectionLoaderPropertyType.String);
             c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM3", ConnectionLoaderPropertyType.String);
-            c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM4", ConnectionLoaderPropertyType.Int);
+            c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM4", ConnectionLoaderPropertyType.String);
             c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM5", ConnectionLoaderPropertyType.String);
             c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM6", ConnectionLoaderPropertyType.String);
             c56cac4a5084f9834631b84101d691150.Add("RedirectedServiceCOM7", ConnectionLoaderPropertyType.String);
