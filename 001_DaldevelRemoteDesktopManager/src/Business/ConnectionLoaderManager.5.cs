@@ -36,8 +36,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             var exit = false;
-            while(!exit && reader.Read())
+            var advanced = false;
+            while(!exit && (advanced || reader.Read()))
             {
+                advanced = false;
                 var nodeType = reader.NodeType;
 
                 switch (nodeType)
@@ -49,10 +51,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             case ConnectionLoaderPropertyType.String:
                                 ReadAzureStorageConnectionPropertyXML(obj, reader);
+                                advanced = true;
                                 break;
 
                             case ConnectionLoaderPropertyType.Bool:
                                 ReadAzureStorageConnectionBoolPropertyXML(obj, reader);
+                                advanced = true;
                                 break;
 
                             default:
@@ -61,6 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 // unknown nested block cannot be mistaken for properties of this
                                 // connection.
                                 reader.Skip();
+                                advanced = true;
                                 break;
                         }
                         break;
