@@ -34,9 +34,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             // here read as a structured value.
             c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyRemoteApplicationMode, ConnectionLoaderPropertyType.Complex);
             c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyRemoteApplicationProgram, ConnectionLoaderPropertyType.String);
-            c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyRemoteApplicationCmdLine, ConnectionLoaderPropertyType.Int);
+            c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyRemoteApplicationCmdLine, ConnectionLoaderPropertyType.String);
             c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertySwapMouseButtons, ConnectionLoaderPropertyType.Bool);
-            c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyCredentialDomain, ConnectionLoaderPropertyType.Bool);
+            c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyCredentialDomain, ConnectionLoaderPropertyType.String);
             // Host names registered here, including the hypervisor host further down, are read as
             // text.
             c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyHostName, ConnectionLoaderPropertyType.String);
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The gateway settings close the list; their order within the method has no effect on
             // lookups, which go by key alone.
             c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyAdvancedGatewayUsageMethod, ConnectionLoaderPropertyType.Enum);
-            c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyAdvancedGatewayHostname, ConnectionLoaderPropertyType.Int);
+            c542f8489990b1fa243a82426841e8912.Add(AddOnConstants.ServerPropertyAdvancedGatewayHostname, ConnectionLoaderPropertyType.String);
         }
     }
 }
