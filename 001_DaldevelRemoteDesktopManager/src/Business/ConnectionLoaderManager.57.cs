@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.RemoteDesktop.ToString(), ConnectionLoaderPropertyType.Bool);
 			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ColorDepth.ToString(), ConnectionLoaderPropertyType.Int);
 			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ColorDepthVmWare.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ReconnectAttempts.ToString(), ConnectionLoaderPropertyType.Bool);
+			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ReconnectAttempts.ToString(), ConnectionLoaderPropertyType.Int);
 			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.UserPassword.ToString(), ConnectionLoaderPropertyType.Bool);
 			// Enum entries are stored as a choice name and converted back to the matching member
 			// when loaded. Renaming or removing a member of that choice changes what older stored
