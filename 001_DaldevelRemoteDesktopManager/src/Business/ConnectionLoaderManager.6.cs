@@ -30,13 +30,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			bool end = false;
+			bool advanced = false;
 			// The loop also stops if the stream runs out before the closing tag, leaving whatever
 			// was already set.
-			while (!end && reader.Read())
+			while (!end && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetLoaderPropertyType(c3c85b4ac78212ea4936969d5302869f9, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -50,6 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 								break;
 							case ConnectionLoaderPropertyType.Complex:
 								LoadComplexProperty(connection, reader);
+								advanced = false;
 								break;
 							case ConnectionLoaderPropertyType.String:
 								LoadStringProperty(connection, reader);
@@ -85,8 +89,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 		private static void LoadBoxNetConnectionInternal(BoxNetConnection connection, XmlReader reader)
 		{
 			string elementName = reader.Name;
-			// ReadElementContentAsString advances past the end tag, so the caller's next Read
-			// lands on the following sibling; the name must be captured before this call.
+			// ReadElementContentAsString advances past the end tag, so the caller handles the
+			// following node without another Read; the name must be captured before this call.
 			string value = reader.ReadElementContentAsString();
 
 			if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(784071))
@@ -201,12 +205,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			bool end = false;
+			bool advanced = false;
 			// An entry with a self-closing element keeps all its default values.
-			while (!end && reader.Read())
+			while (!end && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetLoaderPropertyType(cb81a3073b362dba4d44f64189172d56b, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -304,11 +311,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			bool end = false;
-			while (!end && reader.Read())
+			bool advanced = false;
+			while (!end && (advanced || reader.Read()))
 			{
+				advanced = false;
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
+						advanced = true;
 						switch (GetLoaderPropertyType(c77513da4ff501656d012e3011848fcd0, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.String:
