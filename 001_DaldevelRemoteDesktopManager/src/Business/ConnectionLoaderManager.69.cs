@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// GatewayCredentialsUsed is also registered as Int, so it is read back as a number
 			// rather than a flag.
 			cf9b8f553fd6c1c7b37d91fd42582b13c.Add("GatewayCredentialsUsed", ConnectionLoaderPropertyType.Int);
-			cf9b8f553fd6c1c7b37d91fd42582b13c.Add("SshTunnelUsername", ConnectionLoaderPropertyType.Enum);
+			cf9b8f553fd6c1c7b37d91fd42582b13c.Add("SshTunnelUsername", ConnectionLoaderPropertyType.String);
 			cf9b8f553fd6c1c7b37d91fd42582b13c.Add("SshVersion2", ConnectionLoaderPropertyType.String);
 			cf9b8f553fd6c1c7b37d91fd42582b13c.Add("SshKeyboardInteractive", ConnectionLoaderPropertyType.Bool);
 			cf9b8f553fd6c1c7b37d91fd42582b13c.Add("SshSendKeepAlive", ConnectionLoaderPropertyType.String);
