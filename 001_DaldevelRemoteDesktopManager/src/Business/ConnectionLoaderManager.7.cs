@@ -159,16 +159,20 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             bool endLoad = false;
+            bool readNext = true;
 
             // When the input runs out, the loop ends without finding the closing tag, and the
             // connection keeps whatever was read so far.
-            while (endLoad == false && xr.Read())
+            while (endLoad == false && (readNext == false || xr.Read()))
             {
+                readNext = true;
                 switch (xr.NodeType)
                 {
                     case XmlNodeType.Element:
+                        readNext = false;
                         // The property-type lookup decides which typed loader handles the element.
-                        // Each loader consumes the element fully, so the next Read lands after it.
+                        // Each loader consumes the element fully and leaves the reader on the
+                        // following node, which is then handled without another Read.
                         switch (GetPropertyType(cd280dd59163593600bfca0452d10ed89, xr.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -185,6 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
                                 LoadCitrixConnectionComplexNode(cn, xr);
+                                readNext = true;
                                 break;
                             case ConnectionLoaderPropertyType.String:
                                 LoadCitrixConnectionStringNode(cn, xr);
@@ -328,12 +333,15 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
 
             bool endLoad = false;
+            bool advanced = false;
 
-            while (endLoad == false && xr.Read())
+            while (endLoad == false && (advanced || xr.Read()))
             {
+                advanced = false;
                 switch (xr.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advanced = true;
                         // There are no ByteArray or Complex branches here. Properties of those
                         // types take the default branch and are logged and skipped.
                         switch (GetPropertyType(c73108012a968f998d3ce3378c0276e92, xr.Name))
