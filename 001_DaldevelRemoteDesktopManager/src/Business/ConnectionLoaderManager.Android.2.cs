@@ -23,8 +23,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             bool found = false;
             // The loop also stops when Read returns false, so a truncated document leaves the
             // connection partly filled rather than throwing here.
-            while (!found && reader.Read())
+            bool consumed = false;
+            while (!found && (consumed || reader.Read()))
             {
+                consumed = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
@@ -52,6 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 reader.Skip();
                                 break;
                         }
+                        consumed = true;
                         break;
                     case XmlNodeType.EndElement:
                         // Only the end tag with the entry's own name ends the loop. Other end
@@ -336,8 +339,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool found = false;
-            while (!found && reader.Read())
+            bool consumed = false;
+            while (!found && (consumed || reader.Read()))
             {
+                consumed = false;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
@@ -361,6 +366,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 reader.Skip();
                                 break;
                         }
+                        consumed = true;
                         break;
                     case XmlNodeType.EndElement:
                         // Only this entry's own end tag stops reading.
