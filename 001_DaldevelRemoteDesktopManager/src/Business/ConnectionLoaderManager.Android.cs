@@ -473,14 +473,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             bool end = false;
+            bool advance = true;
 
             // The reader is not advanced again after the matching end element is seen, so the
             // caller continues from that end element.
-            while (!end && reader.Read())
+            while (!end && (!advance || reader.Read()))
             {
+                advance = true;
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
+                        advance = false;
                         // A name missing from the map yields the enum's default value. It reaches
                         // the trace-and-skip branch only if that value matches none of the cases
                         // below.
@@ -499,6 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 break;
 
                             case ConnectionLoaderPropertyType.Complex:
+                                advance = true;
                                 LoadControlUpConnectionXmlComplex(connection, reader);
                                 break;
 
