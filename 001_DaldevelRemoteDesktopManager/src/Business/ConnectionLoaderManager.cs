@@ -184,19 +184,23 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             var finished = false;
             var l = new List<string>();
+            reader.Read();
 
-            while (!finished && reader.Read())
+            while (!finished && !reader.EOF)
             {
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        // ReadElementContentAsString moves past the child's end tag, so the next
-                        // Read lands on the next sibling or on the wrapper's end tag.
+                        // ReadElementContentAsString moves past the child's end tag, so the reader
+                        // is already on the next sibling or on the wrapper's end tag.
                         var item = reader.ReadElementContentAsString();
                         l.Add(item);
                         break;
                     case XmlNodeType.EndElement:
                         finished = true;
+                        break;
+                    default:
+                        reader.Read();
                         break;
                 }
             }
@@ -217,8 +221,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             var finished = false;
             var l = new List<Guid>();
+            reader.Read();
 
-            while (!finished && reader.Read())
+            while (!finished && !reader.EOF)
             {
                 switch (reader.NodeType)
                 {
@@ -228,6 +233,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                         break;
                     case XmlNodeType.EndElement:
                         finished = true;
+                        break;
+                    default:
+                        reader.Read();
                         break;
                 }
             }
