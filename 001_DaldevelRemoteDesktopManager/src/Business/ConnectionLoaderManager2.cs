@@ -68,7 +68,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// it stands, not turned into true or false.
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.FullScreen, ConnectionLoaderPropertyType.String);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.FullScreenMode, ConnectionLoaderPropertyType.String);
-			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.DesktopWidth, ConnectionLoaderPropertyType.Bool);
+			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.DesktopWidth, ConnectionLoaderPropertyType.Int);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.ChangeColor, ConnectionLoaderPropertyType.Bool);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.Sound, ConnectionLoaderPropertyType.Bool);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.Printer, ConnectionLoaderPropertyType.Bool);
@@ -114,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// A second set of gateway keys follows. They are separate entries from the earlier
 			// gateway keys and take their own kinds.
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.GatewayServerName, ConnectionLoaderPropertyType.String);
-			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.GatewayServerPort, ConnectionLoaderPropertyType.Bool);
+			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.GatewayServerPort, ConnectionLoaderPropertyType.Int);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.GatewayUsername, ConnectionLoaderPropertyType.Bool);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.GatewayDomain, ConnectionLoaderPropertyType.Bool);
 			c3a2c7f11aa1c2ffed98f96df14a3f8df.Add(ConnectionLoaderKeyStr.GatewayPassword, ConnectionLoaderPropertyType.Bool);
