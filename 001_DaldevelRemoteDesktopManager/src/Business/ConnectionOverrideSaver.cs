@@ -134,21 +134,30 @@ namespace Daldevel.RemoteDesktopManager.Business
 					this.ConnectionOverrideType = typeof(BaseConnectionOverride).FullName;
 
 				// Rewrites namespaces by plain substring replacement. A name that already holds
-				// the full namespace gets the prefix added again by this step, which is why the
-				// lookup below also tries a "Core" fallback.
-				this.ConnectionOverrideType = this.ConnectionOverrideType.Replace("Business", "Daldevel.RemoteDesktopManager.Business");
-				this.ConnectionOverrideType = this.ConnectionOverrideType.Replace("Core", "Daldevel.RemoteDesktopManager.Business");
+				// the full namespace is left as it is.
+				if (!this.ConnectionOverrideType.StartsWith("Daldevel.RemoteDesktopManager.", StringComparison.Ordinal))
+				{
+					this.ConnectionOverrideType = this.ConnectionOverrideType.Replace("Business", "Daldevel.RemoteDesktopManager.Business");
+					this.ConnectionOverrideType = this.ConnectionOverrideType.Replace("Core", "Daldevel.RemoteDesktopManager.Business");
 
-				// Content must not be null here, because Replace is called on it directly.
-				this.Content = this.Content.Replace("Business", "Daldevel.RemoteDesktopManager.Business");
-				this.Content = this.Content.Replace("Core", "Daldevel.RemoteDesktopManager.Business");
+					// Content must not be null here, because Replace is called on it directly.
+					this.Content = this.Content.Replace("Business", "Daldevel.RemoteDesktopManager.Business");
+					this.Content = this.Content.Replace("Core", "Daldevel.RemoteDesktopManager.Business");
+				}
 
 
 				// Type.GetType with a name that is not assembly-qualified only searches the
 				// calling assembly and mscorlib, so a type defined elsewhere comes back null.
 				Type type = Type.GetType(this.ConnectionOverrideType);
 				if (type == null)
-					type = Type.GetType(this.ConnectionOverrideType.Replace("Daldevel.RemoteDesktopManager", "Core"));
+				{
+					foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+					{
+						type = assembly.GetType(this.ConnectionOverrideType);
+						if (type != null)
+							break;
+					}
+				}
 
 				return SerializationManager.LoadObjectFromString(this.Content, type, true) as BaseConnectionOverride;
 			}
