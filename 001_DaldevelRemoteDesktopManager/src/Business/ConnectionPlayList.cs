@@ -224,6 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Image = Image,
                 ImageMD5 = ImageMD5,
                 List = List,
+                MacroExecutionMode = MacroExecutionMode,
                 Name = Name,
                 WaitTime = WaitTime,                                
             };
