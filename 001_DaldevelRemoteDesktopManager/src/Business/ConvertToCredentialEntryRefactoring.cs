@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Enabled only for a single selected credential entry whose data entry has exactly one
+        /// Enabled only for a single selected data entry whose data entry has exactly one
         /// convertible kind: a database login, or a web login with no linked credential. An entry
         /// with both kinds, or with neither, is disabled.
         /// </summary>
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (states != null && !states.IsGroupSelected)
             {
-                if (states.Connection?.ConnectionType == ConnectionType.CredentialEntry)
+                if (states.Connection?.ConnectionType == ConnectionType.DataEntry)
                 {
                     bool hasDatabaseEntry = false;
                     bool hasWebEntry = false;
@@ -76,9 +76,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (states == null || states.IsGroupSelected || ArrayUtils.IsNullOrEmpty(states.CurrentConnections))
                 return false;
 
-            // Every selected entry must be a credential entry the user can edit and can convert.
+            // Every selected entry must be a data entry the user can edit and can convert.
             // An empty selection is handled above, because All() returns true on an empty set.
-            return states.CurrentConnections.All(eii => eii != null && eii.ConnectionType == ConnectionType.CredentialEntry &&
+            return states.CurrentConnections.All(eii => eii != null && eii.ConnectionType == ConnectionType.DataEntry &&
                                                        SecurityManager.CanEdit(eii).Result && CanConvert(eii)
             );
         }
