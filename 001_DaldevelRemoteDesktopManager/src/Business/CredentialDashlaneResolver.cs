@@ -109,8 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return false;
 
 			return this.credentialsConnection.PromptForPassword
-			       || (this.credentialsConnection.PassPortalPromptForOrganizationPassphrase
-			           || this.credentialsConnection.PassPortalPromptWithPasswordList);
+			       || this.credentialsConnection.DashlaneAlwaysPromptWithList;
 		}
 
 		public override void InjectDynamicValue(CredentialsConnection credentialConnection, Connection owner, CredentialRepositoryDestination destination)
