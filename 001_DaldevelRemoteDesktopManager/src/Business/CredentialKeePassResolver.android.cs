@@ -136,19 +136,18 @@ namespace Daldevel.RemoteDesktopManager.Business
                             if (ScopedStorageHelper.IsLocatedInSharedStorage(databaseFile) && !openFromUrl)
                             {
                                 var databaseUri = AndroidUri.Parse(databaseFile);
-                                var keyfileUri = AndroidUri.Parse(keyfile);
+                                var keyfileUri = string.IsNullOrEmpty(keyfile) ? null : AndroidUri.Parse(keyfile);
 
-                                // Both the database and the keyfile must exist in shared storage.
-                                // A connection without a keyfile therefore fails here.
+                                // The database, and the keyfile when one is set, must exist in shared storage.
                                 if (!ScopedStorageHelper.ExternalOrInternalFileExits(databaseFile, false) ||
-                                    !ScopedStorageHelper.ExternalOrInternalFileExits(keyfile, false))
+                                    (keyfileUri != null && !ScopedStorageHelper.ExternalOrInternalFileExits(keyfile, false)))
                                 {
                                     return false;
                                 }
 
                                 vault = Vault.Open(ScopedStorageHelper.GetStreamFromUri(databaseUri),
                                     password,
-                                    ScopedStorageHelper.GetStreamFromUri(keyfileUri));
+                                    keyfileUri == null ? null : ScopedStorageHelper.GetStreamFromUri(keyfileUri));
                             }
                             else
                             {
@@ -174,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         var exist = true;
 
-                        if (!credentialsConnection.KeepassOpenFromUrl)
+                        if (!openFromUrl)
                         {
                             exist = ScopedStorageHelper.ExternalOrInternalFileExits(databaseFile, false);
                         }
@@ -311,9 +310,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                             }
                             else if (caseSensitive == DefaultBoolean.False)
                             {
-                                // Lower-casing happens before variable expansion, so text that
-                                // variables expand into keeps its case and may not match.
-                                if (keePassAccountName.ToLower().Contains(VariableManager.ExpandVariables(credentialsConnection.KeepassFilter.ToLower())))
+                                // Lower-casing happens after variable expansion, so text that
+                                // variables expand into is compared without case as well.
+                                if (keePassAccountName.ToLower().Contains(VariableManager.ExpandVariables(credentialsConnection.KeepassFilter).ToLower()))
                                 {
                                     accountListFiltered.Add(account);
                                 }
@@ -330,7 +329,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             }
                             else if (caseSensitive == DefaultBoolean.False)
                             {
-                                if (keePassAccountName.ToLower() == VariableManager.ExpandVariables(credentialsConnection.KeepassFilter.ToLower()))
+                                if (keePassAccountName.ToLower() == VariableManager.ExpandVariables(credentialsConnection.KeepassFilter).ToLower())
                                 {
                                     accountListFiltered.Add(account);
                                 }
@@ -716,12 +715,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (uri && !openFromUrl)
             {
                 var databaseUri = AndroidUri.Parse(keepassSettings.Database);
-                var keyfileUri = AndroidUri.Parse(keepassSettings.Keyfile);
+                var keyfileUri = string.IsNullOrEmpty(keepassSettings.Keyfile) ? null : AndroidUri.Parse(keepassSettings.Keyfile);
 
                 if (!ScopedStorageHelper.ExternalOrInternalFileExits(keepassSettings.Database, false))  return null;
-                if (!ScopedStorageHelper.ExternalOrInternalFileExits(keepassSettings.Keyfile, false))  return null;
+                if (keyfileUri != null && !ScopedStorageHelper.ExternalOrInternalFileExits(keepassSettings.Keyfile, false))  return null;
 
-                vault = Vault.Open(ScopedStorageHelper.GetStreamFromUri(databaseUri),keepassSettings.Password, ScopedStorageHelper.GetStreamFromUri(keyfileUri));
+                vault = Vault.Open(ScopedStorageHelper.GetStreamFromUri(databaseUri),keepassSettings.Password, keyfileUri == null ? null : ScopedStorageHelper.GetStreamFromUri(keyfileUri));
             }
             else
             {
