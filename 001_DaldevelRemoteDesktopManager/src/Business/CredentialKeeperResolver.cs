@@ -231,6 +231,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                 }
             }
+            catch (UserCancelConnectionException)
+            {
+                throw;
+            }
             catch (Exception exception)
             {
                 // Any other exception is logged and shown as a general error, and the method
