@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             string description = values[4];
             string clientID = values[10];
             string clientName = values[9];
-            string prompForCredentialName = values[16];
+            string prompForCredentialName = values[14];
 
             // PassPortalPasswordID
             credentialConnection.PassPortalPasswordID = int.Parse(passwordID);
