@@ -49,9 +49,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else
             {
-                // This path always uses the connection's own API key, even when the personal
-                // credential option is set.
-                var tpItem = TeamPassService.GetItem(creds.TeamPassHost, creds.TeamPassApiKey, creds.TeamPassAccountID);
+                // The personal API key comes from user settings rather than from this connection.
+                var apiKey = creds.TeamPassUsePersonalCredential ? DataSourceService.UserSettings.TeamPassApiKey : creds.TeamPassApiKey;
+                var tpItem = TeamPassService.GetItem(creds.TeamPassHost, apiKey, creds.TeamPassAccountID);
 
                 // Row 0 of the returned item holds the login in column 0 and the password in
                 // column 1.
