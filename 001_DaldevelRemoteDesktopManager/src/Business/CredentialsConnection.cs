@@ -1900,7 +1900,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 					this.PrivateKeyPromptForPassPhrase &&
 					string.IsNullOrEmpty(this.PrivateKeyPassPhrase),
 
-				PrivateKeyOverrideUsername = this.PrivateKeyOverrideUsername
+				PrivateKeyOverrideUsername = this.PrivateKeyOverrideUsername,
+				PrivateKeyOverridePassword = this.PrivateKeyOverridePassword
 			};
 		}
 
