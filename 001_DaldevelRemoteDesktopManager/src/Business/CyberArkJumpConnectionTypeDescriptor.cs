@@ -26,8 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string GetHost(Connection connection)
         {
-            // The getter reads CyberArkServer, but SetHost writes Host. A value set through
-            // SetHost does not come back from GetHost.
+            // The getter reads CyberArkServer, the same field SetHost writes.
             return connection.CyberArkPSM.CyberArkServer;
         }
 
@@ -52,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override void SetHost(Connection connection, string host)
         {
-            connection.CyberArkPSM.Host = host;
+            connection.CyberArkPSM.CyberArkServer = host;
         }
 
         public override void SetHostDomain(Connection connection, string domain)
