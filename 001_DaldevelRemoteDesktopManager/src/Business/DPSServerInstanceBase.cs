@@ -260,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var urlScheme = forceHttps ? @"https" : @"http";
 
 			var portsuffix = string.Empty;
-			if (forceHttps ? hostPort != 248 : hostPort != 59)
+			if (forceHttps ? hostPort != 443 : hostPort != 80)
 			{
 				portsuffix = string.Format(@":{0}", hostPort);
 			}
@@ -1160,7 +1160,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// This default matches the non-HTTPS value in BuildUrl, so a new instance's Url has no
 			// port suffix while ForceHttps stays false. Change the two together, or the default
 			// address will gain an explicit port.
-			this.HostPort = 59;
+			this.HostPort = 80;
 			// An all-zero Guid string stands for "no repository chosen" without leaving the value
 			// null.
 			this.AutoCreateDomainUsersDefaultRepository = Guid.Empty.ToString();
