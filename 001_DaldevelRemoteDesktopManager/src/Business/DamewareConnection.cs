@@ -93,6 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override void ClearPassword()
         {
+            Password = string.Empty;
             SharedSecret = string.Empty;
         }
 
