@@ -41,19 +41,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Two columns are returned here while GetCsvValues returns username and password, so
-        /// values and column names are not aligned one to one.
+        /// Three columns are returned here, matching GetCsvValues which returns path, username and
+        /// password, so values and column names are aligned one to one.
         /// </summary>
         public override string[] GetCsvColumns(Connection connection)
         {
-            return new[] { "DataEntryApplicationSendKeyPath", "DataEntryApplicationSendKeyUsername" };
+            return new[] { "DataEntryApplicationSendKeyPath", "DataEntryApplicationSendKeyUsername", "DataEntryApplicationSendKeyPassword" };
         }
 
         public override string[] GetCsvValues(Connection connection)
         {
             DataEntryConnection dataEntryConnection = connection.DataEntry;
 
-            // Stays empty unless reveal is allowed, so the value array always has two items
+            // Stays empty unless reveal is allowed, so the value array always has three items
             // whatever the permission.
             var password = string.Empty;
             if (!Managers.SecurityManager.RevealPasswordDisabled && Managers.SecurityManager.AllowRevealPassword(connection))
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 password = dataEntryConnection.ApplicationSendKeyPassword;
             }
 
-            string[] s = { dataEntryConnection.ApplicationSendKeyUsername, password };
+            string[] s = { dataEntryConnection.ApplicationSendKeyPath, dataEntryConnection.ApplicationSendKeyUsername, password };
             return s;
 
         }
