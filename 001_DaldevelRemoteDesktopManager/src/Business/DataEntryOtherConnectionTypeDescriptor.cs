@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return base.ExportToXml(connection);
             }
 
-            var others = connection.DataEntry.GetDataEntryOtherValues(null);
+            var others = connection.DataEntry.GetDataEntryOtherValues(showCredentialEntry);
             var builder = new StringBuilder();
 
             builder.AppendLine("  <Others>");
@@ -58,8 +58,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 others.ToList().ForEach(eoo => 
                 {
                     builder.AppendLine("    <Other>");
-                    builder.AppendLine(GetXmlNode("      <Name>", eoo.Name));
-                    builder.AppendLine(GetXmlNode("      <Value>", eoo.Value));
+                    builder.AppendLine("      " + GetXmlNode("Name", eoo.Name));
+                    builder.AppendLine("      " + GetXmlNode("Value", eoo.Value));
                     builder.AppendLine("    </Other>");
 
                 });

@@ -28,15 +28,15 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             var builder = new StringBuilder();
             builder.AppendLine("  <Passport>");
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <LastName>", connection.DataEntry.PassportLastName));
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <FirstName>", connection.DataEntry.PassportFirstName));
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <MiddleName>", connection.DataEntry.PassportMiddleName));
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <Gender>", LocalizationService.GetEnumText(connection.DataEntry.PassportGender)));
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <Number>", connection.DataEntry.PassportNumber));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("LastName", connection.DataEntry.PassportLastName));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("FirstName", connection.DataEntry.PassportFirstName));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("MiddleName", connection.DataEntry.PassportMiddleName));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("Gender", LocalizationService.GetEnumText(connection.DataEntry.PassportGender)));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("Number", connection.DataEntry.PassportNumber));
             // The date and the gender and country names are rendered as display text, so the
             // exported value can vary with the current culture and localization.
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <ExpirationDate>", connection.DataEntry.PassportExpiration.ToShortDateString()));
-            builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("    <Country>", Kernel.CountryService.GetCountryName(connection.DataEntry.PassportCountryCode)));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("ExpirationDate", connection.DataEntry.PassportExpiration.ToShortDateString()));
+            builder.AppendLine("    " + DataEntryConnectionTypeDescriptor.GetXmlNode("Country", Kernel.CountryService.GetCountryName(connection.DataEntry.PassportCountryCode)));
             builder.AppendLine("  </Passport>");
             return builder.ToString();
 

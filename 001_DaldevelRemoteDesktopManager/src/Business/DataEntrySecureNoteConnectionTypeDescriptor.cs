@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             var builder = new StringBuilder();
             builder.AppendLine("  <SecureNotes>");
             var note = RtfHelperService.ToText(connection.DataEntry.SecureNoteRtf);
-            builder.AppendLine(GetXmlNode("    <SecureNote>", note));
+            builder.AppendLine("    " + GetXmlNode("SecureNote", note));
             builder.AppendLine("  </SecureNotes>");
 
             return builder.ToString();
