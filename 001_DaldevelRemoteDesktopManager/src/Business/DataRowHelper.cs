@@ -71,9 +71,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static Guid GetGuidField(this DataRow dataRow, string fieldName)
         {
-            // Unlike the other readers, this one has no DBNull test, so a null Guid column throws
-            // on the cast below.
-            if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted)
+            // Like the other readers, this one has a DBNull test, so a null Guid column returns
+            // Guid.Empty instead of reaching the cast below.
+            if (!dataRow.Table.Columns.Contains(fieldName) || dataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
             {
                 return Guid.Empty;
             }
