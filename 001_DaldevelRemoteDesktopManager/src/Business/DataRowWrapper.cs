@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(bool));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return defaultValue;
 			}
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(Byte[]));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		protected DateTime GetDateTimeField(string fieldName)
 		{
 			EnsureColummExists(fieldName, typeof(DateTime));
-			if (DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return DateTime.MinValue;
 			}
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(decimal));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return defaultValue;
 			}
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(double));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return defaultValue;
 			}
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(int));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return defaultValue;
 			}
@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		protected bool? GetNullableBoolField(string fieldName)
 		{
 			EnsureColummExists(fieldName, typeof(bool));
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(DateTime));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(decimal));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(double));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(Guid));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
@@ -230,7 +230,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			EnsureColummExists(fieldName, typeof(int));
 
-			if (dataRow[fieldName] == DBNull.Value || DataRow.RowState == DataRowState.Deleted)
+			if (DataRow.RowState == DataRowState.Deleted || dataRow[fieldName] == DBNull.Value)
 			{
 				return null;
 			}
