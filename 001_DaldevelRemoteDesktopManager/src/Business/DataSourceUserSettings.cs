@@ -138,10 +138,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string TeamPassApiKey { get; set; }
 
         /// <summary>
-        /// Unlike the AuthAnvil and Pleasant passwords, this property is not JsonIgnore'd, so JSON
-        /// output includes the decrypted value alongside BoxNetSafePassword.
+        /// Like the AuthAnvil and Pleasant passwords, this property is JsonIgnore'd, so JSON
+        /// output includes only BoxNetSafePassword.
         /// </summary>
         [XmlIgnore]
+        [JsonIgnore]
         public string BoxNetPassword
         {
             get
@@ -176,9 +177,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string CyberArkUsername { get; set; }
 
         /// <summary>
-        /// Not JsonIgnore'd, so JSON output carries both the decrypted token and its Safe form.
+        /// JsonIgnore'd, so JSON output carries only the Safe form of the token.
         /// </summary>
         [XmlIgnore]
+        [JsonIgnore]
         public string GoogleCloudRefreshToken
         {
             get
@@ -204,9 +206,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string GoogleCloudUsername { get; set; }
 
         /// <summary>
-        /// Not JsonIgnore'd, so JSON output carries both the decrypted token and its Safe form.
+        /// JsonIgnore'd, so JSON output carries only the Safe form of the token.
         /// </summary>
         [XmlIgnore]
+        [JsonIgnore]
         public string GoogleDriveRefreshToken
         {
             get
