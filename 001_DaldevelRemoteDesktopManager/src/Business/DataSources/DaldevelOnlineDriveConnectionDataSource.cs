@@ -43,6 +43,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         private string server;
         private string userName;
         private DateTime lastQueryTimestampUtc;
+        [NonSerialized]
+        private bool isRetryingDownload;
+        [NonSerialized]
+        private bool isRetryingUpload;
 
         public DaldevelOnlineDriveConnectionDataSource()
         {
@@ -752,9 +756,21 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 case HttpStatusCode.NotFound:
                     this.daldevelDriveFileUrl = null;
                     // A 404 means the cached drive URL has gone stale. Clearing it makes FileUrl
-                    // ask the client for a fresh one on the recursive call. If the new URL also
-                    // returns 404, the recursion repeats.
-                    this.DownloadFileIfNeeded();
+                    // ask the client for a fresh one on the recursive call. The call is made only
+                    // once, so a second 404 ends the download.
+                    if (!this.isRetryingDownload)
+                    {
+                        this.isRetryingDownload = true;
+                        try
+                        {
+                            this.DownloadFileIfNeeded();
+                        }
+                        finally
+                        {
+                            this.isRetryingDownload = false;
+                        }
+                    }
+
                     return;
                 default:
                     this.LogModifiedSinceResult(fileResponse);
@@ -905,11 +921,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 LogManager.LogSilentError(ex);
 
                 // On this error code, the URL is cleared and the upload is retried with a fresh
-                // URL. The retry has no limit, so a persistent gateway error keeps recursing.
-                if (ex.RequestInformation.ErrorCode == "BadGatewayConnectionError")
+                // URL. The upload is retried only once.
+                if (ex.RequestInformation.ErrorCode == "BadGatewayConnectionError" && !this.isRetryingUpload)
                 {
                     this.daldevelDriveFileUrl = null;
-                    return this.UploadFile(fileContent);
+                    this.isRetryingUpload = true;
+                    try
+                    {
+                        return this.UploadFile(fileContent);
+                    }
+                    finally
+                    {
+                        this.isRetryingUpload = false;
+                    }
                 }
 
                 // Any other storage or general failure puts the engine offline and reports false.
