@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
 
                 QueryInfo queryInfo = new QueryInfo();
-                queryInfo.SQLQuery = "SELECT c.* FROM \"{0}Connection\" as c";
+                queryInfo.SQLQuery = "SELECT c.* FROM \"{0}Connection\" as c WHERE ({1}) AND ({2})";
                 queryInfo.Predicates = new List<string>();
 
                 // Parameter names carry the index of the search item, so two Name items give @0
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                     // Values other than IS reach here, so CONTAINS gets false for
                                     // both.
                                     bool startWith = searchItem.ExpressionOption == SearchItemText.STARTWITH || searchItem.ExpressionOption == (SearchItemText)SearchExpressionMethod.STARTWITH_CASE_SENSITIVE;
-                                    bool endWith = searchItem.ExpressionOption == SearchItemText.STARTWITH || searchItem.ExpressionOption == (SearchItemText)SearchExpressionMethod.ENDWITH_CASE_SENSITIVE;
+                                    bool endWith = searchItem.ExpressionOption == SearchItemText.ENDWITH || searchItem.ExpressionOption == (SearchItemText)SearchExpressionMethod.ENDWITH_CASE_SENSITIVE;
                                     // ESCAPE '!' matches the escape character that
                                     // LikeEscapeString is expected to use, so literal % or _ in
                                     // the name are not treated as wildcards.
@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                     }
 
                                     bool startWith = searchItem.ExpressionOption == SearchItemText.STARTWITH || searchItem.ExpressionOption == (SearchItemText)SearchExpressionMethod.STARTWITH_CASE_SENSITIVE;
-                                    bool endWith = searchItem.ExpressionOption == SearchItemText.STARTWITH || searchItem.ExpressionOption == (SearchItemText)SearchExpressionMethod.ENDWITH_CASE_SENSITIVE;
+                                    bool endWith = searchItem.ExpressionOption == SearchItemText.ENDWITH || searchItem.ExpressionOption == (SearchItemText)SearchExpressionMethod.ENDWITH_CASE_SENSITIVE;
                                     queryInfo.Predicates.Add(string.Format("c.\"Group\" LIKE @{0} ESCAPE '!'", queryInfo.ParamCount));
                                     queryInfo.Params.Add(CreateParameter(DatabaseConnectionConstants.PARAM_NAME + queryInfo.ParamCount, LikeEscapeString(searchItem.Value, startWith, endWith)));
                                     break;
@@ -158,9 +158,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         return new Connection[0];
                     }
 
-                    // The template has only a {0} slot, so the table prefix is the only argument
-                    // that reaches the SQL; the folder and predicate arguments are unused by this
-                    // format string.
+                    // The template takes the table prefix in {0}, the folder filter in {1} and
+                    // the combined search predicates in {2}.
                     fules = GetData(String.Format(queryInfo.SQLQuery, this.SQLTablePrefix, folderPredicate, BuildPredicates(queryInfo.Predicates)), queryInfo.Params.ToArray());
                 }
                 catch (Exception ex)
