@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // repositories; otherwise the resource query selects no repository column.
                 var repositoryColum = Security == null || !Security.IsRepositorySupported ? string.Empty : @", _RepositoryID";
 
-                string addResources = string.Format("SELECT  _ID DataSourceID FROM    {0}Repository WHERE   _RepositoryType = {1}User {2}", SQLTablePrefix, SecurityManager.COMMAND_OBTAIN_RESOURCES_FOR_READ, repositoryColum);
+                string addResources = string.Format("SELECT  _ID DataSourceID{2} FROM    {0}Repository WHERE   _RepositoryType = {1}User", SQLTablePrefix, SecurityManager.COMMAND_OBTAIN_RESOURCES_FOR_READ, repositoryColum);
 
                 var cacheVersion = ConvertVersionFromBytes(ConnectionCacheVersion);
 
@@ -121,6 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     CreateParameter(":_FILENAME", fileName),
                     CreateParameter(ConnectionsDataSourceManager.COMMAND_PARAMETER_EDGFILEINFO, json),
                     CreateParameter(ConnectionsDataSourceManager.COMMAND_PARAMETER_MODIFIEDON, DateTime.UtcNow),
+                    CreateParameter(":_COMPUTERMODIFIEDON", DateTime.Now),
                     CreateParameter(ConnectionsDataSourceManager.COMMAND_PARAMETER_MACHINE, SecurityManager.CurrentWindowsUserName),
                     CreateParameter(ConnectionsDataSourceManager.COMMAND_PARAMETER_MODIFIEDBY, SecurityManager.CurrentLoggedUserName)
                 };
