@@ -57,6 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // Group is a reserved word in SQL, so the column name is bracketed.
                 result.ParametrizedQueries.Add(string.Format("c.[Group] = @var{0}", result.ParameterCounts));
                 result.Parameters.Add(CreateParameter("@var" + result.ParameterCounts.ToString(), item.Value));
+                return;
             }
 
             bool trailingWildcard = item.ExpressionOption == SearchItemText.Contains || item.ExpressionOption == SearchItemText.StartsWith;
