@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     var obj = dbCommand.ExecuteScalar();
 
-                    if (obj != DBNull.Value)
+                    if (obj != null && obj != DBNull.Value)
                     {
                         // The cast is a direct unboxing, so T must match the provider's returned
                         // type exactly, for example long for a 64-bit count rather than int.
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         var obj = dbCommand.ExecuteScalar();
 
-                        if (obj != DBNull.Value)
+                        if (obj != null && obj != DBNull.Value)
                         {
                             value = (T)obj;
                         }
@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     var obj = dbCommand.ExecuteScalar();
 
-                    if (obj != DBNull.Value)
+                    if (obj != null && obj != DBNull.Value)
                     {
                         value = (T)obj;
                     }
