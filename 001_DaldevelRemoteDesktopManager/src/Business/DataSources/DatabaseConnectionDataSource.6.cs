@@ -153,13 +153,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         workChars.Add(c);
                         isBracedKeyword = true;
-                        bracedCharacter = c;
+                        bracedCharacter = c == '{' ? '}' : c;
                         continue;
                     }
                 }
-                // Only the same character that opened the span closes it, so a '"' inside {...} is
-                // kept as plain text; '{' opens a span and '}' does not close it, so once '{' is
-                // seen the span only ends at a later '{'.
+                // Only the character matching the one that opened the span closes it, so a '"'
+                // inside {...} is kept as plain text; '{' is closed by '}' and '"' by '"'.
                 if (isBracedKeyword && c == bracedCharacter)
                 {
                     bracedCharacter = '\0';
