@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
 
                     this.OpenConnection(conn);
-                    using (var dbCommand = this.CreateDbCommand($"Select Connections.*, Data.DataValue FROM {this.SQLTablePrefix}Connections AS Connections LEFT JOIN Data AS Data ON Connections.DataID = Data.ID Where Connections.Id = @Id", conn))
+                    using (var dbCommand = this.CreateDbCommand($"Select Connections.*, Data.DataValue FROM {this.SQLTablePrefix}Connections AS Connections LEFT JOIN {this.SQLTablePrefix}Data AS Data ON Connections.DataID = Data.ID Where Connections.Id = @Id", conn))
                     {
                         // The root entry is always the row with Id 1.
                         this.AddParameter(dbCommand, "@Id", 1);
@@ -169,13 +169,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else
             {
-                // An advanced setting without '=' has no second part, so indexing [1] throws.
+                // An advanced setting without '=' has no second part and is skipped.
                 args.Select(x => new
                     {
                         Key = x.Split(new[] { '=' }, 2)[0],
-                        Value = x.Split(new[] { '=' }, 2)[1],
+                        Value = x.Split(new[] { '=' }, 2).ElementAtOrDefault(1),
                     })
-                    .Where(x => !string.IsNullOrEmpty(x.Key))
+                    .Where(x => !string.IsNullOrEmpty(x.Key) && x.Value != null)
                     .ToList()
                     .ForEach(x =>
                     {
