@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     sqlUpdate = sqlUpdate.Replace("@@REPO_ID@@", string.Format(", RepositoryID = @{0}", "repository_id"));
 
-                    parameters.Add(this.CreateParameter("old_repo_id", GetRepositoryID(connection, repositoryID)));
+                    parameters.Add(this.CreateParameter("original_repository_id", GetRepositoryID(connection, repositoryID)));
 
                     parameters.Add(this.CreateParameter("f_id", this.GetGuidValue(connection.ID)));
                     // f_id has just been added here, and this flag stops it being added a second
