@@ -435,7 +435,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             System.Data.IDbDataParameter[] parameters;
             // Each call generates a fresh parent ID, so repeated calls give the cleared rows a
             // different parent each time.
-            parameters = new System.Data.IDbDataParameter[] { this.CreateParameter("@SafeUserName", DBNull.Value), this.CreateParameter("@SafeParentID", this.GetGuidValue(Guid.NewGuid(), null)), this.CreateParameter("@UserID", userID.Value) };
+            parameters = new System.Data.IDbDataParameter[] { this.CreateParameter("@SafeUserName", userID.Value), this.CreateParameter("@SafeParentID", this.GetGuidValue(Guid.NewGuid(), null)), this.CreateParameter("@UserID", userID.Value) };
             this.ExecuteNonQuery(sql, parameters);
         }
 
