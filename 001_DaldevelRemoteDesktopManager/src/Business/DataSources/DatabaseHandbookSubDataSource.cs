@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
       // A null page is ignored silently, with no error and no row written.
       if (handbook == null)
         return;
-      DataSource.ExecuteNonQuery(string.Format("INSERT INTO {0}handbook(ID, connectionid, name, data, sortpriority, stdpriority, lockedby, locktime, createdate, createusername, createloggedusername, modifydate, modifyusername, modifyloggedusername) VALUES(@ID, @ConnectionID, @Name, @Data, @SortPriority, @Default, @LockedBy, @LockTime, @CreationDate, @CreationUsername, @CreationLoggedUsername, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUsername)", DataSource.SQLTablePrefix), new IDbDataParameter[12]
+      DataSource.ExecuteNonQuery(string.Format("INSERT INTO {0}handbook(ID, connectionid, name, data, sortpriority, stdpriority, lockedby, locktime, createdate, createusername, createloggedusername, modifydate, modifyusername, modifyloggedusername) VALUES(@ID, @ConnectionID, @Name, @Data, @SortPriority, @Default, NULL, NULL, @CreationDate, @CreationUsername, @CreationLoggedUsername, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUsername)", DataSource.SQLTablePrefix), new IDbDataParameter[12]
       {
         DataSource.CreateParameter("@ID", handbook.ID),
         DataSource.CreateParameter("@ConnectionID", handbook.ConnectionID),
