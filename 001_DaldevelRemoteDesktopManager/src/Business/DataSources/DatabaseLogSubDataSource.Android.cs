@@ -299,6 +299,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             switch (filter.Scope)
             {
                 case DeleteHistoryScope.Repository:
+                    if (!Lda.Security.IsRepositorySupported)
+                        break;
                     query += where;
                     query += "c.RepositoryID = ?";
                     parameters.Add(Lda.CreateParameter("@RepositoryID", Lda.RepositoryID));
@@ -899,8 +901,8 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 dbDataParameters.Add(p);
             }
 
-            // The ToDate bound is extended by 7 days plus 3.3 ms. For example, ToDate 2000-01-01
-            // 00:00 becomes an upper limit of 2000-01-08 00:00:00.0033. This applies both when it
+            // The ToDate bound is extended by 3.3 ms. For example, ToDate 2000-01-01
+            // 00:00 becomes an upper limit of 2000-01-01 00:00:00.0033. This applies both when it
             // is paired with FromDate and when it is used alone.
             if (filter.FromDate != null && filter.ToDate != null )
             {
@@ -908,7 +910,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
 
                 IDbDataParameter p = Lda.CreateParameter("@FromDate", DbType.DateTime, filter.FromDate.Value );
                 dbDataParameters.Add(p);
-                IDbDataParameter p1 = Lda.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddDays(7).AddMilliseconds(3.3D));
+                IDbDataParameter p1 = Lda.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddMilliseconds(3.3D));
                 dbDataParameters.Add(p1);
             }
             else if(filter.FromDate != null)
@@ -922,7 +924,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             {
                 conditions.Add(@"([l].[CreationDate] <= ?)");
 
-                IDbDataParameter p = Lda.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddDays(7).AddMilliseconds(3.3D));
+                IDbDataParameter p = Lda.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddMilliseconds(3.3D));
                 dbDataParameters.Add(p);
             }
 
