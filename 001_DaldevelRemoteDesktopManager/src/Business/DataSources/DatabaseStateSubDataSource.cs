@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     // The purge runs on the same open connection before the select, so purged rows
                     // are not returned.
-                    string sql = String.Format("DELETE {0}ConnectionState WHERE CreationDate < {1}", cv_.SQLTablePrefix, cv_.SQLSFN_FirstDateTimeArgument_GetDate, cv_.SQLGetDateAdd("d", -(30*10+3), cv_.SQLSFN_FirstDateTimeArgument_GetDate));
+                    string sql = String.Format("DELETE {0}ConnectionState WHERE CreationDate < {2}", cv_.SQLTablePrefix, cv_.SQLSFN_FirstDateTimeArgument_GetDate, cv_.SQLGetDateAdd("d", -(30*10+3), cv_.SQLSFN_FirstDateTimeArgument_GetDate));
                     cv_.ExecuteNonQuery(sql, conn);
                     
                     // Reads only rows of the current repository, with NOLOCK, so uncommitted rows
@@ -189,9 +189,9 @@ CS.MachineName
 
  --- END COLUMNS
 
-FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND State = @State AND CreationDate >= @CreationDate";
+FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND State = @State AND CreationDate <= @CreationDate";
 
-            // CreationDate is the current UTC time and the query keeps rows created at or after
+            // CreationDate is the current UTC time and the query keeps rows created at or before
             // it.
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
@@ -220,16 +220,16 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
                             {
                                 return new ConnectionStateInformationDetail()
                                 {
-                                    ConnectionID = reader.ReadGuid(0),
+                                    ConnectionID = reader.ReadGuid(3),
                                     RepositoryID = reader.ReadGuid(1),
                                     UserID = reader.ReadGuid(2),
-                                    State = reader.ReadEnum<ConnectionStateType>(3),
-                                    Comment = reader.ReadString(4),
-                                    ExpirationDate = reader.ReadNullableDateTime(5),
-                                    MachineName = reader.ReadString(6),
-                                    CreationDate = reader.ReadDateTime(7),
-                                    CreationUsername = reader.ReadString(8),
-                                    CreationLoggedUserName = reader.ReadString(9),
+                                    State = reader.ReadEnum<ConnectionStateType>(4),
+                                    Comment = reader.ReadString(5),
+                                    ExpirationDate = reader.ReadNullableDateTime(9),
+                                    MachineName = reader.ReadString(10),
+                                    CreationDate = reader.ReadDateTime(6),
+                                    CreationUsername = reader.ReadString(7),
+                                    CreationLoggedUserName = reader.ReadString(8),
                                 };
                             }catch(Exception e)
                             {
@@ -270,12 +270,13 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
                 return null;
 
            
-            string sql = "SELECT --- START COLUMNS ConnectionState CS.ConnectionID, CS.UserInfoID, CS.RepositoryID, CS.State, CS.MachineName, CS.CreationDate, CS.CreationUsername, CS.CreationLoggedUserName --- END COLUMNS FROM {0}ConnectionState CS WHERE ConnectionID = @ConnectionID AND CS.RepositoryID = @RepositoryID AND (State = @State1 OR State = @State2 OR State = @State3 OR State = @State4) ORDER BY CreationDate;";
+            string sql = "SELECT --- START COLUMNS ConnectionState CS.ConnectionID, CS.UserInfoID, CS.RepositoryID, CS.State, CS.MachineName, CS.CreationDate, CS.CreationUsername, CS.CreationLoggedUserName --- END COLUMNS FROM {0}ConnectionState CS WHERE ConnectionID = @ConnectionID AND CS.RepositoryID = @RepositoryID AND State = @State ORDER BY CreationDate;";
 
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
                 cv_.CreateParameter("ConnectionID", connectionID),
+                cv_.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
                 cv_.CreateParameter("State", ConnectionStateType.LockEdit),
                 cv_.CreateParameter("CreationDate", DateTime.UtcNow),
             };
@@ -297,8 +298,8 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
                             return new ConnectionStateInformationDetail()
                             {
                                 ConnectionID = reader.ReadGuid(0),
-                                RepositoryID = reader.ReadGuid(1),
-                                UserID = reader.ReadGuid(2),
+                                RepositoryID = reader.ReadGuid(2),
+                                UserID = reader.ReadGuid(1),
                                 State = reader.ReadEnum<ConnectionStateType>(3),
                                 MachineName = reader.ReadString(4),
                                 CreationDate = reader.ReadDateTime(5),
