@@ -83,12 +83,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         ++OutterIndex2;
                         // Parameters are numbered from 0 in array order, so a single element is
                         // always named with suffix 0.
-                        inParameter2 += ((inParameter2 == null) ? string.Empty : ",");
+                        inParameter2 += ((inParameter2 == null) ? string.Empty : ",") + "@AssignedToUserID" + (OutterIndex2 - 1).ToString(CultureInfo.InvariantCulture);
                     });
                     bool flag4 = todoFilter.UserInfoID.Length == 1;
                     if (flag4)
                     {
-                        list.Add("UserInfoID = @UserInfoID0 ");
+                        list.Add("UserInfoID = @AssignedToUserID0 ");
                     }
                     else
                     {
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         parameters.Add(this.DataSource.CreateParameter("@Status" + OutterIndex3.ToString(CultureInfo.InvariantCulture), status));
                         ++OutterIndex3;
-                        inParameter1 += ((inParameter1 == null) ? string.Empty : ",");
+                        inParameter1 += ((inParameter1 == null) ? string.Empty : ",") + "@Status" + (OutterIndex3 - 1).ToString(CultureInfo.InvariantCulture);
                     });
                     bool flag6 = todoFilter.Status.Length == 1;
                     if (flag6)
