@@ -123,9 +123,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// Reset clears any signal left over from an earlier attempt. Otherwise a stale Set
 			// would let WaitOne return at once with isConnected still false.
 			connectionEvent.Reset();
-			// Blocks with no timeout until OnConnectionReady or OnDisconnected sets the event. If
-			// neither handler fires, Connect never returns.
-			connectionEvent.WaitOne();
+			// Blocks until OnConnectionReady or OnDisconnected sets the event. If neither handler
+			// fires within MaxWaitTime, eTimeout is returned.
+			if (!connectionEvent.WaitOne(MaxWaitTime))
+				return CompletionCode.eTimeout;
 
 			if (isConnected)
 				return CompletionCode.eSuccess;
