@@ -144,9 +144,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public override AttachmentItem GetLastPrivateAttachment(Connection connection, string privateSubType)
 		{
-			// Always asks for Documentation whatever privateSubType holds, and Last throws when
-			// there are none.
-			return GetPrivateAttachments(connection, PrivateAttachmentType.Documentation).Last();
+			// Returns the last private attachment whose PrivateSubType matches privateSubType, or
+			// null when there are none.
+			var repositoryId = this.Parent.ID;
+			var connectionInternalId = Guid.Parse(connection.RepositoryID);
+			try
+			{
+				return DaldevelHubDataSourceManager.GetAttachments(repositoryId, connectionInternalId, connection.ID).LastOrDefault(attachment => attachment.IsPrivate && attachment.PrivateSubType.Equals(privateSubType));
+			}
+			catch (ApiException ex)
+			{
+				HandleApiException(ex);
+				return null;
+			}
 		}
 
 		public override SortableBindingList<AttachmentItem> GetPrivateAttachments(Connection connection, PrivateAttachmentType privateSubType)
