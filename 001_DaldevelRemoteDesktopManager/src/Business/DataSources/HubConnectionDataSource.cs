@@ -507,11 +507,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 Licenses = user.ProductLicenses.Select(pl => new DataSourceLicense(pl.SerialNumber)).ToArray()
             };
 
-            // A system permission that is set maps to Deny, and one that is not set maps to
+            // A system permission that is set maps to Allow, and one that is not set maps to
             // Inherit.
             dsSettings.Permissions = new DataSourcePermission[] {
-                new DataSourcePermission{ Right = SecurityRoleDataSourceRight.ManageConnectionTemplate, Override = user.SystemPermission.ManageEntryTemplates ? SecurityRoleOverride.Deny : SecurityRoleOverride.Inherit },
-                new DataSourcePermission{ Right = SecurityRoleDataSourceRight.ManageGroupConnectionTemplate, Override = user.SystemPermission.ManagePasswordTemplates ? SecurityRoleOverride.Deny : SecurityRoleOverride.Inherit }
+                new DataSourcePermission{ Right = SecurityRoleDataSourceRight.ManageConnectionTemplate, Override = user.SystemPermission.ManageEntryTemplates ? SecurityRoleOverride.Allow : SecurityRoleOverride.Inherit },
+                new DataSourcePermission{ Right = SecurityRoleDataSourceRight.ManageGroupConnectionTemplate, Override = user.SystemPermission.ManagePasswordTemplates ? SecurityRoleOverride.Allow : SecurityRoleOverride.Inherit }
             };
             return dsSettings;
         }
