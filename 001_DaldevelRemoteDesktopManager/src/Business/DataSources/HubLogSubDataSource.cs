@@ -335,9 +335,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return new ConnectionLogEntity[0];
             }
 
-            // FindConnection returning null is not checked here, unlike the other lookups in this
-            // class, so connection.RepositoryID is read directly.
+            // An entry that FindConnection cannot resolve yields an empty array.
             Connection connection = FindConnection(connectionId);
+            if (connection == null)
+            {
+                return new ConnectionLogEntity[0];
+            }
+
             Guid repositoryId1 = Guid.Parse(connection.RepositoryID);
 
             try
