@@ -164,6 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			var repositoryId = this.Parent.ID;
 			var connectionInternalId = Guid.Parse(connection.RepositoryID);
 			var privateAttachmentType = Enum.GetName(typeof(PrivateAttachmentType), privateSubType);
+			privateAttachmentType = (privateSubType == PrivateAttachmentType.Custom) ? string.Empty : privateAttachmentType;
 
 			try
 			{

@@ -85,8 +85,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return null;
             }
 
-            // Private sub-types are matched by their enum name as a string.
+            // Private sub-types are matched by their enum name as a string; Custom uses an empty string.
             var privateType = Enum.GetName(typeof(PrivateAttachmentType), privateSubType);
+            privateType = privateSubType == PrivateAttachmentType.Custom ? string.Empty : privateType;
 
             try
             {
