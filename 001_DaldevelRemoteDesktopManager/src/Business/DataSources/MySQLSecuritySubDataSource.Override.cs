@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                             this.MySQLServerConnection.ExecuteNonQuery(LicensesResource.Licenses_DeleteByUserInfoId, dbTransaction, this.MySQLServerConnection.CreateParameter("matching_user_info_$id", id));
                             this.MySQLServerConnection.ExecuteNonQuery(UsersResource.UserInfoSession_Delete, dbTransaction, this.MySQLServerConnection.CreateParameter("matching_user_info_$id", id));
-                            this.MySQLServerConnection.ExecuteNonQuery(UsersResource.UserInfoFolderGroup_DeleteByUser, dbTransaction, this.MySQLServerConnection.CreateParameter("user_info_id", SecurityManager.UserInfoID), this.MySQLServerConnection.CreateParameter("group_info_id", user.UserAccount.ID));
+                            this.MySQLServerConnection.ExecuteNonQuery(UsersResource.UserInfoFolderGroup_DeleteByUser, dbTransaction, this.MySQLServerConnection.CreateParameter("user_info_id", id), this.MySQLServerConnection.CreateParameter("group_info_id", user.UserAccount.ID));
                             this.MySQLServerConnection.ExecuteNonQuery(UsersResource.Users_DeleteByUserInfoId, dbTransaction, this.MySQLServerConnection.CreateParameter("id", id));
                             this.MySQLServerConnection.ExecuteNonQuery(UsersResource.AuditUserInfoLoginRecord_Delete, dbTransaction,
                                 this.MySQLServerConnection.CreateParameter("login_id", user.UserAccount.ID),
@@ -860,7 +860,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             
             user.UserSecurity.IsServerUserTypeAssumed = false;
-            user.UserAccount.IsChangePasswordAllowed = !user.UserSecurity.GetCustomSecurityObject().IntegratedSecurity;
+            user.UserAccount.IsChangePasswordAllowed = !(user.UserSecurity.GetCustomSecurityObject()?.IntegratedSecurity ?? false);
         }
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (this.IsLicensesSupported)
             {
                 customSecurity += "\r\n\t\t\t\t\t\t\t\t\t\t\t,[assigned]";
-                customSecurityEx += "\r\n\t\t\t\t\t\t\t\t\t\t\t,@[assigned]";
+                customSecurityEx += "\r\n\t\t\t\t\t\t\t\t\t\t\t,@assigned";
                 parameters.Add(this.MySQLServerConnection.CreateParameter("assigned", user.UserSecurity.Assigned));
             }
 
