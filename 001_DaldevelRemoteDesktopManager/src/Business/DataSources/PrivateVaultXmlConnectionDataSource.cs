@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             get
             {
-                if (base.IsReadOnly && OfflineManager.IsOnlineOrWritableOffline == false)
+                if (base.IsReadOnly || OfflineManager.IsOnlineOrWritableOffline == false)
                 {
                     return true;
                 }
