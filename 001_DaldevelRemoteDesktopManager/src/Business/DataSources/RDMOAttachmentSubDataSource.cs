@@ -116,9 +116,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 attachmentStringCast = attachmentStringCast.Replace("Daldevel.RemoteDesktopManager.Business.AttachmentItem", "Daldevel.RemoteDesktopManager.Business.AttachmentItem, RemoteDesktopManager.Business");
 
                     // Names using the older namespace and spelling are mapped to the current type;
-                    // this runs after the first rewrite, so its output is not qualified with the
-                    // assembly name.
-                    attachmentStringCast = attachmentStringCast.Replace("Daldevel.RemoteDesktopManager.AttachementItem", "Daldevel.RemoteDesktopManager.Business.AttachmentItem");
+                    // this runs after the first rewrite, so its output carries the assembly name
+                    // directly.
+                    attachmentStringCast = attachmentStringCast.Replace("Daldevel.RemoteDesktopManager.AttachementItem", "Daldevel.RemoteDesktopManager.Business.AttachmentItem, RemoteDesktopManager.Business");
 
                 var item = SerializationManager.LoadObjectFromString<AttachmentItem>(attachmentStringCast, false);
                 return item;
@@ -189,6 +189,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The metadata is saved first, and its result decides whether the document bytes are
             // uploaded at all; the bytes never go up after a failed or rejected save.
             BaseResultEntity saveResult = this.DataSource.HandleWebException(() => this.DataSource.Client.SaveAttachment(attachmentItem));
+
+            // A null result means the server gave no answer, which is reported as an unknown error.
+            if (saveResult == null)
+            {
+                UIManager.ShowErrorMessage(MsgResources.UnableToSaveTheDocumentAnUnknownErrorOccurred);
+                return;
+            }
 
             if (saveResult.Result == SaveResult.Success)
             {
