@@ -223,8 +223,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     using (var detailTime = DebugStopwatchManager.Create("Init fetched connections from WS", true, ProfilerLevel.Debug))
                     {
                         var connectionsInfos = this.HandleWebException(() => this.Client.GetConnectionsEx(this.ConnectionCacheVersion)?.Data);
-                        // A null response here throws, because Connections is read without a null
-                        // check.
+                        // A null response means the service call failed, so null is returned.
+                        if (connectionsInfos == null)
+                        {
+                            return null;
+                        }
+
                         fetchedConnections = connectionsInfos.Connections.Select(fn => new CachedConnectionInfos { CachedConnection = fn }).ToList();
 
                         this.ConnectionCacheVersion = connectionsInfos.Version;
