@@ -507,6 +507,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return null;
             });
 
+            if (currentCacheValues == null)
+            {
+                return true;
+            }
+
             // Stored so that HasSessionChanged can skip its own server request.
             this.currentMaxVersion = currentCacheValues.Version;
 
