@@ -97,6 +97,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return infoResult is null ? null : infoResult.Data;
             });
 
+            if (info == null || detailInfo == null)
+            {
+                return;
+            }
+
             double percentage;
             string progressReadableText;
 
