@@ -22,6 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
     {
         public override void ResetCredentialCache(bool clearAuthContext = true)
         {
+            var loggedUserName = LoggedUserName;
             LoggedUserName = null;
             cachePassword = null;
 
@@ -29,10 +30,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // in-memory user name and password are dropped.
             if (clearAuthContext)
             {
-                // LoggedUserName was set to null just above, so this condition always falls back
-                // to UserName; the refresh token is cleared under the configured user name, not
-                // the name last logged in.
-                DaldevelServerManager.ClearRefreshToken(Server, string.IsNullOrEmpty(LoggedUserName) ? UserName : LoggedUserName);
+                // The name last logged in is kept before LoggedUserName is nulled, so the refresh
+                // token is cleared under that name, falling back to UserName when none was set.
+                DaldevelServerManager.ClearRefreshToken(Server, string.IsNullOrEmpty(loggedUserName) ? UserName : loggedUserName);
                 OAuthRefreshToken = string.Empty;
             }
         }
