@@ -304,8 +304,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 			try
             {
-                // Returns null without calling the server when OAuth is not supported.
-                if (this.ServerInfo.SupportsOAuthAuthentication)
+                // Returns null without calling the server when a reachable server reports that
+                // OAuth is not supported; unknown or failed server info lets the call go ahead,
+                // as in LoginForOAuth.
+                var serverInfo = this.ServerInfo;
+                if (serverInfo == null || serverInfo.Failed || serverInfo.SupportsOAuthAuthentication)
                 {
                     loginInfo = this.Client.GetLoginInfo();
                 }
