@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             try
             {
-                DataTable dt = this.GetData("SELECT * FROM [dbo].[VBackupLog] ORDER BY CreationDate DESC", parameters);
+                DataTable dt = this.GetData("SELECT * FROM [dbo].[VBackupLog] WHERE [BackupJobID] = @BackupJobID ORDER BY CreationDate DESC", parameters);
                 if (dt == null || dt.Rows.Count == 0)
                 {
                     return null;
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             IDbDataParameter[] parameters = new IDbDataParameter[6] { this.CreateParameter("@ID", newGuid), 
                                                                       this.CreateParameter("@BackupJobID", jobId), 
                                                                       this.CreateParameter("@StartDate", startDate), 
-                                                                      this.CreateParameter("@CreationDate", true), 
+                                                                      this.CreateParameter("@CreationDate", DateTime.UtcNow), 
                                                                       this.CreateParameter("@Archived", false),
                                                                       this.CreateParameter("@FileName", fileName),
                                                                      };
@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             IDbDataParameter[] parameters = new IDbDataParameter[6] { this.CreateParameter("@ID", newGuid), 
                                                                       this.CreateParameter("@BackupJobID", job.ID), 
                                                                       this.CreateParameter("@StartDate", startDate), 
-                                                                      this.CreateParameter("@CreationDate", false), 
+                                                                      this.CreateParameter("@CreationDate", DateTime.UtcNow), 
                                                                       this.CreateParameter("@Archived", false),
                                                                       this.CreateParameter("@FileName", fileName),
                                                                      };
