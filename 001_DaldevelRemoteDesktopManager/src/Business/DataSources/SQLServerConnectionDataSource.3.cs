@@ -261,13 +261,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             else if (value > 0)
             {
-                this.roundedDownDateTime = DateTime.UtcNow.RoundDown(TimeSpan.FromHours(4));
-                return string.Format("{0}{1:yyyyMMddHHmmssfffffff}", databaseName, DateTime.UtcNow.RoundDown(TimeSpan.FromHours(4)));
+                this.roundedDownDateTime = DateTime.UtcNow.RoundDown(TimeSpan.FromHours(value));
+                return string.Format("{0}{1:yyyyMMddHHmmssfffffff}", databaseName, DateTime.UtcNow.RoundDown(TimeSpan.FromHours(value)));
             }
             else
             {
-                this.roundedDownDateTime = DateTime.UtcNow.RoundDown(TimeSpan.FromDays(4));
-                return string.Format("{0}{1:yyyyMMddHHmmssfffffff}", databaseName, DateTime.UtcNow.RoundDown(TimeSpan.FromDays(4)));
+                this.roundedDownDateTime = DateTime.UtcNow.RoundDown(TimeSpan.FromDays(day));
+                return string.Format("{0}{1:yyyyMMddHHmmssfffffff}", databaseName, DateTime.UtcNow.RoundDown(TimeSpan.FromDays(day)));
             }
         }
 
@@ -354,8 +354,7 @@ UPDATE dbo.tb_backup_job SET StartDateTime = @StartDateTime, Interval = @Interva
                 CreateParameter("@CreatedByUserID", this.ConnectionUserName),
                 CreateParameter("@UpdatedByUserID", this.ConnectionUserName),
 
-                CreateParameter("@CreatedOn", this.ConnectionUserName),
-                CreateParameter("@UpdatedByUserID", this.ConnectionUserName),
+                CreateParameter("@CreatedOn", DateTime.UtcNow),
 
                 CreateParameter("@ID", backupJobEntity.ID),
             });
