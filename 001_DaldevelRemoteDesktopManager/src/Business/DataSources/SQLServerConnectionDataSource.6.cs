@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				result = password;
 			}
 			// Encryption happens only when a key is given and encrypt is true. If it fails, the
-			// unencrypted result is returned and the error is only logged.
+			// error is logged and rethrown.
 			if (encryptionKey != null & encrypt)
 			{
 				try
@@ -233,6 +233,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				catch (DaldevelCryptoException daldevelCryptoException)
 				{
 					LogManager.LogDebug(daldevelCryptoException, false, true);
+					throw;
 				}
 			}
 			return result;
