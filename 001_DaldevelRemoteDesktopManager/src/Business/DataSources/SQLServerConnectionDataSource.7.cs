@@ -158,12 +158,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				"SELECT COUNT(1) FROM [DWSECRETSERVER].[DWKEY] WHERE (KEYDATA IS NULL) OR (KTYPE IS NULL) OR (KIV IS NULL)",
 				this.ConnectionString) == 1)
 			{
-				// The callback ignores the row and only adds parameters, leaving the statement
-				// text empty; batch size 1 makes each accepted row its own batch.
+				// The callback ignores the row's values and appends the update with its
+				// parameters; batch size 1 makes each accepted row its own batch.
 				ExecuteInBatches(
-                	"UPDATE [DWSECRETSERVER].[DWKEY] SET KEYDATA=@KEYDATA, KTYPE=@KTYPE, KIV=@KIV",
+                	"SELECT KIV FROM [DWSECRETSERVER].[DWKEY] WHERE (KEYDATA IS NULL) OR (KTYPE IS NULL) OR (KIV IS NULL)",
                     delegate(IDataRecord dataRecord, int index, StringBuilder builder, List<IDbDataParameter> parameters)
 					{
+						builder.Append("UPDATE [DWSECRETSERVER].[DWKEY] SET KEYDATA=@KEYDATA, KTYPE=@KTYPE, KIV=@KIV WHERE (KEYDATA IS NULL) OR (KTYPE IS NULL) OR (KIV IS NULL);");
 						parameters.Add(CreateParameter("@KEYDATA", keyData));
 						// KTYPE is always written as 1 next to the supplied key and IV.
 						parameters.Add(CreateParameter("@KTYPE", 1));
@@ -185,9 +186,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				this.ConnectionString) == 1)
 			{
 				ExecuteInBatches(
-                    "UPDATE [DWSECRETSERVER].[CPOPTIONS] SET CPOKEYDATA=@CPOKEYDATA, CPOKTYPE=@CPOKTYPE, CPOKIV=@CPOKIV",
+                    "SELECT CPOKIV FROM [DWSECRETSERVER].[CPOPTIONS] WHERE (CPOKEYDATA IS NULL) OR (CPOKTYPE IS NULL) OR (CPOKIV IS NULL)",
                     delegate(IDataRecord dataRecord, int index, StringBuilder builder, List<IDbDataParameter> parameters)
 					{
+						builder.Append("UPDATE [DWSECRETSERVER].[CPOPTIONS] SET CPOKEYDATA=@CPOKEYDATA, CPOKTYPE=@CPOKTYPE, CPOKIV=@CPOKIV WHERE (CPOKEYDATA IS NULL) OR (CPOKTYPE IS NULL) OR (CPOKIV IS NULL);");
 						parameters.Add(CreateParameter("@CPOKEYDATA", keyData));
 						parameters.Add(CreateParameter("@CPOKTYPE", 1));
 						parameters.Add(CreateParameter("@CPOKIV", keyIv));
