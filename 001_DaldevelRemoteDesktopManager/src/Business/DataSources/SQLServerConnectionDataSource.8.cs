@@ -91,7 +91,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             EnsureConnectionCredentials();
             var connectionString = InjectAdvancedSettings(string.Format(
                     "Data Source={0}; Initial Catalog={1}; User Id={2}; Connection Timeout={3}; Pooling=true",
-                    GetResolvedServerAddress(), Database, Daldevel.RemoteDesktopManager.Kernel.DomainService.GetUserFullName(ConnectionDomain, ConnectionUserName), Timeout));
+                    GetResolvedServerAddress(), ResolvedDatabase, Daldevel.RemoteDesktopManager.Kernel.DomainService.GetUserFullName(ConnectionDomain, ConnectionUserName), Timeout));
             // The same ordering applies here. The plain-text password never passes through
             // InjectAdvancedSettings, and the builder escapes it when it adds it to the final
             // string.
@@ -174,16 +174,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     throw new UserCancelConnectionException();
                 }
-                if (sqlserverLogin.RememberCredentials)
-                {
-                    this.User = sqlserverLogin.UserName;
-                    this.Password = sqlserverLogin.Password;
-                    this.AlwaysAskForPassword = false;
-                    this.UserNameEditable = false;
-                }
                 Exception ex = AuthenticateCustom(sqlserverLogin.Domain, sqlserverLogin.UserName, sqlserverLogin.Password);
                 if (ex == null)
                 {
+                    if (sqlserverLogin.RememberCredentials)
+                    {
+                        this.User = sqlserverLogin.UserName;
+                        this.Password = sqlserverLogin.Password;
+                        this.AlwaysAskForPassword = false;
+                        this.UserNameEditable = false;
+                    }
                     this.ConnectionUserName = sqlserverLogin.UserName;
                     this.ConnectionPassword = StringUtils.ToSecureString(sqlserverLogin.Password);
                     this.ConnectionDomain = sqlserverLogin.Domain;
