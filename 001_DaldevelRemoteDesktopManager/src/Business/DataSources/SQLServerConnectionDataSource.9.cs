@@ -45,9 +45,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             names.AppendLine(string.Format("F{0}", fieldsCount));
             parameters.Add(CreateParameter(string.Format("F{0}", fieldsCount), id));
 
-            parameters.Add(CreateParameter(string.Format("F{0}", fieldsCount), dataLogin));
+            names.AppendLine(string.Format("F{0}_1", fieldsCount));
+            parameters.Add(CreateParameter(string.Format("F{0}_1", fieldsCount), dataLogin));
 
-            parameters.Add(CreateParameter(string.Format("F{0}", fieldsCount), dataPassword));
+            names.AppendLine(string.Format("F{0}_2", fieldsCount));
+            parameters.Add(CreateParameter(string.Format("F{0}_2", fieldsCount), dataPassword));
 
             return true;
         }
@@ -72,9 +74,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             parameters.Add(CreateParameter(string.Format("F{0}", fieldsCount), id));
 
-            parameters.Add(CreateParameter(string.Format("F{0}", fieldsCount), dataLogin));
+            parameters.Add(CreateParameter(string.Format("F{0}_1", fieldsCount), dataLogin));
 
             names.AppendLine(string.Format("F{0}", fieldsCount));
+            names.AppendLine(string.Format("F{0}_1", fieldsCount));
 
             return true;
         }
