@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // filter.RepositoryID is set.
             if (!DataSource.IsRDMSMode || !string.IsNullOrEmpty(filter.RepositoryID))
             {
-                conditions.Add("[RepositoryID] = @F6");
+                conditions.Add("[RepositoryID] = @RootRepositoryID");
 
                 dbDataParameters.Add(DataSource.CreateParameter("@F6", Managers.ConnectionDefinitionManager.DefaultRepositoryID));
 
