@@ -1454,7 +1454,7 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
 
         private void ApplySqlPermissions(IDbConnection dbConnection, SqlPermissionMode sqlPermissionMode, IEnumerable<SqlPermission> sqlPermissions, string databaseName, string[] destinationUserName, string objectName, List<FailedCommand> failedCommand)
         {
-            string containsAll = destinationUserName.IsNullOrEmpty() == false ? "[" + destinationUserName.Aggregate((x, y) => x + ", " + y) + "]" : string.Empty;
+            string containsAll = destinationUserName.IsNullOrEmpty() == false ? destinationUserName.Select(x => "[" + EscapeName(x) + "]").Aggregate((x, y) => x + ", " + y) : string.Empty;
 
             string sql = string.Format("{0} {1} ON [{3}].[{2}{5}] TO {4}", sqlPermissionMode.ToString().ToUpper(), sqlPermissions.Select(x => x.ToString().ToUpper()).Aggregate((x, y) => x + ", " + y), this.SQLServerDataSource.SQLTablePrefix, databaseName, containsAll, EscapeName(objectName));
 
@@ -1868,7 +1868,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
 
         private void DropLoginIfExists(string userName, IDbConnection dbConnection, IDbTransaction dbTransaction = null, List<FailedCommand> failedCommand = null)
         {
-            string sql = string.Format("IF EXISTS (SELECT name FROM sys.server_principals WHERE name = N'{0}') DROP LOGIN [{0}]", EscapeName(userName));
+            string sql = string.Format("IF EXISTS (SELECT name FROM sys.server_principals WHERE name = N'{0}') DROP LOGIN [{1}]", userName?.Replace("'", "''"), EscapeName(userName));
 
             this.SafeExecuteNonQuery(sql, dbConnection, dbTransaction, failedCommand);
         }
