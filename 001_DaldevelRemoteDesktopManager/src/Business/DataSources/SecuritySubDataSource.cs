@@ -1165,7 +1165,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         /// <summary>
-        /// Add and ResetPassword are logged. Every other result, None included, shows the
+        /// Add, Update and ResetPassword are logged. Every other result, None included, shows the
         /// unable-to-save message.
         /// </summary>
         private void ProcessSave(UserEntity user, SaveDataRowResult result)
@@ -1174,7 +1174,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 LogManager.LogUserAdded(user);
             }
-            else if (result == SaveDataRowResult.ResetPassword)
+            else if (result == SaveDataRowResult.Update || result == SaveDataRowResult.ResetPassword)
             {
                 LogManager.LogUserEdited(user);
             }
