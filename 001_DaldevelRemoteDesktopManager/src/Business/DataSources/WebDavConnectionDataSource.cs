@@ -125,7 +125,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public override bool DeleteConnection(Connection connection)
 		{
-			var connectionsToSave = this.GetConnections().ToList();
+			var existingConnections = this.GetConnections();
+			if (existingConnections == null)
+				return false;
+
+			var connectionsToSave = existingConnections.ToList();
 
 			var indexesToDelete = new List<int>();
 
