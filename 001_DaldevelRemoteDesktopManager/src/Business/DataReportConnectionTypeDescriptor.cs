@@ -91,7 +91,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override string GetHostPassword(Connection connection, bool resolving = true)
         {
-            return null;
+            if (connection == null)
+                return null;
+
+            return connection.DataReport.Password;
         }
 
         public override string GetHostUserName(Connection connection)

@@ -115,11 +115,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Always null, even though SetHostPassword stores a value in the same data.
+        /// Returns the password stored by SetHostPassword, or null for a null connection.
         /// </summary>
         public override string GetHostPassword(Connection connection, bool resolving = true)
         {
-            return null;
+            if (connection == null)
+            {
+                return null;
+            }
+
+            return connection.DataReport.Password;
         }
 
 		public override string GetParameter(Connection connection)
