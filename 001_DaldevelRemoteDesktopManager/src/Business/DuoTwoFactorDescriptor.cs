@@ -203,9 +203,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (usageMode == TwoFactorUsageMode.Application)
             {
-                // A direct cast: a data source of another type throws here instead of reaching the
-                // null check.
-                RDMSConnectionDataSource rdmsDataSource = (RDMSConnectionDataSource)ConnectionService.DataSource;
+                // A safe cast: a data source of another type yields null and reaches the null check.
+                RDMSConnectionDataSource rdmsDataSource = ConnectionService.DataSource as RDMSConnectionDataSource;
 
                 if (rdmsDataSource == null)
                 {
