@@ -15,6 +15,8 @@ namespace Daldevel.RemoteDesktopManager.Business
     {
         private const string LOG_TAG = "EC2SyncDescriptor.Sync";
 
+        private bool importFailed;
+
         public EC2SyncDescriptor()
             : base(BusinessResources.SyncConnectionType_EC2, SyncConnectionType.EC2, SvgNames.Sync)
         {
@@ -32,6 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public void ImportFromEC2(Connection connection, List<Connection> connections)
         {
+            this.importFailed = false;
             try
             {
                 if (connections == null)
@@ -45,6 +48,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     UIService.ShowMessage(MsgResources.TheServerReturnedAnError, awsErrorInfo.Message);
                 }
+
+                // A failed call gives null rather than throwing; Sync then changes no entry.
+                this.importFailed = runningInstances == null;
 
                 if (runningInstances != null)
                 {
@@ -66,6 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             catch (Exception ex)
             {
+                this.importFailed = true;
                 LogManager.LogSilentError(ex, true);
                 if (!connection.Sync.IsSilent)
                 {
@@ -91,6 +98,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Folder entries built here are part of this list, so they are matched against
             // existing entries like instances are.
             var connections = this.connectionsFromEC2(connection);
+            if (this.importFailed)
+            {
+                result.CompleteTask(new SyncConnectionAction(connection, new Connection[0], new Connection[0], new Connection[0], new Connection[0], new Connection[0]));
+                return true;
+            }
             Connection[] existingSyncedConnections;
 
             //Process connection to Delete, Disable or Move
@@ -189,8 +201,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 if (c1.ConnectionSubType != c2.ConnectionSubType) continue;
 
-                // Host names are compared ignoring case; a null Host on either side throws here.
-                if (c1.Host.ToLowerInvariant() != c2.Host.ToLowerInvariant()) continue;
+                // Host names are compared ignoring case; a null Host matches only another null Host.
+                if (!string.Equals(c1.Host, c2.Host, StringComparison.OrdinalIgnoreCase)) continue;
 
                 return true;
             }
@@ -205,9 +217,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             LogManager.LogDebug($"{LOG_TAG}:{nameof(this.connectionsFromEC2)} - Importing connections from EC2", DebugLevel.Debug, false);
             ImportFromEC2(connection, connections);
 
-            // With CreateVirtualGroups set, no folder entries are added, so the returned array
+            // Without CreateVirtualGroups set, no folder entries are added, so the returned array
             // holds only instance entries.
-            if (connection.Sync.CreateVirtualGroups)
+            if (!connection.Sync.CreateVirtualGroups)
                 return connections.ToArray();
 
             List<Connection> virtualGroups = new List<Connection>();
