@@ -123,9 +123,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 				// shows the metadata name or a starred template label.
 				if (SharedTemplate)
 				{
-					// MetaData can be empty here, in which case MetaDataObject is null and reading
-					// its Name throws.
-					if (MetaData != null)
+					// MetaData can be empty here, in which case MetaDataObject is null and only
+					// the template label is shown.
+					if (MetaDataObject != null)
 					{
 						if (!string.IsNullOrEmpty(MetaDataObject.Name))
 						{
