@@ -75,6 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             Availability = DataRowHelper.GetIntField(row, "Availability");
             AveragePagesPerMinute = DataRowHelper.GetIntField(row, "AveragePagesPerMinute");
             Caption = DataRowHelper.GetStringField(row, "Caption");
+            Comment = DataRowHelper.GetStringField(row, "Comment");
             ConfigManagerErrorCode = DataRowHelper.GetIntField(row, "ConfigManagerErrorCode");
             ConfigManagerUserConfig = DataRowHelper.GetStringField(row, "ConfigManagerUserConfig");
             CreationClassName = DataRowHelper.GetStringField(row, "CreationClassName");
