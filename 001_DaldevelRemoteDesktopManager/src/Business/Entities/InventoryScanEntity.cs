@@ -69,11 +69,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         /// <param name="row"></param>
         public void FromDataRow(DataRow row)
         {
-            // StopDateTime is never read here, so it stays null after loading.
+            // StopDateTime is read like the start time; a row without one gives DateTime.MinValue.
             this.ID = DataRowHelper.GetGuidField(row, "ic_id"); 
             this.ScanConfigurationID = DataRowHelper.GetGuidField(row, "ic_scan_configuration_id");
             // The start time is kept as read, with no conversion to local time.
             this.StartDateTime = DataRowHelper.GetDateTimeField(row, "ic_start_datetime");
+            this.StopDateTime = DataRowHelper.GetDateTimeField(row, "ic_stop_datetime");
             this.State = DataRowHelper.GetIntField(row, "ic_state");
         }
     }
