@@ -398,6 +398,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 			this.AllowConnectionLogs = true;			
 			this.AllowConnectionStates = true;
 			this.AllowAttachments = true;
+			this.AllowAccessAndroidPVM = true;
+			this.AllowAccessAndroidRDM = true;
+			this.AllowAccessIOSPVM = true;
+			this.AllowAccessIOSRDM = true;
+			this.AllowAccessMacPVM = true;
+			this.AllowAccessMacRDM = true;
+			this.AllowAccessWindowsPVM = true;
+			this.AllowAccessWindowsRDM = true;
+			this.AllowDatabaseCleanUp = true;
 
 			this.SecurityProviderName = string.Empty;
 			this.SecurityProviderSettings = string.Empty;
