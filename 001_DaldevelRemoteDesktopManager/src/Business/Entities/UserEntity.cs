@@ -35,9 +35,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             UserSecurity = userSecurity ?? new UserSecurityEntity { ID = userAccount.ID };
             UserProfile = userProfile ?? (userProfile = new UserProfileEntity { UserID = userAccount.ID });
 
-            // This constructor always resets the user type to 0, whatever the passed security
-            // record held.
-            UserSecurity.UserType = 0;
+            // A security record created here starts with user type 0; a passed record keeps its
+            // own type.
+            if (userSecurity == null)
+                UserSecurity.UserType = 0;
         }
 
         public UserEntity()
