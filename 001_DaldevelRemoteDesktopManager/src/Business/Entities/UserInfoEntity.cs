@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             DataTable table = new DataTable();
 
             table.Columns.Add(UserInfoEntity.ColumnIncludedName, typeof(bool));
-            table.Columns.Add("ID");
+            table.Columns.Add("ID", typeof(Guid));
             table.Columns.Add("Name");
 
             if (groupList != null)
