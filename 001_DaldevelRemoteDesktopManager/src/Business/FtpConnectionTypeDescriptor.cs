@@ -99,8 +99,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connection == null)
                 return;
         
-            // This always writes Port, whatever the sub-mode.
-            connection.Ftp.Port = port;
+            // SCP keeps its own port, so the SCP sub-mode writes ScpPort instead of Port.
+            if (connection.SubMode == SubModeNativeSCPIndex)
+                connection.Ftp.ScpPort = port;
+            else
+                connection.Ftp.Port = port;
         }
 
         public override string GetHostUserName(Connection connection)
