@@ -254,6 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			this.UserName = string.Empty;
 			this.SafeRefreshToken = string.Empty;
+			this.SafeRefreshTokenAndroid = string.Empty;
 		}
 		
 		

@@ -247,6 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			this.UserName = string.Empty;
 			this.SafeRefreshToken = string.Empty;
+			this.SafeRefreshTokenAndroid = string.Empty;
 		}
 		
 		
