@@ -95,12 +95,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public override void SetHostDomain(Connection connection, string domain)
         {
-            GroupConnectionTypeManager.SetHostUserName(connection, domain);
+            GroupConnectionTypeManager.SetHostDomain(connection, domain);
         }
 
         public override bool SetHostPassword(Connection connection, string password)
         {
-            return GroupConnectionTypeManager.SetHostUserName(connection, password);
+            return GroupConnectionTypeManager.SetHostPassword(connection, password);
         }
 
         public override void SetHostUserName(Connection connection, string userName)
