@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Helpers
             manualstring.AppendLine("<meta http-equiv=\"X-UA-Compatible\" content=\"IE=edge\">");
             manualstring.AppendLine(Daldevel.RemoteDesktopManager.Managers.HtmlAssetManager.GetAssetHtmlScript(BaseScript));
             manualstring.AppendLine(Daldevel.RemoteDesktopManager.Managers.HtmlAssetManager.GetAssetHtmlCss(ThemeCss));
-            manualstring.AppendLine(Daldevel.RemoteDesktopManager.Managers.HtmlAssetManager.GetAssetHtmlCss(HighlightCss));
+            manualstring.AppendLine(Daldevel.RemoteDesktopManager.Managers.HtmlAssetManager.GetAssetHtmlScript(HighlightCss));
             manualstring.AppendLine(Daldevel.RemoteDesktopManager.Managers.HtmlAssetManager.GetAssetHtmlCss(CodeCss));
             // A caller-supplied style replaces the default stylesheet rather than adding to it; it
             // is inserted raw, without encoding.
