@@ -32,11 +32,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The writer indents with two spaces per level. Its output is decoded as UTF-8 to
             // match the meta charset written in the head.
             using (MemoryStream ms = new MemoryStream())
-            using (var writer = new Business.HtmlWriter(ms, ' ', 2))
-            using (writer.PushTag("html"))
             {
-                GenerateHead(writer);
-                GenerateBody(writer, definition, showHeader);
+                using (var writer = new Business.HtmlWriter(ms, ' ', 2))
+                {
+                    using (writer.PushTag("html"))
+                    {
+                        GenerateHead(writer);
+                        GenerateBody(writer, definition, showHeader);
+                    }
+                }
                 return System.Text.Encoding.UTF8.GetString(ms.ToArray());
             }
         }
