@@ -119,13 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
 		public static CsvImportManager.CsvImportMapping[] GenerateMapping(string[] headers, bool generateDirectMapping)
 		{
-			// Description is matched against both lists, giving ["description", "password"], so a
-			// "password" header can become the description column.
-			string[] originalHeaders = new string[GenericLoginCsvImporter.psDescriptionCheckContains.Length + GenericLoginCsvImporter.psPasswordCheckContains.Length];
 			string[] currentHeaders = headers;
-
-			System.Array.Copy(GenericLoginCsvImporter.psDescriptionCheckContains, originalHeaders, GenericLoginCsvImporter.psDescriptionCheckContains.Length);
-			System.Array.Copy(GenericLoginCsvImporter.psPasswordCheckContains, 0, originalHeaders, GenericLoginCsvImporter.psDescriptionCheckContains.Length, GenericLoginCsvImporter.psPasswordCheckContains.Length);
 
 			var bnsDomainSearchString = GenericLoginCsvImporter.DomainField;
 			var bnsSearchString = GenericLoginCsvImporter.NameField;
@@ -148,59 +142,57 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 			var bnsEmailSearchString = "email";
 
 			var mappings = new List<CsvImportManager.CsvImportMapping>();
-			// Every matching column overwrites the slot, so the last matching header wins. A
-			// header can fill several slots at once. Headers must not be null, since ToLower would
-			// throw.
+			// Every matching column overwrites the slot, so the last matching header wins. Headers
+			// must not be null, since ToLower would throw.
 			for (var i = 0; i < currentHeaders.Length; i++)
 			{
 				var checkString = currentHeaders[i];
 				var lowerCheckString = checkString.ToLower();
 
-				// The test runs opposite to LookForName: a header is taken when some list entry
-				// contains the lowercased header. So "Login" matches via "login", and "name" also
-				// matches "username" in the user name list.
-				if (GenericLoginCsvImporter.psDomainCheckContains.Any(value => value.Contains(lowerCheckString)))
+				// A header is taken when some list entry equals the lowercased header. So "Login"
+				// matches via "login".
+				if (GenericLoginCsvImporter.psDomainCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsDomainSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psNameCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psNameCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psUsernameCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psUsernameCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsUserNameSearchString = checkString;
 				}
 
-				// Group takes the column only when a group entry contains the header and the
+				// Group takes the column only when a group entry equals the header and the
 				// header is not "type".
-				bnsGroupSearchString = GenericLoginCsvImporter.psGroupCheckContains.Any(value => value.Contains(lowerCheckString)) && checkString.ToLower() != "type" ? checkString : bnsGroupSearchString;
+				bnsGroupSearchString = GenericLoginCsvImporter.psGroupCheckContains.Any(value => value == lowerCheckString) && checkString.ToLower() != "type" ? checkString : bnsGroupSearchString;
 
-				if (GenericLoginCsvImporter.psUrlCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psUrlCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsUrlSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psHostCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psHostCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsHostSearchString = checkString;
 				}
 
-				bnsDescriptionSearchString = originalHeaders.Any(value => value.Contains(lowerCheckString)) && checkString.ToLower() != "type" ? checkString : bnsDescriptionSearchString;
+				bnsDescriptionSearchString = GenericLoginCsvImporter.psDescriptionCheckContains.Any(value => value == lowerCheckString) && checkString.ToLower() != "type" ? checkString : bnsDescriptionSearchString;
 
-				if (GenericLoginCsvImporter.psConnectionTypeCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psConnectionTypeCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsConnectionTypeSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psConnectionSubTypeCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psConnectionSubTypeCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsConnectionSubTypeSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psPortCheckContains.Any(value => value.Contains(lowerCheckString)))
+				if (GenericLoginCsvImporter.psPortCheckContains.Any(value => value == lowerCheckString))
 				{
 					bnsPortSearchString = checkString;
 				}
@@ -428,13 +420,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 		}
 
 		/// <summary>
-		/// A fuzzy match always replaces the current pick, while an exact one only fills an empty
-		/// slot. For headers ["Title", "Site Name"], "Title" first sets Name exactly, then "site
-		/// name" contains "name" and takes Name over.
+		/// An exact match replaces a fuzzy pick, while a fuzzy one only fills an empty slot.
+		/// For headers ["Title", "Site Name"], "Title" first sets Name exactly, and "site name"
+		/// does not take Name over.
 		/// </summary>
 		private static string SelectMapping(string currentMap, string header, bool isFuzzyMatch)
 		{
-			var overwrite = isFuzzyMatch;
+			var overwrite = !isFuzzyMatch && string.IsNullOrEmpty(MapNameToStandardField(currentMap, false, out _));
 
 			if (overwrite)
 			{
