@@ -259,9 +259,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
             connection.HostWithPort = server.name;
 
-            // 3389 is the default RDP port, so it is not appended. A port already at the end of
-            // the URL is not added twice.
-            if (connectionSettings.port != "3389")
+            // 3389 is the default RDP port, so it is not appended, nor is a missing port. A port
+            // already at the end of the URL is not added twice.
+            if (!string.IsNullOrEmpty(connectionSettings.port) && connectionSettings.port != "3389")
             {
                 if (!connection.Url.EndsWith(":" + connectionSettings.port))
                 {

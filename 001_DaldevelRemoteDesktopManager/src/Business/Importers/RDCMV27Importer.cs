@@ -61,9 +61,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
       connection.Group = GetGroup(parentList);
       connection.Console = StringToBool(connectionSettings.connectToConsole);
 
-      // The port is appended only when it is not "41999" and the URL does not already end with it.
+      // The port is appended only when it is set, is not "3389" and the URL does not already end with it.
       // For example, host "srv" with port "3390" becomes "srv:3390".
-      if (connectionSettings.port != "41999")
+      if (!String.IsNullOrEmpty(connectionSettings.port) && connectionSettings.port != "3389")
       {
         if (!connection.Url.EndsWith($":{connectionSettings.port}"))
           connection.Url = $"{connection.Url}:{connectionSettings.port}";

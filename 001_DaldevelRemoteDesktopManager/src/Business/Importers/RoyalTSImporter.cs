@@ -92,9 +92,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             item.Name = connection.ConnectionName;
             item.Url = connection.Host;
 
-            // The port is appended only when it differs from the default RDP port, so "3389" keeps
-            // the bare host; an empty or missing port gives a trailing "host:".
-            if (connection.RdpPort != "3389")
+            // The port is appended only when it is set and differs from the default RDP port, so
+            // "3389" or a missing port keeps the bare host.
+            if (!string.IsNullOrEmpty(connection.RdpPort) && connection.RdpPort != "3389")
             {
                 item.Url = item.Url + ":" + connection.RdpPort;
             }
