@@ -230,8 +230,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
                 cat = doc.Categories;
 
                 var c = cat[i];
-                // A category with no Connections element would make con null and throw on Length.
+                // A category with no Connections element leaves con null and is skipped.
                 RTSDocumentCategoriesRTSCategoryConnectionsRTSConnection[] con = c.Connections;
+                if (con == null)
+                {
+                    continue;
+                }
 
                 for (int I = 0; I < con.Length; I++)
                 {
