@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
             "<RoyalFolder><ID>f1</ID><Name>Servers</Name></RoyalFolder>" +
             "<RoyalFolder><ID>f2</ID><Name>Paris</Name><ParentID>f1</ParentID></RoyalFolder>" +
             "<RoyalCredential><ID>c1</ID><Name>Admin</Name><UserName>admin</UserName></RoyalCredential>" +
-            "<RoyalRDSConnection><ID>r1</ID><Name>Web01</Name><ParentID>f2</ParentID><URI>web01.example</URI><RDPPort>3390</RDPPort><CredentialId>c1</CredentialId></RoyalRDSConnection>" +
+            "<RoyalRDSConnection><ID>r1</ID><Name>Web01</Name><ParentID>f2</ParentID><URI>web01.example</URI><RDPPort>3390</RDPPort><CredentialID>c1</CredentialID></RoyalRDSConnection>" +
             "<RoyalSSHConnection><ID>s1</ID><Name>Switch</Name><ParentID>f1</ParentID><URI>10.0.0.1</URI><Port>2222</Port><IsTelnetConnection>true</IsTelnetConnection><CredentialUsername>ops</CredentialUsername></RoyalSSHConnection>" +
             "</RTSZDocument>";
 

@@ -30,6 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers.RoyalTSV3
         <xs:attribute name="Tags" type="xs:string"/>
         */
 
+        [XmlElement("CredentialID")]
         public string CredentialId { get; set; }
 
         /// <summary>
