@@ -88,12 +88,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		/// <summary>
-		/// The port is merged into the stored host string rather than kept in a separate field.
+		/// The port is kept in its own field, and the stored host string is left without a port.
 		/// </summary>
 		public override void SetHostPort(Connection connection, int port)
 		{
 			if(connection == null) return;
 			this.SetHost(connection, BusinessHelper.BuildHost(BusinessHelper.TrimPort(connection.Intel.Host), port));
+			connection.Intel.Port = port;
 		}
 
 		public override void SetHostUserName(Connection connection, string userName)
