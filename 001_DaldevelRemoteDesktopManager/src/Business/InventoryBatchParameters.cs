@@ -57,16 +57,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         public bool IncludeVideo { get; set; }
 
         /// <summary>
-        /// Only accounts and hot fixes are on here: the object initializer sets these two, and the
-        /// constructor's SetIncludes(true) does not apply to this instance.
+        /// Only accounts and hot fixes are on here: every flag is cleared first, and then these two
+        /// are set.
         /// </summary>
         public static InventoryBatchParameters CreateDefaultParameters()
         {
-            return new InventoryBatchParameters
-            {
-                IncludeAccount = true,
-                IncludeHotFixes = true
-            };
+            var parameters = new InventoryBatchParameters();
+            parameters.SetIncludes(false);
+            parameters.IncludeAccount = true;
+            parameters.IncludeHotFixes = true;
+            return parameters;
         }
 
         /// <summary>
