@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The timeout is copied from the options when the object is built. Later option
             // changes do not reach existing instances.
             this.PingTimeout = Kernel.OptionService.PingTimeout;
-            this.Method = PingConnectionMethod.Ping;
+            this.Method = PingConnectionMethod.Default;
         }
 
         public string Host
