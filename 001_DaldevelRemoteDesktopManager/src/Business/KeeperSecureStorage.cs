@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 get
                 {
                     List<KeeperJsonServerConfiguration> list = new List<KeeperJsonServerConfiguration>();
-                    foreach (IServerConfiguration serverConfiguration in Servers)
+                    foreach (IServerConfiguration serverConfiguration in Servers ?? Enumerable.Empty<IServerConfiguration>())
                     {
                         list.Add(serverConfiguration as KeeperJsonServerConfiguration);
                     }
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 get
                 {
                     List<KeeperJsonUserConfiguration> list = new List<KeeperJsonUserConfiguration>();
-                    foreach (IUserConfiguration userConfiguration in Users)
+                    foreach (IUserConfiguration userConfiguration in Users ?? Enumerable.Empty<IUserConfiguration>())
                     {
                         list.Add(userConfiguration as KeeperJsonUserConfiguration);
                     }
