@@ -101,14 +101,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             try
             {
-                // The presence check matches custom fields by Name while the lookup below matches
-                // by FieldLabel; a key is returned only when both find a match.
+                // The presence check and the lookup below both match custom fields by Name.
                 if (record?.Custom == null || record.Custom.Count <= 0 || record.Custom.All(dzc => !String.Equals(dzc.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase)))
                 {
                     return null;
                 }
 
-                var field = record.Custom.FirstOrDefault(dzd => string.Equals(dzd.FieldLabel, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase));
+                var field = record.Custom.FirstOrDefault(dzd => string.Equals(dzd.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase));
 
                 if (@field == null || @field.Value == null)
                 {
