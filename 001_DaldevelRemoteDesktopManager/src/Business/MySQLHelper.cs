@@ -405,6 +405,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
             }
 
+            connection?.Dispose();
+
             var version = string.Empty;
             string dbName = string.Empty;
             string hostName = string.Empty;
