@@ -74,8 +74,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Returns null for a null connection or any type other than SSHTunnel; the unified or
-        /// non-basic VPN mode reads the key from Terminal, basic mode from TerminalMac.
+        /// Returns null for a null connection or any type other than SSHTunnel; the unified,
+        /// non-basic and basic VPN modes all read the key from Terminal.
         /// </summary>
         public override DataPrivateKey GetPrivateKey(Connection connection)
         {
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
                 else
                 {
-                    return connection.TerminalMac.ToPrivateKey();
+                    return connection.Terminal.ToPrivateKey();
                 }
 
             }
