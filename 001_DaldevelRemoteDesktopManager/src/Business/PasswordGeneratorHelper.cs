@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         /// <summary>
         /// Repeatedly replaces occurrences of «{N}» with N minus 1 occurrences of the char to the left of the substring.
-        /// If N is 0, removes the preceding char. If N cannot be parsed, the substring is only removed.
+        /// If N is 0, removes the preceding char. If N cannot be parsed or is negative, the substring is only removed.
         /// </summary>
         private static string PreprocessPattern(string pattern)
         {
@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 if (int.TryParse(substring, out int repeatCount))
                 {
-                    if (repeatBeginIndex >= 1)
+                    if ((repeatBeginIndex >= 1) && (repeatCount >= 0))
                     {
                         if (repeatCount == 0)
                         {
@@ -546,16 +546,21 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                 }
 
-                // The fill uses the full configured set. With Length 12 and RequiredChars 5, seven
-                // more chars are drawn. If RequiredChars is equal to or greater than Length,
-                // nothing is added.
+                // The fill uses the full configured set, less the chars already drawn when no-repeat
+                // is on. With Length 12 and RequiredChars 5, seven more chars are drawn. If
+                // RequiredChars is equal to or greater than Length, nothing is added.
                 charSet = passwordConfiguration.BuildCharSet();
+                if (noRepeatingCharacters)
+                {
+                    charSet.Remove(new string(requiredChars.ToArray()));
+                }
 
                 for (var i = 0; i < passwordConfiguration.Length - passwordConfiguration.RequiredChars; i++)
                 {
                     requiredChars.Add(GetRandomCharFromCharSet(noRepeatingCharacters, charSet));
                 }
 
+                requiredChars.RemoveAll(ch => ch == '\0');
                 var passwordChars = requiredChars.ToArray();
                 // Required chars are appended grouped by category, upper case first. The shuffle
                 // keeps those positions from being predictable.
