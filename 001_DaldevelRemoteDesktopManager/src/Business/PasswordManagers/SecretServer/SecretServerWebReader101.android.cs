@@ -27,7 +27,8 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 
             // For URLs containing this host, setup stops before a service is created.
             // _sswebService stays null, so every reader method returns its empty value.
-            if (credentialConnection.SecretServerWebUrl.ToLower().Contains("thycotic.entsec.com"))
+            if (credentialConnection.SecretServerWebUrl != null &&
+                credentialConnection.SecretServerWebUrl.ToLower().Contains("thycotic.entsec.com"))
             {
                 _authenticateResult = null;
                 return;
@@ -418,18 +419,18 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 foreach (var f in folderResult.Folders)
                 {
                     var parentId = f.ParentFolderId;
-                    // Walks up through the parents, prepending each parent's last "->" segment.
+                    // Walks up through the parents, prepending each parent's last path segment.
                     // For example, parents A (id 1, root) and B (id 2, parent 1) with child C
                     // (parent 2) turn C into "A/B/C". Folders are renamed in place, so a parent
                     // handled earlier may already hold a separator path; only the text after its
-                    // last "->" is taken. The walk stops at a negative id or at a parent that was
+                    // last separator is taken. The walk stops at a negative id or at a parent that was
                     // not returned.
                     while (parentId > -1)
                     {
                         if (folders.ContainsKey(parentId))
                         {
                             var fparent = folders[parentId];
-                            var paths = fparent.Name.Split(new[] { "->" }, StringSplitOptions.None);
+                            var paths = fparent.Name.Split(System.IO.Path.DirectorySeparatorChar);
                             if (paths.Any() == false)
                                 break;
 
@@ -514,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                         if (folders.ContainsKey(parentId))
                         {
                             var fparent = folders[parentId];
-                            var paths = fparent.Name.Split(new[] { "->" }, StringSplitOptions.None);
+                            var paths = fparent.Name.Split(System.IO.Path.DirectorySeparatorChar);
                             if (paths.Any() == false)
                                 break;
 
