@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 
             // A URL containing this text skips authentication entirely. _ws stays null and
             // IsConnected stays false, so every lookup method returns its empty value.
-            if (credentialConnection.SecretServerWebUrl.ToLower().Contains("thycotic"))
+            if (credentialConnection.SecretServerWebUrl != null && credentialConnection.SecretServerWebUrl.ToLower().Contains("thycotic"))
             {
                 _authenticationResult = null;
                 return;
@@ -408,7 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                     int parentFolder = folder.ParentFolderId;
 
                     // Walks up the parents while the id is non-negative and the parent is known.
-                    // Only the last line of a parent's name is prefixed, so a parent already
+                    // Only the last segment of a parent's name is prefixed, so a parent already
                     // expanded earlier in this loop does not add its own ancestors twice. Example:
                     // parent "A" holding child "B" gives "A/B" on a "/" separator platform.
                     while (parentFolder > -1)
@@ -417,7 +417,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                         {
                             var parent = dicFolder[parentFolder];
 
-                            var parentNames = parent.Name.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                            var parentNames = parent.Name.Split(new[] { System.IO.Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.None);
 
                             if (!parentNames.Any())
                                 break;
