@@ -166,8 +166,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The full path is built by walking up the parent chain. For example, parent "Servers"
             // (id 2, parent -1) and child "Web" (parent 2) make the child "Servers/Web" on a '/'
-            // platform. Because names are changed in place, a parent already visited here may have
-            // its full path, not its bare name, put in front.
+            // platform. Names are changed in place, so only the last segment of a parent already
+            // visited here is put in front.
             foreach (Folder f in folders.Folders)
             {
                 int id = f.ParentFolderId;
@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     if (folderDictionnary.ContainsKey(id))
                     {
                         Folder tmpFolder = folderDictionnary[id];
-                        f.Name = tmpFolder.Name + Path.DirectorySeparatorChar + f.Name;
+                        f.Name = tmpFolder.Name.Split(Path.DirectorySeparatorChar).Last() + Path.DirectorySeparatorChar + f.Name;
                         id = tmpFolder.ParentFolderId;
                     }
                     else // folder invisible. Break 

@@ -561,11 +561,11 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                             .NewLine), null, null);
             }
 
-            // SecretSummaries is used without a null check here, unlike in GetEntries.
-            return results.SecretSummaries.Select(i =>
+            // A null SecretSummaries gives an empty array, as in GetEntries.
+            return results.SecretSummaries?.Select(i =>
                     new SecretServerEntry(i.SecretId, i.FolderId, i.SecretName, i.SecretTypeId, i.SecretTypeName,
                         folderName))
-                .ToArray();
+                .ToArray() ?? new SecretServerEntry[0];
         }
 
         /// <summary>
@@ -583,6 +583,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return null;
 
             var results = _sswebService.SearchSecrets(_authenticateResult.Token, string.Empty, false, true);
+            if (results.SecretSummaries == null)
+                return null;
+
             foreach (var itmSecretsResult in results.SecretSummaries)
             {
                 if (itmSecretsResult.SecretName.ToUpper() == secretName.ToUpper())
@@ -618,6 +621,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return String.Empty;
 
             var results = _sswebService.SearchSecrets(_authenticateResult.Token, string.Empty, false, true);
+            if (results.SecretSummaries == null)
+                return String.Empty;
+
             foreach (var itmSecretsResult in results.SecretSummaries)
             {
                 if (itmSecretsResult.SecretId == result)
@@ -673,6 +679,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return String.Empty;
 
             var results = _sswebService.SearchSecrets(_authenticateResult.Token, string.Empty, false, true);
+            if (results.SecretSummaries == null)
+                return String.Empty;
+
             foreach (var itmSecretsResult in results.SecretSummaries)
             {
                 if (itmSecretsResult.SecretId == result)
@@ -738,6 +747,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return false;
 
             var results = _sswebService.SearchSecrets(_authenticateResult.Token, string.Empty, false, true);
+            if (results.SecretSummaries == null)
+                return false;
+
             foreach (var itmSecretsResult in results.SecretSummaries)
             {
                 if (itmSecretsResult.SecretId == result)

@@ -291,6 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             // Folder ids must be unique. Dictionary.Add throws if the server returns the same id
             // twice.
             var folderDictionary = new Dictionary<int, Folder>();
+            var folderNames = new Dictionary<int, string>();
 
             folders = searchFolderResult.Folders;
 
@@ -298,6 +299,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             {
                 var folder = folders[i];
                 folderDictionary.Add(folder.Id, folder);
+                folderNames.Add(folder.Id, folder.Name);
             }
 
             folders = searchFolderResult.Folders;
@@ -306,7 +308,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             {
                 var folder = folders[i];
                 var parentFolderId = folder.ParentFolderId;
-                // Walks up through the ancestors and puts each parent's current Name in front of
+                // Walks up through the ancestors and puts each parent's original Name in front of
                 // the folder's own name. The walk stops at a negative parent id or at a parent id
                 // that is not in the returned list.
                 while (parentFolderId > -1)
@@ -317,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 
                         // Names are joined with the platform directory separator, which is '/' on
                         // Android.
-                        folder.Name = parentFolder.Name + System.IO.Path.DirectorySeparatorChar + folder.Name;
+                        folder.Name = folderNames[parentFolderId] + System.IO.Path.DirectorySeparatorChar + folder.Name;
 
                         parentFolderId = parentFolder.ParentFolderId;
                     }
@@ -395,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             var searchFolderResult = _service.SearchFolders(string.Empty);
 
             // Errors are reported, but processing goes on with whatever folders came back.
-            if (searchFolderResult.Errors.Any())
+            if (searchFolderResult.Errors != null && searchFolderResult.Errors.Any())
             {
                 LogManager.LogSilentError(searchFolderResult.Errors[0]);
 
@@ -429,9 +431,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 
                     var parentFolder = folderDictionary[parentId];
 
-                    // Only the last backslash-separated segment of the parent's name is put in
+                    // Only the last separator-separated segment of the parent's name is put in
                     // front of the folder's name on each step up.
-                    var levels = parentFolder.Name.Split(new[] { "\\" }, StringSplitOptions.None);
+                    var levels = parentFolder.Name.Split(new[] { System.IO.Path.DirectorySeparatorChar.ToString() }, StringSplitOptions.None);
 
                     // Split always returns at least one element, so this test is always true.
                     if (levels.Any())
@@ -467,18 +469,18 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             if (_service == null)
                 return new SecretServerEntry[0];
 
-            // This has no two-factor retry and no exception handling. SecretSummaries is used
-            // without a null check after any error is shown.
+            // This has no two-factor retry and no exception handling. A null SecretSummaries
+            // gives an empty array after any error is shown.
             var result = _service.SearchSecretsByFolder(string.Empty, folderId, false, false, true);
 
-            if (result.Errors.Any())
+            if (result.Errors != null && result.Errors.Any())
             {
                 LogManager.LogSilentError(result.Errors[0]);
 
                 UIService.ShowErrorMessage(result.Errors[0].Replace("\n", Environment.NewLine));
             }
 
-            return result.SecretSummaries.Select(r => new SecretServerEntry(r.SecretId, r.FolderId, r.SecretName, r.SecretTypeId, r.SecretTypeName, folderName)).ToArray();
+            return result.SecretSummaries?.Select(r => new SecretServerEntry(r.SecretId, r.FolderId, r.SecretName, r.SecretTypeId, r.SecretTypeName, folderName)).ToArray() ?? new SecretServerEntry[0];
         }
 
         /// <summary>
@@ -512,6 +514,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 }
 
             } while (SecretServerBusinessLogic.ValidateResult(result.Errors, "phoneAppNotAccessible") == SecretServerResult.NeedsTwoFactor && ValidateTwoFactorCode());
+
+            if (result.SecretSummaries == null)
+                return null;
 
             // The first pass looks for an exact name match, ignoring case. Only if that fails does
             // the second pass accept the first name that contains the search text. Example:
@@ -578,6 +583,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             } while (SecretServerBusinessLogic.ValidateResult(result.Errors, "phoneAppNotAccessible") == SecretServerResult.NeedsTwoFactor && ValidateTwoFactorCode());
             
             var summaries = result.SecretSummaries;
+
+            if (summaries == null)
+                return string.Empty;
 
             for (var i = 0; i < summaries.Length; i++)
             {
@@ -680,6 +688,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
 
             } while (SecretServerBusinessLogic.ValidateResult(result.Errors, "phoneAppNotAccessible") == SecretServerResult.NeedsTwoFactor && ValidateTwoFactorCode());
 
+            if (result.SecretSummaries == null)
+                return string.Empty;
+
             foreach (var t in result.SecretSummaries)
             {
                 if (t.SecretId == id)
@@ -779,6 +790,9 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             } while (SecretServerBusinessLogic.ValidateResult(result.Errors, "phoneAppNotAccessible") == SecretServerResult.NeedsTwoFactor && ValidateTwoFactorCode());
 
             var summaryItems = result.SecretSummaries;
+
+            if (summaryItems == null)
+                return false;
 
             for (var i = 0; i < summaryItems.Length; i++)
             {
