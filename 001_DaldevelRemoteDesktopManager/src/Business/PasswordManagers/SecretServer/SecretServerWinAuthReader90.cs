@@ -225,12 +225,14 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             // Folders are keyed by Id. Dictionary.Add throws if the server returns the same Id
             // twice.
             var secretServerFoldersDic = new Dictionary<int, Folder>();
+            var originalFolderNames = new Dictionary<int, string>();
 
             var folders = result.Folders;
             for (int i = 0; i < folders.Length; i++)
             {
                 var folder = folders[i];
                 secretServerFoldersDic.Add(folder.Id, folder);
+                originalFolderNames.Add(folder.Id, folder.Name);
             }
 
             folders = result.Folders;
@@ -239,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             {
                 var folder = folders[i];
                 var parentFolderId = folder.ParentFolderId;
-                // Walks up the parent ids, prepending each parent's current Name with the platform
+                // Walks up the parent ids, prepending each parent's original Name with the platform
                 // separator. A ParentFolderId of -1 or below, or a parent absent from the result,
                 // ends the walk. Names are rewritten in place on the Folder objects, so they are
                 // also what the secret loop below reads.
@@ -248,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                     if (secretServerFoldersDic.ContainsKey(parentFolderId))
                     {
                         var parentFolder = secretServerFoldersDic[parentFolderId];
-                        folder.Name = parentFolder.Name + Path.DirectorySeparatorChar + folder.Name;
+                        folder.Name = originalFolderNames[parentFolderId] + Path.DirectorySeparatorChar + folder.Name;
                         parentFolderId = parentFolder.ParentFolderId;
                     }
                     else
