@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			// Username has changed, Need to update the key value to add the new username
-			Credentials.Add(CreateDatabaseKey(credentialsConnection), res);
+			Credentials[CreateDatabaseKey(credentialsConnection)] = res;
 
 			return res;
 		}
