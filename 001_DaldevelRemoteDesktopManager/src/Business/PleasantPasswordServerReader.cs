@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 uri.Port = (int)PleasantPasswordServerPort;
 
                 //default scheme is http if not specified in client app
-                if (!string.IsNullOrEmpty(PleasantPasswordServerWebUrl) && !PleasantPasswordServerWebUrl.StartsWith("https"))
+                if (!string.IsNullOrEmpty(PleasantPasswordServerWebUrl) && !PleasantPasswordServerWebUrl.StartsWith("https", StringComparison.OrdinalIgnoreCase))
                     uri.Scheme = Uri.UriSchemeHttp;
 
                 return uri.Uri;
