@@ -1054,7 +1054,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     hostPortString = string.Format(":{0}", HostPort);
                 }
-                return string.Format(urlFormat, HostName, WebApplicationName, hostPortString);
+                return string.Format(urlFormat, HostName, hostPortString, WebApplicationFullName);
             }
         }
 
@@ -1071,7 +1071,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     hostPortString = string.Format(":{0}", HostPort);
                 }
-                return string.Format(urlSSLFormat, HostName, WebApplicationName, hostPortString);
+                return string.Format(urlSSLFormat, HostName, hostPortString, WebApplicationFullName);
             }
         }
 
