@@ -171,12 +171,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
 
-            // When the host comes from another source, the trimmed host is prepended to the
-            // existing Url instead of replacing it, so any port already on Url is kept after the
-            // new host.
+            // When the host comes from another source, the trimmed host replaces the host part of
+            // the existing Url, so any port already on Url is kept after the new host.
             if (connection.HostSourceMode != HostSourceMode.Connection)
             {
-                connection.Url = BusinessManager.HelperService.TrimPort(host) + connection.Url;
+                var existingPort = BusinessManager.HelperService.ExtractPort(connection.Url, 0);
+                connection.Url = existingPort > 0
+                    ? BusinessManager.HelperService.BuildHost(BusinessManager.HelperService.TrimPort(host), existingPort)
+                    : BusinessManager.HelperService.TrimPort(host);
             }
             else
             {
