@@ -22,13 +22,6 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static T ExecuteCommand<T, U>(string commandName, ConnectionContext context, U parameters, bool addEntryToProfiler = true)
         {
-            // Only the Wake-on-LAN command is ever run here; every other name returns default(T)
-            // without executing or profiling.
-            if (commandName != RemoteCommands.WakeOnLANSendMagicPacket)
-            {
-                return default(T);
-            }
-
             if (!IsCommandRegistered(commandName))
             {
                 return default(T);
