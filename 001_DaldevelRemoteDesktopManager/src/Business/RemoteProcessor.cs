@@ -86,14 +86,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		/// <summary>
-		/// Derived and not stored. It is true whenever any logical processor count is set, for
-		/// example 4 cores with 4 logical gives true; only 0 gives false.
+		/// Derived and not stored. It is true when the logical processor count exceeds the core
+		/// count, for example 4 cores with 8 logical gives true; 4 cores with 4 logical gives false.
 		/// </summary>
 		public bool HyperThreadingEnabled
 		{
 			get
 			{
-				return this.NumberOfLogicalProcessors != 0u;
+				return this.NumberOfLogicalProcessors > this.NumberOfCores;
 			}
 		}
 
