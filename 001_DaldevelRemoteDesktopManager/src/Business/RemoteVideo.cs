@@ -136,10 +136,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             hash = hash * 421 + ((this.AdapterRam != null) ? (this.AdapterRam.GetHashCode()) : (0));
             hash = hash * 421 + this.Availability.GetHashCode();
             hash = hash * 421 + ((this.DriverVersion != null) ? (this.DriverVersion.GetHashCode()) : (0));
-            // Array.GetHashCode is the reference hash. Two instances that are equal under
-            // SequenceEqual can therefore hash differently when they hold different array
-            // instances.
-            hash = hash * 421 + ((this.InstalledDisplayDrivers != null) ? (this.InstalledDisplayDrivers.GetHashCode()) : (0));
+            // The driver list is hashed by its elements, matching the SequenceEqual comparison
+            // in Equals.
+            hash = hash * 421 + GetDriversHashCode(this.InstalledDisplayDrivers);
             hash = hash * 421 + ((this.Name != null) ? (this.Name.GetHashCode()) : (0));
             hash = hash * 421 + this.RefreshRate.GetHashCode();
             hash = hash * 421 + ((this.ScreenInfo != null) ? (this.ScreenInfo.GetHashCode()) : (0));
@@ -147,8 +146,21 @@ namespace Daldevel.RemoteDesktopManager.Business
             hash = hash * 421 + ((this.DriverVersion != null) ? (this.DriverVersion.GetHashCode()) : (0));
             hash = hash * 421 + this.VideoArchitecture.GetHashCode();
             hash = hash * 421 + this.VideoMemoryType.GetHashCode();
-            hash = hash * 421 + ((this.InstalledDisplayDrivers != null) ? (this.InstalledDisplayDrivers.GetHashCode()) : (0));
+            hash = hash * 421 + GetDriversHashCode(this.InstalledDisplayDrivers);
             return hash;
+        }
+
+        private static int GetDriversHashCode(string[] drivers)
+        {
+            int h = 0;
+            if (drivers != null)
+            {
+                foreach (string s in drivers)
+                {
+                    h = unchecked(h * 421 + ((s != null) ? (s.GetHashCode()) : (0)));
+                }
+            }
+            return h;
         }
 
 
