@@ -19,9 +19,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 			this.ScriptParameter3 = string.Empty;
 			this.ScriptParameter4 = string.Empty;
 			this.ScriptParameter5 = string.Empty;
-			// The constructor sets 0 while DefaultValue says 10000, so a new entry writes Timeout
-			// 0 and a missing element leaves it at 0.
-			this.Timeout = 0;
+			// The constructor sets 10000 to match DefaultValue, so a missing element loads as
+			// 10000.
+			this.Timeout = 10000;
 		}
 
 
