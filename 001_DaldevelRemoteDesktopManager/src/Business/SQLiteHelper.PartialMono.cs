@@ -897,8 +897,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 new SqliteConnectionStringBuilder(connectionString);
 
             text = sqlitDB.Password;
-            // Password is removed so the connection string carries no key; the key is then handed
-            // to the unopened connection. This method never calls Open.
+            // Password is removed so the connection string carries no key; the connection is
+            // opened unencrypted and then rekeyed with the password.
             sqlitDB.Password = null;
 
             // Nothing to set counts as success.
@@ -909,7 +909,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 try
                 {
-                    connection.SetPassword(text);
+                    connection.Open();
+                    connection.ChangePassword(text);
                     return true;
                 }
                 catch
