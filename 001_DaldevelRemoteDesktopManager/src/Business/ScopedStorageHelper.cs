@@ -231,10 +231,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				cursor = _context.ContentResolver.Query(uri, null, null, null, null, null);
 				if (cursor != null && cursor.MoveToFirst())
 				{
-					// The column value is passed to FromUnixTime as milliseconds; e.g.
-					// 1700000000000 becomes a moment in November 2023 UTC, then converted to local
-					// time.
-					lastDateTime = FromUnixTime(cursor.GetLong(cursor.GetColumnIndex(MediaStore.MediaColumns.DateModified)));
+					// The column value holds seconds and is scaled to milliseconds for
+					// FromUnixTime; e.g. 1700000000 becomes a moment in November 2023 UTC, then
+					// converted to local time.
+					lastDateTime = FromUnixTime(cursor.GetLong(cursor.GetColumnIndex(MediaStore.MediaColumns.DateModified)) * 1000L);
 				}
 			}
 			catch (Exception e)
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (string.IsNullOrEmpty(type))
                 {
                     // Open the file from disk here to read the magic number
-                    using (var fileStream = System.IO.File.Open(fileName, FileMode.Open, FileAccess.Read))
+                    using (var fileStream = IsLocatedInSharedStorage(fileName) ? _context.ContentResolver.OpenInputStream(Uri.Parse(fileName)) : System.IO.File.Open(fileName, FileMode.Open, FileAccess.Read))
                     {
                         type = Java.Net.URLConnection.GuessContentTypeFromStream(fileStream);
                     }
@@ -430,11 +430,19 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // number of bytes to read (conveniently the size of the file in bytes!)
                         var length = fs.Length;
-                        // The whole document is allocated at once, and a single Read is not
-                        // guaranteed to fill it, so the tail may stay zero if the stream returns
-                        // fewer bytes.
+                        // The whole document is allocated at once and filled by repeated reads,
+                        // since a single Read may return fewer bytes.
                         data = new byte[length];
-                        var br = fs.Read(data);
+                        var br = 0L;
+                        while (br < length)
+                        {
+                            var n = fs.Read(data, (int)br, (int)(length - br));
+                            if (n <= 0)
+                            {
+                                break;
+                            }
+                            br += n;
+                        }
                     }
                     else
                     {
@@ -551,9 +559,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
 	        try
 	        {
-		        // Mode "w" is used for the write helpers; whether existing longer content is
-		        // truncated depends on the provider.
-		        using (var pfd = _context.ContentResolver.OpenFileDescriptor(fileUri, "w"))
+		        // Mode "wt" truncates any existing longer content before writing.
+		        using (var pfd = _context.ContentResolver.OpenFileDescriptor(fileUri, "wt"))
 		        using (var fileOutputStream = new FileOutputStream(pfd.FileDescriptor))
 		        {
 			        fileOutputStream.Write(data);
@@ -569,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
 	        try
 	        {
-		        using (var pfd = _context.ContentResolver.OpenFileDescriptor(fileUri, "w"))
+		        using (var pfd = _context.ContentResolver.OpenFileDescriptor(fileUri, "wt"))
 		        using (var fileOutputStream = new FileOutputStream(pfd.FileDescriptor))
 		        {
 			        // Lines are joined with the separator only between them, so no trailing
@@ -587,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
 	        try
 	        {
-		        using (var pfd = _context.ContentResolver.OpenFileDescriptor(fileUri, "w"))
+		        using (var pfd = _context.ContentResolver.OpenFileDescriptor(fileUri, "wt"))
 		        using (var fileOutputStream = new FileOutputStream(pfd.FileDescriptor))
 		        {
 			        fileOutputStream.Write(System.Text.Encoding.UTF8.GetBytes(content));
