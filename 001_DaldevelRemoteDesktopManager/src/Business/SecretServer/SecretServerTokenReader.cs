@@ -379,7 +379,12 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                         {
                             // Each follow-up page goes through GetNextPageFolders, which does not
                             // handle 403. Authentication is renewed only on the first page.
-                            foldersSummaries.AddRange(GetNextPageFolders(serverUri, foldersSummaries.Count));
+                            FolderSummary[] nextPage = GetNextPageFolders(serverUri, foldersSummaries.Count);
+                            if (nextPage == null || nextPage.Length == 0)
+                            {
+                                break;
+                            }
+                            foldersSummaries.AddRange(nextPage);
                         }
                         return foldersSummaries.ToArray();
 
@@ -746,7 +751,14 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                         searchResult.AddRange(secretResult.Records);
 
                         while (searchResult.Count < secretResult.Total)
-                            searchResult.AddRange(GetNextPageSecrets(serverUri, searchResult.Count, parameters));
+                        {
+                            SecretSummary[] nextPage = GetNextPageSecrets(serverUri, searchResult.Count, parameters);
+                            if (nextPage == null || nextPage.Length == 0)
+                            {
+                                break;
+                            }
+                            searchResult.AddRange(nextPage);
+                        }
                         return searchResult.ToArray();
 
                     case 301:
@@ -785,7 +797,7 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                             // throwing UserCancelConnectionException on success, and that is
                             // thrown here as well if it returns, so the caller always sees a
                             // cancelled connection.
-                            RequestApproval(secretID, result.Reason, DateTime.UtcNow.ToString(CultureInfo.CurrentCulture), result.ExpirationDate.ToString(CultureInfo.CurrentCulture));
+                            RequestApproval(secretID, result.Reason, DateTime.UtcNow.ToString("o", CultureInfo.InvariantCulture), result.ExpirationDate.ToUniversalTime().ToString("o", CultureInfo.InvariantCulture));
                             throw new UserCancelConnectionException();
                         }
                         else
