@@ -193,13 +193,15 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                         // using the count so far as the skip offset. With 1200 folders and
                         // PAGE_SIZE 500 the first request returns 500 and the next pages skip 500
                         // and then 1000. If a page comes back empty while Total is still higher,
-                        // the count never grows and the loop does not end.
+                        // the loop stops with the folders collected so far.
                         while (folders.Count < result.Total)
                         {
                             // The next-page requests add take, skip and formatted, while the first
                             // request sent none of these and so used the server's default page
                             // size.
-                            folders.AddRange(GetNextPageFolders(url, folders.Count));
+                            var page = GetNextPageFolders(url, folders.Count);
+                            if (page == null || page.Length == 0) break;
+                            folders.AddRange(page);
                         }
                     }
                     else return null;
@@ -446,10 +448,12 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
 
             // Same paging rule as for folders: the skip offset is the number of secrets collected
             // so far, and the filter parameters are sent with every page so that later pages match
-            // the first. An empty page returned before Total is reached keeps this loop running.
+            // the first. An empty page returned before Total is reached ends this loop.
             while (secrets.Count < result.Total)
             {
-                secrets.AddRange(GetNextPageSecrets(url, secrets.Count, parameters));
+                var page = GetNextPageSecrets(url, secrets.Count, parameters);
+                if (page == null || page.Length == 0) break;
+                secrets.AddRange(page);
             }
 
             return secrets.ToArray();
@@ -472,10 +476,10 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                 ISecretServerSecurityPromptResult prompt = UIService.ShowSecretServerSecurityPrompt(SecretServerAPICode.RequestApproval);
                 if (prompt.Canceled) throw new UserCancelConnectionException();
 
-                // The start date is the current UTC time, formatted with the current culture, as
-                // is the expiration date from the prompt. The server therefore receives
-                // culture-dependent date strings.
-                RequestApproval(secretID, prompt.Reason, DateTime.UtcNow.ToString(System.Globalization.CultureInfo.CurrentCulture), prompt.ExpirationDate.ToString(System.Globalization.CultureInfo.CurrentCulture));
+                // The start date is the current UTC time, formatted as ISO 8601 with the invariant
+                // culture, as is the expiration date from the prompt converted to UTC. The server
+                // therefore receives culture-independent date strings.
+                RequestApproval(secretID, prompt.Reason, DateTime.UtcNow.ToString("o", System.Globalization.CultureInfo.InvariantCulture), prompt.ExpirationDate.ToUniversalTime().ToString("o", System.Globalization.CultureInfo.InvariantCulture));
                 // The secret cannot be read until someone approves the request, so this path
                 // always ends the connection attempt, even after the request has been sent.
                 throw new UserCancelConnectionException();
