@@ -7,6 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// <summary>
     /// Entries and their secrets: a password given to an entry is kept only in its encrypted form,
     /// is absent from the saved entry, and reads back in clear once the entry is loaded again.
+    /// Settings read back as saved, and a duplicate holds its own copy of each kind's settings.
     /// </summary>
     [Collection("Program")]
     public class Part5EntryTests
@@ -49,6 +50,45 @@ namespace Daldevel.RemoteDesktopManager.Tests
             string xml = SerializationManager.SaveObjectToString(settings);
             Assert.DoesNotContain("k33per", xml);
             Assert.Equal("k33per", SerializationManager.LoadObjectFromString<DataSourceUserSettings>(xml, false).KeeperPassword);
+        }
+
+        [Fact]
+        public void SettingsThatEqualTheirDefaultAreReadBackAfterSave()
+        {
+            var aws = new Connection { ConnectionType = ConnectionType.Aws, Name = "aws" };
+            aws.Aws.QuickConnectPrivateKeyPromptForPassPhrase = true;
+            var citrix = new Connection { ConnectionType = ConnectionType.ICA, Name = "citrix" };
+            citrix.Citrix.DisableCtrlAltDel = true;
+
+            Assert.True(SerializationManager.LoadObjectFromString<Connection>(SerializationManager.SaveObjectToString(aws), false).Aws.QuickConnectPrivateKeyPromptForPassPhrase);
+            Assert.True(SerializationManager.LoadObjectFromString<Connection>(SerializationManager.SaveObjectToString(citrix), false).Citrix.DisableCtrlAltDel);
+        }
+
+        [Fact]
+        public void ChromeRemoteDesktopPinIsSavedEncryptedAndReadBackInClear()
+        {
+            var entry = new Connection { ConnectionType = ConnectionType.ChromeRemoteDesktop, Name = "chrome" };
+            entry.ChromeRemoteDesktop.PIN = "482916";
+
+            string xml = SerializationManager.SaveObjectToString(entry);
+            Assert.DoesNotContain("482916", xml);
+
+            Assert.Equal("482916", SerializationManager.LoadObjectFromString<Connection>(xml, false).ChromeRemoteDesktop.PIN);
+        }
+
+        [Fact]
+        public void DuplicateHasItsOwnSettingsOfEveryKind()
+        {
+            var entry = new Connection { ConnectionType = ConnectionType.Spiceworks, Name = "helpdesk" };
+            entry.Spiceworks.Host = "spiceworks01";
+            entry.RDCommander.Host = "commander01";
+
+            var duplicate = entry.Clone(false);
+            duplicate.Spiceworks.Host = "spiceworks02";
+            duplicate.RDCommander.Host = "commander02";
+
+            Assert.Equal("spiceworks01", entry.Spiceworks.Host);
+            Assert.Equal("commander01", entry.RDCommander.Host);
         }
     }
 }
