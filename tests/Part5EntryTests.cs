@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Xml.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
@@ -89,6 +94,63 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal("spiceworks01", entry.Spiceworks.Host);
             Assert.Equal("commander01", entry.RDCommander.Host);
+        }
+
+        [Fact]
+        public void EntryOverridesSavedAsTextAreReadBackWithTheirValues()
+        {
+            var id = Guid.NewGuid();
+            var saved = new List<BaseConnectionOverride> { new BaseConnectionOverride { ConnectionID = id, CustomField1Value = "rack 4" } };
+
+            string text = ConnectionOverrideSaver.ToStringEncrypted(saved, OverrideMode.Local);
+            var loaded = new List<BaseConnectionOverride>();
+            ConnectionOverrideSaver.FromEncryptedString(text, OverrideMode.Local).Fill(loaded);
+
+            var single = Assert.Single(loaded);
+            Assert.NotNull(single);
+            Assert.Equal(id, single.ConnectionID);
+            Assert.Equal("rack 4", single.CustomField1Value);
+        }
+
+        [Fact]
+        public void EmptyColumnsAndDeletedRowsReadAsDefaults()
+        {
+            var table = new DataTable("tblGroup_Info");
+            table.Columns.Add("ID", typeof(Guid));
+            table.Columns.Add("CreationDate", typeof(DateTime));
+            table.Columns.Add("ModifiedDate", typeof(DateTime));
+            DataRow row = table.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value);
+            var group = new GroupInfoRow(row);
+
+            Assert.Equal(Guid.Empty, DataRowHelper.GetGuidField(row, "ID"));
+            Assert.Equal(DateTime.MinValue, group.CreationDate);
+
+            table.AcceptChanges();
+            row.Delete();
+            Assert.Null(group.ModifiedDate);
+        }
+
+        [Fact]
+        public void DataEntriesExportEachValueUnderItsOwnName()
+        {
+            var sendKeyDescriptor = DataEntryConnectionTypeManager.Descriptors.OfType<DataEntryApplicationSendKeyConnectionTypeDescriptor>().Single();
+            var sendKey = ConnectionManager.CreateConnectionByTypeName(sendKeyDescriptor.Name, null);
+            sendKey.DataEntry.ApplicationSendKeyPath = "notepad.exe";
+            sendKey.DataEntry.ApplicationSendKeyUsername = "alice";
+
+            string[] columns = sendKeyDescriptor.GetCsvColumns(sendKey);
+            string[] values = sendKeyDescriptor.GetCsvValues(sendKey);
+            Assert.Equal(columns.Length, values.Length);
+            Assert.Equal("notepad.exe", values[Array.IndexOf(columns, "DataEntryApplicationSendKeyPath")]);
+            Assert.Equal("alice", values[Array.IndexOf(columns, "DataEntryApplicationSendKeyUsername")]);
+
+            var customDescriptor = DataEntryConnectionTypeManager.Descriptors.OfType<DataEntryOtherConnectionTypeDescriptor>().Single();
+            var custom = ConnectionManager.CreateConnectionByTypeName(customDescriptor.Name, null);
+            custom.DataEntry.OtherValues = new[] { new DataEntryOtherValue { Name = "rack", Value = "B4" } };
+
+            var other = Assert.Single(XElement.Parse(customDescriptor.ExportToXml(custom)).Elements("Other"));
+            Assert.Equal("rack", (string)other.Element("Name"));
+            Assert.Equal("B4", (string)other.Element("Value"));
         }
     }
 }
