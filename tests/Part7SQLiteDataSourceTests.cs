@@ -62,6 +62,32 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void TodosAreFilteredByTwoStatuses()
+        {
+            var dataSource = Open("todos");
+            var entry = new Connection { ID = Guid.NewGuid(), Name = "db02", ConnectionType = ConnectionType.RDPConfigured };
+            Assert.NotNull(dataSource.SaveConnection(entry));
+            dataSource.Todo.SaveTodo(new Business.Entities.TodoEntity { ID = Guid.NewGuid(), ConnectionID = entry.ID, Name = "patch", Status = (int)TodoStatus.Open });
+            dataSource.Todo.SaveTodo(new Business.Entities.TodoEntity { ID = Guid.NewGuid(), ConnectionID = entry.ID, Name = "reboot", Status = (int)TodoStatus.InProgress });
+            dataSource.Todo.SaveTodo(new Business.Entities.TodoEntity { ID = Guid.NewGuid(), ConnectionID = entry.ID, Name = "backup", Status = (int)TodoStatus.Closed });
+
+            var todos = Open("todos").Todo.GetTodo(new TodoFilter { ConnectionID = entry.ID, Status = new[] { TodoStatus.Open, TodoStatus.InProgress } });
+
+            Assert.Equal(new[] { "patch", "reboot" }, todos.Select(t => t.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void AnAdvancedSettingWithoutAValueDoesNotStopTheFileFromOpening()
+        {
+            var dataSource = new SQLiteConnectionDataSource { Name = "advanced", Database = Path.Combine(program.DataRoot, "advanced.db"), AdvancedParameters = "Foreign Keys=True||Pooling" };
+            Assert.True(dataSource.Initialize());
+            var entry = new Connection { ID = Guid.NewGuid(), Name = "web03", ConnectionType = ConnectionType.RDPConfigured };
+
+            Assert.NotNull(dataSource.SaveConnection(entry));
+            Assert.Contains(dataSource.GetConnections(), c => c.ID == entry.ID);
+        }
+
+        [Fact]
         public void AnEmptyDatabasePathIsRefused()
         {
             var dataSource = new SQLiteConnectionDataSource { Name = "none", Database = string.Empty };
