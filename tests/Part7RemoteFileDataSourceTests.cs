@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
@@ -63,6 +66,28 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var dataSource = new WebDavConnectionDataSource { Name = "part7-webdav", Filename = fileName, WebDavConnection = Server() };
 
             AddEditDeleteAndReopen(dataSource, () => new WebDavConnectionDataSource { Filename = fileName, WebDavConnection = Server() });
+        }
+
+        [Fact]
+        public void WebDavDeleteAfterItsFolderWasRemovedFromTheServerReportsFailure()
+        {
+            var server = new WebDavConnection
+            {
+                Host = Setting("PART7_WEBDAV_HOST", "127.0.0.1"),
+                Port = int.Parse(Setting("PART7_WEBDAV_PORT", "8080")),
+                UserName = Setting("PART7_WEBDAV_USER", "rdmtest"),
+                Password = Setting("PART7_WEBDAV_PASSWORD", "rdmtest"),
+            };
+            var folder = "part7-" + Guid.NewGuid().ToString("N") + "/";
+            using var http = new HttpClient { BaseAddress = new Uri("http://" + server.Host + ":" + server.Port + "/") };
+            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(server.UserName + ":" + server.Password)));
+            Assert.True(http.Send(new HttpRequestMessage(new HttpMethod("MKCOL"), folder)).IsSuccessStatusCode);
+            var dataSource = new WebDavConnectionDataSource { Filename = folder + "part7.xml", WebDavConnection = server };
+            Assert.True(dataSource.Initialize());
+
+            Assert.True(http.Send(new HttpRequestMessage(HttpMethod.Delete, folder)).IsSuccessStatusCode);
+
+            Assert.False(dataSource.DeleteConnection(NewEntry("srv01")));
         }
 
         [Fact]
