@@ -266,6 +266,43 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         /// <summary>
+        /// A sync whose account cannot be read (nothing answers) leaves the entries it made before
+        /// alone, even when entries gone from the account are to be deleted.
+        /// </summary>
+        [Fact]
+        public void Ec2SyncWithNothingAnsweringDeletesNoEntry()
+        {
+            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part6-ec2sync", Database = Path.Combine(program.DataRoot, "part6-ec2sync.db") };
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            var (listener, accepted) = SilentPort();
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+            try
+            {
+                var sync = new Connection { ID = Guid.NewGuid(), Name = "ec2", ConnectionType = ConnectionType.Sync };
+                sync.Sync.SyncType = SyncConnectionType.EC2;
+                sync.Sync.Region = Amazon.RegionEndpoint.USEast1.DisplayName;
+                sync.Sync.UserName = "AKIDEXAMPLE";
+                sync.Sync.Password = "secret";
+                sync.Sync.EntryMismatchAction = SyncActionEntryMismatch.Delete;
+                ConnectionManager.AddConnection(dataSource, new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured, Host = "web01.example", CreationSource = sync.ID.ToString() }, false);
+
+                var result = new SyncConnectionResult(1, null, null);
+                SyncTypeManager.Find(sync).Sync(result, sync);
+
+                Assert.True(accepted() > 0);
+                Assert.Empty(Assert.Single(result.Actions).DeletedConnections);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", null);
+                listener.Stop();
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        /// <summary>
         /// Against the EC2 stand-in that .ci/servers.sh starts (moto, 127.0.0.1:5000): an instance
         /// started without security groups (its reply carries no group list) gives its entry.
         /// </summary>
