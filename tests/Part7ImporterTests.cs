@@ -97,6 +97,33 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         /// <summary>
+        /// A Royal TS folder that holds no connections is passed over, and a server whose file
+        /// gives no port (Royal TS, RDCMan 2.7 and 2.2) keeps its bare host.
+        /// </summary>
+        [Fact]
+        public void ImportsPassOverEmptyFoldersAndKeepTheBareHostWithoutAPort()
+        {
+            var royal = RoyalTSImporter.ImportFromFileContent(
+                "<RTSDocument><DocVersion>1.0</DocVersion><Categories>" +
+                "<RTSCategory><CategoryName>Empty</CategoryName></RTSCategory>" +
+                "<RTSCategory><CategoryName>Paris</CategoryName><Connections><RTSConnection><ConnectionName>Web02</ConnectionName><Host>web02.example</Host></RTSConnection></Connections></RTSCategory>" +
+                "</Categories></RTSDocument>");
+            Assert.Equal(("Web02", "web02.example", "Paris"), (Assert.Single(royal).Name, royal[0].Url, royal[0].Group));
+
+            foreach (var (version, document) in new[]
+            {
+                ("27", "<RDCMan programVersion=\"2.7\" schemaVersion=\"3\"><file><properties><name>Lab</name></properties><server><properties><name>moon.example</name></properties></server></file></RDCMan>"),
+                ("22", "<RDCMan schemaVersion=\"1\"><version>2.2</version><file><properties><name>Lab</name></properties><server><name>moon.example</name></server></file></RDCMan>"),
+            })
+            {
+                var fileName = Path.Combine(program.DataRoot, "part7-rdcman-noport" + version + ".rdg");
+                File.WriteAllText(fileName, document);
+
+                Assert.Equal("moon.example", Assert.Single(RDCMImporter.Import(fileName)).Url);
+            }
+        }
+
+        /// <summary>
         /// A CSV file of entries (the generic import): each row with a host becomes an entry under
         /// the chosen root folder, and the entries are saved into a SQLite data source.
         /// </summary>
