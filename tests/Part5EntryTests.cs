@@ -34,6 +34,19 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void ReportToolTimeoutOfTenSecondsIsKeptOnReload()
+        {
+            var entry = new Connection { ConnectionType = ConnectionType.SessionTool, Name = "report" };
+            entry.Tools.ConnectionType = SessionToolConnectionType.Report;
+            entry.ReportTool.Timeout = 10000;
+
+            string xml = SerializationManager.SaveObjectToString(entry);
+
+            var loaded = SerializationManager.LoadObjectFromString<Connection>(xml, false);
+            Assert.Equal(10000, loaded.ReportTool.Timeout);
+        }
+
+        [Fact]
         public void EmptyPasswordClearsTheStoredSecret()
         {
             var entry = new Connection { ConnectionType = ConnectionType.RDPConfigured };

@@ -46,6 +46,20 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void NoRepeatPasswordWithAMinimumUsesEachCharOnce()
+        {
+            // Ten digits with five of them required: the rest of the password takes the other five.
+            var settings = new PasswordConfiguration { IncludeUpperCase = false, IncludeLowerCase = false, DigitsMin = 5, Length = 10, NoRepeatingCharacters = true };
+
+            for (int i = 0; i < 5; i++)
+            {
+                string password = PasswordGeneratorHelper.Generate(settings);
+
+                Assert.Equal("0123456789", string.Concat(password.OrderBy(c => c)));
+            }
+        }
+
+        [Fact]
         public void ZxcvbnRatesACommonWordBelowARandomPassword()
         {
             int weak = PasswordQualityHelper.EstimatePasswordWithZxcvbnMethod("password");
