@@ -1,4 +1,5 @@
 using System;
+using System.Xml.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
@@ -21,6 +22,13 @@ namespace Daldevel.RemoteDesktopManager.Tests
             return LoadThroughLoader(xml);
         }
 
+        private static Connection SaveCompactAndLoad(Connection entry)
+        {
+            string xml = XDocument.Parse(SerializationManager.SaveObjectToString(entry)).ToString(SaveOptions.DisableFormatting);
+
+            return LoadThroughLoader(xml);
+        }
+
         private static Connection LoadThroughLoader(string xml)
         {
             bool before = SerializationManager.UseConnectionLoaderManager;
@@ -36,10 +44,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
-        [Fact]
-        public void EntriesOfEachKindLoadBackWithTheirSettings()
+        /// <summary>
+        /// Compact: written without indentation, each element right after the one before, as a
+        /// writer that does not indent writes it.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void EntriesOfEachKindLoadBackWithTheirSettings(bool compact)
         {
-            var folder = new Connection { ConnectionType = ConnectionType.Group, AllowClipboard = true };
+            Func<Connection, Connection> saveAndLoad = compact ? SaveCompactAndLoad : SaveAndLoad;
+            var folder = new Connection { ConnectionType = ConnectionType.Group, AllowClipboard = true, Undocked = true };
             folder.GroupDetails.AllowAddEntryInGroup = true;
             folder.GroupDetails.GroupType = GroupConnectionType.Company;
             folder.GroupDetails.Host = "files.example";
@@ -57,20 +72,21 @@ namespace Daldevel.RemoteDesktopManager.Tests
             credential.Credentials.CredentialType = CredentialResolverConnectionType.KeePass;
             credential.Credentials.PleasantPasswordServerPort = 10443m;
 
-            var session = new Connection { ConnectionType = ConnectionType.VNC, AllowClipboard = true };
+            var session = new Connection { ConnectionType = ConnectionType.VNC, AllowClipboard = true, UsesPrinters = true };
             session.VNC.DisableClipboard = true;
             session.VNC.CustomCompressionLevel = 7;
             session.VNC.AuthentificationType = VNCAuthentificationType.MsLogon;
             session.VNC.ConfigFileName = "office.vnc";
 
-            var folderBack = SaveAndLoad(folder);
+            var folderBack = saveAndLoad(folder);
             Assert.True(folderBack.AllowClipboard);
+            Assert.True(folderBack.Undocked);
             Assert.True(folderBack.GroupDetails.AllowAddEntryInGroup);
             Assert.Equal(GroupConnectionType.Company, folderBack.GroupDetails.GroupType);
             Assert.Equal("files.example", folderBack.GroupDetails.Host);
             Assert.Equal("CORP", folderBack.GroupDetails.Domain);
 
-            var dataEntryBack = SaveAndLoad(dataEntry);
+            var dataEntryBack = saveAndLoad(dataEntry);
             Assert.True(dataEntryBack.OpenEmbedded);
             Assert.Equal("mail.example", dataEntryBack.DataEntry.Host);
             Assert.Equal("alice", dataEntryBack.DataEntry.UserName);
@@ -78,39 +94,54 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal(DataEntryAction.View, dataEntryBack.DataEntry.DefaultAction);
             Assert.Equal(993, dataEntryBack.DataEntry.EmailIMAPPort);
 
-            var credentialBack = SaveAndLoad(credential);
+            var credentialBack = saveAndLoad(credential);
             Assert.True(credentialBack.Credentials.PromptForPassword);
             Assert.Equal(CredentialResolverConnectionType.KeePass, credentialBack.Credentials.CredentialType);
             Assert.Equal(10443m, credentialBack.Credentials.PleasantPasswordServerPort);
 
-            var sessionBack = SaveAndLoad(session);
+            var sessionBack = saveAndLoad(session);
             Assert.True(sessionBack.AllowClipboard);
+            Assert.True(sessionBack.UsesPrinters);
             Assert.True(sessionBack.VNC.DisableClipboard);
             Assert.Equal(7, sessionBack.VNC.CustomCompressionLevel);
             Assert.Equal(VNCAuthentificationType.MsLogon, sessionBack.VNC.AuthentificationType);
             Assert.Equal("office.vnc", sessionBack.VNC.ConfigFileName);
         }
 
-        [Fact]
-        public void ListItemsEndAtTheirOwnTagAndLaterSettingsStillLoad()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ListItemsEndAtTheirOwnTagAndLaterSettingsStillLoad(bool compact)
         {
+            Func<Connection, Connection> saveAndLoad = compact ? SaveCompactAndLoad : SaveAndLoad;
             var entry = new Connection { ConnectionType = ConnectionType.Group };
             entry.Security.Permissions = new[]
             {
-                new ConnectionPermission { Right = SecurityRoleRight.Edit, Override = SecurityRoleOverride.Custom, Roles = new[] { "Admins" } },
-                new ConnectionPermission { Right = SecurityRoleRight.Delete, Override = SecurityRoleOverride.Custom, Roles = new[] { "Users" } },
+                new ConnectionPermission { Right = SecurityRoleRight.Edit, Override = SecurityRoleOverride.Custom, Roles = new[] { "Admins", "Owners" } },
+                new ConnectionPermission { Right = SecurityRoleRight.Delete, Override = SecurityRoleOverride.Custom, Roles = new[] { "Guests", "Users" } },
             };
             entry.Security.RoleOverride = SecurityRoleOverride.Custom;
             entry.Undocked = true;
 
-            var back = SaveAndLoad(entry);
+            var back = saveAndLoad(entry);
 
             Assert.Equal(2, back.Security.Permissions.Length);
+            Assert.Equal(new[] { "Admins", "Owners" }, back.Security.Permissions[0].Roles);
             Assert.Equal(SecurityRoleRight.Delete, back.Security.Permissions[1].Right);
-            Assert.Equal(new[] { "Users" }, back.Security.Permissions[1].Roles);
+            Assert.Equal(new[] { "Guests", "Users" }, back.Security.Permissions[1].Roles);
             // Saved after the list, in the section and in the entry.
             Assert.Equal(SecurityRoleOverride.Custom, back.Security.RoleOverride);
             Assert.True(back.Undocked);
+
+            var host = new Connection { ConnectionType = ConnectionType.Host };
+            var templates = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            host.HostDetails.TemplateIDList = templates;
+            host.HostDetails.UserName = "admin";
+
+            var hostBack = saveAndLoad(host);
+
+            Assert.Equal(templates, hostBack.HostDetails.TemplateIDList);
+            Assert.Equal("admin", hostBack.HostDetails.UserName);
         }
 
         [Fact]
