@@ -430,19 +430,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         // number of bytes to read (conveniently the size of the file in bytes!)
                         var length = fs.Length;
-                        // The whole document is allocated at once and filled by repeated reads,
-                        // since a single Read may return fewer bytes.
+                        // The whole document is allocated at once and filled until it is full or
+                        // the stream ends, since a single Read may return fewer bytes.
                         data = new byte[length];
-                        var br = 0L;
-                        while (br < length)
-                        {
-                            var n = fs.Read(data, (int)br, (int)(length - br));
-                            if (n <= 0)
-                            {
-                                break;
-                            }
-                            br += n;
-                        }
+                        fs.ReadAtLeast(data, data.Length, false);
                     }
                     else
                     {
