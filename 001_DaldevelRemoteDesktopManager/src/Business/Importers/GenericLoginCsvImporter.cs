@@ -151,48 +151,48 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
 				// A header is taken when some list entry equals the lowercased header. So "Login"
 				// matches via "login".
-				if (GenericLoginCsvImporter.psDomainCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psDomainCheckContains.Contains(lowerCheckString))
 				{
 					bnsDomainSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psNameCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psNameCheckContains.Contains(lowerCheckString))
 				{
 					bnsSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psUsernameCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psUsernameCheckContains.Contains(lowerCheckString))
 				{
 					bnsUserNameSearchString = checkString;
 				}
 
 				// Group takes the column only when a group entry equals the header and the
 				// header is not "type".
-				bnsGroupSearchString = GenericLoginCsvImporter.psGroupCheckContains.Any(value => value == lowerCheckString) && checkString.ToLower() != "type" ? checkString : bnsGroupSearchString;
+				bnsGroupSearchString = GenericLoginCsvImporter.psGroupCheckContains.Contains(lowerCheckString) && checkString.ToLower() != "type" ? checkString : bnsGroupSearchString;
 
-				if (GenericLoginCsvImporter.psUrlCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psUrlCheckContains.Contains(lowerCheckString))
 				{
 					bnsUrlSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psHostCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psHostCheckContains.Contains(lowerCheckString))
 				{
 					bnsHostSearchString = checkString;
 				}
 
-				bnsDescriptionSearchString = GenericLoginCsvImporter.psDescriptionCheckContains.Any(value => value == lowerCheckString) && checkString.ToLower() != "type" ? checkString : bnsDescriptionSearchString;
+				bnsDescriptionSearchString = GenericLoginCsvImporter.psDescriptionCheckContains.Contains(lowerCheckString) && checkString.ToLower() != "type" ? checkString : bnsDescriptionSearchString;
 
-				if (GenericLoginCsvImporter.psConnectionTypeCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psConnectionTypeCheckContains.Contains(lowerCheckString))
 				{
 					bnsConnectionTypeSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psConnectionSubTypeCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psConnectionSubTypeCheckContains.Contains(lowerCheckString))
 				{
 					bnsConnectionSubTypeSearchString = checkString;
 				}
 
-				if (GenericLoginCsvImporter.psPortCheckContains.Any(value => value == lowerCheckString))
+				if (GenericLoginCsvImporter.psPortCheckContains.Contains(lowerCheckString))
 				{
 					bnsPortSearchString = checkString;
 				}
