@@ -174,13 +174,20 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("Pa55word", types.GetHostPassword(back));
         }
 
-        [Fact]
-        public void EntriesReportListsTheEntriesOfTheOpenDataSource()
+        /// <summary>A new SQLite data source in the program's storage, made current and loaded.</summary>
+        private SQLiteConnectionDataSource OpenSQLiteDataSource(string name)
         {
-            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part6-report", Database = Path.Combine(program.DataRoot, "part6-report.db") };
+            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = name, Database = Path.Combine(program.DataRoot, name + ".db") };
             OptionManager.OptionSensitive.AddDataSource(dataSource);
             Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
             Assert.True(ConnectionManager.RefreshConnections());
+            return dataSource;
+        }
+
+        [Fact]
+        public void EntriesReportListsTheEntriesOfTheOpenDataSource()
+        {
+            var dataSource = OpenSQLiteDataSource("part6-report");
             try
             {
                 ConnectionManager.AddConnection(dataSource, new Connection { ID = Guid.NewGuid(), Name = "mail01", ConnectionType = ConnectionType.RDPConfigured, Group = "Servers", Description = "mail relay" }, false);
@@ -202,10 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void UsageReportsListEachCredentialAndVpnEntryWithTheEntriesThatUseIt()
         {
-            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part6-usage", Database = Path.Combine(program.DataRoot, "part6-usage.db") };
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
-            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
-            Assert.True(ConnectionManager.RefreshConnections());
+            var dataSource = OpenSQLiteDataSource("part6-usage");
             try
             {
                 var credential = new Connection { ID = Guid.NewGuid(), Name = "cred01", ConnectionType = ConnectionType.Credential };
@@ -286,10 +290,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void Ec2SyncWithNothingAnsweringDeletesNoEntry()
         {
-            var dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part6-ec2sync", Database = Path.Combine(program.DataRoot, "part6-ec2sync.db") };
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
-            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
-            Assert.True(ConnectionManager.RefreshConnections());
+            var dataSource = OpenSQLiteDataSource("part6-ec2sync");
             var (listener, accepted) = SilentPort();
             Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
             try
