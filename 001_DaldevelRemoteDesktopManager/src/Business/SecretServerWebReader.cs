@@ -256,6 +256,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // passes the first match in service order wins.
             SearchSecretsResult searchSecretsResult = ssWebService.SearchSecretsLegacy(authenticateResult.Token, string.Empty);
 
+            if (searchSecretsResult.SecretSummaries == null)
+            {
+                return null;
+            }
+
             foreach (SecretSummary secretSummary in searchSecretsResult.SecretSummaries)
             {
                 if (secretSummary.SecretName.ToUpper() == secretName.ToUpper())
@@ -293,6 +298,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult searchSecretsResult = ssWebService.SearchSecretsLegacy(authenticateResult.Token, string.Empty);
+
+            if (searchSecretsResult.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
 
             foreach (var response in searchSecretsResult.SecretSummaries)
             {
@@ -359,6 +369,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult searchSecretsResult = ssWebService.SearchSecretsLegacy(authenticateResult.Token, string.Empty);
+
+            if (searchSecretsResult.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
 
             foreach (var response in searchSecretsResult.SecretSummaries)
             {
@@ -434,6 +449,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult searchSecretsResult = ssWebService.SearchSecretsLegacy(authenticateResult.Token, string.Empty);
+
+            if (searchSecretsResult.SecretSummaries == null)
+            {
+                return false;
+            }
 
             foreach (var response in searchSecretsResult.SecretSummaries)
             {

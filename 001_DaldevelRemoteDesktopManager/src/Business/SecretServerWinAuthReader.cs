@@ -242,6 +242,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The whole secret list is fetched on every call and searched on the client.
             SearchSecretsResult secretList = this.webService.SearchSecretsLegacy(string.Empty);
 
+            if (secretList.SecretSummaries == null)
+            {
+                return null;
+            }
+
             // We need to serach for the closest.  First we seach for an exact result
 
             // Prio 1 : Exact match
@@ -283,6 +288,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult secretList = this.webService.SearchSecretsLegacy(string.Empty);
+
+            if (secretList.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
 
             foreach (SecretSummary secret in secretList.SecretSummaries)
             {
@@ -332,6 +342,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult secretList = this.webService.SearchSecretsLegacy(string.Empty);
+
+            if (secretList.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
 
             foreach (SecretSummary secret in secretList.SecretSummaries)
             {
@@ -407,6 +422,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult secretList = this.webService.SearchSecretsLegacy(string.Empty);
+
+            if (secretList.SecretSummaries == null)
+            {
+                return false;
+            }
 
             foreach (SecretSummary secret in secretList.SecretSummaries)
             {

@@ -312,6 +312,8 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             var searchResult = this._webService.SearchSecretsLegacy(string.Empty);
 
             var secretSummaries = searchResult.SecretSummaries;
+            if (secretSummaries == null)
+                return null;
 
             // An exact, case-insensitive name match is preferred. Only if none exists does the
             // second pass accept the first name that contains secretName.
@@ -350,6 +352,8 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return string.Empty;
 
             var secretSummaries = this._webService.SearchSecretsLegacy(string.Empty).SecretSummaries;
+            if (secretSummaries == null)
+                return string.Empty;
 
             var secretSummariesLength = secretSummaries.Length;
             for (var i = 0; i < secretSummariesLength; i++)
@@ -400,6 +404,8 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return string.Empty;
 
             var secretSummaries = this._webService.SearchSecretsLegacy(string.Empty).SecretSummaries;
+            if (secretSummaries == null)
+                return string.Empty;
 
             var secretSummariesLength = secretSummaries.Length;
             for (var i = 0; i < secretSummariesLength; i++)
@@ -461,6 +467,8 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 return false;
 
             var secretSummaries = this._webService.SearchSecretsLegacy(string.Empty).SecretSummaries;
+            if (secretSummaries == null)
+                return false;
 
             int secretSummariesLength = secretSummaries.Length;
             for (var i = 0; i < secretSummariesLength; i++)
