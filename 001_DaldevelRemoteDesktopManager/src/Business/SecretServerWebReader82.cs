@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Windows-auth URLs belong to the other reader, so this one stays disconnected for
             // them.
-            if (credentialConnection.SecretServerWebUrl.ToLower().Contains("winauthwebservices"))
+            if (credentialConnection.SecretServerWebUrl != null && credentialConnection.SecretServerWebUrl.ToLower().Contains("winauthwebservices"))
             {
                 this.authenticateResult = null;
                 return;
@@ -143,8 +143,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             GetSecretResult secret = this.webService.GetSecret(this.authenticateResult.Token, secretIdAsInt);
 
-            // Unlike the Windows-auth reader, there is no null check on Secret here, so an unknown
-            // id can throw instead of returning empty.
+            // An unknown or inaccessible id has no Secret, so empty is returned.
+            if (secret.Secret == null)
+            {
+                return string.Empty;
+            }
+
             foreach (SecretItem item in secret.Secret.Items)
             {
                 if (item.FieldName.ToUpper() == "DOMAIN" || item.FieldName.ToUpper() == "USERDOMAIN")
@@ -268,6 +272,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             SearchSecretsResult secretList = this.webService.SearchSecrets(this.authenticateResult.Token, string.Empty);
 
+            if (secretList.SecretSummaries == null)
+            {
+                return null;
+            }
+
             // We need to serach for the closest.  First we seach for an exact result
 
             // Prio 1 : Exact match
@@ -311,6 +320,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             SearchSecretsResult secretList = this.webService.SearchSecrets(this.authenticateResult.Token, string.Empty);
 
+            if (secretList.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
+
             foreach (SecretSummary secret in secretList.SecretSummaries)
             {
                 if (secret.SecretId == secretIdAsInt)
@@ -339,6 +353,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (!int.TryParse(secretId, out secretIdAsInt)) { return string.Empty; }
 
             GetSecretResult secret = this.webService.GetSecret(this.authenticateResult.Token, secretIdAsInt);
+
+            if (secret.Secret == null)
+            {
+                return string.Empty;
+            }
 
             foreach (SecretItem item in secret.Secret.Items)
             {
@@ -369,6 +388,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             SearchSecretsResult secretList = this.webService.SearchSecrets(this.authenticateResult.Token, string.Empty);
 
+            if (secretList.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
+
             foreach (SecretSummary secret in secretList.SecretSummaries)
             {
                 if (secret.SecretId == secretIdAsInt)
@@ -397,6 +421,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (!int.TryParse(secretId, out secretIdAsInt)) { return string.Empty; }
 
             GetSecretResult secret = this.webService.GetSecret(this.authenticateResult.Token, secretIdAsInt);
+
+            if (secret.Secret == null)
+            {
+                return string.Empty;
+            }
 
             foreach (SecretItem item in secret.Secret.Items)
             {
@@ -429,6 +458,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             SearchSecretsResult secretList = this.webService.SearchSecrets(this.authenticateResult.Token, string.Empty);
+
+            if (secretList.SecretSummaries == null)
+            {
+                return false;
+            }
 
             foreach (SecretSummary secret in secretList.SecretSummaries)
             {
