@@ -222,6 +222,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             RemoteDesktopManager.SSWinAuthWebService82.SSWindAuthWebService82.SearchSecretsResult result = this._ssWinAuthWebService82.SearchSecrets(string.Empty);
+            if (result == null || result.SecretSummaries == null)
+            {
+                return null;
+            }
+
             foreach (RemoteDesktopManager.SSWinAuthWebService82.SSWindAuthWebService82.SecretSummary summary in result.SecretSummaries)
             {
                 if (summary.SecretName.ToUpper() == secretName.ToUpper())
@@ -255,6 +260,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             RemoteDesktopManager.SSWinAuthWebService82.SSWindAuthWebService82.SearchSecretsResult result = this._ssWinAuthWebService82.SearchSecrets(string.Empty);
+            if (result == null || result.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
 
             foreach (RemoteDesktopManager.SSWinAuthWebService82.SSWindAuthWebService82.SecretSummary summary in result.SecretSummaries)
             {
@@ -313,6 +322,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             RemoteDesktopManager.SSWinAuthWebService82.SSWindAuthWebService82.SearchSecretsResult result = this._ssWinAuthWebService82.SearchSecrets(string.Empty);
+            if (result == null || result.SecretSummaries == null)
+            {
+                return string.Empty;
+            }
 
             foreach (RemoteDesktopManager.SSWinAuthWebService82.SSWindAuthWebService82.SecretSummary summary in result.SecretSummaries)
             {
@@ -371,6 +384,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Existence is decided from the full search listing, not from GetSecret, so every call
             // fetches all summaries.
             var result = this._ssWinAuthWebService82.SearchSecrets(string.Empty);
+            if (result == null || result.SecretSummaries == null)
+            {
+                return false;
+            }
 
             foreach (var summary in result.SecretSummaries)
             {
