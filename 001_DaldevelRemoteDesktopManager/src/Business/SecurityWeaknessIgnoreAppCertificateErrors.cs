@@ -10,9 +10,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public SecurityWeaknessIgnoreAppCertificateErrors(bool ignoreAppCertificateErrors) : base(
             SecurityDashboardWeakness.IgnoreApplicationCertificateError,
-            ignoreAppCertificateErrors ? SECURITY_DASHBOARD_SCORE_MEDIUM + 1 : 0,
+            ignoreAppCertificateErrors ? 0 : SECURITY_DASHBOARD_SCORE_MEDIUM + 1,
             SECURITY_DASHBOARD_SCORE_MEDIUM + 1,
-            ignoreAppCertificateErrors ? SeverityLevel.OK : SeverityLevel.Medium,
+            ignoreAppCertificateErrors ? SeverityLevel.Medium : SeverityLevel.OK,
             MsgResources.SecurityWeakness_IgnoreAppCertificateErrors,
             SecurityReportCategory.OnlyRdmsSecurityReport
         )
