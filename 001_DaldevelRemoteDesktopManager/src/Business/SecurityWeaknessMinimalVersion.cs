@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             Id = (int)SecurityDashboardWeakness.MinimalVersion;
             Name = EnumExtensions.GetEnumDescription(SecurityDashboardWeakness.MinimalVersion);
             // ScoreMax is 27 (10 * 2 + 7). Severity stays Low whatever the score.
-            Score = requiredPlatforms.Any() ? 0 : SECURITY_DASHBOARD_SCORE_RECOMMENDATION * 2 + 7;
+            Score = requiredPlatforms.Any() ? SECURITY_DASHBOARD_SCORE_RECOMMENDATION * 2 + 7 : 0;
             Severity = SeverityLevel.Low;
             ScoreMax = SECURITY_DASHBOARD_SCORE_RECOMMENDATION * 2 + 7;
             RecommendationMessage = recommendationMessage;
