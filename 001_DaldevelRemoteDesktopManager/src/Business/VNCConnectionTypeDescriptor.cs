@@ -142,7 +142,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (connection == null)
                 return;
-            connection.VNC.Host = BusinessManager.HelperService.BuildHost(BusinessManager.HelperService.TrimPort(connection.VNC.Host), port);
+            if (connection.VNC.Port > 0)
+                connection.VNC.Port = port;
+            else
+                connection.VNC.Host = BusinessManager.HelperService.BuildHost(BusinessManager.HelperService.TrimPort(connection.VNC.Host), port);
         }
 
         public override string GetHostWithPort(Connection connection)
