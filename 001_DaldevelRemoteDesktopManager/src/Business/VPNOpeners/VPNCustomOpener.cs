@@ -13,13 +13,15 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
         {
             VPNConnection profile = vpn.VPN;
 
-            if (!File.Exists(profile.ExecutableFileName))
+            string exe = Kernel.VariableService.ExpandVariables(profile.ExecutableFileName);
+
+            if (!File.Exists(exe))
             {
                 Kernel.UIService.ShowWarningMessage(Daldevel.RemoteDesktopManager.Properties.MsgResources.UnableToFindExecutable, false);
                 return false;
             }
 
-            System.Diagnostics.Process.Start(profile.ExecutableFileName, profile.CloseArguments);
+            System.Diagnostics.Process.Start(exe, profile.CloseArguments);
 
             return true;
         }
