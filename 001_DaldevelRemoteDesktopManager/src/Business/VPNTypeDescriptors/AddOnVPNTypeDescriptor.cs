@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
         /// </summary>
         private string GetProperty(VPNConnection vpn, BaseVPNAddOn addOn, string methodName)
         {
-            System.Reflection.MethodInfo minfo = addOn.GetType().GetMethod(methodName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.InvokeMethod);
+            System.Reflection.MethodInfo minfo = addOn.GetType().GetMethod(methodName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod);
             if (minfo == null)
             {
                 return null;
