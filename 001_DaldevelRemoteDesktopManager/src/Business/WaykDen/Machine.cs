@@ -97,9 +97,9 @@ namespace Daldevel.RemoteDesktopManager.Business.WaykDen
         }
 
         /// <summary>
-        /// Hash stays per reference, so two equal machines can hash differently in sets and
+        /// Hash follows the Id, so two equal machines hash the same in sets and
         /// dictionaries.
         /// </summary>
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => this.Id.GetHashCode();
     }
 }
