@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
+using System.Globalization;
 
 namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
   /// <summary>
@@ -24,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
       }
     }
 
-    [JsonConverter(typeof (UnixDateTimeConverter))]
+    [JsonConverter(typeof (SecondsFromNowConverter))]
     [JsonProperty("expires_in")]
     public DateTimeOffset ExpiresIn {
       get {
@@ -62,6 +63,22 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
       }
       set {
         this.e = value;
+      }
+    }
+
+    private class SecondsFromNowConverter : JsonConverter {
+      public override bool CanConvert(Type objectType) {
+        return objectType == typeof (DateTimeOffset);
+      }
+
+      public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer) {
+        long seconds = Convert.ToInt64(reader.Value, CultureInfo.InvariantCulture);
+        return DateTimeOffset.UtcNow.AddSeconds(seconds);
+      }
+
+      public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) {
+        double remaining = (((DateTimeOffset) value) - DateTimeOffset.UtcNow).TotalSeconds;
+        writer.WriteValue((long) Math.Max(0, remaining));
       }
     }
   }
