@@ -167,7 +167,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             var yubicoResponse = YubicoValidate.Validate(_urls.Select(a => string.Format("{0}?{1}",a, buffer)).ToList(), _userAgent);
 
             // If an API key was provided we will also verify the signature signed by the server.
-            if (_apiKey != null)
+            if (_apiKey != null && yubicoResponse != null)
             {
                 // Response fields except "h" are joined unescaped in ResponseMap's enumeration
                 // order; the check only matches if that order equals the one the server signed.
