@@ -53,9 +53,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 int x = Task.WaitAny(requests.Cast<Task>().ToArray());
                 Task<IYubicoResponse> t = requests[x];
                 requests.Remove(t);
-                // Reading Result on a faulted task throws AggregateException, which ends the whole
-                // wait.
-                if (t.Result != null)
+                // A faulted task counts as no answer; checking Exception also observes the fault so
+                // the remaining services are still tried.
+                if (t.Exception == null && t.Result != null)
                 {
                     // First usable answer wins; cancel whatever has not started yet.
                     cts.Cancel();
