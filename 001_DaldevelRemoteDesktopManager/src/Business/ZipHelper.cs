@@ -166,15 +166,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             try
             {
-                ZipFile zip = new ZipFile(File.OpenRead(fileName));
-                foreach (ZipEntry entry in zip)
+                using (FileStream fs = File.OpenRead(fileName))
+                using (ZipFile zip = new ZipFile(fs))
                 {
-                    // Directory entries carry no content and are skipped.
-                    if (entry.IsFile)
+                    foreach (ZipEntry entry in zip)
                     {
-                        using (StreamReader sr = new StreamReader(zip.GetInputStream(entry)))
+                        // Directory entries carry no content and are skipped.
+                        if (entry.IsFile)
                         {
-                            list.Add(sr.ReadToEnd());
+                            using (StreamReader sr = new StreamReader(zip.GetInputStream(entry)))
+                            {
+                                list.Add(sr.ReadToEnd());
+                            }
                         }
                     }
                 }
