@@ -728,10 +728,13 @@ namespace Daldevel.RemoteDesktopManager.
 				return;
 			}
 			bool isDone = false;
+			bool isPositioned = false;
 
 			while (!isDone &&
-				reader.Read())
+				(isPositioned || reader.Read()))
 			{
+				isPositioned = false;
+
 				switch (reader.NodeType)
 				{
 				case System.Xml.XmlNodeType.Element:
@@ -745,6 +748,7 @@ namespace Daldevel.RemoteDesktopManager.
 					case ConnectionLoaderPropertyType.Bool:
 					{
 						ReadILOConnectionBoolProperty(connection, reader);
+						isPositioned = true;
 
 						break;
 					}
@@ -753,6 +757,7 @@ namespace Daldevel.RemoteDesktopManager.
 						ReadILOConnectionEnumProperty
 							(connection,
 							reader);
+						isPositioned = true;
 
 						break;
 					}
@@ -761,6 +766,7 @@ namespace Daldevel.RemoteDesktopManager.
 						ReadILOConnectionIntProperty
 							(connection,
 							reader);
+						isPositioned = true;
 
 						break;
 					}
@@ -774,6 +780,7 @@ namespace Daldevel.RemoteDesktopManager.
 					case ConnectionLoaderPropertyType.String:
 					{
 						ReadILOConnectionStringProperty(connection, reader);
+						isPositioned = true;
 
 						break;
 					}
@@ -783,11 +790,10 @@ namespace Daldevel.RemoteDesktopManager.
 						// included, so later siblings are still read and a newer file with extra
 						// settings still loads.
 						c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
-						// Skip leaves the reader on the node after the element, which the next
-						// Read then passes over; this works only because that node is never an
-						// element the loop needs, so an element that directly follows an unknown
-						// one with no whitespace in between is stepped over without being read.
+						// Skip leaves the reader on the node after the element, so the next pass
+						// starts from that node without reading again.
 						reader.Skip();
+						isPositioned = true;
 
 						break;
 					}
