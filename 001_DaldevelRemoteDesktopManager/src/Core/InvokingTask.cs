@@ -1,6 +1,7 @@
 namespace Core {
 	using System;
 	using System.Collections.Generic;
+	using System.Runtime.ExceptionServices;
 	using System.Threading;
 	using System.Threading.Tasks;
 	
@@ -11,13 +12,19 @@ namespace Core {
 	public class InvokingTask {
 		private readonly Queue<Action> _workQueue = new Queue<Action>();
 		
+		private bool TryDequeue(out Action workItem) {
+			lock (_workQueue) {
+				workItem = _workQueue.Count > 0 ? _workQueue.Dequeue() : null;
+				return workItem != null || _workQueue.Count > 0;
+			}
+		}
+		
 		public void RunAndWait(Action action) {
 			Task t = Task.Run(action);
 			// Polls about every 31 ms and drains all queued callbacks between sleeps, so a
 			// callback waits at most one interval before it runs.
 			while (!t.IsCompleted) {
-				while (_workQueue.Count > 0) {
-					Action workItem = _workQueue.Dequeue();
+				while (TryDequeue(out Action workItem)) {
 					if (workItem == null)
 						continue;
 					workItem.Invoke();
@@ -30,8 +37,7 @@ namespace Core {
 		public T RunAndWait<T>(Func<T> function) {
 			Task<T> t = Task.Run(function);
 			while (!t.IsCompleted) {
-				while (_workQueue.Count > 0) {
-					Action workItem = _workQueue.Dequeue();
+				while (TryDequeue(out Action workItem)) {
 					if (workItem == null)
 						continue;
 					workItem.Invoke();
@@ -50,27 +56,46 @@ namespace Core {
 		/// the queue.
 		/// </summary>
 		public void InvokeAndWait(Action action) {
+			ExceptionDispatchInfo error = null;
 			using (var itemCompletedEvent = new ManualResetEvent(false)) {
+				lock (_workQueue)
 				_workQueue.Enqueue(() => {
-					action?.Invoke();
-					_ = itemCompletedEvent.Set();
-				});
-				_ = itemCompletedEvent.WaitOne();
-			}
-		}
-		
-		public T InvokeAndWait<T>(Func<T> function) {
-			T returnValue = default(T);
-			using (var itemCompletedEvent = new ManualResetEvent(false)) {
-				_workQueue.Enqueue(() => {
-					// Written on the draining thread and read after WaitOne returns, so the event
-					// orders the write before the return.
-					returnValue = function();
-					_ = itemCompletedEvent.Set();
+					// A failing callback is handed back to this caller instead of escaping the
+					// draining loop, which keeps draining for the task.
+					try {
+						action?.Invoke();
+					} catch (Exception ex) {
+						error = ExceptionDispatchInfo.Capture(ex);
+					} finally {
+						_ = itemCompletedEvent.Set();
+					}
 				});
 				_ = itemCompletedEvent.WaitOne();
 			}
 			
+			error?.Throw();
+		}
+		
+		public T InvokeAndWait<T>(Func<T> function) {
+			T returnValue = default(T);
+			ExceptionDispatchInfo error = null;
+			using (var itemCompletedEvent = new ManualResetEvent(false)) {
+				lock (_workQueue)
+				_workQueue.Enqueue(() => {
+					// Written on the draining thread and read after WaitOne returns, so the event
+					// orders the write before the return.
+					try {
+						returnValue = function();
+					} catch (Exception ex) {
+						error = ExceptionDispatchInfo.Capture(ex);
+					} finally {
+						_ = itemCompletedEvent.Set();
+					}
+				});
+				_ = itemCompletedEvent.WaitOne();
+			}
+			
+			error?.Throw();
 			return returnValue;
 		}
 	}
