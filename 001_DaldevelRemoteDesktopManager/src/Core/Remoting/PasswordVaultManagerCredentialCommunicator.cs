@@ -114,7 +114,7 @@ namespace Core.Remoting
 
             // Two bytes form one char, so 6 bytes give 3 chars.
             var bytes = new char[arrayLength / 2];
-            Buffer.BlockCopy(bytesArray, 0, bytes, 0, arrayLength);
+            Buffer.BlockCopy(bytesArray, 0, bytes, 0, bytes.Length * 2);
             return new string(bytes);                
         }
 
