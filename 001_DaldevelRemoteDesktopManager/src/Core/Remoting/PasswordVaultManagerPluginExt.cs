@@ -47,28 +47,48 @@ namespace Core.Remoting
 
         private static void AcceptTcpClientCallback(IAsyncResult ar)
         {
-            var client = _listener.EndAcceptTcpClient(ar);
+            TcpClient client;
+            try
+            {
+                client = _listener.EndAcceptTcpClient(ar);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
+            catch (SocketException)
+            {
+                // Stop aborts the pending accept this way, so the listener is no longer open.
+                return;
+            }
             _listener.BeginAcceptTcpClient(AcceptTcpClientCallback, null);
 
-            using (var stream = client.GetStream())
+            try
             {
-                var command = PasswordVaultRemotingHelper.ReadString(stream);
-                switch (command)
+                using (var stream = client.GetStream())
                 {
-                    case "Items":
-                        PasswordVaultRemotingHelper.SendString(stream, OnGetItems());
-                        break;
-                    case "Item":
+                    var command = PasswordVaultRemotingHelper.ReadString(stream);
+                    switch (command)
                     {
-                        PasswordVaultRemotingHelper.SendString(stream, "EnterEntryId");
-                        var id = PasswordVaultRemotingHelper.ReadString(stream);
-                        PasswordVaultRemotingHelper.SendString(stream, OnGetEntry(id));
-                        break;
+                        case "Items":
+                            PasswordVaultRemotingHelper.SendString(stream, OnGetItems());
+                            break;
+                        case "Item":
+                        {
+                            PasswordVaultRemotingHelper.SendString(stream, "EnterEntryId");
+                            var id = PasswordVaultRemotingHelper.ReadString(stream);
+                            PasswordVaultRemotingHelper.SendString(stream, OnGetEntry(id));
+                            break;
+                        }
+                        default:
+                            LogService.LogSilentError("Invalid remote command: " + command);
+                            break;
                     }
-                    default:
-                        LogService.LogSilentError("Invalid remote command: " + command);
-                        break;
                 }
+            }
+            catch (Exception ex)
+            {
+                LogService.LogSilentError(ex);
             }
         }
 
