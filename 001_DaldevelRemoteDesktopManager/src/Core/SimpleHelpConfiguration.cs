@@ -68,6 +68,7 @@ namespace Core
         /// The password used to access the SimpleHelp service
         /// </summary>
         [System.ComponentModel.DefaultValue("")]
+        [XmlIgnore]
         public string Password
         {
             // Decrypts on every read using the fixed phrase; a SafePassword set from another
@@ -147,8 +148,8 @@ namespace Core
         {
             using (var stream = new MemoryStream())
             {
-				// Both Password and SafePassword are public, so the XML may hold the plain text
-				// next to the encrypted value.
+				// Password is excluded from serialization, so the XML holds only the encrypted
+				// value.
 				Serializer.Serialize(stream, this);
 
                 // The stream's bytes are decoded as UTF-8, matching the serializer's default
