@@ -86,8 +86,8 @@ namespace Daldevel.Hub.DTOs
 		public string SafeProperty { get; set; }
 		public string[] StringValues { get; set; }
 		
-		// Arrays other than Entries are shared with the original, not copied. SafeProperty is not
-		// carried over, so clone before encrypting.
+		// Arrays other than Entries and StringValues are shared with the original, not copied.
+		// SafeProperty is not carried over, so clone before encrypting.
 		public AssetProperty CloneForSerialization(bool ignoreImmutableProperties)
 		{
 			AssetEmbeddedOrReferencedEntry[] clonedEntries = null;
@@ -117,7 +117,7 @@ namespace Daldevel.Hub.DTOs
 				IntegerValues = IntegerValues,
 				PropertyDefinitionKey = PropertyDefinitionKey,
 				PropertyTypeID = PropertyTypeID,
-				StringValues = StringValues,
+				StringValues = StringValues == null ? null : (string[])StringValues.Clone(),
 			};
 			
 			return clone;
