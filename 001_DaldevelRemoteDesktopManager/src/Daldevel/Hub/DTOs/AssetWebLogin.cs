@@ -66,9 +66,11 @@ namespace Daldevel.Hub.DTOs
 			{
 				AreCredentialsIgnored = areCredentialsIgnored,
 				Domain = (!areCredentialsIgnored ? this.Domain : string.Empty),
+				Image = this.Image,
 				IsPasswordIgnored = isDomainIgnored,
 				Name = this.Name,
 				Password = (isDomainIgnored ? string.Empty : this.Password),
+				Source = this.Source,
 				Username = (areCredentialsIgnored ? string.Empty : this.Username)
 			};
 
