@@ -579,11 +579,12 @@ namespace Daldevel.RemoteDesktopManager
             // The settings string is deserialized into DataSourceSettings and converted field by
             // field. Then the raw string is copied onto the result as well, so the caller gets
             // both the typed fields and the original text. If deserialization yields null, the
-            // conversion returns null and the assignment below throws.
+            // conversion returns null and null is returned.
             RDMODataSourceSettings rdsSettings = SerializationManager.LoadObjectFromString<DataSourceSettings>(source.Settings, false).ToRDMO();
 
             // This runs after the conversion because the typed conversion does not set Settings.
-            rdsSettings.Settings = source.Settings;
+            if (rdsSettings != null)
+                rdsSettings.Settings = source.Settings;
 
             return rdsSettings;
         }
@@ -632,7 +633,7 @@ namespace Daldevel.RemoteDesktopManager
                 ExcludedTypes = source.ExcludedTypes,
                 ForceApplicationPasswordWindows = source.ForceApplicationPasswordWindows,
                 HideRegistration = source.HideRegistration,
-                IncludeConnections = source.IncludePrivateVaultLogs,
+                IncludePrivateVaultLogs = source.IncludePrivateVaultLogs,
                 JumpSerial = source.JumpSerial,
                 OfflineModeExpiration = source.OfflineModeExpiration,
                 PVMInstallerPath = source.PVMInstallerPath,
