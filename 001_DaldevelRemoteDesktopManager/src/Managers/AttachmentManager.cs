@@ -463,6 +463,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     dataSource = ConnectionManager.DataSource;
 
                 bytes = dataSource.Attachment.GetDocument(item);
+
+                if (bytes == null)
+                {
+                    return string.Empty;
+                }
             }
 
             // Content is read as UTF-8 text.
