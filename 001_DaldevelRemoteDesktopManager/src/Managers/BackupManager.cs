@@ -112,6 +112,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			string connectionsJson = SerializationManager.SaveObjectToString(connections);
 
 			bool isDuplicate = false;
+			lock (_pendingBackups)
+			{
 			// At most one pending non-forced job is kept per data source. A later call overwrites
 			// that job's JSON and counts in place, so only the newest state is backed up. Forced
 			// jobs are never merged.
@@ -129,6 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 			if (!isDuplicate)
 				_pendingBackups.Add(new BackupJob(connectionsJson, dataSource, entryCount, connections.Length, false));
+			}
 
 			// Starting an already running System.Timers.Timer does not reset its interval. A burst
 			// of calls is grouped into one flush about 500 ms after the timer was first started,
@@ -217,8 +220,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
             // Each job runs synchronously on the calling thread. A failed job still shows the
             // error message, and the queue is cleared whatever the outcome.
-            foreach (var job in _pendingBackups) Backup(job);
-            _pendingBackups.Clear();
+            BackupJob[] jobs;
+            lock (_pendingBackups)
+            {
+                jobs = _pendingBackups.ToArray();
+                _pendingBackups.Clear();
+            }
+            foreach (var job in jobs) Backup(job);
 		}
 
 		/// <summary>
@@ -406,8 +414,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The queue is snapshotted and cleared before the background work starts, so backups
             // queued while that work runs start a new batch instead of being lost or run twice.
             // The snapshot holds the job objects themselves, not copies.
-            BackupJob[] pendingBackup = _pendingBackups.ToArray();
-            _pendingBackups.Clear();
+            BackupJob[] pendingBackup;
+            lock (_pendingBackups)
+            {
+                pendingBackup = _pendingBackups.ToArray();
+                _pendingBackups.Clear();
+            }
 
             ThreadManager.ExecuteInBackground((o) =>
             {
