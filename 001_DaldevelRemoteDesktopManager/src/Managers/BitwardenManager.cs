@@ -58,9 +58,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						// part total checked below.
 						var parts = item.Split(new[] { Separator }, StringSplitOptions.RemoveEmptyEntries);
 
-				        // Only an entry that splits into exactly four parts yields a value; any
+				        // Only an entry that splits into exactly two parts yields a value; any
 				        // other match is skipped and the search goes on.
-				        if (parts.Length == 4)
+				        if (parts.Length == 2)
 					        return ObfuscationUtils.Deobfuscate(parts[1], SecretKey);
 			        }
 		        }
