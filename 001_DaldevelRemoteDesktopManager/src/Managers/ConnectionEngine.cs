@@ -1452,10 +1452,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				"\\"
 			}, StringSplitOptions.RemoveEmptyEntries);
-			// Paths with three segments or fewer count as top level and yield an empty parent, so
-			// only deeper paths lose their last segment; for example "A\B\C\D" gives "A\B\C" and
-			// "A\B\C" gives "".
-			if (array.Length <= 3)
+			// A path with a single segment counts as top level and yields an empty parent, so
+			// deeper paths lose their last segment; for example "A\B\C\D" gives "A\B\C" and
+			// "A" gives "".
+			if (array.Length <= 1)
 			{
 				return string.Empty;
 			}
