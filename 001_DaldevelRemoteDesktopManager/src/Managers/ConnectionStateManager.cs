@@ -994,6 +994,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return false;
             }
 
+            if (connection.IsChild)
+            {
+                connection = connection.Parent;
+            }
+
             // The GetCheckOut result is cast to ConnectionStateInformation. The overload taking
             // that type decides whether another user holds it.
             return IsCheckedOutByOtherUser((ConnectionStateInformation)ConnectionManager.DataSource.State.GetCheckOut(connection.ID.ToString(), true));
