@@ -370,12 +370,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Any non-empty status allows the time-based check below. A null or empty status returns
-        /// false even if the metadata says the entry has expired.
+        /// The time-based check below applies to every entry, whatever its status. A null or empty
+        /// status is then treated as not expired.
         /// </summary>
         public static bool IsExpired(Connection connection)
         {
-            if (connection == null || string.IsNullOrEmpty(connection.Status))
+            if (connection == null)
             {
                 return false;
             }
@@ -384,6 +384,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection.MetaInformation.IsExpired)
             {
                 return true;
+            }
+
+            if (string.IsNullOrEmpty(connection.Status))
+            {
+                return false;
             }
 
             ConnectionStatusDescriptor desc = FindConnectionStatusDescriptor(connection.Status);
