@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// The lookbehind makes each match the type name alone, not the prefix; \w stops at
 				// the first non-word character, so a name like "RDPConfigured" is captured whole
 				// but nothing after it.
-				List<string> list = (from Match match in new Regex("(?<=<Connection DataType=\"Daldevel.RemoteDesktopManager.Business.Connections.(\\w{1,}))").Matches(s)
+				List<string> list = (from Match match in new Regex("(?<=<Connection DataType=\"Daldevel.RemoteDesktopManager.Business.Connections.)\\w{1,}").Matches(s)
 					select match.Value).ToList();
 
 				// Sorted by count, highest first, with ties ordered by name so the result is
