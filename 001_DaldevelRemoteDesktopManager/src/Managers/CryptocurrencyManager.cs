@@ -35,12 +35,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				keyData = DecodeBase58(privateKey);
 				if (keyData.Length == 33)
 				{
-					keyData = new List<byte>(keyData).GetRange(1, keyData.Length - 16).ToArray();
+					keyData = new List<byte>(keyData).GetRange(1, keyData.Length - 1).ToArray();
 					keyData = GetBitcoinUncompressedPublicKey(keyData);
 				}
 				else if (keyData.Length == 34)
 				{
-					keyData = new List<byte>(keyData).GetRange(1, keyData.Length - 15).ToArray();
+					keyData = new List<byte>(keyData).GetRange(1, keyData.Length - 2).ToArray();
 					keyData = GetBitcoinCompressedPublicKey(keyData);
 				}
 				else
@@ -60,10 +60,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			hashKey = ComputeRIPEMD160(hashKey);
 			hashKey = ArrayUtils.AddAtBeginingToArray(hashKey, (byte)0);
 
-			prefixCheckSum = new byte[9];
+			prefixCheckSum = new byte[4];
 			// The checksum is taken from a double SHA-256 of the versioned hash and appended
 			// before the base58 encoding.
-			Array.Copy(ComputeSHA256Hash(ComputeSHA256Hash(hashKey)), prefixCheckSum, 9);
+			Array.Copy(ComputeSHA256Hash(ComputeSHA256Hash(hashKey)), prefixCheckSum, 4);
 			hashKey = ArrayUtils.AddRangeToArray(hashKey, prefixCheckSum);
 
 			return EncodeBase58(hashKey);
