@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         /// <summary>
         /// Each entry holds the decrypted hub key, the host as given at sign-in, the user name and
-        /// the signed-in client. The list only grows; nothing here removes an entry.
+        /// the signed-in client. A new sign-in replaces any entry for the same host and user.
         /// </summary>
         static List<(byte[], string, string user, HubClient)> hubClients = new List<(byte[], string, string, Daldevel.Hub.Clients.HubClient)>();
         public static List<(byte[], string, string user, HubClient)> HubClients { get => hubClients; set => hubClients = value; }
@@ -185,8 +185,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (login.StatusCode == StatusCode.Ok)
             {
-                // Every successful call adds a new entry, even for the same host and user. The
-                // lookups return the first matching entry.
+                // Every successful call replaces any earlier entry for the same host and user, so
+                // the lookups return the current session.
+                var trimmedHost = Daldevel.Utils.StringUtils.TrimStart(Daldevel.Utils.StringUtils.TrimStart(host, "https://"), "/");
+                HubClients.RemoveAll((hubClient) => Daldevel.Utils.StringUtils.TrimStart(Daldevel.Utils.StringUtils.TrimStart(hubClient.Item2, "https://"), "/") == trimmedHost && hubClient.user == username);
                 HubClients.Add((decryptedHubKey, host, username, client));
             }
 
