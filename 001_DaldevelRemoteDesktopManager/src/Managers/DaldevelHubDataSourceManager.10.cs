@@ -239,7 +239,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             
 			switch (connection.ConnectionType)
 			{
-				case ConnectionType.Credential:
+				case ConnectionType.DataEntry:
 					ProtectDataEntry(connection);
 					break;
 				case ConnectionType.Cmd:
