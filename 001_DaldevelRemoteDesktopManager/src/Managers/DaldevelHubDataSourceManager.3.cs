@@ -238,14 +238,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             AssignAuditFields(parentEntry, connection, usersCache);
 
                             // A shortcut grants viewing, plus deletion only when the shortcut's
-                            // own entry permissions allow it; every other right is off, matching
-                            // IsReadOnly.
+                            // own entry permissions (or the vault's, when it has none) allow it;
+                            // every other right is off, matching IsReadOnly.
                             var permission = new EntryPermission()
                             {
                                 ViewEntries = true,
                                 ViewEntryLogs = false,
                                 ViewEntryHistory = false,
-                                DeleteEntries = hubEntry.AggregatedUserPermissions.DeleteEntries,
+                                DeleteEntries = hubEntry.AggregatedUserPermissions?.DeleteEntries ?? permissions.DeleteEntries,
                                 AddEntries = false,
                                 EditEntries = false,
                                 ManageAttachments = false,
