@@ -123,8 +123,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 GetHubClient(dataSourceID).PutEntry(repositoryID, newItem.Id, newItem);
             }
 
-            // The connection is saved under the first path part only, for example "A" for "A\B\C".
-            toSave.Group = groupParts.First();
+            // The connection is saved under the full group path, for example "A\B\C".
+            toSave.Group = string.Join("\\", groupParts);
 
             bool res = UpdateEntry(dataSourceID, repositoryID, toSave, connections.ToArray());
 
