@@ -187,9 +187,8 @@ public static partial class DaldevelHubDataSourceManager
 		connectionLogEntity.ConnectionID = openedEntry.EntryId;
 		connectionLogEntity.RepositoryID = openedEntry.VaultId;
 		connectionLogEntity.CreationDate = openedEntry.Audit.CreatedDate;
-		connectionLogEntity.StartDateTime = openedEntry.Audit.CreatedDate;
-		// CreatedDate is treated as local time, so the UTC value is derived from it with
-		// ToUniversalTime.
+		// CreatedDate is UTC, so the local start time is derived from it with ToLocalTime.
+		connectionLogEntity.StartDateTime = openedEntry.Audit.CreatedDate.ToLocalTime();
 		connectionLogEntity.StartDateTimeUTC = openedEntry.Audit.CreatedDate.ToUniversalTime();
 		connectionLogEntity.LoggedUserName = ((userHistory != null) ? userHistory.Email : null);
 		return connectionLogEntity;
