@@ -499,10 +499,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return false;
 			}
 
-			// Recurses through Include on the parent folder, so the folder's own children and
-			// folder content are checked again; the climb stops at a folder because group entries
+			// Recurses through Include on the parent folder with the child scan skipped, so the
+			// check does not walk back down; the climb stops at a folder because group entries
 			// return false at the top of this method.
-			if (Include(EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(cp.GroupMain, true)))
+			if (Include(EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(cp.GroupMain, true), true))
 				return true;
 			
 			return false;
