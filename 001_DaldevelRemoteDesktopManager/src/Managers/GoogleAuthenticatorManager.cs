@@ -87,8 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool IsValid(string secret, string password, int checkAdjacentIntervals = 1)
         {
-            // Accepts the current step and the next checkAdjacentIntervals steps only. Earlier
-            // steps are never checked.
+            // Accepts the current step and checkAdjacentIntervals steps on either side of it.
             if (password == GetPassword(secret, 0))
             {
                 return true;
@@ -97,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 for (int i = 1; i <= checkAdjacentIntervals; i += 1)
                 {
-                    if (password == GetPassword(secret, i))
+                    if (password == GetPassword(secret, i) || password == GetPassword(secret, -i))
                     {
                         return true;
                     }
