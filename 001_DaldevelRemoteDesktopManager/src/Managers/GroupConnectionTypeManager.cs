@@ -920,9 +920,8 @@ using Daldevel.Utils;
                         {
                             if (!string.IsNullOrEmpty(grpMain))
                             {
-                                // A group that matches several selected folders is added once for
-                                // each match.
-                                if (group.StartsWith(grpMain))
+                                // A group that matches several selected folders is added only once.
+                                if (group.StartsWith(grpMain) && !groupConnections.Contains(group))
                                 {
                                     groupConnections.Add(group);
                                 }
