@@ -93,6 +93,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				return null;
 			}
 
+			if (importData == null)
+			{
+				// Wrong file format
+				UIService.ShowErrorMessage(MsgResources.UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile);
+				return null;
+			}
+
 			// Cannot import a file from a more recent export format version
 			if (importData.Version > 2)
 			{
