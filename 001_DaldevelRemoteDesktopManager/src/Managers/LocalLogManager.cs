@@ -257,10 +257,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 parameters.Add(new SqliteParameter("@Type" + i.ToString(System.Globalization.CultureInfo.CurrentCulture), filter.Type[i]));
             }
 
-            // Each type becomes its own parenthesized condition joined by OR; for two types this
-            // gives "(Type = @Type0) OR (Type = @Type1)", with @Type0 and @Type1 added to the
-            // shared parameter list.
-            return "(" + StringUtils.Concat(typeConditions.ToArray(), ") OR (") + ")";
+            // Each type becomes its own parenthesized condition joined by OR, and the whole group is
+            // parenthesized; for two types this gives "((Type = @Type0) OR (Type = @Type1))", with
+            // @Type0 and @Type1 added to the shared parameter list.
+            return "((" + StringUtils.Concat(typeConditions.ToArray(), ") OR (") + "))";
         }
 
 
