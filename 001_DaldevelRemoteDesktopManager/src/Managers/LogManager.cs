@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return FormatStartDateTime(row, dateKind);
             }
 
-            if (dataPropertyName == "Message")
+            if (dataPropertyName == "EndDateTime")
             {
                 return FormatEndDateTime(row, dateKind);
             }
@@ -1968,7 +1968,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return;
                 }
 
-                if (e.Exception.StackTrace.Contains("at Daldevel.RemoteDesktopManager.Test.UnitTestsHelper.IgnoreMessageBox(") == false)
+                if (e.Exception.StackTrace.Contains("at Daldevel.RemoteDesktopManager.Test.UnitTestsHelper.IgnoreMessageBox("))
                 {
                     return;
                 }
@@ -2058,7 +2058,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return;
                 }
 
-                if (exception.StackTrace.Contains("at Daldevel.RemoteDesktopManager.Test.UnitTestsHelper.IgnoreMessageBox(") == false)
+                if (exception.StackTrace.Contains("at Daldevel.RemoteDesktopManager.Test.UnitTestsHelper.IgnoreMessageBox("))
                 {
                     return;
                 }
