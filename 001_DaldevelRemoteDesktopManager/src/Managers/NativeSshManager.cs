@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Only the value 1 includes auto-wrap; every other value excludes it.
             tc.AutoWrap = (int)puttyConnection.AutoWrap == 1 ? TerminalAutoWrap.Include : TerminalAutoWrap.Exclude;
-            tc.LocalEcho = puttyConnection.LocalEcho ? TerminalLocalEcho.Exclude : TerminalLocalEcho.Force;
+            tc.LocalEcho = puttyConnection.LocalEcho ? TerminalLocalEcho.Force : TerminalLocalEcho.Exclude;
             tc.ForceNonDestructiveBackspace = puttyConnection.ForceNonDestructiveBackspace;
             tc.ImplicitCRinLF = puttyConnection.ImplicitCarriageReturnInLineFeed;
 
