@@ -181,9 +181,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     if (blockingQueue.HasItems == false)
                     {
-                        // Only items started by a profile-creation command are synced; the rest
-                        // are still dropped when the list is cleared.
-                        var groups = queueItems.Where(x => x.StartByProfileCreationCommand).GroupBy(x => x.DataSource).ToList();
+                        // Every collected item is synced, grouped by its data source, before the
+                        // list is cleared.
+                        var groups = queueItems.GroupBy(x => x.DataSource).ToList();
 
                         // Split using parallel execution
                         if (ApplicationSettings.Current.DisableOfflineMultiThread == false)
