@@ -320,9 +320,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						return ToComplexityValidation(group.Security.PasswordComplexityUsageOverride != PasswordComplexityUsage.Inherited ? group.Security.PasswordComplexityUsageOverride : querySetting);
 					}
 
-					// With no group setting an explicit usage, validation is off rather than taken
-					// from the global setting.
-					return PasswordComplexityValidation.Disabled;
+					// With no group setting an explicit usage, validation is taken from the global
+					// setting.
+					return ToComplexityValidation(querySetting);
 				}
 				default:
 				{
