@@ -34,11 +34,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						// settings support to enforce the restriction.
 						return !ds.IsDataSourceSettingsSupported;
 					}
+
+					return false;
 				}
 
-				// Reached when the data source allows local templates, or when the global setting
-				// also forbids them, so the global setting only matters when the data source
-				// disallows them.
+				// Reached when the data source allows local templates, so the global setting
+				// only matters when the data source disallows them.
 				return true;
 			}
 		}
