@@ -523,21 +523,23 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             try
             {
+                Connection[] existingConnections = Connections;
                 MappingList mapping = new MappingList();
                 allConnectionWithNoShared.ForEach(connection =>
                 {
                     connection.IsPrivate = true;
                     connection.UserVaultMigrationID = connection.ID;
                     connection.RepositoryID = dataSource.RepositoryID;
-                    // Every entry gets a fresh ID, and UserVaultMigrationID keeps the old one.
-                    // That ID is how already migrated entries are found on a later run.
-                    mapping.Add(connection.ID, Guid.NewGuid());
+                    // Every entry gets a fresh ID, or the ID of its earlier migrated copy, and
+                    // UserVaultMigrationID keeps the old one. That ID is how already migrated
+                    // entries are found on a later run.
+                    Connection migratedConnection = existingConnections.FirstOrDefault(b => b.UserVaultMigrationID == connection.ID);
+                    mapping.Add(connection.ID, migratedConnection?.ID ?? Guid.NewGuid());
                     if (mapping.TryGetNewID(connection.ID, out Guid newID))
                     {
                         connection.ID = newID;
                     }
                 });
-                Connection[] existingConnections = Connections;
                 // Entries whose old ID already appears as a migration ID in the vault are skipped,
                 // so a repeated or partly failed migration adds no duplicates.
                 Connection[] connectionsToMigrate = allConnectionWithNoShared.Where(a => existingConnections.All(b => b.UserVaultMigrationID != a.UserVaultMigrationID)).ToArray();
@@ -647,6 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             Connection[] connections = dataSource.GetConnections();
             if (connections.IsNullOrEmpty())
             {
+                Engine.InternalConnectionList.Clear(true);
                 return;
             }
             foreach (Connection connection in connections)
