@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return string.Empty;
             }
 
-            string[] splittedUrlParam = uriName.Query.Replace("?", string.Empty).Split('&');
+            string[] splittedUrlParam = uriName.Query.Split('&');
 
             int nIndexOf = indexOfUrlParameter(splittedUrlParam, sUrlParameter);
             if (nIndexOf < 0)
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             ProtocolHandlerResult data = new ProtocolHandlerResult();
 
             data.Domain = getUrlParameter(paramList, "DM");
-            data.CredentialID = getUrlParameter(paramList, "DCID");
+            data.DynamicCredentialID = getUrlParameter(paramList, "DCID");
             data.TemplateID = getUrlParameter(paramList, "TID");
             data.ConnectionID = getUrlParameter(paramList, "CID");
             data.DataSourceID = ApplicationHelper.NormalizeDataSourceID(getUrlParameter(paramList, "DSID"));
