@@ -82,6 +82,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 var clonedInfoResult = (RoleEntity[]) AllRolesWithInfoCache.Clone();
 
+                if (CacheKey != ConnectionManager.DataSource.ConnectionCacheID || AllRolesSummariesCachedKey != ConnectionManager.DataSource.ID)
+                {
+                    AllRolesSummariesCache = null;
+                }
+
                 CacheKey = ConnectionManager.DataSource.ConnectionCacheID;
                 AllRolesSummariesCachedKey = ConnectionManager.DataSource.ID;
 
@@ -89,8 +94,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // The summaries cache is keyed by the same data source ID as the full-information
-            // cache, so a full fetch can mark summaries from an earlier connection cache ID as
-            // current for this data source.
+            // cache; a fetch under a new key drops the other cache, so neither is taken as
+            // current for a key it was not fetched under.
             if (AllRolesSummariesCache != null && AllRolesSummariesCachedKey == ConnectionManager.DataSource.ID)
             {
                 if (string.IsNullOrEmpty(ConnectionManager.DataSource.ConnectionCacheID) == false && CacheKey == ConnectionManager.DataSource.ConnectionCacheID)
@@ -121,6 +126,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             var clonedResult = (RoleEntity[]) AllRolesSummariesCache.Clone();
+
+            if (CacheKey != ConnectionManager.DataSource.ConnectionCacheID || AllRolesSummariesCachedKey != ConnectionManager.DataSource.ID)
+            {
+                AllRolesWithInfoCache = null;
+            }
 
             CacheKey = ConnectionManager.DataSource.ConnectionCacheID;
             AllRolesSummariesCachedKey = ConnectionManager.DataSource.ID;
