@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 OutOfSyncReason = recordToken["OutOfSyncReason"]?.Value<string>(),
                 RequiresApproval = recordToken["RequiresApproval"]?.Value<bool?>(),
                 RequiresComment = recordToken["RequiresComment"]?.Value<bool?>(),
-                ResponseCodes = recordToken["ResponseCodes"]?.Value<string[]>(),
+                ResponseCodes = recordToken["ResponseCodes"]?.ToObject<string[]>(),
                 SecretTemplateID = recordToken["SecretTemplateID"]?.Value<int?>(),
                 SecretTemplateName = recordToken["SecretTemplateName"]?.Value<string>(),
                 SiteID = recordToken["SiteID"]?.Value<int?>(),
