@@ -48,8 +48,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var xmlStr = Encoding.UTF8.GetString(utf8Bytes);
 
             //cleanup the xml file
-            var str = String.Format(DefaultEncoding, srcEncodingName);
-            var utf8Str = String.Format(DefaultEncoding, "utf-8");
+            var str = String.Format("<?xml version=\"1.0\" encoding=\"{0}\"?>", srcEncodingName);
+            var utf8Str = String.Format("<?xml version=\"1.0\" encoding=\"{0}\"?>", "utf-8");
             xmlStr = xmlStr.Replace(str, utf8Str);
 
             return xmlStr;
