@@ -688,10 +688,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // GetResolvedSessionRecordingPath sees only the newest one.
                     _resolvedTempPaths.RemoveAll(p => p.Key == logID);
 
-                    // Saves the destination and the local folder joined by a single backslash,
-                    // which Save later splits apart. Any stale entry for this log ID was removed
+                    // Saves the destination and the local folder joined by a single "|", which
+                    // Save later splits apart. Any stale entry for this log ID was removed
                     // just above, so the lookup cannot pick an older value.
-                    _resolvedTempPaths.Add(new KeyValuePair<string, string>(logID, resolvedPath + @"\" + localFile));
+                    _resolvedTempPaths.Add(new KeyValuePair<string, string>(logID, resolvedPath + @"|" + localFile));
 
                     return;
                 }
@@ -716,7 +716,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             _resolvedTempPaths.RemoveAll(p => p.Key == logID);
 
-            _resolvedTempPaths.Add(new KeyValuePair<string, string>(logID, result + @"\" + localFile));
+            _resolvedTempPaths.Add(new KeyValuePair<string, string>(logID, result + @"|" + localFile));
         }
 
         public static SessionRecordingTarget ResolveSessionRecordingTarget(Connection connection)
@@ -793,12 +793,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            // The stored value is built as destination + "\" + localFile, so it must split into
+            // The stored value is built as destination + "|" + localFile, so it must split into
             // exactly two parts. The first part is the copy destination and the second is the
-            // folder holding the recordings and their info files. Because empty entries are
-            // removed, a destination that itself contains a backslash gives more than two parts
-            // and is rejected below.
-            string[] vals = resolvedSessionRecordingPath.Split(new[] { @"\" },
+            // folder holding the recordings and their info files. A "|" cannot appear in a valid
+            // Windows path, so backslashes in either part do not affect the split.
+            string[] vals = resolvedSessionRecordingPath.Split(new[] { @"|" },
                 StringSplitOptions.RemoveEmptyEntries);
             if (vals.Length != 2)
             {
@@ -1136,7 +1135,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Maps a connection log ID to "destination\localFile". ResolveSessionRecordingPath writes
+        /// Maps a connection log ID to "destination|localFile". ResolveSessionRecordingPath writes
         /// an entry and GetResolvedSessionRecordingPath reads and removes it, so each entry is used
         /// once. There is at most one entry per log ID, because every add first removes any entry
         /// with the same key.
