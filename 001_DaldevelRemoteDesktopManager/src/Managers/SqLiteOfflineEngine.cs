@@ -14,7 +14,7 @@ using ApplicationUtils = Daldevel.Utils.Android.ApplicationUtils;
 using Environment = System.Environment;
 using File = System.IO.File;
 using Settings = Daldevel.RemoteDesktopManager.Settings;
-using SQLiteException = Android.Database.Sqlite.SQLiteException;
+using SQLiteException = Mono.Data.Sqlite.SqliteException;
 
 namespace Daldevel.RemoteDesktopManager.Managers
 {
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					var databaseConnectionInformation = new DatabaseConnectionInformation
 					{
 						ConnectionID = reader.GetGuid(0),
-						Data = reader.GetString(1)
+						Data = this.DecryptConnectionData(reader.GetString(1))
 					};
 
 					dataList.Add(databaseConnectionInformation);
