@@ -503,10 +503,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             List<string> authorizers = new List<string>() { request.RequestedToID };
 
-            // A request addressed with the admin marker ID is matched against the connection's
+            // A request addressed with the all marker ID is matched against the connection's
             // resolved custom authorizers instead of the marker itself. Administrators have
             // already returned true above, so only listed users or roles can pass this check.
-            if (request.RequestedToID == TemporaryAccessManager.REQUESTED_TO_ADMIN_ID)
+            if (request.RequestedToID == TemporaryAccessManager.REQUESTED_TO_ALL_ID)
             {
                 Connection connection = EngineCurrencyManager.DataSourceEngine.FindConnection(request.ConnectionID);
                 authorizers = TemporaryAccessManager.GetTemporaryAccessCustomAuthorizers(connection).ToList();
