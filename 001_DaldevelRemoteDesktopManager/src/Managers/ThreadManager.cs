@@ -100,14 +100,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Async void: an exception from the task escapes unobserved and completed never runs;
-        /// completed runs on a pool thread after the task.
+        /// Async void: an exception from the task or completed is logged, and completed never runs
+        /// after a failed task; completed runs on a pool thread after the task.
         /// </summary>
         public static async void Execute(Action task, Action completed)
         {
-            await Task.Run(task).ConfigureAwait(false);
+            try
+            {
+                await Task.Run(task).ConfigureAwait(false);
 
-            completed();
+                completed();
+            }
+            catch (Exception exception)
+            {
+                LogManager.LogSilentError(exception);
+            }
         }
 
         public static void Execute(Action action)
