@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					{
 						// Start and end times are shifted by the hour gap between the given time
 						// and the device's local clock, e.g. 14 minus 9 moves 08:00 to 13:00.
-						var timeDifference = currentUtcTime.Hour - DateTime.Now.Hour;
+						var timeDifference = Math.Round((currentUtcTime - DateTime.Now).TotalHours);
 						// server time
 						var currentTimeToCheck = currentUtcTime;
 						// local time
