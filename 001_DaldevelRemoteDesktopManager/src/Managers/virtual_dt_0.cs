@@ -171,9 +171,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             sb.AppendLine("<td>");
 
             sb.AppendLine("<div class=\"bar-chart\">");
-            // Percent is written raw with the current culture, so 42.5 may render as "42,5" in
-            // some locales; values of 100 or more also get the bg-success class.
-            sb.AppendFormat("<div class=\"bar {2}\" style=\"width:{0}%\">{1}</div>", percent, description, percent >= 100 ? "bg-success" : string.Empty);
+            // Percent is written with the invariant culture so the CSS width always uses a dot
+            // as decimal separator; values of 100 or more also get the bg-success class.
+            sb.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "<div class=\"bar {2}\" style=\"width:{0}%\">{1}</div>", percent, description, percent >= 100 ? "bg-success" : string.Empty);
             sb.AppendLine();
             sb.AppendLine("</div>");
 
