@@ -65,7 +65,7 @@ namespace PassMan.Client
                                 }
                                 else
                                 {
-                                    certStore = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+                                    certStore = new X509Store(StoreName.TrustedPeople, StoreLocation.CurrentUser);
                                 }
 
                                 certStore.Open(OpenFlags.ReadWrite);
