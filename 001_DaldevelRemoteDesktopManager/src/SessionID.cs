@@ -111,9 +111,9 @@ namespace Daldevel.RemoteDesktopManager
         {
             unchecked
             {
-                // The group hash is multiplied before the XOR, so the two parts do not simply
-                // cancel out. unchecked lets that multiplication wrap around instead of throwing.
-                return ((ConnectionGroupMain != null ? ConnectionGroupMain.GetHashCode() : 0) * 49) ^ ConnectionID.GetHashCode();
+                // Only whether the group is null takes part, because Equals ignores differing
+                // non-null groups. The flag is multiplied before the XOR so it is not simply lost.
+                return ((ConnectionGroupMain != null ? 1 : 0) * 49) ^ ConnectionID.GetHashCode();
             }
         }
 
