@@ -24,6 +24,7 @@ namespace Daldevel.RemoteDesktopManager
         private readonly AutoResetEvent _savingConnectionEvent;
         private string _fileName;
         private bool _ok;
+        private bool _saved;
 
         public bool CommandReplyLogEnabled { get; set; }
 
@@ -72,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager
 
             // Uri.TryCreate needs an absolute URI, so a bare host gets a scheme; only Host and
             // LocalPath are used, so port and SSL still come from the parameters.
-            if (!host.StartsWith("http://"))
+            if (!host.StartsWith("http://") && !host.StartsWith("https://"))
             {
                 host = "http://" + host;
             }
@@ -90,13 +91,12 @@ namespace Daldevel.RemoteDesktopManager
                     folder = Path.GetDirectoryName(fileName);
                 }
 
+                // A single backslash is taken as the root before the two steps below.
+                if (folder.Equals(@"\")) folder = "/";
+
                 if (!folder.StartsWith("/")) folder = "/" + folder;
 
                 if (!folder.EndsWith("/")) folder += "/";
-
-                // A single backslash turns into "/\/" by the two steps above, so this check only
-                // matches a value that started and ended as "\".
-                if (folder.Equals(@"\")) folder = "/";
 
                 _session.ResourcePath = folder;
                 DefaultDirectory = folder;
@@ -107,6 +107,9 @@ namespace Daldevel.RemoteDesktopManager
             }
 
             _session.Password = password.ToSecretString();
+            _session.SslCertificateVerify -= SslCertificateVerifyHandler;
+            _session.Completed -= ConnectionCompleted;
+            _session.Connected -= ConnectionEstablished;
             _session.SslCertificateVerify += SslCertificateVerifyHandler;
             _session.Completed += ConnectionCompleted;
             _session.Connected += ConnectionEstablished;
@@ -115,6 +118,7 @@ namespace Daldevel.RemoteDesktopManager
             {
                 _session.IsCommandReplyLogEnabled = CommandReplyLogEnabled;
                 _session.VerboseLevel = (short) VerboseLevel;
+                _session.Log -= CommandReplyLog;
                 _session.Log += CommandReplyLog;
             }
 
@@ -141,6 +145,7 @@ namespace Daldevel.RemoteDesktopManager
             // Reset before listing, so a result from an earlier call can't be reported; only a
             // List reply with Result 0 sets it.
             _ok = false;
+            _gettingConnectionEvent.Reset();
             try
             {
                 if (_session.State.Equals(ConnectionState.Opened)) _session.List(DefaultDirectory);
@@ -151,18 +156,20 @@ namespace Daldevel.RemoteDesktopManager
             }
 
             // The event is set either by a failed List, by a listing without the file, or by the
-            // finished Download, so on success DownloadedItem already holds the file. After 5
-            // seconds without any of these, _ok is returned as it stands.
-            _gettingConnectionEvent.WaitOne(5000);
-            return _ok ? true : false;
+            // finished Download, so on success DownloadedItem already holds the file. A failed
+            // Download, or 5 seconds without any of these, returns false.
+            var signalled = _gettingConnectionEvent.WaitOne(5000);
+            return signalled && _ok ? true : false;
         }
 
         public bool SaveConnection(byte[] byteArray)
         {
+            _saved = false;
+            _savingConnectionEvent.Reset();
             var transferId = _session.Upload(byteArray, FileUtils.Combine(DefaultDirectory, _fileName));
-            _savingConnectionEvent.WaitOne(5000);
+            var signalled = _savingConnectionEvent.WaitOne(5000);
 
-            return true;
+            return signalled && _saved;
         }
 
         private void ConnectionCompleted(object sender, EventArgs e)
@@ -216,12 +223,14 @@ namespace Daldevel.RemoteDesktopManager
 
                 case ResultType.Download:
 
+                    if (result.Result != 0) _ok = false;
                     _gettingConnectionEvent.Set();
 
                     break;
 
                 case ResultType.Upload:
 
+                    _saved = result.Result == 0;
                     _savingConnectionEvent.Set();
 
                     break;
