@@ -154,11 +154,11 @@ namespace Daldevel.Rdp
 			using (var pPassword = (CString)password)
 			using (var pDomain = (CString)domain)
 			{
-				// MemoryCopy throws ArgumentOutOfRangeException when Length + 1 exceeds the cch
-				// capacity, e.g. a 10-character name needs 11 bytes with its terminator.
-				System.Buffer.MemoryCopy(pUsername.Handle.ToPointer(), pszUsername.ToPointer(), cchUsername, pUsername.Length + 1);
-				System.Buffer.MemoryCopy(pPassword.Handle.ToPointer(), pszPassword.ToPointer(), cchPassword, pPassword.Length + 1);
-				System.Buffer.MemoryCopy(pDomain.Handle.ToPointer(), pszDomain.ToPointer(), cchDomain, pDomain.Length + 1);
+				// Values are truncated to cch - 1 bytes so the terminator always fits,
+				// e.g. a 10-character name needs 11 bytes with its terminator.
+				CopyCString(pUsername, pszUsername, cchUsername);
+				CopyCString(pPassword, pszPassword, cchPassword);
+				CopyCString(pDomain, pszDomain, cchDomain);
 			}
 
 			return result;
@@ -185,14 +185,25 @@ namespace Daldevel.Rdp
 			using (var pPassword = (CString)password)
 			using (var pDomain = (CString)domain)
             {
-				// The + 1 copies the terminating null; values longer than cch - 1 throw instead of
-				// being truncated.
-				System.Buffer.MemoryCopy(pUsername.Handle.ToPointer(), pszUsername.ToPointer(), cchUsername, pUsername.Length + 1);
-				System.Buffer.MemoryCopy(pPassword.Handle.ToPointer(), pszPassword.ToPointer(), cchPassword, pPassword.Length + 1);
-				System.Buffer.MemoryCopy(pDomain.Handle.ToPointer(), pszDomain.ToPointer(), cchDomain, pDomain.Length + 1);
+				// A terminating null is always written; values longer than cch - 1 are
+				// truncated.
+				CopyCString(pUsername, pszUsername, cchUsername);
+				CopyCString(pPassword, pszPassword, cchPassword);
+				CopyCString(pDomain, pszDomain, cchDomain);
 			}
 
 			return result;
+		}
+
+		private static unsafe void CopyCString(CString source, IntPtr destination, int capacity)
+		{
+			if (capacity <= 0)
+			{
+				return;
+			}
+			long count = Math.Min((long)source.Length, capacity - 1);
+			System.Buffer.MemoryCopy(source.Handle.ToPointer(), destination.ToPointer(), capacity, count);
+			((byte*)destination.ToPointer())[count] = 0;
 		}
 
 		static void ClipboardUpdateCallback(IntPtr context, IntPtr buffer, int length)
