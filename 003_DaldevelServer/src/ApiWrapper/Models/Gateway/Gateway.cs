@@ -78,8 +78,8 @@ namespace Daldevel.Server.ApiWrapper.Models.Gateway
         public Gateway Clone()
         {
             var clone = (Gateway)this.MemberwiseClone();
-            // Throws NullReferenceException when Health is null.
-            clone.Health = Health.Clone();
+            // Health stays null when it is not set.
+            clone.Health = Health?.Clone();
             return clone;
         }
 
