@@ -327,10 +327,10 @@ namespace Daldevel.Server.ApiWrapper
                 }
                 catch
                 {
-
+                    throw;
                 }
 
-                // Fallback to no session key.
+                // Only requests without a session key continue below.
             }
 
             JObject request2 = new JObject
@@ -365,10 +365,10 @@ namespace Daldevel.Server.ApiWrapper
                 }
                 catch
                 {
-
+                    throw;
                 }
 
-                // Fallback to no session key.
+                // Only requests without a session key continue below.
             }
 
             JObject request2 = new JObject
@@ -514,10 +514,10 @@ namespace Daldevel.Server.ApiWrapper
                 }
                 catch
                 {
-
+                    throw;
                 }
 
-                // Fallback to no session key.
+                // Only requests without a session key continue below.
             }
 
             JObject request2 = new JObject
