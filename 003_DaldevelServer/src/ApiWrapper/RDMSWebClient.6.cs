@@ -249,7 +249,7 @@ namespace Daldevel.Server.ApiWrapper
 
             var content = new JObject
             {
-                ["Subscriptions"] = JArray.FromObject(models),
+                ["Subscriptions"] = models != null ? JArray.FromObject(models) : null,
             };
             return await this.PutInfoMultipleFromBodyDataRequest<JObject, SaveInfoItem>("/security/subscriptions/save", content).ConfigureAwait(false);
         }
