@@ -788,7 +788,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             try
             {
-                Process.Start(mailto);
+                Process.Start(new ProcessStartInfo(mailto) { UseShellExecute = true });
             }
             catch
             {
@@ -1012,7 +1012,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             try
             {
-                Process.Start(url);
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
             }
             catch
             {

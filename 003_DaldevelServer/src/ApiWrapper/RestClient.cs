@@ -201,9 +201,13 @@ public class RestClient
     protected async Task<InfoDataEntity<T>> PostPamRequest<T>(string apiUrl, T postObject) where T : class
     {
         var request = CreateRequest(apiUrl, POST);
-        // Unlike the other senders, the body is set even when serialization gives null, which is
-        // the case for a null postObject.
-        request.Content = new StringContent(PrepareBodyObject(postObject), Encoding.UTF8, Content);
+        // As in the other senders, the body is set only when serialization gives a value, which is
+        // not the case for a null postObject.
+        var body = PrepareBodyObject(postObject);
+        if (!string.IsNullOrEmpty(body))
+        {
+            request.Content = new StringContent(body, Encoding.UTF8, Content);
+        }
         return await GetPamResponse<T>(request).ConfigureAwait(false);
     }
 
@@ -217,15 +221,15 @@ public class RestClient
         }
 
         var request = CreateRequest(apiUrl, POST);
+        request.Content = new ByteArrayContent(content);
 
         if (!string.IsNullOrEmpty(fileName))
         {
             // The file name is inserted without quoting, so a name with spaces or semicolons
             // reaches the header unescaped.
-            request.Headers.Add("Content-Disposition", $"inline; filename={fileName}");
+            request.Content.Headers.TryAddWithoutValidation("Content-Disposition", $"inline; filename={fileName}");
         }
         
-        request.Content = new ByteArrayContent(content);
         return await GetJsonResponse<T>(request, cancellationToken).ConfigureAwait(false);
     }
 
@@ -782,7 +786,7 @@ public class RestClient
 
     private static void ShowLoginWindow(string url)
     {
-        Process.Start(url);
+        Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
     }
     
     
