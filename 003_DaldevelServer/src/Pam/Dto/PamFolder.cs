@@ -73,13 +73,12 @@ namespace Daldevel.Server.Pam.Dto
         /// </summary>
         public void Patch(JObject jObject)
         {
-            // This includes the read-only IsRoot, so a JSON key named "isRoot" makes SetValue
-            // throw.
+            // This includes the read-only IsRoot, which is skipped because it cannot be set.
             var properties = this.GetType().GetProperties();
 
             foreach (var property in properties)
             {
-                if (jObject.TryGetValue(property.Name, System.StringComparison.OrdinalIgnoreCase, out var value))
+                if (property.CanWrite && jObject.TryGetValue(property.Name, System.StringComparison.OrdinalIgnoreCase, out var value))
                 {
                     try
                     {
