@@ -34,8 +34,8 @@ namespace Daldevel.Server.Pam.Dto
         public bool? CreateTeamFolder { get; set; }
 
         /// <summary>
-        /// The first scan is always added; later ones are added only if this provider has an ID and
-        /// no scan already lists that ID.
+        /// The first scan is always added; later ones are added only if that same scan is not
+        /// already in the list.
         /// </summary>
         public void AddScanConfiguration(ScanConfigurationDto scan)
         {
@@ -45,10 +45,8 @@ namespace Daldevel.Server.Pam.Dto
             }
             else
             {
-                // The check is on this provider's ID, not on the new scan, so any scan referencing
-                // the provider blocks further additions. A scan with null ScanCredentialIDs throws
-                // here.
-                if (!this.ID.HasValue || this.ScanConfigurations.Any(p => p.ScanCredentialIDs.ToList().Contains(this.ID.Value)))
+                // The check is on the new scan, so only a scan already in the list is skipped.
+                if (this.ScanConfigurations.Contains(scan))
                 {
                     return;
                 }
