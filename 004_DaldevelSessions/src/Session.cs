@@ -74,14 +74,19 @@ namespace Daldevel.Sessions
 			// methods see a reconnect.
 			reconnecting = true;
 
-			// Disconnect must finish before connecting again, hence the wait.
-			Disconnect(true);
-			var success = Connect(cancellationToken);
+			try
+			{
+				// Disconnect must finish before connecting again, hence the wait.
+				Disconnect(true);
+				var success = Connect(cancellationToken);
 
-			// Not reset if Connect throws, which would keep later disconnections silent.
-			reconnecting = false;
-
-			return success;
+				return success;
+			}
+			finally
+			{
+				// Reset even if Connect throws, so later disconnections are raised again.
+				reconnecting = false;
+			}
 		}
 
 		protected abstract void DisconnectCore(bool reconnecting);
