@@ -72,6 +72,7 @@ namespace Daldevel.Sessions
 				Priority = ThreadPriority.AboveNormal,
 				Name = "UpdateProcess Thread"
 			};
+			disconnectEvent.Reset();
 			updateThread.Start();
 		}
 
