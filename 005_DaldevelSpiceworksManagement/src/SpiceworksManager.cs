@@ -26,9 +26,9 @@ namespace Daldevel.SpiceworksManagement
 
 		public static string[] GetDeviceGroups(SpiceworksDevice device)
 		{
-			// The two tags are joined with no separator, so "a,b" and "c" give "a,bc"; a null tag
+			// The two tags are joined with a comma, so "a,b" and "c" give "a,b,c"; a null tag
 			// throws.
-			var groupTag = device.usertag.ToLower() + device.AutoTag.ToLower();
+			var groupTag = device.usertag.ToLower() + "," + device.AutoTag.ToLower();
 			return groupTag.Split(new string[] {","}, StringSplitOptions.RemoveEmptyEntries);
 		}
 
