@@ -170,24 +170,24 @@ namespace Daldevel.Utils.Android
 
         public static bool RunOnUIThread(Action<FragmentActivity> action)
         {
-            // Checks CurrentActivity, which may be the multi-window one, yet the action receives
-            // currentActivity, which can then be null.
+            // Checks CurrentActivity, which may be the multi-window one, and the action receives
+            // the same CurrentActivity.
             if (CurrentActivity == null)
             {
                 return false;
             }
             else if (Looper.MainLooper.Thread == Java.Lang.Thread.CurrentThread())
             {
-                action.Invoke(currentActivity);
+                action.Invoke(CurrentActivity);
             }
             else
             {
                 CurrentActivity.RunOnUiThread(()
                     =>
                 {
-                    // currentActivity is read when the posted action runs, so it may differ from
+                    // CurrentActivity is read when the posted action runs, so it may differ from
                     // the one checked above.
-                    action.Invoke(currentActivity);
+                    action.Invoke(CurrentActivity);
                 }
                 );
             }
