@@ -22,11 +22,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)] public bool AlwaysOpenSessionInLandscapeMode { get; set; } = false;
 
         /// <summary>
-        /// DefaultValue only tells XmlSerializer to skip writing 60000. With no initializer, a new
-        /// instance starts at 0 until a value is loaded.
+        /// DefaultValue only tells XmlSerializer to skip writing 60000. The initializer gives a new
+        /// instance the same value.
         /// </summary>
         [DefaultValue(60000)]
-        public int ApplicationLockTimerMs { get; set; }
+        public int ApplicationLockTimerMs { get; set; } = 60000;
 
         public Guid AutofillDatasourceID { get; set; } = Guid.Empty;
 
@@ -155,11 +155,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public List<global::Services.Android.CertificateItem> InstalledCertificates { get; set; } = new List<global::Services.Android.CertificateItem>();
 
         /// <summary>
-        /// The attribute only stops the serializer from writing true. The property itself still
-        /// starts as false.
+        /// The attribute only stops the serializer from writing true. The initializer makes the
+        /// property start as true to match.
         /// </summary>
         [DefaultValue(true)]
-        public bool IntroductionWizardCompleted { get; set; }
+        public bool IntroductionWizardCompleted { get; set; } = true;
 
         [DefaultValue("")]
         public string KeyboardLayoutStr { get; set; }
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)] public bool OpenWebSessionsInExternalBrowserWhenDisplayModeIsExternal { get; set; } = false;
 
         [DefaultValue(true)]
-        public bool OptimizeEntryListCreation { get; set; }
+        public bool OptimizeEntryListCreation { get; set; } = true;
 
         [DefaultValue(true)]
         public bool OpenSessionInExternalDisplayWhenAvailable { get; set; } = true;
@@ -198,10 +198,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public bool OverrideLanguage { get; set; } = false;
         
         [DefaultValue(true)]
-        public bool ConnectionListKeepSelectedPosition { get; set; }
+        public bool ConnectionListKeepSelectedPosition { get; set; } = true;
 
         [DefaultValue(true)]
-        public bool ProtectDataFromScreenCapture { get; set; }
+        public bool ProtectDataFromScreenCapture { get; set; } = true;
 
         [DefaultValue("")]
         public string RDPClientName { get; set; } = "";
