@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             break;
                         case RtfElementKind.Text:
                             IRtfText text = (IRtfText)element;
-                            builder.Append(text.Text);
+                            builder.Append(System.Net.WebUtility.HtmlEncode(text.Text));
 
                             break;
                     }
