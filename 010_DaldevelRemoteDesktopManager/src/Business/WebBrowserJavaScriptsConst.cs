@@ -143,7 +143,7 @@ RDM.SetCookie('otpSet', otpSet);
         /// and GeneralFunctionsFooter, which closes the block. The loops use undeclared counters
         /// such as i, so they are globals shared between functions. The username search starts at
         /// index 1 and fills the input just before the first password field. The submit-by-tag
-        /// search also starts at 1, so the first matching tag is never clicked. An empty form id
+        /// search starts at 0, so the first matching tag can be clicked. An empty form id
         /// accepts any element. Otherwise the element must sit inside a form whose id or name
         /// matches, ignoring case.
         /// </summary>
@@ -601,7 +601,7 @@ function ProcessSubmitById(oneDocument, controlId, formid)
 function ProcessSubmitByTagName(oneDocument, tagName, formid)
 {
   var elementsByTagName = oneDocument.getElementsByTagName(tagName);    
-  for (elementNo = 1; elementNo < elementsByTagName.length; elementNo++)
+  for (elementNo = 0; elementNo < elementsByTagName.length; elementNo++)
   {
     try
     {
