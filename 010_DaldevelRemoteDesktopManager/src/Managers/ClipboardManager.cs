@@ -28,14 +28,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 try
                 {
-                    // The lambda's assignment is read right after the call returns, so this relies
-                    // on RunOnUIThreadNoActivity having run it by then.
+                    // Blocks until the UI-thread callback sets the event, so the value is read only
+                    // after the clipboard lookup finished.
                     var hasPrimaryClip = false;
-                    ApplicationUtils.RunOnUIThreadNoActivity(() =>
+                    var @event = new ManualResetEvent(false);
+                    var posted = ApplicationUtils.RunOnUIThreadNoActivity(() =>
                     {
                         var clipboardManager = (AndroidClipboardManager)Application.Context.ApplicationContext.GetSystemService(Context.ClipboardService);
                         hasPrimaryClip = clipboardManager.HasPrimaryClip;
+                        @event.Set();
                     });
+                    // Nothing is posted without an activity off the UI thread, so there is nothing
+                    // to wait for then.
+                    if (posted)
+                        @event.WaitOne();
                     return hasPrimaryClip;
                 }
                 catch (Exception ex)
