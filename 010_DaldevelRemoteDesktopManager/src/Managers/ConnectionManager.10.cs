@@ -152,11 +152,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     var length = connections.Length;
 
-                    // Protected group entries are added before the access filter runs, so the
-                    // filter sees them too. The length taken above is the count before either
+                    // Protected group entries are added after the access filter runs, so the
+                    // filter does not remove them. The length taken above is the count before either
                     // step, so the profiler message reports the count before and after.
-                    connections = GetAdditionalSecureConnections(dataSource, connections, isFullList);
                     connectionsAfterSecurityFilter = FilterForCurrentUser(connections, isFullList);
+                    connectionsAfterSecurityFilter = GetAdditionalSecureConnections(dataSource, connectionsAfterSecurityFilter, isFullList);
                     
                     if (ProfileManager.IsProfilerLevel(ProfilerLevel.ConnectionManager))
                     {
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             string login = originalLogin;
             if (!login.Contains("\\"))
             {
-                login += @"\" + connection.HostDomain;
+                login = connection.HostDomain + @"\" + login;
             }
             // The domain is cleared because it has been folded into the host user name built
             // above.
