@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 SaveEngineOffline(currentEngine, true);
                 UIService.FrmMain.LoadAllConnectionView(true);
 
-                return false;
+                return true;
             }
             else if (IsReady)
             {
