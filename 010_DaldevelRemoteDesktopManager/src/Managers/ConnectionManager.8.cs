@@ -39,9 +39,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return conn;
             }
 
-            // The filter check reads the global DataSource, while filtering uses the data source
-            // that was passed in.
-            if (!DataSource.Filters.HasFilters)
+            // The filter check and the filtering both use the data source that was passed in.
+            if (!dataSource.Filters.HasFilters)
             {
                 return conn;
             }
