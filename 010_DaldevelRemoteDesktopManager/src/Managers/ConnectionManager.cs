@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     if (PrivateConnectionManager.IsCurrent && !(connection.SharedTemplate))
                     {
                         // Private non-template entries are not added to the engine here; they are
-                        // appended to the input list at the end and handed to MoveConnections.
+                        // collected and handed to MoveConnections at the end.
                         logoffConnections.Add(connection);
                     }
                     else
@@ -336,12 +336,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     OfflineManager.Merge(engine, connection);
                 }
+                else
+                {
+                    logoffConnections.Add(connection);
+                }
             }
-            // Every input entry, plus the private ones appended here, goes to MoveConnections,
-            // including those skipped above as not ready or expired. A private entry added on the
-            // first path appears twice in the list.
-            connections.AddRange(logoffConnections);
-            MoveConnections(connections, dataSource);
+            // Only the private entries collected above go to MoveConnections.
+            MoveConnections(logoffConnections, dataSource);
             UIService.FrmMain.RefreshView(false);
         }
 
