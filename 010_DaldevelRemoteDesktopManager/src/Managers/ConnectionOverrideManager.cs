@@ -279,7 +279,14 @@ public static class ConnectionOverrideManager
 
             case ConnectionType.Credential:
                 // With no override yet, a new blank one is shown; an existing one is always
-                // switched to overriding credentials.
+                // switched to overriding credentials. Its stored values are kept so a cancelled
+                // view leaves it as it was.
+                var storedOverride = existingOverride;
+                var storedOverrideCredential = existingOverride?.OverrideCredential;
+                var storedCredentialConnectionID = existingOverride?.CredentialConnectionID;
+                var storedCredentials = existingOverride?.Credentials;
+                var storedCredentialsConnection = existingOverride?.CredentialsConnection;
+
                 if (existingOverride == null)
                 {
                     existingOverride = new BaseConnectionOverride();
@@ -305,6 +312,14 @@ public static class ConnectionOverrideManager
 
                 if (credentialOverride == null)
                 {
+                    if (storedOverride != null)
+                    {
+                        storedOverride.OverrideCredential = storedOverrideCredential == true;
+                        storedOverride.CredentialConnectionID = storedCredentialConnectionID;
+                        storedOverride.Credentials = storedCredentials;
+                        storedOverride.CredentialsConnection = storedCredentialsConnection;
+                    }
+
                     return;
                 }
 
