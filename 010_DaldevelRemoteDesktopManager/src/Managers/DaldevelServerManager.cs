@@ -212,9 +212,8 @@ If you did not request this code, please contact support@vendor.example.";
                 return false;
 
             MailMessage mail = new MailMessage();
-            // Only a null fromEmail falls back to the default sender; an empty string is passed to
-            // MailAddress.
-            mail.From = new MailAddress(fromEmail == null ? DefaultFromEmailAddress : fromEmail);
+            // A null or empty fromEmail falls back to the default sender.
+            mail.From = new MailAddress(string.IsNullOrEmpty(fromEmail) ? DefaultFromEmailAddress : fromEmail);
 
             if (string.IsNullOrEmpty(specificEmail) == false)
                 mail.To.Add(new MailAddress(specificEmail));
