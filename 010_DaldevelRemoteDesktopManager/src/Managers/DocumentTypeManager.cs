@@ -674,9 +674,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (!Directory.Exists(parentAttachmentPath))
             {
-                // Creates the parent of the target folder, not the folder itself, and then checks
-                // again whether the target exists before giving up.
-                var dir = new FileInfo(parentAttachmentPath).Directory;
+                // Creates the target folder with any missing parents, and then checks again
+                // whether the target exists before giving up.
+                var dir = new DirectoryInfo(parentAttachmentPath);
 
                 if (dir != null)
                 {
@@ -689,9 +689,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
             }
 
-            var data = connection.Document.Data;
+            var data = connection.Document.Data ?? Array.Empty<byte>();
 
-            string filename = FileUtils.Combine(parentAttachmentPath, connectionFilename);
+            string filename = FileUtils.Combine(parentAttachmentPath, Path.GetFileName(connectionFilename));
 
             string justFilename = FileUtils.GetFileNameWithoutExtension(filename);
             string ext = FileUtils.GetExtension(filename);
@@ -805,7 +805,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
             }
 
-            return Encoding.UTF8.GetString(connection.Document.Data);
+            return Encoding.UTF8.GetString(connection.Document.Data ?? Array.Empty<byte>());
         }
     }
 }
