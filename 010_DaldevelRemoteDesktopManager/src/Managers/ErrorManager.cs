@@ -422,9 +422,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// For an AggregateException, Handle marks DisconnectConnectionException entries as
-        /// handled. If several are present, result keeps the last one seen; if none are present, it
-        /// stays default.
+        /// For an AggregateException, Handle visits every entry of the flattened exception and
+        /// marks each as handled. If several DisconnectConnectionException entries are present,
+        /// result keeps the last one seen; if none are present, it stays default.
         /// </summary>
         [CanBeNull]
         private static T AsDisconnectException<T>(Exception exception) where T : Exception
@@ -433,12 +433,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (aggregateException != null)
             {
                 T result = default(T);
-                aggregateException.Handle(p =>
+                aggregateException.Flatten().Handle(p =>
                 {
                     if (p is DisconnectConnectionException)
                         result = p as T;
 
-                    return p is DisconnectConnectionException;
+                    return true;
                 });
 
                 return result;
