@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // email map to the same hash.
             var emailHash = CreateMd5Hash(email.ToLowerInvariant());
 
-            return string.Format("https://www.gravatar.com/avatar/{0}?s={1}&d={2}", emailHash, size, RenderDefaultAvatar(displayName, size));
+            return string.Format("https://www.gravatar.com/avatar/{0}?s={1}&d={2}", emailHash, size, Uri.EscapeDataString(RenderDefaultAvatar(displayName, size)));
         }
 
         private static string CreateMd5Hash(string input)
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // a given name always gets the same colour; "ab" gives 97 + 98 = 195, and 195 % 18 =
             // 15, which is "#bf360c".
             string color = AvatarBackgroundColors[displayName.Sum(c => c) % AvatarBackgroundColors.Length];
-            return string.Format("https://ui-avatars.com/api/{0}/{1}/{2}/{3}/2/0/true/true", escaped, size, color, "ffffff");
+            return string.Format("https://ui-avatars.com/api/{0}/{1}/{2}/{3}/2/0/true/true", escaped, size, color.TrimStart('#'), "ffffff");
         }
     }
 }
