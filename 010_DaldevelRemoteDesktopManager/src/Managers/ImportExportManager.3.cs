@@ -175,11 +175,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (currentDataSource != DataSourceType.Hybrid)
             {
                 // The prompt only appears when the first export comes from another database and at
-                // least one export in the file matches the current database ID. A file entirely
-                // from a foreign database keeps its permissions without asking.
+                // least one export in the file differs from the current database ID.
                 if (!string.IsNullOrEmpty(result[0].DatabaseID) && result[0].DatabaseID != DataSourceManager.DBID && currentDataSource != DataSourceType.Hybrid)
                 {
-                    if (result.Any(x => x.DatabaseID == DataSourceManager.DBID))
+                    if (result.Any(x => x.DatabaseID != DataSourceManager.DBID))
                     {
                         // Yes keeps permissions, No strips them, and any other answer cancels the
                         // whole import with an empty result.
