@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         /// <summary>
         /// An empty protecting password leaves the password in clear text. A crypto failure in
-        /// either branch also returns the clear text.
+        /// either branch is logged and rethrown.
         /// </summary>
         private static string EncryptPassword(SecureString password, string clearPassword, RDMExportVersion exportVersion)
         {
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 catch (Cryptography.DaldevelCryptoException ex)
                 {
                     LogManager.LogDebug(ex);
-                    return clearPassword;
+                    throw;
                 }
             }
             else
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 catch (Cryptography.DaldevelCryptoException ex)
                 {
                     LogManager.LogDebug(ex);
-                    return clearPassword;
+                    throw;
                 }
             }
         }
@@ -318,11 +318,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (credential == null || connections.Exists(item => item == credential))
                 return;
 
-            connections.Add(credential.Clone(true, true));
+            var credentialClone = credential.Clone(true, true);
+            connections.Add(credentialClone);
 
             if (!isRootLocal)
             {
-                CleanCredential(credential);
+                CleanCredential(credentialClone);
             }
 
             GetRelatedConnection(credential.CredentialConnectionID, connections);
