@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 Version = 4,
                 AttachmentItems = exportedAttachmentItems.ToArray(),
 
-                Connections = connections,
+                Connections = exportedConnections.ToArray(),
                 DatabaseID = DataSourceManager.DBID
             };
 
@@ -208,13 +208,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // The ID check keeps the same VPN session from being added twice.
                     if (existingSession != null && !connections.Exists(_ => _.ID == existingSession.ID))
                     {
-                        // A clone is added, so the detach step and the credential check below act
-                        // on the found session and not on the added copy.
-                        connections.Add(existingSession.Clone(true, true));
+                        // A clone is added, so the detach step below acts on the added copy and
+                        // not on the found session.
+                        var existingSessionClone = existingSession.Clone(true, true);
+                        connections.Add(existingSessionClone);
 
                         if (!createExternalConnections)
                         {
-                            DetachExternalConnection(existingSession);
+                            DetachExternalConnection(existingSessionClone);
                         }
 
                         CheckMissingCreds(existingSession.CredentialConnectionID, connections);
