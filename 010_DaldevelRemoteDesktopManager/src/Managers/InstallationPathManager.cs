@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (!ArrayUtils.IsNullOrEmpty(installationPathInfo.CheckFileNames))
             {
-                var executableOverride = string.Empty;
+                var executableOverride = customExecutableOverride;
 
                 foreach (var fileName in installationPathInfo.CheckFileNames)
                 {
@@ -75,16 +75,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // beneath it, so a match there also counts as valid.
                     if (_fileName.EndsWith(".app", StringComparison.OrdinalIgnoreCase))
                     {
-                        if (File.Exists(CombinePaths(_fileName, "Contents/MacOS")))
+                        if (Directory.Exists(CombinePaths(_fileName, "Contents/MacOS")))
                         {
                             return true;
                         }
                     }
                 }
 
-                // executableOverride is always empty at this point, so the stored override for
-                // this name is always looked up; the customExecutableOverride argument is only
-                // consulted when CheckFileNames is null or empty.
+                // When no custom override was passed, the stored override for this name is
+                // looked up instead.
                 if (string.IsNullOrEmpty(executableOverride))
                 {
                     // Passing null as the default means a name with no stored override yields
