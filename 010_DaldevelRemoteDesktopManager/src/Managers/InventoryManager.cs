@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     width:60px;
                 }}      
 
-                .list-icon-image {{ 
+                .{0}.list-icon-image {{ 
                     background: url(""data:image/png;base64,{1}"") center no-repeat;
                     height: 60px;
                     width: 60px;
@@ -771,6 +771,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var getValue = propertyInfo.GetValue(remoteInformation);
                 return (getValue == null ? null : getValue.ToString()) + (attributes.Sufix);
             }
+
+            if (propertyInfo.GetValue(remoteInformation) == null)
+                return string.Empty;
 
             if (attributes.EnumType != null)
             {
