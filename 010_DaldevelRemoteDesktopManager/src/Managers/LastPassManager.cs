@@ -232,9 +232,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             LogDebug(_logTag, "SelectLastPassEntry");
 
-            // Init runs only when no vault is loaded, so a vault opened for another connection is
-            // reused without checking the account name.
-            if (!IsInitialized)
+            // Init runs when no vault is loaded or the loaded vault was not opened for the account
+            // name of this connection.
+            if (!IsInitialized || GetCachedVault(credentialConnection.LastPassAccountName) != _vault)
                 Init(credentialConnection);
 
             // Null here means Init could not open a vault, for example an empty account name, a
@@ -533,6 +533,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // The static vault is replaced only when login succeeds; on failure the earlier
                 // vault stays loaded, although null is returned.
                 _vault = LoginLastPass(credentialsConnection.LastPassAccountName, password, OptionManager.Options.LastPassIsDesktopMode, OptionManager.Options.LastPassTwoFactorTrustMode);
+                CacheVault(credentialsConnection.LastPassAccountName, _vault);
                 ret = _vault;
             }
             catch (Exception ex)
