@@ -11,8 +11,8 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
         {
             var lIsModified = false;
 
-            // Only RDP connections carry the old data.
-            if (connection.ConnectionType == ConnectionType.RDP)
+            // Only data-entry connections carry the old data.
+            if (connection.ConnectionType == ConnectionType.DataEntry)
             {
                 var lAlarmInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteRDP, string.Empty);
                 var lActionInfo = connection.DataEntry.Find(DataEntryConnectionType.RemoteApp, string.Empty);
