@@ -335,13 +335,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
             }
 
-            // The passphrase is cached before it is verified, so a wrong one stays cached and
-            // later calls fail without a prompt.
-            AddDatabasePassword(databaseName, StringUtils.ToSecureString(boxInputResult.Passphrase));
-
             try
             {
-                return new Keychain(databaseName, boxInputResult.Passphrase);
+                var keychain = new Keychain(databaseName, boxInputResult.Passphrase);
+
+                // The passphrase is cached only once it has opened the keychain.
+                AddDatabasePassword(databaseName, StringUtils.ToSecureString(boxInputResult.Passphrase));
+
+                return keychain;
             }
             catch (ArgumentException ex)
             {
