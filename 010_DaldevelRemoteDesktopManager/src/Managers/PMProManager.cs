@@ -516,7 +516,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 
 			string userName = string.Empty;
-			PMProToken[] tokens = DataSourceService.UserSettings.PMProTokenArray;
+			PMProToken[] tokens = GetAllLocalTokens();
 			foreach (var pMProToken in tokens)
 			{
 				if (pMProToken.Token.ToUpper() == storedToken.ToUpper())
