@@ -15,8 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             try
             {
-                // NoProxy leaves request.Proxy untouched, so whatever proxy the request already
-                // carries still applies.
+                // NoProxy clears request.Proxy, so the request connects directly.
                 switch (OptionManager.Options.DefaultProxy.ProxySettingType)
                 {
                     case ProxySettingType.Default:
@@ -26,6 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         request.UseDefaultCredentials = true;
                         break;
                     case ProxySettingType.NoProxy:
+                        request.Proxy = null;
                         request.UseDefaultCredentials = true;
                         break;
                     case ProxySettingType.Custom:
@@ -49,9 +49,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (!string.IsNullOrEmpty(OptionManager.Options.DefaultProxy.BypassList))
             {
-                // Entries are semicolon-separated and kept as given, empty ones included; "a;;b"
-                // yields three entries.
-                var customBypassList = OptionManager.Options.DefaultProxy.BypassList.Split(new[] { ";" }, StringSplitOptions.None);
+                // Entries are semicolon-separated and empty ones are dropped; "a;;b"
+                // yields two entries.
+                var customBypassList = OptionManager.Options.DefaultProxy.BypassList.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                 customProxy = new WebProxy(customProxyName, OptionManager.Options.DefaultProxy.BypassOnLocal, customBypassList);
             }
             else
