@@ -56,8 +56,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             EmailInfo info = GetEmailInfo();
 
-            if (!ShowRDMOSendSupportMessage(ref info, includeInfo, errorRepport, out _))
+            if (!ShowRDMOSendSupportMessage(ref info, includeInfo, errorRepport, out var dialogAttachments))
                 return false;
+
+            if (attachments != null && dialogAttachments != null)
+                dialogAttachments.InsertRange(0, attachments);
+            if (dialogAttachments != null && dialogAttachments.Count > 0)
+                attachments = dialogAttachments;
 
             using (WaitCursor wait = new WaitCursor())
             {
@@ -703,8 +708,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             EmailInfo info = GetEmailInfo();
 
-            if (!ShowRDMOSendSupportMessage(ref info, includeInfo, message, out _))
+            if (!ShowRDMOSendSupportMessage(ref info, includeInfo, message, out var dialogAttachments))
                 return false;
+
+            if (attachments != null && dialogAttachments != null)
+                dialogAttachments.InsertRange(0, attachments);
+            if (dialogAttachments != null && dialogAttachments.Count > 0)
+                attachments = dialogAttachments;
 
             using (WaitCursor wait = new WaitCursor())
             {
@@ -889,6 +899,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     var newInfo = new RDMOUpdateBackupInfo() { DataSourceName = dataSourceName, ID = entry.ID };
 
                     var decryptedData = DecryptBackupString(WebProxy.RestoreBackupHistory(dataSource.OnlineBackupDataSourceName, entry.ID));
+                    if (ArrayUtils.IsNullOrEmpty(decryptedData))
+                        continue;
                     var encryptedData = EncryptBackupString(System.Text.Encoding.UTF8.GetString(decryptedData), backupCode);
 
                     WebProxy.UpdateBackupHistory(newInfo, encryptedData);
