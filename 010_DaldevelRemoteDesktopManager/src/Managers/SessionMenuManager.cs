@@ -125,7 +125,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (foundRootOnly)
                 {
                     rootConnection.ID = RootConnectionManager.RootConnection.ID;
-                    connectionsImport.Add(rootConnection);
+                    if (!connectionsImport.Contains(rootConnection))
+                    {
+                        connectionsImport.Add(rootConnection);
+                    }
                 }
 
                 List<Connection> connectionsToAdd = new List<Connection>();
