@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                 // to GetValue.
                                 string dataType = dr.GetDataTypeName(i).ToLower();
 
-                                if (dataType == "null")
+                                if (dataType == "null" || dr.IsDBNull(i))
                                 {
                                     row.Add(null);
                                 }
