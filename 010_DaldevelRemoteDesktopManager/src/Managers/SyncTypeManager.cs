@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // synchronizer so later syncs no longer treat it as one of their own.
                             entry.CreationSource = string.Empty;
                             ConnectionManager.SaveConnection(ds, entry, null, isPrivate ? ConnectionDataSourceDestination.PrivateVault : ConnectionDataSourceDestination.DataSource, true, false);
-                            string message = string.Format(string.Format(BusinessResources.LogMessage_SyncMovedConnectionXToY, entry.NameExpanded, action.Source.Sync.EntryMismatchDestinationGroup), entry.NameExpanded);
+                            string message = string.Format(BusinessResources.LogMessage_SyncMovedConnectionXToY, entry.NameExpanded, action.Source.Sync.EntryMismatchDestinationGroup);
                             LogManager.LogConnectionInformation(new LogConnectionInformationInfo(action.Source, ConnectionManager.DataSourceID, action.Source.RepositoryID, message), true);
                             syncLog.AddMessage(message);
 
