@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager
         }
         public override string[] ImportFilter
         {
-            get { return new string[] { MsgResources.RdmSourceFile, MsgResources.All, UrlConsts.RDM_WIZARD }; }
+            get { return new string[] { MsgResources.RdmSourceFile, MsgResources.All }; }
         }
         public override bool JumpSupported
         {
