@@ -24,8 +24,8 @@ namespace Daldevel.RemoteDesktopManager.Services
             }
 
             var cookiesOriginal = cookies;
-            // Every comma becomes a semicolon, so "a=1,b=2" becomes "a=1;b=2".
-            var cookiesFlatten = String.Join(";", cookiesOriginal.Split(new[] { "," }, StringSplitOptions.None));
+            // Every semicolon becomes a comma, so "a=1; b=2" becomes "a=1, b=2".
+            var cookiesFlatten = String.Join(",", cookiesOriginal.Split(new[] { ";" }, StringSplitOptions.None));
             
             // new Uri throws if url is not an absolute URI.
             cookieContainer.SetCookies(new Uri(url), cookiesFlatten);
