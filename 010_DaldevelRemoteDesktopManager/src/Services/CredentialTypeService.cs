@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Services
 
         public void PrepareCredentials(Connection connection, string credentialConnectionID, CredentialRepositoryDestination destination, string privateVaultSearchString = null, CredentialResolveMode credentialResolveMode = CredentialResolveMode.Quick)
         {
-            CredentialTypeManager.PrepareCredentials(connection, credentialConnectionID, destination, privateVaultSearchString, CredentialResolveMode.Quick);
+            CredentialTypeManager.PrepareCredentials(connection, credentialConnectionID, destination, privateVaultSearchString, credentialResolveMode);
         }
 
         /// <summary>
