@@ -145,6 +145,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void SettingsAfterACompactIloSectionStillLoad()
+        {
+            string xml = @"<?xml version=""1.0"" encoding=""utf-8""?>" +
+                "<Connection><ILO><Url>https://ilo.example</Url></ILO><UsesPrinters>true</UsesPrinters></Connection>";
+
+            var back = LoadThroughLoader(xml);
+
+            Assert.True(back.UsesPrinters);
+        }
+
+        [Fact]
         public void SettingsTheLoaderDoesNotReadAreSkippedWholeAndDoNotStopTheLoad()
         {
             // A setting from a newer version, a section with no reader (OTP) and a section whose

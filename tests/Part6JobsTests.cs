@@ -160,6 +160,20 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void VncPortChangeReplacesTheStoredPort()
+        {
+            var entry = new Connection { Name = "Screen", ConnectionType = ConnectionType.VNC };
+            entry.VNC.Host = "vnc1.example.test";
+            entry.VNC.Port = 5901;
+            var types = Kernel.ConnectionTypeService;
+
+            types.SetHostPort(entry, 5902);
+
+            Assert.Equal(5902, types.GetHostPort(entry));
+            Assert.Equal("vnc1.example.test:5902", types.GetHostWithPort(entry));
+        }
+
+        [Fact]
         public void AddOnsAreListedAndAnAddOnEntryKeepsItsSettings()
         {
             var types = Kernel.ConnectionTypeService;

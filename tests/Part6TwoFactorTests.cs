@@ -85,6 +85,20 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void NoAnswerFromTheServerGivesNoResponse()
+        {
+            // Nothing listens on this port, so the only server gives no answer.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var client = new YubicoClient("17", ApiKey);
+            client.SetUrls(new[] { $"http://127.0.0.1:{port}/wsapi/2.0/verify/" });
+
+            Assert.Null(client.Verify(Otp));
+        }
+
+        [Fact]
         public void AnswerForAnotherCodeIsRefused()
         {
             var (url, served) = Serve(request => SignedAnswer(request, "OK", "cccccckdvvulfkhfbdcbbenrjuhlnljtgvhcdrhfgbdx"));
