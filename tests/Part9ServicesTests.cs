@@ -308,5 +308,60 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Empty(missing);
         }
+
+        [Fact]
+        public void EveryCookieTheWebViewKeepsForASiteGoesIntoTheCookieContainer()
+        {
+            const string url = "https://cookies.part9.example/";
+            Android.Webkit.CookieManager.Instance.SetCookie(url, "session=abc");
+            Android.Webkit.CookieManager.Instance.SetCookie(url, "lang=fr");
+
+            var cookies = CookiesManager.GetCookieContainer(url).GetCookies(new Uri(url));
+
+            Assert.Equal("abc", cookies["session"]?.Value);
+            Assert.Equal("fr", cookies["lang"]?.Value);
+        }
+
+        [Fact]
+        public void ATrackedLinkKeepsItsAnchorAndCarriesTheTrackingCode()
+        {
+            var url = TrackingManager.CreateUrl("https://help.example/page.htm#setup", "help");
+
+            Assert.StartsWith("https://help.example/page.htm?rdm&campaign=help&", url);
+            Assert.Contains("&tid=" + Application.ActiveClient.ApplicationDescriptor.TrackingCode + "&", url);
+            Assert.EndsWith("#setup", url);
+        }
+
+        [Fact]
+        public void AnExportWithoutCredentialsLeavesThePasswordOutAndTheEntryUntouched()
+        {
+            var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
+            session.Name = "part9-vault-export";
+            session.Url = "web01";
+            session.HostUserName = "admin";
+            session.HostPassword = "Pa55word";
+            var vault = new Business.Entities.RepositoryEntity { ID = Guid.NewGuid(), Name = "part9-vault" };
+
+            var export = ImportExportManager.ConvertToRDMVaultExport(vault, new[] { session }, new ConnectionExportSettings { IncludeCredentials = false }, false);
+
+            var exported = Assert.Single(export.RDMExport.Connections);
+            Assert.Equal("part9-vault-export", exported.Name);
+            Assert.True(string.IsNullOrEmpty(exported.HostPassword));
+            Assert.Equal("Pa55word", session.HostPassword);
+        }
+
+        [Fact]
+        public void ADocumentIsExportedIntoANewFolderUnderItsOwnFileName()
+        {
+            var document = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Document, false);
+            document.Name = "part9-document";
+            document.Document.DocumentDataMode = DocumentDataMode.Link;
+            document.Document.Filename = Path.Combine(program.DataRoot, "originals", "report.txt");
+            document.Document.Data = System.Text.Encoding.UTF8.GetBytes("quarterly report");
+            var destination = Path.Combine(program.DataRoot, "part9-documents");
+
+            Assert.True(DocumentTypeManager.ExportDocumentToDestination(document, destination, "2024"));
+            Assert.Equal("quarterly report", File.ReadAllText(Path.Combine(destination, "2024", "report.txt")));
+        }
     }
 }
