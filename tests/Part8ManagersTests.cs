@@ -436,5 +436,37 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             }
         }
+
+        [Fact]
+        public void TheBitcoinAddressOfAPrivateKeyIsTheStandardOne()
+        {
+            // Private key 1: its compressed and uncompressed public keys give these well-known addresses.
+            Assert.Equal("1BgGZ9tcN4rm9KBzDn7KprQz87SZ26SAMH", CryptocurrencyManager.BitcoinAddressFromPrivateKey(new string('0', 63) + "1"));
+            var wif = CryptocurrencyManager.EncodeBase58(new byte[] { 0x80 }.Concat(new byte[31]).Concat(new byte[] { 1 }).ToArray());
+            Assert.Equal("1EHNa6Q4Jz2uvNExL497mE43ikXhwF6kZm", CryptocurrencyManager.BitcoinAddressFromPrivateKey(wif));
+        }
+
+        [Fact]
+        public void AnEntryWithoutStatusIsExpiredOnceItsExpirationDateHasPassed()
+        {
+            var entry = new Connection { Name = "old-host", ConnectionType = ConnectionType.RDPConfigured };
+            entry.MetaInformation.Expiration = DateTime.Today.AddDays(-2);
+            Assert.True(ConnectionStatusManager.IsExpired(entry));
+        }
+
+        [Fact]
+        public void DeletingLogsOfTwoTypesBeforeADateKeepsTheNewerLogsOfBothTypes()
+        {
+            var message = "part8-log-" + Guid.NewGuid();
+            LocalLogManager.InsertLog(LocalLogType.Error, message);
+            LocalLogManager.InsertLog(LocalLogType.Info, message);
+            var filter = new Business.DataSources.Filters.LocalLogFilter { StartDate = DateTime.Today.AddDays(-1) };
+            filter.Type.Add((int)LocalLogType.Error);
+            filter.Type.Add((int)LocalLogType.Info);
+
+            LocalLogManager.DeleteLogs(filter, DateRangeSelectionType.Before);
+
+            Assert.Equal(2, LocalLogManager.SelectLog(new Business.DataSources.Filters.LocalLogFilter { Message = message }).Rows.Count);
+        }
     }
 }
