@@ -468,5 +468,42 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal(2, LocalLogManager.SelectLog(new Business.DataSources.Filters.LocalLogFilter { Message = message }).Rows.Count);
         }
+
+        [Fact]
+        public void TheMessageColumnOfAConnectionLogShowsItsMessage()
+        {
+            var log = new Daldevel.RemoteDesktopManager.Business.Entities.ConnectionLogEntity
+            {
+                Message = "opened by part 8",
+                StartDateTime = new DateTime(2024, 5, 1, 8, 0, 0),
+                EndDateTime = new DateTime(2024, 5, 1, 9, 30, 0),
+            };
+
+            Assert.Equal("opened by part 8", LogManager.GetLogPropertyToString(log, "Message", ConnectionLogGridDateKind.OriginalTime));
+        }
+
+        [Fact]
+        public void ASecretServerPageWhoseSecretsHaveResponseCodesIsRead()
+        {
+            var page = Newtonsoft.Json.Linq.JObject.Parse("{\"Records\":[{\"ID\":7,\"Name\":\"web01\",\"ResponseCodes\":[\"ApprovalRequired\",\"CommentRequired\"]}]}");
+
+            var secret = Assert.Single(SecretServerManager.ParseSecretSummaries(page));
+            Assert.Equal("web01", secret.Name);
+            Assert.Equal(new[] { "ApprovalRequired", "CommentRequired" }, secret.ResponseCodes);
+        }
+
+        [Fact]
+        public void AnEntryFileInLatin1IsReadWithItsAccentedLetters()
+        {
+            var entry = new Connection { ID = Guid.NewGuid(), Name = "Caf\u00e9 Montr\u00e9al", ConnectionType = ConnectionType.RDPConfigured };
+            var xml = SerializationManager.SaveObjectToString(entry);
+            xml = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?>" + xml.Substring(xml.IndexOf("<Connection", StringComparison.Ordinal));
+            var fileName = Path.Combine(program.DataRoot, "part8-latin1.xml");
+            File.WriteAllBytes(fileName, System.Text.Encoding.Latin1.GetBytes(xml));
+
+            var loaded = SerializationManager.LoadObjectFromFile<Connection>(fileName, false, "iso-8859-1");
+
+            Assert.Equal("Caf\u00e9 Montr\u00e9al", loaded.Name);
+        }
     }
 }
