@@ -32,6 +32,31 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
+        /// <summary>A session whose connect fails with an exception while FailConnect is set.</summary>
+        private sealed class FlakySession : Session
+        {
+            public bool FailConnect;
+
+            public FlakySession() : base(new ScreenBuffer())
+            {
+            }
+
+            public override ISessionSettings Settings => null;
+
+            protected override bool ConnectCore(bool reconnecting, CancellationToken cancellationToken)
+            {
+                if (FailConnect) throw new InvalidOperationException("host unreachable");
+                IsConnected = true;
+                return true;
+            }
+
+            protected override void DisconnectCore(bool reconnecting)
+            {
+                IsConnected = false;
+                HandleDisconnection(true);
+            }
+        }
+
         private static IReadOnlyList<NativeRdp.RemoteInput> Received() => NativeRdp.ReceivedInput(NativeRdp.Instances.Last());
 
         private static void WaitFor(Func<bool> condition)
@@ -108,6 +133,24 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 refused.OnError += code => error = code;
                 Assert.False(refused.Connect(5000));
                 Assert.Equal(NativeRdp.ERROR_LOGON_FAILURE, error);
+            }
+        }
+
+        [Fact]
+        public void ADisconnectionAfterAFailedReconnectIsStillReported()
+        {
+            using (var session = new FlakySession())
+            {
+                Assert.True(session.Connect());
+                session.FailConnect = true;
+                Assert.Throws<InvalidOperationException>(() => session.Reconnect());
+
+                session.FailConnect = false;
+                Assert.True(session.Connect());
+                bool? byUser = null;
+                session.OnDisconnection += (s, user) => byUser = user;
+                session.Disconnect();
+                Assert.True(byUser);
             }
         }
 

@@ -32,6 +32,22 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AUserTagWithoutATrailingCommaStaysApartFromTheAutoTag()
+        {
+            using (var server = new SpiceworksServer("admin", "pw"))
+            {
+                server.Devices.Add(new SpiceworksServer.Device { Name = "srv02", UserTag = "Servers,Paris", AutoTag = "Windows" });
+                server.Start();
+
+                var login = SpiceworksManager.Login(server.BaseAddress, "admin", "pw");
+                Assert.True(login.Result);
+
+                var devices = login.WebClient.GetDevices();
+                Assert.Equal(new[] { "servers", "paris", "windows" }, SpiceworksManager.GetDeviceGroups(devices.SpiceworksDevices[0]));
+            }
+        }
+
+        [Fact]
         public void WrongPasswordIsRefusedAndGivesNoDevices()
         {
             using (var server = new SpiceworksServer("admin", "pw"))

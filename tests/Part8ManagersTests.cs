@@ -194,6 +194,25 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void ScreenCaptureProtectionStaysOnAfterTheOptionsAreLoadedAgain()
+        {
+            var protect = OptionManager.Options.ProtectDataFromScreenCapture;
+            try
+            {
+                OptionManager.Options.ProtectDataFromScreenCapture = true;
+                OptionManager.SaveOptions(true);
+
+                OptionManager.LoadOptions();
+                Assert.True(OptionManager.Options.ProtectDataFromScreenCapture);
+            }
+            finally
+            {
+                OptionManager.Options.ProtectDataFromScreenCapture = protect;
+                OptionManager.SaveOptions(true);
+            }
+        }
+
+        [Fact]
         public void ABackupOfTheEntriesIsWrittenEncryptedToTheBackupFile()
         {
             var dataSource = AddSQLiteDataSource("part8-backup");
