@@ -433,8 +433,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 var entry = new Connection { ID = Guid.NewGuid(), Name = "web01", ConnectionType = ConnectionType.RDPConfigured };
                 ConnectionManager.AddConnection(dataSource, entry, false);
                 Assert.True(ConnectionManager.RefreshConnections());
-                // The loaded entries reach the offline cache on a pool thread (OfflineManager.Save).
-                for (var i = 0; i < 50 && dataSource.OfflineEngine.GetConnectionContent(entry) == null; i++)
+                // The loaded entries reach the offline cache on a pool thread (OfflineManager.Save),
+                // which writes the cache's expiration last: going offline before that finds the
+                // cache expired and clears it.
+                for (var i = 0; i < 50 && (dataSource.OfflineEngine.GetConnectionContent(entry) == null || dataSource.OfflineEngine.IsExpired || dataSource.OfflineEngine.IsBatchMode); i++)
                     System.Threading.Thread.Sleep(100);
 
                 Kernel.OfflineService.GoOffline(dataSource);
