@@ -14,13 +14,13 @@ namespace Core {
 		
 		private bool TryDequeue(out Action workItem) {
 			lock (_workQueue) {
-				workItem = _workQueue.Count > 0 ? _workQueue.Dequeue() : null;
-				return workItem != null || _workQueue.Count > 0;
+				var any = _workQueue.Count > 0;
+				workItem = any ? _workQueue.Dequeue() : null;
+				return any;
 			}
 		}
 		
-		public void RunAndWait(Action action) {
-			Task t = Task.Run(action);
+		private void DrainUntilCompleted(Task t) {
 			// Polls about every 31 ms and drains all queued callbacks between sleeps, so a
 			// callback waits at most one interval before it runs.
 			while (!t.IsCompleted) {
@@ -34,17 +34,13 @@ namespace Core {
 			}
 		}
 		
+		public void RunAndWait(Action action) {
+			DrainUntilCompleted(Task.Run(action));
+		}
+		
 		public T RunAndWait<T>(Func<T> function) {
 			Task<T> t = Task.Run(function);
-			while (!t.IsCompleted) {
-				while (TryDequeue(out Action workItem)) {
-					if (workItem == null)
-						continue;
-					workItem.Invoke();
-				}
-				
-				Thread.Sleep(31);
-			}
+			DrainUntilCompleted(t);
 			
 			// Result rethrows any exception from the function, wrapped in an AggregateException.
 			return t.Result;
@@ -56,24 +52,10 @@ namespace Core {
 		/// the queue.
 		/// </summary>
 		public void InvokeAndWait(Action action) {
-			ExceptionDispatchInfo error = null;
-			using (var itemCompletedEvent = new ManualResetEvent(false)) {
-				lock (_workQueue)
-				_workQueue.Enqueue(() => {
-					// A failing callback is handed back to this caller instead of escaping the
-					// draining loop, which keeps draining for the task.
-					try {
-						action?.Invoke();
-					} catch (Exception ex) {
-						error = ExceptionDispatchInfo.Capture(ex);
-					} finally {
-						_ = itemCompletedEvent.Set();
-					}
-				});
-				_ = itemCompletedEvent.WaitOne();
-			}
-			
-			error?.Throw();
+			_ = InvokeAndWait<object>(() => {
+				action?.Invoke();
+				return null;
+			});
 		}
 		
 		public T InvokeAndWait<T>(Func<T> function) {
@@ -83,7 +65,9 @@ namespace Core {
 				lock (_workQueue)
 				_workQueue.Enqueue(() => {
 					// Written on the draining thread and read after WaitOne returns, so the event
-					// orders the write before the return.
+					// orders the write before the return. A failing callback is handed back to
+					// this caller instead of escaping the draining loop, which keeps draining for
+					// the task.
 					try {
 						returnValue = function();
 					} catch (Exception ex) {
