@@ -59,10 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!ShowRDMOSendSupportMessage(ref info, includeInfo, errorRepport, out var dialogAttachments))
                 return false;
 
-            if (attachments != null && dialogAttachments != null)
-                dialogAttachments.InsertRange(0, attachments);
-            if (dialogAttachments != null && dialogAttachments.Count > 0)
-                attachments = dialogAttachments;
+            attachments = JoinAttachments(attachments, dialogAttachments);
 
             using (WaitCursor wait = new WaitCursor())
             {
@@ -172,6 +169,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
             OptionManager.SaveOptions(false);
 
             return true;
+        }
+
+        /// <summary>
+        /// The caller's attachments come first, then the ones the support dialog generated; the
+        /// caller's list stays as it is when the dialog generated none.
+        /// </summary>
+        private static List<RDMOEmailAttachment> JoinAttachments(List<RDMOEmailAttachment> attachments, List<RDMOEmailAttachment> dialogAttachments)
+        {
+            if (attachments != null && dialogAttachments != null)
+                dialogAttachments.InsertRange(0, attachments);
+
+            return dialogAttachments != null && dialogAttachments.Count > 0 ? dialogAttachments : attachments;
         }
 
         private static Boolean ShowRDMOSendSupportMessage(ref EmailInfo info, Boolean includeInfo, string errorRepport, out List<RDMOEmailAttachment> attachments)
@@ -711,10 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (!ShowRDMOSendSupportMessage(ref info, includeInfo, message, out var dialogAttachments))
                 return false;
 
-            if (attachments != null && dialogAttachments != null)
-                dialogAttachments.InsertRange(0, attachments);
-            if (dialogAttachments != null && dialogAttachments.Count > 0)
-                attachments = dialogAttachments;
+            attachments = JoinAttachments(attachments, dialogAttachments);
 
             using (WaitCursor wait = new WaitCursor())
             {
