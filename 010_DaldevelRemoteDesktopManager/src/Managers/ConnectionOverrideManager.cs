@@ -279,20 +279,15 @@ public static class ConnectionOverrideManager
 
             case ConnectionType.Credential:
                 // With no override yet, a new blank one is shown; an existing one is always
-                // switched to overriding credentials. Its stored values are kept so a cancelled
-                // view leaves it as it was.
-                var storedOverride = existingOverride;
-                var storedOverrideCredential = existingOverride?.OverrideCredential;
-                var storedCredentialConnectionID = existingOverride?.CredentialConnectionID;
-                var storedCredentials = existingOverride?.Credentials;
-                var storedCredentialsConnection = existingOverride?.CredentialsConnection;
-
+                // switched to overriding credentials. The view edits a copy, so a cancelled view
+                // leaves the stored one as it was.
                 if (existingOverride == null)
                 {
                     existingOverride = new BaseConnectionOverride();
                 }
                 else
                 {
+                    existingOverride = existingOverride.Clone();
                     existingOverride.OverrideCredential = true;
                 }
 
@@ -312,14 +307,6 @@ public static class ConnectionOverrideManager
 
                 if (credentialOverride == null)
                 {
-                    if (storedOverride != null)
-                    {
-                        storedOverride.OverrideCredential = storedOverrideCredential == true;
-                        storedOverride.CredentialConnectionID = storedCredentialConnectionID;
-                        storedOverride.Credentials = storedCredentials;
-                        storedOverride.CredentialsConnection = storedCredentialsConnection;
-                    }
-
                     return;
                 }
 
