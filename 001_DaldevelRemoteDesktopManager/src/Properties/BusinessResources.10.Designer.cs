@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoAvailability_Running_FullPower {
             get {
-                return ResourceManager.GetString("InventoryVideoAvailability_Running_FullPower", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoAvailability_Running_FullPower", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoAvailability_Unknown {
             get {
-                return ResourceManager.GetString("InventoryVideoAvailability_Unknown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoAvailability_Unknown", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoAvailability_Warning {
             get {
-                return ResourceManager.GetString("InventoryVideoAvailability_Warning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoAvailability_Warning", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_BurstSynchronousDRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_BurstSynchronousDRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_BurstSynchronousDRAM", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_CDRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_CDRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_CDRAM", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_DRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_DRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_DRAM", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_EDORAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_EDORAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_EDORAM", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_Other {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_Other", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_Other", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_PipelinedBurstSRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_PipelinedBurstSRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_PipelinedBurstSRAM", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_SDRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_SDRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_SDRAM", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_SGRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_SGRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_SGRAM", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_SRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_SRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_SRAM", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_ThreeDRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_ThreeDRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_ThreeDRAM", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_Unknown {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_Unknown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_Unknown", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_VRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_VRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_VRAM", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryVideoMemoryType_WRAM {
             get {
-                return ResourceManager.GetString("InventoryVideoMemoryType_WRAM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("InventoryVideoMemoryType_WRAM", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ISLLightImportFilterMode_Description {
             get {
-                return ResourceManager.GetString("ISLLightImportFilterMode_Description", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ISLLightImportFilterMode_Description", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ISLLightImportFilterMode_Name {
             get {
-                return ResourceManager.GetString("ISLLightImportFilterMode_Name", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ISLLightImportFilterMode_Name", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ISLLightImportFilterMode_Tags {
             get {
-                return ResourceManager.GetString("ISLLightImportFilterMode_Tags", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ISLLightImportFilterMode_Tags", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JavaWebStart_Custom {
             get {
-                return ResourceManager.GetString("JavaWebStart_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JavaWebStart_Custom", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JavaWebStart_Default {
             get {
-                return ResourceManager.GetString("JavaWebStart_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JavaWebStart_Default", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JavaWebStart_JRE6 {
             get {
-                return ResourceManager.GetString("JavaWebStart_JRE6", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JavaWebStart_JRE6", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JavaWebStart_JRE7 {
             get {
-                return ResourceManager.GetString("JavaWebStart_JRE7", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JavaWebStart_JRE7", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JavaWebStart_JRE8 {
             get {
-                return ResourceManager.GetString("JavaWebStart_JRE8", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JavaWebStart_JRE8", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JumpDisplayClue_All {
             get {
-                return ResourceManager.GetString("JumpDisplayClue_All", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JumpDisplayClue_All", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JumpDisplayClue_IconOverlay {
             get {
-                return ResourceManager.GetString("JumpDisplayClue_IconOverlay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JumpDisplayClue_IconOverlay", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JumpDisplayClue_None {
             get {
-                return ResourceManager.GetString("JumpDisplayClue_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JumpDisplayClue_None", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JumpDisplayClue_Text {
             get {
-                return ResourceManager.GetString("JumpDisplayClue_Text", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("JumpDisplayClue_Text", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeePassInstallationPathLabel {
             get {
-                return ResourceManager.GetString("KeePassInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeePassInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeePassNameFilteringMode_Contains {
             get {
-                return ResourceManager.GetString("KeePassNameFilteringMode_Contains", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeePassNameFilteringMode_Contains", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeePassNameFilteringMode_Default {
             get {
-                return ResourceManager.GetString("KeePassNameFilteringMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeePassNameFilteringMode_Default", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeePassNameFilteringMode_ExactMatch {
             get {
-                return ResourceManager.GetString("KeePassNameFilteringMode_ExactMatch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeePassNameFilteringMode_ExactMatch", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyAgent_KeyWithFingerprintXHasBeenUsedByProcessY {
             get {
-                return ResourceManager.GetString("KeyAgent_KeyWithFingerprintXHasBeenUsedByProcessY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeyAgent_KeyWithFingerprintXHasBeenUsedByProcessY", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyboardHook_InFullScreenMode {
             get {
-                return ResourceManager.GetString("KeyboardHook_InFullScreenMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeyboardHook_InFullScreenMode", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyboardHook_OnTheLocalComputer {
             get {
-                return ResourceManager.GetString("KeyboardHook_OnTheLocalComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeyboardHook_OnTheLocalComputer", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyboardHook_OnTheRemoteComputer {
             get {
-                return ResourceManager.GetString("KeyboardHook_OnTheRemoteComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeyboardHook_OnTheRemoteComputer", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyboardReturnMode_Dismiss {
             get {
-                return ResourceManager.GetString("KeyboardReturnMode_Dismiss", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeyboardReturnMode_Dismiss", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyboardReturnMode_FocusNextField {
             get {
-                return ResourceManager.GetString("KeyboardReturnMode_FocusNextField", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("KeyboardReturnMode_FocusNextField", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_cs {
             get {
-                return ResourceManager.GetString("Language_cs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_cs", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_de {
             get {
-                return ResourceManager.GetString("Language_de", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_de", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_en_US {
             get {
-                return ResourceManager.GetString("Language_en_US", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_en_US", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_es {
             get {
-                return ResourceManager.GetString("Language_es", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_es", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_fr {
             get {
-                return ResourceManager.GetString("Language_fr", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_fr", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_he {
             get {
-                return ResourceManager.GetString("Language_he", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_he", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_hi {
             get {
-                return ResourceManager.GetString("Language_hi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_hi", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_hu {
             get {
-                return ResourceManager.GetString("Language_hu", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_hu", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_it {
             get {
-                return ResourceManager.GetString("Language_it", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_it", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_nl {
             get {
-                return ResourceManager.GetString("Language_nl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_nl", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_pl {
             get {
-                return ResourceManager.GetString("Language_pl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_pl", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_ru {
             get {
-                return ResourceManager.GetString("Language_ru", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_ru", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_sv {
             get {
-                return ResourceManager.GetString("Language_sv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_sv", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_tr {
             get {
-                return ResourceManager.GetString("Language_tr", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_tr", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_uk {
             get {
-                return ResourceManager.GetString("Language_uk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_uk", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_zh {
             get {
-                return ResourceManager.GetString("Language_zh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_zh", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_zh_CHS {
             get {
-                return ResourceManager.GetString("Language_zh_CHS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_zh_CHS", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Language_zh_TW {
             get {
-                return ResourceManager.GetString("Language_zh_TW", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Language_zh_TW", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassModeType_CredentialRedirection {
             get {
-                return ResourceManager.GetString("LastPassModeType_CredentialRedirection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassModeType_CredentialRedirection", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassModeType_Integrated {
             get {
-                return ResourceManager.GetString("LastPassModeType_Integrated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassModeType_Integrated", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassTwoFactorAuthenticationType_Duo {
             get {
-                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_Duo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_Duo", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassTwoFactorAuthenticationType_GoogleAuthenticator {
             get {
-                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_GoogleAuthenticator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_GoogleAuthenticator", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassTwoFactorAuthenticationType_LastPassAuthenticator {
             get {
-                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_LastPassAuthenticator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_LastPassAuthenticator", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassTwoFactorAuthenticationType_None {
             get {
-                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_None", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassTwoFactorAuthenticationType_Toopher {
             get {
-                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_Toopher", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_Toopher", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassTwoFactorAuthenticationType_Yubikey {
             get {
-                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_Yubikey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LastPassTwoFactorAuthenticationType_Yubikey", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseUserCountType_Country {
             get {
-                return ResourceManager.GetString("LicenseUserCountType_Country", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LicenseUserCountType_Country", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseUserCountType_Default {
             get {
-                return ResourceManager.GetString("LicenseUserCountType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LicenseUserCountType_Default", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseUserCountType_Global {
             get {
-                return ResourceManager.GetString("LicenseUserCountType_Global", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LicenseUserCountType_Global", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseUserCountType_Site {
             get {
-                return ResourceManager.GetString("LicenseUserCountType_Site", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LicenseUserCountType_Site", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ListPromptBehavior_Default {
             get {
-                return ResourceManager.GetString("ListPromptBehavior_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ListPromptBehavior_Default", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ListPromptBehavior_LegacyContinue {
             get {
-                return ResourceManager.GetString("ListPromptBehavior_LegacyContinue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ListPromptBehavior_LegacyContinue", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogRecordType_Both {
             get {
-                return ResourceManager.GetString("LocalLogRecordType_Both", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogRecordType_Both", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogRecordType_Database {
             get {
-                return ResourceManager.GetString("LocalLogRecordType_Database", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogRecordType_Database", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogRecordType_File {
             get {
-                return ResourceManager.GetString("LocalLogRecordType_File", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogRecordType_File", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogType_Debug {
             get {
-                return ResourceManager.GetString("LocalLogType_Debug", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogType_Debug", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogType_Error {
             get {
-                return ResourceManager.GetString("LocalLogType_Error", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogType_Error", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogType_ErrorSilent {
             get {
-                return ResourceManager.GetString("LocalLogType_ErrorSilent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogType_ErrorSilent", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogType_FatalError {
             get {
-                return ResourceManager.GetString("LocalLogType_FatalError", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogType_FatalError", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalLogType_Info {
             get {
-                return ResourceManager.GetString("LocalLogType_Info", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalLogType_Info", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_BlackListed {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_BlackListed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_BlackListed", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_Disabled {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_Disabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_Disabled", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_DisabledDataSource {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_DisabledDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_DisabledDataSource", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_Error {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_Error", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_Error", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_Expired {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_Expired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_Expired", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_InvalidDataSource {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_InvalidDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_InvalidDataSource", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_InvalidIP {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_InvalidIP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_InvalidIP", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_InvalidSubscription {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_InvalidSubscription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_InvalidSubscription", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_Locked {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_Locked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_Locked", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_NotAccessToApplication {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_NotAccessToApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_NotAccessToApplication", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_NotApproved {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_NotApproved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_NotApproved", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_Password {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_Password", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_Password", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_Success {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_Success", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_Success", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TooManyUserForTheLicense {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TooManyUserForTheLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TooManyUserForTheLicense", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorFailed {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorFailed", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorIsDenied {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorIsDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorIsDenied", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorSecondStepIsRequired {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorSecondStepIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorSecondStepIsRequired", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorSmsSended {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorSmsSended", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorSmsSended", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorTimeout {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorTimeout", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorTimeout", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorUserEmailNotConfigured {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserEmailNotConfigured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserEmailNotConfigured", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorUserFraud {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserFraud", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserFraud", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorUserIsDenied {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserIsDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserIsDenied", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorUserLockedOut {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserLockedOut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserLockedOut", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_TwoFactorUserSmsNotConfigured {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserSmsNotConfigured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_TwoFactorUserSmsNotConfigured", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginAttemptFailType_UnableToCreateUser {
             get {
-                return ResourceManager.GetString("LoginAttemptFailType_UnableToCreateUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginAttemptFailType_UnableToCreateUser", resourceCulture);
             }
         }
     }

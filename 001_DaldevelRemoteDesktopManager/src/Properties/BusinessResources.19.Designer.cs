@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionScriptToolStatus_Unknown {
             get {
-                return ResourceManager.GetString("SessionScriptToolStatus_Unknown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionScriptToolStatus_Unknown", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionStateMode_Custom {
             get {
-                return ResourceManager.GetString("SessionStateMode_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionStateMode_Custom", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionStateMode_InProc {
             get {
-                return ResourceManager.GetString("SessionStateMode_InProc", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionStateMode_InProc", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionStateMode_Off {
             get {
-                return ResourceManager.GetString("SessionStateMode_Off", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionStateMode_Off", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionStateMode_SQLServer {
             get {
-                return ResourceManager.GetString("SessionStateMode_SQLServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionStateMode_SQLServer", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionStateMode_StateServer {
             get {
-                return ResourceManager.GetString("SessionStateMode_StateServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionStateMode_StateServer", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionTabBarDisplayMode_Always {
             get {
-                return ResourceManager.GetString("SessionTabBarDisplayMode_Always", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionTabBarDisplayMode_Always", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionTabBarDisplayMode_Automatic {
             get {
-                return ResourceManager.GetString("SessionTabBarDisplayMode_Automatic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionTabBarDisplayMode_Automatic", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionTabBarDisplayMode_Never {
             get {
-                return ResourceManager.GetString("SessionTabBarDisplayMode_Never", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionTabBarDisplayMode_Never", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_AppleScript {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_AppleScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_AppleScript", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_AutoHotKey {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_AutoHotKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_AutoHotKey", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_AutoIT {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_AutoIT", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_AutoIT", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_CommandLine {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_CommandLine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_CommandLine", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_DatabaseQuery {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_DatabaseQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_DatabaseQuery", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_Jitbit {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_Jitbit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_Jitbit", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_Macro {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_Macro", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_Macro", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_PowerShell {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_PowerShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_PowerShell", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_PowerShellLocal {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_PowerShellLocal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_PowerShellLocal", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_PSExec {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_PSExec", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_PSExec", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_Report {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_Report", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_Report", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_SSHCommandLine {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_SSHCommandLine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_SSHCommandLine", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_Template {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_Template", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_Template", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_VBScript {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_VBScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_VBScript", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_WASPPowerShell {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_WASPPowerShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_WASPPowerShell", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SessionToolConnectionType_WMI {
             get {
-                return ResourceManager.GetString("SessionToolConnectionType_WMI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SessionToolConnectionType_WMI", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SettingOrigin_EntrySetting {
             get {
-                return ResourceManager.GetString("SettingOrigin_EntrySetting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SettingOrigin_EntrySetting", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SettingOrigin_ProgramDefault {
             get {
-                return ResourceManager.GetString("SettingOrigin_ProgramDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SettingOrigin_ProgramDefault", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SettingOrigin_ProgramOption {
             get {
-                return ResourceManager.GetString("SettingOrigin_ProgramOption", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SettingOrigin_ProgramOption", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutMappingMode_Default {
             get {
-                return ResourceManager.GetString("ShortcutMappingMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutMappingMode_Default", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutMappingMode_Global {
             get {
-                return ResourceManager.GetString("ShortcutMappingMode_Global", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutMappingMode_Global", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutMappingMode_NoEmbeddedFocus {
             get {
-                return ResourceManager.GetString("ShortcutMappingMode_NoEmbeddedFocus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutMappingMode_NoEmbeddedFocus", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutMappingMode_None {
             get {
-                return ResourceManager.GetString("ShortcutMappingMode_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutMappingMode_None", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutOverlayMode_All {
             get {
-                return ResourceManager.GetString("ShortcutOverlayMode_All", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutOverlayMode_All", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutOverlayMode_AllExceptMaster {
             get {
-                return ResourceManager.GetString("ShortcutOverlayMode_AllExceptMaster", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutOverlayMode_AllExceptMaster", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ShortcutOverlayMode_None {
             get {
-                return ResourceManager.GetString("ShortcutOverlayMode_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ShortcutOverlayMode_None", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_Alias {
             get {
-                return ResourceManager.GetString("SIDTypes_Alias", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_Alias", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_Computer {
             get {
-                return ResourceManager.GetString("SIDTypes_Computer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_Computer", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_DeletedAccount {
             get {
-                return ResourceManager.GetString("SIDTypes_DeletedAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_DeletedAccount", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_Domain {
             get {
-                return ResourceManager.GetString("SIDTypes_Domain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_Domain", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_Group {
             get {
-                return ResourceManager.GetString("SIDTypes_Group", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_Group", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_Invalid {
             get {
-                return ResourceManager.GetString("SIDTypes_Invalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_Invalid", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_None {
             get {
-                return ResourceManager.GetString("SIDTypes_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_None", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_Unknown {
             get {
-                return ResourceManager.GetString("SIDTypes_Unknown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_Unknown", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_User {
             get {
-                return ResourceManager.GetString("SIDTypes_User", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_User", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SIDTypes_WellKnowGroup {
             get {
-                return ResourceManager.GetString("SIDTypes_WellKnowGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SIDTypes_WellKnowGroup", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SkypeInstallationPathLabel {
             get {
-                return ResourceManager.GetString("SkypeInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SkypeInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpAuthenticationProtocol_MD5 {
             get {
-                return ResourceManager.GetString("SnmpAuthenticationProtocol_MD5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpAuthenticationProtocol_MD5", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpAuthenticationProtocol_None {
             get {
-                return ResourceManager.GetString("SnmpAuthenticationProtocol_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpAuthenticationProtocol_None", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpAuthenticationProtocol_SHA {
             get {
-                return ResourceManager.GetString("SnmpAuthenticationProtocol_SHA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpAuthenticationProtocol_SHA", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpCommand_Get {
             get {
-                return ResourceManager.GetString("SnmpCommand_Get", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpCommand_Get", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpCommand_Status {
             get {
-                return ResourceManager.GetString("SnmpCommand_Status", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpCommand_Status", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpCommand_Walk {
             get {
-                return ResourceManager.GetString("SnmpCommand_Walk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpCommand_Walk", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpDestinationEngine_Boots {
             get {
-                return ResourceManager.GetString("SnmpDestinationEngine_Boots", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpDestinationEngine_Boots", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpDestinationEngine_NotSpecified {
             get {
-                return ResourceManager.GetString("SnmpDestinationEngine_NotSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpDestinationEngine_NotSpecified", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpDestinationEngine_Time {
             get {
-                return ResourceManager.GetString("SnmpDestinationEngine_Time", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpDestinationEngine_Time", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SNMPInstallationPathApplicationName {
             get {
-                return ResourceManager.GetString("SNMPInstallationPathApplicationName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SNMPInstallationPathApplicationName", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SNMPInstallationPathLabel {
             get {
-                return ResourceManager.GetString("SNMPInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SNMPInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpPrivacyProtocol_DES {
             get {
-                return ResourceManager.GetString("SnmpPrivacyProtocol_DES", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpPrivacyProtocol_DES", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpPrivacyProtocol_None {
             get {
-                return ResourceManager.GetString("SnmpPrivacyProtocol_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpPrivacyProtocol_None", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpVersion_V1 {
             get {
-                return ResourceManager.GetString("SnmpVersion_V1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpVersion_V1", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpVersion_V2c {
             get {
-                return ResourceManager.GetString("SnmpVersion_V2c", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpVersion_V2c", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SnmpVersion_V3 {
             get {
-                return ResourceManager.GetString("SnmpVersion_V3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SnmpVersion_V3", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SonicWallVPNInstallationPathLabel {
             get {
-                return ResourceManager.GetString("SonicWallVPNInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SonicWallVPNInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SoundHook_BringToThisComputer {
             get {
-                return ResourceManager.GetString("SoundHook_BringToThisComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SoundHook_BringToThisComputer", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SoundHook_DoNotPlay {
             get {
-                return ResourceManager.GetString("SoundHook_DoNotPlay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SoundHook_DoNotPlay", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SoundHook_LeaveAtRemoteComputer {
             get {
-                return ResourceManager.GetString("SoundHook_LeaveAtRemoteComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SoundHook_LeaveAtRemoteComputer", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksMode_Dashboard {
             get {
-                return ResourceManager.GetString("SpiceworksMode_Dashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksMode_Dashboard", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksMode_Device {
             get {
-                return ResourceManager.GetString("SpiceworksMode_Device", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksMode_Device", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksMode_Group {
             get {
-                return ResourceManager.GetString("SpiceworksMode_Group", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksMode_Group", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksMode_HelpDesk {
             get {
-                return ResourceManager.GetString("SpiceworksMode_HelpDesk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksMode_HelpDesk", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksToolDeviceMode_Default {
             get {
-                return ResourceManager.GetString("SpiceworksToolDeviceMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksToolDeviceMode_Default", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksToolDeviceMode_Host {
             get {
-                return ResourceManager.GetString("SpiceworksToolDeviceMode_Host", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksToolDeviceMode_Host", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpiceworksToolDeviceMode_Link {
             get {
-                return ResourceManager.GetString("SpiceworksToolDeviceMode_Link", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpiceworksToolDeviceMode_Link", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpreadsheetViewerType_Default {
             get {
-                return ResourceManager.GetString("SpreadsheetViewerType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpreadsheetViewerType_Default", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpreadsheetViewerType_Excel {
             get {
-                return ResourceManager.GetString("SpreadsheetViewerType_Excel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpreadsheetViewerType_Excel", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SpreadsheetViewerType_Native {
             get {
-                return ResourceManager.GetString("SpreadsheetViewerType_Native", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SpreadsheetViewerType_Native", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerDataSourceType_Azure {
             get {
-                return ResourceManager.GetString("SqlServerDataSourceType_Azure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerDataSourceType_Azure", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerDataSourceType_Default {
             get {
-                return ResourceManager.GetString("SqlServerDataSourceType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerDataSourceType_Default", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerLoginMode_AzureActiveDirectoryIntegrated {
             get {
-                return ResourceManager.GetString("SqlServerLoginMode_AzureActiveDirectoryIntegrated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerLoginMode_AzureActiveDirectoryIntegrated", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerLoginMode_AzureActiveDirectoryPassword {
             get {
-                return ResourceManager.GetString("SqlServerLoginMode_AzureActiveDirectoryPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerLoginMode_AzureActiveDirectoryPassword", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerLoginMode_Custom {
             get {
-                return ResourceManager.GetString("SqlServerLoginMode_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerLoginMode_Custom", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerLoginMode_Default {
             get {
-                return ResourceManager.GetString("SqlServerLoginMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerLoginMode_Default", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SqlServerLoginMode_IntegratedSecurity {
             get {
-                return ResourceManager.GetString("SqlServerLoginMode_IntegratedSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SqlServerLoginMode_IntegratedSecurity", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SSHGatewayCredentialMode_Credentials {
             get {
-                return ResourceManager.GetString("SSHGatewayCredentialMode_Credentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SSHGatewayCredentialMode_Credentials", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SSHGatewayCredentialMode_PrivateKey {
             get {
-                return ResourceManager.GetString("SSHGatewayCredentialMode_PrivateKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SSHGatewayCredentialMode_PrivateKey", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupFormState_FullScreen {
             get {
-                return ResourceManager.GetString("StartupFormState_FullScreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupFormState_FullScreen", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupFormState_LastSaved {
             get {
-                return ResourceManager.GetString("StartupFormState_LastSaved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupFormState_LastSaved", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupFormState_Maximized {
             get {
-                return ResourceManager.GetString("StartupFormState_Maximized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupFormState_Maximized", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupFormState_Minimized {
             get {
-                return ResourceManager.GetString("StartupFormState_Minimized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupFormState_Minimized", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupOnlineState_Default {
             get {
-                return ResourceManager.GetString("StartupOnlineState_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupOnlineState_Default", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupOnlineState_LastSaved {
             get {
-                return ResourceManager.GetString("StartupOnlineState_LastSaved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupOnlineState_LastSaved", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StartupOnlineState_Offline {
             get {
-                return ResourceManager.GetString("StartupOnlineState_Offline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StartupOnlineState_Offline", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreLocation_CurrentUser {
             get {
-                return ResourceManager.GetString("StoreLocation_CurrentUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreLocation_CurrentUser", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreLocation_LocalMachine {
             get {
-                return ResourceManager.GetString("StoreLocation_LocalMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreLocation_LocalMachine", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_AddressBook {
             get {
-                return ResourceManager.GetString("StoreName_AddressBook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_AddressBook", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_AuthRoot {
             get {
-                return ResourceManager.GetString("StoreName_AuthRoot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_AuthRoot", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_CertificateAuthority {
             get {
-                return ResourceManager.GetString("StoreName_CertificateAuthority", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_CertificateAuthority", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_Disallowed {
             get {
-                return ResourceManager.GetString("StoreName_Disallowed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_Disallowed", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_My {
             get {
-                return ResourceManager.GetString("StoreName_My", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_My", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_Root {
             get {
-                return ResourceManager.GetString("StoreName_Root", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_Root", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_TrustedPeople {
             get {
-                return ResourceManager.GetString("StoreName_TrustedPeople", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_TrustedPeople", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string StoreName_TrustedPublisher {
             get {
-                return ResourceManager.GetString("StoreName_TrustedPublisher", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("StoreName_TrustedPublisher", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SubscriptionProductType_Basic {
             get {
-                return ResourceManager.GetString("SubscriptionProductType_Basic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SubscriptionProductType_Basic", resourceCulture);
             }
         }
         
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string SubscriptionProductType_Enterprise {
             get {
-                return ResourceManager.GetString("SubscriptionProductType_Enterprise", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SubscriptionProductType_Enterprise", resourceCulture);
             }
         }
     }

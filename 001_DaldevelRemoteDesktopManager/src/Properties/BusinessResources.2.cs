@@ -4,7 +4,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// <summary>
         /// Every property in this class follows one pattern. The resource key is produced at run
         /// time by StringDecryptor.Decrypt from the integer argument. That key is then looked up
-        /// through ResourceManager.GetString, with ceca07e7ac59101e2796a1d8092a7cd7d as the culture
+        /// through ResourceManager.GetString, with resourceCulture as the culture
         /// argument. The property itself caches nothing, so each read repeats both the key call and
         /// the lookup.
         /// </summary>
@@ -15,25 +15,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // it returns null rather than throwing, so callers binding this to a label may
                 // receive null. Changing the integer changes the key that is looked up, so each
                 // number must stay paired with its own property.
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72244), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72244), resourceCulture);
             }
         }
         
         public static string CountrySriLanka {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72269), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72269), resourceCulture);
             }
         }
         
         public static string CountrySudan {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72300), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72300), resourceCulture);
             }
         }
         
         public static string CountrySuriname {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72325), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72325), resourceCulture);
             }
         }
         
@@ -43,43 +43,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CountrySvalbardAndJanMayen {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72356), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72356), resourceCulture);
             }
         }
         
         public static string CountrySwaziland {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72409), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72409), resourceCulture);
             }
         }
         
         public static string CountrySweden {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72442), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72442), resourceCulture);
             }
         }
         
         public static string CountrySwitzerland {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72469), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72469), resourceCulture);
             }
         }
         
         public static string CountrySyrianArabRepublic {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72506), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72506), resourceCulture);
             }
         }
         
         public static string CountryTaiwan {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72557), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72557), resourceCulture);
             }
         }
         
         public static string CountryTajikistan {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72584), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72584), resourceCulture);
             }
         }
         
@@ -89,103 +89,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CountryTanzaniaUnitedRepublicOf {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72619), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72619), resourceCulture);
             }
         }
         
         public static string CountryThailand {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72682), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72682), resourceCulture);
             }
         }
         
         public static string CountryTimorLeste {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72713), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72713), resourceCulture);
             }
         }
         
         public static string CountryTogo {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72748), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72748), resourceCulture);
             }
         }
         
         public static string CountryTokelau {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72771), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72771), resourceCulture);
             }
         }
         
         public static string CountryTonga {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72800), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72800), resourceCulture);
             }
         }
         
         public static string CountryTrinidadAndTobago {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72825), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72825), resourceCulture);
             }
         }
         
         public static string CountryTunisia {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72874), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72874), resourceCulture);
             }
         }
         
         public static string CountryTurkey {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72903), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72903), resourceCulture);
             }
         }
         
         public static string CountryTurkmenistan {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72930), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72930), resourceCulture);
             }
         }
         
         public static string CountryTurksAndCaicosIslands {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(72969), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(72969), resourceCulture);
             }
         }
         
         public static string CountryTuvalu {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73026), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73026), resourceCulture);
             }
         }
         
         public static string CountryUganda {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73053), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73053), resourceCulture);
             }
         }
         
         public static string CountryUkraine {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73080), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73080), resourceCulture);
             }
         }
         
         public static string CountryUnitedArabEmirates {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73109), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73109), resourceCulture);
             }
         }
         
         public static string CountryUnitedKingdom {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73160), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73160), resourceCulture);
             }
         }
         
         public static string CountryUnitedStates {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73201), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73201), resourceCulture);
             }
         }
         
@@ -195,37 +195,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CountryUnitedStatesMinorOutlyingIslands {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73240), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73240), resourceCulture);
             }
         }
         
         public static string CountryUruguay {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73319), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73319), resourceCulture);
             }
         }
         
         public static string CountryUzbekistan {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73348), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73348), resourceCulture);
             }
         }
         
         public static string CountryVanuatu {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73383), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73383), resourceCulture);
             }
         }
         
         public static string CountryVaticanCityState {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73412), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73412), resourceCulture);
             }
         }
         
         public static string CountryVenezuela {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73459), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73459), resourceCulture);
             }
         }
         
@@ -235,43 +235,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CountryVietNam {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73492), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73492), resourceCulture);
             }
         }
         
         public static string CountryVirginIslandsBritish {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73521), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73521), resourceCulture);
             }
         }
         
         public static string CountryVirginIslandsUs {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73576), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73576), resourceCulture);
             }
         }
         
         public static string CountryWallisAndFutuna {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73621), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73621), resourceCulture);
             }
         }
         
         public static string CountryWesternSahara {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73666), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73666), resourceCulture);
             }
         }
         
         public static string CountryYemen {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73707), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73707), resourceCulture);
             }
         }
         
         public static string CountryZambia {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73732), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73732), resourceCulture);
             }
         }
         
@@ -281,7 +281,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CountryZimbabwe {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73759), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73759), resourceCulture);
             }
         }
         
@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateMyDefaultPrivateKey_MyDefaultPrivateKey {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73790), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73790), resourceCulture);
             }
         }
         
@@ -302,13 +302,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialCategory_External {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73881), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73881), resourceCulture);
             }
         }
         
         public static string CredentialCategory_General {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73936), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73936), resourceCulture);
             }
         }
         
@@ -318,19 +318,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialCopyOptionMode_All {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(73989), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(73989), resourceCulture);
             }
         }
         
         public static string CredentialCopyOptionMode_DualAction {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74046), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74046), resourceCulture);
             }
         }
         
         public static string CredentialCopyOptionMode_SingleAction {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74117), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74117), resourceCulture);
             }
         }
         
@@ -340,37 +340,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialEntryAction_CopyPassword {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74192), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74192), resourceCulture);
             }
         }
         
         public static string CredentialEntryAction_Default {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74261), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74261), resourceCulture);
             }
         }
         
         public static string CredentialEntryAction_Edit {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74320), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74320), resourceCulture);
             }
         }
         
         public static string CredentialEntryAction_View {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74373), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74373), resourceCulture);
             }
         }
         
         public static string CredentialEntryAction_ViewDashboard {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74426), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74426), resourceCulture);
             }
         }
         
         public static string CredentialEntryAction_ViewPassword {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74497), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74497), resourceCulture);
             }
         }
         
@@ -380,31 +380,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialInheritedMode_Default {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74566), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74566), resourceCulture);
             }
         }
         
         public static string CredentialInheritedMode_Folder {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74629), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74629), resourceCulture);
             }
         }
         
         public static string CredentialInheritedMode_Parent {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74690), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74690), resourceCulture);
             }
         }
         
         public static string CredentialMode_CredentialRepository {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74751), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74751), resourceCulture);
             }
         }
         
         public static string CredentialMode_CustomCredentials {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74822), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74822), resourceCulture);
             }
         }
         
@@ -414,13 +414,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialMode_Default {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74887), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74887), resourceCulture);
             }
         }
         
         public static string CredentialMode_MyPersonalCredentials {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(74932), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(74932), resourceCulture);
             }
         }
         
@@ -430,25 +430,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialMode_None {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75005), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75005), resourceCulture);
             }
         }
         
         public static string CredentialMode_PromptForCredentials {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75044), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75044), resourceCulture);
             }
         }
         
         public static string CredentialMode_SameAsManagement {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75115), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75115), resourceCulture);
             }
         }
         
         public static string CredentialMode_SessionCredentials {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75178), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75178), resourceCulture);
             }
         }
         
@@ -458,61 +458,61 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialRepositoryDestination_DataEntry {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75245), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75245), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_DataEntrySendKey {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75328), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75328), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_Domain {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75425), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75425), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_LogMeIn {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75502), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75502), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_Proxy {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75581), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75581), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_RemoteDesktopGateway {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75656), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75656), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_Session {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75761), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75761), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_Terminal {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75840), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75840), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_Tools {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75921), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75921), resourceCulture);
             }
         }
         
         public static string CredentialRepositoryDestination_VPN {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(75996), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(75996), resourceCulture);
             }
         }
         
@@ -523,43 +523,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialResolverConnectionType_AppleKeychain {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76067), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76067), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_AuthAnvilPasswordServer {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76160), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76160), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_ConnectionString {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76273), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76273), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_Custom {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76372), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76372), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_CyberArk {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76451), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76451), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_CyberArkAim {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76534), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76534), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_Dashlane {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76623), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76623), resourceCulture);
             }
         }
         
@@ -569,43 +569,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialResolverConnectionType_Default {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76706), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76706), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_FirefoxPasswordManager {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76787), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76787), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_GoogleChromePasswords {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(76898), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(76898), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_HubServer {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77007), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77007), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_KeePass {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77092), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77092), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_LastPass {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77173), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77173), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_OnePassword {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77256), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77256), resourceCulture);
             }
         }
         
@@ -615,85 +615,85 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialResolverConnectionType_OTP {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77345), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77345), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PassPortal {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77418), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77418), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PasswordBox {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77505), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77505), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PasswordList {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77594), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77594), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PasswordSafe {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77685), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77685), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_Passwordstate {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77776), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77776), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PasswordVaultManager {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77869), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77869), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PleasantPasswordServer {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(77976), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(77976), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PMPro {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78087), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78087), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_PrivateKey {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78164), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78164), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_RoboForm {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78251), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78251), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_SecretServer {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78334), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78334), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_StickyPassword {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78425), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78425), resourceCulture);
             }
         }
         
         public static string CredentialResolverConnectionType_TeamPass {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78520), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78520), resourceCulture);
             }
         }
         
@@ -703,7 +703,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialResolverConnectionType_TrueKey {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(78603), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(78603), resourceCulture);
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalAutoWrap_On {
             get {
-                return ResourceManager.GetString("TerminalAutoWrap_On", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalAutoWrap_On", resourceCulture);
             }
         }
         
@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBackspaceKeyMode_ControlH {
             get {
-                return ResourceManager.GetString("TerminalBackspaceKeyMode_ControlH", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBackspaceKeyMode_ControlH", resourceCulture);
             }
         }
         
@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBackspaceKeyMode_ControlQuestionMark {
             get {
-                return ResourceManager.GetString("TerminalBackspaceKeyMode_ControlQuestionMark", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBackspaceKeyMode_ControlQuestionMark", resourceCulture);
             }
         }
         
@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBackspaceKeyMode_Default {
             get {
-                return ResourceManager.GetString("TerminalBackspaceKeyMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBackspaceKeyMode_Default", resourceCulture);
             }
         }
         
@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBellMode_Default {
             get {
-                return ResourceManager.GetString("TerminalBellMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBellMode_Default", resourceCulture);
             }
         }
         
@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBellMode_None {
             get {
-                return ResourceManager.GetString("TerminalBellMode_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBellMode_None", resourceCulture);
             }
         }
         
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBellMode_Sound {
             get {
-                return ResourceManager.GetString("TerminalBellMode_Sound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBellMode_Sound", resourceCulture);
             }
         }
         
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalBellMode_Visual {
             get {
-                return ResourceManager.GetString("TerminalBellMode_Visual", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalBellMode_Visual", resourceCulture);
             }
         }
         
@@ -83,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCopyMode_Default {
             get {
-                return ResourceManager.GetString("TerminalCopyMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCopyMode_Default", resourceCulture);
             }
         }
         
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCopyMode_PlainText {
             get {
-                return ResourceManager.GetString("TerminalCopyMode_PlainText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCopyMode_PlainText", resourceCulture);
             }
         }
         
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorBlink_Default {
             get {
-                return ResourceManager.GetString("TerminalCursorBlink_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorBlink_Default", resourceCulture);
             }
         }
         
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorBlink_Off {
             get {
-                return ResourceManager.GetString("TerminalCursorBlink_Off", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorBlink_Off", resourceCulture);
             }
         }
         
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorBlink_On {
             get {
-                return ResourceManager.GetString("TerminalCursorBlink_On", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorBlink_On", resourceCulture);
             }
         }
         
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorKeyMode_Application {
             get {
-                return ResourceManager.GetString("TerminalCursorKeyMode_Application", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorKeyMode_Application", resourceCulture);
             }
         }
         
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorKeyMode_Default {
             get {
-                return ResourceManager.GetString("TerminalCursorKeyMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorKeyMode_Default", resourceCulture);
             }
         }
         
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorKeyMode_Normal {
             get {
-                return ResourceManager.GetString("TerminalCursorKeyMode_Normal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorKeyMode_Normal", resourceCulture);
             }
         }
         
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorType_Block {
             get {
-                return ResourceManager.GetString("TerminalCursorType_Block", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorType_Block", resourceCulture);
             }
         }
         
@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorType_Default {
             get {
-                return ResourceManager.GetString("TerminalCursorType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorType_Default", resourceCulture);
             }
         }
         
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorType_Underline {
             get {
-                return ResourceManager.GetString("TerminalCursorType_Underline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorType_Underline", resourceCulture);
             }
         }
         
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalCursorType_VerticalLine {
             get {
-                return ResourceManager.GetString("TerminalCursorType_VerticalLine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalCursorType_VerticalLine", resourceCulture);
             }
         }
         
@@ -191,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalDisconnectAction_Close {
             get {
-                return ResourceManager.GetString("TerminalDisconnectAction_Close", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalDisconnectAction_Close", resourceCulture);
             }
         }
         
@@ -200,7 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalDisconnectAction_Default {
             get {
-                return ResourceManager.GetString("TerminalDisconnectAction_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalDisconnectAction_Default", resourceCulture);
             }
         }
         
@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalDisconnectAction_KeepOpen {
             get {
-                return ResourceManager.GetString("TerminalDisconnectAction_KeepOpen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalDisconnectAction_KeepOpen", resourceCulture);
             }
         }
         
@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalDisconnectAction_Reconnect {
             get {
-                return ResourceManager.GetString("TerminalDisconnectAction_Reconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalDisconnectAction_Reconnect", resourceCulture);
             }
         }
         
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_CP437 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_CP437", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_CP437", resourceCulture);
             }
         }
         
@@ -236,7 +236,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_CP620 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_CP620", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_CP620", resourceCulture);
             }
         }
         
@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_CP819 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_CP819", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_CP819", resourceCulture);
             }
         }
         
@@ -254,7 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_CP852 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_CP852", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_CP852", resourceCulture);
             }
         }
         
@@ -263,7 +263,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_CP878 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_CP878", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_CP878", resourceCulture);
             }
         }
         
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_DEC_MCS {
             get {
-                return ResourceManager.GetString("TerminalEncoding_DEC_MCS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_DEC_MCS", resourceCulture);
             }
         }
         
@@ -281,7 +281,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Default {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Default", resourceCulture);
             }
         }
         
@@ -290,7 +290,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_HP_ROMAN8 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_HP_ROMAN8", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_HP_ROMAN8", resourceCulture);
             }
         }
         
@@ -299,7 +299,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_1 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_1", resourceCulture);
             }
         }
         
@@ -308,7 +308,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_10 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_10", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_10", resourceCulture);
             }
         }
         
@@ -317,7 +317,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_11 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_11", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_11", resourceCulture);
             }
         }
         
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_13 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_13", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_13", resourceCulture);
             }
         }
         
@@ -335,7 +335,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_14 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_14", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_14", resourceCulture);
             }
         }
         
@@ -344,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_15 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_15", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_15", resourceCulture);
             }
         }
         
@@ -353,7 +353,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_16 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_16", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_16", resourceCulture);
             }
         }
         
@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_2 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_2", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_2", resourceCulture);
             }
         }
         
@@ -371,7 +371,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_3 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_3", resourceCulture);
             }
         }
         
@@ -380,7 +380,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_4 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_4", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_4", resourceCulture);
             }
         }
         
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_5 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_5", resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_6 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_6", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_6", resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_7 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_7", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_7", resourceCulture);
             }
         }
         
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_8 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_8", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_8", resourceCulture);
             }
         }
         
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_ISO_8859_9 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_ISO_8859_9", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_ISO_8859_9", resourceCulture);
             }
         }
         
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_KOI8_R {
             get {
-                return ResourceManager.GetString("TerminalEncoding_KOI8_R", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_KOI8_R", resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_KOI8_U {
             get {
-                return ResourceManager.GetString("TerminalEncoding_KOI8_U", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_KOI8_U", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_UseFontEncoding {
             get {
-                return ResourceManager.GetString("TerminalEncoding_UseFontEncoding", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_UseFontEncoding", resourceCulture);
             }
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_UTF_8 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_UTF_8", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_UTF_8", resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_VSCII {
             get {
-                return ResourceManager.GetString("TerminalEncoding_VSCII", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_VSCII", resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1250 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1250", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1250", resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1251 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1251", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1251", resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1252 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1252", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1252", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1253 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1253", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1253", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1254 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1254", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1254", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1255 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1255", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1255", resourceCulture);
             }
         }
         
@@ -533,7 +533,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1256 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1256", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1256", resourceCulture);
             }
         }
         
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1257 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1257", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1257", resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalEncoding_Win1258 {
             get {
-                return ResourceManager.GetString("TerminalEncoding_Win1258", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalEncoding_Win1258", resourceCulture);
             }
         }
         
@@ -560,7 +560,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFontMode_Default {
             get {
-                return ResourceManager.GetString("TerminalFontMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFontMode_Default", resourceCulture);
             }
         }
         
@@ -569,7 +569,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFontMode_Override {
             get {
-                return ResourceManager.GetString("TerminalFontMode_Override", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFontMode_Override", resourceCulture);
             }
         }
         
@@ -578,7 +578,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFontQuality_AntiAliased {
             get {
-                return ResourceManager.GetString("TerminalFontQuality_AntiAliased", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFontQuality_AntiAliased", resourceCulture);
             }
         }
         
@@ -587,7 +587,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFontQuality_ClearType {
             get {
-                return ResourceManager.GetString("TerminalFontQuality_ClearType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFontQuality_ClearType", resourceCulture);
             }
         }
         
@@ -596,7 +596,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFontQuality_Default {
             get {
-                return ResourceManager.GetString("TerminalFontQuality_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFontQuality_Default", resourceCulture);
             }
         }
         
@@ -605,7 +605,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFontQuality_NonAntiAliased {
             get {
-                return ResourceManager.GetString("TerminalFontQuality_NonAntiAliased", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFontQuality_NonAntiAliased", resourceCulture);
             }
         }
         
@@ -614,7 +614,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_Default {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_Default", resourceCulture);
             }
         }
         
@@ -623,7 +623,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_EscN {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_EscN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_EscN", resourceCulture);
             }
         }
         
@@ -632,7 +632,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_Linux {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_Linux", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_Linux", resourceCulture);
             }
         }
         
@@ -641,7 +641,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_SCO {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_SCO", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_SCO", resourceCulture);
             }
         }
         
@@ -650,7 +650,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_VT100Plus {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_VT100Plus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_VT100Plus", resourceCulture);
             }
         }
         
@@ -659,7 +659,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_VT400 {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_VT400", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_VT400", resourceCulture);
             }
         }
         
@@ -668,7 +668,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalFunctionKeysMode_XtermR6 {
             get {
-                return ResourceManager.GetString("TerminalFunctionKeysMode_XtermR6", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalFunctionKeysMode_XtermR6", resourceCulture);
             }
         }
         
@@ -677,7 +677,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalHomeEndKeyMode_Default {
             get {
-                return ResourceManager.GetString("TerminalHomeEndKeyMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalHomeEndKeyMode_Default", resourceCulture);
             }
         }
         
@@ -686,7 +686,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalHomeEndKeyMode_Rxvt {
             get {
-                return ResourceManager.GetString("TerminalHomeEndKeyMode_Rxvt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalHomeEndKeyMode_Rxvt", resourceCulture);
             }
         }
         
@@ -695,7 +695,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalHomeEndKeyMode_Standard {
             get {
-                return ResourceManager.GetString("TerminalHomeEndKeyMode_Standard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalHomeEndKeyMode_Standard", resourceCulture);
             }
         }
         
@@ -704,7 +704,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalKeypadMode_Default {
             get {
-                return ResourceManager.GetString("TerminalKeypadMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalKeypadMode_Default", resourceCulture);
             }
         }
         
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalKeypadMode_Disable {
             get {
-                return ResourceManager.GetString("TerminalKeypadMode_Disable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalKeypadMode_Disable", resourceCulture);
             }
         }
         
@@ -722,7 +722,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalKeypadMode_Enable {
             get {
-                return ResourceManager.GetString("TerminalKeypadMode_Enable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalKeypadMode_Enable", resourceCulture);
             }
         }
         
@@ -731,7 +731,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLocalEcho_Auto {
             get {
-                return ResourceManager.GetString("TerminalLocalEcho_Auto", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLocalEcho_Auto", resourceCulture);
             }
         }
         
@@ -740,7 +740,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLocalEcho_Default {
             get {
-                return ResourceManager.GetString("TerminalLocalEcho_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLocalEcho_Default", resourceCulture);
             }
         }
         
@@ -749,7 +749,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLocalEcho_Off {
             get {
-                return ResourceManager.GetString("TerminalLocalEcho_Off", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLocalEcho_Off", resourceCulture);
             }
         }
         
@@ -758,7 +758,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLocalEcho_On {
             get {
-                return ResourceManager.GetString("TerminalLocalEcho_On", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLocalEcho_On", resourceCulture);
             }
         }
         
@@ -767,7 +767,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLogMode_AllPrintableOutput {
             get {
-                return ResourceManager.GetString("TerminalLogMode_AllPrintableOutput", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLogMode_AllPrintableOutput", resourceCulture);
             }
         }
         
@@ -776,7 +776,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLogMode_Event {
             get {
-                return ResourceManager.GetString("TerminalLogMode_Event", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLogMode_Event", resourceCulture);
             }
         }
         
@@ -785,7 +785,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLogOverwriteMode_Append {
             get {
-                return ResourceManager.GetString("TerminalLogOverwriteMode_Append", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLogOverwriteMode_Append", resourceCulture);
             }
         }
         
@@ -794,7 +794,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLogOverwriteMode_Default {
             get {
-                return ResourceManager.GetString("TerminalLogOverwriteMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLogOverwriteMode_Default", resourceCulture);
             }
         }
         
@@ -803,7 +803,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLogOverwriteMode_Overwrite {
             get {
-                return ResourceManager.GetString("TerminalLogOverwriteMode_Overwrite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLogOverwriteMode_Overwrite", resourceCulture);
             }
         }
         
@@ -812,7 +812,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalLogOverwriteMode_Prompt {
             get {
-                return ResourceManager.GetString("TerminalLogOverwriteMode_Prompt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalLogOverwriteMode_Prompt", resourceCulture);
             }
         }
         
@@ -821,7 +821,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalMouseClickMode_Compromise {
             get {
-                return ResourceManager.GetString("TerminalMouseClickMode_Compromise", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalMouseClickMode_Compromise", resourceCulture);
             }
         }
         
@@ -830,7 +830,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalMouseClickMode_Default {
             get {
-                return ResourceManager.GetString("TerminalMouseClickMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalMouseClickMode_Default", resourceCulture);
             }
         }
         
@@ -839,7 +839,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalMouseClickMode_Windows {
             get {
-                return ResourceManager.GetString("TerminalMouseClickMode_Windows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalMouseClickMode_Windows", resourceCulture);
             }
         }
         
@@ -848,7 +848,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalMouseClickMode_XTerm {
             get {
-                return ResourceManager.GetString("TerminalMouseClickMode_XTerm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalMouseClickMode_XTerm", resourceCulture);
             }
         }
         
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalScriptType_Commands {
             get {
-                return ResourceManager.GetString("TerminalScriptType_Commands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalScriptType_Commands", resourceCulture);
             }
         }
         
@@ -866,7 +866,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalScriptType_ScriptFile {
             get {
-                return ResourceManager.GetString("TerminalScriptType_ScriptFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalScriptType_ScriptFile", resourceCulture);
             }
         }
         
@@ -875,7 +875,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalScriptType_TypingMacro {
             get {
-                return ResourceManager.GetString("TerminalScriptType_TypingMacro", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalScriptType_TypingMacro", resourceCulture);
             }
         }
         
@@ -884,7 +884,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_Black {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Black", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Black", resourceCulture);
             }
         }
         
@@ -893,7 +893,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_BlackBold {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_BlackBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_BlackBold", resourceCulture);
             }
         }
         
@@ -902,7 +902,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_Blue {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Blue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Blue", resourceCulture);
             }
         }
         
@@ -911,7 +911,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_BlueBold {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_BlueBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_BlueBold", resourceCulture);
             }
         }
         
@@ -920,7 +920,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_Cyan {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Cyan", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Cyan", resourceCulture);
             }
         }
     }

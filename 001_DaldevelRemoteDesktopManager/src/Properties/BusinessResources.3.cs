@@ -13,19 +13,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager uses the current UI culture. If no resource set along the
                 // fallback chain has the key, the result is null rather than an exception, so
                 // callers that show this text should allow for null.
-                return ResourceManager.GetString("DateFilter_LastWeek", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_LastWeek", resourceCulture);
             }
         }
         
         public static string DateFilter_Today {
             get {
-                return ResourceManager.GetString("DateFilter_Today", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Today", resourceCulture);
             }
         }
         
         public static string DateFilter_Yesterday {
             get {
-                return ResourceManager.GetString("DateFilter_Yesterday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Yesterday", resourceCulture);
             }
         }
         
@@ -36,19 +36,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateRangeSelectionType_After {
             get {
-                return ResourceManager.GetString("DateRangeSelectionType_After", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateRangeSelectionType_After", resourceCulture);
             }
         }
         
         public static string DateRangeSelectionType_Before {
             get {
-                return ResourceManager.GetString("DateRangeSelectionType_Before", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateRangeSelectionType_Before", resourceCulture);
             }
         }
         
         public static string DateRangeSelectionType_Between {
             get {
-                return ResourceManager.GetString("DateRangeSelectionType_Between", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateRangeSelectionType_Between", resourceCulture);
             }
         }
         
@@ -58,19 +58,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateTimeFormatMode_Custom {
             get {
-                return ResourceManager.GetString("DateTimeFormatMode_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateTimeFormatMode_Custom", resourceCulture);
             }
         }
         
         public static string DateTimeFormatMode_Default {
             get {
-                return ResourceManager.GetString("DateTimeFormatMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateTimeFormatMode_Default", resourceCulture);
             }
         }
         
         public static string DateTimeFormatMode_US {
             get {
-                return ResourceManager.GetString("DateTimeFormatMode_US", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateTimeFormatMode_US", resourceCulture);
             }
         }
         
@@ -81,43 +81,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Days_Friday {
             get {
-                return ResourceManager.GetString("Days_Friday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Friday", resourceCulture);
             }
         }
         
         public static string Days_Monday {
             get {
-                return ResourceManager.GetString("Days_Monday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Monday", resourceCulture);
             }
         }
         
         public static string Days_Saturday {
             get {
-                return ResourceManager.GetString("Days_Saturday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Saturday", resourceCulture);
             }
         }
         
         public static string Days_Sunday {
             get {
-                return ResourceManager.GetString("Days_Sunday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Sunday", resourceCulture);
             }
         }
         
         public static string Days_Thursday {
             get {
-                return ResourceManager.GetString("Days_Thursday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Thursday", resourceCulture);
             }
         }
         
         public static string Days_Tuesday {
             get {
-                return ResourceManager.GetString("Days_Tuesday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Tuesday", resourceCulture);
             }
         }
         
         public static string Days_Wednesday {
             get {
-                return ResourceManager.GetString("Days_Wednesday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Days_Wednesday", resourceCulture);
             }
         }
         
@@ -128,19 +128,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DebugLevel_ActiveDirectory {
             get {
-                return ResourceManager.GetString("DebugLevel_ActiveDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_ActiveDirectory", resourceCulture);
             }
         }
         
         public static string DebugLevel_ChannelListener {
             get {
-                return ResourceManager.GetString("DebugLevel_ChannelListener", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_ChannelListener", resourceCulture);
             }
         }
         
         public static string DebugLevel_ConnectionCache {
             get {
-                return ResourceManager.GetString("DebugLevel_ConnectionCache", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_ConnectionCache", resourceCulture);
             }
         }
         
@@ -150,67 +150,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DebugLevel_Debug {
             get {
-                return ResourceManager.GetString("DebugLevel_Debug", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_Debug", resourceCulture);
             }
         }
         
         public static string DebugLevel_DaldevelOnlineDrive {
             get {
-                return ResourceManager.GetString("DebugLevel_DaldevelOnlineDrive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_DaldevelOnlineDrive", resourceCulture);
             }
         }
         
         public static string DebugLevel_Documentation {
             get {
-                return ResourceManager.GetString("DebugLevel_Documentation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_Documentation", resourceCulture);
             }
         }
         
         public static string DebugLevel_Embedded32 {
             get {
-                return ResourceManager.GetString("DebugLevel_Embedded32", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_Embedded32", resourceCulture);
             }
         }
         
         public static string DebugLevel_HttpBrowserLinker {
             get {
-                return ResourceManager.GetString("DebugLevel_HttpBrowserLinker", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_HttpBrowserLinker", resourceCulture);
             }
         }
         
         public static string DebugLevel_JumpAgent {
             get {
-                return ResourceManager.GetString("DebugLevel_JumpAgent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_JumpAgent", resourceCulture);
             }
         }
         
         public static string DebugLevel_LoadConnectionsDetailed {
             get {
-                return ResourceManager.GetString("DebugLevel_LoadConnectionsDetailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_LoadConnectionsDetailed", resourceCulture);
             }
         }
         
         public static string DebugLevel_NativeMessaging {
             get {
-                return ResourceManager.GetString("DebugLevel_NativeMessaging", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_NativeMessaging", resourceCulture);
             }
         }
         
         public static string DebugLevel_OfflineMode {
             get {
-                return ResourceManager.GetString("DebugLevel_OfflineMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_OfflineMode", resourceCulture);
             }
         }
         
         public static string DebugLevel_OfflineSecurity {
             get {
-                return ResourceManager.GetString("DebugLevel_OfflineSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_OfflineSecurity", resourceCulture);
             }
         }
         
         public static string DebugLevel_ProfileManager {
             get {
-                return ResourceManager.GetString("DebugLevel_ProfileManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_ProfileManager", resourceCulture);
             }
         }
         
@@ -220,13 +220,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DebugLevel_ShowLogSilent {
             get {
-                return ResourceManager.GetString("DebugLevel_ShowLogSilent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_ShowLogSilent", resourceCulture);
             }
         }
         
         public static string DebugLevel_StopWatch {
             get {
-                return ResourceManager.GetString("DebugLevel_StopWatch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DebugLevel_StopWatch", resourceCulture);
             }
         }
         
@@ -236,19 +236,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DefaultBoolean_Default {
             get {
-                return ResourceManager.GetString("DefaultBoolean_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DefaultBoolean_Default", resourceCulture);
             }
         }
         
         public static string DefaultBoolean_False {
             get {
-                return ResourceManager.GetString("DefaultBoolean_False", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DefaultBoolean_False", resourceCulture);
             }
         }
         
         public static string DefaultBoolean_True {
             get {
-                return ResourceManager.GetString("DefaultBoolean_True", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DefaultBoolean_True", resourceCulture);
             }
         }
         
@@ -258,13 +258,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DeskRollConnectionType_Guid {
             get {
-                return ResourceManager.GetString("DeskRollConnectionType_Guid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeskRollConnectionType_Guid", resourceCulture);
             }
         }
         
         public static string DeskRollConnectionType_Password {
             get {
-                return ResourceManager.GetString("DeskRollConnectionType_Password", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeskRollConnectionType_Password", resourceCulture);
             }
         }
         
@@ -274,19 +274,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DeskRollConnectMode_Client {
             get {
-                return ResourceManager.GetString("DeskRollConnectMode_Client", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeskRollConnectMode_Client", resourceCulture);
             }
         }
         
         public static string DeskRollConnectMode_Computer {
             get {
-                return ResourceManager.GetString("DeskRollConnectMode_Computer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeskRollConnectMode_Computer", resourceCulture);
             }
         }
         
         public static string DeskRollConnectMode_Default {
             get {
-                return ResourceManager.GetString("DeskRollConnectMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeskRollConnectMode_Default", resourceCulture);
             }
         }
         
@@ -297,19 +297,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DisplayMonitor_Configured {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Configured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Configured", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Current {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Current", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Current", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Default {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Default", resourceCulture);
             }
         }
         
@@ -319,19 +319,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DisplayMonitor_Fifth {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Fifth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Fifth", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_First {
             get {
-                return ResourceManager.GetString("DisplayMonitor_First", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_First", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Fourth {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Fourth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Fourth", resourceCulture);
             }
         }
         
@@ -341,31 +341,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DisplayMonitor_Primary {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Primary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Primary", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Second {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Second", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Second", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Secondary {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Secondary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Secondary", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Sixth {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Sixth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Sixth", resourceCulture);
             }
         }
         
         public static string DisplayMonitor_Third {
             get {
-                return ResourceManager.GetString("DisplayMonitor_Third", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisplayMonitor_Third", resourceCulture);
             }
         }
         
@@ -375,13 +375,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentConnectionType_Certificate {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Certificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Certificate", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_DataSourceConfiguration {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_DataSourceConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_DataSourceConfiguration", resourceCulture);
             }
         }
         
@@ -391,79 +391,79 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentConnectionType_Default {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Default", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Email {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Email", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Email", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Excel {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Excel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Excel", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Html {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Html", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Html", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_HtmlEditor {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_HtmlEditor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_HtmlEditor", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Image {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Image", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Image", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_OneNote {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_OneNote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_OneNote", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_PDF {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_PDF", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_PDF", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_PhoneBook {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_PhoneBook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_PhoneBook", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_PowerPoint {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_PowerPoint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_PowerPoint", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_RichText {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_RichText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_RichText", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Spreadsheet {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Spreadsheet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Spreadsheet", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Text {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Text", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Text", resourceCulture);
             }
         }
         
@@ -473,25 +473,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentConnectionType_TextPlain {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_TextPlain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_TextPlain", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Video {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Video", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Video", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Visio {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Visio", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Visio", resourceCulture);
             }
         }
         
         public static string DocumentConnectionType_Word {
             get {
-                return ResourceManager.GetString("DocumentConnectionType_Word", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentConnectionType_Word", resourceCulture);
             }
         }
         
@@ -502,25 +502,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDataMode_EmbeddedInAttachment {
             get {
-                return ResourceManager.GetString("DocumentDataMode_EmbeddedInAttachment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataMode_EmbeddedInAttachment", resourceCulture);
             }
         }
         
         public static string DocumentDataMode_EmbeddedInConnection {
             get {
-                return ResourceManager.GetString("DocumentDataMode_EmbeddedInConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataMode_EmbeddedInConnection", resourceCulture);
             }
         }
         
         public static string DocumentDataMode_Link {
             get {
-                return ResourceManager.GetString("DocumentDataMode_Link", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataMode_Link", resourceCulture);
             }
         }
         
         public static string DocumentDataMode_Url {
             get {
-                return ResourceManager.GetString("DocumentDataMode_Url", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataMode_Url", resourceCulture);
             }
         }
         
@@ -529,13 +529,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentTypeCategory_Default {
             get {
-                return ResourceManager.GetString("DocumentTypeCategory_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentTypeCategory_Default", resourceCulture);
             }
         }
         
         public static string DocumentTypeCategory_Editor {
             get {
-                return ResourceManager.GetString("DocumentTypeCategory_Editor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentTypeCategory_Editor", resourceCulture);
             }
         }
         
@@ -545,25 +545,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DomainOverrideType_CustomDomain {
             get {
-                return ResourceManager.GetString("DomainOverrideType_CustomDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DomainOverrideType_CustomDomain", resourceCulture);
             }
         }
         
         public static string DomainOverrideType_Default {
             get {
-                return ResourceManager.GetString("DomainOverrideType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DomainOverrideType_Default", resourceCulture);
             }
         }
         
         public static string DomainOverrideType_MachineName {
             get {
-                return ResourceManager.GetString("DomainOverrideType_MachineName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DomainOverrideType_MachineName", resourceCulture);
             }
         }
         
         public static string DomainOverrideType_UpnUsername {
             get {
-                return ResourceManager.GetString("DomainOverrideType_UpnUsername", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DomainOverrideType_UpnUsername", resourceCulture);
             }
         }
         
@@ -574,19 +574,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DotNetVersion45 {
             get {
-                return ResourceManager.GetString("DotNetVersion45", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion45", resourceCulture);
             }
         }
         
         public static string DotNetVersion451 {
             get {
-                return ResourceManager.GetString("DotNetVersion451", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion451", resourceCulture);
             }
         }
         
         public static string DotNetVersion452 {
             get {
-                return ResourceManager.GetString("DotNetVersion452", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion452", resourceCulture);
             }
         }
         
@@ -596,31 +596,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DotNetVersion45orLaterNotDetected {
             get {
-                return ResourceManager.GetString("DotNetVersion45orLaterNotDetected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion45orLaterNotDetected", resourceCulture);
             }
         }
         
         public static string DotNetVersion46 {
             get {
-                return ResourceManager.GetString("DotNetVersion46", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion46", resourceCulture);
             }
         }
         
         public static string DotNetVersion461 {
             get {
-                return ResourceManager.GetString("DotNetVersion461", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion461", resourceCulture);
             }
         }
         
         public static string DotNetVersion462 {
             get {
-                return ResourceManager.GetString("DotNetVersion462", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion462", resourceCulture);
             }
         }
         
         public static string DotNetVersion47 {
             get {
-                return ResourceManager.GetString("DotNetVersion47", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion47", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DotNetVersion471OrLater {
             get {
-                return ResourceManager.GetString("DotNetVersion471OrLater", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DotNetVersion471OrLater", resourceCulture);
             }
         }
         
@@ -640,19 +640,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DownloadInstallerMode_Default {
             get {
-                return ResourceManager.GetString("DownloadInstallerMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DownloadInstallerMode_Default", resourceCulture);
             }
         }
         
         public static string DownloadInstallerMode_FileStream {
             get {
-                return ResourceManager.GetString("DownloadInstallerMode_FileStream", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DownloadInstallerMode_FileStream", resourceCulture);
             }
         }
         
         public static string DownloadInstallerMode_WebClient {
             get {
-                return ResourceManager.GetString("DownloadInstallerMode_WebClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DownloadInstallerMode_WebClient", resourceCulture);
             }
         }
         
@@ -662,13 +662,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DropboxMode_Account {
             get {
-                return ResourceManager.GetString("DropboxMode_Account", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DropboxMode_Account", resourceCulture);
             }
         }
         
         public static string DropboxMode_Local {
             get {
-                return ResourceManager.GetString("DropboxMode_Local", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DropboxMode_Local", resourceCulture);
             }
         }
         
@@ -679,43 +679,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DuplicateAction_Add {
             get {
-                return ResourceManager.GetString("DuplicateAction_Add", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_Add", resourceCulture);
             }
         }
         
         public static string DuplicateAction_AddAll {
             get {
-                return ResourceManager.GetString("DuplicateAction_AddAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_AddAll", resourceCulture);
             }
         }
         
         public static string DuplicateAction_Cancel {
             get {
-                return ResourceManager.GetString("DuplicateAction_Cancel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_Cancel", resourceCulture);
             }
         }
         
         public static string DuplicateAction_Ignore {
             get {
-                return ResourceManager.GetString("DuplicateAction_Ignore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_Ignore", resourceCulture);
             }
         }
         
         public static string DuplicateAction_IgnoreAll {
             get {
-                return ResourceManager.GetString("DuplicateAction_IgnoreAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_IgnoreAll", resourceCulture);
             }
         }
         
         public static string DuplicateAction_Overwrite {
             get {
-                return ResourceManager.GetString("DuplicateAction_Overwrite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_Overwrite", resourceCulture);
             }
         }
         
         public static string DuplicateAction_OverwriteAll {
             get {
-                return ResourceManager.GetString("DuplicateAction_OverwriteAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAction_OverwriteAll", resourceCulture);
             }
         }
         
@@ -725,13 +725,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DuplicateEntryReportComparisonType_ConnectionTypeAndHost {
             get {
-                return ResourceManager.GetString("DuplicateEntryReportComparisonType_ConnectionTypeAndHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateEntryReportComparisonType_ConnectionTypeAndHost", resourceCulture);
             }
         }
         
         public static string DuplicateEntryReportComparisonType_Name {
             get {
-                return ResourceManager.GetString("DuplicateEntryReportComparisonType_Name", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateEntryReportComparisonType_Name", resourceCulture);
             }
         }
         
@@ -741,7 +741,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DuplicateEntryReportComparisonType_Percentage {
             get {
-                return ResourceManager.GetString("DuplicateEntryReportComparisonType_Percentage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateEntryReportComparisonType_Percentage", resourceCulture);
             }
         }
         
@@ -751,7 +751,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BRAROVANAuthenticationMode_Custom {
             get {
-                return ResourceManager.GetString("BRAROVANAuthenticationMode_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("BRAROVANAuthenticationMode_Custom", resourceCulture);
             }
         }
     }

@@ -14,19 +14,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // culture used for the lookup. When it is null, the current UI culture of the
                 // thread is used, and missing entries fall back through parent cultures to the
                 // neutral resources.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90466), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90466), resourceCulture);
             }
         }
         
         public static string BRAROVANAuthenticationMode_Domain {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90529), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90529), resourceCulture);
             }
         }
         
         public static string BRAROVANAuthenticationMode_LocalMachine {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90588), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90588), resourceCulture);
             }
         }
         
@@ -37,43 +37,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BRAROVANEdition_Enterprise {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90659), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90659), resourceCulture);
             }
         }
         
         public static string BRAROVANEdition_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90704), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90704), resourceCulture);
             }
         }
         
         public static string BRAROVANEdition_Platinum {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90737), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90737), resourceCulture);
             }
         }
         
         public static string BRAROVANEdition_Team {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90778), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90778), resourceCulture);
             }
         }
         
         public static string BRAROVANWebSiteMode_Angular {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90811), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90811), resourceCulture);
             }
         }
         
         public static string BRAROVANWebSiteMode_Asset {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90858), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90858), resourceCulture);
             }
         }
         
         public static string BRAROVANWebSiteMode_MVC {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90901), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90901), resourceCulture);
             }
         }
         
@@ -84,31 +84,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailAuthenticationType_AppleToken {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90940), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(90940), resourceCulture);
             }
         }
         
         public static string EmailAuthenticationType_HTTPMD5Digest {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91009), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91009), resourceCulture);
             }
         }
         
         public static string EmailAuthenticationType_MD5ChallengeResponse {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91084), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91084), resourceCulture);
             }
         }
         
         public static string EmailAuthenticationType_NTLM {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91173), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91173), resourceCulture);
             }
         }
         
         public static string EmailAuthenticationType_Password {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91230), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91230), resourceCulture);
             }
         }
         
@@ -119,13 +119,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailBody_EmailChangedFromXtoY {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91295), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91295), resourceCulture);
             }
         }
         
         public static string EmailBody_PasswordChanged {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91356), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91356), resourceCulture);
             }
         }
         
@@ -135,55 +135,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailSubject_2FAValidationCode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91407), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91407), resourceCulture);
             }
         }
         
         public static string EmailSubject_BackupJobError {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91468), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91468), resourceCulture);
             }
         }
         
         public static string EmailSubject_EmailChanged {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91523), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91523), resourceCulture);
             }
         }
         
         public static string EmailSubject_ErrorReport {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91574), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91574), resourceCulture);
             }
         }
         
         public static string EmailSubject_PasswordChanged {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91623), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91623), resourceCulture);
             }
         }
         
         public static string EmailSubject_Reset2FA {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91680), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91680), resourceCulture);
             }
         }
         
         public static string EmailSubject_Reset2FAConfirmation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91723), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91723), resourceCulture);
             }
         }
         
         public static string EmailSubject_UserInvite {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91790), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91790), resourceCulture);
             }
         }
         
         public static string Encoding_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91837), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91837), resourceCulture);
             }
         }
         
@@ -193,19 +193,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EncryptionKeysOperation_Export {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91870), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91870), resourceCulture);
             }
         }
         
         public static string EncryptionKeysOperation_Import {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91931), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91931), resourceCulture);
             }
         }
         
         public static string EncryptionKeysOperation_Regenerate {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91992), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(91992), resourceCulture);
             }
         }
         
@@ -215,103 +215,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnsureInstallationPathVMPlayerConfigured {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92061), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92061), resourceCulture);
             }
         }
         
         public static string EnsureInstallationPathVmwareVmrcConfigured {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92142), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92142), resourceCulture);
             }
         }
         
         public static string EntryTouchAction_Menu {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92227), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92227), resourceCulture);
             }
         }
         
         public static string EntryTouchAction_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92270), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92270), resourceCulture);
             }
         }
         
         public static string EntryTouchAction_Open {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92313), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92313), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_Connection {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92356), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92356), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_ConnectionOpened {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92421), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92421), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_DataSourceSettings {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92498), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92498), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_Group {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92579), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92579), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_Repository {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92634), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92634), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_Role {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92699), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92699), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_Todo {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92752), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92752), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_User {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92805), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92805), resourceCulture);
             }
         }
         
         public static string EventSubscriptionType_UserLockedOut {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92858), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92858), resourceCulture);
             }
         }
         
         public static string ExecuteMacroScriptMode_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92929), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92929), resourceCulture);
             }
         }
         
         public static string ExecuteMacroScriptMode_InPreviousWindow {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92990), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(92990), resourceCulture);
             }
         }
         
         public static string ExecuteMacroScriptMode_InTabPage {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93069), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93069), resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExtensionFilterOffice {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93134), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93134), resourceCulture);
             }
         }
         
@@ -333,103 +333,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExtensionFilterPKCS8PriPpkPri {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93177), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93177), resourceCulture);
             }
         }
         
         public static string ExtensionFilterPrivateKeyFilesPpkAll {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93236), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93236), resourceCulture);
             }
         }
         
         public static string ExtensionFilterPrivateKeyFilesPriPpkAll {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93309), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93309), resourceCulture);
             }
         }
         
         public static string ExtensionFilterPublicKey {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93388), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93388), resourceCulture);
             }
         }
         
         public static string ExtensionFilterTheGreenBowVPN {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93437), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93437), resourceCulture);
             }
         }
         
         public static string ExtensionFilterVisio {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93496), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93496), resourceCulture);
             }
         }
         
         public static string FileViewStyle_Details {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93537), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93537), resourceCulture);
             }
         }
         
         public static string FileViewStyle_LargeIcons {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93580), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93580), resourceCulture);
             }
         }
         
         public static string FileViewStyle_List {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93629), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93629), resourceCulture);
             }
         }
         
         public static string FileViewStyle_SmallIcons {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93666), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93666), resourceCulture);
             }
         }
         
         public static string FileViewStyle_ThumbNails {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93715), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93715), resourceCulture);
             }
         }
         
         public static string FilterLocation_NavigationPanelBottom {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93764), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93764), resourceCulture);
             }
         }
         
         public static string FilterLocation_NavigationPanelTop {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93837), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93837), resourceCulture);
             }
         }
         
         public static string FilterLocation_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93904), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93904), resourceCulture);
             }
         }
         
         public static string FilterLocation_Statusbar {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93943), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93943), resourceCulture);
             }
         }
         
         public static string ForbiddenPasswordVerificationMode_Contains {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93992), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(93992), resourceCulture);
             }
         }
         
         public static string ForbiddenPasswordVerificationMode_Equals {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94077), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94077), resourceCulture);
             }
         }
         
@@ -439,103 +439,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FreeRDPCodecLevel_Level6 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94158), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94158), resourceCulture);
             }
         }
         
         public static string FreeRDPCodecLevel_Level7 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94207), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94207), resourceCulture);
             }
         }
         
         public static string FreeRDPCodecLevel_Level8 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94256), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94256), resourceCulture);
             }
         }
         
         public static string FtpAllowedSuite_AllCiphers {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94305), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94305), resourceCulture);
             }
         }
         
         public static string FtpAllowedSuite_SecureOnly {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94358), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94358), resourceCulture);
             }
         }
         
         public static string FtpApplication_Configured {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94411), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94411), resourceCulture);
             }
         }
         
         public static string FtpApplication_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94462), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94462), resourceCulture);
             }
         }
         
         public static string FtpApplication_Filezilla {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94507), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94507), resourceCulture);
             }
         }
         
         public static string FtpApplication_WinSCP {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94556), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94556), resourceCulture);
             }
         }
         
         public static string FtpEncryption_ExplicitSSLEncryption {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94599), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94599), resourceCulture);
             }
         }
         
         public static string FtpEncryption_ExplicitTLSEncryption {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94670), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94670), resourceCulture);
             }
         }
         
         public static string FtpEncryption_ImplicitEncryption {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94741), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94741), resourceCulture);
             }
         }
         
         public static string FtpEncryption_NoEncryption {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94806), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94806), resourceCulture);
             }
         }
         
         public static string FtpLoggingLevel_Debug {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94859), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94859), resourceCulture);
             }
         }
         
         public static string FtpLoggingLevel_ErrorOnly {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94902), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94902), resourceCulture);
             }
         }
         
         public static string FtpLoggingLevel_Info {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94953), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94953), resourceCulture);
             }
         }
         
         public static string FtpLoggingLevel_Verbose {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94994), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(94994), resourceCulture);
             }
         }
         
@@ -546,49 +546,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FtpProtocol_Ftp {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95041), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95041), resourceCulture);
             }
         }
         
         public static string FtpProtocol_Ftpes {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95072), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95072), resourceCulture);
             }
         }
         
         public static string FtpProtocol_Ftps {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95107), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95107), resourceCulture);
             }
         }
         
         public static string FtpProtocol_Http {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95140), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95140), resourceCulture);
             }
         }
         
         public static string FtpProtocol_Https {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95173), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95173), resourceCulture);
             }
         }
         
         public static string FtpProtocol_SCP {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95208), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95208), resourceCulture);
             }
         }
         
         public static string FtpProtocol_Session {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95239), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95239), resourceCulture);
             }
         }
         
         public static string FtpProtocol_SFtp {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95278), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95278), resourceCulture);
             }
         }
         
@@ -599,43 +599,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FtpProxyType_FtpOpen {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95311), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95311), resourceCulture);
             }
         }
         
         public static string FtpProxyType_FtpSite {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95352), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95352), resourceCulture);
             }
         }
         
         public static string FtpProxyType_FtpUser {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95393), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95393), resourceCulture);
             }
         }
         
         public static string FtpProxyType_HttpConnect {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95434), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95434), resourceCulture);
             }
         }
         
         public static string FtpProxyType_Socks4 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95483), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95483), resourceCulture);
             }
         }
         
         public static string FtpProxyType_Socks4a {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95522), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95522), resourceCulture);
             }
         }
         
         public static string FtpProxyType_Socks5 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95563), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95563), resourceCulture);
             }
         }
         
@@ -645,31 +645,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FtpSecurityType_ExplicitTLSorSSL {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95602), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95602), resourceCulture);
             }
         }
         
         public static string FtpSecurityType_ImplicitTLSorSSL {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95667), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95667), resourceCulture);
             }
         }
         
         public static string FtpSecurityType_NoSecurity {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95732), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95732), resourceCulture);
             }
         }
         
         public static string FtpTransferType_Ascii {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95785), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95785), resourceCulture);
             }
         }
         
         public static string FtpTransferType_Binary {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95828), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95828), resourceCulture);
             }
         }
         
@@ -679,13 +679,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Gender_Female {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95873), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95873), resourceCulture);
             }
         }
         
         public static string Gender_Male {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95900), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(95900), resourceCulture);
             }
         }
     }

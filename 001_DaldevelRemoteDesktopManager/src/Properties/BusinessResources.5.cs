@@ -13,19 +13,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager.GetString returns null when the key is in neither the requested
                 // culture nor any fallback culture. Callers that bind this value straight into a
                 // label should expect null rather than an exception.
-                return ResourceManager.GetString("RDCommanderEdition_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDCommanderEdition_Default", resourceCulture);
             }
         }
         
         public static string RDCommanderEdition_Lite {
             get {
-                return ResourceManager.GetString("RDCommanderEdition_Lite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDCommanderEdition_Lite", resourceCulture);
             }
         }
         
         public static string RDCommanderEdition_Suite {
             get {
-                return ResourceManager.GetString("RDCommanderEdition_Suite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDCommanderEdition_Suite", resourceCulture);
             }
         }
         
@@ -36,37 +36,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDMOApplyLicenseResult_AlreadyUsed {
             get {
-                return ResourceManager.GetString("RDMOApplyLicenseResult_AlreadyUsed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOApplyLicenseResult_AlreadyUsed", resourceCulture);
             }
         }
         
         public static string RDMOApplyLicenseResult_Error {
             get {
-                return ResourceManager.GetString("RDMOApplyLicenseResult_Error", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOApplyLicenseResult_Error", resourceCulture);
             }
         }
         
         public static string RDMOApplyLicenseResult_Expired {
             get {
-                return ResourceManager.GetString("RDMOApplyLicenseResult_Expired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOApplyLicenseResult_Expired", resourceCulture);
             }
         }
         
         public static string RDMOApplyLicenseResult_InvalidLicense {
             get {
-                return ResourceManager.GetString("RDMOApplyLicenseResult_InvalidLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOApplyLicenseResult_InvalidLicense", resourceCulture);
             }
         }
         
         public static string RDMOApplyLicenseResult_MaximumReached {
             get {
-                return ResourceManager.GetString("RDMOApplyLicenseResult_MaximumReached", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOApplyLicenseResult_MaximumReached", resourceCulture);
             }
         }
         
         public static string RDMOApplyLicenseResult_TrialNotValid {
             get {
-                return ResourceManager.GetString("RDMOApplyLicenseResult_TrialNotValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOApplyLicenseResult_TrialNotValid", resourceCulture);
             }
         }
         
@@ -76,19 +76,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDMOServiceType_Default {
             get {
-                return ResourceManager.GetString("RDMOServiceType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOServiceType_Default", resourceCulture);
             }
         }
         
         public static string RDMOServiceType_WebApiClient {
             get {
-                return ResourceManager.GetString("RDMOServiceType_WebApiClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOServiceType_WebApiClient", resourceCulture);
             }
         }
         
         public static string RDMOServiceType_WebServiceClient {
             get {
-                return ResourceManager.GetString("RDMOServiceType_WebServiceClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOServiceType_WebServiceClient", resourceCulture);
             }
         }
         
@@ -99,31 +99,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDMPadDescription2000Chars {
             get {
-                return ResourceManager.GetString("RDMPadDescription2000Chars", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMPadDescription2000Chars", resourceCulture);
             }
         }
         
         public static string RDMPadDescription250Chars {
             get {
-                return ResourceManager.GetString("RDMPadDescription250Chars", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMPadDescription250Chars", resourceCulture);
             }
         }
         
         public static string RDMPadDescription40Chars {
             get {
-                return ResourceManager.GetString("RDMPadDescription40Chars", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMPadDescription40Chars", resourceCulture);
             }
         }
         
         public static string RDMPadDescription450Chars {
             get {
-                return ResourceManager.GetString("RDMPadDescription450Chars", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMPadDescription450Chars", resourceCulture);
             }
         }
         
         public static string RDMPadDescription80Chars {
             get {
-                return ResourceManager.GetString("RDMPadDescription80Chars", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMPadDescription80Chars", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDMPadKeywords {
             get {
-                return ResourceManager.GetString("RDMPadKeywords", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMPadKeywords", resourceCulture);
             }
         }
         
@@ -143,31 +143,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDMSServiceType_Default {
             get {
-                return ResourceManager.GetString("RDMSServiceType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMSServiceType_Default", resourceCulture);
             }
         }
         
         public static string RDMSServiceType_WebApiClient {
             get {
-                return ResourceManager.GetString("RDMSServiceType_WebApiClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMSServiceType_WebApiClient", resourceCulture);
             }
         }
         
         public static string RDMSServiceType_WebServiceClient {
             get {
-                return ResourceManager.GetString("RDMSServiceType_WebServiceClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMSServiceType_WebServiceClient", resourceCulture);
             }
         }
         
         public static string RDPAudioCaptureRedirectionMode_DoNotRecord {
             get {
-                return ResourceManager.GetString("RDPAudioCaptureRedirectionMode_DoNotRecord", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPAudioCaptureRedirectionMode_DoNotRecord", resourceCulture);
             }
         }
         
         public static string RDPAudioCaptureRedirectionMode_RecordFromThisComputer {
             get {
-                return ResourceManager.GetString("RDPAudioCaptureRedirectionMode_RecordFromThisComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPAudioCaptureRedirectionMode_RecordFromThisComputer", resourceCulture);
             }
         }
         
@@ -177,43 +177,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDPClientSpec_Default {
             get {
-                return ResourceManager.GetString("RDPClientSpec_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPClientSpec_Default", resourceCulture);
             }
         }
         
         public static string RDPClientSpec_FullMode {
             get {
-                return ResourceManager.GetString("RDPClientSpec_FullMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPClientSpec_FullMode", resourceCulture);
             }
         }
         
         public static string RDPClientSpec_SmallCacheMode {
             get {
-                return ResourceManager.GetString("RDPClientSpec_SmallCacheMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPClientSpec_SmallCacheMode", resourceCulture);
             }
         }
         
         public static string RDPClientSpec_ThinClientMode {
             get {
-                return ResourceManager.GetString("RDPClientSpec_ThinClientMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPClientSpec_ThinClientMode", resourceCulture);
             }
         }
         
         public static string RDPEngineMac_Default {
             get {
-                return ResourceManager.GetString("RDPEngineMac_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPEngineMac_Default", resourceCulture);
             }
         }
         
         public static string RDPEngineMac_V4 {
             get {
-                return ResourceManager.GetString("RDPEngineMac_V4", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPEngineMac_V4", resourceCulture);
             }
         }
         
         public static string RDPEngineMac_V5 {
             get {
-                return ResourceManager.GetString("RDPEngineMac_V5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPEngineMac_V5", resourceCulture);
             }
         }
         
@@ -223,25 +223,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDPGatewayCredentialsSource_AskMeLater {
             get {
-                return ResourceManager.GetString("RDPGatewayCredentialsSource_AskMeLater", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPGatewayCredentialsSource_AskMeLater", resourceCulture);
             }
         }
         
         public static string RDPGatewayCredentialsSource_GatewayAccessToken {
             get {
-                return ResourceManager.GetString("RDPGatewayCredentialsSource_GatewayAccessToken", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPGatewayCredentialsSource_GatewayAccessToken", resourceCulture);
             }
         }
         
         public static string RDPGatewayCredentialsSource_Smartcard {
             get {
-                return ResourceManager.GetString("RDPGatewayCredentialsSource_Smartcard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPGatewayCredentialsSource_Smartcard", resourceCulture);
             }
         }
         
         public static string RDPGatewayCredentialsSource_UserPassword {
             get {
-                return ResourceManager.GetString("RDPGatewayCredentialsSource_UserPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPGatewayCredentialsSource_UserPassword", resourceCulture);
             }
         }
         
@@ -251,31 +251,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDPLogOffMethod_Automatic {
             get {
-                return ResourceManager.GetString("RDPLogOffMethod_Automatic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPLogOffMethod_Automatic", resourceCulture);
             }
         }
         
         public static string RDPLogOffMethod_Default {
             get {
-                return ResourceManager.GetString("RDPLogOffMethod_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPLogOffMethod_Default", resourceCulture);
             }
         }
         
         public static string RDPLogOffMethod_Macro {
             get {
-                return ResourceManager.GetString("RDPLogOffMethod_Macro", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPLogOffMethod_Macro", resourceCulture);
             }
         }
         
         public static string RDPLogOffMethod_RDMAgent {
             get {
-                return ResourceManager.GetString("RDPLogOffMethod_RDMAgent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPLogOffMethod_RDMAgent", resourceCulture);
             }
         }
         
         public static string RDPLogOffMethod_WMI {
             get {
-                return ResourceManager.GetString("RDPLogOffMethod_WMI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPLogOffMethod_WMI", resourceCulture);
             }
         }
         
@@ -285,43 +285,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDPNetworkConnectionType_Default {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_Default", resourceCulture);
             }
         }
         
         public static string RDPNetworkConnectionType_HighSpeedBroadband {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_HighSpeedBroadband", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_HighSpeedBroadband", resourceCulture);
             }
         }
         
         public static string RDPNetworkConnectionType_LAN {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_LAN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_LAN", resourceCulture);
             }
         }
         
         public static string RDPNetworkConnectionType_LowSpeedBroadband {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_LowSpeedBroadband", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_LowSpeedBroadband", resourceCulture);
             }
         }
         
         public static string RDPNetworkConnectionType_Modem {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_Modem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_Modem", resourceCulture);
             }
         }
         
         public static string RDPNetworkConnectionType_Satellite {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_Satellite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_Satellite", resourceCulture);
             }
         }
         
         public static string RDPNetworkConnectionType_WAN {
             get {
-                return ResourceManager.GetString("RDPNetworkConnectionType_WAN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPNetworkConnectionType_WAN", resourceCulture);
             }
         }
         
@@ -331,49 +331,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDPScreenSizingMode_AutoScale {
             get {
-                return ResourceManager.GetString("RDPScreenSizingMode_AutoScale", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPScreenSizingMode_AutoScale", resourceCulture);
             }
         }
         
         public static string RDPScreenSizingMode_Default {
             get {
-                return ResourceManager.GetString("RDPScreenSizingMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPScreenSizingMode_Default", resourceCulture);
             }
         }
         
         public static string RDPScreenSizingMode_FitToWindow {
             get {
-                return ResourceManager.GetString("RDPScreenSizingMode_FitToWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPScreenSizingMode_FitToWindow", resourceCulture);
             }
         }
         
         public static string RDPScreenSizingMode_None {
             get {
-                return ResourceManager.GetString("RDPScreenSizingMode_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPScreenSizingMode_None", resourceCulture);
             }
         }
         
         public static string RDPScreenSizingMode_Server {
             get {
-                return ResourceManager.GetString("RDPScreenSizingMode_Server", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPScreenSizingMode_Server", resourceCulture);
             }
         }
         
         public static string RDPType_Azure {
             get {
-                return ResourceManager.GetString("RDPType_Azure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPType_Azure", resourceCulture);
             }
         }
         
         public static string RDPType_HyperV {
             get {
-                return ResourceManager.GetString("RDPType_HyperV", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPType_HyperV", resourceCulture);
             }
         }
         
         public static string RDPType_Normal {
             get {
-                return ResourceManager.GetString("RDPType_Normal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPType_Normal", resourceCulture);
             }
         }
         
@@ -384,55 +384,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDPVersion_Default {
             get {
-                return ResourceManager.GetString("RDPVersion_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_Default", resourceCulture);
             }
         }
         
         public static string RDPVersion_FreeRDP {
             get {
-                return ResourceManager.GetString("RDPVersion_FreeRDP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_FreeRDP", resourceCulture);
             }
         }
         
         public static string RDPVersion_FreeRDP7 {
             get {
-                return ResourceManager.GetString("RDPVersion_FreeRDP7", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_FreeRDP7", resourceCulture);
             }
         }
         
         public static string RDPVersion_RDP50 {
             get {
-                return ResourceManager.GetString("RDPVersion_RDP50", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_RDP50", resourceCulture);
             }
         }
         
         public static string RDPVersion_RDP60 {
             get {
-                return ResourceManager.GetString("RDPVersion_RDP60", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_RDP60", resourceCulture);
             }
         }
         
         public static string RDPVersion_RDP61 {
             get {
-                return ResourceManager.GetString("RDPVersion_RDP61", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_RDP61", resourceCulture);
             }
         }
         
         public static string RDPVersion_RDP70 {
             get {
-                return ResourceManager.GetString("RDPVersion_RDP70", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_RDP70", resourceCulture);
             }
         }
         
         public static string RDPVersion_RDP80 {
             get {
-                return ResourceManager.GetString("RDPVersion_RDP80", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_RDP80", resourceCulture);
             }
         }
         
         public static string RDPVersion_RDP81 {
             get {
-                return ResourceManager.GetString("RDPVersion_RDP81", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDPVersion_RDP81", resourceCulture);
             }
         }
         
@@ -442,7 +442,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RealVNCInstallationPathLabel {
             get {
-                return ResourceManager.GetString("RealVNCInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RealVNCInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RealVNCPlusInstallationPathLabel {
             get {
-                return ResourceManager.GetString("RealVNCPlusInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RealVNCPlusInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -462,25 +462,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ReconnectMode_Default {
             get {
-                return ResourceManager.GetString("ReconnectMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReconnectMode_Default", resourceCulture);
             }
         }
         
         public static string ReconnectMode_Full {
             get {
-                return ResourceManager.GetString("ReconnectMode_Full", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReconnectMode_Full", resourceCulture);
             }
         }
         
         public static string ReconnectMode_Legacy {
             get {
-                return ResourceManager.GetString("ReconnectMode_Legacy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReconnectMode_Legacy", resourceCulture);
             }
         }
         
         public static string ReconnectMode_SmartReconnect {
             get {
-                return ResourceManager.GetString("ReconnectMode_SmartReconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReconnectMode_SmartReconnect", resourceCulture);
             }
         }
         
@@ -490,25 +490,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RecurrenceMode_Day {
             get {
-                return ResourceManager.GetString("RecurrenceMode_Day", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RecurrenceMode_Day", resourceCulture);
             }
         }
         
         public static string RecurrenceMode_Month {
             get {
-                return ResourceManager.GetString("RecurrenceMode_Month", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RecurrenceMode_Month", resourceCulture);
             }
         }
         
         public static string RecurrenceMode_TwoWeek {
             get {
-                return ResourceManager.GetString("RecurrenceMode_TwoWeek", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RecurrenceMode_TwoWeek", resourceCulture);
             }
         }
         
         public static string RecurrenceMode_Week {
             get {
-                return ResourceManager.GetString("RecurrenceMode_Week", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RecurrenceMode_Week", resourceCulture);
             }
         }
         
@@ -518,31 +518,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RemoteCommandMode_CustomProxy {
             get {
-                return ResourceManager.GetString("RemoteCommandMode_CustomProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteCommandMode_CustomProxy", resourceCulture);
             }
         }
         
         public static string RemoteCommandMode_DataSource {
             get {
-                return ResourceManager.GetString("RemoteCommandMode_DataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteCommandMode_DataSource", resourceCulture);
             }
         }
         
         public static string RemoteCommandMode_Default {
             get {
-                return ResourceManager.GetString("RemoteCommandMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteCommandMode_Default", resourceCulture);
             }
         }
         
         public static string RemoteCommandMode_ExistingProxy {
             get {
-                return ResourceManager.GetString("RemoteCommandMode_ExistingProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteCommandMode_ExistingProxy", resourceCulture);
             }
         }
         
         public static string RemoteCommandMode_Local {
             get {
-                return ResourceManager.GetString("RemoteCommandMode_Local", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteCommandMode_Local", resourceCulture);
             }
         }
         
@@ -552,67 +552,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RemoteEventLog_All {
             get {
-                return ResourceManager.GetString("RemoteEventLog_All", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_All", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_Application {
             get {
-                return ResourceManager.GetString("RemoteEventLog_Application", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_Application", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_DFSReplication {
             get {
-                return ResourceManager.GetString("RemoteEventLog_DFSReplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_DFSReplication", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_DirectoryService {
             get {
-                return ResourceManager.GetString("RemoteEventLog_DirectoryService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_DirectoryService", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_DNSServer {
             get {
-                return ResourceManager.GetString("RemoteEventLog_DNSServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_DNSServer", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_HardwareEvents {
             get {
-                return ResourceManager.GetString("RemoteEventLog_HardwareEvents", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_HardwareEvents", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_InternetExplorer {
             get {
-                return ResourceManager.GetString("RemoteEventLog_InternetExplorer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_InternetExplorer", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_KeyManagementService {
             get {
-                return ResourceManager.GetString("RemoteEventLog_KeyManagementService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_KeyManagementService", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_Security {
             get {
-                return ResourceManager.GetString("RemoteEventLog_Security", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_Security", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_System {
             get {
-                return ResourceManager.GetString("RemoteEventLog_System", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_System", resourceCulture);
             }
         }
         
         public static string RemoteEventLog_WindowsPowerShell {
             get {
-                return ResourceManager.GetString("RemoteEventLog_WindowsPowerShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventLog_WindowsPowerShell", resourceCulture);
             }
         }
         
@@ -622,37 +622,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RemoteEventType_All {
             get {
-                return ResourceManager.GetString("RemoteEventType_All", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventType_All", resourceCulture);
             }
         }
         
         public static string RemoteEventType_Error {
             get {
-                return ResourceManager.GetString("RemoteEventType_Error", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventType_Error", resourceCulture);
             }
         }
         
         public static string RemoteEventType_Information {
             get {
-                return ResourceManager.GetString("RemoteEventType_Information", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventType_Information", resourceCulture);
             }
         }
         
         public static string RemoteEventType_SecurityAuditFailure {
             get {
-                return ResourceManager.GetString("RemoteEventType_SecurityAuditFailure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventType_SecurityAuditFailure", resourceCulture);
             }
         }
         
         public static string RemoteEventType_SecurityAuditSuccess {
             get {
-                return ResourceManager.GetString("RemoteEventType_SecurityAuditSuccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventType_SecurityAuditSuccess", resourceCulture);
             }
         }
         
         public static string RemoteEventType_Warning {
             get {
-                return ResourceManager.GetString("RemoteEventType_Warning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteEventType_Warning", resourceCulture);
             }
         }
         
@@ -664,25 +664,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RemoteTaskInstancePolicy_IgnoreNew {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancePolicy_IgnoreNew", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancePolicy_IgnoreNew", resourceCulture);
             }
         }
         
         public static string RemoteTaskInstancePolicy_Parallel {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancePolicy_Parallel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancePolicy_Parallel", resourceCulture);
             }
         }
         
         public static string RemoteTaskInstancePolicy_Queue {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancePolicy_Queue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancePolicy_Queue", resourceCulture);
             }
         }
         
         public static string RemoteTaskInstancePolicy_StopExisting {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancePolicy_StopExisting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancePolicy_StopExisting", resourceCulture);
             }
         }
         
@@ -692,25 +692,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RemoteTaskInstancesPolicy_IgnoreNew {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancesPolicy_IgnoreNew", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancesPolicy_IgnoreNew", resourceCulture);
             }
         }
         
         public static string RemoteTaskInstancesPolicy_Parallel {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancesPolicy_Parallel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancesPolicy_Parallel", resourceCulture);
             }
         }
         
         public static string RemoteTaskInstancesPolicy_Queue {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancesPolicy_Queue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancesPolicy_Queue", resourceCulture);
             }
         }
         
         public static string RemoteTaskInstancesPolicy_StopExisting {
             get {
-                return ResourceManager.GetString("RemoteTaskInstancesPolicy_StopExisting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteTaskInstancesPolicy_StopExisting", resourceCulture);
             }
         }
     }

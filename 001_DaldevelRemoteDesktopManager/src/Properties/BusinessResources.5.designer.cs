@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ConnectionUserNameFormat_DomainBackslashUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionUserNameFormat_DomainBackslashUser", resourceCulture);
             }
         }
 
@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ConnectionUserNameFormat_User", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionUserNameFormat_User", resourceCulture);
             }
         }
 
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ConnectionUserNameFormat_UserAtDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionUserNameFormat_UserAtDomain", resourceCulture);
             }
         }
 
@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Company", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Company", resourceCulture);
             }
         }
 
@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Customer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Customer", resourceCulture);
             }
         }
 
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Default", resourceCulture);
             }
         }
 
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Employee", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Employee", resourceCulture);
             }
         }
 
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Familly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Familly", resourceCulture);
             }
         }
 
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Supplier", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Supplier", resourceCulture);
             }
         }
 
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactConnectionType_Support", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactConnectionType_Support", resourceCulture);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactMode_Default", resourceCulture);
             }
         }
 
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("ContactMode_Link", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactMode_Link", resourceCulture);
             }
         }
 
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAfghanistan", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAfghanistan", resourceCulture);
             }
         }
 
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAlandIslands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAlandIslands", resourceCulture);
             }
         }
 
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAlbania", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAlbania", resourceCulture);
             }
         }
 
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAlgeria", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAlgeria", resourceCulture);
             }
         }
 
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAmericanSamoa", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAmericanSamoa", resourceCulture);
             }
         }
 
@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAndorra", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAndorra", resourceCulture);
             }
         }
 
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAngola", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAngola", resourceCulture);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAnguilla", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAnguilla", resourceCulture);
             }
         }
 
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAntarctica", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAntarctica", resourceCulture);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAntiguaAndBarbuda", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAntiguaAndBarbuda", resourceCulture);
             }
         }
 
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryArgentina", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryArgentina", resourceCulture);
             }
         }
 
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryArmenia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryArmenia", resourceCulture);
             }
         }
 
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAruba", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAruba", resourceCulture);
             }
         }
 
@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAustralia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAustralia", resourceCulture);
             }
         }
 
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAustria", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAustria", resourceCulture);
             }
         }
 
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryAzerbaijan", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryAzerbaijan", resourceCulture);
             }
         }
 
@@ -233,7 +233,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBahamas", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBahamas", resourceCulture);
             }
         }
 
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBahrain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBahrain", resourceCulture);
             }
         }
 
@@ -249,7 +249,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBangladesh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBangladesh", resourceCulture);
             }
         }
 
@@ -257,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBarbados", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBarbados", resourceCulture);
             }
         }
 
@@ -265,7 +265,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBelarus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBelarus", resourceCulture);
             }
         }
 
@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBelgium", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBelgium", resourceCulture);
             }
         }
 
@@ -281,7 +281,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBelize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBelize", resourceCulture);
             }
         }
 
@@ -289,7 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBenin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBenin", resourceCulture);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBermuda", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBermuda", resourceCulture);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBhutan", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBhutan", resourceCulture);
             }
         }
 
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBolivia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBolivia", resourceCulture);
             }
         }
 
@@ -321,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBosniaAndHerzegovina", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBosniaAndHerzegovina", resourceCulture);
             }
         }
 
@@ -329,7 +329,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBotswana", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBotswana", resourceCulture);
             }
         }
 
@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBouvetIsland", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBouvetIsland", resourceCulture);
             }
         }
 
@@ -345,7 +345,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBrazil", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBrazil", resourceCulture);
             }
         }
 
@@ -353,7 +353,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBritishIndianOceanTerritory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBritishIndianOceanTerritory", resourceCulture);
             }
         }
 
@@ -361,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBruneiDarussalam", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBruneiDarussalam", resourceCulture);
             }
         }
 
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBulgaria", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBulgaria", resourceCulture);
             }
         }
 
@@ -377,7 +377,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBurkinaFaso", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBurkinaFaso", resourceCulture);
             }
         }
 
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryBurundi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryBurundi", resourceCulture);
             }
         }
 
@@ -393,7 +393,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCambodia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCambodia", resourceCulture);
             }
         }
 
@@ -401,7 +401,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCameroon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCameroon", resourceCulture);
             }
         }
 
@@ -409,7 +409,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCanada", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCanada", resourceCulture);
             }
         }
 
@@ -417,7 +417,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCapeVerde", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCapeVerde", resourceCulture);
             }
         }
 
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCaymanIslands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCaymanIslands", resourceCulture);
             }
         }
 
@@ -433,7 +433,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCentralAfricanRepublic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCentralAfricanRepublic", resourceCulture);
             }
         }
 
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryChad", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryChad", resourceCulture);
             }
         }
 
@@ -449,7 +449,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryChile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryChile", resourceCulture);
             }
         }
 
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryChina", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryChina", resourceCulture);
             }
         }
 
@@ -465,7 +465,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryChristmasIsland", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryChristmasIsland", resourceCulture);
             }
         }
 
@@ -473,7 +473,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCocoskeelingIslands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCocoskeelingIslands", resourceCulture);
             }
         }
 
@@ -481,7 +481,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryColombia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryColombia", resourceCulture);
             }
         }
 
@@ -489,7 +489,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryComoros", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryComoros", resourceCulture);
             }
         }
 
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCongo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCongo", resourceCulture);
             }
         }
 
@@ -505,7 +505,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCongoRepublic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCongoRepublic", resourceCulture);
             }
         }
 
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCookIslands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCookIslands", resourceCulture);
             }
         }
 
@@ -521,7 +521,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCosta_Rica", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCosta_Rica", resourceCulture);
             }
         }
 
@@ -529,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCoteIvoire", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCoteIvoire", resourceCulture);
             }
         }
 
@@ -537,7 +537,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCroatia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCroatia", resourceCulture);
             }
         }
 
@@ -545,7 +545,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCuba", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCuba", resourceCulture);
             }
         }
 
@@ -553,7 +553,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCyprus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCyprus", resourceCulture);
             }
         }
 
@@ -561,7 +561,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryCzechRepublic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryCzechRepublic", resourceCulture);
             }
         }
 
@@ -569,7 +569,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryDenmark", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryDenmark", resourceCulture);
             }
         }
 
@@ -577,7 +577,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryDjibouti", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryDjibouti", resourceCulture);
             }
         }
 
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryDominica", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryDominica", resourceCulture);
             }
         }
 
@@ -593,7 +593,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryDominicanRepublic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryDominicanRepublic", resourceCulture);
             }
         }
 
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryEcuador", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryEcuador", resourceCulture);
             }
         }
 
@@ -609,7 +609,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryEgypt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryEgypt", resourceCulture);
             }
         }
 
@@ -617,7 +617,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryElSalvador", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryElSalvador", resourceCulture);
             }
         }
 
@@ -625,7 +625,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryEquatorialGuinea", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryEquatorialGuinea", resourceCulture);
             }
         }
 
@@ -633,7 +633,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryEritrea", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryEritrea", resourceCulture);
             }
         }
 
@@ -641,7 +641,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryEstonia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryEstonia", resourceCulture);
             }
         }
 
@@ -649,7 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryEthiopia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryEthiopia", resourceCulture);
             }
         }
 
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFalklandIslandsMalvinas", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFalklandIslandsMalvinas", resourceCulture);
             }
         }
 
@@ -665,7 +665,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFaroeIslands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFaroeIslands", resourceCulture);
             }
         }
 
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFiji", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFiji", resourceCulture);
             }
         }
 
@@ -681,7 +681,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFinland", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFinland", resourceCulture);
             }
         }
 
@@ -689,7 +689,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFrance", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFrance", resourceCulture);
             }
         }
 
@@ -697,7 +697,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFrenchGuiana", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFrenchGuiana", resourceCulture);
             }
         }
 
@@ -705,7 +705,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFrenchPolynesia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFrenchPolynesia", resourceCulture);
             }
         }
 
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryFrenchSouthernTerritories", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryFrenchSouthernTerritories", resourceCulture);
             }
         }
 
@@ -721,7 +721,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGabon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGabon", resourceCulture);
             }
         }
 
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGambia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGambia", resourceCulture);
             }
         }
 
@@ -737,7 +737,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGeorgia", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGeorgia", resourceCulture);
             }
         }
 
@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGermany", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGermany", resourceCulture);
             }
         }
 
@@ -753,7 +753,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGhana", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGhana", resourceCulture);
             }
         }
 
@@ -761,7 +761,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGibraltar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGibraltar", resourceCulture);
             }
         }
 
@@ -769,7 +769,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGreece", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGreece", resourceCulture);
             }
         }
 
@@ -777,7 +777,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGreenland", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGreenland", resourceCulture);
             }
         }
 
@@ -785,7 +785,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGrenada", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGrenada", resourceCulture);
             }
         }
 
@@ -793,7 +793,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuadeloupe", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuadeloupe", resourceCulture);
             }
         }
 
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuam", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuam", resourceCulture);
             }
         }
 
@@ -809,7 +809,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuatemala", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuatemala", resourceCulture);
             }
         }
 
@@ -817,7 +817,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuernsey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuernsey", resourceCulture);
             }
         }
 
@@ -825,7 +825,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuinea", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuinea", resourceCulture);
             }
         }
 
@@ -833,7 +833,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuineaBissau", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuineaBissau", resourceCulture);
             }
         }
 
@@ -841,7 +841,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryGuyana", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryGuyana", resourceCulture);
             }
         }
 
@@ -849,7 +849,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryHaiti", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryHaiti", resourceCulture);
             }
         }
 
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryHeardIslandAndMcdonaldIslands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryHeardIslandAndMcdonaldIslands", resourceCulture);
             }
         }
 
@@ -865,7 +865,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("CountryHonduras", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CountryHonduras", resourceCulture);
             }
         }
     }

@@ -18,12 +18,12 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // Every property here follows the same pattern: ResourceManager.GetString looks up
                 // the key by its exact, case-sensitive name in the .resx data for the culture in
-                // ceca07e7ac59101e2796a1d8092a7cd7d. When that field is null, the current UI
+                // resourceCulture. When that field is null, the current UI
                 // culture of the calling thread is used. If no satellite assembly matches, lookup
                 // falls back through parent cultures to the neutral resources. A key absent from
                 // every level gives null, not an exception, so callers that concatenate or measure
                 // the result must handle null.
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_CyanBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_CyanBold", resourceCulture);
             }
         }
         
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The key string has to stay identical to the property name and the .resx entry.
                 // Renaming only the property leaves the lookup pointing at the old entry. Renaming
                 // only the entry makes this getter return null.
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Green", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Green", resourceCulture);
             }
         }
         
@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The bold variants are separate entries, not the plain name plus a suffix. Each
                 // translation can order or word "Bold" in its own way, so nothing should build
                 // these texts by joining two lookups.
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_GreenBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_GreenBold", resourceCulture);
             }
         }
         
@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_Magenta {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Magenta", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Magenta", resourceCulture);
             }
         }
         
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_MagentaBold {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_MagentaBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_MagentaBold", resourceCulture);
             }
         }
         
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_Red {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Red", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Red", resourceCulture);
             }
         }
         
@@ -83,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_RedBold {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_RedBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_RedBold", resourceCulture);
             }
         }
         
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_White {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_White", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_White", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // Nothing is cached here. Each read performs a fresh lookup, so a change to the UI
                 // culture between reads changes the text returned.
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_WhiteBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_WhiteBold", resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TerminalSyntaxHighlightingColorValue_Yellow {
             get {
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Yellow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_Yellow", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // Along with the other TerminalSyntaxHighlightingColorValue_ keys, this is one
                 // label per choice. A list of choices is only fully labelled while every key stays
                 // present in the .resx.
-                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_YellowBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TerminalSyntaxHighlightingColorValue_YellowBold", resourceCulture);
             }
         }
         
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The entry text contains an apostrophe. In the .resx it is stored escaped, as the
                 // &apos; in the doc comment shows, and the returned string holds the plain
                 // character.
-                return ResourceManager.GetString("The_site_s_security_certificate_is_not_trusted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("The_site_s_security_certificate_is_not_trusted", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This is a label for a path field, not a path value. The returned text is for
                 // display only.
-                return ResourceManager.GetString("TightVNCInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TightVNCInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The TimeBasedConnectionUsageDays_ keys are looked up by the suffix after the
                 // underscore. Because of that, the suffix and not the displayed text is what
                 // identifies the choice. For example, "Inherited" shows as "From Parent".
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_AnyDay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_AnyDay", resourceCulture);
             }
         }
         
@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageDays_Custom {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Custom", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The text "From Datasource" appears under both the Days and the Hours prefixes.
                 // They are distinct keys, so a translation may word them differently, and one must
                 // not stand in for the other.
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Datasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Datasource", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageDays_Default {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Default", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The key suffix "Inherited" and the displayed "From Parent" differ on purpose in
                 // meaning only as far as the .resx says. Code that matches on display text instead
                 // of the key would break under any translation.
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Inherited", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_Inherited", resourceCulture);
             }
         }
         
@@ -210,7 +210,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageDays_WeekDays {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_WeekDays", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_WeekDays", resourceCulture);
             }
         }
         
@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageDays_WeekEnds {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageDays_WeekEnds", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageDays_WeekEnds", resourceCulture);
             }
         }
         
@@ -230,7 +230,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The TimeBasedConnectionUsageHours_ keys mirror the Days group minus the weekday
                 // choices. Adding a choice to one group does not add it to the other.
-                return ResourceManager.GetString("TimeBasedConnectionUsageHours_AnyTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageHours_AnyTime", resourceCulture);
             }
         }
         
@@ -239,7 +239,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageHours_Custom {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Custom", resourceCulture);
             }
         }
         
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageHours_Datasource {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Datasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Datasource", resourceCulture);
             }
         }
         
@@ -257,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageHours_Default {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Default", resourceCulture);
             }
         }
         
@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TimeBasedConnectionUsageHours_Inherited {
             get {
-                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Inherited", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TimeBasedConnectionUsageHours_Inherited", resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The displayed titles include their own trailing period where the .resx gives one
                 // ("Dr.", "Mr."). Callers should not append punctuation.
-                return ResourceManager.GetString("Title_Dr", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Title_Dr", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // "Miss" carries no period in the .resx, unlike the other titles. Any formatting
                 // that strips or adds a final period changes this one differently.
-                return ResourceManager.GetString("Title_Miss", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Title_Miss", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Title_Mr {
             get {
-                return ResourceManager.GetString("Title_Mr", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Title_Mr", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Title_Mrs {
             get {
-                return ResourceManager.GetString("Title_Mrs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Title_Mrs", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Title_Ms {
             get {
-                return ResourceManager.GetString("Title_Ms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Title_Ms", resourceCulture);
             }
         }
         
@@ -327,7 +327,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // TlsOption_None and TlsOption_NotSpecified are two separate choices with two
                 // keys. Collapsing them into one label would make the two choices
                 // indistinguishable on screen.
-                return ResourceManager.GetString("TlsOption_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TlsOption_None", resourceCulture);
             }
         }
         
@@ -336,7 +336,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TlsOption_NotSpecified {
             get {
-                return ResourceManager.GetString("TlsOption_NotSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TlsOption_NotSpecified", resourceCulture);
             }
         }
         
@@ -345,7 +345,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TlsOption_Ssl {
             get {
-                return ResourceManager.GetString("TlsOption_Ssl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TlsOption_Ssl", resourceCulture);
             }
         }
         
@@ -354,7 +354,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TlsOption_X509 {
             get {
-                return ResourceManager.GetString("TlsOption_X509", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TlsOption_X509", resourceCulture);
             }
         }
         
@@ -363,7 +363,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Assigned {
             get {
-                return ResourceManager.GetString("TodoStatus_Assigned", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Assigned", resourceCulture);
             }
         }
         
@@ -372,7 +372,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Cancelled {
             get {
-                return ResourceManager.GetString("TodoStatus_Cancelled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Cancelled", resourceCulture);
             }
         }
         
@@ -381,7 +381,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Closed {
             get {
-                return ResourceManager.GetString("TodoStatus_Closed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Closed", resourceCulture);
             }
         }
         
@@ -390,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Default {
             get {
-                return ResourceManager.GetString("TodoStatus_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Default", resourceCulture);
             }
         }
         
@@ -399,7 +399,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Deleted {
             get {
-                return ResourceManager.GetString("TodoStatus_Deleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Deleted", resourceCulture);
             }
         }
         
@@ -408,7 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Done {
             get {
-                return ResourceManager.GetString("TodoStatus_Done", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Done", resourceCulture);
             }
         }
         
@@ -417,7 +417,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_InProgress {
             get {
-                return ResourceManager.GetString("TodoStatus_InProgress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_InProgress", resourceCulture);
             }
         }
         
@@ -426,7 +426,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Open {
             get {
-                return ResourceManager.GetString("TodoStatus_Open", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Open", resourceCulture);
             }
         }
         
@@ -435,7 +435,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TodoStatus_Postponed {
             get {
-                return ResourceManager.GetString("TodoStatus_Postponed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TodoStatus_Postponed", resourceCulture);
             }
         }
         
@@ -446,7 +446,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The key says TaskCreation while the text says "At Project Creation". The lookup
                 // goes by the key only, and the text can change without touching code.
-                return ResourceManager.GetString("TriggerTypes_AtTaskCreation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriggerTypes_AtTaskCreation", resourceCulture);
             }
         }
         
@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TriggerTypes_OnASchedule {
             get {
-                return ResourceManager.GetString("TriggerTypes_OnASchedule", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriggerTypes_OnASchedule", resourceCulture);
             }
         }
         
@@ -464,7 +464,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TriggerTypes_OnEvent {
             get {
-                return ResourceManager.GetString("TriggerTypes_OnEvent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriggerTypes_OnEvent", resourceCulture);
             }
         }
         
@@ -473,7 +473,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TriggerTypes_OnIdle {
             get {
-                return ResourceManager.GetString("TriggerTypes_OnIdle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriggerTypes_OnIdle", resourceCulture);
             }
         }
         
@@ -482,7 +482,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TriggerTypes_OnLogon {
             get {
-                return ResourceManager.GetString("TriggerTypes_OnLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriggerTypes_OnLogon", resourceCulture);
             }
         }
         
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // Like the entry above, the key suffix "OnStartup" and the text "On Project
                 // Startup" need not match. Keep the key unchanged when editing the wording.
-                return ResourceManager.GetString("TriggerTypes_OnStartup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriggerTypes_OnStartup", resourceCulture);
             }
         }
         
@@ -505,7 +505,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // TriStateBoolean has three labels, with "Default" beside "Yes" and "No". A
                 // control showing this group needs all three keys present so the unset state has a
                 // label.
-                return ResourceManager.GetString("TriStateBoolean_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriStateBoolean_Default", resourceCulture);
             }
         }
         
@@ -514,7 +514,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TriStateBoolean_No {
             get {
-                return ResourceManager.GetString("TriStateBoolean_No", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriStateBoolean_No", resourceCulture);
             }
         }
         
@@ -523,7 +523,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TriStateBoolean_Yes {
             get {
-                return ResourceManager.GetString("TriStateBoolean_Yes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TriStateBoolean_Yes", resourceCulture);
             }
         }
         
@@ -534,7 +534,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The label names an executable file. The text is display-only and is not used to
                 // locate the file.
-                return ResourceManager.GetString("TstscInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TstscInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -543,7 +543,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_AuthAnvil {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_AuthAnvil", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_AuthAnvil", resourceCulture);
             }
         }
         
@@ -552,7 +552,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_AzureMFA {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_AzureMFA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_AzureMFA", resourceCulture);
             }
         }
         
@@ -564,7 +564,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // TwoFactorAuthenticationType_Default and TwoFactorAuthenticationType_None are
                 // different keys. The choice between "use the inherited setting" and "no method"
                 // is carried by which key is read, not by the text.
-                return ResourceManager.GetString("TwoFactorAuthenticationType_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_Default", resourceCulture);
             }
         }
         
@@ -573,7 +573,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_Duo {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_Duo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_Duo", resourceCulture);
             }
         }
         
@@ -582,7 +582,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_Email {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_Email", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_Email", resourceCulture);
             }
         }
         
@@ -591,7 +591,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_GoogleAuthenticator {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_GoogleAuthenticator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_GoogleAuthenticator", resourceCulture);
             }
         }
         
@@ -602,7 +602,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // "None" also exists under TlsOption_ and TwoFactorUsageType_. These are three
                 // independent entries that can be translated differently.
-                return ResourceManager.GetString("TwoFactorAuthenticationType_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_None", resourceCulture);
             }
         }
         
@@ -611,7 +611,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_Radius {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_Radius", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_Radius", resourceCulture);
             }
         }
         
@@ -620,7 +620,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_SafeNet {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_SafeNet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_SafeNet", resourceCulture);
             }
         }
         
@@ -631,7 +631,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The casing "Sms" comes from the .resx entry. Any change to the casing belongs
                 // there, not in code.
-                return ResourceManager.GetString("TwoFactorAuthenticationType_Sms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_Sms", resourceCulture);
             }
         }
         
@@ -640,7 +640,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_VascoSoap {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_VascoSoap", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_VascoSoap", resourceCulture);
             }
         }
         
@@ -649,7 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorAuthenticationType_Yubikey {
             get {
-                return ResourceManager.GetString("TwoFactorAuthenticationType_Yubikey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorAuthenticationType_Yubikey", resourceCulture);
             }
         }
         
@@ -660,7 +660,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The TwoFactorUsageType_ group has three labels (None, Optional, Required),
                 // separate from the method labels above.
-                return ResourceManager.GetString("TwoFactorUsageType_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorUsageType_None", resourceCulture);
             }
         }
         
@@ -669,7 +669,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorUsageType_Optional {
             get {
-                return ResourceManager.GetString("TwoFactorUsageType_Optional", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorUsageType_Optional", resourceCulture);
             }
         }
         
@@ -678,7 +678,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TwoFactorUsageType_Required {
             get {
-                return ResourceManager.GetString("TwoFactorUsageType_Required", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TwoFactorUsageType_Required", resourceCulture);
             }
         }
         
@@ -687,7 +687,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UIElementVisibility_AlwaysVisible {
             get {
-                return ResourceManager.GetString("UIElementVisibility_AlwaysVisible", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UIElementVisibility_AlwaysVisible", resourceCulture);
             }
         }
         
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The suffix "Default" is displayed as "From Preferences". Matching must stay on
                 // the key, since the visible text does not contain the word "Default".
-                return ResourceManager.GetString("UIElementVisibility_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UIElementVisibility_Default", resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UIElementVisibility_Never {
             get {
-                return ResourceManager.GetString("UIElementVisibility_Never", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UIElementVisibility_Never", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // Here "Default" is displayed as "Normal". The four UITreeFontScale_ keys label
                 // the scale choices. Only their names are fixed here, not any numeric scale.
-                return ResourceManager.GetString("UITreeFontScale_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UITreeFontScale_Default", resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UITreeFontScale_ExtraLarge {
             get {
-                return ResourceManager.GetString("UITreeFontScale_ExtraLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UITreeFontScale_ExtraLarge", resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UITreeFontScale_Large {
             get {
-                return ResourceManager.GetString("UITreeFontScale_Large", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UITreeFontScale_Large", resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UITreeFontScale_Small {
             get {
-                return ResourceManager.GetString("UITreeFontScale_Small", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UITreeFontScale_Small", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UltraVNCInstallationPathLabel {
             get {
-                return ResourceManager.GetString("UltraVNCInstallationPathLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UltraVNCInstallationPathLabel", resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UpdateAction_DownloadAndInstallNow {
             get {
-                return ResourceManager.GetString("UpdateAction_DownloadAndInstallNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UpdateAction_DownloadAndInstallNow", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The entry text includes the abbreviation "RDM". It is part of the stored text
                 // and is translated or kept per culture in the .resx.
-                return ResourceManager.GetString("UpdateAction_DownloadAndInstallOnClose", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UpdateAction_DownloadAndInstallOnClose", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UpdateAction_DownloadInstallerUsingDefaultBrowser {
             get {
-                return ResourceManager.GetString("UpdateAction_DownloadInstallerUsingDefaultBrowser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UpdateAction_DownloadInstallerUsingDefaultBrowser", resourceCulture);
             }
         }
         
@@ -794,7 +794,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The key suffix "RemindMeLater" differs from the text "Remind me on next
                 // startup". Only the key is tied to code.
-                return ResourceManager.GetString("UpdateAction_RemindMeLater", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UpdateAction_RemindMeLater", resourceCulture);
             }
         }
         
@@ -803,7 +803,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UpdateAction_SkipThisVersion {
             get {
-                return ResourceManager.GetString("UpdateAction_SkipThisVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UpdateAction_SkipThisVersion", resourceCulture);
             }
         }
         
@@ -815,7 +815,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // This group is spelled "Licence" while the next group is spelled "License". The
                 // spelling is part of each key and must be kept exactly as written, or the lookup
                 // returns null.
-                return ResourceManager.GetString("UserLicenceTypeMode_ConnectionManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenceTypeMode_ConnectionManagement", resourceCulture);
             }
         }
         
@@ -824,7 +824,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenceTypeMode_Default {
             get {
-                return ResourceManager.GetString("UserLicenceTypeMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenceTypeMode_Default", resourceCulture);
             }
         }
         
@@ -833,7 +833,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenceTypeMode_PasswordManagement {
             get {
-                return ResourceManager.GetString("UserLicenceTypeMode_PasswordManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenceTypeMode_PasswordManagement", resourceCulture);
             }
         }
         
@@ -844,7 +844,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The UserLicenseType_ keys each label one edition. "Other" is its own entry, so
                 // any value lacking a matching key needs handling by the caller.
-                return ResourceManager.GetString("UserLicenseType_Other", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_Other", resourceCulture);
             }
         }
         
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_PasswordVaultManager {
             get {
-                return ResourceManager.GetString("UserLicenseType_PasswordVaultManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_PasswordVaultManager", resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_PasswordVaultManagerFree {
             get {
-                return ResourceManager.GetString("UserLicenseType_PasswordVaultManagerFree", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_PasswordVaultManagerFree", resourceCulture);
             }
         }
         
@@ -871,7 +871,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_PasswordVaultManagerOnline {
             get {
-                return ResourceManager.GetString("UserLicenseType_PasswordVaultManagerOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_PasswordVaultManagerOnline", resourceCulture);
             }
         }
         
@@ -880,7 +880,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_PasswordVaultManagerServer {
             get {
-                return ResourceManager.GetString("UserLicenseType_PasswordVaultManagerServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_PasswordVaultManagerServer", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The key abbreviates with "RDMO", while the text spells out the name. The key
                 // string must be kept exactly as written.
-                return ResourceManager.GetString("UserLicenseType_RDMOCustomInstallerService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RDMOCustomInstallerService", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RDMOOnlineBackup {
             get {
-                return ResourceManager.GetString("UserLicenseType_RDMOOnlineBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RDMOOnlineBackup", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RemoteDesktopManager {
             get {
-                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManager", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RemoteDesktopManagerFree {
             get {
-                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerFree", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerFree", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RemoteDesktopManagerJump {
             get {
-                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerJump", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerJump", resourceCulture);
             }
         }
         
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RemoteDesktopManagerOnline {
             get {
-                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerOnline", resourceCulture);
             }
         }
         
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RemoteDesktopManagerOnlineBackup {
             get {
-                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerOnlineBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerOnlineBackup", resourceCulture);
             }
         }
         
@@ -954,7 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLicenseType_RemoteDesktopManagerServer {
             get {
-                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLicenseType_RemoteDesktopManagerServer", resourceCulture);
             }
         }
         
@@ -965,7 +965,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The UserLimit_ labels describe two choices. Any number associated with them is
                 // not stored in these resources.
-                return ResourceManager.GetString("UserLimit_AllowThisNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLimit_AllowThisNumber", resourceCulture);
             }
         }
         
@@ -974,7 +974,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserLimit_MaximumAllowed {
             get {
-                return ResourceManager.GetString("UserLimit_MaximumAllowed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserLimit_MaximumAllowed", resourceCulture);
             }
         }
         
@@ -985,7 +985,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The key is "Admin" and the text is "Administrator". The three UserType_ labels
                 // cover only the keys shown: Admin, ReadOnly and Restricted.
-                return ResourceManager.GetString("UserType_Admin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserType_Admin", resourceCulture);
             }
         }
         
@@ -994,7 +994,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserType_ReadOnly {
             get {
-                return ResourceManager.GetString("UserType_ReadOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserType_ReadOnly", resourceCulture);
             }
         }
         
@@ -1003,7 +1003,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UserType_Restricted {
             get {
-                return ResourceManager.GetString("UserType_Restricted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UserType_Restricted", resourceCulture);
             }
         }
     }

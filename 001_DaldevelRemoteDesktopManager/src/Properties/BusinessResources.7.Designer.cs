@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialResolverConnectionType_WindowsVault {
             get {
-                return ResourceManager.GetString("CredentialResolverConnectionType_WindowsVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialResolverConnectionType_WindowsVault", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialResolverConnectionType_ZohoPassword {
             get {
-                return ResourceManager.GetString("CredentialResolverConnectionType_ZohoPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialResolverConnectionType_ZohoPassword", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_CredentialEntry {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_CredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_CredentialEntry", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_Embedded {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_Embedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_Embedded", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_EmbeddedCredentialEntry {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_EmbeddedCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_EmbeddedCredentialEntry", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_Inherited {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_Inherited", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_Inherited", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_MyDefault {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_MyDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_MyDefault", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_None {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_None", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_Parent {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_Parent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_Parent", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_Personal {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_Personal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_Personal", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_PrivateVaultSearch {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_PrivateVaultSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_PrivateVaultSearch", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialSourceMode_SessionSpecific {
             get {
-                return ResourceManager.GetString("CredentialSourceMode_SessionSpecific", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSourceMode_SessionSpecific", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomCredentialMode_Link {
             get {
-                return ResourceManager.GetString("CustomCredentialMode_Link", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomCredentialMode_Link", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomCredentialMode_PowerShell {
             get {
-                return ResourceManager.GetString("CustomCredentialMode_PowerShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomCredentialMode_PowerShell", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomFields_CustomField1 {
             get {
-                return ResourceManager.GetString("CustomFields_CustomField1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFields_CustomField1", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomFields_CustomField2 {
             get {
-                return ResourceManager.GetString("CustomFields_CustomField2", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFields_CustomField2", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomFields_CustomField3 {
             get {
-                return ResourceManager.GetString("CustomFields_CustomField3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFields_CustomField3", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomFields_CustomField4 {
             get {
-                return ResourceManager.GetString("CustomFields_CustomField4", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFields_CustomField4", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomFields_CustomField5 {
             get {
-                return ResourceManager.GetString("CustomFields_CustomField5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFields_CustomField5", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CustomInstallerSetupName_SetupXY {
             get {
-                return ResourceManager.GetString("CustomInstallerSetupName_SetupXY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomInstallerSetupName_SetupXY", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkCredentialMode_CredentialSelection {
             get {
-                return ResourceManager.GetString("CyberArkCredentialMode_CredentialSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkCredentialMode_CredentialSelection", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkCredentialMode_SearchByKeywords {
             get {
-                return ResourceManager.GetString("CyberArkCredentialMode_SearchByKeywords", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkCredentialMode_SearchByKeywords", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainField_Address {
             get {
-                return ResourceManager.GetString("CyberArkDomainField_Address", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainField_Address", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainField_Custom {
             get {
-                return ResourceManager.GetString("CyberArkDomainField_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainField_Custom", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainField_Default {
             get {
-                return ResourceManager.GetString("CyberArkDomainField_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainField_Default", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainField_Domain {
             get {
-                return ResourceManager.GetString("CyberArkDomainField_Domain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainField_Domain", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainField_LogonDomain {
             get {
-                return ResourceManager.GetString("CyberArkDomainField_LogonDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainField_LogonDomain", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainSearchMethod_Default {
             get {
-                return ResourceManager.GetString("CyberArkDomainSearchMethod_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainSearchMethod_Default", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainSearchMethod_Field {
             get {
-                return ResourceManager.GetString("CyberArkDomainSearchMethod_Field", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainSearchMethod_Field", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CyberArkDomainSearchMethod_None {
             get {
-                return ResourceManager.GetString("CyberArkDomainSearchMethod_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CyberArkDomainSearchMethod_None", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DamewareAuthentificationMode_Default {
             get {
-                return ResourceManager.GetString("DamewareAuthentificationMode_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DamewareAuthentificationMode_Default", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DamewareAuthentificationMode_EncryptedWindowsLogon {
             get {
-                return ResourceManager.GetString("DamewareAuthentificationMode_EncryptedWindowsLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DamewareAuthentificationMode_EncryptedWindowsLogon", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DamewareAuthentificationMode_NTChallengeResponse {
             get {
-                return ResourceManager.GetString("DamewareAuthentificationMode_NTChallengeResponse", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DamewareAuthentificationMode_NTChallengeResponse", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DamewareAuthentificationMode_ProprietaryChallengeResponse {
             get {
-                return ResourceManager.GetString("DamewareAuthentificationMode_ProprietaryChallengeResponse", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DamewareAuthentificationMode_ProprietaryChallengeResponse", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DamewareAuthentificationMode_SmartCardLogon {
             get {
-                return ResourceManager.GetString("DamewareAuthentificationMode_SmartCardLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DamewareAuthentificationMode_SmartCardLogon", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DatabaseQueryExpectedResultType_DataReport {
             get {
-                return ResourceManager.GetString("DatabaseQueryExpectedResultType_DataReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DatabaseQueryExpectedResultType_DataReport", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DatabaseQueryExpectedResultType_SingleCommand {
             get {
-                return ResourceManager.GetString("DatabaseQueryExpectedResultType_SingleCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DatabaseQueryExpectedResultType_SingleCommand", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_CopyPassword {
             get {
-                return ResourceManager.GetString("DataEntryAction_CopyPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_CopyPassword", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_Default {
             get {
-                return ResourceManager.GetString("DataEntryAction_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_Default", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_Edit {
             get {
-                return ResourceManager.GetString("DataEntryAction_Edit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_Edit", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_OpenUrlDefault {
             get {
-                return ResourceManager.GetString("DataEntryAction_OpenUrlDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_OpenUrlDefault", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_OpenUrlEmbedded {
             get {
-                return ResourceManager.GetString("DataEntryAction_OpenUrlEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_OpenUrlEmbedded", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_OpenUrlExternal {
             get {
-                return ResourceManager.GetString("DataEntryAction_OpenUrlExternal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_OpenUrlExternal", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_View {
             get {
-                return ResourceManager.GetString("DataEntryAction_View", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_View", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryAction_ViewDashboard {
             get {
-                return ResourceManager.GetString("DataEntryAction_ViewDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAction_ViewDashboard", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryCategory_General {
             get {
-                return ResourceManager.GetString("DataEntryCategory_General", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryCategory_General", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryCategory_Other {
             get {
-                return ResourceManager.GetString("DataEntryCategory_Other", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryCategory_Other", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Alarm {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Alarm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Alarm", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_ApplicationSendKey {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_ApplicationSendKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_ApplicationSendKey", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_BankInfo {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_BankInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_BankInfo", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Credential {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Credential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Credential", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_CreditCard {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_CreditCard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_CreditCard", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Custom {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Custom", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_EmailAccount {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_EmailAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_EmailAccount", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Passport {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Passport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Passport", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_SafetyDeposit {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_SafetyDeposit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_SafetyDeposit", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_SecureNote {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_SecureNote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_SecureNote", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Serial {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Serial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Serial", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Wallet {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Wallet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Wallet", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Web {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Web", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Web", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryConnectionType_Wifi {
             get {
-                return ResourceManager.GetString("DataEntryConnectionType_Wifi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryConnectionType_Wifi", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Banking {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Banking", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Banking", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Business {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Business", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Business", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Email {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Email", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Email", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Media {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Media", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Media", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Social {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Social", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Social", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Store {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Store", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Store", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryTemplateGroup_Web {
             get {
-                return ResourceManager.GetString("DataEntryTemplateGroup_Web", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryTemplateGroup_Web", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryWalletType_DriverLicense {
             get {
-                return ResourceManager.GetString("DataEntryWalletType_DriverLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWalletType_DriverLicense", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryWalletType_Membership {
             get {
-                return ResourceManager.GetString("DataEntryWalletType_Membership", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWalletType_Membership", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataEntryWalletType_SocialSecurityNumber {
             get {
-                return ResourceManager.GetString("DataEntryWalletType_SocialSecurityNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWalletType_SocialSecurityNumber", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Date {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Date", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Date", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_DateTime {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_DateTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_DateTime", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Guid {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Guid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Guid", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Integer {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Integer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Integer", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Numeric {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Numeric", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Numeric", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Secured {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Secured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Secured", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Text {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Text", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Text", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataReportParamDataType_Unused {
             get {
-                return ResourceManager.GetString("DataReportParamDataType_Unused", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataReportParamDataType_Unused", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceConnectionSource_Default {
             get {
-                return ResourceManager.GetString("DataSourceConnectionSource_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceConnectionSource_Default", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceConnectionSource_PrivateVault {
             get {
-                return ResourceManager.GetString("DataSourceConnectionSource_PrivateVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceConnectionSource_PrivateVault", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceLocation_Default {
             get {
-                return ResourceManager.GetString("DataSourceLocation_Default", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceLocation_Default", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceLocation_NavigationPanelBottom {
             get {
-                return ResourceManager.GetString("DataSourceLocation_NavigationPanelBottom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceLocation_NavigationPanelBottom", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceLocation_NavigationPanelTop {
             get {
-                return ResourceManager.GetString("DataSourceLocation_NavigationPanelTop", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceLocation_NavigationPanelTop", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceLocation_None {
             get {
-                return ResourceManager.GetString("DataSourceLocation_None", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceLocation_None", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceLocation_Statusbar {
             get {
-                return ResourceManager.GetString("DataSourceLocation_Statusbar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceLocation_Statusbar", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceStartUpType_OpenLastUsedDatasource {
             get {
-                return ResourceManager.GetString("DataSourceStartUpType_OpenLastUsedDatasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceStartUpType_OpenLastUsedDatasource", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceStartUpType_PromptForDatasource {
             get {
-                return ResourceManager.GetString("DataSourceStartUpType_PromptForDatasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceStartUpType_PromptForDatasource", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceStartUpType_UseDefaultDatasource {
             get {
-                return ResourceManager.GetString("DataSourceStartUpType_UseDefaultDatasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceStartUpType_UseDefaultDatasource", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_DOD {
             get {
-                return ResourceManager.GetString("DataSourceType_DOD", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_DOD", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_MySQL {
             get {
-                return ResourceManager.GetString("DataSourceType_MySQL", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_MySQL", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_RDMO {
             get {
-                return ResourceManager.GetString("DataSourceType_RDMO", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_RDMO", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_RDMS {
             get {
-                return ResourceManager.GetString("DataSourceType_RDMS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_RDMS", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_SQLite {
             get {
-                return ResourceManager.GetString("DataSourceType_SQLite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_SQLite", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_SQLServer {
             get {
-                return ResourceManager.GetString("DataSourceType_SQLServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_SQLServer", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_CurrentMonth {
             get {
-                return ResourceManager.GetString("DateFilter_CurrentMonth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_CurrentMonth", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_Custom {
             get {
-                return ResourceManager.GetString("DateFilter_Custom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Custom", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_Last30Days {
             get {
-                return ResourceManager.GetString("DateFilter_Last30Days", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Last30Days", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_Last31Days {
             get {
-                return ResourceManager.GetString("DateFilter_Last31Days", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Last31Days", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_Last60Days {
             get {
-                return ResourceManager.GetString("DateFilter_Last60Days", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Last60Days", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_Last7Days {
             get {
-                return ResourceManager.GetString("DateFilter_Last7Days", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Last7Days", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_Last90Days {
             get {
-                return ResourceManager.GetString("DateFilter_Last90Days", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_Last90Days", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DateFilter_LastMonth {
             get {
-                return ResourceManager.GetString("DateFilter_LastMonth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DateFilter_LastMonth", resourceCulture);
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_DODB {
             get {
-                return ResourceManager.GetString("DataSourceType_DODB", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_DODB", resourceCulture);
             }
         }
         
@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_Dropbox {
             get {
-                return ResourceManager.GetString("DataSourceType_Dropbox", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_Dropbox", resourceCulture);
             }
         }
         
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_Hub {
             get {
-                return ResourceManager.GetString("DataSourceType_Hub", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_Hub", resourceCulture);
             }
         }
         
@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_HubPersonal {
             get {
-                return ResourceManager.GetString("DataSourceType_HubPersonal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_HubPersonal", resourceCulture);
             }
         }
         
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_MariaDB {
             get {
-                return ResourceManager.GetString("DataSourceType_MariaDB", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_MariaDB", resourceCulture);
             }
         }
         
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_S3 {
             get {
-                return ResourceManager.GetString("DataSourceType_S3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_S3", resourceCulture);
             }
         }
         
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_SQLAzure {
             get {
-                return ResourceManager.GetString("DataSourceType_SQLAzure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_SQLAzure", resourceCulture);
             }
         }
         
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_Wayk {
             get {
-                return ResourceManager.GetString("DataSourceType_Wayk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_Wayk", resourceCulture);
             }
         }
         
@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_Web {
             get {
-                return ResourceManager.GetString("DataSourceType_Web", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_Web", resourceCulture);
             }
         }
         
@@ -91,7 +91,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_WebDAV {
             get {
-                return ResourceManager.GetString("DataSourceType_WebDAV", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_WebDAV", resourceCulture);
             }
         }
         
@@ -100,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_XML {
             get {
-                return ResourceManager.GetString("DataSourceType_XML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_XML", resourceCulture);
             }
         }
         
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_Ftp {
             get {
-                return ResourceManager.GetString("DataSourceType_Ftp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_Ftp", resourceCulture);
             }
         }
         
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DataSourceType_SFTP {
             get {
-                return ResourceManager.GetString("DataSourceType_SFTP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceType_SFTP", resourceCulture);
             }
         }
         
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DefaultDataSourceName_S3 {
             get {
-                return ResourceManager.GetString("DefaultDataSourceName_S3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DefaultDataSourceName_S3", resourceCulture);
             }
         }
     }

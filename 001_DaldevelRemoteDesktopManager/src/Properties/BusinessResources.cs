@@ -21,19 +21,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // and leaving this number unchanged makes both properties return the same text.
                 // The arguments in this class grow from one property to the next in the order
                 // shown, so a new entry should get its own number rather than reuse a neighbour's.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45674), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45674), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_ASIA_SOUTHEAST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45761), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45761), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_AUSTRALIA_SOUTHEAST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45856), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45856), resourceCulture);
             }
         }
         
@@ -43,73 +43,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BucketLocation_BUCKET_LOCATION_EU {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45961), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(45961), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_EUROPE_WEST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46028), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46028), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_EUROPE_WEST_2 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46117), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46117), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_EUROPE_WEST_3 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46206), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46206), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_EUROPE_WEST_4 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46295), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46295), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_NORTHAMERICA_NORTHEAST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46384), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46384), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_SOUTHAMERICA_EAST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46495), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46495), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_US {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46596), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46596), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_US_CENTRAL_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46663), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46663), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_US_EAST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46750), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46750), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_US_EAST_4 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46831), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46831), resourceCulture);
             }
         }
         
         public static string BucketLocation_BUCKET_LOCATION_US_WEST_1 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46912), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46912), resourceCulture);
             }
         }
         
@@ -120,25 +120,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BucketStorageClass_BUCKET_STORAGE_CLASS_COLDLINE {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46993), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(46993), resourceCulture);
             }
         }
         
         public static string BucketStorageClass_BUCKET_STORAGE_CLASS_MULTI_REGIONAL {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47090), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47090), resourceCulture);
             }
         }
         
         public static string BucketStorageClass_BUCKET_STORAGE_CLASS_NEARLINE {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47199), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47199), resourceCulture);
             }
         }
         
         public static string BucketStorageClass_BUCKET_STORAGE_CLASS_REGIONAL {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47296), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47296), resourceCulture);
             }
         }
         
@@ -149,43 +149,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CertificateKeySize_K1024 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47393), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47393), resourceCulture);
             }
         }
         
         public static string CertificateKeySize_K16384 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47442), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47442), resourceCulture);
             }
         }
         
         public static string CertificateKeySize_K2048 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47493), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47493), resourceCulture);
             }
         }
         
         public static string CertificateKeySize_K384 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47542), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47542), resourceCulture);
             }
         }
         
         public static string CertificateKeySize_K4096 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47589), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47589), resourceCulture);
             }
         }
         
         public static string CertificateKeySize_K512 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47638), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47638), resourceCulture);
             }
         }
         
         public static string CertificateKeySize_K8192 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47685), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47685), resourceCulture);
             }
         }
         
@@ -195,13 +195,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CertificateStoreName_My {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47734), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47734), resourceCulture);
             }
         }
         
         public static string CertificateStoreName_WebHosting {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47781), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47781), resourceCulture);
             }
         }
         
@@ -212,25 +212,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CheckOutCommentMode_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47844), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47844), resourceCulture);
             }
         }
         
         public static string CheckOutCommentMode_False {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47899), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47899), resourceCulture);
             }
         }
         
         public static string CheckOutCommentMode_Inherited {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47950), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(47950), resourceCulture);
             }
         }
         
         public static string CheckOutCommentMode_True {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48009), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48009), resourceCulture);
             }
         }
         
@@ -240,49 +240,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CheckOutMode_Automatic {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48058), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48058), resourceCulture);
             }
         }
         
         public static string CheckOutMode_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48103), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48103), resourceCulture);
             }
         }
         
         public static string CheckOutMode_Inherited {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48144), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48144), resourceCulture);
             }
         }
         
         public static string CheckOutMode_Manual {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48189), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48189), resourceCulture);
             }
         }
         
         public static string CheckOutMode_NotSupported {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48228), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48228), resourceCulture);
             }
         }
         
         public static string CheckOutMode_Optional {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48279), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48279), resourceCulture);
             }
         }
         
         public static string ChocolateyInstallationPathLabel {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48322), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48322), resourceCulture);
             }
         }
         
         public static string ChromeProxyType_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48385), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48385), resourceCulture);
             }
         }
         
@@ -293,19 +293,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CiscoAnyConnectCertificateSecondPromptMode_AfterCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48426), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48426), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectCertificateSecondPromptMode_BeforeCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48545), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48545), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectCertificateSecondPromptMode_DoNothing {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48666), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48666), resourceCulture);
             }
         }
         
@@ -315,25 +315,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CiscoAnyConnectConnectAnywayAuthenticationMode_AfterAuthentication {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48771), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48771), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectConnectAnywayAuthenticationMode_BeforeAuthentication {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48905), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(48905), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectConnectAnywayAuthenticationMode_Both {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49041), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49041), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectConnectAnywayAuthenticationMode_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49144), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49144), resourceCulture);
             }
         }
         
@@ -343,43 +343,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CiscoAnyConnectSecondPasswordMode_Custom {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49247), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49247), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectSecondPasswordMode_CustomPrompt {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49328), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49328), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectSecondPasswordMode_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49421), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49421), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectSecondPasswordMode_Phone {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49498), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49498), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectSecondPasswordMode_Push {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49577), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49577), resourceCulture);
             }
         }
         
         public static string CiscoAnyConnectSecondPasswordMode_Sms {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49654), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49654), resourceCulture);
             }
         }
         
         public static string CiscoVPNInstallationPathLabel {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49729), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49729), resourceCulture);
             }
         }
         
@@ -389,25 +389,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CitrixColorDepth_Color16 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49788), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49788), resourceCulture);
             }
         }
         
         public static string CitrixColorDepth_Color16Bit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49837), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49837), resourceCulture);
             }
         }
         
         public static string CitrixColorDepth_Color24Bit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49892), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49892), resourceCulture);
             }
         }
         
         public static string CitrixColorDepth_Color256 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49947), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49947), resourceCulture);
             }
         }
         
@@ -417,31 +417,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CitrixEncryptionStrength_Basic {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49998), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(49998), resourceCulture);
             }
         }
         
         public static string CitrixEncryptionStrength_E128Bit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50059), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50059), resourceCulture);
             }
         }
         
         public static string CitrixEncryptionStrength_E128BitLogonOnly {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50124), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50124), resourceCulture);
             }
         }
         
         public static string CitrixEncryptionStrength_E40Bit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50207), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50207), resourceCulture);
             }
         }
         
         public static string CitrixEncryptionStrength_E56Bit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50270), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50270), resourceCulture);
             }
         }
         
@@ -451,13 +451,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CitrixInstallationPathApplicationName {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50333), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50333), resourceCulture);
             }
         }
         
         public static string CitrixInstallationPathLabel {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50408), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50408), resourceCulture);
             }
         }
         
@@ -468,79 +468,79 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CitrixScreenSize_CurrentScreenSize {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50463), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50463), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50532), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50532), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_FullScreen {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50581), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50581), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1024x768 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50636), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50636), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1152x864 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50689), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50689), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1280x1024 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50742), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50742), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1280x800 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50797), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50797), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1400x1050 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50850), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50850), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1440x900 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50905), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50905), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1600x1024 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50958), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(50958), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1600x1200 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51013), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51013), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1600x1280 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51068), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51068), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1680x1050 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51123), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51123), resourceCulture);
             }
         }
         
@@ -550,49 +550,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CitrixScreenSize_R1900x1200 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51178), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51178), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R1920x1200 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51233), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51233), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R2048x1536 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51288), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51288), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R2560x2048 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51343), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51343), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R3200x2400 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51398), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51398), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R3840x2400 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51453), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51453), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R640x480 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51508), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51508), resourceCulture);
             }
         }
         
         public static string CitrixScreenSize_R800x600 {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51559), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51559), resourceCulture);
             }
         }
         
@@ -601,13 +601,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ClipboardCopyMethod_Legacy {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51610), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51610), resourceCulture);
             }
         }
         
         public static string ClipboardCopyMethod_PasteOnce {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51663), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51663), resourceCulture);
             }
         }
         
@@ -617,19 +617,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CloseAllConnectionAction_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51722), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51722), resourceCulture);
             }
         }
         
         public static string CloseAllConnectionAction_DisconnectAll {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51787), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51787), resourceCulture);
             }
         }
         
         public static string CloseAllConnectionAction_LogOffAll {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51864), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51864), resourceCulture);
             }
         }
         
@@ -639,31 +639,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CloseTabButton_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51933), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51933), resourceCulture);
             }
         }
         
         public static string CloseTabButton_InActiveTabPage {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51978), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(51978), resourceCulture);
             }
         }
         
         public static string CloseTabButton_InActiveTabPageAndOnMouseOver {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52039), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52039), resourceCulture);
             }
         }
         
         public static string CloseTabButton_InAllTabPage {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52128), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52128), resourceCulture);
             }
         }
         
         public static string CloseTabButton_None {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52183), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52183), resourceCulture);
             }
         }
         
@@ -674,7 +674,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Cloud_PleaseSelectYourDesiredTrialSubscriptionPlan {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52222), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52222), resourceCulture);
             }
         }
         
@@ -685,13 +685,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CloudInvitationState_Accepted {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52323), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52323), resourceCulture);
             }
         }
         
         public static string CloudInvitationState_Default {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52382), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(52382), resourceCulture);
             }
         }
     }

@@ -11,13 +11,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PingLarge {
             get {
-                // Every accessor passes ceca07e7ac59101e2796a1d8092a7cd7d as the culture argument
+                // Every accessor passes resourceCulture as the culture argument
                 // of ResourceManager.GetString. When that argument is null, the lookup uses the
                 // current UI culture of the calling thread. So the same key can return different
                 // text on different threads, or before and after the UI culture changes. Each call
                 // does a fresh lookup and nothing is cached here, so a culture change takes effect
                 // on the next read.
-                return ResourceManager.GetString("PingLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PingLarge", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PingSmall {
             get {
-                return ResourceManager.GetString("PingSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PingSmall", resourceCulture);
             }
         }
         
@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PlayListLarge {
             get {
-                return ResourceManager.GetString("PlayListLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PlayListLarge", resourceCulture);
             }
         }
         
@@ -49,31 +49,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PlayTemplate {
             get {
-                return ResourceManager.GetString("PlayTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PlayTemplate", resourceCulture);
             }
         }
         
         public static string PleasantPasswordServerCredentialGroupSmall {
             get {
-                return ResourceManager.GetString("PleasantPasswordServerCredentialGroupSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleasantPasswordServerCredentialGroupSmall", resourceCulture);
             }
         }
         
         public static string PleasantPasswordServerCredentialSmall {
             get {
-                return ResourceManager.GetString("PleasantPasswordServerCredentialSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleasantPasswordServerCredentialSmall", resourceCulture);
             }
         }
         
         public static string PMProAccountSmall {
             get {
-                return ResourceManager.GetString("PMProAccountSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PMProAccountSmall", resourceCulture);
             }
         }
         
         public static string PMProResourceSmall {
             get {
-                return ResourceManager.GetString("PMProResourceSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PMProResourceSmall", resourceCulture);
             }
         }
         
@@ -84,25 +84,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PortGeneratorTemplate {
             get {
-                return ResourceManager.GetString("PortGeneratorTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PortGeneratorTemplate", resourceCulture);
             }
         }
         
         public static string PowerOnLarge {
             get {
-                return ResourceManager.GetString("PowerOnLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerOnLarge", resourceCulture);
             }
         }
         
         public static string PowerOnSmall {
             get {
-                return ResourceManager.GetString("PowerOnSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerOnSmall", resourceCulture);
             }
         }
         
         public static string PrinterTemplate {
             get {
-                return ResourceManager.GetString("PrinterTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrinterTemplate", resourceCulture);
             }
         }
         
@@ -112,43 +112,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ProgressRoller {
             get {
-                return ResourceManager.GetString("ProgressRoller", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ProgressRoller", resourceCulture);
             }
         }
         
         public static string PromptAlternateHostLarge {
             get {
-                return ResourceManager.GetString("PromptAlternateHostLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PromptAlternateHostLarge", resourceCulture);
             }
         }
         
         public static string PromptAlternateHostSmall {
             get {
-                return ResourceManager.GetString("PromptAlternateHostSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PromptAlternateHostSmall", resourceCulture);
             }
         }
         
         public static string PurchaseSectionLarge {
             get {
-                return ResourceManager.GetString("PurchaseSectionLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PurchaseSectionLarge", resourceCulture);
             }
         }
         
         public static string PurchaseSectionSelectedLarge {
             get {
-                return ResourceManager.GetString("PurchaseSectionSelectedLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PurchaseSectionSelectedLarge", resourceCulture);
             }
         }
         
         public static string PurchaseSectionSelectedSmall {
             get {
-                return ResourceManager.GetString("PurchaseSectionSelectedSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PurchaseSectionSelectedSmall", resourceCulture);
             }
         }
         
         public static string PurchaseSectionSmall {
             get {
-                return ResourceManager.GetString("PurchaseSectionSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PurchaseSectionSmall", resourceCulture);
             }
         }
         
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string QuickConnectTemplate {
             get {
-                return ResourceManager.GetString("QuickConnectTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("QuickConnectTemplate", resourceCulture);
             }
         }
         
@@ -168,49 +168,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDCMLarge {
             get {
-                return ResourceManager.GetString("RDCMLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDCMLarge", resourceCulture);
             }
         }
         
         public static string RDCMSmall {
             get {
-                return ResourceManager.GetString("RDCMSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDCMSmall", resourceCulture);
             }
         }
         
         public static string RDMOBackupLarge {
             get {
-                return ResourceManager.GetString("RDMOBackupLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOBackupLarge", resourceCulture);
             }
         }
         
         public static string RDMOBackupSmall {
             get {
-                return ResourceManager.GetString("RDMOBackupSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOBackupSmall", resourceCulture);
             }
         }
         
         public static string RDMOLarge {
             get {
-                return ResourceManager.GetString("RDMOLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOLarge", resourceCulture);
             }
         }
         
         public static string RDMOSmall {
             get {
-                return ResourceManager.GetString("RDMOSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMOSmall", resourceCulture);
             }
         }
         
         public static string RDMSLarge {
             get {
-                return ResourceManager.GetString("RDMSLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMSLarge", resourceCulture);
             }
         }
         
         public static string RDMSSmall {
             get {
-                return ResourceManager.GetString("RDMSSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDMSSmall", resourceCulture);
             }
         }
         
@@ -220,25 +220,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDP15BitsColors {
             get {
-                return ResourceManager.GetString("RDP15BitsColors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDP15BitsColors", resourceCulture);
             }
         }
         
         public static string RDP16BitsColors {
             get {
-                return ResourceManager.GetString("RDP16BitsColors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDP16BitsColors", resourceCulture);
             }
         }
         
         public static string RDP24BitsColors {
             get {
-                return ResourceManager.GetString("RDP24BitsColors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDP24BitsColors", resourceCulture);
             }
         }
         
         public static string RDP256Colors {
             get {
-                return ResourceManager.GetString("RDP256Colors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDP256Colors", resourceCulture);
             }
         }
         
@@ -248,43 +248,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RDP32BitsColors {
             get {
-                return ResourceManager.GetString("RDP32BitsColors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RDP32BitsColors", resourceCulture);
             }
         }
         
         public static string RealVNCLarge {
             get {
-                return ResourceManager.GetString("RealVNCLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RealVNCLarge", resourceCulture);
             }
         }
         
         public static string RealVNCPlusLarge {
             get {
-                return ResourceManager.GetString("RealVNCPlusLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RealVNCPlusLarge", resourceCulture);
             }
         }
         
         public static string RealVNCPlusSmall {
             get {
-                return ResourceManager.GetString("RealVNCPlusSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RealVNCPlusSmall", resourceCulture);
             }
         }
         
         public static string RealVNCSmall {
             get {
-                return ResourceManager.GetString("RealVNCSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RealVNCSmall", resourceCulture);
             }
         }
         
         public static string ReconnectLarge {
             get {
-                return ResourceManager.GetString("ReconnectLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReconnectLarge", resourceCulture);
             }
         }
         
         public static string ReconnectSmall {
             get {
-                return ResourceManager.GetString("ReconnectSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReconnectSmall", resourceCulture);
             }
         }
         
@@ -294,25 +294,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RedditLarge {
             get {
-                return ResourceManager.GetString("RedditLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RedditLarge", resourceCulture);
             }
         }
         
         public static string RefreshLarge {
             get {
-                return ResourceManager.GetString("RefreshLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RefreshLarge", resourceCulture);
             }
         }
         
         public static string RefreshSmall {
             get {
-                return ResourceManager.GetString("RefreshSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RefreshSmall", resourceCulture);
             }
         }
         
         public static string RegnowLarge {
             get {
-                return ResourceManager.GetString("RegnowLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RegnowLarge", resourceCulture);
             }
         }
         
@@ -322,151 +322,151 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RemoteShareTemplate {
             get {
-                return ResourceManager.GetString("RemoteShareTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteShareTemplate", resourceCulture);
             }
         }
         
         public static string RemoteToolsSectionLarge {
             get {
-                return ResourceManager.GetString("RemoteToolsSectionLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteToolsSectionLarge", resourceCulture);
             }
         }
         
         public static string RemoteToolsSectionSelectedLarge {
             get {
-                return ResourceManager.GetString("RemoteToolsSectionSelectedLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteToolsSectionSelectedLarge", resourceCulture);
             }
         }
         
         public static string RemoteToolsSectionSelectedSmall {
             get {
-                return ResourceManager.GetString("RemoteToolsSectionSelectedSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteToolsSectionSelectedSmall", resourceCulture);
             }
         }
         
         public static string RemoteToolsSectionSmall {
             get {
-                return ResourceManager.GetString("RemoteToolsSectionSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RemoteToolsSectionSmall", resourceCulture);
             }
         }
         
         public static string RenameLarge {
             get {
-                return ResourceManager.GetString("RenameLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RenameLarge", resourceCulture);
             }
         }
         
         public static string RenameSmall {
             get {
-                return ResourceManager.GetString("RenameSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RenameSmall", resourceCulture);
             }
         }
         
         public static string ReportCredentialUsageLarge {
             get {
-                return ResourceManager.GetString("ReportCredentialUsageLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportCredentialUsageLarge", resourceCulture);
             }
         }
         
         public static string ReportCredentialUsageSmall {
             get {
-                return ResourceManager.GetString("ReportCredentialUsageSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportCredentialUsageSmall", resourceCulture);
             }
         }
         
         public static string ReportDuplicateEntryLarge {
             get {
-                return ResourceManager.GetString("ReportDuplicateEntryLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportDuplicateEntryLarge", resourceCulture);
             }
         }
         
         public static string ReportDuplicateEntrySmall {
             get {
-                return ResourceManager.GetString("ReportDuplicateEntrySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportDuplicateEntrySmall", resourceCulture);
             }
         }
         
         public static string ReportEntryInformationLarge {
             get {
-                return ResourceManager.GetString("ReportEntryInformationLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportEntryInformationLarge", resourceCulture);
             }
         }
         
         public static string ReportEntryInformationSmall {
             get {
-                return ResourceManager.GetString("ReportEntryInformationSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportEntryInformationSmall", resourceCulture);
             }
         }
         
         public static string ReportEntryListLarge {
             get {
-                return ResourceManager.GetString("ReportEntryListLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportEntryListLarge", resourceCulture);
             }
         }
         
         public static string ReportEntryListSmall {
             get {
-                return ResourceManager.GetString("ReportEntryListSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportEntryListSmall", resourceCulture);
             }
         }
         
         public static string ReportEntryStatusLarge {
             get {
-                return ResourceManager.GetString("ReportEntryStatusLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportEntryStatusLarge", resourceCulture);
             }
         }
         
         public static string ReportEntryStatusSmall {
             get {
-                return ResourceManager.GetString("ReportEntryStatusSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportEntryStatusSmall", resourceCulture);
             }
         }
         
         public static string ReportExpiredEntryLarge {
             get {
-                return ResourceManager.GetString("ReportExpiredEntryLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredEntryLarge", resourceCulture);
             }
         }
         
         public static string ReportExpiredEntrySmall {
             get {
-                return ResourceManager.GetString("ReportExpiredEntrySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredEntrySmall", resourceCulture);
             }
         }
         
         public static string ReportExpiredPassportLarge {
             get {
-                return ResourceManager.GetString("ReportExpiredPassportLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredPassportLarge", resourceCulture);
             }
         }
         
         public static string ReportExpiredPassportSmall {
             get {
-                return ResourceManager.GetString("ReportExpiredPassportSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredPassportSmall", resourceCulture);
             }
         }
         
         public static string ReportExpiredSoftwareLarge {
             get {
-                return ResourceManager.GetString("ReportExpiredSoftwareLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredSoftwareLarge", resourceCulture);
             }
         }
         
         public static string ReportExpiredSoftwareSmall {
             get {
-                return ResourceManager.GetString("ReportExpiredSoftwareSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredSoftwareSmall", resourceCulture);
             }
         }
         
         public static string ReportExpiredWarrantyLarge {
             get {
-                return ResourceManager.GetString("ReportExpiredWarrantyLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredWarrantyLarge", resourceCulture);
             }
         }
         
         public static string ReportExpiredWarrantySmall {
             get {
-                return ResourceManager.GetString("ReportExpiredWarrantySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportExpiredWarrantySmall", resourceCulture);
             }
         }
         
@@ -476,37 +476,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ReportLarge {
             get {
-                return ResourceManager.GetString("ReportLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportLarge", resourceCulture);
             }
         }
         
         public static string ReportSecurityGroupLarge {
             get {
-                return ResourceManager.GetString("ReportSecurityGroupLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportSecurityGroupLarge", resourceCulture);
             }
         }
         
         public static string ReportSecurityGroupSmall {
             get {
-                return ResourceManager.GetString("ReportSecurityGroupSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportSecurityGroupSmall", resourceCulture);
             }
         }
         
         public static string ReportSharedConnectionLogLarge {
             get {
-                return ResourceManager.GetString("ReportSharedConnectionLogLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportSharedConnectionLogLarge", resourceCulture);
             }
         }
         
         public static string ReportSharedConnectionLogSmall {
             get {
-                return ResourceManager.GetString("ReportSharedConnectionLogSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportSharedConnectionLogSmall", resourceCulture);
             }
         }
         
         public static string ReportSmall {
             get {
-                return ResourceManager.GetString("ReportSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportSmall", resourceCulture);
             }
         }
         
@@ -516,49 +516,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ReportVPNUsageLarge {
             get {
-                return ResourceManager.GetString("ReportVPNUsageLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportVPNUsageLarge", resourceCulture);
             }
         }
         
         public static string ReportVPNUsageSmall {
             get {
-                return ResourceManager.GetString("ReportVPNUsageSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ReportVPNUsageSmall", resourceCulture);
             }
         }
         
         public static string RestartLarge {
             get {
-                return ResourceManager.GetString("RestartLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RestartLarge", resourceCulture);
             }
         }
         
         public static string RestartSmall {
             get {
-                return ResourceManager.GetString("RestartSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RestartSmall", resourceCulture);
             }
         }
         
         public static string RibbonAboutLarge {
             get {
-                return ResourceManager.GetString("RibbonAboutLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAboutLarge", resourceCulture);
             }
         }
         
         public static string RibbonAboutSmall {
             get {
-                return ResourceManager.GetString("RibbonAboutSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAboutSmall", resourceCulture);
             }
         }
         
         public static string RibbonAdvancedSearchLarge {
             get {
-                return ResourceManager.GetString("RibbonAdvancedSearchLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAdvancedSearchLarge", resourceCulture);
             }
         }
         
         public static string RibbonAdvancedSearchSmall {
             get {
-                return ResourceManager.GetString("RibbonAdvancedSearchSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAdvancedSearchSmall", resourceCulture);
             }
         }
         
@@ -568,139 +568,139 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RibbonAllEntries64x64 {
             get {
-                return ResourceManager.GetString("RibbonAllEntries64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAllEntries64x64", resourceCulture);
             }
         }
         
         public static string RibbonAllEntriesLarge {
             get {
-                return ResourceManager.GetString("RibbonAllEntriesLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAllEntriesLarge", resourceCulture);
             }
         }
         
         public static string RibbonAllEntriesSmall {
             get {
-                return ResourceManager.GetString("RibbonAllEntriesSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAllEntriesSmall", resourceCulture);
             }
         }
         
         public static string RibbonAppBarLarge {
             get {
-                return ResourceManager.GetString("RibbonAppBarLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAppBarLarge", resourceCulture);
             }
         }
         
         public static string RibbonAppBarSmall {
             get {
-                return ResourceManager.GetString("RibbonAppBarSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAppBarSmall", resourceCulture);
             }
         }
         
         public static string RibbonAppSwitchLarge {
             get {
-                return ResourceManager.GetString("RibbonAppSwitchLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAppSwitchLarge", resourceCulture);
             }
         }
         
         public static string RibbonAppSwitchSmall {
             get {
-                return ResourceManager.GetString("RibbonAppSwitchSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonAppSwitchSmall", resourceCulture);
             }
         }
         
         public static string RibbonBackupLarge {
             get {
-                return ResourceManager.GetString("RibbonBackupLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonBackupLarge", resourceCulture);
             }
         }
         
         public static string RibbonBackupSmall {
             get {
-                return ResourceManager.GetString("RibbonBackupSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonBackupSmall", resourceCulture);
             }
         }
         
         public static string RibbonChangePasswordLarge {
             get {
-                return ResourceManager.GetString("RibbonChangePasswordLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonChangePasswordLarge", resourceCulture);
             }
         }
         
         public static string RibbonChangePasswordSmall {
             get {
-                return ResourceManager.GetString("RibbonChangePasswordSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonChangePasswordSmall", resourceCulture);
             }
         }
         
         public static string RibbonCharmsLarge {
             get {
-                return ResourceManager.GetString("RibbonCharmsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCharmsLarge", resourceCulture);
             }
         }
         
         public static string RibbonCharmsSmall {
             get {
-                return ResourceManager.GetString("RibbonCharmsSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCharmsSmall", resourceCulture);
             }
         }
         
         public static string RibbonCheckInLarge {
             get {
-                return ResourceManager.GetString("RibbonCheckInLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCheckInLarge", resourceCulture);
             }
         }
         
         public static string RibbonCheckInSmall {
             get {
-                return ResourceManager.GetString("RibbonCheckInSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCheckInSmall", resourceCulture);
             }
         }
         
         public static string RibbonCheckOutLarge {
             get {
-                return ResourceManager.GetString("RibbonCheckOutLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCheckOutLarge", resourceCulture);
             }
         }
         
         public static string RibbonCheckOutSmall {
             get {
-                return ResourceManager.GetString("RibbonCheckOutSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCheckOutSmall", resourceCulture);
             }
         }
         
         public static string RibbonCheckVersionLarge {
             get {
-                return ResourceManager.GetString("RibbonCheckVersionLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCheckVersionLarge", resourceCulture);
             }
         }
         
         public static string RibbonCheckVersionSmall {
             get {
-                return ResourceManager.GetString("RibbonCheckVersionSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCheckVersionSmall", resourceCulture);
             }
         }
         
         public static string RibbonCleanUpLogsLarge {
             get {
-                return ResourceManager.GetString("RibbonCleanUpLogsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCleanUpLogsLarge", resourceCulture);
             }
         }
         
         public static string RibbonCleanUpLogsSmall {
             get {
-                return ResourceManager.GetString("RibbonCleanUpLogsSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCleanUpLogsSmall", resourceCulture);
             }
         }
         
         public static string RibbonCloseAllExceptLarge {
             get {
-                return ResourceManager.GetString("RibbonCloseAllExceptLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCloseAllExceptLarge", resourceCulture);
             }
         }
         
         public static string RibbonCloseAllExceptSmall {
             get {
-                return ResourceManager.GetString("RibbonCloseAllExceptSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCloseAllExceptSmall", resourceCulture);
             }
         }
         
@@ -710,7 +710,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string RibbonCloseAllLarge {
             get {
-                return ResourceManager.GetString("RibbonCloseAllLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("RibbonCloseAllLarge", resourceCulture);
             }
         }
     }

@@ -3,7 +3,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         public static string LoadingPrintersOfX {
             get {
-                return ResourceManager.GetString("LoadingPrintersOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingPrintersOfX", resourceCulture);
             }
         }
         
@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingProcessesOfX {
             get {
-                return ResourceManager.GetString("LoadingProcessesOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingProcessesOfX", resourceCulture);
             }
         }
         
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingProgramsOfX {
             get {
-                return ResourceManager.GetString("LoadingProgramsOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingProgramsOfX", resourceCulture);
             }
         }
         
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingServicesOfX {
             get {
-                return ResourceManager.GetString("LoadingServicesOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingServicesOfX", resourceCulture);
             }
         }
         
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingSessionsFromDataSource {
             get {
-                return ResourceManager.GetString("LoadingSessionsFromDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingSessionsFromDataSource", resourceCulture);
             }
         }
         
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingSharesOfX {
             get {
-                return ResourceManager.GetString("LoadingSharesOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingSharesOfX", resourceCulture);
             }
         }
         
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingSQLServerInstanceList {
             get {
-                return ResourceManager.GetString("LoadingSQLServerInstanceList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingSQLServerInstanceList", resourceCulture);
             }
         }
         
@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingTerminalSessions {
             get {
-                return ResourceManager.GetString("LoadingTerminalSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingTerminalSessions", resourceCulture);
             }
         }
         
@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingTerminalSessionsOfX {
             get {
-                return ResourceManager.GetString("LoadingTerminalSessionsOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingTerminalSessionsOfX", resourceCulture);
             }
         }
         
@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingUserList {
             get {
-                return ResourceManager.GetString("LoadingUserList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingUserList", resourceCulture);
             }
         }
         
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingWebPage {
             get {
-                return ResourceManager.GetString("LoadingWebPage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoadingWebPage", resourceCulture);
             }
         }
         
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Local {
             get {
-                return ResourceManager.GetString("Local", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Local", resourceCulture);
             }
         }
         
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalApplicationDirectorySeemsToBeReadOnly {
             get {
-                return ResourceManager.GetString("LocalApplicationDirectorySeemsToBeReadOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalApplicationDirectorySeemsToBeReadOnly", resourceCulture);
             }
         }
         
@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalMachineUsersAreNotAllowed {
             get {
-                return ResourceManager.GetString("LocalMachineUsersAreNotAllowed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalMachineUsersAreNotAllowed", resourceCulture);
             }
         }
         
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LocalTemplate {
             get {
-                return ResourceManager.GetString("LocalTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LocalTemplate", resourceCulture);
             }
         }
         
@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LockedBy {
             get {
-                return ResourceManager.GetString("LockedBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LockedBy", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LockEditByToolTip {
             get {
-                return ResourceManager.GetString("LockEditByToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LockEditByToolTip", resourceCulture);
             }
         }
         
@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LockingTheUser {
             get {
-                return ResourceManager.GetString("LockingTheUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LockingTheUser", resourceCulture);
             }
         }
         
@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogCleared {
             get {
-                return ResourceManager.GetString("LogCleared", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogCleared", resourceCulture);
             }
         }
         
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogDocumentExported {
             get {
-                return ResourceManager.GetString("LogDocumentExported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogDocumentExported", resourceCulture);
             }
         }
         
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogErrorSilent {
             get {
-                return ResourceManager.GetString("LogErrorSilent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogErrorSilent", resourceCulture);
             }
         }
         
@@ -192,7 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogFilePlainText {
             get {
-                return ResourceManager.GetString("LogFilePlainText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogFilePlainText", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoggingOffX {
             get {
-                return ResourceManager.GetString("LoggingOffX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoggingOffX", resourceCulture);
             }
         }
         
@@ -210,7 +210,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Login {
             get {
-                return ResourceManager.GetString("Login", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Login", resourceCulture);
             }
         }
         
@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginFailed {
             get {
-                return ResourceManager.GetString("LoginFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginFailed", resourceCulture);
             }
         }
         
@@ -228,7 +228,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginFailedX {
             get {
-                return ResourceManager.GetString("LoginFailedX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginFailedX", resourceCulture);
             }
         }
         
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginIsRequired {
             get {
-                return ResourceManager.GetString("LoginIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginIsRequired", resourceCulture);
             }
         }
         
@@ -246,7 +246,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoginShouldBeUnique {
             get {
-                return ResourceManager.GetString("LoginShouldBeUnique", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LoginShouldBeUnique", resourceCulture);
             }
         }
         
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogMeInEmulationMode {
             get {
-                return ResourceManager.GetString("LogMeInEmulationMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogMeInEmulationMode", resourceCulture);
             }
         }
         
@@ -264,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogOffFromXSessions {
             get {
-                return ResourceManager.GetString("LogOffFromXSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogOffFromXSessions", resourceCulture);
             }
         }
         
@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogOffX {
             get {
-                return ResourceManager.GetString("LogOffX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogOffX", resourceCulture);
             }
         }
         
@@ -282,7 +282,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LogOutFailedX {
             get {
-                return ResourceManager.GetString("LogOutFailedX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("LogOutFailedX", resourceCulture);
             }
         }
         
@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MacAddressCouldNotBeDetected {
             get {
-                return ResourceManager.GetString("MacAddressCouldNotBeDetected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MacAddressCouldNotBeDetected", resourceCulture);
             }
         }
         
@@ -300,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MACAddressMustContain6BytesSeparatedByColonX {
             get {
-                return ResourceManager.GetString("MACAddressMustContain6BytesSeparatedByColonX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MACAddressMustContain6BytesSeparatedByColonX", resourceCulture);
             }
         }
         
@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MacOSXLionDoesntSupportEmbeddedRDPConnection {
             get {
-                return ResourceManager.GetString("MacOSXLionDoesntSupportEmbeddedRDPConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MacOSXLionDoesntSupportEmbeddedRDPConnection", resourceCulture);
             }
         }
         
@@ -320,7 +320,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MacOSXLionDoesntSupportEmbeddedRDPConnection_Information {
             get {
-                return ResourceManager.GetString("MacOSXLionDoesntSupportEmbeddedRDPConnection_Information", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MacOSXLionDoesntSupportEmbeddedRDPConnection_Information", resourceCulture);
             }
         }
         
@@ -329,7 +329,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MagicPacketSent {
             get {
-                return ResourceManager.GetString("MagicPacketSent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MagicPacketSent", resourceCulture);
             }
         }
 
@@ -338,7 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MasterPasswordSuccessfullyChanged {
             get {
-                return ResourceManager.GetString("MasterPasswordSuccessfullyChanged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MasterPasswordSuccessfullyChanged", resourceCulture);
             }
         }
         
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MasterPasswordSuccessfullyCleared {
             get {
-                return ResourceManager.GetString("MasterPasswordSuccessfullyCleared", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MasterPasswordSuccessfullyCleared", resourceCulture);
             }
         }
         
@@ -356,7 +356,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MaximumFileSize {
             get {
-                return ResourceManager.GetString("MaximumFileSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MaximumFileSize", resourceCulture);
             }
         }
         
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MaximumNumberOfRetriesExceededConnectionAborted {
             get {
-                return ResourceManager.GetString("MaximumNumberOfRetriesExceededConnectionAborted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MaximumNumberOfRetriesExceededConnectionAborted", resourceCulture);
             }
         }
         
@@ -374,7 +374,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MaximumReached {
             get {
-                return ResourceManager.GetString("MaximumReached", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MaximumReached", resourceCulture);
             }
         }
         
@@ -383,7 +383,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MaximumUploadSize {
             get {
-                return ResourceManager.GetString("MaximumUploadSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MaximumUploadSize", resourceCulture);
             }
         }
         
@@ -392,7 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MessageSent {
             get {
-                return ResourceManager.GetString("MessageSent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MessageSent", resourceCulture);
             }
         }
         
@@ -401,7 +401,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MicrosoftOfficeMustBeInstalled {
             get {
-                return ResourceManager.GetString("MicrosoftOfficeMustBeInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MicrosoftOfficeMustBeInstalled", resourceCulture);
             }
         }
         
@@ -410,7 +410,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MicrosoftSQLServerDataSource {
             get {
-                return ResourceManager.GetString("MicrosoftSQLServerDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MicrosoftSQLServerDataSource", resourceCulture);
             }
         }
         
@@ -419,7 +419,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MissingGroupInformation {
             get {
-                return ResourceManager.GetString("MissingGroupInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MissingGroupInformation", resourceCulture);
             }
         }
         
@@ -428,7 +428,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MissingRoleInformation {
             get {
-                return ResourceManager.GetString("MissingRoleInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MissingRoleInformation", resourceCulture);
             }
         }
         
@@ -437,7 +437,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MissingRoleTypeXForStickyPasswordImport {
             get {
-                return ResourceManager.GetString("MissingRoleTypeXForStickyPasswordImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MissingRoleTypeXForStickyPasswordImport", resourceCulture);
             }
         }
         
@@ -446,7 +446,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MissingToDoInformation {
             get {
-                return ResourceManager.GetString("MissingToDoInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MissingToDoInformation", resourceCulture);
             }
         }
         
@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ModificationsWillOnlyAppliedAfterApplicationRestart {
             get {
-                return ResourceManager.GetString("ModificationsWillOnlyAppliedAfterApplicationRestart", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ModificationsWillOnlyAppliedAfterApplicationRestart", resourceCulture);
             }
         }
         
@@ -464,7 +464,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Move {
             get {
-                return ResourceManager.GetString("Move", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Move", resourceCulture);
             }
         }
         
@@ -473,7 +473,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MoveXFromYToZMultiline {
             get {
-                return ResourceManager.GetString("MoveXFromYToZMultiline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MoveXFromYToZMultiline", resourceCulture);
             }
         }
         
@@ -482,7 +482,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MoveXToYMultiline {
             get {
-                return ResourceManager.GetString("MoveXToYMultiline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MoveXToYMultiline", resourceCulture);
             }
         }
         
@@ -491,7 +491,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Moving {
             get {
-                return ResourceManager.GetString("Moving", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Moving", resourceCulture);
             }
         }
         
@@ -500,7 +500,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MovingChildEntriesToNewLocation {
             get {
-                return ResourceManager.GetString("MovingChildEntriesToNewLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MovingChildEntriesToNewLocation", resourceCulture);
             }
         }
         
@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MultipleActiveSessionsForTheCurrentUsernameCouldnTDetermineWhichToLogOff {
             get {
-                return ResourceManager.GetString("MultipleActiveSessionsForTheCurrentUsernameCouldnTDetermineWhichToLogOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MultipleActiveSessionsForTheCurrentUsernameCouldnTDetermineWhichToLogOff", resourceCulture);
             }
         }
         
@@ -518,7 +518,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MultipleTemplateCreationIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("MultipleTemplateCreationIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MultipleTemplateCreationIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
         
@@ -527,7 +527,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MyPersonalCredentialsUpdated {
             get {
-                return ResourceManager.GetString("MyPersonalCredentialsUpdated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MyPersonalCredentialsUpdated", resourceCulture);
             }
         }
         
@@ -536,7 +536,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MyPersonalPrivateKeyUpdated {
             get {
-                return ResourceManager.GetString("MyPersonalPrivateKeyUpdated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MyPersonalPrivateKeyUpdated", resourceCulture);
             }
         }
         
@@ -545,7 +545,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MySQLConnectionDataSourceDescriptionFormat {
             get {
-                return ResourceManager.GetString("MySQLConnectionDataSourceDescriptionFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MySQLConnectionDataSourceDescriptionFormat", resourceCulture);
             }
         }
         
@@ -554,7 +554,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string MySQLUnableToSaveTheUserInTheDatabase {
             get {
-                return ResourceManager.GetString("MySQLUnableToSaveTheUserInTheDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MySQLUnableToSaveTheUserInTheDatabase", resourceCulture);
             }
         }
         
@@ -563,7 +563,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NameShouldBeUnique {
             get {
-                return ResourceManager.GetString("NameShouldBeUnique", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NameShouldBeUnique", resourceCulture);
             }
         }
         
@@ -572,7 +572,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NeedConfigureTwoFactorBeforeEnabling {
             get {
-                return ResourceManager.GetString("NeedConfigureTwoFactorBeforeEnabling", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NeedConfigureTwoFactorBeforeEnabling", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NeedConfigureTwoFactorForDataSource {
             get {
-                return ResourceManager.GetString("NeedConfigureTwoFactorForDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NeedConfigureTwoFactorForDataSource", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NetNameNotFound {
             get {
-                return ResourceManager.GetString("NetNameNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NetNameNotFound", resourceCulture);
             }
         }
         
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NetworkIsUnreachable {
             get {
-                return ResourceManager.GetString("NetworkIsUnreachable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NetworkIsUnreachable", resourceCulture);
             }
         }
         
@@ -610,7 +610,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewFolderNameColon {
             get {
-                return ResourceManager.GetString("NewFolderNameColon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewFolderNameColon", resourceCulture);
             }
         }
         
@@ -619,7 +619,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewModeWillBeEffectiveAfterRestart {
             get {
-                return ResourceManager.GetString("NewModeWillBeEffectiveAfterRestart", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewModeWillBeEffectiveAfterRestart", resourceCulture);
             }
         }
         
@@ -628,7 +628,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewName {
             get {
-                return ResourceManager.GetString("NewName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewName", resourceCulture);
             }
         }
         
@@ -638,7 +638,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewPackageSuccessfullyCreatedAnEmailWillBeSentAsSoon {
             get {
-                return ResourceManager.GetString("NewPackageSuccessfullyCreatedAnEmailWillBeSentAsSoon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewPackageSuccessfullyCreatedAnEmailWillBeSentAsSoon", resourceCulture);
             }
         }
         
@@ -647,7 +647,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewPublicKeyHasBeenCopiedInTheClipboard {
             get {
-                return ResourceManager.GetString("NewPublicKeyHasBeenCopiedInTheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewPublicKeyHasBeenCopiedInTheClipboard", resourceCulture);
             }
         }
         
@@ -656,7 +656,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewVersionAvailable {
             get {
-                return ResourceManager.GetString("NewVersionAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewVersionAvailable", resourceCulture);
             }
         }
         
@@ -665,7 +665,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NewVersionAvailableGetInformation {
             get {
-                return ResourceManager.GetString("NewVersionAvailableGetInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NewVersionAvailableGetInformation", resourceCulture);
             }
         }
         
@@ -674,7 +674,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoAccountsFound {
             get {
-                return ResourceManager.GetString("NoAccountsFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoAccountsFound", resourceCulture);
             }
         }
         
@@ -683,7 +683,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoActionsAvailable {
             get {
-                return ResourceManager.GetString("NoActionsAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoActionsAvailable", resourceCulture);
             }
         }
         
@@ -692,7 +692,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoAssignedClientsCouldBeFound {
             get {
-                return ResourceManager.GetString("NoAssignedClientsCouldBeFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoAssignedClientsCouldBeFound", resourceCulture);
             }
         }
         
@@ -701,7 +701,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoAttachmentsFound {
             get {
-                return ResourceManager.GetString("NoAttachmentsFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoAttachmentsFound", resourceCulture);
             }
         }
         
@@ -710,7 +710,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoAzureSubscriptionCouldBeFoundInThisSession {
             get {
-                return ResourceManager.GetString("NoAzureSubscriptionCouldBeFoundInThisSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoAzureSubscriptionCouldBeFoundInThisSession", resourceCulture);
             }
         }
         
@@ -719,7 +719,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoBackupConfiguredClickForMoreInformation {
             get {
-                return ResourceManager.GetString("NoBackupConfiguredClickForMoreInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoBackupConfiguredClickForMoreInformation", resourceCulture);
             }
         }
         
@@ -728,7 +728,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoBackupNameConfigured {
             get {
-                return ResourceManager.GetString("NoBackupNameConfigured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoBackupNameConfigured", resourceCulture);
             }
         }
         
@@ -737,7 +737,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoBackupPlanFoundClickForMoreInformation {
             get {
-                return ResourceManager.GetString("NoBackupPlanFoundClickForMoreInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoBackupPlanFoundClickForMoreInformation", resourceCulture);
             }
         }
         
@@ -746,7 +746,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoBackupsFound {
             get {
-                return ResourceManager.GetString("NoBackupsFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoBackupsFound", resourceCulture);
             }
         }
         
@@ -755,7 +755,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoBucketsToShow {
             get {
-                return ResourceManager.GetString("NoBucketsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoBucketsToShow", resourceCulture);
             }
         }
         
@@ -764,7 +764,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoCitrixConfigDataHasBeenLoaded {
             get {
-                return ResourceManager.GetString("NoCitrixConfigDataHasBeenLoaded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoCitrixConfigDataHasBeenLoaded", resourceCulture);
             }
         }
         
@@ -773,7 +773,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoClientFound {
             get {
-                return ResourceManager.GetString("NoClientFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoClientFound", resourceCulture);
             }
         }
         
@@ -782,7 +782,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoCompaniesFound {
             get {
-                return ResourceManager.GetString("NoCompaniesFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoCompaniesFound", resourceCulture);
             }
         }
         
@@ -791,7 +791,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoCompatibilityIssuesWereFound {
             get {
-                return ResourceManager.GetString("NoCompatibilityIssuesWereFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoCompatibilityIssuesWereFound", resourceCulture);
             }
         }
         
@@ -800,7 +800,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoComputersFound {
             get {
-                return ResourceManager.GetString("NoComputersFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoComputersFound", resourceCulture);
             }
         }
         
@@ -809,7 +809,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoComputersToShow {
             get {
-                return ResourceManager.GetString("NoComputersToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoComputersToShow", resourceCulture);
             }
         }
         
@@ -818,7 +818,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoConnectionIDSpecified {
             get {
-                return ResourceManager.GetString("NoConnectionIDSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoConnectionIDSpecified", resourceCulture);
             }
         }
         
@@ -827,7 +827,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoConnectionIDSpecifiedForDeletion {
             get {
-                return ResourceManager.GetString("NoConnectionIDSpecifiedForDeletion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoConnectionIDSpecifiedForDeletion", resourceCulture);
             }
         }
         
@@ -836,7 +836,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoConnectionsToImport {
             get {
-                return ResourceManager.GetString("NoConnectionsToImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoConnectionsToImport", resourceCulture);
             }
         }
         
@@ -845,7 +845,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoContactEntryFound {
             get {
-                return ResourceManager.GetString("NoContactEntryFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoContactEntryFound", resourceCulture);
             }
         }
         
@@ -854,7 +854,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoContactEntryFoundInOutlook {
             get {
-                return ResourceManager.GetString("NoContactEntryFoundInOutlook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoContactEntryFoundInOutlook", resourceCulture);
             }
         }
         
@@ -863,7 +863,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoContainersToShow {
             get {
-                return ResourceManager.GetString("NoContainersToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoContainersToShow", resourceCulture);
             }
         }
         
@@ -872,7 +872,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoCredentialEntryFoundInKeePass {
             get {
-                return ResourceManager.GetString("NoCredentialEntryFoundInKeePass", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoCredentialEntryFoundInKeePass", resourceCulture);
             }
         }
         
@@ -885,7 +885,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoCredentialEntryFoundPleaseMakeSureKeePassIsConfiguredProperly {
             get {
-                return ResourceManager.GetString("NoCredentialEntryFoundPleaseMakeSureKeePassIsConfiguredProperly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoCredentialEntryFoundPleaseMakeSureKeePassIsConfiguredProperly", resourceCulture);
             }
         }
         
@@ -894,7 +894,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoCredentialsFound {
             get {
-                return ResourceManager.GetString("NoCredentialsFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoCredentialsFound", resourceCulture);
             }
         }
         
@@ -903,7 +903,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoDatabaseFound {
             get {
-                return ResourceManager.GetString("NoDatabaseFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoDatabaseFound", resourceCulture);
             }
         }
         
@@ -912,7 +912,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoDataEntryFound {
             get {
-                return ResourceManager.GetString("NoDataEntryFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoDataEntryFound", resourceCulture);
             }
         }
         
@@ -921,7 +921,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoDataEntryFoundToExport {
             get {
-                return ResourceManager.GetString("NoDataEntryFoundToExport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoDataEntryFoundToExport", resourceCulture);
             }
         }
         
@@ -930,7 +930,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoDataSourceConfigurationFoundToImport {
             get {
-                return ResourceManager.GetString("NoDataSourceConfigurationFoundToImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoDataSourceConfigurationFoundToImport", resourceCulture);
             }
         }
         
@@ -939,7 +939,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoDataSourceFoundOrInvalidUserNameEntered {
             get {
-                return ResourceManager.GetString("NoDataSourceFoundOrInvalidUserNameEntered", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoDataSourceFoundOrInvalidUserNameEntered", resourceCulture);
             }
         }
         
@@ -948,7 +948,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoEntriesFound {
             get {
-                return ResourceManager.GetString("NoEntriesFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoEntriesFound", resourceCulture);
             }
         }
     }

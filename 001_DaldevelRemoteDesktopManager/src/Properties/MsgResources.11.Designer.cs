@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordBoxExceptionMessage_FailedForAnUnknownReason {
             get {
-                return ResourceManager.GetString("PasswordBoxExceptionMessage_FailedForAnUnknownReason", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordBoxExceptionMessage_FailedForAnUnknownReason", resourceCulture);
             }
         }
         
@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordBoxExceptionMessage_InvalidCredentials {
             get {
-                return ResourceManager.GetString("PasswordBoxExceptionMessage_InvalidCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordBoxExceptionMessage_InvalidCredentials", resourceCulture);
             }
         }
         
@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordBoxExceptionMessage_InvalidResponse {
             get {
-                return ResourceManager.GetString("PasswordBoxExceptionMessage_InvalidResponse", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordBoxExceptionMessage_InvalidResponse", resourceCulture);
             }
         }
         
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordChanged {
             get {
-                return ResourceManager.GetString("PasswordChanged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordChanged", resourceCulture);
             }
         }
         
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordCleared {
             get {
-                return ResourceManager.GetString("PasswordCleared", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordCleared", resourceCulture);
             }
         }
         
@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordConfirmationDoesntMatch {
             get {
-                return ResourceManager.GetString("PasswordConfirmationDoesntMatch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordConfirmationDoesntMatch", resourceCulture);
             }
         }
         
@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordFilledIn {
             get {
-                return ResourceManager.GetString("PasswordFilledIn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordFilledIn", resourceCulture);
             }
         }
         
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordHistoryOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("PasswordHistoryOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordHistoryOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
         
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordHistoryWasRevealed {
             get {
-                return ResourceManager.GetString("PasswordHistoryWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordHistoryWasRevealed", resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordInformationWasRevealed {
             get {
-                return ResourceManager.GetString("PasswordInformationWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordInformationWasRevealed", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordIsRequired {
             get {
-                return ResourceManager.GetString("PasswordIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordIsRequired", resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordIsRequiredInThisContext {
             get {
-                return ResourceManager.GetString("PasswordIsRequiredInThisContext", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordIsRequiredInThisContext", resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordLengthMustBeEqualOrGreaterThanTheAmountOfRequiredCharacters {
             get {
-                return ResourceManager.GetString("PasswordLengthMustBeEqualOrGreaterThanTheAmountOfRequiredCharacters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordLengthMustBeEqualOrGreaterThanTheAmountOfRequiredCharacters", resourceCulture);
             }
         }
         
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordMustBeDifferentThanLast {
             get {
-                return ResourceManager.GetString("PasswordMustBeDifferentThanLast", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordMustBeDifferentThanLast", resourceCulture);
             }
         }
         
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordSaved {
             get {
-                return ResourceManager.GetString("PasswordSaved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordSaved", resourceCulture);
             }
         }
         
@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordstateApiKeyIsInvalid {
             get {
-                return ResourceManager.GetString("PasswordstateApiKeyIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordstateApiKeyIsInvalid", resourceCulture);
             }
         }
         
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordstateApiKeyIsRequired {
             get {
-                return ResourceManager.GetString("PasswordstateApiKeyIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordstateApiKeyIsRequired", resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordVaultManagerInstallerFileXGenerated {
             get {
-                return ResourceManager.GetString("PasswordVaultManagerInstallerFileXGenerated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordVaultManagerInstallerFileXGenerated", resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordWasCopiedInTheClipboard {
             get {
-                return ResourceManager.GetString("PasswordWasCopiedInTheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordWasCopiedInTheClipboard", resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordWasRevealed {
             get {
-                return ResourceManager.GetString("PasswordWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordWasRevealed", resourceCulture);
             }
         }
         
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Paste {
             get {
-                return ResourceManager.GetString("Paste", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Paste", resourceCulture);
             }
         }
         
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Pasted {
             get {
-                return ResourceManager.GetString("Pasted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Pasted", resourceCulture);
             }
         }
         
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PauseHyperVMachine {
             get {
-                return ResourceManager.GetString("PauseHyperVMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PauseHyperVMachine", resourceCulture);
             }
         }
         
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PDFXChangeViewerMustBeInstalled {
             get {
-                return ResourceManager.GetString("PDFXChangeViewerMustBeInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PDFXChangeViewerMustBeInstalled", resourceCulture);
             }
         }
         
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PeerIsOffline {
             get {
-                return ResourceManager.GetString("PeerIsOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PeerIsOffline", resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PerformingCacheAnalysis {
             get {
-                return ResourceManager.GetString("PerformingCacheAnalysis", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PerformingCacheAnalysis", resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PersonalCredentialsHaveBeenReset {
             get {
-                return ResourceManager.GetString("PersonalCredentialsHaveBeenReset", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PersonalCredentialsHaveBeenReset", resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PersonalPrivateKeyHasBeenReset {
             get {
-                return ResourceManager.GetString("PersonalPrivateKeyHasBeenReset", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PersonalPrivateKeyHasBeenReset", resourceCulture);
             }
         }
         
@@ -265,7 +265,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PhoneIsRequired {
             get {
-                return ResourceManager.GetString("PhoneIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PhoneIsRequired", resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PingFailure {
             get {
-                return ResourceManager.GetString("PingFailure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PingFailure", resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PingForVPN {
             get {
-                return ResourceManager.GetString("PingForVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PingForVPN", resourceCulture);
             }
         }
         
@@ -292,7 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Pinging {
             get {
-                return ResourceManager.GetString("Pinging", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Pinging", resourceCulture);
             }
         }
         
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PingingHostSpace {
             get {
-                return ResourceManager.GetString("PingingHostSpace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PingingHostSpace", resourceCulture);
             }
         }
         
@@ -310,7 +310,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PinWasRevealed {
             get {
-                return ResourceManager.GetString("PinWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PinWasRevealed", resourceCulture);
             }
         }
         
@@ -319,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseAdviseAdminIfNotValid {
             get {
-                return ResourceManager.GetString("PleaseAdviseAdminIfNotValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseAdviseAdminIfNotValid", resourceCulture);
             }
         }
         
@@ -328,7 +328,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseAllow1To3BusinessDayForYourRequest {
             get {
-                return ResourceManager.GetString("PleaseAllow1To3BusinessDayForYourRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseAllow1To3BusinessDayForYourRequest", resourceCulture);
             }
         }
         
@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseCheckTheProvidedAWSCredentials {
             get {
-                return ResourceManager.GetString("PleaseCheckTheProvidedAWSCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseCheckTheProvidedAWSCredentials", resourceCulture);
             }
         }
         
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseChooseANameWithNoBackslashCharacters {
             get {
-                return ResourceManager.GetString("PleaseChooseANameWithNoBackslashCharacters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseChooseANameWithNoBackslashCharacters", resourceCulture);
             }
         }
         
@@ -356,7 +356,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseChooseAPasswordToProtectTheApplication {
             get {
-                return ResourceManager.GetString("PleaseChooseAPasswordToProtectTheApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseChooseAPasswordToProtectTheApplication", resourceCulture);
             }
         }
         
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseChooseBetweenTheApplicationDataAndTheDeviceRoot {
             get {
-                return ResourceManager.GetString("PleaseChooseBetweenTheApplicationDataAndTheDeviceRoot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseChooseBetweenTheApplicationDataAndTheDeviceRoot", resourceCulture);
             }
         }
         
@@ -374,7 +374,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseChooseEitherToCreateASubConnectionOfXOrANewSession {
             get {
-                return ResourceManager.GetString("PleaseChooseEitherToCreateASubConnectionOfXOrANewSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseChooseEitherToCreateASubConnectionOfXOrANewSession", resourceCulture);
             }
         }
         
@@ -383,13 +383,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseChooseTheDesiredTemplateType {
             get {
-                return ResourceManager.GetString("PleaseChooseTheDesiredTemplateType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseChooseTheDesiredTemplateType", resourceCulture);
             }
         }
         
         public static string PleaseChooseTheTwoFactorAuthenticationMethod {
             get {
-                return ResourceManager.GetString("PleaseChooseTheTwoFactorAuthenticationMethod", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseChooseTheTwoFactorAuthenticationMethod", resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseConfigureSqlServerAndRestart {
             get {
-                return ResourceManager.GetString("PleaseConfigureSqlServerAndRestart", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseConfigureSqlServerAndRestart", resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterAHexadecimalValue {
             get {
-                return ResourceManager.GetString("PleaseEnterAHexadecimalValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterAHexadecimalValue", resourceCulture);
             }
         }
         
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterAnServerOrIPAddressInTheSessionConfiguration {
             get {
-                return ResourceManager.GetString("PleaseEnterAnServerOrIPAddressInTheSessionConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterAnServerOrIPAddressInTheSessionConfiguration", resourceCulture);
             }
         }
         
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterAValidApplicationPasswordAttempsLeftX {
             get {
-                return ResourceManager.GetString("PleaseEnterAValidApplicationPasswordAttempsLeftX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterAValidApplicationPasswordAttempsLeftX", resourceCulture);
             }
         }
         
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterAValidEmail {
             get {
-                return ResourceManager.GetString("PleaseEnterAValidEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterAValidEmail", resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterAValidVersion {
             get {
-                return ResourceManager.GetString("PleaseEnterAValidVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterAValidVersion", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterAYourNameOrCompanyName {
             get {
-                return ResourceManager.GetString("PleaseEnterAYourNameOrCompanyName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterAYourNameOrCompanyName", resourceCulture);
             }
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterTheMasterKeyToUnlockTheFile {
             get {
-                return ResourceManager.GetString("PleaseEnterTheMasterKeyToUnlockTheFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterTheMasterKeyToUnlockTheFile", resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterTheNameAndValue {
             get {
-                return ResourceManager.GetString("PleaseEnterTheNameAndValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterTheNameAndValue", resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterThePassphrase {
             get {
-                return ResourceManager.GetString("PleaseEnterThePassphrase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterThePassphrase", resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterThePassword {
             get {
-                return ResourceManager.GetString("PleaseEnterThePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterThePassword", resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterTheProxyPassword {
             get {
-                return ResourceManager.GetString("PleaseEnterTheProxyPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterTheProxyPassword", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterTheSubscriptionIDAndThumbprint {
             get {
-                return ResourceManager.GetString("PleaseEnterTheSubscriptionIDAndThumbprint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterTheSubscriptionIDAndThumbprint", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterTheXPassword {
             get {
-                return ResourceManager.GetString("PleaseEnterTheXPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterTheXPassword", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterValidSourceAndDestinationIP {
             get {
-                return ResourceManager.GetString("PleaseEnterValidSourceAndDestinationIP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterValidSourceAndDestinationIP", resourceCulture);
             }
         }
         
@@ -533,7 +533,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterYourCredentialsForX {
             get {
-                return ResourceManager.GetString("PleaseEnterYourCredentialsForX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterYourCredentialsForX", resourceCulture);
             }
         }
         
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseEnterYourMasterPassword {
             get {
-                return ResourceManager.GetString("PleaseEnterYourMasterPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseEnterYourMasterPassword", resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseInstallPowerShell {
             get {
-                return ResourceManager.GetString("PleaseInstallPowerShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseInstallPowerShell", resourceCulture);
             }
         }
         
@@ -560,13 +560,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseInstallVMwareVSpherePowerCLI {
             get {
-                return ResourceManager.GetString("PleaseInstallVMwareVSpherePowerCLI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseInstallVMwareVSpherePowerCLI", resourceCulture);
             }
         }
         
         public static string PleaseMakeSureToChooseTheExtensionVersion {
             get {
-                return ResourceManager.GetString("PleaseMakeSureToChooseTheExtensionVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseMakeSureToChooseTheExtensionVersion", resourceCulture);
             }
         }
         
@@ -575,7 +575,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseNotePingAndPortScansArentApplicableToAllTypesOfEntries {
             get {
-                return ResourceManager.GetString("PleaseNotePingAndPortScansArentApplicableToAllTypesOfEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseNotePingAndPortScansArentApplicableToAllTypesOfEntries", resourceCulture);
             }
         }
         
@@ -584,7 +584,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseSelectABatchAction {
             get {
-                return ResourceManager.GetString("PleaseSelectABatchAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseSelectABatchAction", resourceCulture);
             }
         }
         
@@ -593,7 +593,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseSelectAFileToImport {
             get {
-                return ResourceManager.GetString("PleaseSelectAFileToImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseSelectAFileToImport", resourceCulture);
             }
         }
         
@@ -602,13 +602,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseSelectDestinationFolderForYourSelection {
             get {
-                return ResourceManager.GetString("PleaseSelectDestinationFolderForYourSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseSelectDestinationFolderForYourSelection", resourceCulture);
             }
         }
         
         public static string PleaseUseAtLeastCommentLength {
             get {
-                return ResourceManager.GetString("PleaseUseAtLeastCommentLength", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseUseAtLeastCommentLength", resourceCulture);
             }
         }
         
@@ -617,7 +617,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseUseRDPConfiguredInstead {
             get {
-                return ResourceManager.GetString("PleaseUseRDPConfiguredInstead", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseUseRDPConfiguredInstead", resourceCulture);
             }
         }
         
@@ -626,7 +626,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseVerifyThatYourNetworkOrInternetAccessIsValid {
             get {
-                return ResourceManager.GetString("PleaseVerifyThatYourNetworkOrInternetAccessIsValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseVerifyThatYourNetworkOrInternetAccessIsValid", resourceCulture);
             }
         }
         
@@ -635,7 +635,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseVerifyYourSelection {
             get {
-                return ResourceManager.GetString("PleaseVerifyYourSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseVerifyYourSelection", resourceCulture);
             }
         }
         
@@ -644,7 +644,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseWaitWhileTheClientsAndPasswordsAreLoading {
             get {
-                return ResourceManager.GetString("PleaseWaitWhileTheClientsAndPasswordsAreLoading", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseWaitWhileTheClientsAndPasswordsAreLoading", resourceCulture);
             }
         }
         
@@ -653,7 +653,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseWaitWhileTheGroupsAndDevicesAreLoading {
             get {
-                return ResourceManager.GetString("PleaseWaitWhileTheGroupsAndDevicesAreLoading", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseWaitWhileTheGroupsAndDevicesAreLoading", resourceCulture);
             }
         }
         
@@ -662,7 +662,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseWaitWhileTheGroupsAreLoading {
             get {
-                return ResourceManager.GetString("PleaseWaitWhileTheGroupsAreLoading", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseWaitWhileTheGroupsAreLoading", resourceCulture);
             }
         }
         
@@ -671,7 +671,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PleaseWaitWhileTheProcessListRefreshes {
             get {
-                return ResourceManager.GetString("PleaseWaitWhileTheProcessListRefreshes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PleaseWaitWhileTheProcessListRefreshes", resourceCulture);
             }
         }
         
@@ -680,7 +680,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PluginHasBeenInstalledSuccessfully {
             get {
-                return ResourceManager.GetString("PluginHasBeenInstalledSuccessfully", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PluginHasBeenInstalledSuccessfully", resourceCulture);
             }
         }
         
@@ -689,7 +689,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PowerOffVMwareVirtualMachine {
             get {
-                return ResourceManager.GetString("PowerOffVMwareVirtualMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerOffVMwareVirtualMachine", resourceCulture);
             }
         }
         
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PowerOnVMwareVirtualMachine {
             get {
-                return ResourceManager.GetString("PowerOnVMwareVirtualMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerOnVMwareVirtualMachine", resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PowerShellCmdLetConnectionNotFound {
             get {
-                return ResourceManager.GetString("PowerShellCmdLetConnectionNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerShellCmdLetConnectionNotFound", resourceCulture);
             }
         }
         
@@ -716,7 +716,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PowerShellCmdLetPathOrPropertyNotFound {
             get {
-                return ResourceManager.GetString("PowerShellCmdLetPathOrPropertyNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerShellCmdLetPathOrPropertyNotFound", resourceCulture);
             }
         }
         
@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PowerShellCmdLetPathOrPropertyNotSet {
             get {
-                return ResourceManager.GetString("PowerShellCmdLetPathOrPropertyNotSet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PowerShellCmdLetPathOrPropertyNotSet", resourceCulture);
             }
         }
         
@@ -734,7 +734,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PpkFormatterExceptionUnableToParseTheFileThePasswordOrTheFileFormatWasWrong {
             get {
-                return ResourceManager.GetString("PpkFormatterExceptionUnableToParseTheFileThePasswordOrTheFileFormatWasWrong", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PpkFormatterExceptionUnableToParseTheFileThePasswordOrTheFileFormatWasWrong", resourceCulture);
             }
         }
         
@@ -743,7 +743,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PressBackToExitFullScreen {
             get {
-                return ResourceManager.GetString("PressBackToExitFullScreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PressBackToExitFullScreen", resourceCulture);
             }
         }
         
@@ -752,7 +752,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PriorToRunningThisProcessPleaseVerifyThatNoOneIsEditingOrAddingAnySession {
             get {
-                return ResourceManager.GetString("PriorToRunningThisProcessPleaseVerifyThatNoOneIsEditingOrAddingAnySession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PriorToRunningThisProcessPleaseVerifyThatNoOneIsEditingOrAddingAnySession", resourceCulture);
             }
         }
         
@@ -761,7 +761,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateKeyCopiedToClipboard {
             get {
-                return ResourceManager.GetString("PrivateKeyCopiedToClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateKeyCopiedToClipboard", resourceCulture);
             }
         }
         
@@ -770,7 +770,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateKeyDataIsRequired {
             get {
-                return ResourceManager.GetString("PrivateKeyDataIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateKeyDataIsRequired", resourceCulture);
             }
         }
         
@@ -779,7 +779,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateKeyFileDoesNotExist {
             get {
-                return ResourceManager.GetString("PrivateKeyFileDoesNotExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateKeyFileDoesNotExist", resourceCulture);
             }
         }
         
@@ -788,7 +788,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateKeyFilenameIsRequired {
             get {
-                return ResourceManager.GetString("PrivateKeyFilenameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateKeyFilenameIsRequired", resourceCulture);
             }
         }
         
@@ -797,7 +797,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateKeyLinkIsEmpty {
             get {
-                return ResourceManager.GetString("PrivateKeyLinkIsEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateKeyLinkIsEmpty", resourceCulture);
             }
         }
         
@@ -806,7 +806,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateKeyPreviouslySaved {
             get {
-                return ResourceManager.GetString("PrivateKeyPreviouslySaved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateKeyPreviouslySaved", resourceCulture);
             }
         }
         
@@ -815,7 +815,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateVault {
             get {
-                return ResourceManager.GetString("PrivateVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateVault", resourceCulture);
             }
         }
         
@@ -824,7 +824,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PrivateVaultKeyIsRequired {
             get {
-                return ResourceManager.GetString("PrivateVaultKeyIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PrivateVaultKeyIsRequired", resourceCulture);
             }
         }
         
@@ -833,7 +833,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ProblemWithAcessingNetworkComputersInNetworkBrowser {
             get {
-                return ResourceManager.GetString("ProblemWithAcessingNetworkComputersInNetworkBrowser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ProblemWithAcessingNetworkComputersInNetworkBrowser", resourceCulture);
             }
         }
         
@@ -842,7 +842,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Proceed_anyway {
             get {
-                return ResourceManager.GetString("Proceed_anyway", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Proceed_anyway", resourceCulture);
             }
         }
         
@@ -851,7 +851,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Processing {
             get {
-                return ResourceManager.GetString("Processing", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Processing", resourceCulture);
             }
         }
         
@@ -860,7 +860,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ProcessingDirectory {
             get {
-                return ResourceManager.GetString("ProcessingDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ProcessingDirectory", resourceCulture);
             }
         }
         
@@ -869,7 +869,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ProcessingFile {
             get {
-                return ResourceManager.GetString("ProcessingFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ProcessingFile", resourceCulture);
             }
         }
         
@@ -878,7 +878,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ProfileOfUserNotFound {
             get {
-                return ResourceManager.GetString("ProfileOfUserNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ProfileOfUserNotFound", resourceCulture);
             }
         }
         
@@ -887,7 +887,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PromptAuthenticationRequestInitializeDialogAuthenticationRequestX {
             get {
-                return ResourceManager.GetString("PromptAuthenticationRequestInitializeDialogAuthenticationRequestX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PromptAuthenticationRequestInitializeDialogAuthenticationRequestX", resourceCulture);
             }
         }
         
@@ -896,7 +896,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PropertyXArrayMustNotBeEmpty {
             get {
-                return ResourceManager.GetString("PropertyXArrayMustNotBeEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PropertyXArrayMustNotBeEmpty", resourceCulture);
             }
         }
         
@@ -905,7 +905,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PropertyXInvalidValue {
             get {
-                return ResourceManager.GetString("PropertyXInvalidValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PropertyXInvalidValue", resourceCulture);
             }
         }
     }

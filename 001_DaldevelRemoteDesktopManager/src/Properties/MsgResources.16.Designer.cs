@@ -3,591 +3,591 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 
         public static string UnableToFindTheEntryInTheWindowsCredentialManager {
             get {
-                return ResourceManager.GetString("UnableToFindTheEntryInTheWindowsCredentialManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheEntryInTheWindowsCredentialManager", resourceCulture);
             }
         }
         
         public static string UnableToFindTheExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindTheExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheExecutable", resourceCulture);
             }
         }
         
         public static string UnableToFindTheFileX {
             get {
-                return ResourceManager.GetString("UnableToFindTheFileX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheFileX", resourceCulture);
             }
         }
         
         public static string UnableToFindTheFirefoxApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindTheFirefoxApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheFirefoxApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindTheGoogleChromeApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindTheGoogleChromeApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheGoogleChromeApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindTheGreenBowIPSECVPNClientExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindTheGreenBowIPSECVPNClientExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheGreenBowIPSECVPNClientExecutable", resourceCulture);
             }
         }
         
         public static string UnableToFindTheHost {
             get {
-                return ResourceManager.GetString("UnableToFindTheHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheHost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheHPRGSApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRemoteDesktopManagerOptions {
             get {
-                return ResourceManager.GetString("UnableToFindTheHPRGSApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRemoteDesktopManagerOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheHPRGSApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRemoteDesktopManagerOptions", resourceCulture);
             }
         }
         
         public static string UnableToFindTheHtmlDocument {
             get {
-                return ResourceManager.GetString("UnableToFindTheHtmlDocument", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheHtmlDocument", resourceCulture);
             }
         }
         
         public static string UnableToFindTheKeePassDatabase {
             get {
-                return ResourceManager.GetString("UnableToFindTheKeePassDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheKeePassDatabase", resourceCulture);
             }
         }
         
         public static string UnableToFindTheKeePassEntry {
             get {
-                return ResourceManager.GetString("UnableToFindTheKeePassEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheKeePassEntry", resourceCulture);
             }
         }
         
         public static string UnableToFindTheKittyApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindTheKittyApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheKittyApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindTheLinkedPhonebookThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheLinkedPhonebookThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheLinkedPhonebookThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheLocalPathFolder {
             get {
-                return ResourceManager.GetString("UnableToFindTheLocalPathFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheLocalPathFolder", resourceCulture);
             }
         }
         
         public static string UnableToFindTheMacroScriptThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheMacroScriptThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheMacroScriptThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheMRemoteSessionListX {
             get {
-                return ResourceManager.GetString("UnableToFindTheMRemoteSessionListX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheMRemoteSessionListX", resourceCulture);
             }
         }
         
         public static string UnableToFindTheMtPuttySessionListX {
             get {
-                return ResourceManager.GetString("UnableToFindTheMtPuttySessionListX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheMtPuttySessionListX", resourceCulture);
             }
         }
         
         public static string UnableToFindTheNetSNMPApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRemoteDesktopManagerOptions {
             get {
                 return ResourceManager.GetString("UnableToFindTheNetSNMPApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRemot" +
-                        "eDesktopManagerOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "eDesktopManagerOptions", resourceCulture);
             }
         }
         
         public static string UnableToFindThePasswordVaultManagerEntry {
             get {
-                return ResourceManager.GetString("UnableToFindThePasswordVaultManagerEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindThePasswordVaultManagerEntry", resourceCulture);
             }
         }
         
         public static string UnableToFindThePath {
             get {
-                return ResourceManager.GetString("UnableToFindThePath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindThePath", resourceCulture);
             }
         }
         
         public static string UnableToFindThePLinkApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindThePLinkApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindThePLinkApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindThePrivateKeyThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindThePrivateKeyThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindThePrivateKeyThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindThePrivateVaultCredentialXDoYouWantToSelectAnotherCredential {
             get {
-                return ResourceManager.GetString("UnableToFindThePrivateVaultCredentialXDoYouWantToSelectAnotherCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindThePrivateVaultCredentialXDoYouWantToSelectAnotherCredential", resourceCulture);
             }
         }
         
         public static string UnableToFindTheProxySessionThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheProxySessionThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheProxySessionThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindThePuttyApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindThePuttyApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindThePuttyApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindTheRemoteDescktopConnectionManagerSessionListX {
             get {
-                return ResourceManager.GetString("UnableToFindTheRemoteDescktopConnectionManagerSessionListX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheRemoteDescktopConnectionManagerSessionListX", resourceCulture);
             }
         }
         
         public static string UnableToFindTheRemoteDesktopCommanderExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindTheRemoteDesktopCommanderExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheRemoteDesktopCommanderExecutable", resourceCulture);
             }
         }
         
         public static string UnableToFindTheRootInTheMRemoteXML {
             get {
-                return ResourceManager.GetString("UnableToFindTheRootInTheMRemoteXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheRootInTheMRemoteXML", resourceCulture);
             }
         }
         
         public static string UnableToFindTheRootInTheXmlFileCrLfCrLfX {
             get {
-                return ResourceManager.GetString("UnableToFindTheRootInTheXmlFileCrLfCrLfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheRootInTheXmlFileCrLfCrLfX", resourceCulture);
             }
         }
         
         public static string UnableToFindTheRoyalTSSessionList {
             get {
-                return ResourceManager.GetString("UnableToFindTheRoyalTSSessionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheRoyalTSSessionList", resourceCulture);
             }
         }
         
         public static string UnableToFindTheSelectedAccountHasItBeenDeleted {
             get {
-                return ResourceManager.GetString("UnableToFindTheSelectedAccountHasItBeenDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheSelectedAccountHasItBeenDeleted", resourceCulture);
             }
         }
         
         public static string UnableToFindTheSelectedTemplate {
             get {
-                return ResourceManager.GetString("UnableToFindTheSelectedTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheSelectedTemplate", resourceCulture);
             }
         }
         
         public static string UnableToFindTheStickyPasswordsSessionList {
             get {
-                return ResourceManager.GetString("UnableToFindTheStickyPasswordsSessionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheStickyPasswordsSessionList", resourceCulture);
             }
         }
         
         public static string UnableToFindTheTeamViewerApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRemoteDesktopManagerOptions {
             get {
                 return ResourceManager.GetString("UnableToFindTheTeamViewerApplicationMakeSureItSInstalledAndCheckTheConfiguredPathInTheRe" +
-                        "moteDesktopManagerOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "moteDesktopManagerOptions", resourceCulture);
             }
         }
         
         public static string UnableToFindTheTemplatePleaseCheckYourSettings {
             get {
-                return ResourceManager.GetString("UnableToFindTheTemplatePleaseCheckYourSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheTemplatePleaseCheckYourSettings", resourceCulture);
             }
         }
         
         public static string UnableToFindTheTerminalsSessionList {
             get {
-                return ResourceManager.GetString("UnableToFindTheTerminalsSessionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheTerminalsSessionList", resourceCulture);
             }
         }
         
         public static string UnableToFindTheVirtualServerClientActiveXPleaseInstallI {
             get {
-                return ResourceManager.GetString("UnableToFindTheVirtualServerClientActiveXPleaseInstallI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheVirtualServerClientActiveXPleaseInstallI", resourceCulture);
             }
         }
         
         public static string UnableToFindTheVisionAppRemoteDesktopSessionList {
             get {
-                return ResourceManager.GetString("UnableToFindTheVisionAppRemoteDesktopSessionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheVisionAppRemoteDesktopSessionList", resourceCulture);
             }
         }
         
         public static string UnableToFindTheVMRCExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindTheVMRCExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheVMRCExecutable", resourceCulture);
             }
         }
         
         public static string UnableToFindTheVPNSessionThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheVPNSessionThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheVPNSessionThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheVsionAppRemoteDesktopSessionList {
             get {
-                return ResourceManager.GetString("UnableToFindTheVsionAppRemoteDesktopSessionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheVsionAppRemoteDesktopSessionList", resourceCulture);
             }
         }
         
         public static string UnableToFindTheXApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindTheXApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheXApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindWindowsExplorerExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindWindowsExplorerExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindWindowsExplorerExecutable", resourceCulture);
             }
         }
         
         public static string UnableToFindXulrunnerExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindXulrunnerExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindXulrunnerExecutable", resourceCulture);
             }
         }
         
         public static string UnableToGetAValidUKI {
             get {
-                return ResourceManager.GetString("UnableToGetAValidUKI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToGetAValidUKI", resourceCulture);
             }
         }
         
         public static string UnableToGetTheListOfRepositories {
             get {
-                return ResourceManager.GetString("UnableToGetTheListOfRepositories", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToGetTheListOfRepositories", resourceCulture);
             }
         }
         
         public static string UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile {
             get {
-                return ResourceManager.GetString("UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToImportTheDataPleaseMakeSureTheFileIsAValidRDMFile", resourceCulture);
             }
         }
         
         public static string UnableToImportTheFileX {
             get {
-                return ResourceManager.GetString("UnableToImportTheFileX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToImportTheFileX", resourceCulture);
             }
         }
         
         public static string UnableToInitializeTheLastPassVaultMakeSureYourInformationIsValid {
             get {
-                return ResourceManager.GetString("UnableToInitializeTheLastPassVaultMakeSureYourInformationIsValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToInitializeTheLastPassVaultMakeSureYourInformationIsValid", resourceCulture);
             }
         }
         
         public static string UnableToInitializeTheSecurityProvider {
             get {
-                return ResourceManager.GetString("UnableToInitializeTheSecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToInitializeTheSecurityProvider", resourceCulture);
             }
         }
         
         public static string UnableToLoadLastPassEntryHasItBeenDeleted {
             get {
-                return ResourceManager.GetString("UnableToLoadLastPassEntryHasItBeenDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadLastPassEntryHasItBeenDeleted", resourceCulture);
             }
         }
         
         public static string UnableToLoadOnePasswordEntryHasItBeenDeleted {
             get {
-                return ResourceManager.GetString("UnableToLoadOnePasswordEntryHasItBeenDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadOnePasswordEntryHasItBeenDeleted", resourceCulture);
             }
         }
         
         public static string UnableToLoadOptionFile {
             get {
-                return ResourceManager.GetString("UnableToLoadOptionFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadOptionFile", resourceCulture);
             }
         }
         
         public static string UnableToLoadPasswordBoxEntryHasItBeenDeleted {
             get {
-                return ResourceManager.GetString("UnableToLoadPasswordBoxEntryHasItBeenDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadPasswordBoxEntryHasItBeenDeleted", resourceCulture);
             }
         }
         
         public static string UnableToLoadPuTTYSessionsFromFile {
             get {
-                return ResourceManager.GetString("UnableToLoadPuTTYSessionsFromFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadPuTTYSessionsFromFile", resourceCulture);
             }
         }
         
         public static string UnableToLoadSessionWithTheIDX {
             get {
-                return ResourceManager.GetString("UnableToLoadSessionWithTheIDX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadSessionWithTheIDX", resourceCulture);
             }
         }
         
         public static string UnableToLoadSessionWithTheIDXCrLfYCrLfZ {
             get {
-                return ResourceManager.GetString("UnableToLoadSessionWithTheIDXCrLfYCrLfZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadSessionWithTheIDXCrLfYCrLfZ", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheData {
             get {
-                return ResourceManager.GetString("UnableToLoadTheData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheData", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheFavoritesTheFileIsInvalid {
             get {
-                return ResourceManager.GetString("UnableToLoadTheFavoritesTheFileIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheFavoritesTheFileIsInvalid", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheKey {
             get {
-                return ResourceManager.GetString("UnableToLoadTheKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheKey", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheMRemoteSessionFromXML {
             get {
-                return ResourceManager.GetString("UnableToLoadTheMRemoteSessionFromXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheMRemoteSessionFromXML", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheMtPuttySessionFromXML {
             get {
-                return ResourceManager.GetString("UnableToLoadTheMtPuttySessionFromXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheMtPuttySessionFromXML", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheRDTabsSessionFromXML {
             get {
-                return ResourceManager.GetString("UnableToLoadTheRDTabsSessionFromXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheRDTabsSessionFromXML", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheRoyalTSSessionFromXML {
             get {
-                return ResourceManager.GetString("UnableToLoadTheRoyalTSSessionFromXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheRoyalTSSessionFromXML", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheSecurityConfiguration {
             get {
-                return ResourceManager.GetString("UnableToLoadTheSecurityConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheSecurityConfiguration", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheSessionFromFile {
             get {
-                return ResourceManager.GetString("UnableToLoadTheSessionFromFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheSessionFromFile", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheSessionFromTheXmlFileCrLfCrLfX {
             get {
-                return ResourceManager.GetString("UnableToLoadTheSessionFromTheXmlFileCrLfCrLfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheSessionFromTheXmlFileCrLfCrLfX", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheSQLiteDataSourceTheSavedMasterKeyIsInvalid {
             get {
-                return ResourceManager.GetString("UnableToLoadTheSQLiteDataSourceTheSavedMasterKeyIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheSQLiteDataSourceTheSavedMasterKeyIsInvalid", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheTerminalsSessionFromXML {
             get {
-                return ResourceManager.GetString("UnableToLoadTheTerminalsSessionFromXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheTerminalsSessionFromXML", resourceCulture);
             }
         }
         
         public static string UnableToLoadTheVisionAppRemoteDesktopSessionFromXML {
             get {
-                return ResourceManager.GetString("UnableToLoadTheVisionAppRemoteDesktopSessionFromXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadTheVisionAppRemoteDesktopSessionFromXML", resourceCulture);
             }
         }
         
         public static string UnableToLoadZohoVaultEntryHasItBeenDeleted {
             get {
-                return ResourceManager.GetString("UnableToLoadZohoVaultEntryHasItBeenDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoadZohoVaultEntryHasItBeenDeleted", resourceCulture);
             }
         }
         
         public static string UnableToLoginToSpiceworks {
             get {
-                return ResourceManager.GetString("UnableToLoginToSpiceworks", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLoginToSpiceworks", resourceCulture);
             }
         }
         
         public static string UnableToLogoffTheSession {
             get {
-                return ResourceManager.GetString("UnableToLogoffTheSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLogoffTheSession", resourceCulture);
             }
         }
         
         public static string UnableToLogoffTheSessionTheUserMustBeSpecifiedInTheConnection {
             get {
-                return ResourceManager.GetString("UnableToLogoffTheSessionTheUserMustBeSpecifiedInTheConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToLogoffTheSessionTheUserMustBeSpecifiedInTheConnection", resourceCulture);
             }
         }
         
         public static string UnableToMoveXToY {
             get {
-                return ResourceManager.GetString("UnableToMoveXToY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToMoveXToY", resourceCulture);
             }
         }
         
         public static string UnableToNavigateUseUrlEncodeCredentials {
             get {
-                return ResourceManager.GetString("UnableToNavigateUseUrlEncodeCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToNavigateUseUrlEncodeCredentials", resourceCulture);
             }
         }
         
         public static string UnableToOpenCommunicationSessionContinue {
             get {
-                return ResourceManager.GetString("UnableToOpenCommunicationSessionContinue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenCommunicationSessionContinue", resourceCulture);
             }
         }
         
         public static string UnableToOpenEncryptedFile {
             get {
-                return ResourceManager.GetString("UnableToOpenEncryptedFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenEncryptedFile", resourceCulture);
             }
         }
         
         public static string UnableToOpenOnePasswordDataFolder {
             get {
-                return ResourceManager.GetString("UnableToOpenOnePasswordDataFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenOnePasswordDataFolder", resourceCulture);
             }
         }
         
         public static string UnableToOpenSkyDriveSessionPleaseVerifyYourSetting {
             get {
-                return ResourceManager.GetString("UnableToOpenSkyDriveSessionPleaseVerifyYourSetting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenSkyDriveSessionPleaseVerifyYourSetting", resourceCulture);
             }
         }
         
         public static string UnableToOpenTheDocument {
             get {
-                return ResourceManager.GetString("UnableToOpenTheDocument", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenTheDocument", resourceCulture);
             }
         }
         
         public static string UnableToOpenThePhonebook {
             get {
-                return ResourceManager.GetString("UnableToOpenThePhonebook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenThePhonebook", resourceCulture);
             }
         }
         
         public static string UnableToOpenTheServerHomePage {
             get {
-                return ResourceManager.GetString("UnableToOpenTheServerHomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenTheServerHomePage", resourceCulture);
             }
         }
         
         public static string UnableToOpenTheShareFolders {
             get {
-                return ResourceManager.GetString("UnableToOpenTheShareFolders", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenTheShareFolders", resourceCulture);
             }
         }
         
         public static string UnableToOpenTheUrl {
             get {
-                return ResourceManager.GetString("UnableToOpenTheUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenTheUrl", resourceCulture);
             }
         }
         
         public static string UnableToOpenTheURLPleaseMakeSureTheURLIsValid {
             get {
-                return ResourceManager.GetString("UnableToOpenTheURLPleaseMakeSureTheURLIsValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenTheURLPleaseMakeSureTheURLIsValid", resourceCulture);
             }
         }
         
         public static string UnableToOpenVPNContinue {
             get {
-                return ResourceManager.GetString("UnableToOpenVPNContinue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToOpenVPNContinue", resourceCulture);
             }
         }
         
         public static string UnableToPingHostX {
             get {
-                return ResourceManager.GetString("UnableToPingHostX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToPingHostX", resourceCulture);
             }
         }
         
         public static string UnableToPprocessRequest {
             get {
-                return ResourceManager.GetString("UnableToPprocessRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToPprocessRequest", resourceCulture);
             }
         }
         
         public static string UnableToReadTheConnectionData {
             get {
-                return ResourceManager.GetString("UnableToReadTheConnectionData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToReadTheConnectionData", resourceCulture);
             }
         }
         
         public static string UnableToReadTheConnectionID {
             get {
-                return ResourceManager.GetString("UnableToReadTheConnectionID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToReadTheConnectionID", resourceCulture);
             }
         }
         
         public static string UnableToReadTheOldOfflineData {
             get {
-                return ResourceManager.GetString("UnableToReadTheOldOfflineData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToReadTheOldOfflineData", resourceCulture);
             }
         }
         
         public static string UnableToReconnect {
             get {
-                return ResourceManager.GetString("UnableToReconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToReconnect", resourceCulture);
             }
         }
         
         public static string UnableToRefreshTheCurrentTokenOrGetANewOne {
             get {
-                return ResourceManager.GetString("UnableToRefreshTheCurrentTokenOrGetANewOne", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToRefreshTheCurrentTokenOrGetANewOne", resourceCulture);
             }
         }
         
         public static string UnableToRegisterStandardEdition {
             get {
-                return ResourceManager.GetString("UnableToRegisterStandardEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToRegisterStandardEdition", resourceCulture);
             }
         }
         
         public static string UnableToRemove2FA {
             get {
-                return ResourceManager.GetString("UnableToRemove2FA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToRemove2FA", resourceCulture);
             }
         }
         
         public static string UnableToRenameKeyX {
             get {
-                return ResourceManager.GetString("UnableToRenameKeyX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToRenameKeyX", resourceCulture);
             }
         }
         
         public static string UnableToRenameTheSelection {
             get {
-                return ResourceManager.GetString("UnableToRenameTheSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToRenameTheSelection", resourceCulture);
             }
         }
     }

@@ -12,31 +12,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The key string must match the resource entry name exactly, letter case included,
                 // because ResourceManager.GetString returns null for a key it cannot find rather
                 // than throwing.
-                return ResourceManager.GetString("TheClientIDIsRequiredWhenUsingOneDriveForBusiness", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheClientIDIsRequiredWhenUsingOneDriveForBusiness", resourceCulture);
             }
         }
         
         public static string TheClientPasswordIsRequired {
             get {
-                return ResourceManager.GetString("TheClientPasswordIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheClientPasswordIsRequired", resourceCulture);
             }
         }
         
         public static string TheCommandLineValueIsEmpty {
             get {
-                return ResourceManager.GetString("TheCommandLineValueIsEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCommandLineValueIsEmpty", resourceCulture);
             }
         }
         
         public static string TheCommunityIsRequired {
             get {
-                return ResourceManager.GetString("TheCommunityIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCommunityIsRequired", resourceCulture);
             }
         }
         
         public static string TheCompanySizeIsRequired {
             get {
-                return ResourceManager.GetString("TheCompanySizeIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCompanySizeIsRequired", resourceCulture);
             }
         }
         
@@ -46,19 +46,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheComputerImportWizardIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("TheComputerImportWizardIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheComputerImportWizardIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
         
         public static string TheComputerNameIsRequired {
             get {
-                return ResourceManager.GetString("TheComputerNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheComputerNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheComputerOrIPAddressIsRequired {
             get {
-                return ResourceManager.GetString("TheComputerOrIPAddressIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheComputerOrIPAddressIsRequired", resourceCulture);
             }
         }
         
@@ -68,91 +68,91 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheComputersSucessfullyImported {
             get {
-                return ResourceManager.GetString("TheComputersSucessfullyImported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheComputersSucessfullyImported", resourceCulture);
             }
         }
         
         public static string TheConfigFilenameIsRequired {
             get {
-                return ResourceManager.GetString("TheConfigFilenameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConfigFilenameIsRequired", resourceCulture);
             }
         }
         
         public static string TheConfirmationEmailIsDifferent {
             get {
-                return ResourceManager.GetString("TheConfirmationEmailIsDifferent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConfirmationEmailIsDifferent", resourceCulture);
             }
         }
         
         public static string TheConfirmationPasswordDoesNotMatch {
             get {
-                return ResourceManager.GetString("TheConfirmationPasswordDoesNotMatch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConfirmationPasswordDoesNotMatch", resourceCulture);
             }
         }
         
         public static string TheConfirmedPasswordDoesNotMatch {
             get {
-                return ResourceManager.GetString("TheConfirmedPasswordDoesNotMatch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConfirmedPasswordDoesNotMatch", resourceCulture);
             }
         }
         
         public static string TheConfirmEmailIsRequired {
             get {
-                return ResourceManager.GetString("TheConfirmEmailIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConfirmEmailIsRequired", resourceCulture);
             }
         }
         
         public static string TheConfirmPasswordIsRequired {
             get {
-                return ResourceManager.GetString("TheConfirmPasswordIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConfirmPasswordIsRequired", resourceCulture);
             }
         }
         
         public static string TheConnectionFailedReason {
             get {
-                return ResourceManager.GetString("TheConnectionFailedReason", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConnectionFailedReason", resourceCulture);
             }
         }
         
         public static string TheConnectionFailedToReceiveTheMessage {
             get {
-                return ResourceManager.GetString("TheConnectionFailedToReceiveTheMessage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConnectionFailedToReceiveTheMessage", resourceCulture);
             }
         }
         
         public static string TheConnectionStringIsEmpty {
             get {
-                return ResourceManager.GetString("TheConnectionStringIsEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConnectionStringIsEmpty", resourceCulture);
             }
         }
         
         public static string TheConnectionStringIsRequired {
             get {
-                return ResourceManager.GetString("TheConnectionStringIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConnectionStringIsRequired", resourceCulture);
             }
         }
         
         public static string TheConnectionToTheHostWasLost {
             get {
-                return ResourceManager.GetString("TheConnectionToTheHostWasLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheConnectionToTheHostWasLost", resourceCulture);
             }
         }
         
         public static string TheContainerNameIsRequired {
             get {
-                return ResourceManager.GetString("TheContainerNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheContainerNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheCountryIsRequired {
             get {
-                return ResourceManager.GetString("TheCountryIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCountryIsRequired", resourceCulture);
             }
         }
         
         public static string TheCredentialEntryNameIsRequired {
             get {
-                return ResourceManager.GetString("TheCredentialEntryNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialEntryNameIsRequired", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheCredentialEntryXIsCurrentlyCheckedOutByY {
             get {
-                return ResourceManager.GetString("TheCredentialEntryXIsCurrentlyCheckedOutByY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialEntryXIsCurrentlyCheckedOutByY", resourceCulture);
             }
         }
         
@@ -171,31 +171,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheCredentialEntryXRequiresACheckOut {
             get {
-                return ResourceManager.GetString("TheCredentialEntryXRequiresACheckOut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialEntryXRequiresACheckOut", resourceCulture);
             }
         }
         
         public static string TheCredentialsAreInvalid {
             get {
-                return ResourceManager.GetString("TheCredentialsAreInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialsAreInvalid", resourceCulture);
             }
         }
         
         public static string TheCredentialsAreValid {
             get {
-                return ResourceManager.GetString("TheCredentialsAreValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialsAreValid", resourceCulture);
             }
         }
         
         public static string TheCredentialsCannotBeDisplayedNotSupportedOrAccessDenied {
             get {
-                return ResourceManager.GetString("TheCredentialsCannotBeDisplayedNotSupportedOrAccessDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialsCannotBeDisplayedNotSupportedOrAccessDenied", resourceCulture);
             }
         }
         
         public static string TheCredentialsRepositoryIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("TheCredentialsRepositoryIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCredentialsRepositoryIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
         
@@ -205,13 +205,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheCurrentDatasourceIsUnavailableX {
             get {
-                return ResourceManager.GetString("TheCurrentDatasourceIsUnavailableX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCurrentDatasourceIsUnavailableX", resourceCulture);
             }
         }
         
         public static string TheCurrentDataSourceSubscriptionIsInvalid {
             get {
-                return ResourceManager.GetString("TheCurrentDataSourceSubscriptionIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCurrentDataSourceSubscriptionIsInvalid", resourceCulture);
             }
         }
 
@@ -221,49 +221,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheCurrentSelectionHasNoOpenedConnectionsAndOpenAllConnectionsIsntChecked {
             get {
-                return ResourceManager.GetString("TheCurrentSelectionHasNoOpenedConnectionsAndOpenAllConnectionsIsntChecked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCurrentSelectionHasNoOpenedConnectionsAndOpenAllConnectionsIsntChecked", resourceCulture);
             }
         }
         
         public static string TheCurrentSubscriptionIsExpired {
             get {
-                return ResourceManager.GetString("TheCurrentSubscriptionIsExpired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCurrentSubscriptionIsExpired", resourceCulture);
             }
         }
         
         public static string TheCurrentUserHasLoggedOff {
             get {
-                return ResourceManager.GetString("TheCurrentUserHasLoggedOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCurrentUserHasLoggedOff", resourceCulture);
             }
         }
         
         public static string TheCustomDateFormatIsInvalid {
             get {
-                return ResourceManager.GetString("TheCustomDateFormatIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomDateFormatIsInvalid", resourceCulture);
             }
         }
         
         public static string TheCustomDateFormatIsRequired {
             get {
-                return ResourceManager.GetString("TheCustomDateFormatIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomDateFormatIsRequired", resourceCulture);
             }
         }
         
         public static string TheCustomDateTimeFormatIsInvalid {
             get {
-                return ResourceManager.GetString("TheCustomDateTimeFormatIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomDateTimeFormatIsInvalid", resourceCulture);
             }
         }
 
         public static string TheCustomDateTimeFormatIsRequired {
             get {
-                return ResourceManager.GetString("TheCustomDateTimeFormatIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomDateTimeFormatIsRequired", resourceCulture);
             }
         }
         
         public static string TheCustomVariablesNameCannotBeEmpty {
             get {
-                return ResourceManager.GetString("TheCustomVariablesNameCannotBeEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomVariablesNameCannotBeEmpty", resourceCulture);
             }
         }
         
@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The split falls inside a word; both halves must stay together, or the key
                 // changes and the lookup returns null.
                 return ResourceManager.GetString("TheCustomVariablesNameCanOnlyContainCapitalLettersNumbersAndUndersc" +
-                        "ores", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "ores", resourceCulture);
             }
         }
         
@@ -286,25 +286,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheCustomVariablesNameMustStarAndEndWithCharacter {
             get {
-                return ResourceManager.GetString("TheCustomVariablesNameMustStarAndEndWithCharacter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomVariablesNameMustStarAndEndWithCharacter", resourceCulture);
             }
         }
         
         public static string TheCustomVariablesValueCannotBeEmpty {
             get {
-                return ResourceManager.GetString("TheCustomVariablesValueCannotBeEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheCustomVariablesValueCannotBeEmpty", resourceCulture);
             }
         }
         
         public static string TheDatabaseBackupPathIsInvalid {
             get {
-                return ResourceManager.GetString("TheDatabaseBackupPathIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseBackupPathIsInvalid", resourceCulture);
             }
         }
         
         public static string TheDatabaseDoesNotExist {
             get {
-                return ResourceManager.GetString("TheDatabaseDoesNotExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseDoesNotExist", resourceCulture);
             }
         }
         
@@ -314,91 +314,91 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheDatabaseDoesNotExistWouldYouLikeToCreateTheDatabaseXtNow {
             get {
-                return ResourceManager.GetString("TheDatabaseDoesNotExistWouldYouLikeToCreateTheDatabaseXtNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseDoesNotExistWouldYouLikeToCreateTheDatabaseXtNow", resourceCulture);
             }
         }
         
         public static string TheDatabaseFilenameDoesNotExist {
             get {
-                return ResourceManager.GetString("TheDatabaseFilenameDoesNotExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseFilenameDoesNotExist", resourceCulture);
             }
         }
         
         public static string TheDatabaseFilenameIsRequired {
             get {
-                return ResourceManager.GetString("TheDatabaseFilenameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseFilenameIsRequired", resourceCulture);
             }
         }
         
         public static string TheDatabaseNameIsRequired {
             get {
-                return ResourceManager.GetString("TheDatabaseNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheDatabasePasswordIsInvalid {
             get {
-                return ResourceManager.GetString("TheDatabasePasswordIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabasePasswordIsInvalid", resourceCulture);
             }
         }
         
         public static string TheDatabaseUserOrPasswordIsInvalid {
             get {
-                return ResourceManager.GetString("TheDatabaseUserOrPasswordIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDatabaseUserOrPasswordIsInvalid", resourceCulture);
             }
         }
         
         public static string TheDataEntryIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("TheDataEntryIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataEntryIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
         
         public static string TheDataEntryNameIsRequired {
             get {
-                return ResourceManager.GetString("TheDataEntryNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataEntryNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheDataIsInvalid {
             get {
-                return ResourceManager.GetString("TheDataIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataIsInvalid", resourceCulture);
             }
         }
         
         public static string TheDataSourceEmailIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourceEmailIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceEmailIsRequired", resourceCulture);
             }
         }
         
         public static string TheDataSourceFilenameIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourceFilenameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceFilenameIsRequired", resourceCulture);
             }
         }
         
         public static string TheDataSourceHasBeenSuccessfullyExported {
             get {
-                return ResourceManager.GetString("TheDataSourceHasBeenSuccessfullyExported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceHasBeenSuccessfullyExported", resourceCulture);
             }
         }
         
         public static string TheDataSourceHasBeenSuccessfullyImported {
             get {
-                return ResourceManager.GetString("TheDataSourceHasBeenSuccessfullyImported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceHasBeenSuccessfullyImported", resourceCulture);
             }
         }
         
         public static string TheDataSourceIsOffline {
             get {
-                return ResourceManager.GetString("TheDataSourceIsOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceIsOffline", resourceCulture);
             }
         }
         
         public static string TheDataSourceIsOfflineDoYouWantToConnectInOfflineMode {
             get {
-                return ResourceManager.GetString("TheDataSourceIsOfflineDoYouWantToConnectInOfflineMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceIsOfflineDoYouWantToConnectInOfflineMode", resourceCulture);
             }
         }
         
@@ -409,43 +409,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string TheDatasourceIsOfflineTheOfflineModeHasBeenActivatedForTheCurrentDatasource {
             get {
                 return ResourceManager.GetString("TheDatasourceIsOfflineTheOfflineModeHasBeenActivatedForTheCurrentDa" +
-                        "tasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "tasource", resourceCulture);
             }
         }
 
         public static string TheDataSourceIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourceIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceIsRequired", resourceCulture);
             }
         }
 
         public static string TheDataSourceNameIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourceNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheDataSourcePasswordIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourcePasswordIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourcePasswordIsRequired", resourceCulture);
             }
         }
 
         public static string TheDataSourceSettingsHasBeenReverted {
             get {
-                return ResourceManager.GetString("TheDataSourceSettingsHasBeenReverted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceSettingsHasBeenReverted", resourceCulture);
             }
         }
         
         public static string TheDataSourceUrlFileNameIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourceUrlFileNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceUrlFileNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheDataSourceUsernameIsRequired {
             get {
-                return ResourceManager.GetString("TheDataSourceUsernameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceUsernameIsRequired", resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheDataSourceXCantBeLoadedWithAnExpiredTrial {
             get {
-                return ResourceManager.GetString("TheDataSourceXCantBeLoadedWithAnExpiredTrial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDataSourceXCantBeLoadedWithAnExpiredTrial", resourceCulture);
             }
         }
         
@@ -465,7 +465,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string TheDecimalValueEnteredIsGreaterThanTheMaximumValueOfADWORD32bitnumber {
             get {
                 return ResourceManager.GetString("TheDecimalValueEnteredIsGreaterThanTheMaximumValueOfADWORD32bitnum" +
-                        "ber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "ber", resourceCulture);
             }
         }
         
@@ -476,43 +476,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string TheDecimalValueEnteredIsGreaterThanTheMaximumValueOfAQWORD64bitnumber {
             get {
                 return ResourceManager.GetString("TheDecimalValueEnteredIsGreaterThanTheMaximumValueOfAQWORD64bitnumb" +
-                        "er", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "er", resourceCulture);
             }
         }
         
         public static string TheDeniedMaskedIPsIsInvalid {
             get {
-                return ResourceManager.GetString("TheDeniedMaskedIPsIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDeniedMaskedIPsIsInvalid", resourceCulture);
             }
         }
         
         public static string TheDeniedSingleIPsIsInvalid {
             get {
-                return ResourceManager.GetString("TheDeniedSingleIPsIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDeniedSingleIPsIsInvalid", resourceCulture);
             }
         }
         
         public static string TheDestinationCannotBeEmpty {
             get {
-                return ResourceManager.GetString("TheDestinationCannotBeEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDestinationCannotBeEmpty", resourceCulture);
             }
         }
         
         public static string TheDeviceIsRequired {
             get {
-                return ResourceManager.GetString("TheDeviceIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDeviceIsRequired", resourceCulture);
             }
         }
         
         public static string TheDirectoryDoesNotExistCreateItNow {
             get {
-                return ResourceManager.GetString("TheDirectoryDoesNotExistCreateItNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDirectoryDoesNotExistCreateItNow", resourceCulture);
             }
         }
         
         public static string TheDirectoryIsRequired {
             get {
-                return ResourceManager.GetString("TheDirectoryIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDirectoryIsRequired", resourceCulture);
             }
         }
         
@@ -523,43 +523,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string TheDLLOfThisAddOnIsBothInLocalApplicationAndInstallationFolderYouMustDeleteTheCopyInTheInstallationFolder {
             get {
                 return ResourceManager.GetString("TheDLLOfThisAddOnIsBothInLocalApplicationAndInstallationFolderYouM" +
-                        "ustDeleteTheCopyInTheInstallationFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "ustDeleteTheCopyInTheInstallationFolder", resourceCulture);
             }
         }
         
         public static string TheDomainIsRequired {
             get {
-                return ResourceManager.GetString("TheDomainIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDomainIsRequired", resourceCulture);
             }
         }
         
         public static string TheDomainMachineNameIsRequired {
             get {
-                return ResourceManager.GetString("TheDomainMachineNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheDomainMachineNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheEmailAndPasswordAreRequired {
             get {
-                return ResourceManager.GetString("TheEmailAndPasswordAreRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmailAndPasswordAreRequired", resourceCulture);
             }
         }
         
         public static string TheEmailHasInvalidFormat {
             get {
-                return ResourceManager.GetString("TheEmailHasInvalidFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmailHasInvalidFormat", resourceCulture);
             }
         }
         
         public static string TheEmailIsInvalid {
             get {
-                return ResourceManager.GetString("TheEmailIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmailIsInvalid", resourceCulture);
             }
         }
         
         public static string TheEmailIsRequired {
             get {
-                return ResourceManager.GetString("TheEmailIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmailIsRequired", resourceCulture);
             }
         }
         
@@ -568,31 +568,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheEmailXIsNotValid {
             get {
-                return ResourceManager.GetString("TheEmailXIsNotValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmailXIsNotValid", resourceCulture);
             }
         }
         
         public static string TheEmbeddedChromeCacheHasBeenDeletedSuccessfully {
             get {
-                return ResourceManager.GetString("TheEmbeddedChromeCacheHasBeenDeletedSuccessfully", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmbeddedChromeCacheHasBeenDeletedSuccessfully", resourceCulture);
             }
         }
         
         public static string TheEmbeddedScriptIsEmpty {
             get {
-                return ResourceManager.GetString("TheEmbeddedScriptIsEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmbeddedScriptIsEmpty", resourceCulture);
             }
         }
         
         public static string TheEmployeeNameIsRequiredInAlarmDataEntry {
             get {
-                return ResourceManager.GetString("TheEmployeeNameIsRequiredInAlarmDataEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEmployeeNameIsRequiredInAlarmDataEntry", resourceCulture);
             }
         }
         
         public static string TheEndpointIsRequired {
             get {
-                return ResourceManager.GetString("TheEndpointIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEndpointIsRequired", resourceCulture);
             }
         }
         
@@ -602,7 +602,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheEnteredMasterKeyDoesNotMatchWithTheRepeatedValue {
             get {
-                return ResourceManager.GetString("TheEnteredMasterKeyDoesNotMatchWithTheRepeatedValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEnteredMasterKeyDoesNotMatchWithTheRepeatedValue", resourceCulture);
             }
         }
         
@@ -612,43 +612,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheEnteredMasterkeyIsInvalid {
             get {
-                return ResourceManager.GetString("TheEnteredMasterkeyIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEnteredMasterkeyIsInvalid", resourceCulture);
             }
         }
         
         public static string TheEnteredPasswordIsInvalid {
             get {
-                return ResourceManager.GetString("TheEnteredPasswordIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEnteredPasswordIsInvalid", resourceCulture);
             }
         }
         
         public static string TheEntryCannotBeEditedPleaseVerify {
             get {
-                return ResourceManager.GetString("TheEntryCannotBeEditedPleaseVerify", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEntryCannotBeEditedPleaseVerify", resourceCulture);
             }
         }
         
         public static string TheEntryCannotBeViewed {
             get {
-                return ResourceManager.GetString("TheEntryCannotBeViewed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEntryCannotBeViewed", resourceCulture);
             }
         }
         
         public static string TheEntryCompanyNameIsRequired {
             get {
-                return ResourceManager.GetString("TheEntryCompanyNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEntryCompanyNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheEntryNameIsRequired {
             get {
-                return ResourceManager.GetString("TheEntryNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEntryNameIsRequired", resourceCulture);
             }
         }
         
         public static string TheEntryNameOrCompanyNameIsRequired {
             get {
-                return ResourceManager.GetString("TheEntryNameOrCompanyNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheEntryNameOrCompanyNameIsRequired", resourceCulture);
             }
         }
         
@@ -661,7 +661,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The two literals form one key at compile time; editing either half changes which
                 // entry is looked up.
                 return ResourceManager.GetString("TheEntryXHasShortcutsItIsInYDifferentGroupsYouHaveToChooseToDelet" +
-                        "eTheSelectedEntryOrAllOfThem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "eTheSelectedEntryOrAllOfThem", resourceCulture);
             }
         }
 
@@ -670,13 +670,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheErrorMessageIs {
             get {
-                return ResourceManager.GetString("TheErrorMessageIs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheErrorMessageIs", resourceCulture);
             }
         }
 
         public static string TheExportFileAlreadyExists {
             get {
-                return ResourceManager.GetString("TheExportFileAlreadyExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheExportFileAlreadyExists", resourceCulture);
             }
         }
 
@@ -686,7 +686,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheFileCannotBeOpenedNoCompatibleApp {
             get {
-                return ResourceManager.GetString("TheFileCannotBeOpenedNoCompatibleApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheFileCannotBeOpenedNoCompatibleApp", resourceCulture);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionFailed {
             get {
-                return ResourceManager.GetString("ConnectionFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionFailed", resourceCulture);
             }
         }
         
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionFailedWithTheConnectionString {
             get {
-                return ResourceManager.GetString("ConnectionFailedWithTheConnectionString", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionFailedWithTheConnectionString", resourceCulture);
             }
         }
         
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionHasBeenLostTryToReconnect {
             get {
-                return ResourceManager.GetString("ConnectionHasBeenLostTryToReconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionHasBeenLostTryToReconnect", resourceCulture);
             }
         }
         
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionHasBeenTerminatedEllipsis {
             get {
-                return ResourceManager.GetString("ConnectionHasBeenTerminatedEllipsis", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionHasBeenTerminatedEllipsis", resourceCulture);
             }
         }
         
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionInfoNotProvided {
             get {
-                return ResourceManager.GetString("ConnectionInfoNotProvided", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionInfoNotProvided", resourceCulture);
             }
         }
         
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionInvalidGroupSpecified {
             get {
-                return ResourceManager.GetString("ConnectionInvalidGroupSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionInvalidGroupSpecified", resourceCulture);
             }
         }
         
@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionLostAttemptingReestablishConnection {
             get {
-                return ResourceManager.GetString("ConnectionLostAttemptingReestablishConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionLostAttemptingReestablishConnection", resourceCulture);
             }
         }
         
@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionOverrideNotProvided {
             get {
-                return ResourceManager.GetString("ConnectionOverrideNotProvided", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionOverrideNotProvided", resourceCulture);
             }
         }
         
@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefused {
             get {
-                return ResourceManager.GetString("ConnectionRefused", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefused", resourceCulture);
             }
         }
         
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheAndroidPVMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheAndroidPVMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheAndroidPVMClient", resourceCulture);
             }
         }
         
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheAndroidRDMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheAndroidRDMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheAndroidRDMClient", resourceCulture);
             }
         }
         
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheIOSPVMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheIOSPVMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheIOSPVMClient", resourceCulture);
             }
         }
         
@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheIOSRDMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheIOSRDMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheIOSRDMClient", resourceCulture);
             }
         }
         
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheMacPVMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheMacPVMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheMacPVMClient", resourceCulture);
             }
         }
         
@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheMacRDMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheMacRDMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheMacRDMClient", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheWindowsPVMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheWindowsPVMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheWindowsPVMClient", resourceCulture);
             }
         }
         
@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionRefusedTheDataSourceRefusesConnectionsFromTheWindowsRDMClient {
             get {
-                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheWindowsRDMClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionRefusedTheDataSourceRefusesConnectionsFromTheWindowsRDMClient", resourceCulture);
             }
         }
         
@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionsAreBeingRefreshedPleaseRetryInAFewSeconds {
             get {
-                return ResourceManager.GetString("ConnectionsAreBeingRefreshedPleaseRetryInAFewSeconds", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionsAreBeingRefreshedPleaseRetryInAFewSeconds", resourceCulture);
             }
         }
         
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionsHaveBeenRefreshed {
             get {
-                return ResourceManager.GetString("ConnectionsHaveBeenRefreshed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionsHaveBeenRefreshed", resourceCulture);
             }
         }
         
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionStringWasCopiedInTheClipboard {
             get {
-                return ResourceManager.GetString("ConnectionStringWasCopiedInTheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionStringWasCopiedInTheClipboard", resourceCulture);
             }
         }
         
@@ -192,7 +192,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionStringWasRevealed {
             get {
-                return ResourceManager.GetString("ConnectionStringWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionStringWasRevealed", resourceCulture);
             }
         }
         
@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionSuccessful {
             get {
-                return ResourceManager.GetString("ConnectionSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionSuccessful", resourceCulture);
             }
         }
         
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         public static string ConnectionThisEntryWasConfiguredForOverridingTheDomainWithTheMachineNameYetWeAreUnableToResolveTheIPAddressIntoAName {
             get {
                 return ResourceManager.GetString("ConnectionThisEntryWasConfiguredForOverridingTheDomainWithTheMachineNameYetWeAreUnablet" +
-                        "oResolveTheIPAddressIntoAName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "oResolveTheIPAddressIntoAName", resourceCulture);
             }
         }
         
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionToSaveMissingIdOrData {
             get {
-                return ResourceManager.GetString("ConnectionToSaveMissingIdOrData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionToSaveMissingIdOrData", resourceCulture);
             }
         }
         
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionToTheDatabaseSuccessful {
             get {
-                return ResourceManager.GetString("ConnectionToTheDatabaseSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionToTheDatabaseSuccessful", resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionToTheSchemaSuccessful {
             get {
-                return ResourceManager.GetString("ConnectionToTheSchemaSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionToTheSchemaSuccessful", resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConnectionWillOpenedAsNormalRDPSession {
             get {
-                return ResourceManager.GetString("ConnectionWillOpenedAsNormalRDPSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionWillOpenedAsNormalRDPSession", resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerConnectionNotFound {
             get {
-                return ResourceManager.GetString("ConsoleManagerConnectionNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerConnectionNotFound", resourceCulture);
             }
         }
         
@@ -265,7 +265,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerCopyright {
             get {
-                return ResourceManager.GetString("ConsoleManagerCopyright", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerCopyright", resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerDataSourceNotFound {
             get {
-                return ResourceManager.GetString("ConsoleManagerDataSourceNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerDataSourceNotFound", resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerEnterpriseOnly {
             get {
-                return ResourceManager.GetString("ConsoleManagerEnterpriseOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerEnterpriseOnly", resourceCulture);
             }
         }
         
@@ -292,7 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerErrorMultipleSessionFoundInTheFile {
             get {
-                return ResourceManager.GetString("ConsoleManagerErrorMultipleSessionFoundInTheFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerErrorMultipleSessionFoundInTheFile", resourceCulture);
             }
         }
         
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerHelpMessage {
             get {
-                return ResourceManager.GetString("ConsoleManagerHelpMessage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerHelpMessage", resourceCulture);
             }
         }
         
@@ -310,7 +310,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerInvalidDataSourceId {
             get {
-                return ResourceManager.GetString("ConsoleManagerInvalidDataSourceId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerInvalidDataSourceId", resourceCulture);
             }
         }
         
@@ -319,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerInvalidParameters {
             get {
-                return ResourceManager.GetString("ConsoleManagerInvalidParameters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerInvalidParameters", resourceCulture);
             }
         }
         
@@ -328,7 +328,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerInvalidSerialNumberSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerInvalidSerialNumberSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerInvalidSerialNumberSpecified", resourceCulture);
             }
         }
         
@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerInvalidSessionIdSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerInvalidSessionIdSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerInvalidSessionIdSpecified", resourceCulture);
             }
         }
         
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerInvalidSessionOrMacroIdSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerInvalidSessionOrMacroIdSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerInvalidSessionOrMacroIdSpecified", resourceCulture);
             }
         }
         
@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerNoActionSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerNoActionSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerNoActionSpecified", resourceCulture);
             }
         }
         
@@ -364,7 +364,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerOnlyPlaylistsAreSupportedWithTheMacroScriptSwitch {
             get {
-                return ResourceManager.GetString("ConsoleManagerOnlyPlaylistsAreSupportedWithTheMacroScriptSwitch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerOnlyPlaylistsAreSupportedWithTheMacroScriptSwitch", resourceCulture);
             }
         }
         
@@ -373,7 +373,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerOpeningSessionX {
             get {
-                return ResourceManager.GetString("ConsoleManagerOpeningSessionX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerOpeningSessionX", resourceCulture);
             }
         }
         
@@ -382,7 +382,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerPasswordChangedForX {
             get {
-                return ResourceManager.GetString("ConsoleManagerPasswordChangedForX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerPasswordChangedForX", resourceCulture);
             }
         }
         
@@ -391,7 +391,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerRegistrationSuccessful {
             get {
-                return ResourceManager.GetString("ConsoleManagerRegistrationSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerRegistrationSuccessful", resourceCulture);
             }
         }
         
@@ -400,7 +400,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerTheApplicationIsUnableToExecuteTheAutoUpdate {
             get {
-                return ResourceManager.GetString("ConsoleManagerTheApplicationIsUnableToExecuteTheAutoUpdate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerTheApplicationIsUnableToExecuteTheAutoUpdate", resourceCulture);
             }
         }
         
@@ -409,7 +409,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerTheHostNameMustBeSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerTheHostNameMustBeSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerTheHostNameMustBeSpecified", resourceCulture);
             }
         }
         
@@ -418,7 +418,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerTheNewRegistrationNameMustBeSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerTheNewRegistrationNameMustBeSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerTheNewRegistrationNameMustBeSpecified", resourceCulture);
             }
         }
         
@@ -427,7 +427,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerTheNewRegistrationSerialNumberMustBeSpecified {
             get {
-                return ResourceManager.GetString("ConsoleManagerTheNewRegistrationSerialNumberMustBeSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerTheNewRegistrationSerialNumberMustBeSpecified", resourceCulture);
             }
         }
         
@@ -436,7 +436,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerThePpasswordCantBeChangedForX {
             get {
-                return ResourceManager.GetString("ConsoleManagerThePpasswordCantBeChangedForX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerThePpasswordCantBeChangedForX", resourceCulture);
             }
         }
         
@@ -445,7 +445,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerThisCommandCanOnlyBeUsedWithAnXEdition {
             get {
-                return ResourceManager.GetString("ConsoleManagerThisCommandCanOnlyBeUsedWithAnXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerThisCommandCanOnlyBeUsedWithAnXEdition", resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ConsoleManagerUnableToFindTheTemplate {
             get {
-                return ResourceManager.GetString("ConsoleManagerUnableToFindTheTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConsoleManagerUnableToFindTheTemplate", resourceCulture);
             }
         }
         
@@ -463,7 +463,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContactingDaldevelProxy {
             get {
-                return ResourceManager.GetString("ContactingDaldevelProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactingDaldevelProxy", resourceCulture);
             }
         }
         
@@ -472,7 +472,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContactsCanOnlyBeViewedWithAnEnterpriseLicence {
             get {
-                return ResourceManager.GetString("ContactsCanOnlyBeViewedWithAnEnterpriseLicence", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContactsCanOnlyBeViewedWithAnEnterpriseLicence", resourceCulture);
             }
         }
         
@@ -481,7 +481,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContainerCreation {
             get {
-                return ResourceManager.GetString("ContainerCreation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContainerCreation", resourceCulture);
             }
         }
         
@@ -490,7 +490,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContainerNameMustBeBetween3And63CharactersLong {
             get {
-                return ResourceManager.GetString("ContainerNameMustBeBetween3And63CharactersLong", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContainerNameMustBeBetween3And63CharactersLong", resourceCulture);
             }
         }
         
@@ -499,7 +499,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContainerNameMustContainOnlyLowercaseLettersNumbersAndDashes {
             get {
-                return ResourceManager.GetString("ContainerNameMustContainOnlyLowercaseLettersNumbersAndDashes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContainerNameMustContainOnlyLowercaseLettersNumbersAndDashes", resourceCulture);
             }
         }
         
@@ -508,7 +508,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContainerNameMustNotWndWithADash {
             get {
-                return ResourceManager.GetString("ContainerNameMustNotWndWithADash", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContainerNameMustNotWndWithADash", resourceCulture);
             }
         }
         
@@ -517,7 +517,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Continue {
             get {
-                return ResourceManager.GetString("Continue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Continue", resourceCulture);
             }
         }
         
@@ -526,7 +526,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ContinueWithoutProvidingACertificate {
             get {
-                return ResourceManager.GetString("ContinueWithoutProvidingACertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ContinueWithoutProvidingACertificate", resourceCulture);
             }
         }
         
@@ -535,7 +535,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ControlMode {
             get {
-                return ResourceManager.GetString("ControlMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ControlMode", resourceCulture);
             }
         }
         
@@ -544,7 +544,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CopiedToClipboard {
             get {
-                return ResourceManager.GetString("CopiedToClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CopiedToClipboard", resourceCulture);
             }
         }
         
@@ -553,7 +553,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Copying {
             get {
-                return ResourceManager.GetString("Copying", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Copying", resourceCulture);
             }
         }
         
@@ -562,7 +562,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CopySerialToClipboard {
             get {
-                return ResourceManager.GetString("CopySerialToClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CopySerialToClipboard", resourceCulture);
             }
         }
         
@@ -571,7 +571,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CopyWebProtocolHandler {
             get {
-                return ResourceManager.GetString("CopyWebProtocolHandler", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CopyWebProtocolHandler", resourceCulture);
             }
         }
         
@@ -580,7 +580,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CopyXToYMultiline {
             get {
-                return ResourceManager.GetString("CopyXToYMultiline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CopyXToYMultiline", resourceCulture);
             }
         }
         
@@ -589,7 +589,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotDownloadX {
             get {
-                return ResourceManager.GetString("CouldNotDownloadX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotDownloadX", resourceCulture);
             }
         }
         
@@ -598,7 +598,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotEncryptOtpCode {
             get {
-                return ResourceManager.GetString("CouldNotEncryptOtpCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotEncryptOtpCode", resourceCulture);
             }
         }
         
@@ -607,7 +607,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotExportAttachmentXBelongingToYEntry {
             get {
-                return ResourceManager.GetString("CouldNotExportAttachmentXBelongingToYEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotExportAttachmentXBelongingToYEntry", resourceCulture);
             }
         }
         
@@ -616,7 +616,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotExportDocumentEntryX {
             get {
-                return ResourceManager.GetString("CouldNotExportDocumentEntryX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotExportDocumentEntryX", resourceCulture);
             }
         }
         
@@ -625,7 +625,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotFindTheControls {
             get {
-                return ResourceManager.GetString("CouldNotFindTheControls", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotFindTheControls", resourceCulture);
             }
         }
         
@@ -634,7 +634,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotFindUrl {
             get {
-                return ResourceManager.GetString("CouldNotFindUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotFindUrl", resourceCulture);
             }
         }
         
@@ -643,7 +643,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotGetConnection {
             get {
-                return ResourceManager.GetString("CouldNotGetConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotGetConnection", resourceCulture);
             }
         }
         
@@ -652,7 +652,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotGetPathForLogo {
             get {
-                return ResourceManager.GetString("CouldNotGetPathForLogo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotGetPathForLogo", resourceCulture);
             }
         }
         
@@ -661,7 +661,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotGetRoamingSettings {
             get {
-                return ResourceManager.GetString("CouldNotGetRoamingSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotGetRoamingSettings", resourceCulture);
             }
         }
         
@@ -670,7 +670,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotLoadTheHTMLDocument {
             get {
-                return ResourceManager.GetString("CouldNotLoadTheHTMLDocument", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotLoadTheHTMLDocument", resourceCulture);
             }
         }
         
@@ -679,7 +679,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotOpenTheLogFile {
             get {
-                return ResourceManager.GetString("CouldNotOpenTheLogFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotOpenTheLogFile", resourceCulture);
             }
         }
         
@@ -688,7 +688,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotPreviewX {
             get {
-                return ResourceManager.GetString("CouldNotPreviewX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotPreviewX", resourceCulture);
             }
         }
         
@@ -697,7 +697,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldNotReachX {
             get {
-                return ResourceManager.GetString("CouldNotReachX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldNotReachX", resourceCulture);
             }
         }
         
@@ -706,7 +706,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldntCreateTaskAnErrorOccured {
             get {
-                return ResourceManager.GetString("CouldntCreateTaskAnErrorOccured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldntCreateTaskAnErrorOccured", resourceCulture);
             }
         }
         
@@ -715,7 +715,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldntDeleteTaskAnErrorOccurred {
             get {
-                return ResourceManager.GetString("CouldntDeleteTaskAnErrorOccurred", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldntDeleteTaskAnErrorOccurred", resourceCulture);
             }
         }
         
@@ -724,7 +724,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldntEditTaskAnErrorOccured {
             get {
-                return ResourceManager.GetString("CouldntEditTaskAnErrorOccured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldntEditTaskAnErrorOccured", resourceCulture);
             }
         }
         
@@ -733,7 +733,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldnTLoadInventoryFile {
             get {
-                return ResourceManager.GetString("CouldnTLoadInventoryFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldnTLoadInventoryFile", resourceCulture);
             }
         }
         
@@ -742,7 +742,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CouldnTLoadLibraryXYZ {
             get {
-                return ResourceManager.GetString("CouldnTLoadLibraryXYZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CouldnTLoadLibraryXYZ", resourceCulture);
             }
         }
         
@@ -751,7 +751,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateALocalTemplate {
             get {
-                return ResourceManager.GetString("CreateALocalTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateALocalTemplate", resourceCulture);
             }
         }
         
@@ -760,7 +760,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateASharedTemplate {
             get {
-                return ResourceManager.GetString("CreateASharedTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateASharedTemplate", resourceCulture);
             }
         }
         
@@ -769,7 +769,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateBackupName {
             get {
-                return ResourceManager.GetString("CreateBackupName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateBackupName", resourceCulture);
             }
         }
         
@@ -778,7 +778,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateDatasource {
             get {
-                return ResourceManager.GetString("CreateDatasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateDatasource", resourceCulture);
             }
         }
         
@@ -787,7 +787,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateRequestFailedX {
             get {
-                return ResourceManager.GetString("CreateRequestFailedX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateRequestFailedX", resourceCulture);
             }
         }
         
@@ -796,7 +796,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateSelfSignedCertificateYesNo {
             get {
-                return ResourceManager.GetString("CreateSelfSignedCertificateYesNo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateSelfSignedCertificateYesNo", resourceCulture);
             }
         }
         
@@ -805,7 +805,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateSessionFailedX {
             get {
-                return ResourceManager.GetString("CreateSessionFailedX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateSessionFailedX", resourceCulture);
             }
         }
         
@@ -814,7 +814,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateSnapshotFailed {
             get {
-                return ResourceManager.GetString("CreateSnapshotFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateSnapshotFailed", resourceCulture);
             }
         }
         
@@ -823,7 +823,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreateSnapshotFailedWithErrorX {
             get {
-                return ResourceManager.GetString("CreateSnapshotFailedWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreateSnapshotFailedWithErrorX", resourceCulture);
             }
         }
         
@@ -832,7 +832,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreatingAccount {
             get {
-                return ResourceManager.GetString("CreatingAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreatingAccount", resourceCulture);
             }
         }
         
@@ -841,7 +841,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreatingDatabase {
             get {
-                return ResourceManager.GetString("CreatingDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreatingDatabase", resourceCulture);
             }
         }
         
@@ -850,7 +850,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreatingSelfSignedCertificate {
             get {
-                return ResourceManager.GetString("CreatingSelfSignedCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreatingSelfSignedCertificate", resourceCulture);
             }
         }
         
@@ -859,7 +859,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreatingShareX {
             get {
-                return ResourceManager.GetString("CreatingShareX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreatingShareX", resourceCulture);
             }
         }
         
@@ -868,7 +868,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreationOfXFailed {
             get {
-                return ResourceManager.GetString("CreationOfXFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreationOfXFailed", resourceCulture);
             }
         }
         
@@ -877,7 +877,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CreationOfXIsSuccessful {
             get {
-                return ResourceManager.GetString("CreationOfXIsSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CreationOfXIsSuccessful", resourceCulture);
             }
         }
         
@@ -886,7 +886,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt {
             get {
-                return ResourceManager.GetString("CredentialEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialEntryHasBeenCreatedSuccesfullyAndSessionHasBeenLinkedToIt", resourceCulture);
             }
         }
         
@@ -895,7 +895,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialEntryHasBeenCreatedSuccesfullyAndXsessionsHaveBeenLinkedToIt {
             get {
-                return ResourceManager.GetString("CredentialEntryHasBeenCreatedSuccesfullyAndXsessionsHaveBeenLinkedToIt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialEntryHasBeenCreatedSuccesfullyAndXsessionsHaveBeenLinkedToIt", resourceCulture);
             }
         }
         
@@ -904,7 +904,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string CredentialIsRequired {
             get {
-                return ResourceManager.GetString("CredentialIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialIsRequired", resourceCulture);
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         /// <summary>
         /// Each property returns ResourceManager.GetString for a fixed key, using the culture held
-        /// in ceca07e7ac59101e2796a1d8092a7cd7d. When that culture is null, ResourceManager uses
+        /// in resourceCulture. When that culture is null, ResourceManager uses
         /// the current UI culture and falls back to the neutral resources. The key literal must
         /// match the resource entry's name character for character, because lookup is by exact
         /// name. If no entry matches in any fallback culture, the getter returns null rather than
@@ -20,37 +20,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
 				// Nothing is cached here. Every read repeats the lookup, so a change to the
 				// culture field is reflected on the next access.
-				return ResourceManager.GetString("ThePingHostCustomValueIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("ThePingHostCustomValueIsRequired", resourceCulture);
 			}
         }
         
         public static string ThePINIsRequired {
             get {
-				return ResourceManager.GetString("ThePINIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("ThePINIsRequired", resourceCulture);
 			}
         }
 
         public static string ThePlayListHasBeenImportedSuccessfully {
             get {
-                return ResourceManager.GetString("ThePlayListHasBeenImportedSuccessfully", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePlayListHasBeenImportedSuccessfully", resourceCulture);
             }
         }
 
         public static string ThePluginIsAlreadyInstalledDoYouWantToOverwriteIt {
             get {
-                return ResourceManager.GetString("ThePluginIsAlreadyInstalledDoYouWantToOverwriteIt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePluginIsAlreadyInstalledDoYouWantToOverwriteIt", resourceCulture);
             }
         }
 
         public static string ThePowerShellCmdLetFeatureIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("ThePowerShellCmdLetFeatureIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePowerShellCmdLetFeatureIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
 
         public static string ThePrivacyPassphraseIsRequired {
             get {
-                return ResourceManager.GetString("ThePrivacyPassphraseIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePrivacyPassphraseIsRequired", resourceCulture);
             }
         }
 
@@ -60,25 +60,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThePrivateKeyWasSuccessfulySaved {
             get {
-                return ResourceManager.GetString("ThePrivateKeyWasSuccessfulySaved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePrivateKeyWasSuccessfulySaved", resourceCulture);
             }
         }
 
         public static string TheProductNameIsRequired {
             get {
-                return ResourceManager.GetString("TheProductNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheProductNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheProviderUrlIsRequired {
             get {
-                return ResourceManager.GetString("TheProviderUrlIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheProviderUrlIsRequired", resourceCulture);
             }
         }
 
         public static string TheProxyPortIsRequired {
             get {
-                return ResourceManager.GetString("TheProxyPortIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheProxyPortIsRequired", resourceCulture);
             }
         }
 
@@ -88,67 +88,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThePublicKeyWasSuccessfulySaved {
             get {
-                return ResourceManager.GetString("ThePublicKeyWasSuccessfulySaved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePublicKeyWasSuccessfulySaved", resourceCulture);
             }
         }
 
         public static string ThePuttySessionNameIsRequired {
             get {
-                return ResourceManager.GetString("ThePuttySessionNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThePuttySessionNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheQueryDoesntSeemToBeADataReportPleaseVerifyYourSettings {
             get {
-                return ResourceManager.GetString("TheQueryDoesntSeemToBeADataReportPleaseVerifyYourSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheQueryDoesntSeemToBeADataReportPleaseVerifyYourSettings", resourceCulture);
             }
         }
 
         public static string TheQueryIsEmpty {
             get {
-                return ResourceManager.GetString("TheQueryIsEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheQueryIsEmpty", resourceCulture);
             }
         }
 
         public static string TheQueryIsRequired {
             get {
-                return ResourceManager.GetString("TheQueryIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheQueryIsRequired", resourceCulture);
             }
         }
 
         public static string TheRadiusPasscodeIsRequired {
             get {
-                return ResourceManager.GetString("TheRadiusPasscodeIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRadiusPasscodeIsRequired", resourceCulture);
             }
         }
 
         public static string ThereAreTooManyConnectionsToSortInThisGroup {
             get {
-                return ResourceManager.GetString("ThereAreTooManyConnectionsToSortInThisGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereAreTooManyConnectionsToSortInThisGroup", resourceCulture);
             }
         }
 
         public static string TheReasonIsRequired {
             get {
-                return ResourceManager.GetString("TheReasonIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheReasonIsRequired", resourceCulture);
             }
         }
 
         public static string TheRecordingFileNameIsRequired {
             get {
-                return ResourceManager.GetString("TheRecordingFileNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRecordingFileNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheReferencedFieldMustBeTheSameKindInTheReferencedEntry {
             get {
-                return ResourceManager.GetString("TheReferencedFieldMustBeTheSameKindInTheReferencedEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheReferencedFieldMustBeTheSameKindInTheReferencedEntry", resourceCulture);
             }
         }
         
         public static string TheRefreshWasSuccessful {
             get {
-				return ResourceManager.GetString("TheRefreshWasSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("TheRefreshWasSuccessful", resourceCulture);
 			}
         }
 
@@ -164,13 +164,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // If you edit either half, the joined text must still match the resource key
                 // exactly, or GetString returns null.
                 return ResourceManager.GetString("TheRegistryEditorCannotNameAValueXTheSpecifiedValueNameAlreadyExistsTypeAnotherNameAn" +
-                        "dTryAgain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "dTryAgain", resourceCulture);
             }
         }
 
         public static string ThereIsAlreadyAUserWithThisEmail {
             get {
-                return ResourceManager.GetString("ThereIsAlreadyAUserWithThisEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereIsAlreadyAUserWithThisEmail", resourceCulture);
             }
         }
 
@@ -180,25 +180,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThereIsNoApplicationSetToOpenTheURLX {
             get {
-                return ResourceManager.GetString("ThereIsNoApplicationSetToOpenTheURLX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereIsNoApplicationSetToOpenTheURLX", resourceCulture);
             }
         }
 
         public static string ThereIsNoConfigFileStoredForThisConnection {
             get {
-                return ResourceManager.GetString("ThereIsNoConfigFileStoredForThisConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereIsNoConfigFileStoredForThisConnection", resourceCulture);
             }
         }
 
         public static string ThereIsNoTemplateSelectedFromThisHost {
             get {
-                return ResourceManager.GetString("ThereIsNoTemplateSelectedFromThisHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereIsNoTemplateSelectedFromThisHost", resourceCulture);
             }
         }
 
         public static string ThereIsOneTemplateSelectedFromThisHost {
             get {
-                return ResourceManager.GetString("ThereIsOneTemplateSelectedFromThisHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereIsOneTemplateSelectedFromThisHost", resourceCulture);
             }
         }
 
@@ -208,43 +208,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThereIsXTemplateSelectedForThisHost {
             get {
-                return ResourceManager.GetString("ThereIsXTemplateSelectedForThisHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereIsXTemplateSelectedForThisHost", resourceCulture);
             }
         }
         
         public static string TheRemoteCommandIsRequired {
             get {
-				return ResourceManager.GetString("TheRemoteCommandIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("TheRemoteCommandIsRequired", resourceCulture);
 			}
         }
 
         public static string TheRemoteDesktopFilenameContentIsRequired {
             get {
-                return ResourceManager.GetString("TheRemoteDesktopFilenameContentIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRemoteDesktopFilenameContentIsRequired", resourceCulture);
             }
         }
 
         public static string TheRemoteDesktopFilenameDoesNotExist {
             get {
-                return ResourceManager.GetString("TheRemoteDesktopFilenameDoesNotExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRemoteDesktopFilenameDoesNotExist", resourceCulture);
             }
         }
 
         public static string TheRemoteDesktopFilenameIsRequired {
             get {
-                return ResourceManager.GetString("TheRemoteDesktopFilenameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRemoteDesktopFilenameIsRequired", resourceCulture);
             }
         }
 
         public static string TheRemoteDesktopHostUrlIsRequired {
             get {
-                return ResourceManager.GetString("TheRemoteDesktopHostUrlIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRemoteDesktopHostUrlIsRequired", resourceCulture);
             }
         }
         
         public static string TheRemoteHostIsRequired {
             get {
-				return ResourceManager.GetString("TheRemoteHostIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("TheRemoteHostIsRequired", resourceCulture);
 			}
         }
         
@@ -254,73 +254,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheRemotePortIsInvalidPleaseVerifyYourSettings {
             get {
-				return ResourceManager.GetString("TheRemotePortIsInvalidPleaseVerifyYourSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("TheRemotePortIsInvalidPleaseVerifyYourSettings", resourceCulture);
 			}
         }
         
         public static string TheRemotePortIsRequired {
             get {
-				return ResourceManager.GetString("TheRemotePortIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("TheRemotePortIsRequired", resourceCulture);
 			}
         }
 
         public static string TheRepositoryAlreadyExists {
             get {
-                return ResourceManager.GetString("TheRepositoryAlreadyExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRepositoryAlreadyExists", resourceCulture);
             }
         }
 
         public static string TheRepositoryIDIsInvalidOrTheRepositoryHasBeenDeleted {
             get {
-                return ResourceManager.GetString("TheRepositoryIDIsInvalidOrTheRepositoryHasBeenDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRepositoryIDIsInvalidOrTheRepositoryHasBeenDeleted", resourceCulture);
             }
         }
 
         public static string TheRepositoryIDIsInvalidPleaseVerifyYourSettings {
             get {
-                return ResourceManager.GetString("TheRepositoryIDIsInvalidPleaseVerifyYourSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRepositoryIDIsInvalidPleaseVerifyYourSettings", resourceCulture);
             }
         }
 
         public static string TheRepositoryIsRequired {
             get {
-                return ResourceManager.GetString("TheRepositoryIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRepositoryIsRequired", resourceCulture);
             }
         }
         
         public static string TheRequestHasBeenSuccessfullyCheckedIn {
             get {
-				return ResourceManager.GetString("TheRequestHasBeenSuccessfullyCheckedIn", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("TheRequestHasBeenSuccessfullyCheckedIn", resourceCulture);
 			}
         }
 
         public static string TheRequestHasExpiredOrHasBeenDeniedDoYouWantToSubmitANewRequest {
             get {
-                return ResourceManager.GetString("TheRequestHasExpiredOrHasBeenDeniedDoYouWantToSubmitANewRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestHasExpiredOrHasBeenDeniedDoYouWantToSubmitANewRequest", resourceCulture);
             }
         }
 
         public static string TheRequestIdIsNullOrEmptyPleaseMakeSureTheAccountHasThePermissionsToMakeARequest {
             get {
-                return ResourceManager.GetString("TheRequestIdIsNullOrEmptyPleaseMakeSureTheAccountHasThePermissionsToMakeARequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestIdIsNullOrEmptyPleaseMakeSureTheAccountHasThePermissionsToMakeARequest", resourceCulture);
             }
         }
 
         public static string TheRequestIsPendingPleaseWaitUntilItIsApprovedCanceledOrExpires {
             get {
-                return ResourceManager.GetString("TheRequestIsPendingPleaseWaitUntilItIsApprovedCanceledOrExpires", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestIsPendingPleaseWaitUntilItIsApprovedCanceledOrExpires", resourceCulture);
             }
         }
 
         public static string TheRequestStatusIsUnknownPleaseMakeSureTheRemoteHostCanBeAccessed {
             get {
-                return ResourceManager.GetString("TheRequestStatusIsUnknownPleaseMakeSureTheRemoteHostCanBeAccessed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestStatusIsUnknownPleaseMakeSureTheRemoteHostCanBeAccessed", resourceCulture);
             }
         }
 
         public static string TheRevealPasswordFeatureIsNotAvailable {
             get {
-                return ResourceManager.GetString("TheRevealPasswordFeatureIsNotAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRevealPasswordFeatureIsNotAvailable", resourceCulture);
             }
         }
 
@@ -330,49 +330,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThereWasAnErrorDuringDllLoadingXErrorY {
             get {
-                return ResourceManager.GetString("ThereWasAnErrorDuringDllLoadingXErrorY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereWasAnErrorDuringDllLoadingXErrorY", resourceCulture);
             }
         }
 
         public static string ThereWasAnErrorImportingTheConfigFile {
             get {
-                return ResourceManager.GetString("ThereWasAnErrorImportingTheConfigFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereWasAnErrorImportingTheConfigFile", resourceCulture);
             }
         }
 
         public static string ThereWasAnErrorLoadingTheSSHFingerprints {
             get {
-                return ResourceManager.GetString("ThereWasAnErrorLoadingTheSSHFingerprints", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereWasAnErrorLoadingTheSSHFingerprints", resourceCulture);
             }
         }
 
         public static string ThereWasAnErrorPleaseTryAgainLater {
             get {
-                return ResourceManager.GetString("ThereWasAnErrorPleaseTryAgainLater", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereWasAnErrorPleaseTryAgainLater", resourceCulture);
             }
         }
 
         public static string ThereWasErrorWithServerMakeSureServerSupportsWebApi {
             get {
-                return ResourceManager.GetString("ThereWasErrorWithServerMakeSureServerSupportsWebApi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThereWasErrorWithServerMakeSureServerSupportsWebApi", resourceCulture);
             }
         }
 
         public static string TheRoleAlreadyExists {
             get {
-                return ResourceManager.GetString("TheRoleAlreadyExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRoleAlreadyExists", resourceCulture);
             }
         }
 
         public static string TheRoyalTSFileIsEncryptedUseTheApplicationTo {
             get {
-                return ResourceManager.GetString("TheRoyalTSFileIsEncryptedUseTheApplicationTo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRoyalTSFileIsEncryptedUseTheApplicationTo", resourceCulture);
             }
         }
 
         public static string TheSafeNameIsRequired {
             get {
-                return ResourceManager.GetString("TheSafeNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSafeNameIsRequired", resourceCulture);
             }
         }
 
@@ -381,55 +381,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSavedDataSourceMasterKeyIsIinvalidPleaseVerify {
             get {
-                return ResourceManager.GetString("TheSavedDataSourceMasterKeyIsIinvalidPleaseVerify", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSavedDataSourceMasterKeyIsIinvalidPleaseVerify", resourceCulture);
             }
         }
 
         public static string TheSchemaDoesNotExist {
             get {
-                return ResourceManager.GetString("TheSchemaDoesNotExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSchemaDoesNotExist", resourceCulture);
             }
         }
 
         public static string TheSearchStringIsRequired {
             get {
-                return ResourceManager.GetString("TheSearchStringIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSearchStringIsRequired", resourceCulture);
             }
         }
 
         public static string TheSecretAccessKeyIDIsRequired {
             get {
-                return ResourceManager.GetString("TheSecretAccessKeyIDIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSecretAccessKeyIDIsRequired", resourceCulture);
             }
         }
 
         public static string TheSecretAccessKeyIsRequired {
             get {
-                return ResourceManager.GetString("TheSecretAccessKeyIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSecretAccessKeyIsRequired", resourceCulture);
             }
         }
 
         public static string TheSecretIdIsRequired {
             get {
-                return ResourceManager.GetString("TheSecretIdIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSecretIdIsRequired", resourceCulture);
             }
         }
 
         public static string TheSecretIDIsRequiredWhenUsingOneDriveForBusiness {
             get {
-                return ResourceManager.GetString("TheSecretIDIsRequiredWhenUsingOneDriveForBusiness", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSecretIDIsRequiredWhenUsingOneDriveForBusiness", resourceCulture);
             }
         }
 
         public static string TheSerialIsRequired {
             get {
-                return ResourceManager.GetString("TheSerialIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSerialIsRequired", resourceCulture);
             }
         }
 
         public static string TheSerialLineIsRequired {
             get {
-                return ResourceManager.GetString("TheSerialLineIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSerialLineIsRequired", resourceCulture);
             }
         }
 
@@ -439,97 +439,97 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSerialNumberIsInvalid {
             get {
-                return ResourceManager.GetString("TheSerialNumberIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSerialNumberIsInvalid", resourceCulture);
             }
         }
 
         public static string TheSerialNumberIsNotValid {
             get {
-                return ResourceManager.GetString("TheSerialNumberIsNotValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSerialNumberIsNotValid", resourceCulture);
             }
         }
 
         public static string TheSerialNumberIsRequired {
             get {
-                return ResourceManager.GetString("TheSerialNumberIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSerialNumberIsRequired", resourceCulture);
             }
         }
 
         public static string TheServerHomePageUrlIsNotValidContinue {
             get {
-                return ResourceManager.GetString("TheServerHomePageUrlIsNotValidContinue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerHomePageUrlIsNotValidContinue", resourceCulture);
             }
         }
 
         public static string TheServerIsNotResponding {
             get {
-                return ResourceManager.GetString("TheServerIsNotResponding", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerIsNotResponding", resourceCulture);
             }
         }
 
         public static string TheServerManagementUrlIsNotValidContinue {
             get {
-                return ResourceManager.GetString("TheServerManagementUrlIsNotValidContinue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerManagementUrlIsNotValidContinue", resourceCulture);
             }
         }
 
         public static string TheServerNameIsRequired {
             get {
-                return ResourceManager.GetString("TheServerNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheServerReturnedAnError {
             get {
-                return ResourceManager.GetString("TheServerReturnedAnError", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerReturnedAnError", resourceCulture);
             }
         }
 
         public static string TheServerUrlIsInvalid {
             get {
-                return ResourceManager.GetString("TheServerUrlIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerUrlIsInvalid", resourceCulture);
             }
         }
 
         public static string TheServerUrlIsRequired {
             get {
-                return ResourceManager.GetString("TheServerUrlIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServerUrlIsRequired", resourceCulture);
             }
         }
 
         public static string TheServiceUrlProvidedForYourSecretServerIsInvalid {
             get {
-                return ResourceManager.GetString("TheServiceUrlProvidedForYourSecretServerIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheServiceUrlProvidedForYourSecretServerIsInvalid", resourceCulture);
             }
         }
 
         public static string TheSessionHasBeenLockedPleaseContactYourAdministrator {
             get {
-                return ResourceManager.GetString("TheSessionHasBeenLockedPleaseContactYourAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionHasBeenLockedPleaseContactYourAdministrator", resourceCulture);
             }
         }
 
         public static string TheSessionHasBeenReverted {
             get {
-                return ResourceManager.GetString("TheSessionHasBeenReverted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionHasBeenReverted", resourceCulture);
             }
         }
 
         public static string TheSessionNameIsRequired {
             get {
-                return ResourceManager.GetString("TheSessionNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheSessionScriptToolFeatureIsOnlyAvailableInXEdition {
             get {
-                return ResourceManager.GetString("TheSessionScriptToolFeatureIsOnlyAvailableInXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionScriptToolFeatureIsOnlyAvailableInXEdition", resourceCulture);
             }
         }
 
         public static string TheSessionScriptToolHasBeenImported {
             get {
-                return ResourceManager.GetString("TheSessionScriptToolHasBeenImported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionScriptToolHasBeenImported", resourceCulture);
             }
         }
 
@@ -539,31 +539,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSessionsPasswordDoesNotComplyWithFollowingCriteriaX {
             get {
-                return ResourceManager.GetString("TheSessionsPasswordDoesNotComplyWithFollowingCriteriaX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionsPasswordDoesNotComplyWithFollowingCriteriaX", resourceCulture);
             }
         }
 
         public static string TheSessionsPasswordDoesNotComplyWithThePasswordSecuritySettings {
             get {
-                return ResourceManager.GetString("TheSessionsPasswordDoesNotComplyWithThePasswordSecuritySettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionsPasswordDoesNotComplyWithThePasswordSecuritySettings", resourceCulture);
             }
         }
 
         public static string TheSessionsPasswordDoesNotComplyWithThePasswordSecuritySettingsWhatWillYouDo {
             get {
-                return ResourceManager.GetString("TheSessionsPasswordDoesNotComplyWithThePasswordSecuritySettingsWhatWillYouDo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionsPasswordDoesNotComplyWithThePasswordSecuritySettingsWhatWillYouDo", resourceCulture);
             }
         }
 
         public static string TheSessionToolNameIsRequired {
             get {
-                return ResourceManager.GetString("TheSessionToolNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionToolNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheSessionToolTypeIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("TheSessionToolTypeIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionToolTypeIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
 
@@ -573,13 +573,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSessionXAlreadyExistsDoYouWantToOverrideIt {
             get {
-                return ResourceManager.GetString("TheSessionXAlreadyExistsDoYouWantToOverrideIt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionXAlreadyExistsDoYouWantToOverrideIt", resourceCulture);
             }
         }
 
         public static string TheSessionXAlreadyExistsPleaseSelectAnAction {
             get {
-                return ResourceManager.GetString("TheSessionXAlreadyExistsPleaseSelectAnAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionXAlreadyExistsPleaseSelectAnAction", resourceCulture);
             }
         }
 
@@ -589,49 +589,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSessionXIsCurrentlyBeingEditedByY {
             get {
-                return ResourceManager.GetString("TheSessionXIsCurrentlyBeingEditedByY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionXIsCurrentlyBeingEditedByY", resourceCulture);
             }
         }
 
         public static string TheSessionXIsCurrentlyCheckedOutByY {
             get {
-                return ResourceManager.GetString("TheSessionXIsCurrentlyCheckedOutByY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionXIsCurrentlyCheckedOutByY", resourceCulture);
             }
         }
 
         public static string TheSessionXRequiresACheckOut {
             get {
-                return ResourceManager.GetString("TheSessionXRequiresACheckOut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSessionXRequiresACheckOut", resourceCulture);
             }
         }
 
         public static string TheShareNameIsRequired {
             get {
-                return ResourceManager.GetString("TheShareNameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheShareNameIsRequired", resourceCulture);
             }
         }
 
         public static string TheSnapshotWasSuccessfullyApplied {
             get {
-                return ResourceManager.GetString("TheSnapshotWasSuccessfullyApplied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSnapshotWasSuccessfullyApplied", resourceCulture);
             }
         }
 
         public static string TheSnapshotWasSuccessfullyCreated {
             get {
-                return ResourceManager.GetString("TheSnapshotWasSuccessfullyCreated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSnapshotWasSuccessfullyCreated", resourceCulture);
             }
         }
 
         public static string TheSnapshotWasSuccessfullyDeleted {
             get {
-                return ResourceManager.GetString("TheSnapshotWasSuccessfullyDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSnapshotWasSuccessfullyDeleted", resourceCulture);
             }
         }
 
         public static string TheSnapshotWasSuccessfullyRenamed {
             get {
-                return ResourceManager.GetString("TheSnapshotWasSuccessfullyRenamed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSnapshotWasSuccessfullyRenamed", resourceCulture);
             }
         }
 
@@ -641,13 +641,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSourceCannotBeEmpty {
             get {
-                return ResourceManager.GetString("TheSourceCannotBeEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSourceCannotBeEmpty", resourceCulture);
             }
         }
 
         public static string TheSourceFileDoesNotExist {
             get {
-                return ResourceManager.GetString("TheSourceFileDoesNotExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSourceFileDoesNotExist", resourceCulture);
             }
         }
 
@@ -657,19 +657,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSpecificSettingsCouldntBeImportedPleaseMakeSureTheFileIsValid {
             get {
-                return ResourceManager.GetString("TheSpecificSettingsCouldntBeImportedPleaseMakeSureTheFileIsValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSpecificSettingsCouldntBeImportedPleaseMakeSureTheFileIsValid", resourceCulture);
             }
         }
 
         public static string TheSpecificSettingsCouldntBeImportedPleaseVerifyYourPassword {
             get {
-                return ResourceManager.GetString("TheSpecificSettingsCouldntBeImportedPleaseVerifyYourPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSpecificSettingsCouldntBeImportedPleaseVerifyYourPassword", resourceCulture);
             }
         }
 
         public static string TheSpecificSettingsHaveBeenSuccessfullyExported {
             get {
-                return ResourceManager.GetString("TheSpecificSettingsHaveBeenSuccessfullyExported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheSpecificSettingsHaveBeenSuccessfullyExported", resourceCulture);
             }
         }
     }

@@ -4,7 +4,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// <summary>
         /// Each property here follows one pattern. The resource key comes from
         /// StringDecryptor.Decrypt with an integer argument, and the text is fetched through
-        /// ResourceManager.GetString with the culture held in ceca07e7ac59101e2796a1d8092a7cd7d.
+        /// ResourceManager.GetString with the culture held in resourceCulture.
         /// Nothing is cached, so every read of a property repeats the key lookup and the resource
         /// fetch.
         /// </summary>
@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager.GetString returns null when no resource matches the key in the
                 // requested culture or any of its fallbacks. Callers that concatenate or format
                 // the result should expect a possible null.
-                return ResourceManager.GetString(StringDecryptor.Decrypt(312608), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(312608), resourceCulture);
             }
         }
         
@@ -24,43 +24,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheSpecifiedValueNameIsEmptyTypeAnotherNameAndTryAgain {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(312703), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(312703), resourceCulture);
             }
         }
         
         public static string TheSpiceworksIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(312812), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(312812), resourceCulture);
             }
         }
         
         public static string TheSSHGatewayCredentialsAreRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(312895), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(312895), resourceCulture);
             }
         }
         
         public static string TheSSHGatewayHostIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(312966), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(312966), resourceCulture);
             }
         }
         
         public static string TheSSHGatewayPasswordIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313021), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313021), resourceCulture);
             }
         }
         
         public static string TheSSHGatewayUserNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313084), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313084), resourceCulture);
             }
         }
         
         public static string TheStateConnectionStringIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313147), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313147), resourceCulture);
             }
         }
         
@@ -70,103 +70,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheStringXIsNotFound {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313216), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313216), resourceCulture);
             }
         }
         
         public static string TheSubscribeToNewsletterIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313257), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313257), resourceCulture);
             }
         }
         
         public static string TheSubscriptionIsAlreadyUsed {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313326), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313326), resourceCulture);
             }
         }
         
         public static string TheSubscriptionIsExpired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313383), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313383), resourceCulture);
             }
         }
         
         public static string TheSubscriptionKeyIsInvalid {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313432), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313432), resourceCulture);
             }
         }
         
         public static string TheSynchronizerSessionNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313487), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313487), resourceCulture);
             }
         }
         
         public static string TheSyslogServerAddressOrHostnameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313560), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313560), resourceCulture);
             }
         }
         
         public static string TheSyslogServerPortNumberIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313645), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313645), resourceCulture);
             }
         }
         
         public static string TheTemplateIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313716), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313716), resourceCulture);
             }
         }
         
         public static string TheTemplateNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313759), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313759), resourceCulture);
             }
         }
         
         public static string TheTemplateValueIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313810), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313810), resourceCulture);
             }
         }
         
         public static string TheTerminalNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313863), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313863), resourceCulture);
             }
         }
         
         public static string TheTextValueIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313914), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313914), resourceCulture);
             }
         }
         
         public static string TheTitleIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313959), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313959), resourceCulture);
             }
         }
         
         public static string TheTrialKeyIsNotValid {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(313996), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(313996), resourceCulture);
             }
         }
         
         public static string TheUpdateHasAlreadyBeenDownloaded {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314039), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314039), resourceCulture);
             }
         }
         
         public static string TheUpdateIsAlreadyDownloading {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314106), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314106), resourceCulture);
             }
         }
         
@@ -177,163 +177,163 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheUrlDoesntStartWithHttpOrHttpsDoYouWantToContinue {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314165), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314165), resourceCulture);
             }
         }
         
         public static string TheUrlIsDoesNotContainHTTPSDoYouWantToContinue {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314268), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314268), resourceCulture);
             }
         }
         
         public static string TheUrlIsNotValid {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314361), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314361), resourceCulture);
             }
         }
         
         public static string TheUrlIsNotValidDoYouWantToContinue {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314394), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314394), resourceCulture);
             }
         }
         
         public static string TheUrlIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314465), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314465), resourceCulture);
             }
         }
         
         public static string TheUrlNeedToStartWithHttpOrHttps {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314498), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314498), resourceCulture);
             }
         }
         
         public static string TheUserAlreadyExists {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314563), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314563), resourceCulture);
             }
         }
         
         public static string TheUserHasBeenSuccessfullyDisabled {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314604), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314604), resourceCulture);
             }
         }
         
         public static string TheUserHasBeenSuccessfullyEnabled {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314673), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314673), resourceCulture);
             }
         }
         
         public static string TheUserHasBeenSuccessfullyUnlocked {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314740), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314740), resourceCulture);
             }
         }
         
         public static string TheUserIDCanOnlyContainNumbers {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314809), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314809), resourceCulture);
             }
         }
         
         public static string TheUserIsAlreadyDisabled {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314870), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314870), resourceCulture);
             }
         }
         
         public static string TheUserIsAlreadyEnabled {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314919), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314919), resourceCulture);
             }
         }
         
         public static string TheUserIsDisabled {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(314966), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(314966), resourceCulture);
             }
         }
         
         public static string TheUserIsLocked {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315001), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315001), resourceCulture);
             }
         }
         
         public static string TheUserIsNotApproved {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315032), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315032), resourceCulture);
             }
         }
         
         public static string TheUserIsNotFound {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315073), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315073), resourceCulture);
             }
         }
         
         public static string TheUserIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315108), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315108), resourceCulture);
             }
         }
         
         public static string TheUserMustNotChangeHisPasswordAtNextLogon {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315143), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315143), resourceCulture);
             }
         }
         
         public static string TheUserMustNowChangeHisPasswordAtNextLogon {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315228), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315228), resourceCulture);
             }
         }
         
         public static string TheUsernameAndPasswordAreRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315313), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315313), resourceCulture);
             }
         }
         
         public static string TheUserNameIdStringIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315380), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315380), resourceCulture);
             }
         }
         
         public static string TheUserNameIsInvalidUseTheWindowsAuthentication {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315439), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315439), resourceCulture);
             }
         }
         
         public static string TheUserNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315534), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315534), resourceCulture);
             }
         }
         
         public static string TheUserNameMustBeAValidEmail {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315577), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315577), resourceCulture);
             }
         }
         
         public static string TheUsernameOrPasswordOfTheAdministratorIsIncorrect {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315634), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315634), resourceCulture);
             }
         }
         
         public static string TheUserPasswordIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315735), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315735), resourceCulture);
             }
         }
         
@@ -343,91 +343,91 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheValueOfTheParameterDuplicateActionMustBeOneOfTheFollowingAddOverwriteOrIgnore {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315786), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315786), resourceCulture);
             }
         }
         
         public static string TheVHDNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315948), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315948), resourceCulture);
             }
         }
         
         public static string TheVirtualMachineIDIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(315989), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(315989), resourceCulture);
             }
         }
         
         public static string TheVirtualMachineNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316048), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316048), resourceCulture);
             }
         }
         
         public static string TheVirtualMachineSizeIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316111), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316111), resourceCulture);
             }
         }
         
         public static string TheVMImageIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316174), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316174), resourceCulture);
             }
         }
         
         public static string TheVMwareServerIsEmpty {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316215), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316215), resourceCulture);
             }
         }
         
         public static string TheVMwareVirtualMachineIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316260), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316260), resourceCulture);
             }
         }
         
         public static string TheVNCConfigFilenameIsEmpty {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316327), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316327), resourceCulture);
             }
         }
         
         public static string TheVNCHostUrlIsEmpty {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316382), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316382), resourceCulture);
             }
         }
         
         public static string TheVPNNetworkAdapterNameIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316423), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316423), resourceCulture);
             }
         }
         
         public static string TheWaykHostUrlIsEmpty {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316492), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316492), resourceCulture);
             }
         }
         
         public static string TheWebBackupPathIsInvalid {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316535), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316535), resourceCulture);
             }
         }
         
         public static string TheWebBrowserUrlIsEmpty {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316586), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316586), resourceCulture);
             }
         }
         
         public static string TheWebBrowserUrlIsRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316633), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316633), resourceCulture);
             }
         }
         
@@ -437,139 +437,139 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string TheWebpageCouldNotBeLoadedEnsureTlsGreaterThan10ErrorX {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316686), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316686), resourceCulture);
             }
         }
         
         public static string TheWebsiteXIsRequestingACertificateWhatWillYouDo {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316795), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316795), resourceCulture);
             }
         }
         
         public static string TheWinSCPWindowCannotBeDetectedAbortOpening {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316892), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316892), resourceCulture);
             }
         }
         
         public static string TheWMIQueryCannotBeEmpty {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(316979), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(316979), resourceCulture);
             }
         }
         
         public static string TheWorkspaceIsInvalid {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317028), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317028), resourceCulture);
             }
         }
         
         public static string TheWorkspaceSessionWithIDXCouldNotBeFound {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317071), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317071), resourceCulture);
             }
         }
         
         public static string TheWorkspaceSessionXWithIDXCouldNotOpenInEmbeddedMode {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317154), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317154), resourceCulture);
             }
         }
         
         public static string TheXCharacterIsNotSupported {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317261), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317261), resourceCulture);
             }
         }
         
         public static string ThisActionRequiredTheAdministratorPrivilege {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317316), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317316), resourceCulture);
             }
         }
         
         public static string ThisAddOnIsANewOne {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317403), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317403), resourceCulture);
             }
         }
         
         public static string ThisApplicationIsNotSupportedInEmbeddedMode {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317440), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317440), resourceCulture);
             }
         }
         
         public static string ThisAuthorizationTokenIsAlreadyUsed {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317527), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317527), resourceCulture);
             }
         }
         
         public static string ThisCredentialIsValid {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317598), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317598), resourceCulture);
             }
         }
         
         public static string ThisCustomRoleAlreadyExists {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317641), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317641), resourceCulture);
             }
         }
         
         public static string ThisEntryDoesNoHaveAnySecurity {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317696), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317696), resourceCulture);
             }
         }
         
         public static string ThisEntryHasAWarningMessage {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317757), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317757), resourceCulture);
             }
         }
         
         public static string ThisEntryIsDisabled {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317812), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317812), resourceCulture);
             }
         }
         
         public static string ThisEntryIsDsabledAndCantBeOpened {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317851), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317851), resourceCulture);
             }
         }
         
         public static string ThisEntryIsExpired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317918), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317918), resourceCulture);
             }
         }
         
         public static string ThisEntryIsLockedAndCantBeOpened {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(317955), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(317955), resourceCulture);
             }
         }
         
         public static string ThisEntryNeedsThoseSecurity {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318020), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318020), resourceCulture);
             }
         }
         
         public static string ThisFeatureIsNotSupportedByTheBasicPlan {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318075), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318075), resourceCulture);
             }
         }
         
         public static string ThisFeatureIsOnlyAvailableInXYEdition {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318154), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318154), resourceCulture);
             }
         }
         
@@ -579,7 +579,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThisFileAlreadyExistsDoYouWantToOverwiteIt {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318229), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318229), resourceCulture);
             }
         }
         
@@ -589,25 +589,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThisFileAlreadyExistsDoYouWantToOverwriteIt {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318314), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318314), resourceCulture);
             }
         }
         
         public static string ThisGroupContains {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318401), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318401), resourceCulture);
             }
         }
         
         public static string ThisIsOnlySupportedWithScreenConnectVersion5OrLater {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318436), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318436), resourceCulture);
             }
         }
         
         public static string ThisNameAlreadyExists {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318539), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318539), resourceCulture);
             }
         }
         
@@ -617,25 +617,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThisNameAlreadyExistsDoYouWantToOverwriteIt {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318582), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318582), resourceCulture);
             }
         }
         
         public static string ThisNameIsNotAValidUrl {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318669), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318669), resourceCulture);
             }
         }
         
         public static string ThisPasswordAlreadyExists {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318714), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318714), resourceCulture);
             }
         }
         
         public static string ThisPasswordIsInvalidOrAPasswordIsNotRequired {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318765), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318765), resourceCulture);
             }
         }
         
@@ -645,7 +645,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ThisPlayListNameAlreadyExistsOverwriteIt {
             get {
-                return ResourceManager.GetString(StringDecryptor.Decrypt(318856), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(StringDecryptor.Decrypt(318856), resourceCulture);
             }
         }
     }

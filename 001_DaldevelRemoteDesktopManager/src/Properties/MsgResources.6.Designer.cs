@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToCloseTheGroupX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToCloseTheGroupX", resourceCulture);
             }
         }
 
@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToCloseTheSessionX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToCloseTheSessionX", resourceCulture);
             }
         }
 
@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteAll_TheSelectedSessionsAndGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteAll_TheSelectedSessionsAndGroups", resourceCulture);
             }
         }
 
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteFileX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteFileX", resourceCulture);
             }
         }
 
@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteFolderX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteFolderX", resourceCulture);
             }
         }
 
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteFolderXAndAllItsConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteFolderXAndAllItsConnections", resourceCulture);
             }
         }
 
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteSelectedLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteSelectedLogs", resourceCulture);
             }
         }
 
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheBackupX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheBackupX", resourceCulture);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheDataSourceX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheDataSourceX", resourceCulture);
             }
         }
 
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheGroupX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheGroupX", resourceCulture);
             }
         }
 
@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRemoteApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRemoteApp", resourceCulture);
             }
         }
 
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRepositoryX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRepositoryX", resourceCulture);
             }
         }
 
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRepositoryXAndAllOfItsSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRepositoryXAndAllOfItsSessions", resourceCulture);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRepositoryXAndTransferTheSessionsToY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRepositoryXAndTransferTheSessionsToY", resourceCulture);
             }
         }
 
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRoleX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheRoleX", resourceCulture);
             }
         }
 
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedAttachments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedAttachments", resourceCulture);
             }
         }
 
@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedBackups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedBackups", resourceCulture);
             }
         }
 
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedCustomVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedCustomVariables", resourceCulture);
             }
         }
 
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedForbiddenPasswords", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedForbiddenPasswords", resourceCulture);
             }
         }
 
@@ -158,7 +158,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedLocalSpecificSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedLocalSpecificSettings", resourceCulture);
             }
         }
 
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedPasswordComplexities", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedPasswordComplexities", resourceCulture);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedSettings", resourceCulture);
             }
         }
 
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedUserSpecificSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSelectedUserSpecificSettings", resourceCulture);
             }
         }
 
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSessionX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheSessionX", resourceCulture);
             }
         }
 
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheTaskX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheTaskX", resourceCulture);
             }
         }
 
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheTemplateX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheTemplateX", resourceCulture);
             }
         }
 
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheUserX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheUserX", resourceCulture);
             }
         }
 
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteTheWebSiteInstalledInX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteTheWebSiteInstalledInX", resourceCulture);
             }
         }
 
@@ -230,7 +230,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteThisAttachmentX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteThisAttachmentX", resourceCulture);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteThisTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteThisTemplate", resourceCulture);
             }
         }
 
@@ -246,7 +246,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteX", resourceCulture);
             }
         }
 
@@ -254,7 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteXY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteXY", resourceCulture);
             }
         }
 
@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDeleteXYAndAB", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDeleteXYAndAB", resourceCulture);
             }
         }
 
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDisableTheSelectedUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDisableTheSelectedUsers", resourceCulture);
             }
         }
 
@@ -278,7 +278,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDisconnectTheUserX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDisconnectTheUserX", resourceCulture);
             }
         }
 
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToDoIt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToDoIt", resourceCulture);
             }
         }
 
@@ -294,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToEnableTheSelectedUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToEnableTheSelectedUsers", resourceCulture);
             }
         }
 
@@ -302,7 +302,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToEndProcesses", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToEndProcesses", resourceCulture);
             }
         }
 
@@ -310,7 +310,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToImportIt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToImportIt", resourceCulture);
             }
         }
 
@@ -318,7 +318,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToMoveThisSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToMoveThisSelection", resourceCulture);
             }
         }
 
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToRebootTheServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToRebootTheServer", resourceCulture);
             }
         }
 
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToRebootTheServerX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToRebootTheServerX", resourceCulture);
             }
         }
 
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToRemoveThisCertificateX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToRemoveThisCertificateX", resourceCulture);
             }
         }
 
@@ -350,7 +350,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToRemoveThisItem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToRemoveThisItem", resourceCulture);
             }
         }
 
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToRestartTheServiceX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToRestartTheServiceX", resourceCulture);
             }
         }
 
@@ -366,7 +366,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToRestoreThisVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToRestoreThisVersion", resourceCulture);
             }
         }
 
@@ -374,7 +374,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToShutdownTheServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToShutdownTheServer", resourceCulture);
             }
         }
 
@@ -382,7 +382,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToShutdownTheServerX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToShutdownTheServerX", resourceCulture);
             }
         }
 
@@ -390,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToStartTheServiceX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToStartTheServiceX", resourceCulture);
             }
         }
 
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToStopTheServiceX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToStopTheServiceX", resourceCulture);
             }
         }
 
@@ -406,7 +406,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToStopTheShareX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToStopTheShareX", resourceCulture);
             }
         }
 
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToTerminateTheProcessX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToTerminateTheProcessX", resourceCulture);
             }
         }
 
@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToUninstallTheSchedulerService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToUninstallTheSchedulerService", resourceCulture);
             }
         }
 
@@ -430,7 +430,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToUninstallX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToUninstallX", resourceCulture);
             }
         }
 
@@ -438,7 +438,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToUnlockTheSelectedUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToUnlockTheSelectedUsers", resourceCulture);
             }
         }
 
@@ -446,7 +446,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToUnParentTheSelectedEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToUnParentTheSelectedEntries", resourceCulture);
             }
         }
 
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToXYToZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToXYToZ", resourceCulture);
             }
         }
 
@@ -462,7 +462,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWantToXYZAndABToC", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWantToXYZAndABToC", resourceCulture);
             }
         }
 
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWishToResetYour2FAMesageCurrentUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWishToResetYour2FAMesageCurrentUser", resourceCulture);
             }
         }
 
@@ -478,7 +478,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouReallyWishToResetYour2FAMesageNotCurrentUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouReallyWishToResetYour2FAMesageNotCurrentUser", resourceCulture);
             }
         }
 
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYourReallyWantToXYZToA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYourReallyWantToXYZToA", resourceCulture);
             }
         }
 
@@ -494,7 +494,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToChangeTheCredentialType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToChangeTheCredentialType", resourceCulture);
             }
         }
 
@@ -502,7 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToConnectInOfflineMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToConnectInOfflineMode", resourceCulture);
             }
         }
 
@@ -510,7 +510,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToCreateASharedOrLocalTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToCreateASharedOrLocalTemplate", resourceCulture);
             }
         }
 
@@ -518,7 +518,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToCreateASharedOrLocalTemplate_Info", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToCreateASharedOrLocalTemplate_Info", resourceCulture);
             }
         }
 
@@ -526,7 +526,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDeallocateTheVM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDeallocateTheVM", resourceCulture);
             }
         }
 
@@ -534,7 +534,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDeletePrivateKeyInformations", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDeletePrivateKeyInformations", resourceCulture);
             }
         }
 
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDeleteSelectedTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDeleteSelectedTemplates", resourceCulture);
             }
         }
 
@@ -550,7 +550,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDeleteThisPackage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDeleteThisPackage", resourceCulture);
             }
         }
 
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDisconnectOrLogOffAllSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDisconnectOrLogOffAllSessions", resourceCulture);
             }
         }
 
@@ -566,7 +566,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDownloadThisAsAFileOrAFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDownloadThisAsAFileOrAFolder", resourceCulture);
             }
         }
 
@@ -574,7 +574,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToDuplicateTheSubConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToDuplicateTheSubConnections", resourceCulture);
             }
         }
 
@@ -582,7 +582,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToExecuteOrSaveX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToExecuteOrSaveX", resourceCulture);
             }
         }
 
@@ -590,7 +590,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToExitAndLooseYourChanges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToExitAndLooseYourChanges", resourceCulture);
             }
         }
 
@@ -598,7 +598,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToExportThisPlaylListLocally", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToExportThisPlaylListLocally", resourceCulture);
             }
         }
 
@@ -606,7 +606,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToImportTemplateAsSharedTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToImportTemplateAsSharedTemplates", resourceCulture);
             }
         }
 
@@ -614,7 +614,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToImportTheNewRemoteDesktopManagerOnlineDataSourceConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToImportTheNewRemoteDesktopManagerOnlineDataSourceConfiguration", resourceCulture);
             }
         }
 
@@ -622,7 +622,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToImportTheSessionInTheCurrentGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToImportTheSessionInTheCurrentGroup", resourceCulture);
             }
         }
 
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToImportTheTagsAsGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToImportTheTagsAsGroups", resourceCulture);
             }
         }
 
@@ -638,7 +638,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToImportYourSettingsFromFreeEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToImportYourSettingsFromFreeEdition", resourceCulture);
             }
         }
 
@@ -646,7 +646,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToIncludeTheDetailsInTheExportFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToIncludeTheDetailsInTheExportFile", resourceCulture);
             }
         }
 
@@ -654,7 +654,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToInstallTheUpdateImmediatelyOrWhenClosingTheApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToInstallTheUpdateImmediatelyOrWhenClosingTheApplication", resourceCulture);
             }
         }
 
@@ -662,7 +662,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToLaunchTheWorkspaceInANewWindowOrInTheMainWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToLaunchTheWorkspaceInANewWindowOrInTheMainWindow", resourceCulture);
             }
         }
 
@@ -670,7 +670,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToOpenTheVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToOpenTheVPN", resourceCulture);
             }
         }
 
@@ -678,7 +678,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToOverridePrivateKeyInformations", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToOverridePrivateKeyInformations", resourceCulture);
             }
         }
 
@@ -686,7 +686,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToQuit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToQuit", resourceCulture);
             }
         }
 
@@ -694,7 +694,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToSaveYourChanges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToSaveYourChanges", resourceCulture);
             }
         }
 
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToShareThisTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToShareThisTemplate", resourceCulture);
             }
         }
 
@@ -710,7 +710,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToUpdateItNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToUpdateItNow", resourceCulture);
             }
         }
 
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToUpdateTheInformationInXY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToUpdateTheInformationInXY", resourceCulture);
             }
         }
 
@@ -726,7 +726,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWantToUseTouchID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWantToUseTouchID", resourceCulture);
             }
         }
 
@@ -734,7 +734,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DoYouWishToLinkThisNewCssFileToTheReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DoYouWishToLinkThisNewCssFileToTheReport", resourceCulture);
             }
         }
 
@@ -742,7 +742,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DropBoxServiceUnavailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DropBoxServiceUnavailable", resourceCulture);
             }
         }
 
@@ -750,7 +750,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DuoSettingsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuoSettingsInvalid", resourceCulture);
             }
         }
 
@@ -758,7 +758,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DuoUsernameIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuoUsernameIsRequired", resourceCulture);
             }
         }
 
@@ -766,7 +766,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DuplicateAddOnID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateAddOnID", resourceCulture);
             }
         }
 
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DuplicateGroupExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateGroupExists", resourceCulture);
             }
         }
 
@@ -782,7 +782,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DuplicateLoginEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateLoginEmail", resourceCulture);
             }
         }
 
@@ -790,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("DuplicateShare", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateShare", resourceCulture);
             }
         }
     }

@@ -9,22 +9,22 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToCreateCommandLine {
             get {
-                // ceca07e7ac59101e2796a1d8092a7cd7d is passed as the culture argument. When it is
+                // resourceCulture is passed as the culture argument. When it is
                 // null, ResourceManager uses the current UI culture, and it falls back to the
                 // neutral resources when no localized entry exists.
-                return ResourceManager.GetString("UnableToCreateCommandLine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateCommandLine", resourceCulture);
             }
         }
         
         public static string UnableToCreateConnection {
             get {
-                return ResourceManager.GetString("UnableToCreateConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateConnection", resourceCulture);
             }
         }
         
         public static string UnableToCreateDatabaseBackupFile {
             get {
-                return ResourceManager.GetString("UnableToCreateDatabaseBackupFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateDatabaseBackupFile", resourceCulture);
             }
         }
         
@@ -34,37 +34,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToCreateDatabaseCrLfCrLf {
             get {
-                return ResourceManager.GetString("UnableToCreateDatabaseCrLfCrLf", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateDatabaseCrLfCrLf", resourceCulture);
             }
         }
         
         public static string UnableToCreateBRAROVANBackupZipFiles {
             get {
-                return ResourceManager.GetString("UnableToCreateBRAROVANBackupZipFiles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateBRAROVANBackupZipFiles", resourceCulture);
             }
         }
         
         public static string UnableToCreateKey {
             get {
-                return ResourceManager.GetString("UnableToCreateKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateKey", resourceCulture);
             }
         }
         
         public static string UnableToCreateRdiFile {
             get {
-                return ResourceManager.GetString("UnableToCreateRdiFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateRdiFile", resourceCulture);
             }
         }
         
         public static string UnableToCreateShare {
             get {
-                return ResourceManager.GetString("UnableToCreateShare", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateShare", resourceCulture);
             }
         }
         
         public static string UnableToCreateTheCitrixControlTheRequestTimedOut {
             get {
-                return ResourceManager.GetString("UnableToCreateTheCitrixControlTheRequestTimedOut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheCitrixControlTheRequestTimedOut", resourceCulture);
             }
         }
         
@@ -75,31 +75,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToCreateTheNewPackageAccessDenied {
             get {
-                return ResourceManager.GetString("UnableToCreateTheNewPackageAccessDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheNewPackageAccessDenied", resourceCulture);
             }
         }
         
         public static string UnableToCreateTheNewPackageAlreadyExists {
             get {
-                return ResourceManager.GetString("UnableToCreateTheNewPackageAlreadyExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheNewPackageAlreadyExists", resourceCulture);
             }
         }
         
         public static string UnableToCreateTheNewPackageInvalidData {
             get {
-                return ResourceManager.GetString("UnableToCreateTheNewPackageInvalidData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheNewPackageInvalidData", resourceCulture);
             }
         }
         
         public static string UnableToCreateTheNewPackageMaximumReached {
             get {
-                return ResourceManager.GetString("UnableToCreateTheNewPackageMaximumReached", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheNewPackageMaximumReached", resourceCulture);
             }
         }
         
         public static string UnableToCreateTheNewPackageNotFound {
             get {
-                return ResourceManager.GetString("UnableToCreateTheNewPackageNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheNewPackageNotFound", resourceCulture);
             }
         }
         
@@ -109,67 +109,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToCreateTheNewPackageUnspecifiedError {
             get {
-                return ResourceManager.GetString("UnableToCreateTheNewPackageUnspecifiedError", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToCreateTheNewPackageUnspecifiedError", resourceCulture);
             }
         }
         
         public static string UnableToDecryptOnePasswordEntryHasThePasswordChanged {
             get {
-                return ResourceManager.GetString("UnableToDecryptOnePasswordEntryHasThePasswordChanged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDecryptOnePasswordEntryHasThePasswordChanged", resourceCulture);
             }
         }
         
         public static string UnableToDecryptSessionWithTheIDX {
             get {
-                return ResourceManager.GetString("UnableToDecryptSessionWithTheIDX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDecryptSessionWithTheIDX", resourceCulture);
             }
         }
         
         public static string UnableToDecryptTheData {
             get {
-                return ResourceManager.GetString("UnableToDecryptTheData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDecryptTheData", resourceCulture);
             }
         }
         
         public static string UnableToDelete {
             get {
-                return ResourceManager.GetString("UnableToDelete", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDelete", resourceCulture);
             }
         }
         
         public static string UnableToDeleteKey {
             get {
-                return ResourceManager.GetString("UnableToDeleteKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteKey", resourceCulture);
             }
         }
         
         public static string UnableToDeleteKeyValue {
             get {
-                return ResourceManager.GetString("UnableToDeleteKeyValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteKeyValue", resourceCulture);
             }
         }
         
         public static string UnableToDeleteShare {
             get {
-                return ResourceManager.GetString("UnableToDeleteShare", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteShare", resourceCulture);
             }
         }
         
         public static string UnableToDeleteTheBackup {
             get {
-                return ResourceManager.GetString("UnableToDeleteTheBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteTheBackup", resourceCulture);
             }
         }
         
         public static string UnableToDeleteTheEmbeddedChromeCache {
             get {
-                return ResourceManager.GetString("UnableToDeleteTheEmbeddedChromeCache", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteTheEmbeddedChromeCache", resourceCulture);
             }
         }
         
         public static string UnableToDeleteThePackage {
             get {
-                return ResourceManager.GetString("UnableToDeleteThePackage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteThePackage", resourceCulture);
             }
         }
         
@@ -179,25 +179,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToDeleteThePackageUnspecifiedError {
             get {
-                return ResourceManager.GetString("UnableToDeleteThePackageUnspecifiedError", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteThePackageUnspecifiedError", resourceCulture);
             }
         }
         
         public static string UnableToDeleteTheRoleCrLfCrLf {
             get {
-                return ResourceManager.GetString("UnableToDeleteTheRoleCrLfCrLf", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteTheRoleCrLfCrLf", resourceCulture);
             }
         }
         
         public static string UnableToDeleteTheUserCrLfCrLf {
             get {
-                return ResourceManager.GetString("UnableToDeleteTheUserCrLfCrLf", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteTheUserCrLfCrLf", resourceCulture);
             }
         }
         
         public static string UnableToDeleteTheUserX {
             get {
-                return ResourceManager.GetString("UnableToDeleteTheUserX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteTheUserX", resourceCulture);
             }
         }
         
@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToDeleteXYPleaseDoItManualy {
             get {
-                return ResourceManager.GetString("UnableToDeleteXPleaseDoItManualy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeleteXPleaseDoItManualy", resourceCulture);
             }
         }
         
@@ -218,205 +218,205 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToDeserializeTheDropboxContentCrLfX {
             get {
-                return ResourceManager.GetString("UnableToDeserializeTheDropboxContentCrLfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDeserializeTheDropboxContentCrLfX", resourceCulture);
             }
         }
         
         public static string UnableToDetectTheHostAvailability {
             get {
-                return ResourceManager.GetString("UnableToDetectTheHostAvailability", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDetectTheHostAvailability", resourceCulture);
             }
         }
         
         public static string UnableToDisconnectCiscoVPN {
             get {
-                return ResourceManager.GetString("UnableToDisconnectCiscoVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDisconnectCiscoVPN", resourceCulture);
             }
         }
         
         public static string UnableToDisconnectSonicWallVPN {
             get {
-                return ResourceManager.GetString("UnableToDisconnectSonicWallVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDisconnectSonicWallVPN", resourceCulture);
             }
         }
         
         public static string UnableToDisconnectVPN {
             get {
-                return ResourceManager.GetString("UnableToDisconnectVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDisconnectVPN", resourceCulture);
             }
         }
         
         public static string UnableToDisconnectVPNWithRasdial {
             get {
-                return ResourceManager.GetString("UnableToDisconnectVPNWithRasdial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDisconnectVPNWithRasdial", resourceCulture);
             }
         }
         
         public static string UnableToDiscoverTheMACAddress {
             get {
-                return ResourceManager.GetString("UnableToDiscoverTheMACAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDiscoverTheMACAddress", resourceCulture);
             }
         }
         
         public static string UnableToDownload {
             get {
-                return ResourceManager.GetString("UnableToDownload", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDownload", resourceCulture);
             }
         }
         
         public static string UnableToDownloadContent {
             get {
-                return ResourceManager.GetString("UnableToDownloadContent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDownloadContent", resourceCulture);
             }
         }
         
         public static string UnableToDownloadTheFile {
             get {
-                return ResourceManager.GetString("UnableToDownloadTheFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDownloadTheFile", resourceCulture);
             }
         }
         
         public static string UnableToDownloadTheFileSpace {
             get {
-                return ResourceManager.GetString("UnableToDownloadTheFileSpace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDownloadTheFileSpace", resourceCulture);
             }
         }
         
         public static string UnableToDownloadTheInstaller {
             get {
-                return ResourceManager.GetString("UnableToDownloadTheInstaller", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToDownloadTheInstaller", resourceCulture);
             }
         }
         
         public static string UnableToEditEntryItNoLongerExists {
             get {
-                return ResourceManager.GetString("UnableToEditEntryItNoLongerExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToEditEntryItNoLongerExists", resourceCulture);
             }
         }
         
         public static string UnableToEditSpecificSettingsTheExistingSettingsAreNotYetSupported {
             get {
-                return ResourceManager.GetString("UnableToEditSpecificSettingsTheExistingSettingsAreNotYetSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToEditSpecificSettingsTheExistingSettingsAreNotYetSupported", resourceCulture);
             }
         }
         
         public static string UnableToEnumerateRemoteSessions {
             get {
-                return ResourceManager.GetString("UnableToEnumerateRemoteSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToEnumerateRemoteSessions", resourceCulture);
             }
         }
         
         public static string UnableToEstablishASSHSession {
             get {
-                return ResourceManager.GetString("UnableToEstablishASSHSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToEstablishASSHSession", resourceCulture);
             }
         }
         
         public static string UnableToEstablishSSHGateway {
             get {
-                return ResourceManager.GetString("UnableToEstablishSSHGateway", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToEstablishSSHGateway", resourceCulture);
             }
         }
         
         public static string UnableToExecuteAction {
             get {
-                return ResourceManager.GetString("UnableToExecuteAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteAction", resourceCulture);
             }
         }
         
         public static string UnableToExecuteBackupNow {
             get {
-                return ResourceManager.GetString("UnableToExecuteBackupNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteBackupNow", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTeamViewerX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTeamViewerX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTeamViewerX", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheApplication {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheApplication", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheApplicationX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheApplicationX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheApplicationX", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheCitrixApplicationX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheCitrixApplicationX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheCitrixApplicationX", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheCommandLineXCrLfCrLfY {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheCommandLineXCrLfCrLfY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheCommandLineXCrLfCrLfY", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheCommandLineXWithArgumentYCrLfCrLfZ {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheCommandLineXWithArgumentYCrLfCrLfZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheCommandLineXWithArgumentYCrLfCrLfZ", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheCommandPleaseVerifyYourSettings {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheCommandPleaseVerifyYourSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheCommandPleaseVerifyYourSettings", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheHpRGSApplicationX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheHpRGSApplicationX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheHpRGSApplicationX", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheMacroCrLfCrLf {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheMacroCrLfCrLf", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheMacroCrLfCrLf", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheQueryPleaseVerifyTheConnectionStringAndTheQuery {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheQueryPleaseVerifyTheConnectionStringAndTheQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheQueryPleaseVerifyTheConnectionStringAndTheQuery", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheServerManagementProcess {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheServerManagementProcess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheServerManagementProcess", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheVMwareApplicationCrLfCrLf {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheVMwareApplicationCrLfCrLf", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheVMwareApplicationCrLfCrLf", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheVNCApplicationX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheVNCApplicationX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheVNCApplicationX", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheWaykApplicationX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheWaykApplicationX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheWaykApplicationX", resourceCulture);
             }
         }
         
         public static string UnableToExecuteTheWebBrowserX {
             get {
-                return ResourceManager.GetString("UnableToExecuteTheWebBrowserX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteTheWebBrowserX", resourceCulture);
             }
         }
         
@@ -426,37 +426,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToExecuteVirtualPCXWithArgumentCrlLfCrLfY {
             get {
-                return ResourceManager.GetString("UnableToExecuteVirtualPCXWithArgumentCrlLfCrLfY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExecuteVirtualPCXWithArgumentCrlLfCrLfY", resourceCulture);
             }
         }
         
         public static string UnableToExportConfigurationFile {
             get {
-                return ResourceManager.GetString("UnableToExportConfigurationFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExportConfigurationFile", resourceCulture);
             }
         }
         
         public static string UnableToExportHostList {
             get {
-                return ResourceManager.GetString("UnableToExportHostList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExportHostList", resourceCulture);
             }
         }
         
         public static string UnableToExportTheFavorites {
             get {
-                return ResourceManager.GetString("UnableToExportTheFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExportTheFavorites", resourceCulture);
             }
         }
         
         public static string UnableToExportTheFavoritesFileDoesntExist {
             get {
-                return ResourceManager.GetString("UnableToExportTheFavoritesFileDoesntExist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExportTheFavoritesFileDoesntExist", resourceCulture);
             }
         }
         
         public static string UnableToExportTheSpecificSettings {
             get {
-                return ResourceManager.GetString("UnableToExportTheSpecificSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExportTheSpecificSettings", resourceCulture);
             }
         }
         
@@ -466,115 +466,115 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToExtractCssDataofThisReportContactTheTechnicalSupport {
             get {
-                return ResourceManager.GetString("UnableToExtractCssDataofThisReportContactTheTechnicalSupport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExtractCssDataofThisReportContactTheTechnicalSupport", resourceCulture);
             }
         }
         
         public static string UnableToExtractFilesFromX {
             get {
-                return ResourceManager.GetString("UnableToExtractFilesFromX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToExtractFilesFromX", resourceCulture);
             }
         }
         
         public static string UnableToFetchTheClients {
             get {
-                return ResourceManager.GetString("UnableToFetchTheClients", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFetchTheClients", resourceCulture);
             }
         }
         
         public static string UnableToFindAnyRDTabsFavorite {
             get {
-                return ResourceManager.GetString("UnableToFindAnyRDTabsFavorite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindAnyRDTabsFavorite", resourceCulture);
             }
         }
         
         public static string UnableToFindAValidSerialInTheOnlineSerialVault {
             get {
-                return ResourceManager.GetString("UnableToFindAValidSerialInTheOnlineSerialVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindAValidSerialInTheOnlineSerialVault", resourceCulture);
             }
         }
         
         public static string UnableToFindAWindowContainingTheTitleX {
             get {
-                return ResourceManager.GetString("UnableToFindAWindowContainingTheTitleX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindAWindowContainingTheTitleX", resourceCulture);
             }
         }
         
         public static string UnableToFindCertificateThumbprint {
             get {
-                return ResourceManager.GetString("UnableToFindCertificateThumbprint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindCertificateThumbprint", resourceCulture);
             }
         }
         
         public static string UnableToFindChromeLoginDataFile {
             get {
-                return ResourceManager.GetString("UnableToFindChromeLoginDataFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindChromeLoginDataFile", resourceCulture);
             }
         }
         
         public static string UnableToFindConnectionFromOldFormat {
             get {
-                return ResourceManager.GetString("UnableToFindConnectionFromOldFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindConnectionFromOldFormat", resourceCulture);
             }
         }
         
         public static string UnableToFindExecutable {
             get {
-                return ResourceManager.GetString("UnableToFindExecutable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindExecutable", resourceCulture);
             }
         }
         
         public static string UnableToFindIntegratedUserWithDefault {
             get {
-                return ResourceManager.GetString("UnableToFindIntegratedUserWithDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindIntegratedUserWithDefault", resourceCulture);
             }
         }
         
         public static string UnableToFindKeePassDatabase {
             get {
-                return ResourceManager.GetString("UnableToFindKeePassDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindKeePassDatabase", resourceCulture);
             }
         }
         
         public static string UnableToFindKeePassOrPlugInNotInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindKeePassOrPlugInNotInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindKeePassOrPlugInNotInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindMacMicrosoftRemoteDesktopClient {
             get {
-                return ResourceManager.GetString("UnableToFindMacMicrosoftRemoteDesktopClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindMacMicrosoftRemoteDesktopClient", resourceCulture);
             }
         }
         
         public static string UnableToFindMicrosoftRemoteDesktopClientActiveX {
             get {
-                return ResourceManager.GetString("UnableToFindMicrosoftRemoteDesktopClientActiveX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindMicrosoftRemoteDesktopClientActiveX", resourceCulture);
             }
         }
         
         public static string UnableToFindMstscMicrosoftRemoteDesktopClient {
             get {
-                return ResourceManager.GetString("UnableToFindMstscMicrosoftRemoteDesktopClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindMstscMicrosoftRemoteDesktopClient", resourceCulture);
             }
         }
         
         public static string UnableToFindPasswordSafeDatabase {
             get {
-                return ResourceManager.GetString("UnableToFindPasswordSafeDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindPasswordSafeDatabase", resourceCulture);
             }
         }
         
         public static string UnableToFindPasswordVaultManager {
             get {
-                return ResourceManager.GetString("UnableToFindPasswordVaultManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindPasswordVaultManager", resourceCulture);
             }
         }
         
         public static string UnableToFindSecretNameX {
             get {
-                return ResourceManager.GetString("UnableToFindSecretNameX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindSecretNameX", resourceCulture);
             }
         }
         
@@ -584,25 +584,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToFindTheAppleSafariApplicationMakeSureItSInstalled {
             get {
-                return ResourceManager.GetString("UnableToFindTheAppleSafariApplicationMakeSureItSInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheAppleSafariApplicationMakeSureItSInstalled", resourceCulture);
             }
         }
         
         public static string UnableToFindTheApplication {
             get {
-                return ResourceManager.GetString("UnableToFindTheApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheApplication", resourceCulture);
             }
         }
         
         public static string UnableToFindTheApplicationWithDefault {
             get {
-                return ResourceManager.GetString("UnableToFindTheApplicationWithDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheApplicationWithDefault", resourceCulture);
             }
         }
         
         public static string UnableToFindTheCitrixXenAppApplication {
             get {
-                return ResourceManager.GetString("UnableToFindTheCitrixXenAppApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheCitrixXenAppApplication", resourceCulture);
             }
         }
         
@@ -613,19 +613,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToFindTheCredentialsSessionForTheGatewayThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheCredentialsSessionForTheGatewayThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheCredentialsSessionForTheGatewayThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheCredentialsSessionForTheToolsThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheCredentialsSessionForTheToolsThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheCredentialsSessionForTheToolsThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheCredentialsSessionForTheVPNThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheCredentialsSessionForTheVPNThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheCredentialsSessionForTheVPNThisSettingWillBeLost", resourceCulture);
             }
         }
         
@@ -635,157 +635,157 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToFindTheCredentialsSessionThisSettingWillBeLost {
             get {
-                return ResourceManager.GetString("UnableToFindTheCredentialsSessionThisSettingWillBeLost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheCredentialsSessionThisSettingWillBeLost", resourceCulture);
             }
         }
         
         public static string UnableToFindTheDownloadedSetup {
             get {
-                return ResourceManager.GetString("UnableToFindTheDownloadedSetup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheDownloadedSetup", resourceCulture);
             }
         }
         
         public static string UnableToFindTheEmbeddedX {
             get {
-                return ResourceManager.GetString("UnableToFindTheEmbeddedX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheEmbeddedX", resourceCulture);
             }
         }
         
         public static string UnableToFindTheEntry {
             get {
-                return ResourceManager.GetString("UnableToFindTheEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheEntry", resourceCulture);
             }
         }
         
         public static string UnableToFindTheEntryInAppleKeychain {
             get {
-                return ResourceManager.GetString("UnableToFindTheEntryInAppleKeychain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("UnableToFindTheEntryInAppleKeychain", resourceCulture);
             }
         }
 
         public static string WindowsUserHasBeenAdded {
             get {
-                return ResourceManager.GetString("WindowsUserHasBeenAdded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("WindowsUserHasBeenAdded", resourceCulture);
             }
         }
 
         public static string WindowsUserHasBeenAddedAsAdministrator {
             get {
-                return ResourceManager.GetString("WindowsUserHasBeenAddedAsAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("WindowsUserHasBeenAddedAsAdministrator", resourceCulture);
             }
         }
 
         public static string WindowsUserHasBeenAddedAsDatabaseAdministrator {
             get {
-                return ResourceManager.GetString("WindowsUserHasBeenAddedAsDatabaseAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("WindowsUserHasBeenAddedAsDatabaseAdministrator", resourceCulture);
             }
         }
 
         public static string ARequestForThisActionIsCurrentlyWaitingForApproval {
             get {
-                return ResourceManager.GetString("ARequestForThisActionIsCurrentlyWaitingForApproval", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ARequestForThisActionIsCurrentlyWaitingForApproval", resourceCulture);
             }
         }
 
         public static string ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest {
             get {
-                return ResourceManager.GetString("ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ARequestForThisActionWasPreviouslyDeniedDoYouWantToSendAnotherRequest", resourceCulture);
             }
         }
 
         public static string AnErrorOccuredWhileApprovingTheRequest {
             get {
-                return ResourceManager.GetString("AnErrorOccuredWhileApprovingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AnErrorOccuredWhileApprovingTheRequest", resourceCulture);
             }
         }
 
         public static string AnErrorOccuredWhileCancellingTheRequest {
             get {
-                return ResourceManager.GetString("AnErrorOccuredWhileCancellingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AnErrorOccuredWhileCancellingTheRequest", resourceCulture);
             }
         }
 
         public static string AnErrorOccuredWhileDenyingTheRequest {
             get {
-                return ResourceManager.GetString("AnErrorOccuredWhileDenyingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AnErrorOccuredWhileDenyingTheRequest", resourceCulture);
             }
         }
 
         public static string AnErrorOccuredWhileRevokingYourRightsToThisEntry {
             get {
-                return ResourceManager.GetString("AnErrorOccuredWhileRevokingYourRightsToThisEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AnErrorOccuredWhileRevokingYourRightsToThisEntry", resourceCulture);
             }
         }
 
         public static string AnErrorOccuredWhileSendingTheRequest {
             get {
-                return ResourceManager.GetString("AnErrorOccuredWhileSendingTheRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AnErrorOccuredWhileSendingTheRequest", resourceCulture);
             }
         }
 
         public static string AreYouSureYouWantToCancelThisAccessRequest {
             get {
-                return ResourceManager.GetString("AreYouSureYouWantToCancelThisAccessRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AreYouSureYouWantToCancelThisAccessRequest", resourceCulture);
             }
         }
 
         public static string AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry {
             get {
-                return ResourceManager.GetString("AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("AreYouSureYouWantToRevokeYourTemporaryAccessRightToThisEntry", resourceCulture);
             }
         }
 
         public static string TheRequestHasBeenApproved {
             get {
-                return ResourceManager.GetString("TheRequestHasBeenApproved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestHasBeenApproved", resourceCulture);
             }
         }
 
         public static string TheRequestHasBeenCancelled {
             get {
-                return ResourceManager.GetString("TheRequestHasBeenCancelled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestHasBeenCancelled", resourceCulture);
             }
         }
 
         public static string TheRequestHasBeenDenied {
             get {
-                return ResourceManager.GetString("TheRequestHasBeenDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestHasBeenDenied", resourceCulture);
             }
         }
 
         public static string TheRequestHasBeenSent {
             get {
-                return ResourceManager.GetString("TheRequestHasBeenSent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("TheRequestHasBeenSent", resourceCulture);
             }
         }
 
         public static string ThisRequestIsAlreadyX {
             get {
-                return ResourceManager.GetString("ThisRequestIsAlreadyX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThisRequestIsAlreadyX", resourceCulture);
             }
         }
 
         public static string ThisRequestIsCurrentlyBeingProcessedByAnotherUser {
             get {
-                return ResourceManager.GetString("ThisRequestIsCurrentlyBeingProcessedByAnotherUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ThisRequestIsCurrentlyBeingProcessedByAnotherUser", resourceCulture);
             }
         }
 
         public static string YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess {
             get {
-                return ResourceManager.GetString("YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouDoNotHaveTheRightsToPerformThisActionWouldYouLikeToSendARequestToGetTemporaryAccess", resourceCulture);
             }
         }
 
         public static string YourTemporaryAccessRightHasBeenRevoked {
             get {
-                return ResourceManager.GetString("YourTemporaryAccessRightHasBeenRevoked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YourTemporaryAccessRightHasBeenRevoked", resourceCulture);
             }
         }
 
         public static string EntryNotFound {
             get {
-                return ResourceManager.GetString("EntryNotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EntryNotFound", resourceCulture);
             }
         }
     }

@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DuplicateTemplateName {
             get {
-                return ResourceManager.GetString("DuplicateTemplateName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DuplicateTemplateName", resourceCulture);
             }
         }
         
@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BrarovanLoginFailedUnableToCreateUserTooManyUsersForTheLiceBrarovanLoginFailedUnableToCreateUserTooManyUsersForTheLicese {
             get {
-                return ResourceManager.GetString("BrarovanLoginFailedUnableToCreateUserTooManyUsersForTheLiceBrarovanLoginFailedUnableToCreateUserTooManyUsersForTheLicese", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("BrarovanLoginFailedUnableToCreateUserTooManyUsersForTheLiceBrarovanLoginFailedUnableToCreateUserTooManyUsersForTheLicese", resourceCulture);
             }
         }
         
@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BrarovanLogoFileSizeHintX {
             get {
-                return ResourceManager.GetString("BrarovanLogoFileSizeHintX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("BrarovanLogoFileSizeHintX", resourceCulture);
             }
         }
         
@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string BRAROVANNotResponding {
             get {
-                return ResourceManager.GetString("BRAROVANNotResponding", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("BRAROVANNotResponding", resourceCulture);
             }
         }
         
@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailAdministratorIsRequired {
             get {
-                return ResourceManager.GetString("EmailAdministratorIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailAdministratorIsRequired", resourceCulture);
             }
         }
         
@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailAndPasswordWereCopiedToTheClipboard {
             get {
-                return ResourceManager.GetString("EmailAndPasswordWereCopiedToTheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailAndPasswordWereCopiedToTheClipboard", resourceCulture);
             }
         }
         
@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailCouldNotBeSentToXContinue {
             get {
-                return ResourceManager.GetString("EmailCouldNotBeSentToXContinue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailCouldNotBeSentToXContinue", resourceCulture);
             }
         }
         
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailHostIsRequired {
             get {
-                return ResourceManager.GetString("EmailHostIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailHostIsRequired", resourceCulture);
             }
         }
         
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailSent {
             get {
-                return ResourceManager.GetString("EmailSent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailSent", resourceCulture);
             }
         }
         
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailTwoFactorConfiguration {
             get {
-                return ResourceManager.GetString("EmailTwoFactorConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailTwoFactorConfiguration", resourceCulture);
             }
         }
         
@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmailWasCopiedInTheClipboard {
             get {
-                return ResourceManager.GetString("EmailWasCopiedInTheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmailWasCopiedInTheClipboard", resourceCulture);
             }
         }
         
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmptyAttachmentContentNothingToSave {
             get {
-                return ResourceManager.GetString("EmptyAttachmentContentNothingToSave", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmptyAttachmentContentNothingToSave", resourceCulture);
             }
         }
         
@@ -114,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmptyDeviceList {
             get {
-                return ResourceManager.GetString("EmptyDeviceList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmptyDeviceList", resourceCulture);
             }
         }
         
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmptyWebBrowserURL {
             get {
-                return ResourceManager.GetString("EmptyWebBrowserURL", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmptyWebBrowserURL", resourceCulture);
             }
         }
         
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnableViewThePassword {
             get {
-                return ResourceManager.GetString("EnableViewThePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EnableViewThePassword", resourceCulture);
             }
         }
         
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnablingTheUser {
             get {
-                return ResourceManager.GetString("EnablingTheUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EnablingTheUser", resourceCulture);
             }
         }
         
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EncryptionFileMissingPleaseContactAdministrator {
             get {
-                return ResourceManager.GetString("EncryptionFileMissingPleaseContactAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EncryptionFileMissingPleaseContactAdministrator", resourceCulture);
             }
         }
         
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EncryptionKeyExportedToFileX {
             get {
-                return ResourceManager.GetString("EncryptionKeyExportedToFileX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EncryptionKeyExportedToFileX", resourceCulture);
             }
         }
         
@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Enrolling {
             get {
-                return ResourceManager.GetString("Enrolling", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Enrolling", resourceCulture);
             }
         }
         
@@ -177,7 +177,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnterCredentialsForXDomain {
             get {
-                return ResourceManager.GetString("EnterCredentialsForXDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EnterCredentialsForXDomain", resourceCulture);
             }
         }
         
@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnterCurrentUserPasswordToUnlock {
             get {
-                return ResourceManager.GetString("EnterCurrentUserPasswordToUnlock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EnterCurrentUserPasswordToUnlock", resourceCulture);
             }
         }
         
@@ -195,7 +195,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnterpriseAndProRDMODatabasesAreOnlySupportedInTheXEdition {
             get {
-                return ResourceManager.GetString("EnterpriseAndProRDMODatabasesAreOnlySupportedInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EnterpriseAndProRDMODatabasesAreOnlySupportedInTheXEdition", resourceCulture);
             }
         }
         
@@ -204,7 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EnterYourApplicationPasswordToUnlock {
             get {
-                return ResourceManager.GetString("EnterYourApplicationPasswordToUnlock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EnterYourApplicationPasswordToUnlock", resourceCulture);
             }
         }
         
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EntryXExpiresToday {
             get {
-                return ResourceManager.GetString("EntryXExpiresToday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EntryXExpiresToday", resourceCulture);
             }
         }
         
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Error2FAAlreadyReset {
             get {
-                return ResourceManager.GetString("Error2FAAlreadyReset", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Error2FAAlreadyReset", resourceCulture);
             }
         }
         
@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorAnErrorHappenedDuringTheInitializationPleaseMakeSureYourConnectionSettingsAreValid {
             get {
-                return ResourceManager.GetString("ErrorAnErrorHappenedDuringTheInitializationPleaseMakeSureYourConnectionSettingsAreValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorAnErrorHappenedDuringTheInitializationPleaseMakeSureYourConnectionSettingsAreValid", resourceCulture);
             }
         }
         
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorAnErrorHasOccuredWithTheDaldevelTerminal {
             get {
-                return ResourceManager.GetString("ErrorAnErrorHasOccuredWithTheDaldevelTerminal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorAnErrorHasOccuredWithTheDaldevelTerminal", resourceCulture);
             }
         }
         
@@ -249,7 +249,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorAnUnknownErrorHasOccuredWithTheDaldevelTerminal {
             get {
-                return ResourceManager.GetString("ErrorAnUnknownErrorHasOccuredWithTheDaldevelTerminal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorAnUnknownErrorHasOccuredWithTheDaldevelTerminal", resourceCulture);
             }
         }
         
@@ -258,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorColon {
             get {
-                return ResourceManager.GetString("ErrorColon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorColon", resourceCulture);
             }
         }
         
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorConnectingToHost {
             get {
-                return ResourceManager.GetString("ErrorConnectingToHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorConnectingToHost", resourceCulture);
             }
         }
         
@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorCreatingNewAccount {
             get {
-                return ResourceManager.GetString("ErrorCreatingNewAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorCreatingNewAccount", resourceCulture);
             }
         }
         
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorCreatingRegKeysForEventLog {
             get {
-                return ResourceManager.GetString("ErrorCreatingRegKeysForEventLog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorCreatingRegKeysForEventLog", resourceCulture);
             }
         }
         
@@ -294,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorDeletingConnection {
             get {
-                return ResourceManager.GetString("ErrorDeletingConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorDeletingConnection", resourceCulture);
             }
         }
         
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorDownloadingFilesXY {
             get {
-                return ResourceManager.GetString("ErrorDownloadingFilesXY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorDownloadingFilesXY", resourceCulture);
             }
         }
         
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorFetchingDataSources {
             get {
-                return ResourceManager.GetString("ErrorFetchingDataSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorFetchingDataSources", resourceCulture);
             }
         }
         
@@ -321,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorGettingWMIScope {
             get {
-                return ResourceManager.GetString("ErrorGettingWMIScope", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorGettingWMIScope", resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorGettingXInformations {
             get {
-                return ResourceManager.GetString("ErrorGettingXInformations", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorGettingXInformations", resourceCulture);
             }
         }
         
@@ -339,7 +339,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorInitializingApplication {
             get {
-                return ResourceManager.GetString("ErrorInitializingApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorInitializingApplication", resourceCulture);
             }
         }
         
@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorInSave {
             get {
-                return ResourceManager.GetString("ErrorInSave", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorInSave", resourceCulture);
             }
         }
         
@@ -357,7 +357,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorKeyFileNotFoundOrDenied {
             get {
-                return ResourceManager.GetString("ErrorKeyFileNotFoundOrDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorKeyFileNotFoundOrDenied", resourceCulture);
             }
         }
         
@@ -366,7 +366,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorOpeningSession {
             get {
-                return ResourceManager.GetString("ErrorOpeningSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorOpeningSession", resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorPasswordAuthenticationDenied {
             get {
-                return ResourceManager.GetString("ErrorPasswordAuthenticationDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorPasswordAuthenticationDenied", resourceCulture);
             }
         }
         
@@ -384,7 +384,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorProcessingRequest {
             get {
-                return ResourceManager.GetString("ErrorProcessingRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorProcessingRequest", resourceCulture);
             }
         }
         
@@ -393,7 +393,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorProtocolUnsupported {
             get {
-                return ResourceManager.GetString("ErrorProtocolUnsupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorProtocolUnsupported", resourceCulture);
             }
         }
         
@@ -402,7 +402,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRefreshingConnections {
             get {
-                return ResourceManager.GetString("ErrorRefreshingConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRefreshingConnections", resourceCulture);
             }
         }
         
@@ -411,7 +411,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRefreshingInventory {
             get {
-                return ResourceManager.GetString("ErrorRefreshingInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRefreshingInventory", resourceCulture);
             }
         }
         
@@ -420,7 +420,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorReportContentNotProvided {
             get {
-                return ResourceManager.GetString("ErrorReportContentNotProvided", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorReportContentNotProvided", resourceCulture);
             }
         }
         
@@ -429,7 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingBackupHistory {
             get {
-                return ResourceManager.GetString("ErrorRetrievingBackupHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingBackupHistory", resourceCulture);
             }
         }
         
@@ -438,7 +438,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingDatabasesPleaseVerify {
             get {
-                return ResourceManager.GetString("ErrorRetrievingDatabasesPleaseVerify", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingDatabasesPleaseVerify", resourceCulture);
             }
         }
         
@@ -447,7 +447,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingEvents {
             get {
-                return ResourceManager.GetString("ErrorRetrievingEvents", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingEvents", resourceCulture);
             }
         }
         
@@ -456,7 +456,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingHyperVConsole {
             get {
-                return ResourceManager.GetString("ErrorRetrievingHyperVConsole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingHyperVConsole", resourceCulture);
             }
         }
         
@@ -465,7 +465,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingPrinter {
             get {
-                return ResourceManager.GetString("ErrorRetrievingPrinter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingPrinter", resourceCulture);
             }
         }
         
@@ -474,7 +474,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingProcesses {
             get {
-                return ResourceManager.GetString("ErrorRetrievingProcesses", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingProcesses", resourceCulture);
             }
         }
         
@@ -483,7 +483,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingPrograms {
             get {
-                return ResourceManager.GetString("ErrorRetrievingPrograms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingPrograms", resourceCulture);
             }
         }
         
@@ -492,7 +492,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingServices {
             get {
-                return ResourceManager.GetString("ErrorRetrievingServices", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingServices", resourceCulture);
             }
         }
         
@@ -501,7 +501,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingSessions {
             get {
-                return ResourceManager.GetString("ErrorRetrievingSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingSessions", resourceCulture);
             }
         }
         
@@ -510,7 +510,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorRetrievingShares {
             get {
-                return ResourceManager.GetString("ErrorRetrievingShares", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorRetrievingShares", resourceCulture);
             }
         }
         
@@ -519,7 +519,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorSendingEmail {
             get {
-                return ResourceManager.GetString("ErrorSendingEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorSendingEmail", resourceCulture);
             }
         }
         
@@ -528,7 +528,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorSendingValidationCode {
             get {
-                return ResourceManager.GetString("ErrorSendingValidationCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorSendingValidationCode", resourceCulture);
             }
         }
         
@@ -537,7 +537,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorTheCommandLineIsInvalid {
             get {
-                return ResourceManager.GetString("ErrorTheCommandLineIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorTheCommandLineIsInvalid", resourceCulture);
             }
         }
         
@@ -546,7 +546,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorTheConnectionHasBeenClosedRemotely {
             get {
-                return ResourceManager.GetString("ErrorTheConnectionHasBeenClosedRemotely", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorTheConnectionHasBeenClosedRemotely", resourceCulture);
             }
         }
         
@@ -555,7 +555,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorTryingToDownloadTheFilePleaseMakeSureThePathExistsAndIsCorrect {
             get {
-                return ResourceManager.GetString("ErrorTryingToDownloadTheFilePleaseMakeSureThePathExistsAndIsCorrect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorTryingToDownloadTheFilePleaseMakeSureThePathExistsAndIsCorrect", resourceCulture);
             }
         }
         
@@ -564,7 +564,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorUnableToEstablishTheConnectionPleaseMakeSureYourConnectionSettingsAreValid {
             get {
-                return ResourceManager.GetString("ErrorUnableToEstablishTheConnectionPleaseMakeSureYourConnectionSettingsAreValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorUnableToEstablishTheConnectionPleaseMakeSureYourConnectionSettingsAreValid", resourceCulture);
             }
         }
         
@@ -573,7 +573,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorUnableToEstablishTheTunnelConnectionPleaseMakeSureYourConnectionSettingsAreValid {
             get {
-                return ResourceManager.GetString("ErrorUnableToEstablishTheTunnelConnectionPleaseMakeSureYourConnectionSettingsAreValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorUnableToEstablishTheTunnelConnectionPleaseMakeSureYourConnectionSettingsAreValid", resourceCulture);
             }
         }
         
@@ -582,7 +582,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorUploadingFilesXY {
             get {
-                return ResourceManager.GetString("ErrorUploadingFilesXY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorUploadingFilesXY", resourceCulture);
             }
         }
         
@@ -591,7 +591,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorWhileLoadingTheContainerList {
             get {
-                return ResourceManager.GetString("ErrorWhileLoadingTheContainerList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorWhileLoadingTheContainerList", resourceCulture);
             }
         }
         
@@ -600,7 +600,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ErrorXxEncounteredWhileValidatingServerSCertificate {
             get {
-                return ResourceManager.GetString("ErrorXxEncounteredWhileValidatingServerSCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ErrorXxEncounteredWhileValidatingServerSCertificate", resourceCulture);
             }
         }
         
@@ -609,7 +609,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExecutingBackup {
             get {
-                return ResourceManager.GetString("ExecutingBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExecutingBackup", resourceCulture);
             }
         }
         
@@ -618,7 +618,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExecutingBatchActions {
             get {
-                return ResourceManager.GetString("ExecutingBatchActions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExecutingBatchActions", resourceCulture);
             }
         }
         
@@ -627,7 +627,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExecutingMacroForX {
             get {
-                return ResourceManager.GetString("ExecutingMacroForX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExecutingMacroForX", resourceCulture);
             }
         }
         
@@ -636,7 +636,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExecutingRemoteCommand {
             get {
-                return ResourceManager.GetString("ExecutingRemoteCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExecutingRemoteCommand", resourceCulture);
             }
         }
         
@@ -645,7 +645,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExpireInXDays {
             get {
-                return ResourceManager.GetString("ExpireInXDays", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExpireInXDays", resourceCulture);
             }
         }
         
@@ -654,7 +654,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExportDataSourceIsOnlyAvailableInTheXEdition {
             get {
-                return ResourceManager.GetString("ExportDataSourceIsOnlyAvailableInTheXEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExportDataSourceIsOnlyAvailableInTheXEdition", resourceCulture);
             }
         }
         
@@ -663,7 +663,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Exporting {
             get {
-                return ResourceManager.GetString("Exporting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Exporting", resourceCulture);
             }
         }
         
@@ -672,7 +672,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExtensionIsRequired {
             get {
-                return ResourceManager.GetString("ExtensionIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExtensionIsRequired", resourceCulture);
             }
         }
         
@@ -681,7 +681,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Failed {
             get {
-                return ResourceManager.GetString("Failed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Failed", resourceCulture);
             }
         }
         
@@ -690,7 +690,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToCopyDirectoryXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToCopyDirectoryXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToCopyDirectoryXWithErrorX", resourceCulture);
             }
         }
         
@@ -699,7 +699,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToCopyFileXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToCopyFileXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToCopyFileXWithErrorX", resourceCulture);
             }
         }
         
@@ -708,7 +708,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToCreateContainerXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToCreateContainerXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToCreateContainerXWithErrorX", resourceCulture);
             }
         }
         
@@ -717,7 +717,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToCreateFolderXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToCreateFolderXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToCreateFolderXWithErrorX", resourceCulture);
             }
         }
         
@@ -726,7 +726,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToCreateSchema {
             get {
-                return ResourceManager.GetString("FailedToCreateSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToCreateSchema", resourceCulture);
             }
         }
         
@@ -735,7 +735,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDeleteContainerX {
             get {
-                return ResourceManager.GetString("FailedToDeleteContainerX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDeleteContainerX", resourceCulture);
             }
         }
         
@@ -744,7 +744,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDeleteContainerXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToDeleteContainerXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDeleteContainerXWithErrorX", resourceCulture);
             }
         }
         
@@ -753,7 +753,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDeleteDirectoryX {
             get {
-                return ResourceManager.GetString("FailedToDeleteDirectoryX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDeleteDirectoryX", resourceCulture);
             }
         }
         
@@ -762,7 +762,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDeleteDirectoryXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToDeleteDirectoryXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDeleteDirectoryXWithErrorX", resourceCulture);
             }
         }
         
@@ -771,7 +771,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDeleteFileX {
             get {
-                return ResourceManager.GetString("FailedToDeleteFileX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDeleteFileX", resourceCulture);
             }
         }
         
@@ -780,7 +780,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDeleteFileXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToDeleteFileXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDeleteFileXWithErrorX", resourceCulture);
             }
         }
         
@@ -789,7 +789,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToDownloadWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToDownloadWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToDownloadWithErrorX", resourceCulture);
             }
         }
         
@@ -798,7 +798,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToListContainersWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToListContainersWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToListContainersWithErrorX", resourceCulture);
             }
         }
         
@@ -807,7 +807,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToSendReport {
             get {
-                return ResourceManager.GetString("FailedToSendReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToSendReport", resourceCulture);
             }
         }
         
@@ -816,7 +816,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToSetPermissionsWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToSetPermissionsWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToSetPermissionsWithErrorX", resourceCulture);
             }
         }
         
@@ -825,7 +825,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToUnlockBiometryAuthentication {
             get {
-                return ResourceManager.GetString("FailedToUnlockBiometryAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToUnlockBiometryAuthentication", resourceCulture);
             }
         }
         
@@ -834,7 +834,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToUnlockUser {
             get {
-                return ResourceManager.GetString("FailedToUnlockUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToUnlockUser", resourceCulture);
             }
         }
         
@@ -843,7 +843,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToUploadDirectoryXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToUploadDirectoryXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToUploadDirectoryXWithErrorX", resourceCulture);
             }
         }
         
@@ -852,7 +852,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FailedToUploadFileXWithErrorX {
             get {
-                return ResourceManager.GetString("FailedToUploadFileXWithErrorX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FailedToUploadFileXWithErrorX", resourceCulture);
             }
         }
         
@@ -861,7 +861,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FatalError {
             get {
-                return ResourceManager.GetString("FatalError", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FatalError", resourceCulture);
             }
         }
         
@@ -870,7 +870,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FatalErrorPleaseMakeSureYourConnectionSettingsAreValid {
             get {
-                return ResourceManager.GetString("FatalErrorPleaseMakeSureYourConnectionSettingsAreValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FatalErrorPleaseMakeSureYourConnectionSettingsAreValid", resourceCulture);
             }
         }
         
@@ -879,7 +879,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteFolderNameAlreadyExists {
             get {
-                return ResourceManager.GetString("FavoriteFolderNameAlreadyExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteFolderNameAlreadyExists", resourceCulture);
             }
         }
         
@@ -888,7 +888,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FetchingDatabases {
             get {
-                return ResourceManager.GetString("FetchingDatabases", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FetchingDatabases", resourceCulture);
             }
         }
         
@@ -897,7 +897,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FetchingDataSources {
             get {
-                return ResourceManager.GetString("FetchingDataSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FetchingDataSources", resourceCulture);
             }
         }
         
@@ -906,7 +906,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FetchingLogs {
             get {
-                return ResourceManager.GetString("FetchingLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FetchingLogs", resourceCulture);
             }
         }
         
@@ -915,7 +915,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FetchingTheClientList {
             get {
-                return ResourceManager.GetString("FetchingTheClientList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FetchingTheClientList", resourceCulture);
             }
         }
         
@@ -924,7 +924,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string File {
             get {
-                return ResourceManager.GetString("File", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("File", resourceCulture);
             }
         }
     }

@@ -5,14 +5,14 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// Each property in this class looks up one localized message on every read and keeps no
         /// copy, so a change of culture takes effect on the next read. The lookup key is the value
         /// returned by A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c for
-        /// the integer shown. ceca07e7ac59101e2796a1d8092a7cd7d is passed as the culture.
+        /// the integer shown. resourceCulture is passed as the culture.
         /// </summary>
         public static string UnableToRenameXList {
             get {
                 // ResourceManager.GetString returns null when no resource of that name exists for
                 // the culture or any culture it falls back to. Callers that format or display the
                 // result must allow for null.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(340978), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(340978), resourceCulture);
             }
         }
 
@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToRenameXWorkspace {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341017), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341017), resourceCulture);
             }
         }
 
@@ -34,25 +34,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToRequestDesktopSite {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341066), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341066), resourceCulture);
             }
         }
 
         public static string UnableToReset {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341119), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341119), resourceCulture);
             }
         }
 
         public static string UnableToReset2FA {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341146), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341146), resourceCulture);
             }
         }
 
         public static string UnableToResolveHostName {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341179), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341179), resourceCulture);
             }
         }
 
@@ -62,19 +62,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToResolveTheLogPathPleaseMakeSureTheDriveExists {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341226), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341226), resourceCulture);
             }
         }
 
         public static string UnableToResurrectTheSession {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341333), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341333), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveAnyCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341388), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341388), resourceCulture);
             }
         }
 
@@ -84,91 +84,91 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToRetrieveDatasourceInformationsFromDropBoxXY {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341449), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341449), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveEntries {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341552), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341552), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveEventsCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341599), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341599), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveInformation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341684), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341684), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveKeePassVersion {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341739), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341739), resourceCulture);
             }
         }
 
         public static string UnableToRetrievePrintersCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341800), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341800), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveProcessesCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341889), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341889), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveProgramsCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341980), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(341980), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveServicesCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342069), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342069), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveSharesCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342158), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342158), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveTasks {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342243), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342243), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveTasksCheckYourCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342286), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342286), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveTerminalSessionsCheckYourCredential {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342369), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342369), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveTheClients {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342472), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342472), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveTheDevices {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342525), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342525), resourceCulture);
             }
         }
 
@@ -178,25 +178,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToRetrieveTheEmailofX {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342578), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342578), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveTheGroups {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342633), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342633), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveThePluginInformation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342684), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342684), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveVirtualMachinesYourCredential {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342757), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342757), resourceCulture);
             }
         }
 
@@ -206,67 +206,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToRetrieveX {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342848), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342848), resourceCulture);
             }
         }
 
         public static string UnableToRetrieveXCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342883), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342883), resourceCulture);
             }
         }
 
         public static string UnableToRevertTheDataSourceSettings {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342940), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(342940), resourceCulture);
             }
         }
 
         public static string UnableToRevertTheGroupInfo {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343011), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343011), resourceCulture);
             }
         }
 
         public static string UnableToRevertTheSession {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343064), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343064), resourceCulture);
             }
         }
 
         public static string UnableToSave {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343113), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343113), resourceCulture);
             }
         }
 
         public static string UnableToSaveAccessDenied {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343138), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343138), resourceCulture);
             }
         }
 
         public static string UnableToSaveAccessToThePathIsDenied {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343187), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343187), resourceCulture);
             }
         }
 
         public static string UnableToSaveAlreadyExists {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343258), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343258), resourceCulture);
             }
         }
 
         public static string UnableToSaveBackupInformationPleaseSetTheRepeatTime {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343309), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343309), resourceCulture);
             }
         }
 
         public static string UnableToSaveBackupInformations {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343412), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343412), resourceCulture);
             }
         }
 
@@ -277,79 +277,79 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToSaveConnectionOverridesCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343473), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343473), resourceCulture);
             }
         }
 
         public static string UnableToSaveEntry {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343552), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343552), resourceCulture);
             }
         }
 
         public static string UnableToSaveGroup {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343587), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343587), resourceCulture);
             }
         }
 
         public static string UnableToSaveInGroup {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343622), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343622), resourceCulture);
             }
         }
 
         public static string UnableToSaveInvalidData {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343661), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343661), resourceCulture);
             }
         }
 
         public static string UnableToSaveLicenseExpired {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343708), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343708), resourceCulture);
             }
         }
 
         public static string UnableToSaveLockedByAnotherProcess {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343761), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343761), resourceCulture);
             }
         }
 
         public static string UnableToSaveNotFound {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343830), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343830), resourceCulture);
             }
         }
 
         public static string UnableToSaveOnDropbox {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343871), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343871), resourceCulture);
             }
         }
 
         public static string UnableToSavePersonalConnectionsCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343914), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343914), resourceCulture);
             }
         }
 
         public static string UnableToSaveRemoteDesktopServerIsNotSupported {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343993), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(343993), resourceCulture);
             }
         }
 
         public static string UnableToSaveRespository {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344084), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344084), resourceCulture);
             }
         }
 
         public static string UnableToSaveRole {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344131), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344131), resourceCulture);
             }
         }
 
@@ -359,85 +359,85 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToSaveTheDocumentErrorCode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344164), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344164), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheDocumentMaximumAttachmentSizeReached {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344229), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344229), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheEntryPleaseSelectAVpnType {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344332), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344332), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheFileDirectoryDoesNotExistCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344413), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344413), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheGroupCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344510), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344510), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheSerial {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344567), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344567), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheSpecifiedPortIsNotValid {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344610), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344610), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheUser {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344687), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344687), resourceCulture);
             }
         }
 
         public static string UnableToSaveTheUserInTheDatabaseCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344726), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344726), resourceCulture);
             }
         }
 
         public static string UnableToSaveThisPortForwardIsAlreadyInUse {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344807), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344807), resourceCulture);
             }
         }
 
         public static string UnableToSaveToDo {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344890), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344890), resourceCulture);
             }
         }
 
         public static string UnableToSaveToDoUser {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344923), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344923), resourceCulture);
             }
         }
 
         public static string UnableToSaveTwoFactor {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344964), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(344964), resourceCulture);
             }
         }
 
         public static string UnableToSaveUser {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345007), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345007), resourceCulture);
             }
         }
 
@@ -447,37 +447,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToSaveUserDuplicateLoginEmail {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345040), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345040), resourceCulture);
             }
         }
 
         public static string UnableToSaveXList {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345111), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345111), resourceCulture);
             }
         }
 
         public static string UnableToSaveXWorkspace {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345146), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345146), resourceCulture);
             }
         }
 
         public static string UnableToSaveYourAccountInformation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345191), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345191), resourceCulture);
             }
         }
 
         public static string UnableToSendInvitationEmailContinue {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345260), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345260), resourceCulture);
             }
         }
 
         public static string UnableToSendLoginInformations {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345331), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345331), resourceCulture);
             }
         }
 
@@ -487,121 +487,121 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToSendLoginInformationsPleaseContactRemoteDesktopManagerSupport {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345390), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345390), resourceCulture);
             }
         }
 
         public static string UnableToSetKeyValue {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345530), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345530), resourceCulture);
             }
         }
 
         public static string UnableToSetTheAutomaticRunAtStartupYouMustDoItManually {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345569), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345569), resourceCulture);
             }
         }
 
         public static string UnableToStartANewChannel {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345678), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345678), resourceCulture);
             }
         }
 
         public static string UnableToStartLogging {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345727), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345727), resourceCulture);
             }
         }
 
         public static string UnableToStartRecording {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345768), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345768), resourceCulture);
             }
         }
 
         public static string UnableToStartService {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345813), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345813), resourceCulture);
             }
         }
 
         public static string UnableToStartTheCopy {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345854), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345854), resourceCulture);
             }
         }
 
         public static string UnableToStartTheDownload {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345895), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345895), resourceCulture);
             }
         }
 
         public static string UnableToStartTheTunnel {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345944), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345944), resourceCulture);
             }
         }
 
         public static string UnableToStartTheUpload {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345989), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(345989), resourceCulture);
             }
         }
 
         public static string UnableToStopService {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346034), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346034), resourceCulture);
             }
         }
 
         public static string UnableToTerminateProcess {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346073), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346073), resourceCulture);
             }
         }
 
         public static string UnableToUninstallProgram {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346122), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346122), resourceCulture);
             }
         }
 
         public static string UnableToUpdateDatabaseCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346171), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346171), resourceCulture);
             }
         }
 
         public static string UnableToUpdateOtherInstanceRunning {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346232), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346232), resourceCulture);
             }
         }
 
         public static string UnableToUpdateSchemaCrLfCrLf {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346301), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346301), resourceCulture);
             }
         }
 
         public static string UnableToUpdateTheHostInTtheConnectionString {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346358), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346358), resourceCulture);
             }
         }
 
         public static string UnableToUpdateThePasswordInTheConnectionString {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346445), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346445), resourceCulture);
             }
         }
 
         public static string UnableToUpdateTheUserNameInTheConnectionString {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346538), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346538), resourceCulture);
             }
         }
 
@@ -611,19 +611,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToUseFontX {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346631), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346631), resourceCulture);
             }
         }
 
         public static string UnableToValidateConnectionSettings {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346664), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346664), resourceCulture);
             }
         }
 
         public static string UnableToValidateSerialNumberOnline {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346733), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346733), resourceCulture);
             }
         }
 
@@ -633,37 +633,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToValidateSerialNumberOnlineBlackListed {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346802), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346802), resourceCulture);
             }
         }
 
         public static string UnableToValidateSerialNumberOnlineInvalidEmail {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346893), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346893), resourceCulture);
             }
         }
 
         public static string UnableToValidateSerialNumberOnlineInvalidSerial {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346986), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(346986), resourceCulture);
             }
         }
 
         public static string UnableToValidateWithDropBox {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347081), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347081), resourceCulture);
             }
         }
 
         public static string UnableToValidateYourAuthAnvilCode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347136), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347136), resourceCulture);
             }
         }
 
         public static string UnableToValidateYourAzureMFA {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347203), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347203), resourceCulture);
             }
         }
 
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string UnableToValidateYourDropboxAccountPleaseVerifyYourEmailPassword {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347260), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(347260), resourceCulture);
             }
         }
     }

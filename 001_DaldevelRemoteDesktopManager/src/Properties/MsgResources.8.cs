@@ -13,13 +13,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager resolves against the current UI culture of the calling thread.
                 // Nothing is cached here, so each read performs a fresh lookup and picks up a
                 // culture change on the next access.
-                return ResourceManager.GetString("XAttachments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XAttachments", resourceCulture);
             }
         }
         
         public static string XCannotBeOpenedAtThisTime {
             get {
-                return ResourceManager.GetString("XCannotBeOpenedAtThisTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XCannotBeOpenedAtThisTime", resourceCulture);
             }
         }
         
@@ -30,127 +30,127 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string XCannotBeRenamedToYItAlreadyExists {
             get {
-                return ResourceManager.GetString("XCannotBeRenamedToYItAlreadyExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XCannotBeRenamedToYItAlreadyExists", resourceCulture);
             }
         }
         
         public static string XCertificatesCouldNotBeRecoveredAndHaveBeenRemoved {
             get {
-                return ResourceManager.GetString("XCertificatesCouldNotBeRecoveredAndHaveBeenRemoved", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XCertificatesCouldNotBeRecoveredAndHaveBeenRemoved", resourceCulture);
             }
         }
         
         public static string XConnections {
             get {
-                return ResourceManager.GetString("XConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XConnections", resourceCulture);
             }
         }
         
         public static string XConnectionsWerePastedWhileYWereSkippedDueToInsufficientPrivileges {
             get {
-                return ResourceManager.GetString("XConnectionsWerePastedWhileYWereSkippedDueToInsufficientPrivileges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XConnectionsWerePastedWhileYWereSkippedDueToInsufficientPrivileges", resourceCulture);
             }
         }
         
         public static string XConnectionsWereResurrectedAndYConnectionsFailed {
             get {
-                return ResourceManager.GetString("XConnectionsWereResurrectedAndYConnectionsFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XConnectionsWereResurrectedAndYConnectionsFailed", resourceCulture);
             }
         }
         
         public static string XConnectionsWereY {
             get {
-                return ResourceManager.GetString("XConnectionsWereY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XConnectionsWereY", resourceCulture);
             }
         }
         
         public static string XCouldNotBeImportedCrLfY {
             get {
-                return ResourceManager.GetString("XCouldNotBeImportedCrLfY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XCouldNotBeImportedCrLfY", resourceCulture);
             }
         }
         
         public static string XDataSourceIsOnlyAvailableInTheYEdition {
             get {
-                return ResourceManager.GetString("XDataSourceIsOnlyAvailableInTheYEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XDataSourceIsOnlyAvailableInTheYEdition", resourceCulture);
             }
         }
         
         public static string XDeleted {
             get {
-                return ResourceManager.GetString("XDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XDeleted", resourceCulture);
             }
         }
         
         public static string XEntries {
             get {
-                return ResourceManager.GetString("XEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XEntries", resourceCulture);
             }
         }
         
         public static string XentriesAddedToY {
             get {
-                return ResourceManager.GetString("XentriesAddedToY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XentriesAddedToY", resourceCulture);
             }
         }
         
         public static string XEntry {
             get {
-                return ResourceManager.GetString("XEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XEntry", resourceCulture);
             }
         }
         
         public static string XHasInvitedYouToJoinRemoteSupportSession {
             get {
-                return ResourceManager.GetString("XHasInvitedYouToJoinRemoteSupportSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XHasInvitedYouToJoinRemoteSupportSession", resourceCulture);
             }
         }
         
         public static string XHasMadeAnUnattendedConnectionToY {
             get {
-                return ResourceManager.GetString("XHasMadeAnUnattendedConnectionToY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XHasMadeAnUnattendedConnectionToY", resourceCulture);
             }
         }
         
         public static string XIsEmpty {
             get {
-                return ResourceManager.GetString("XIsEmpty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XIsEmpty", resourceCulture);
             }
         }
         
         public static string XIsNotAValidDirectory {
             get {
-                return ResourceManager.GetString("XIsNotAValidDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XIsNotAValidDirectory", resourceCulture);
             }
         }
         
         public static string XIsRequired {
             get {
-                return ResourceManager.GetString("XIsRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XIsRequired", resourceCulture);
             }
         }
         
         public static string XOfflineEditsFailedToSyncViewTheApplicationLogForMoreInformation {
             get {
-                return ResourceManager.GetString("XOfflineEditsFailedToSyncViewTheApplicationLogForMoreInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XOfflineEditsFailedToSyncViewTheApplicationLogForMoreInformation", resourceCulture);
             }
         }
         
         public static string XOpenedTodos {
             get {
-                return ResourceManager.GetString("XOpenedTodos", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XOpenedTodos", resourceCulture);
             }
         }
         
         public static string XPrivateAttachments {
             get {
-                return ResourceManager.GetString("XPrivateAttachments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XPrivateAttachments", resourceCulture);
             }
         }
         
         public static string XProgramsHaveBeenConfiguredToAllowRemoteApp {
             get {
-                return ResourceManager.GetString("XProgramsHaveBeenConfiguredToAllowRemoteApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XProgramsHaveBeenConfiguredToAllowRemoteApp", resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Xrow {
             get {
-                return ResourceManager.GetString("Xrow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Xrow", resourceCulture);
             }
         }
         
@@ -170,73 +170,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Xrows {
             get {
-                return ResourceManager.GetString("Xrows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Xrows", resourceCulture);
             }
         }
         
         public static string XRowsAffected {
             get {
-                return ResourceManager.GetString("XRowsAffected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XRowsAffected", resourceCulture);
             }
         }
         
         public static string XSettingsUpdated {
             get {
-                return ResourceManager.GetString("XSettingsUpdated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XSettingsUpdated", resourceCulture);
             }
         }
         
         public static string XSkippedAnEntryCannotBeAddedTwiceInTheSamePlaylist {
             get {
-                return ResourceManager.GetString("XSkippedAnEntryCannotBeAddedTwiceInTheSamePlaylist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XSkippedAnEntryCannotBeAddedTwiceInTheSamePlaylist", resourceCulture);
             }
         }
         
         public static string XSubConnections {
             get {
-                return ResourceManager.GetString("XSubConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XSubConnections", resourceCulture);
             }
         }
         
         public static string XTitleTrialExpired {
             get {
-                return ResourceManager.GetString("XTitleTrialExpired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XTitleTrialExpired", resourceCulture);
             }
         }
         
         public static string XUnableToDetectTheInternet {
             get {
-                return ResourceManager.GetString("XUnableToDetectTheInternet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XUnableToDetectTheInternet", resourceCulture);
             }
         }
         
         public static string XValueNotUniqueInY {
             get {
-                return ResourceManager.GetString("XValueNotUniqueInY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XValueNotUniqueInY", resourceCulture);
             }
         }
         
         public static string XWarranties {
             get {
-                return ResourceManager.GetString("XWarranties", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XWarranties", resourceCulture);
             }
         }
         
         public static string XWereIgnored {
             get {
-                return ResourceManager.GetString("XWereIgnored", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XWereIgnored", resourceCulture);
             }
         }
         
         public static string XWereOverwrites {
             get {
-                return ResourceManager.GetString("XWereOverwrites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XWereOverwrites", resourceCulture);
             }
         }
         
         public static string XWereSkipped {
             get {
-                return ResourceManager.GetString("XWereSkipped", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XWereSkipped", resourceCulture);
             }
         }
         
@@ -246,19 +246,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string XYFileProcessed {
             get {
-                return ResourceManager.GetString("XYFileProcessed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XYFileProcessed", resourceCulture);
             }
         }
         
         public static string XYFilesProcessed {
             get {
-                return ResourceManager.GetString("XYFilesProcessed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XYFilesProcessed", resourceCulture);
             }
         }
         
         public static string XYouHaveAnEntryChangePromptWaitingClickToActivate {
             get {
-                return ResourceManager.GetString("XYouHaveAnEntryChangePromptWaitingClickToActivate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XYouHaveAnEntryChangePromptWaitingClickToActivate", resourceCulture);
             }
         }
         
@@ -268,19 +268,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string XYXZTransferredIn {
             get {
-                return ResourceManager.GetString("XYXZTransferredIn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XYXZTransferredIn", resourceCulture);
             }
         }
         
         public static string YBytesZ {
             get {
-                return ResourceManager.GetString("YBytesZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YBytesZ", resourceCulture);
             }
         }
         
         public static string YouAreAboutToCloseXConnectionAreYouSure {
             get {
-                return ResourceManager.GetString("YouAreAboutToCloseXConnectionAreYouSure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouAreAboutToCloseXConnectionAreYouSure", resourceCulture);
             }
         }
         
@@ -290,115 +290,115 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // constant concatenation at compile time, so the key passed to GetString is the
                 // single unbroken string. Editing either half changes the key.
                 return ResourceManager.GetString("YouAreAboutToDeleteXEntriesIncludingYCredentialsUsedByOtherEntriesDoYouWantToContinue" +
-                        "", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "", resourceCulture);
             }
         }
         
         public static string YouAreAboutToExecuteX {
             get {
-                return ResourceManager.GetString("YouAreAboutToExecuteX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouAreAboutToExecuteX", resourceCulture);
             }
         }
         
         public static string YouAreAboutToExecuteXOnY {
             get {
-                return ResourceManager.GetString("YouAreAboutToExecuteXOnY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouAreAboutToExecuteXOnY", resourceCulture);
             }
         }
         
         public static string YouAreAboutToExecuteXOnYConnections {
             get {
-                return ResourceManager.GetString("YouAreAboutToExecuteXOnYConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouAreAboutToExecuteXOnYConnections", resourceCulture);
             }
         }
         
         public static string YouAreConnectingToServerXCertificateIsInvalid {
             get {
-                return ResourceManager.GetString("YouAreConnectingToServerXCertificateIsInvalid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouAreConnectingToServerXCertificateIsInvalid", resourceCulture);
             }
         }
         
         public static string YouCanOnlyChangeThisSettingWhenRunningXAsAnElevatedProcess {
             get {
-                return ResourceManager.GetString("YouCanOnlyChangeThisSettingWhenRunningXAsAnElevatedProcess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouCanOnlyChangeThisSettingWhenRunningXAsAnElevatedProcess", resourceCulture);
             }
         }
         
         public static string YouCantModifyThisProperty {
             get {
-                return ResourceManager.GetString("YouCantModifyThisProperty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouCantModifyThisProperty", resourceCulture);
             }
         }
         
         public static string YouCantModifyThisPropertyWithAnUserAlreadyExisting {
             get {
-                return ResourceManager.GetString("YouCantModifyThisPropertyWithAnUserAlreadyExisting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouCantModifyThisPropertyWithAnUserAlreadyExisting", resourceCulture);
             }
         }
         
         public static string YouCantPasteXAtThisLocationBecauseYouCantPasteAnItemIntoItself {
             get {
-                return ResourceManager.GetString("YouCantPasteXAtThisLocationBecauseYouCantPasteAnItemIntoItself", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouCantPasteXAtThisLocationBecauseYouCantPasteAnItemIntoItself", resourceCulture);
             }
         }
         
         public static string YouCantUpdateThisTypeOfCredentials {
             get {
-                return ResourceManager.GetString("YouCantUpdateThisTypeOfCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouCantUpdateThisTypeOfCredentials", resourceCulture);
             }
         }
         
         public static string YouDontHaveBackupConfiguredConfigureNow {
             get {
-                return ResourceManager.GetString("YouDontHaveBackupConfiguredConfigureNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouDontHaveBackupConfiguredConfigureNow", resourceCulture);
             }
         }
         
         public static string YouDontHaveDaldevelOnlineDriveFilesConfiguredInThisAccount {
             get {
-                return ResourceManager.GetString("YouDontHaveDaldevelOnlineDriveFilesConfiguredInThisAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouDontHaveDaldevelOnlineDriveFilesConfiguredInThisAccount", resourceCulture);
             }
         }
         
         public static string YouDontHaveTheDeleteAccessRightsForTheFollowingItemsX {
             get {
-                return ResourceManager.GetString("YouDontHaveTheDeleteAccessRightsForTheFollowingItemsX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouDontHaveTheDeleteAccessRightsForTheFollowingItemsX", resourceCulture);
             }
         }
         
         public static string YouDontHaveTheRightInUserSecurity {
             get {
-                return ResourceManager.GetString("YouDontHaveTheRightInUserSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouDontHaveTheRightInUserSecurity", resourceCulture);
             }
         }
         
         public static string YouDontHaveTheRightToSaveInThisGroup {
             get {
-                return ResourceManager.GetString("YouDontHaveTheRightToSaveInThisGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouDontHaveTheRightToSaveInThisGroup", resourceCulture);
             }
         }
         
         public static string YouHaveAdministratorRightsButTheApplicationWasUnableToUpdateTheRegistry {
             get {
-                return ResourceManager.GetString("YouHaveAdministratorRightsButTheApplicationWasUnableToUpdateTheRegistry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveAdministratorRightsButTheApplicationWasUnableToUpdateTheRegistry", resourceCulture);
             }
         }
         
         public static string YouHaveEnteredAKeyOfType {
             get {
-                return ResourceManager.GetString("YouHaveEnteredAKeyOfType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveEnteredAKeyOfType", resourceCulture);
             }
         }
         
         public static string YouHaventProvidedAnyHost {
             get {
-                return ResourceManager.GetString("YouHaventProvidedAnyHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaventProvidedAnyHost", resourceCulture);
             }
         }
         
         public static string YouHaveOneOrMoreSessionsOpenedDo {
             get {
-                return ResourceManager.GetString("YouHaveOneOrMoreSessionsOpenedDo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveOneOrMoreSessionsOpenedDo", resourceCulture);
             }
         }
         
@@ -413,7 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // one key. The break falls inside a word, so a search for the full key in this
                 // file finds nothing, while a search in the resource file does.
                 return ResourceManager.GetString("YouHavePrivateVaultChangesInBothOfflineAndOnlineWouldYouLikeToOverrideYourOnlineChan" +
-                        "gesWithTheOfflineChanges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "gesWithTheOfflineChanges", resourceCulture);
             }
         }
         
@@ -423,37 +423,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouHaveReachedTheMaximumConnection32Bit {
             get {
-                return ResourceManager.GetString("YouHaveReachedTheMaximumConnection32Bit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveReachedTheMaximumConnection32Bit", resourceCulture);
             }
         }
         
         public static string YouHaveReachedTheMaximumUserCount {
             get {
-                return ResourceManager.GetString("YouHaveReachedTheMaximumUserCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveReachedTheMaximumUserCount", resourceCulture);
             }
         }
         
         public static string YouHaveToChooseAtLeastOneCategory {
             get {
-                return ResourceManager.GetString("YouHaveToChooseAtLeastOneCategory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToChooseAtLeastOneCategory", resourceCulture);
             }
         }
         
         public static string YouHaveToChooseIfYouWantToImportTheDataAsCredentialsEntryOrDataEntry {
             get {
-                return ResourceManager.GetString("YouHaveToChooseIfYouWantToImportTheDataAsCredentialsEntryOrDataEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToChooseIfYouWantToImportTheDataAsCredentialsEntryOrDataEntry", resourceCulture);
             }
         }
         
         public static string YouHaveToChooseValidEntryInTheDatabase {
             get {
-                return ResourceManager.GetString("YouHaveToChooseValidEntryInTheDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToChooseValidEntryInTheDatabase", resourceCulture);
             }
         }
         
         public static string YouHaveToFillWebBrowserURLFieldOnWebBrowserTab {
             get {
-                return ResourceManager.GetString("YouHaveToFillWebBrowserURLFieldOnWebBrowserTab", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToFillWebBrowserURLFieldOnWebBrowserTab", resourceCulture);
             }
         }
         
@@ -464,37 +464,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouHaveToSelectAtLeastOneAlgorithm {
             get {
-                return ResourceManager.GetString("YouHaveToSelectAtLeastOneAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToSelectAtLeastOneAlgorithm", resourceCulture);
             }
         }
         
         public static string YouHaveToSelectAtLeastOneAuthenticationMethod {
             get {
-                return ResourceManager.GetString("YouHaveToSelectAtLeastOneAuthenticationMethod", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToSelectAtLeastOneAuthenticationMethod", resourceCulture);
             }
         }
         
         public static string YouHaveToSelectAtLeastOneEncryptionMode {
             get {
-                return ResourceManager.GetString("YouHaveToSelectAtLeastOneEncryptionMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToSelectAtLeastOneEncryptionMode", resourceCulture);
             }
         }
         
         public static string YouHaveToSelectAtLeastOneHostKeyAlgorithm {
             get {
-                return ResourceManager.GetString("YouHaveToSelectAtLeastOneHostKeyAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToSelectAtLeastOneHostKeyAlgorithm", resourceCulture);
             }
         }
         
         public static string YouHaveToSelectAtLeastOneKeyExchangeAlgorithm {
             get {
-                return ResourceManager.GetString("YouHaveToSelectAtLeastOneKeyExchangeAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToSelectAtLeastOneKeyExchangeAlgorithm", resourceCulture);
             }
         }
         
         public static string YouHaveToSelectAtLeastOneMacAlgorithm {
             get {
-                return ResourceManager.GetString("YouHaveToSelectAtLeastOneMacAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveToSelectAtLeastOneMacAlgorithm", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // share their whole second half, so an edit to that half must be made in both
                 // places to keep the messages aligned.
                 return ResourceManager.GetString("YouHaveUserOverridesChangesInBothOfflineAndOnlineWouldYouLikeToOverrideYourOnlineChan" +
-                        "gesWithTheOfflineChanges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                        "gesWithTheOfflineChanges", resourceCulture);
             }
         }
         
@@ -515,19 +515,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouHaveXDayLeftToRegister {
             get {
-                return ResourceManager.GetString("YouHaveXDayLeftToRegister", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveXDayLeftToRegister", resourceCulture);
             }
         }
         
         public static string YouHaveXDaysLeftToRegister {
             get {
-                return ResourceManager.GetString("YouHaveXDaysLeftToRegister", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouHaveXDaysLeftToRegister", resourceCulture);
             }
         }
         
         public static string YouMustChooseAUserBeforeSelectingAPassword {
             get {
-                return ResourceManager.GetString("YouMustChooseAUserBeforeSelectingAPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustChooseAUserBeforeSelectingAPassword", resourceCulture);
             }
         }
         
@@ -538,25 +538,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouMustConfigureAuthAnvilSettings {
             get {
-                return ResourceManager.GetString("YouMustConfigureAuthAnvilSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustConfigureAuthAnvilSettings", resourceCulture);
             }
         }
         
         public static string YouMustConfigureAzureMFASettings {
             get {
-                return ResourceManager.GetString("YouMustConfigureAzureMFASettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustConfigureAzureMFASettings", resourceCulture);
             }
         }
         
         public static string YouMustConfigureDuoSettings {
             get {
-                return ResourceManager.GetString("YouMustConfigureDuoSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustConfigureDuoSettings", resourceCulture);
             }
         }
         
         public static string YouMustConfigureEmailSettings {
             get {
-                return ResourceManager.GetString("YouMustConfigureEmailSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustConfigureEmailSettings", resourceCulture);
             }
         }
         
@@ -566,73 +566,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouMustConfigureTwoFactorAuthenticationAccountBeforeYouCanAccessItFromThisApp {
             get {
-                return ResourceManager.GetString("YouMustConfigureTwoFactorAuthenticationAccountBeforeYouCanAccessItFromThisApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustConfigureTwoFactorAuthenticationAccountBeforeYouCanAccessItFromThisApp", resourceCulture);
             }
         }
         
         public static string YouMustEnableEmail {
             get {
-                return ResourceManager.GetString("YouMustEnableEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustEnableEmail", resourceCulture);
             }
         }
         
         public static string YouMustEnterACustomDomainField {
             get {
-                return ResourceManager.GetString("YouMustEnterACustomDomainField", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustEnterACustomDomainField", resourceCulture);
             }
         }
         
         public static string YouMustEnterAPassword {
             get {
-                return ResourceManager.GetString("YouMustEnterAPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustEnterAPassword", resourceCulture);
             }
         }
         
         public static string YouMustEnterAtLeastOneKeyword {
             get {
-                return ResourceManager.GetString("YouMustEnterAtLeastOneKeyword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustEnterAtLeastOneKeyword", resourceCulture);
             }
         }
         
         public static string YouMustFirstLoadTheMainApplicationBeforeOpeningTheExtension {
             get {
-                return ResourceManager.GetString("YouMustFirstLoadTheMainApplicationBeforeOpeningTheExtension", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustFirstLoadTheMainApplicationBeforeOpeningTheExtension", resourceCulture);
             }
         }
         
         public static string YouMustProvideAValidEmail {
             get {
-                return ResourceManager.GetString("YouMustProvideAValidEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustProvideAValidEmail", resourceCulture);
             }
         }
         
         public static string YouMustSelectAnAccount {
             get {
-                return ResourceManager.GetString("YouMustSelectAnAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSelectAnAccount", resourceCulture);
             }
         }
         
         public static string YouMustSelectARoboFormCredentialEntry {
             get {
-                return ResourceManager.GetString("YouMustSelectARoboFormCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSelectARoboFormCredentialEntry", resourceCulture);
             }
         }
         
         public static string YouMustSelectAStickyPasswordCredentialEntry {
             get {
-                return ResourceManager.GetString("YouMustSelectAStickyPasswordCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSelectAStickyPasswordCredentialEntry", resourceCulture);
             }
         }
         
         public static string YouMustSelectASystem {
             get {
-                return ResourceManager.GetString("YouMustSelectASystem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSelectASystem", resourceCulture);
             }
         }
         
         public static string YouMustSelectAtLeastOneSessionToExport {
             get {
-                return ResourceManager.GetString("YouMustSelectAtLeastOneSessionToExport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSelectAtLeastOneSessionToExport", resourceCulture);
             }
         }
         
@@ -643,31 +643,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouMustSelectAValid2FADevice {
             get {
-                return ResourceManager.GetString("YouMustSelectAValid2FADevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSelectAValid2FADevice", resourceCulture);
             }
         }
         
         public static string YouMustSpecifyEitherAConnectionOrATemplateID {
             get {
-                return ResourceManager.GetString("YouMustSpecifyEitherAConnectionOrATemplateID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSpecifyEitherAConnectionOrATemplateID", resourceCulture);
             }
         }
         
         public static string YouMustSpecifyThePathToAProgramOrScript {
             get {
-                return ResourceManager.GetString("YouMustSpecifyThePathToAProgramOrScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouMustSpecifyThePathToAProgramOrScript", resourceCulture);
             }
         }
         
         public static string YouNeedAdministratorRightsToInstallKeePassPluginContactYour {
             get {
-                return ResourceManager.GetString("YouNeedAdministratorRightsToInstallKeePassPluginContactYour", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouNeedAdministratorRightsToInstallKeePassPluginContactYour", resourceCulture);
             }
         }
         
         public static string YouNeedAdministratorRightsToInstallTheRequestedAddOnPlease {
             get {
-                return ResourceManager.GetString("YouNeedAdministratorRightsToInstallTheRequestedAddOnPlease", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouNeedAdministratorRightsToInstallTheRequestedAddOnPlease", resourceCulture);
             }
         }
         
@@ -678,7 +678,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string YouNeedAdministratorRightsToUpdateRegistryPleaseContactYourSystemAdministrator {
             get {
-                return ResourceManager.GetString("YouNeedAdministratorRightsToUpdateRegistryPleaseContactYourSystemAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YouNeedAdministratorRightsToUpdateRegistryPleaseContactYourSystemAdministrator", resourceCulture);
             }
         }
     }

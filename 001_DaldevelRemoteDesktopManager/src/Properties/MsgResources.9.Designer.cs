@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAMTConnectingTo {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAMTConnectingTo, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAMTConnectingTo, resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAMTFailedPowerOperation {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAMTFailedPowerOperation, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAMTFailedPowerOperation, resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAMTFailedToConnectTo {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAMTFailedToConnectTo, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAMTFailedToConnectTo, resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAmtOperationCompletedSuccessfully {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAmtOperationCompletedSuccessfully, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAmtOperationCompletedSuccessfully, resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAmtOperationFailed {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAmtOperationFailed, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAmtOperationFailed, resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAmtRequestedOperationIsNotAllowedInCurrentState {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAmtRequestedOperationIsNotAllowedInCurrentState, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAmtRequestedOperationIsNotAllowedInCurrentState, resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IntelAMTSendingCommand {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IntelAMTSendingCommand, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IntelAMTSendingCommand, resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InternetIsNotAvailable {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InternetIsNotAvailable, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InternetIsNotAvailable, resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Invalid2FA {
             get {
-                return ResourceManager.GetString(MsgNameIndex.Invalid2FA, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.Invalid2FA, resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidAccount {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidAccount, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidAccount, resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidAzureMFAFileFormat {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidAzureMFAFileFormat, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidAzureMFAFileFormat, resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCertificate {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCertificate, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCertificate, resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCertificateNoPrivateKeyFound {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCertificateNoPrivateKeyFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCertificateNoPrivateKeyFound, resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCertificateThumbprintSpecified {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCertificateThumbprintSpecified, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCertificateThumbprintSpecified, resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCharacterInConnectionName {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCharacterInConnectionName, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCharacterInConnectionName, resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidConfirmationCode {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidConfirmationCode, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidConfirmationCode, resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidConnectionString {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidConnectionString, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidConnectionString, resourceCulture);
             }
         }
         
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidConnectionType {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidConnectionType, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidConnectionType, resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidContentForXFileData {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidContentForXFileData, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidContentForXFileData, resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCsvFileNotFound {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFileNotFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFileNotFound, resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCsvFormatInvalidHeaderFound {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFormatInvalidHeaderFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFormatInvalidHeaderFound, resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCsvFormatNoHeaderFound {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFormatNoHeaderFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFormatNoHeaderFound, resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCsvFormatNoHostFieldFound {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFormatNoHostFieldFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCsvFormatNoHostFieldFound, resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidCurrentPassword {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidCurrentPassword, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidCurrentPassword, resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidEmailFormat {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidEmailFormat, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidEmailFormat, resourceCulture);
             }
         }
         
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidFileFormat {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidFileFormat, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidFileFormat, resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidFileSize {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidFileSize, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidFileSize, resourceCulture);
             }
         }
         
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidGeoIP {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidGeoIP, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidGeoIP, resourceCulture);
             }
         }
         
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidHostNameX {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidHostNameX, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidHostNameX, resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidInformations {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidInformations, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidInformations, resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidLevel {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidLevel, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidLevel, resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidName {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidName, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidName, resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidOrDeletedDataSource {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidOrDeletedDataSource, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidOrDeletedDataSource, resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidParameter {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidParameter, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidParameter, resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidPassphrase {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidPassphrase, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidPassphrase, resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidPasswordEntered {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidPasswordEntered, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidPasswordEntered, resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidPermissionsAssignment {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidPermissionsAssignment, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidPermissionsAssignment, resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidRadiusCode {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidRadiusCode, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidRadiusCode, resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidRemoteDesktopSession {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidRemoteDesktopSession, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidRemoteDesktopSession, resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidTextRtfDocument {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidTextRtfDocument, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidTextRtfDocument, resourceCulture);
             }
         }
         
@@ -376,7 +376,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidUrlDoYouWantToContinue {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidUrlDoYouWantToContinue, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidUrlDoYouWantToContinue, resourceCulture);
             }
         }
         
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidUserFormatIntegratedSecurityRequiresAFormatDomainUserName {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidUserFormatIntegratedSecurityRequiresAFormatDomainUserName, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidUserFormatIntegratedSecurityRequiresAFormatDomainUserName, resourceCulture);
             }
         }
         
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidUserNameOrPasswordPleaseVerifyYourCredentials {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidUserNameOrPasswordPleaseVerifyYourCredentials, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidUserNameOrPasswordPleaseVerifyYourCredentials, resourceCulture);
             }
         }
         
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidVisionAppPassword {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidVisionAppPassword, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidVisionAppPassword, resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InvalidWakeUpOnLANIPAddress {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InvalidWakeUpOnLANIPAddress, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InvalidWakeUpOnLANIPAddress, resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string InventoryInformationOfX {
             get {
-                return ResourceManager.GetString(MsgNameIndex.InventoryInformationOfX, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.InventoryInformationOfX, resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Invitation {
             get {
-                return ResourceManager.GetString(MsgNameIndex.Invitation, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.Invitation, resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IpAddressIsRequired {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IpAddressIsRequired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IpAddressIsRequired, resourceCulture);
             }
         }
         
@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IpAddressMustBeValid {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IpAddressMustBeValid, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IpAddressMustBeValid, resourceCulture);
             }
         }
         
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IpRangeIsRequired {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IpRangeIsRequired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IpRangeIsRequired, resourceCulture);
             }
         }
         
@@ -466,7 +466,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string IsInstalled {
             get {
-                return ResourceManager.GetString(MsgNameIndex.IsInstalled, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.IsInstalled, resourceCulture);
             }
         }
         
@@ -475,7 +475,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ItIsRecommendedToBackupYourFilesBeforeACleanUp {
             get {
-                return ResourceManager.GetString(MsgNameIndex.ItIsRecommendedToBackupYourFilesBeforeACleanUp, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.ItIsRecommendedToBackupYourFilesBeforeACleanUp, resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ItLooksLikeTheSchemaIsIncompletDoYouWantToUpgradeTheSchema {
             get {
-                return ResourceManager.GetString(MsgNameIndex.ItLooksLikeTheSchemaIsIncompletDoYouWantToUpgradeTheSchema, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.ItLooksLikeTheSchemaIsIncompletDoYouWantToUpgradeTheSchema, resourceCulture);
             }
         }
         
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string JumpIsExpired {
             get {
-                return ResourceManager.GetString(MsgNameIndex.JumpIsExpired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.JumpIsExpired, resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeePassCurrentDatabase {
             get {
-                return ResourceManager.GetString(MsgNameIndex.KeePassCurrentDatabase, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.KeePassCurrentDatabase, resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeePassPluginInstallationFailed {
             get {
-                return ResourceManager.GetString(MsgNameIndex.KeePassPluginInstallationFailed, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.KeePassPluginInstallationFailed, resourceCulture);
             }
         }
         
@@ -520,7 +520,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KeyWasSuccessfulyLoaded {
             get {
-                return ResourceManager.GetString(MsgNameIndex.KeyWasSuccessfulyLoaded, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.KeyWasSuccessfulyLoaded, resourceCulture);
             }
         }
         
@@ -529,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string KnowYourLocation {
             get {
-                return ResourceManager.GetString(MsgNameIndex.KnowYourLocation, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.KnowYourLocation, resourceCulture);
             }
         }
         
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastpassEntryLocated {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastpassEntryLocated, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastpassEntryLocated, resourceCulture);
             }
         }
         
@@ -547,7 +547,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_InvalidGoogleAuthenticatorCode {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidGoogleAuthenticatorCode, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidGoogleAuthenticatorCode, resourceCulture);
             }
         }
         
@@ -556,7 +556,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_InvalidPasword {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidPasword, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidPasword, resourceCulture);
             }
         }
         
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_InvalidResponse {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidResponse, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidResponse, resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_InvalidUserName {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidUserName, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidUserName, resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_InvalidYubikeyCode {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidYubikeyCode, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_InvalidYubikeyCode, resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_MobileRestricted {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_MobileRestricted, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_MobileRestricted, resourceCulture);
             }
         }
         
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_OtherError {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_OtherError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_OtherError, resourceCulture);
             }
         }
         
@@ -610,7 +610,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_OutOfBandAuthenticationFailed {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_OutOfBandAuthenticationFailed, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_OutOfBandAuthenticationFailed, resourceCulture);
             }
         }
         
@@ -619,7 +619,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_OutOfBandAuthenticationRequired {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_OutOfBandAuthenticationRequired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_OutOfBandAuthenticationRequired, resourceCulture);
             }
         }
         
@@ -628,7 +628,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_UnknownError {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_UnknownError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_UnknownError, resourceCulture);
             }
         }
         
@@ -637,7 +637,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_UnknownResponseSchema {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_UnknownResponseSchema, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_UnknownResponseSchema, resourceCulture);
             }
         }
         
@@ -646,7 +646,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_UnsupportedFeature {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_UnsupportedFeature, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_UnsupportedFeature, resourceCulture);
             }
         }
         
@@ -655,7 +655,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassExceptionMessage_WebException {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_WebException, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassExceptionMessage_WebException, resourceCulture);
             }
         }
         
@@ -664,7 +664,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassGoogleTwoFactorTitle {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassGoogleTwoFactorTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassGoogleTwoFactorTitle, resourceCulture);
             }
         }
         
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LastPassLastPassTwoFactorTitle {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LastPassLastPassTwoFactorTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LastPassLastPassTwoFactorTitle, resourceCulture);
             }
         }
         
@@ -682,7 +682,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LeaveMasterPasswordEmpty {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LeaveMasterPasswordEmpty, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LeaveMasterPasswordEmpty, resourceCulture);
             }
         }
         
@@ -691,7 +691,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LeaveWithoutCreatingAnAccount {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LeaveWithoutCreatingAnAccount, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LeaveWithoutCreatingAnAccount, resourceCulture);
             }
         }
         
@@ -700,7 +700,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseKeyIsRequired {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LicenseKeyIsRequired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LicenseKeyIsRequired, resourceCulture);
             }
         }
         
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseSuccessfullyDeleted {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LicenseSuccessfullyDeleted, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LicenseSuccessfullyDeleted, resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LicenseSuccessfullyUpdated {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LicenseSuccessfullyUpdated, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LicenseSuccessfullyUpdated, resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LinkRDPOrImportContent {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LinkRDPOrImportContent, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LinkRDPOrImportContent, resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LinkToRDPfile {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LinkToRDPfile, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LinkToRDPfile, resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ListUpdated {
             get {
-                return ResourceManager.GetString(MsgNameIndex.ListUpdated, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.ListUpdated, resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadDataExpired {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadDataExpired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadDataExpired, resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Loading {
             get {
-                return ResourceManager.GetString(MsgNameIndex.Loading, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.Loading, resourceCulture);
             }
         }
         
@@ -772,7 +772,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingAccountList {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingAccountList, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingAccountList, resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingAttachments {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingAttachments, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingAttachments, resourceCulture);
             }
         }
         
@@ -790,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingChocolateyDetails {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingChocolateyDetails, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingChocolateyDetails, resourceCulture);
             }
         }
         
@@ -799,7 +799,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingColoredImages {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingColoredImages, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingColoredImages, resourceCulture);
             }
         }
         
@@ -808,7 +808,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingComputerList {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingComputerList, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingComputerList, resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingComputerListPleaseWait {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingComputerListPleaseWait, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingComputerListPleaseWait, resourceCulture);
             }
         }
         
@@ -826,7 +826,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingData {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingData, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingData, resourceCulture);
             }
         }
         
@@ -835,7 +835,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingDatabases {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingDatabases, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingDatabases, resourceCulture);
             }
         }
         
@@ -844,7 +844,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingDataSourceList {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingDataSourceList, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingDataSourceList, resourceCulture);
             }
         }
         
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingDevices {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingDevices, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingDevices, resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingEntities {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingEntities, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingEntities, resourceCulture);
             }
         }
         
@@ -871,7 +871,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingEventsOfX {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingEventsOfX, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingEventsOfX, resourceCulture);
             }
         }
         
@@ -880,7 +880,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingGroupList {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingGroupList, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingGroupList, resourceCulture);
             }
         }
         
@@ -889,7 +889,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingHyperVHosts {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingHyperVHosts, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingHyperVHosts, resourceCulture);
             }
         }
         
@@ -898,7 +898,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingHyperVSnapshotNamesOfX {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingHyperVSnapshotNamesOfX, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingHyperVSnapshotNamesOfX, resourceCulture);
             }
         }
         
@@ -907,7 +907,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingHyperVVirtualMachinesOfX {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingHyperVVirtualMachinesOfX, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingHyperVVirtualMachinesOfX, resourceCulture);
             }
         }
         
@@ -916,7 +916,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingImages {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingImages, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingImages, resourceCulture);
             }
         }
         
@@ -925,7 +925,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingOfFileXWasCanceled {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingOfFileXWasCanceled, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingOfFileXWasCanceled, resourceCulture);
             }
         }
         
@@ -934,7 +934,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingOSAndVMImages {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingOSAndVMImages, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingOSAndVMImages, resourceCulture);
             }
         }
         
@@ -943,7 +943,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string LoadingPreview {
             get {
-                return ResourceManager.GetString(MsgNameIndex.LoadingPreview, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(MsgNameIndex.LoadingPreview, resourceCulture);
             }
         }
     }

@@ -13,8 +13,6 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         private static global::System.Resources.ResourceManager resourceMan;
         
         private static global::System.Globalization.CultureInfo resourceCulture;
-        // The numbered pieces read the culture under this name.
-        internal static global::System.Globalization.CultureInfo ceca07e7ac59101e2796a1d8092a7cd7d => resourceCulture;
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal MsgResources() {

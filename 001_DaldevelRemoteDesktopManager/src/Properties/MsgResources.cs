@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The literal key must match the resource name character for character. Renaming
                 // the property is harmless, but editing this string separates it from its stored
                 // translations.
-                return ResourceManager.GetString("NoEntriesToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoEntriesToShow", resourceCulture);
             }
         }
         
@@ -22,25 +22,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoEntryAddedToX {
             get {
-                return ResourceManager.GetString("NoEntryAddedToX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoEntryAddedToX", resourceCulture);
             }
         }
         
         public static string NoEventsToShow {
             get {
-                return ResourceManager.GetString("NoEventsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoEventsToShow", resourceCulture);
             }
         }
         
         public static string NoFavoritesToShow {
             get {
-                return ResourceManager.GetString("NoFavoritesToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFavoritesToShow", resourceCulture);
             }
         }
         
         public static string NoFilesFound {
             get {
-                return ResourceManager.GetString("NoFilesFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFilesFound", resourceCulture);
             }
         }
         
@@ -50,13 +50,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoFilesFoundImportThemUsingImportTool {
             get {
-                return ResourceManager.GetString("NoFilesFoundImportThemUsingImportTool", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFilesFoundImportThemUsingImportTool", resourceCulture);
             }
         }
         
         public static string NoFilesFoundToExport {
             get {
-                return ResourceManager.GetString("NoFilesFoundToExport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFilesFoundToExport", resourceCulture);
             }
         }
         
@@ -66,13 +66,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoFilesFoundToImportIOS {
             get {
-                return ResourceManager.GetString("NoFilesFoundToImportIOS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFilesFoundToImportIOS", resourceCulture);
             }
         }
         
         public static string NoFilesFoundToSelect {
             get {
-                return ResourceManager.GetString("NoFilesFoundToSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFilesFoundToSelect", resourceCulture);
             }
         }
         
@@ -82,55 +82,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoFilesToXAllFilesToXHaveBeenSkipped {
             get {
-                return ResourceManager.GetString("NoFilesToXAllFilesToXHaveBeenSkipped", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFilesToXAllFilesToXHaveBeenSkipped", resourceCulture);
             }
         }
         
         public static string NoFileTransfersToShow {
             get {
-                return ResourceManager.GetString("NoFileTransfersToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFileTransfersToShow", resourceCulture);
             }
         }
         
         public static string NoFolderSpecified {
             get {
-                return ResourceManager.GetString("NoFolderSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoFolderSpecified", resourceCulture);
             }
         }
         
         public static string NoGroupsToShow {
             get {
-                return ResourceManager.GetString("NoGroupsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoGroupsToShow", resourceCulture);
             }
         }
         
         public static string NoHostFoundWithThisSearch {
             get {
-                return ResourceManager.GetString("NoHostFoundWithThisSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoHostFoundWithThisSearch", resourceCulture);
             }
         }
         
         public static string NoHostsWereFound {
             get {
-                return ResourceManager.GetString("NoHostsWereFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoHostsWereFound", resourceCulture);
             }
         }
         
         public static string NoHyperVHostsToShow {
             get {
-                return ResourceManager.GetString("NoHyperVHostsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoHyperVHostsToShow", resourceCulture);
             }
         }
         
         public static string NoImportableSessionFound {
             get {
-                return ResourceManager.GetString("NoImportableSessionFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoImportableSessionFound", resourceCulture);
             }
         }
         
         public static string NoInternetDetected {
             get {
-                return ResourceManager.GetString("NoInternetDetected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoInternetDetected", resourceCulture);
             }
         }
         
@@ -140,175 +140,175 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoInternetDetectedRepositoryNameWillNotBeRefreshed {
             get {
-                return ResourceManager.GetString("NoInternetDetectedRepositoryNameWillNotBeRefreshed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoInternetDetectedRepositoryNameWillNotBeRefreshed", resourceCulture);
             }
         }
         
         public static string NoIpRangeSelectedPleaseSelectOne {
             get {
-                return ResourceManager.GetString("NoIpRangeSelectedPleaseSelectOne", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoIpRangeSelectedPleaseSelectOne", resourceCulture);
             }
         }
         
         public static string NoItemsToShow {
             get {
-                return ResourceManager.GetString("NoItemsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoItemsToShow", resourceCulture);
             }
         }
         
         public static string NoLogFileFound {
             get {
-                return ResourceManager.GetString("NoLogFileFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoLogFileFound", resourceCulture);
             }
         }
         
         public static string NoMACAddressSpecified {
             get {
-                return ResourceManager.GetString("NoMACAddressSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoMACAddressSpecified", resourceCulture);
             }
         }
         
         public static string NoMachinesFound {
             get {
-                return ResourceManager.GetString("NoMachinesFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoMachinesFound", resourceCulture);
             }
         }
         
         public static string NoMacroFound {
             get {
-                return ResourceManager.GetString("NoMacroFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoMacroFound", resourceCulture);
             }
         }
         
         public static string NoMacroScriptFound {
             get {
-                return ResourceManager.GetString("NoMacroScriptFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoMacroScriptFound", resourceCulture);
             }
         }
         
         public static string NoMRUToShow {
             get {
-                return ResourceManager.GetString("NoMRUToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoMRUToShow", resourceCulture);
             }
         }
         
         public static string NoNewComputerFound {
             get {
-                return ResourceManager.GetString("NoNewComputerFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoNewComputerFound", resourceCulture);
             }
         }
         
         public static string NoNewSessionFound {
             get {
-                return ResourceManager.GetString("NoNewSessionFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoNewSessionFound", resourceCulture);
             }
         }
         
         public static string NoOptionsAvailable {
             get {
-                return ResourceManager.GetString("NoOptionsAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoOptionsAvailable", resourceCulture);
             }
         }
         
         public static string NoPasswordConfigurationProvided {
             get {
-                return ResourceManager.GetString("NoPasswordConfigurationProvided", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoPasswordConfigurationProvided", resourceCulture);
             }
         }
         
         public static string NoPasswordToCopyToTheClipboard {
             get {
-                return ResourceManager.GetString("NoPasswordToCopyToTheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoPasswordToCopyToTheClipboard", resourceCulture);
             }
         }
         
         public static string NoPortFound {
             get {
-                return ResourceManager.GetString("NoPortFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoPortFound", resourceCulture);
             }
         }
         
         public static string NoPreviouslyUsedKeywordOrTagCouldBeFound {
             get {
-                return ResourceManager.GetString("NoPreviouslyUsedKeywordOrTagCouldBeFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoPreviouslyUsedKeywordOrTagCouldBeFound", resourceCulture);
             }
         }
         
         public static string NoPrintersToShow {
             get {
-                return ResourceManager.GetString("NoPrintersToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoPrintersToShow", resourceCulture);
             }
         }
         
         public static string NoProgramsToShow {
             get {
-                return ResourceManager.GetString("NoProgramsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoProgramsToShow", resourceCulture);
             }
         }
         
         public static string NoPuttySessionFound {
             get {
-                return ResourceManager.GetString("NoPuttySessionFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoPuttySessionFound", resourceCulture);
             }
         }
         
         public static string NoResponseFromValidation {
             get {
-                return ResourceManager.GetString("NoResponseFromValidation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoResponseFromValidation", resourceCulture);
             }
         }
         
         public static string NoRowsAffected {
             get {
-                return ResourceManager.GetString("NoRowsAffected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoRowsAffected", resourceCulture);
             }
         }
         
         public static string NoRunningSessionsToShow {
             get {
-                return ResourceManager.GetString("NoRunningSessionsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoRunningSessionsToShow", resourceCulture);
             }
         }
         
         public static string NoServicesToShow {
             get {
-                return ResourceManager.GetString("NoServicesToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoServicesToShow", resourceCulture);
             }
         }
         
         public static string NoSessionFound {
             get {
-                return ResourceManager.GetString("NoSessionFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoSessionFound", resourceCulture);
             }
         }
         
         public static string NoSessionSelected {
             get {
-                return ResourceManager.GetString("NoSessionSelected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoSessionSelected", resourceCulture);
             }
         }
         
         public static string NoSessionsToShow {
             get {
-                return ResourceManager.GetString("NoSessionsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoSessionsToShow", resourceCulture);
             }
         }
         
         public static string NoSharesToShow {
             get {
-                return ResourceManager.GetString("NoSharesToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoSharesToShow", resourceCulture);
             }
         }
         
         public static string NoSnapshotCouldBeFound {
             get {
-                return ResourceManager.GetString("NoSnapshotCouldBeFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoSnapshotCouldBeFound", resourceCulture);
             }
         }
         
         public static string NoStorageAccountAvailableToUploadPackage {
             get {
-                return ResourceManager.GetString("NoStorageAccountAvailableToUploadPackage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoStorageAccountAvailableToUploadPackage", resourceCulture);
             }
         }
         
@@ -318,25 +318,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NotAllowedToSaveUsers {
             get {
-                return ResourceManager.GetString("NotAllowedToSaveUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotAllowedToSaveUsers", resourceCulture);
             }
         }
         
         public static string NoTerminalSessionsToShow {
             get {
-                return ResourceManager.GetString("NoTerminalSessionsToShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoTerminalSessionsToShow", resourceCulture);
             }
         }
         
         public static string NoteWasRevealed {
             get {
-                return ResourceManager.GetString("NoteWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoteWasRevealed", resourceCulture);
             }
         }
         
         public static string NotFound {
             get {
-                return ResourceManager.GetString("NotFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotFound", resourceCulture);
             }
         }
         
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NothingToCopyToTtheClipboard {
             get {
-                return ResourceManager.GetString("NothingToCopyToTtheClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NothingToCopyToTtheClipboard", resourceCulture);
             }
         }
         
@@ -356,7 +356,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NotificationSubscriptionRequiresEmailEnabled {
             get {
-                return ResourceManager.GetString("NotificationSubscriptionRequiresEmailEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotificationSubscriptionRequiresEmailEnabled", resourceCulture);
             }
         }
         
@@ -366,7 +366,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NotiticationExpiredCreditCard {
             get {
-                return ResourceManager.GetString("NotiticationExpiredCreditCard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiredCreditCard", resourceCulture);
             }
         }
         
@@ -376,61 +376,61 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NotiticationExpiredEntry {
             get {
-                return ResourceManager.GetString("NotiticationExpiredEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiredEntry", resourceCulture);
             }
         }
         
         public static string NotiticationExpiredOnlineBackup {
             get {
-                return ResourceManager.GetString("NotiticationExpiredOnlineBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiredOnlineBackup", resourceCulture);
             }
         }
         
         public static string NotiticationExpiredPassport {
             get {
-                return ResourceManager.GetString("NotiticationExpiredPassport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiredPassport", resourceCulture);
             }
         }
         
         public static string NotiticationExpiredRenewal {
             get {
-                return ResourceManager.GetString("NotiticationExpiredRenewal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiredRenewal", resourceCulture);
             }
         }
         
         public static string NotiticationExpiredWarranty {
             get {
-                return ResourceManager.GetString("NotiticationExpiredWarranty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiredWarranty", resourceCulture);
             }
         }
         
         public static string NotiticationExpiringCreditCard {
             get {
-                return ResourceManager.GetString("NotiticationExpiringCreditCard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiringCreditCard", resourceCulture);
             }
         }
         
         public static string NotiticationExpiringEntry {
             get {
-                return ResourceManager.GetString("NotiticationExpiringEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiringEntry", resourceCulture);
             }
         }
         
         public static string NotiticationExpiringSoftware {
             get {
-                return ResourceManager.GetString("NotiticationExpiringSoftware", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiringSoftware", resourceCulture);
             }
         }
         
         public static string NotiticationExpiringWarranty {
             get {
-                return ResourceManager.GetString("NotiticationExpiringWarranty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationExpiringWarranty", resourceCulture);
             }
         }
         
         public static string NotiticationUsingTrialVersion {
             get {
-                return ResourceManager.GetString("NotiticationUsingTrialVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotiticationUsingTrialVersion", resourceCulture);
             }
         }
         
@@ -440,37 +440,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NoTokenInSession {
             get {
-                return ResourceManager.GetString("NoTokenInSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoTokenInSession", resourceCulture);
             }
         }
         
         public static string NotSupportedOnMac {
             get {
-                return ResourceManager.GetString("NotSupportedOnMac", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NotSupportedOnMac", resourceCulture);
             }
         }
         
         public static string NoValidationRequired {
             get {
-                return ResourceManager.GetString("NoValidationRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoValidationRequired", resourceCulture);
             }
         }
         
         public static string NoValidConnectionFound {
             get {
-                return ResourceManager.GetString("NoValidConnectionFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoValidConnectionFound", resourceCulture);
             }
         }
         
         public static string NoVirtualMachineFound {
             get {
-                return ResourceManager.GetString("NoVirtualMachineFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoVirtualMachineFound", resourceCulture);
             }
         }
         
         public static string NoVPNTypeSelected {
             get {
-                return ResourceManager.GetString("NoVPNTypeSelected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NoVPNTypeSelected", resourceCulture);
             }
         }
         
@@ -480,13 +480,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string NullParameter {
             get {
-                return ResourceManager.GetString("NullParameter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("NullParameter", resourceCulture);
             }
         }
         
         public static string OfflineNotAvailable {
             get {
-                return ResourceManager.GetString("OfflineNotAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OfflineNotAvailable", resourceCulture);
             }
         }
         
@@ -496,7 +496,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string OneEntryAddedToY {
             get {
-                return ResourceManager.GetString("OneEntryAddedToY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OneEntryAddedToY", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string OnePasswordUnableToOpenVaultPleaseMakeSureYourSettingsAreValid {
             get {
-                return ResourceManager.GetString("OnePasswordUnableToOpenVaultPleaseMakeSureYourSettingsAreValid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnePasswordUnableToOpenVaultPleaseMakeSureYourSettingsAreValid", resourceCulture);
             }
         }
         
@@ -516,49 +516,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string OneRowAffected {
             get {
-                return ResourceManager.GetString("OneRowAffected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OneRowAffected", resourceCulture);
             }
         }
         
         public static string OnlineBackupReady {
             get {
-                return ResourceManager.GetString("OnlineBackupReady", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlineBackupReady", resourceCulture);
             }
         }
         
         public static string OnlyCredentialEntriesAreSupportedInThePrivateVault {
             get {
-                return ResourceManager.GetString("OnlyCredentialEntriesAreSupportedInThePrivateVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlyCredentialEntriesAreSupportedInThePrivateVault", resourceCulture);
             }
         }
         
         public static string OnlyRDPAndRDMFileSupported {
             get {
-                return ResourceManager.GetString("OnlyRDPAndRDMFileSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlyRDPAndRDMFileSupported", resourceCulture);
             }
         }
         
         public static string OnlyRDPAndVNCFileSupported {
             get {
-                return ResourceManager.GetString("OnlyRDPAndVNCFileSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlyRDPAndVNCFileSupported", resourceCulture);
             }
         }
         
         public static string OnlyUserNameAndPasswordFieldReferenceAreSupported {
             get {
-                return ResourceManager.GetString("OnlyUserNameAndPasswordFieldReferenceAreSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlyUserNameAndPasswordFieldReferenceAreSupported", resourceCulture);
             }
         }
         
         public static string OnlyUUIDFieldReferenceIsSupported {
             get {
-                return ResourceManager.GetString("OnlyUUIDFieldReferenceIsSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlyUUIDFieldReferenceIsSupported", resourceCulture);
             }
         }
         
         public static string OnlyXmlContentIsSupported {
             get {
-                return ResourceManager.GetString("OnlyXmlContentIsSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OnlyXmlContentIsSupported", resourceCulture);
             }
         }
         
@@ -568,55 +568,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string OpenCiscoVPNExitCode {
             get {
-                return ResourceManager.GetString("OpenCiscoVPNExitCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpenCiscoVPNExitCode", resourceCulture);
             }
         }
         
         public static string OpenCustomVPNExitCode {
             get {
-                return ResourceManager.GetString("OpenCustomVPNExitCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpenCustomVPNExitCode", resourceCulture);
             }
         }
         
         public static string Opening {
             get {
-                return ResourceManager.GetString("Opening", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Opening", resourceCulture);
             }
         }
         
         public static string OpeningCiscoVPNConnection {
             get {
-                return ResourceManager.GetString("OpeningCiscoVPNConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpeningCiscoVPNConnection", resourceCulture);
             }
         }
         
         public static string OpeningConnection {
             get {
-                return ResourceManager.GetString("OpeningConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpeningConnection", resourceCulture);
             }
         }
         
         public static string OpeningConnectionPleaseWait {
             get {
-                return ResourceManager.GetString("OpeningConnectionPleaseWait", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpeningConnectionPleaseWait", resourceCulture);
             }
         }
         
         public static string OpeningSonicWallVPNConnection {
             get {
-                return ResourceManager.GetString("OpeningSonicWallVPNConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpeningSonicWallVPNConnection", resourceCulture);
             }
         }
         
         public static string OpeningVPNConnection {
             get {
-                return ResourceManager.GetString("OpeningVPNConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpeningVPNConnection", resourceCulture);
             }
         }
         
         public static string OpenRtfFileTitle {
             get {
-                return ResourceManager.GetString("OpenRtfFileTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpenRtfFileTitle", resourceCulture);
             }
         }
         
@@ -626,31 +626,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string OpenTheSessionX {
             get {
-                return ResourceManager.GetString("OpenTheSessionX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpenTheSessionX", resourceCulture);
             }
         }
         
         public static string OpenX {
             get {
-                return ResourceManager.GetString("OpenX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OpenX", resourceCulture);
             }
         }
         
         public static string OperationCompletedSuccessfully {
             get {
-                return ResourceManager.GetString("OperationCompletedSuccessfully", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OperationCompletedSuccessfully", resourceCulture);
             }
         }
         
         public static string OutgoingTunnelEstablished {
             get {
-                return ResourceManager.GetString("OutgoingTunnelEstablished", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OutgoingTunnelEstablished", resourceCulture);
             }
         }
         
         public static string OutOfMemory {
             get {
-                return ResourceManager.GetString("OutOfMemory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OutOfMemory", resourceCulture);
             }
         }
         
@@ -660,25 +660,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string OverwriteFileX {
             get {
-                return ResourceManager.GetString("OverwriteFileX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OverwriteFileX", resourceCulture);
             }
         }
         
         public static string OverwriteTheExistingFile {
             get {
-                return ResourceManager.GetString("OverwriteTheExistingFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OverwriteTheExistingFile", resourceCulture);
             }
         }
         
         public static string OverwriteTheFile {
             get {
-                return ResourceManager.GetString("OverwriteTheFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("OverwriteTheFile", resourceCulture);
             }
         }
         
         public static string PackageSuccessfullyDeleted {
             get {
-                return ResourceManager.GetString("PackageSuccessfullyDeleted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PackageSuccessfullyDeleted", resourceCulture);
             }
         }
         
@@ -688,13 +688,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string Param4Bytes5 {
             get {
-                return ResourceManager.GetString("Param4Bytes5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Param4Bytes5", resourceCulture);
             }
         }
         
         public static string Passphrase {
             get {
-                return ResourceManager.GetString("Passphrase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Passphrase", resourceCulture);
             }
         }
         
@@ -705,7 +705,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PassphraseForTheKeyFile {
             get {
-                return ResourceManager.GetString("PassphraseForTheKeyFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PassphraseForTheKeyFile", resourceCulture);
             }
         }
         
@@ -715,13 +715,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PassphraseWasntEntered {
             get {
-                return ResourceManager.GetString("PassphraseWasntEntered", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PassphraseWasntEntered", resourceCulture);
             }
         }
         
         public static string PassportInformationWasRevealed {
             get {
-                return ResourceManager.GetString("PassportInformationWasRevealed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PassportInformationWasRevealed", resourceCulture);
             }
         }
         
@@ -731,7 +731,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string PasswordBoxEntryLocated {
             get {
-                return ResourceManager.GetString("PasswordBoxEntryLocated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("PasswordBoxEntryLocated", resourceCulture);
             }
         }
     }

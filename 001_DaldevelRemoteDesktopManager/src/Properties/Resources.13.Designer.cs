@@ -6,37 +6,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 
         public static string XMLLarge {
             get {
-                return ResourceManager.GetString("XMLLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XMLLarge", resourceCulture);
             }
         }
 
         public static string XMLSmall {
             get {
-                return ResourceManager.GetString("XMLSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("XMLSmall", resourceCulture);
             }
         }
 
         public static string YahooLarge {
             get {
-                return ResourceManager.GetString("YahooLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YahooLarge", resourceCulture);
             }
         }
 
         public static string YosemiteTabCloseFront {
             get {
-                return ResourceManager.GetString("YosemiteTabCloseFront", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YosemiteTabCloseFront", resourceCulture);
             }
         }
 
         public static string YosemiteTabCloseFrontPressed {
             get {
-                return ResourceManager.GetString("YosemiteTabCloseFrontPressed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YosemiteTabCloseFrontPressed", resourceCulture);
             }
         }
 
         public static string YosemiteTabCloseFrontRollover {
             get {
-                return ResourceManager.GetString("YosemiteTabCloseFrontRollover", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("YosemiteTabCloseFrontRollover", resourceCulture);
             }
         }
     }

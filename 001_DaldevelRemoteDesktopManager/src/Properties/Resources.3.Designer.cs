@@ -7,7 +7,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSessionLarge {
             get {
-                return ResourceManager.GetString("DashboardSessionLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSessionLarge.png", resourceCulture);
             }
         }
         
@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSessionSmall {
             get {
-                return ResourceManager.GetString("DashboardSessionSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSessionSmall.png", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSessionToolLarge {
             get {
-                return ResourceManager.GetString("DashboardSessionToolLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSessionToolLarge.png", resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSessionToolSmall {
             get {
-                return ResourceManager.GetString("DashboardSessionToolSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSessionToolSmall.png", resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSFtpLarge {
             get {
-                return ResourceManager.GetString("DashboardSFtpLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSFtpLarge.png", resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSmall {
             get {
-                return ResourceManager.GetString("DashboardSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSmall.png", resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSQLiteLarge {
             get {
-                return ResourceManager.GetString("DashboardSQLiteLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSQLiteLarge.png", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardSQLServerLarge {
             get {
-                return ResourceManager.GetString("DashboardSQLServerLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSQLServerLarge.png", resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardTraceRouteLarge {
             get {
-                return ResourceManager.GetString("DashboardTraceRouteLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardTraceRouteLarge.png", resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardTraceRouteSmall {
             get {
-                return ResourceManager.GetString("DashboardTraceRouteSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardTraceRouteSmall.png", resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardUpdateDocumentLarge {
             get {
-                return ResourceManager.GetString("DashboardUpdateDocumentLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardUpdateDocumentLarge.png", resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardUsersLarge {
             get {
-                return ResourceManager.GetString("DashboardUsersLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardUsersLarge.png", resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardUsersSmall {
             get {
-                return ResourceManager.GetString("DashboardUsersSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardUsersSmall.png", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardViewPasswordLarge {
             get {
-                return ResourceManager.GetString("DashboardViewPasswordLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardViewPasswordLarge.png", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardViewPasswordSmall {
             get {
-                return ResourceManager.GetString("DashboardViewPasswordSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardViewPasswordSmall.png", resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardVPNLarge {
             get {
-                return ResourceManager.GetString("DashboardVPNLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardVPNLarge.png", resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardVPNSmall {
             get {
-                return ResourceManager.GetString("DashboardVPNSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardVPNSmall.png", resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardWakeLanLarge {
             get {
-                return ResourceManager.GetString("DashboardWakeLanLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardWakeLanLarge.png", resourceCulture);
             }
         }
         
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardWakeLanSmall {
             get {
-                return ResourceManager.GetString("DashboardWakeLanSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardWakeLanSmall.png", resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardXmlLarge {
             get {
-                return ResourceManager.GetString("DashboardXmlLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardXmlLarge.png", resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardZohoVaultLarge {
             get {
-                return ResourceManager.GetString("DashboardZohoVaultLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardZohoVaultLarge.png", resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DatabaseEnterpriseSmall {
             get {
-                return ResourceManager.GetString("DatabaseEnterpriseSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DatabaseEnterpriseSmall.png", resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DatabaseSettingsLarge {
             get {
-                return ResourceManager.GetString("DatabaseSettingsLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DatabaseSettingsLarge.png", resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DatabaseSettingsSmall {
             get {
-                return ResourceManager.GetString("DatabaseSettingsSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DatabaseSettingsSmall.png", resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryAccount64x64 {
             get {
-                return ResourceManager.GetString("DataEntryAccount64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAccount64x64.png", resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryAccountLarge {
             get {
-                return ResourceManager.GetString("DataEntryAccountLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAccountLarge.png", resourceCulture);
             }
         }
         
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryAccountSmall {
             get {
-                return ResourceManager.GetString("DataEntryAccountSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAccountSmall.png", resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryAlarm64x64 {
             get {
-                return ResourceManager.GetString("DataEntryAlarm64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAlarm64x64.png", resourceCulture);
             }
         }
         
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryAlarmLarge {
             get {
-                return ResourceManager.GetString("DataEntryAlarmLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAlarmLarge.png", resourceCulture);
             }
         }
         
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryAlarmSmall {
             get {
-                return ResourceManager.GetString("DataEntryAlarmSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryAlarmSmall.png", resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryBank64x64 {
             get {
-                return ResourceManager.GetString("DataEntryBank64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryBank64x64.png", resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryBankLarge {
             get {
-                return ResourceManager.GetString("DataEntryBankLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryBankLarge.png", resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryBankSmall {
             get {
-                return ResourceManager.GetString("DataEntryBankSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryBankSmall.png", resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryCreditCard64x64 {
             get {
-                return ResourceManager.GetString("DataEntryCreditCard64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryCreditCard64x64.png", resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryCreditCardLarge {
             get {
-                return ResourceManager.GetString("DataEntryCreditCardLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryCreditCardLarge.png", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryCreditCardSmall {
             get {
-                return ResourceManager.GetString("DataEntryCreditCardSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryCreditCardSmall.png", resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryEmail64x64 {
             get {
-                return ResourceManager.GetString("DataEntryEmail64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryEmail64x64.png", resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryEmailLarge {
             get {
-                return ResourceManager.GetString("DataEntryEmailLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryEmailLarge.png", resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryEmailSmall {
             get {
-                return ResourceManager.GetString("DataEntryEmailSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryEmailSmall.png", resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryLarge {
             get {
-                return ResourceManager.GetString("DataEntryLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryLarge.png", resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryOther64x64 {
             get {
-                return ResourceManager.GetString("DataEntryOther64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryOther64x64.png", resourceCulture);
             }
         }
         
@@ -376,7 +376,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryOtherLarge {
             get {
-                return ResourceManager.GetString("DataEntryOtherLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryOtherLarge.png", resourceCulture);
             }
         }
         
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryOtherSmall {
             get {
-                return ResourceManager.GetString("DataEntryOtherSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryOtherSmall.png", resourceCulture);
             }
         }
         
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryPassport64x64 {
             get {
-                return ResourceManager.GetString("DataEntryPassport64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryPassport64x64.png", resourceCulture);
             }
         }
         
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryPassportLarge {
             get {
-                return ResourceManager.GetString("DataEntryPassportLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryPassportLarge.png", resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryPassportSmall {
             get {
-                return ResourceManager.GetString("DataEntryPassportSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryPassportSmall.png", resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySafeDeposit64x64 {
             get {
-                return ResourceManager.GetString("DataEntrySafeDeposit64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySafeDeposit64x64.png", resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySafeDepositLarge {
             get {
-                return ResourceManager.GetString("DataEntrySafeDepositLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySafeDepositLarge.png", resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySafeDepositSmall {
             get {
-                return ResourceManager.GetString("DataEntrySafeDepositSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySafeDepositSmall.png", resourceCulture);
             }
         }
         
@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySecureNote64x64 {
             get {
-                return ResourceManager.GetString("DataEntrySecureNote64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySecureNote64x64.png", resourceCulture);
             }
         }
         
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySecureNoteLarge {
             get {
-                return ResourceManager.GetString("DataEntrySecureNoteLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySecureNoteLarge.png", resourceCulture);
             }
         }
         
@@ -466,7 +466,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySecureNoteSmall {
             get {
-                return ResourceManager.GetString("DataEntrySecureNoteSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySecureNoteSmall.png", resourceCulture);
             }
         }
         
@@ -475,7 +475,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySerial64x64 {
             get {
-                return ResourceManager.GetString("DataEntrySerial64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySerial64x64.png", resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySerialLarge {
             get {
-                return ResourceManager.GetString("DataEntrySerialLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySerialLarge.png", resourceCulture);
             }
         }
         
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySerialSmall {
             get {
-                return ResourceManager.GetString("DataEntrySerialSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySerialSmall.png", resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntrySmall {
             get {
-                return ResourceManager.GetString("DataEntrySmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntrySmall.png", resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWallet64x64 {
             get {
-                return ResourceManager.GetString("DataEntryWallet64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWallet64x64.png", resourceCulture);
             }
         }
         
@@ -520,7 +520,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWalletLarge {
             get {
-                return ResourceManager.GetString("DataEntryWalletLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWalletLarge.png", resourceCulture);
             }
         }
         
@@ -529,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWalletSmall {
             get {
-                return ResourceManager.GetString("DataEntryWalletSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWalletSmall.png", resourceCulture);
             }
         }
         
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWeb64x64 {
             get {
-                return ResourceManager.GetString("DataEntryWeb64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWeb64x64.png", resourceCulture);
             }
         }
         
@@ -547,7 +547,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWebLarge {
             get {
-                return ResourceManager.GetString("DataEntryWebLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWebLarge.png", resourceCulture);
             }
         }
         
@@ -556,7 +556,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWebSmall {
             get {
-                return ResourceManager.GetString("DataEntryWebSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWebSmall.png", resourceCulture);
             }
         }
         
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWifi64x64 {
             get {
-                return ResourceManager.GetString("DataEntryWifi64x64.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWifi64x64.png", resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWifiLarge {
             get {
-                return ResourceManager.GetString("DataEntryWifiLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWifiLarge.png", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataEntryWifiSmall {
             get {
-                return ResourceManager.GetString("DataEntryWifiSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataEntryWifiSmall.png", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceDODLarge {
             get {
-                return ResourceManager.GetString("DataSourceDODLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceDODLarge.png", resourceCulture);
             }
         }
         
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceDODSmall {
             get {
-                return ResourceManager.GetString("DataSourceDODSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceDODSmall.png", resourceCulture);
             }
         }
         
@@ -610,7 +610,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceDropBoxLarge {
             get {
-                return ResourceManager.GetString("DataSourceDropBoxLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceDropBoxLarge.png", resourceCulture);
             }
         }
         
@@ -619,7 +619,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceDropBoxSmall {
             get {
-                return ResourceManager.GetString("DataSourceDropBoxSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceDropBoxSmall.png", resourceCulture);
             }
         }
         
@@ -628,7 +628,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceFtpLarge {
             get {
-                return ResourceManager.GetString("DataSourceFtpLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceFtpLarge.png", resourceCulture);
             }
         }
         
@@ -637,7 +637,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceFtpSmall {
             get {
-                return ResourceManager.GetString("DataSourceFtpSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceFtpSmall.png", resourceCulture);
             }
         }
         
@@ -646,7 +646,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceGoogleDriveLarge {
             get {
-                return ResourceManager.GetString("DataSourceGoogleDriveLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceGoogleDriveLarge.png", resourceCulture);
             }
         }
         
@@ -655,7 +655,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceGoogleDriveSmall {
             get {
-                return ResourceManager.GetString("DataSourceGoogleDriveSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceGoogleDriveSmall.png", resourceCulture);
             }
         }
         
@@ -664,7 +664,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceMariaDBLarge {
             get {
-                return ResourceManager.GetString("DataSourceMariaDBLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceMariaDBLarge.png", resourceCulture);
             }
         }
         
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceMariaDBSmall {
             get {
-                return ResourceManager.GetString("DataSourceMariaDBSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceMariaDBSmall.png", resourceCulture);
             }
         }
         
@@ -682,7 +682,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceMySQLLarge {
             get {
-                return ResourceManager.GetString("DataSourceMySQLLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceMySQLLarge.png", resourceCulture);
             }
         }
         
@@ -691,7 +691,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceMySQLSmall {
             get {
-                return ResourceManager.GetString("DataSourceMySQLSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceMySQLSmall.png", resourceCulture);
             }
         }
         
@@ -700,7 +700,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceRDMOLarge {
             get {
-                return ResourceManager.GetString("DataSourceRDMOLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceRDMOLarge.png", resourceCulture);
             }
         }
         
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceRDMOSmall {
             get {
-                return ResourceManager.GetString("DataSourceRDMOSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceRDMOSmall.png", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceRDMSLarge {
             get {
-                return ResourceManager.GetString("DataSourceRDMSLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceRDMSLarge.png", resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceRDMSSmall {
             get {
-                return ResourceManager.GetString("DataSourceRDMSSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceRDMSSmall.png", resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceS3Large {
             get {
-                return ResourceManager.GetString("DataSourceS3Large.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceS3Large.png", resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceS3Small {
             get {
-                return ResourceManager.GetString("DataSourceS3Small.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceS3Small.png", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceSFtpLarge {
             get {
-                return ResourceManager.GetString("DataSourceSFtpLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceSFtpLarge.png", resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceSFtpSmall {
             get {
-                return ResourceManager.GetString("DataSourceSFtpSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceSFtpSmall.png", resourceCulture);
             }
         }
         
@@ -772,7 +772,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceSQLiteLarge {
             get {
-                return ResourceManager.GetString("DataSourceSQLiteLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceSQLiteLarge.png", resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceSQLiteSmall {
             get {
-                return ResourceManager.GetString("DataSourceSQLiteSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceSQLiteSmall.png", resourceCulture);
             }
         }
         
@@ -790,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceSQLServerLarge {
             get {
-                return ResourceManager.GetString("DataSourceSQLServerLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceSQLServerLarge.png", resourceCulture);
             }
         }
         
@@ -799,7 +799,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceSQLServerSmall {
             get {
-                return ResourceManager.GetString("DataSourceSQLServerSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceSQLServerSmall.png", resourceCulture);
             }
         }
         
@@ -808,7 +808,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceXMLLarge {
             get {
-                return ResourceManager.GetString("DataSourceXMLLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceXMLLarge.png", resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DataSourceXMLSmall {
             get {
-                return ResourceManager.GetString("DataSourceXMLSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DataSourceXMLSmall.png", resourceCulture);
             }
         }
         
@@ -826,7 +826,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DeleteLarge {
             get {
-                return ResourceManager.GetString("DeleteLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeleteLarge.png", resourceCulture);
             }
         }
         
@@ -835,7 +835,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DeleteSmall {
             get {
-                return ResourceManager.GetString("DeleteSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeleteSmall.png", resourceCulture);
             }
         }
         
@@ -844,7 +844,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DeliciousLarge {
             get {
-                return ResourceManager.GetString("DeliciousLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DeliciousLarge.png", resourceCulture);
             }
         }
         
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DelicousLarge {
             get {
-                return ResourceManager.GetString("DelicousLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DelicousLarge.png", resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DellLarge {
             get {
-                return ResourceManager.GetString("DellLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DellLarge.png", resourceCulture);
             }
         }
         
@@ -871,7 +871,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DescriptionTemplate {
             get {
-                return ResourceManager.GetString("DescriptionTemplate.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DescriptionTemplate.png", resourceCulture);
             }
         }
         
@@ -880,7 +880,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DescriptionTemplateSelected {
             get {
-                return ResourceManager.GetString("DescriptionTemplateSelected.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DescriptionTemplateSelected.png", resourceCulture);
             }
         }
         
@@ -889,7 +889,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DetailsLarge {
             get {
-                return ResourceManager.GetString("DetailsLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DetailsLarge.png", resourceCulture);
             }
         }
         
@@ -898,7 +898,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DetailsSelectedSmall {
             get {
-                return ResourceManager.GetString("DetailsSelectedSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DetailsSelectedSmall.png", resourceCulture);
             }
         }
         
@@ -907,7 +907,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DetailsSmall {
             get {
-                return ResourceManager.GetString("DetailsSmall.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DetailsSmall.png", resourceCulture);
             }
         }
         
@@ -916,7 +916,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DetailsTemplate {
             get {
-                return ResourceManager.GetString("DetailsTemplate.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DetailsTemplate.png", resourceCulture);
             }
         }
         
@@ -925,7 +925,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DetailsTemplateSelected {
             get {
-                return ResourceManager.GetString("DetailsTemplateSelected.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DetailsTemplateSelected.png", resourceCulture);
             }
         }
         
@@ -934,7 +934,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DetailsToggleTemplate {
             get {
-                return ResourceManager.GetString("DetailsToggleTemplate.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DetailsToggleTemplate.png", resourceCulture);
             }
         }
         
@@ -943,7 +943,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DiggLarge {
             get {
-                return ResourceManager.GetString("DiggLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DiggLarge.png", resourceCulture);
             }
         }
         
@@ -952,7 +952,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DisconnectLarge {
             get {
-                return ResourceManager.GetString("DisconnectLarge.png", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisconnectLarge.png", resourceCulture);
             }
         }
     }

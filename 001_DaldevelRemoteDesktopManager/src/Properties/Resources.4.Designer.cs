@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DisconnectSmall {
             get {
-                return ResourceManager.GetString("DisconnectSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DisconnectSmall", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DockLarge {
             get {
-                return ResourceManager.GetString("DockLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DockLarge", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentCertificate64x64 {
             get {
-                return ResourceManager.GetString("DocumentCertificate64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentCertificate64x64", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentCertificateLarge {
             get {
-                return ResourceManager.GetString("DocumentCertificateLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentCertificateLarge", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentCertificateSmall {
             get {
-                return ResourceManager.GetString("DocumentCertificateSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentCertificateSmall", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDataSourceConfiguration64x64 {
             get {
-                return ResourceManager.GetString("DocumentDataSourceConfiguration64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataSourceConfiguration64x64", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDataSourceConfigurationLarge {
             get {
-                return ResourceManager.GetString("DocumentDataSourceConfigurationLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataSourceConfigurationLarge", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDataSourceConfigurationSmall {
             get {
-                return ResourceManager.GetString("DocumentDataSourceConfigurationSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDataSourceConfigurationSmall", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDefault64x64 {
             get {
-                return ResourceManager.GetString("DocumentDefault64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDefault64x64", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDefaultLarge {
             get {
-                return ResourceManager.GetString("DocumentDefaultLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDefaultLarge", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentDefaultSmall {
             get {
-                return ResourceManager.GetString("DocumentDefaultSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentDefaultSmall", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentEmail64x64 {
             get {
-                return ResourceManager.GetString("DocumentEmail64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentEmail64x64", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentEmailLarge {
             get {
-                return ResourceManager.GetString("DocumentEmailLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentEmailLarge", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentEmailSmall {
             get {
-                return ResourceManager.GetString("DocumentEmailSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentEmailSmall", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentExcel64x64 {
             get {
-                return ResourceManager.GetString("DocumentExcel64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentExcel64x64", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentExcelLarge {
             get {
-                return ResourceManager.GetString("DocumentExcelLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentExcelLarge", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentExcelSmall {
             get {
-                return ResourceManager.GetString("DocumentExcelSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentExcelSmall", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentHtml64x64 {
             get {
-                return ResourceManager.GetString("DocumentHtml64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentHtml64x64", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentHtmlLarge {
             get {
-                return ResourceManager.GetString("DocumentHtmlLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentHtmlLarge", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentHtmlSmall {
             get {
-                return ResourceManager.GetString("DocumentHtmlSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentHtmlSmall", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentImage64x64 {
             get {
-                return ResourceManager.GetString("DocumentImage64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentImage64x64", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentImageLarge {
             get {
-                return ResourceManager.GetString("DocumentImageLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentImageLarge", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentImageSmall {
             get {
-                return ResourceManager.GetString("DocumentImageSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentImageSmall", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentOfficeLarge {
             get {
-                return ResourceManager.GetString("DocumentOfficeLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentOfficeLarge", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentOfficeSmall {
             get {
-                return ResourceManager.GetString("DocumentOfficeSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentOfficeSmall", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentOneNote64x64 {
             get {
-                return ResourceManager.GetString("DocumentOneNote64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentOneNote64x64", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentOneNoteLarge {
             get {
-                return ResourceManager.GetString("DocumentOneNoteLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentOneNoteLarge", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentOneNoteSmall {
             get {
-                return ResourceManager.GetString("DocumentOneNoteSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentOneNoteSmall", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPDF64x64 {
             get {
-                return ResourceManager.GetString("DocumentPDF64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPDF64x64", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPDFLarge {
             get {
-                return ResourceManager.GetString("DocumentPDFLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPDFLarge", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPDFSmall {
             get {
-                return ResourceManager.GetString("DocumentPDFSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPDFSmall", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPhonebook64x64 {
             get {
-                return ResourceManager.GetString("DocumentPhonebook64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPhonebook64x64", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPhonebookLarge {
             get {
-                return ResourceManager.GetString("DocumentPhonebookLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPhonebookLarge", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPhonebookSmall {
             get {
-                return ResourceManager.GetString("DocumentPhonebookSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPhonebookSmall", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPowerPoint64x64 {
             get {
-                return ResourceManager.GetString("DocumentPowerPoint64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPowerPoint64x64", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPowerPointLarge {
             get {
-                return ResourceManager.GetString("DocumentPowerPointLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPowerPointLarge", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentPowerPointSmall {
             get {
-                return ResourceManager.GetString("DocumentPowerPointSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentPowerPointSmall", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentSpreadsheet64x64 {
             get {
-                return ResourceManager.GetString("DocumentSpreadsheet64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentSpreadsheet64x64", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentSpreadsheetLarge {
             get {
-                return ResourceManager.GetString("DocumentSpreadsheetLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentSpreadsheetLarge", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentSpreadsheetSmall {
             get {
-                return ResourceManager.GetString("DocumentSpreadsheetSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentSpreadsheetSmall", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentText64x64 {
             get {
-                return ResourceManager.GetString("DocumentText64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentText64x64", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentTextLarge {
             get {
-                return ResourceManager.GetString("DocumentTextLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentTextLarge", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentTextSmall {
             get {
-                return ResourceManager.GetString("DocumentTextSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentTextSmall", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentVideo64x64 {
             get {
-                return ResourceManager.GetString("DocumentVideo64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentVideo64x64", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentVideoLarge {
             get {
-                return ResourceManager.GetString("DocumentVideoLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentVideoLarge", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentVideoSmall {
             get {
-                return ResourceManager.GetString("DocumentVideoSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentVideoSmall", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentVisio64x64 {
             get {
-                return ResourceManager.GetString("DocumentVisio64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentVisio64x64", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentVisioLarge {
             get {
-                return ResourceManager.GetString("DocumentVisioLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentVisioLarge", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentVisioSmall {
             get {
-                return ResourceManager.GetString("DocumentVisioSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentVisioSmall", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentWord64x64 {
             get {
-                return ResourceManager.GetString("DocumentWord64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentWord64x64", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentWordLarge {
             get {
-                return ResourceManager.GetString("DocumentWordLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentWordLarge", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DocumentWordSmall {
             get {
-                return ResourceManager.GetString("DocumentWordSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DocumentWordSmall", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DODLarge {
             get {
-                return ResourceManager.GetString("DODLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DODLarge", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DODSmall {
             get {
-                return ResourceManager.GetString("DODSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DODSmall", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DropBoxLarge {
             get {
-                return ResourceManager.GetString("DropBoxLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DropBoxLarge", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string DropBoxSmall {
             get {
-                return ResourceManager.GetString("DropBoxSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DropBoxSmall", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EbayLarge {
             get {
-                return ResourceManager.GetString("EbayLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EbayLarge", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EditEntryTemplate {
             get {
-                return ResourceManager.GetString("EditEntryTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EditEntryTemplate", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EditLarge {
             get {
-                return ResourceManager.GetString("EditLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EditLarge", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EditSmall {
             get {
-                return ResourceManager.GetString("EditSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EditSmall", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmbeddedLarge {
             get {
-                return ResourceManager.GetString("EmbeddedLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmbeddedLarge", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EmbeddedSmall {
             get {
-                return ResourceManager.GetString("EmbeddedSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EmbeddedSmall", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EventSectionSelectedSmall {
             get {
-                return ResourceManager.GetString("EventSectionSelectedSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EventSectionSelectedSmall", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EventSectionSmall {
             get {
-                return ResourceManager.GetString("EventSectionSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EventSectionSmall", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EventViewerLarge {
             get {
-                return ResourceManager.GetString("EventViewerLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EventViewerLarge", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EventViewerSmall {
             get {
-                return ResourceManager.GetString("EventViewerSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EventViewerSmall", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string EvernoteLarge {
             get {
-                return ResourceManager.GetString("EvernoteLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EvernoteLarge", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExecuteMacroLarge {
             get {
-                return ResourceManager.GetString("ExecuteMacroLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExecuteMacroLarge", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExecuteMacroSmall {
             get {
-                return ResourceManager.GetString("ExecuteMacroSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExecuteMacroSmall", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExitLarge {
             get {
-                return ResourceManager.GetString("ExitLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExitLarge", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExitSmall {
             get {
-                return ResourceManager.GetString("ExitSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExitSmall", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExportLarge {
             get {
-                return ResourceManager.GetString("ExportLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExportLarge", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ExportTemplate {
             get {
-                return ResourceManager.GetString("ExportTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ExportTemplate", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FacebookLarge {
             get {
-                return ResourceManager.GetString("FacebookLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FacebookLarge", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteBothOverlaySmall {
             get {
-                return ResourceManager.GetString("FavoriteBothOverlaySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteBothOverlaySmall", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteGroupLarge {
             get {
-                return ResourceManager.GetString("FavoriteGroupLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteGroupLarge", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteGroupSmall {
             get {
-                return ResourceManager.GetString("FavoriteGroupSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteGroupSmall", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteLocalOverlaySmall {
             get {
-                return ResourceManager.GetString("FavoriteLocalOverlaySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteLocalOverlaySmall", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteOverlaySmall {
             get {
-                return ResourceManager.GetString("FavoriteOverlaySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteOverlaySmall", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoritesLarge {
             get {
-                return ResourceManager.GetString("FavoritesLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoritesLarge", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoritesLocalLarge {
             get {
-                return ResourceManager.GetString("FavoritesLocalLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoritesLocalLarge", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoritesLocalSmall {
             get {
-                return ResourceManager.GetString("FavoritesLocalSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoritesLocalSmall", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoritesSmall {
             get {
-                return ResourceManager.GetString("FavoritesSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoritesSmall", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteTemplate {
             get {
-                return ResourceManager.GetString("FavoriteTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteTemplate", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FavoriteTemplateSelected {
             get {
-                return ResourceManager.GetString("FavoriteTemplateSelected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FavoriteTemplateSelected", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FilterHostLarge {
             get {
-                return ResourceManager.GetString("FilterHostLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FilterHostLarge", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FilterHostSmall {
             get {
-                return ResourceManager.GetString("FilterHostSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FilterHostSmall", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FlickrLarge {
             get {
-                return ResourceManager.GetString("FlickrLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FlickrLarge", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ForumLarge {
             get {
-                return ResourceManager.GetString("ForumLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ForumLarge", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string ForumSmall {
             get {
-                return ResourceManager.GetString("ForumSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ForumSmall", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FullscreenLarge {
             get {
-                return ResourceManager.GetString("FullscreenLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FullscreenLarge", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FullscreenSmall {
             get {
-                return ResourceManager.GetString("FullscreenSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FullscreenSmall", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FullworkareascreenLarge {
             get {
-                return ResourceManager.GetString("FullworkareascreenLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FullworkareascreenLarge", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string FullworkareascreenSmall {
             get {
-                return ResourceManager.GetString("FullworkareascreenSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FullworkareascreenSmall", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GeneralSectionLarge {
             get {
-                return ResourceManager.GetString("GeneralSectionLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GeneralSectionLarge", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GeneralSectionSelectedLarge {
             get {
-                return ResourceManager.GetString("GeneralSectionSelectedLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GeneralSectionSelectedLarge", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GeneralSectionSelectedSmall {
             get {
-                return ResourceManager.GetString("GeneralSectionSelectedSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GeneralSectionSelectedSmall", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GeneralSectionSmall {
             get {
-                return ResourceManager.GetString("GeneralSectionSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GeneralSectionSmall", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GenericDatabaseLarge {
             get {
-                return ResourceManager.GetString("GenericDatabaseLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GenericDatabaseLarge", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GenericDatabaseSmall {
             get {
-                return ResourceManager.GetString("GenericDatabaseSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GenericDatabaseSmall", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GMailLarge {
             get {
-                return ResourceManager.GetString("GMailLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GMailLarge", resourceCulture);
             }
         }
 
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GoDaddyLarge {
             get {
-                return ResourceManager.GetString("GoDaddyLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GoDaddyLarge", resourceCulture);
             }
         }
 
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GoldmanSachsLarge {
             get {
-                return ResourceManager.GetString("GoldmanSachsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GoldmanSachsLarge", resourceCulture);
             }
         }
 
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GoogleAppsLarge {
             get {
-                return ResourceManager.GetString("GoogleAppsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GoogleAppsLarge", resourceCulture);
             }
         }
         
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GroupCompany64x64 {
             get {
-                return ResourceManager.GetString("GroupCompany64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GroupCompany64x64", resourceCulture);
             }
         }
         
@@ -954,7 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GroupCompanyLarge {
             get {
-                return ResourceManager.GetString("GroupCompanyLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GroupCompanyLarge", resourceCulture);
             }
         }
         
@@ -963,7 +963,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string GroupCompanySmall {
             get {
-                return ResourceManager.GetString("GroupCompanySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GroupCompanySmall", resourceCulture);
             }
         }
     }

@@ -7,73 +7,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         public static string ConnectionControl_GridItemHost {
             get {
-                return ResourceManager.GetString("ConnectionControl_GridItemHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("ConnectionControl_GridItemHost", resourceCulture);
             }
         }
         
         public static string MySQL_Connection_Failed {
             get {
-                return ResourceManager.GetString("MySQL_Connection_Failed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MySQL_Connection_Failed", resourceCulture);
             }
         }
         
         public static string Retrying_Once {
             get {
-                return ResourceManager.GetString("Retrying_Once", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("Retrying_Once", resourceCulture);
             }
         }
         
         public static string SchemaAdd_SQLCommand {
             get {
-                return ResourceManager.GetString("SchemaAdd_SQLCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("SchemaAdd_SQLCommand", resourceCulture);
             }
         }
         
         public static string keywordConnectionTypeGeneral {
             get {
-                return ResourceManager.GetString("keywordConnectionTypeGeneral", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("keywordConnectionTypeGeneral", resourceCulture);
             }
         }
         
         public static string keywordFamilyNative {
             get {
-                return ResourceManager.GetString("keywordFamilyNative", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("keywordFamilyNative", resourceCulture);
             }
         }
         
         public static string keywordSsh {
             get {
-                return ResourceManager.GetString("keywordSsh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("keywordSsh", resourceCulture);
             }
         }
         
         public static string EF_Character_Set {
             get {
-                return ResourceManager.GetString("EF_Character_Set", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("EF_Character_Set", resourceCulture);
             }
         }
         
         public static string GroupConnectionTypeDescriptor_HelpDescription {
             get {
-                return ResourceManager.GetString("GroupConnectionTypeDescriptor_HelpDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("GroupConnectionTypeDescriptor_HelpDescription", resourceCulture);
             }
         }
         
         public static string MySQLDatabaseSchema {
             get {
-                return ResourceManager.GetString("MySQLDatabaseSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("MySQLDatabaseSchema", resourceCulture);
             }
         }
         
         public static string id_file {
             get {
-                return ResourceManager.GetString("id_file", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("id_file", resourceCulture);
             }
         }
         
         public static string id_local {
             get {
-                return ResourceManager.GetString("id_local", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("id_local", resourceCulture);
             }
         }
 

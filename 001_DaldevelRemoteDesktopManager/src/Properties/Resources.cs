@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // handle a null icon name rather than expect an empty string. It throws
                 // MissingManifestResourceException when no usable resource set can be found at
                 // all, not even the neutral one.
-                return ResourceManager.GetString("CredentialPMProSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialPMProSmall", resourceCulture);
             }
         }
         
@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CredentialPrivateKey64x64 {
             get {
-                return ResourceManager.GetString("CredentialPrivateKey64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialPrivateKey64x64", resourceCulture);
             }
         }
 
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CredentialPrivateKeyLarge {
             get {
-                return ResourceManager.GetString("CredentialPrivateKeyLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialPrivateKeyLarge", resourceCulture);
             }
         }
 
@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CredentialPrivateKeySmall {
             get {
-                return ResourceManager.GetString("CredentialPrivateKeySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialPrivateKeySmall", resourceCulture);
             }
         }
         
@@ -55,109 +55,109 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CredentialRoboForm64x64 {
             get {
-                return ResourceManager.GetString("CredentialRoboForm64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialRoboForm64x64", resourceCulture);
             }
         }
 
         public static string CredentialRoboFormLarge {
             get {
-                return ResourceManager.GetString("CredentialRoboFormLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialRoboFormLarge", resourceCulture);
             }
         }
 
         public static string CredentialRoboFormSmall {
             get {
-                return ResourceManager.GetString("CredentialRoboFormSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialRoboFormSmall", resourceCulture);
             }
         }
         
         public static string CredentialSecretServer64x64 {
             get {
-                return ResourceManager.GetString("CredentialSecretServer64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSecretServer64x64", resourceCulture);
             }
         }
 
         public static string CredentialSecretServerLarge {
             get {
-                return ResourceManager.GetString("CredentialSecretServerLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSecretServerLarge", resourceCulture);
             }
         }
 
         public static string CredentialSecretServerSmall {
             get {
-                return ResourceManager.GetString("CredentialSecretServerSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialSecretServerSmall", resourceCulture);
             }
         }
         
         public static string CredentialStickyPassword64x64 {
             get {
-                return ResourceManager.GetString("CredentialStickyPassword64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialStickyPassword64x64", resourceCulture);
             }
         }
 
         public static string CredentialStickyPasswordLarge {
             get {
-                return ResourceManager.GetString("CredentialStickyPasswordLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialStickyPasswordLarge", resourceCulture);
             }
         }
 
         public static string CredentialStickyPasswordSmall {
             get {
-                return ResourceManager.GetString("CredentialStickyPasswordSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialStickyPasswordSmall", resourceCulture);
             }
         }
         
         public static string CredentialTeampass64x64 {
             get {
-                return ResourceManager.GetString("CredentialTeampass64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialTeampass64x64", resourceCulture);
             }
         }
 
         public static string CredentialTeampassLarge {
             get {
-                return ResourceManager.GetString("CredentialTeampassLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialTeampassLarge", resourceCulture);
             }
         }
 
         public static string CredentialTeampassSmall {
             get {
-                return ResourceManager.GetString("CredentialTeampassSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialTeampassSmall", resourceCulture);
             }
         }
         
         public static string CredentialTrueKey64x64 {
             get {
-                return ResourceManager.GetString("CredentialTrueKey64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialTrueKey64x64", resourceCulture);
             }
         }
 
         public static string CredentialTrueKeyLarge {
             get {
-                return ResourceManager.GetString("CredentialTrueKeyLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialTrueKeyLarge", resourceCulture);
             }
         }
 
         public static string CredentialTrueKeySmall {
             get {
-                return ResourceManager.GetString("CredentialTrueKeySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialTrueKeySmall", resourceCulture);
             }
         }
         
         public static string CredentialVault64x64 {
             get {
-                return ResourceManager.GetString("CredentialVault64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialVault64x64", resourceCulture);
             }
         }
 
         public static string CredentialVaultLarge {
             get {
-                return ResourceManager.GetString("CredentialVaultLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialVaultLarge", resourceCulture);
             }
         }
 
         public static string CredentialVaultSmall {
             get {
-                return ResourceManager.GetString("CredentialVaultSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialVaultSmall", resourceCulture);
             }
         }
         
@@ -167,37 +167,37 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CredentialWindowsCredentialManager64x64 {
             get {
-                return ResourceManager.GetString("CredentialWindowsCredentialManager64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialWindowsCredentialManager64x64", resourceCulture);
             }
         }
 
         public static string CredentialWindowsCredentialManagerLarge {
             get {
-                return ResourceManager.GetString("CredentialWindowsCredentialManagerLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialWindowsCredentialManagerLarge", resourceCulture);
             }
         }
 
         public static string CredentialWindowsCredentialManagerSmall {
             get {
-                return ResourceManager.GetString("CredentialWindowsCredentialManagerSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialWindowsCredentialManagerSmall", resourceCulture);
             }
         }
         
         public static string CredentialZohoVault64x64 {
             get {
-                return ResourceManager.GetString("CredentialZohoVault64x64", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialZohoVault64x64", resourceCulture);
             }
         }
 
         public static string CredentialZohoVaultLarge {
             get {
-                return ResourceManager.GetString("CredentialZohoVaultLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialZohoVaultLarge", resourceCulture);
             }
         }
 
         public static string CredentialZohoVaultSmall {
             get {
-                return ResourceManager.GetString("CredentialZohoVaultSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CredentialZohoVaultSmall", resourceCulture);
             }
         }
         
@@ -206,13 +206,13 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CustomerLarge {
             get {
-                return ResourceManager.GetString("CustomerLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomerLarge", resourceCulture);
             }
         }
 
         public static string CustomerSmall {
             get {
-                return ResourceManager.GetString("CustomerSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomerSmall", resourceCulture);
             }
         }
         
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CustomFieldSectionLarge {
             get {
-                return ResourceManager.GetString("CustomFieldSectionLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFieldSectionLarge", resourceCulture);
             }
         }
 
@@ -232,19 +232,19 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string CustomFieldSectionSelectedLarge {
             get {
-                return ResourceManager.GetString("CustomFieldSectionSelectedLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFieldSectionSelectedLarge", resourceCulture);
             }
         }
 
         public static string CustomFieldSectionSelectedSmall {
             get {
-                return ResourceManager.GetString("CustomFieldSectionSelectedSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFieldSectionSelectedSmall", resourceCulture);
             }
         }
 
         public static string CustomFieldSectionSmall {
             get {
-                return ResourceManager.GetString("CustomFieldSectionSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("CustomFieldSectionSmall", resourceCulture);
             }
         }
         
@@ -254,7 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DailyMotionLarge {
             get {
-                return ResourceManager.GetString("DailyMotionLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DailyMotionLarge", resourceCulture);
             }
         }
         
@@ -265,25 +265,25 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardAdvancedSearchLarge {
             get {
-                return ResourceManager.GetString("DashboardAdvancedSearchLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardAdvancedSearchLarge", resourceCulture);
             }
         }
         
         public static string DashboardApplicationLarge {
             get {
-                return ResourceManager.GetString("DashboardApplicationLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardApplicationLarge", resourceCulture);
             }
         }
 
         public static string DashboardAzureLarge {
             get {
-                return ResourceManager.GetString("DashboardAzureLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardAzureLarge", resourceCulture);
             }
         }
 
         public static string DashboardAzureMFALarge {
             get {
-                return ResourceManager.GetString("DashboardAzureMFALarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardAzureMFALarge", resourceCulture);
             }
         }
         
@@ -293,139 +293,139 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardCheckInLarge {
             get {
-                return ResourceManager.GetString("DashboardCheckInLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCheckInLarge", resourceCulture);
             }
         }
 
         public static string DashboardCheckInSmall {
             get {
-                return ResourceManager.GetString("DashboardCheckInSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCheckInSmall", resourceCulture);
             }
         }
         
         public static string DashboardCheckOutLarge {
             get {
-                return ResourceManager.GetString("DashboardCheckOutLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCheckOutLarge", resourceCulture);
             }
         }
 
         public static string DashboardCheckOutSmall {
             get {
-                return ResourceManager.GetString("DashboardCheckOutSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCheckOutSmall", resourceCulture);
             }
         }
         
         public static string DashboardCleanUpLogsLarge {
             get {
-                return ResourceManager.GetString("DashboardCleanUpLogsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCleanUpLogsLarge", resourceCulture);
             }
         }
 
         public static string DashboardCleanUpLogsSmall {
             get {
-                return ResourceManager.GetString("DashboardCleanUpLogsSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCleanUpLogsSmall", resourceCulture);
             }
         }
         
         public static string DashboardConnectLarge {
             get {
-                return ResourceManager.GetString("DashboardConnectLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardConnectLarge", resourceCulture);
             }
         }
 
         public static string DashboardConnectSmall {
             get {
-                return ResourceManager.GetString("DashboardConnectSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardConnectSmall", resourceCulture);
             }
         }
         
         public static string DashboardContactLarge {
             get {
-                return ResourceManager.GetString("DashboardContactLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardContactLarge", resourceCulture);
             }
         }
 
         public static string DashboardContactSmall {
             get {
-                return ResourceManager.GetString("DashboardContactSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardContactSmall", resourceCulture);
             }
         }
         
         public static string DashboardCredentialsEntryLarge {
             get {
-                return ResourceManager.GetString("DashboardCredentialsEntryLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCredentialsEntryLarge", resourceCulture);
             }
         }
 
         public static string DashboardCredentialsEntrySmall {
             get {
-                return ResourceManager.GetString("DashboardCredentialsEntrySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCredentialsEntrySmall", resourceCulture);
             }
         }
         
         public static string DashboardCredentialsLarge {
             get {
-                return ResourceManager.GetString("DashboardCredentialsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardCredentialsLarge", resourceCulture);
             }
         }
 
         public static string DashboardDataEntryLarge {
             get {
-                return ResourceManager.GetString("DashboardDataEntryLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDataEntryLarge", resourceCulture);
             }
         }
 
         public static string DashboardDataEntrySmall {
             get {
-                return ResourceManager.GetString("DashboardDataEntrySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDataEntrySmall", resourceCulture);
             }
         }
         
         public static string DashboardDataSourceSettingsLarge {
             get {
-                return ResourceManager.GetString("DashboardDataSourceSettingsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDataSourceSettingsLarge", resourceCulture);
             }
         }
 
         public static string DashboardDataSourceSettingsSmall {
             get {
-                return ResourceManager.GetString("DashboardDataSourceSettingsSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDataSourceSettingsSmall", resourceCulture);
             }
         }
         
         public static string DashboardDataSourcesLarge {
             get {
-                return ResourceManager.GetString("DashboardDataSourcesLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDataSourcesLarge", resourceCulture);
             }
         }
 
         public static string DashboardDataSourcesSmall {
             get {
-                return ResourceManager.GetString("DashboardDataSourcesSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDataSourcesSmall", resourceCulture);
             }
         }
         
         public static string DashboardDisconnectLarge {
             get {
-                return ResourceManager.GetString("DashboardDisconnectLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDisconnectLarge", resourceCulture);
             }
         }
 
         public static string DashboardDisconnectSmall {
             get {
-                return ResourceManager.GetString("DashboardDisconnectSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDisconnectSmall", resourceCulture);
             }
         }
         
         public static string DashboardDocumentLarge {
             get {
-                return ResourceManager.GetString("DashboardDocumentLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDocumentLarge", resourceCulture);
             }
         }
 
         public static string DashboardDocumentSmall {
             get {
-                return ResourceManager.GetString("DashboardDocumentSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDocumentSmall", resourceCulture);
             }
         }
         
@@ -434,25 +434,25 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardDODLarge {
             get {
-                return ResourceManager.GetString("DashboardDODLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDODLarge", resourceCulture);
             }
         }
         
         public static string DashboardDropBoxLarge {
             get {
-                return ResourceManager.GetString("DashboardDropBoxLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardDropBoxLarge", resourceCulture);
             }
         }
         
         public static string DashboardEditLarge {
             get {
-                return ResourceManager.GetString("DashboardEditLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardEditLarge", resourceCulture);
             }
         }
 
         public static string DashboardEditSmall {
             get {
-                return ResourceManager.GetString("DashboardEditSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardEditSmall", resourceCulture);
             }
         }
         
@@ -462,13 +462,13 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardExecuteLarge {
             get {
-                return ResourceManager.GetString("DashboardExecuteLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardExecuteLarge", resourceCulture);
             }
         }
         
         public static string DashboardExecutePreviousLarge {
             get {
-                return ResourceManager.GetString("DashboardExecutePreviousLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardExecutePreviousLarge", resourceCulture);
             }
         }
 
@@ -478,55 +478,55 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardExecutePreviousSmall {
             get {
-                return ResourceManager.GetString("DashboardExecutePreviousSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardExecutePreviousSmall", resourceCulture);
             }
         }
 
         public static string DashboardExecuteSmall {
             get {
-                return ResourceManager.GetString("DashboardExecuteSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardExecuteSmall", resourceCulture);
             }
         }
         
         public static string DashboardFtpLarge {
             get {
-                return ResourceManager.GetString("DashboardFtpLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardFtpLarge", resourceCulture);
             }
         }
         
         public static string DashboardGoogleDriveLarge {
             get {
-                return ResourceManager.GetString("DashboardGoogleDriveLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardGoogleDriveLarge", resourceCulture);
             }
         }
 
         public static string DashboardGoogleDriveSmall {
             get {
-                return ResourceManager.GetString("DashboardGoogleDriveSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardGoogleDriveSmall", resourceCulture);
             }
         }
         
         public static string DashboardGroupLarge {
             get {
-                return ResourceManager.GetString("DashboardGroupLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardGroupLarge", resourceCulture);
             }
         }
 
         public static string DashboardGroupSmall {
             get {
-                return ResourceManager.GetString("DashboardGroupSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardGroupSmall", resourceCulture);
             }
         }
         
         public static string DashboardLockApplicationLarge {
             get {
-                return ResourceManager.GetString("DashboardLockApplicationLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardLockApplicationLarge", resourceCulture);
             }
         }
 
         public static string DashboardLockApplicationSmall {
             get {
-                return ResourceManager.GetString("DashboardLockApplicationSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardLockApplicationSmall", resourceCulture);
             }
         }
         
@@ -535,25 +535,25 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardMariaDBLarge {
             get {
-                return ResourceManager.GetString("DashboardMariaDBLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardMariaDBLarge", resourceCulture);
             }
         }
         
         public static string DashboardMyDataSourceInfoLarge {
             get {
-                return ResourceManager.GetString("DashboardMyDataSourceInfoLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardMyDataSourceInfoLarge", resourceCulture);
             }
         }
 
         public static string DashboardMyDataSourceInfoSmall {
             get {
-                return ResourceManager.GetString("DashboardMyDataSourceInfoSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardMyDataSourceInfoSmall", resourceCulture);
             }
         }
         
         public static string DashboardMySQLLarge {
             get {
-                return ResourceManager.GetString("DashboardMySQLLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardMySQLLarge", resourceCulture);
             }
         }
 
@@ -563,19 +563,19 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardNewLarge {
             get {
-                return ResourceManager.GetString("DashboardNewLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardNewLarge", resourceCulture);
             }
         }
         
         public static string DashboardNewSmall {
             get {
-                return ResourceManager.GetString("DashboardNewSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardNewSmall", resourceCulture);
             }
         }
         
         public static string DashboardPhoneLarge {
             get {
-                return ResourceManager.GetString("DashboardPhoneLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardPhoneLarge", resourceCulture);
             }
         }
 
@@ -585,25 +585,25 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardPingLarge {
             get {
-                return ResourceManager.GetString("DashboardPingLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardPingLarge", resourceCulture);
             }
         }
 
         public static string DashboardPingRefreshLarge {
             get {
-                return ResourceManager.GetString("DashboardPingRefreshLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardPingRefreshLarge", resourceCulture);
             }
         }
 
         public static string DashboardPingRefreshSmall {
             get {
-                return ResourceManager.GetString("DashboardPingRefreshSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardPingRefreshSmall", resourceCulture);
             }
         }
 
         public static string DashboardPingSmall {
             get {
-                return ResourceManager.GetString("DashboardPingSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardPingSmall", resourceCulture);
             }
         }
         
@@ -613,55 +613,55 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardRDMOLarge {
             get {
-                return ResourceManager.GetString("DashboardRDMOLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRDMOLarge", resourceCulture);
             }
         }
         
         public static string DashboardRDMSLarge {
             get {
-                return ResourceManager.GetString("DashboardRDMSLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRDMSLarge", resourceCulture);
             }
         }
 
         public static string DashboardRDPLarge {
             get {
-                return ResourceManager.GetString("DashboardRDPLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRDPLarge", resourceCulture);
             }
         }
         
         public static string DashboardRepositoryLarge {
             get {
-                return ResourceManager.GetString("DashboardRepositoryLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRepositoryLarge", resourceCulture);
             }
         }
 
         public static string DashboardRepositorySmall {
             get {
-                return ResourceManager.GetString("DashboardRepositorySmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRepositorySmall", resourceCulture);
             }
         }
         
         public static string DashboardResetPasswordLarge {
             get {
-                return ResourceManager.GetString("DashboardResetPasswordLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardResetPasswordLarge", resourceCulture);
             }
         }
 
         public static string DashboardResetPasswordSmall {
             get {
-                return ResourceManager.GetString("DashboardResetPasswordSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardResetPasswordSmall", resourceCulture);
             }
         }
 
         public static string DashboardRolesLarge {
             get {
-                return ResourceManager.GetString("DashboardRolesLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRolesLarge", resourceCulture);
             }
         }
 
         public static string DashboardRolesSmall {
             get {
-                return ResourceManager.GetString("DashboardRolesSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardRolesSmall", resourceCulture);
             }
         }
         
@@ -670,37 +670,37 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardS3Large {
             get {
-                return ResourceManager.GetString("DashboardS3Large", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardS3Large", resourceCulture);
             }
         }
 
         public static string DashboardSaveAsLarge {
             get {
-                return ResourceManager.GetString("DashboardSaveAsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSaveAsLarge", resourceCulture);
             }
         }
         
         public static string DashboardSecurityGroupsLarge {
             get {
-                return ResourceManager.GetString("DashboardSecurityGroupsLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSecurityGroupsLarge", resourceCulture);
             }
         }
 
         public static string DashboardSecurityGroupsSmall {
             get {
-                return ResourceManager.GetString("DashboardSecurityGroupsSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardSecurityGroupsSmall", resourceCulture);
             }
         }
         
         public static string DashboardServerHomeLarge {
             get {
-                return ResourceManager.GetString("DashboardServerHomeLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardServerHomeLarge", resourceCulture);
             }
         }
 
         public static string DashboardServerHomeSmall {
             get {
-                return ResourceManager.GetString("DashboardServerHomeSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardServerHomeSmall", resourceCulture);
             }
         }
         
@@ -710,13 +710,13 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string DashboardServerRMLarge {
             get {
-                return ResourceManager.GetString("DashboardServerRMLarge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardServerRMLarge", resourceCulture);
             }
         }
 
         public static string DashboardServerRMSmall {
             get {
-                return ResourceManager.GetString("DashboardServerRMSmall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("DashboardServerRMSmall", resourceCulture);
             }
         }
     }

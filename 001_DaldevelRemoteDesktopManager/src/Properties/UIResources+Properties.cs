@@ -11,28 +11,28 @@ public partial class UIResources
     /// </summary>
     public static string lblAutomaticallyCloseMessages {
         get {
-            // All accessors pass the same ceca07e7ac59101e2796a1d8092a7cd7d as the second
+            // All accessors pass the same resourceCulture as the second
             // argument, so they all resolve against one shared setting. Passing a different value
             // in a single accessor would make that label disagree with its neighbours.
-            return ResourceManager.GetString ("lblAutomaticallyCloseMessages", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticallyCloseMessages", resourceCulture);
         }
     }
 
     public static string lblAutomaticallyLoadToKeyAgent {
         get {
-            return ResourceManager.GetString ("lblAutomaticallyLoadToKeyAgent", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticallyLoadToKeyAgent", resourceCulture);
         }
     }
 
     public static string lblAutomaticallyLogOffWhenDisconnecting {
         get {
-            return ResourceManager.GetString ("lblAutomaticallyLogOffWhenDisconnecting", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticallyLogOffWhenDisconnecting", resourceCulture);
         }
     }
 
     public static string lblAutomaticallyOpenTargetConnection {
         get {
-            return ResourceManager.GetString ("lblAutomaticallyOpenTargetConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticallyOpenTargetConnection", resourceCulture);
         }
     }
 
@@ -42,61 +42,61 @@ public partial class UIResources
     /// </summary>
     public static string lblAutomaticCheckInAfter {
         get {
-            return ResourceManager.GetString ("lblAutomaticCheckInAfter", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticCheckInAfter", resourceCulture);
         }
     }
 
     public static string lblAutomaticEnterAfterCommand {
         get {
-            return ResourceManager.GetString ("lblAutomaticEnterAfterCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticEnterAfterCommand", resourceCulture);
         }
     }
 
     public static string lblAutomaticRefresh {
         get {
-            return ResourceManager.GetString ("lblAutomaticRefresh", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticRefresh", resourceCulture);
         }
     }
 
     public static string lblAutomaticRenewal {
         get {
-            return ResourceManager.GetString ("lblAutomaticRenewal", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticRenewal", resourceCulture);
         }
     }
 
     public static string lblAutomaticSignIn {
         get {
-            return ResourceManager.GetString ("lblAutomaticSignIn", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticSignIn", resourceCulture);
         }
     }
 
     public static string lblAutomaticSync {
         get {
-            return ResourceManager.GetString ("lblAutomaticSync", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomaticSync", resourceCulture);
         }
     }
 
     public static string lblAutomationCmd {
         get {
-            return ResourceManager.GetString ("lblAutomationCmd", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomationCmd", resourceCulture);
         }
     }
 
     public static string lblAutomationTitle {
         get {
-            return ResourceManager.GetString ("lblAutomationTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomationTitle", resourceCulture);
         }
     }
 
     public static string lblAutomationType {
         get {
-            return ResourceManager.GetString ("lblAutomationType", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutomationType", resourceCulture);
         }
     }
 
     public static string lblAutoReconnect {
         get {
-            return ResourceManager.GetString ("lblAutoReconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoReconnect", resourceCulture);
         }
     }
 
@@ -106,7 +106,7 @@ public partial class UIResources
     /// </summary>
     public static string lblAutoRefresh {
         get {
-            return ResourceManager.GetString ("lblAutoRefresh", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoRefresh", resourceCulture);
         }
     }
 
@@ -116,43 +116,43 @@ public partial class UIResources
     /// </summary>
     public static string lblAutoRefreshInterval {
         get {
-            return ResourceManager.GetString ("lblAutoRefreshInterval", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoRefreshInterval", resourceCulture);
         }
     }
 
     public static string lblAutoRefreshOnFileChange {
         get {
-            return ResourceManager.GetString ("lblAutoRefreshOnFileChange", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoRefreshOnFileChange", resourceCulture);
         }
     }
 
     public static string lblAutoRegisterSSHFingerprint {
         get {
-            return ResourceManager.GetString ("lblAutoRegisterSSHFingerprint", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoRegisterSSHFingerprint", resourceCulture);
         }
     }
 
     public static string lblAutoSelectQuickConnectText {
         get {
-            return ResourceManager.GetString ("lblAutoSelectQuickConnectText", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoSelectQuickConnectText", resourceCulture);
         }
     }
 
     public static string lblAutostart {
         get {
-            return ResourceManager.GetString ("lblAutostart", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutostart", resourceCulture);
         }
     }
 
     public static string lblAutoStartStateService {
         get {
-            return ResourceManager.GetString ("lblAutoStartStateService", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoStartStateService", resourceCulture);
         }
     }
 
     public static string lblAutoSubmit {
         get {
-            return ResourceManager.GetString ("lblAutoSubmit", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoSubmit", resourceCulture);
         }
     }
 
@@ -162,91 +162,91 @@ public partial class UIResources
     /// </summary>
     public static string lblAutoWrap {
         get {
-            return ResourceManager.GetString ("lblAutoWrap", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoWrap", resourceCulture);
         }
     }
 
     public static string lblAutoWrapDos {
         get {
-            return ResourceManager.GetString ("lblAutoWrapDos", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoWrapDos", resourceCulture);
         }
     }
 
     public static string lblAutoWrapOff {
         get {
-            return ResourceManager.GetString ("lblAutoWrapOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoWrapOff", resourceCulture);
         }
     }
 
     public static string lblAutoWrapOn {
         get {
-            return ResourceManager.GetString ("lblAutoWrapOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAutoWrapOn", resourceCulture);
         }
     }
 
     public static string lblAvailability {
         get {
-            return ResourceManager.GetString ("lblAvailability", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAvailability", resourceCulture);
         }
     }
 
     public static string lblAvailableInDashboard {
         get {
-            return ResourceManager.GetString ("lblAvailableInDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAvailableInDashboard", resourceCulture);
         }
     }
 
     public static string lblAvailablePhysicalMemory {
         get {
-            return ResourceManager.GetString ("lblAvailablePhysicalMemory", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAvailablePhysicalMemory", resourceCulture);
         }
     }
 
     public static string lblAvailableVirtualMemory {
         get {
-            return ResourceManager.GetString ("lblAvailableVirtualMemory", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAvailableVirtualMemory", resourceCulture);
         }
     }
 
     public static string lblAveragePagesPerMinute {
         get {
-            return ResourceManager.GetString ("lblAveragePagesPerMinute", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAveragePagesPerMinute", resourceCulture);
         }
     }
 
     public static string lblAzureMFA {
         get {
-            return ResourceManager.GetString ("lblAzureMFA", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAzureMFA", resourceCulture);
         }
     }
 
     public static string lblAzurePricingInformations {
         get {
-            return ResourceManager.GetString ("lblAzurePricingInformations", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAzurePricingInformations", resourceCulture);
         }
     }
 
     public static string lblAzureRoleId {
         get {
-            return ResourceManager.GetString ("lblAzureRoleId", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblAzureRoleId", resourceCulture);
         }
     }
 
     public static string lblBackedUpTheLogsToSpecifiedFile {
         get {
-            return ResourceManager.GetString ("lblBackedUpTheLogsToSpecifiedFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackedUpTheLogsToSpecifiedFile", resourceCulture);
         }
     }
 
     public static string lblBackground {
         get {
-            return ResourceManager.GetString ("lblBackground", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackground", resourceCulture);
         }
     }
 
     public static string lblBackgroundColor {
         get {
-            return ResourceManager.GetString ("lblBackgroundColor", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackgroundColor", resourceCulture);
         }
     }
 
@@ -256,19 +256,19 @@ public partial class UIResources
     /// </summary>
     public static string lblBackspaceBck {
         get {
-            return ResourceManager.GetString ("lblBackspaceBck", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceBck", resourceCulture);
         }
     }
 
     public static string lblBackspaceDel {
         get {
-            return ResourceManager.GetString ("lblBackspaceDel", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceDel", resourceCulture);
         }
     }
 
     public static string lblBackspaceKeyMode {
         get {
-            return ResourceManager.GetString ("lblBackspaceKeyMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceKeyMode", resourceCulture);
         }
     }
 
@@ -278,169 +278,169 @@ public partial class UIResources
     /// </summary>
     public static string lblBackspaceWrap {
         get {
-            return ResourceManager.GetString ("lblBackspaceWrap", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceWrap", resourceCulture);
         }
     }
 
     public static string lblBackspaceWrapDos {
         get {
-            return ResourceManager.GetString ("lblBackspaceWrapDos", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceWrapDos", resourceCulture);
         }
     }
 
     public static string lblBackspaceWrapOff {
         get {
-            return ResourceManager.GetString ("lblBackspaceWrapOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceWrapOff", resourceCulture);
         }
     }
 
     public static string lblBackspaceWrapOn {
         get {
-            return ResourceManager.GetString ("lblBackspaceWrapOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackspaceWrapOn", resourceCulture);
         }
     }
 
     public static string lblBackup {
         get {
-            return ResourceManager.GetString ("lblBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackup", resourceCulture);
         }
     }
 
     public static string lblBackupBeforeRestore {
         get {
-            return ResourceManager.GetString ("lblBackupBeforeRestore", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupBeforeRestore", resourceCulture);
         }
     }
 
     public static string lblBackupCodes {
         get {
-            return ResourceManager.GetString ("lblBackupCodes", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupCodes", resourceCulture);
         }
     }
 
     public static string lblBackupConfigured {
         get {
-            return ResourceManager.GetString ("lblBackupConfigured", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupConfigured", resourceCulture);
         }
     }
 
     public static string lblBackupDeletedLog {
         get {
-            return ResourceManager.GetString ("lblBackupDeletedLog", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupDeletedLog", resourceCulture);
         }
     }
 
     public static string lblBackupFile {
         get {
-            return ResourceManager.GetString ("lblBackupFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupFile", resourceCulture);
         }
     }
 
     public static string lblBackupMode {
         get {
-            return ResourceManager.GetString ("lblBackupMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupMode", resourceCulture);
         }
     }
 
     public static string lblBackupName {
         get {
-            return ResourceManager.GetString ("lblBackupName", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupName", resourceCulture);
         }
     }
 
     public static string lblBackupNotes {
         get {
-            return ResourceManager.GetString ("lblBackupNotes", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupNotes", resourceCulture);
         }
     }
 
     public static string lblBackupOldConfigurationFile {
         get {
-            return ResourceManager.GetString ("lblBackupOldConfigurationFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupOldConfigurationFile", resourceCulture);
         }
     }
 
     public static string lblBackupsArePending {
         get {
-            return ResourceManager.GetString ("lblBackupsArePending", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupsArePending", resourceCulture);
         }
     }
 
     public static string lblBackupServer {
         get {
-            return ResourceManager.GetString ("lblBackupServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupServer", resourceCulture);
         }
     }
 
     public static string lblBackupStartTime {
         get {
-            return ResourceManager.GetString ("lblBackupStartTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBackupStartTime", resourceCulture);
         }
     }
 
     public static string lblBadKey {
         get {
-            return ResourceManager.GetString ("lblBadKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBadKey", resourceCulture);
         }
     }
 
     public static string lblBalanceInfo {
         get {
-            return ResourceManager.GetString ("lblBalanceInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBalanceInfo", resourceCulture);
         }
     }
 
     public static string lblBandwidth {
         get {
-            return ResourceManager.GetString ("lblBandwidth", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBandwidth", resourceCulture);
         }
     }
 
     public static string lblBandwidthAutoDetect {
         get {
-            return ResourceManager.GetString ("lblBandwidthAutoDetect", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBandwidthAutoDetect", resourceCulture);
         }
     }
 
     public static string lblBankBranch {
         get {
-            return ResourceManager.GetString ("lblBankBranch", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBankBranch", resourceCulture);
         }
     }
 
     public static string lblBankLabel {
         get {
-            return ResourceManager.GetString ("lblBankLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBankLabel", resourceCulture);
         }
     }
 
     public static string lblBankName {
         get {
-            return ResourceManager.GetString ("lblBankName", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBankName", resourceCulture);
         }
     }
 
     public static string lblBarcodeUrl {
         get {
-            return ResourceManager.GetString ("lblBarcodeUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBarcodeUrl", resourceCulture);
         }
     }
 
     public static string lblBarPinned {
         get {
-            return ResourceManager.GetString ("lblBarPinned", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBarPinned", resourceCulture);
         }
     }
 
     public static string lblBase {
         get {
-            return ResourceManager.GetString ("lblBase", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBase", resourceCulture);
         }
     }
 
     public static string lblBaseStationName {
         get {
-            return ResourceManager.GetString ("lblBaseStationName", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBaseStationName", resourceCulture);
         }
     }
 
@@ -450,49 +450,49 @@ public partial class UIResources
     /// </summary>
     public static string lblBaseStationPassword {
         get {
-            return ResourceManager.GetString ("lblBaseStationPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBaseStationPassword", resourceCulture);
         }
     }
 
     public static string lblBasicSubscription {
         get {
-            return ResourceManager.GetString ("lblBasicSubscription", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBasicSubscription", resourceCulture);
         }
     }
 
     public static string lblBatchAction {
         get {
-            return ResourceManager.GetString ("lblBatchAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchAction", resourceCulture);
         }
     }
 
     public static string lblBatchAddGroupInHierarchy {
         get {
-            return ResourceManager.GetString ("lblBatchAddGroupInHierarchy", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchAddGroupInHierarchy", resourceCulture);
         }
     }
 
     public static string lblBatchEdit {
         get {
-            return ResourceManager.GetString ("lblBatchEdit", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchEdit", resourceCulture);
         }
     }
 
     public static string lblBatchEditCredential {
         get {
-            return ResourceManager.GetString ("lblBatchEditCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchEditCredential", resourceCulture);
         }
     }
 
     public static string lblBatchEditGateway {
         get {
-            return ResourceManager.GetString ("lblBatchEditGateway", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchEditGateway", resourceCulture);
         }
     }
 
     public static string lblBatchJobName {
         get {
-            return ResourceManager.GetString ("lblBatchJobName", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchJobName", resourceCulture);
         }
     }
 
@@ -502,25 +502,25 @@ public partial class UIResources
     /// </summary>
     public static string lblBatchOpenWaitInterval {
         get {
-            return ResourceManager.GetString ("lblBatchOpenWaitInterval", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBatchOpenWaitInterval", resourceCulture);
         }
     }
 
     public static string lblBeforeAuthentication {
         get {
-            return ResourceManager.GetString ("lblBeforeAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeAuthentication", resourceCulture);
         }
     }
 
     public static string lblBeforeConnect {
         get {
-            return ResourceManager.GetString ("lblBeforeConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnect", resourceCulture);
         }
     }
 
     public static string lblBeforeConnectionCommandLine {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionCommandLine", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionCommandLine", resourceCulture);
         }
     }
 
@@ -530,13 +530,13 @@ public partial class UIResources
     /// </summary>
     public static string lblBeforeConnectionNone {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionNone", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionNone", resourceCulture);
         }
     }
 
     public static string lblBeforeConnectionPromptMessage {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionPromptMessage", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionPromptMessage", resourceCulture);
         }
     }
 
@@ -546,37 +546,37 @@ public partial class UIResources
     /// </summary>
     public static string lblBeforeConnectionRunAsAdmin {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionRunAsAdmin", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionRunAsAdmin", resourceCulture);
         }
     }
 
     public static string lblBeforeConnectionRunIn64Bits {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionRunIn64Bits", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionRunIn64Bits", resourceCulture);
         }
     }
 
     public static string lblBeforeConnectionScript {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionScript", resourceCulture);
         }
     }
 
     public static string lblBeforeConnectionUseDefaultWorkingDirectory {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionUseDefaultWorkingDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionUseDefaultWorkingDirectory", resourceCulture);
         }
     }
 
     public static string lblBeforeConnectionWaitForExit {
         get {
-            return ResourceManager.GetString ("lblBeforeConnectionWaitForExit", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeConnectionWaitForExit", resourceCulture);
         }
     }
 
     public static string lblBeforeDisconnect {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnect", resourceCulture);
         }
     }
 
@@ -587,31 +587,31 @@ public partial class UIResources
     /// </summary>
     public static string lblBeforeDisconnectCommand1 {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnectCommand1", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnectCommand1", resourceCulture);
         }
     }
 
     public static string lblBeforeDisconnectCommand2 {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnectCommand2", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnectCommand2", resourceCulture);
         }
     }
 
     public static string lblBeforeDisconnectCommand3 {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnectCommand3", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnectCommand3", resourceCulture);
         }
     }
 
     public static string lblBeforeDisconnectCommand4 {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnectCommand4", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnectCommand4", resourceCulture);
         }
     }
 
     public static string lblBeforeDisconnectCommand5 {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnectCommand5", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnectCommand5", resourceCulture);
         }
     }
 
@@ -621,37 +621,37 @@ public partial class UIResources
     /// </summary>
     public static string lblBeforeDisconnectVpnCommandEnabled {
         get {
-            return ResourceManager.GetString ("lblBeforeDisconnectVpnCommandEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeDisconnectVpnCommandEnabled", resourceCulture);
         }
     }
 
     public static string lblBeforeVpnDisconnectRun {
         get {
-            return ResourceManager.GetString ("lblBeforeVpnDisconnectRun", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeforeVpnDisconnectRun", resourceCulture);
         }
     }
 
     public static string lblBeginTheTask {
         get {
-            return ResourceManager.GetString ("lblBeginTheTask", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeginTheTask", resourceCulture);
         }
     }
 
     public static string lblBell {
         get {
-            return ResourceManager.GetString ("lblBell", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBell", resourceCulture);
         }
     }
 
     public static string lblBellBehavior {
         get {
-            return ResourceManager.GetString ("lblBellBehavior", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBellBehavior", resourceCulture);
         }
     }
 
     public static string lblBeta {
         get {
-            return ResourceManager.GetString ("lblBeta", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBeta", resourceCulture);
         }
     }
 
@@ -661,13 +661,13 @@ public partial class UIResources
     /// </summary>
     public static string lblBinary {
         get {
-            return ResourceManager.GetString ("lblBinary", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBinary", resourceCulture);
         }
     }
 
     public static string lblBios {
         get {
-            return ResourceManager.GetString ("lblBios", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBios", resourceCulture);
         }
     }
 
@@ -677,25 +677,25 @@ public partial class UIResources
     /// </summary>
     public static string lblBIOSVersion {
         get {
-            return ResourceManager.GetString ("lblBIOSVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBIOSVersion", resourceCulture);
         }
     }
 
     public static string lblBirthday {
         get {
-            return ResourceManager.GetString ("lblBirthday", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBirthday", resourceCulture);
         }
     }
 
     public static string lblBitmapCaching {
         get {
-            return ResourceManager.GetString ("lblBitmapCaching", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBitmapCaching", resourceCulture);
         }
     }
 
     public static string lblBlack {
         get {
-            return ResourceManager.GetString ("lblBlack", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBlack", resourceCulture);
         }
     }
 
@@ -705,7 +705,7 @@ public partial class UIResources
     /// </summary>
     public static string lblBlackListedLicense {
         get {
-            return ResourceManager.GetString ("lblBlackListedLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBlackListedLicense", resourceCulture);
         }
     }
 
@@ -715,7 +715,7 @@ public partial class UIResources
     /// </summary>
     public static string lblBlade {
         get {
-            return ResourceManager.GetString ("lblBlade", ceca07e7ac59101e2796a1d8092a7cd7d);
+            return ResourceManager.GetString ("lblBlade", resourceCulture);
         }
     }
 }

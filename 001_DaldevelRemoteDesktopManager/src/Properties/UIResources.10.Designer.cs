@@ -12,625 +12,625 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         public static string FrmSSHGatewayPassword_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSSHGatewayPassword_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSSHGatewayPassword_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmSSHKeyGenerator_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSSHKeyGenerator_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSSHKeyGenerator_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmSSHLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSSHLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSSHLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmStandardRegistration_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmStandardRegistration_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmStandardRegistration_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmStandardRegistrationWarning_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmStandardRegistrationWarning_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmStandardRegistrationWarning_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmStickyPasswordPassword_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmStickyPasswordPassword_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmStickyPasswordPassword_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmSyncOfflineChanges_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSyncOfflineChanges_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSyncOfflineChanges_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmSyncResult_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSyncResult_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSyncResult_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmSyntaxHighlightingSettings_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSyntaxHighlightingSettings_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSyntaxHighlightingSettings_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmSystemMessage_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmSystemMessage_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmSystemMessage_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTaskAction_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTaskAction_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTaskAction_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTaskTrigger_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTaskTrigger_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTaskTrigger_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTeamPassMyAccountSettings_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTeamPassMyAccountSettings_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTeamPassMyAccountSettings_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTemplateGroupSettings_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTemplateGroupSettings_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTemplateGroupSettings_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTodoAssignUser_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTodoAssignUser_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTodoAssignUser_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTodoEdition_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTodoEdition_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTodoEdition_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTodoEditor_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTodoEditor_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTodoEditor_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTodoFilter_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTodoFilter_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTodoFilter_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTrueKeyUI_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTrueKeyUI_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTrueKeyUI_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmTwoFactorConfiguration_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmTwoFactorConfiguration_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmTwoFactorConfiguration_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUpdateAvailable_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUpdateAvailable_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUpdateAvailable_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUpgradeError_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUpgradeError_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUpgradeError_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserActivityReportOptions_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserActivityReportOptions_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserActivityReportOptions_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserInfo_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserInfo_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserInfo_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserInfoBatchEdit_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserInfoBatchEdit_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserInfoBatchEdit_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserInfoRoles_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserInfoRoles_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserInfoRoles_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserInfoViewHistory_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserInfoViewHistory_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserInfoViewHistory_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserSpecificSettingsManager_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserSpecificSettingsManager_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserSpecificSettingsManager_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmUserSpecificSettingsSelector_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmUserSpecificSettingsSelector_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmUserSpecificSettingsSelector_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmVascoSettings_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVascoSettings_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVascoSettings_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmVideoRecordingOptions_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVideoRecordingOptions_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVideoRecordingOptions_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmViewCredentialsList_Title {
             get {
-                return ResourceManager.GetString("FrmViewCredentialsList_Title", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmViewCredentialsList_Title", resourceCulture);
             }
         }
         
         public static string FrmViewOTP_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmViewOTP_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmViewOTP_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmViewPassword_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmViewPassword_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmViewPassword_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmViewSessionScriptTools_Title {
             get {
-                return ResourceManager.GetString("FrmViewSessionScriptTools_Title", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmViewSessionScriptTools_Title", resourceCulture);
             }
         }
         
         public static string FrmViewSyncList_Title {
             get {
-                return ResourceManager.GetString("FrmViewSyncList_Title", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmViewSyncList_Title", resourceCulture);
             }
         }
         
         public static string FrmViewVPNList_Title {
             get {
-                return ResourceManager.GetString("FrmViewVPNList_Title", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmViewVPNList_Title", resourceCulture);
             }
         }
         
         public static string FrmVisionAppPassword_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVisionAppPassword_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVisionAppPassword_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmVMWareLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVMWareLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVMWareLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmVNCLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVNCLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVNCLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmVPNGroupReport_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVPNGroupReport_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVPNGroupReport_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmVPNLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmVPNLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmVPNLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWaykAuthAnswerChallenge_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWaykAuthAnswerChallenge_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWaykAuthAnswerChallenge_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWaykAuthChallenge_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWaykAuthChallenge_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWaykAuthChallenge_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWaykDeploy_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWaykDeploy_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWaykDeploy_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWaykLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWaykLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWaykLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWebAdvancedSettings_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWebAdvancedSettings_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWebAdvancedSettings_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWebCustomAutoFillPrompt_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWebCustomAutoFillPrompt_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWebCustomAutoFillPrompt_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWebCustomAutoFillSettings_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWebCustomAutoFillSettings_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWebCustomAutoFillSettings_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWebCustomScript_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWebCustomScript_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWebCustomScript_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWorkspaceEditor_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWorkspaceEditor_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWorkspaceEditor_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmWorkspacesManager_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmWorkspacesManager_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmWorkspacesManager_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmXmlDataSourceChangeMasterKey_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmXmlDataSourceChangeMasterKey_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmXmlDataSourceChangeMasterKey_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmXmlDataSourceInitialize_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmXmlDataSourceInitialize_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmXmlDataSourceInitialize_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmXmlDataSourceMasterKey_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmXmlDataSourceMasterKey_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmXmlDataSourceMasterKey_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmYubicoLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmYubicoLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmYubicoLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmYubikeyConfiguration_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmYubikeyConfiguration_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmYubikeyConfiguration_WizardTitle", resourceCulture);
             }
         }
         
         public static string FrmZohoLogin_WizardTitle {
             get {
-                return ResourceManager.GetString("FrmZohoLogin_WizardTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("FrmZohoLogin_WizardTitle", resourceCulture);
             }
         }
         
         public static string gb2xWarning {
             get {
-                return ResourceManager.GetString("gb2xWarning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gb2xWarning", resourceCulture);
             }
         }
         
         public static string gbAccessDenied {
             get {
-                return ResourceManager.GetString("gbAccessDenied", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAccessDenied", resourceCulture);
             }
         }
         
         public static string gbAccessToUnlistedPrograms {
             get {
-                return ResourceManager.GetString("gbAccessToUnlistedPrograms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAccessToUnlistedPrograms", resourceCulture);
             }
         }
         
         public static string gbAccount {
             get {
-                return ResourceManager.GetString("gbAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAccount", resourceCulture);
             }
         }
         
         public static string gbAccountName {
             get {
-                return ResourceManager.GetString("gbAccountName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAccountName", resourceCulture);
             }
         }
         
         public static string gbAction {
             get {
-                return ResourceManager.GetString("gbAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAction", resourceCulture);
             }
         }
         
         public static string gbActions {
             get {
-                return ResourceManager.GetString("gbActions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbActions", resourceCulture);
             }
         }
         
         public static string gbActiveTime {
             get {
-                return ResourceManager.GetString("gbActiveTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbActiveTime", resourceCulture);
             }
         }
         
         public static string gbAdd {
             get {
-                return ResourceManager.GetString("gbAdd", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAdd", resourceCulture);
             }
         }
         
         public static string gbAddChangePassword {
             get {
-                return ResourceManager.GetString("gbAddChangePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAddChangePassword", resourceCulture);
             }
         }
         
         public static string gbAddOns {
             get {
-                return ResourceManager.GetString("gbAddOns", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAddOns", resourceCulture);
             }
         }
         
         public static string gbAddOnType {
             get {
-                return ResourceManager.GetString("gbAddOnType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAddOnType", resourceCulture);
             }
         }
         
         public static string gbAddress {
             get {
-                return ResourceManager.GetString("gbAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAddress", resourceCulture);
             }
         }
         
         public static string gbAddTags {
             get {
-                return ResourceManager.GetString("gbAddTags", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAddTags", resourceCulture);
             }
         }
         
         public static string gbAdmin {
             get {
-                return ResourceManager.GetString("gbAdmin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAdmin", resourceCulture);
             }
         }
         
         public static string gbAdministrator {
             get {
-                return ResourceManager.GetString("gbAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAdministrator", resourceCulture);
             }
         }
         
         public static string gbAdvanced {
             get {
-                return ResourceManager.GetString("gbAdvanced", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAdvanced", resourceCulture);
             }
         }
         
         public static string gbAdvancedSettings {
             get {
-                return ResourceManager.GetString("gbAdvancedSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAdvancedSettings", resourceCulture);
             }
         }
         
         public static string gbAfterConnect {
             get {
-                return ResourceManager.GetString("gbAfterConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAfterConnect", resourceCulture);
             }
         }
         
         public static string gbAfterConnectCommand {
             get {
-                return ResourceManager.GetString("gbAfterConnectCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAfterConnectCommand", resourceCulture);
             }
         }
         
         public static string gbAfterConnection {
             get {
-                return ResourceManager.GetString("gbAfterConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAfterConnection", resourceCulture);
             }
         }
         
         public static string gbAfterDisconnect {
             get {
-                return ResourceManager.GetString("gbAfterDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAfterDisconnect", resourceCulture);
             }
         }
         
         public static string gbAfterDisconnection {
             get {
-                return ResourceManager.GetString("gbAfterDisconnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAfterDisconnection", resourceCulture);
             }
         }
         
         public static string gbAfterExecuteWait {
             get {
-                return ResourceManager.GetString("gbAfterExecuteWait", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAfterExecuteWait", resourceCulture);
             }
         }
         
         public static string gbAge {
             get {
-                return ResourceManager.GetString("gbAge", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAge", resourceCulture);
             }
         }
         
         public static string gbAimSettings {
             get {
-                return ResourceManager.GetString("gbAimSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAimSettings", resourceCulture);
             }
         }
         
         public static string gbAlarmCode {
             get {
-                return ResourceManager.GetString("gbAlarmCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAlarmCode", resourceCulture);
             }
         }
         
         public static string gbAlarmCodes {
             get {
-                return ResourceManager.GetString("gbAlarmCodes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAlarmCodes", resourceCulture);
             }
         }
         
         public static string gbAlgorithm {
             get {
-                return ResourceManager.GetString("gbAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAlgorithm", resourceCulture);
             }
         }
         
         public static string gbAliases {
             get {
-                return ResourceManager.GetString("gbAliases", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAliases", resourceCulture);
             }
         }
         
         public static string gbAll {
             get {
-                return ResourceManager.GetString("gbAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAll", resourceCulture);
             }
         }
         
         public static string gbAllEntries {
             get {
-                return ResourceManager.GetString("gbAllEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAllEntries", resourceCulture);
             }
         }
         
         public static string gbAllow {
             get {
-                return ResourceManager.GetString("gbAllow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAllow", resourceCulture);
             }
         }
         
         public static string gbAllowAccess {
             get {
-                return ResourceManager.GetString("gbAllowAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAllowAccess", resourceCulture);
             }
         }
         
         public static string gbAllowMaximum {
             get {
-                return ResourceManager.GetString("gbAllowMaximum", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAllowMaximum", resourceCulture);
             }
         }
         
         public static string gbAlreadyCreated {
             get {
-                return ResourceManager.GetString("gbAlreadyCreated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAlreadyCreated", resourceCulture);
             }
         }
         
         public static string gbAlternate {
             get {
-                return ResourceManager.GetString("gbAlternate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAlternate", resourceCulture);
             }
         }
         
         public static string gbAlternateHost {
             get {
-                return ResourceManager.GetString("gbAlternateHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAlternateHost", resourceCulture);
             }
         }
         
         public static string gbAmazonAWSConsole {
             get {
-                return ResourceManager.GetString("gbAmazonAWSConsole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAmazonAWSConsole", resourceCulture);
             }
         }
         
         public static string gbAmiId {
             get {
-                return ResourceManager.GetString("gbAmiId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAmiId", resourceCulture);
             }
         }
         
         public static string gbAnalysis {
             get {
-                return ResourceManager.GetString("gbAnalysis", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAnalysis", resourceCulture);
             }
         }
         
         public static string gbAnsiColors {
             get {
-                return ResourceManager.GetString("gbAnsiColors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAnsiColors", resourceCulture);
             }
         }
         
         public static string gbAppleRemoteDesktop {
             get {
-                return ResourceManager.GetString("gbAppleRemoteDesktop", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbAppleRemoteDesktop", resourceCulture);
             }
         }
         
         public static string gbApplication {
             get {
-                return ResourceManager.GetString("gbApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbApplication", resourceCulture);
             }
         }
         
         public static string gbApplicationAccess {
             get {
-                return ResourceManager.GetString("gbApplicationAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbApplicationAccess", resourceCulture);
             }
         }
     }

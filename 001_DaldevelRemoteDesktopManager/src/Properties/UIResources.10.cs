@@ -4,7 +4,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// <summary>
 		/// Each property fetches its text on every read and caches nothing here, so a change of
 		/// culture shows up on the next access. The second argument,
-		/// ceca07e7ac59101e2796a1d8092a7cd7d, picks the culture. When it is null, ResourceManager
+		/// resourceCulture, picks the culture. When it is null, ResourceManager
 		/// uses the current thread's UI culture and falls back to the neutral resources if that
 		/// culture lacks the key.
 		/// </summary>
@@ -14,49 +14,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 				// keys case-sensitively unless IgnoreCase is set, and GetString returns null
 				// rather than throwing for an unknown key. Renaming the property does not rename
 				// the key.
-				return ResourceManager.GetString("lblIncludeSecurityGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeSecurityGroups", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeSoftwares {
 			get {
-				return ResourceManager.GetString("lblIncludeSoftwares", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeSoftwares", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeStatusMessage {
 			get {
-				return ResourceManager.GetString("lblIncludeStatusMessage", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeStatusMessage", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeSubConnections {
 			get {
-				return ResourceManager.GetString("lblIncludeSubConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeSubConnections", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeTreeViewMenus {
 			get {
-				return ResourceManager.GetString("lblIncludeTreeViewMenus", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeTreeViewMenus", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeUserNameInImportedSessionName {
 			get {
-				return ResourceManager.GetString("lblIncludeUserNameInImportedSessionName", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeUserNameInImportedSessionName", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeWarranties {
 			get {
-				return ResourceManager.GetString("lblIncludeWarranties", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeWarranties", resourceCulture);
 			}
 		}
 
 		public static string lblIncludeWellKnownPorts {
 			get {
-				return ResourceManager.GetString("lblIncludeWellKnownPorts", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncludeWellKnownPorts", resourceCulture);
 			}
 		}
 
@@ -66,73 +66,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblIncomingCipher {
 			get {
-				return ResourceManager.GetString("lblIncomingCipher", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncomingCipher", resourceCulture);
 			}
 		}
 
 		public static string lblIncomingCompression {
 			get {
-				return ResourceManager.GetString("lblIncomingCompression", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncomingCompression", resourceCulture);
 			}
 		}
 
 		public static string lblIncomingMacAlgorithm {
 			get {
-				return ResourceManager.GetString("lblIncomingMacAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIncomingMacAlgorithm", resourceCulture);
 			}
 		}
 
 		public static string lblIndividual {
 			get {
-				return ResourceManager.GetString("lblIndividual", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIndividual", resourceCulture);
 			}
 		}
 
 		public static string lblInformation {
 			get {
-				return ResourceManager.GetString("lblInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInformation", resourceCulture);
 			}
 		}
 
 		public static string lblInformationAbout {
 			get {
-				return ResourceManager.GetString("lblInformationAbout", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInformationAbout", resourceCulture);
 			}
 		}
 
 		public static string lblInformationIsKeptInMemory {
 			get {
-				return ResourceManager.GetString("lblInformationIsKeptInMemory", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInformationIsKeptInMemory", resourceCulture);
 			}
 		}
 
 		public static string lblInherited {
 			get {
-				return ResourceManager.GetString("lblInherited", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInherited", resourceCulture);
 			}
 		}
 
 		public static string lblInheritedAccessInfo {
 			get {
-				return ResourceManager.GetString("lblInheritedAccessInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInheritedAccessInfo", resourceCulture);
 			}
 		}
 
 		public static string lblInheritedMode {
 			get {
-				return ResourceManager.GetString("lblInheritedMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInheritedMode", resourceCulture);
 			}
 		}
 
 		public static string lblInitialKeypadMode {
 			get {
-				return ResourceManager.GetString("lblInitialKeypadMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInitialKeypadMode", resourceCulture);
 			}
 		}
 
 		public static string lblInitialWait {
 			get {
-				return ResourceManager.GetString("lblInitialWait", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInitialWait", resourceCulture);
 			}
 		}
 
@@ -142,145 +142,145 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblInlucdeAdministrationLogs {
 			get {
-				return ResourceManager.GetString("lblInlucdeAdministrationLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInlucdeAdministrationLogs", resourceCulture);
 			}
 		}
 
 		public static string lblInput {
 			get {
-				return ResourceManager.GetString("lblInput", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInput", resourceCulture);
 			}
 		}
 
 		public static string lblInputType {
 			get {
-				return ResourceManager.GetString("lblInputType", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInputType", resourceCulture);
 			}
 		}
 
 		public static string lblInsert {
 			get {
-				return ResourceManager.GetString("lblInsert", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInsert", resourceCulture);
 			}
 		}
 
 		public static string lblInsertAtRoot {
 			get {
-				return ResourceManager.GetString("lblInsertAtRoot", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInsertAtRoot", resourceCulture);
 			}
 		}
 
 		public static string lblInsertInCurrentGroup {
 			get {
-				return ResourceManager.GetString("lblInsertInCurrentGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInsertInCurrentGroup", resourceCulture);
 			}
 		}
 
 		public static string lblInsertLogComment {
 			get {
-				return ResourceManager.GetString("lblInsertLogComment", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInsertLogComment", resourceCulture);
 			}
 		}
 
 		public static string lblInstall {
 			get {
-				return ResourceManager.GetString("lblInstall", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstall", resourceCulture);
 			}
 		}
 
 		public static string lblInstallationPath {
 			get {
-				return ResourceManager.GetString("lblInstallationPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstallationPath", resourceCulture);
 			}
 		}
 
 		public static string lblInstallDate {
 			get {
-				return ResourceManager.GetString("lblInstallDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstallDate", resourceCulture);
 			}
 		}
 
 		public static string lblInstalledBy {
 			get {
-				return ResourceManager.GetString("lblInstalledBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstalledBy", resourceCulture);
 			}
 		}
 
 		public static string lblInstalledOn {
 			get {
-				return ResourceManager.GetString("lblInstalledOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstalledOn", resourceCulture);
 			}
 		}
 
 		public static string lblInstallFromZipFile {
 			get {
-				return ResourceManager.GetString("lblInstallFromZipFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstallFromZipFile", resourceCulture);
 			}
 		}
 
 		public static string lblInstallLocation {
 			get {
-				return ResourceManager.GetString("lblInstallLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstallLocation", resourceCulture);
 			}
 		}
 
 		public static string lblInstallSource {
 			get {
-				return ResourceManager.GetString("lblInstallSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstallSource", resourceCulture);
 			}
 		}
 
 		public static string lblInstallState {
 			get {
-				return ResourceManager.GetString("lblInstallState", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstallState", resourceCulture);
 			}
 		}
 
 		public static string lblInstance {
 			get {
-				return ResourceManager.GetString("lblInstance", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstance", resourceCulture);
 			}
 		}
 
 		public static string lblInstanceCount {
 			get {
-				return ResourceManager.GetString("lblInstanceCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstanceCount", resourceCulture);
 			}
 		}
 
 		public static string lblInstitution {
 			get {
-				return ResourceManager.GetString("lblInstitution", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstitution", resourceCulture);
 			}
 		}
 
 		public static string lblInstructions {
 			get {
-				return ResourceManager.GetString("lblInstructions", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInstructions", resourceCulture);
 			}
 		}
 
 		public static string lblIntegrated {
 			get {
-				return ResourceManager.GetString("lblIntegrated", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntegrated", resourceCulture);
 			}
 		}
 
 		public static string lblIntegratedSecurity {
 			get {
-				return ResourceManager.GetString("lblIntegratedSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntegratedSecurity", resourceCulture);
 			}
 		}
 
 		public static string lblIntegratedSecurityNotRecommended {
 			get {
-				return ResourceManager.GetString("lblIntegratedSecurityNotRecommended", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntegratedSecurityNotRecommended", resourceCulture);
 			}
 		}
 
 		public static string lblIntegrationKey {
 			get {
-				return ResourceManager.GetString("lblIntegrationKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntegrationKey", resourceCulture);
 			}
 		}
 
@@ -290,49 +290,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblIntelAMT {
 			get {
-				return ResourceManager.GetString("lblIntelAMT", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMT", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTCredentialCustom {
 			get {
-				return ResourceManager.GetString("lblIntelAMTCredentialCustom", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTCredentialCustom", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTCredentialRepository {
 			get {
-				return ResourceManager.GetString("lblIntelAMTCredentialRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTCredentialRepository", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTIsSupported {
 			get {
-				return ResourceManager.GetString("lblIntelAMTIsSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTIsSupported", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTKVMCredentialCustom {
 			get {
-				return ResourceManager.GetString("lblIntelAMTKVMCredentialCustom", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTKVMCredentialCustom", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTKVMCredentialRepository {
 			get {
-				return ResourceManager.GetString("lblIntelAMTKVMCredentialRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTKVMCredentialRepository", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTKVMPromptForCredentials {
 			get {
-				return ResourceManager.GetString("lblIntelAMTKVMPromptForCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTKVMPromptForCredentials", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTKVMPromptForToolPassword {
 			get {
-				return ResourceManager.GetString("lblIntelAMTKVMPromptForToolPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTKVMPromptForToolPassword", resourceCulture);
 			}
 		}
 
@@ -342,163 +342,163 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblIntelAMTKVMSameAsAMTManagement {
 			get {
-				return ResourceManager.GetString("lblIntelAMTKVMSameAsAMTManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTKVMSameAsAMTManagement", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTPromptForCredentials {
 			get {
-				return ResourceManager.GetString("lblIntelAMTPromptForCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTPromptForCredentials", resourceCulture);
 			}
 		}
 
 		public static string lblIntelAMTPromptForToolPassword {
 			get {
-				return ResourceManager.GetString("lblIntelAMTPromptForToolPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIntelAMTPromptForToolPassword", resourceCulture);
 			}
 		}
 
 		public static string lblInterface {
 			get {
-				return ResourceManager.GetString("lblInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInterface", resourceCulture);
 			}
 		}
 
 		public static string lblInterleaveDataDepth {
 			get {
-				return ResourceManager.GetString("lblInterleaveDataDepth", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInterleaveDataDepth", resourceCulture);
 			}
 		}
 
 		public static string lblInterleavePosition {
 			get {
-				return ResourceManager.GetString("lblInterleavePosition", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInterleavePosition", resourceCulture);
 			}
 		}
 
 		public static string lblInternalServerPort {
 			get {
-				return ResourceManager.GetString("lblInternalServerPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInternalServerPort", resourceCulture);
 			}
 		}
 
 		public static string lblInternationalServicePhone {
 			get {
-				return ResourceManager.GetString("lblInternationalServicePhone", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInternationalServicePhone", resourceCulture);
 			}
 		}
 
 		public static string lblInternetExplorerExtension {
 			get {
-				return ResourceManager.GetString("lblInternetExplorerExtension", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInternetExplorerExtension", resourceCulture);
 			}
 		}
 
 		public static string lblInternetProtocol {
 			get {
-				return ResourceManager.GetString("lblInternetProtocol", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInternetProtocol", resourceCulture);
 			}
 		}
 
 		public static string lblInvalidConfiguration {
 			get {
-				return ResourceManager.GetString("lblInvalidConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvalidConfiguration", resourceCulture);
 			}
 		}
 
 		public static string lblInvalidFormat {
 			get {
-				return ResourceManager.GetString("lblInvalidFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvalidFormat", resourceCulture);
 			}
 		}
 
 		public static string lblInvalidKeySizeSpecified {
 			get {
-				return ResourceManager.GetString("lblInvalidKeySizeSpecified", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvalidKeySizeSpecified", resourceCulture);
 			}
 		}
 
 		public static string lblInvalidPassword {
 			get {
-				return ResourceManager.GetString("lblInvalidPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvalidPassword", resourceCulture);
 			}
 		}
 
 		public static string lblInvalidScanConfiguration {
 			get {
-				return ResourceManager.GetString("lblInvalidScanConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvalidScanConfiguration", resourceCulture);
 			}
 		}
 
 		public static string lblInventoryLatestReport {
 			get {
-				return ResourceManager.GetString("lblInventoryLatestReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInventoryLatestReport", resourceCulture);
 			}
 		}
 
 		public static string lblInventoryLatestReports {
 			get {
-				return ResourceManager.GetString("lblInventoryLatestReports", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInventoryLatestReports", resourceCulture);
 			}
 		}
 
 		public static string lblInventoryReportHistory {
 			get {
-				return ResourceManager.GetString("lblInventoryReportHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInventoryReportHistory", resourceCulture);
 			}
 		}
 
 		public static string lblInventoryReports {
 			get {
-				return ResourceManager.GetString("lblInventoryReports", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInventoryReports", resourceCulture);
 			}
 		}
 
 		public static string lblInvertBluetoothMouseButtons {
 			get {
-				return ResourceManager.GetString("lblInvertBluetoothMouseButtons", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvertBluetoothMouseButtons", resourceCulture);
 			}
 		}
 
 		public static string lblInvertHungarianCharacters {
 			get {
-				return ResourceManager.GetString("lblInvertHungarianCharacters", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvertHungarianCharacters", resourceCulture);
 			}
 		}
 
 		public static string lblInvertLeftRightBluetoothMouseButtons {
 			get {
-				return ResourceManager.GetString("lblInvertLeftRightBluetoothMouseButtons", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvertLeftRightBluetoothMouseButtons", resourceCulture);
 			}
 		}
 
 		public static string lblInvitationEmail {
 			get {
-				return ResourceManager.GetString("lblInvitationEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvitationEmail", resourceCulture);
 			}
 		}
 
 		public static string lblInvitationEmails {
 			get {
-				return ResourceManager.GetString("lblInvitationEmails", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvitationEmails", resourceCulture);
 			}
 		}
 
 		public static string lblInviteImmediately {
 			get {
-				return ResourceManager.GetString("lblInviteImmediately", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInviteImmediately", resourceCulture);
 			}
 		}
 
 		public static string lblInviteStatus {
 			get {
-				return ResourceManager.GetString("lblInviteStatus", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInviteStatus", resourceCulture);
 			}
 		}
 
 		public static string lblInvoiceNumber {
 			get {
-				return ResourceManager.GetString("lblInvoiceNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblInvoiceNumber", resourceCulture);
 			}
 		}
 
@@ -509,37 +509,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblIP {
 			get {
-				return ResourceManager.GetString("lblIP", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIP", resourceCulture);
 			}
 		}
 
 		public static string lblIPAddress {
 			get {
-				return ResourceManager.GetString("lblIPAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIPAddress", resourceCulture);
 			}
 		}
 
 		public static string lblIPEnabled {
 			get {
-				return ResourceManager.GetString("lblIPEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIPEnabled", resourceCulture);
 			}
 		}
 
 		public static string lblIPRange {
 			get {
-				return ResourceManager.GetString("lblIPRange", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIPRange", resourceCulture);
 			}
 		}
 
 		public static string lblIpRangeDeleteConfirmation {
 			get {
-				return ResourceManager.GetString("lblIpRangeDeleteConfirmation", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIpRangeDeleteConfirmation", resourceCulture);
 			}
 		}
 		
 		public static string lblIpRangeUpdateConfirmation {
 			get {
-				return ResourceManager.GetString("lblIpRangeUpdateConfirmation", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIpRangeUpdateConfirmation", resourceCulture);
 			}
 		}
 
@@ -548,109 +548,109 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblIPX_SPX {
 			get {
-				return ResourceManager.GetString("lblIPX_SPX", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIPX_SPX", resourceCulture);
 			}
 		}
 
 		public static string lblIsAdministrator {
 			get {
-				return ResourceManager.GetString("lblIsAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsAdministrator", resourceCulture);
 			}
 		}
 
 		public static string lblIsAllowedByFirewall {
 			get {
-				return ResourceManager.GetString("lblIsAllowedByFirewall", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsAllowedByFirewall", resourceCulture);
 			}
 		}
 
 		public static string lblIsAutoRefresh {
 			get {
-				return ResourceManager.GetString("lblIsAutoRefresh", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsAutoRefresh", resourceCulture);
 			}
 		}
 
 		public static string lblIsBold {
 			get {
-				return ResourceManager.GetString("lblIsBold", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsBold", resourceCulture);
 			}
 		}
 
 		public static string lblIsConnectionBroker {
 			get {
-				return ResourceManager.GetString("lblIsConnectionBroker", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsConnectionBroker", resourceCulture);
 			}
 		}
 
 		public static string lblIsDatabaseAdministrator {
 			get {
-				return ResourceManager.GetString("lblIsDatabaseAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsDatabaseAdministrator", resourceCulture);
 			}
 		}
 
 		public static string lblIsDBOwner {
 			get {
-				return ResourceManager.GetString("lblIsDBOwner", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsDBOwner", resourceCulture);
 			}
 		}
 
 		public static string lblIsElevatedPrivilege {
 			get {
-				return ResourceManager.GetString("lblIsElevatedPrivilege", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsElevatedPrivilege", resourceCulture);
 			}
 		}
 
 		public static string lblIsEnabled {
 			get {
-				return ResourceManager.GetString("lblIsEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsEnabled", resourceCulture);
 			}
 		}
 
 		public static string lblIsHidden {
 			get {
-				return ResourceManager.GetString("lblIsHidden", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsHidden", resourceCulture);
 			}
 		}
 
 		public static string lblIsHyperVServer {
 			get {
-				return ResourceManager.GetString("lblIsHyperVServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsHyperVServer", resourceCulture);
 			}
 		}
 
 		public static string lblIsInternetConnected {
 			get {
-				return ResourceManager.GetString("lblIsInternetConnected", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsInternetConnected", resourceCulture);
 			}
 		}
 
 		public static string lblIsJumpHost {
 			get {
-				return ResourceManager.GetString("lblIsJumpHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsJumpHost", resourceCulture);
 			}
 		}
 
 		public static string lblIsLockedDownByDefault {
 			get {
-				return ResourceManager.GetString("lblIsLockedDownByDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsLockedDownByDefault", resourceCulture);
 			}
 		}
 
 		public static string lblIsMember {
 			get {
-				return ResourceManager.GetString("lblIsMember", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsMember", resourceCulture);
 			}
 		}
 
 		public static string lblIsOffline {
 			get {
-				return ResourceManager.GetString("lblIsOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsOffline", resourceCulture);
 			}
 		}
 
 		public static string lblIsOnline {
 			get {
-				return ResourceManager.GetString("lblIsOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsOnline", resourceCulture);
 			}
 		}
 
@@ -660,25 +660,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string lblIsOnlinePingPortScan {
 			get {
-				return ResourceManager.GetString("lblIsOnlinePingPortScan", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsOnlinePingPortScan", resourceCulture);
 			}
 		}
 
 		public static string lblIsOwner {
 			get {
-				return ResourceManager.GetString("lblIsOwner", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsOwner", resourceCulture);
 			}
 		}
 
 		public static string lblIsReadOnly {
 			get {
-				return ResourceManager.GetString("lblIsReadOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsReadOnly", resourceCulture);
 			}
 		}
 
 		public static string lblIsRunningInTerminalServices {
 			get {
-				return ResourceManager.GetString("lblIsRunningInTerminalServices", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("lblIsRunningInTerminalServices", resourceCulture);
 			}
 		}
 

@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // requested culture, ResourceManager falls back to the parent culture and then to
                 // the neutral resources. If no level has the entry, the call returns null instead
                 // of throwing, and callers that concatenate or format the result then see null.
-                return ResourceManager.GetString("lblIsSecure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsSecure", resourceCulture);
             }
         }
 
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The key text equals the property name. Renaming the property without renaming
                 // the resource entry, or the reverse, makes this getter return null.
-                return ResourceManager.GetString("lblIsSensitive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsSensitive", resourceCulture);
             }
         }
 
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // Every getter in this class passes the same culture field as the second argument,
                 // so all labels resolve against one culture at a time.
-                return ResourceManager.GetString("lblIsSilent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsSilent", resourceCulture);
             }
         }
 
@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // A translation that adds a "{1}" placeholder would make string.Format throw when
                 // it is called with a single argument, so localized entries must use only index 0.
-                return ResourceManager.GetString("lblIssuedByX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIssuedByX", resourceCulture);
             }
         }
 
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // This key is distinct from lblIssuedByX. One is a plain caption and the other a
                 // format string, and the two are not interchangeable where a value is inserted.
-                return ResourceManager.GetString("lblIssuer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIssuer", resourceCulture);
             }
         }
 
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIssuingBank", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIssuingBank", resourceCulture);
             }
         }
 
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsSysDBA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsSysDBA", resourceCulture);
             }
         }
 
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // The lookup is the same as in every other getter, and only the key differs.
                 // Copying a getter to add a label means changing both the property name and this
                 // key string.
-                return ResourceManager.GetString("lblIsSystemAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsSystemAdministrator", resourceCulture);
             }
         }
 
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsTerminalServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsTerminalServer", resourceCulture);
             }
         }
 
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // A null return from here reaches the interface unchanged. Binding code that does
                 // not accept null needs the entry to exist in the neutral resources.
-                return ResourceManager.GetString("lblIsTwoFactorConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsTwoFactorConfiguration", resourceCulture);
             }
         }
 
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsUsingOpenGL", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsUsingOpenGL", resourceCulture);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsVirtualFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsVirtualFolder", resourceCulture);
             }
         }
 
@@ -172,7 +172,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsVirtualMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsVirtualMachine", resourceCulture);
             }
         }
 
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsVMwareServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsVMwareServer", resourceCulture);
             }
         }
 
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsWindowsXPorGreater", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsWindowsXPorGreater", resourceCulture);
             }
         }
 
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblIsXenServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIsXenServer", resourceCulture);
             }
         }
 
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblItalic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblItalic", resourceCulture);
             }
         }
 
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblItem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblItem", resourceCulture);
             }
         }
 
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // This label is the caption "Item Count". The count itself is inserted through
                 // lblItemDescriptionX, not through this text.
-                return ResourceManager.GetString("lblItemCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblItemCount", resourceCulture);
             }
         }
 
@@ -257,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The same rules as for lblIssuedByX apply here: exactly one argument, and
                 // translations must keep "{0}".
-                return ResourceManager.GetString("lblItemDescriptionX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblItemDescriptionX", resourceCulture);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblItems", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblItems", resourceCulture);
             }
         }
 
@@ -281,7 +281,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The text is a full sentence and not a short caption, so layouts that show it
                 // need room for wrapping in longer languages.
-                return ResourceManager.GetString("lblItIsPossibleThatTheHostKeyHasBeenChanged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblItIsPossibleThatTheHostKeyHasBeenChanged", resourceCulture);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // Callers receive the quotes as part of the value. Adding quotes around it again
                 // produces doubled quotation marks.
-                return ResourceManager.GetString("lblIUnderstandTheRisks", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIUnderstandTheRisks", resourceCulture);
             }
         }
 
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // format information. A month label can therefore differ from the month text in
                 // dates formatted by the same culture when a translation is missing and the lookup
                 // falls back to the neutral text.
-                return ResourceManager.GetString("lblJanuary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJanuary", resourceCulture);
             }
         }
 
@@ -323,7 +323,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJobCountSinceLastReset", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJobCountSinceLastReset", resourceCulture);
             }
         }
 
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJobTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJobTitle", resourceCulture);
             }
         }
 
@@ -345,7 +345,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJPEGCompression", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJPEGCompression", resourceCulture);
             }
         }
 
@@ -356,7 +356,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJPEGCompressionLevel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJPEGCompressionLevel", resourceCulture);
             }
         }
 
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJuly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJuly", resourceCulture);
             }
         }
 
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJump", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJump", resourceCulture);
             }
         }
 
@@ -392,7 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // The returned sentence refers to the "Jump" field by name inside typographic
                 // quotes. If the caption returned by lblJump is changed in a translation, this
                 // sentence must be changed with it to stay consistent.
-                return ResourceManager.GetString("lblJumpDisplayClue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJumpDisplayClue", resourceCulture);
             }
         }
 
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJumpHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJumpHost", resourceCulture);
             }
         }
 
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // This key is separate from any general "None" label, so the jump host choice can
                 // be translated independently of other uses of the word.
-                return ResourceManager.GetString("lblJumpNone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJumpNone", resourceCulture);
             }
         }
 
@@ -427,7 +427,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJumpSerialSiteGlobal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJumpSerialSiteGlobal", resourceCulture);
             }
         }
 
@@ -440,7 +440,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The neutral text includes "(Trial)" as part of the value. Callers should not
                 // append their own suffix to it.
-                return ResourceManager.GetString("lblJumpTrial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJumpTrial", resourceCulture);
             }
         }
 
@@ -451,7 +451,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblJune", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblJune", resourceCulture);
             }
         }
 
@@ -465,7 +465,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // The unit abbreviation is returned on its own. Code that builds a size label
                 // combines it with the number, so the order of number and unit is fixed by that
                 // code and not by the translation.
-                return ResourceManager.GetString("lblKB", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKB", resourceCulture);
             }
         }
 
@@ -476,7 +476,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepAlive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepAlive", resourceCulture);
             }
         }
 
@@ -489,7 +489,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The caption states minutes. Whatever value is shown next to it has to be in
                 // minutes for the label to be correct.
-                return ResourceManager.GetString("lblKeepAliveIntervalMinutes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepAliveIntervalMinutes", resourceCulture);
             }
         }
 
@@ -500,7 +500,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeePass", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePass", resourceCulture);
             }
         }
 
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // This is only the description part of a file type. For use as a file dialog
                 // filter, lblKeepassFilter at line 472 supplies the full form.
-                return ResourceManager.GetString("lblKeePassExtension", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePassExtension", resourceCulture);
             }
         }
 
@@ -528,7 +528,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // single pipe between the two parts. A translation may change the description, but
                 // it must keep exactly one pipe and the "*.kdbx" pattern after it. Otherwise the
                 // filter is rejected when it is assigned or it matches the wrong files.
-                return ResourceManager.GetString("lblKeepassFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepassFilter", resourceCulture);
             }
         }
 
@@ -539,7 +539,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeePassPlugin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePassPlugin", resourceCulture);
             }
         }
 
@@ -553,7 +553,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // This label and lblKeePassPluginNotInstalled at line 505 are separate entries for
                 // the two states. The caller chooses the key, and no single formatted string
                 // covers both.
-                return ResourceManager.GetString("lblKeePassPluginInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePassPluginInstalled", resourceCulture);
             }
         }
 
@@ -564,7 +564,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeePassPluginNotInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePassPluginNotInstalled", resourceCulture);
             }
         }
 
@@ -577,7 +577,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The out-of-date state has its own text, distinct from the installed and
                 // not-installed ones, so three separate lookups cover the plugin status.
-                return ResourceManager.GetString("lblKeePassPluginOutOfDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePassPluginOutOfDate", resourceCulture);
             }
         }
 
@@ -590,7 +590,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The edition name is part of the stored sentence and is not inserted through a
                 // placeholder, so no formatting step is needed.
-                return ResourceManager.GetString("lblKeePassProfessionalEditionRequired", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeePassProfessionalEditionRequired", resourceCulture);
             }
         }
 
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepGroupFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepGroupFolder", resourceCulture);
             }
         }
 
@@ -614,7 +614,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // Like lblIUnderstandTheRisks, this is a complete consent sentence returned as one
                 // value. It is not assembled from smaller labels.
-                return ResourceManager.GetString("lblKeepMeInformed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepMeInformed", resourceCulture);
             }
         }
 
@@ -625,7 +625,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepNumberOfBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepNumberOfBackup", resourceCulture);
             }
         }
 
@@ -636,7 +636,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepOpen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepOpen", resourceCulture);
             }
         }
 
@@ -649,7 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The caption states seconds, while lblKeepAliveIntervalMinutes uses minutes. The
                 // values placed beside each label must use the unit that its text names.
-                return ResourceManager.GetString("lblKeepOpenedOnDisconnectPingWait", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepOpenedOnDisconnectPingWait", resourceCulture);
             }
         }
 
@@ -660,7 +660,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepSelectionOnClearFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepSelectionOnClearFilter", resourceCulture);
             }
         }
 
@@ -674,7 +674,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // The property name and the key differ from the wording of the text, which speaks
                 // of the remote host not being reachable. Lookups go by this key, not by the
                 // visible wording.
-                return ResourceManager.GetString("lblKeepTabPageOpenedOnDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepTabPageOpenedOnDisconnect", resourceCulture);
             }
         }
 
@@ -687,7 +687,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The five lblKeepTemplate* getters up to line 659 each look up their own key, so
                 // every template-session field can be translated separately.
-                return ResourceManager.GetString("lblKeepTemplateCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepTemplateCredentials", resourceCulture);
             }
         }
 
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepTemplateDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepTemplateDomain", resourceCulture);
             }
         }
 
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepTemplateHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepTemplateHost", resourceCulture);
             }
         }
 
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepTemplatePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepTemplatePassword", resourceCulture);
             }
         }
 
@@ -731,7 +731,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeepTemplateUserName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeepTemplateUserName", resourceCulture);
             }
         }
 
@@ -742,7 +742,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKey", resourceCulture);
             }
         }
 
@@ -753,7 +753,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeyAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyAlgorithm", resourceCulture);
             }
         }
 
@@ -764,7 +764,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeyboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyboard", resourceCulture);
             }
         }
 
@@ -777,7 +777,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The value is only a caption. Layout identifiers are not read from these
                 // resources.
-                return ResourceManager.GetString("lblKeyboardLayout", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyboardLayout", resourceCulture);
             }
         }
 
@@ -788,7 +788,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeyboardReturnAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyboardReturnAction", resourceCulture);
             }
         }
 
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The key is spelled exactly as in the property name. It must keep that spelling
                 // to match the resource entry, or the lookup returns null.
-                return ResourceManager.GetString("lblKeybordFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeybordFilename", resourceCulture);
             }
         }
 
@@ -812,7 +812,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeyExchangeAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyExchangeAlgorithm", resourceCulture);
             }
         }
 
@@ -825,7 +825,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // This entry is distinct from lblKeybordFilename at line 725, although both texts
                 // mention a file name.
-                return ResourceManager.GetString("lblKeyNameFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyNameFilename", resourceCulture);
             }
         }
 
@@ -836,7 +836,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeypadMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeypadMode", resourceCulture);
             }
         }
 
@@ -847,7 +847,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeySize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeySize", resourceCulture);
             }
         }
 
@@ -860,7 +860,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // Only the unit word is returned. The number of bits is shown by the caller next
                 // to it, not through a placeholder.
-                return ResourceManager.GetString("lblKeySizeBits", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeySizeBits", resourceCulture);
             }
         }
 
@@ -871,7 +871,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeyword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeyword", resourceCulture);
             }
         }
 
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKeywords", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeywords", resourceCulture);
             }
         }
 
@@ -896,7 +896,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // If the resource entry for this key is absent in every culture, the getter
                 // returns null.
-                return ResourceManager.GetString("lblKeywordsTags", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKeywordsTags", resourceCulture);
             }
         }
 
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The product name is part of the stored text. Translations may keep it as is or
                 // reword the sentence around it, since no placeholder is involved.
-                return ResourceManager.GetString("lblKillTheScreenConnectProcessOnClose", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKillTheScreenConnectProcessOnClose", resourceCulture);
             }
         }
 
@@ -920,7 +920,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKillVpnCliExeBeforeOpen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKillVpnCliExeBeforeOpen", resourceCulture);
             }
         }
 
@@ -931,7 +931,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKillVpnUiExeBeforeOpen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKillVpnUiExeBeforeOpen", resourceCulture);
             }
         }
 
@@ -942,7 +942,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblKvmSpecificPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblKvmSpecificPassword", resourceCulture);
             }
         }
 
@@ -955,7 +955,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The size and speed captions for each cache level are separate keys. The values
                 // and their units are shown by the caller.
-                return ResourceManager.GetString("lblL2CacheSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblL2CacheSize", resourceCulture);
             }
         }
 
@@ -966,7 +966,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblL2CacheSpeed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblL2CacheSpeed", resourceCulture);
             }
         }
 
@@ -977,7 +977,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblL3CacheSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblL3CacheSize", resourceCulture);
             }
         }
 
@@ -988,7 +988,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblL3CacheSpeed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblL3CacheSpeed", resourceCulture);
             }
         }
 
@@ -999,7 +999,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLandscape", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLandscape", resourceCulture);
             }
         }
 
@@ -1012,7 +1012,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The term "Landscape" here is unrelated to the page orientation label at line
                 // 909, and each has its own key and can be translated differently.
-                return ResourceManager.GetString("lblLandscapeDefinitionFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLandscapeDefinitionFile", resourceCulture);
             }
         }
 
@@ -1023,7 +1023,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLanguage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLanguage", resourceCulture);
             }
         }
 
@@ -1036,7 +1036,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The lblLanguage* captions in this area only label fields. The language in which
                 // they are displayed is decided by the culture passed to GetString.
-                return ResourceManager.GetString("lblLanguageCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLanguageCode", resourceCulture);
             }
         }
 
@@ -1047,7 +1047,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLanguageId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLanguageId", resourceCulture);
             }
         }
 
@@ -1058,7 +1058,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLanguageMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLanguageMode", resourceCulture);
             }
         }
 
@@ -1069,7 +1069,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLargeIconsForRoot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLargeIconsForRoot", resourceCulture);
             }
         }
 
@@ -1082,7 +1082,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The single word "Last" can be ambiguous out of context. Because it is a separate
                 // key, each language can choose one form for it.
-                return ResourceManager.GetString("lblLast", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLast", resourceCulture);
             }
         }
 
@@ -1093,7 +1093,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastBootUpTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastBootUpTime", resourceCulture);
             }
         }
 
@@ -1104,7 +1104,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastCheck", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastCheck", resourceCulture);
             }
         }
 
@@ -1115,7 +1115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastConfigurationChange", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastConfigurationChange", resourceCulture);
             }
         }
 
@@ -1126,7 +1126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastDay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastDay", resourceCulture);
             }
         }
 
@@ -1137,7 +1137,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastLoad", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastLoad", resourceCulture);
             }
         }
 
@@ -1148,7 +1148,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastLoadFromInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastLoadFromInventory", resourceCulture);
             }
         }
 
@@ -1159,7 +1159,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastName", resourceCulture);
             }
         }
 
@@ -1170,7 +1170,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastOpened", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastOpened", resourceCulture);
             }
         }
 
@@ -1181,7 +1181,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastOpenedConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastOpenedConnections", resourceCulture);
             }
         }
 
@@ -1192,7 +1192,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastPass", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastPass", resourceCulture);
             }
         }
 
@@ -1204,7 +1204,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 // The service name is embedded in the stored text without a placeholder.
-                return ResourceManager.GetString("lblLastPassCredentialsRedirection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastPassCredentialsRedirection", resourceCulture);
             }
         }
 
@@ -1215,7 +1215,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastPassYubikeyAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastPassYubikeyAuthentication", resourceCulture);
             }
         }
 
@@ -1226,7 +1226,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastScanned", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastScanned", resourceCulture);
             }
         }
 
@@ -1237,7 +1237,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastStateChange", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastStateChange", resourceCulture);
             }
         }
 
@@ -1251,7 +1251,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
                 // lblLastUpdate, lblLastUpdated, lblLastUpdateBy and lblLastUpdateDate are four
                 // distinct keys with similar texts. Using the wrong one still returns a valid
                 // string, so only the visible wording shows the mistake.
-                return ResourceManager.GetString("lblLastUpdate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastUpdate", resourceCulture);
             }
         }
 
@@ -1264,7 +1264,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // The text "Last Updated By" has no placeholder for the user. The name is
                 // displayed separately by the caller.
-                return ResourceManager.GetString("lblLastUpdateBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastUpdateBy", resourceCulture);
             }
         }
 
@@ -1275,7 +1275,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblLastUpdated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastUpdated", resourceCulture);
             }
         }
 
@@ -1288,7 +1288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // As with every getter here, a missing entry yields null. A date shown next to
                 // this caption is formatted elsewhere, not by this resource.
-                return ResourceManager.GetString("lblLastUpdateDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastUpdateDate", resourceCulture);
             }
         }
     }

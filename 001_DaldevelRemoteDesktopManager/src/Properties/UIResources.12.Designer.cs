@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbConnectionSubType {
             get {
-                return ResourceManager.GetString("gbConnectionSubType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbConnectionSubType", resourceCulture);
             }
         }
 
@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbConnectionType {
             get {
-                return ResourceManager.GetString("gbConnectionType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbConnectionType", resourceCulture);
             }
         }
         
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbConnectionTypeName {
             get {
-                return ResourceManager.GetString("gbConnectionTypeName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbConnectionTypeName", resourceCulture);
             }
         }
         
@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbConnectionUsername {
             get {
-                return ResourceManager.GetString("gbConnectionUsername", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbConnectionUsername", resourceCulture);
             }
         }
         
@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbConnectTime {
             get {
-                return ResourceManager.GetString("gbConnectTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbConnectTime", resourceCulture);
             }
         }
 
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbConsole {
             get {
-                return ResourceManager.GetString("gbConsole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbConsole", resourceCulture);
             }
         }
 
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbContact {
             get {
-                return ResourceManager.GetString("gbContact", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbContact", resourceCulture);
             }
         }
         
@@ -73,7 +73,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbContactList {
             get {
-                return ResourceManager.GetString("gbContactList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbContactList", resourceCulture);
             }
         }
         
@@ -82,7 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbContextMenu {
             get {
-                return ResourceManager.GetString("gbContextMenu", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbContextMenu", resourceCulture);
             }
         }
 
@@ -91,7 +91,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbControl {
             get {
-                return ResourceManager.GetString("gbControl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbControl", resourceCulture);
             }
         }
 
@@ -100,7 +100,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCopyConfirmation {
             get {
-                return ResourceManager.GetString("gbCopyConfirmation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCopyConfirmation", resourceCulture);
             }
         }
 
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCopySession {
             get {
-                return ResourceManager.GetString("gbCopySession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCopySession", resourceCulture);
             }
         }
         
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCountries {
             get {
-                return ResourceManager.GetString("gbCountries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCountries", resourceCulture);
             }
         }
         
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreateADataSource {
             get {
-                return ResourceManager.GetString("gbCreateADataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreateADataSource", resourceCulture);
             }
         }
         
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreateANewFolder {
             get {
-                return ResourceManager.GetString("gbCreateANewFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreateANewFolder", resourceCulture);
             }
         }
         
@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreated {
             get {
-                return ResourceManager.GetString("gbCreated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreated", resourceCulture);
             }
         }
         
@@ -154,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreatedBy {
             get {
-                return ResourceManager.GetString("gbCreatedBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreatedBy", resourceCulture);
             }
         }
         
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreatedEntries {
             get {
-                return ResourceManager.GetString("gbCreatedEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreatedEntries", resourceCulture);
             }
         }
         
@@ -172,7 +172,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreatedOn {
             get {
-                return ResourceManager.GetString("gbCreatedOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreatedOn", resourceCulture);
             }
         }
         
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreateNewAccount {
             get {
-                return ResourceManager.GetString("gbCreateNewAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreateNewAccount", resourceCulture);
             }
         }
         
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCreationDate {
             get {
-                return ResourceManager.GetString("gbCreationDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCreationDate", resourceCulture);
             }
         }
         
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCredential {
             get {
-                return ResourceManager.GetString("gbCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCredential", resourceCulture);
             }
         }
         
@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCredentialDynamicDescription {
             get {
-                return ResourceManager.GetString("gbCredentialDynamicDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCredentialDynamicDescription", resourceCulture);
             }
         }
         
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCredentialRedirection {
             get {
-                return ResourceManager.GetString("gbCredentialRedirection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCredentialRedirection", resourceCulture);
             }
         }
         
@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCredentialRepository {
             get {
-                return ResourceManager.GetString("gbCredentialRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCredentialRepository", resourceCulture);
             }
         }
         
@@ -235,7 +235,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCredentials {
             get {
-                return ResourceManager.GetString("gbCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCredentials", resourceCulture);
             }
         }
         
@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCredentialSelection {
             get {
-                return ResourceManager.GetString("gbCredentialSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCredentialSelection", resourceCulture);
             }
         }
         
@@ -253,7 +253,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCSName {
             get {
-                return ResourceManager.GetString("gbCSName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCSName", resourceCulture);
             }
         }
         
@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCssFilename {
             get {
-                return ResourceManager.GetString("gbCssFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCssFilename", resourceCulture);
             }
         }
         
@@ -271,7 +271,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCsv {
             get {
-                return ResourceManager.GetString("gbCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCsv", resourceCulture);
             }
         }
         
@@ -280,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCursorColors {
             get {
-                return ResourceManager.GetString("gbCursorColors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCursorColors", resourceCulture);
             }
         }
 
@@ -289,7 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCursorKeyMode {
             get {
-                return ResourceManager.GetString("gbCursorKeyMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCursorKeyMode", resourceCulture);
             }
         }
         
@@ -298,7 +298,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustom {
             get {
-                return ResourceManager.GetString("gbCustom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustom", resourceCulture);
             }
         }
         
@@ -307,7 +307,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomArguments {
             get {
-                return ResourceManager.GetString("gbCustomArguments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomArguments", resourceCulture);
             }
         }
         
@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomConnection {
             get {
-                return ResourceManager.GetString("gbCustomConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomConnection", resourceCulture);
             }
         }
         
@@ -325,7 +325,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomerVariables {
             get {
-                return ResourceManager.GetString("gbCustomerVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomerVariables", resourceCulture);
             }
         }
         
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomField1 {
             get {
-                return ResourceManager.GetString("gbCustomField1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomField1", resourceCulture);
             }
         }
         
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomField2 {
             get {
-                return ResourceManager.GetString("gbCustomField2", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomField2", resourceCulture);
             }
         }
         
@@ -352,7 +352,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomField3 {
             get {
-                return ResourceManager.GetString("gbCustomField3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomField3", resourceCulture);
             }
         }
         
@@ -361,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomFieldColumnName {
             get {
-                return ResourceManager.GetString("gbCustomFieldColumnName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomFieldColumnName", resourceCulture);
             }
         }
         
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomFields {
             get {
-                return ResourceManager.GetString("gbCustomFields", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomFields", resourceCulture);
             }
         }
         
@@ -379,7 +379,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomImage {
             get {
-                return ResourceManager.GetString("gbCustomImage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomImage", resourceCulture);
             }
         }
 
@@ -388,7 +388,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomInstaller {
             get {
-                return ResourceManager.GetString("gbCustomInstaller", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomInstaller", resourceCulture);
             }
         }
         
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomInstallerManager {
             get {
-                return ResourceManager.GetString("gbCustomInstallerManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomInstallerManager", resourceCulture);
             }
         }
         
@@ -406,7 +406,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomLogonGroup {
             get {
-                return ResourceManager.GetString("gbCustomLogonGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomLogonGroup", resourceCulture);
             }
         }
         
@@ -415,7 +415,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomParameters {
             get {
-                return ResourceManager.GetString("gbCustomParameters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomParameters", resourceCulture);
             }
         }
         
@@ -424,7 +424,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCustomVariables {
             get {
-                return ResourceManager.GetString("gbCustomVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCustomVariables", resourceCulture);
             }
         }
         
@@ -433,7 +433,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCyberArkMyAccountSettings {
             get {
-                return ResourceManager.GetString("gbCyberArkMyAccountSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCyberArkMyAccountSettings", resourceCulture);
             }
         }
 
@@ -442,7 +442,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbCyberArkSelectSafe {
             get {
-                return ResourceManager.GetString("gbCyberArkSelectSafe", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbCyberArkSelectSafe", resourceCulture);
             }
         }
         
@@ -451,7 +451,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDashboard {
             get {
-                return ResourceManager.GetString("gbDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDashboard", resourceCulture);
             }
         }
 
@@ -460,7 +460,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDashboardLogin {
             get {
-                return ResourceManager.GetString("gbDashboardLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDashboardLogin", resourceCulture);
             }
         }
 
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDashlane {
             get {
-                return ResourceManager.GetString("gbDashlane", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDashlane", resourceCulture);
             }
         }
 
@@ -478,7 +478,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbData {
             get {
-                return ResourceManager.GetString("gbData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbData", resourceCulture);
             }
         }
 
@@ -487,7 +487,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabase {
             get {
-                return ResourceManager.GetString("gbDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabase", resourceCulture);
             }
         }
         
@@ -496,7 +496,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseBackup {
             get {
-                return ResourceManager.GetString("gbDatabaseBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseBackup", resourceCulture);
             }
         }
         
@@ -505,7 +505,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseLogin {
             get {
-                return ResourceManager.GetString("gbDatabaseLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseLogin", resourceCulture);
             }
         }
         
@@ -514,7 +514,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseName {
             get {
-                return ResourceManager.GetString("gbDatabaseName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseName", resourceCulture);
             }
         }
         
@@ -523,7 +523,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseTemplate {
             get {
-                return ResourceManager.GetString("gbDatabaseTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseTemplate", resourceCulture);
             }
         }
         
@@ -532,7 +532,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseTemplates {
             get {
-                return ResourceManager.GetString("gbDatabaseTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseTemplates", resourceCulture);
             }
         }
         
@@ -541,7 +541,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseUsername {
             get {
-                return ResourceManager.GetString("gbDatabaseUsername", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseUsername", resourceCulture);
             }
         }
         
@@ -550,7 +550,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDatabaseVariables {
             get {
-                return ResourceManager.GetString("gbDatabaseVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDatabaseVariables", resourceCulture);
             }
         }
         
@@ -559,7 +559,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataEntries {
             get {
-                return ResourceManager.GetString("gbDataEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataEntries", resourceCulture);
             }
         }
         
@@ -568,7 +568,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataEntry {
             get {
-                return ResourceManager.GetString("gbDataEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataEntry", resourceCulture);
             }
         }
         
@@ -577,7 +577,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataSource {
             get {
-                return ResourceManager.GetString("gbDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataSource", resourceCulture);
             }
         }
         
@@ -586,7 +586,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataSourceBackup {
             get {
-                return ResourceManager.GetString("gbDataSourceBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataSourceBackup", resourceCulture);
             }
         }
         
@@ -595,7 +595,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataSources {
             get {
-                return ResourceManager.GetString("gbDataSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataSources", resourceCulture);
             }
         }
 
@@ -604,7 +604,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataSourceSecurity {
             get {
-                return ResourceManager.GetString("gbDataSourceSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataSourceSecurity", resourceCulture);
             }
         }
 
@@ -613,7 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDataSourceType {
             get {
-                return ResourceManager.GetString("gbDataSourceType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDataSourceType", resourceCulture);
             }
         }
         
@@ -622,7 +622,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDate {
             get {
-                return ResourceManager.GetString("gbDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDate", resourceCulture);
             }
         }
         
@@ -631,7 +631,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDateModified {
             get {
-                return ResourceManager.GetString("gbDateModified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDateModified", resourceCulture);
             }
         }
         
@@ -640,7 +640,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDays {
             get {
-                return ResourceManager.GetString("gbDays", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDays", resourceCulture);
             }
         }
         
@@ -649,7 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDebugOnly {
             get {
-                return ResourceManager.GetString("gbDebugOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDebugOnly", resourceCulture);
             }
         }
         
@@ -658,7 +658,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefault {
             get {
-                return ResourceManager.GetString("gbDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefault", resourceCulture);
             }
         }
 
@@ -667,7 +667,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultAction {
             get {
-                return ResourceManager.GetString("gbDefaultAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultAction", resourceCulture);
             }
         }
 
@@ -676,7 +676,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultApplicationsSettings {
             get {
-                return ResourceManager.GetString("gbDefaultApplicationsSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultApplicationsSettings", resourceCulture);
             }
         }
         
@@ -685,7 +685,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultMethod {
             get {
-                return ResourceManager.GetString("gbDefaultMethod", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultMethod", resourceCulture);
             }
         }
         
@@ -694,7 +694,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultPath {
             get {
-                return ResourceManager.GetString("gbDefaultPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultPath", resourceCulture);
             }
         }
         
@@ -703,7 +703,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultRepository {
             get {
-                return ResourceManager.GetString("gbDefaultRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultRepository", resourceCulture);
             }
         }
 
@@ -712,7 +712,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultRequiredTwoFactor {
             get {
-                return ResourceManager.GetString("gbDefaultRequiredTwoFactor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultRequiredTwoFactor", resourceCulture);
             }
         }
         
@@ -721,7 +721,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDefaultSettings {
             get {
-                return ResourceManager.GetString("gbDefaultSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDefaultSettings", resourceCulture);
             }
         }
         
@@ -730,7 +730,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDelete {
             get {
-                return ResourceManager.GetString("gbDelete", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDelete", resourceCulture);
             }
         }
         
@@ -739,7 +739,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDeleteConfirmation {
             get {
-                return ResourceManager.GetString("gbDeleteConfirmation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDeleteConfirmation", resourceCulture);
             }
         }
         
@@ -748,7 +748,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDeleteFilter {
             get {
-                return ResourceManager.GetString("gbDeleteFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDeleteFilter", resourceCulture);
             }
         }
 
@@ -757,7 +757,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDeleteShortcut {
             get {
-                return ResourceManager.GetString("gbDeleteShortcut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDeleteShortcut", resourceCulture);
             }
         }
 
@@ -766,7 +766,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDellIDrac {
             get {
-                return ResourceManager.GetString("gbDellIDrac", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDellIDrac", resourceCulture);
             }
         }
 
@@ -775,7 +775,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDescription {
             get {
-                return ResourceManager.GetString("gbDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDescription", resourceCulture);
             }
         }
         
@@ -784,7 +784,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDeserialization {
             get {
-                return ResourceManager.GetString("gbDeserialization", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDeserialization", resourceCulture);
             }
         }
         
@@ -793,7 +793,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDesktopInteract {
             get {
-                return ResourceManager.GetString("gbDesktopInteract", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDesktopInteract", resourceCulture);
             }
         }
         
@@ -802,7 +802,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDestination {
             get {
-                return ResourceManager.GetString("gbDestination", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDestination", resourceCulture);
             }
         }
         
@@ -811,7 +811,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDestinationPort {
             get {
-                return ResourceManager.GetString("gbDestinationPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDestinationPort", resourceCulture);
             }
         }
         
@@ -820,7 +820,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDetail {
             get {
-                return ResourceManager.GetString("gbDetail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDetail", resourceCulture);
             }
         }
         
@@ -829,7 +829,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDetails {
             get {
-                return ResourceManager.GetString("gbDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDetails", resourceCulture);
             }
         }
 
@@ -838,7 +838,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDevice {
             get {
-                return ResourceManager.GetString("gbDevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDevice", resourceCulture);
             }
         }
         
@@ -847,7 +847,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDeviceId {
             get {
-                return ResourceManager.GetString("gbDeviceId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDeviceId", resourceCulture);
             }
         }
         
@@ -856,7 +856,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDeviceName {
             get {
-                return ResourceManager.GetString("gbDeviceName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDeviceName", resourceCulture);
             }
         }
         
@@ -865,7 +865,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDevices {
             get {
-                return ResourceManager.GetString("gbDevices", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDevices", resourceCulture);
             }
         }
 
@@ -874,7 +874,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDaldevelProxy {
             get {
-                return ResourceManager.GetString("gbDaldevelProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDaldevelProxy", resourceCulture);
             }
         }
 
@@ -883,7 +883,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDaldevelWebLoginBrowserExtensions {
             get {
-                return ResourceManager.GetString("gbDaldevelWebLoginBrowserExtensions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDaldevelWebLoginBrowserExtensions", resourceCulture);
             }
         }
 
@@ -892,7 +892,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDiagnostics {
             get {
-                return ResourceManager.GetString("gbDiagnostics", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDiagnostics", resourceCulture);
             }
         }
 
@@ -901,7 +901,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDirectory {
             get {
-                return ResourceManager.GetString("gbDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDirectory", resourceCulture);
             }
         }
         
@@ -910,7 +910,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDisabled {
             get {
-                return ResourceManager.GetString("gbDisabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDisabled", resourceCulture);
             }
         }
         
@@ -919,7 +919,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDisconnectTime {
             get {
-                return ResourceManager.GetString("gbDisconnectTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDisconnectTime", resourceCulture);
             }
         }
         
@@ -928,7 +928,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDisk {
             get {
-                return ResourceManager.GetString("gbDisk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDisk", resourceCulture);
             }
         }
         
@@ -937,7 +937,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDisplay {
             get {
-                return ResourceManager.GetString("gbDisplay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDisplay", resourceCulture);
             }
         }
         
@@ -946,7 +946,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDisplayName {
             get {
-                return ResourceManager.GetString("gbDisplayName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDisplayName", resourceCulture);
             }
         }
         
@@ -955,7 +955,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDisplayNo {
             get {
-                return ResourceManager.GetString("gbDisplayNo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDisplayNo", resourceCulture);
             }
         }
         
@@ -964,7 +964,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDistinguishedName {
             get {
-                return ResourceManager.GetString("gbDistinguishedName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDistinguishedName", resourceCulture);
             }
         }
         
@@ -973,7 +973,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDNSHostnName {
             get {
-                return ResourceManager.GetString("gbDNSHostnName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDNSHostnName", resourceCulture);
             }
         }
         
@@ -982,7 +982,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         /// </summary>
         public static string gbDocumentation {
             get {
-                return ResourceManager.GetString("gbDocumentation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbDocumentation", resourceCulture);
             }
         }
     }

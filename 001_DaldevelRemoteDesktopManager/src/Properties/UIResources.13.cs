@@ -14,10 +14,10 @@ namespace Daldevel.RemoteDesktopManager.Properties
             get
             {
                 // The second argument is passed as the culture for this lookup. When
-                // ceca07e7ac59101e2796a1d8092a7cd7d is null, ResourceManager uses the current UI
+                // resourceCulture is null, ResourceManager uses the current UI
                 // culture. If a key is missing for that culture, it falls back through parent
                 // cultures to the neutral resources, and returns null if no level has the key.
-                return ResourceManager.GetString("lblShowFavicon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowFavicon", resourceCulture);
             }
         }
 
@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
             {
                 // If this key is missing from every culture, callers receive null. Any code that
                 // concatenates or measures this text must tolerate that.
-                return ResourceManager.GetString("lblShowFavoriteIconInConnectionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowFavoriteIconInConnectionList", resourceCulture);
             }
         }
 
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowFavoriteInConnectionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowFavoriteInConnectionList", resourceCulture);
             }
         }
 
@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowFilesInTreeView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowFilesInTreeView", resourceCulture);
             }
         }
 
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowFilterDialogOnDoubleClick", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowFilterDialogOnDoubleClick", resourceCulture);
             }
         }
 
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowFooterEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowFooterEmbedded", resourceCulture);
             }
         }
 
@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowGroupDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowGroupDetails", resourceCulture);
             }
         }
 
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowGroupInTabTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowGroupInTabTitle", resourceCulture);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowGroupsInTheFavoritesList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowGroupsInTheFavoritesList", resourceCulture);
             }
         }
 
@@ -95,7 +95,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowGroupsOnDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowGroupsOnDashboard", resourceCulture);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowGroupSubConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowGroupSubConnections", resourceCulture);
             }
         }
 
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowGUI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowGUI", resourceCulture);
             }
         }
 
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowHiddenFiles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowHiddenFiles", resourceCulture);
             }
         }
 
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowIconInMenuBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowIconInMenuBar", resourceCulture);
             }
         }
 
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowImageInTabPage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowImageInTabPage", resourceCulture);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowInformationPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowInformationPanel", resourceCulture);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowInTaskbar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowInTaskbar", resourceCulture);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowInTray", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowInTray", resourceCulture);
             }
         }
 
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowInTrayicon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowInTrayicon", resourceCulture);
             }
         }
 
@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLiveSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLiveSession", resourceCulture);
             }
         }
 
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLocalAccounts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLocalAccounts", resourceCulture);
             }
         }
 
@@ -204,7 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLocalFiles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLocalFiles", resourceCulture);
             }
         }
 
@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLogicalDrives", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLogicalDrives", resourceCulture);
             }
         }
 
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLoginScreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLoginScreen", resourceCulture);
             }
         }
 
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLogs", resourceCulture);
             }
         }
 
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowLogsPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowLogsPanel", resourceCulture);
             }
         }
 
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowMacroScriptToolPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowMacroScriptToolPanel", resourceCulture);
             }
         }
 
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowMatchingSessionsWithNewCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowMatchingSessionsWithNewCredentialEntry", resourceCulture);
             }
         }
 
@@ -264,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowMaximized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowMaximized", resourceCulture);
             }
         }
 
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowMessageWhenDisconnectedFromRemoteHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowMessageWhenDisconnectedFromRemoteHost", resourceCulture);
             }
         }
 
@@ -280,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowMinimized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowMinimized", resourceCulture);
             }
         }
 
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowMultimonitorMenu", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowMultimonitorMenu", resourceCulture);
             }
         }
 
@@ -296,7 +296,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowNetworkAdapters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowNetworkAdapters", resourceCulture);
             }
         }
 
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowNotificationConsole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowNotificationConsole", resourceCulture);
             }
         }
 
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowOnlyFavoriteInIconMenu", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowOnlyFavoriteInIconMenu", resourceCulture);
             }
         }
 
@@ -325,7 +325,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowOnlyFavoriteInTrayIcon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowOnlyFavoriteInTrayIcon", resourceCulture);
             }
         }
 
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowOverviewPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowOverviewPanel", resourceCulture);
             }
         }
 
@@ -341,7 +341,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowParametersInReportHeader", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowParametersInReportHeader", resourceCulture);
             }
         }
 
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowParentNameInConnectionName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowParentNameInConnectionName", resourceCulture);
             }
         }
 
@@ -357,7 +357,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowPassphrase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowPassphrase", resourceCulture);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowPingTimeStamps", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowPingTimeStamps", resourceCulture);
             }
         }
 
@@ -373,7 +373,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowPrinters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowPrinters", resourceCulture);
             }
         }
 
@@ -381,7 +381,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowPrintersOnDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowPrintersOnDashboard", resourceCulture);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowPrivateVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowPrivateVault", resourceCulture);
             }
         }
 
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowProducts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowProducts", resourceCulture);
             }
         }
 
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowRemoteManagementPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowRemoteManagementPanel", resourceCulture);
             }
         }
 
@@ -413,7 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowResultingCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowResultingCommand", resourceCulture);
             }
         }
 
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowRibbonGalleries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowRibbonGalleries", resourceCulture);
             }
         }
 
@@ -429,7 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowRibbonRecordingButton", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowRibbonRecordingButton", resourceCulture);
             }
         }
 
@@ -437,7 +437,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowRootLines", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowRootLines", resourceCulture);
             }
         }
 
@@ -445,7 +445,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSelectHostButton", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSelectHostButton", resourceCulture);
             }
         }
 
@@ -453,7 +453,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowServerBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowServerBackup", resourceCulture);
             }
         }
 
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowServices", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowServices", resourceCulture);
             }
         }
 
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSessionListAtStartup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSessionListAtStartup", resourceCulture);
             }
         }
 
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowShares", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowShares", resourceCulture);
             }
         }
 
@@ -485,7 +485,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSpecificBucket", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSpecificBucket", resourceCulture);
             }
         }
 
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSplashscreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSplashscreen", resourceCulture);
             }
         }
 
@@ -505,7 +505,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowStartUp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowStartUp", resourceCulture);
             }
         }
 
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowStatusBarSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowStatusBarSessions", resourceCulture);
             }
         }
 
@@ -521,7 +521,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowStatusWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowStatusWindow", resourceCulture);
             }
         }
 
@@ -529,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSubConnectionPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSubConnectionPanel", resourceCulture);
             }
         }
 
@@ -537,7 +537,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSubConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSubConnections", resourceCulture);
             }
         }
 
@@ -545,7 +545,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSubTypes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSubTypes", resourceCulture);
             }
         }
 
@@ -553,7 +553,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSyncSubConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSyncSubConnections", resourceCulture);
             }
         }
 
@@ -561,7 +561,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowSystemInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowSystemInformation", resourceCulture);
             }
         }
 
@@ -569,7 +569,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabBarUndockedWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabBarUndockedWindows", resourceCulture);
             }
         }
 
@@ -577,7 +577,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabbedGroupSectionBarAlways", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabbedGroupSectionBarAlways", resourceCulture);
             }
         }
 
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabFavorites", resourceCulture);
             }
         }
 
@@ -593,7 +593,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabHeader", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabHeader", resourceCulture);
             }
         }
 
@@ -605,7 +605,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabMRU", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabMRU", resourceCulture);
             }
         }
 
@@ -613,7 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabOpenedConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabOpenedConnections", resourceCulture);
             }
         }
 
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabPersonalConnectionsIfAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabPersonalConnectionsIfAvailable", resourceCulture);
             }
         }
 
@@ -629,7 +629,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabTitle", resourceCulture);
             }
         }
 
@@ -641,7 +641,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabTitleGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabTitleGroup", resourceCulture);
             }
         }
 
@@ -649,7 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabTitleInApplicationBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabTitleInApplicationBar", resourceCulture);
             }
         }
 
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTabTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTabTools", resourceCulture);
             }
         }
 
@@ -670,7 +670,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTheAndroidStatusBarAtTheTopOfTheScreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTheAndroidStatusBarAtTheTopOfTheScreen", resourceCulture);
             }
         }
 
@@ -682,7 +682,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTheAndroidStatusBarAtTheTopOfTheScreenTheStatusBarWillAlwaysShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTheAndroidStatusBarAtTheTopOfTheScreenTheStatusBarWillAlwaysShow", resourceCulture);
             }
         }
 
@@ -690,7 +690,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTheMasterConsoleWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTheMasterConsoleWindow", resourceCulture);
             }
         }
 
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowToolbar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowToolbar", resourceCulture);
             }
         }
 
@@ -710,7 +710,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTrayicon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTrayicon", resourceCulture);
             }
         }
 
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTreeViewGroupLast", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTreeViewGroupLast", resourceCulture);
             }
         }
 
@@ -726,7 +726,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowTreeViewLines", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowTreeViewLines", resourceCulture);
             }
         }
 
@@ -734,7 +734,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowUrl", resourceCulture);
             }
         }
 
@@ -742,7 +742,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowUsersOnDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowUsersOnDashboard", resourceCulture);
             }
         }
 
@@ -750,7 +750,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowVpnAnalysis", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowVpnAnalysis", resourceCulture);
             }
         }
 
@@ -762,7 +762,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowWaitForRdmAgentDialog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowWaitForRdmAgentDialog", resourceCulture);
             }
         }
 
@@ -770,7 +770,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowWelcomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowWelcomePage", resourceCulture);
             }
         }
 
@@ -778,7 +778,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShowWindowsHotFixes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShowWindowsHotFixes", resourceCulture);
             }
         }
 
@@ -790,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShutdown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShutdown", resourceCulture);
             }
         }
 
@@ -798,7 +798,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblShutDownGuest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblShutDownGuest", resourceCulture);
             }
         }
 
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSID", resourceCulture);
             }
         }
 
@@ -822,7 +822,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSIDType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSIDType", resourceCulture);
             }
         }
 
@@ -830,7 +830,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSingleUnderline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSingleUnderline", resourceCulture);
             }
         }
 
@@ -842,7 +842,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSite", resourceCulture);
             }
         }
 
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSiteId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSiteId", resourceCulture);
             }
         }
 
@@ -861,7 +861,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSiteName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSiteName", resourceCulture);
             }
         }
 
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSites", resourceCulture);
             }
         }
 
@@ -881,7 +881,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSiteServerName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSiteServerName", resourceCulture);
             }
         }
 
@@ -889,7 +889,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSiteVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSiteVariables", resourceCulture);
             }
         }
 
@@ -897,7 +897,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSixMonths", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSixMonths", resourceCulture);
             }
         }
 
@@ -905,7 +905,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSize", resourceCulture);
             }
         }
 
@@ -917,7 +917,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSizeStoredInPagingFiles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSizeStoredInPagingFiles", resourceCulture);
             }
         }
 
@@ -929,7 +929,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSkip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSkip", resourceCulture);
             }
         }
 
@@ -937,7 +937,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSkipAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSkipAll", resourceCulture);
             }
         }
 
@@ -950,7 +950,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString("lblSkipEmptyFields", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSkipEmptyFields", resourceCulture);
             }
         }
     }

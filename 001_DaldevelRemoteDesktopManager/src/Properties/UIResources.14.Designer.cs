@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHealth {
             get {
-                return ResourceManager.GetString("gbHealth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHealth", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHeight {
             get {
-                return ResourceManager.GetString("gbHeight", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHeight", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHelpAndSupport {
             get {
-                return ResourceManager.GetString("gbHelpAndSupport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHelpAndSupport", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHistory {
             get {
-                return ResourceManager.GetString("gbHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHistory", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHome {
             get {
-                return ResourceManager.GetString("gbHome", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHome", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHomeAndEndKeys {
             get {
-                return ResourceManager.GetString("gbHomeAndEndKeys", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHomeAndEndKeys", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHomePage {
             get {
-                return ResourceManager.GetString("gbHomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHomePage", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHost {
             get {
-                return ResourceManager.GetString("gbHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHost", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostAndCredentials {
             get {
-                return ResourceManager.GetString("gbHostAndCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostAndCredentials", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostCPU {
             get {
-                return ResourceManager.GetString("gbHostCPU", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostCPU", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostKeyAlgorithms {
             get {
-                return ResourceManager.GetString("gbHostKeyAlgorithms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostKeyAlgorithms", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostLogin {
             get {
-                return ResourceManager.GetString("gbHostLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostLogin", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostMem {
             get {
-                return ResourceManager.GetString("gbHostMem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostMem", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostName {
             get {
-                return ResourceManager.GetString("gbHostName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostName", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHostVpn {
             get {
-                return ResourceManager.GetString("gbHostVpn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHostVpn", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHotfixes {
             get {
-                return ResourceManager.GetString("gbHotfixes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHotfixes", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHPILO {
             get {
-                return ResourceManager.GetString("gbHPILO", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHPILO", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHtmlControlID {
             get {
-                return ResourceManager.GetString("gbHtmlControlID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHtmlControlID", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHtmlElement {
             get {
-                return ResourceManager.GetString("gbHtmlElement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHtmlElement", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbHyperVConsole {
             get {
-                return ResourceManager.GetString("gbHyperVConsole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbHyperVConsole", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIconMenus {
             get {
-                return ResourceManager.GetString("gbIconMenus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIconMenus", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbId {
             get {
-                return ResourceManager.GetString("gbId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbId", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIdentityVariables {
             get {
-                return ResourceManager.GetString("gbIdentityVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIdentityVariables", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIdle {
             get {
-                return ResourceManager.GetString("gbIdle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIdle", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIdleTime {
             get {
-                return ResourceManager.GetString("gbIdleTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIdleTime", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIIS {
             get {
-                return ResourceManager.GetString("gbIIS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIIS", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIISSettings {
             get {
-                return ResourceManager.GetString("gbIISSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIISSettings", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIloHomePage {
             get {
-                return ResourceManager.GetString("gbIloHomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIloHomePage", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbImage {
             get {
-                return ResourceManager.GetString("gbImage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbImage", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIMAP {
             get {
-                return ResourceManager.GetString("gbIMAP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIMAP", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbImport {
             get {
-                return ResourceManager.GetString("gbImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbImport", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbImportSettings {
             get {
-                return ResourceManager.GetString("gbImportSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbImportSettings", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInformation {
             get {
-                return ResourceManager.GetString("gbInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInformation", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInheritedPermissions {
             get {
-                return ResourceManager.GetString("gbInheritedPermissions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInheritedPermissions", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInheritedSecurityGroups {
             get {
-                return ResourceManager.GetString("gbInheritedSecurityGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInheritedSecurityGroups", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstallationDestination {
             get {
-                return ResourceManager.GetString("gbInstallationDestination", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstallationDestination", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstallationSource {
             get {
-                return ResourceManager.GetString("gbInstallationSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstallationSource", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstallDate {
             get {
-                return ResourceManager.GetString("gbInstallDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstallDate", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstalled {
             get {
-                return ResourceManager.GetString("gbInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstalled", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstalledDisplayDrivers {
             get {
-                return ResourceManager.GetString("gbInstalledDisplayDrivers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstalledDisplayDrivers", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstalledOn {
             get {
-                return ResourceManager.GetString("gbInstalledOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstalledOn", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstalledVersion {
             get {
-                return ResourceManager.GetString("gbInstalledVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstalledVersion", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstallPath {
             get {
-                return ResourceManager.GetString("gbInstallPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstallPath", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstanceId {
             get {
-                return ResourceManager.GetString("gbInstanceId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstanceId", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInstanceName {
             get {
-                return ResourceManager.GetString("gbInstanceName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInstanceName", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIntegrated {
             get {
-                return ResourceManager.GetString("gbIntegrated", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIntegrated", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIntelAMPKVM {
             get {
-                return ResourceManager.GetString("gbIntelAMPKVM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIntelAMPKVM", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIntelAMTKVM {
             get {
-                return ResourceManager.GetString("gbIntelAMTKVM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIntelAMTKVM", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIntelAMTManagement {
             get {
-                return ResourceManager.GetString("gbIntelAMTManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIntelAMTManagement", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInternalInformation {
             get {
-                return ResourceManager.GetString("gbInternalInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInternalInformation", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInvalidPassword {
             get {
-                return ResourceManager.GetString("gbInvalidPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInvalidPassword", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInventory {
             get {
-                return ResourceManager.GetString("gbInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInventory", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInventoryOption {
             get {
-                return ResourceManager.GetString("gbInventoryOption", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInventoryOption", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbInvitationEmails {
             get {
-                return ResourceManager.GetString("gbInvitationEmails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbInvitationEmails", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIP {
             get {
-                return ResourceManager.GetString("gbIP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIP", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIPAddress {
             get {
-                return ResourceManager.GetString("gbIPAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIPAddress", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIPAddressLabel {
             get {
-                return ResourceManager.GetString("gbIPAddressLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIPAddressLabel", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIPEnabled {
             get {
-                return ResourceManager.GetString("gbIPEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIPEnabled", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIpRange {
             get {
-                return ResourceManager.GetString("gbIpRange", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIpRange", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIPSubnet {
             get {
-                return ResourceManager.GetString("gbIPSubnet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIPSubnet", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsa {
             get {
-                return ResourceManager.GetString("gbIsa", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsa", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsDefault {
             get {
-                return ResourceManager.GetString("gbIsDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsDefault", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsLocked {
             get {
-                return ResourceManager.GetString("gbIsLocked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsLocked", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsMember {
             get {
-                return ResourceManager.GetString("gbIsMember", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsMember", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsOnline {
             get {
-                return ResourceManager.GetString("gbIsOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsOnline", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsPremium {
             get {
-                return ResourceManager.GetString("gbIsPremium", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsPremium", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsPrimary {
             get {
-                return ResourceManager.GetString("gbIsPrimary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsPrimary", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbIsVirtualMachineLabel {
             get {
-                return ResourceManager.GetString("gbIsVirtualMachineLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbIsVirtualMachineLabel", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbItem {
             get {
-                return ResourceManager.GetString("gbItem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbItem", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbItemCount {
             get {
-                return ResourceManager.GetString("gbItemCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbItemCount", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbItemType {
             get {
-                return ResourceManager.GetString("gbItemType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbItemType", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbJump {
             get {
-                return ResourceManager.GetString("gbJump", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbJump", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbJumpHost {
             get {
-                return ResourceManager.GetString("gbJumpHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbJumpHost", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbJumpKeyPassword {
             get {
-                return ResourceManager.GetString("gbJumpKeyPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbJumpKeyPassword", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbJumpPassword {
             get {
-                return ResourceManager.GetString("gbJumpPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbJumpPassword", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKey {
             get {
-                return ResourceManager.GetString("gbKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKey", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeyAgent {
             get {
-                return ResourceManager.GetString("gbKeyAgent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeyAgent", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeyboard {
             get {
-                return ResourceManager.GetString("gbKeyboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeyboard", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeyExchangeAlgorithms {
             get {
-                return ResourceManager.GetString("gbKeyExchangeAlgorithms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeyExchangeAlgorithms", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeyFingerprint {
             get {
-                return ResourceManager.GetString("gbKeyFingerprint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeyFingerprint", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeyName {
             get {
-                return ResourceManager.GetString("gbKeyName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeyName", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeyword {
             get {
-                return ResourceManager.GetString("gbKeyword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeyword", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbKeywordsTags {
             get {
-                return ResourceManager.GetString("gbKeywordsTags", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbKeywordsTags", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLabel {
             get {
-                return ResourceManager.GetString("gbLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLabel", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLanguages {
             get {
-                return ResourceManager.GetString("gbLanguages", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLanguages", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastConfigurationChange {
             get {
-                return ResourceManager.GetString("gbLastConfigurationChange", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastConfigurationChange", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastLoadFromInventoryDate {
             get {
-                return ResourceManager.GetString("gbLastLoadFromInventoryDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastLoadFromInventoryDate", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastLogon {
             get {
-                return ResourceManager.GetString("gbLastLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastLogon", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastModified {
             get {
-                return ResourceManager.GetString("gbLastModified", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastModified", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastName {
             get {
-                return ResourceManager.GetString("gbLastName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastName", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastPassTwoFactorAuthentication {
             get {
-                return ResourceManager.GetString("gbLastPassTwoFactorAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastPassTwoFactorAuthentication", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastStateChange {
             get {
-                return ResourceManager.GetString("gbLastStateChange", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastStateChange", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastSynchronization {
             get {
-                return ResourceManager.GetString("gbLastSynchronization", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastSynchronization", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLastVersion {
             get {
-                return ResourceManager.GetString("gbLastVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLastVersion", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLatestVersion {
             get {
-                return ResourceManager.GetString("gbLatestVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLatestVersion", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLDAPS {
             get {
-                return ResourceManager.GetString("gbLDAPS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLDAPS", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLDAPSPort {
             get {
-                return ResourceManager.GetString("gbLDAPSPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLDAPSPort", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLength {
             get {
-                return ResourceManager.GetString("gbLength", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLength", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLevel {
             get {
-                return ResourceManager.GetString("gbLevel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLevel", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLicense {
             get {
-                return ResourceManager.GetString("gbLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLicense", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLicenseName {
             get {
-                return ResourceManager.GetString("gbLicenseName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLicenseName", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLinkedOwnerVariables {
             get {
-                return ResourceManager.GetString("gbLinkedOwnerVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLinkedOwnerVariables", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbList {
             get {
-                return ResourceManager.GetString("gbList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbList", resourceCulture);
             }
         }
         
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLoadedAddOns {
             get {
-                return ResourceManager.GetString("gbLoadedAddOns", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLoadedAddOns", resourceCulture);
             }
         }
         
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLocal {
             get {
-                return ResourceManager.GetString("gbLocal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLocal", resourceCulture);
             }
         }
         
@@ -954,7 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLocalAccounts {
             get {
-                return ResourceManager.GetString("gbLocalAccounts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLocalAccounts", resourceCulture);
             }
         }
         
@@ -963,7 +963,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLocalDataSource {
             get {
-                return ResourceManager.GetString("gbLocalDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLocalDataSource", resourceCulture);
             }
         }
         
@@ -972,7 +972,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLocalDevicesAndResources {
             get {
-                return ResourceManager.GetString("gbLocalDevicesAndResources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLocalDevicesAndResources", resourceCulture);
             }
         }
         
@@ -981,7 +981,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbLocalMachineSpecificSettings {
             get {
-                return ResourceManager.GetString("gbLocalMachineSpecificSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbLocalMachineSpecificSettings", resourceCulture);
             }
         }
     }

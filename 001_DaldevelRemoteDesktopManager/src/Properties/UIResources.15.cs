@@ -8,55 +8,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // null, the thread's CurrentUICulture is used instead. If no culture has the key,
                 // the result is null, not an exception, so callers that bind the text to a view
                 // can receive null.
-                return ResourceManager.GetString("lblUseDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefault", resourceCulture);
             }
         }
         
         public static string lblUseDefaultCredentials {
             get {
-                return ResourceManager.GetString("lblUseDefaultCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultCredentials", resourceCulture);
             }
         }
         
         public static string lblUseDefaultMasterkey {
             get {
-                return ResourceManager.GetString("lblUseDefaultMasterkey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultMasterkey", resourceCulture);
             }
         }
         
         public static string lblUseDefaultPath {
             get {
-                return ResourceManager.GetString("lblUseDefaultPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultPath", resourceCulture);
             }
         }
         
         public static string lblUseDefaultPort {
             get {
-                return ResourceManager.GetString("lblUseDefaultPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultPort", resourceCulture);
             }
         }
         
         public static string lblUseDefaultRDMOCredentials {
             get {
-                return ResourceManager.GetString("lblUseDefaultRDMOCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultRDMOCredentials", resourceCulture);
             }
         }
         
         public static string lblUseDefaultSort {
             get {
-                return ResourceManager.GetString("lblUseDefaultSort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultSort", resourceCulture);
             }
         }
         
         public static string lblUseDefaultWorkingDirectory {
             get {
-                return ResourceManager.GetString("lblUseDefaultWorkingDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDefaultWorkingDirectory", resourceCulture);
             }
         }
         
         public static string lblUseDevelopmentStorage {
             get {
-                return ResourceManager.GetString("lblUseDevelopmentStorage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDevelopmentStorage", resourceCulture);
             }
         }
         
@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsedIfSettingIsMinusOne {
             get {
-                return ResourceManager.GetString("lblUsedIfSettingIsMinusOne", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsedIfSettingIsMinusOne", resourceCulture);
             }
         }
         
@@ -77,25 +77,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsedIfVPNSettingIsMinusOne {
             get {
-                return ResourceManager.GetString("lblUsedIfVPNSettingIsMinusOne", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsedIfVPNSettingIsMinusOne", resourceCulture);
             }
         }
         
         public static string lblUseDirectXRenderingInVNC {
             get {
-                return ResourceManager.GetString("lblUseDirectXRenderingInVNC", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDirectXRenderingInVNC", resourceCulture);
             }
         }
         
         public static string lblUsedServiceManagementApi {
             get {
-                return ResourceManager.GetString("lblUsedServiceManagementApi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsedServiceManagementApi", resourceCulture);
             }
         }
         
         public static string lblUseDynamicPort {
             get {
-                return ResourceManager.GetString("lblUseDynamicPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseDynamicPort", resourceCulture);
             }
         }
         
@@ -105,55 +105,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseEmbebbedPrivateKey {
             get {
-                return ResourceManager.GetString("lblUseEmbebbedPrivateKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseEmbebbedPrivateKey", resourceCulture);
             }
         }
         
         public static string lblUseEnhancedSessionMode {
             get {
-                return ResourceManager.GetString("lblUseEnhancedSessionMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseEnhancedSessionMode", resourceCulture);
             }
         }
         
         public static string lblUseExpect100Continue {
             get {
-                return ResourceManager.GetString("lblUseExpect100Continue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseExpect100Continue", resourceCulture);
             }
         }
         
         public static string lblUseFilterInStatusbar {
             get {
-                return ResourceManager.GetString("lblUseFilterInStatusbar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseFilterInStatusbar", resourceCulture);
             }
         }
         
         public static string lblUseFingerprintAuthentication {
             get {
-                return ResourceManager.GetString("lblUseFingerprintAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseFingerprintAuthentication", resourceCulture);
             }
         }
         
         public static string lblUseFreeSearch {
             get {
-                return ResourceManager.GetString("lblUseFreeSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseFreeSearch", resourceCulture);
             }
         }
         
         public static string lblUseFtpOverSsh {
             get {
-                return ResourceManager.GetString("lblUseFtpOverSsh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseFtpOverSsh", resourceCulture);
             }
         }
         
         public static string lblUseHostAsDeviceName {
             get {
-                return ResourceManager.GetString("lblUseHostAsDeviceName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseHostAsDeviceName", resourceCulture);
             }
         }
         
         public static string lblUseInAddEntry {
             get {
-                return ResourceManager.GetString("lblUseInAddEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInAddEntry", resourceCulture);
             }
         }
         
@@ -163,67 +163,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseInherited {
             get {
-                return ResourceManager.GetString("lblUseInherited", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInherited", resourceCulture);
             }
         }
         
         public static string lblUseInheritedParentCredentials {
             get {
-                return ResourceManager.GetString("lblUseInheritedParentCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInheritedParentCredentials", resourceCulture);
             }
         }
         
         public static string lblUseInheritedVPN {
             get {
-                return ResourceManager.GetString("lblUseInheritedVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInheritedVPN", resourceCulture);
             }
         }
         
         public static string lblUseInHostEntry {
             get {
-                return ResourceManager.GetString("lblUseInHostEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInHostEntry", resourceCulture);
             }
         }
         
         public static string lblUseInQuickConnect {
             get {
-                return ResourceManager.GetString("lblUseInQuickConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInQuickConnect", resourceCulture);
             }
         }
         
         public static string lblUseInSessionTools {
             get {
-                return ResourceManager.GetString("lblUseInSessionTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInSessionTools", resourceCulture);
             }
         }
         
         public static string lblUseInspectElementToRetrieve {
             get {
-                return ResourceManager.GetString("lblUseInspectElementToRetrieve", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInspectElementToRetrieve", resourceCulture);
             }
         }
         
         public static string lblUseInternalIpAddressInsteadOfDeploymentUrl {
             get {
-                return ResourceManager.GetString("lblUseInternalIpAddressInsteadOfDeploymentUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseInternalIpAddressInsteadOfDeploymentUrl", resourceCulture);
             }
         }
         
         public static string lblUseLargeBuffers {
             get {
-                return ResourceManager.GetString("lblUseLargeBuffers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLargeBuffers", resourceCulture);
             }
         }
         
         public static string lblUseLDAPOverSSL {
             get {
-                return ResourceManager.GetString("lblUseLDAPOverSSL", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLDAPOverSSL", resourceCulture);
             }
         }
         
         public static string lblUseLegacyClick {
             get {
-                return ResourceManager.GetString("lblUseLegacyClick", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacyClick", resourceCulture);
             }
         }
         
@@ -233,157 +233,157 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseLegacyControlIDs {
             get {
-                return ResourceManager.GetString("lblUseLegacyControlIDs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacyControlIDs", resourceCulture);
             }
         }
         
         public static string lblUseLegacyFavorites {
             get {
-                return ResourceManager.GetString("lblUseLegacyFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacyFavorites", resourceCulture);
             }
         }
         
         public static string lblUseLegacyOpenedVPNDetection {
             get {
-                return ResourceManager.GetString("lblUseLegacyOpenedVPNDetection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacyOpenedVPNDetection", resourceCulture);
             }
         }
         
         public static string lblUseLegacyPowerCli {
             get {
-                return ResourceManager.GetString("lblUseLegacyPowerCli", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacyPowerCli", resourceCulture);
             }
         }
         
         public static string lblUseLegacySccm2012Command {
             get {
-                return ResourceManager.GetString("lblUseLegacySccm2012Command", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacySccm2012Command", resourceCulture);
             }
         }
         
         public static string lblUseLegacyTerminal {
             get {
-                return ResourceManager.GetString("lblUseLegacyTerminal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLegacyTerminal", resourceCulture);
             }
         }
         
         public static string lblUseLocal {
             get {
-                return ResourceManager.GetString("lblUseLocal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseLocal", resourceCulture);
             }
         }
         
         public static string lblUseMasterKey {
             get {
-                return ResourceManager.GetString("lblUseMasterKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMasterKey", resourceCulture);
             }
         }
         
         public static string lblUseMD5Encryption {
             get {
-                return ResourceManager.GetString("lblUseMD5Encryption", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMD5Encryption", resourceCulture);
             }
         }
         
         public static string lblUseMirrorDriver {
             get {
-                return ResourceManager.GetString("lblUseMirrorDriver", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMirrorDriver", resourceCulture);
             }
         }
         
         public static string lblUseModernStyle {
             get {
-                return ResourceManager.GetString("lblUseModernStyle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseModernStyle", resourceCulture);
             }
         }
         
         public static string lblUseMRCViewer {
             get {
-                return ResourceManager.GetString("lblUseMRCViewer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMRCViewer", resourceCulture);
             }
         }
         
         public static string lblUseMyAccountSettings {
             get {
-                return ResourceManager.GetString("lblUseMyAccountSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMyAccountSettings", resourceCulture);
             }
         }
         
         public static string lblUseMyAccountSettingsForHost {
             get {
-                return ResourceManager.GetString("lblUseMyAccountSettingsForHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMyAccountSettingsForHost", resourceCulture);
             }
         }
         
         public static string lblUseMyOwnMasterkey {
             get {
-                return ResourceManager.GetString("lblUseMyOwnMasterkey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMyOwnMasterkey", resourceCulture);
             }
         }
         
         public static string lblUseMyPersonalCredentials {
             get {
-                return ResourceManager.GetString("lblUseMyPersonalCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseMyPersonalCredentials", resourceCulture);
             }
         }
         
         public static string lblUseOldCommandLineLayout {
             get {
-                return ResourceManager.GetString("lblUseOldCommandLineLayout", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseOldCommandLineLayout", resourceCulture);
             }
         }
         
         public static string lblUseOldEditContextMenu {
             get {
-                return ResourceManager.GetString("lblUseOldEditContextMenu", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseOldEditContextMenu", resourceCulture);
             }
         }
         
         public static string lblUseOneTimePassword {
             get {
-                return ResourceManager.GetString("lblUseOneTimePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseOneTimePassword", resourceCulture);
             }
         }
         
         public static string lblUseOpenGL {
             get {
-                return ResourceManager.GetString("lblUseOpenGL", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseOpenGL", resourceCulture);
             }
         }
         
         public static string lblUsePageant {
             get {
-                return ResourceManager.GetString("lblUsePageant", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsePageant", resourceCulture);
             }
         }
         
         public static string lblUsePasscode {
             get {
-                return ResourceManager.GetString("lblUsePasscode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsePasscode", resourceCulture);
             }
         }
         
         public static string lblUsePasswordWhenOpening {
             get {
-                return ResourceManager.GetString("lblUsePasswordWhenOpening", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsePasswordWhenOpening", resourceCulture);
             }
         }
         
         public static string lblUsePrivateVault {
             get {
-                return ResourceManager.GetString("lblUsePrivateVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsePrivateVault", resourceCulture);
             }
         }
         
         public static string lblUsePrivateVaultSearch {
             get {
-                return ResourceManager.GetString("lblUsePrivateVaultSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsePrivateVaultSearch", resourceCulture);
             }
         }
         
         public static string lblUseProxy {
             get {
-                return ResourceManager.GetString("lblUseProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseProxy", resourceCulture);
             }
         }
         
@@ -393,109 +393,109 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseProxyB {
             get {
-                return ResourceManager.GetString("lblUseProxyB", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseProxyB", resourceCulture);
             }
         }
         
         public static string lblUseProxyGateway {
             get {
-                return ResourceManager.GetString("lblUseProxyGateway", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseProxyGateway", resourceCulture);
             }
         }
         
         public static string lblUser {
             get {
-                return ResourceManager.GetString("lblUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUser", resourceCulture);
             }
         }
         
         public static string lblUserAccountName {
             get {
-                return ResourceManager.GetString("lblUserAccountName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserAccountName", resourceCulture);
             }
         }
         
         public static string lblUserActivity {
             get {
-                return ResourceManager.GetString("lblUserActivity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserActivity", resourceCulture);
             }
         }
         
         public static string lblUseRadiusPassword {
             get {
-                return ResourceManager.GetString("lblUseRadiusPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRadiusPassword", resourceCulture);
             }
         }
         
         public static string lblUserCALType {
             get {
-                return ResourceManager.GetString("lblUserCALType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserCALType", resourceCulture);
             }
         }
         
         public static string lblUserDisplayName {
             get {
-                return ResourceManager.GetString("lblUserDisplayName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserDisplayName", resourceCulture);
             }
         }
         
         public static string lblUseRDMORegistration {
             get {
-                return ResourceManager.GetString("lblUseRDMORegistration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRDMORegistration", resourceCulture);
             }
         }
         
         public static string lblUseRDPGatewayGenericCredential {
             get {
-                return ResourceManager.GetString("lblUseRDPGatewayGenericCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRDPGatewayGenericCredential", resourceCulture);
             }
         }
         
         public static string lblUseRDPProtocol {
             get {
-                return ResourceManager.GetString("lblUseRDPProtocol", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRDPProtocol", resourceCulture);
             }
         }
         
         public static string lblUseRecursiveRoleGroup {
             get {
-                return ResourceManager.GetString("lblUseRecursiveRoleGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRecursiveRoleGroup", resourceCulture);
             }
         }
         
         public static string lblUseRedirectionServerName {
             get {
-                return ResourceManager.GetString("lblUseRedirectionServerName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRedirectionServerName", resourceCulture);
             }
         }
         
         public static string lblUseRegistry {
             get {
-                return ResourceManager.GetString("lblUseRegistry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRegistry", resourceCulture);
             }
         }
         
         public static string lblUseRegularExpression {
             get {
-                return ResourceManager.GetString("lblUseRegularExpression", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRegularExpression", resourceCulture);
             }
         }
         
         public static string lblUseRemote {
             get {
-                return ResourceManager.GetString("lblUseRemote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseRemote", resourceCulture);
             }
         }
         
         public static string lblUserID {
             get {
-                return ResourceManager.GetString("lblUserID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserID", resourceCulture);
             }
         }
         
         public static string lblUserInterface {
             get {
-                return ResourceManager.GetString("lblUserInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserInterface", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUserLicenceType {
             get {
-                return ResourceManager.GetString("lblUserLicenceType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserLicenceType", resourceCulture);
             }
         }
         
@@ -516,19 +516,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUserLicenseType {
             get {
-                return ResourceManager.GetString("lblUserLicenseType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserLicenseType", resourceCulture);
             }
         }
         
         public static string lblUserLimit {
             get {
-                return ResourceManager.GetString("lblUserLimit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserLimit", resourceCulture);
             }
         }
         
         public static string lblUserLocked {
             get {
-                return ResourceManager.GetString("lblUserLocked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserLocked", resourceCulture);
             }
         }
         
@@ -538,13 +538,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUserName {
             get {
-                return ResourceManager.GetString("lblUserName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserName", resourceCulture);
             }
         }
         
         public static string lblUserNameEditable {
             get {
-                return ResourceManager.GetString("lblUserNameEditable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserNameEditable", resourceCulture);
             }
         }
         
@@ -554,13 +554,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsernameFormat {
             get {
-                return ResourceManager.GetString("lblUsernameFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsernameFormat", resourceCulture);
             }
         }
         
         public static string lblUserNameID {
             get {
-                return ResourceManager.GetString("lblUserNameID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserNameID", resourceCulture);
             }
         }
         
@@ -570,7 +570,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsernameKey {
             get {
-                return ResourceManager.GetString("lblUsernameKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsernameKey", resourceCulture);
             }
         }
         
@@ -579,25 +579,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUserNameTelNet {
             get {
-                return ResourceManager.GetString("lblUserNameTelNet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserNameTelNet", resourceCulture);
             }
         }
         
         public static string lblUserPassword {
             get {
-                return ResourceManager.GetString("lblUserPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserPassword", resourceCulture);
             }
         }
         
         public static string lblUserPreview {
             get {
-                return ResourceManager.GetString("lblUserPreview", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserPreview", resourceCulture);
             }
         }
         
         public static string lblUserPromptString {
             get {
-                return ResourceManager.GetString("lblUserPromptString", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserPromptString", resourceCulture);
             }
         }
         
@@ -608,7 +608,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsers {
             get {
-                return ResourceManager.GetString("lblUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsers", resourceCulture);
             }
         }
         
@@ -617,19 +617,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsers2FAStatus {
             get {
-                return ResourceManager.GetString("lblUsers2FAStatus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsers2FAStatus", resourceCulture);
             }
         }
         
         public static string lblUserSessions {
             get {
-                return ResourceManager.GetString("lblUserSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserSessions", resourceCulture);
             }
         }
         
         public static string lblUserSettings {
             get {
-                return ResourceManager.GetString("lblUserSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserSettings", resourceCulture);
             }
         }
         
@@ -639,13 +639,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUsersLocked {
             get {
-                return ResourceManager.GetString("lblUsersLocked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsersLocked", resourceCulture);
             }
         }
         
         public static string lblUsersLockedOut {
             get {
-                return ResourceManager.GetString("lblUsersLockedOut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsersLockedOut", resourceCulture);
             }
         }
         
@@ -655,19 +655,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUserSpecificSettings_ToolTip {
             get {
-                return ResourceManager.GetString("lblUserSpecificSettings_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserSpecificSettings_ToolTip", resourceCulture);
             }
         }
         
         public static string lblUserType {
             get {
-                return ResourceManager.GetString("lblUserType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUserType", resourceCulture);
             }
         }
         
         public static string lblUseSameAsAMTManagement {
             get {
-                return ResourceManager.GetString("lblUseSameAsAMTManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseSameAsAMTManagement", resourceCulture);
             }
         }
         
@@ -677,19 +677,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseSameRDGatewayCredentialsAsRemoteComputer {
             get {
-                return ResourceManager.GetString("lblUseSameRDGatewayCredentialsAsRemoteComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseSameRDGatewayCredentialsAsRemoteComputer", resourceCulture);
             }
         }
         
         public static string lblUsesClipboard {
             get {
-                return ResourceManager.GetString("lblUsesClipboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUsesClipboard", resourceCulture);
             }
         }
         
         public static string lblUseSecretServerLegacyInterface {
             get {
-                return ResourceManager.GetString("lblUseSecretServerLegacyInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseSecretServerLegacyInterface", resourceCulture);
             }
         }
         
@@ -699,13 +699,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseSemicolonsToSeparateEntries {
             get {
-                return ResourceManager.GetString("lblUseSemicolonsToSeparateEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseSemicolonsToSeparateEntries", resourceCulture);
             }
         }
         
         public static string lblUseSerial {
             get {
-                return ResourceManager.GetString("lblUseSerial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseSerial", resourceCulture);
             }
         }
         
@@ -715,7 +715,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblUseServerCache {
             get {
-                return ResourceManager.GetString("lblUseServerCache", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblUseServerCache", resourceCulture);
             }
         }
     }

@@ -6,655 +6,655 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 
         public static string gbPasswordStrength {
             get {
-                return ResourceManager.GetString("gbPasswordStrength", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPasswordStrength", resourceCulture);
             }
         }
         
         public static string gbPasswordStrengthVpn {
             get {
-                return ResourceManager.GetString("gbPasswordStrengthVpn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPasswordStrengthVpn", resourceCulture);
             }
         }
         
         public static string gbPasswordTemplate {
             get {
-                return ResourceManager.GetString("gbPasswordTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPasswordTemplate", resourceCulture);
             }
         }
 
         public static string gbPasswordTemplates {
             get {
-                return ResourceManager.GetString("gbPasswordTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPasswordTemplates", resourceCulture);
             }
         }
         
         public static string gbPasswordValidation {
             get {
-                return ResourceManager.GetString("gbPasswordValidation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPasswordValidation", resourceCulture);
             }
         }
         
         public static string gbPath {
             get {
-                return ResourceManager.GetString("gbPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPath", resourceCulture);
             }
         }
         
         public static string gbPathName {
             get {
-                return ResourceManager.GetString("gbPathName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPathName", resourceCulture);
             }
         }
         
         public static string gbPaths {
             get {
-                return ResourceManager.GetString("gbPaths", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPaths", resourceCulture);
             }
         }
         
         public static string gbPeakVirtualSize {
             get {
-                return ResourceManager.GetString("gbPeakVirtualSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPeakVirtualSize", resourceCulture);
             }
         }
         
         public static string gbPerformance {
             get {
-                return ResourceManager.GetString("gbPerformance", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPerformance", resourceCulture);
             }
         }
         
         public static string gbPermissions {
             get {
-                return ResourceManager.GetString("gbPermissions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPermissions", resourceCulture);
             }
         }
         
         public static string gbPersonalInformation {
             get {
-                return ResourceManager.GetString("gbPersonalInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPersonalInformation", resourceCulture);
             }
         }
         
         public static string gbPersonalVault {
             get {
-                return ResourceManager.GetString("gbPersonalVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPersonalVault", resourceCulture);
             }
         }
         
         public static string gbPhone {
             get {
-                return ResourceManager.GetString("gbPhone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPhone", resourceCulture);
             }
         }
         
         public static string gbPhonebook {
             get {
-                return ResourceManager.GetString("gbPhonebook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPhonebook", resourceCulture);
             }
         }
         
         public static string gbPing {
             get {
-                return ResourceManager.GetString("gbPing", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPing", resourceCulture);
             }
         }
         
         public static string gbPingTool {
             get {
-                return ResourceManager.GetString("gbPingTool", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPingTool", resourceCulture);
             }
         }
         
         public static string gbPlatform {
             get {
-                return ResourceManager.GetString("gbPlatform", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPlatform", resourceCulture);
             }
         }
         
         public static string gbPlayback {
             get {
-                return ResourceManager.GetString("gbPlayback", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPlayback", resourceCulture);
             }
         }
         
         public static string gbPointingDevice {
             get {
-                return ResourceManager.GetString("gbPointingDevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPointingDevice", resourceCulture);
             }
         }
         
         public static string gbPolicy {
             get {
-                return ResourceManager.GetString("gbPolicy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPolicy", resourceCulture);
             }
         }
         
         public static string gbPOP3 {
             get {
-                return ResourceManager.GetString("gbPOP3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPOP3", resourceCulture);
             }
         }
         
         public static string gbPort {
             get {
-                return ResourceManager.GetString("gbPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPort", resourceCulture);
             }
         }
         
         public static string gbPortsList {
             get {
-                return ResourceManager.GetString("gbPortsList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPortsList", resourceCulture);
             }
         }
         
         public static string gbPostLogin {
             get {
-                return ResourceManager.GetString("gbPostLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPostLogin", resourceCulture);
             }
         }
         
         public static string gbPostLoginCommands {
             get {
-                return ResourceManager.GetString("gbPostLoginCommands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPostLoginCommands", resourceCulture);
             }
         }
         
         public static string gbPower {
             get {
-                return ResourceManager.GetString("gbPower", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPower", resourceCulture);
             }
         }
         
         public static string gbPowerShell {
             get {
-                return ResourceManager.GetString("gbPowerShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPowerShell", resourceCulture);
             }
         }
         
         public static string gbPreview {
             get {
-                return ResourceManager.GetString("gbPreview", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPreview", resourceCulture);
             }
         }
         
         public static string gbPrimaryTask {
             get {
-                return ResourceManager.GetString("gbPrimaryTask", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrimaryTask", resourceCulture);
             }
         }
 
         public static string gbPrinter {
             get {
-                return ResourceManager.GetString("gbPrinter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrinter", resourceCulture);
             }
         }
         
         public static string gbPrinterName {
             get {
-                return ResourceManager.GetString("gbPrinterName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrinterName", resourceCulture);
             }
         }
         
         public static string gbPrinters {
             get {
-                return ResourceManager.GetString("gbPrinters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrinters", resourceCulture);
             }
         }
         
         public static string gbPriority {
             get {
-                return ResourceManager.GetString("gbPriority", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPriority", resourceCulture);
             }
         }
         
         public static string gbPrivateBytes {
             get {
-                return ResourceManager.GetString("gbPrivateBytes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrivateBytes", resourceCulture);
             }
         }
         
         public static string gbPrivateDNSName {
             get {
-                return ResourceManager.GetString("gbPrivateDNSName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrivateDNSName", resourceCulture);
             }
         }
         
         public static string gbPrivateIPAddress {
             get {
-                return ResourceManager.GetString("gbPrivateIPAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrivateIPAddress", resourceCulture);
             }
         }
         
         public static string gbPrivateKey {
             get {
-                return ResourceManager.GetString("gbPrivateKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrivateKey", resourceCulture);
             }
         }
         
         public static string gbPrivateVault {
             get {
-                return ResourceManager.GetString("gbPrivateVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrivateVault", resourceCulture);
             }
         }
         
         public static string gbPrivileges {
             get {
-                return ResourceManager.GetString("gbPrivileges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrivileges", resourceCulture);
             }
         }
         
         public static string gbProcessId {
             get {
-                return ResourceManager.GetString("gbProcessId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProcessId", resourceCulture);
             }
         }
         
         public static string gbProcessName {
             get {
-                return ResourceManager.GetString("gbProcessName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProcessName", resourceCulture);
             }
         }
         
         public static string gbProcessor {
             get {
-                return ResourceManager.GetString("gbProcessor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProcessor", resourceCulture);
             }
         }
         
         public static string gbProcessorUsage {
             get {
-                return ResourceManager.GetString("gbProcessorUsage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProcessorUsage", resourceCulture);
             }
         }
         
         public static string gbProductName {
             get {
-                return ResourceManager.GetString("gbProductName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProductName", resourceCulture);
             }
         }
         
         public static string gbProducts {
             get {
-                return ResourceManager.GetString("gbProducts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProducts", resourceCulture);
             }
         }
         
         public static string gbProfileOverrideOptional {
             get {
-                return ResourceManager.GetString("gbProfileOverrideOptional", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProfileOverrideOptional", resourceCulture);
             }
         }
         
         public static string gbPrograms {
             get {
-                return ResourceManager.GetString("gbPrograms", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPrograms", resourceCulture);
             }
         }
         
         public static string gbProjects {
             get {
-                return ResourceManager.GetString("gbProjects", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProjects", resourceCulture);
             }
         }
         
         public static string gbPromptGoToAssist {
             get {
-                return ResourceManager.GetString("gbPromptGoToAssist", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPromptGoToAssist", resourceCulture);
             }
         }
         
         public static string gbProperties {
             get {
-                return ResourceManager.GetString("gbProperties", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProperties", resourceCulture);
             }
         }
         
         public static string gbProperty {
             get {
-                return ResourceManager.GetString("gbProperty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProperty", resourceCulture);
             }
         }
         
         public static string gbProtocol {
             get {
-                return ResourceManager.GetString("gbProtocol", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProtocol", resourceCulture);
             }
         }
         
         public static string gbProtocols {
             get {
-                return ResourceManager.GetString("gbProtocols", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProtocols", resourceCulture);
             }
         }
         
         public static string gbProxy {
             get {
-                return ResourceManager.GetString("gbProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProxy", resourceCulture);
             }
         }
         
         public static string gbProxyServer {
             get {
-                return ResourceManager.GetString("gbProxyServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProxyServer", resourceCulture);
             }
         }
         
         public static string gbProxySettings {
             get {
-                return ResourceManager.GetString("gbProxySettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProxySettings", resourceCulture);
             }
         }
         
         public static string gbProxyTunnelSettings {
             get {
-                return ResourceManager.GetString("gbProxyTunnelSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbProxyTunnelSettings", resourceCulture);
             }
         }
         
         public static string gbPublicDNSName {
             get {
-                return ResourceManager.GetString("gbPublicDNSName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPublicDNSName", resourceCulture);
             }
         }
         
         public static string gbPublicIPAddress {
             get {
-                return ResourceManager.GetString("gbPublicIPAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPublicIPAddress", resourceCulture);
             }
         }
         
         public static string gbPublisher {
             get {
-                return ResourceManager.GetString("gbPublisher", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPublisher", resourceCulture);
             }
         }
         
         public static string gbPurchase {
             get {
-                return ResourceManager.GetString("gbPurchase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPurchase", resourceCulture);
             }
         }
         
         public static string gbPutty {
             get {
-                return ResourceManager.GetString("gbPutty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbPutty", resourceCulture);
             }
         }
         
         public static string gbQuery {
             get {
-                return ResourceManager.GetString("gbQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuery", resourceCulture);
             }
         }
         
         public static string gbQuickConnect {
             get {
-                return ResourceManager.GetString("gbQuickConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuickConnect", resourceCulture);
             }
         }
         
         public static string gbQuickScript {
             get {
-                return ResourceManager.GetString("gbQuickScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuickScript", resourceCulture);
             }
         }
         
         public static string gbQuickSetting {
             get {
-                return ResourceManager.GetString("gbQuickSetting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuickSetting", resourceCulture);
             }
         }
         
         public static string gbQuotaNonPagedPoolUsage {
             get {
-                return ResourceManager.GetString("gbQuotaNonPagedPoolUsage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuotaNonPagedPoolUsage", resourceCulture);
             }
         }
         
         public static string gbQuotaPagedPoolUsage {
             get {
-                return ResourceManager.GetString("gbQuotaPagedPoolUsage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuotaPagedPoolUsage", resourceCulture);
             }
         }
         
         public static string gbQuotaPeakNonPagedPoolUsage {
             get {
-                return ResourceManager.GetString("gbQuotaPeakNonPagedPoolUsage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuotaPeakNonPagedPoolUsage", resourceCulture);
             }
         }
         
         public static string gbQuotaPeakPagedPoolUsage {
             get {
-                return ResourceManager.GetString("gbQuotaPeakPagedPoolUsage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbQuotaPeakPagedPoolUsage", resourceCulture);
             }
         }
         
         public static string gbRack {
             get {
-                return ResourceManager.GetString("gbRack", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRack", resourceCulture);
             }
         }
         
         public static string gbRDMSCacheReset {
             get {
-                return ResourceManager.GetString("gbRDMSCacheReset", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRDMSCacheReset", resourceCulture);
             }
         }
 
         public static string gbRDP {
             get {
-                return ResourceManager.GetString("gbRDP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRDP", resourceCulture);
             }
         }
 
         public static string gbRDPFileLinkConfiguration {
             get {
-                return ResourceManager.GetString("gbRDPFileLinkConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRDPFileLinkConfiguration", resourceCulture);
             }
         }
 
         public static string gbRdpLogin {
             get {
-                return ResourceManager.GetString("gbRdpLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRdpLogin", resourceCulture);
             }
         }
         
         public static string gbRDPResources {
             get {
-                return ResourceManager.GetString("gbRDPResources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRDPResources", resourceCulture);
             }
         }
         
         public static string gbRdpSettings {
             get {
-                return ResourceManager.GetString("gbRdpSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRdpSettings", resourceCulture);
             }
         }
         
         public static string gbRDSessionHostServer {
             get {
-                return ResourceManager.GetString("gbRDSessionHostServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRDSessionHostServer", resourceCulture);
             }
         }
         
         public static string gbReadOperationCount {
             get {
-                return ResourceManager.GetString("gbReadOperationCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbReadOperationCount", resourceCulture);
             }
         }
         
         public static string gbRecommendedVMSize {
             get {
-                return ResourceManager.GetString("gbRecommendedVMSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRecommendedVMSize", resourceCulture);
             }
         }
 
         public static string gbRecording {
             get {
-                return ResourceManager.GetString("gbRecording", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRecording", resourceCulture);
             }
         }
         
         public static string gbRedirection {
             get {
-                return ResourceManager.GetString("gbRedirection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRedirection", resourceCulture);
             }
         }
         
         public static string gbReferencedBy {
             get {
-                return ResourceManager.GetString("gbReferencedBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbReferencedBy", resourceCulture);
             }
         }
         
         public static string gbRegistration {
             get {
-                return ResourceManager.GetString("gbRegistration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRegistration", resourceCulture);
             }
         }
         
         public static string gbRegistrationInformation {
             get {
-                return ResourceManager.GetString("gbRegistrationInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRegistrationInformation", resourceCulture);
             }
         }
         
         public static string gbRelease {
             get {
-                return ResourceManager.GetString("gbRelease", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRelease", resourceCulture);
             }
         }
         
         public static string gbRemote {
             get {
-                return ResourceManager.GetString("gbRemote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemote", resourceCulture);
             }
         }
         
         public static string gbRemoteAccess {
             get {
-                return ResourceManager.GetString("gbRemoteAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteAccess", resourceCulture);
             }
         }
         
         public static string gbRemoteApp {
             get {
-                return ResourceManager.GetString("gbRemoteApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteApp", resourceCulture);
             }
         }
         
         public static string gbRemoteComputerSound {
             get {
-                return ResourceManager.GetString("gbRemoteComputerSound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteComputerSound", resourceCulture);
             }
         }
         
         public static string gbRemoteDesktop {
             get {
-                return ResourceManager.GetString("gbRemoteDesktop", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteDesktop", resourceCulture);
             }
         }
         
         public static string gbRemoteDesktopFile {
             get {
-                return ResourceManager.GetString("gbRemoteDesktopFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteDesktopFile", resourceCulture);
             }
         }
         
         public static string gbRemoteDesktopFileEmbedded {
             get {
-                return ResourceManager.GetString("gbRemoteDesktopFileEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteDesktopFileEmbedded", resourceCulture);
             }
         }
         
         public static string gbRemoteDesktopManagerOnline {
             get {
-                return ResourceManager.GetString("gbRemoteDesktopManagerOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteDesktopManagerOnline", resourceCulture);
             }
         }
         
         public static string gbRemoteDesktopSize {
             get {
-                return ResourceManager.GetString("gbRemoteDesktopSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteDesktopSize", resourceCulture);
             }
         }
         
         public static string gbRemoteEvent {
             get {
-                return ResourceManager.GetString("gbRemoteEvent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteEvent", resourceCulture);
             }
         }
         
         public static string gbRemoteManagement {
             get {
-                return ResourceManager.GetString("gbRemoteManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteManagement", resourceCulture);
             }
         }
         
         public static string gbRemotePath {
             get {
-                return ResourceManager.GetString("gbRemotePath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemotePath", resourceCulture);
             }
         }
         
         public static string gbRemoteTools {
             get {
-                return ResourceManager.GetString("gbRemoteTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteTools", resourceCulture);
             }
         }
         
         public static string gbRemoteToolsDetails {
             get {
-                return ResourceManager.GetString("gbRemoteToolsDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoteToolsDetails", resourceCulture);
             }
         }
         
         public static string gbRemove {
             get {
-                return ResourceManager.GetString("gbRemove", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemove", resourceCulture);
             }
         }
         
         public static string gbRemoveTags {
             get {
-                return ResourceManager.GetString("gbRemoveTags", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRemoveTags", resourceCulture);
             }
         }
         
         public static string gbReport {
             get {
-                return ResourceManager.GetString("gbReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbReport", resourceCulture);
             }
         }
         
         public static string gbReports {
             get {
-                return ResourceManager.GetString("gbReports", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbReports", resourceCulture);
             }
         }
         
         public static string gbRepositories {
             get {
-                return ResourceManager.GetString("gbRepositories", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRepositories", resourceCulture);
             }
         }
         
         public static string gbRequest {
             get {
-                return ResourceManager.GetString("gbRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRequest", resourceCulture);
             }
         }
         
         public static string gbRequestStatus {
             get {
-                return ResourceManager.GetString("gbRequestStatus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRequestStatus", resourceCulture);
             }
         }
         
         public static string gbRequestType {
             get {
-                return ResourceManager.GetString("gbRequestType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRequestType", resourceCulture);
             }
         }
     }

@@ -15,643 +15,643 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         public static string lblUseSessionCredentials {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSessionCredentials_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSessionCredentials_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSessionNameAsFilter {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSessionNameAsFilter_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSessionNameAsFilter_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUsesHardDrives {
             get {
-                return ResourceManager.GetString(Res.Z("lblUsesHardDrives_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUsesHardDrives_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseShellExecute {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseShellExecute_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseShellExecute_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseShortcut {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseShortcut_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseShortcut_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSimplifiedSecurity {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSimplifiedSecurity_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSimplifiedSecurity_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSiteManager {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSiteManager_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSiteManager_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSmartReconnectFullscreen {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSmartReconnectFullscreen_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSmartReconnectFullscreen_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSMIME {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSMIME_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSMIME_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSpecificCredential {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSpecificCredential_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSpecificCredential_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSpecificCredentials {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSpecificCredentials_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSpecificCredentials_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUsesPrinters {
             get {
-                return ResourceManager.GetString(Res.Z("lblUsesPrinters_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUsesPrinters_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUsesSerialPorts {
             get {
-                return ResourceManager.GetString(Res.Z("lblUsesSerialPorts_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUsesSerialPorts_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSshAuthenticationAgent {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSshAuthenticationAgent_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSshAuthenticationAgent_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSSHGateway {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSSHGateway_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSSHGateway_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSSL {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSSL_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSSL_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUsesSmartCards {
             get {
-                return ResourceManager.GetString(Res.Z("lblUsesSmartCards_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUsesSmartCards_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSyncCredentialsInCreatedEntries {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSyncCredentialsInCreatedEntries_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSyncCredentialsInCreatedEntries_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSystemDateTimeFormat {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSystemDateTimeFormat_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSystemDateTimeFormat_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSystemProxy {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSystemProxy_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSystemProxy_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseSystemProxySettings {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseSystemProxySettings_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseSystemProxySettings_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTaskKillToDisconnect {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTaskKillToDisconnect_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTaskKillToDisconnect_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTelnetProtocol {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTelnetProtocol_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTelnetProtocol_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTemplateCredentials {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTemplateCredentials_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTemplateCredentials_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTemplateHost {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTemplateHost_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTemplateHost_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTheFollowingScreenSizeForAllRDPSessions {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTheFollowingScreenSizeForAllRDPSessions_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTheFollowingScreenSizeForAllRDPSessions_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTheSelectedConfigurationFileAsTheNewOne {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTheSelectedConfigurationFileAsTheNewOne_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTheSelectedConfigurationFileAsTheNewOne_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTheseSettings {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTheseSettings_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTheseSettings_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseThinstuffClient {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseThinstuffClient_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseThinstuffClient_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseThisFormOnlyForNewTickets {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseThisFormOnlyForNewTickets_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseThisFormOnlyForNewTickets_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTouchID {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTouchID_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTouchID_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseTouchUI {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseTouchUI_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseTouchUI_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseUnifiedVPN {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseUnifiedVPN_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseUnifiedVPN_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseVMPlayer {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseVMPlayer_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseVMPlayer_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseVNCProtocolV3Only {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseVNCProtocolV3Only_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseVNCProtocolV3Only_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseVNCViewerLinuxOrMac {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseVNCViewerLinuxOrMac_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseVNCViewerLinuxOrMac_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseVpnIP {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseVpnIP_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseVpnIP_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseWebDavOverSsh {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseWebDavOverSsh_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseWebDavOverSsh_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseWebPageTitleAsMainTabText {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseWebPageTitleAsMainTabText_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseWebPageTitleAsMainTabText_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseWindowConfirmationForConnectAnywayPrompt {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseWindowConfirmationForConnectAnywayPrompt_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseWindowConfirmationForConnectAnywayPrompt_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseWindowsCredential {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseWindowsCredential_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseWindowsCredential_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseWinposstr {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseWinposstr_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseWinposstr_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUseXLargeImageForRoot {
             get {
-                return ResourceManager.GetString(Res.Z("lblUseXLargeImageForRoot_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUseXLargeImageForRoot_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUtf8 {
             get {
-                return ResourceManager.GetString(Res.Z("lblUtf8_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUtf8_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblUuid {
             get {
-                return ResourceManager.GetString(Res.Z("lblUuid_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblUuid_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValidation {
             get {
-                return ResourceManager.GetString(Res.Z("lblValidation_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValidation_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValidationCode {
             get {
-                return ResourceManager.GetString(Res.Z("lblValidationCode_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValidationCode_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValidationCVC {
             get {
-                return ResourceManager.GetString(Res.Z("lblValidationCVC_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValidationCVC_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValidFrom {
             get {
-                return ResourceManager.GetString(Res.Z("lblValidFrom_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValidFrom_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValidTo {
             get {
-                return ResourceManager.GetString(Res.Z("lblValidTo_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValidTo_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValue {
             get {
-                return ResourceManager.GetString(Res.Z("lblValue_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValue_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValueData {
             get {
-                return ResourceManager.GetString(Res.Z("lblValueData_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValueData_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblValueName {
             get {
-                return ResourceManager.GetString(Res.Z("lblValueName_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblValueName_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVariablesAreAllowedIfThereIsOnlyOneMatchItWillBeChosen {
             get {
-                return ResourceManager.GetString(Res.Z("lblVariablesAreAllowedIfThereIsOnlyOneMatchItWillBeChosen_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVariablesAreAllowedIfThereIsOnlyOneMatchItWillBeChosen_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVariablesCaseSensitive {
             get {
-                return ResourceManager.GetString(Res.Z("lblVariablesCaseSensitive_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVariablesCaseSensitive_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVariablesCaseSensitives {
             get {
-                return ResourceManager.GetString(Res.Z("lblVariablesCaseSensitives_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVariablesCaseSensitives_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVariablesInParameters {
             get {
-                return ResourceManager.GetString(Res.Z("lblVariablesInParameters_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVariablesInParameters_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVasco {
             get {
-                return ResourceManager.GetString(Res.Z("lblVasco_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVasco_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVascoSoapComponentType {
             get {
-                return ResourceManager.GetString(Res.Z("lblVascoSoapComponentType_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVascoSoapComponentType_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVascoSoapPwdFormat {
             get {
-                return ResourceManager.GetString(Res.Z("lblVascoSoapPwdFormat_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVascoSoapPwdFormat_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVascoUrl {
             get {
-                return ResourceManager.GetString(Res.Z("lblVascoUrl_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVascoUrl_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVault {
             get {
-                return ResourceManager.GetString(Res.Z("lblVault_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVault_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVendor {
             get {
-                return ResourceManager.GetString(Res.Z("lblVendor_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVendor_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVerbose {
             get {
-                return ResourceManager.GetString(Res.Z("lblVerbose_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVerbose_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVerboseLevel {
             get {
-                return ResourceManager.GetString(Res.Z("lblVerboseLevel_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVerboseLevel_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVerificationMode {
             get {
-                return ResourceManager.GetString(Res.Z("lblVerificationMode_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVerificationMode_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVerifiedBy {
             get {
-                return ResourceManager.GetString(Res.Z("lblVerifiedBy_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVerifiedBy_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVersion {
             get {
-                return ResourceManager.GetString(Res.Z("lblVersion_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVersion_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVersionX {
             get {
-                return ResourceManager.GetString(Res.Z("lblVersionX_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVersionX_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVerticalResolution {
             get {
-                return ResourceManager.GetString(Res.Z("lblVerticalResolution_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVerticalResolution_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVHDName {
             get {
-                return ResourceManager.GetString(Res.Z("lblVHDName_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVHDName_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViaDaldevelProxy {
             get {
-                return ResourceManager.GetString(Res.Z("lblViaDaldevelProxy_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViaDaldevelProxy_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVideo {
             get {
-                return ResourceManager.GetString(Res.Z("lblVideo_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVideo_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVideoArchitecture {
             get {
-                return ResourceManager.GetString(Res.Z("lblVideoArchitecture_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVideoArchitecture_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVideoMemoryType {
             get {
-                return ResourceManager.GetString(Res.Z("lblVideoMemoryType_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVideoMemoryType_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblView {
             get {
-                return ResourceManager.GetString(Res.Z("lblView_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblView_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewAttachment {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewAttachment_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewAttachment_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewAttachments_ToolTip {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewAttachments_ToolTip_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewAttachments_ToolTip_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewEmbedded {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewEmbedded_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewEmbedded_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewEntryComment {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewEntryComment_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewEntryComment_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewEntryDetails {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewEntryDetails_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewEntryDetails_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewEntryInformations {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewEntryInformations_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewEntryInformations_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewingComputerAnotherLoginUsingDisplay {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewingComputerAnotherLoginUsingDisplay_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewingComputerAnotherLoginUsingDisplay_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewMap {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewMap_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewMap_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewMode {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewMode_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewMode_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewOnly {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewOnly_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewOnly_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewOnlyMode {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewOnlyMode_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewOnlyMode_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewPassword_ToolTip {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewPassword_ToolTip_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewPassword_ToolTip_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewSessionMode {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewSessionMode_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewSessionMode_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewSessionModeDefault {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewSessionModeDefault_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewSessionModeDefault_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewSessionModeFullscreen {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewSessionModeFullscreen_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewSessionModeFullscreen_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewSessionModeMaximized {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewSessionModeMaximized_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewSessionModeMaximized_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewTodo_ToolTip {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewTodo_ToolTip_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewTodo_ToolTip_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblViewUrlEmbedded {
             get {
-                return ResourceManager.GetString(Res.Z("lblViewUrlEmbedded_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblViewUrlEmbedded_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtual_machinesPrefix {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtual_machinesPrefix_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtual_machinesPrefix_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtualCpuUsage {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtualCpuUsage_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtualCpuUsage_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtualDirectory {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtualDirectory_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtualDirectory_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtualMachine {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtualMachine_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtualMachine_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtualMachineFileName {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtualMachineFileName_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtualMachineFileName_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtualMachineID {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtualMachineID_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtualMachineID_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVirtualMachineName {
             get {
-                return ResourceManager.GetString(Res.Z("lblVirtualMachineName_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVirtualMachineName_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVisibility {
             get {
-                return ResourceManager.GetString(Res.Z("lblVisibility_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVisibility_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVisible {
             get {
-                return ResourceManager.GetString(Res.Z("lblVisible_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVisible_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVisibleX {
             get {
-                return ResourceManager.GetString(Res.Z("lblVisibleX_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVisibleX_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVisualStyles {
             get {
-                return ResourceManager.GetString(Res.Z("lblVisualStyles_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVisualStyles_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVM {
             get {
-                return ResourceManager.GetString(Res.Z("lblVM_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVM_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
         
         public static string lblVMArguments {
             get {
-                return ResourceManager.GetString(Res.Z("lblVMArguments_MobileApp"), ceca07e7ac59101e2796a1d8092a7cd7d); //$NON-NLS-1
+                return ResourceManager.GetString(Res.Z("lblVMArguments_MobileApp"), resourceCulture); //$NON-NLS-1
             }
         }
     }

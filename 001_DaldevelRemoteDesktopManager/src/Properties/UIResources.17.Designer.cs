@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRequiredInformations {
             get {
-                return ResourceManager.GetString("gbRequiredInformations", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRequiredInformations", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbResourcesMonitoring {
             get {
-                return ResourceManager.GetString("gbResourcesMonitoring", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbResourcesMonitoring", resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbResourcesUsage {
             get {
-                return ResourceManager.GetString("gbResourcesUsage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbResourcesUsage", resourceCulture);
             }
         }
 
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRights {
             get {
-                return ResourceManager.GetString("gbRights", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRights", resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRoboFormTwoFactor {
             get {
-                return ResourceManager.GetString("gbRoboFormTwoFactor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRoboFormTwoFactor", resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRoleName {
             get {
-                return ResourceManager.GetString("gbRoleName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRoleName", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRoles {
             get {
-                return ResourceManager.GetString("gbRoles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRoles", resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRootFolderSelection {
             get {
-                return ResourceManager.GetString("gbRootFolderSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRootFolderSelection", resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRowKey {
             get {
-                return ResourceManager.GetString("gbRowKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRowKey", resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRtfNote {
             get {
-                return ResourceManager.GetString("gbRtfNote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRtfNote", resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRunAs {
             get {
-                return ResourceManager.GetString("gbRunAs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRunAs", resourceCulture);
             }
         }
 
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRunAsDifferentUser {
             get {
-                return ResourceManager.GetString("gbRunAsDifferentUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRunAsDifferentUser", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRunningProcesses {
             get {
-                return ResourceManager.GetString("gbRunningProcesses", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRunningProcesses", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbRuntimeVersion {
             get {
-                return ResourceManager.GetString("gbRuntimeVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbRuntimeVersion", resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSafeName {
             get {
-                return ResourceManager.GetString("gbSafeName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSafeName", resourceCulture);
             }
         }
 
@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSafetyDeposit {
             get {
-                return ResourceManager.GetString("gbSafetyDeposit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSafetyDeposit", resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSamAccountName {
             get {
-                return ResourceManager.GetString("gbSamAccountName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSamAccountName", resourceCulture);
             }
         }
         
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSandbox {
             get {
-                return ResourceManager.GetString("gbSandbox", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSandbox", resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSandboxing {
             get {
-                return ResourceManager.GetString("gbSandboxing", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSandboxing", resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbScaling {
             get {
-                return ResourceManager.GetString("gbScaling", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbScaling", resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSchedule {
             get {
-                return ResourceManager.GetString("gbSchedule", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSchedule", resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbScore {
             get {
-                return ResourceManager.GetString("gbScore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbScore", resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbScpSettings {
             get {
-                return ResourceManager.GetString("gbScpSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbScpSettings", resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbScript {
             get {
-                return ResourceManager.GetString("gbScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbScript", resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbScriptFolder {
             get {
-                return ResourceManager.GetString("gbScriptFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbScriptFolder", resourceCulture);
             }
         }
 
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbScriptsTools {
             get {
-                return ResourceManager.GetString("gbScriptsTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbScriptsTools", resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSearch {
             get {
-                return ResourceManager.GetString("gbSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSearch", resourceCulture);
             }
         }
         
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSearchField {
             get {
-                return ResourceManager.GetString("gbSearchField", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSearchField", resourceCulture);
             }
         }
         
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSearchFilter {
             get {
-                return ResourceManager.GetString("gbSearchFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSearchFilter", resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecurity {
             get {
-                return ResourceManager.GetString("gbSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecurity", resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecurityGroup {
             get {
-                return ResourceManager.GetString("gbSecurityGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecurityGroup", resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecurityGroupInfo {
             get {
-                return ResourceManager.GetString("gbSecurityGroupInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecurityGroupInfo", resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecurityGroups {
             get {
-                return ResourceManager.GetString("gbSecurityGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecurityGroups", resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecurityProviderCertificates {
             get {
-                return ResourceManager.GetString("gbSecurityProviderCertificates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecurityProviderCertificates", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecurityQuestions {
             get {
-                return ResourceManager.GetString("gbSecurityQuestions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecurityQuestions", resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSecuritySettings {
             get {
-                return ResourceManager.GetString("gbSecuritySettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSecuritySettings", resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectAddTemplate {
             get {
-                return ResourceManager.GetString("gbSelectAddTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectAddTemplate", resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectCreateGroup {
             get {
-                return ResourceManager.GetString("gbSelectCreateGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectCreateGroup", resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectDatabase {
             get {
-                return ResourceManager.GetString("gbSelectDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectDatabase", resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectDataSourceType {
             get {
-                return ResourceManager.GetString("gbSelectDataSourceType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectDataSourceType", resourceCulture);
             }
         }
 
@@ -376,7 +376,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectedDataSource {
             get {
-                return ResourceManager.GetString("gbSelectedDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectedDataSource", resourceCulture);
             }
         }
         
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectFile {
             get {
-                return ResourceManager.GetString("gbSelectFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectFile", resourceCulture);
             }
         }
         
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectFolder {
             get {
-                return ResourceManager.GetString("gbSelectFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectFolder", resourceCulture);
             }
         }
         
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectFolderOrFile {
             get {
-                return ResourceManager.GetString("gbSelectFolderOrFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectFolderOrFile", resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectOrCreateANewFile {
             get {
-                return ResourceManager.GetString("gbSelectOrCreateANewFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectOrCreateANewFile", resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectRepository {
             get {
-                return ResourceManager.GetString("gbSelectRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectRepository", resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSelectRoboFormEntry {
             get {
-                return ResourceManager.GetString("gbSelectRoboFormEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSelectRoboFormEntry", resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSerial {
             get {
-                return ResourceManager.GetString("gbSerial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSerial", resourceCulture);
             }
         }
         
@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSerialNumber {
             get {
-                return ResourceManager.GetString("gbSerialNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSerialNumber", resourceCulture);
             }
         }
         
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSerialPort {
             get {
-                return ResourceManager.GetString("gbSerialPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSerialPort", resourceCulture);
             }
         }
         
@@ -466,7 +466,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSerialVault {
             get {
-                return ResourceManager.GetString("gbSerialVault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSerialVault", resourceCulture);
             }
         }
         
@@ -475,7 +475,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbServerFeatureRoles {
             get {
-                return ResourceManager.GetString("gbServerFeatureRoles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbServerFeatureRoles", resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbServerName {
             get {
-                return ResourceManager.GetString("gbServerName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbServerName", resourceCulture);
             }
         }
         
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbServiceAccount {
             get {
-                return ResourceManager.GetString("gbServiceAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbServiceAccount", resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbServiceType {
             get {
-                return ResourceManager.GetString("gbServiceType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbServiceType", resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSession {
             get {
-                return ResourceManager.GetString("gbSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSession", resourceCulture);
             }
         }
         
@@ -520,7 +520,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionData {
             get {
-                return ResourceManager.GetString("gbSessionData", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionData", resourceCulture);
             }
         }
         
@@ -529,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionFileName {
             get {
-                return ResourceManager.GetString("gbSessionFileName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionFileName", resourceCulture);
             }
         }
         
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionID {
             get {
-                return ResourceManager.GetString("gbSessionID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionID", resourceCulture);
             }
         }
         
@@ -547,7 +547,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionList {
             get {
-                return ResourceManager.GetString("gbSessionList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionList", resourceCulture);
             }
         }
         
@@ -556,7 +556,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionName {
             get {
-                return ResourceManager.GetString("gbSessionName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionName", resourceCulture);
             }
         }
         
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionRecording {
             get {
-                return ResourceManager.GetString("gbSessionRecording", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionRecording", resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessions {
             get {
-                return ResourceManager.GetString("gbSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessions", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionScriptTools {
             get {
-                return ResourceManager.GetString("gbSessionScriptTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionScriptTools", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionState {
             get {
-                return ResourceManager.GetString("gbSessionState", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionState", resourceCulture);
             }
         }
         
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionTools {
             get {
-                return ResourceManager.GetString("gbSessionTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionTools", resourceCulture);
             }
         }
         
@@ -610,7 +610,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionType {
             get {
-                return ResourceManager.GetString("gbSessionType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionType", resourceCulture);
             }
         }
         
@@ -619,7 +619,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSessionVariables {
             get {
-                return ResourceManager.GetString("gbSessionVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSessionVariables", resourceCulture);
             }
         }
         
@@ -628,7 +628,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSettingName {
             get {
-                return ResourceManager.GetString("gbSettingName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSettingName", resourceCulture);
             }
         }
         
@@ -637,7 +637,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSettings {
             get {
-                return ResourceManager.GetString("gbSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSettings", resourceCulture);
             }
         }
         
@@ -646,7 +646,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSFtpSettings {
             get {
-                return ResourceManager.GetString("gbSFtpSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSFtpSettings", resourceCulture);
             }
         }
         
@@ -655,7 +655,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbShared {
             get {
-                return ResourceManager.GetString("gbShared", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbShared", resourceCulture);
             }
         }
         
@@ -664,7 +664,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbShortcut {
             get {
-                return ResourceManager.GetString("gbShortcut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbShortcut", resourceCulture);
             }
         }
         
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbShortcuts {
             get {
-                return ResourceManager.GetString("gbShortcuts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbShortcuts", resourceCulture);
             }
         }
         
@@ -682,7 +682,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSimilarity {
             get {
-                return ResourceManager.GetString("gbSimilarity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSimilarity", resourceCulture);
             }
         }
         
@@ -691,7 +691,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSimple {
             get {
-                return ResourceManager.GetString("gbSimple", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSimple", resourceCulture);
             }
         }
         
@@ -700,7 +700,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSince {
             get {
-                return ResourceManager.GetString("gbSince", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSince", resourceCulture);
             }
         }
         
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSite {
             get {
-                return ResourceManager.GetString("gbSite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSite", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSiteVariables {
             get {
-                return ResourceManager.GetString("gbSiteVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSiteVariables", resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSize {
             get {
-                return ResourceManager.GetString("gbSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSize", resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSMTP {
             get {
-                return ResourceManager.GetString("gbSMTP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSMTP", resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSmtpConfiguration {
             get {
-                return ResourceManager.GetString("gbSmtpConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSmtpConfiguration", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSNC {
             get {
-                return ResourceManager.GetString("gbSNC", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSNC", resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSocial {
             get {
-                return ResourceManager.GetString("gbSocial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSocial", resourceCulture);
             }
         }
         
@@ -772,7 +772,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSoftware {
             get {
-                return ResourceManager.GetString("gbSoftware", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSoftware", resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSoftwareVariables {
             get {
-                return ResourceManager.GetString("gbSoftwareVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSoftwareVariables", resourceCulture);
             }
         }
         
@@ -790,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSound {
             get {
-                return ResourceManager.GetString("gbSound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSound", resourceCulture);
             }
         }
         
@@ -799,7 +799,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSource {
             get {
-                return ResourceManager.GetString("gbSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSource", resourceCulture);
             }
         }
         
@@ -808,7 +808,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSourcePort {
             get {
-                return ResourceManager.GetString("gbSourcePort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSourcePort", resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSpecificSettings {
             get {
-                return ResourceManager.GetString("gbSpecificSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSpecificSettings", resourceCulture);
             }
         }
         
@@ -826,7 +826,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSpiceworksManagement {
             get {
-                return ResourceManager.GetString("gbSpiceworksManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSpiceworksManagement", resourceCulture);
             }
         }
         
@@ -835,7 +835,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSSHFingerprint {
             get {
-                return ResourceManager.GetString("gbSSHFingerprint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSSHFingerprint", resourceCulture);
             }
         }
         
@@ -844,7 +844,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSSHFingerprintRebex {
             get {
-                return ResourceManager.GetString("gbSSHFingerprintRebex", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSSHFingerprintRebex", resourceCulture);
             }
         }
         
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSshLogSettings {
             get {
-                return ResourceManager.GetString("gbSshLogSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSshLogSettings", resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSshPassphrase {
             get {
-                return ResourceManager.GetString("gbSshPassphrase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSshPassphrase", resourceCulture);
             }
         }
         
@@ -871,7 +871,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSshPortForward {
             get {
-                return ResourceManager.GetString("gbSshPortForward", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSshPortForward", resourceCulture);
             }
         }
         
@@ -880,7 +880,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSSHServerSettings {
             get {
-                return ResourceManager.GetString("gbSSHServerSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSSHServerSettings", resourceCulture);
             }
         }
         
@@ -889,7 +889,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSshSettings {
             get {
-                return ResourceManager.GetString("gbSshSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSshSettings", resourceCulture);
             }
         }
         
@@ -898,7 +898,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSSHShell {
             get {
-                return ResourceManager.GetString("gbSSHShell", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSSHShell", resourceCulture);
             }
         }
         
@@ -907,7 +907,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbSshTunnelSettings {
             get {
-                return ResourceManager.GetString("gbSshTunnelSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbSshTunnelSettings", resourceCulture);
             }
         }
         
@@ -916,7 +916,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStandardMethod {
             get {
-                return ResourceManager.GetString("gbStandardMethod", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStandardMethod", resourceCulture);
             }
         }
         
@@ -925,7 +925,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartAProgram {
             get {
-                return ResourceManager.GetString("gbStartAProgram", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartAProgram", resourceCulture);
             }
         }
         
@@ -934,7 +934,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartDateOnly {
             get {
-                return ResourceManager.GetString("gbStartDateOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartDateOnly", resourceCulture);
             }
         }
         
@@ -943,7 +943,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStarted {
             get {
-                return ResourceManager.GetString("gbStarted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStarted", resourceCulture);
             }
         }
         
@@ -952,7 +952,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartMode {
             get {
-                return ResourceManager.GetString("gbStartMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartMode", resourceCulture);
             }
         }
         
@@ -961,7 +961,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartName {
             get {
-                return ResourceManager.GetString("gbStartName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartName", resourceCulture);
             }
         }
         
@@ -970,7 +970,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartTime {
             get {
-                return ResourceManager.GetString("gbStartTime", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartTime", resourceCulture);
             }
         }
         
@@ -979,7 +979,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartUp {
             get {
-                return ResourceManager.GetString("gbStartUp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartUp", resourceCulture);
             }
         }
         
@@ -988,7 +988,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string gbStartupCloseOptions {
             get {
-                return ResourceManager.GetString("gbStartupCloseOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("gbStartupCloseOptions", resourceCulture);
             }
         }
     }

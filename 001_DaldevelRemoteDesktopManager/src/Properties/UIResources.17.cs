@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // property's own number to a helper. Every property in this class passes a
                 // different number, and the numbers rise in declaration order. Copying a getter
                 // without changing its number makes two labels show the same text.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630100), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630100), resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // Same lookup pattern as above, with its own key number. The shape of the getter
                 // must stay the same so every label resolves through one resource manager and one
                 // culture.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630117), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630117), resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVMId {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630148), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630148), resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVMName {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630163), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630163), resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVMOSFamily {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630182), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630182), resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVMSize {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630209), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630209), resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVMWareConsoleType {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630228), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630228), resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVmxFilename {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630269), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630269), resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVNC {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630298), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630298), resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVNCApplication {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630311), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630311), resourceCulture);
             }
         }
         
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // This text carries one placeholder, {0}, for the name of the VNC application.
                 // Pass it through string.Format with exactly one argument. With no argument,
                 // string.Format throws a FormatException.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630346), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630346), resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // This text carries two placeholders. {0} is the requested VNC application and {1}
                 // is the default client that replaces it. Translations may reorder them, so always
                 // pass both arguments, in this order.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630405), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630405), resourceCulture);
             }
         }
         
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This is a label for a password field, not a password value. The resource holds
                 // only display text.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630510), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630510), resourceCulture);
             }
         }
         
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This label is kept apart from lblVNCPassword so that translations can tell the
                 // server-side password from the client one.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630539), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630539), resourceCulture);
             }
         }
         
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVolumeDirty {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630580), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630580), resourceCulture);
             }
         }
         
@@ -161,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVolumeSerialNumber {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630609), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630609), resourceCulture);
             }
         }
         
@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPN {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630652), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630652), resourceCulture);
             }
         }
         
@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNAutocloseConfirmation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630665), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630665), resourceCulture);
             }
         }
         
@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNCiscoProfile {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630720), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630720), resourceCulture);
             }
         }
         
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This label's text ends with a colon. Do not add a separator when placing it
                 // before a value, or the colon shows twice.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630757), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630757), resourceCulture);
             }
         }
         
@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNCustomHost {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630780), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630780), resourceCulture);
             }
         }
         
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNDefaultPause {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630813), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630813), resourceCulture);
             }
         }
         
@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNGroup {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630850), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630850), resourceCulture);
             }
         }
         
@@ -235,7 +235,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNInstallationPath {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630873), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630873), resourceCulture);
             }
         }
         
@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNName {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630918), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630918), resourceCulture);
             }
         }
         
@@ -253,7 +253,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNPassword {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630939), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630939), resourceCulture);
             }
         }
         
@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNReconnectMode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630968), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(630968), resourceCulture);
             }
         }
         
@@ -271,7 +271,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblVPNType {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631007), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631007), resourceCulture);
             }
         }
         
@@ -282,7 +282,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The English text already ends in an ellipsis. Appending more dots produces a
                 // doubled ellipsis in the view.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631028), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631028), resourceCulture);
             }
         }
         
@@ -291,7 +291,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitAfterSecondPassword {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631043), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631043), resourceCulture);
             }
         }
         
@@ -300,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitDelay {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631096), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631096), resourceCulture);
             }
         }
         
@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitForApplicationToExit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631121), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631121), resourceCulture);
             }
         }
         
@@ -318,7 +318,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitForExit {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631176), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631176), resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This hint spans more than one line and contains spaces before its line break.
                 // Views showing it need wrapping enabled, or the second sentence is cut off.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631205), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631205), resourceCulture);
             }
         }
         
@@ -341,7 +341,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This and the other "Waiting for..." texts are progress messages. Each stands
                 // alone and takes no formatting arguments.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631228), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631228), resourceCulture);
             }
         }
         
@@ -350,7 +350,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitingForCredentialsText {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631273), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631273), resourceCulture);
             }
         }
         
@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitingForKeePassText {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631330), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631330), resourceCulture);
             }
         }
         
@@ -368,7 +368,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitingForPasswordVaultManagerText {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631379), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631379), resourceCulture);
             }
         }
         
@@ -377,7 +377,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitingForVPNText {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631454), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631454), resourceCulture);
             }
         }
         
@@ -386,7 +386,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitInterval {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631495), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631495), resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The English text is a parenthesised fragment, "(maximum of)", meant to sit
                 // between two controls. Its word order may not survive translation when it is
                 // joined with other labels.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631526), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631526), resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitPriorCredential {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631559), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631559), resourceCulture);
             }
         }
         
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitProgressMode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631604), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631604), resourceCulture);
             }
         }
         
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitTime {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631643), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631643), resourceCulture);
             }
         }
         
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaitTimeout {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631666), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631666), resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWakeOnLAN {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631695), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631695), resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWakeOnLANBroadcastIPAddress {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631720), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631720), resourceCulture);
             }
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWakeOnLANPort {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631781), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631781), resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWakeToRun {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631814), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631814), resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWallet {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631839), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631839), resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarnIfAlreadyOpened {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631858), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631858), resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarnIfAlreadyOpenedNotSupported {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631903), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631903), resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarning {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631972), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631972), resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarningExclamation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631993), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(631993), resourceCulture);
             }
         }
         
@@ -527,7 +527,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The property name repeats the full English sentence. Renaming the property does
                 // not change the key, because the key comes from the number passed to the helper,
                 // not from the property name.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632036), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632036), resourceCulture);
             }
         }
         
@@ -536,7 +536,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarranty {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632206), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632206), resourceCulture);
             }
         }
         
@@ -545,7 +545,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarrantyExpiration {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632229), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632229), resourceCulture);
             }
         }
         
@@ -554,7 +554,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWarrantyExpiringNotification {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632272), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632272), resourceCulture);
             }
         }
         
@@ -563,7 +563,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykAnswer {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632335), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632335), resourceCulture);
             }
         }
         
@@ -572,7 +572,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykChallenge {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632362), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632362), resourceCulture);
             }
         }
         
@@ -581,7 +581,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykDenSource {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632395), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632395), resourceCulture);
             }
         }
         
@@ -590,7 +590,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykFriendlyName {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632428), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632428), resourceCulture);
             }
         }
         
@@ -599,7 +599,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykFriendlyText {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632467), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632467), resourceCulture);
             }
         }
         
@@ -608,7 +608,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykPassword {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632506), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632506), resourceCulture);
             }
         }
         
@@ -617,7 +617,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWaykQualityMode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632537), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632537), resourceCulture);
             }
         }
         
@@ -626,7 +626,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeb {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632574), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632574), resourceCulture);
             }
         }
         
@@ -635,7 +635,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebApiHelpPage {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632587), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632587), resourceCulture);
             }
         }
         
@@ -644,7 +644,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebApplication {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632622), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632622), resourceCulture);
             }
         }
         
@@ -653,7 +653,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebBackupPath {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632657), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632657), resourceCulture);
             }
         }
         
@@ -662,7 +662,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebBrowser {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632690), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632690), resourceCulture);
             }
         }
         
@@ -671,7 +671,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebBrowserApplication {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632717), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632717), resourceCulture);
             }
         }
         
@@ -680,7 +680,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebBrowserScriptErrorsSuppressed {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632766), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632766), resourceCulture);
             }
         }
         
@@ -689,7 +689,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebBrowserUrl {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632837), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632837), resourceCulture);
             }
         }
         
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebSecurity {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632870), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632870), resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebServicesUrl {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632899), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632899), resourceCulture);
             }
         }
         
@@ -716,7 +716,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebsite {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632934), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632934), resourceCulture);
             }
         }
         
@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebSiteMode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632955), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632955), resourceCulture);
             }
         }
         
@@ -734,7 +734,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWebSiteNotRunning {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632984), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(632984), resourceCulture);
             }
         }
         
@@ -743,7 +743,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWednesday {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633025), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633025), resourceCulture);
             }
         }
         
@@ -752,7 +752,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeekly {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633050), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633050), resourceCulture);
             }
         }
         
@@ -764,7 +764,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The five week-of-month labels (First, Second, Third, Fourth, Last) are separate
                 // entries. Code that lists them must choose their order itself, because their
                 // order here is alphabetical by property name.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633069), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633069), resourceCulture);
             }
         }
         
@@ -773,7 +773,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeekOfMonthFourth {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633108), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633108), resourceCulture);
             }
         }
         
@@ -782,7 +782,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeekOfMonthLast {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633149), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633149), resourceCulture);
             }
         }
         
@@ -791,7 +791,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeekOfMonthSecond {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633186), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633186), resourceCulture);
             }
         }
         
@@ -800,7 +800,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeekOfMonthThird {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633227), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633227), resourceCulture);
             }
         }
         
@@ -809,7 +809,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWeeks {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633266), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633266), resourceCulture);
             }
         }
         
@@ -820,7 +820,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The English wording is returned exactly as stored. Changing the text means
                 // editing the resource, not this getter.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633283), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633283), resourceCulture);
             }
         }
         
@@ -829,7 +829,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWhenComputerIsIdle {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633350), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633350), resourceCulture);
             }
         }
         
@@ -838,7 +838,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWhichSelectionDoYouNeed {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633393), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633393), resourceCulture);
             }
         }
         
@@ -847,7 +847,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWhite {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633446), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633446), resourceCulture);
             }
         }
         
@@ -856,7 +856,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindows {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633463), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633463), resourceCulture);
             }
         }
         
@@ -867,7 +867,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This is a long explanatory message. Show it where it can wrap rather than in a
                 // single-line label.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633484), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633484), resourceCulture);
             }
         }
         
@@ -876,7 +876,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsCredentialManager {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633611), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633611), resourceCulture);
             }
         }
         
@@ -885,7 +885,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsDirectory {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633666), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633666), resourceCulture);
             }
         }
         
@@ -894,7 +894,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsHotfixs {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633705), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633705), resourceCulture);
             }
         }
         
@@ -903,7 +903,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowSize {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633740), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633740), resourceCulture);
             }
         }
         
@@ -912,7 +912,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsLayout {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633767), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633767), resourceCulture);
             }
         }
         
@@ -921,7 +921,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsLiveID {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633800), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633800), resourceCulture);
             }
         }
         
@@ -930,7 +930,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsNTLMAuthentification {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633833), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633833), resourceCulture);
             }
         }
         
@@ -939,7 +939,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsPassword {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633894), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633894), resourceCulture);
             }
         }
         
@@ -948,7 +948,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowsStationName {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633931), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633931), resourceCulture);
             }
         }
         
@@ -957,7 +957,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWindowTitle {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633974), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(633974), resourceCulture);
             }
         }
         
@@ -966,7 +966,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWirelessNetworkPassword {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634003), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634003), resourceCulture);
             }
         }
         
@@ -975,7 +975,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWirelessSecurity {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634056), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634056), resourceCulture);
             }
         }
         
@@ -988,7 +988,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The text holds a blank line between its two paragraphs. Controls that collapse
                 // line breaks will merge them into one.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634095), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634095), resourceCulture);
             }
         }
         
@@ -1000,7 +1000,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // Despite the short English text "Actions", this entry has its own key. It is
                 // distinct from any other "Actions" label, so that translators can word it for the
                 // wizard finish page.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634214), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(634214), resourceCulture);
             }
         }
     }

@@ -15,10 +15,10 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportHostListCsv {
             get {
-                // ceca07e7ac59101e2796a1d8092a7cd7d is passed as the culture argument of
+                // resourceCulture is passed as the culture argument of
                 // GetString. When that argument is null, the lookup uses the current UI culture of
                 // the thread.
-                return ResourceManager.GetString("mnuExportHostListCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportHostListCsv", resourceCulture);
             }
         }
         
@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportRDMConnection {
             get {
-                return ResourceManager.GetString("mnuExportRDMConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDMConnection", resourceCulture);
             }
         }
 
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportRDMConnection_Group {
             get {
-                return ResourceManager.GetString("mnuExportRDMConnection_Group", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDMConnection_Group", resourceCulture);
             }
         }
         
@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportRDMConnection_Group_Vault {
             get {
-                return ResourceManager.GetString("mnuExportRDMConnection_Group_Vault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDMConnection_Group_Vault", resourceCulture);
             }
         }
         
@@ -59,27 +59,27 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportRDMConnection_MultiSelect {
             get {
-                return ResourceManager.GetString("mnuExportRDMConnection_MultiSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDMConnection_MultiSelect", resourceCulture);
             }
 
         }
 
         public static string mnuExportRDMConnection_MultiSelect_Vault {
             get {
-                return ResourceManager.GetString("mnuExportRDMConnection_MultiSelect_Vault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDMConnection_MultiSelect_Vault", resourceCulture);
             }
 
         }
 
         public static string mnuExportRDMConnection_Vault {
             get {
-                return ResourceManager.GetString("mnuExportRDMConnection_Vault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDMConnection_Vault", resourceCulture);
             }
         }
         
         public static string mnuExportRDPConnection {
             get {
-                return ResourceManager.GetString("mnuExportRDPConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportRDPConnection", resourceCulture);
             }
         }
         
@@ -90,37 +90,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportSelectiontCsv {
             get {
-                return ResourceManager.GetString("mnuExportSelectiontCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportSelectiontCsv", resourceCulture);
             }
         }
         
         public static string mnuExportSelectiontHtml {
             get {
-                return ResourceManager.GetString("mnuExportSelectiontHtml", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportSelectiontHtml", resourceCulture);
             }
         }
         
         public static string mnuExportSelectiontXls {
             get {
-                return ResourceManager.GetString("mnuExportSelectiontXls", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportSelectiontXls", resourceCulture);
             }
         }
         
         public static string mnuExportSelectiontXml {
             get {
-                return ResourceManager.GetString("mnuExportSelectiontXml", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportSelectiontXml", resourceCulture);
             }
         }
         
         public static string mnuExportSettings {
             get {
-                return ResourceManager.GetString("mnuExportSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportSettings", resourceCulture);
             }
         }
         
         public static string mnuExportSpecial {
             get {
-                return ResourceManager.GetString("mnuExportSpecial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportSpecial", resourceCulture);
             }
         }
         
@@ -130,79 +130,79 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuExportToCsv {
             get {
-                return ResourceManager.GetString("mnuExportToCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportToCsv", resourceCulture);
             }
         }
         
         public static string mnuExportToHtml {
             get {
-                return ResourceManager.GetString("mnuExportToHtml", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportToHtml", resourceCulture);
             }
         }
         
         public static string mnuExportToXls {
             get {
-                return ResourceManager.GetString("mnuExportToXls", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportToXls", resourceCulture);
             }
         }
         
         public static string mnuExportToXml {
             get {
-                return ResourceManager.GetString("mnuExportToXml", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExportToXml", resourceCulture);
             }
         }
         
         public static string mnuExtensionsManager {
             get {
-                return ResourceManager.GetString("mnuExtensionsManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExtensionsManager", resourceCulture);
             }
         }
         
         public static string mnuExtractContact {
             get {
-                return ResourceManager.GetString("mnuExtractContact", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExtractContact", resourceCulture);
             }
         }
         
         public static string mnuExtractCredentialEntry {
             get {
-                return ResourceManager.GetString("mnuExtractCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExtractCredentialEntry", resourceCulture);
             }
         }
         
         public static string mnuExtractVPN {
             get {
-                return ResourceManager.GetString("mnuExtractVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuExtractVPN", resourceCulture);
             }
         }
         
         public static string mnuFavoriteConnection {
             get {
-                return ResourceManager.GetString("mnuFavoriteConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFavoriteConnection", resourceCulture);
             }
         }
         
         public static string mnuFavorites {
             get {
-                return ResourceManager.GetString("mnuFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFavorites", resourceCulture);
             }
         }
         
         public static string mnuFeatures {
             get {
-                return ResourceManager.GetString("mnuFeatures", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFeatures", resourceCulture);
             }
         }
         
         public static string mnuFile {
             get {
-                return ResourceManager.GetString("mnuFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFile", resourceCulture);
             }
         }
         
         public static string mnuFilter {
             get {
-                return ResourceManager.GetString("mnuFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFilter", resourceCulture);
             }
         }
         
@@ -213,43 +213,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuFind {
             get {
-                return ResourceManager.GetString("mnuFind", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFind", resourceCulture);
             }
         }
         
         public static string mnuFindAndReplace {
             get {
-                return ResourceManager.GetString("mnuFindAndReplace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindAndReplace", resourceCulture);
             }
         }
         
         public static string mnuFindFilterHide {
             get {
-                return ResourceManager.GetString("mnuFindFilterHide", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindFilterHide", resourceCulture);
             }
         }
         
         public static string mnuFindFilterShow {
             get {
-                return ResourceManager.GetString("mnuFindFilterShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindFilterShow", resourceCulture);
             }
         }
         
         public static string mnuFindInDataSource {
             get {
-                return ResourceManager.GetString("mnuFindInDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindInDataSource", resourceCulture);
             }
         }
         
         public static string mnuFindNext {
             get {
-                return ResourceManager.GetString("mnuFindNext", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindNext", resourceCulture);
             }
         }
         
         public static string mnuFindPrevious {
             get {
-                return ResourceManager.GetString("mnuFindPrevious", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindPrevious", resourceCulture);
             }
         }
         
@@ -259,49 +259,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuFindWithoutAmpersand {
             get {
-                return ResourceManager.GetString("mnuFindWithoutAmpersand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindWithoutAmpersand", resourceCulture);
             }
         }
         
         public static string mnuFindWithoutEllipsis {
             get {
-                return ResourceManager.GetString("mnuFindWithoutEllipsis", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFindWithoutEllipsis", resourceCulture);
             }
         }
         
         public static string mnuFlagAsClosed {
             get {
-                return ResourceManager.GetString("mnuFlagAsClosed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFlagAsClosed", resourceCulture);
             }
         }
         
         public static string mnuFlagAsFavorite {
             get {
-                return ResourceManager.GetString("mnuFlagAsFavorite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFlagAsFavorite", resourceCulture);
             }
         }
         
         public static string mnuFloat {
             get {
-                return ResourceManager.GetString("mnuFloat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFloat", resourceCulture);
             }
         }
         
         public static string mnuFocus {
             get {
-                return ResourceManager.GetString("mnuFocus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFocus", resourceCulture);
             }
         }
         
         public static string mnuFocusConnection {
             get {
-                return ResourceManager.GetString("mnuFocusConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFocusConnection", resourceCulture);
             }
         }
         
         public static string mnuFocusContent {
             get {
-                return ResourceManager.GetString("mnuFocusContent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFocusContent", resourceCulture);
             }
         }
         
@@ -311,73 +311,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuFollowUs {
             get {
-                return ResourceManager.GetString("mnuFollowUs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUs", resourceCulture);
             }
         }
         
         public static string mnuFollowUsBlog {
             get {
-                return ResourceManager.GetString("mnuFollowUsBlog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsBlog", resourceCulture);
             }
         }
         
         public static string mnuFollowUsFacebook {
             get {
-                return ResourceManager.GetString("mnuFollowUsFacebook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsFacebook", resourceCulture);
             }
         }
         
         public static string mnuFollowUsGoogle {
             get {
-                return ResourceManager.GetString("mnuFollowUsGoogle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsGoogle", resourceCulture);
             }
         }
         
         public static string mnuFollowUsLinkedIn {
             get {
-                return ResourceManager.GetString("mnuFollowUsLinkedIn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsLinkedIn", resourceCulture);
             }
         }
         
         public static string mnuFollowUsSpiceworks {
             get {
-                return ResourceManager.GetString("mnuFollowUsSpiceworks", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsSpiceworks", resourceCulture);
             }
         }
         
         public static string mnuFollowUsTwitter {
             get {
-                return ResourceManager.GetString("mnuFollowUsTwitter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsTwitter", resourceCulture);
             }
         }
         
         public static string mnuFollowUsYoutube {
             get {
-                return ResourceManager.GetString("mnuFollowUsYoutube", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFollowUsYoutube", resourceCulture);
             }
         }
         
         public static string mnuFont {
             get {
-                return ResourceManager.GetString("mnuFont", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFont", resourceCulture);
             }
         }
         
         public static string mnuFontColor {
             get {
-                return ResourceManager.GetString("mnuFontColor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFontColor", resourceCulture);
             }
         }
         
         public static string mnuForceRefresh {
             get {
-                return ResourceManager.GetString("mnuForceRefresh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuForceRefresh", resourceCulture);
             }
         }
         
         public static string mnuForum {
             get {
-                return ResourceManager.GetString("mnuForum", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuForum", resourceCulture);
             }
         }
         
@@ -387,73 +387,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuFriday {
             get {
-                return ResourceManager.GetString("mnuFriday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFriday", resourceCulture);
             }
         }
         
         public static string mnuFullWeek {
             get {
-                return ResourceManager.GetString("mnuFullWeek", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuFullWeek", resourceCulture);
             }
         }
         
         public static string mnuGeneral {
             get {
-                return ResourceManager.GetString("mnuGeneral", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGeneral", resourceCulture);
             }
         }
         
         public static string mnuGenerate {
             get {
-                return ResourceManager.GetString("mnuGenerate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGenerate", resourceCulture);
             }
         }
         
         public static string mnuGetInfo {
             get {
-                return ResourceManager.GetString("mnuGetInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGetInfo", resourceCulture);
             }
         }
         
         public static string mnuGoOffline {
             get {
-                return ResourceManager.GetString("mnuGoOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGoOffline", resourceCulture);
             }
         }
         
         public static string mnuGoogleCloud {
             get {
-                return ResourceManager.GetString("mnuGoogleCloud", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGoogleCloud", resourceCulture);
             }
         }
         
         public static string mnuGoogleDrive {
             get {
-                return ResourceManager.GetString("mnuGoogleDrive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGoogleDrive", resourceCulture);
             }
         }
         
         public static string mnuGoOnline {
             get {
-                return ResourceManager.GetString("mnuGoOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGoOnline", resourceCulture);
             }
         }
         
         public static string mnuGotoBookmark {
             get {
-                return ResourceManager.GetString("mnuGotoBookmark", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGotoBookmark", resourceCulture);
             }
         }
         
         public static string mnuGroupEntryView {
             get {
-                return ResourceManager.GetString("mnuGroupEntryView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGroupEntryView", resourceCulture);
             }
         }
         
         public static string mnuGroupPanelShow {
             get {
-                return ResourceManager.GetString("mnuGroupPanelShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuGroupPanelShow", resourceCulture);
             }
         }
         
@@ -463,61 +463,61 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuHelp {
             get {
-                return ResourceManager.GetString("mnuHelp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHelp", resourceCulture);
             }
         }
         
         public static string mnuHelpOnline {
             get {
-                return ResourceManager.GetString("mnuHelpOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHelpOnline", resourceCulture);
             }
         }
         
         public static string mnuHideCurrent {
             get {
-                return ResourceManager.GetString("mnuHideCurrent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHideCurrent", resourceCulture);
             }
         }
         
         public static string mnuHideDetails {
             get {
-                return ResourceManager.GetString("mnuHideDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHideDetails", resourceCulture);
             }
         }
         
         public static string mnuHideLogs {
             get {
-                return ResourceManager.GetString("mnuHideLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHideLogs", resourceCulture);
             }
         }
         
         public static string mnuHideNavigation {
             get {
-                return ResourceManager.GetString("mnuHideNavigation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHideNavigation", resourceCulture);
             }
         }
         
         public static string mnuHideOthers {
             get {
-                return ResourceManager.GetString("mnuHideOthers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHideOthers", resourceCulture);
             }
         }
         
         public static string mnuHome {
             get {
-                return ResourceManager.GetString("mnuHome", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHome", resourceCulture);
             }
         }
         
         public static string mnuHomePage {
             get {
-                return ResourceManager.GetString("mnuHomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuHomePage", resourceCulture);
             }
         }
         
         public static string mnuIgnore {
             get {
-                return ResourceManager.GetString("mnuIgnore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuIgnore", resourceCulture);
             }
         }
         
@@ -527,13 +527,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuImport {
             get {
-                return ResourceManager.GetString("mnuImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImport", resourceCulture);
             }
         }
         
         public static string mnuImportBatchConnection {
             get {
-                return ResourceManager.GetString("mnuImportBatchConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportBatchConnection", resourceCulture);
             }
         }
         
@@ -543,43 +543,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuImportBatchConnection_Vault {
             get {
-                return ResourceManager.GetString("mnuImportBatchConnection_Vault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportBatchConnection_Vault", resourceCulture);
             }
         }
         
         public static string mnuImportComputers {
             get {
-                return ResourceManager.GetString("mnuImportComputers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportComputers", resourceCulture);
             }
         }
         
         public static string mnuImportComputersAssistant {
             get {
-                return ResourceManager.GetString("mnuImportComputersAssistant", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportComputersAssistant", resourceCulture);
             }
         }
         
         public static string mnuImportConnection {
             get {
-                return ResourceManager.GetString("mnuImportConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportConnection", resourceCulture);
             }
         }
         
         public static string mnuImportConnection_Vault {
             get {
-                return ResourceManager.GetString("mnuImportConnection_Vault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportConnection_Vault", resourceCulture);
             }
         }
         
         public static string mnuImportContactsFrom {
             get {
-                return ResourceManager.GetString("mnuImportContactsFrom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportContactsFrom", resourceCulture);
             }
         }
         
         public static string mnuImportFrom {
             get {
-                return ResourceManager.GetString("mnuImportFrom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFrom", resourceCulture);
             }
         }
         
@@ -589,67 +589,67 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuImportFromAesAuroraCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromAesAuroraCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromAesAuroraCsv", resourceCulture);
             }
         }
         
         public static string mnuImportFromAzure {
             get {
-                return ResourceManager.GetString("mnuImportFromAzure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromAzure", resourceCulture);
             }
         }
         
         public static string mnuImportFromChrome {
             get {
-                return ResourceManager.GetString("mnuImportFromChrome", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromChrome", resourceCulture);
             }
         }
         
         public static string mnuImportFromCoRD {
             get {
-                return ResourceManager.GetString("mnuImportFromCoRD", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromCoRD", resourceCulture);
             }
         }
         
         public static string mnuImportFromDameWareMRC {
             get {
-                return ResourceManager.GetString("mnuImportFromDameWareMRC", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromDameWareMRC", resourceCulture);
             }
         }
         
         public static string mnuImportFromDashlaneCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromDashlaneCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromDashlaneCsv", resourceCulture);
             }
         }
         
         public static string mnuImportFromDataVaultCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromDataVaultCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromDataVaultCsv", resourceCulture);
             }
         }
         
         public static string mnuImportFromEnPass {
             get {
-                return ResourceManager.GetString("mnuImportFromEnPass", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromEnPass", resourceCulture);
             }
         }
         
         public static string mnuImportFromJumpDesktop {
             get {
-                return ResourceManager.GetString("mnuImportFromJumpDesktop", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromJumpDesktop", resourceCulture);
             }
         }
         
         public static string mnuImportFromKeePass {
             get {
-                return ResourceManager.GetString("mnuImportFromKeePass", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromKeePass", resourceCulture);
             }
         }
         
         public static string mnuImportFromKeePassCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromKeePassCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromKeePassCsv", resourceCulture);
             }
         }
         
@@ -660,61 +660,61 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuImportFromKeePassLegacyXml {
             get {
-                return ResourceManager.GetString("mnuImportFromKeePassLegacyXml", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromKeePassLegacyXml", resourceCulture);
             }
         }
         
         public static string mnuImportFromKeePassXml {
             get {
-                return ResourceManager.GetString("mnuImportFromKeePassXml", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromKeePassXml", resourceCulture);
             }
         }
         
         public static string mnuImportFromLastPassCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromLastPassCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromLastPassCsv", resourceCulture);
             }
         }
         
         public static string mnuImportFromLogMeIn {
             get {
-                return ResourceManager.GetString("mnuImportFromLogMeIn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromLogMeIn", resourceCulture);
             }
         }
         
         public static string mnuImportFromMobaXterm {
             get {
-                return ResourceManager.GetString("mnuImportFromMobaXterm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromMobaXterm", resourceCulture);
             }
         }
         
         public static string mnuImportFromMRemote {
             get {
-                return ResourceManager.GetString("mnuImportFromMRemote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromMRemote", resourceCulture);
             }
         }
         
         public static string mnuImportFromMtPutty {
             get {
-                return ResourceManager.GetString("mnuImportFromMtPutty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromMtPutty", resourceCulture);
             }
         }
         
         public static string mnuImportFromOnePasswordCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromOnePasswordCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromOnePasswordCsv", resourceCulture);
             }
         }
         
         public static string mnuImportFromOutlook {
             get {
-                return ResourceManager.GetString("mnuImportFromOutlook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromOutlook", resourceCulture);
             }
         }
         
         public static string mnuImportFromPasspackCsv {
             get {
-                return ResourceManager.GetString("mnuImportFromPasspackCsv", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromPasspackCsv", resourceCulture);
             }
         }
         
@@ -724,7 +724,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuImportFromPasswordAgent {
             get {
-                return ResourceManager.GetString("mnuImportFromPasswordAgent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuImportFromPasswordAgent", resourceCulture);
             }
         }
     }

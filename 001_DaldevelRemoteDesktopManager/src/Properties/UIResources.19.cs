@@ -12,54 +12,54 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuLayoutStatusBar {
 			get {
-				// ceca07e7ac59101e2796a1d8092a7cd7d is passed as the culture argument. When that
+				// resourceCulture is passed as the culture argument. When that
 				// culture is null, GetString uses the current UI culture. A missing key falls back
 				// through parent cultures to the neutral resources, and returns null if no
 				// resource set has it, so callers that format or measure the caption should allow
 				// for null.
-				return ResourceManager.GetString("mnuLayoutStatusBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLayoutStatusBar", resourceCulture);
 			}
 		}
 		
 		public static string mnuLayoutTabbedGroupBar {
 			get {
-				return ResourceManager.GetString("mnuLayoutTabbedGroupBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLayoutTabbedGroupBar", resourceCulture);
 			}
 		}
 		
 		public static string mnuLayoutTabbedGroupPane {
 			get {
-				return ResourceManager.GetString("mnuLayoutTabbedGroupPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLayoutTabbedGroupPane", resourceCulture);
 			}
 		}
 		
 		public static string mnuLayoutTabbedPane {
 			get {
-				return ResourceManager.GetString("mnuLayoutTabbedPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLayoutTabbedPane", resourceCulture);
 			}
 		}
 		
 		public static string mnuLayoutThumbnailsPane {
 			get {
-				return ResourceManager.GetString("mnuLayoutThumbnailsPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLayoutThumbnailsPane", resourceCulture);
 			}
 		}
 		
 		public static string mnuLayoutTopPane {
 			get {
-				return ResourceManager.GetString("mnuLayoutTopPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLayoutTopPane", resourceCulture);
 			}
 		}
 		
 		public static string mnuList {
 			get {
-				return ResourceManager.GetString("mnuList", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuList", resourceCulture);
 			}
 		}
 		
 		public static string mnuListSession {
 			get {
-				return ResourceManager.GetString("mnuListSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuListSession", resourceCulture);
 			}
 		}
 		
@@ -69,37 +69,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuLoadFromInventory {
 			get {
-				return ResourceManager.GetString("mnuLoadFromInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLoadFromInventory", resourceCulture);
 			}
 		}
 		
 		public static string mnuLoadInventory {
 			get {
-				return ResourceManager.GetString("mnuLoadInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLoadInventory", resourceCulture);
 			}
 		}
 		
 		public static string mnuLocalSpecificSettingsList {
 			get {
-				return ResourceManager.GetString("mnuLocalSpecificSettingsList", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLocalSpecificSettingsList", resourceCulture);
 			}
 		}
 		
 		public static string mnuLocateInEntryList {
 			get {
-				return ResourceManager.GetString("mnuLocateInEntryList", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLocateInEntryList", resourceCulture);
 			}
 		}
 		
 		public static string mnuLocateRelatedEntry {
 			get {
-				return ResourceManager.GetString("mnuLocateRelatedEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLocateRelatedEntry", resourceCulture);
 			}
 		}
 		
 		public static string mnuLockApplication {
 			get {
-				return ResourceManager.GetString("mnuLockApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLockApplication", resourceCulture);
 			}
 		}
 		
@@ -109,19 +109,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuLoginAttempt {
 			get {
-				return ResourceManager.GetString("mnuLoginAttempt", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLoginAttempt", resourceCulture);
 			}
 		}
 		
 		public static string mnuLoginHistory {
 			get {
-				return ResourceManager.GetString("mnuLoginHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLoginHistory", resourceCulture);
 			}
 		}
 		
 		public static string mnuLogOff {
 			get {
-				return ResourceManager.GetString("mnuLogOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLogOff", resourceCulture);
 			}
 		}
 		
@@ -131,97 +131,97 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuLogOffAll {
 			get {
-				return ResourceManager.GetString("mnuLogOffAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLogOffAll", resourceCulture);
 			}
 		}
 		
 		public static string mnuLogOffDataSource {
 			get {
-				return ResourceManager.GetString("mnuLogOffDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuLogOffDataSource", resourceCulture);
 			}
 		}
 		
 		public static string mnuManageBroadcast {
 			get {
-				return ResourceManager.GetString("mnuManageBroadcast", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuManageBroadcast", resourceCulture);
 			}
 		}
 		
 		public static string mnuManagePassword {
 			get {
-				return ResourceManager.GetString("mnuManagePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuManagePassword", resourceCulture);
 			}
 		}
 		
 		public static string mnuMaximize {
 			get {
-				return ResourceManager.GetString("mnuMaximize", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMaximize", resourceCulture);
 			}
 		}
 		
 		public static string mnuMinimize {
 			get {
-				return ResourceManager.GetString("mnuMinimize", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMinimize", resourceCulture);
 			}
 		}
 		
 		public static string mnuMobileList {
 			get {
-				return ResourceManager.GetString("mnuMobileList", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMobileList", resourceCulture);
 			}
 		}
 		
 		public static string mnuModify {
 			get {
-				return ResourceManager.GetString("mnuModify", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuModify", resourceCulture);
 			}
 		}
 		
 		public static string mnuMonday {
 			get {
-				return ResourceManager.GetString("mnuMonday", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMonday", resourceCulture);
 			}
 		}
 		
 		public static string mnuMonth {
 			get {
-				return ResourceManager.GetString("mnuMonth", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMonth", resourceCulture);
 			}
 		}
 		
 		public static string mnuMore {
 			get {
-				return ResourceManager.GetString("mnuMore", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMore", resourceCulture);
 			}
 		}
 		
 		public static string mnuMoreTools {
 			get {
-				return ResourceManager.GetString("mnuMoreTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMoreTools", resourceCulture);
 			}
 		}
 		
 		public static string mnuMove {
 			get {
-				return ResourceManager.GetString("mnuMove", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMove", resourceCulture);
 			}
 		}
 		
 		public static string mnuMoveSelectionToNewFolder {
 			get {
-				return ResourceManager.GetString("mnuMoveSelectionToNewFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMoveSelectionToNewFolder", resourceCulture);
 			}
 		}
 		
 		public static string mnuMoveToAnotherGroup {
 			get {
-				return ResourceManager.GetString("mnuMoveToAnotherGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMoveToAnotherGroup", resourceCulture);
 			}
 		}
 		
 		public static string mnuMoveToTrash {
 			get {
-				return ResourceManager.GetString("mnuMoveToTrash", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMoveToTrash", resourceCulture);
 			}
 		}
 		
@@ -231,151 +231,151 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuMRUConnection {
 			get {
-				return ResourceManager.GetString("mnuMRUConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMRUConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuMultiStringValue {
 			get {
-				return ResourceManager.GetString("mnuMultiStringValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMultiStringValue", resourceCulture);
 			}
 		}
 		
 		public static string mnuMyAccount {
 			get {
-				return ResourceManager.GetString("mnuMyAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMyAccount", resourceCulture);
 			}
 		}
 		
 		public static string mnuMyAccountInfo {
 			get {
-				return ResourceManager.GetString("mnuMyAccountInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMyAccountInfo", resourceCulture);
 			}
 		}
 		
 		public static string mnuMyDataSourceInfo {
 			get {
-				return ResourceManager.GetString("mnuMyDataSourceInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMyDataSourceInfo", resourceCulture);
 			}
 		}
 		
 		public static string mnuMyInventory {
 			get {
-				return ResourceManager.GetString("mnuMyInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMyInventory", resourceCulture);
 			}
 		}
 		
 		public static string mnuMyInvoices {
 			get {
-				return ResourceManager.GetString("mnuMyInvoices", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMyInvoices", resourceCulture);
 			}
 		}
 		
 		public static string mnuMyQuotes {
 			get {
-				return ResourceManager.GetString("mnuMyQuotes", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMyQuotes", resourceCulture);
 			}
 		}
 		
 		public static string mnuMySerials {
 			get {
-				return ResourceManager.GetString("mnuMySerials", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuMySerials", resourceCulture);
 			}
 		}
 		
 		public static string mnuNavigationOptions {
 			get {
-				return ResourceManager.GetString("mnuNavigationOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNavigationOptions", resourceCulture);
 			}
 		}
 		
 		public static string mnuNetStatConnection {
 			get {
-				return ResourceManager.GetString("mnuNetStatConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNetStatConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuNew {
 			get {
-				return ResourceManager.GetString("mnuNew", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNew", resourceCulture);
 			}
 		}
 		
 		public static string mnuNewBucket {
 			get {
-				return ResourceManager.GetString("mnuNewBucket", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNewBucket", resourceCulture);
 			}
 		}
 		
 		public static string mnuNewContainer {
 			get {
-				return ResourceManager.GetString("mnuNewContainer", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNewContainer", resourceCulture);
 			}
 		}
 		
 		public static string mnuNewFolder {
 			get {
-				return ResourceManager.GetString("mnuNewFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNewFolder", resourceCulture);
 			}
 		}
 		
 		public static string mnuNewMac {
 			get {
-				return ResourceManager.GetString("mnuNewMac", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNewMac", resourceCulture);
 			}
 		}
 		
 		public static string mnuNewTab {
 			get {
-				return ResourceManager.GetString("mnuNewTab", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNewTab", resourceCulture);
 			}
 		}
 		
 		public static string mnuNewWorkspace {
 			get {
-				return ResourceManager.GetString("mnuNewWorkspace", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNewWorkspace", resourceCulture);
 			}
 		}
 		
 		public static string mnuNoneEntry {
 			get {
-				return ResourceManager.GetString("mnuNoneEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNoneEntry", resourceCulture);
 			}
 		}
 		
 		public static string mnuNormal {
 			get {
-				return ResourceManager.GetString("mnuNormal", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuNormal", resourceCulture);
 			}
 		}
 		
 		public static string mnuOnlineDatabase {
 			get {
-				return ResourceManager.GetString("mnuOnlineDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOnlineDatabase", resourceCulture);
 			}
 		}
 		
 		public static string mnuOnlyFilterOnEnter {
 			get {
-				return ResourceManager.GetString("mnuOnlyFilterOnEnter", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOnlyFilterOnEnter", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpen {
 			get {
-				return ResourceManager.GetString("mnuOpen", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpen", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenBackupFolder {
 			get {
-				return ResourceManager.GetString("mnuOpenBackupFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenBackupFolder", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConnection", resourceCulture);
 			}
 		}
 		
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuOpenConnection_GroupMultiSelect {
 			get {
-				return ResourceManager.GetString("mnuOpenConnection_GroupMultiSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConnection_GroupMultiSelect", resourceCulture);
 			}
 		}
 		
@@ -395,13 +395,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuOpenConnection_MultiSelect {
 			get {
-				return ResourceManager.GetString("mnuOpenConnection_MultiSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConnection_MultiSelect", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenConnectionViaJump {
 			get {
-				return ResourceManager.GetString("mnuOpenConnectionViaJump", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConnectionViaJump", resourceCulture);
 			}
 		}
 		
@@ -411,7 +411,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuOpenConnectionViaJump_MultiSelect {
 			get {
-				return ResourceManager.GetString("mnuOpenConnectionViaJump_MultiSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConnectionViaJump_MultiSelect", resourceCulture);
 			}
 		}
 		
@@ -421,13 +421,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuOpenConnectionViaJumpNoJump {
 			get {
-				return ResourceManager.GetString("mnuOpenConnectionViaJumpNoJump", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConnectionViaJumpNoJump", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenConsoleConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenConsoleConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConsoleConnection", resourceCulture);
 			}
 		}
 		
@@ -437,97 +437,97 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuOpenConsoleNoCredentialLogon {
 			get {
-				return ResourceManager.GetString("mnuOpenConsoleNoCredentialLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenConsoleNoCredentialLogon", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenCustomConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenCustomConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenCustomConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenedConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenedConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenedConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenedConnectionEntryStates {
 			get {
-				return ResourceManager.GetString("mnuOpenedConnectionEntryStates", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenedConnectionEntryStates", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenedConnectionGlobal {
 			get {
-				return ResourceManager.GetString("mnuOpenedConnectionGlobal", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenedConnectionGlobal", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenedConnectionHidden {
 			get {
-				return ResourceManager.GetString("mnuOpenedConnectionHidden", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenedConnectionHidden", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenedConnectionLocal {
 			get {
-				return ResourceManager.GetString("mnuOpenedConnectionLocal", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenedConnectionLocal", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenedConnectionVpnGroups {
 			get {
-				return ResourceManager.GetString("mnuOpenedConnectionVpnGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenedConnectionVpnGroups", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenEmbeddedConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenEmbeddedConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenEmbeddedConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenExternalConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenExternalConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenExternalConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenFromCredentialEntry {
 			get {
-				return ResourceManager.GetString("mnuOpenFromCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenFromCredentialEntry", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenFromTemplate {
 			get {
-				return ResourceManager.GetString("mnuOpenFromTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenFromTemplate", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenFullScreenConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenFullScreenConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenFullScreenConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenInFinder {
 			get {
-				return ResourceManager.GetString("mnuOpenInFinder", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenInFinder", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenInstallationFolder {
 			get {
-				return ResourceManager.GetString("mnuOpenInstallationFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenInstallationFolder", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenNoConsoleConnection {
 			get {
-				return ResourceManager.GetString("mnuOpenNoConsoleConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenNoConsoleConnection", resourceCulture);
 			}
 		}
 		
@@ -537,115 +537,115 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuOpenNoConsoleNoCredentialLogon {
 			get {
-				return ResourceManager.GetString("mnuOpenNoConsoleNoCredentialLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenNoConsoleNoCredentialLogon", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenNoCredentialLogon {
 			get {
-				return ResourceManager.GetString("mnuOpenNoCredentialLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenNoCredentialLogon", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenNoVPN {
 			get {
-				return ResourceManager.GetString("mnuOpenNoVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenNoVPN", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenParentHypervisorHost {
 			get {
-				return ResourceManager.GetString("mnuOpenParentHypervisorHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenParentHypervisorHost", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenPromptAlternateHost {
 			get {
-				return ResourceManager.GetString("mnuOpenPromptAlternateHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenPromptAlternateHost", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenRemoteDesktop {
 			get {
-				return ResourceManager.GetString("mnuOpenRemoteDesktop", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenRemoteDesktop", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenSelection {
 			get {
-				return ResourceManager.GetString("mnuOpenSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenSelection", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenSelectionEmbedded {
 			get {
-				return ResourceManager.GetString("mnuOpenSelectionEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenSelectionEmbedded", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenSelectionInNewWindow {
 			get {
-				return ResourceManager.GetString("mnuOpenSelectionInNewWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenSelectionInNewWindow", resourceCulture);
 			}
 		}
 		
 		public static string mnuOpenShareFolders {
 			get {
-				return ResourceManager.GetString("mnuOpenShareFolders", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOpenShareFolders", resourceCulture);
 			}
 		}
 		
 		public static string mnuOptions {
 			get {
-				return ResourceManager.GetString("mnuOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuOptions", resourceCulture);
 			}
 		}
 		
 		public static string mnuPackDataSource {
 			get {
-				return ResourceManager.GetString("mnuPackDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPackDataSource", resourceCulture);
 			}
 		}
 		
 		public static string mnuPageColor {
 			get {
-				return ResourceManager.GetString("mnuPageColor", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPageColor", resourceCulture);
 			}
 		}
 		
 		public static string mnuPageSetup {
 			get {
-				return ResourceManager.GetString("mnuPageSetup", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPageSetup", resourceCulture);
 			}
 		}
 		
 		public static string mnuParagraph {
 			get {
-				return ResourceManager.GetString("mnuParagraph", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuParagraph", resourceCulture);
 			}
 		}
 		
 		public static string mnuPassPortalAccount {
 			get {
-				return ResourceManager.GetString("mnuPassPortalAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPassPortalAccount", resourceCulture);
 			}
 		}
 		
 		public static string mnuPasswordAnalyzer {
 			get {
-				return ResourceManager.GetString("mnuPasswordAnalyzer", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPasswordAnalyzer", resourceCulture);
 			}
 		}
 		
 		public static string mnuPasswordComplexity {
 			get {
-				return ResourceManager.GetString("mnuPasswordComplexity", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPasswordComplexity", resourceCulture);
 			}
 		}
 		
 		public static string mnuPasswordGenerator {
 			get {
-				return ResourceManager.GetString("mnuPasswordGenerator", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPasswordGenerator", resourceCulture);
 			}
 		}
 		
@@ -656,37 +656,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuPasswordstate {
 			get {
-				return ResourceManager.GetString("mnuPasswordstate", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPasswordstate", resourceCulture);
 			}
 		}
 		
 		public static string mnuPasswordTemplates {
 			get {
-				return ResourceManager.GetString("mnuPasswordTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPasswordTemplates", resourceCulture);
 			}
 		}
 		
 		public static string mnuPaste {
 			get {
-				return ResourceManager.GetString("mnuPaste", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPaste", resourceCulture);
 			}
 		}
 		
 		public static string mnuPasteAndMatchStyle {
 			get {
-				return ResourceManager.GetString("mnuPasteAndMatchStyle", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPasteAndMatchStyle", resourceCulture);
 			}
 		}
 		
 		public static string mnuPingConnection {
 			get {
-				return ResourceManager.GetString("mnuPingConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPingConnection", resourceCulture);
 			}
 		}
 		
 		public static string mnuPlayList {
 			get {
-				return ResourceManager.GetString("mnuPlayList", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPlayList", resourceCulture);
 			}
 		}
 		
@@ -696,7 +696,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 		/// </summary>
 		public static string mnuPlayListManager {
 			get {
-				return ResourceManager.GetString("mnuPlayListManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+				return ResourceManager.GetString("mnuPlayListManager", resourceCulture);
 			}
 		}
 	}

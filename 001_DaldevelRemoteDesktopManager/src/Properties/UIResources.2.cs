@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager falls back from a specific culture to its neutral parent and
                 // then to the default resources, so a missing translation shows the default text
                 // instead of null.
-                return ResourceManager.GetString("butLastID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLastID", resourceCulture);
             }
         }
         
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butLastIDPassword {
             get {
-                return ResourceManager.GetString("butLastIDPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLastIDPassword", resourceCulture);
             }
         }
         
@@ -39,19 +39,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butLaunch_ToolTip {
             get {
-                return ResourceManager.GetString("butLaunch_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLaunch_ToolTip", resourceCulture);
             }
         }
         
         public static string butLaunchProfiler {
             get {
-                return ResourceManager.GetString("butLaunchProfiler", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLaunchProfiler", resourceCulture);
             }
         }
         
         public static string butLicense {
             get {
-                return ResourceManager.GetString("butLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLicense", resourceCulture);
             }
         }
         
@@ -61,91 +61,91 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butLink_ToolTip {
             get {
-                return ResourceManager.GetString("butLink_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLink_ToolTip", resourceCulture);
             }
         }
         
         public static string butLinkDevice {
             get {
-                return ResourceManager.GetString("butLinkDevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLinkDevice", resourceCulture);
             }
         }
         
         public static string butLinkGroup {
             get {
-                return ResourceManager.GetString("butLinkGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLinkGroup", resourceCulture);
             }
         }
         
         public static string butLoad {
             get {
-                return ResourceManager.GetString("butLoad", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLoad", resourceCulture);
             }
         }
         
         public static string butLoadFromDisk {
             get {
-                return ResourceManager.GetString("butLoadFromDisk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLoadFromDisk", resourceCulture);
             }
         }
         
         public static string butLoadFromInventory {
             get {
-                return ResourceManager.GetString("butLoadFromInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLoadFromInventory", resourceCulture);
             }
         }
         
         public static string butLoadInventory {
             get {
-                return ResourceManager.GetString("butLoadInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLoadInventory", resourceCulture);
             }
         }
         
         public static string butLoadPrivateKey {
             get {
-                return ResourceManager.GetString("butLoadPrivateKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLoadPrivateKey", resourceCulture);
             }
         }
         
         public static string butLock {
             get {
-                return ResourceManager.GetString("butLock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLock", resourceCulture);
             }
         }
         
         public static string butLockDataSource {
             get {
-                return ResourceManager.GetString("butLockDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLockDataSource", resourceCulture);
             }
         }
         
         public static string butLogging {
             get {
-                return ResourceManager.GetString("butLogging", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLogging", resourceCulture);
             }
         }
         
         public static string butLogin {
             get {
-                return ResourceManager.GetString("butLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLogin", resourceCulture);
             }
         }
         
         public static string butLogOff {
             get {
-                return ResourceManager.GetString("butLogOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLogOff", resourceCulture);
             }
         }
         
         public static string butLogOffAll {
             get {
-                return ResourceManager.GetString("butLogOffAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLogOffAll", resourceCulture);
             }
         }
         
         public static string butLogs {
             get {
-                return ResourceManager.GetString("butLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLogs", resourceCulture);
             }
         }
         
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butLogs_ToolTip {
             get {
-                return ResourceManager.GetString("butLogs_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butLogs_ToolTip", resourceCulture);
             }
         }
         
@@ -165,121 +165,121 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butMac {
             get {
-                return ResourceManager.GetString("butMac", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMac", resourceCulture);
             }
         }
         
         public static string butManage {
             get {
-                return ResourceManager.GetString("butManage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManage", resourceCulture);
             }
         }
         
         public static string butManageCache {
             get {
-                return ResourceManager.GetString("butManageCache", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManageCache", resourceCulture);
             }
         }
         
         public static string butManageCertificate {
             get {
-                return ResourceManager.GetString("butManageCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManageCertificate", resourceCulture);
             }
         }
         
         public static string butManageDocumentationTemplates {
             get {
-                return ResourceManager.GetString("butManageDocumentationTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManageDocumentationTemplates", resourceCulture);
             }
         }
         
         public static string butManageEncryptionKeys {
             get {
-                return ResourceManager.GetString("butManageEncryptionKeys", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManageEncryptionKeys", resourceCulture);
             }
         }
         
         public static string butManageImages_ToolTip {
             get {
-                return ResourceManager.GetString("butManageImages_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManageImages_ToolTip", resourceCulture);
             }
         }
         
         public static string butManagePages_ToolTip {
             get {
-                return ResourceManager.GetString("butManagePages_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManagePages_ToolTip", resourceCulture);
             }
         }
         
         public static string butManagePassword {
             get {
-                return ResourceManager.GetString("butManagePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManagePassword", resourceCulture);
             }
         }
         
         public static string butManageSQLiteFile {
             get {
-                return ResourceManager.GetString("butManageSQLiteFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManageSQLiteFile", resourceCulture);
             }
         }
         
         public static string butManualInstallation {
             get {
-                return ResourceManager.GetString("butManualInstallation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butManualInstallation", resourceCulture);
             }
         }
         
         public static string butMarkComplete_ToolTip {
             get {
-                return ResourceManager.GetString("butMarkComplete_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMarkComplete_ToolTip", resourceCulture);
             }
         }
         
         public static string butMembership {
             get {
-                return ResourceManager.GetString("butMembership", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMembership", resourceCulture);
             }
         }
         
         public static string butMore {
             get {
-                return ResourceManager.GetString("butMore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMore", resourceCulture);
             }
         }
         
         public static string butMoreBackupInformation {
             get {
-                return ResourceManager.GetString("butMoreBackupInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMoreBackupInformation", resourceCulture);
             }
         }
         
         public static string butMoreInfo {
             get {
-                return ResourceManager.GetString("butMoreInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMoreInfo", resourceCulture);
             }
         }
         
         public static string butMoreInformation {
             get {
-                return ResourceManager.GetString("butMoreInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMoreInformation", resourceCulture);
             }
         }
         
         public static string butMoreSettings {
             get {
-                return ResourceManager.GetString("butMoreSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMoreSettings", resourceCulture);
             }
         }
         
         public static string butMoveDown {
             get {
-                return ResourceManager.GetString("butMoveDown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMoveDown", resourceCulture);
             }
         }
         
         public static string butMoveUp {
             get {
-                return ResourceManager.GetString("butMoveUp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMoveUp", resourceCulture);
             }
         }
         
@@ -289,61 +289,61 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butMRUConnections {
             get {
-                return ResourceManager.GetString("butMRUConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMRUConnections", resourceCulture);
             }
         }
         
         public static string butMRUConnections_ToolTip {
             get {
-                return ResourceManager.GetString("butMRUConnections_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMRUConnections_ToolTip", resourceCulture);
             }
         }
         
         public static string butMRUDataEntries {
             get {
-                return ResourceManager.GetString("butMRUDataEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMRUDataEntries", resourceCulture);
             }
         }
         
         public static string butMRUDataEntries_ToolTip {
             get {
-                return ResourceManager.GetString("butMRUDataEntries_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butMRUDataEntries_ToolTip", resourceCulture);
             }
         }
         
         public static string butName {
             get {
-                return ResourceManager.GetString("butName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butName", resourceCulture);
             }
         }
         
         public static string butNavBar {
             get {
-                return ResourceManager.GetString("butNavBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNavBar", resourceCulture);
             }
         }
         
         public static string butNavigateToConnection {
             get {
-                return ResourceManager.GetString("butNavigateToConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNavigateToConnection", resourceCulture);
             }
         }
         
         public static string butNavigateToWebSite {
             get {
-                return ResourceManager.GetString("butNavigateToWebSite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNavigateToWebSite", resourceCulture);
             }
         }
         
         public static string butNavigateUrl {
             get {
-                return ResourceManager.GetString("butNavigateUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNavigateUrl", resourceCulture);
             }
         }
         
         public static string butNavigation {
             get {
-                return ResourceManager.GetString("butNavigation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNavigation", resourceCulture);
             }
         }
         
@@ -353,13 +353,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butNavigation_Hint {
             get {
-                return ResourceManager.GetString("butNavigation_Hint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNavigation_Hint", resourceCulture);
             }
         }
         
         public static string butNetworkingSettings {
             get {
-                return ResourceManager.GetString("butNetworkingSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNetworkingSettings", resourceCulture);
             }
         }
         
@@ -369,85 +369,85 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butNew {
             get {
-                return ResourceManager.GetString("butNew", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNew", resourceCulture);
             }
         }
         
         public static string butNewAccount {
             get {
-                return ResourceManager.GetString("butNewAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewAccount", resourceCulture);
             }
         }
         
         public static string butNewAction {
             get {
-                return ResourceManager.GetString("butNewAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewAction", resourceCulture);
             }
         }
         
         public static string butNewDataSource {
             get {
-                return ResourceManager.GetString("butNewDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewDataSource", resourceCulture);
             }
         }
         
         public static string butNewDirectory {
             get {
-                return ResourceManager.GetString("butNewDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewDirectory", resourceCulture);
             }
         }
         
         public static string butNewEntry {
             get {
-                return ResourceManager.GetString("butNewEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewEntry", resourceCulture);
             }
         }
         
         public static string butNewFolder {
             get {
-                return ResourceManager.GetString("butNewFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewFolder", resourceCulture);
             }
         }
         
         public static string butNewGroup {
             get {
-                return ResourceManager.GetString("butNewGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewGroup", resourceCulture);
             }
         }
         
         public static string butNewMailingList {
             get {
-                return ResourceManager.GetString("butNewMailingList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewMailingList", resourceCulture);
             }
         }
         
         public static string butNewPage_ToolTip {
             get {
-                return ResourceManager.GetString("butNewPage_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewPage_ToolTip", resourceCulture);
             }
         }
         
         public static string butNewSubConnection {
             get {
-                return ResourceManager.GetString("butNewSubConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewSubConnection", resourceCulture);
             }
         }
         
         public static string butNewTrigger {
             get {
-                return ResourceManager.GetString("butNewTrigger", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewTrigger", resourceCulture);
             }
         }
         
         public static string butNewUser {
             get {
-                return ResourceManager.GetString("butNewUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNewUser", resourceCulture);
             }
         }
         
         public static string butNext {
             get {
-                return ResourceManager.GetString("butNext", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNext", resourceCulture);
             }
         }
         
@@ -457,55 +457,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butNo {
             get {
-                return ResourceManager.GetString("butNo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNo", resourceCulture);
             }
         }
         
         public static string butNoMasterKey {
             get {
-                return ResourceManager.GetString("butNoMasterKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNoMasterKey", resourceCulture);
             }
         }
         
         public static string butNone {
             get {
-                return ResourceManager.GetString("butNone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNone", resourceCulture);
             }
         }
         
         public static string butNoPassword {
             get {
-                return ResourceManager.GetString("butNoPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNoPassword", resourceCulture);
             }
         }
         
         public static string butNoSelection {
             get {
-                return ResourceManager.GetString("butNoSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNoSelection", resourceCulture);
             }
         }
         
         public static string butNotification {
             get {
-                return ResourceManager.GetString("butNotification", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNotification", resourceCulture);
             }
         }
         
         public static string butNoToAll {
             get {
-                return ResourceManager.GetString("butNoToAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNoToAll", resourceCulture);
             }
         }
         
         public static string butNumberedList_ToolTip {
             get {
-                return ResourceManager.GetString("butNumberedList_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butNumberedList_ToolTip", resourceCulture);
             }
         }
         
         public static string butOffline {
             get {
-                return ResourceManager.GetString("butOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOffline", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOk {
             get {
-                return ResourceManager.GetString("butOk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOk", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOkAndTrust {
             get {
-                return ResourceManager.GetString("butOkAndTrust", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOkAndTrust", resourceCulture);
             }
         }
         
@@ -534,55 +534,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOneDriveDeveloperHelp {
             get {
-                return ResourceManager.GetString("butOneDriveDeveloperHelp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOneDriveDeveloperHelp", resourceCulture);
             }
         }
         
         public static string butOneDriveOnlineHelp {
             get {
-                return ResourceManager.GetString("butOneDriveOnlineHelp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOneDriveOnlineHelp", resourceCulture);
             }
         }
         
         public static string butOnline {
             get {
-                return ResourceManager.GetString("butOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOnline", resourceCulture);
             }
         }
         
         public static string butOpen {
             get {
-                return ResourceManager.GetString("butOpen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpen", resourceCulture);
             }
         }
         
         public static string butOpenApplicationFolder {
             get {
-                return ResourceManager.GetString("butOpenApplicationFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenApplicationFolder", resourceCulture);
             }
         }
         
         public static string butOpenCredentialManager {
             get {
-                return ResourceManager.GetString("butOpenCredentialManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenCredentialManager", resourceCulture);
             }
         }
         
         public static string butOpenDictionary {
             get {
-                return ResourceManager.GetString("butOpenDictionary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenDictionary", resourceCulture);
             }
         }
         
         public static string butOpenDirectly_ToolTip {
             get {
-                return ResourceManager.GetString("butOpenDirectly_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenDirectly_ToolTip", resourceCulture);
             }
         }
         
         public static string butOpenedConnections {
             get {
-                return ResourceManager.GetString("butOpenedConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenedConnections", resourceCulture);
             }
         }
         
@@ -592,31 +592,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOpenedConnections_ToolTip {
             get {
-                return ResourceManager.GetString("butOpenedConnections_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenedConnections_ToolTip", resourceCulture);
             }
         }
         
         public static string butOpenedTabbedSessions {
             get {
-                return ResourceManager.GetString("butOpenedTabbedSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenedTabbedSessions", resourceCulture);
             }
         }
         
         public static string butOpenEmbedded {
             get {
-                return ResourceManager.GetString("butOpenEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenEmbedded", resourceCulture);
             }
         }
         
         public static string butOpenExtensionManager {
             get {
-                return ResourceManager.GetString("butOpenExtensionManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenExtensionManager", resourceCulture);
             }
         }
         
         public static string butOpenFolder {
             get {
-                return ResourceManager.GetString("butOpenFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenFolder", resourceCulture);
             }
         }
         
@@ -626,55 +626,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOpenInFinder {
             get {
-                return ResourceManager.GetString("butOpenInFinder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenInFinder", resourceCulture);
             }
         }
         
         public static string butOpenInGallery {
             get {
-                return ResourceManager.GetString("butOpenInGallery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenInGallery", resourceCulture);
             }
         }
         
         public static string butOpeningOrder {
             get {
-                return ResourceManager.GetString("butOpeningOrder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpeningOrder", resourceCulture);
             }
         }
         
         public static string butOpenInWindowsExplorer {
             get {
-                return ResourceManager.GetString("butOpenInWindowsExplorer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenInWindowsExplorer", resourceCulture);
             }
         }
         
         public static string butOpenKeePassPasswordSafe {
             get {
-                return ResourceManager.GetString("butOpenKeePassPasswordSafe", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenKeePassPasswordSafe", resourceCulture);
             }
         }
         
         public static string butOpenPasswordVaultManager {
             get {
-                return ResourceManager.GetString("butOpenPasswordVaultManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenPasswordVaultManager", resourceCulture);
             }
         }
         
         public static string butOpenToPath {
             get {
-                return ResourceManager.GetString("butOpenToPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenToPath", resourceCulture);
             }
         }
         
         public static string butOpenWebsite {
             get {
-                return ResourceManager.GetString("butOpenWebsite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOpenWebsite", resourceCulture);
             }
         }
         
         public static string butOptimize {
             get {
-                return ResourceManager.GetString("butOptimize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOptimize", resourceCulture);
             }
         }
         
@@ -684,37 +684,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOption_ToolTip {
             get {
-                return ResourceManager.GetString("butOption_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOption_ToolTip", resourceCulture);
             }
         }
         
         public static string butOptions {
             get {
-                return ResourceManager.GetString("butOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOptions", resourceCulture);
             }
         }
         
         public static string butOtherConnections {
             get {
-                return ResourceManager.GetString("butOtherConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOtherConnections", resourceCulture);
             }
         }
         
         public static string butOthers {
             get {
-                return ResourceManager.GetString("butOthers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOthers", resourceCulture);
             }
         }
         
         public static string butOTPSettings {
             get {
-                return ResourceManager.GetString("butOTPSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOTPSettings", resourceCulture);
             }
         }
         
         public static string butOverride {
             get {
-                return ResourceManager.GetString("butOverride", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOverride", resourceCulture);
             }
         }
         
@@ -724,13 +724,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butOverwrite {
             get {
-                return ResourceManager.GetString("butOverwrite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOverwrite", resourceCulture);
             }
         }
         
         public static string butOverwriteAll {
             get {
-                return ResourceManager.GetString("butOverwriteAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butOverwriteAll", resourceCulture);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApiMode {
             get {
-                return ResourceManager.GetString("lblApiMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApiMode", resourceCulture);
             }
         }
         
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAppActivateAutoFocus {
             get {
-                return ResourceManager.GetString("lblAppActivateAutoFocus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAppActivateAutoFocus", resourceCulture);
             }
         }
         
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAppendTimestamp {
             get {
-                return ResourceManager.GetString("lblAppendTimestamp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAppendTimestamp", resourceCulture);
             }
         }
         
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAppleRemoteDesktopIsAnExperimentalSessionType {
             get {
-                return ResourceManager.GetString("lblAppleRemoteDesktopIsAnExperimentalSessionType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAppleRemoteDesktopIsAnExperimentalSessionType", resourceCulture);
             }
         }
         
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAppleScriptFile {
             get {
-                return ResourceManager.GetString("lblAppleScriptFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAppleScriptFile", resourceCulture);
             }
         }
         
@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplication {
             get {
-                return ResourceManager.GetString("lblApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplication", resourceCulture);
             }
         }
         
@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationAPIKey {
             get {
-                return ResourceManager.GetString("lblApplicationAPIKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationAPIKey", resourceCulture);
             }
         }
         
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationBackgroundLock {
             get {
-                return ResourceManager.GetString("lblApplicationBackgroundLock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationBackgroundLock", resourceCulture);
             }
         }
         
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationCommunicatorRunning {
             get {
-                return ResourceManager.GetString("lblApplicationCommunicatorRunning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationCommunicatorRunning", resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationDesktopId {
             get {
-                return ResourceManager.GetString("lblApplicationDesktopId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationDesktopId", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationFolder {
             get {
-                return ResourceManager.GetString("lblApplicationFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationFolder", resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationId {
             get {
-                return ResourceManager.GetString("lblApplicationId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationId", resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationIsReady {
             get {
-                return ResourceManager.GetString("lblApplicationIsReady", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationIsReady", resourceCulture);
             }
         }
         
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationKey {
             get {
-                return ResourceManager.GetString("lblApplicationKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationKey", resourceCulture);
             }
         }
         
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationKeypadMode {
             get {
-                return ResourceManager.GetString("lblApplicationKeypadMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationKeypadMode", resourceCulture);
             }
         }
         
@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationLog {
             get {
-                return ResourceManager.GetString("lblApplicationLog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationLog", resourceCulture);
             }
         }
         
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationLogPath {
             get {
-                return ResourceManager.GetString("lblApplicationLogPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationLogPath", resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationName {
             get {
-                return ResourceManager.GetString("lblApplicationName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationName", resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationNotSupported {
             get {
-                return ResourceManager.GetString("lblApplicationNotSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationNotSupported", resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationPasswordCustom {
             get {
-                return ResourceManager.GetString("lblApplicationPasswordCustom", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationPasswordCustom", resourceCulture);
             }
         }
         
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationPasswordNone {
             get {
-                return ResourceManager.GetString("lblApplicationPasswordNone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationPasswordNone", resourceCulture);
             }
         }
         
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationPasswordWindows {
             get {
-                return ResourceManager.GetString("lblApplicationPasswordWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationPasswordWindows", resourceCulture);
             }
         }
         
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationPool {
             get {
-                return ResourceManager.GetString("lblApplicationPool", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationPool", resourceCulture);
             }
         }
         
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationPoolNotRunning {
             get {
-                return ResourceManager.GetString("lblApplicationPoolNotRunning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationPoolNotRunning", resourceCulture);
             }
         }
         
@@ -230,7 +230,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplications {
             get {
-                return ResourceManager.GetString("lblApplications", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplications", resourceCulture);
             }
         }
         
@@ -239,7 +239,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationServerUrl {
             get {
-                return ResourceManager.GetString("lblApplicationServerUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationServerUrl", resourceCulture);
             }
         }
         
@@ -248,7 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationVirtualDirectoryName {
             get {
-                return ResourceManager.GetString("lblApplicationVirtualDirectoryName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationVirtualDirectoryName", resourceCulture);
             }
         }
         
@@ -257,7 +257,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationWillLockAfterOneMinuteInTheBackground {
             get {
-                return ResourceManager.GetString("lblApplicationWillLockAfterOneMinuteInTheBackground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationWillLockAfterOneMinuteInTheBackground", resourceCulture);
             }
         }
         
@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationWillLockAfterXMinutesInTheBackground {
             get {
-                return ResourceManager.GetString("lblApplicationWillLockAfterXMinutesInTheBackground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationWillLockAfterXMinutesInTheBackground", resourceCulture);
             }
         }
         
@@ -275,7 +275,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplicationWillLockAfterXSecondsInTheBackground {
             get {
-                return ResourceManager.GetString("lblApplicationWillLockAfterXSecondsInTheBackground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplicationWillLockAfterXSecondsInTheBackground", resourceCulture);
             }
         }
         
@@ -284,7 +284,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplyAll {
             get {
-                return ResourceManager.GetString("lblApplyAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplyAll", resourceCulture);
             }
         }
         
@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplyFilter {
             get {
-                return ResourceManager.GetString("lblApplyFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplyFilter", resourceCulture);
             }
         }
         
@@ -302,7 +302,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplyFilterOnResources {
             get {
-                return ResourceManager.GetString("lblApplyFilterOnResources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplyFilterOnResources", resourceCulture);
             }
         }
         
@@ -311,7 +311,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplyToAll {
             get {
-                return ResourceManager.GetString("lblApplyToAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplyToAll", resourceCulture);
             }
         }
         
@@ -320,7 +320,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplyToAllMatchingSession {
             get {
-                return ResourceManager.GetString("lblApplyToAllMatchingSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplyToAllMatchingSession", resourceCulture);
             }
         }
         
@@ -329,7 +329,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApplyWindowsKeyCombination {
             get {
-                return ResourceManager.GetString("lblApplyWindowsKeyCombination", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApplyWindowsKeyCombination", resourceCulture);
             }
         }
         
@@ -338,7 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblApril {
             get {
-                return ResourceManager.GetString("lblApril", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblApril", resourceCulture);
             }
         }
         
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblArchitecture {
             get {
-                return ResourceManager.GetString("lblArchitecture", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblArchitecture", resourceCulture);
             }
         }
         
@@ -356,7 +356,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblArchive {
             get {
-                return ResourceManager.GetString("lblArchive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblArchive", resourceCulture);
             }
         }
         
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblArchives {
             get {
-                return ResourceManager.GetString("lblArchives", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblArchives", resourceCulture);
             }
         }
         
@@ -374,7 +374,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAreYouSureYouTrustThisCertificate {
             get {
-                return ResourceManager.GetString("lblAreYouSureYouTrustThisCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAreYouSureYouTrustThisCertificate", resourceCulture);
             }
         }
         
@@ -383,7 +383,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblArgument {
             get {
-                return ResourceManager.GetString("lblArgument", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblArgument", resourceCulture);
             }
         }
         
@@ -392,7 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblArguments {
             get {
-                return ResourceManager.GetString("lblArguments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblArguments", resourceCulture);
             }
         }
         
@@ -401,7 +401,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAskForConfirmationBeforeCancellingChanges {
             get {
-                return ResourceManager.GetString("lblAskForConfirmationBeforeCancellingChanges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAskForConfirmationBeforeCancellingChanges", resourceCulture);
             }
         }
         
@@ -410,7 +410,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAskForCredential {
             get {
-                return ResourceManager.GetString("lblAskForCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAskForCredential", resourceCulture);
             }
         }
         
@@ -419,7 +419,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAskOtherLoginToShareDisplay {
             get {
-                return ResourceManager.GetString("lblAskOtherLoginToShareDisplay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAskOtherLoginToShareDisplay", resourceCulture);
             }
         }
         
@@ -428,7 +428,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssetTag {
             get {
-                return ResourceManager.GetString("lblAssetTag", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssetTag", resourceCulture);
             }
         }
         
@@ -437,7 +437,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignedMemory {
             get {
-                return ResourceManager.GetString("lblAssignedMemory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignedMemory", resourceCulture);
             }
         }
         
@@ -446,7 +446,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignFavicon {
             get {
-                return ResourceManager.GetString("lblAssignFavicon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignFavicon", resourceCulture);
             }
         }
         
@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignmentType {
             get {
-                return ResourceManager.GetString("lblAssignmentType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignmentType", resourceCulture);
             }
         }
         
@@ -464,7 +464,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignRepositoryRoles {
             get {
-                return ResourceManager.GetString("lblAssignRepositoryRoles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignRepositoryRoles", resourceCulture);
             }
         }
         
@@ -473,7 +473,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignRepositoryUsers {
             get {
-                return ResourceManager.GetString("lblAssignRepositoryUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignRepositoryUsers", resourceCulture);
             }
         }
         
@@ -482,7 +482,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignRoles {
             get {
-                return ResourceManager.GetString("lblAssignRoles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignRoles", resourceCulture);
             }
         }
         
@@ -491,7 +491,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssignUsersToRole {
             get {
-                return ResourceManager.GetString("lblAssignUsersToRole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssignUsersToRole", resourceCulture);
             }
         }
         
@@ -500,7 +500,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAssociatedEmail {
             get {
-                return ResourceManager.GetString("lblAssociatedEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAssociatedEmail", resourceCulture);
             }
         }
         
@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAsSysDba {
             get {
-                return ResourceManager.GetString("lblAsSysDba", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAsSysDba", resourceCulture);
             }
         }
         
@@ -518,7 +518,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtLogon {
             get {
-                return ResourceManager.GetString("lblAtLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtLogon", resourceCulture);
             }
         }
         
@@ -527,7 +527,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtLogOnOfAnyUser {
             get {
-                return ResourceManager.GetString("lblAtLogOnOfAnyUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtLogOnOfAnyUser", resourceCulture);
             }
         }
         
@@ -536,7 +536,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtStartup {
             get {
-                return ResourceManager.GetString("lblAtStartup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtStartup", resourceCulture);
             }
         }
         
@@ -545,7 +545,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtSystemStartup {
             get {
-                return ResourceManager.GetString("lblAtSystemStartup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtSystemStartup", resourceCulture);
             }
         }
         
@@ -554,7 +554,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAttachedStoragePassword {
             get {
-                return ResourceManager.GetString("lblAttachedStoragePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAttachedStoragePassword", resourceCulture);
             }
         }
         
@@ -563,7 +563,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAttachmentsSize {
             get {
-                return ResourceManager.GetString("lblAttachmentsSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAttachmentsSize", resourceCulture);
             }
         }
         
@@ -572,7 +572,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAttachmentStorageKey {
             get {
-                return ResourceManager.GetString("lblAttachmentStorageKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAttachmentStorageKey", resourceCulture);
             }
         }
         
@@ -581,7 +581,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAttemptCount {
             get {
-                return ResourceManager.GetString("lblAttemptCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAttemptCount", resourceCulture);
             }
         }
         
@@ -590,7 +590,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAttemptsPerMinute {
             get {
-                return ResourceManager.GetString("lblAttemptsPerMinute", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAttemptsPerMinute", resourceCulture);
             }
         }
         
@@ -599,7 +599,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtTimeXEveryYDays {
             get {
-                return ResourceManager.GetString("lblAtTimeXEveryYDays", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtTimeXEveryYDays", resourceCulture);
             }
         }
         
@@ -608,7 +608,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtTimeXEveryYDaysOfWeekStartingZ {
             get {
-                return ResourceManager.GetString("lblAtTimeXEveryYDaysOfWeekStartingZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtTimeXEveryYDaysOfWeekStartingZ", resourceCulture);
             }
         }
         
@@ -617,7 +617,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtTimeXOnDayY {
             get {
-                return ResourceManager.GetString("lblAtTimeXOnDayY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtTimeXOnDayY", resourceCulture);
             }
         }
         
@@ -626,7 +626,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAtTimeXOnDayYOfMonthZStartingT {
             get {
-                return ResourceManager.GetString("lblAtTimeXOnDayYOfMonthZStartingT", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAtTimeXOnDayYOfMonthZStartingT", resourceCulture);
             }
         }
         
@@ -635,7 +635,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuditing {
             get {
-                return ResourceManager.GetString("lblAuditing", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuditing", resourceCulture);
             }
         }
         
@@ -644,7 +644,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAugust {
             get {
-                return ResourceManager.GetString("lblAugust", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAugust", resourceCulture);
             }
         }
         
@@ -653,7 +653,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthAnvil {
             get {
-                return ResourceManager.GetString("lblAuthAnvil", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthAnvil", resourceCulture);
             }
         }
         
@@ -662,7 +662,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthentication {
             get {
-                return ResourceManager.GetString("lblAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthentication", resourceCulture);
             }
         }
         
@@ -671,7 +671,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationLegacyMode {
             get {
-                return ResourceManager.GetString("lblAuthenticationLegacyMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationLegacyMode", resourceCulture);
             }
         }
         
@@ -680,7 +680,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationMode {
             get {
-                return ResourceManager.GetString("lblAuthenticationMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationMode", resourceCulture);
             }
         }
         
@@ -689,7 +689,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationModes {
             get {
-                return ResourceManager.GetString("lblAuthenticationModes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationModes", resourceCulture);
             }
         }
         
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationPassphrase {
             get {
-                return ResourceManager.GetString("lblAuthenticationPassphrase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationPassphrase", resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationProtocol {
             get {
-                return ResourceManager.GetString("lblAuthenticationProtocol", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationProtocol", resourceCulture);
             }
         }
         
@@ -716,7 +716,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationType {
             get {
-                return ResourceManager.GetString("lblAuthenticationType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationType", resourceCulture);
             }
         }
         
@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationWithDatabase {
             get {
-                return ResourceManager.GetString("lblAuthenticationWithDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationWithDatabase", resourceCulture);
             }
         }
         
@@ -734,7 +734,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationWithDomainUser {
             get {
-                return ResourceManager.GetString("lblAuthenticationWithDomainUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationWithDomainUser", resourceCulture);
             }
         }
         
@@ -743,7 +743,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationWithLocalMachine {
             get {
-                return ResourceManager.GetString("lblAuthenticationWithLocalMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationWithLocalMachine", resourceCulture);
             }
         }
         
@@ -752,7 +752,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthenticationWithMembership {
             get {
-                return ResourceManager.GetString("lblAuthenticationWithMembership", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthenticationWithMembership", resourceCulture);
             }
         }
         
@@ -761,7 +761,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthor {
             get {
-                return ResourceManager.GetString("lblAuthor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthor", resourceCulture);
             }
         }
         
@@ -770,7 +770,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAuthToken {
             get {
-                return ResourceManager.GetString("lblAuthToken", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAuthToken", resourceCulture);
             }
         }
         
@@ -779,7 +779,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoAcceptAPIPermissions {
             get {
-                return ResourceManager.GetString("lblAutoAcceptAPIPermissions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoAcceptAPIPermissions", resourceCulture);
             }
         }
         
@@ -788,7 +788,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoCloseOnDisconnect {
             get {
-                return ResourceManager.GetString("lblAutoCloseOnDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoCloseOnDisconnect", resourceCulture);
             }
         }
         
@@ -797,7 +797,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoClosePVMifWasNotOpened {
             get {
-                return ResourceManager.GetString("lblAutoClosePVMifWasNotOpened", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoClosePVMifWasNotOpened", resourceCulture);
             }
         }
         
@@ -806,7 +806,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoCloseTabOnDisconnect {
             get {
-                return ResourceManager.GetString("lblAutoCloseTabOnDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoCloseTabOnDisconnect", resourceCulture);
             }
         }
         
@@ -815,7 +815,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoConnect {
             get {
-                return ResourceManager.GetString("lblAutoConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoConnect", resourceCulture);
             }
         }
         
@@ -824,7 +824,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoCreate {
             get {
-                return ResourceManager.GetString("lblAutoCreate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoCreate", resourceCulture);
             }
         }
         
@@ -833,7 +833,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoCreateDomainUsers {
             get {
-                return ResourceManager.GetString("lblAutoCreateDomainUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoCreateDomainUsers", resourceCulture);
             }
         }
         
@@ -842,7 +842,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoCreateSession {
             get {
-                return ResourceManager.GetString("lblAutoCreateSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoCreateSession", resourceCulture);
             }
         }
         
@@ -851,7 +851,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutofillDelay {
             get {
-                return ResourceManager.GetString("lblAutofillDelay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutofillDelay", resourceCulture);
             }
         }
         
@@ -860,7 +860,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoFillLogin {
             get {
-                return ResourceManager.GetString("lblAutoFillLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoFillLogin", resourceCulture);
             }
         }
         
@@ -869,7 +869,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoFocusDashboard {
             get {
-                return ResourceManager.GetString("lblAutoFocusDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoFocusDashboard", resourceCulture);
             }
         }
         
@@ -878,7 +878,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoFocusItemOnTabSelect {
             get {
-                return ResourceManager.GetString("lblAutoFocusItemOnTabSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoFocusItemOnTabSelect", resourceCulture);
             }
         }
         
@@ -887,7 +887,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoFocusTabOnItemSelect {
             get {
-                return ResourceManager.GetString("lblAutoFocusTabOnItemSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoFocusTabOnItemSelect", resourceCulture);
             }
         }
         
@@ -896,7 +896,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoFormatID {
             get {
-                return ResourceManager.GetString("lblAutoFormatID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoFormatID", resourceCulture);
             }
         }
         
@@ -905,7 +905,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoGoOffline {
             get {
-                return ResourceManager.GetString("lblAutoGoOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoGoOffline", resourceCulture);
             }
         }
         
@@ -914,7 +914,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoHideWithMouseHover {
             get {
-                return ResourceManager.GetString("lblAutoHideWithMouseHover", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoHideWithMouseHover", resourceCulture);
             }
         }
         
@@ -923,7 +923,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoLogin {
             get {
-                return ResourceManager.GetString("lblAutoLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoLogin", resourceCulture);
             }
         }
         
@@ -932,7 +932,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutoLoginIsNotYetImplemented {
             get {
-                return ResourceManager.GetString("lblAutoLoginIsNotYetImplemented", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutoLoginIsNotYetImplemented", resourceCulture);
             }
         }
         
@@ -941,7 +941,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutomatic {
             get {
-                return ResourceManager.GetString("lblAutomatic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutomatic", resourceCulture);
             }
         }
         
@@ -950,7 +950,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutomaticallyAcceptCertificate {
             get {
-                return ResourceManager.GetString("lblAutomaticallyAcceptCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutomaticallyAcceptCertificate", resourceCulture);
             }
         }
         
@@ -959,7 +959,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblAutomaticallyClose {
             get {
-                return ResourceManager.GetString("lblAutomaticallyClose", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblAutomaticallyClose", resourceCulture);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseFilename {
             get {
-                return ResourceManager.GetString("lblDatabaseFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseFilename", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseID {
             get {
-                return ResourceManager.GetString("lblDatabaseID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseID", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseName {
             get {
-                return ResourceManager.GetString("lblDatabaseName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseName", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabasePassword {
             get {
-                return ResourceManager.GetString("lblDatabasePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabasePassword", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabasePath {
             get {
-                return ResourceManager.GetString("lblDatabasePath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabasePath", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseSize {
             get {
-                return ResourceManager.GetString("lblDatabaseSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseSize", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseSystem {
             get {
-                return ResourceManager.GetString("lblDatabaseSystem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseSystem", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseUserName {
             get {
-                return ResourceManager.GetString("lblDatabaseUserName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseUserName", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseValueOnly {
             get {
-                return ResourceManager.GetString("lblDatabaseValueOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseValueOnly", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseVariables {
             get {
-                return ResourceManager.GetString("lblDatabaseVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseVariables", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDatabaseVersion {
             get {
-                return ResourceManager.GetString("lblDatabaseVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDatabaseVersion", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataBits {
             get {
-                return ResourceManager.GetString("lblDataBits", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataBits", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataEntries {
             get {
-                return ResourceManager.GetString("lblDataEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataEntries", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataProvider {
             get {
-                return ResourceManager.GetString("lblDataProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataProvider", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSource {
             get {
-                return ResourceManager.GetString("lblDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSource", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceCachingModeValue {
             get {
-                return ResourceManager.GetString("lblDataSourceCachingModeValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceCachingModeValue", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceConfig {
             get {
-                return ResourceManager.GetString("lblDataSourceConfig", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceConfig", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceDatabase {
             get {
-                return ResourceManager.GetString("lblDataSourceDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceDatabase", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceID {
             get {
-                return ResourceManager.GetString("lblDataSourceID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceID", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceIsOffline {
             get {
-                return ResourceManager.GetString("lblDataSourceIsOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceIsOffline", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceIsOnline {
             get {
-                return ResourceManager.GetString("lblDataSourceIsOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceIsOnline", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceLocation {
             get {
-                return ResourceManager.GetString("lblDataSourceLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceLocation", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceLoginType {
             get {
-                return ResourceManager.GetString("lblDataSourceLoginType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceLoginType", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceName {
             get {
-                return ResourceManager.GetString("lblDataSourceName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceName", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourcePermissions {
             get {
-                return ResourceManager.GetString("lblDataSourcePermissions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourcePermissions", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourcePrivateVaultValue {
             get {
-                return ResourceManager.GetString("lblDataSourcePrivateVaultValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourcePrivateVaultValue", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSources {
             get {
-                return ResourceManager.GetString("lblDataSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSources", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceSettings {
             get {
-                return ResourceManager.GetString("lblDataSourceSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceSettings", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceSettingsVersionExample {
             get {
-                return ResourceManager.GetString("lblDataSourceSettingsVersionExample", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceSettingsVersionExample", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceUsername {
             get {
-                return ResourceManager.GetString("lblDataSourceUsername", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceUsername", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataSourceXInParentheses {
             get {
-                return ResourceManager.GetString("lblDataSourceXInParentheses", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataSourceXInParentheses", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDataValidationMode {
             get {
-                return ResourceManager.GetString("lblDataValidationMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDataValidationMode", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDate {
             get {
-                return ResourceManager.GetString("lblDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDate", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDateFilter {
             get {
-                return ResourceManager.GetString("lblDateFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDateFilter", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDateFormat {
             get {
-                return ResourceManager.GetString("lblDateFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDateFormat", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDateTimeFilter {
             get {
-                return ResourceManager.GetString("lblDateTimeFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDateTimeFilter", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDateTimeFormat {
             get {
-                return ResourceManager.GetString("lblDateTimeFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDateTimeFormat", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDayLowercase {
             get {
-                return ResourceManager.GetString("lblDayLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDayLowercase", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDayLowercaseRemaining {
             get {
-                return ResourceManager.GetString("lblDayLowercaseRemaining", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDayLowercaseRemaining", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDays {
             get {
-                return ResourceManager.GetString("lblDays", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDays", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDaysLowercase {
             get {
-                return ResourceManager.GetString("lblDaysLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDaysLowercase", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDaysLowercaseRemaining {
             get {
-                return ResourceManager.GetString("lblDaysLowercaseRemaining", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDaysLowercaseRemaining", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDBEncoding {
             get {
-                return ResourceManager.GetString("lblDBEncoding", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDBEncoding", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDebug {
             get {
-                return ResourceManager.GetString("lblDebug", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDebug", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDebugLevel {
             get {
-                return ResourceManager.GetString("lblDebugLevel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDebugLevel", resourceCulture);
             }
         }
 
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDecember {
             get {
-                return ResourceManager.GetString("lblDecember", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDecember", resourceCulture);
             }
         }
 
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDecimal {
             get {
-                return ResourceManager.GetString("lblDecimal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDecimal", resourceCulture);
             }
         }
 
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDecryptionErrorMaybeBadCipher {
             get {
-                return ResourceManager.GetString("lblDecryptionErrorMaybeBadCipher", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDecryptionErrorMaybeBadCipher", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDecryptionErrorMaybeBadKey {
             get {
-                return ResourceManager.GetString("lblDecryptionErrorMaybeBadKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDecryptionErrorMaybeBadKey", resourceCulture);
             }
         }
 
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefault {
             get {
-                return ResourceManager.GetString("lblDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefault", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefault3306 {
             get {
-                return ResourceManager.GetString("lblDefault3306", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefault3306", resourceCulture);
             }
         }
 
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultAction {
             get {
-                return ResourceManager.GetString("lblDefaultAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultAction", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultAtStartUp {
             get {
-                return ResourceManager.GetString("lblDefaultAtStartUp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultAtStartUp", resourceCulture);
             }
         }
 
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultBackground {
             get {
-                return ResourceManager.GetString("lblDefaultBackground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultBackground", resourceCulture);
             }
         }
 
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultBody {
             get {
-                return ResourceManager.GetString("lblDefaultBody", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultBody", resourceCulture);
             }
         }
 
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultBoldBackground {
             get {
-                return ResourceManager.GetString("lblDefaultBoldBackground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultBoldBackground", resourceCulture);
             }
         }
 
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultBoldForeground {
             get {
-                return ResourceManager.GetString("lblDefaultBoldForeground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultBoldForeground", resourceCulture);
             }
         }
 
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultCloseAllAction {
             get {
-                return ResourceManager.GetString("lblDefaultCloseAllAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultCloseAllAction", resourceCulture);
             }
         }
 
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultConnectAction {
             get {
-                return ResourceManager.GetString("lblDefaultConnectAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultConnectAction", resourceCulture);
             }
         }
 
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultDirectory {
             get {
-                return ResourceManager.GetString("lblDefaultDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultDirectory", resourceCulture);
             }
         }
 
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultFilter {
             get {
-                return ResourceManager.GetString("lblDefaultFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultFilter", resourceCulture);
             }
         }
 
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultForeground {
             get {
-                return ResourceManager.GetString("lblDefaultForeground", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultForeground", resourceCulture);
             }
         }
 
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultGravatar {
             get {
-                return ResourceManager.GetString("lblDefaultGravatar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultGravatar", resourceCulture);
             }
         }
 
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultInventory {
             get {
-                return ResourceManager.GetString("lblDefaultInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultInventory", resourceCulture);
             }
         }
 
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultMonitor {
             get {
-                return ResourceManager.GetString("lblDefaultMonitor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultMonitor", resourceCulture);
             }
         }
 
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultPageSize {
             get {
-                return ResourceManager.GetString("lblDefaultPageSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultPageSize", resourceCulture);
             }
         }
 
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultPath {
             get {
-                return ResourceManager.GetString("lblDefaultPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultPath", resourceCulture);
             }
         }
 
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultPathFound {
             get {
-                return ResourceManager.GetString("lblDefaultPathFound", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultPathFound", resourceCulture);
             }
         }
 
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultPhoneBook {
             get {
-                return ResourceManager.GetString("lblDefaultPhoneBook", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultPhoneBook", resourceCulture);
             }
         }
 
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultPort {
             get {
-                return ResourceManager.GetString("lblDefaultPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultPort", resourceCulture);
             }
         }
 
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultPortX {
             get {
-                return ResourceManager.GetString("lblDefaultPortX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultPortX", resourceCulture);
             }
         }
 
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultProfileWillBeUsed {
             get {
-                return ResourceManager.GetString("lblDefaultProfileWillBeUsed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultProfileWillBeUsed", resourceCulture);
             }
         }
 
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultRegion {
             get {
-                return ResourceManager.GetString("lblDefaultRegion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultRegion", resourceCulture);
             }
         }
 
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultSecurity {
             get {
-                return ResourceManager.GetString("lblDefaultSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultSecurity", resourceCulture);
             }
         }
 
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultSelectedTab {
             get {
-                return ResourceManager.GetString("lblDefaultSelectedTab", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultSelectedTab", resourceCulture);
             }
         }
 
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultSettings {
             get {
-                return ResourceManager.GetString("lblDefaultSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultSettings", resourceCulture);
             }
         }
 
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultSqlFilename {
             get {
-                return ResourceManager.GetString("lblDefaultSqlFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultSqlFilename", resourceCulture);
             }
         }
 
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultSubject {
             get {
-                return ResourceManager.GetString("lblDefaultSubject", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultSubject", resourceCulture);
             }
         }
 
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultTabSelectedOnConnection {
             get {
-                return ResourceManager.GetString("lblDefaultTabSelectedOnConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultTabSelectedOnConnection", resourceCulture);
             }
         }
 
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultTabSelectedOnItemSelect {
             get {
-                return ResourceManager.GetString("lblDefaultTabSelectedOnItemSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultTabSelectedOnItemSelect", resourceCulture);
             }
         }
 
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultTabSelectedOnStart {
             get {
-                return ResourceManager.GetString("lblDefaultTabSelectedOnStart", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultTabSelectedOnStart", resourceCulture);
             }
         }
 
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultTemplate {
             get {
-                return ResourceManager.GetString("lblDefaultTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultTemplate", resourceCulture);
             }
         }
 
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultTemplates {
             get {
-                return ResourceManager.GetString("lblDefaultTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultTemplates", resourceCulture);
             }
         }
 
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultValue {
             get {
-                return ResourceManager.GetString("lblDefaultValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultValue", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefaultValueIs {
             get {
-                return ResourceManager.GetString("lblDefaultValueIs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefaultValueIs", resourceCulture);
             }
         }
 
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDefinedSession {
             get {
-                return ResourceManager.GetString("lblDefinedSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDefinedSession", resourceCulture);
             }
         }
 
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelay {
             get {
-                return ResourceManager.GetString("lblDelay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelay", resourceCulture);
             }
         }
 
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayBeforePortScan {
             get {
-                return ResourceManager.GetString("lblDelayBeforePortScan", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayBeforePortScan", resourceCulture);
             }
         }
 
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayBeforeReconnecting {
             get {
-                return ResourceManager.GetString("lblDelayBeforeReconnecting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayBeforeReconnecting", resourceCulture);
             }
         }
 
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayBeforeSendingKeys {
             get {
-                return ResourceManager.GetString("lblDelayBeforeSendingKeys", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayBeforeSendingKeys", resourceCulture);
             }
         }
 
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayCommand {
             get {
-                return ResourceManager.GetString("lblDelayCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayCommand", resourceCulture);
             }
         }
 
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayInitialConnection {
             get {
-                return ResourceManager.GetString("lblDelayInitialConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayInitialConnection", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayOpeningAfterVPNConnectionText {
             get {
-                return ResourceManager.GetString("lblDelayOpeningAfterVPNConnectionText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayOpeningAfterVPNConnectionText", resourceCulture);
             }
         }
 
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelays {
             get {
-                return ResourceManager.GetString("lblDelays", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelays", resourceCulture);
             }
         }
 
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayTimeForDelayVariable {
             get {
-                return ResourceManager.GetString("lblDelayTimeForDelayVariable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayTimeForDelayVariable", resourceCulture);
             }
         }
 
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelayTirstConnectionText {
             get {
-                return ResourceManager.GetString("lblDelayTirstConnectionText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelayTirstConnectionText", resourceCulture);
             }
         }
 
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDelete {
             get {
-                return ResourceManager.GetString("lblDelete", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDelete", resourceCulture);
             }
         }
 
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteAttachment {
             get {
-                return ResourceManager.GetString("lblDeleteAttachment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteAttachment", resourceCulture);
             }
         }
 
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteCertificate {
             get {
-                return ResourceManager.GetString("lblDeleteCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteCertificate", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteDataSource {
             get {
-                return ResourceManager.GetString("lblDeleteDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteDataSource", resourceCulture);
             }
         }
 
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteDeployment {
             get {
-                return ResourceManager.GetString("lblDeleteDeployment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteDeployment", resourceCulture);
             }
         }
 
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeletedTheSpecifiedLogs {
             get {
-                return ResourceManager.GetString("lblDeletedTheSpecifiedLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeletedTheSpecifiedLogs", resourceCulture);
             }
         }
 
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteEntries {
             get {
-                return ResourceManager.GetString("lblDeleteEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteEntries", resourceCulture);
             }
         }
 
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteEverythingPriorToThisDate {
             get {
-                return ResourceManager.GetString("lblDeleteEverythingPriorToThisDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteEverythingPriorToThisDate", resourceCulture);
             }
         }
 
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteExpiredTaskAfter {
             get {
-                return ResourceManager.GetString("lblDeleteExpiredTaskAfter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteExpiredTaskAfter", resourceCulture);
             }
         }
 
@@ -954,7 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteGroup {
             get {
-                return ResourceManager.GetString("lblDeleteGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteGroup", resourceCulture);
             }
         }
 
@@ -965,7 +965,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteGroupInfo {
             get {
-                return ResourceManager.GetString("lblDeleteGroupInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblDeleteGroupInfo", resourceCulture);
             }
         }
     }

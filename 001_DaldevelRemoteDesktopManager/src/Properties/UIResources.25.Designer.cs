@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteRDMS {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509294), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509294), resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteRemoteApp {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509321), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509321), resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteRole {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509358), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509358), resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteRoleInfo {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509385), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509385), resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteSnapshot {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509420), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509420), resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteTemplate {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509455), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509455), resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteTodo {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509490), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509490), resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteUserInfo {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509517), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509517), resourceCulture);
             }
         }
         
@@ -83,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteYourCurrentPersonalCredentials {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509552), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509552), resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeleteYourCurrentPersonalPrivateKey {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509631), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509631), resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDellIDrac {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509708), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509708), resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeniedMaskedIPs {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509733), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509733), resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeniedMaskedIPsExample {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509770), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509770), resourceCulture);
             }
         }
         
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeniedSingleIPs {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509821), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509821), resourceCulture);
             }
         }
         
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeniedSingleIPsExample {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509858), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509858), resourceCulture);
             }
         }
         
@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDenyAddInRoot {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509909), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509909), resourceCulture);
             }
         }
         
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDepartment {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509942), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509942), resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDepartmentValue_Hint {
             get {
-                return ResourceManager.GetString(A.Strings.Get(509969), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(509969), resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeployment {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510016), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510016), resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeploymentName {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510043), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510043), resourceCulture);
             }
         }
         
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeploymentOptions {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510078), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510078), resourceCulture);
             }
         }
         
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeployToProduction {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510119), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510119), resourceCulture);
             }
         }
         
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeployToStaging {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510162), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510162), resourceCulture);
             }
         }
         
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeprecated {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510199), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510199), resourceCulture);
             }
         }
         
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDescription {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510226), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510226), resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDescriptionRtf {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510255), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510255), resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDescriptionText {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510290), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510290), resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDescriptionType {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510327), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510327), resourceCulture);
             }
         }
         
@@ -265,7 +265,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDescriptionUrl {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510364), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510364), resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesignIcon {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510399), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510399), resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesiredTabs {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510426), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510426), resourceCulture);
             }
         }
         
@@ -292,7 +292,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktop {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510455), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510455), resourceCulture);
             }
         }
         
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktopBackground {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510476), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510476), resourceCulture);
             }
         }
         
@@ -310,7 +310,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktopComposition {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510517), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510517), resourceCulture);
             }
         }
         
@@ -319,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktopInteract {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510560), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510560), resourceCulture);
             }
         }
         
@@ -328,7 +328,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktopLayout {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510597), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510597), resourceCulture);
             }
         }
         
@@ -337,7 +337,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktopProtocol {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510630), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510630), resourceCulture);
             }
         }
         
@@ -346,7 +346,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDesktopScalingLevel {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510667), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510667), resourceCulture);
             }
         }
         
@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDestination {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510712), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510712), resourceCulture);
             }
         }
         
@@ -364,7 +364,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDestinationEngine {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510741), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510741), resourceCulture);
             }
         }
         
@@ -373,7 +373,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDestinationGroup {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510782), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510782), resourceCulture);
             }
         }
         
@@ -382,7 +382,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDestinationPort {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510821), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510821), resourceCulture);
             }
         }
         
@@ -391,7 +391,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDetails {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510858), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510858), resourceCulture);
             }
         }
         
@@ -400,7 +400,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDetailsOfWhatYouWereDoing {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510879), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510879), resourceCulture);
             }
         }
         
@@ -409,7 +409,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDetailsRefreshDelay {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510936), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510936), resourceCulture);
             }
         }
         
@@ -418,7 +418,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDevice {
             get {
-                return ResourceManager.GetString(A.Strings.Get(510981), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(510981), resourceCulture);
             }
         }
         
@@ -427,7 +427,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeviceLocator {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511000), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511000), resourceCulture);
             }
         }
         
@@ -436,7 +436,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeviceMode {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511033), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511033), resourceCulture);
             }
         }
         
@@ -445,7 +445,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeviceNumber {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511060), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511060), resourceCulture);
             }
         }
         
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDevices {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511091), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511091), resourceCulture);
             }
         }
         
@@ -463,7 +463,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeviceScalingLevel {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511112), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511112), resourceCulture);
             }
         }
         
@@ -472,7 +472,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDeviceType {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511155), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511155), resourceCulture);
             }
         }
         
@@ -481,7 +481,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDaldevelOnlineBackup {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511182), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511182), resourceCulture);
             }
         }
         
@@ -490,7 +490,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDaldevelOnlineDrive {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511235), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511235), resourceCulture);
             }
         }
         
@@ -499,7 +499,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDaldevelProxy {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511286), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511286), resourceCulture);
             }
         }
         
@@ -508,7 +508,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDaldevelWebLogin {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511325), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511325), resourceCulture);
             }
         }
         
@@ -517,7 +517,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDHCPEnabled {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511370), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511370), resourceCulture);
             }
         }
         
@@ -526,7 +526,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDiagnostic {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511399), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511399), resourceCulture);
             }
         }
         
@@ -536,7 +536,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDiagnosticInformationIncludedAutomatically {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511426), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511426), resourceCulture);
             }
         }
         
@@ -545,7 +545,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDiagnostics {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511517), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511517), resourceCulture);
             }
         }
         
@@ -554,7 +554,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDigitalCertificateAnswer {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511546), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511546), resourceCulture);
             }
         }
         
@@ -563,7 +563,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDigitalCertificateSecondPrompt {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511601), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511601), resourceCulture);
             }
         }
         
@@ -572,7 +572,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDigits {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511668), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511668), resourceCulture);
             }
         }
         
@@ -581,7 +581,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDigitsPronounceable {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511687), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511687), resourceCulture);
             }
         }
         
@@ -590,7 +590,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDirectory {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511732), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511732), resourceCulture);
             }
         }
         
@@ -599,7 +599,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDirLowercase {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511757), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511757), resourceCulture);
             }
         }
         
@@ -608,7 +608,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDirsLowercase {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511788), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511788), resourceCulture);
             }
         }
         
@@ -617,7 +617,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisable {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511821), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511821), resourceCulture);
             }
         }
         
@@ -626,7 +626,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableAnalytics {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511842), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511842), resourceCulture);
             }
         }
         
@@ -635,7 +635,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableAppleScript {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511881), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511881), resourceCulture);
             }
         }
         
@@ -644,7 +644,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableApplicationKeypadMode {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511924), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511924), resourceCulture);
             }
         }
         
@@ -653,7 +653,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableAutomation {
             get {
-                return ResourceManager.GetString(A.Strings.Get(511987), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(511987), resourceCulture);
             }
         }
         
@@ -662,7 +662,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableAutoSubmit {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512028), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512028), resourceCulture);
             }
         }
         
@@ -671,7 +671,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableAutoUpdate {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512069), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512069), resourceCulture);
             }
         }
         
@@ -680,7 +680,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableAutoUpdateMac {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512110), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512110), resourceCulture);
             }
         }
         
@@ -689,7 +689,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableBreadcrumb {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512157), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512157), resourceCulture);
             }
         }
         
@@ -698,7 +698,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableCaching {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512198), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512198), resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableCamera {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512233), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512233), resourceCulture);
             }
         }
         
@@ -716,7 +716,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableClipboard {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512266), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512266), resourceCulture);
             }
         }
         
@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableCtrlAltDel {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512305), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512305), resourceCulture);
             }
         }
         
@@ -734,7 +734,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableCustomImages {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512346), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512346), resourceCulture);
             }
         }
         
@@ -743,7 +743,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisabled {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512391), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512391), resourceCulture);
             }
         }
         
@@ -752,7 +752,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisabledApplicationMustBeLockedManuallyFromTheMainMenu {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512414), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512414), resourceCulture);
             }
         }
         
@@ -761,7 +761,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableDataSourcePassword {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512529), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512529), resourceCulture);
             }
         }
         
@@ -770,7 +770,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableDocumentSelector {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512586), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512586), resourceCulture);
             }
         }
         
@@ -779,7 +779,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableDragAndDrop {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512639), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512639), resourceCulture);
             }
         }
         
@@ -788,7 +788,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableEmbedded32ShellExecute {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512682), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512682), resourceCulture);
             }
         }
         
@@ -797,7 +797,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableEmbeddedRDPErrorMessage {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512747), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512747), resourceCulture);
             }
         }
         
@@ -806,7 +806,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableEscapeCloseHotKey {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512814), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512814), resourceCulture);
             }
         }
         
@@ -815,7 +815,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableFormEditorCache {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512869), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512869), resourceCulture);
             }
         }
         
@@ -824,7 +824,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableHDPIAutoScaling {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512920), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512920), resourceCulture);
             }
         }
         
@@ -833,7 +833,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableHDPIScaling {
             get {
-                return ResourceManager.GetString(A.Strings.Get(512971), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(512971), resourceCulture);
             }
         }
         
@@ -842,7 +842,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLocalFavorites {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513014), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513014), resourceCulture);
             }
         }
         
@@ -851,7 +851,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLocalPassword {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513063), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513063), resourceCulture);
             }
         }
         
@@ -860,7 +860,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLock {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513110), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513110), resourceCulture);
             }
         }
         
@@ -869,7 +869,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLockFileMenu {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513139), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513139), resourceCulture);
             }
         }
         
@@ -878,7 +878,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLockRibbonQuickToolBar {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513184), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513184), resourceCulture);
             }
         }
         
@@ -887,7 +887,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLogoffConfirmationMessage {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513249), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513249), resourceCulture);
             }
         }
         
@@ -896,7 +896,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableLogoffOnMultipleSelection {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513320), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513320), resourceCulture);
             }
         }
         
@@ -905,7 +905,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableMultiThreadLoading {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513391), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513391), resourceCulture);
             }
         }
         
@@ -914,7 +914,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableOfflineMultiThread {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513448), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513448), resourceCulture);
             }
         }
         
@@ -923,7 +923,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableOnMultipleSelection {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513505), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513505), resourceCulture);
             }
         }
         
@@ -932,7 +932,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableOpenOnEnterKey {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513564), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513564), resourceCulture);
             }
         }
         
@@ -941,7 +941,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisablePasswordVariableInCommandLine {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513613), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513613), resourceCulture);
             }
         }
         
@@ -950,7 +950,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisablePrivateVault {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513692), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513692), resourceCulture);
             }
         }
         
@@ -959,7 +959,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblDisableQuickConnect {
             get {
-                return ResourceManager.GetString(A.Strings.Get(513737), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.Strings.Get(513737), resourceCulture);
             }
         }
     }

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExportSessions {
             get {
-                return ResourceManager.GetString("lblExportSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExportSessions", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExportSessionsWithCredentials {
             get {
-                return ResourceManager.GetString("lblExportSessionsWithCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExportSessionsWithCredentials", resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExportSpecial {
             get {
-                return ResourceManager.GetString("lblExportSpecial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExportSpecial", resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExportTemplate {
             get {
-                return ResourceManager.GetString("lblExportTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExportTemplate", resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExportType {
             get {
-                return ResourceManager.GetString("lblExportType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExportType", resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExportWithCredentials {
             get {
-                return ResourceManager.GetString("lblExportWithCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExportWithCredentials", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExtClock {
             get {
-                return ResourceManager.GetString("lblExtClock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExtClock", resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExternal {
             get {
-                return ResourceManager.GetString("lblExternal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExternal", resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExternalInstruction {
             get {
-                return ResourceManager.GetString("lblExternalInstruction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExternalInstruction", resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblExternalMonitor {
             get {
-                return ResourceManager.GetString("lblExternalMonitor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblExternalMonitor", resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailed {
             get {
-                return ResourceManager.GetString("lblFailed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailed", resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailover {
             get {
-                return ResourceManager.GetString("lblFailover", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailover", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailoverRadiusServerIp {
             get {
-                return ResourceManager.GetString("lblFailoverRadiusServerIp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailoverRadiusServerIp", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailoverRadiusServerPort {
             get {
-                return ResourceManager.GetString("lblFailoverRadiusServerPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailoverRadiusServerPort", resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailoverRadiusServerSecret {
             get {
-                return ResourceManager.GetString("lblFailoverRadiusServerSecret", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailoverRadiusServerSecret", resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailType {
             get {
-                return ResourceManager.GetString("lblFailType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailType", resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFailure {
             get {
-                return ResourceManager.GetString("lblFailure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFailure", resourceCulture);
             }
         }
         
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFasterForUserInteraction {
             get {
-                return ResourceManager.GetString("lblFasterForUserInteraction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFasterForUserInteraction", resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFasterForVideoPlayback {
             get {
-                return ResourceManager.GetString("lblFasterForVideoPlayback", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFasterForVideoPlayback", resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFavicon {
             get {
-                return ResourceManager.GetString("lblFavicon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFavicon", resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFavorite {
             get {
-                return ResourceManager.GetString("lblFavorite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFavorite", resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFavorites {
             get {
-                return ResourceManager.GetString("lblFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFavorites", resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFavoritesOnly {
             get {
-                return ResourceManager.GetString("lblFavoritesOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFavoritesOnly", resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFavouriteView {
             get {
-                return ResourceManager.GetString("lblFavouriteView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFavouriteView", resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFax {
             get {
-                return ResourceManager.GetString("lblFax", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFax", resourceCulture);
             }
         }
         
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFeatureNotSupported {
             get {
-                return ResourceManager.GetString("lblFeatureNotSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFeatureNotSupported", resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFebruary {
             get {
-                return ResourceManager.GetString("lblFebruary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFebruary", resourceCulture);
             }
         }
         
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFemale {
             get {
-                return ResourceManager.GetString("lblFemale", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFemale", resourceCulture);
             }
         }
         
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFile {
             get {
-                return ResourceManager.GetString("lblFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFile", resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileAvailable {
             get {
-                return ResourceManager.GetString("lblFileAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileAvailable", resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileFolder {
             get {
-                return ResourceManager.GetString("lblFileFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileFolder", resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileIsCommand {
             get {
-                return ResourceManager.GetString("lblFileIsCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileIsCommand", resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileLowercase {
             get {
-                return ResourceManager.GetString("lblFileLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileLowercase", resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileName {
             get {
-                return ResourceManager.GetString("lblFileName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileName", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileNameAnsi {
             get {
-                return ResourceManager.GetString("lblFileNameAnsi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileNameAnsi", resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileNameLog {
             get {
-                return ResourceManager.GetString("lblFileNameLog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileNameLog", resourceCulture);
             }
         }
         
@@ -340,7 +340,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileNameRDP {
             get {
-                return ResourceManager.GetString("lblFileNameRDP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileNameRDP", resourceCulture);
             }
         }
         
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilePassword {
             get {
-                return ResourceManager.GetString("lblFilePassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilePassword", resourceCulture);
             }
         }
         
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilePath {
             get {
-                return ResourceManager.GetString("lblFilePath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilePath", resourceCulture);
             }
         }
         
@@ -367,7 +367,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileSelection {
             get {
-                return ResourceManager.GetString("lblFileSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileSelection", resourceCulture);
             }
         }
         
@@ -376,7 +376,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileSize {
             get {
-                return ResourceManager.GetString("lblFileSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileSize", resourceCulture);
             }
         }
         
@@ -385,7 +385,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilesLowercase {
             get {
-                return ResourceManager.GetString("lblFilesLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilesLowercase", resourceCulture);
             }
         }
         
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileSystem {
             get {
-                return ResourceManager.GetString("lblFileSystem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileSystem", resourceCulture);
             }
         }
         
@@ -403,7 +403,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileToDeploy {
             get {
-                return ResourceManager.GetString("lblFileToDeploy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileToDeploy", resourceCulture);
             }
         }
         
@@ -412,7 +412,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileTransfer {
             get {
-                return ResourceManager.GetString("lblFileTransfer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileTransfer", resourceCulture);
             }
         }
         
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileType {
             get {
-                return ResourceManager.GetString("lblFileType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileType", resourceCulture);
             }
         }
         
@@ -430,7 +430,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileView {
             get {
-                return ResourceManager.GetString("lblFileView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileView", resourceCulture);
             }
         }
         
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileWillBeCreatedIfDoesNotExists {
             get {
-                return ResourceManager.GetString("lblFileWillBeCreatedIfDoesNotExists", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileWillBeCreatedIfDoesNotExists", resourceCulture);
             }
         }
         
@@ -448,7 +448,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFileWithEncryption {
             get {
-                return ResourceManager.GetString("lblFileWithEncryption", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFileWithEncryption", resourceCulture);
             }
         }
         
@@ -457,7 +457,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFillClientCertificate {
             get {
-                return ResourceManager.GetString("lblFillClientCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFillClientCertificate", resourceCulture);
             }
         }
         
@@ -466,7 +466,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilter {
             get {
-                return ResourceManager.GetString("lblFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilter", resourceCulture);
             }
         }
         
@@ -475,7 +475,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterBy {
             get {
-                return ResourceManager.GetString("lblFilterBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterBy", resourceCulture);
             }
         }
         
@@ -484,7 +484,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterByTagName {
             get {
-                return ResourceManager.GetString("lblFilterByTagName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterByTagName", resourceCulture);
             }
         }
         
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilteredWithParenthesis {
             get {
-                return ResourceManager.GetString("lblFilteredWithParenthesis", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilteredWithParenthesis", resourceCulture);
             }
         }
         
@@ -502,7 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterHistory {
             get {
-                return ResourceManager.GetString("lblFilterHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterHistory", resourceCulture);
             }
         }
         
@@ -511,7 +511,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterJumpHostOnly {
             get {
-                return ResourceManager.GetString("lblFilterJumpHostOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterJumpHostOnly", resourceCulture);
             }
         }
         
@@ -520,7 +520,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterMaxItem {
             get {
-                return ResourceManager.GetString("lblFilterMaxItem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterMaxItem", resourceCulture);
             }
         }
         
@@ -529,7 +529,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterModeComputer {
             get {
-                return ResourceManager.GetString("lblFilterModeComputer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterModeComputer", resourceCulture);
             }
         }
         
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterModeGroup {
             get {
-                return ResourceManager.GetString("lblFilterModeGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterModeGroup", resourceCulture);
             }
         }
         
@@ -547,7 +547,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterModePrinter {
             get {
-                return ResourceManager.GetString("lblFilterModePrinter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterModePrinter", resourceCulture);
             }
         }
         
@@ -556,7 +556,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterModeUser {
             get {
-                return ResourceManager.GetString("lblFilterModeUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterModeUser", resourceCulture);
             }
         }
         
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilters {
             get {
-                return ResourceManager.GetString("lblFilters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilters", resourceCulture);
             }
         }
         
@@ -574,7 +574,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterSettings {
             get {
-                return ResourceManager.GetString("lblFilterSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterSettings", resourceCulture);
             }
         }
         
@@ -583,7 +583,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFilterTreeListOnlyOnEnterKey {
             get {
-                return ResourceManager.GetString("lblFilterTreeListOnlyOnEnterKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFilterTreeListOnlyOnEnterKey", resourceCulture);
             }
         }
         
@@ -592,7 +592,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFind {
             get {
-                return ResourceManager.GetString("lblFind", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFind", resourceCulture);
             }
         }
         
@@ -601,7 +601,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFindMoreSolutionsInTheWindowsAzureSupportForum {
             get {
-                return ResourceManager.GetString("lblFindMoreSolutionsInTheWindowsAzureSupportForum", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFindMoreSolutionsInTheWindowsAzureSupportForum", resourceCulture);
             }
         }
         
@@ -610,7 +610,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFindWhat {
             get {
-                return ResourceManager.GetString("lblFindWhat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFindWhat", resourceCulture);
             }
         }
         
@@ -619,7 +619,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFingerprintNotRecognized {
             get {
-                return ResourceManager.GetString("lblFingerprintNotRecognized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFingerprintNotRecognized", resourceCulture);
             }
         }
         
@@ -628,7 +628,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFingerprintRecognized {
             get {
-                return ResourceManager.GetString("lblFingerprintRecognized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFingerprintRecognized", resourceCulture);
             }
         }
         
@@ -637,7 +637,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFIPSModeDisabled {
             get {
-                return ResourceManager.GetString("lblFIPSModeDisabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFIPSModeDisabled", resourceCulture);
             }
         }
         
@@ -646,7 +646,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFirefoxExtension {
             get {
-                return ResourceManager.GetString("lblFirefoxExtension", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFirefoxExtension", resourceCulture);
             }
         }
         
@@ -655,7 +655,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFirstName {
             get {
-                return ResourceManager.GetString("lblFirstName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFirstName", resourceCulture);
             }
         }
         
@@ -664,7 +664,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFirstNameMiddleName {
             get {
-                return ResourceManager.GetString("lblFirstNameMiddleName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFirstNameMiddleName", resourceCulture);
             }
         }
         
@@ -673,7 +673,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFitColumnsToContent {
             get {
-                return ResourceManager.GetString("lblFitColumnsToContent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFitColumnsToContent", resourceCulture);
             }
         }
         
@@ -682,7 +682,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFitEmbeddedWindows {
             get {
-                return ResourceManager.GetString("lblFitEmbeddedWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFitEmbeddedWindows", resourceCulture);
             }
         }
         
@@ -691,7 +691,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFixComments {
             get {
-                return ResourceManager.GetString("lblFixComments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFixComments", resourceCulture);
             }
         }
         
@@ -700,7 +700,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFixStatus {
             get {
-                return ResourceManager.GetString("lblFixStatus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFixStatus", resourceCulture);
             }
         }
         
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFlowControl {
             get {
-                return ResourceManager.GetString("lblFlowControl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFlowControl", resourceCulture);
             }
         }
         
@@ -718,7 +718,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFocusListByDefault {
             get {
-                return ResourceManager.GetString("lblFocusListByDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFocusListByDefault", resourceCulture);
             }
         }
         
@@ -727,7 +727,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFolder {
             get {
-                return ResourceManager.GetString("lblFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFolder", resourceCulture);
             }
         }
         
@@ -736,7 +736,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFolderPath {
             get {
-                return ResourceManager.GetString("lblFolderPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFolderPath", resourceCulture);
             }
         }
         
@@ -745,7 +745,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFolders {
             get {
-                return ResourceManager.GetString("lblFolders", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFolders", resourceCulture);
             }
         }
         
@@ -754,7 +754,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFont {
             get {
-                return ResourceManager.GetString("lblFont", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFont", resourceCulture);
             }
         }
         
@@ -763,7 +763,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFontMode {
             get {
-                return ResourceManager.GetString("lblFontMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFontMode", resourceCulture);
             }
         }
         
@@ -772,7 +772,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFontQuality {
             get {
-                return ResourceManager.GetString("lblFontQuality", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFontQuality", resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFontScalingPercent {
             get {
-                return ResourceManager.GetString("lblFontScalingPercent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFontScalingPercent", resourceCulture);
             }
         }
         
@@ -790,7 +790,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFontSize {
             get {
-                return ResourceManager.GetString("lblFontSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFontSize", resourceCulture);
             }
         }
         
@@ -799,7 +799,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFontSmoothing {
             get {
-                return ResourceManager.GetString("lblFontSmoothing", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFontSmoothing", resourceCulture);
             }
         }
         
@@ -808,7 +808,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblFooter {
             get {
-                return ResourceManager.GetString("lblFooter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblFooter", resourceCulture);
             }
         }
         
@@ -817,7 +817,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForADurationOf {
             get {
-                return ResourceManager.GetString("lblForADurationOf", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForADurationOf", resourceCulture);
             }
         }
         
@@ -826,7 +826,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForADurationOfX {
             get {
-                return ResourceManager.GetString("lblForADurationOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForADurationOfX", resourceCulture);
             }
         }
         
@@ -835,7 +835,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForbiddenPassword {
             get {
-                return ResourceManager.GetString("lblForbiddenPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForbiddenPassword", resourceCulture);
             }
         }
         
@@ -844,7 +844,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForce32Bit {
             get {
-                return ResourceManager.GetString("lblForce32Bit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForce32Bit", resourceCulture);
             }
         }
         
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceAllowMultipleInstancesOfVpn {
             get {
-                return ResourceManager.GetString("lblForceAllowMultipleInstancesOfVpn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceAllowMultipleInstancesOfVpn", resourceCulture);
             }
         }
         
@@ -862,7 +862,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceApplicationPasswordGoogle {
             get {
-                return ResourceManager.GetString("lblForceApplicationPasswordGoogle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceApplicationPasswordGoogle", resourceCulture);
             }
         }
         
@@ -871,7 +871,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceApplicationPasswordWindows {
             get {
-                return ResourceManager.GetString("lblForceApplicationPasswordWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceApplicationPasswordWindows", resourceCulture);
             }
         }
         
@@ -880,7 +880,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceCheckIfWindowExistsBeforeSendingCredentials {
             get {
-                return ResourceManager.GetString("lblForceCheckIfWindowExistsBeforeSendingCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceCheckIfWindowExistsBeforeSendingCredentials", resourceCulture);
             }
         }
         
@@ -889,7 +889,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceCurrentlyLoggedOnUsernameAndDomain {
             get {
-                return ResourceManager.GetString("lblForceCurrentlyLoggedOnUsernameAndDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceCurrentlyLoggedOnUsernameAndDomain", resourceCulture);
             }
         }
         
@@ -898,7 +898,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceDataSourceTwoFactor {
             get {
-                return ResourceManager.GetString("lblForceDataSourceTwoFactor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceDataSourceTwoFactor", resourceCulture);
             }
         }
         
@@ -907,7 +907,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceDefaultTemplate {
             get {
-                return ResourceManager.GetString("lblForceDefaultTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceDefaultTemplate", resourceCulture);
             }
         }
         
@@ -916,7 +916,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceFullReconnectWithRDPGateway {
             get {
-                return ResourceManager.GetString("lblForceFullReconnectWithRDPGateway", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceFullReconnectWithRDPGateway", resourceCulture);
             }
         }
         
@@ -925,7 +925,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceHttps {
             get {
-                return ResourceManager.GetString("lblForceHttps", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceHttps", resourceCulture);
             }
         }
         
@@ -934,7 +934,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceLocalhost {
             get {
-                return ResourceManager.GetString("lblForceLocalhost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceLocalhost", resourceCulture);
             }
         }
         
@@ -943,7 +943,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceLocalhostWhenUsingVPNDynamicPort {
             get {
-                return ResourceManager.GetString("lblForceLocalhostWhenUsingVPNDynamicPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceLocalhostWhenUsingVPNDynamicPort", resourceCulture);
             }
         }
         
@@ -952,7 +952,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceNewSession {
             get {
-                return ResourceManager.GetString("lblForceNewSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceNewSession", resourceCulture);
             }
         }
         
@@ -961,7 +961,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceNodeRefresh {
             get {
-                return ResourceManager.GetString("lblForceNodeRefresh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceNodeRefresh", resourceCulture);
             }
         }
         
@@ -970,7 +970,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForceNonDestructiveBackspace {
             get {
-                return ResourceManager.GetString("lblForceNonDestructiveBackspace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForceNonDestructiveBackspace", resourceCulture);
             }
         }
         
@@ -979,7 +979,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblForcePowerShell2 {
             get {
-                return ResourceManager.GetString("lblForcePowerShell2", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblForcePowerShell2", resourceCulture);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGreen {
             get {
-                return ResourceManager.GetString("lblGreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGreen", resourceCulture);
             }
         }
         
@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroup {
             get {
-                return ResourceManager.GetString("lblGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroup", resourceCulture);
             }
         }
         
@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupEntryAction {
             get {
-                return ResourceManager.GetString("lblGroupEntryAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupEntryAction", resourceCulture);
             }
         }
         
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupFilterOnlyAvailableWithScreenConnectVersion5 {
             get {
-                return ResourceManager.GetString("lblGroupFilterOnlyAvailableWithScreenConnectVersion5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupFilterOnlyAvailableWithScreenConnectVersion5", resourceCulture);
             }
         }
         
@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupFolder {
             get {
-                return ResourceManager.GetString("lblGroupFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupFolder", resourceCulture);
             }
         }
         
@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupID {
             get {
-                return ResourceManager.GetString("lblGroupID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupID", resourceCulture);
             }
         }
         
@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupKey {
             get {
-                return ResourceManager.GetString("lblGroupKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupKey", resourceCulture);
             }
         }
         
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupList {
             get {
-                return ResourceManager.GetString("lblGroupList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupList", resourceCulture);
             }
         }
         
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupName {
             get {
-                return ResourceManager.GetString("lblGroupName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupName", resourceCulture);
             }
         }
         
@@ -94,7 +94,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupPassword {
             get {
-                return ResourceManager.GetString("lblGroupPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupPassword", resourceCulture);
             }
         }
         
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupPolicySettings {
             get {
-                return ResourceManager.GetString("lblGroupPolicySettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupPolicySettings", resourceCulture);
             }
         }
         
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupPreview {
             get {
-                return ResourceManager.GetString("lblGroupPreview", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupPreview", resourceCulture);
             }
         }
         
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupProperties {
             get {
-                return ResourceManager.GetString("lblGroupProperties", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupProperties", resourceCulture);
             }
         }
         
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroups {
             get {
-                return ResourceManager.GetString("lblGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroups", resourceCulture);
             }
         }
         
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGroupsAreOnlyAvailableIfTheUserIsNotAnAdministrator {
             get {
-                return ResourceManager.GetString("lblGroupsAreOnlyAvailableIfTheUserIsNotAnAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGroupsAreOnlyAvailableIfTheUserIsNotAnAdministrator", resourceCulture);
             }
         }
         
@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGuestConnected {
             get {
-                return ResourceManager.GetString("lblGuestConnected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGuestConnected", resourceCulture);
             }
         }
         
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblGuid {
             get {
-                return ResourceManager.GetString("lblGuid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblGuid", resourceCulture);
             }
         }
         
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHardReboot {
             get {
-                return ResourceManager.GetString("lblHardReboot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHardReboot", resourceCulture);
             }
         }
         
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHardShutdown {
             get {
-                return ResourceManager.GetString("lblHardShutdown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHardShutdown", resourceCulture);
             }
         }
         
@@ -184,7 +184,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHardware {
             get {
-                return ResourceManager.GetString("lblHardware", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHardware", resourceCulture);
             }
         }
         
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHardwareTokenPasscode {
             get {
-                return ResourceManager.GetString("lblHardwareTokenPasscode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHardwareTokenPasscode", resourceCulture);
             }
         }
         
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHashAlgorithm {
             get {
-                return ResourceManager.GetString("lblHashAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHashAlgorithm", resourceCulture);
             }
         }
         
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHasMasterKey {
             get {
-                return ResourceManager.GetString("lblHasMasterKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHasMasterKey", resourceCulture);
             }
         }
         
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHDPIForceScaleToolStrip {
             get {
-                return ResourceManager.GetString("lblHDPIForceScaleToolStrip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHDPIForceScaleToolStrip", resourceCulture);
             }
         }
         
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHeaderFormat {
             get {
-                return ResourceManager.GetString("lblHeaderFormat", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHeaderFormat", resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHeaderFormatInstruction {
             get {
-                return ResourceManager.GetString("lblHeaderFormatInstruction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHeaderFormatInstruction", resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHeaderPane {
             get {
-                return ResourceManager.GetString("lblHeaderPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHeaderPane", resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHeadlessNoGUI {
             get {
-                return ResourceManager.GetString("lblHeadlessNoGUI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHeadlessNoGUI", resourceCulture);
             }
         }
         
@@ -265,7 +265,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHealth {
             get {
-                return ResourceManager.GetString("lblHealth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHealth", resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp {
             get {
-                return ResourceManager.GetString("lblHelp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp", resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_BasicSecurityProvider {
             get {
-                return ResourceManager.GetString("lblHelp_BasicSecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_BasicSecurityProvider", resourceCulture);
             }
         }
         
@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_CertificateSecurityProvider {
             get {
-                return ResourceManager.GetString("lblHelp_CertificateSecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_CertificateSecurityProvider", resourceCulture);
             }
         }
         
@@ -302,7 +302,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_DefaultSecurityProvider {
             get {
-                return ResourceManager.GetString("lblHelp_DefaultSecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_DefaultSecurityProvider", resourceCulture);
             }
         }
         
@@ -313,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_EncryptionKeySecurityProvider {
             get {
-                return ResourceManager.GetString("lblHelp_EncryptionKeySecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_EncryptionKeySecurityProvider", resourceCulture);
             }
         }
         
@@ -322,7 +322,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_Iterations {
             get {
-                return ResourceManager.GetString("lblHelp_Iterations", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_Iterations", resourceCulture);
             }
         }
         
@@ -331,7 +331,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_NoSecurityProvider {
             get {
-                return ResourceManager.GetString("lblHelp_NoSecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_NoSecurityProvider", resourceCulture);
             }
         }
         
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelp_SharedPasswordSecurityProvider {
             get {
-                return ResourceManager.GetString("lblHelp_SharedPasswordSecurityProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelp_SharedPasswordSecurityProvider", resourceCulture);
             }
         }
         
@@ -352,7 +352,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelpDesk {
             get {
-                return ResourceManager.GetString("lblHelpDesk", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelpDesk", resourceCulture);
             }
         }
         
@@ -361,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelpLink {
             get {
-                return ResourceManager.GetString("lblHelpLink", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelpLink", resourceCulture);
             }
         }
         
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelpMessagesForWhichDontShowAgainWasCheckedWillBeShownAgain {
             get {
-                return ResourceManager.GetString("lblHelpMessagesForWhichDontShowAgainWasCheckedWillBeShownAgain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelpMessagesForWhichDontShowAgainWasCheckedWillBeShownAgain", resourceCulture);
             }
         }
         
@@ -379,7 +379,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelpOnline {
             get {
-                return ResourceManager.GetString("lblHelpOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelpOnline", resourceCulture);
             }
         }
         
@@ -388,7 +388,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHelpTelephone {
             get {
-                return ResourceManager.GetString("lblHelpTelephone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHelpTelephone", resourceCulture);
             }
         }
         
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHexadecimal {
             get {
-                return ResourceManager.GetString("lblHexadecimal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHexadecimal", resourceCulture);
             }
         }
         
@@ -406,7 +406,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHidden {
             get {
-                return ResourceManager.GetString("lblHidden", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHidden", resourceCulture);
             }
         }
         
@@ -415,7 +415,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHide {
             get {
-                return ResourceManager.GetString("lblHide", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHide", resourceCulture);
             }
         }
         
@@ -424,7 +424,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideDetailsPanel {
             get {
-                return ResourceManager.GetString("lblHideDetailsPanel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideDetailsPanel", resourceCulture);
             }
         }
         
@@ -433,7 +433,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideDuplicates {
             get {
-                return ResourceManager.GetString("lblHideDuplicates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideDuplicates", resourceCulture);
             }
         }
         
@@ -442,7 +442,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideEntryCountLabel {
             get {
-                return ResourceManager.GetString("lblHideEntryCountLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideEntryCountLabel", resourceCulture);
             }
         }
         
@@ -451,7 +451,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideExpiredGroupsThatHaveNoVisibleChildren {
             get {
-                return ResourceManager.GetString("lblHideExpiredGroupsThatHaveNoVisibleChildren", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideExpiredGroupsThatHaveNoVisibleChildren", resourceCulture);
             }
         }
         
@@ -460,7 +460,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideFollowUs {
             get {
-                return ResourceManager.GetString("lblHideFollowUs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideFollowUs", resourceCulture);
             }
         }
         
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideFooter {
             get {
-                return ResourceManager.GetString("lblHideFooter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideFooter", resourceCulture);
             }
         }
         
@@ -478,7 +478,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideLastOpenedPlayListInPlayListManagement {
             get {
-                return ResourceManager.GetString("lblHideLastOpenedPlayListInPlayListManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideLastOpenedPlayListInPlayListManagement", resourceCulture);
             }
         }
         
@@ -487,7 +487,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideMacroScriptToolNode {
             get {
-                return ResourceManager.GetString("lblHideMacroScriptToolNode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideMacroScriptToolNode", resourceCulture);
             }
         }
         
@@ -496,7 +496,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideMdiOverflow {
             get {
-                return ResourceManager.GetString("lblHideMdiOverflow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideMdiOverflow", resourceCulture);
             }
         }
         
@@ -505,7 +505,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideNavigationBar {
             get {
-                return ResourceManager.GetString("lblHideNavigationBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideNavigationBar", resourceCulture);
             }
         }
         
@@ -514,7 +514,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideNavigationPane {
             get {
-                return ResourceManager.GetString("lblHideNavigationPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideNavigationPane", resourceCulture);
             }
         }
         
@@ -523,7 +523,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideQuickConnectLabel {
             get {
-                return ResourceManager.GetString("lblHideQuickConnectLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideQuickConnectLabel", resourceCulture);
             }
         }
         
@@ -532,7 +532,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideRegistration {
             get {
-                return ResourceManager.GetString("lblHideRegistration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideRegistration", resourceCulture);
             }
         }
         
@@ -541,7 +541,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideRepositorySelector {
             get {
-                return ResourceManager.GetString("lblHideRepositorySelector", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideRepositorySelector", resourceCulture);
             }
         }
         
@@ -550,7 +550,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideTabStripPageIcons {
             get {
-                return ResourceManager.GetString("lblHideTabStripPageIcons", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideTabStripPageIcons", resourceCulture);
             }
         }
         
@@ -559,7 +559,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideTitleBar {
             get {
-                return ResourceManager.GetString("lblHideTitleBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideTitleBar", resourceCulture);
             }
         }
         
@@ -568,7 +568,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideToolStrip {
             get {
-                return ResourceManager.GetString("lblHideToolStrip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideToolStrip", resourceCulture);
             }
         }
         
@@ -577,7 +577,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideVersionLabel {
             get {
-                return ResourceManager.GetString("lblHideVersionLabel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideVersionLabel", resourceCulture);
             }
         }
         
@@ -586,7 +586,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideVPN {
             get {
-                return ResourceManager.GetString("lblHideVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideVPN", resourceCulture);
             }
         }
         
@@ -595,7 +595,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideWhenConnectionSuccessful {
             get {
-                return ResourceManager.GetString("lblHideWhenConnectionSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideWhenConnectionSuccessful", resourceCulture);
             }
         }
         
@@ -604,7 +604,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideWindow {
             get {
-                return ResourceManager.GetString("lblHideWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideWindow", resourceCulture);
             }
         }
         
@@ -613,7 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHideWindows {
             get {
-                return ResourceManager.GetString("lblHideWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHideWindows", resourceCulture);
             }
         }
         
@@ -622,7 +622,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHighAnsi {
             get {
-                return ResourceManager.GetString("lblHighAnsi", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHighAnsi", resourceCulture);
             }
         }
         
@@ -631,7 +631,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHighlightActiveTab {
             get {
-                return ResourceManager.GetString("lblHighlightActiveTab", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHighlightActiveTab", resourceCulture);
             }
         }
         
@@ -640,7 +640,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHistory {
             get {
-                return ResourceManager.GetString("lblHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHistory", resourceCulture);
             }
         }
         
@@ -649,7 +649,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHistoryMax {
             get {
-                return ResourceManager.GetString("lblHistoryMax", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHistoryMax", resourceCulture);
             }
         }
         
@@ -658,7 +658,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHome {
             get {
-                return ResourceManager.GetString("lblHome", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHome", resourceCulture);
             }
         }
         
@@ -667,7 +667,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHomeDirectory {
             get {
-                return ResourceManager.GetString("lblHomeDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHomeDirectory", resourceCulture);
             }
         }
         
@@ -676,7 +676,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHomeEndKeyMode {
             get {
-                return ResourceManager.GetString("lblHomeEndKeyMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHomeEndKeyMode", resourceCulture);
             }
         }
         
@@ -685,7 +685,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHomeEndRxvt {
             get {
-                return ResourceManager.GetString("lblHomeEndRxvt", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHomeEndRxvt", resourceCulture);
             }
         }
         
@@ -694,7 +694,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHomeEndStandard {
             get {
-                return ResourceManager.GetString("lblHomeEndStandard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHomeEndStandard", resourceCulture);
             }
         }
         
@@ -703,7 +703,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHomePage {
             get {
-                return ResourceManager.GetString("lblHomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHomePage", resourceCulture);
             }
         }
         
@@ -712,7 +712,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHomePhone {
             get {
-                return ResourceManager.GetString("lblHomePhone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHomePhone", resourceCulture);
             }
         }
         
@@ -721,7 +721,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHorizontalResolution {
             get {
-                return ResourceManager.GetString("lblHorizontalResolution", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHorizontalResolution", resourceCulture);
             }
         }
         
@@ -730,7 +730,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHost {
             get {
-                return ResourceManager.GetString("lblHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHost", resourceCulture);
             }
         }
         
@@ -739,7 +739,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostAndCredentialsAreOptionalIfFilled {
             get {
-                return ResourceManager.GetString("lblHostAndCredentialsAreOptionalIfFilled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostAndCredentialsAreOptionalIfFilled", resourceCulture);
             }
         }
         
@@ -748,7 +748,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostAvailable {
             get {
-                return ResourceManager.GetString("lblHostAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostAvailable", resourceCulture);
             }
         }
         
@@ -757,7 +757,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostConnected {
             get {
-                return ResourceManager.GetString("lblHostConnected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostConnected", resourceCulture);
             }
         }
         
@@ -766,7 +766,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostCredentialRepository {
             get {
-                return ResourceManager.GetString("lblHostCredentialRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostCredentialRepository", resourceCulture);
             }
         }
         
@@ -775,7 +775,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostCustomCredentials {
             get {
-                return ResourceManager.GetString("lblHostCustomCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostCustomCredentials", resourceCulture);
             }
         }
         
@@ -784,7 +784,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostDescription {
             get {
-                return ResourceManager.GetString("lblHostDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostDescription", resourceCulture);
             }
         }
         
@@ -793,7 +793,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostedService {
             get {
-                return ResourceManager.GetString("lblHostedService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostedService", resourceCulture);
             }
         }
         
@@ -802,7 +802,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostID {
             get {
-                return ResourceManager.GetString("lblHostID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostID", resourceCulture);
             }
         }
         
@@ -811,7 +811,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostKeyAlgorithm {
             get {
-                return ResourceManager.GetString("lblHostKeyAlgorithm", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostKeyAlgorithm", resourceCulture);
             }
         }
         
@@ -820,7 +820,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostnameFilter {
             get {
-                return ResourceManager.GetString("lblHostnameFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostnameFilter", resourceCulture);
             }
         }
         
@@ -829,7 +829,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostOverride {
             get {
-                return ResourceManager.GetString("lblHostOverride", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostOverride", resourceCulture);
             }
         }
         
@@ -838,7 +838,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHosts {
             get {
-                return ResourceManager.GetString("lblHosts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHosts", resourceCulture);
             }
         }
         
@@ -847,7 +847,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHostWindowIndex {
             get {
-                return ResourceManager.GetString("lblHostWindowIndex", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHostWindowIndex", resourceCulture);
             }
         }
         
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHourLowercase {
             get {
-                return ResourceManager.GetString("lblHourLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHourLowercase", resourceCulture);
             }
         }
         
@@ -867,7 +867,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHours {
             get {
-                return ResourceManager.GetString("lblHours", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHours", resourceCulture);
             }
         }
         
@@ -877,7 +877,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHoursLowercase {
             get {
-                return ResourceManager.GetString("lblHoursLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHoursLowercase", resourceCulture);
             }
         }
         
@@ -886,7 +886,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHowMany {
             get {
-                return ResourceManager.GetString("lblHowMany", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHowMany", resourceCulture);
             }
         }
         
@@ -895,7 +895,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHpRGSEx {
             get {
-                return ResourceManager.GetString("lblHpRGSEx", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHpRGSEx", resourceCulture);
             }
         }
         
@@ -904,7 +904,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHtmlControlIDName {
             get {
-                return ResourceManager.GetString("lblHtmlControlIDName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHtmlControlIDName", resourceCulture);
             }
         }
         
@@ -913,7 +913,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHttpCompressionStatic {
             get {
-                return ResourceManager.GetString("lblHttpCompressionStatic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHttpCompressionStatic", resourceCulture);
             }
         }
         
@@ -922,7 +922,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHttpsWarning {
             get {
-                return ResourceManager.GetString("lblHttpsWarning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHttpsWarning", resourceCulture);
             }
         }
         
@@ -931,7 +931,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHyperThreadingEnabled {
             get {
-                return ResourceManager.GetString("lblHyperThreadingEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHyperThreadingEnabled", resourceCulture);
             }
         }
         
@@ -940,7 +940,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHyperVInstance {
             get {
-                return ResourceManager.GetString("lblHyperVInstance", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHyperVInstance", resourceCulture);
             }
         }
         
@@ -949,7 +949,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblHyperVVersion {
             get {
-                return ResourceManager.GetString("lblHyperVVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblHyperVVersion", resourceCulture);
             }
         }
         
@@ -958,7 +958,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblICAFileName {
             get {
-                return ResourceManager.GetString("lblICAFileName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblICAFileName", resourceCulture);
             }
         }
         
@@ -967,7 +967,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblID {
             get {
-                return ResourceManager.GetString("lblID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblID", resourceCulture);
             }
         }
         
@@ -976,7 +976,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblIdentifyingNumber {
             get {
-                return ResourceManager.GetString("lblIdentifyingNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblIdentifyingNumber", resourceCulture);
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // The second argument goes to the culture parameter of GetString; when it is null
                 // the lookup uses the thread's current UI culture, and missing translations fall
                 // back through parent cultures to the neutral resources.
-                return ResourceManager.GetString("butPackageBrowseLocally", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPackageBrowseLocally", resourceCulture);
             }
         }
         
@@ -21,19 +21,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butPackageBrowseStorage {
             get {
-                return ResourceManager.GetString("butPackageBrowseStorage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPackageBrowseStorage", resourceCulture);
             }
         }
         
         public static string butPassportNumber {
             get {
-                return ResourceManager.GetString("butPassportNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPassportNumber", resourceCulture);
             }
         }
         
         public static string butPasswordComplexity {
             get {
-                return ResourceManager.GetString("butPasswordComplexity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPasswordComplexity", resourceCulture);
             }
         }
         
@@ -43,13 +43,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butPasswordComplexity_Tooltip {
             get {
-                return ResourceManager.GetString("butPasswordComplexity_Tooltip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPasswordComplexity_Tooltip", resourceCulture);
             }
         }
         
         public static string butPasswordPolicy {
             get {
-                return ResourceManager.GetString("butPasswordPolicy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPasswordPolicy", resourceCulture);
             }
         }
         
@@ -59,43 +59,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butPasswordTemplate_Tooltip {
             get {
-                return ResourceManager.GetString("butPasswordTemplate_Tooltip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPasswordTemplate_Tooltip", resourceCulture);
             }
         }
         
         public static string butPasswordTemplates {
             get {
-                return ResourceManager.GetString("butPasswordTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPasswordTemplates", resourceCulture);
             }
         }
         
         public static string butPaste {
             get {
-                return ResourceManager.GetString("butPaste", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPaste", resourceCulture);
             }
         }
         
         public static string butPath {
             get {
-                return ResourceManager.GetString("butPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPath", resourceCulture);
             }
         }
         
         public static string butPaths {
             get {
-                return ResourceManager.GetString("butPaths", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPaths", resourceCulture);
             }
         }
         
         public static string butPause {
             get {
-                return ResourceManager.GetString("butPause", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPause", resourceCulture);
             }
         }
         
         public static string butPersonalConnections {
             get {
-                return ResourceManager.GetString("butPersonalConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPersonalConnections", resourceCulture);
             }
         }
         
@@ -105,25 +105,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butPersonalConnections_ToolTip {
             get {
-                return ResourceManager.GetString("butPersonalConnections_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPersonalConnections_ToolTip", resourceCulture);
             }
         }
         
         public static string butPhone {
             get {
-                return ResourceManager.GetString("butPhone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPhone", resourceCulture);
             }
         }
         
         public static string butPhotoLibrary {
             get {
-                return ResourceManager.GetString("butPhotoLibrary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPhotoLibrary", resourceCulture);
             }
         }
         
         public static string butPixelGrid_ToolTip {
             get {
-                return ResourceManager.GetString("butPixelGrid_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPixelGrid_ToolTip", resourceCulture);
             }
         }
         
@@ -133,127 +133,127 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butPortForwardDelete_ToolTip {
             get {
-                return ResourceManager.GetString("butPortForwardDelete_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPortForwardDelete_ToolTip", resourceCulture);
             }
         }
         
         public static string butPortForwardEdit_ToolTip {
             get {
-                return ResourceManager.GetString("butPortForwardEdit_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPortForwardEdit_ToolTip", resourceCulture);
             }
         }
         
         public static string butPortForwardNew_ToolTip {
             get {
-                return ResourceManager.GetString("butPortForwardNew_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPortForwardNew_ToolTip", resourceCulture);
             }
         }
         
         public static string butPostpone {
             get {
-                return ResourceManager.GetString("butPostpone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPostpone", resourceCulture);
             }
         }
         
         public static string butPowerOff {
             get {
-                return ResourceManager.GetString("butPowerOff", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPowerOff", resourceCulture);
             }
         }
         
         public static string butPowerOn {
             get {
-                return ResourceManager.GetString("butPowerOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPowerOn", resourceCulture);
             }
         }
         
         public static string butPreview {
             get {
-                return ResourceManager.GetString("butPreview", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPreview", resourceCulture);
             }
         }
         
         public static string butPrevious {
             get {
-                return ResourceManager.GetString("butPrevious", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPrevious", resourceCulture);
             }
         }
         
         public static string butPrivacyPolicy {
             get {
-                return ResourceManager.GetString("butPrivacyPolicy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPrivacyPolicy", resourceCulture);
             }
         }
         
         public static string butProjectSite {
             get {
-                return ResourceManager.GetString("butProjectSite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butProjectSite", resourceCulture);
             }
         }
         
         public static string butProperties {
             get {
-                return ResourceManager.GetString("butProperties", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butProperties", resourceCulture);
             }
         }
         
         public static string butProxy {
             get {
-                return ResourceManager.GetString("butProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butProxy", resourceCulture);
             }
         }
         
         public static string butProxySetting {
             get {
-                return ResourceManager.GetString("butProxySetting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butProxySetting", resourceCulture);
             }
         }
         
         public static string butProxyWeb {
             get {
-                return ResourceManager.GetString("butProxyWeb", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butProxyWeb", resourceCulture);
             }
         }
         
         public static string butPush {
             get {
-                return ResourceManager.GetString("butPush", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPush", resourceCulture);
             }
         }
         
         public static string butPushToDevice {
             get {
-                return ResourceManager.GetString("butPushToDevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPushToDevice", resourceCulture);
             }
         }
         
         public static string butPutty {
             get {
-                return ResourceManager.GetString("butPutty", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butPutty", resourceCulture);
             }
         }
         
         public static string butQuickAdd {
             get {
-                return ResourceManager.GetString("butQuickAdd", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butQuickAdd", resourceCulture);
             }
         }
         
         public static string butQuickConnect {
             get {
-                return ResourceManager.GetString("butQuickConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butQuickConnect", resourceCulture);
             }
         }
         
         public static string butQuit {
             get {
-                return ResourceManager.GetString("butQuit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butQuit", resourceCulture);
             }
         }
         
         public static string butQuote_ToolTip {
             get {
-                return ResourceManager.GetString("butQuote_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butQuote_ToolTip", resourceCulture);
             }
         }
         
@@ -263,73 +263,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butRDP {
             get {
-                return ResourceManager.GetString("butRDP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRDP", resourceCulture);
             }
         }
         
         public static string butReadAzureMFAZip {
             get {
-                return ResourceManager.GetString("butReadAzureMFAZip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReadAzureMFAZip", resourceCulture);
             }
         }
         
         public static string butReboot {
             get {
-                return ResourceManager.GetString("butReboot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReboot", resourceCulture);
             }
         }
         
         public static string butRefresh {
             get {
-                return ResourceManager.GetString("butRefresh", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRefresh", resourceCulture);
             }
         }
         
         public static string butRefreshGroupInfo_ToolTip {
             get {
-                return ResourceManager.GetString("butRefreshGroupInfo_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRefreshGroupInfo_ToolTip", resourceCulture);
             }
         }
         
         public static string butRefreshKeys {
             get {
-                return ResourceManager.GetString("butRefreshKeys", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRefreshKeys", resourceCulture);
             }
         }
         
         public static string butRefreshProcessList {
             get {
-                return ResourceManager.GetString("butRefreshProcessList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRefreshProcessList", resourceCulture);
             }
         }
         
         public static string butRefreshVPN_ToolTip {
             get {
-                return ResourceManager.GetString("butRefreshVPN_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRefreshVPN_ToolTip", resourceCulture);
             }
         }
         
         public static string butRefuse {
             get {
-                return ResourceManager.GetString("butRefuse", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRefuse", resourceCulture);
             }
         }
         
         public static string butRegister {
             get {
-                return ResourceManager.GetString("butRegister", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRegister", resourceCulture);
             }
         }
         
         public static string butRegisterDatasource {
             get {
-                return ResourceManager.GetString("butRegisterDatasource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRegisterDatasource", resourceCulture);
             }
         }
         
         public static string butRegisterDatasource_ToolTip {
             get {
-                return ResourceManager.GetString("butRegisterDatasource_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRegisterDatasource_ToolTip", resourceCulture);
             }
         }
         
@@ -339,97 +339,97 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butRegisterFingerprintAndCarryOnConnecting {
             get {
-                return ResourceManager.GetString("butRegisterFingerprintAndCarryOnConnecting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRegisterFingerprintAndCarryOnConnecting", resourceCulture);
             }
         }
         
         public static string butRegisterLater {
             get {
-                return ResourceManager.GetString("butRegisterLater", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRegisterLater", resourceCulture);
             }
         }
         
         public static string butRegisterNow {
             get {
-                return ResourceManager.GetString("butRegisterNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRegisterNow", resourceCulture);
             }
         }
         
         public static string butReInstallAddOn {
             get {
-                return ResourceManager.GetString("butReInstallAddOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReInstallAddOn", resourceCulture);
             }
         }
         
         public static string butReject {
             get {
-                return ResourceManager.GetString("butReject", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReject", resourceCulture);
             }
         }
         
         public static string butRejectAll {
             get {
-                return ResourceManager.GetString("butRejectAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRejectAll", resourceCulture);
             }
         }
         
         public static string butRemote_ToolTip {
             get {
-                return ResourceManager.GetString("butRemote_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemote_ToolTip", resourceCulture);
             }
         }
         
         public static string butRemoteConnections {
             get {
-                return ResourceManager.GetString("butRemoteConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoteConnections", resourceCulture);
             }
         }
         
         public static string butRemoteManagement {
             get {
-                return ResourceManager.GetString("butRemoteManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoteManagement", resourceCulture);
             }
         }
         
         public static string butRemoteTools {
             get {
-                return ResourceManager.GetString("butRemoteTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoteTools", resourceCulture);
             }
         }
         
         public static string butRemove {
             get {
-                return ResourceManager.GetString("butRemove", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemove", resourceCulture);
             }
         }
         
         public static string butRemoveAccess {
             get {
-                return ResourceManager.GetString("butRemoveAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoveAccess", resourceCulture);
             }
         }
         
         public static string butRemoveAllKeys {
             get {
-                return ResourceManager.GetString("butRemoveAllKeys", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoveAllKeys", resourceCulture);
             }
         }
         
         public static string butRemoveDomain {
             get {
-                return ResourceManager.GetString("butRemoveDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoveDomain", resourceCulture);
             }
         }
         
         public static string butRemoveEquivalentURL {
             get {
-                return ResourceManager.GetString("butRemoveEquivalentURL", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoveEquivalentURL", resourceCulture);
             }
         }
         
         public static string butRemoveKey {
             get {
-                return ResourceManager.GetString("butRemoveKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemoveKey", resourceCulture);
             }
         }
         
@@ -439,121 +439,121 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butRemovePortFowarding {
             get {
-                return ResourceManager.GetString("butRemovePortFowarding", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRemovePortFowarding", resourceCulture);
             }
         }
         
         public static string butRename {
             get {
-                return ResourceManager.GetString("butRename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRename", resourceCulture);
             }
         }
         
         public static string butRenameLogin {
             get {
-                return ResourceManager.GetString("butRenameLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRenameLogin", resourceCulture);
             }
         }
         
         public static string butRenameLogin_ToolTip {
             get {
-                return ResourceManager.GetString("butRenameLogin_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRenameLogin_ToolTip", resourceCulture);
             }
         }
         
         public static string butRenameSnapshot {
             get {
-                return ResourceManager.GetString("butRenameSnapshot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRenameSnapshot", resourceCulture);
             }
         }
         
         public static string butRenewEnterpriseEdition {
             get {
-                return ResourceManager.GetString("butRenewEnterpriseEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRenewEnterpriseEdition", resourceCulture);
             }
         }
         
         public static string butRenewNow {
             get {
-                return ResourceManager.GetString("butRenewNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRenewNow", resourceCulture);
             }
         }
         
         public static string butReopenClosedTab {
             get {
-                return ResourceManager.GetString("butReopenClosedTab", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReopenClosedTab", resourceCulture);
             }
         }
         
         public static string butRepair {
             get {
-                return ResourceManager.GetString("butRepair", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRepair", resourceCulture);
             }
         }
         
         public static string butReplace {
             get {
-                return ResourceManager.GetString("butReplace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReplace", resourceCulture);
             }
         }
         
         public static string butReplaceAll {
             get {
-                return ResourceManager.GetString("butReplaceAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReplaceAll", resourceCulture);
             }
         }
         
         public static string butReportAbuse {
             get {
-                return ResourceManager.GetString("butReportAbuse", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReportAbuse", resourceCulture);
             }
         }
         
         public static string butReportProblemSendLogs {
             get {
-                return ResourceManager.GetString("butReportProblemSendLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReportProblemSendLogs", resourceCulture);
             }
         }
         
         public static string butReports {
             get {
-                return ResourceManager.GetString("butReports", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReports", resourceCulture);
             }
         }
         
         public static string butRepositories {
             get {
-                return ResourceManager.GetString("butRepositories", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRepositories", resourceCulture);
             }
         }
         
         public static string butRequestPayment {
             get {
-                return ResourceManager.GetString("butRequestPayment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRequestPayment", resourceCulture);
             }
         }
         
         public static string butRequestTrial {
             get {
-                return ResourceManager.GetString("butRequestTrial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRequestTrial", resourceCulture);
             }
         }
         
         public static string butResend {
             get {
-                return ResourceManager.GetString("butResend", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResend", resourceCulture);
             }
         }
         
         public static string butResendCode {
             get {
-                return ResourceManager.GetString("butResendCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResendCode", resourceCulture);
             }
         }
         
         public static string butResendEmailValidationCode {
             get {
-                return ResourceManager.GetString("butResendEmailValidationCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResendEmailValidationCode", resourceCulture);
             }
         }
         
@@ -563,55 +563,55 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butReset {
             get {
-                return ResourceManager.GetString("butReset", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReset", resourceCulture);
             }
         }
         
         public static string butReset2FA {
             get {
-                return ResourceManager.GetString("butReset2FA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReset2FA", resourceCulture);
             }
         }
         
         public static string butResetCredentials {
             get {
-                return ResourceManager.GetString("butResetCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResetCredentials", resourceCulture);
             }
         }
         
         public static string butResetDefault {
             get {
-                return ResourceManager.GetString("butResetDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResetDefault", resourceCulture);
             }
         }
         
         public static string butResetGoogleAuth {
             get {
-                return ResourceManager.GetString("butResetGoogleAuth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResetGoogleAuth", resourceCulture);
             }
         }
         
         public static string butResetPassword {
             get {
-                return ResourceManager.GetString("butResetPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResetPassword", resourceCulture);
             }
         }
         
         public static string butResetToDefault {
             get {
-                return ResourceManager.GetString("butResetToDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResetToDefault", resourceCulture);
             }
         }
         
         public static string butRestartGuest {
             get {
-                return ResourceManager.GetString("butRestartGuest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRestartGuest", resourceCulture);
             }
         }
         
         public static string butRestartService {
             get {
-                return ResourceManager.GetString("butRestartService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRestartService", resourceCulture);
             }
         }
         
@@ -621,43 +621,43 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butRestoreBackup_ToolTip {
             get {
-                return ResourceManager.GetString("butRestoreBackup_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRestoreBackup_ToolTip", resourceCulture);
             }
         }
         
         public static string butRestoreDefaults {
             get {
-                return ResourceManager.GetString("butRestoreDefaults", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRestoreDefaults", resourceCulture);
             }
         }
         
         public static string butRestoreNow {
             get {
-                return ResourceManager.GetString("butRestoreNow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRestoreNow", resourceCulture);
             }
         }
         
         public static string butRestoreSnapshot {
             get {
-                return ResourceManager.GetString("butRestoreSnapshot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRestoreSnapshot", resourceCulture);
             }
         }
         
         public static string butResume {
             get {
-                return ResourceManager.GetString("butResume", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResume", resourceCulture);
             }
         }
         
         public static string butResumeAndRememberServer {
             get {
-                return ResourceManager.GetString("butResumeAndRememberServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResumeAndRememberServer", resourceCulture);
             }
         }
         
         public static string butResurrectSession {
             get {
-                return ResourceManager.GetString("butResurrectSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butResurrectSession", resourceCulture);
             }
         }
         
@@ -667,37 +667,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butRetrieveNewRegistrationOnly {
             get {
-                return ResourceManager.GetString("butRetrieveNewRegistrationOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRetrieveNewRegistrationOnly", resourceCulture);
             }
         }
         
         public static string butRetry {
             get {
-                return ResourceManager.GetString("butRetry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRetry", resourceCulture);
             }
         }
         
         public static string butReturnToConnections {
             get {
-                return ResourceManager.GetString("butReturnToConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butReturnToConnections", resourceCulture);
             }
         }
         
         public static string butRevert {
             get {
-                return ResourceManager.GetString("butRevert", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRevert", resourceCulture);
             }
         }
         
         public static string butRoles {
             get {
-                return ResourceManager.GetString("butRoles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRoles", resourceCulture);
             }
         }
         
         public static string butRolesOrUsers {
             get {
-                return ResourceManager.GetString("butRolesOrUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRolesOrUsers", resourceCulture);
             }
         }
         
@@ -707,7 +707,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butRunAsDifferentUser {
             get {
-                return ResourceManager.GetString("butRunAsDifferentUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butRunAsDifferentUser", resourceCulture);
             }
         }
     }

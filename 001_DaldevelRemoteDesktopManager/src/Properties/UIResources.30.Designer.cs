@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryCodeDuplicate, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryCodeDuplicate, resourceCulture);
             }
         }
 
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryCoder, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryCoder, resourceCulture);
             }
         }
 
@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryCodeSecretUse, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryCodeSecretUse, resourceCulture);
             }
         }
 
@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryCodeGroup, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryCodeGroup, resourceCulture);
             }
         }
 
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryCodeUnknown, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryCodeUnknown, resourceCulture);
             }
         }
 
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryDate, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryDate, resourceCulture);
             }
         }
 
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.entryImage, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.entryImage, resourceCulture);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.upToDate, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.upToDate, resourceCulture);
             }
         }
 
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.OTPGoogleAuntheticatorLabel, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.OTPGoogleAuntheticatorLabel, resourceCulture);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.OTPYubicoOathIDLabel, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.OTPYubicoOathIDLabel, resourceCulture);
             }
         }
 
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.ActionCustomCommand, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.ActionCustomCommand, resourceCulture);
             }
         }
 
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.SQLiteDBNotFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.SQLiteDBNotFound, resourceCulture);
             }
         }
 
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionNotSupported, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionNotSupported, resourceCulture);
             }
         }
 
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.ProxySetting, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.ProxySetting, resourceCulture);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeMessage, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeMessage, resourceCulture);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressNowVersions, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressNowVersions, resourceCulture);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryTitle, resourceCulture);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeTitle, resourceCulture);
             }
         }
 
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.Tab8, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.Tab8, resourceCulture);
             }
         }
 
@@ -165,7 +165,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressWorkingTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressWorkingTitle, resourceCulture);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.Tab9, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.Tab9, resourceCulture);
             }
         }
 
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressWaitingTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressWaitingTitle, resourceCulture);
             }
         }
 
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DriverNotLoaded, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DriverNotLoaded, resourceCulture);
             }
         }
 
@@ -197,7 +197,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryTabTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryTabTitle, resourceCulture);
             }
         }
 
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressExamingDBtitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressExamingDBtitle, resourceCulture);
             }
         }
 
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.SchemaExceptionError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.SchemaExceptionError, resourceCulture);
             }
         }
 
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryTitleLoad, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryTitleLoad, resourceCulture);
             }
         }
 
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TVIEditTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TVIEditTitle, resourceCulture);
             }
         }
 
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeWorkCdncelledTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeWorkCdncelledTitle, resourceCulture);
             }
         }
 
@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TVIEditError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TVIEditError, resourceCulture);
             }
         }
 
@@ -253,7 +253,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryHeader, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryHeader, resourceCulture);
             }
         }
 
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TVIEditWarning, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TVIEditWarning, resourceCulture);
             }
         }
 
@@ -269,7 +269,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderLoad, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderLoad, resourceCulture);
             }
         }
 
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressCompleteTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressCompleteTitle, resourceCulture);
             }
         }
 
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditFolderPropertyError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditFolderPropertyError, resourceCulture);
             }
         }
 
@@ -293,7 +293,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderSave, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderSave, resourceCulture);
             }
         }
 
@@ -301,7 +301,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TVIEditSuccess, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TVIEditSuccess, resourceCulture);
             }
         }
 
@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeMovingDBtitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeMovingDBtitle, resourceCulture);
             }
         }
 
@@ -317,7 +317,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.OTPRecoveryOptions_remaining, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.OTPRecoveryOptions_remaining, resourceCulture);
             }
         }
 
@@ -325,7 +325,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesError, resourceCulture);
             }
         }
 
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderExportConfirm, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderExportConfirm, resourceCulture);
             }
         }
 
@@ -341,7 +341,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesProduced, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesProduced, resourceCulture);
             }
         }
 
@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressCNoClickTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DBVersionChangeProgressCNoClickTitle, resourceCulture);
             }
         }
 
@@ -357,7 +357,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.GeneralOptionsConfigurationName, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.GeneralOptionsConfigurationName, resourceCulture);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TGIEditTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TGIEditTitle, resourceCulture);
             }
         }
 
@@ -373,7 +373,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesCertificateDescLabel, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesCertificateDescLabel, resourceCulture);
             }
         }
 
@@ -381,7 +381,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderDetails, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryHeaderDetails, resourceCulture);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TGIEditError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TGIEditError, resourceCulture);
             }
         }
 
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesIPv6DescLabel, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesIPv6DescLabel, resourceCulture);
             }
         }
 
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TGIEditModificationWarning, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TGIEditModificationWarning, resourceCulture);
             }
         }
 
@@ -413,7 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.GeneralOptionsCompanyEmail, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.GeneralOptionsCompanyEmail, resourceCulture);
             }
         }
 
@@ -421,7 +421,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.OTPParadoxIMPORT2REMOTEDESKTOPMANAGERDB, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.OTPParadoxIMPORT2REMOTEDESKTOPMANAGERDB, resourceCulture);
             }
         }
 
@@ -429,7 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.ActionConnectTo, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.ActionConnectTo, resourceCulture);
             }
         }
 
@@ -437,7 +437,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginInfo, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginInfo, resourceCulture);
             }
         }
 
@@ -445,7 +445,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryDeleteConfirm, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryDeleteConfirm, resourceCulture);
             }
         }
 
@@ -453,7 +453,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PlayIndexError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PlayIndexError, resourceCulture);
             }
         }
 
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginName, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginName, resourceCulture);
             }
         }
 
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryFoundRecords, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryFoundRecords, resourceCulture);
             }
         }
 
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginLogResult, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginLogResult, resourceCulture);
             }
         }
 
@@ -485,7 +485,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.GeneralOptionsMaxRepoBackup, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.GeneralOptionsMaxRepoBackup, resourceCulture);
             }
         }
 
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.TVSearchProtocolInformation, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.TVSearchProtocolInformation, resourceCulture);
             }
         }
 
@@ -501,7 +501,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryFoundRecordsAll, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryFoundRecordsAll, resourceCulture);
             }
         }
 
@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.ProxyHttp, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.ProxyHttp, resourceCulture);
             }
         }
 
@@ -517,7 +517,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.SearchThrowRegexException, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.SearchThrowRegexException, resourceCulture);
             }
         }
 
@@ -525,7 +525,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginLogPart, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginLogPart, resourceCulture);
             }
         }
 
@@ -533,7 +533,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.OTPErrorSalesforce2faRecoveryCodeNotFound, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.OTPErrorSalesforce2faRecoveryCodeNotFound, resourceCulture);
             }
         }
 
@@ -541,7 +541,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesError2, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesError2, resourceCulture);
             }
         }
 
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PlayIndexLog, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PlayIndexLog, resourceCulture);
             }
         }
 
@@ -557,7 +557,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginSetting, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginSetting, resourceCulture);
             }
         }
 
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginRequestAttachment, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginRequestAttachment, resourceCulture);
             }
         }
 
@@ -573,7 +573,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.ActionDataSource, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.ActionDataSource, resourceCulture);
             }
         }
 
@@ -581,7 +581,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesError1, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesError1, resourceCulture);
             }
         }
 
@@ -589,7 +589,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginResult, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginResult, resourceCulture);
             }
         }
 
@@ -597,7 +597,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginResultPart, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginResultPart, resourceCulture);
             }
         }
 
@@ -605,7 +605,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.MacroErrorInvalidDocument, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.MacroErrorInvalidDocument, resourceCulture);
             }
         }
 
@@ -613,7 +613,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CredentialPropertiesError4, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CredentialPropertiesError4, resourceCulture);
             }
         }
 
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.VaulthunterIEResteGridColumn, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.VaulthunterIEResteGridColumn, resourceCulture);
             }
         }
 
@@ -629,7 +629,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryRetrieveRecords, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryRetrieveRecords, resourceCulture);
             }
         }
 
@@ -637,7 +637,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginTryCounter, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginTryCounter, resourceCulture);
             }
         }
 
@@ -645,7 +645,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.ErrorCantSaveDataSource, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.ErrorCantSaveDataSource, resourceCulture);
             }
         }
 
@@ -653,7 +653,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.VaulthunterIEKeywordRequired, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.VaulthunterIEKeywordRequired, resourceCulture);
             }
         }
 
@@ -661,7 +661,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditIDTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditIDTitle, resourceCulture);
             }
         }
 
@@ -669,7 +669,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DatabaseVacuumUnneccesaryLeave, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DatabaseVacuumUnneccesaryLeave, resourceCulture);
             }
         }
 
@@ -677,7 +677,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditSuccessMessageTimeStamp, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditSuccessMessageTimeStamp, resourceCulture);
             }
         }
 
@@ -685,7 +685,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryRetrieveRecordsInformation, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryRetrieveRecordsInformation, resourceCulture);
             }
         }
 
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginProgressText, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginProgressText, resourceCulture);
             }
         }
 
@@ -701,7 +701,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.VaulthunterIECompleteionWarning, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.VaulthunterIECompleteionWarning, resourceCulture);
             }
         }
 
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.Keyword, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.Keyword, resourceCulture);
             }
         }
 
@@ -717,7 +717,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditIDWarning, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditIDWarning, resourceCulture);
             }
         }
 
@@ -725,7 +725,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DatabaseVacuum, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DatabaseVacuum, resourceCulture);
             }
         }
 
@@ -733,7 +733,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CompareDocumentContainsEntriesAdded, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CompareDocumentContainsEntriesAdded, resourceCulture);
             }
         }
 
@@ -741,7 +741,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.VaultHunterDefaultPasswordUsage, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.VaultHunterDefaultPasswordUsage, resourceCulture);
             }
         }
 
@@ -749,7 +749,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditSuccessMessageExpireUtc, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditSuccessMessageExpireUtc, resourceCulture);
             }
         }
 
@@ -757,7 +757,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditSuccessMessageMergeActivityLog, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditSuccessMessageMergeActivityLog, resourceCulture);
             }
         }
 
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginEmailTryCounter, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginEmailTryCounter, resourceCulture);
             }
         }
 
@@ -773,7 +773,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditComplementaryInformationTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditComplementaryInformationTitle, resourceCulture);
             }
         }
 
@@ -781,7 +781,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PasswordHistoryRetrieveRecordsChoise, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PasswordHistoryRetrieveRecordsChoise, resourceCulture);
             }
         }
 
@@ -789,7 +789,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.GotoKeyword, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.GotoKeyword, resourceCulture);
             }
         }
 
@@ -797,7 +797,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginParameterError, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginParameterError, resourceCulture);
             }
         }
 
@@ -805,7 +805,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.DatatableControlEditSuccessMessageTimeStamp, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.DatatableControlEditSuccessMessageTimeStamp, resourceCulture);
             }
         }
 
@@ -813,7 +813,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditSuccessMessage, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditSuccessMessage, resourceCulture);
             }
         }
 
@@ -821,7 +821,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.PluginProgressNotificationText, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.PluginProgressNotificationText, resourceCulture);
             }
         }
 
@@ -829,7 +829,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditCurrentCompementaryTitle, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditCurrentCompementaryTitle, resourceCulture);
             }
         }
 
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.CompareDocumentRemoteManagementChanged, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.CompareDocumentRemoteManagementChanged, resourceCulture);
             }
         }
 
@@ -845,7 +845,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.EditCancelMessage, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.EditCancelMessage, resourceCulture);
             }
         }
 
@@ -853,7 +853,7 @@ namespace Daldevel.RemoteDesktopManager.Properties
         {
             get
             {
-                return ResourceManager.GetString(SHStrings.Command, ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(SHStrings.Command, resourceCulture);
             }
         }
     }

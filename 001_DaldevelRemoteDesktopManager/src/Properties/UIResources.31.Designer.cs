@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLastUpdateX {
             get {
-                return ResourceManager.GetString("lblLastUpdateX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLastUpdateX", resourceCulture);
             }
         }
         
@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLatest {
             get {
-                return ResourceManager.GetString("lblLatest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLatest", resourceCulture);
             }
         }
         
@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLaunchLocation {
             get {
-                return ResourceManager.GetString("lblLaunchLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLaunchLocation", resourceCulture);
             }
         }
         
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLaunchUnconditionally {
             get {
-                return ResourceManager.GetString("lblLaunchUnconditionally", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLaunchUnconditionally", resourceCulture);
             }
         }
         
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLDAPOverSSLPort {
             get {
-                return ResourceManager.GetString("lblLDAPOverSSLPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLDAPOverSSLPort", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLdapPath {
             get {
-                return ResourceManager.GetString("lblLdapPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLdapPath", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLDAPSDefaultPort {
             get {
-                return ResourceManager.GetString("lblLDAPSDefaultPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLDAPSDefaultPort", resourceCulture);
             }
         }
         
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLearnMore {
             get {
-                return ResourceManager.GetString("lblLearnMore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLearnMore", resourceCulture);
             }
         }
         
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLeaveBlank {
             get {
-                return ResourceManager.GetString("lblLeaveBlank", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLeaveBlank", resourceCulture);
             }
         }
         
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLeaveBlankForDefault {
             get {
-                return ResourceManager.GetString("lblLeaveBlankForDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLeaveBlankForDefault", resourceCulture);
             }
         }
         
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLeaveBlankForDefaultHomeDir {
             get {
-                return ResourceManager.GetString("lblLeaveBlankForDefaultHomeDir", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLeaveBlankForDefaultHomeDir", resourceCulture);
             }
         }
         
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLeaveEmptyToUsePrimaryNetworkInterface {
             get {
-                return ResourceManager.GetString("lblLeaveEmptyToUsePrimaryNetworkInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLeaveEmptyToUsePrimaryNetworkInterface", resourceCulture);
             }
         }
         
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLeaveLoginPasswordFieldsEmptyWhenNotNeeded {
             get {
-                return ResourceManager.GetString("lblLeaveLoginPasswordFieldsEmptyWhenNotNeeded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLeaveLoginPasswordFieldsEmptyWhenNotNeeded", resourceCulture);
             }
         }
         
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLeaveTheFieldBlankToUseTheDefault {
             get {
-                return ResourceManager.GetString("lblLeaveTheFieldBlankToUseTheDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLeaveTheFieldBlankToUseTheDefault", resourceCulture);
             }
         }
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLegacyDisconnect {
             get {
-                return ResourceManager.GetString("lblLegacyDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLegacyDisconnect", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLegacyKillMethod {
             get {
-                return ResourceManager.GetString("lblLegacyKillMethod", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLegacyKillMethod", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLessThanAMonth {
             get {
-                return ResourceManager.GetString("lblLessThanAMonth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLessThanAMonth", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLevel {
             get {
-                return ResourceManager.GetString("lblLevel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLevel", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lbllHostAndCredentialsAreOptional {
             get {
-                return ResourceManager.GetString("lbllHostAndCredentialsAreOptional", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lbllHostAndCredentialsAreOptional", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicencedTo {
             get {
-                return ResourceManager.GetString("lblLicencedTo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicencedTo", resourceCulture);
             }
         }
         
@@ -189,7 +189,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicense {
             get {
-                return ResourceManager.GetString("lblLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicense", resourceCulture);
             }
         }
         
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenseCount {
             get {
-                return ResourceManager.GetString("lblLicenseCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenseCount", resourceCulture);
             }
         }
         
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenseExpiration {
             get {
-                return ResourceManager.GetString("lblLicenseExpiration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenseExpiration", resourceCulture);
             }
         }
         
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenseInformation {
             get {
-                return ResourceManager.GetString("lblLicenseInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenseInformation", resourceCulture);
             }
         }
         
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenseKey {
             get {
-                return ResourceManager.GetString("lblLicenseKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenseKey", resourceCulture);
             }
         }
         
@@ -234,7 +234,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenseName {
             get {
-                return ResourceManager.GetString("lblLicenseName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenseName", resourceCulture);
             }
         }
         
@@ -243,7 +243,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenses {
             get {
-                return ResourceManager.GetString("lblLicenses", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenses", resourceCulture);
             }
         }
         
@@ -252,7 +252,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicensesCount {
             get {
-                return ResourceManager.GetString("lblLicensesCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicensesCount", resourceCulture);
             }
         }
         
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLicenseType {
             get {
-                return ResourceManager.GetString("lblLicenseType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLicenseType", resourceCulture);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLink {
             get {
-                return ResourceManager.GetString("lblLink", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLink", resourceCulture);
             }
         }
         
@@ -279,7 +279,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLinkedCredential {
             get {
-                return ResourceManager.GetString("lblLinkedCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLinkedCredential", resourceCulture);
             }
         }
         
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLinkedOwnerVariables {
             get {
-                return ResourceManager.GetString("lblLinkedOwnerVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLinkedOwnerVariables", resourceCulture);
             }
         }
         
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLinkFindMoreSolutionsInTheWindowsAzureSupportForum {
             get {
-                return ResourceManager.GetString("lblLinkFindMoreSolutionsInTheWindowsAzureSupportForum", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLinkFindMoreSolutionsInTheWindowsAzureSupportForum", resourceCulture);
             }
         }
         
@@ -306,7 +306,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblList {
             get {
-                return ResourceManager.GetString("lblList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblList", resourceCulture);
             }
         }
         
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblListPromptBehavior {
             get {
-                return ResourceManager.GetString("lblListPromptBehavior", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblListPromptBehavior", resourceCulture);
             }
         }
         
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblListView {
             get {
-                return ResourceManager.GetString("lblListView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblListView", resourceCulture);
             }
         }
         
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblListVMImages {
             get {
-                return ResourceManager.GetString("lblListVMImages", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblListVMImages", resourceCulture);
             }
         }
         
@@ -342,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLive {
             get {
-                return ResourceManager.GetString("lblLive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLive", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLiveID {
             get {
-                return ResourceManager.GetString("lblLiveID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLiveID", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadAddOn {
             get {
-                return ResourceManager.GetString("lblLoadAddOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadAddOn", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadCredentialsInSessions {
             get {
-                return ResourceManager.GetString("lblLoadCredentialsInSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadCredentialsInSessions", resourceCulture);
             }
         }
         
@@ -378,7 +378,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadCredentialsInSessionsLocalOnly {
             get {
-                return ResourceManager.GetString("lblLoadCredentialsInSessionsLocalOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadCredentialsInSessionsLocalOnly", resourceCulture);
             }
         }
         
@@ -387,7 +387,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadedAddOns {
             get {
-                return ResourceManager.GetString("lblLoadedAddOns", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadedAddOns", resourceCulture);
             }
         }
         
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadedSearch {
             get {
-                return ResourceManager.GetString("lblLoadedSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadedSearch", resourceCulture);
             }
         }
         
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadFromInventory {
             get {
-                return ResourceManager.GetString("lblLoadFromInventory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadFromInventory", resourceCulture);
             }
         }
         
@@ -414,7 +414,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoading {
             get {
-                return ResourceManager.GetString("lblLoading", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoading", resourceCulture);
             }
         }
         
@@ -423,7 +423,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadingInformation {
             get {
-                return ResourceManager.GetString("lblLoadingInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadingInformation", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadRDMCmdLet {
             get {
-                return ResourceManager.GetString("lblLoadRDMCmdLet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadRDMCmdLet", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadSessionToolInSessions {
             get {
-                return ResourceManager.GetString("lblLoadSessionToolInSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadSessionToolInSessions", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadSessionToolInSessionsLocalOnly {
             get {
-                return ResourceManager.GetString("lblLoadSessionToolInSessionsLocalOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadSessionToolInSessionsLocalOnly", resourceCulture);
             }
         }
         
@@ -459,7 +459,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoadSubConnectionInTreeView {
             get {
-                return ResourceManager.GetString("lblLoadSubConnectionInTreeView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoadSubConnectionInTreeView", resourceCulture);
             }
         }
         
@@ -468,7 +468,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocal {
             get {
-                return ResourceManager.GetString("lblLocal", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocal", resourceCulture);
             }
         }
         
@@ -477,7 +477,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalAccounts {
             get {
-                return ResourceManager.GetString("lblLocalAccounts", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalAccounts", resourceCulture);
             }
         }
         
@@ -486,7 +486,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalAddress {
             get {
-                return ResourceManager.GetString("lblLocalAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalAddress", resourceCulture);
             }
         }
         
@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalBack {
             get {
-                return ResourceManager.GetString("lblLocalBack", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalBack", resourceCulture);
             }
         }
         
@@ -504,7 +504,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalCursorShape {
             get {
-                return ResourceManager.GetString("lblLocalCursorShape", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalCursorShape", resourceCulture);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalEcho {
             get {
-                return ResourceManager.GetString("lblLocalEcho", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalEcho", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalFile {
             get {
-                return ResourceManager.GetString("lblLocalFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalFile", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalFolder {
             get {
-                return ResourceManager.GetString("lblLocalFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalFolder", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalHost {
             get {
-                return ResourceManager.GetString("lblLocalHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalHost", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalIP {
             get {
-                return ResourceManager.GetString("lblLocalIP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalIP", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocallyManaged {
             get {
-                return ResourceManager.GetString("lblLocallyManaged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocallyManaged", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalOpenedConnections {
             get {
-                return ResourceManager.GetString("lblLocalOpenedConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalOpenedConnections", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalOrIPOrServerName {
             get {
-                return ResourceManager.GetString("lblLocalOrIPOrServerName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalOrIPOrServerName", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalPackage {
             get {
-                return ResourceManager.GetString("lblLocalPackage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalPackage", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalPassword {
             get {
-                return ResourceManager.GetString("lblLocalPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalPassword", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalPath {
             get {
-                return ResourceManager.GetString("lblLocalPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalPath", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalPort {
             get {
-                return ResourceManager.GetString("lblLocalPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalPort", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalPortForward {
             get {
-                return ResourceManager.GetString("lblLocalPortForward", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalPortForward", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalSession {
             get {
-                return ResourceManager.GetString("lblLocalSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalSession", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalShortcut {
             get {
-                return ResourceManager.GetString("lblLocalShortcut", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalShortcut", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalVirtualMachine {
             get {
-                return ResourceManager.GetString("lblLocalVirtualMachine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalVirtualMachine", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocalWorkingDirectory {
             get {
-                return ResourceManager.GetString("lblLocalWorkingDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocalWorkingDirectory", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocation {
             get {
-                return ResourceManager.GetString("lblLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocation", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLock {
             get {
-                return ResourceManager.GetString("lblLock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLock", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockApplication {
             get {
-                return ResourceManager.GetString("lblLockApplication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockApplication", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockApplicationWhenLockingWindows {
             get {
-                return ResourceManager.GetString("lblLockApplicationWhenLockingWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockApplicationWhenLockingWindows", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockApplicationWhenMinimized {
             get {
-                return ResourceManager.GetString("lblLockApplicationWhenMinimized", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockApplicationWhenMinimized", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockDataSource {
             get {
-                return ResourceManager.GetString("lblLockDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockDataSource", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLocked {
             get {
-                return ResourceManager.GetString("lblLocked", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLocked", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockedEdit {
             get {
-                return ResourceManager.GetString("lblLockedEdit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockedEdit", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockEdit {
             get {
-                return ResourceManager.GetString("lblLockEdit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockEdit", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLockOnIdle {
             get {
-                return ResourceManager.GetString("lblLockOnIdle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLockOnIdle", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogEnabled {
             get {
-                return ResourceManager.GetString("lblLogEnabled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogEnabled", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogFilename {
             get {
-                return ResourceManager.GetString("lblLogFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogFilename", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogged {
             get {
-                return ResourceManager.GetString("lblLogged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogged", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoggedOnUserName {
             get {
-                return ResourceManager.GetString("lblLoggedOnUserName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoggedOnUserName", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogging {
             get {
-                return ResourceManager.GetString("lblLogging", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogging", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoggingLevel {
             get {
-                return ResourceManager.GetString("lblLoggingLevel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoggingLevel", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogicalCores {
             get {
-                return ResourceManager.GetString("lblLogicalCores", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogicalCores", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogicalDrives {
             get {
-                return ResourceManager.GetString("lblLogicalDrives", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogicalDrives", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogin {
             get {
-                return ResourceManager.GetString("lblLogin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogin", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogInAsCurrentUser {
             get {
-                return ResourceManager.GetString("lblLogInAsCurrentUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogInAsCurrentUser", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginButtonID {
             get {
-                return ResourceManager.GetString("lblLoginButtonID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginButtonID", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginDataPath {
             get {
-                return ResourceManager.GetString("lblLoginDataPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginDataPath", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginEmail {
             get {
-                return ResourceManager.GetString("lblLoginEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginEmail", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginHistory {
             get {
-                return ResourceManager.GetString("lblLoginHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginHistory", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginKey {
             get {
-                return ResourceManager.GetString("lblLoginKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginKey", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginMode {
             get {
-                return ResourceManager.GetString("lblLoginMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginMode", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginOnStartup {
             get {
-                return ResourceManager.GetString("lblLoginOnStartup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginOnStartup", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginService {
             get {
-                return ResourceManager.GetString("lblLoginService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginService", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginTitle {
             get {
-                return ResourceManager.GetString("lblLoginTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginTitle", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogInToYourAccount {
             get {
-                return ResourceManager.GetString("lblLogInToYourAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogInToYourAccount", resourceCulture);
             }
         }
         
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginType {
             get {
-                return ResourceManager.GetString("lblLoginType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginType", resourceCulture);
             }
         }
         
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLoginWindowTitle {
             get {
-                return ResourceManager.GetString("lblLoginWindowTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLoginWindowTitle", resourceCulture);
             }
         }
         
@@ -954,7 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogMeInDashboard {
             get {
-                return ResourceManager.GetString("lblLogMeInDashboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogMeInDashboard", resourceCulture);
             }
         }
         
@@ -963,7 +963,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblLogMeInShortcutUrl {
             get {
-                return ResourceManager.GetString("lblLogMeInShortcutUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblLogMeInShortcutUrl", resourceCulture);
             }
         }
     }

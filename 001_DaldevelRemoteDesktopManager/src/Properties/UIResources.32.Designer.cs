@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 
         public static string lblMinimumLowercaseCharacters {
             get {
-                return ResourceManager.GetString("lblMinimumLowercaseCharacters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumLowercaseCharacters", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumLowercaseCharactersX {
             get {
-                return ResourceManager.GetString("lblMinimumLowercaseCharactersX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumLowercaseCharactersX", resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumNumericCharacters {
             get {
-                return ResourceManager.GetString("lblMinimumNumericCharacters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumNumericCharacters", resourceCulture);
             }
         }
         
@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumNumericCharactersX {
             get {
-                return ResourceManager.GetString("lblMinimumNumericCharactersX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumNumericCharactersX", resourceCulture);
             }
         }
         
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumPasswordLength {
             get {
-                return ResourceManager.GetString("lblMinimumPasswordLength", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumPasswordLength", resourceCulture);
             }
         }
         
@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumSymbolCharactersX {
             get {
-                return ResourceManager.GetString("lblMinimumSymbolCharactersX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumSymbolCharactersX", resourceCulture);
             }
         }
         
@@ -84,7 +84,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumSymbols {
             get {
-                return ResourceManager.GetString("lblMinimumSymbols", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumSymbols", resourceCulture);
             }
         }
         
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumUppercaseCharacters {
             get {
-                return ResourceManager.GetString("lblMinimumUppercaseCharacters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumUppercaseCharacters", resourceCulture);
             }
         }
         
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinimumUppercaseCharactersX {
             get {
-                return ResourceManager.GetString("lblMinimumUppercaseCharactersX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinimumUppercaseCharactersX", resourceCulture);
             }
         }
         
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinLowercase {
             get {
-                return ResourceManager.GetString("lblMinLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinLowercase", resourceCulture);
             }
         }
         
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinor {
             get {
-                return ResourceManager.GetString("lblMinor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinor", resourceCulture);
             }
         }
         
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinsLowercase {
             get {
-                return ResourceManager.GetString("lblMinsLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinsLowercase", resourceCulture);
             }
         }
         
@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinus {
             get {
-                return ResourceManager.GetString("lblMinus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinus", resourceCulture);
             }
         }
         
@@ -154,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinuteLowercase {
             get {
-                return ResourceManager.GetString("lblMinuteLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinuteLowercase", resourceCulture);
             }
         }
         
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinutes {
             get {
-                return ResourceManager.GetString("lblMinutes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinutes", resourceCulture);
             }
         }
         
@@ -172,7 +172,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMinutesLowercase {
             get {
-                return ResourceManager.GetString("lblMinutesLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMinutesLowercase", resourceCulture);
             }
         }
         
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMiscellaneous {
             get {
-                return ResourceManager.GetString("lblMiscellaneous", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMiscellaneous", resourceCulture);
             }
         }
         
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMissingAddOnDirective {
             get {
-                return ResourceManager.GetString("lblMissingAddOnDirective", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMissingAddOnDirective", resourceCulture);
             }
         }
         
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMnemonicPassword {
             get {
-                return ResourceManager.GetString("lblMnemonicPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMnemonicPassword", resourceCulture);
             }
         }
         
@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMobileFullscreenInfo {
             get {
-                return ResourceManager.GetString("lblMobileFullscreenInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMobileFullscreenInfo", resourceCulture);
             }
         }
         
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMobileProfilePresentWillBeUsed {
             get {
-                return ResourceManager.GetString("lblMobileProfilePresentWillBeUsed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMobileProfilePresentWillBeUsed", resourceCulture);
             }
         }
         
@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMode {
             get {
-                return ResourceManager.GetString("lblMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMode", resourceCulture);
             }
         }
         
@@ -235,7 +235,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblModel {
             get {
-                return ResourceManager.GetString("lblModel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblModel", resourceCulture);
             }
         }
         
@@ -244,7 +244,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblModeNotSupported {
             get {
-                return ResourceManager.GetString("lblModeNotSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblModeNotSupported", resourceCulture);
             }
         }
         
@@ -253,7 +253,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblModeZ {
             get {
-                return ResourceManager.GetString("lblModeZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblModeZ", resourceCulture);
             }
         }
         
@@ -262,7 +262,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblModifiedBy {
             get {
-                return ResourceManager.GetString("lblModifiedBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblModifiedBy", resourceCulture);
             }
         }
         
@@ -271,7 +271,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblModifiedOn {
             get {
-                return ResourceManager.GetString("lblModifiedOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblModifiedOn", resourceCulture);
             }
         }
         
@@ -280,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblModule {
             get {
-                return ResourceManager.GetString("lblModule", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblModule", resourceCulture);
             }
         }
         
@@ -289,7 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonday {
             get {
-                return ResourceManager.GetString("lblMonday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonday", resourceCulture);
             }
         }
         
@@ -298,7 +298,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonitor {
             get {
-                return ResourceManager.GetString("lblMonitor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonitor", resourceCulture);
             }
         }
         
@@ -307,7 +307,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonitors {
             get {
-                return ResourceManager.GetString("lblMonitors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonitors", resourceCulture);
             }
         }
         
@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonochrome {
             get {
-                return ResourceManager.GetString("lblMonochrome", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonochrome", resourceCulture);
             }
         }
         
@@ -325,7 +325,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonth {
             get {
-                return ResourceManager.GetString("lblMonth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonth", resourceCulture);
             }
         }
         
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonthLowercase {
             get {
-                return ResourceManager.GetString("lblMonthLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonthLowercase", resourceCulture);
             }
         }
         
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonthly {
             get {
-                return ResourceManager.GetString("lblMonthly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonthly", resourceCulture);
             }
         }
         
@@ -352,7 +352,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonths {
             get {
-                return ResourceManager.GetString("lblMonths", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonths", resourceCulture);
             }
         }
         
@@ -361,7 +361,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMonthsLowercase {
             get {
-                return ResourceManager.GetString("lblMonthsLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMonthsLowercase", resourceCulture);
             }
         }
         
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoreCommands {
             get {
-                return ResourceManager.GetString("lblMoreCommands", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoreCommands", resourceCulture);
             }
         }
         
@@ -379,7 +379,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoreDetails {
             get {
-                return ResourceManager.GetString("lblMoreDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoreDetails", resourceCulture);
             }
         }
         
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoreInfoOnVipSwaps {
             get {
-                return ResourceManager.GetString("lblMoreInfoOnVipSwaps", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoreInfoOnVipSwaps", resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMorePronounceable {
             get {
-                return ResourceManager.GetString("lblMorePronounceable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMorePronounceable", resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMostRecentlyUsedMax {
             get {
-                return ResourceManager.GetString("lblMostRecentlyUsedMax", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMostRecentlyUsedMax", resourceCulture);
             }
         }
         
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMotherboard {
             get {
-                return ResourceManager.GetString("lblMotherboard", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMotherboard", resourceCulture);
             }
         }
         
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMouseClickMode {
             get {
-                return ResourceManager.GetString("lblMouseClickMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMouseClickMode", resourceCulture);
             }
         }
         
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMouseCursor {
             get {
-                return ResourceManager.GetString("lblMouseCursor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMouseCursor", resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMove {
             get {
-                return ResourceManager.GetString("lblMove", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMove", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoveDown {
             get {
-                return ResourceManager.GetString("lblMoveDown", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoveDown", resourceCulture);
             }
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoveRepository {
             get {
-                return ResourceManager.GetString("lblMoveRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoveRepository", resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoveToSelectedFolder {
             get {
-                return ResourceManager.GetString("lblMoveToSelectedFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoveToSelectedFolder", resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMoveUp {
             get {
-                return ResourceManager.GetString("lblMoveUp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMoveUp", resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMs {
             get {
-                return ResourceManager.GetString("lblMs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMs", resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMultiDomain {
             get {
-                return ResourceManager.GetString("lblMultiDomain", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMultiDomain", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMultiLicenses {
             get {
-                return ResourceManager.GetString("lblMultiLicenses", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMultiLicenses", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMultiMonitors {
             get {
-                return ResourceManager.GetString("lblMultiMonitors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMultiMonitors", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMultiOpenConnectionWarning {
             get {
-                return ResourceManager.GetString("lblMultiOpenConnectionWarning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMultiOpenConnectionWarning", resourceCulture);
             }
         }
         
@@ -539,7 +539,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMultipleInstancesRule {
             get {
-                return ResourceManager.GetString("lblMultipleInstancesRule", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMultipleInstancesRule", resourceCulture);
             }
         }
         
@@ -548,7 +548,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMultipleSelected {
             get {
-                return ResourceManager.GetString("lblMultipleSelected", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMultipleSelected", resourceCulture);
             }
         }
         
@@ -557,7 +557,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMustChangePasswordAtNextLogon {
             get {
-                return ResourceManager.GetString("lblMustChangePasswordAtNextLogon", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMustChangePasswordAtNextLogon", resourceCulture);
             }
         }
         
@@ -566,7 +566,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMyDefaultCredentials {
             get {
-                return ResourceManager.GetString("lblMyDefaultCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMyDefaultCredentials", resourceCulture);
             }
         }
         
@@ -575,7 +575,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMyDefaultPrivateKey {
             get {
-                return ResourceManager.GetString("lblMyDefaultPrivateKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMyDefaultPrivateKey", resourceCulture);
             }
         }
         
@@ -584,7 +584,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMyDrive {
             get {
-                return ResourceManager.GetString("lblMyDrive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMyDrive", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMyPersonnalCredentialSettingNoSupported {
             get {
-                return ResourceManager.GetString("lblMyPersonnalCredentialSettingNoSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMyPersonnalCredentialSettingNoSupported", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMySQLAdministrator {
             get {
-                return ResourceManager.GetString("lblMySQLAdministrator", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMySQLAdministrator", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMySQLAdministratorAndMySQLQueryBrowser {
             get {
-                return ResourceManager.GetString("lblMySQLAdministratorAndMySQLQueryBrowser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMySQLAdministratorAndMySQLQueryBrowser", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblMySQLQueryBrowser {
             get {
-                return ResourceManager.GetString("lblMySQLQueryBrowser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblMySQLQueryBrowser", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNA {
             get {
-                return ResourceManager.GetString("lblNA", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNA", resourceCulture);
             }
         }
         
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblName {
             get {
-                return ResourceManager.GetString("lblName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblName", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNameAddress {
             get {
-                return ResourceManager.GetString("lblNameAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNameAddress", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNameFilteringCaseSensitive {
             get {
-                return ResourceManager.GetString("lblNameFilteringCaseSensitive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNameFilteringCaseSensitive", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNameFilteringMode {
             get {
-                return ResourceManager.GetString("lblNameFilteringMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNameFilteringMode", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNameID {
             get {
-                return ResourceManager.GetString("lblNameID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNameID", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNamespace {
             get {
-                return ResourceManager.GetString("lblNamespace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNamespace", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNavBarLocationTop {
             get {
-                return ResourceManager.GetString("lblNavBarLocationTop", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNavBarLocationTop", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNavigate {
             get {
-                return ResourceManager.GetString("lblNavigate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNavigate", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNavigation {
             get {
-                return ResourceManager.GetString("lblNavigation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNavigation", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNavigationPaneLayout {
             get {
-                return ResourceManager.GetString("lblNavigationPaneLayout", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNavigationPaneLayout", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNavigationTabLocation {
             get {
-                return ResourceManager.GetString("lblNavigationTabLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNavigationTabLocation", resourceCulture);
             }
         }
         
@@ -738,7 +738,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNavigationToggleLocation {
             get {
-                return ResourceManager.GetString("lblNavigationToggleLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNavigationToggleLocation", resourceCulture);
             }
         }
         
@@ -747,7 +747,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios {
             get {
-                return ResourceManager.GetString("lblNetBios", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios", resourceCulture);
             }
         }
         
@@ -756,7 +756,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios1 {
             get {
-                return ResourceManager.GetString("lblNetBios1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios1", resourceCulture);
             }
         }
         
@@ -765,7 +765,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios2 {
             get {
-                return ResourceManager.GetString("lblNetBios2", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios2", resourceCulture);
             }
         }
         
@@ -774,7 +774,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios3 {
             get {
-                return ResourceManager.GetString("lblNetBios3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios3", resourceCulture);
             }
         }
         
@@ -783,7 +783,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios4 {
             get {
-                return ResourceManager.GetString("lblNetBios4", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios4", resourceCulture);
             }
         }
         
@@ -792,7 +792,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios5 {
             get {
-                return ResourceManager.GetString("lblNetBios5", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios5", resourceCulture);
             }
         }
         
@@ -801,7 +801,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios6 {
             get {
-                return ResourceManager.GetString("lblNetBios6", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios6", resourceCulture);
             }
         }
         
@@ -810,7 +810,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetBios7 {
             get {
-                return ResourceManager.GetString("lblNetBios7", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetBios7", resourceCulture);
             }
         }
         
@@ -819,7 +819,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetOnly {
             get {
-                return ResourceManager.GetString("lblNetOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetOnly", resourceCulture);
             }
         }
         
@@ -828,7 +828,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetwork {
             get {
-                return ResourceManager.GetString("lblNetwork", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetwork", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkAdapters {
             get {
-                return ResourceManager.GetString("lblNetworkAdapters", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkAdapters", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkAutoDetect {
             get {
-                return ResourceManager.GetString("lblNetworkAutoDetect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkAutoDetect", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkInterface {
             get {
-                return ResourceManager.GetString("lblNetworkInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkInterface", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkInventoryReport {
             get {
-                return ResourceManager.GetString("lblNetworkInventoryReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkInventoryReport", resourceCulture);
             }
         }
         
@@ -873,7 +873,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkLevelAuthentication {
             get {
-                return ResourceManager.GetString("lblNetworkLevelAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkLevelAuthentication", resourceCulture);
             }
         }
         
@@ -882,7 +882,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkName {
             get {
-                return ResourceManager.GetString("lblNetworkName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkName", resourceCulture);
             }
         }
         
@@ -891,7 +891,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkScan {
             get {
-                return ResourceManager.GetString("lblNetworkScan", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkScan", resourceCulture);
             }
         }
         
@@ -900,7 +900,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNetworkScanConfiguration {
             get {
-                return ResourceManager.GetString("lblNetworkScanConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNetworkScanConfiguration", resourceCulture);
             }
         }
         
@@ -909,7 +909,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNeverAskForConfirmationBeforeCancellingChanges {
             get {
-                return ResourceManager.GetString("lblNeverAskForConfirmationBeforeCancellingChanges", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNeverAskForConfirmationBeforeCancellingChanges", resourceCulture);
             }
         }
         
@@ -918,7 +918,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNew {
             get {
-                return ResourceManager.GetString("lblNew", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNew", resourceCulture);
             }
         }
         
@@ -927,7 +927,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewBackup {
             get {
-                return ResourceManager.GetString("lblNewBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewBackup", resourceCulture);
             }
         }
         
@@ -936,7 +936,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewDataSource {
             get {
-                return ResourceManager.GetString("lblNewDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewDataSource", resourceCulture);
             }
         }
         
@@ -945,7 +945,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewEmbedded {
             get {
-                return ResourceManager.GetString("lblNewEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewEmbedded", resourceCulture);
             }
         }
         
@@ -954,7 +954,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewEntryName {
             get {
-                return ResourceManager.GetString("lblNewEntryName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewEntryName", resourceCulture);
             }
         }
         
@@ -963,7 +963,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewFolder {
             get {
-                return ResourceManager.GetString("lblNewFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewFolder", resourceCulture);
             }
         }
         
@@ -972,7 +972,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewGroup {
             get {
-                return ResourceManager.GetString("lblNewGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewGroup", resourceCulture);
             }
         }
         
@@ -981,7 +981,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewHostedService {
             get {
-                return ResourceManager.GetString("lblNewHostedService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewHostedService", resourceCulture);
             }
         }
         
@@ -990,7 +990,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewLineCR {
             get {
-                return ResourceManager.GetString("lblNewLineCR", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewLineCR", resourceCulture);
             }
         }
         
@@ -999,7 +999,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewLineCRLF {
             get {
-                return ResourceManager.GetString("lblNewLineCRLF", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewLineCRLF", resourceCulture);
             }
         }
         
@@ -1008,7 +1008,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblNewName {
             get {
-                return ResourceManager.GetString("lblNewName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblNewName", resourceCulture);
             }
         }
     }

@@ -12,25 +12,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProgress {
             get {
-                return ResourceManager.GetString(@"lblProgress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProgress", resourceCulture);
             }
         }
         
         public static string lblPromptBeforeTwoFactorAuthentication {
             get {
-                return ResourceManager.GetString(@"lblPromptBeforeTwoFactorAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptBeforeTwoFactorAuthentication", resourceCulture);
             }
         }
         
         public static string lblPromptForCommandLine {
             get {
-                return ResourceManager.GetString(@"lblPromptForCommandLine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForCommandLine", resourceCulture);
             }
         }
 
         public static string lblPromptForConfirmation {
             get {
-                return ResourceManager.GetString(@"lblPromptForConfirmation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForConfirmation", resourceCulture);
             }
         }
         
@@ -39,13 +39,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForCredential {
             get {
-                return ResourceManager.GetString(@"lblPromptForCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForCredential", resourceCulture);
             }
         }
 
         public static string lblPromptForCredentials {
             get {
-                return ResourceManager.GetString(@"lblPromptForCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForCredentials", resourceCulture);
             }
         }
         
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForCredentialsBeforeGoingOffline {
             get {
-                return ResourceManager.GetString(@"lblPromptForCredentialsBeforeGoingOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForCredentialsBeforeGoingOffline", resourceCulture);
             }
         }
         
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForCredentialsOnEmptyPrivateVaultSearchResult {
             get {
-                return ResourceManager.GetString(@"lblPromptForCredentialsOnEmptyPrivateVaultSearchResult", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForCredentialsOnEmptyPrivateVaultSearchResult", resourceCulture);
             }
         }
 
@@ -72,13 +72,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForCredsOnClient {
             get {
-                return ResourceManager.GetString(@"lblPromptForCredsOnClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForCredsOnClient", resourceCulture);
             }
         }
         
         public static string lblPromptForEmail {
             get {
-                return ResourceManager.GetString(@"lblPromptForEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForEmail", resourceCulture);
             }
         }
         
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForHost {
             get {
-                return ResourceManager.GetString(@"lblPromptForHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForHost", resourceCulture);
             }
         }
         
@@ -96,13 +96,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForOffline {
             get {
-                return ResourceManager.GetString(@"lblPromptForOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForOffline", resourceCulture);
             }
         }
 
         public static string lblPromptForOfflineAccess {
             get {
-                return ResourceManager.GetString(@"lblPromptForOfflineAccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForOfflineAccess", resourceCulture);
             }
         }
         
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForOfflineModeOnStartup {
             get {
-                return ResourceManager.GetString(@"lblPromptForOfflineModeOnStartup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForOfflineModeOnStartup", resourceCulture);
             }
         }
         
@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForOptions {
             get {
-                return ResourceManager.GetString(@"lblPromptForOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForOptions", resourceCulture);
             }
         }
         
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForPasscode {
             get {
-                return ResourceManager.GetString(@"lblPromptForPasscode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForPasscode", resourceCulture);
             }
         }
         
@@ -138,7 +138,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForPassphrase {
             get {
-                return ResourceManager.GetString(@"lblPromptForPassphrase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForPassphrase", resourceCulture);
             }
         }
         
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForPassword {
             get {
-                return ResourceManager.GetString(@"lblPromptForPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForPassword", resourceCulture);
             }
         }
         
@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForPasswordIfNotLogged {
             get {
-                return ResourceManager.GetString(@"lblPromptForPasswordIfNotLogged", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForPasswordIfNotLogged", resourceCulture);
             }
         }
         
@@ -165,13 +165,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForResources {
             get {
-                return ResourceManager.GetString(@"lblPromptForResources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForResources", resourceCulture);
             }
         }
 
         public static string lblPromptForToolCredentials {
             get {
-                return ResourceManager.GetString(@"lblPromptForToolCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForToolCredentials", resourceCulture);
             }
         }
         
@@ -180,13 +180,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptForUserName {
             get {
-                return ResourceManager.GetString(@"lblPromptForUserName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForUserName", resourceCulture);
             }
         }
         
         public static string lblPromptForValue {
             get {
-                return ResourceManager.GetString(@"lblPromptForValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptForValue", resourceCulture);
             }
         }
         
@@ -195,7 +195,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptMasterKey {
             get {
-                return ResourceManager.GetString(@"lblPromptMasterKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptMasterKey", resourceCulture);
             }
         }
         
@@ -204,7 +204,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptOnConnection {
             get {
-                return ResourceManager.GetString(@"lblPromptOnConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptOnConnection", resourceCulture);
             }
         }
         
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPromptWithCredentialsFromThisFolder {
             get {
-                return ResourceManager.GetString(@"lblPromptWithCredentialsFromThisFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPromptWithCredentialsFromThisFolder", resourceCulture);
             }
         }
         
@@ -222,13 +222,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProperties {
             get {
-                return ResourceManager.GetString(@"lblProperties", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProperties", resourceCulture);
             }
         }
 
         public static string lblPropertyGrid {
             get {
-                return ResourceManager.GetString(@"lblPropertyGrid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPropertyGrid", resourceCulture);
             }
         }
         
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProtectDataFromScreenCapture {
             get {
-                return ResourceManager.GetString(@"lblProtectDataFromScreenCapture", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProtectDataFromScreenCapture", resourceCulture);
             }
         }
         
@@ -246,19 +246,19 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProtocol {
             get {
-                return ResourceManager.GetString(@"lblProtocol", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProtocol", resourceCulture);
             }
         }
 
         public static string lblProvider {
             get {
-                return ResourceManager.GetString(@"lblProvider", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProvider", resourceCulture);
             }
         }
         
         public static string lblProxy {
             get {
-                return ResourceManager.GetString(@"lblProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxy", resourceCulture);
             }
         }
 
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyCredentialRepository {
             get {
-                return ResourceManager.GetString(@"lblProxyCredentialRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyCredentialRepository", resourceCulture);
             }
         }
         
@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyDefault {
             get {
-                return ResourceManager.GetString(@"lblProxyDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyDefault", resourceCulture);
             }
         }
         
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyGateway {
             get {
-                return ResourceManager.GetString(@"lblProxyGateway", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyGateway", resourceCulture);
             }
         }
         
@@ -294,7 +294,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyHost {
             get {
-                return ResourceManager.GetString(@"lblProxyHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyHost", resourceCulture);
             }
         }
         
@@ -303,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyHostWithoutPort {
             get {
-                return ResourceManager.GetString(@"lblProxyHostWithoutPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyHostWithoutPort", resourceCulture);
             }
         }
         
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyMode {
             get {
-                return ResourceManager.GetString(@"lblProxyMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyMode", resourceCulture);
             }
         }
         
@@ -321,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyPassword {
             get {
-                return ResourceManager.GetString(@"lblProxyPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyPassword", resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyPort {
             get {
-                return ResourceManager.GetString(@"lblProxyPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyPort", resourceCulture);
             }
         }
         
@@ -339,7 +339,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyServerAddress {
             get {
-                return ResourceManager.GetString(@"lblProxyServerAddress", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyServerAddress", resourceCulture);
             }
         }
         
@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyServerNotInstalled {
             get {
-                return ResourceManager.GetString(@"lblProxyServerNotInstalled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyServerNotInstalled", resourceCulture);
             }
         }
         
@@ -357,13 +357,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxySettings {
             get {
-                return ResourceManager.GetString(@"lblProxySettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxySettings", resourceCulture);
             }
         }
 
         public static string lblProxyTunnel {
             get {
-                return ResourceManager.GetString(@"lblProxyTunnel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyTunnel", resourceCulture);
             }
         }
 
@@ -372,7 +372,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyType {
             get {
-                return ResourceManager.GetString(@"lblProxyType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyType", resourceCulture);
             }
         }
         
@@ -381,7 +381,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyUrl {
             get {
-                return ResourceManager.GetString(@"lblProxyUrl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyUrl", resourceCulture);
             }
         }
         
@@ -390,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyUseCredentialRepository {
             get {
-                return ResourceManager.GetString(@"lblProxyUseCredentialRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyUseCredentialRepository", resourceCulture);
             }
         }
         
@@ -399,7 +399,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblProxyUserName {
             get {
-                return ResourceManager.GetString(@"lblProxyUserName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblProxyUserName", resourceCulture);
             }
         }
         
@@ -408,7 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPSExecRemoteCommand {
             get {
-                return ResourceManager.GetString(@"lblPSExecRemoteCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPSExecRemoteCommand", resourceCulture);
             }
         }
         
@@ -417,13 +417,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPublicMode {
             get {
-                return ResourceManager.GetString(@"lblPublicMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPublicMode", resourceCulture);
             }
         }
         
         public static string lblPublicReadAccessForBlobsOnly {
             get {
-                return ResourceManager.GetString(@"lblPublicReadAccessForBlobsOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPublicReadAccessForBlobsOnly", resourceCulture);
             }
         }
         
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPublicReadAccessForBlobsOnlyDescription {
             get {
-                return ResourceManager.GetString(@"lblPublicReadAccessForBlobsOnlyDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPublicReadAccessForBlobsOnlyDescription", resourceCulture);
             }
         }
         
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPublisher {
             get {
-                return ResourceManager.GetString(@"lblPublisher", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPublisher", resourceCulture);
             }
         }
         
@@ -450,7 +450,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPurchase {
             get {
-                return ResourceManager.GetString(@"lblPurchase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPurchase", resourceCulture);
             }
         }
         
@@ -459,37 +459,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblPurchaseDate {
             get {
-                return ResourceManager.GetString(@"lblPurchaseDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPurchaseDate", resourceCulture);
             }
         }
 
         public static string lblPVM {
             get {
-                return ResourceManager.GetString(@"lblPVM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPVM", resourceCulture);
             }
         }
         
         public static string lblPVMAndroid {
             get {
-                return ResourceManager.GetString(@"lblPVMAndroid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPVMAndroid", resourceCulture);
             }
         }
         
         public static string lblPVMiOS {
             get {
-                return ResourceManager.GetString(@"lblPVMiOS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPVMiOS", resourceCulture);
             }
         }
         
         public static string lblPVMMac {
             get {
-                return ResourceManager.GetString(@"lblPVMMac", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPVMMac", resourceCulture);
             }
         }
         
         public static string lblPVMWindows {
             get {
-                return ResourceManager.GetString(@"lblPVMWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblPVMWindows", resourceCulture);
             }
         }
         
@@ -498,7 +498,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuery {
             get {
-                return ResourceManager.GetString(@"lblQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuery", resourceCulture);
             }
         }
         
@@ -507,13 +507,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQueryName {
             get {
-                return ResourceManager.GetString(@"lblQueryName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQueryName", resourceCulture);
             }
         }
 
         public static string lblQueryNamedConnection {
             get {
-                return ResourceManager.GetString(@"lblQueryNamedConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQueryNamedConnection", resourceCulture);
             }
         }
         
@@ -522,7 +522,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQueryType {
             get {
-                return ResourceManager.GetString(@"lblQueryType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQueryType", resourceCulture);
             }
         }
         
@@ -531,7 +531,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuestion {
             get {
-                return ResourceManager.GetString(@"lblQuestion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuestion", resourceCulture);
             }
         }
         
@@ -540,7 +540,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuestionAnswer {
             get {
-                return ResourceManager.GetString(@"lblQuestionAnswer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuestionAnswer", resourceCulture);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQueued {
             get {
-                return ResourceManager.GetString(@"lblQueued", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQueued", resourceCulture);
             }
         }
         
@@ -558,7 +558,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuick {
             get {
-                return ResourceManager.GetString(@"lblQuick", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuick", resourceCulture);
             }
         }
         
@@ -567,7 +567,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuickAccessToolBarLayout {
             get {
-                return ResourceManager.GetString(@"lblQuickAccessToolBarLayout", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuickAccessToolBarLayout", resourceCulture);
             }
         }
         
@@ -576,7 +576,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuickConnectHistory {
             get {
-                return ResourceManager.GetString(@"lblQuickConnectHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuickConnectHistory", resourceCulture);
             }
         }
         
@@ -585,7 +585,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuickConnectOpenEmbedded {
             get {
-                return ResourceManager.GetString(@"lblQuickConnectOpenEmbedded", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuickConnectOpenEmbedded", resourceCulture);
             }
         }
         
@@ -594,7 +594,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuickConnectPrefix {
             get {
-                return ResourceManager.GetString(@"lblQuickConnectPrefix", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuickConnectPrefix", resourceCulture);
             }
         }
         
@@ -603,7 +603,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuickConnectShowDefaultTemplates {
             get {
-                return ResourceManager.GetString(@"lblQuickConnectShowDefaultTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuickConnectShowDefaultTemplates", resourceCulture);
             }
         }
         
@@ -612,7 +612,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuickConnectSorted {
             get {
-                return ResourceManager.GetString(@"lblQuickConnectSorted", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuickConnectSorted", resourceCulture);
             }
         }
         
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuitAfterDisconnect {
             get {
-                return ResourceManager.GetString(@"lblQuitAfterDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuitAfterDisconnect", resourceCulture);
             }
         }
         
@@ -630,7 +630,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblQuitWhenDone {
             get {
-                return ResourceManager.GetString(@"lblQuitWhenDone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblQuitWhenDone", resourceCulture);
             }
         }
 
@@ -639,7 +639,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRack {
             get {
-                return ResourceManager.GetString(@"lblRack", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRack", resourceCulture);
             }
         }
         
@@ -648,7 +648,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadius {
             get {
-                return ResourceManager.GetString(@"lblRadius", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadius", resourceCulture);
             }
         }
         
@@ -657,7 +657,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusClientPort {
             get {
-                return ResourceManager.GetString(@"lblRadiusClientPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusClientPort", resourceCulture);
             }
         }
         
@@ -666,7 +666,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusFailedOver {
             get {
-                return ResourceManager.GetString(@"lblRadiusFailedOver", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusFailedOver", resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusNasIdentifier {
             get {
-                return ResourceManager.GetString(@"lblRadiusNasIdentifier", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusNasIdentifier", resourceCulture);
             }
         }
         
@@ -684,7 +684,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusPassword {
             get {
-                return ResourceManager.GetString(@"lblRadiusPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusPassword", resourceCulture);
             }
         }
         
@@ -693,7 +693,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusServerIp {
             get {
-                return ResourceManager.GetString(@"lblRadiusServerIp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusServerIp", resourceCulture);
             }
         }
         
@@ -702,7 +702,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusServerPort {
             get {
-                return ResourceManager.GetString(@"lblRadiusServerPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusServerPort", resourceCulture);
             }
         }
         
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadiusSharedSecret {
             get {
-                return ResourceManager.GetString(@"lblRadiusSharedSecret", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadiusSharedSecret", resourceCulture);
             }
         }
         
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRadminAddressPort {
             get {
-                return ResourceManager.GetString(@"lblRadminAddressPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRadminAddressPort", resourceCulture);
             }
         }
         
@@ -729,7 +729,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRandomDelay {
             get {
-                return ResourceManager.GetString(@"lblRandomDelay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRandomDelay", resourceCulture);
             }
         }
         
@@ -738,13 +738,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRasPhoneNumber {
             get {
-                return ResourceManager.GetString(@"lblRasPhoneNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRasPhoneNumber", resourceCulture);
             }
         }
 
         public static string lblRDCommander {
             get {
-                return ResourceManager.GetString(@"lblRDCommander", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDCommander", resourceCulture);
             }
         }
 
@@ -753,7 +753,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDCommanderIsSupported {
             get {
-                return ResourceManager.GetString(@"lblRDCommanderIsSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDCommanderIsSupported", resourceCulture);
             }
         }
         
@@ -762,7 +762,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRdiFile {
             get {
-                return ResourceManager.GetString(@"lblRdiFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRdiFile", resourceCulture);
             }
         }
         
@@ -771,7 +771,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRdiMemory {
             get {
-                return ResourceManager.GetString(@"lblRdiMemory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRdiMemory", resourceCulture);
             }
         }
         
@@ -780,7 +780,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDM {
             get {
-                return ResourceManager.GetString(@"lblRDM", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDM", resourceCulture);
             }
         }
         
@@ -789,7 +789,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDMAndroid {
             get {
-                return ResourceManager.GetString(@"lblRDMAndroid", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMAndroid", resourceCulture);
             }
         }
         
@@ -798,13 +798,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDMCredentialsWillOnlyWorkIfTheSpecifiedRoyalTS {
             get {
-                return ResourceManager.GetString(@"lblRDMCredentialsWillOnlyWorkIfTheSpecifiedRoyalTS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMCredentialsWillOnlyWorkIfTheSpecifiedRoyalTS", resourceCulture);
             }
         }
 
         public static string lblRDMiOS {
             get {
-                return ResourceManager.GetString(@"lblRDMiOS", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMiOS", resourceCulture);
             }
         }
         
@@ -813,7 +813,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRdmJumpSettings {
             get {
-                return ResourceManager.GetString(@"lblRdmJumpSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRdmJumpSettings", resourceCulture);
             }
         }
         
@@ -822,13 +822,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDMMac {
             get {
-                return ResourceManager.GetString(@"lblRDMMac", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMMac", resourceCulture);
             }
         }
 
         public static string lblRDMO {
             get {
-                return ResourceManager.GetString(@"lblRDMO", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMO", resourceCulture);
             }
         }
         
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDMOCredentials {
             get {
-                return ResourceManager.GetString(@"lblRDMOCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMOCredentials", resourceCulture);
             }
         }
         
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDMWindows {
             get {
-                return ResourceManager.GetString(@"lblRDMWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDMWindows", resourceCulture);
             }
         }
         
@@ -855,7 +855,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDP {
             get {
-                return ResourceManager.GetString(@"lblRDP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDP", resourceCulture);
             }
         }
         
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDPAuthenticationPolicyText {
             get {
-                return ResourceManager.GetString(@"lblRDPAuthenticationPolicyText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDPAuthenticationPolicyText", resourceCulture);
             }
         }
         
@@ -877,13 +877,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDPAuthenticationText {
             get {
-                return ResourceManager.GetString(@"lblRDPAuthenticationText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDPAuthenticationText", resourceCulture);
             }
         }
 
         public static string lblRDPEnableHardwareMode {
             get {
-                return ResourceManager.GetString(@"lblRDPEnableHardwareMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDPEnableHardwareMode", resourceCulture);
             }
         }
         
@@ -892,7 +892,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDPEngineMac {
             get {
-                return ResourceManager.GetString(@"lblRDPEngineMac", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDPEngineMac", resourceCulture);
             }
         }
         
@@ -901,7 +901,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblRDPFileLink {
             get {
-                return ResourceManager.GetString(@"lblRDPFileLink", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(@"lblRDPFileLink", resourceCulture);
             }
         }
     }

@@ -3,649 +3,649 @@ namespace Daldevel.RemoteDesktopManager.Properties {
 
 		public static string lblSaveToFilePFX {
             get {
-                return ResourceManager.GetString("lblSaveToFilePFX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSaveToFilePFX", resourceCulture);
             }
         }
         
         public static string lblSaveToOptions {
             get {
-                return ResourceManager.GetString("lblSaveToOptions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSaveToOptions", resourceCulture);
             }
         }
         
         public static string lblScaled {
             get {
-                return ResourceManager.GetString("lblScaled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScaled", resourceCulture);
             }
         }
         
         public static string lblScanConfiguration {
             get {
-                return ResourceManager.GetString("lblScanConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanConfiguration", resourceCulture);
             }
         }
         
         public static string lblScanConfigurationDeleteConfirmation {
             get {
-                return ResourceManager.GetString("lblScanConfigurationDeleteConfirmation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanConfigurationDeleteConfirmation", resourceCulture);
             }
         }
         
         public static string lblScanConfigurationType {
             get {
-                return ResourceManager.GetString("lblScanConfigurationType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanConfigurationType", resourceCulture);
             }
         }
         
         public static string lblScanCredentials {
             get {
-                return ResourceManager.GetString("lblScanCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanCredentials", resourceCulture);
             }
         }
         
         public static string lblScanHistoryOfX {
             get {
-                return ResourceManager.GetString("lblScanHistoryOfX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanHistoryOfX", resourceCulture);
             }
         }
         
         public static string lblScanHostWithCredentials {
             get {
-                return ResourceManager.GetString("lblScanHostWithCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanHostWithCredentials", resourceCulture);
             }
         }
         
         public static string lblScanPort {
             get {
-                return ResourceManager.GetString("lblScanPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanPort", resourceCulture);
             }
         }
         
         public static string lblScanPortX {
             get {
-                return ResourceManager.GetString("lblScanPortX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanPortX", resourceCulture);
             }
         }
         
         public static string lblScanType {
             get {
-                return ResourceManager.GetString("lblScanType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScanType", resourceCulture);
             }
         }
         
         public static string lblSCCM2007 {
             get {
-                return ResourceManager.GetString("lblSCCM2007", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSCCM2007", resourceCulture);
             }
         }
         
         public static string lblSchedulerRequirements {
             get {
-                return ResourceManager.GetString("lblSchedulerRequirements", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSchedulerRequirements", resourceCulture);
             }
         }
         
         public static string lblSchedulerService {
             get {
-                return ResourceManager.GetString("lblSchedulerService", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSchedulerService", resourceCulture);
             }
         }
         
         public static string lblSchedulerStatus {
             get {
-                return ResourceManager.GetString("lblSchedulerStatus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSchedulerStatus", resourceCulture);
             }
         }
         
         public static string lblSchema {
             get {
-                return ResourceManager.GetString("lblSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSchema", resourceCulture);
             }
         }
         
         public static string lblSchemaName {
             get {
-                return ResourceManager.GetString("lblSchemaName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSchemaName", resourceCulture);
             }
         }
         
         public static string lblScope {
             get {
-                return ResourceManager.GetString("lblScope", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScope", resourceCulture);
             }
         }
         
         public static string lblSCP {
             get {
-                return ResourceManager.GetString("lblSCP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSCP", resourceCulture);
             }
         }
         
         public static string lblScreen {
             get {
-                return ResourceManager.GetString("lblScreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreen", resourceCulture);
             }
         }
         
         public static string lblScreenConnectMeeting {
             get {
-                return ResourceManager.GetString("lblScreenConnectMeeting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenConnectMeeting", resourceCulture);
             }
         }
         
         public static string lblScreenConnectSupportSession {
             get {
-                return ResourceManager.GetString("lblScreenConnectSupportSession", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenConnectSupportSession", resourceCulture);
             }
         }
         
         public static string lblScreenConnectUserDisplayNameChangeAvailability {
             get {
-                return ResourceManager.GetString("lblScreenConnectUserDisplayNameChangeAvailability", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenConnectUserDisplayNameChangeAvailability", resourceCulture);
             }
         }
         
         public static string lblScreenDisplay {
             get {
-                return ResourceManager.GetString("lblScreenDisplay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenDisplay", resourceCulture);
             }
         }
         
         public static string lblScreenHeight {
             get {
-                return ResourceManager.GetString("lblScreenHeight", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenHeight", resourceCulture);
             }
         }
         
         public static string lblScreenInfo {
             get {
-                return ResourceManager.GetString("lblScreenInfo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenInfo", resourceCulture);
             }
         }
         
         public static string lblScreenMode {
             get {
-                return ResourceManager.GetString("lblScreenMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenMode", resourceCulture);
             }
         }
         
         public static string lblScreenshot {
             get {
-                return ResourceManager.GetString("lblScreenshot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenshot", resourceCulture);
             }
         }
         
         public static string lblScreenshotPath {
             get {
-                return ResourceManager.GetString("lblScreenshotPath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenshotPath", resourceCulture);
             }
         }
         
         public static string lblScreenSizingMode {
             get {
-                return ResourceManager.GetString("lblScreenSizingMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenSizingMode", resourceCulture);
             }
         }
         
         public static string lblScreenStretching {
             get {
-                return ResourceManager.GetString("lblScreenStretching", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenStretching", resourceCulture);
             }
         }
         
         public static string lblScreenWidth {
             get {
-                return ResourceManager.GetString("lblScreenWidth", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScreenWidth", resourceCulture);
             }
         }
         
         public static string lblScript {
             get {
-                return ResourceManager.GetString("lblScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScript", resourceCulture);
             }
         }
         
         public static string lblScriptErrorsSuppressed {
             get {
-                return ResourceManager.GetString("lblScriptErrorsSuppressed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScriptErrorsSuppressed", resourceCulture);
             }
         }
         
         public static string lblScriptFilename {
             get {
-                return ResourceManager.GetString("lblScriptFilename", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScriptFilename", resourceCulture);
             }
         }
         
         public static string lblScriptTool {
             get {
-                return ResourceManager.GetString("lblScriptTool", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblScriptTool", resourceCulture);
             }
         }
         
         public static string lblSearch {
             get {
-                return ResourceManager.GetString("lblSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearch", resourceCulture);
             }
         }
         
         public static string lblSearchConnections {
             get {
-                return ResourceManager.GetString("lblSearchConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchConnections", resourceCulture);
             }
         }
         
         public static string lblSearchDataSources {
             get {
-                return ResourceManager.GetString("lblSearchDataSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchDataSources", resourceCulture);
             }
         }
         
         public static string lblSearchNext {
             get {
-                return ResourceManager.GetString("lblSearchNext", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchNext", resourceCulture);
             }
         }
         
         public static string lblSearchPrevious {
             get {
-                return ResourceManager.GetString("lblSearchPrevious", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchPrevious", resourceCulture);
             }
         }
         
         public static string lblSearchScope {
             get {
-                return ResourceManager.GetString("lblSearchScope", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchScope", resourceCulture);
             }
         }
         
         public static string lblSearchSetting {
             get {
-                return ResourceManager.GetString("lblSearchSetting", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchSetting", resourceCulture);
             }
         }
         
         public static string lblSearchString {
             get {
-                return ResourceManager.GetString("lblSearchString", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSearchString", resourceCulture);
             }
         }
         
         public static string lblSec {
             get {
-                return ResourceManager.GetString("lblSec", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSec", resourceCulture);
             }
         }
         
         public static string lblSec3 {
             get {
-                return ResourceManager.GetString("lblSec3", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSec3", resourceCulture);
             }
         }
         
         public static string lblSecLowercase {
             get {
-                return ResourceManager.GetString("lblSecLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecLowercase", resourceCulture);
             }
         }
         
         public static string lblSecondImport {
             get {
-                return ResourceManager.GetString("lblSecondImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecondImport", resourceCulture);
             }
         }
         
         public static string lblSecondLowercase {
             get {
-                return ResourceManager.GetString("lblSecondLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecondLowercase", resourceCulture);
             }
         }
         
         public static string lblSecondPasswordMode {
             get {
-                return ResourceManager.GetString("lblSecondPasswordMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecondPasswordMode", resourceCulture);
             }
         }
         
         public static string lblSeconds {
             get {
-                return ResourceManager.GetString("lblSeconds", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSeconds", resourceCulture);
             }
         }
         
         public static string lblSecondsLowercase {
             get {
-                return ResourceManager.GetString("lblSecondsLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecondsLowercase", resourceCulture);
             }
         }
         
         public static string lblSecredId {
             get {
-                return ResourceManager.GetString("lblSecredId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecredId", resourceCulture);
             }
         }
         
         public static string lblSecret {
             get {
-                return ResourceManager.GetString("lblSecret", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecret", resourceCulture);
             }
         }
         
         public static string lblSecretAccessKey {
             get {
-                return ResourceManager.GetString("lblSecretAccessKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecretAccessKey", resourceCulture);
             }
         }
         
         public static string lblSecretId {
             get {
-                return ResourceManager.GetString("lblSecretId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecretId", resourceCulture);
             }
         }
         
         public static string lblSecretKey {
             get {
-                return ResourceManager.GetString("lblSecretKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecretKey", resourceCulture);
             }
         }
         
         public static string lblSecretName {
             get {
-                return ResourceManager.GetString("lblSecretName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecretName", resourceCulture);
             }
         }
         
         public static string lblSecretServer {
             get {
-                return ResourceManager.GetString("lblSecretServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecretServer", resourceCulture);
             }
         }
         
         public static string lblSecretServerThisModeIsNotSupported {
             get {
-                return ResourceManager.GetString("lblSecretServerThisModeIsNotSupported", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecretServerThisModeIsNotSupported", resourceCulture);
             }
         }
         
         public static string lblSecsLowercase {
             get {
-                return ResourceManager.GetString("lblSecsLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecsLowercase", resourceCulture);
             }
         }
         
         public static string lblSecureCode {
             get {
-                return ResourceManager.GetString("lblSecureCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecureCode", resourceCulture);
             }
         }
         
         public static string lblSecured {
             get {
-                return ResourceManager.GetString("lblSecured", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecured", resourceCulture);
             }
         }
         
         public static string lblSecureTransfers {
             get {
-                return ResourceManager.GetString("lblSecureTransfers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecureTransfers", resourceCulture);
             }
         }
         
         public static string lblSecureWithPassword {
             get {
-                return ResourceManager.GetString("lblSecureWithPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecureWithPassword", resourceCulture);
             }
         }
         
         public static string lblSecurity {
             get {
-                return ResourceManager.GetString("lblSecurity", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurity", resourceCulture);
             }
         }
         
         public static string lblSecurityCode {
             get {
-                return ResourceManager.GetString("lblSecurityCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityCode", resourceCulture);
             }
         }
         
         public static string lblSecurityEngineID {
             get {
-                return ResourceManager.GetString("lblSecurityEngineID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityEngineID", resourceCulture);
             }
         }
         
         public static string lblSecurityGroup {
             get {
-                return ResourceManager.GetString("lblSecurityGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityGroup", resourceCulture);
             }
         }
         
         public static string lblSecurityGroups {
             get {
-                return ResourceManager.GetString("lblSecurityGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityGroups", resourceCulture);
             }
         }
         
         public static string lblSecurityMode {
             get {
-                return ResourceManager.GetString("lblSecurityMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityMode", resourceCulture);
             }
         }
         
         public static string lblSecurityName {
             get {
-                return ResourceManager.GetString("lblSecurityName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityName", resourceCulture);
             }
         }
         
         public static string lblSecuritySettings {
             get {
-                return ResourceManager.GetString("lblSecuritySettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecuritySettings", resourceCulture);
             }
         }
         
         public static string lblSecurityType {
             get {
-                return ResourceManager.GetString("lblSecurityType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSecurityType", resourceCulture);
             }
         }
         
         public static string lblSelectADevice {
             get {
-                return ResourceManager.GetString("lblSelectADevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectADevice", resourceCulture);
             }
         }
         
         public static string lblSelectBackupToRestore {
             get {
-                return ResourceManager.GetString("lblSelectBackupToRestore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectBackupToRestore", resourceCulture);
             }
         }
         
         public static string lblSelectBy {
             get {
-                return ResourceManager.GetString("lblSelectBy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectBy", resourceCulture);
             }
         }
         
         public static string lblSelectByIP {
             get {
-                return ResourceManager.GetString("lblSelectByIP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectByIP", resourceCulture);
             }
         }
         
         public static string lblSelectCountry {
             get {
-                return ResourceManager.GetString("lblSelectCountry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectCountry", resourceCulture);
             }
         }
         
         public static string lblSelectCredentials {
             get {
-                return ResourceManager.GetString("lblSelectCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectCredentials", resourceCulture);
             }
         }
         
         public static string lblSelectDeselectAllEntries {
             get {
-                return ResourceManager.GetString("lblSelectDeselectAllEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectDeselectAllEntries", resourceCulture);
             }
         }
         
         public static string lblSelectDeselectDataEntries {
             get {
-                return ResourceManager.GetString("lblSelectDeselectDataEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectDeselectDataEntries", resourceCulture);
             }
         }
         
         public static string lblSelectDestinationRepository {
             get {
-                return ResourceManager.GetString("lblSelectDestinationRepository", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectDestinationRepository", resourceCulture);
             }
         }
         
         public static string lblSelectedBackup {
             get {
-                return ResourceManager.GetString("lblSelectedBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectedBackup", resourceCulture);
             }
         }
         
         public static string lblSelectedPassword {
             get {
-                return ResourceManager.GetString("lblSelectedPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectedPassword", resourceCulture);
             }
         }
         
         public static string lblSelectedSessionInNavigationPane {
             get {
-                return ResourceManager.GetString("lblSelectedSessionInNavigationPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectedSessionInNavigationPane", resourceCulture);
             }
         }
         
         public static string lblSelectEndpoint {
             get {
-                return ResourceManager.GetString("lblSelectEndpoint", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectEndpoint", resourceCulture);
             }
         }
         
         public static string lblSelectEntriesToTransfer {
             get {
-                return ResourceManager.GetString("lblSelectEntriesToTransfer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectEntriesToTransfer", resourceCulture);
             }
         }
         
         public static string lblSelectFolder {
             get {
-                return ResourceManager.GetString("lblSelectFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectFolder", resourceCulture);
             }
         }
         
         public static string lblSelectInNavigationPane {
             get {
-                return ResourceManager.GetString("lblSelectInNavigationPane", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectInNavigationPane", resourceCulture);
             }
         }
         
         public static string lblSelection {
             get {
-                return ResourceManager.GetString("lblSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelection", resourceCulture);
             }
         }
         
         public static string lblSelectScanType {
             get {
-                return ResourceManager.GetString("lblSelectScanType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectScanType", resourceCulture);
             }
         }
         
         public static string lblSelectTheDevicesAndResourcesToUseInRemote {
             get {
-                return ResourceManager.GetString("lblSelectTheDevicesAndResourcesToUseInRemote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectTheDevicesAndResourcesToUseInRemote", resourceCulture);
             }
         }
         
         public static string lblSelectTheRDPJumpHost {
             get {
-                return ResourceManager.GetString("lblSelectTheRDPJumpHost", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSelectTheRDPJumpHost", resourceCulture);
             }
         }
         
         public static string lblSendCommandsWithTwoDashes {
             get {
-                return ResourceManager.GetString("lblSendCommandsWithTwoDashes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendCommandsWithTwoDashes", resourceCulture);
             }
         }
         
         public static string lblSendCredentialsThroughKeystrokes {
             get {
-                return ResourceManager.GetString("lblSendCredentialsThroughKeystrokes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendCredentialsThroughKeystrokes", resourceCulture);
             }
         }
         
         public static string lblSendDataSourceInformation {
             get {
-                return ResourceManager.GetString("lblSendDataSourceInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendDataSourceInformation", resourceCulture);
             }
         }
         
         public static string lblSendDiagnosticInformation {
             get {
-                return ResourceManager.GetString("lblSendDiagnosticInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendDiagnosticInformation", resourceCulture);
             }
         }
         
         public static string lblSendEmailAs {
             get {
-                return ResourceManager.GetString("lblSendEmailAs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendEmailAs", resourceCulture);
             }
         }
         
         public static string lblSendErrorMessageToDaldevel {
             get {
-                return ResourceManager.GetString("lblSendErrorMessageToDaldevel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendErrorMessageToDaldevel", resourceCulture);
             }
         }
         
         public static string lblSendKeepalivePings {
             get {
-                return ResourceManager.GetString("lblSendKeepalivePings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendKeepalivePings", resourceCulture);
             }
         }
         
         public static string lblSendMessage {
             get {
-                return ResourceManager.GetString("lblSendMessage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendMessage", resourceCulture);
             }
         }
         
         public static string lblSendNumLockKeyAfterConnect {
             get {
-                return ResourceManager.GetString("lblSendNumLockKeyAfterConnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendNumLockKeyAfterConnect", resourceCulture);
             }
         }
         
         public static string lblSendPin {
             get {
-                return ResourceManager.GetString("lblSendPin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendPin", resourceCulture);
             }
         }
         
         public static string lblSendResetEmailTo {
             get {
-                return ResourceManager.GetString("lblSendResetEmailTo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendResetEmailTo", resourceCulture);
             }
         }
         
         public static string lblSendThroughHeader {
             get {
-                return ResourceManager.GetString("lblSendThroughHeader", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendThroughHeader", resourceCulture);
             }
         }
         
         public static string lblSendUserEmailInvite {
             get {
-                return ResourceManager.GetString("lblSendUserEmailInvite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSendUserEmailInvite", resourceCulture);
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStorageAccount {
             get {
-                return ResourceManager.GetString("lblStorageAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStorageAccount", resourceCulture);
             }
         }
         
@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStorageClass {
             get {
-                return ResourceManager.GetString("lblStorageClass", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStorageClass", resourceCulture);
             }
         }
         
@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStore {
             get {
-                return ResourceManager.GetString("lblStore", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStore", resourceCulture);
             }
         }
         
@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStoreConfig {
             get {
-                return ResourceManager.GetString("lblStoreConfig", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStoreConfig", resourceCulture);
             }
         }
         
@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStoreInDatabase {
             get {
-                return ResourceManager.GetString("lblStoreInDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStoreInDatabase", resourceCulture);
             }
         }
         
@@ -56,7 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStoreMailLocally {
             get {
-                return ResourceManager.GetString("lblStoreMailLocally", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStoreMailLocally", resourceCulture);
             }
         }
         
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblStorePasswordLocally {
             get {
-                return ResourceManager.GetString("lblStorePasswordLocally", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblStorePasswordLocally", resourceCulture);
             }
         }
         
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubConnection {
             get {
-                return ResourceManager.GetString("lblSubConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubConnection", resourceCulture);
             }
         }
         
@@ -83,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubConnectionMode {
             get {
-                return ResourceManager.GetString("lblSubConnectionMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubConnectionMode", resourceCulture);
             }
         }
         
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubject {
             get {
-                return ResourceManager.GetString("lblSubject", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubject", resourceCulture);
             }
         }
         
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubmit {
             get {
-                return ResourceManager.GetString("lblSubmit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubmit", resourceCulture);
             }
         }
         
@@ -110,7 +110,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubnet {
             get {
-                return ResourceManager.GetString("lblSubnet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubnet", resourceCulture);
             }
         }
         
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubscription {
             get {
-                return ResourceManager.GetString("lblSubscription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubscription", resourceCulture);
             }
         }
         
@@ -128,7 +128,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubscriptionEnd {
             get {
-                return ResourceManager.GetString("lblSubscriptionEnd", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubscriptionEnd", resourceCulture);
             }
         }
         
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubscriptionEndValue {
             get {
-                return ResourceManager.GetString("lblSubscriptionEndValue", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubscriptionEndValue", resourceCulture);
             }
         }
         
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubscriptionID {
             get {
-                return ResourceManager.GetString("lblSubscriptionID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubscriptionID", resourceCulture);
             }
         }
         
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSubscriptionKey {
             get {
-                return ResourceManager.GetString("lblSubscriptionKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSubscriptionKey", resourceCulture);
             }
         }
         
@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSuccess {
             get {
-                return ResourceManager.GetString("lblSuccess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSuccess", resourceCulture);
             }
         }
         
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSuccessful {
             get {
-                return ResourceManager.GetString("lblSuccessful", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSuccessful", resourceCulture);
             }
         }
         
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSuffixRemoteManagement {
             get {
-                return ResourceManager.GetString("lblSuffixRemoteManagement", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSuffixRemoteManagement", resourceCulture);
             }
         }
         
@@ -191,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSuffixServerHomePage {
             get {
-                return ResourceManager.GetString("lblSuffixServerHomePage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSuffixServerHomePage", resourceCulture);
             }
         }
         
@@ -200,7 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSummary {
             get {
-                return ResourceManager.GetString("lblSummary", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSummary", resourceCulture);
             }
         }
         
@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSunday {
             get {
-                return ResourceManager.GetString("lblSunday", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSunday", resourceCulture);
             }
         }
         
@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSupplier {
             get {
-                return ResourceManager.GetString("lblSupplier", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSupplier", resourceCulture);
             }
         }
         
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSupportLocalPasswordSaving {
             get {
-                return ResourceManager.GetString("lblSupportLocalPasswordSaving", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSupportLocalPasswordSaving", resourceCulture);
             }
         }
         
@@ -236,7 +236,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSupportPhoneNumber {
             get {
-                return ResourceManager.GetString("lblSupportPhoneNumber", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSupportPhoneNumber", resourceCulture);
             }
         }
         
@@ -245,7 +245,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSupportsAutomaticGraphicsSwitching {
             get {
-                return ResourceManager.GetString("lblSupportsAutomaticGraphicsSwitching", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSupportsAutomaticGraphicsSwitching", resourceCulture);
             }
         }
         
@@ -254,7 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSupportsDiskQuotas {
             get {
-                return ResourceManager.GetString("lblSupportsDiskQuotas", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSupportsDiskQuotas", resourceCulture);
             }
         }
         
@@ -263,7 +263,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSupportsFileBasedCompression {
             get {
-                return ResourceManager.GetString("lblSupportsFileBasedCompression", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSupportsFileBasedCompression", resourceCulture);
             }
         }
         
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSuppressScriptErrors {
             get {
-                return ResourceManager.GetString("lblSuppressScriptErrors", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSuppressScriptErrors", resourceCulture);
             }
         }
         
@@ -281,7 +281,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSuspend {
             get {
-                return ResourceManager.GetString("lblSuspend", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSuspend", resourceCulture);
             }
         }
         
@@ -290,7 +290,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSwap {
             get {
-                return ResourceManager.GetString("lblSwap", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSwap", resourceCulture);
             }
         }
         
@@ -299,7 +299,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSwapDescription {
             get {
-                return ResourceManager.GetString("lblSwapDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSwapDescription", resourceCulture);
             }
         }
         
@@ -308,7 +308,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSwapMouseButtons {
             get {
-                return ResourceManager.GetString("lblSwapMouseButtons", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSwapMouseButtons", resourceCulture);
             }
         }
         
@@ -317,7 +317,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSWIFT {
             get {
-                return ResourceManager.GetString("lblSWIFT", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSWIFT", resourceCulture);
             }
         }
         
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSyllables {
             get {
-                return ResourceManager.GetString("lblSyllables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSyllables", resourceCulture);
             }
         }
         
@@ -335,7 +335,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSymbolCharacterCountX {
             get {
-                return ResourceManager.GetString("lblSymbolCharacterCountX", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSymbolCharacterCountX", resourceCulture);
             }
         }
         
@@ -344,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSymbols {
             get {
-                return ResourceManager.GetString("lblSymbols", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSymbols", resourceCulture);
             }
         }
         
@@ -353,7 +353,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSyncDataSources {
             get {
-                return ResourceManager.GetString("lblSyncDataSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSyncDataSources", resourceCulture);
             }
         }
         
@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSyncDescription {
             get {
-                return ResourceManager.GetString("lblSyncDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSyncDescription", resourceCulture);
             }
         }
         
@@ -371,7 +371,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSyncGroup {
             get {
-                return ResourceManager.GetString("lblSyncGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSyncGroup", resourceCulture);
             }
         }
         
@@ -380,7 +380,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSynchronizer {
             get {
-                return ResourceManager.GetString("lblSynchronizer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSynchronizer", resourceCulture);
             }
         }
         
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSynchronizers {
             get {
-                return ResourceManager.GetString("lblSynchronizers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSynchronizers", resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSyncKeywords {
             get {
-                return ResourceManager.GetString("lblSyncKeywords", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSyncKeywords", resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSysAdminTag {
             get {
-                return ResourceManager.GetString("lblSysAdminTag", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSysAdminTag", resourceCulture);
             }
         }
         
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSyslog {
             get {
-                return ResourceManager.GetString("lblSyslog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSyslog", resourceCulture);
             }
         }
         
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystem {
             get {
-                return ResourceManager.GetString("lblSystem", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystem", resourceCulture);
             }
         }
         
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemDefault {
             get {
-                return ResourceManager.GetString("lblSystemDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemDefault", resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemInformation {
             get {
-                return ResourceManager.GetString("lblSystemInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemInformation", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemManufacturer {
             get {
-                return ResourceManager.GetString("lblSystemManufacturer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemManufacturer", resourceCulture);
             }
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemMessage {
             get {
-                return ResourceManager.GetString("lblSystemMessage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemMessage", resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemModel {
             get {
-                return ResourceManager.GetString("lblSystemModel", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemModel", resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemName {
             get {
-                return ResourceManager.GetString("lblSystemName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemName", resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblSystemType {
             get {
-                return ResourceManager.GetString("lblSystemType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblSystemType", resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabbed {
             get {
-                return ResourceManager.GetString("lblTabbed", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabbed", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabDelay {
             get {
-                return ResourceManager.GetString("lblTabDelay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabDelay", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabGroup {
             get {
-                return ResourceManager.GetString("lblTabGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabGroup", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabGroupBehavior {
             get {
-                return ResourceManager.GetString("lblTabGroupBehavior", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabGroupBehavior", resourceCulture);
             }
         }
         
@@ -533,7 +533,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTableName {
             get {
-                return ResourceManager.GetString("lblTableName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTableName", resourceCulture);
             }
         }
         
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTables {
             get {
-                return ResourceManager.GetString("lblTables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTables", resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabPageTitle {
             get {
-                return ResourceManager.GetString("lblTabPageTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabPageTitle", resourceCulture);
             }
         }
         
@@ -560,7 +560,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabsVisible {
             get {
-                return ResourceManager.GetString("lblTabsVisible", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabsVisible", resourceCulture);
             }
         }
         
@@ -569,7 +569,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTabTitle {
             get {
-                return ResourceManager.GetString("lblTabTitle", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTabTitle", resourceCulture);
             }
         }
         
@@ -578,7 +578,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTag {
             get {
-                return ResourceManager.GetString("lblTag", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTag", resourceCulture);
             }
         }
         
@@ -587,7 +587,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTagId {
             get {
-                return ResourceManager.GetString("lblTagId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTagId", resourceCulture);
             }
         }
         
@@ -596,7 +596,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTagName {
             get {
-                return ResourceManager.GetString("lblTagName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTagName", resourceCulture);
             }
         }
         
@@ -605,7 +605,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTags {
             get {
-                return ResourceManager.GetString("lblTags", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTags", resourceCulture);
             }
         }
         
@@ -614,7 +614,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTakeAutomaticallyRemoteControl {
             get {
-                return ResourceManager.GetString("lblTakeAutomaticallyRemoteControl", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTakeAutomaticallyRemoteControl", resourceCulture);
             }
         }
         
@@ -623,7 +623,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTapToGoOffline {
             get {
-                return ResourceManager.GetString("lblTapToGoOffline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTapToGoOffline", resourceCulture);
             }
         }
         
@@ -632,7 +632,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTapToGoOnline {
             get {
-                return ResourceManager.GetString("lblTapToGoOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTapToGoOnline", resourceCulture);
             }
         }
         
@@ -641,7 +641,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTarget {
             get {
-                return ResourceManager.GetString("lblTarget", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTarget", resourceCulture);
             }
         }
         
@@ -650,7 +650,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTargetEnvironment {
             get {
-                return ResourceManager.GetString("lblTargetEnvironment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTargetEnvironment", resourceCulture);
             }
         }
         
@@ -659,7 +659,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTargetFilePath {
             get {
-                return ResourceManager.GetString("lblTargetFilePath", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTargetFilePath", resourceCulture);
             }
         }
         
@@ -668,7 +668,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTargetType {
             get {
-                return ResourceManager.GetString("lblTargetType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTargetType", resourceCulture);
             }
         }
         
@@ -677,7 +677,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTargetVersion {
             get {
-                return ResourceManager.GetString("lblTargetVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTargetVersion", resourceCulture);
             }
         }
         
@@ -686,7 +686,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTask {
             get {
-                return ResourceManager.GetString("lblTask", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTask", resourceCulture);
             }
         }
         
@@ -695,7 +695,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTaskCategory {
             get {
-                return ResourceManager.GetString("lblTaskCategory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTaskCategory", resourceCulture);
             }
         }
         
@@ -704,7 +704,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTasks {
             get {
-                return ResourceManager.GetString("lblTasks", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTasks", resourceCulture);
             }
         }
         
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTCP_IP {
             get {
-                return ResourceManager.GetString("lblTCP_IP", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTCP_IP", resourceCulture);
             }
         }
         
@@ -722,7 +722,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTeam {
             get {
-                return ResourceManager.GetString("lblTeam", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTeam", resourceCulture);
             }
         }
         
@@ -731,7 +731,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTeamViewerId {
             get {
-                return ResourceManager.GetString("lblTeamViewerId", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTeamViewerId", resourceCulture);
             }
         }
         
@@ -740,7 +740,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTechnicianLaunchLink {
             get {
-                return ResourceManager.GetString("lblTechnicianLaunchLink", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTechnicianLaunchLink", resourceCulture);
             }
         }
         
@@ -749,7 +749,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTelephone {
             get {
-                return ResourceManager.GetString("lblTelephone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTelephone", resourceCulture);
             }
         }
         
@@ -758,7 +758,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTelnet {
             get {
-                return ResourceManager.GetString("lblTelnet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTelnet", resourceCulture);
             }
         }
         
@@ -767,7 +767,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTelnetLocalCommand {
             get {
-                return ResourceManager.GetString("lblTelnetLocalCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTelnetLocalCommand", resourceCulture);
             }
         }
         
@@ -776,7 +776,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTelnetSSHRLoginRaw {
             get {
-                return ResourceManager.GetString("lblTelnetSSHRLoginRaw", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTelnetSSHRLoginRaw", resourceCulture);
             }
         }
         
@@ -785,7 +785,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTemplate {
             get {
-                return ResourceManager.GetString("lblTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTemplate", resourceCulture);
             }
         }
         
@@ -794,7 +794,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTemplateName {
             get {
-                return ResourceManager.GetString("lblTemplateName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTemplateName", resourceCulture);
             }
         }
         
@@ -803,7 +803,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTemplates {
             get {
-                return ResourceManager.GetString("lblTemplates", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTemplates", resourceCulture);
             }
         }
         
@@ -812,7 +812,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalEncoding {
             get {
-                return ResourceManager.GetString("lblTerminalEncoding", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalEncoding", resourceCulture);
             }
         }
         
@@ -821,7 +821,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalEncodingRebex {
             get {
-                return ResourceManager.GetString("lblTerminalEncodingRebex", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalEncodingRebex", resourceCulture);
             }
         }
         
@@ -830,7 +830,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalFont {
             get {
-                return ResourceManager.GetString("lblTerminalFont", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalFont", resourceCulture);
             }
         }
         
@@ -839,7 +839,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalFontRebex {
             get {
-                return ResourceManager.GetString("lblTerminalFontRebex", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalFontRebex", resourceCulture);
             }
         }
         
@@ -848,7 +848,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalLargeToolbarMode {
             get {
-                return ResourceManager.GetString("lblTerminalLargeToolbarMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalLargeToolbarMode", resourceCulture);
             }
         }
         
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalName {
             get {
-                return ResourceManager.GetString("lblTerminalName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalName", resourceCulture);
             }
         }
         
@@ -866,7 +866,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalType {
             get {
-                return ResourceManager.GetString("lblTerminalType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalType", resourceCulture);
             }
         }
         
@@ -875,7 +875,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminalUsingColor {
             get {
-                return ResourceManager.GetString("lblTerminalUsingColor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminalUsingColor", resourceCulture);
             }
         }
         
@@ -884,7 +884,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTerminate {
             get {
-                return ResourceManager.GetString("lblTerminate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTerminate", resourceCulture);
             }
         }
         
@@ -893,7 +893,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblText {
             get {
-                return ResourceManager.GetString("lblText", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblText", resourceCulture);
             }
         }
         
@@ -902,7 +902,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTextSearch {
             get {
-                return ResourceManager.GetString("lblTextSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTextSearch", resourceCulture);
             }
         }
         
@@ -911,7 +911,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheAccountListIsFetchedFromTheDashlaneWebApp {
             get {
-                return ResourceManager.GetString("lblTheAccountListIsFetchedFromTheDashlaneWebApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheAccountListIsFetchedFromTheDashlaneWebApp", resourceCulture);
             }
         }
         
@@ -920,7 +920,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheAccountNotValidatedYet {
             get {
-                return ResourceManager.GetString("lblTheAccountNotValidatedYet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheAccountNotValidatedYet", resourceCulture);
             }
         }
         
@@ -929,7 +929,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheAuthenticityOfHostXCantBeEstablished {
             get {
-                return ResourceManager.GetString("lblTheAuthenticityOfHostXCantBeEstablished", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheAuthenticityOfHostXCantBeEstablished", resourceCulture);
             }
         }
         
@@ -938,7 +938,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheCertificateWillBeSavedInClearTextIfYouAllowVariables {
             get {
-                return ResourceManager.GetString("lblTheCertificateWillBeSavedInClearTextIfYouAllowVariables", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheCertificateWillBeSavedInClearTextIfYouAllowVariables", resourceCulture);
             }
         }
         
@@ -947,7 +947,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheDigitalCertificateAnswerMustBeSetToNo {
             get {
-                return ResourceManager.GetString("lblTheDigitalCertificateAnswerMustBeSetToNo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheDigitalCertificateAnswerMustBeSetToNo", resourceCulture);
             }
         }
         
@@ -956,7 +956,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheEntrysPrivateKeyWillBeIgnoredToAvoidConflictWithTheAgent {
             get {
-                return ResourceManager.GetString("lblTheEntrysPrivateKeyWillBeIgnoredToAvoidConflictWithTheAgent", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheEntrysPrivateKeyWillBeIgnoredToAvoidConflictWithTheAgent", resourceCulture);
             }
         }
         
@@ -965,7 +965,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheFileXWillBeCreatedInYourPublicDownloadFolder {
             get {
-                return ResourceManager.GetString("lblTheFileXWillBeCreatedInYourPublicDownloadFolder", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheFileXWillBeCreatedInYourPublicDownloadFolder", resourceCulture);
             }
         }
         
@@ -974,7 +974,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblTheFingerprintSentByTheRemoteHostIs {
             get {
-                return ResourceManager.GetString("lblTheFingerprintSentByTheRemoteHostIs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblTheFingerprintSentByTheRemoteHostIs", resourceCulture);
             }
         }
     }

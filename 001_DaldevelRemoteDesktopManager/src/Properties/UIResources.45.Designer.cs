@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWMIHelperGetRemoteSystemInformationHtmlDetails {
             get {
-                return ResourceManager.GetString("lblWMIHelperGetRemoteSystemInformationHtmlDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWMIHelperGetRemoteSystemInformationHtmlDetails", resourceCulture);
             }
         }
         
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWmiQuery {
             get {
-                return ResourceManager.GetString("lblWmiQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWmiQuery", resourceCulture);
             }
         }
         
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWOLPort {
             get {
-                return ResourceManager.GetString("lblWOLPort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWOLPort", resourceCulture);
             }
         }
         
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWordCount {
             get {
-                return ResourceManager.GetString("lblWordCount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWordCount", resourceCulture);
             }
         }
         
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWork {
             get {
-                return ResourceManager.GetString("lblWork", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWork", resourceCulture);
             }
         }
         
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkingDirectory {
             get {
-                return ResourceManager.GetString("lblWorkingDirectory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkingDirectory", resourceCulture);
             }
         }
         
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkingSetSize {
             get {
-                return ResourceManager.GetString("lblWorkingSetSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkingSetSize", resourceCulture);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkPhone {
             get {
-                return ResourceManager.GetString("lblWorkPhone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkPhone", resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkspace {
             get {
-                return ResourceManager.GetString("lblWorkspace", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkspace", resourceCulture);
             }
         }
         
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkspaceID {
             get {
-                return ResourceManager.GetString("lblWorkspaceID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkspaceID", resourceCulture);
             }
         }
         
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkspaceSize {
             get {
-                return ResourceManager.GetString("lblWorkspaceSize", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkspaceSize", resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkstation {
             get {
-                return ResourceManager.GetString("lblWorkstation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkstation", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblWorkstationID {
             get {
-                return ResourceManager.GetString("lblWorkstationID", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblWorkstationID", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXAuthorityFileForLocalDisplay {
             get {
-                return ResourceManager.GetString("lblXAuthorityFileForLocalDisplay", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXAuthorityFileForLocalDisplay", resourceCulture);
             }
         }
         
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXDisplayLocation {
             get {
-                return ResourceManager.GetString("lblXDisplayLocation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXDisplayLocation", resourceCulture);
             }
         }
         
@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXGB {
             get {
-                return ResourceManager.GetString("lblXGB", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXGB", resourceCulture);
             }
         }
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXLaunchXming {
             get {
-                return ResourceManager.GetString("lblXLaunchXming", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXLaunchXming", resourceCulture);
             }
         }
         
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXLogs {
             get {
-                return ResourceManager.GetString("lblXLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXLogs", resourceCulture);
             }
         }
         
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXML {
             get {
-                return ResourceManager.GetString("lblXML", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXML", resourceCulture);
             }
         }
         
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXmlCompliant {
             get {
-                return ResourceManager.GetString("lblXmlCompliant", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXmlCompliant", resourceCulture);
             }
         }
         
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXOfY {
             get {
-                return ResourceManager.GetString("lblXOfY", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXOfY", resourceCulture);
             }
         }
         
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXOfYFromZ {
             get {
-                return ResourceManager.GetString("lblXOfYFromZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXOfYFromZ", resourceCulture);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXofYZ {
             get {
-                return ResourceManager.GetString("lblXofYZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXofYZ", resourceCulture);
             }
         }
         
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXPercentYofZ {
             get {
-                return ResourceManager.GetString("lblXPercentYofZ", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXPercentYofZ", resourceCulture);
             }
         }
         
@@ -232,7 +232,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXSelectedEntries {
             get {
-                return ResourceManager.GetString("lblXSelectedEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXSelectedEntries", resourceCulture);
             }
         }
         
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblXSynchronizersAreCurrentlyRunning {
             get {
-                return ResourceManager.GetString("lblXSynchronizersAreCurrentlyRunning", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblXSynchronizersAreCurrentlyRunning", resourceCulture);
             }
         }
         
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYear {
             get {
-                return ResourceManager.GetString("lblYear", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYear", resourceCulture);
             }
         }
         
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYearLowercase {
             get {
-                return ResourceManager.GetString("lblYearLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYearLowercase", resourceCulture);
             }
         }
         
@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYearsLowercase {
             get {
-                return ResourceManager.GetString("lblYearsLowercase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYearsLowercase", resourceCulture);
             }
         }
         
@@ -277,7 +277,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYellow {
             get {
-                return ResourceManager.GetString("lblYellow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYellow", resourceCulture);
             }
         }
         
@@ -286,7 +286,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYes {
             get {
-                return ResourceManager.GetString("lblYes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYes", resourceCulture);
             }
         }
         
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouAreNotEnrolled {
             get {
-                return ResourceManager.GetString("lblYouAreNotEnrolled", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouAreNotEnrolled", resourceCulture);
             }
         }
         
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouCanAddThisIntoOpenSSHAuthorizedKeysFile {
             get {
-                return ResourceManager.GetString("lblYouCanAddThisIntoOpenSSHAuthorizedKeysFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouCanAddThisIntoOpenSSHAuthorizedKeysFile", resourceCulture);
             }
         }
         
@@ -314,7 +314,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouCanUseTheParametersInYourScriptByTypingParameter1 {
             get {
-                return ResourceManager.GetString("lblYouCanUseTheParametersInYourScriptByTypingParameter1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouCanUseTheParametersInYourScriptByTypingParameter1", resourceCulture);
             }
         }
         
@@ -323,7 +323,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouCurrentlyHave {
             get {
-                return ResourceManager.GetString("lblYouCurrentlyHave", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouCurrentlyHave", resourceCulture);
             }
         }
         
@@ -332,7 +332,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouDoNotHaveAccessToAnyAdministrationSettings {
             get {
-                return ResourceManager.GetString("lblYouDoNotHaveAccessToAnyAdministrationSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouDoNotHaveAccessToAnyAdministrationSettings", resourceCulture);
             }
         }
         
@@ -341,7 +341,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouDontHaveTheEditRightForTheFollowingEntries {
             get {
-                return ResourceManager.GetString("lblYouDontHaveTheEditRightForTheFollowingEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouDontHaveTheEditRightForTheFollowingEntries", resourceCulture);
             }
         }
         
@@ -351,7 +351,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouDontHaveTheViewRightForOneOrMoreEntries {
             get {
-                return ResourceManager.GetString("lblYouDontHaveTheViewRightForOneOrMoreEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouDontHaveTheViewRightForOneOrMoreEntries", resourceCulture);
             }
         }
         
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouMayExperienceIssuesWithMicrosoftOfficeVersionHigherThan2013InEmbeddedMode {
             get {
-                return ResourceManager.GetString("lblYouMayExperienceIssuesWithMicrosoftOfficeVersionHigherThan2013InEmbeddedMode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouMayExperienceIssuesWithMicrosoftOfficeVersionHigherThan2013InEmbeddedMode", resourceCulture);
             }
         }
         
@@ -369,7 +369,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouMustLoginWithYourValidationCode {
             get {
-                return ResourceManager.GetString("lblYouMustLoginWithYourValidationCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouMustLoginWithYourValidationCode", resourceCulture);
             }
         }
         
@@ -380,7 +380,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouMustRegisterForTheOneDriveApiUsingYourOffice365Account {
             get {
-                return ResourceManager.GetString("lblYouMustRegisterForTheOneDriveApiUsingYourOffice365Account", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouMustRegisterForTheOneDriveApiUsingYourOffice365Account", resourceCulture);
             }
         }
         
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYouNeedToInstallTheExtension {
             get {
-                return ResourceManager.GetString("lblYouNeedToInstallTheExtension", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYouNeedToInstallTheExtension", resourceCulture);
             }
         }
         
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYourBeyondInsightVersionMustBe602OrHigher {
             get {
-                return ResourceManager.GetString("lblYourBeyondInsightVersionMustBe602OrHigher", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYourBeyondInsightVersionMustBe602OrHigher", resourceCulture);
             }
         }
         
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYourName {
             get {
-                return ResourceManager.GetString("lblYourName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYourName", resourceCulture);
             }
         }
         
@@ -416,7 +416,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblYubiKey {
             get {
-                return ResourceManager.GetString("lblYubiKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblYubiKey", resourceCulture);
             }
         }
         
@@ -425,7 +425,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblZipCode {
             get {
-                return ResourceManager.GetString("lblZipCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblZipCode", resourceCulture);
             }
         }
         
@@ -434,7 +434,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblZoomFactor {
             get {
-                return ResourceManager.GetString("lblZoomFactor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("lblZoomFactor", resourceCulture);
             }
         }
         
@@ -443,7 +443,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAbort {
             get {
-                return ResourceManager.GetString("mnuAbort", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAbort", resourceCulture);
             }
         }
         
@@ -452,7 +452,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAbortAll {
             get {
-                return ResourceManager.GetString("mnuAbortAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAbortAll", resourceCulture);
             }
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAbortTransfer {
             get {
-                return ResourceManager.GetString("mnuAbortTransfer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAbortTransfer", resourceCulture);
             }
         }
         
@@ -470,7 +470,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAbout {
             get {
-                return ResourceManager.GetString("mnuAbout", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAbout", resourceCulture);
             }
         }
         
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuActions {
             get {
-                return ResourceManager.GetString("mnuActions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuActions", resourceCulture);
             }
         }
         
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuActiveDirectoryConsole {
             get {
-                return ResourceManager.GetString("mnuActiveDirectoryConsole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuActiveDirectoryConsole", resourceCulture);
             }
         }
         
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAdd {
             get {
-                return ResourceManager.GetString("mnuAdd", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAdd", resourceCulture);
             }
         }
         
@@ -506,7 +506,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddAttachment {
             get {
-                return ResourceManager.GetString("mnuAddAttachment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddAttachment", resourceCulture);
             }
         }
         
@@ -515,7 +515,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddBullets {
             get {
-                return ResourceManager.GetString("mnuAddBullets", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddBullets", resourceCulture);
             }
         }
         
@@ -524,7 +524,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddConnection {
             get {
-                return ResourceManager.GetString("mnuAddConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddConnection", resourceCulture);
             }
         }
         
@@ -533,7 +533,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddContact {
             get {
-                return ResourceManager.GetString("mnuAddContact", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddContact", resourceCulture);
             }
         }
         
@@ -542,7 +542,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddCredential {
             get {
-                return ResourceManager.GetString("mnuAddCredential", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddCredential", resourceCulture);
             }
         }
         
@@ -551,7 +551,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddDataEntry {
             get {
-                return ResourceManager.GetString("mnuAddDataEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddDataEntry", resourceCulture);
             }
         }
         
@@ -560,7 +560,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddDocument {
             get {
-                return ResourceManager.GetString("mnuAddDocument", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddDocument", resourceCulture);
             }
         }
         
@@ -569,7 +569,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddEntry {
             get {
-                return ResourceManager.GetString("mnuAddEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddEntry", resourceCulture);
             }
         }
         
@@ -578,7 +578,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddFromImport {
             get {
-                return ResourceManager.GetString("mnuAddFromImport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddFromImport", resourceCulture);
             }
         }
         
@@ -587,7 +587,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddFromTemplate {
             get {
-                return ResourceManager.GetString("mnuAddFromTemplate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddFromTemplate", resourceCulture);
             }
         }
         
@@ -596,7 +596,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddGroup {
             get {
-                return ResourceManager.GetString("mnuAddGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddGroup", resourceCulture);
             }
         }
         
@@ -605,7 +605,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddLoginWeb {
             get {
-                return ResourceManager.GetString("mnuAddLoginWeb", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddLoginWeb", resourceCulture);
             }
         }
         
@@ -614,7 +614,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddOnManager {
             get {
-                return ResourceManager.GetString("mnuAddOnManager", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddOnManager", resourceCulture);
             }
         }
         
@@ -623,7 +623,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddServerLog {
             get {
-                return ResourceManager.GetString("mnuAddServerLog", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddServerLog", resourceCulture);
             }
         }
         
@@ -632,7 +632,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddSessionScriptTool {
             get {
-                return ResourceManager.GetString("mnuAddSessionScriptTool", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddSessionScriptTool", resourceCulture);
             }
         }
         
@@ -641,7 +641,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddSessionType {
             get {
-                return ResourceManager.GetString("mnuAddSessionType", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddSessionType", resourceCulture);
             }
         }
         
@@ -650,7 +650,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddSessionTypeCloudExplorer {
             get {
-                return ResourceManager.GetString("mnuAddSessionTypeCloudExplorer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddSessionTypeCloudExplorer", resourceCulture);
             }
         }
         
@@ -659,7 +659,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddSessionTypeOther {
             get {
-                return ResourceManager.GetString("mnuAddSessionTypeOther", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddSessionTypeOther", resourceCulture);
             }
         }
         
@@ -668,7 +668,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddSessionTypeRemote {
             get {
-                return ResourceManager.GetString("mnuAddSessionTypeRemote", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddSessionTypeRemote", resourceCulture);
             }
         }
         
@@ -677,7 +677,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddSessionTypeVirtualization {
             get {
-                return ResourceManager.GetString("mnuAddSessionTypeVirtualization", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddSessionTypeVirtualization", resourceCulture);
             }
         }
         
@@ -686,7 +686,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddToBroadcast {
             get {
-                return ResourceManager.GetString("mnuAddToBroadcast", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddToBroadcast", resourceCulture);
             }
         }
         
@@ -695,7 +695,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddTodo {
             get {
-                return ResourceManager.GetString("mnuAddTodo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddTodo", resourceCulture);
             }
         }
         
@@ -704,7 +704,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddToFavorites {
             get {
-                return ResourceManager.GetString("mnuAddToFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddToFavorites", resourceCulture);
             }
         }
         
@@ -713,7 +713,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddToLocalFavorites {
             get {
-                return ResourceManager.GetString("mnuAddToLocalFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddToLocalFavorites", resourceCulture);
             }
         }
         
@@ -722,7 +722,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddToPlayList_MultiSelect {
             get {
-                return ResourceManager.GetString("mnuAddToPlayList_MultiSelect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddToPlayList_MultiSelect", resourceCulture);
             }
         }
         
@@ -731,7 +731,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddToPlayListOneEntry {
             get {
-                return ResourceManager.GetString("mnuAddToPlayListOneEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddToPlayListOneEntry", resourceCulture);
             }
         }
         
@@ -740,7 +740,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAddToSharedFavorites {
             get {
-                return ResourceManager.GetString("mnuAddToSharedFavorites", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAddToSharedFavorites", resourceCulture);
             }
         }
         
@@ -749,7 +749,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAdmin {
             get {
-                return ResourceManager.GetString("mnuAdmin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAdmin", resourceCulture);
             }
         }
         
@@ -758,7 +758,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAdministration {
             get {
-                return ResourceManager.GetString("mnuAdministration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAdministration", resourceCulture);
             }
         }
         
@@ -767,7 +767,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAdvancedSearch {
             get {
-                return ResourceManager.GetString("mnuAdvancedSearch", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAdvancedSearch", resourceCulture);
             }
         }
         
@@ -776,7 +776,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAgentStatus {
             get {
-                return ResourceManager.GetString("mnuAgentStatus", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAgentStatus", resourceCulture);
             }
         }
         
@@ -785,7 +785,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAlign {
             get {
-                return ResourceManager.GetString("mnuAlign", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAlign", resourceCulture);
             }
         }
         
@@ -794,7 +794,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAlignCenter {
             get {
-                return ResourceManager.GetString("mnuAlignCenter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAlignCenter", resourceCulture);
             }
         }
         
@@ -803,7 +803,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAlignLeft {
             get {
-                return ResourceManager.GetString("mnuAlignLeft", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAlignLeft", resourceCulture);
             }
         }
         
@@ -812,7 +812,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAlignRight {
             get {
-                return ResourceManager.GetString("mnuAlignRight", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAlignRight", resourceCulture);
             }
         }
         
@@ -821,7 +821,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAllConnection {
             get {
-                return ResourceManager.GetString("mnuAllConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAllConnection", resourceCulture);
             }
         }
         
@@ -830,7 +830,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuApplicationTools {
             get {
-                return ResourceManager.GetString("mnuApplicationTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuApplicationTools", resourceCulture);
             }
         }
         
@@ -839,7 +839,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuApplyFilter {
             get {
-                return ResourceManager.GetString("mnuApplyFilter", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuApplyFilter", resourceCulture);
             }
         }
         
@@ -848,7 +848,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuArrangeIcons {
             get {
-                return ResourceManager.GetString("mnuArrangeIcons", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuArrangeIcons", resourceCulture);
             }
         }
         
@@ -857,7 +857,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAssignRoles {
             get {
-                return ResourceManager.GetString("mnuAssignRoles", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAssignRoles", resourceCulture);
             }
         }
         
@@ -866,7 +866,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAssignUser {
             get {
-                return ResourceManager.GetString("mnuAssignUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAssignUser", resourceCulture);
             }
         }
         
@@ -875,7 +875,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAssignUsers {
             get {
-                return ResourceManager.GetString("mnuAssignUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAssignUsers", resourceCulture);
             }
         }
         
@@ -884,7 +884,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAuthAnvilPasswordServer {
             get {
-                return ResourceManager.GetString("mnuAuthAnvilPasswordServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAuthAnvilPasswordServer", resourceCulture);
             }
         }
         
@@ -893,7 +893,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAutoDiscoverAutofillWeb {
             get {
-                return ResourceManager.GetString("mnuAutoDiscoverAutofillWeb", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAutoDiscoverAutofillWeb", resourceCulture);
             }
         }
         
@@ -902,7 +902,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAutoFilterRowHide {
             get {
-                return ResourceManager.GetString("mnuAutoFilterRowHide", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAutoFilterRowHide", resourceCulture);
             }
         }
         
@@ -911,7 +911,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAutoFilterRowShow {
             get {
-                return ResourceManager.GetString("mnuAutoFilterRowShow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAutoFilterRowShow", resourceCulture);
             }
         }
         
@@ -920,7 +920,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAutoHide {
             get {
-                return ResourceManager.GetString("mnuAutoHide", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAutoHide", resourceCulture);
             }
         }
         
@@ -929,7 +929,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuAutomaticAutofillWeb {
             get {
-                return ResourceManager.GetString("mnuAutomaticAutofillWeb", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuAutomaticAutofillWeb", resourceCulture);
             }
         }
         
@@ -938,7 +938,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuBackgroundServices {
             get {
-                return ResourceManager.GetString("mnuBackgroundServices", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuBackgroundServices", resourceCulture);
             }
         }
         
@@ -947,7 +947,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuBackupList {
             get {
-                return ResourceManager.GetString("mnuBackupList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuBackupList", resourceCulture);
             }
         }
         
@@ -956,7 +956,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuBatchEdit {
             get {
-                return ResourceManager.GetString("mnuBatchEdit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuBatchEdit", resourceCulture);
             }
         }
         
@@ -965,7 +965,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string mnuBatchEditBatchActions {
             get {
-                return ResourceManager.GetString("mnuBatchEditBatchActions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("mnuBatchEditBatchActions", resourceCulture);
             }
         }
     }

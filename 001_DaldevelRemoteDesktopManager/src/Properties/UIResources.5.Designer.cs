@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTestServer {
             get {
-                return ResourceManager.GetString("butTestServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTestServer", resourceCulture);
             }
         }
         
@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTestSettings {
             get {
-                return ResourceManager.GetString("butTestSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTestSettings", resourceCulture);
             }
         }
         
@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTileCheckInRequest {
             get {
-                return ResourceManager.GetString("butTileCheckInRequest", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTileCheckInRequest", resourceCulture);
             }
         }
         
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTileOpenDirectly {
             get {
-                return ResourceManager.GetString("butTileOpenDirectly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTileOpenDirectly", resourceCulture);
             }
         }
         
@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTileOpenThroughProxy {
             get {
-                return ResourceManager.GetString("butTileOpenThroughProxy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTileOpenThroughProxy", resourceCulture);
             }
         }
         
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTitleBar {
             get {
-                return ResourceManager.GetString("butTitleBar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTitleBar", resourceCulture);
             }
         }
         
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTodo {
             get {
-                return ResourceManager.GetString("butTodo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTodo", resourceCulture);
             }
         }
         
@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTodoCurrentUser_ToolTip {
             get {
-                return ResourceManager.GetString("butTodoCurrentUser_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTodoCurrentUser_ToolTip", resourceCulture);
             }
         }
         
@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTools {
             get {
-                return ResourceManager.GetString("butTools", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTools", resourceCulture);
             }
         }
         
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTransfer {
             get {
-                return ResourceManager.GetString("butTransfer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTransfer", resourceCulture);
             }
         }
         
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTransfer_ToolTip {
             get {
-                return ResourceManager.GetString("butTransfer_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTransfer_ToolTip", resourceCulture);
             }
         }
         
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTrayiconTaskbar {
             get {
-                return ResourceManager.GetString("butTrayiconTaskbar", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTrayiconTaskbar", resourceCulture);
             }
         }
         
@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTreeView {
             get {
-                return ResourceManager.GetString("butTreeView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTreeView", resourceCulture);
             }
         }
         
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTrust {
             get {
-                return ResourceManager.GetString("butTrust", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTrust", resourceCulture);
             }
         }
         
@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTwoFactor {
             get {
-                return ResourceManager.GetString("butTwoFactor", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTwoFactor", resourceCulture);
             }
         }
         
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTwoFactorGeneralSettings {
             get {
-                return ResourceManager.GetString("butTwoFactorGeneralSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTwoFactorGeneralSettings", resourceCulture);
             }
         }
         
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTypeAvailability {
             get {
-                return ResourceManager.GetString("butTypeAvailability", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTypeAvailability", resourceCulture);
             }
         }
         
@@ -161,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTypes {
             get {
-                return ResourceManager.GetString("butTypes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTypes", resourceCulture);
             }
         }
         
@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butTypeSelection {
             get {
-                return ResourceManager.GetString("butTypeSelection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butTypeSelection", resourceCulture);
             }
         }
         
@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUncheckAll {
             get {
-                return ResourceManager.GetString("butUncheckAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUncheckAll", resourceCulture);
             }
         }
         
@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUnderline_ToolTip {
             get {
-                return ResourceManager.GetString("butUnderline_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUnderline_ToolTip", resourceCulture);
             }
         }
         
@@ -197,7 +197,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUndo_ToolTip {
             get {
-                return ResourceManager.GetString("butUndo_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUndo_ToolTip", resourceCulture);
             }
         }
         
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUninstall {
             get {
-                return ResourceManager.GetString("butUninstall", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUninstall", resourceCulture);
             }
         }
         
@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUninstall_ToolTip {
             get {
-                return ResourceManager.GetString("butUninstall_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUninstall_ToolTip", resourceCulture);
             }
         }
         
@@ -224,7 +224,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUninstallAddOn {
             get {
-                return ResourceManager.GetString("butUninstallAddOn", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUninstallAddOn", resourceCulture);
             }
         }
         
@@ -233,7 +233,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUninstallProgram {
             get {
-                return ResourceManager.GetString("butUninstallProgram", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUninstallProgram", resourceCulture);
             }
         }
         
@@ -242,7 +242,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUninstallScheduler {
             get {
-                return ResourceManager.GetString("butUninstallScheduler", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUninstallScheduler", resourceCulture);
             }
         }
         
@@ -251,7 +251,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUnlock {
             get {
-                return ResourceManager.GetString("butUnlock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUnlock", resourceCulture);
             }
         }
         
@@ -260,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUnlockDataSource {
             get {
-                return ResourceManager.GetString("butUnlockDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUnlockDataSource", resourceCulture);
             }
         }
         
@@ -269,7 +269,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUnlockUser {
             get {
-                return ResourceManager.GetString("butUnlockUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUnlockUser", resourceCulture);
             }
         }
         
@@ -278,7 +278,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUnselectAll {
             get {
-                return ResourceManager.GetString("butUnselectAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUnselectAll", resourceCulture);
             }
         }
         
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUnselectAllDataEntries {
             get {
-                return ResourceManager.GetString("butUnselectAllDataEntries", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUnselectAllDataEntries", resourceCulture);
             }
         }
         
@@ -296,7 +296,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpdate {
             get {
-                return ResourceManager.GetString("butUpdate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpdate", resourceCulture);
             }
         }
         
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpdateDatabase {
             get {
-                return ResourceManager.GetString("butUpdateDatabase", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpdateDatabase", resourceCulture);
             }
         }
         
@@ -314,7 +314,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpdateDocument {
             get {
-                return ResourceManager.GetString("butUpdateDocument", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpdateDocument", resourceCulture);
             }
         }
         
@@ -323,7 +323,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpdateSchema {
             get {
-                return ResourceManager.GetString("butUpdateSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpdateSchema", resourceCulture);
             }
         }
         
@@ -332,7 +332,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpgrade {
             get {
-                return ResourceManager.GetString("butUpgrade", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpgrade", resourceCulture);
             }
         }
         
@@ -341,7 +341,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpgradeScript {
             get {
-                return ResourceManager.GetString("butUpgradeScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpgradeScript", resourceCulture);
             }
         }
         
@@ -350,7 +350,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpload {
             get {
-                return ResourceManager.GetString("butUpload", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpload", resourceCulture);
             }
         }
         
@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUpOneLevel_ToolTip {
             get {
-                return ResourceManager.GetString("butUpOneLevel_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUpOneLevel_ToolTip", resourceCulture);
             }
         }
         
@@ -368,7 +368,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseAlternate {
             get {
-                return ResourceManager.GetString("butUseAlternate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseAlternate", resourceCulture);
             }
         }
         
@@ -377,7 +377,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseDefault {
             get {
-                return ResourceManager.GetString("butUseDefault", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseDefault", resourceCulture);
             }
         }
         
@@ -386,7 +386,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseDefaultCredentials {
             get {
-                return ResourceManager.GetString("butUseDefaultCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseDefaultCredentials", resourceCulture);
             }
         }
         
@@ -395,7 +395,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseDefaultStyleSheet {
             get {
-                return ResourceManager.GetString("butUseDefaultStyleSheet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseDefaultStyleSheet", resourceCulture);
             }
         }
         
@@ -404,7 +404,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseItBang {
             get {
-                return ResourceManager.GetString("butUseItBang", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseItBang", resourceCulture);
             }
         }
         
@@ -413,7 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseMyDefaultCredentials {
             get {
-                return ResourceManager.GetString("butUseMyDefaultCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseMyDefaultCredentials", resourceCulture);
             }
         }
         
@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseNewConfigurationLoseMine {
             get {
-                return ResourceManager.GetString("butUseNewConfigurationLoseMine", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseNewConfigurationLoseMine", resourceCulture);
             }
         }
         
@@ -431,7 +431,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUserInterface {
             get {
-                return ResourceManager.GetString("butUserInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUserInterface", resourceCulture);
             }
         }
         
@@ -440,7 +440,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUsers {
             get {
-                return ResourceManager.GetString("butUsers", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUsers", resourceCulture);
             }
         }
         
@@ -449,7 +449,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseSessionCredentials {
             get {
-                return ResourceManager.GetString("butUseSessionCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseSessionCredentials", resourceCulture);
             }
         }
         
@@ -458,7 +458,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUseThisDevice {
             get {
-                return ResourceManager.GetString("butUseThisDevice", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUseThisDevice", resourceCulture);
             }
         }
         
@@ -467,7 +467,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butUsingWebServicesWithWindowsAuthentication {
             get {
-                return ResourceManager.GetString("butUsingWebServicesWithWindowsAuthentication", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butUsingWebServicesWithWindowsAuthentication", resourceCulture);
             }
         }
         
@@ -476,7 +476,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butVacuum {
             get {
-                return ResourceManager.GetString("butVacuum", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butVacuum", resourceCulture);
             }
         }
         
@@ -485,7 +485,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butValidate {
             get {
-                return ResourceManager.GetString("butValidate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butValidate", resourceCulture);
             }
         }
         
@@ -494,7 +494,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butValidateWithDropBox {
             get {
-                return ResourceManager.GetString("butValidateWithDropBox", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butValidateWithDropBox", resourceCulture);
             }
         }
         
@@ -503,7 +503,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butValidateWithGoogleCloud {
             get {
-                return ResourceManager.GetString("butValidateWithGoogleCloud", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butValidateWithGoogleCloud", resourceCulture);
             }
         }
         
@@ -512,7 +512,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butValidateWithGoogleDrive {
             get {
-                return ResourceManager.GetString("butValidateWithGoogleDrive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butValidateWithGoogleDrive", resourceCulture);
             }
         }
         
@@ -521,7 +521,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butValidateWithOneDrive {
             get {
-                return ResourceManager.GetString("butValidateWithOneDrive", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butValidateWithOneDrive", resourceCulture);
             }
         }
         
@@ -530,7 +530,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butVerify {
             get {
-                return ResourceManager.GetString("butVerify", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butVerify", resourceCulture);
             }
         }
         
@@ -539,7 +539,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butView {
             get {
-                return ResourceManager.GetString("butView", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butView", resourceCulture);
             }
         }
         
@@ -548,7 +548,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butView_ToolTip {
             get {
-                return ResourceManager.GetString("butView_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butView_ToolTip", resourceCulture);
             }
         }
         
@@ -557,7 +557,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewADGroups {
             get {
-                return ResourceManager.GetString("butViewADGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewADGroups", resourceCulture);
             }
         }
         
@@ -566,7 +566,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewAllInformation {
             get {
-                return ResourceManager.GetString("butViewAllInformation", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewAllInformation", resourceCulture);
             }
         }
         
@@ -575,7 +575,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewAttachments {
             get {
-                return ResourceManager.GetString("butViewAttachments", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewAttachments", resourceCulture);
             }
         }
         
@@ -584,7 +584,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewBackup {
             get {
-                return ResourceManager.GetString("butViewBackup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewBackup", resourceCulture);
             }
         }
         
@@ -593,7 +593,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewBankPin {
             get {
-                return ResourceManager.GetString("butViewBankPin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewBankPin", resourceCulture);
             }
         }
         
@@ -602,7 +602,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewCertificate {
             get {
-                return ResourceManager.GetString("butViewCertificate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewCertificate", resourceCulture);
             }
         }
         
@@ -611,7 +611,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewChangeHistory {
             get {
-                return ResourceManager.GetString("butViewChangeHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewChangeHistory", resourceCulture);
             }
         }
         
@@ -620,7 +620,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewCommand {
             get {
-                return ResourceManager.GetString("butViewCommand", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewCommand", resourceCulture);
             }
         }
         
@@ -629,7 +629,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewConnectionLogs {
             get {
-                return ResourceManager.GetString("butViewConnectionLogs", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewConnectionLogs", resourceCulture);
             }
         }
         
@@ -638,7 +638,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewDatabaseVersion {
             get {
-                return ResourceManager.GetString("butViewDatabaseVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewDatabaseVersion", resourceCulture);
             }
         }
         
@@ -647,7 +647,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewDataSource {
             get {
-                return ResourceManager.GetString("butViewDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewDataSource", resourceCulture);
             }
         }
         
@@ -656,7 +656,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewDecryptionCode {
             get {
-                return ResourceManager.GetString("butViewDecryptionCode", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewDecryptionCode", resourceCulture);
             }
         }
         
@@ -665,7 +665,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewDescription {
             get {
-                return ResourceManager.GetString("butViewDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewDescription", resourceCulture);
             }
         }
         
@@ -674,7 +674,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewEnterpriseFeatures {
             get {
-                return ResourceManager.GetString("butViewEnterpriseFeatures", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewEnterpriseFeatures", resourceCulture);
             }
         }
         
@@ -683,7 +683,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewHistory {
             get {
-                return ResourceManager.GetString("butViewHistory", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewHistory", resourceCulture);
             }
         }
         
@@ -692,7 +692,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewIMAPPassword {
             get {
-                return ResourceManager.GetString("butViewIMAPPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewIMAPPassword", resourceCulture);
             }
         }
         
@@ -701,7 +701,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewMap {
             get {
-                return ResourceManager.GetString("butViewMap", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewMap", resourceCulture);
             }
         }
         
@@ -710,7 +710,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewOnly {
             get {
-                return ResourceManager.GetString("butViewOnly", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewOnly", resourceCulture);
             }
         }
         
@@ -719,7 +719,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewOnly_ToolTip {
             get {
-                return ResourceManager.GetString("butViewOnly_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewOnly_ToolTip", resourceCulture);
             }
         }
         
@@ -728,7 +728,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewPassword {
             get {
-                return ResourceManager.GetString("butViewPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewPassword", resourceCulture);
             }
         }
         
@@ -737,7 +737,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewPassword_Hide {
             get {
-                return ResourceManager.GetString("butViewPassword_Hide", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewPassword_Hide", resourceCulture);
             }
         }
         
@@ -746,7 +746,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewPassword_View {
             get {
-                return ResourceManager.GetString("butViewPassword_View", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewPassword_View", resourceCulture);
             }
         }
         
@@ -755,7 +755,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewPOP3Password {
             get {
-                return ResourceManager.GetString("butViewPOP3Password", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewPOP3Password", resourceCulture);
             }
         }
         
@@ -764,7 +764,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewPrivateKeyFile {
             get {
-                return ResourceManager.GetString("butViewPrivateKeyFile", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewPrivateKeyFile", resourceCulture);
             }
         }
         
@@ -773,7 +773,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewQuery {
             get {
-                return ResourceManager.GetString("butViewQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewQuery", resourceCulture);
             }
         }
         
@@ -782,7 +782,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewResult {
             get {
-                return ResourceManager.GetString("butViewResult", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewResult", resourceCulture);
             }
         }
         
@@ -791,7 +791,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewSMTPPassword {
             get {
-                return ResourceManager.GetString("butViewSMTPPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewSMTPPassword", resourceCulture);
             }
         }
         
@@ -800,7 +800,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewUpdate {
             get {
-                return ResourceManager.GetString("butViewUpdate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewUpdate", resourceCulture);
             }
         }
         
@@ -809,7 +809,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewUpgradeScript {
             get {
-                return ResourceManager.GetString("butViewUpgradeScript", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewUpgradeScript", resourceCulture);
             }
         }
         
@@ -818,7 +818,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butViewVariableList {
             get {
-                return ResourceManager.GetString("butViewVariableList", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butViewVariableList", resourceCulture);
             }
         }
         
@@ -827,7 +827,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butVirtualizationConnections {
             get {
-                return ResourceManager.GetString("butVirtualizationConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butVirtualizationConnections", resourceCulture);
             }
         }
         
@@ -836,7 +836,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butVisitRDMOWebSite {
             get {
-                return ResourceManager.GetString("butVisitRDMOWebSite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butVisitRDMOWebSite", resourceCulture);
             }
         }
         
@@ -845,7 +845,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butVMwareServer {
             get {
-                return ResourceManager.GetString("butVMwareServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butVMwareServer", resourceCulture);
             }
         }
         
@@ -854,7 +854,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butVPNOnline {
             get {
-                return ResourceManager.GetString("butVPNOnline", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butVPNOnline", resourceCulture);
             }
         }
         
@@ -863,7 +863,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWeb {
             get {
-                return ResourceManager.GetString("butWeb", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWeb", resourceCulture);
             }
         }
         
@@ -872,7 +872,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWebApiHelpPage {
             get {
-                return ResourceManager.GetString("butWebApiHelpPage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWebApiHelpPage", resourceCulture);
             }
         }
         
@@ -881,7 +881,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWebRDMS_ToolTip {
             get {
-                return ResourceManager.GetString("butWebRDMS_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWebRDMS_ToolTip", resourceCulture);
             }
         }
         
@@ -890,7 +890,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWhyIsTheLatestVersionNotAvailable {
             get {
-                return ResourceManager.GetString("butWhyIsTheLatestVersionNotAvailable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWhyIsTheLatestVersionNotAvailable", resourceCulture);
             }
         }
         
@@ -899,7 +899,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWin {
             get {
-                return ResourceManager.GetString("butWin", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWin", resourceCulture);
             }
         }
         
@@ -908,7 +908,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWindowKeyCopyCutPaste {
             get {
-                return ResourceManager.GetString("butWindowKeyCopyCutPaste", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWindowKeyCopyCutPaste", resourceCulture);
             }
         }
         
@@ -917,7 +917,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWindowKeyPassthrough {
             get {
-                return ResourceManager.GetString("butWindowKeyPassthrough", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWindowKeyPassthrough", resourceCulture);
             }
         }
         
@@ -926,7 +926,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWindows {
             get {
-                return ResourceManager.GetString("butWindows", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWindows", resourceCulture);
             }
         }
         
@@ -935,7 +935,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butWindowSelector {
             get {
-                return ResourceManager.GetString("butWindowSelector", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butWindowSelector", resourceCulture);
             }
         }
         
@@ -944,7 +944,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butXenServer {
             get {
-                return ResourceManager.GetString("butXenServer", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butXenServer", resourceCulture);
             }
         }
         
@@ -953,7 +953,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butYes {
             get {
-                return ResourceManager.GetString("butYes", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butYes", resourceCulture);
             }
         }
         
@@ -962,7 +962,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butYesToAll {
             get {
-                return ResourceManager.GetString("butYesToAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butYesToAll", resourceCulture);
             }
         }
         
@@ -971,7 +971,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butZoom1To1 {
             get {
-                return ResourceManager.GetString("butZoom1To1", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butZoom1To1", resourceCulture);
             }
         }
         
@@ -980,7 +980,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butZoomIn_ToolTip {
             get {
-                return ResourceManager.GetString("butZoomIn_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butZoomIn_ToolTip", resourceCulture);
             }
         }
     }

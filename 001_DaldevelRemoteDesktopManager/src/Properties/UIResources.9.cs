@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager.GetString returns null when no entry of that name exists for the
                 // culture or any of its fallbacks, so callers binding this to a view should allow
                 // for a null label.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518309), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518309), resourceCulture);
             }
         }
         
@@ -25,37 +25,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // The integers rise in the same order as the properties are listed; here 518334
                 // follows 518309, a step of 25.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518334), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518334), resourceCulture);
             }
         }
         
         public static string lblEditCredential {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518369), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518369), resourceCulture);
             }
         }
         
         public static string lblEditCurrentConfiguration {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518404), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518404), resourceCulture);
             }
         }
         
         public static string lblEditDataSource {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518459), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518459), resourceCulture);
             }
         }
         
         public static string lblEditEmbeddedScript {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518494), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518494), resourceCulture);
             }
         }
         
         public static string lblEditEntries {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518537), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518537), resourceCulture);
             }
         }
         
@@ -65,25 +65,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblEditEntryLocalMachineSpecificSettings_ToolTip {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518566), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518566), resourceCulture);
             }
         }
         
         public static string lblEditEntryUserSpecificSettings_ToolTip {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518663), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518663), resourceCulture);
             }
         }
         
         public static string lblEditGroupInfo {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518744), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518744), resourceCulture);
             }
         }
         
         public static string lblEditImportedSession {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518777), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518777), resourceCulture);
             }
         }
         
@@ -93,103 +93,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblEdition {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518822), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518822), resourceCulture);
             }
         }
         
         public static string lblEditOnOpen {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518843), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518843), resourceCulture);
             }
         }
         
         public static string lblEditRDMS {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518870), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518870), resourceCulture);
             }
         }
         
         public static string lblEditRepository {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518893), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518893), resourceCulture);
             }
         }
         
         public static string lblEditRoleInfo {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518928), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518928), resourceCulture);
             }
         }
         
         public static string lblEditScanConfiguration {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518959), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(518959), resourceCulture);
             }
         }
         
         public static string lblEditTemplate {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519008), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519008), resourceCulture);
             }
         }
         
         public static string lblEditUserInfo {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519039), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519039), resourceCulture);
             }
         }
         
         public static string lblEmail {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519070), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519070), resourceCulture);
             }
         }
         
         public static string lblEmailAddresses {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519087), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519087), resourceCulture);
             }
         }
         
         public static string lblEmailAdministrator {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519122), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519122), resourceCulture);
             }
         }
         
         public static string lblEmailAuthenticator {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519165), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519165), resourceCulture);
             }
         }
         
         public static string lblEmailContact {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519208), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519208), resourceCulture);
             }
         }
         
         public static string lblEmailEnabled {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519239), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519239), resourceCulture);
             }
         }
         
         public static string lblEmailOrIP {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519270), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519270), resourceCulture);
             }
         }
         
         public static string lblEmailTwoFactorSent {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519295), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519295), resourceCulture);
             }
         }
         
         public static string lblEmailTwoFactorWarning {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519338), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519338), resourceCulture);
             }
         }
         
@@ -199,187 +199,187 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblEmbedded {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519387), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519387), resourceCulture);
             }
         }
         
         public static string lblEmbedded_ToolTip {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519410), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519410), resourceCulture);
             }
         }
         
         public static string lblEmbedded32DebugMode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519449), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519449), resourceCulture);
             }
         }
         
         public static string lblEmbeddedCredentialEntry {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519494), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519494), resourceCulture);
             }
         }
         
         public static string lblEmbeddedCredentials {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519547), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519547), resourceCulture);
             }
         }
         
         public static string lblEmbeddedCredentialsNotSupported {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519592), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519592), resourceCulture);
             }
         }
         
         public static string lblEmbeddedDelayX64Only {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519661), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519661), resourceCulture);
             }
         }
         
         public static string lblEmbeddedFileData {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519708), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519708), resourceCulture);
             }
         }
         
         public static string lblEmbeddedPuttyDelay {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519747), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519747), resourceCulture);
             }
         }
         
         public static string lblEmbeddedRDPFile {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519790), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519790), resourceCulture);
             }
         }
         
         public static string lblEmbeddedScript {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519827), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519827), resourceCulture);
             }
         }
         
         public static string lblEmbeddedSession {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519862), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519862), resourceCulture);
             }
         }
         
         public static string lblEmbeddedUltraVncMustBeInstalled {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519899), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519899), resourceCulture);
             }
         }
         
         public static string lblEmbeddedUltraVNCOnly {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519968), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(519968), resourceCulture);
             }
         }
         
         public static string lblEmbeddedWaitTime {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520015), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520015), resourceCulture);
             }
         }
         
         public static string lblEmergencyCodePurpose {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520054), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520054), resourceCulture);
             }
         }
         
         public static string lblEmployee {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520101), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520101), resourceCulture);
             }
         }
         
         public static string lblEmployeeCode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520124), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520124), resourceCulture);
             }
         }
         
         public static string lblEmulateThreeButton {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520155), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520155), resourceCulture);
             }
         }
         
         public static string lblEnable {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520198), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520198), resourceCulture);
             }
         }
         
         public static string lblEnableActionQueue {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520217), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520217), resourceCulture);
             }
         }
         
         public static string lblEnableAlternate2FA {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520258), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520258), resourceCulture);
             }
         }
         
         public static string lblEnableApplicationTools {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520301), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520301), resourceCulture);
             }
         }
         
         public static string lblEnableAutoDetectIsOnlineVPN {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520352), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520352), resourceCulture);
             }
         }
         
         public static string lblEnableAutoLockAccount {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520413), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520413), resourceCulture);
             }
         }
         
         public static string lblEnableAutoUpdate {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520462), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520462), resourceCulture);
             }
         }
         
         public static string lblEnableBackup {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520501), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520501), resourceCulture);
             }
         }
         
         public static string lblEnableCheckForServerAvailability {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520532), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520532), resourceCulture);
             }
         }
         
         public static string lblEnableCheckIsOnline {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520603), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520603), resourceCulture);
             }
         }
         
         public static string lblEnableClipboard {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520648), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520648), resourceCulture);
             }
         }
         
         public static string lblEnableCredSSPSupport {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520685), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520685), resourceCulture);
             }
         }
         
@@ -389,175 +389,175 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblEnabled {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520732), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520732), resourceCulture);
             }
         }
         
         public static string lblEnableDatabaseBackup {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520753), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520753), resourceCulture);
             }
         }
         
         public static string lblEnabledAutoLock {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520800), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520800), resourceCulture);
             }
         }
         
         public static string lblEnableDebugging {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520837), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520837), resourceCulture);
             }
         }
         
         public static string lblEnableDebugLog {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520874), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520874), resourceCulture);
             }
         }
         
         public static string lblEnabledNVMode {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520909), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520909), resourceCulture);
             }
         }
         
         public static string lblEnableExtraWidth {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520942), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520942), resourceCulture);
             }
         }
         
         public static string lblEnableFileChecking {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520981), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(520981), resourceCulture);
             }
         }
         
         public static string lblEnableFullScreenGesture {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521024), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521024), resourceCulture);
             }
         }
         
         public static string lblEnableGssApiAuthentication {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521077), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521077), resourceCulture);
             }
         }
         
         public static string lblEnableGssApiCredentialDelegation {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521136), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521136), resourceCulture);
             }
         }
         
         public static string lblEnableHttpListener {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521207), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521207), resourceCulture);
             }
         }
         
         public static string lblEnableKeyboardShortcuts {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521250), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521250), resourceCulture);
             }
         }
         
         public static string lblEnableKeywordsTextboxInProperties {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521303), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521303), resourceCulture);
             }
         }
         
         public static string lblEnableLDAPS {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521376), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521376), resourceCulture);
             }
         }
         
         public static string lblEnableLogging {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521405), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521405), resourceCulture);
             }
         }
         
         public static string lblEnableLogs {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521438), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521438), resourceCulture);
             }
         }
         
         public static string lblEnableNasIdentifier {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521465), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521465), resourceCulture);
             }
         }
         
         public static string lblEnableNativeMessaging {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521510), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521510), resourceCulture);
             }
         }
         
         public static string lblEnableOfflineReadWriteLocks {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521559), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521559), resourceCulture);
             }
         }
         
         public static string lblEnablePlugins {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521620), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521620), resourceCulture);
             }
         }
         
         public static string lblEnablePrivateVault {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521653), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521653), resourceCulture);
             }
         }
         
         public static string lblEnableRDPLogging {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521696), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521696), resourceCulture);
             }
         }
         
         public static string lblEnableRebexLogging {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521735), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521735), resourceCulture);
             }
         }
         
         public static string lblEnableRemoteApp {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521778), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521778), resourceCulture);
             }
         }
         
         public static string lblEnableSuperPan {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521815), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521815), resourceCulture);
             }
         }
         
         public static string lblEnableSynchronizationByNonAdministrators {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521850), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521850), resourceCulture);
             }
         }
         
         public static string lblEnableTCPKeepalives {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521937), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521937), resourceCulture);
             }
         }
         
         public static string lblEnableTheExecutionOfSynchronizers {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521982), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(521982), resourceCulture);
             }
         }
         
@@ -568,79 +568,79 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblEnableThisOptionForServersThatDoesntSupportUnicodeKeyCodes {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522055), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522055), resourceCulture);
             }
         }
         
         public static string lblEnableTimeZoneRedirect {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522178), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522178), resourceCulture);
             }
         }
         
         public static string lblEnableTransportLayerSecurity {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522229), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522229), resourceCulture);
             }
         }
         
         public static string lblEnableVirtualizedGraphics {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522292), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522292), resourceCulture);
             }
         }
         
         public static string lblEnableWebBackup {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522349), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522349), resourceCulture);
             }
         }
         
         public static string lblEnableWebBrowserExtension {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522386), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522386), resourceCulture);
             }
         }
         
         public static string lblEnableX11Forwarding {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522443), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522443), resourceCulture);
             }
         }
         
         public static string lblEncoding {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522488), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522488), resourceCulture);
             }
         }
         
         public static string lblEncrypt {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522511), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522511), resourceCulture);
             }
         }
         
         public static string lblEncryptContentInDatabase {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522532), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522532), resourceCulture);
             }
         }
         
         public static string lblEncryption {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522587), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522587), resourceCulture);
             }
         }
         
         public static string lblEncryptSensitiveDataUsingAES {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522614), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522614), resourceCulture);
             }
         }
         
         public static string lblEncryptWebConfig {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522677), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522677), resourceCulture);
             }
         }
         
@@ -650,25 +650,25 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string lblEnd {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522716), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522716), resourceCulture);
             }
         }
         
         public static string lblEndDateTime {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522729), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522729), resourceCulture);
             }
         }
         
         public static string lblEndPoint {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522758), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522758), resourceCulture);
             }
         }
         
         public static string lblEnforceGoogleAuth {
             get {
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522781), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522781), resourceCulture);
             }
         }
         
@@ -676,7 +676,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
             get {
                 // This is the last property shown; any member added after it should keep the
                 // rising order of arguments the class follows.
-                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522822), ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString(A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(522822), resourceCulture);
             }
         }
     }

@@ -3,7 +3,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         /// <summary>
         /// Each getter looks the caption up on every read and does not cache it, so changing the
-        /// culture field ceca07e7ac59101e2796a1d8092a7cd7d takes effect on the next read without
+        /// culture field resourceCulture takes effect on the next read without
         /// rebuilding anything.
         /// </summary>
         public static string butDefaultFont {
@@ -11,13 +11,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
                 // ResourceManager.GetString returns null, not an exception, when no resource set
                 // up the fallback chain holds this key. Callers that assign the result straight to
                 // a view may then show an empty caption.
-                return ResourceManager.GetString("butDefaultFont", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDefaultFont", resourceCulture);
             }
         }
         
         public static string butDefaultProcessName {
             get {
-                return ResourceManager.GetString("butDefaultProcessName", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDefaultProcessName", resourceCulture);
             }
         }
         
@@ -28,37 +28,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDefaultTypeTemplate_Tooltip {
             get {
-                return ResourceManager.GetString("butDefaultTypeTemplate_Tooltip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDefaultTypeTemplate_Tooltip", resourceCulture);
             }
         }
         
         public static string butDelete {
             get {
-                return ResourceManager.GetString("butDelete", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDelete", resourceCulture);
             }
         }
         
         public static string butDeleteAction {
             get {
-                return ResourceManager.GetString("butDeleteAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteAction", resourceCulture);
             }
         }
         
         public static string butDeleteAlias {
             get {
-                return ResourceManager.GetString("butDeleteAlias", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteAlias", resourceCulture);
             }
         }
         
         public static string butDeleteAll {
             get {
-                return ResourceManager.GetString("butDeleteAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteAll", resourceCulture);
             }
         }
         
         public static string butDeleteAttachment {
             get {
-                return ResourceManager.GetString("butDeleteAttachment", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteAttachment", resourceCulture);
             }
         }
         
@@ -68,37 +68,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDeleteBackup_ToolTip {
             get {
-                return ResourceManager.GetString("butDeleteBackup_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteBackup_ToolTip", resourceCulture);
             }
         }
         
         public static string butDeleteChild_ToolTip {
             get {
-                return ResourceManager.GetString("butDeleteChild_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteChild_ToolTip", resourceCulture);
             }
         }
         
         public static string butDeleteConnection {
             get {
-                return ResourceManager.GetString("butDeleteConnection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteConnection", resourceCulture);
             }
         }
         
         public static string butDeleteDataSource {
             get {
-                return ResourceManager.GetString("butDeleteDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteDataSource", resourceCulture);
             }
         }
         
         public static string butDeleteHostedService_ToolTip {
             get {
-                return ResourceManager.GetString("butDeleteHostedService_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteHostedService_ToolTip", resourceCulture);
             }
         }
         
         public static string butDeleteKey {
             get {
-                return ResourceManager.GetString("butDeleteKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteKey", resourceCulture);
             }
         }
         
@@ -108,37 +108,37 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDeleteLRedirection {
             get {
-                return ResourceManager.GetString("butDeleteLRedirection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteLRedirection", resourceCulture);
             }
         }
         
         public static string butDeleteOnlyThisEntry {
             get {
-                return ResourceManager.GetString("butDeleteOnlyThisEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteOnlyThisEntry", resourceCulture);
             }
         }
         
         public static string butDeletePackage {
             get {
-                return ResourceManager.GetString("butDeletePackage", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeletePackage", resourceCulture);
             }
         }
         
         public static string butDeleteRedirection {
             get {
-                return ResourceManager.GetString("butDeleteRedirection", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteRedirection", resourceCulture);
             }
         }
         
         public static string butDeleteRemoteApp {
             get {
-                return ResourceManager.GetString("butDeleteRemoteApp", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteRemoteApp", resourceCulture);
             }
         }
         
         public static string butDeleteRepository_ToolTip {
             get {
-                return ResourceManager.GetString("butDeleteRepository_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteRepository_ToolTip", resourceCulture);
             }
         }
         
@@ -148,7 +148,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDeleteRepositoryAndSessions {
             get {
-                return ResourceManager.GetString("butDeleteRepositoryAndSessions", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteRepositoryAndSessions", resourceCulture);
             }
         }
         
@@ -158,97 +158,97 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDeleteRepositoryAndTransferSessionsTo {
             get {
-                return ResourceManager.GetString("butDeleteRepositoryAndTransferSessionsTo", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteRepositoryAndTransferSessionsTo", resourceCulture);
             }
         }
         
         public static string butDeleteShare {
             get {
-                return ResourceManager.GetString("butDeleteShare", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteShare", resourceCulture);
             }
         }
         
         public static string butDeleteSnapshot {
             get {
-                return ResourceManager.GetString("butDeleteSnapshot", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteSnapshot", resourceCulture);
             }
         }
         
         public static string butDeleteThemAll {
             get {
-                return ResourceManager.GetString("butDeleteThemAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteThemAll", resourceCulture);
             }
         }
         
         public static string butDeleteTrigger {
             get {
-                return ResourceManager.GetString("butDeleteTrigger", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteTrigger", resourceCulture);
             }
         }
         
         public static string butDeleteUser {
             get {
-                return ResourceManager.GetString("butDeleteUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeleteUser", resourceCulture);
             }
         }
         
         public static string butDeploy {
             get {
-                return ResourceManager.GetString("butDeploy", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDeploy", resourceCulture);
             }
         }
         
         public static string butDescription {
             get {
-                return ResourceManager.GetString("butDescription", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDescription", resourceCulture);
             }
         }
         
         public static string butDetails {
             get {
-                return ResourceManager.GetString("butDetails", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDetails", resourceCulture);
             }
         }
         
         public static string butDiagnostic {
             get {
-                return ResourceManager.GetString("butDiagnostic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDiagnostic", resourceCulture);
             }
         }
         
         public static string butDisable {
             get {
-                return ResourceManager.GetString("butDisable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisable", resourceCulture);
             }
         }
         
         public static string butDisableAll {
             get {
-                return ResourceManager.GetString("butDisableAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisableAll", resourceCulture);
             }
         }
         
         public static string butDisableUser {
             get {
-                return ResourceManager.GetString("butDisableUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisableUser", resourceCulture);
             }
         }
         
         public static string butDisconnect {
             get {
-                return ResourceManager.GetString("butDisconnect", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisconnect", resourceCulture);
             }
         }
         
         public static string butDisconnectAll {
             get {
-                return ResourceManager.GetString("butDisconnectAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisconnectAll", resourceCulture);
             }
         }
         
         public static string butDisconnectVPN {
             get {
-                return ResourceManager.GetString("butDisconnectVPN", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisconnectVPN", resourceCulture);
             }
         }
         
@@ -258,73 +258,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDisconnectVPN_ToolTip {
             get {
-                return ResourceManager.GetString("butDisconnectVPN_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDisconnectVPN_ToolTip", resourceCulture);
             }
         }
         
         public static string butDiscover {
             get {
-                return ResourceManager.GetString("butDiscover", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDiscover", resourceCulture);
             }
         }
         
         public static string butDiscoverMAC {
             get {
-                return ResourceManager.GetString("butDiscoverMAC", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDiscoverMAC", resourceCulture);
             }
         }
         
         public static string butDock {
             get {
-                return ResourceManager.GetString("butDock", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDock", resourceCulture);
             }
         }
         
         public static string butDocumentationStyleSheet {
             get {
-                return ResourceManager.GetString("butDocumentationStyleSheet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDocumentationStyleSheet", resourceCulture);
             }
         }
         
         public static string butDocumentConnections {
             get {
-                return ResourceManager.GetString("butDocumentConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDocumentConnections", resourceCulture);
             }
         }
         
         public static string butDone {
             get {
-                return ResourceManager.GetString("butDone", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDone", resourceCulture);
             }
         }
         
         public static string butDoNotSendReport {
             get {
-                return ResourceManager.GetString("butDoNotSendReport", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDoNotSendReport", resourceCulture);
             }
         }
         
         public static string butDontAskForUpdate {
             get {
-                return ResourceManager.GetString("butDontAskForUpdate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDontAskForUpdate", resourceCulture);
             }
         }
         
         public static string butDontConfigure {
             get {
-                return ResourceManager.GetString("butDontConfigure", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDontConfigure", resourceCulture);
             }
         }
         
         public static string butDontSend {
             get {
-                return ResourceManager.GetString("butDontSend", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDontSend", resourceCulture);
             }
         }
         
         public static string butDownload {
             get {
-                return ResourceManager.GetString("butDownload", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownload", resourceCulture);
             }
         }
         
@@ -334,31 +334,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDownloadBinairies {
             get {
-                return ResourceManager.GetString("butDownloadBinairies", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadBinairies", resourceCulture);
             }
         }
         
         public static string butDownloadClient {
             get {
-                return ResourceManager.GetString("butDownloadClient", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadClient", resourceCulture);
             }
         }
         
         public static string butDownloadEXE {
             get {
-                return ResourceManager.GetString("butDownloadEXE", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadEXE", resourceCulture);
             }
         }
         
         public static string butDownloadFreeEdition {
             get {
-                return ResourceManager.GetString("butDownloadFreeEdition", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadFreeEdition", resourceCulture);
             }
         }
         
         public static string butDownloadFromWebsite {
             get {
-                return ResourceManager.GetString("butDownloadFromWebsite", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadFromWebsite", resourceCulture);
             }
         }
         
@@ -368,31 +368,31 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDownLoadMSI {
             get {
-                return ResourceManager.GetString("butDownLoadMSI", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownLoadMSI", resourceCulture);
             }
         }
         
         public static string butDownloadPreviousVersion {
             get {
-                return ResourceManager.GetString("butDownloadPreviousVersion", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadPreviousVersion", resourceCulture);
             }
         }
         
         public static string butDownloadSources {
             get {
-                return ResourceManager.GetString("butDownloadSources", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadSources", resourceCulture);
             }
         }
         
         public static string butDownloadZip {
             get {
-                return ResourceManager.GetString("butDownloadZip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDownloadZip", resourceCulture);
             }
         }
         
         public static string butDriverLicense {
             get {
-                return ResourceManager.GetString("butDriverLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDriverLicense", resourceCulture);
             }
         }
         
@@ -401,103 +401,103 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butDuoGeneralSettings {
             get {
-                return ResourceManager.GetString("butDuoGeneralSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDuoGeneralSettings", resourceCulture);
             }
         }
         
         public static string butDuoPush {
             get {
-                return ResourceManager.GetString("butDuoPush", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDuoPush", resourceCulture);
             }
         }
         
         public static string butDuplicateDataSource {
             get {
-                return ResourceManager.GetString("butDuplicateDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butDuplicateDataSource", resourceCulture);
             }
         }
         
         public static string butEdit {
             get {
-                return ResourceManager.GetString("butEdit", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEdit", resourceCulture);
             }
         }
         
         public static string butEditAccount {
             get {
-                return ResourceManager.GetString("butEditAccount", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditAccount", resourceCulture);
             }
         }
         
         public static string butEditAction {
             get {
-                return ResourceManager.GetString("butEditAction", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditAction", resourceCulture);
             }
         }
         
         public static string butEditBackupNote_ToolTip {
             get {
-                return ResourceManager.GetString("butEditBackupNote_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditBackupNote_ToolTip", resourceCulture);
             }
         }
         
         public static string butEditDataSource {
             get {
-                return ResourceManager.GetString("butEditDataSource", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditDataSource", resourceCulture);
             }
         }
         
         public static string butEditDefaultTemplate_ToolTip {
             get {
-                return ResourceManager.GetString("butEditDefaultTemplate_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditDefaultTemplate_ToolTip", resourceCulture);
             }
         }
         
         public static string butEditExpirationDate {
             get {
-                return ResourceManager.GetString("butEditExpirationDate", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditExpirationDate", resourceCulture);
             }
         }
         
         public static string butEditGeneralSettings {
             get {
-                return ResourceManager.GetString("butEditGeneralSettings", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditGeneralSettings", resourceCulture);
             }
         }
         
         public static string butEditLicense {
             get {
-                return ResourceManager.GetString("butEditLicense", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditLicense", resourceCulture);
             }
         }
         
         public static string butEditLocalPassword {
             get {
-                return ResourceManager.GetString("butEditLocalPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditLocalPassword", resourceCulture);
             }
         }
         
         public static string butEditPassword {
             get {
-                return ResourceManager.GetString("butEditPassword", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditPassword", resourceCulture);
             }
         }
         
         public static string butEditRemoteApp_ToolTip {
             get {
-                return ResourceManager.GetString("butEditRemoteApp_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditRemoteApp_ToolTip", resourceCulture);
             }
         }
         
         public static string butEditSecurityConfiguration {
             get {
-                return ResourceManager.GetString("butEditSecurityConfiguration", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditSecurityConfiguration", resourceCulture);
             }
         }
         
         public static string butEditSelectedGroup {
             get {
-                return ResourceManager.GetString("butEditSelectedGroup", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditSelectedGroup", resourceCulture);
             }
         }
         
@@ -507,61 +507,61 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butEditSelectedGroups {
             get {
-                return ResourceManager.GetString("butEditSelectedGroups", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditSelectedGroups", resourceCulture);
             }
         }
         
         public static string butEditSelectedRole {
             get {
-                return ResourceManager.GetString("butEditSelectedRole", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditSelectedRole", resourceCulture);
             }
         }
         
         public static string butEditStyleSheet {
             get {
-                return ResourceManager.GetString("butEditStyleSheet", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditStyleSheet", resourceCulture);
             }
         }
         
         public static string butEditTodo_ToolTip {
             get {
-                return ResourceManager.GetString("butEditTodo_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditTodo_ToolTip", resourceCulture);
             }
         }
         
         public static string butEditTrigger {
             get {
-                return ResourceManager.GetString("butEditTrigger", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditTrigger", resourceCulture);
             }
         }
         
         public static string butEditUserInterface {
             get {
-                return ResourceManager.GetString("butEditUserInterface", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEditUserInterface", resourceCulture);
             }
         }
         
         public static string butEmail {
             get {
-                return ResourceManager.GetString("butEmail", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEmail", resourceCulture);
             }
         }
         
         public static string butEmailContact {
             get {
-                return ResourceManager.GetString("butEmailContact", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEmailContact", resourceCulture);
             }
         }
         
         public static string butEmailDiagnostic {
             get {
-                return ResourceManager.GetString("butEmailDiagnostic", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEmailDiagnostic", resourceCulture);
             }
         }
         
         public static string butEmailSchema {
             get {
-                return ResourceManager.GetString("butEmailSchema", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEmailSchema", resourceCulture);
             }
         }
         
@@ -572,49 +572,49 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butEmailSupport_ToolTip {
             get {
-                return ResourceManager.GetString("butEmailSupport_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEmailSupport_ToolTip", resourceCulture);
             }
         }
         
         public static string butEmbeddedCredentialEntry {
             get {
-                return ResourceManager.GetString("butEmbeddedCredentialEntry", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEmbeddedCredentialEntry", resourceCulture);
             }
         }
         
         public static string butEnable {
             get {
-                return ResourceManager.GetString("butEnable", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnable", resourceCulture);
             }
         }
         
         public static string butEnableUser {
             get {
-                return ResourceManager.GetString("butEnableUser", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnableUser", resourceCulture);
             }
         }
         
         public static string butEndProcess {
             get {
-                return ResourceManager.GetString("butEndProcess", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEndProcess", resourceCulture);
             }
         }
         
         public static string butEnroll {
             get {
-                return ResourceManager.GetString("butEnroll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnroll", resourceCulture);
             }
         }
         
         public static string butEnterCredentials {
             get {
-                return ResourceManager.GetString("butEnterCredentials", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnterCredentials", resourceCulture);
             }
         }
         
         public static string butEnterEnterpriseSerial {
             get {
-                return ResourceManager.GetString("butEnterEnterpriseSerial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnterEnterpriseSerial", resourceCulture);
             }
         }
         
@@ -624,73 +624,73 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butEnterFullscreen {
             get {
-                return ResourceManager.GetString("butEnterFullscreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnterFullscreen", resourceCulture);
             }
         }
         
         public static string butEnterSerial {
             get {
-                return ResourceManager.GetString("butEnterSerial", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnterSerial", resourceCulture);
             }
         }
         
         public static string butEnterSubscriptionKey {
             get {
-                return ResourceManager.GetString("butEnterSubscriptionKey", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEnterSubscriptionKey", resourceCulture);
             }
         }
         
         public static string butEntityDownload_ToolTip {
             get {
-                return ResourceManager.GetString("butEntityDownload_ToolTip", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEntityDownload_ToolTip", resourceCulture);
             }
         }
         
         public static string butEventLogging {
             get {
-                return ResourceManager.GetString("butEventLogging", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butEventLogging", resourceCulture);
             }
         }
         
         public static string butExecQuery {
             get {
-                return ResourceManager.GetString("butExecQuery", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExecQuery", resourceCulture);
             }
         }
         
         public static string butExecute {
             get {
-                return ResourceManager.GetString("butExecute", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExecute", resourceCulture);
             }
         }
         
         public static string butExecuteInCurrentTab {
             get {
-                return ResourceManager.GetString("butExecuteInCurrentTab", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExecuteInCurrentTab", resourceCulture);
             }
         }
         
         public static string butExecuteInPreviousWindow {
             get {
-                return ResourceManager.GetString("butExecuteInPreviousWindow", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExecuteInPreviousWindow", resourceCulture);
             }
         }
         
         public static string butExecuteScriptAgainst {
             get {
-                return ResourceManager.GetString("butExecuteScriptAgainst", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExecuteScriptAgainst", resourceCulture);
             }
         }
         
         public static string butExitFullscreen {
             get {
-                return ResourceManager.GetString("butExitFullscreen", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExitFullscreen", resourceCulture);
             }
         }
         
         public static string butExpandAll {
             get {
-                return ResourceManager.GetString("butExpandAll", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExpandAll", resourceCulture);
             }
         }
         
@@ -700,13 +700,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         /// </summary>
         public static string butExpiredAndExpiringConnections {
             get {
-                return ResourceManager.GetString("butExpiredAndExpiringConnections", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExpiredAndExpiringConnections", resourceCulture);
             }
         }
         
         public static string butExpiredAndExpiringWarranties {
             get {
-                return ResourceManager.GetString("butExpiredAndExpiringWarranties", ceca07e7ac59101e2796a1d8092a7cd7d);
+                return ResourceManager.GetString("butExpiredAndExpiringWarranties", resourceCulture);
             }
         }
     }
