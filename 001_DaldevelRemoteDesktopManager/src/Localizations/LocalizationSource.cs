@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Localizations
                 return code;
             }
 
-            bool? noDot = null;
+            bool? hasFallbackCode = null;
 
             string fallback = null, codeTemp = null, fallbackLower = null, fallbackCode = null, fallbackCodeTemp = null;
 
@@ -219,13 +219,13 @@ namespace Daldevel.RemoteDesktopManager.Localizations
 
                 // The fallback values depend only on the code, so they are computed once, while
                 // handling the first resource manager, and reused for the rest.
-                if (!noDot.HasValue)
+                if (!hasFallbackCode.HasValue)
                 {
-                    var fallbackStuff = FindCodePairs(code);
-                    if (fallbackStuff != null)
+                    var codePairs = FindCodePairs(code);
+                    if (codePairs != null)
                     {
-                        fallbackCode = fallbackStuff.GetFallbackCode(code);
-                        fallback = fallbackStuff.RemovePrefix(code);
+                        fallbackCode = codePairs.GetFallbackCode(code);
+                        fallback = codePairs.RemovePrefix(code);
 
                         if (!string.IsNullOrEmpty(fallback))
                         {
@@ -252,8 +252,8 @@ namespace Daldevel.RemoteDesktopManager.Localizations
                 // The code itself counts as a fallback code when the group finds no matching
                 // prefix, so the lookup with fallbackCode may repeat the lookup made with the
                 // code.
-                noDot = !string.IsNullOrEmpty(fallbackCode);
-                if (noDot.Value)
+                hasFallbackCode = !string.IsNullOrEmpty(fallbackCode);
+                if (hasFallbackCode.Value)
                 {
                     result = resourceManager.GetString(fallbackCode, cultureInfo);
                     if (!string.IsNullOrEmpty(result))
