@@ -15,10 +15,10 @@ using RemoteDesktopManager.Business.Shared.Managers;
 namespace Daldevel.RemoteDesktopManager.Business.Options
 {
     /// <summary>
-    /// The options from LogMeInProcessTime on, which the constructor (Option.2.cs) sets and the
-    /// callers read, together with the lists that Option.cs keeps and the checks that the option
-    /// service hands on; the numbered pieces hold the options before them. Each DefaultValue
-    /// matches the value the constructor sets.
+    /// The options from LogMeInProcessTime on, which the constructor
+    /// (Option.ConstructorAndSettingsA.cs) sets and the callers read, together with the lists that
+    /// Option.cs keeps and the checks that the option service hands on; the other pieces hold
+    /// the options before them. Each DefaultValue matches the value the constructor sets.
     /// </summary>
     public partial class Option
     {
