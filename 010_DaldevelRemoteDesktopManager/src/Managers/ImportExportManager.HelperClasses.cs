@@ -11,16 +11,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 {
     public static partial class ImportExportManager
     {
-        private sealed partial class aut
+        private sealed partial class ImportedConnectionsSaver
         {
             // What one import hands on to RefreshImportedConnections: the result whose added
             // entries are saved, the attachments that came with them, the progress callback with
             // the entry count, and the running position.
-            internal ImportResult b;
-            internal AttachmentItem[] bne;
-            internal int c;
-            internal Action<string> d;
-            internal int e;
+            internal ImportResult Result;
+            internal AttachmentItem[] Attachments;
+            internal int Position;
+            internal Action<string> ActionProgress;
+            internal int AddedCount;
 
             internal void RefreshImportedConnections()
             {
@@ -28,21 +28,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Attachments are saved only if the data source supports them and the imported
                 // attachment list is non-empty. A null or empty list skips attachment handling for
                 // every entry.
-                bool hasAttachments = dataSource.Attachment.IsSupported && bne != null && bne.Length > 0;
+                bool hasAttachments = dataSource.Attachment.IsSupported && Attachments != null && Attachments.Length > 0;
 
                 // All imported connections are added inside one batch. The finally block always
                 // closes the batch, even when securing or saving an entry throws midway.
                 ConnectionManager.DataSource.BeginBatch();
                 try
                 {
-                    Connection[] connections = b.Added;
+                    Connection[] connections = Result.Added;
 
                     for (int index = 0; index < connections.Length; index++)
                     {
                         Connection connection = connections[index];
                         // The counter goes up before the entry is processed, so the progress
                         // message shows the 1-based position of the current entry.
-                        c++;
+                        Position++;
 
                         // Each clear-text value is moved into its secured field and then blanked,
                         // so the plain copy does not stay on the entry once it is stored.
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // attachments are handled in the Document branch below.
                         if (hasAttachments && AttachmentManager.HasAttachmentAccess(connection, dataSource))
                         {
-                            IEnumerable<AttachmentItem> attachments = bne.Where(attachment => attachment.ConnectionID == connection.ID && attachment.IsPrivate == false);
+                            IEnumerable<AttachmentItem> attachments = Attachments.Where(attachment => attachment.ConnectionID == connection.ID && attachment.IsPrivate == false);
 
                             foreach (AttachmentItem attachment in attachments)
                             {
@@ -141,13 +141,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         // Document entries in File or Link mode store their document as private
                         // attachments. This check needs only a non-null list and does not depend
                         // on the attachment support or access test above.
-                        if (bne != null && connection.ConnectionType == ConnectionType.Document)
+                        if (Attachments != null && connection.ConnectionType == ConnectionType.Document)
                         {
                             DocumentDataMode documentDataMode = connection.Document.DocumentDataMode;
 
                             if (documentDataMode == DocumentDataMode.File || documentDataMode == DocumentDataMode.Link)
                             {
-                                IEnumerable<AttachmentItem> attachments = bne.Where(attachment => attachment.ConnectionID == connection.ID && attachment.IsPrivate);
+                                IEnumerable<AttachmentItem> attachments = Attachments.Where(attachment => attachment.ConnectionID == connection.ID && attachment.IsPrivate);
 
                                 foreach (AttachmentItem attachment in attachments)
                                 {
@@ -164,9 +164,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             }
                         }
 
-                        // Example: with c = 3 and e = 10, the message reads the progress label,
+                        // Example: with Position = 3 and AddedCount = 10, the message reads the progress label,
                         // then "3 / " followed by the formatted connection count for 10.
-                        d?.Invoke($"{UIResources.lblProgress}: {c} / {string.Format(MsgResources.XConnections, e)}");
+                        ActionProgress?.Invoke($"{UIResources.lblProgress}: {Position} / {string.Format(MsgResources.XConnections, AddedCount)}");
                     }
                 }
                 finally

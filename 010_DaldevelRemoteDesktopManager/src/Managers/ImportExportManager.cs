@@ -246,7 +246,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // The added entries are saved to the data source with their secured fields and
             // attachments, one batch, reporting each 1-based position through actionProgress.
-            var import = new aut { b = result, bne = attachments, d = actionProgress, e = result.Added.Length };
+            var import = new ImportedConnectionsSaver { Result = result, Attachments = attachments, ActionProgress = actionProgress, AddedCount = result.Added.Length };
 
             UIService.ShowWaitProgress(MsgResources.Importing, import.RefreshImportedConnections);
         }
