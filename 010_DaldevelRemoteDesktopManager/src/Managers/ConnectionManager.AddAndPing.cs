@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
     {
         #region Private Methods
 
-        private static void AddInternal(ConnectionEngine p, Connection connection, bool add, bool skipChecks = false, IReadOnlyDictionary<Guid, List<Connection>> itemsInGroup = null)
+        private static void AddInternal(ConnectionEngine engine, Connection connection, bool add, bool skipChecks = false, IReadOnlyDictionary<Guid, List<Connection>> itemsInGroup = null)
         {
             if (connection == null)
             {
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // by scanning the whole list for entries whose ManagedBy parent is this connection.
             var connections = itemsInGroup != null
                                   ? (itemsInGroup.ContainsKey(connection.ID) ? itemsInGroup[connection.ID] : new List<Connection>())
-                                  : p.InternalConnectionList.List.Where(c => c.ManagedBy.HasConnection() && c.ManagedBy.ParentID == connection.ID).ToList();
+                                  : engine.InternalConnectionList.List.Where(c => c.ManagedBy.HasConnection() && c.ManagedBy.ParentID == connection.ID).ToList();
 
             // Entries with no cache action are appended (or take the place of the one of the same
             // ID that a migration's save put there); other cached entries are only merged here
@@ -38,20 +38,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // this branch.
             if (connection.IntelligentCacheAction == IntelligentCacheAction.NONE)
             {
-                AddOrSetConnection(connection, p.InternalConnectionList, true);
+                AddOrSetConnection(connection, engine.InternalConnectionList, true);
             }
             else if (ConnectionDefinitionManager.IsGroupType(connection, false))
             {
-                AddOrSetConnection(connection, p.InternalConnectionList, true);
+                AddOrSetConnection(connection, engine.InternalConnectionList, true);
             }
 
             // Children are added with add set to false, so only the top-level entry passed in is
             // merged into the offline store.
-            connections.ForEach(c => { AddInternal(p, c, false, skipChecks, itemsInGroup); });
+            connections.ForEach(c => { AddInternal(engine, c, false, skipChecks, itemsInGroup); });
 
             if (add)
             {
-                OfflineManager.Merge(p, connection);
+                OfflineManager.Merge(engine, connection);
             }
 
             // Deleted entries are still walked for their children and merging before being
@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return true;
         }
 
-        private static Connection[] FilterConnection(ConnectionEngine p, Connection[] connections, bool filterEntries = true)
+        private static Connection[] FilterConnection(ConnectionEngine engine, Connection[] connections, bool filterEntries = true)
         {
             if (connections == null || connections.Length == 0)
             {
@@ -236,11 +236,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
             connections = PrepareConnections(connections);
             // Private-vault entries skip the offline, conversion and security steps entirely; only
             // the top entry is flagged private, and its children are cleared of the flag.
-            if (p.DataSource.PrivateVaultMode)
+            if (engine.DataSource.PrivateVaultMode)
             {
                 foreach (var connection in connections)
                 {
-                    connection.RepositoryID = p.RepositoryID;
+                    connection.RepositoryID = engine.RepositoryID;
                     connection.IsPrivate = true;
                     connection.Children?.Where(c => c.IsPrivate).ForEach(c => c.IsPrivate = false);
                 }
@@ -257,13 +257,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return connections;
             }
 
-            connections = GetAllOfflineConnection(p.DataSource, connections, OfflineManager.IsOffline);
+            connections = GetAllOfflineConnection(engine.DataSource, connections, OfflineManager.IsOffline);
 
             #endregion offline connection check
 
             #region Convert Entry.
 
-            connections = ConvertEntries(p.DataSource, connections);
+            connections = ConvertEntries(engine.DataSource, connections);
 
             #endregion Convert Entry.
 

@@ -12,17 +12,17 @@ namespace Daldevel.RemoteDesktopManager.Managers
 {
     public static partial class ConnectionManager
     {
-        private static void MergeConnection(ConnectionEngine ce, Connection conn, bool merge)
+        private static void MergeConnection(ConnectionEngine engine, Connection conn, bool merge)
         {
             // A null engine skips the list add, but a merge is still attempted.
-            if (ce != null)
+            if (engine != null)
             {
-                ce.InternalConnectionList.Add(conn);
+                engine.InternalConnectionList.Add(conn);
             }
 
             if (merge)
             {
-                OfflineManager.Merge(ce, conn);
+                OfflineManager.Merge(engine, conn);
             }
         }
 

@@ -151,24 +151,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// Every public operation that takes a data source ID resolves its client here, so an ID
         /// with no registered entry throws InvalidOperationException instead of returning null.
         /// </summary>
-        private static DenClient GetDenClient(Guid aki)
+        private static DenClient GetDenClient(Guid dataSourceID)
         {
-            return _dataSources.ContainsKey(aki)
-                ? _dataSources[aki].Item1
-                : throw new InvalidOperationException(string.Format(MsgResources.TheWaykDataSourceWasNotRegistered, aki));
+            return _dataSources.ContainsKey(dataSourceID)
+                ? _dataSources[dataSourceID].Item1
+                : throw new InvalidOperationException(string.Format(MsgResources.TheWaykDataSourceWasNotRegistered, dataSourceID));
         }
 
         /// <summary>
         /// A 404 means the entry is new. Any other failure throws through ThrowIfError, and the
         /// trailing return is reached only if that call does not throw.
         /// </summary>
-        private static bool Exists(Guid akj, Connection akk)
+        private static bool Exists(Guid dataSourceID, Connection connection)
         {
-            var client = GetDenClient(akj);
+            var client = GetDenClient(dataSourceID);
 
             // Task.Run blocks the caller on the result, so these server calls run synchronously.
             // Any exception surfaces wrapped in an AggregateException.
-            var response = Task.Run(() => client.GetConnection(akk.ID)).Result;
+            var response = Task.Run(() => client.GetConnection(connection.ID)).Result;
 
             if (response.IsSuccessful)
             {
@@ -191,22 +191,22 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// SensitivePropertyAttribute holds a non-empty string form. A null value and a value whose
         /// ToString() is empty both count as unset.
         /// </summary>
-        private static bool SupportsCredentials(Connection akl)
+        private static bool SupportsCredentials(Connection connection)
         {
             BaseConnection conn;
-            switch (akl.ConnectionType)
+            switch (connection.ConnectionType)
             {
                 case ConnectionType.Wayk:
-                    conn = ((Connection)akl).Wayk;
+                    conn = connection.Wayk;
                     break;
                 case ConnectionType.Credentials:
-                    conn = ((Connection)akl).Credentials;
+                    conn = connection.Credentials;
                     break;
                 case ConnectionType.Group:
-                    conn = ((Connection)akl).GroupDetails;
+                    conn = connection.GroupDetails;
                     break;
                 case ConnectionType.Root:
-                    conn = ((Connection)akl).Root;
+                    conn = connection.Root;
                     break;
                 // Only these four connection types are checked; any other type throws, so callers
                 // must have filtered the type first.
@@ -227,18 +227,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// The entry is removed before both clients are disposed, so a throwing Dispose cannot
         /// leave a disposed client registered. An unknown ID is ignored.
         /// </summary>
-        private static void ResetDataSource(Guid akm)
+        private static void ResetDataSource(Guid dataSourceID)
         {
             (DenClient, NowDen) dataSource;
-            if (_dataSources.TryGetValue(akm, out dataSource))
+            if (_dataSources.TryGetValue(dataSourceID, out dataSource))
             {
-                _dataSources.Remove(akm);
+                _dataSources.Remove(dataSourceID);
                 dataSource.Item1.Dispose();
                 dataSource.Item2.Dispose();
             }
         }
 
-        private static void OnConnect(Guid akn, DenClient ako)
+        private static void OnConnect(Guid dataSourceID, DenClient client)
         {
         }
     }
