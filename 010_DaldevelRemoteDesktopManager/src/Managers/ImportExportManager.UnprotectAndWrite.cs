@@ -219,47 +219,47 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
         }
 
-        private static void WriteConnectionToCSVData(Connection c, CsvRow newRow, Csv c_carray)
+        private static void WriteConnectionToCSVData(Connection connection, CsvRow newRow, Csv csv)
         {
             // The row is added before it is filled, so the Csv holds the same instance the values
             // below are written into.
-            c_carray.AddRow(newRow);
-            newRow.SetValue((int)CsvColumn.CT_GroupType, ConnectionTypeManager.GetTypeName(c));
-            newRow.SetValue((int)CsvColumn.CT_SessionType, ((int)c.SubMode).ToString(CultureInfo.InvariantCulture));
-            newRow.SetValue((int)CsvColumn.CT_Group, c.Group);
-            newRow.SetValue((int)CsvColumn.CT_SessionName, c.Name);
+            csv.AddRow(newRow);
+            newRow.SetValue((int)CsvColumn.CT_GroupType, ConnectionTypeManager.GetTypeName(connection));
+            newRow.SetValue((int)CsvColumn.CT_SessionType, ((int)connection.SubMode).ToString(CultureInfo.InvariantCulture));
+            newRow.SetValue((int)CsvColumn.CT_Group, connection.Group);
+            newRow.SetValue((int)CsvColumn.CT_SessionName, connection.Name);
 
 
-            if (!ConnectionDefinitionManager.IsGroupType(c))
+            if (!ConnectionDefinitionManager.IsGroupType(connection))
             {
-                newRow.SetValue((int)CsvColumn.CT_SessionSubType, c.ConnectionSubType);
+                newRow.SetValue((int)CsvColumn.CT_SessionSubType, connection.ConnectionSubType);
 
                 // Only non-group, non-credential entries get a connect URI, and it always goes in
                 // the last column of the row.
-                if (!ConnectionDefinitionManager.IsCredentialType(c))
-                    newRow.SetValue(newRow.Values.Length - 1, ProtocolHandlerManager.GenerateUri(c, ProtocolHandlerAction.Open));
+                if (!ConnectionDefinitionManager.IsCredentialType(connection))
+                    newRow.SetValue(newRow.Values.Length - 1, ProtocolHandlerManager.GenerateUri(connection, ProtocolHandlerAction.Open));
             }
 
             // Only the Text description is URL-encoded. Rtf is flattened to plain text, and Url
             // uses the formatted URL. Any other mode leaves the description cell unset.
-            switch (c.DescriptionMode)
+            switch (connection.DescriptionMode)
             {
                 case DescriptionMode.Text:
-                    newRow.SetValue((int)CsvColumn.CT_SessionDescription, HtmlUtils.UrlEncode(c.Description));
+                    newRow.SetValue((int)CsvColumn.CT_SessionDescription, HtmlUtils.UrlEncode(connection.Description));
                     break;
                 case DescriptionMode.RTF:
-                    var descriptionValue = RtfHelper.ToText(c.DescriptionRtf);
+                    var descriptionValue = RtfHelper.ToText(connection.DescriptionRtf);
                     newRow.SetValue((int)CsvColumn.CT_SessionDescription, descriptionValue);
                     break;
                 case DescriptionMode.Url:
-                    newRow.SetValue((int)CsvColumn.CT_SessionDescription, c.DescriptionUrlFormatted);
+                    newRow.SetValue((int)CsvColumn.CT_SessionDescription, connection.DescriptionUrlFormatted);
                     break;
             }
-            newRow.SetValue((int)CsvColumn.CT_MetaInformation_Keyword, c.MetaInformation.Keywords);
+            newRow.SetValue((int)CsvColumn.CT_MetaInformation_Keyword, connection.MetaInformation.Keywords);
             // A missing expiration writes an empty string rather than a default date.
-            newRow.SetValue((int)CsvColumn.CT_MetaInformation_Expiration, c.MetaInformation.Expiration != null ? c.MetaInformation.Expiration.GetValueOrDefault().ToString(FormatManager.GetDateFormat()) : string.Empty);
+            newRow.SetValue((int)CsvColumn.CT_MetaInformation_Expiration, connection.MetaInformation.Expiration != null ? connection.MetaInformation.Expiration.GetValueOrDefault().ToString(FormatManager.GetDateFormat()) : string.Empty);
             // The Parent name is written when one is set; otherwise the cell is empty.
-            newRow.SetValue((int)CsvColumn.CT_AssignedCredential, c.Parent != null ? c.Parent.Name : string.Empty);
+            newRow.SetValue((int)CsvColumn.CT_AssignedCredential, connection.Parent != null ? connection.Parent.Name : string.Empty);
         }
 
         /// <summary>
