@@ -20,20 +20,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		public static string WriteToRDP(Connection connection, OpenConnectionMode openConnectionMode)
 		{
-			int num = 0;
+			int gatewayCredentialsSource = 0;
 			StringBuilder stringBuilder = new StringBuilder();
 			IScreen screen = ScreenHelperFacade.GetDestinationScreen(connection.DisplayMonitor);
 			if (connection.ScreenSize == ScreenSize.FullScreen)
 			{
 				stringBuilder.AppendLine(Literal.screen_mode_fullscreen);
-				StringBuilder stringBuilder2 = stringBuilder;
-				string value = Literal.desktopwidth;
-				float width = screen.Bounds.Width;
-				stringBuilder2.AppendLine(value + width.ToString());
-				StringBuilder stringBuilder3 = stringBuilder;
-				string value2 = Literal.desktopheight;
-				width = screen.Bounds.Height;
-				stringBuilder3.AppendLine(value2 + width.ToString());
+				stringBuilder.AppendLine(Literal.desktopwidth + screen.Bounds.Width.ToString());
+				stringBuilder.AppendLine(Literal.desktopheight + screen.Bounds.Height.ToString());
 			}
 			else if (connection.ScreenSize != ScreenSize.Default)
 			{
@@ -41,51 +35,27 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				ScreenSize screenSize = connection.ScreenSize;
 				if (screenSize == ScreenSize.Custom)
 				{
-					StringBuilder stringBuilder4 = stringBuilder;
-					string value3 = Literal.desktopwidth;
-					int num2 = connection.RDP.CustomWidth;
-					stringBuilder4.AppendLine(value3 + num2.ToString());
-					StringBuilder stringBuilder5 = stringBuilder;
-					string value4 = Literal.desktopheight;
-					num2 = connection.RDP.CustomHeight;
-					stringBuilder5.AppendLine(value4 + num2.ToString());
+					stringBuilder.AppendLine(Literal.desktopwidth + connection.RDP.CustomWidth.ToString());
+					stringBuilder.AppendLine(Literal.desktopheight + connection.RDP.CustomHeight.ToString());
 				}
 				else if (screenSize == ScreenSize.CurrentScreenSize)
 				{
-					StringBuilder stringBuilder8 = stringBuilder;
-					string value7 = Literal.desktopwidth;
-					float width = screen.Bounds.Width;
-					stringBuilder8.AppendLine(value7 + width.ToString());
-					StringBuilder stringBuilder9 = stringBuilder;
-					string value8 = Literal.desktopheight;
-					width = screen.Bounds.Height;
-					stringBuilder9.AppendLine(value8 + width.ToString());
+					stringBuilder.AppendLine(Literal.desktopwidth + screen.Bounds.Width.ToString());
+					stringBuilder.AppendLine(Literal.desktopheight + screen.Bounds.Height.ToString());
 				}
 				else if (screenSize == ScreenSize.CurrentWorkAreaSize)
 				{
-					StringBuilder stringBuilder10 = stringBuilder;
-					string value9 = Literal.desktopwidth;
-					float width = screen.WorkingArea.Width;
-					stringBuilder10.AppendLine(value9 + width.ToString());
-					StringBuilder stringBuilder11 = stringBuilder;
-					string value10 = Literal.desktopheight;
-					width = screen.WorkingArea.Height;
+					stringBuilder.AppendLine(Literal.desktopwidth + screen.WorkingArea.Width.ToString());
 					// The caption height is taken off the working-area height so the session fits
 					// below a title bar. For example, a working area 1040 high with a 30 caption
 					// gives 1010. The float result is widened to double before it is formatted.
-					double num3 = width - screen.CaptionHeight;
-					stringBuilder11.AppendLine(value10 + num3.ToString());
+					double heightBelowCaption = screen.WorkingArea.Height - screen.CaptionHeight;
+					stringBuilder.AppendLine(Literal.desktopheight + heightBelowCaption.ToString());
 				}
 				else if (connection.ScreenSize != ScreenSize.Default)
 				{
-					StringBuilder stringBuilder6 = stringBuilder;
-					string value5 = Literal.desktopwidth;
-					int num2 = connection.RdpScreenWidth;
-					stringBuilder6.AppendLine(value5 + num2.ToString());
-					StringBuilder stringBuilder7 = stringBuilder;
-					string value6 = Literal.desktopheight;
-					num2 = connection.RdpScreenHeight;
-					stringBuilder7.AppendLine(value6 + num2.ToString());
+					stringBuilder.AppendLine(Literal.desktopwidth + connection.RdpScreenWidth.ToString());
+					stringBuilder.AppendLine(Literal.desktopheight + connection.RdpScreenHeight.ToString());
 				}
 			}
 			if (!OptionManager.Options.DisableRDPWinposstr)
@@ -124,12 +94,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 			else
 			{
-				StringBuilder stringBuilder12 = stringBuilder;
-				string name = Literal.redirectdrives;
 				// This takes the same connection and policy test as the branch above, but writes a
 				// single boolean setting in place of a drive list.
-				bool flag = connection.UsesHardDrives && !PolicyManager.Policy.DisableLocalDriveSharing;
-				stringBuilder12.AppendLine(name + RDPManager.GetBooleanValue(flag));
+				bool redirectDrives = connection.UsesHardDrives && !PolicyManager.Policy.DisableLocalDriveSharing;
+				stringBuilder.AppendLine(Literal.redirectdrives + RDPManager.GetBooleanValue(redirectDrives));
 			}
 			stringBuilder.AppendLine(Literal.redirectprinters + RDPManager.GetBooleanValue(connection.UsesPrinters));
 			stringBuilder.AppendLine(Literal.redirectcomports + RDPManager.GetBooleanValue(connection.UsesSerialPorts));
@@ -153,10 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			stringBuilder.AppendLine(Literal.autoreconnection_enabled + RDPManager.GetBooleanValue(connection.AutoReconnection));
 			if (connection.RDP.AutoReconnectionAttempts > 0)
 			{
-				StringBuilder stringBuilder13 = stringBuilder;
-				string value11 = Literal.autoreconnect_max_retries;
-				int num2 = connection.RDP.AutoReconnectionAttempts;
-				stringBuilder13.AppendLine(value11 + num2.ToString());
+				stringBuilder.AppendLine(Literal.autoreconnect_max_retries + connection.RDP.AutoReconnectionAttempts.ToString());
 			}
 			stringBuilder.AppendLine(Literal.networkautodetect + RDPManager.GetBooleanValue(connection.RDP.NetworkAutoDetect));
 			stringBuilder.AppendLine(Literal.authentication_level + RDPManager.GetAuthentificationLevel(connection.AuthentificationLevel));
@@ -173,15 +138,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			if (connection.RDP.RemoteApp && !string.IsNullOrEmpty(connection.RDP.RemoteApplicationProgram))
 			{
 				stringBuilder.AppendLine(Literal.remoteapplicationmode_on);
-				string text = StringUtils.NullToEmpty(connection.RDP.RemoteApplicationProgram);
+				string remoteProgram = StringUtils.NullToEmpty(connection.RDP.RemoteApplicationProgram);
 				// Quotes are removed and the text upper-cased before the extension test, so
 				// "\"Run.cmd\"" still matches. The quote-start test below looks at the raw,
 				// unstripped text.
-				string text2 = StringUtils.RemoveQuotes(text).ToUpper();
+				string unquotedProgram = StringUtils.RemoveQuotes(remoteProgram).ToUpper();
 				// Command and batch files, and any quoted program, go in as an alternate shell
 				// instead of a RemoteApp program. The same value is written as the working
 				// directory.
-				if (text2.EndsWith(IOUtils.CmdFileExt) || text2.EndsWith(IOUtils.CmdExtBat) || text.StartsWith(ArrayUtils.QuoteStartString))
+				if (unquotedProgram.EndsWith(IOUtils.CmdFileExt) || unquotedProgram.EndsWith(IOUtils.CmdExtBat) || remoteProgram.StartsWith(ArrayUtils.QuoteStartString))
 				{
 					stringBuilder.AppendLine(Literal.alternate_shell_remoteapp + connection.RDP.RemoteApplicationProgram);
 					stringBuilder.AppendLine(Literal.shell_working_directory_remoteapp + connection.RDP.RemoteApplicationProgram);
@@ -207,16 +172,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			stringBuilder.AppendLine(Literal.disable_cursor_setting + RDPManager.GetBooleanValue(connection.DisableCursorSetting));
 			// Console and AdminConsole modes turn the console session on. Normal and ConnectAs
 			// modes below always turn it off, even when the connection's own Console flag is set.
-			bool flag2 = connection.Console || openConnectionMode == OpenConnectionMode.Console || openConnectionMode == OpenConnectionMode.AdminConsole;
+			bool consoleSession = connection.Console || openConnectionMode == OpenConnectionMode.Console || openConnectionMode == OpenConnectionMode.AdminConsole;
 			if (openConnectionMode == OpenConnectionMode.Default || openConnectionMode == OpenConnectionMode.ConnectAs)
 			{
-				flag2 = false;
+				consoleSession = false;
 			}
 			// The same flag drives both administrative_session and connect_to_console, so the two
 			// lines always agree.
-			stringBuilder.AppendLine(Literal.administrative_session + RDPManager.GetBooleanValue(flag2));
+			stringBuilder.AppendLine(Literal.administrative_session + RDPManager.GetBooleanValue(consoleSession));
 			stringBuilder.AppendLine(Literal.disable_themes + RDPManager.GetBooleanValue(connection.DisableThemes));
-			stringBuilder.AppendLine(Literal.connect_to_console + RDPManager.GetBooleanValue(flag2));
+			stringBuilder.AppendLine(Literal.connect_to_console + RDPManager.GetBooleanValue(consoleSession));
 			stringBuilder.AppendLine(Literal.disable_wallpaper + RDPManager.GetBooleanValue(connection.DisableWallpaper));
 			stringBuilder.AppendLine(Literal.disable_full_window_drag + RDPManager.GetBooleanValue(connection.DisableFullWindowDrag));
 			stringBuilder.AppendLine(Literal.allow_desktop_composition + RDPManager.GetBooleanValue(connection.DesktopComposition));
@@ -226,11 +191,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// value the file expects.
 			stringBuilder.AppendLine(Literal.bitmapcachepersistenable + RDPManager.GetBooleanValue(!connection.DisableBitmapCache));
 			stringBuilder.AppendLine(Literal.pinconnectionbar + RDPManager.GetBooleanValue(connection.RDP.BarPinned));
-			// The numeric credentials source is kept in num because value 8 decides whether an
-			// access token line follows.
-			num = RDPManager.GetIntValue(connection.RDP.GatewayCredentialsSource);
-			stringBuilder.AppendLine(Literal.gatewaycredentialssource + num);
-			if (num == 8)
+			// The numeric credentials source is kept in gatewayCredentialsSource because value 8
+			// decides whether an access token line follows.
+			gatewayCredentialsSource = RDPManager.GetIntValue(connection.RDP.GatewayCredentialsSource);
+			stringBuilder.AppendLine(Literal.gatewaycredentialssource + gatewayCredentialsSource);
+			if (gatewayCredentialsSource == 8)
 			{
 				stringBuilder.AppendLine(Literal.gatewayaccesstoken + connection.RDP.GatewayAccessToken);
 			}
@@ -252,10 +217,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					// Only the runs of digits are kept from the stored text, so any separator
 					// works. For example, "1; 3 | 12" becomes "1,3,12". If there are no digits,
 					// the line is written with an empty value.
-					string[] value12 = (from Match m in new Regex("(\\d)+").Matches(connection.RDP.SelectedMonitors)
+					string[] monitorNumbers = (from Match m in new Regex("(\\d)+").Matches(connection.RDP.SelectedMonitors)
 										select m.Value).ToArray<string>();
-					string text3 = string.Join(",", value12);
-					stringBuilder.AppendLine("selectedmonitors:s:" + text3);
+					string selectedMonitors = string.Join(",", monitorNumbers);
+					stringBuilder.AppendLine("selectedmonitors:s:" + selectedMonitors);
 				}
 			}
 			stringBuilder.AppendLine(Literal.videoplaybackmode + RDPManager.GetIntValue(connection.RDP.VideoPlaybackMode));
