@@ -121,10 +121,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return 1;
             }
 
-            int num = string.Compare(StringUtils.NullToEmpty(x.GroupMain), StringUtils.NullToEmpty(y.GroupMain), StringComparison.CurrentCultureIgnoreCase);
-            if (num != 0)
+            int comparison = string.Compare(StringUtils.NullToEmpty(x.GroupMain), StringUtils.NullToEmpty(y.GroupMain), StringComparison.CurrentCultureIgnoreCase);
+            if (comparison != 0)
             {
-                return num;
+                return comparison;
             }
 
             if (x.SortPriority != y.SortPriority)
@@ -133,30 +133,30 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // before priority 1.
                 return y.SortPriority.CompareTo(x.SortPriority);
             }
-            string text = x.NameFormatted;
+            string xName = x.NameFormatted;
             // An empty formatted name falls back to the template name so unnamed entries still
             // sort by something visible.
-            if (string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(xName))
             {
-                text = x.TemplateName;
+                xName = x.TemplateName;
             }
-            string text2 = y.NameFormatted;
-            if (string.IsNullOrEmpty(text2))
+            string yName = y.NameFormatted;
+            if (string.IsNullOrEmpty(yName))
             {
-                text2 = y.TemplateName;
+                yName = y.TemplateName;
             }
             // With default sort, names compare as plain culture-insensitive-case strings and ties
             // are left at 0, with no connection-type tiebreak.
             if (OptionManager.Options.UseDefaultSort)
             {
-                return string.Compare(StringUtils.NullToEmpty(text), StringUtils.NullToEmpty(text2), StringComparison.CurrentCultureIgnoreCase);
+                return string.Compare(StringUtils.NullToEmpty(xName), StringUtils.NullToEmpty(yName), StringComparison.CurrentCultureIgnoreCase);
             }
             // Alphanumeric comparison; ties fall through to connection type so the order is stable
             // across types.
-            num = AlphaNumericComparator.Compare(StringUtils.NullToEmpty(text), StringUtils.NullToEmpty(text2));
-            if (num != 0)
+            comparison = AlphaNumericComparator.Compare(StringUtils.NullToEmpty(xName), StringUtils.NullToEmpty(yName));
+            if (comparison != 0)
             {
-                return num;
+                return comparison;
             }
             return x.ConnectionType.CompareTo(y.ConnectionType);
         }
@@ -315,21 +315,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             // A trailing slash makes the prefix test match whole folder segments, e.g. "A/B/"
             // matches "A/B/C" but not "A/BC".
-            string text = StringUtils.EnsureTraillingSlash(group.GroupMain);
+            string groupPrefix = StringUtils.EnsureTraillingSlash(group.GroupMain);
             bool result = false;
             // Iterates backwards so RemoveAt does not shift entries not yet visited.
-            for (int num = connections.Count - 1; num > -1; num--)
+            for (int index = connections.Count - 1; index > -1; index--)
             {
-                global::Daldevel.RemoteDesktopManager.Business.Connection connection = connections[num];
+                global::Daldevel.RemoteDesktopManager.Business.Connection connection = connections[index];
                 if (connection.IntelligentCacheAction == IntelligentCacheAction.Delete || connection.ConnectionType == ConnectionType.Group || string.IsNullOrEmpty(connection.GroupMain))
                 {
                     continue;
                 }
                 // The first-character and raw prefix tests are cheap filters before the
                 // slash-normalized prefix test; an empty Group removes nothing.
-                if (!string.IsNullOrEmpty(group.Group) && connection.GroupMain[0] == group.Group[0] && connection.GroupMain.StartsWith(group.Group) && StringUtils.EnsureTraillingSlash(connection.GroupMain).StartsWith(text))
+                if (!string.IsNullOrEmpty(group.Group) && connection.GroupMain[0] == group.Group[0] && connection.GroupMain.StartsWith(group.Group) && StringUtils.EnsureTraillingSlash(connection.GroupMain).StartsWith(groupPrefix))
                 {
-                    connections.RemoveAt(num);
+                    connections.RemoveAt(index);
                     result = true;
                     if (dispose)
                     {
