@@ -18,14 +18,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
       if (parameter == null)
         parameter = new ImportParameter();
       // Sort by type ID, then by type name, so entries are processed in a fixed order by type.
-      Connection[] array = export.Connections.OrderBy<Connection, int>((Func<Connection, int>) (x => (int) x.ConnectionType)).ThenBy<Connection, string>((Func<Connection, string>) (x => x.ConnectionTypeName)).ToArray<Connection>();
+      Connection[] importedConnections = export.Connections.OrderBy(x => (int) x.ConnectionType).ThenBy(x => x.ConnectionTypeName).ToArray();
       // A null result means nothing was imported, the same as a cancel.
-      if (ArrayUtils.IsNullOrEmpty(array))
-        return (ImportResult) null;
+      if (ArrayUtils.IsNullOrEmpty(importedConnections))
+        return null;
       bool removePermissions = false;
       // Only ask about permissions when the data comes from another, known database and at least
       // one entry overrides roles or view access. Data with no database ID is never asked about.
-      if (!string.IsNullOrEmpty(export.DatabaseID) && export.DatabaseID != DataSourceManager.DBID && array.Any<Connection>((Func<Connection, bool>) (x => x.Security.RoleOverride != SecurityRoleOverride.None || x.Security.ViewOverride != SecurityRoleOverride.None)))
+      if (!string.IsNullOrEmpty(export.DatabaseID) && export.DatabaseID != DataSourceManager.DBID && importedConnections.Any(x => x.Security.RoleOverride != SecurityRoleOverride.None || x.Security.ViewOverride != SecurityRoleOverride.None))
       {
         DialogResult permissionResult = UIService.ShowYesNoCancelMessage(ImageResources.DashboardImportLarge, MsgResources.TheDataYouArePastingIsFromADifferentDatabase, MsgResources.RemovePermissionsFromImportedEntries, MsgResources.KeepConfiguredPermissions);
         // Yes strips permissions and No keeps them. Any other answer aborts the whole import and
@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         if (permissionResult == DialogResult.Yes)
           removePermissions = true;
         else if (permissionResult != DialogResult.No)
-          return (ImportResult) null;
+          return null;
       }
       if (removePermissions)
       {
@@ -50,24 +50,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
       }
       // This may replace the array, so the steps below work on whatever it returns.
       if (beforeImport)
-        array = ConnectionManager.DataSource.BeforeImportFromFile(array);
+        importedConnections = ConnectionManager.DataSource.BeforeImportFromFile(importedConnections);
       if (!string.IsNullOrEmpty(destinationGroup))
       {
-        for (int index1 = 0; index1 < array.Length; ++index1)
+        for (int index = 0; index < importedConnections.Length; ++index)
         {
-          Connection connection = array[index1];
+          Connection connection = importedConnections[index];
           connection.Group = FileUtils.Combine(destinationGroup, connection.GroupMain, "\\");
         }
       }
       // This validates the security groups after the groups are rewritten under destinationGroup.
-      SecurityGroupManager.ValidateSecurityGroup((IEnumerable<Connection>) array);
-      ImportResult result = new ImportResult(array);
+      SecurityGroupManager.ValidateSecurityGroup(importedConnections);
+      ImportResult result = new ImportResult(importedConnections);
       DuplicateAction duplicateAction = parameter.DuplicationAction;
       // Once skipAll is true, later entries without add rights are skipped silently.
       bool skipAll = parameter.MissingRightsAction == MissingRightsAction.SkipAll;
-      for (int index2 = 0; index2 < array.Length; ++index2)
+      for (int index = 0; index < importedConnections.Length; ++index)
       {
-        Connection connection = array[index2];
+        Connection connection = importedConnections[index];
         // Under the credentials-only policy, the first non-credential entry aborts the whole
         // import and returns null. Entries accepted before it are not returned.
         if (PrivateConnectionManager.IsCurrent && PolicyManager.Policy.OnlyAllowCredentialsInPrivateVault && connection.ConnectionType != ConnectionType.Credential)
@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
           if (parameter.IsResurrection)
             LogManager.LogEntryResurrectionFailed(connection, MsgResources.OnlyCredentialEntriesAreSupportedInThePrivateVault);
           UIService.ShowError(MsgResources.OnlyCredentialEntriesAreSupportedInThePrivateVault);
-          return (ImportResult) null;
+          return null;
         }
         connection.IsPrivate = PrivateConnectionManager.IsCurrent;
         CanSaveResult canSaveResult = SecurityManager.CanAddInGroup(connection.Group);
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
           {
             DialogResult dialogResult = UIService.ShowYesNoCancelMessage(ApplicationService.Descriptor.ApplicationLarge, UIService.GetAccessDeniedMessage(canSaveResult, true), Properties.UIResources.butSkip, Properties.UIResources.butSkipAll, Properties.UIResources.butCancel, string.Empty);
             if (dialogResult == DialogResult.Cancel)
-              return (ImportResult) null;
+              return null;
             // No stands for "Skip all" in this dialog, so it stops any further prompts.
             if (dialogResult == DialogResult.No)
               skipAll = true;
@@ -133,13 +133,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 result.Add(connection);
                 break;
               default:
-                string message = string.Format(MsgResources.TheSessionXAlreadyExistsPleaseSelectAnAction, (object) connection.Name);
+                string message = string.Format(MsgResources.TheSessionXAlreadyExistsPleaseSelectAnAction, connection.Name);
                 // The "all" choices are offered only when more than one entry is being imported.
-                duplicateAction = UIService.ShowDuplicateActionMessage(message, array.Length > 1);
+                duplicateAction = UIService.ShowDuplicateActionMessage(message, importedConnections.Length > 1);
                 switch (duplicateAction)
                 {
                   case DuplicateAction.Cancel:
-                    return (ImportResult) null;
+                    return null;
                   case DuplicateAction.Ignore:
                   case DuplicateAction.IgnoreAll:
                     result.Ignore();
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
       List<string> fileNames,
       OpenConnectionMode openConnectionMode)
     {
-      ((IEnumerable<Connection>) connections).BatchContainingMultipleConnections();
+      connections.BatchContainingMultipleConnections();
       // fileNames is matched to connections by index and must have at least as many items.
       for (int index = 0; index < connections.Length; ++index)
       {
@@ -183,15 +183,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
         string extension = FileUtils.GetExtension(fileNames[index]);
         string fileNameWithoutExtension = FileUtils.GetFileNameWithoutExtension(fileNames[index]);
         string fileName = fileNames[index];
-        int num = 0;
+        int copyNumber = 0;
         // Numbered names are tried in turn: a.rdp, then a(1).rdp, then a(2).rdp. After a(127) the
         // loop stops and that existing file is overwritten.
         while (File.Exists(fileName))
         {
-          ++num;
-          if (num > 127)
+          ++copyNumber;
+          if (copyNumber > 127)
             break;
-          fileName = FileUtils.Combine(FileUtils.GetDirectoryName(fileName), string.Format("{0}({1}).{2}", (object) fileNameWithoutExtension, (object) num, (object) extension));
+          fileName = FileUtils.Combine(FileUtils.GetDirectoryName(fileName), string.Format("{0}({1}).{2}", fileNameWithoutExtension, copyNumber, extension));
         }
         string fullPath = FileManager.GetFullPath(fileName);
         // The file is written as UTF-16 (Encoding.Unicode).
@@ -204,8 +204,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
       string fileName,
       OpenConnectionMode openConnectionMode)
     {
-      string rdP = ImportExportManager.WriteToRDP(connection, openConnectionMode);
-      File.WriteAllText(FileManager.GetFullPath(fileName), rdP, Encoding.Unicode);
+      string rdpContent = ImportExportManager.WriteToRDP(connection, openConnectionMode);
+      File.WriteAllText(FileManager.GetFullPath(fileName), rdpContent, Encoding.Unicode);
     }
 
     public static bool ImportFromRDPBytes(Connection connection, byte[] bytes)
@@ -216,7 +216,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         // else UTF-8.
         using (MemoryStream stringStream = new MemoryStream(bytes))
         {
-          using (StreamReader reader = new StreamReader((Stream) stringStream))
+          using (StreamReader reader = new StreamReader(stringStream))
             return ImportExportManager.ImportFromRDPFile(connection, reader);
         }
       }
@@ -236,7 +236,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
           // An unnamed entry takes the file name, extension included.
           if (string.IsNullOrEmpty(connection.Name))
             connection.Name = Path.GetFileName(fileName);
-          using (StreamReader reader = new StreamReader((Stream) stream))
+          using (StreamReader reader = new StreamReader(stream))
             return ImportExportManager.ImportFromRDPFile(connection, reader);
         }
       }
