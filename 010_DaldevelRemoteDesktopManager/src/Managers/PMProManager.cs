@@ -152,9 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		static public KeyValuePair<string, string>[] GetAccounts(CredentialsConnection connection)
 		{
-			// The object cast makes this a reference null check, so any == overload on the type is
-			// skipped.
-			if ((object)connection == null) return null;
+			if (connection == null) return null;
 
 			// Port is joined to the URL here because the three-argument overload hands host to
 			// RestClient as given.
