@@ -453,7 +453,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                 // any decoding being tried.
                 if (!string.IsNullOrWhiteSpace(SafeDaldevelAccountApplicationPassword))
                 {
-                    string s = string.Empty;
+                    string password = string.Empty;
 
                     // The choice between decryption and plain Base64 comes from the global
                     // OptionManager.Options, not from this instance. The stored text is only
@@ -466,7 +466,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                         {
                             // If decryption fails, the error is logged at debug level and the
                             // getter returns an empty string instead of throwing.
-                            s = LocalEncryptionManager.DecryptBase64StringAsUtf8String(SafeDaldevelAccountApplicationPassword);
+                            password = LocalEncryptionManager.DecryptBase64StringAsUtf8String(SafeDaldevelAccountApplicationPassword);
                         }
                         catch (Exception ex)
                         {
@@ -477,10 +477,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                     {
                         // Without encryption the password is only Base64 of its UTF-8 bytes. For
                         // example, "abc" is stored as "YWJj".
-                        s = System.Text.Encoding.UTF8.GetString(Daldevel.Utils.StringUtils.DecodeBase64(SafeDaldevelAccountApplicationPassword));
+                        password = System.Text.Encoding.UTF8.GetString(Daldevel.Utils.StringUtils.DecodeBase64(SafeDaldevelAccountApplicationPassword));
                     }
 
-                    return s;
+                    return password;
                 }
                 else
                 {

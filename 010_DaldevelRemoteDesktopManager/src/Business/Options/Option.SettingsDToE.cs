@@ -149,9 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                         if (index > -1)
                         {
                             var typeName = stringContent.Substring(0, index);
-                            // The offset 5 assumes VersioningTag is five characters long. If the
-                            // tag changes length, this skip has to change with it.
-                            var content = stringContent.Substring(index + 5);
+                            var content = stringContent.Substring(index + BaseConnectionDataSource.VersioningTag.Length);
 
                             var type = DataSourceTypeManager.FindType(typeName.Trim());
 
@@ -163,12 +161,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                                 continue;
                             }
 
-                            var o = SerializationManager.LoadObjectFromString(content, type, false) as BaseConnectionDataSource;
+                            var dataSource = SerializationManager.LoadObjectFromString(content, type, false) as BaseConnectionDataSource;
 
-                            if (o != null)
+                            if (dataSource != null)
                             {
-                                o.Migrate();
-                                dataSourceList.Add(o);
+                                dataSource.Migrate();
+                                dataSourceList.Add(dataSource);
                             }
                         }
                     }
@@ -201,12 +199,12 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                                         continue;
                                     }
                                     
-                                    var o = SerializationManager.LoadObjectFromString(strContent, type, false) as BaseConnectionDataSource;
+                                    var dataSource = SerializationManager.LoadObjectFromString(strContent, type, false) as BaseConnectionDataSource;
 
-                                    if (o != null)
+                                    if (dataSource != null)
                                     {
-                                        o.Migrate();
-                                        dataSourceList.Add(o);
+                                        dataSource.Migrate();
+                                        dataSourceList.Add(dataSource);
                                     }
                                 }
                         }
@@ -233,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                 {
                     return EncryptedDataSourcesPlain;
                 }
-                var l = new List<string>();
+                var encryptedDataSources = new List<string>();
 
                 foreach (var item in DataSourcesLegacy)
                 {
@@ -242,22 +240,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                     item.VersionStamp = AuthenticationManager.VersionStamp;
                     // The type name comes first and the tag comes right after it. The setter
                     // splits on the first tag to find the type, so the order must stay.
-                    var s = @"" + item.GetType().Name + BaseConnectionDataSource.VersioningTag + SerializationManager.SaveObjectToString(item);
+                    var serialized = item.GetType().Name + BaseConnectionDataSource.VersioningTag + SerializationManager.SaveObjectToString(item);
 
-                    s = UnsafeEncryptionManager.Obfuscate(s, GetApplicationPasswordForEncryption());
+                    serialized = UnsafeEncryptionManager.Obfuscate(serialized, GetApplicationPasswordForEncryption());
 
                     if (ApplicationPasswordEncrypt)
                     {
                         if (EncryptionInfo != null || ApplicationPassword != null)
                         {
-                            s = LocalEncryptionManager.EncryptUtf8StringAsBase64String(s, null);
+                            serialized = LocalEncryptionManager.EncryptUtf8StringAsBase64String(serialized, null);
                         }
                     }
 
-                    l.Add(s);
+                    encryptedDataSources.Add(serialized);
                 }
 
-                return l.ToArray();
+                return encryptedDataSources.ToArray();
             }
 
         }
