@@ -186,10 +186,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 if (string.Equals(descriptor.Name, connectionTypeName, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    var con = DataEntryConnectionTypeManager.CreateConnection(descriptor.ConnectionType);
-                    con.OpenEmbedded = true;
+                    var connection = DataEntryConnectionTypeManager.CreateConnection(descriptor.ConnectionType);
+                    connection.OpenEmbedded = true;
 
-                    return con;
+                    return connection;
                 }
             }
 

@@ -137,8 +137,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static string ExtractConnectionString(Connection connection, bool applyCredentials)
         {
-            var o = ExtractDataConnectionString(connection, applyCredentials);
-            return o == null ? null : o.ConnectionString;
+            var dataConnectionString = ExtractDataConnectionString(connection, applyCredentials);
+            return dataConnectionString == null ? null : dataConnectionString.ConnectionString;
         }
 
         public static CredentialInfo ExtractCredentials(Connection connection, bool applyCredentials, bool resolve, bool bypassCanCopyPassword = false)

@@ -263,13 +263,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 replacement = string.Empty;
             }
 
-            var n = value.LastIndexOf(match, StringComparison.Ordinal);
-            if (n < 0)
+            var index = value.LastIndexOf(match, StringComparison.Ordinal);
+            if (index < 0)
             {
                 return value;
             }
 
-            return value.Substring(0, n) + replacement + value.Substring(n + match.Length);
+            return value.Substring(0, index) + replacement + value.Substring(index + match.Length);
         }
 
         /// <summary>

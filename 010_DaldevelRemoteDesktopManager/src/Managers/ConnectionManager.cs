@@ -312,14 +312,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     continue;
                 }
 
-                var c = engine.FindConnection(connection.ID);
+                var existing = engine.FindConnection(connection.ID);
                 // Make sure there's no duplicate ID
-                if (c != null)
+                if (existing != null)
                 {
                     // The existing entry is removed and disposed before the new one is added, so
                     // one ID never appears twice in the list.
-                    engine.InternalConnectionList.Remove(c);
-                    c.Dispose();
+                    engine.InternalConnectionList.Remove(existing);
+                    existing.Dispose();
                 }
 
                 connection.CreatedBy = SecurityManager.CurrentWindowsUserName;

@@ -38,10 +38,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var list = new List<string>();
             foreach (var c in ConnectionManager.Connections)
             {
-                var h = c.Host;
+                var host = c.Host;
                 if (!string.IsNullOrEmpty(ip))
                 {
-                    if (h.AreCaseInsensitiveEquals(ip))
+                    if (host.AreCaseInsensitiveEquals(ip))
                     {
                         list.Add(c.Name);
                         // Skips the computer-name test so a host equal to both the IP and the
@@ -52,7 +52,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
 
                 if (string.IsNullOrEmpty(computer)) continue;
-                if (!h.AreCaseInsensitiveEquals(computer)) continue;
+                if (!host.AreCaseInsensitiveEquals(computer)) continue;
                 list.Add(c.Name);
             }
 

@@ -171,14 +171,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (StringUtils.IsNullOrEmpty(password))
                 return clearPassword;
 
-            string k = StringUtils.FromSecureString(password);
+            string passwordText = StringUtils.FromSecureString(password);
             byte[] key;
 
             try
             {
                 // If the password is valid Base64, its bytes are used directly as the key.
                 // Otherwise the key stays null and the password text is used instead.
-                key = Cryptography.Utils.DecodeFromBase64(k);
+                key = Cryptography.Utils.DecodeFromBase64(passwordText);
             }
             catch (Exception)
             {
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     if (key != null)
                         return Cryptography.Managed.EncryptWithKeyAsBase64String(clearPassword, key, Cryptography.CipherTextVersion.v2);
 
-                    return Cryptography.Managed.EncryptWithPasswordAsBase64String(clearPassword, k, 5000, Cryptography.CipherTextVersion.v2);
+                    return Cryptography.Managed.EncryptWithPasswordAsBase64String(clearPassword, passwordText, 5000, Cryptography.CipherTextVersion.v2);
                 }
                 catch (Cryptography.DaldevelCryptoException ex)
                 {
@@ -208,8 +208,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // Other versions always derive a 32-byte key from the UTF-8 password bytes
                     // with no salt and 5000 iterations, even when the password decoded as Base64.
-                    byte[] ckey = Cryptography.Managed.DeriveKey(Encoding.UTF8.GetBytes(k), null, 5000, 32);
-                    return Cryptography.Managed.EncryptWithKeyAsBase64String(clearPassword, ckey);
+                    byte[] derivedKey = Cryptography.Managed.DeriveKey(Encoding.UTF8.GetBytes(passwordText), null, 5000, 32);
+                    return Cryptography.Managed.EncryptWithKeyAsBase64String(clearPassword, derivedKey);
                 }
                 catch (Cryptography.DaldevelCryptoException ex)
                 {
