@@ -75,6 +75,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             // Credential entry, only a ManagedAccount credential keeps it. Every
                             // other type drops the key, yet the clear-text copy is still blanked
                             // below.
+                            // The private-key text arrives with escaped "\r\n" sequences,
+                            // which are turned into real line breaks before the XML line
+                            // normalization.
                             string convertedPrivateKey = connection.ClearTextPrivateKeyData.Replace(@"\r\n", "\r\n");
                             convertedPrivateKey = StringUtils.ReplaceXmlLine(convertedPrivateKey);
                             ConnectionType type = connection.ConnectionType;
@@ -123,9 +126,6 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             {
                                 attachment.CreatedBy = SecurityManager.CurrentWindowsUserName;
                                 attachment.CreationDateTime = DateTime.UtcNow;
-                                // The private-key text arrives with escaped "\r\n" sequences,
-                                // which are turned into real line breaks before the XML line
-                                // normalization.
                                 attachment.ModifiedDate = DateTime.UtcNow;
                                 attachment.ModifiedUsername = SecurityManager.CurrentWindowsUserName;
                                 attachment.ModifiedLoggedUsername = SecurityManager.CurrentLoggedUserName;
@@ -164,8 +164,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             }
                         }
 
-                        // Example: with Position = 3 and AddedCount = 10, the message reads the progress label,
-                        // then "3 / " followed by the formatted connection count for 10.
+                        // Example: with Position = 3 and AddedCount = 10, the message reads the
+                        // progress label, then "3 / " followed by the formatted connection count
+                        // for 10.
                         ActionProgress?.Invoke($"{UIResources.lblProgress}: {Position} / {string.Format(MsgResources.XConnections, AddedCount)}");
                     }
                 }
