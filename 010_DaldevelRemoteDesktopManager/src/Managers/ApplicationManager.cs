@@ -175,13 +175,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static void EnsureApplicationCurrentDirectory()
         {
-            string text = Path.GetDirectoryName(FileManager.ExecutablePath);
-            if (string.IsNullOrEmpty(text))
+            string directory = Path.GetDirectoryName(FileManager.ExecutablePath);
+            if (string.IsNullOrEmpty(directory))
             {
-                text = Path.GetDirectoryName(SystemManager.AssemblyExecutingLocation);
+                directory = Path.GetDirectoryName(SystemManager.AssemblyExecutingLocation);
             }
 
-            Directory.SetCurrentDirectory(StringUtils.NullToEmpty(text));
+            Directory.SetCurrentDirectory(StringUtils.NullToEmpty(directory));
         }
 
         public static bool ForceExit(bool doExit = true, bool unattended = false, bool saveOpenedConnections = true, bool saveOptions = true)

@@ -201,20 +201,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     break;
                 case CredentialSourceMode.PrivateVaultSearch:
                     {
-                        string text = connection.OTP.PrivateVaultSearchString;
-                        if (!string.IsNullOrEmpty(text))
+                        string searchString = connection.OTP.PrivateVaultSearchString;
+                        if (!string.IsNullOrEmpty(searchString))
                         {
                             // Variables in the search string are expanded against this entry
                             // before searching by name.
-                            text = VariableManager.ReplaceVariables(text, connection, 0, true);
-                            PrivateSearchStringResult privateSearchStringResult = PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential, CredentialResolverConnectionType.Undefined);
+                            searchString = VariableManager.ReplaceVariables(searchString, connection, 0, true);
+                            PrivateSearchStringResult privateSearchStringResult = PrivateConnectionManager.FindConnectionIDByName(searchString, ConnectionType.Credential, CredentialResolverConnectionType.Undefined);
                             otpCredential = EngineCurrencyManager.PrivateVaultEngine.FindConnection((privateSearchStringResult != null) ? privateSearchStringResult.GetConnectionID(false) : null);
                         }
                         // Reached also when the search string is empty; the prompt then shows the
                         // unexpanded empty text.
                         if (otpCredential == null)
                         {
-                            if (DialogManager.ShowQuestion(string.Format(MsgResources.UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry, text)) == System.Windows.Forms.DialogResult.Yes)
+                            if (DialogManager.ShowQuestion(string.Format(MsgResources.UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry, searchString)) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 // The user picks only among private-vault entries of the OTP
                                 // password type.

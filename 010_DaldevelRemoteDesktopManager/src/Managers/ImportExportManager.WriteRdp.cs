@@ -218,7 +218,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					// works. For example, "1; 3 | 12" becomes "1,3,12". If there are no digits,
 					// the line is written with an empty value.
 					string[] monitorNumbers = (from Match m in new Regex("(\\d)+").Matches(connection.RDP.SelectedMonitors)
-										select m.Value).ToArray<string>();
+										select m.Value).ToArray();
 					string selectedMonitors = string.Join(",", monitorNumbers);
 					stringBuilder.AppendLine("selectedmonitors:s:" + selectedMonitors);
 				}

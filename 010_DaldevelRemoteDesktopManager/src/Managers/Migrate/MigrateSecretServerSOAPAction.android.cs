@@ -98,17 +98,17 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
             if (string.IsNullOrEmpty(uri.AbsolutePath))
                 return;
 
-            var array = uri.AbsolutePath.Split(new [] {'/'}, StringSplitOptions.RemoveEmptyEntries);
+            var pathSegments = uri.AbsolutePath.Split(new [] {'/'}, StringSplitOptions.RemoveEmptyEntries);
 
-            if (ArrayUtils.IsNullOrEmpty(array))
+            if (ArrayUtils.IsNullOrEmpty(pathSegments))
                 return;
 
-            if (!array.Any(s => s.ToLowerInvariant().Contains("secret server") || s.ToLowerInvariant().Contains("auth/api")))
+            if (!pathSegments.Any(s => s.ToLowerInvariant().Contains("secret server") || s.ToLowerInvariant().Contains("auth/api")))
                 return;
 
-            if (array.Length > 2)
+            if (pathSegments.Length > 2)
             {
-                connection.Credentials.SecretServerWebUrl = string.Format("{0}/{1}/", uri.GetLeftPart(UriPartial.Authority), array[0]);
+                connection.Credentials.SecretServerWebUrl = string.Format("{0}/{1}/", uri.GetLeftPart(UriPartial.Authority), pathSegments[0]);
             }
             else
             {
