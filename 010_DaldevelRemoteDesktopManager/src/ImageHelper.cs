@@ -106,14 +106,14 @@ namespace Daldevel.RemoteDesktopManager
         {
             try
             {
-                Com.Caverock.Androidsvg.SVG sVG = Com.Caverock.Androidsvg.SVG.GetFromString(svgContent);
+                Com.Caverock.Androidsvg.SVG svg = Com.Caverock.Androidsvg.SVG.GetFromString(svgContent);
                 // Width and height are both set to size, so non-square SVGs are scaled to fit a
                 // square.
-                sVG.DocumentWidth = size; ///Document width in points
-                sVG.DocumentHeight = size;// Document height in points
+                svg.DocumentWidth = size; ///Document width in points
+                svg.DocumentHeight = size;// Document height in points
                 _bitmap = Bitmap.CreateBitmap(size, size, Bitmap.Config.Argb8888);
                 var canvas = new Canvas(_bitmap);
-                sVG.RenderToCanvas(canvas);
+                svg.RenderToCanvas(canvas);
                 return _bitmap;
             }
             catch (Com.Caverock.Androidsvg.SVGParseException error)

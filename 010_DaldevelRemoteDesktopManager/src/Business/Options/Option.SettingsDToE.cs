@@ -184,18 +184,18 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
                                     // The first node of the document must be the root element. A
                                     // leading comment or processing instruction makes it
                                     // non-element, and the entry is skipped.
-                                    var notoRoot = XDocument.Parse(strContent).Nodes().FirstOrDefault() as XElement;
+                                    var rootElement = XDocument.Parse(strContent).Nodes().FirstOrDefault() as XElement;
 
-                                    if (notoRoot == null)
+                                    if (rootElement == null)
                                     {
                                         continue;
                                     }
 
-                                    var type = DataSourceTypeManager.FindType(notoRoot.Name.ToString());
+                                    var type = DataSourceTypeManager.FindType(rootElement.Name.ToString());
                                     
                                     if (type == null)
                                     {
-                                        LogManager.LogDebug($"DataType not found. (Data will be lost if saved! {notoRoot.Name})", Daldevel.RemoteDesktopManager.DebugLevel.Warning, false);
+                                        LogManager.LogDebug($"DataType not found. (Data will be lost if saved! {rootElement.Name})", Daldevel.RemoteDesktopManager.DebugLevel.Warning, false);
                                         continue;
                                     }
                                     
