@@ -742,7 +742,7 @@ namespace Daldevel.RemoteDesktopManager.
 					// The lookup decides the value kind from the element name alone, so a name
 					// must be listed under exactly one kind; a name classed as Bool here but
 					// missing from the Bool reader is consumed and silently dropped, not reported.
-					switch (c71c5853227761e60b9c0d475d198ce2c(c7c5b899c2878d82a726c20ed43f72075,
+					switch (c71c5853227761e60b9c0d475d198ce2c(s_iloConnectionProperties,
 						reader.Name))
 					{
 					case ConnectionLoaderPropertyType.Bool:

@@ -10,35 +10,35 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Keys are plain setting names, matched as written, so renaming one here changes which
             // stored property it maps to.
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Version", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Url", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Incognito", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("EnableJava", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("EnableProxy", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("EnableJavascript", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("EnablePlugin", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("ProxyType", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("UseHttpOnly", ConnectionLoaderPropertyType.Bool);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Port", ConnectionLoaderPropertyType.Int);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Address", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Username", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Password", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Domain", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Retyped", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("UseAddressBar", ConnectionLoaderPropertyType.Bool);
+            s_activeDirectoryConsoleConnectionProperties.Add("Version", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("Url", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("Incognito", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("EnableJava", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("EnableProxy", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("EnableJavascript", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("EnablePlugin", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("ProxyType", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("UseHttpOnly", ConnectionLoaderPropertyType.Bool);
+            s_activeDirectoryConsoleConnectionProperties.Add("Port", ConnectionLoaderPropertyType.Int);
+            s_activeDirectoryConsoleConnectionProperties.Add("Address", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("Username", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("Password", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("Domain", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("Retyped", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("UseAddressBar", ConnectionLoaderPropertyType.Bool);
 
             // The value types in this group are mapped as written; changing one changes how the
             // stored value for that key is loaded.
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Height", ConnectionLoaderPropertyType.String);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Width", ConnectionLoaderPropertyType.Enum);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("IncludePort", ConnectionLoaderPropertyType.Bool);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("Scale", ConnectionLoaderPropertyType.Bool);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("UseFixedUrl", ConnectionLoaderPropertyType.Bool);
-            cacd45690ed411f4cc339f43a1759ffcb.Add("FixedUrl", ConnectionLoaderPropertyType.Bool);
+            s_activeDirectoryConsoleConnectionProperties.Add("Height", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("Width", ConnectionLoaderPropertyType.Enum);
+            s_activeDirectoryConsoleConnectionProperties.Add("IncludePort", ConnectionLoaderPropertyType.Bool);
+            s_activeDirectoryConsoleConnectionProperties.Add("Scale", ConnectionLoaderPropertyType.Bool);
+            s_activeDirectoryConsoleConnectionProperties.Add("UseFixedUrl", ConnectionLoaderPropertyType.Bool);
+            s_activeDirectoryConsoleConnectionProperties.Add("FixedUrl", ConnectionLoaderPropertyType.Bool);
 
             // LaunchURL is also registered for the web client kind, so a change to its type here
             // may need the same change there.
-            cacd45690ed411f4cc339f43a1759ffcb.Add("LaunchURL", ConnectionLoaderPropertyType.String);
+            s_activeDirectoryConsoleConnectionProperties.Add("LaunchURL", ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -47,9 +47,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeWebClientFields()
         {
-            c99dbade154be8e42646feb90e9dadca8.Add("Url", ConnectionLoaderPropertyType.String);
-            c99dbade154be8e42646feb90e9dadca8.Add("HideToolbar", ConnectionLoaderPropertyType.String);
-            c99dbade154be8e42646feb90e9dadca8.Add("LaunchURL", ConnectionLoaderPropertyType.String);
+            s_addOnConnectionProperties.Add("Url", ConnectionLoaderPropertyType.String);
+            s_addOnConnectionProperties.Add("HideToolbar", ConnectionLoaderPropertyType.String);
+            s_addOnConnectionProperties.Add("LaunchURL", ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -65,28 +65,28 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeHttpClientFields()
         {
-            c86ee06090206c0a8151566f044a8deb0.Add("Method", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("Url", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("Content", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("UseCustomUserAgent", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("CustomUserAgent", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("Minify", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("ContentType", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("Method", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("Url", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("Content", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("UseCustomUserAgent", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("CustomUserAgent", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("Minify", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("ContentType", ConnectionLoaderPropertyType.String);
 
             // HttpMethod is registered alongside Method, and each key keeps its own type, so
             // neither stands in for the other.
-            c86ee06090206c0a8151566f044a8deb0.Add("HttpMethod", ConnectionLoaderPropertyType.Enum);
-            c86ee06090206c0a8151566f044a8deb0.Add("TsgHostname", ConnectionLoaderPropertyType.Enum);
-            c86ee06090206c0a8151566f044a8deb0.Add("UseCustomPort", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("HttpPort", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("UseCustomProxy", ConnectionLoaderPropertyType.Bool);
-            c86ee06090206c0a8151566f044a8deb0.Add("ProtocolType", ConnectionLoaderPropertyType.Enum);
-            c86ee06090206c0a8151566f044a8deb0.Add("Hostname", ConnectionLoaderPropertyType.Bool);
-            c86ee06090206c0a8151566f044a8deb0.Add("ProxyPort", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("ProxyUsername", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("ProxyPassword", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("ProxyDomain", ConnectionLoaderPropertyType.String);
-            c86ee06090206c0a8151566f044a8deb0.Add("ProxyRetyped", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("HttpMethod", ConnectionLoaderPropertyType.Enum);
+            s_awsConnectionProperties.Add("TsgHostname", ConnectionLoaderPropertyType.Enum);
+            s_awsConnectionProperties.Add("UseCustomPort", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("HttpPort", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("UseCustomProxy", ConnectionLoaderPropertyType.Bool);
+            s_awsConnectionProperties.Add("ProtocolType", ConnectionLoaderPropertyType.Enum);
+            s_awsConnectionProperties.Add("Hostname", ConnectionLoaderPropertyType.Bool);
+            s_awsConnectionProperties.Add("ProxyPort", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("ProxyUsername", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("ProxyPassword", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("ProxyDomain", ConnectionLoaderPropertyType.String);
+            s_awsConnectionProperties.Add("ProxyRetyped", ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Other is the only Complex-typed setting in these tables, so its value is loaded as a
             // structured value rather than a single scalar.
-            ce04bebd7e658a710339e873047c879e7.Add("Other", ConnectionLoaderPropertyType.Complex);
+            s_azureConsoleConnectionProperties.Add("Other", ConnectionLoaderPropertyType.Complex);
         }
 
         /// <summary>
@@ -105,17 +105,17 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeWebBrowserFields()
         {
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("Url", ConnectionLoaderPropertyType.String);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("PostMethod", ConnectionLoaderPropertyType.String);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("SendReferrer", ConnectionLoaderPropertyType.String);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("Referrer", ConnectionLoaderPropertyType.String);
+            s_azureStorageConnectionProperties.Add("Url", ConnectionLoaderPropertyType.String);
+            s_azureStorageConnectionProperties.Add("PostMethod", ConnectionLoaderPropertyType.String);
+            s_azureStorageConnectionProperties.Add("SendReferrer", ConnectionLoaderPropertyType.String);
+            s_azureStorageConnectionProperties.Add("Referrer", ConnectionLoaderPropertyType.String);
 
             // The size flags are registered without matching Width or Height values in this table.
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("WidthEnabled", ConnectionLoaderPropertyType.Bool);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("HeightEnabled", ConnectionLoaderPropertyType.Bool);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("Incognito", ConnectionLoaderPropertyType.Bool);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("EnableJava", ConnectionLoaderPropertyType.Bool);
-            c0c251cb4bc330dcd696e1ccc24e249f5.Add("EnableProxy", ConnectionLoaderPropertyType.Bool);
+            s_azureStorageConnectionProperties.Add("WidthEnabled", ConnectionLoaderPropertyType.Bool);
+            s_azureStorageConnectionProperties.Add("HeightEnabled", ConnectionLoaderPropertyType.Bool);
+            s_azureStorageConnectionProperties.Add("Incognito", ConnectionLoaderPropertyType.Bool);
+            s_azureStorageConnectionProperties.Add("EnableJava", ConnectionLoaderPropertyType.Bool);
+            s_azureStorageConnectionProperties.Add("EnableProxy", ConnectionLoaderPropertyType.Bool);
         }
     }
 }

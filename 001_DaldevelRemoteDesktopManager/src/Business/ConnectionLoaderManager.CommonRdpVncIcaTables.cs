@@ -55,43 +55,43 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // Each key is added only once in this method. Keep new entries free of repeats so that
             // the table holds exactly one kind for each setting name.
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(785441), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(817061), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(817076), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816660), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(777477), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(785441), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(817061), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(817076), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816660), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(777477), ConnectionLoaderPropertyType.String);
             // This is the only ByteArray entry in any table. It is the one setting whose value is
             // read as raw bytes rather than as text.
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816880), ConnectionLoaderPropertyType.ByteArray);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(785196), ConnectionLoaderPropertyType.Enum);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(817111), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(784915), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816929), ConnectionLoaderPropertyType.Enum);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816671), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816704), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816731), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816744), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816757), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816786), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(817142), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816952), ConnectionLoaderPropertyType.Enum);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816880), ConnectionLoaderPropertyType.ByteArray);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(785196), ConnectionLoaderPropertyType.Enum);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(817111), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(784915), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816929), ConnectionLoaderPropertyType.Enum);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816671), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816704), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816731), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816744), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816757), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816786), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(817142), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816952), ConnectionLoaderPropertyType.Enum);
             // Key 784657 is Int in every table that holds it, including the shared one. A value
             // from an imported file has to parse as a whole number for this setting.
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816977), ConnectionLoaderPropertyType.Enum);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(817006), ConnectionLoaderPropertyType.Enum);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816805), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(784951), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(784978), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(785015), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(779851), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816830), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(24124), ConnectionLoaderPropertyType.String);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(816837), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(781198), ConnectionLoaderPropertyType.Bool);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(744257), ConnectionLoaderPropertyType.Enum);
-            cffb05eb63b300ea8da81d8240763960b.Add(A.StringDecryptor.Decrypt(802485), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816977), ConnectionLoaderPropertyType.Enum);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(817006), ConnectionLoaderPropertyType.Enum);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816805), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(784951), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(784978), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(785015), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(779851), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816830), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(24124), ConnectionLoaderPropertyType.String);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(816837), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(781198), ConnectionLoaderPropertyType.Bool);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(744257), ConnectionLoaderPropertyType.Enum);
+            s_powerShellConnectionProperties.Add(A.StringDecryptor.Decrypt(802485), ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -103,8 +103,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Both keys here also appear in the shared table with the same kinds, String and Int.
             // If a kind changes in one place, change it in the other so that both tables read the
             // setting the same way.
-            c4336ff1cf8cd5334bfd0488920a0b647.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
-            c4336ff1cf8cd5334bfd0488920a0b647.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
+            s_proxyServerConnectionProperties.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
+            s_proxyServerConnectionProperties.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
         }
 
         /// <summary>
@@ -115,15 +115,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The keys 770401, 779851 and 784657 also appear in the shared table with the same
             // kinds. A key here must keep the kind it has there, or the same setting will be read
             // one way in one table and another way in this one.
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(817172), ConnectionLoaderPropertyType.String);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(817153), ConnectionLoaderPropertyType.Int);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(809090), ConnectionLoaderPropertyType.String);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(782940), ConnectionLoaderPropertyType.Int);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(808527), ConnectionLoaderPropertyType.Enum);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(779851), ConnectionLoaderPropertyType.String);
-            c0dfd4184071d72ca3ec73d9e9d2ca4b5.Add(A.StringDecryptor.Decrypt(784272), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(817172), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(817153), ConnectionLoaderPropertyType.Int);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(809090), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(782940), ConnectionLoaderPropertyType.Int);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(808527), ConnectionLoaderPropertyType.Enum);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(779851), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionProperties.Add(A.StringDecryptor.Decrypt(784272), ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -134,15 +134,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             // This table takes the same keys with the same kinds as the one filled in
             // InitializeVncProperties2, in the same order. Change one only when the two kinds of
             // session are meant to read that setting differently.
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(817172), ConnectionLoaderPropertyType.String);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(817153), ConnectionLoaderPropertyType.Int);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(809090), ConnectionLoaderPropertyType.String);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(782940), ConnectionLoaderPropertyType.Int);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(808527), ConnectionLoaderPropertyType.Enum);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(779851), ConnectionLoaderPropertyType.String);
-            cc57f5b48d97b706ee181f6fa4956ecd6.Add(A.StringDecryptor.Decrypt(784272), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(770401), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(817172), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(817153), ConnectionLoaderPropertyType.Int);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(784657), ConnectionLoaderPropertyType.Int);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(809090), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(782940), ConnectionLoaderPropertyType.Int);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(808527), ConnectionLoaderPropertyType.Enum);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(779851), ConnectionLoaderPropertyType.String);
+            s_proxyTunnelConnectionMacProperties.Add(A.StringDecryptor.Decrypt(784272), ConnectionLoaderPropertyType.String);
         }
     }
 }

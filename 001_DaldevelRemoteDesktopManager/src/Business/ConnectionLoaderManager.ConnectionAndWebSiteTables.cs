@@ -15,99 +15,99 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// A key is matched by its exact spelling, including letter case and underscores. A
 			// setting that the import reads must appear here under the same name it has in the
 			// imported data.
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("annotation", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("authToken", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("computerName", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("annotation", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("authToken", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("computerName", ConnectionLoaderPropertyType.String);
 			// Names marked Enum are choice values. Their text has to be turned into one of a fixed
 			// set of members instead of being kept as text.
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("connectionType", ConnectionLoaderPropertyType.Enum);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("consolePassword", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("consoleType", ConnectionLoaderPropertyType.Enum);
+			s_connectionEventsProperties.Add("connectionType", ConnectionLoaderPropertyType.Enum);
+			s_connectionEventsProperties.Add("consolePassword", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("consoleType", ConnectionLoaderPropertyType.Enum);
 			// Names marked Int are numbers. Their imported text has to be converted to a number,
 			// while names marked String are kept as text.
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("consoleUpdatePeriod", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("consoleUpdatePeriod", ConnectionLoaderPropertyType.Int);
 			// Names marked Bool are yes/no values.
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableConsoleUpdates", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableSSH_AgentForwarding", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableScreenCapture", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("group", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("logUrl", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("logUrlPassword", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("rdpUrl", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("rdpWindowSizeHeight", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("script", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("rdpWindowSizeWidth", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("sessionId", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("useRdpUrl", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("tabs", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("tmpIconIndex", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("userName", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("virtualConsoleUserName", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("exeUserName", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("webUserName", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("acquireCredentialsFromExe", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("viewOnly", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("windowMode", ConnectionLoaderPropertyType.Enum);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("additionalParameters", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("blockDOCommandLineMode", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("commandLineArguments", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("coordinates", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("optimizeFor", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("useComputerName", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("moveClientWindow", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("waitWindowTimeOut", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("exeCredentialAcquisitionStepOne", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("exeCredentialAcquisitionStepTwo", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("enableConsoleUpdates", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("enableSSH_AgentForwarding", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("enableScreenCapture", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("group", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("logUrl", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("logUrlPassword", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("rdpUrl", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("rdpWindowSizeHeight", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("script", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("rdpWindowSizeWidth", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("sessionId", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("useRdpUrl", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("tabs", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("tmpIconIndex", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("userName", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("virtualConsoleUserName", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("exeUserName", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("webUserName", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("acquireCredentialsFromExe", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("viewOnly", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("windowMode", ConnectionLoaderPropertyType.Enum);
+			s_connectionEventsProperties.Add("additionalParameters", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("blockDOCommandLineMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("commandLineArguments", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("coordinates", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("optimizeFor", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("useComputerName", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("moveClientWindow", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("waitWindowTimeOut", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("exeCredentialAcquisitionStepOne", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("exeCredentialAcquisitionStepTwo", ConnectionLoaderPropertyType.String);
 			// The timeout appears under two names, here and as "waitWindowTimeOut" above. The two
 			// entries carry different kinds, so each name is read by its own rule.
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("waitWindowTimeOutInSec", ConnectionLoaderPropertyType.Enum);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("macAddresse", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("routerName", ConnectionLoaderPropertyType.Enum);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("routerPassword", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("windowPositionMode", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("windowTitleExpressionToMonitor", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("automator", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("automatorPhase", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("useAdminConsole", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("adminConsoleSwitch", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("allowSwitchProtectionLevel", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("connectionMode", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("drivers", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableKeepAlive", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("hyperVUserName", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("loadBalancingInfo", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("proxyType", ConnectionLoaderPropertyType.Enum);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("updateDnsRegistration", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("authenticationLevel", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableWindowsAuthentication", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayAuthenticationMethod", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayBypassLocal", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayFqdn", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayLogonMethod", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayPort", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayProfileUsageMethod", ConnectionLoaderPropertyType.String);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayUseWindowsCredentials", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("gatewayWindowsDomain", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("negotiateSecurityLayer", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("compactMode", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("useTeamMaterMode", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("handleKeyboardShortcuts", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("keyboardInputMode", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("keyboardLayoutLCID", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableMultimedia", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("enableRedirection", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("redirectAudioCapture", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("redirectAudioMode", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("redirectClipboard", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("redirection", ConnectionLoaderPropertyType.Int);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("redirectPort", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("redirectSerial", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("sessionSharingMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("waitWindowTimeOutInSec", ConnectionLoaderPropertyType.Enum);
+			s_connectionEventsProperties.Add("macAddresse", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("routerName", ConnectionLoaderPropertyType.Enum);
+			s_connectionEventsProperties.Add("routerPassword", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("windowPositionMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("windowTitleExpressionToMonitor", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("automator", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("automatorPhase", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("useAdminConsole", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("adminConsoleSwitch", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("allowSwitchProtectionLevel", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("connectionMode", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("drivers", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("enableKeepAlive", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("hyperVUserName", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("loadBalancingInfo", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("proxyType", ConnectionLoaderPropertyType.Enum);
+			s_connectionEventsProperties.Add("updateDnsRegistration", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("authenticationLevel", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("enableWindowsAuthentication", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("gatewayAuthenticationMethod", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("gatewayBypassLocal", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("gatewayFqdn", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("gatewayLogonMethod", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("gatewayPort", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("gatewayProfileUsageMethod", ConnectionLoaderPropertyType.String);
+			s_connectionEventsProperties.Add("gatewayUseWindowsCredentials", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("gatewayWindowsDomain", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("negotiateSecurityLayer", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("compactMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("useTeamMaterMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("handleKeyboardShortcuts", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("keyboardInputMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("keyboardLayoutLCID", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("enableMultimedia", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("enableRedirection", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("redirectAudioCapture", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("redirectAudioMode", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("redirectClipboard", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("redirection", ConnectionLoaderPropertyType.Int);
+			s_connectionEventsProperties.Add("redirectPort", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("redirectSerial", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("sessionSharingMode", ConnectionLoaderPropertyType.Bool);
 			// This key starts with a digit. That is allowed because it is only a string, so it
 			// must match the imported name character for character.
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("1xxProtocolConnectTimeoutSec", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("transportConnectTimeoutSec", ConnectionLoaderPropertyType.Bool);
-			c6ae166d4c6d6b881b6e9c22b3e30ed05.Add("authenticationMethod", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("1xxProtocolConnectTimeoutSec", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("transportConnectTimeoutSec", ConnectionLoaderPropertyType.Bool);
+			s_connectionEventsProperties.Add("authenticationMethod", ConnectionLoaderPropertyType.Bool);
         }
 
         /// <summary>
@@ -120,21 +120,21 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             // The same rules apply here: exact spelling, one entry per name, and one of the same
             // four kinds.
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("acceptableInvalidCertificate", ConnectionLoaderPropertyType.Bool);
+            s_fileExplorerConnectionProperties.Add("acceptableInvalidCertificate", ConnectionLoaderPropertyType.Bool);
             // The "azure_" prefix is part of the key itself. Imported web-site settings are looked
             // up with the prefix included.
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_accessFrom", ConnectionLoaderPropertyType.String);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_accessTo", ConnectionLoaderPropertyType.String);
+            s_fileExplorerConnectionProperties.Add("azure_accessFrom", ConnectionLoaderPropertyType.String);
+            s_fileExplorerConnectionProperties.Add("azure_accessTo", ConnectionLoaderPropertyType.String);
             // The capital "C" is part of this key, unlike the lower-case letter after the prefix
             // in the neighbouring azure keys. Changing its case changes which imported name it
             // matches.
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_Certificate", ConnectionLoaderPropertyType.Bool);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_clientId", ConnectionLoaderPropertyType.String);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_redirectUri", ConnectionLoaderPropertyType.String);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_resourceGroup", ConnectionLoaderPropertyType.Bool);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_subscriptionID", ConnectionLoaderPropertyType.Bool);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("azure_tokenWasExpiredAt", ConnectionLoaderPropertyType.String);
-            cc9382f6e74610ebfbc2a2bd9872e8fbe.Add("browserFile", ConnectionLoaderPropertyType.Enum);
+            s_fileExplorerConnectionProperties.Add("azure_Certificate", ConnectionLoaderPropertyType.Bool);
+            s_fileExplorerConnectionProperties.Add("azure_clientId", ConnectionLoaderPropertyType.String);
+            s_fileExplorerConnectionProperties.Add("azure_redirectUri", ConnectionLoaderPropertyType.String);
+            s_fileExplorerConnectionProperties.Add("azure_resourceGroup", ConnectionLoaderPropertyType.Bool);
+            s_fileExplorerConnectionProperties.Add("azure_subscriptionID", ConnectionLoaderPropertyType.Bool);
+            s_fileExplorerConnectionProperties.Add("azure_tokenWasExpiredAt", ConnectionLoaderPropertyType.String);
+            s_fileExplorerConnectionProperties.Add("browserFile", ConnectionLoaderPropertyType.Enum);
         }
     }
 }

@@ -23,114 +23,114 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Entries are grouped by nothing but the order of the calls. Kinds are interleaved
             // (Enum, Bool, Int, String), so each line's kind has to be checked on its own when
             // editing.
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821561), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820305), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822392), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822740), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820356), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822775), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821622), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821655), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820397), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821710), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822423), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822472), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822816), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820452), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820491), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820510), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821743), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821764), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820527), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821793), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(774923), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821826), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822503), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822528), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822551), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822590), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(777477), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821855), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820550), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821896), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820579), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821915), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821950), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822843), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822888), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822933), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822974), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823011), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823076), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823135), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823206), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821997), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823265), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823292), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823323), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823378), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822046), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823441), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822097), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823480), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823511), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820624), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820681), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(818502), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823544), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823579), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822134), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823616), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(810786), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822627), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822668), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820712), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820739), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820774), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820827), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822163), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820856), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820897), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820918), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822200), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822231), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822284), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(820969), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821000), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821561), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820305), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822392), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822740), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820356), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822775), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821622), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821655), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820397), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821710), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822423), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822472), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822816), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820452), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820491), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820510), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821743), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821764), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820527), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821793), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(774923), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821826), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822503), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822528), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822551), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822590), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(777477), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821855), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820550), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821896), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820579), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821915), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821950), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822843), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822888), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822933), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822974), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823011), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823076), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823135), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823206), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821997), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823265), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823292), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823323), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823378), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822046), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823441), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822097), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823480), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823511), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820624), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820681), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(818502), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823544), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823579), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822134), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823616), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(810786), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822627), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822668), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820712), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820739), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820774), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820827), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822163), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820856), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820897), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820918), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822200), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822231), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822284), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(820969), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821000), ConnectionLoaderPropertyType.Bool);
             // These four are the only list-valued names in the general map. Their values are
             // registered as StringArray rather than String, so they are read as lists of text, not
             // as one text value.
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823787), ConnectionLoaderPropertyType.StringArray);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823820), ConnectionLoaderPropertyType.StringArray);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823867), ConnectionLoaderPropertyType.StringArray);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823906), ConnectionLoaderPropertyType.StringArray);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821035), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821066), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821097), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823647), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823696), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821116), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(779851), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822299), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821155), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821202), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822709), ConnectionLoaderPropertyType.Int);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822332), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821243), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821282), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821305), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821350), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823787), ConnectionLoaderPropertyType.StringArray);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823820), ConnectionLoaderPropertyType.StringArray);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823867), ConnectionLoaderPropertyType.StringArray);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823906), ConnectionLoaderPropertyType.StringArray);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821035), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821066), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821097), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823647), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823696), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821116), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(779851), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822299), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821155), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821202), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822709), ConnectionLoaderPropertyType.Int);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822332), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821243), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821282), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821305), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821350), ConnectionLoaderPropertyType.Bool);
             // This name uses a much smaller Define argument than its neighbours. It is still
             // registered in the same map as a String, like the other entry names.
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(24124), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821399), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(744257), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(822357), ConnectionLoaderPropertyType.Enum);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821424), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821467), ConnectionLoaderPropertyType.Bool);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823745), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(823764), ConnectionLoaderPropertyType.String);
-            cd1b6350b247cc0183d9339d9692ea27a.Add(A.CmS.Define(821516), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(24124), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821399), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(744257), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(822357), ConnectionLoaderPropertyType.Enum);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821424), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821467), ConnectionLoaderPropertyType.Bool);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823745), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(823764), ConnectionLoaderPropertyType.String);
+            s_rdpConnectionProperties.Add(A.CmS.Define(821516), ConnectionLoaderPropertyType.Bool);
         }
 
         /// <summary>
@@ -140,10 +140,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeJsonPropertyNamesCredential()
         {
-            ca7b4776c396301ee959a4cef2a4d8389.Add(A.CmS.Define(770401), ConnectionLoaderPropertyType.String);
+            s_remoteAssistanceConnectionProperties.Add(A.CmS.Define(770401), ConnectionLoaderPropertyType.String);
             // The name built from 813883 is also registered in the session logging map, as an Enum
             // in both places. Changing its kind in one map does not change it in the other.
-            ca7b4776c396301ee959a4cef2a4d8389.Add(A.CmS.Define(813883), ConnectionLoaderPropertyType.Enum);
+            s_remoteAssistanceConnectionProperties.Add(A.CmS.Define(813883), ConnectionLoaderPropertyType.Enum);
         }
 
         /// <summary>
@@ -152,14 +152,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeJsonPropertyNamesSessionLogging()
         {
-            c26dd4f5e2b2e63383bf1172ba4551cb6.Add(A.CmS.Define(824051), ConnectionLoaderPropertyType.String);
-            c26dd4f5e2b2e63383bf1172ba4551cb6.Add(A.CmS.Define(823945), ConnectionLoaderPropertyType.Int);
+            s_remoteCommandConnectionProperties.Add(A.CmS.Define(824051), ConnectionLoaderPropertyType.String);
+            s_remoteCommandConnectionProperties.Add(A.CmS.Define(823945), ConnectionLoaderPropertyType.Int);
             // Registered as Guid, so the stored value is read as an identifier rather than as
             // plain text.
-            c26dd4f5e2b2e63383bf1172ba4551cb6.Add(A.CmS.Define(823988), ConnectionLoaderPropertyType.Guid);
+            s_remoteCommandConnectionProperties.Add(A.CmS.Define(823988), ConnectionLoaderPropertyType.Guid);
             // Same name and kind as the credential map's second entry. The two registrations are
             // kept in step by hand.
-            c26dd4f5e2b2e63383bf1172ba4551cb6.Add(A.CmS.Define(813883), ConnectionLoaderPropertyType.Enum);
+            s_remoteCommandConnectionProperties.Add(A.CmS.Define(813883), ConnectionLoaderPropertyType.Enum);
         }
 
         /// <summary>
@@ -168,20 +168,20 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeJsonPropertyNamesConnectionRdpSecuredGateway()
         {
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(778697), ConnectionLoaderPropertyType.String);
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824115), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(778697), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824115), ConnectionLoaderPropertyType.String);
             // The only choice-valued name in the gateway map. It sits between String entries, so
             // its kind cannot be assumed from the lines around it.
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824094), ConnectionLoaderPropertyType.Enum);
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824140), ConnectionLoaderPropertyType.String);
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824173), ConnectionLoaderPropertyType.String);
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824206), ConnectionLoaderPropertyType.String);
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824239), ConnectionLoaderPropertyType.String);
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(824272), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824094), ConnectionLoaderPropertyType.Enum);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824140), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824173), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824206), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824239), ConnectionLoaderPropertyType.String);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(824272), ConnectionLoaderPropertyType.String);
             // The only numeric name in the gateway map. Its Define argument is outside the range
             // the other gateway names use, but it is registered in this map the same way as the
             // rest.
-            c649977f04d44ccd63bbdbf397f2ebad6.Add(A.CmS.Define(808694), ConnectionLoaderPropertyType.Int);
+            s_reportToolConnectionProperties.Add(A.CmS.Define(808694), ConnectionLoaderPropertyType.Int);
         }
     }
 }

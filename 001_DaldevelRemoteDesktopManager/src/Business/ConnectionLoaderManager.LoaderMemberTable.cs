@@ -18,19 +18,19 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Keys come from nameof, so renaming a member of IConnectionLoader renames its key
             // here in step; a key typed as a literal would go stale silently.
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.DatabasePlatform), ConnectionLoaderPropertyType.Enum);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.DatabaseSupportsPasswords), ConnectionLoaderPropertyType.Bool);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.DatabaseSupportsSpecial), ConnectionLoaderPropertyType.Bool);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.Category), ConnectionLoaderPropertyType.String);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.Name), ConnectionLoaderPropertyType.String);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.DatabasePlatform), ConnectionLoaderPropertyType.Enum);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.DatabaseSupportsPasswords), ConnectionLoaderPropertyType.Bool);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.DatabaseSupportsSpecial), ConnectionLoaderPropertyType.Bool);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.Category), ConnectionLoaderPropertyType.String);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.Name), ConnectionLoaderPropertyType.String);
             // Version is the only entry typed Int; CompatibilityVersion stays String.
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.Version), ConnectionLoaderPropertyType.Int);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.CompatibilityVersion), ConnectionLoaderPropertyType.String);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.IconName), ConnectionLoaderPropertyType.String);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.CanPasteConnections), ConnectionLoaderPropertyType.Bool);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.CanCopyConnections), ConnectionLoaderPropertyType.Bool);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.IsTemplate), ConnectionLoaderPropertyType.Bool);
-            ca6f2073d39708b9869b4159de41d220b.Add(nameof(IConnectionLoader.DataName), ConnectionLoaderPropertyType.String);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.Version), ConnectionLoaderPropertyType.Int);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.CompatibilityVersion), ConnectionLoaderPropertyType.String);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.IconName), ConnectionLoaderPropertyType.String);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.CanPasteConnections), ConnectionLoaderPropertyType.Bool);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.CanCopyConnections), ConnectionLoaderPropertyType.Bool);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.IsTemplate), ConnectionLoaderPropertyType.Bool);
+            s_damewareConnectionProperties.Add(nameof(IConnectionLoader.DataName), ConnectionLoaderPropertyType.String);
 
             #endregion Enum
         }

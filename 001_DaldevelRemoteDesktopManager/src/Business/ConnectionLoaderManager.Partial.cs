@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // The property type is looked up per element name. This decides which
                         // typed loader converts the text.
-                        switch (GetPropertyType(c6a8dbfc45f4ee3253d40292651bfb43e, reader.Name))
+                        switch (GetPropertyType(s_dataEntryConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 LoadDataEntryConnectionBoolProperty(connection, reader);
@@ -335,7 +335,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyType(c4b4e4b3767b184d0a1d60f1c7d075778, reader.Name))
+                        switch (GetPropertyType(s_dataReportConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 LoadDataReportConnectionBoolProperty(connection, reader);

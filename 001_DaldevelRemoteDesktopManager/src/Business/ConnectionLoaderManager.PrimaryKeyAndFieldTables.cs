@@ -19,13 +19,13 @@ namespace Daldevel.RemoteDesktopManager.Business
             // "ConnectionType" is also registered in the settings-field table, but there as String
             // rather than Enum. A lookup therefore gets a different kind depending on which table
             // it checks, and the two entries are kept apart by living in separate tables.
-            c13bc50591bdfdf1999c894853e1569cd.Add("ConnectionType", ConnectionLoaderPropertyType.Enum);
-            c13bc50591bdfdf1999c894853e1569cd.Add("Name", ConnectionLoaderPropertyType.String);
-            c13bc50591bdfdf1999c894853e1569cd.Add("IsGroup", ConnectionLoaderPropertyType.Bool);
+            s_primaryKeyProperties.Add("ConnectionType", ConnectionLoaderPropertyType.Enum);
+            s_primaryKeyProperties.Add("Name", ConnectionLoaderPropertyType.String);
+            s_primaryKeyProperties.Add("IsGroup", ConnectionLoaderPropertyType.Bool);
             // "Group" also appears in the settings-field table. Both tables give it String, so
             // renaming or retyping it here does not change the other entry.
-            c13bc50591bdfdf1999c894853e1569cd.Add("Group", ConnectionLoaderPropertyType.String);
-            c13bc50591bdfdf1999c894853e1569cd.Add("sID", ConnectionLoaderPropertyType.Int);
+            s_primaryKeyProperties.Add("Group", ConnectionLoaderPropertyType.String);
+            s_primaryKeyProperties.Add("sID", ConnectionLoaderPropertyType.Int);
         }
 
         /// <summary>
@@ -36,84 +36,84 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void AddFields()
         {
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("URL", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayHostname", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayBypassLocal", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayBypassLocalCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyUsage", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyBypassLocalCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyBypassLocal", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyPort", ConnectionLoaderPropertyType.Int);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyBypassLocalOnly", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyType", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyUserIP", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("URL", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayHostname", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayBypassLocal", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayBypassLocalCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyUsage", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyBypassLocalCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyBypassLocal", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyPort", ConnectionLoaderPropertyType.Int);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyBypassLocalOnly", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyType", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyUserIP", ConnectionLoaderPropertyType.Enum);
             // This is the only Complex entry among the ordinary fields. The other complex
             // properties are kept in their own table.
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("AdvancedSettings", ConnectionLoaderPropertyType.Complex);
+            s_teamViewerConsoleConnectionProperties.Add("AdvancedSettings", ConnectionLoaderPropertyType.Complex);
             // The spelling "Adress" is the key as written, and matching is by this exact string.
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyAdress", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveProxyUsageCmd", ConnectionLoaderPropertyType.Int);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("AttemptToPingTheServer", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("AttemptToConnectUnder", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("BufferLayer", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("BypassProxyOnLocal", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveDiagnosticLogging", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ActiveCaptureVideo", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideo", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideoPath", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ConnectionType", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CustomArguments", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideoPathUsage", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideoPathUsageCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideoPathCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideoPathUsageType", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ConnectionDirectory", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ICAEncryptionLevel", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("CaptureVideoPathUsageTypeCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ClipboardMapping", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("DiagFile", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("DontShowThisConnectionInTree", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("DisableMRU", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("DomainName", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ExecutableArguments", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("DeviceList", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("EncryptionType", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("EnableSmartSizing", ConnectionLoaderPropertyType.Int);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ExecutableArgumentsCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("EnableBitmapPersistence", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("EnableFontSmoothing", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("EnableDesktopComposition", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ExecutableParameters", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("EncryptionTypeCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("ExecutableParametersCmd", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("FileContent", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("FileContentCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayAccessToken", ConnectionLoaderPropertyType.Int);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayAccessToken2", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyAdress", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveProxyUsageCmd", ConnectionLoaderPropertyType.Int);
+            s_teamViewerConsoleConnectionProperties.Add("AttemptToPingTheServer", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("AttemptToConnectUnder", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("BufferLayer", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("BypassProxyOnLocal", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveDiagnosticLogging", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ActiveCaptureVideo", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideo", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideoPath", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("ConnectionType", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("CustomArguments", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideoPathUsage", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideoPathUsageCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideoPathCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideoPathUsageType", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ConnectionDirectory", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ICAEncryptionLevel", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("CaptureVideoPathUsageTypeCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ClipboardMapping", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("DiagFile", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("DontShowThisConnectionInTree", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("DisableMRU", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("DomainName", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("ExecutableArguments", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("DeviceList", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("EncryptionType", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("EnableSmartSizing", ConnectionLoaderPropertyType.Int);
+            s_teamViewerConsoleConnectionProperties.Add("ExecutableArgumentsCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("EnableBitmapPersistence", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("EnableFontSmoothing", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("EnableDesktopComposition", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ExecutableParameters", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("EncryptionTypeCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("ExecutableParametersCmd", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("FileContent", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("FileContentCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayAccessToken", ConnectionLoaderPropertyType.Int);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayAccessToken2", ConnectionLoaderPropertyType.Bool);
             // "GatewayAccesTokenCmd" is spelled differently from "GatewayAccessToken" and
             // "GatewayAccessToken2". These are three separate keys, so a lookup must use the exact
             // spelling.
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayAccesTokenCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayCredentialsSource", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayPassword", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayAccountName", ConnectionLoaderPropertyType.Int);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayHostnameCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("Group", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayDomain", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayPortCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayPassCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayUsernameCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayDomainCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayTransport", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayTransportCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayUsageMethod", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayUsageCmd", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayProfile", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayProfileCmd", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayPort", ConnectionLoaderPropertyType.Bool);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayUsageMethodCmd", ConnectionLoaderPropertyType.String);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayHostname2", ConnectionLoaderPropertyType.Enum);
-            cb3e5b9dd1f73121867c85b4f7d9fbbea.Add("GatewayUsername", ConnectionLoaderPropertyType.Int);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayAccesTokenCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayCredentialsSource", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayPassword", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayAccountName", ConnectionLoaderPropertyType.Int);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayHostnameCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("Group", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayDomain", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayPortCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayPassCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayUsernameCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayDomainCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayTransport", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayTransportCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayUsageMethod", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayUsageCmd", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayProfile", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayProfileCmd", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayPort", ConnectionLoaderPropertyType.Bool);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayUsageMethodCmd", ConnectionLoaderPropertyType.String);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayHostname2", ConnectionLoaderPropertyType.Enum);
+            s_teamViewerConsoleConnectionProperties.Add("GatewayUsername", ConnectionLoaderPropertyType.Int);
         }
 
         /// <summary>
@@ -122,10 +122,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void AddComplexProperties()
         {
-            cf775f203b1737a30d6b28902b208ee43.Add("MonitorDisplayModeCmdSpecified", ConnectionLoaderPropertyType.Bool);
-            cf775f203b1737a30d6b28902b208ee43.Add("DeviceListCmdSpecified", ConnectionLoaderPropertyType.Bool);
-            cf775f203b1737a30d6b28902b208ee43.Add("PreventRunModes", ConnectionLoaderPropertyType.Bool);
-            cf775f203b1737a30d6b28902b208ee43.Add("EnableHighLatency", ConnectionLoaderPropertyType.Bool);
+            s_templateConnectionProperties.Add("MonitorDisplayModeCmdSpecified", ConnectionLoaderPropertyType.Bool);
+            s_templateConnectionProperties.Add("DeviceListCmdSpecified", ConnectionLoaderPropertyType.Bool);
+            s_templateConnectionProperties.Add("PreventRunModes", ConnectionLoaderPropertyType.Bool);
+            s_templateConnectionProperties.Add("EnableHighLatency", ConnectionLoaderPropertyType.Bool);
         }
     }
 }

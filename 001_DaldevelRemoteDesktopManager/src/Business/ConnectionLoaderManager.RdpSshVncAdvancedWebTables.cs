@@ -13,13 +13,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeRdpProperties()
         {
-            cf2f4372905650da1bb56024a02ab01a8.Add("KEY", ConnectionLoaderPropertyType.String);
-            cf2f4372905650da1bb56024a02ab01a8.Add("URL", ConnectionLoaderPropertyType.String);
-            cf2f4372905650da1bb56024a02ab01a8.Add("USERNAME", ConnectionLoaderPropertyType.String);
-            cf2f4372905650da1bb56024a02ab01a8.Add("PASSWORD", ConnectionLoaderPropertyType.String);
-            cf2f4372905650da1bb56024a02ab01a8.Add("DOMAIN", ConnectionLoaderPropertyType.String);
-            cf2f4372905650da1bb56024a02ab01a8.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.Enum);
-            cf2f4372905650da1bb56024a02ab01a8.Add("DISPLAYCONFIGURATIONMODE", ConnectionLoaderPropertyType.String);
+            s_goToAssistConnectionProperties.Add("KEY", ConnectionLoaderPropertyType.String);
+            s_goToAssistConnectionProperties.Add("URL", ConnectionLoaderPropertyType.String);
+            s_goToAssistConnectionProperties.Add("USERNAME", ConnectionLoaderPropertyType.String);
+            s_goToAssistConnectionProperties.Add("PASSWORD", ConnectionLoaderPropertyType.String);
+            s_goToAssistConnectionProperties.Add("DOMAIN", ConnectionLoaderPropertyType.String);
+            s_goToAssistConnectionProperties.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.Enum);
+            s_goToAssistConnectionProperties.Add("DISPLAYCONFIGURATIONMODE", ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -28,20 +28,20 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeSshProperties()
         {
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("VALIDATEHOSTKEY", ConnectionLoaderPropertyType.Bool);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("BELL", ConnectionLoaderPropertyType.String);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("WORDDELIMITERS", ConnectionLoaderPropertyType.Enum);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("BELLNOTIFICATION", ConnectionLoaderPropertyType.Enum);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("SCROLLBACK", ConnectionLoaderPropertyType.Enum);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("THEME", ConnectionLoaderPropertyType.String);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("SCROLLONKEYSTROKE", ConnectionLoaderPropertyType.Enum);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("SCROLLONOUTPUT", ConnectionLoaderPropertyType.String);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("TYPEFACE", ConnectionLoaderPropertyType.String);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("WORDWRAP", ConnectionLoaderPropertyType.Bool);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("HIDESCROLLBARS", ConnectionLoaderPropertyType.Bool);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("EXECUTECOMMANDBEFORE", ConnectionLoaderPropertyType.String);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.String);
-            c7f5d14dca4bf42055f9ce1bc166f23a9.Add("URL", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("VALIDATEHOSTKEY", ConnectionLoaderPropertyType.Bool);
+            s_sshProperties.Add("BELL", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("WORDDELIMITERS", ConnectionLoaderPropertyType.Enum);
+            s_sshProperties.Add("BELLNOTIFICATION", ConnectionLoaderPropertyType.Enum);
+            s_sshProperties.Add("SCROLLBACK", ConnectionLoaderPropertyType.Enum);
+            s_sshProperties.Add("THEME", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("SCROLLONKEYSTROKE", ConnectionLoaderPropertyType.Enum);
+            s_sshProperties.Add("SCROLLONOUTPUT", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("TYPEFACE", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("WORDWRAP", ConnectionLoaderPropertyType.Bool);
+            s_sshProperties.Add("HIDESCROLLBARS", ConnectionLoaderPropertyType.Bool);
+            s_sshProperties.Add("EXECUTECOMMANDBEFORE", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.String);
+            s_sshProperties.Add("URL", ConnectionLoaderPropertyType.String);
         }
 
         /// <summary>
@@ -50,19 +50,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeVncProperties()
         {
-            c145a8033cfc5f26c0b80e3014e59389f.Add("USERNAME", ConnectionLoaderPropertyType.String);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.Enum);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("PROVIDER", ConnectionLoaderPropertyType.String);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("DOMAIN", ConnectionLoaderPropertyType.String);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("VIEWONLY", ConnectionLoaderPropertyType.Bool);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("PASSWORD", ConnectionLoaderPropertyType.String);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("CREDENTIALID", ConnectionLoaderPropertyType.Guid);
+            s_screenSharingProperties.Add("USERNAME", ConnectionLoaderPropertyType.String);
+            s_screenSharingProperties.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.Enum);
+            s_screenSharingProperties.Add("PROVIDER", ConnectionLoaderPropertyType.String);
+            s_screenSharingProperties.Add("DOMAIN", ConnectionLoaderPropertyType.String);
+            s_screenSharingProperties.Add("VIEWONLY", ConnectionLoaderPropertyType.Bool);
+            s_screenSharingProperties.Add("PASSWORD", ConnectionLoaderPropertyType.String);
+            s_screenSharingProperties.Add("CREDENTIALID", ConnectionLoaderPropertyType.Guid);
             // KEY is read as a GuidArray here but as a String in the other tables, so its parsing
             // cannot be shared with them.
-            c145a8033cfc5f26c0b80e3014e59389f.Add("KEY", ConnectionLoaderPropertyType.GuidArray);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("URL", ConnectionLoaderPropertyType.String);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("BLOCKLOCALINPUT", ConnectionLoaderPropertyType.Bool);
-            c145a8033cfc5f26c0b80e3014e59389f.Add("USESHAREDSESSION", ConnectionLoaderPropertyType.Bool);
+            s_screenSharingProperties.Add("KEY", ConnectionLoaderPropertyType.GuidArray);
+            s_screenSharingProperties.Add("URL", ConnectionLoaderPropertyType.String);
+            s_screenSharingProperties.Add("BLOCKLOCALINPUT", ConnectionLoaderPropertyType.Bool);
+            s_screenSharingProperties.Add("USESHAREDSESSION", ConnectionLoaderPropertyType.Bool);
         }
 
         /// <summary>
@@ -71,34 +71,34 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeAdvancedProperties()
         {
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("SESSIONMANAGEMENT", ConnectionLoaderPropertyType.Enum);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("SECURITYPROTOCOL", ConnectionLoaderPropertyType.String);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("HOSTTYPE", ConnectionLoaderPropertyType.String);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("ENABLEINGRESS", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("ENABLEEGRESS", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("ENABLETICKETSIGN", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("ENABLETICKETSEAL", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("SSHPRIVATEKEY", ConnectionLoaderPropertyType.String);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("FORWARDX11", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("CONNECTUSINGCREDENTIALS", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("COPYTOCLIPBOARDMODE", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("NETWORKLEVELAUTHENTICATION", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("EMBEDDEDRESOLUTION", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("AUTHENTICATIONLEVEL", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("SESSIONMANAGEMENT", ConnectionLoaderPropertyType.Enum);
+            s_advancedProperties.Add("SECURITYPROTOCOL", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("HOSTTYPE", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("ENABLEINGRESS", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("ENABLEEGRESS", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("ENABLETICKETSIGN", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("ENABLETICKETSEAL", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("SSHPRIVATEKEY", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("FORWARDX11", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("CONNECTUSINGCREDENTIALS", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("COPYTOCLIPBOARDMODE", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("NETWORKLEVELAUTHENTICATION", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("EMBEDDEDRESOLUTION", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("AUTHENTICATIONLEVEL", ConnectionLoaderPropertyType.String);
             // CONNECTTOADMINISTRATORSESSION and the DISABLE* display entries below are read as Int
             // rather than Bool. The value keeps its numeric form, so it is not limited to true or
             // false.
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("CONNECTTOADMINISTRATORSESSION", ConnectionLoaderPropertyType.Int);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("PASSPRAKEY", ConnectionLoaderPropertyType.String);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("MANDATORYRECORDINGENABLED", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("ENABLECREDSSPSUPPORT", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("REDIRECTDIRECTX", ConnectionLoaderPropertyType.Bool);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("DISABLEWALLPAPER", ConnectionLoaderPropertyType.Int);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("DISABLEMENUANIMATIONS", ConnectionLoaderPropertyType.Int);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("DISABLECURSORSETTINGS", ConnectionLoaderPropertyType.Int);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("USEREDIRECTIONSERVERNAME", ConnectionLoaderPropertyType.String);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("KEY", ConnectionLoaderPropertyType.String);
-            c8bdbcda1a79b146488f2bc256f98eb5c.Add("DISABLEFULLWINDOWDRAG", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("CONNECTTOADMINISTRATORSESSION", ConnectionLoaderPropertyType.Int);
+            s_advancedProperties.Add("PASSPRAKEY", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("MANDATORYRECORDINGENABLED", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("ENABLECREDSSPSUPPORT", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("REDIRECTDIRECTX", ConnectionLoaderPropertyType.Bool);
+            s_advancedProperties.Add("DISABLEWALLPAPER", ConnectionLoaderPropertyType.Int);
+            s_advancedProperties.Add("DISABLEMENUANIMATIONS", ConnectionLoaderPropertyType.Int);
+            s_advancedProperties.Add("DISABLECURSORSETTINGS", ConnectionLoaderPropertyType.Int);
+            s_advancedProperties.Add("USEREDIRECTIONSERVERNAME", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("KEY", ConnectionLoaderPropertyType.String);
+            s_advancedProperties.Add("DISABLEFULLWINDOWDRAG", ConnectionLoaderPropertyType.Bool);
         }
 
         /// <summary>
@@ -107,20 +107,20 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private static void InitializeWebProperties()
         {
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("USERNAME", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("USERNAME", ConnectionLoaderPropertyType.String);
             // TERMINALCONNECTIONTYPE is a String here and in the SSH table but an Enum in the RDP
             // and VNC tables. Keep each table's entry as it stands instead of making them match.
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("TERMINALCONNECTIONTYPE", ConnectionLoaderPropertyType.String);
             // PROVIDER is an Int here but a String in the VNC table. A value converted under one
             // table's rules cannot be assumed valid under the other's.
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("PROVIDER", ConnectionLoaderPropertyType.Int);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("DOMAIN", ConnectionLoaderPropertyType.String);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("PASSWORD", ConnectionLoaderPropertyType.String);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("VOLKS", ConnectionLoaderPropertyType.Bool);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("USEWINDOWLOGIN", ConnectionLoaderPropertyType.Bool);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("URL", ConnectionLoaderPropertyType.String);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("NETWORKUSERNAME", ConnectionLoaderPropertyType.String);
-            cd8cd7ecb74bf7eff320b6e3cc23cff06.Add("KEY", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("PROVIDER", ConnectionLoaderPropertyType.Int);
+            s_webProperties.Add("DOMAIN", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("PASSWORD", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("VOLKS", ConnectionLoaderPropertyType.Bool);
+            s_webProperties.Add("USEWINDOWLOGIN", ConnectionLoaderPropertyType.Bool);
+            s_webProperties.Add("URL", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("NETWORKUSERNAME", ConnectionLoaderPropertyType.String);
+            s_webProperties.Add("KEY", ConnectionLoaderPropertyType.String);
         }
     }
 }

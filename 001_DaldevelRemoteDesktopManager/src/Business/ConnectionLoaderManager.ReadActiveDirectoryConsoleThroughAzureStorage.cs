@@ -31,7 +31,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					{
 						// Each Read helper consumes the whole child element, so the loop continues
 						// after that child's content.
-						ConnectionLoaderPropertyType propertyType = GetPropertyType(cc7141265a91bcee04676f36f59b72df1, reader.Name);
+						ConnectionLoaderPropertyType propertyType = GetPropertyType(s_connectionProperties, reader.Name);
 						switch (propertyType)
 						{
 							case ConnectionLoaderPropertyType.Bool:
@@ -242,7 +242,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case XmlNodeType.Element:
 					{
 						advanced = true;
-						switch (GetPropertyType(cacd45690ed411f4cc339f43a1759ffcb, reader.Name))
+						switch (GetPropertyType(s_activeDirectoryConsoleConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								ReadActiveDirectoryConsoleConnectionBool(connection, reader);
@@ -323,7 +323,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					{
 						advanced = true;
 						// check property
-						ConnectionLoaderPropertyType loaderType = GetPropertyType(c99dbade154be8e42646feb90e9dadca8, reader.Name);
+						ConnectionLoaderPropertyType loaderType = GetPropertyType(s_addOnConnectionProperties, reader.Name);
 						if (loaderType == ConnectionLoaderPropertyType.String)
 						{
 							ReadAddOnConnectionString(connection, reader);
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					{
 						advanced = true;
 						// check property
-						ConnectionLoaderPropertyType loaderType = GetPropertyType(c665d8e2bf610c751c1cbeee978340834, reader.Name);
+						ConnectionLoaderPropertyType loaderType = GetPropertyType(s_agentConnectionProperties, reader.Name);
 
 						LogUnknown(reader.Name);
 						reader.Skip();
@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case XmlNodeType.Element:
 					{
 						advanced = true;
-						switch (GetPropertyType(c86ee06090206c0a8151566f044a8deb0, reader.Name))
+						switch (GetPropertyType(s_awsConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								ReadAwsConnectionBool(connection, reader);
@@ -621,7 +621,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 					{
-						ConnectionLoaderPropertyType loaderType = GetPropertyType(ce04bebd7e658a710339e873047c879e7, reader.Name);
+						ConnectionLoaderPropertyType loaderType = GetPropertyType(s_azureConsoleConnectionProperties, reader.Name);
 						if (loaderType == ConnectionLoaderPropertyType.Complex)
 						{
 							ReadAzureConsoleConnectionComplex(connection, reader);

@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     case XmlNodeType.Element:
                         // The element name is looked up to find its property type. Names not in
                         // the lookup fall through to the default branch.
-                        switch (GetValueOrDefault(c0c251cb4bc330dcd696e1ccc24e249f5, reader.Name))
+                        switch (GetValueOrDefault(s_azureStorageConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
                                 ReadAzureStorageConnectionPropertyXML(obj, reader);

@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetLoaderPropertyType(c3c85b4ac78212ea4936969d5302869f9, reader.Name))
+						switch (GetLoaderPropertyType(s_beyondTrustPasswordSafeConsoleConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								LoadBoolProperty(connection, reader);
@@ -214,7 +214,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetLoaderPropertyType(cb81a3073b362dba4d44f64189172d56b, reader.Name))
+						switch (GetLoaderPropertyType(s_boxNetConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								LoadBoxNetConnectionInternal(connection, reader);
@@ -319,7 +319,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetLoaderPropertyType(c77513da4ff501656d012e3011848fcd0, reader.Name))
+						switch (GetLoaderPropertyType(s_chromeRemoteDesktopConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.String:
 								LoadChromeRemoteDesktopInternal2(connection, reader);

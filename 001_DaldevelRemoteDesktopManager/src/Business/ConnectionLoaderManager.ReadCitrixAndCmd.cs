@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The property-type lookup decides which typed loader handles the element.
                         // Each loader consumes the element fully and leaves the reader on the
                         // following node, which is then handled without another Read.
-                        switch (GetPropertyType(cd280dd59163593600bfca0452d10ed89, xr.Name))
+                        switch (GetPropertyType(s_citrixConnectionProperties, xr.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 LoadCitrixConnectionBoolNode(cn, xr);
@@ -344,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // There are no ByteArray or Complex branches here. Properties of those
                         // types take the default branch and are logged and skipped.
-                        switch (GetPropertyType(c73108012a968f998d3ce3378c0276e92, xr.Name))
+                        switch (GetPropertyType(s_cmdConnectionProperties, xr.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 LoadCmdConnectionBoolNode(cc, xr);

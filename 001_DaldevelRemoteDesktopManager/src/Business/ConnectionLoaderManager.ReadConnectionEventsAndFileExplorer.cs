@@ -436,7 +436,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // classify each name the same way the handlers below list it. A name that
                         // is classified but missing from its handler's chain is still read, and
                         // its value is dropped without any log entry.
-                        switch (GetPropertyType(c6ae166d4c6d6b881b6e9c22b3e30ed05, reader.Name))
+                        switch (GetPropertyType(s_connectionEventsProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 _FromXmlSub_ConnectionEvents_Bool(connectionEvents, reader);

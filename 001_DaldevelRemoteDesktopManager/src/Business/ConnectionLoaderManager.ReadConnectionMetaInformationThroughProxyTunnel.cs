@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The property table decides which typed setter handles each child element
                         // name. A name not in the table falls to default, where it is logged and
                         // its whole subtree is skipped.
-                        switch (GetType(cb51420def2afc1af072528b40edcaf2b, r.Name))
+                        switch (GetType(s_connectionMetaInformationProperties, r.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 SetBool(instance, r);
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(ccef098a3093057229615d6dc790e3777, r.Name))
+                        switch (GetType(s_pcAnywhereConnectionProperties, r.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
                                 SetProperty(instance, r);
@@ -236,7 +236,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(c0608274fced3120acd1a41338b74f4b3, r.Name))
+                        switch (GetType(s_playListConnectionProperties, r.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
                                 SetProperty(instance, r);
@@ -530,7 +530,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(cffb05eb63b300ea8da81d8240763960b, r.Name))
+                        switch (GetType(s_powerShellConnectionProperties, r.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 SetBool(instance, r);
@@ -616,7 +616,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(c4336ff1cf8cd5334bfd0488920a0b647, r.Name))
+                        switch (GetType(s_proxyServerConnectionProperties, r.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
                                 SetString(instance, r);

@@ -96,7 +96,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					advanced = true;
 					// The element name is mapped to a value kind through this table; a name it
 					// does not classify falls to the default branch and is reported and skipped.
-					var propertyType = GetPropertyType(c0e29811549226899521f13824a28d841, inXmlReader.Name);
+					var propertyType = GetPropertyType(s_connectionPlayListProperties, inXmlReader.Name);
 
 					switch (propertyType)
 					{
@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					advanced = true;
 					// Only text values are expected here; any other kind of element is reported
 					// and skipped.
-					var propertyType = GetPropertyType(c1cf1eed1d1d95e6e16ed11b464d7b472, inXmlReader.Name);
+					var propertyType = GetPropertyType(s_handbookStyleSheetProperties, inXmlReader.Name);
 
 					switch (propertyType)
 					{
@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				if (type == XmlNodeType.Element)
 				{
 					advanced = true;
-					var propertyType = GetPropertyType(cc061ef0a696200b8b70dd7dc1f57fcda, inXmlReader.Name);
+					var propertyType = GetPropertyType(s_handbookTemplateProperties, inXmlReader.Name);
 
 					switch (propertyType)
 					{
@@ -364,7 +364,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						var propertyType = GetPropertyType(c499c494e8f4a2c38709e167d28dfce07, inXmlReader.Name);
+						var propertyType = GetPropertyType(s_dataSourcePermissionProperties, inXmlReader.Name);
 
 						switch (propertyType)
 						{
@@ -451,7 +451,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						var propertyType = GetPropertyType(cb71ec1040023b3f0a333282e4815fae1, inXmlReader.Name);
+						var propertyType = GetPropertyType(s_connectionPermissionProperties, inXmlReader.Name);
 
 						switch (propertyType)
 						{
@@ -565,7 +565,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						var propertyType = GetPropertyType(cc06e5adecbae87caf6889cecd70486c4, inXmlReader.Name);
+						var propertyType = GetPropertyType(s_portForwardProperties, inXmlReader.Name);
 
 						switch (propertyType)
 						{
@@ -709,7 +709,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						var propertyType = GetPropertyType(c727626ebc066040665c012a944f2beb8, inXmlReader.Name);
+						var propertyType = GetPropertyType(s_credentialModeInfoProperties, inXmlReader.Name);
 
 						switch (propertyType)
 						{

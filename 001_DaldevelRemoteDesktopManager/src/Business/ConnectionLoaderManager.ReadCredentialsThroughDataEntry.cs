@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // The name-to-type table decides which loader reads the value. A name must
                         // be listed in that table before any of the Load methods can see it.
-                        switch (ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.cda6662a07ee7e5f727b1258960d8abf2, xmlReader.Name))
+                        switch (ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.s_credentialsConnectionProperties, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ConnectionLoaderManager.LoadGeneralBoolProperty(connectionCredentials, xmlReader);
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.ca6f2073d39708b9869b4159de41d220b, xmlReader.Name))
+                        switch (ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.s_damewareConnectionProperties, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ConnectionLoaderManager.LoadDameWareProperty(connectionDameWare, xmlReader);
@@ -275,7 +275,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (xmlReader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        ConnectionLoaderPropertyType connectionProperty = ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.c67a2243d1d08d16e7177e59b17541500, xmlReader.Name);
+                        ConnectionLoaderPropertyType connectionProperty = ConnectionLoaderManager.GetPropertyType(ConnectionLoaderManager.s_customerConnectionProperties, xmlReader.Name);
                         ConnectionLoaderManager.raiseMessageLogger(xmlReader.Name);
                         xmlReader.Skip();
                         advanced = true;

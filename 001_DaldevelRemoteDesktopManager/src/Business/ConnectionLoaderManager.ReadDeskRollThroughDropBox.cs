@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 							// The property table decides which reader handles each name. A name
 							// must be listed both in the table and in the matching reader to take
 							// effect.
-							switch (TryGetPropertyType(c237ba13a0b1c5f0dfaf94447a0eeffa8, reader.Name))
+							switch (TryGetPropertyType(s_deskRollConnectionProperties, reader.Name))
 							{
 								case ConnectionLoaderPropertyType.Bool:
 									ReadBool(connection, reader);
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 							advanced = true;
 							// Names the table classes as Int or Complex are not handled for
 							// documents and fall to the logging branch.
-							switch (TryGetPropertyType(cb39bc788ba8f2bb5dc4338b0461c9f2b, reader.Name))
+							switch (TryGetPropertyType(s_documentConnectionProperties, reader.Name))
 							{
 								case ConnectionLoaderPropertyType.Bool:
 									ReadDocumentBool(connection, reader);
@@ -388,7 +388,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 							advanced = true;
 							// Names the table classes under any other type are logged as unknown
 							// and skipped.
-							switch (TryGetPropertyType(c8d09eed5bac9ca22683bf12b256e933f, reader.Name))
+							switch (TryGetPropertyType(s_dropBoxConnectionProperties, reader.Name))
 							{
 								case ConnectionLoaderPropertyType.Bool:
 									ReadDropBoxBool(connection, reader);

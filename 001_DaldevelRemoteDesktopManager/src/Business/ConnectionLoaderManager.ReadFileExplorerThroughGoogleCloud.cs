@@ -66,7 +66,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					// The element name is looked up in a per-type table to pick the parser; names
 					// not in the table fall to the default branch and are logged and skipped.
-					switch (GetConstant(cc9382f6e74610ebfbc2a2bd9872e8fbe, reader.Name))
+					switch (GetConstant(s_fileExplorerConnectionProperties, reader.Name))
 					{
 
 						case ConnectionLoaderPropertyType.Bool:
@@ -289,7 +289,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// The type returned for a name decides which of the four readers runs, so
 						// a name placed under the wrong type in the table is silently ignored by
 						// that reader.
-						switch (GetConstant(cd53f0df0e13646144205538c63a61169, reader.Name))
+						switch (GetConstant(s_ftpConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								ReadFtpConnectionElementBoolean(ftpConnection, reader);

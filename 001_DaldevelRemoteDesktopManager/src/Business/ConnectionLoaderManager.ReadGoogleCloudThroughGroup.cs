@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     lMoved = true;
                     // The table decides which typed reader gets the element; a name missing from
                     // it falls to the default branch, never to a typed reader.
-                    switch (GetPropertyType(c4050520d1891d8949797acd39879b89f, reader.Name))
+                    switch (GetPropertyType(s_googleCloudConnectionProperties, reader.Name))
                     {
                         case ConnectionLoaderPropertyType.Bool: ReadGoogleCloudConnectionBool(connection, reader); break;
                         case ConnectionLoaderPropertyType.Enum: ReadGoogleCloudConnectionEnum(connection, reader); break;
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                 case XmlNodeType.Element:
                     lMoved = true;
-                    switch (GetPropertyType(cc89d23915c5c290ab944a207ae8e490b, reader.Name))
+                    switch (GetPropertyType(s_googleDriveConnectionProperties, reader.Name))
                     {
                         case ConnectionLoaderPropertyType.Bool: ReadGoogleDriveConnectionBool(connection, reader); break;
                         case ConnectionLoaderPropertyType.Enum: ReadGoogleDriveConnectionEnum(connection, reader); break;
@@ -307,7 +307,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                 case XmlNodeType.Element:
                     lMoved = true;
-                    switch (GetPropertyType(cf2f4372905650da1bb56024a02ab01a8, reader.Name))
+                    switch (GetPropertyType(s_goToAssistConnectionProperties, reader.Name))
                     {
                         case ConnectionLoaderPropertyType.Enum: ReadGoToAssistConnectionEnum(connection, reader); break;
                         case ConnectionLoaderPropertyType.String: ReadGoToAssistConnectionString(connection, reader); break;

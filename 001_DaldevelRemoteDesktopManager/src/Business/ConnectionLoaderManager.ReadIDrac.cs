@@ -379,7 +379,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					// The lookup decides which loader runs. A name placed in the wrong group by
 					// this lookup reaches a loader that has no branch for it, so its value is read
 					// and then dropped without any log entry.
-					var propertyType = c542f8489990b1fa243a82426841e8912.GetValue(reader.Name);
+					var propertyType = s_iDracConnectionProperties.GetValue(reader.Name);
 
 					switch (propertyType)
 					{

@@ -273,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetKey(ConnectionLoaderManager.cdf2a37f0e12e7e47e46d5f3a9176b6c2, reader.Name))
+                        switch (GetKey(ConnectionLoaderManager.s_iTermConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ConnectionLoaderManager.BoolDeserializerShared(ret, reader);
@@ -429,7 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetKey(ConnectionLoaderManager.c19973cd888730ef422a5105b203a8ded, reader.Name))
+                        switch (GetKey(ConnectionLoaderManager.s_jumpDesktopConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup1(ret, reader);
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetKey(ConnectionLoaderManager.c53b07eeed9251eed3caf7778550b8838, reader.Name))
+                        switch (GetKey(ConnectionLoaderManager.s_jumpConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ConnectionLoaderManager.JumpConnectionDeserializerGroup1(ret, reader);
@@ -662,7 +662,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetKey(ConnectionLoaderManager.c33f47c8adc95d7143f9d313085a4b5af, reader.Name))
+                        switch (GetKey(ConnectionLoaderManager.s_jumpCommandProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Guid:
                                 ConnectionLoaderManager.JumpCommandDeserializerGroup1(ret, reader);

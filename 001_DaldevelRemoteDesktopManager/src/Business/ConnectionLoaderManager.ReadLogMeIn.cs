@@ -495,7 +495,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The table of known names decides which parser gets the element, so a
                         // name must be listed there as well as handled in the matching parser to
                         // be read.
-                        switch (PropertiesTypes(c3a2c7f11aa1c2ffed98f96df14a3f8df, reader.Name))
+                        switch (PropertiesTypes(s_logMeInConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {

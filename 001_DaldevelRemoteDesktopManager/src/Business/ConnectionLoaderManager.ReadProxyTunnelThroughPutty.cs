@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (ConvertPropType(c0dfd4184071d72ca3ec73d9e9d2ca4b5, child.Name))
+                        switch (ConvertPropType(s_proxyTunnelConnectionProperties, child.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
                                 ImportProxyTunnelConnectionForEnumTypes(connection, child);
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (ConvertPropType(cc57f5b48d97b706ee181f6fa4956ecd6, child.Name))
+                        switch (ConvertPropType(s_proxyTunnelConnectionMacProperties, child.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
                                 ImportProxyTunnelConnectionMacForEnumTypes(connection, child);

@@ -258,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case System.Xml.XmlNodeType.Element:
 					// The property type is looked up from the child's name alone. Every handler
 					// below must consume the whole child element, so the reader then sits on the node after it.
-					switch (c71c5853227761e60b9c0d475d198ce2c(ce43dec3f071469b220cf8ec96572c6f7, reader.Name)) {
+					switch (c71c5853227761e60b9c0d475d198ce2c(s_puttyConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						c55e2756a8e11c5301b1904fcb3293376(connection, reader);
 						break;
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					advanced = true;
 					// The lookup uses this connection kind's own table, so a name can map to a
 					// different type here than for other kinds.
-					switch (c71c5853227761e60b9c0d475d198ce2c(cf53345da26587fff80bc3eb1c4b51029, reader.Name)) {
+					switch (c71c5853227761e60b9c0d475d198ce2c(s_radminConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						ReadRadminBoolProperty(connection, reader);
 						break;
@@ -482,7 +482,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				switch (reader.NodeType) {
 					case System.Xml.XmlNodeType.Element:
 					advanced = true;
-					switch (c71c5853227761e60b9c0d475d198ce2c(c9db0864877c304955a8f5924dd6de8c4, reader.Name)) {
+					switch (c71c5853227761e60b9c0d475d198ce2c(s_rdCommanderConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						ReadRDCommanderBoolProperty(connection, reader);
 						break;

@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// The lookup table decides which setter group handles this tag. The group
 						// must match how the setter reads the value: text for scalar values, child
 						// elements for arrays and complex values.
-						switch (GetPropertyType(cd1b6350b247cc0183d9339d9692ea27a, reader.Name))
+						switch (GetPropertyType(s_rdpConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								SetPropertiesRDPConnection2(obj, reader);
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetPropertyType(ca7b4776c396301ee959a4cef2a4d8389, reader.Name))
+						switch (GetPropertyType(s_remoteAssistanceConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
 								SetPropertiesRemoteAssistanceConnection(obj, reader);
@@ -235,7 +235,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetPropertyType(c26dd4f5e2b2e63383bf1172ba4551cb6, reader.Name))
+						switch (GetPropertyType(s_remoteCommandConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
 								SetPropertiesRemoteCommandConnection(obj, reader);
@@ -347,7 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetPropertyType(c649977f04d44ccd63bbdbf397f2ebad6, reader.Name))
+						switch (GetPropertyType(s_reportToolConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
 								SetPropertiesReportToolConnection(obj, reader);
@@ -595,7 +595,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetPropertyType(c667c75bde0d28ed03404195c1603062a, reader.Name))
+						switch (GetPropertyType(s_rootConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								SetPropertiesRootConnection(obj, reader);

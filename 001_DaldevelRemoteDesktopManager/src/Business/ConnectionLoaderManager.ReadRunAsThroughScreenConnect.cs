@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // A name missing from the map, or mapped to a kind this connection has no
                         // reader for, such as Int here, reaches the default branch.
-                        switch (ConvertPropType(c4be9174cc3e841e977f30bc212b3421d, reader.Name))
+                        switch (ConvertPropType(s_runAsConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {
@@ -236,7 +236,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     case XmlNodeType.Element:
                         advanced = true;
                         // This uses the S3 name map. A name absent from it is logged and skipped.
-                        switch (ConvertPropType(c8a784350944bd51fb98bc7ec3b4d3d61, reader.Name))
+                        switch (ConvertPropType(s_s3ConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {
@@ -501,7 +501,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // This uses the SCP name map. A missing key, or a key mapped to an unhandled
                         // kind, falls to the logged skip.
-                        switch (ConvertPropType(cf0044fbd91b8c8e381a20b6ec11c50c7, reader.Name))
+                        switch (ConvertPropType(s_scpConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 {

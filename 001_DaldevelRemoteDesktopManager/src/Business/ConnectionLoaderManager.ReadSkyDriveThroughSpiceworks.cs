@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The lookup table decides how each child element is parsed. A name it
                         // does not map falls to the default branch and is reported, even if a
                         // handler below would accept it.
-                        var propertyType = GetPropertyType(c559c10d30e3b51a3547fec2fa0e1adaa, xmlReader.Name);
+                        var propertyType = GetPropertyType(s_skyDriveConnectionProperties, xmlReader.Name);
 
                         switch (propertyType)
                         {
@@ -226,7 +226,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The name is classified by this connection type's own table. A name that
                         // table maps to a type, but that the handler below does not list, is still
                         // consumed and then ignored without being reported.
-                        var propertyType = GetPropertyType(cdbf9f47637f6057486b28e17cb3206ee, xmlReader.Name);
+                        var propertyType = GetPropertyType(s_snmpReportConnectionProperties, xmlReader.Name);
 
                         switch (propertyType)
                         {

@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // reports under the wrong type reaches a setter chain with no matching
                         // branch. That element's content is still consumed but nothing is
                         // assigned.
-                        ConnectionLoaderPropertyType propType = c71c5853227761e60b9c0d475d198ce2c(c8056502692e4f6d99559aac178a98e2c, reader.Name);
+                        ConnectionLoaderPropertyType propType = c71c5853227761e60b9c0d475d198ce2c(s_spiceworksConnectionProperties, reader.Name);
                         advanced = true;
 
                         switch (propType)

@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The element name is looked up in the property table to pick a typed
                         // parser. Each parser reads the element content itself and sets the
                         // matching property.
-                        ConnectionLoaderPropertyType propertyType = GetPropertyType(cb3e5b9dd1f73121867c85b4f7d9fbbea, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = GetPropertyType(s_teamViewerConsoleConnectionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyType(cf775f203b1737a30d6b28902b208ee43, reader.Name))
+                        switch (GetPropertyType(s_templateConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 // This calls the overload that takes the connection first, which

@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // the lookup maps to a type, but which the setter of that type does not
                         // check for, is consumed and silently dropped. It is not logged as
                         // unknown.
-                        switch (GetPropertyTypeByName(c1a2dd42329f21fa956a2b7796a87245d, xmlReader.Name))
+                        switch (GetPropertyTypeByName(s_terminalConnectionProperties, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 SetTerminalConnectionPropertyBool(terminalConnection, xmlReader);
@@ -482,7 +482,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyTypeByName(c7cf1a69a6bf77a2f684c982f3ffff3ef, xmlReader.Name))
+                        switch (GetPropertyTypeByName(s_terminalServerConnectionProperties, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
                                 SetTerminalServerConnectionPropertyString(terminalServerConnection, xmlReader);

@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				{
 					case XmlNodeType.Element:
 						advanced = true;
-						switch (GetValueOrDefault(c5abfcd6168cf0d059bf8007fb3cfe63b, reader.Name))
+						switch (GetValueOrDefault(s_terminalConnectionMacProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
 								ParseBoolean(connection, reader);

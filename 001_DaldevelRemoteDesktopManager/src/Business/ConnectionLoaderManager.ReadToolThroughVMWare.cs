@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 							var depth = r.Depth;
 							var name = r.Name;
 							var consumed = false;
-							switch (GetPropertyType(c31015a0cb6d1490ca2b2a373cd4affaa, r.Name))
+							switch (GetPropertyType(s_toolConnectionProperties, r.Name))
 							{
 								case ConnectionLoaderPropertyType.Bool:
 									// This overload takes the connection and the reader itself.
@@ -264,7 +264,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(c5768421b564f04e6d38e1fcb57db5279, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_virtualBoxConnectionProperties, r.Name);
 
 							switch (type)
 							{
@@ -333,7 +333,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(c2922617fe9dc44174383a6df88906104, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_virtualPCConnectionProperties, r.Name);
 
 							switch (type)
 							{
@@ -435,7 +435,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(c5e1d033e9ea741d2d30b872dfb9d2b2f, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_vmrcConnectionProperties, r.Name);
 
 							switch (type)
 							{
@@ -555,7 +555,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(c29579ab07f5260866860c265d8c8b8aa, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_vmWareConnectionProperties, r.Name);
 
 							switch (type)
 							{

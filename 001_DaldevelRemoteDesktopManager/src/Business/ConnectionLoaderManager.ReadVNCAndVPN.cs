@@ -349,7 +349,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // only names of its own kind. A name listed under one type in the lookup
                         // table but handled in a different reader is consumed and then silently
                         // dropped.
-                        switch (GetPropertyType(cf9b8f553fd6c1c7b37d91fd42582b13c, reader.Name))
+                        switch (GetPropertyType(s_vncConnectionProperties, reader.Name))
                         {
                                 case ConnectionLoaderPropertyType.Bool:
                                     ReadVNCConnectionProperties(value, reader);

@@ -413,7 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // Each element name is looked up to find its property type. The handler
                         // for that type decides which property the element sets.
-                        switch (ConvertPropType(ce660cfffacd21afeec3b0a91a1049de3, reader.Name))
+                        switch (ConvertPropType(s_vpnConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 elementCallback_VPNConnection_Bool(connection, reader);

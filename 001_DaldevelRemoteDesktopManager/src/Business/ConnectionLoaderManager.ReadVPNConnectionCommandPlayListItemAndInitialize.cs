@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // a name absent from the table falls to the default branch, which logs it
                         // and skips its whole subtree so that child elements are not read as
                         // properties of this command.
-                        switch (GetPropertyType(c2eba5341bccf06c1f26c2af38a2b06b0, xmlReader.Name))
+                        switch (GetPropertyType(s_vpnConnectionCommandProperties, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 FillVPNConnectionCommandBool(command, xmlReader);
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // The Guid branch lets ConnectionID and DataSourceID be converted, while
                         // names not found in the table are logged and skipped.
-                        switch (GetPropertyType(cc65cc9ab8f0296935280974c0d51c447, xmlReader.Name))
+                        switch (GetPropertyType(s_connectionPlayListItemProperties, xmlReader.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
                                 FillConnectionPlayListItem(command, xmlReader);

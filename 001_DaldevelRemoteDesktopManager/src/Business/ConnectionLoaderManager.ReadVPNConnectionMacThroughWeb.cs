@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // The mapping table decides how each element is parsed. A name missing
                         // from it falls to the default branch.
-                        switch (GetPropertyMappingType(cc1ebd2a2883a8459784ee1901af7d828, rdr.Name))
+                        switch (GetPropertyMappingType(s_vpnConnectionMacProperties, rdr.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool: LoadVPNConnectionMacBool(connection, rdr); break;
                             case ConnectionLoaderPropertyType.ByteArray: LoadVPNConnectionMacBytearray(connection, rdr); break;
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyMappingType(c3c99e8ea1adc080d551ae8f5ede60e9b, rdr.Name))
+                        switch (GetPropertyMappingType(s_waykConnectionProperties, rdr.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool: LoadWaykConnectionBool(connection, rdr); break;
                             case ConnectionLoaderPropertyType.Enum: LoadWaykConnectionEnum(connection, rdr); break;

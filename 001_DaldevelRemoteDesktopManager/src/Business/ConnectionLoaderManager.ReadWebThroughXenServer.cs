@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyType(c04384db595b683feb82325c435fd19a2, reader.Name))
+                        switch (GetPropertyType(s_webConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ReadWebConnectionBoolProperty(connection, reader);
@@ -363,7 +363,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyType(c360ff8458b695634f3732024bc6d48cb, reader.Name))
+                        switch (GetPropertyType(s_webDavConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
                                 ReadWebDavConnectionBoolProperty(connection, reader);
@@ -424,7 +424,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        if (GetPropertyType(c2966a2739435ab59efe9280e34c40409, reader.Name) == ConnectionLoaderPropertyType.String)
+                        if (GetPropertyType(s_windowsVirtualPCConnectionProperties, reader.Name) == ConnectionLoaderPropertyType.String)
                         {
                             ReadWindowsVirtualPCConnectionStringProperty(connection, reader);
                         }

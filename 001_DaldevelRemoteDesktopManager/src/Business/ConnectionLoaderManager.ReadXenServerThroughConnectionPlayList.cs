@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // The element name is looked up in the table for this type. Names it does
                         // not list fall through to the default branch below.
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(ce0df85450ab0f97632695a6ab46d6c3b, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_xenServerConnectionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c5fd84a789654371680a9af75020082e9, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_xWindowConnectionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(cbfce7a9e9f83765dba96f657ab604824, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_azureSubscriptionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -260,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(cb81e91085d9c3b14fa42b625788b4e59, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_webCustomAutoFillHtmlItemProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -390,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c2ed9bc1fca60d45d411fcd3141b51f01, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_passwordListItemProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(ce948c9c6887218f1b273c27fcb1e38b2, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_dataEntryConnectionTypeInfoProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -555,7 +555,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c6aee8cdca6e3c30ecc452f496e8290d5, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_dataReportParameterProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -634,7 +634,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(c7eed21a044449846d16e3949dc11962b, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_passwordHistoryProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:

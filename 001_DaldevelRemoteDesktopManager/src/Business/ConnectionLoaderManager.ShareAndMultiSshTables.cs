@@ -13,71 +13,71 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
 			// Entries are grouped only loosely by name, and nothing in this method reads them
 			// back. New names can go anywhere in the list, as long as each name appears once.
-			cd53f0df0e13646144205538c63a61169.Add("AllowClientPrinter", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("AudioModeOptions", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("AutoLogoff", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("AutoPass", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("AutoPassOption", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("AutoPin", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("AutoStart", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("CacheBmp", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("Color", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("CompressionLevelOptions", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("ConnectToConsole", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("CredentialGuardModeOptions", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("Depth", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("DisableCtrlAltDel", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("DisableMagicInput", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("DisplayBackground", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("AllowClientPrinter", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("AudioModeOptions", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("AutoLogoff", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("AutoPass", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("AutoPassOption", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("AutoPin", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("AutoStart", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("CacheBmp", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("Color", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("CompressionLevelOptions", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("ConnectToConsole", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("CredentialGuardModeOptions", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("Depth", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("DisableCtrlAltDel", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("DisableMagicInput", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("DisplayBackground", ConnectionLoaderPropertyType.String); 
 			// A setting's kind is fixed per table, so the same name can carry a different kind in
 			// another table. When a name's kind changes here, check the same name in the other
 			// tables before assuming they agree.
-			cd53f0df0e13646144205538c63a61169.Add("DisplayConnectionBar", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("DisplayMenu", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("DisplayWallpaper", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("EnableCredSsp", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("EnableServerPointer", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("ExtendedMouseKeyboardShortcuts", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("FullAddress", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("Host", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("HttpTransportOptions", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("KeyboardHook", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("KeyboardHookOptions", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("KeyboardMode", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("KeyboardUnicode", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("DisplayConnectionBar", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("DisplayMenu", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("DisplayWallpaper", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("EnableCredSsp", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("EnableServerPointer", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("ExtendedMouseKeyboardShortcuts", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("FullAddress", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("Host", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("HttpTransportOptions", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("KeyboardHook", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("KeyboardHookOptions", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("KeyboardMode", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("KeyboardUnicode", ConnectionLoaderPropertyType.Enum); 
 			// This name and the plural form on the next line are two separate entries with
 			// separate keys. Removing or renaming one leaves the other in place.
-			cd53f0df0e13646144205538c63a61169.Add("Keyboardh82801Type", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("Keyboardh82801Types", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("LoadClientSettingsFromServer", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("Login", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("LoginCredPopup", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("LoginDoNotShareSession", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("LoginHide", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("LoginShell", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("MaxSizeX", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("MaxSizeY", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("MemBlt", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("MouseRightClickModeOptions", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("Name", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("NetworkConnect", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("NewWindowOption", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("Password", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("Port", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("PreconnectionBlob", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("PreconnectionId", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RdGatewayUsageMethod", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RdGatewayUsageOptions", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectApnegotiablecounterpart", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectAudioOptions", ConnectionLoaderPropertyType.Int); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectClipboard", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectDevicesOptions", ConnectionLoaderPropertyType.Enum); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectDirectX", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectDrives", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectPnp", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RedirectPorts", ConnectionLoaderPropertyType.String); 
-			cd53f0df0e13646144205538c63a61169.Add("RemoteDesktopSize", ConnectionLoaderPropertyType.Bool); 
-			cd53f0df0e13646144205538c63a61169.Add("RemoteDesktopSizeOptions", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("Keyboardh82801Type", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("Keyboardh82801Types", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("LoadClientSettingsFromServer", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("Login", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("LoginCredPopup", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("LoginDoNotShareSession", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("LoginHide", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("LoginShell", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("MaxSizeX", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("MaxSizeY", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("MemBlt", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("MouseRightClickModeOptions", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("Name", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("NetworkConnect", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("NewWindowOption", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("Password", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("Port", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("PreconnectionBlob", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("PreconnectionId", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RdGatewayUsageMethod", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RdGatewayUsageOptions", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RedirectApnegotiablecounterpart", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RedirectAudioOptions", ConnectionLoaderPropertyType.Int); 
+			s_ftpConnectionProperties.Add("RedirectClipboard", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RedirectDevicesOptions", ConnectionLoaderPropertyType.Enum); 
+			s_ftpConnectionProperties.Add("RedirectDirectX", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RedirectDrives", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RedirectPnp", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RedirectPorts", ConnectionLoaderPropertyType.String); 
+			s_ftpConnectionProperties.Add("RemoteDesktopSize", ConnectionLoaderPropertyType.Bool); 
+			s_ftpConnectionProperties.Add("RemoteDesktopSizeOptions", ConnectionLoaderPropertyType.Int); 
         }
 
         /// <summary>
@@ -90,92 +90,92 @@ namespace Daldevel.RemoteDesktopManager.Business
             // kind and in the same order. The two tables are still filled separately, so an edit
             // here does not reach the old-style table. Mirror any change there if both session
             // styles should read the setting the same way.
-            c4050520d1891d8949797acd39879b89f.Add("AllowClientPrinter", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("AutoPass", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("ConfirmCloseSession", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("AutoPin", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("AutoStart", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("CacheBmp", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("Color", ConnectionLoaderPropertyType.String); 
+            s_googleCloudConnectionProperties.Add("AllowClientPrinter", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("AutoPass", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("ConfirmCloseSession", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("AutoPin", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("AutoStart", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("CacheBmp", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("Color", ConnectionLoaderPropertyType.String); 
 			// The Ssh-prefixed names appear only in the two secure shell tables and not in the
 			// share table. A share session therefore has no entry for them.
-			c4050520d1891d8949797acd39879b89f.Add("SshAbortConnectionOnTimeOut", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("EchoMode", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("DisplayBackground", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("DisplayMenu", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("DisplayWallpaper", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("SshAbortConnectionOnTimeOut", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("EchoMode", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("DisplayBackground", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("DisplayMenu", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("DisplayWallpaper", ConnectionLoaderPropertyType.Bool); 
 			// Only the plural keyboard name is registered for secure shell sessions. The singular
 			// form exists only in the share table.
-			c4050520d1891d8949797acd39879b89f.Add("Keyboardh82801Types", ConnectionLoaderPropertyType.Enum); 
-			c4050520d1891d8949797acd39879b89f.Add("LoadClientSettingsFromServer", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("EnvironmentVariables", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("Login", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("SshProxyCommand", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("LoginCredPopup", ConnectionLoaderPropertyType.Int); 
-			c4050520d1891d8949797acd39879b89f.Add("LoginDoNotShareSession", ConnectionLoaderPropertyType.Enum); 
-			c4050520d1891d8949797acd39879b89f.Add("SshProxyAutoSwitchIfFail", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("LoginShell", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("MaxSizeY", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("NetworkConnect", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("SshProxyHost", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("SshProxyUser", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("Password", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("SshProxyCommandReConnectWhenBroken", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("PreconnectionId", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("RdGatewayUsageOptions", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("SshNoRepeatPasswordCommandLine", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("SshProxyDynamicPortFromRange", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("RedirectPnp", ConnectionLoaderPropertyType.Bool); 
-			c4050520d1891d8949797acd39879b89f.Add("RedirectPorts", ConnectionLoaderPropertyType.String); 
-			c4050520d1891d8949797acd39879b89f.Add("RemoteDesktopSizeOptions", ConnectionLoaderPropertyType.Int); 
+			s_googleCloudConnectionProperties.Add("Keyboardh82801Types", ConnectionLoaderPropertyType.Enum); 
+			s_googleCloudConnectionProperties.Add("LoadClientSettingsFromServer", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("EnvironmentVariables", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("Login", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("SshProxyCommand", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("LoginCredPopup", ConnectionLoaderPropertyType.Int); 
+			s_googleCloudConnectionProperties.Add("LoginDoNotShareSession", ConnectionLoaderPropertyType.Enum); 
+			s_googleCloudConnectionProperties.Add("SshProxyAutoSwitchIfFail", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("LoginShell", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("MaxSizeY", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("NetworkConnect", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("SshProxyHost", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("SshProxyUser", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("Password", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("SshProxyCommandReConnectWhenBroken", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("PreconnectionId", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("RdGatewayUsageOptions", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("SshNoRepeatPasswordCommandLine", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("SshProxyDynamicPortFromRange", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("RedirectPnp", ConnectionLoaderPropertyType.Bool); 
+			s_googleCloudConnectionProperties.Add("RedirectPorts", ConnectionLoaderPropertyType.String); 
+			s_googleCloudConnectionProperties.Add("RemoteDesktopSizeOptions", ConnectionLoaderPropertyType.Int); 
         }
 
         /// <summary>
         /// Fills the table for old-style multi-terminal secure shell sessions. Its contents are
         /// identical to the newer table, but it writes into its own table,
-        /// cc89d23915c5c290ab944a207ae8e490b. The two can therefore diverge later without affecting
+        /// s_googleDriveConnectionProperties. The two can therefore diverge later without affecting
         /// each other.
         /// </summary>
         private static void InitializeOldMultiSshSettings()
         {
             // Keep this list in step with InitializeNewMultiSsh3Settings, unless the old and new
             // session styles are meant to treat a setting differently.
-            cc89d23915c5c290ab944a207ae8e490b.Add("AllowClientPrinter", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("AutoPass", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("ConfirmCloseSession", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("AutoPin", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("AutoStart", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("CacheBmp", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("Color", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshAbortConnectionOnTimeOut", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("EchoMode", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("DisplayBackground", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("DisplayMenu", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("DisplayWallpaper", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("Keyboardh82801Types", ConnectionLoaderPropertyType.Enum); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("LoadClientSettingsFromServer", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("EnvironmentVariables", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("Login", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshProxyCommand", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("LoginCredPopup", ConnectionLoaderPropertyType.Int); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("LoginDoNotShareSession", ConnectionLoaderPropertyType.Enum); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshProxyAutoSwitchIfFail", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("LoginShell", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("MaxSizeY", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("NetworkConnect", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshProxyHost", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshProxyUser", ConnectionLoaderPropertyType.String); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("Password", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshProxyCommandReConnectWhenBroken", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("PreconnectionId", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("RdGatewayUsageOptions", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshNoRepeatPasswordCommandLine", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("SshProxyDynamicPortFromRange", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("RedirectPnp", ConnectionLoaderPropertyType.Bool); 
-			cc89d23915c5c290ab944a207ae8e490b.Add("RedirectPorts", ConnectionLoaderPropertyType.String); 
+            s_googleDriveConnectionProperties.Add("AllowClientPrinter", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("AutoPass", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("ConfirmCloseSession", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("AutoPin", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("AutoStart", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("CacheBmp", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("Color", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("SshAbortConnectionOnTimeOut", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("EchoMode", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("DisplayBackground", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("DisplayMenu", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("DisplayWallpaper", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("Keyboardh82801Types", ConnectionLoaderPropertyType.Enum); 
+			s_googleDriveConnectionProperties.Add("LoadClientSettingsFromServer", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("EnvironmentVariables", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("Login", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("SshProxyCommand", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("LoginCredPopup", ConnectionLoaderPropertyType.Int); 
+			s_googleDriveConnectionProperties.Add("LoginDoNotShareSession", ConnectionLoaderPropertyType.Enum); 
+			s_googleDriveConnectionProperties.Add("SshProxyAutoSwitchIfFail", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("LoginShell", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("MaxSizeY", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("NetworkConnect", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("SshProxyHost", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("SshProxyUser", ConnectionLoaderPropertyType.String); 
+			s_googleDriveConnectionProperties.Add("Password", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("SshProxyCommandReConnectWhenBroken", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("PreconnectionId", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("RdGatewayUsageOptions", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("SshNoRepeatPasswordCommandLine", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("SshProxyDynamicPortFromRange", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("RedirectPnp", ConnectionLoaderPropertyType.Bool); 
+			s_googleDriveConnectionProperties.Add("RedirectPorts", ConnectionLoaderPropertyType.String); 
 			// The last entry in both secure shell tables is the same integer-kind setting. It also
 			// closes the share table with the same kind, so all three tables agree on it.
-			cc89d23915c5c290ab944a207ae8e490b.Add("RemoteDesktopSizeOptions", ConnectionLoaderPropertyType.Int); 
+			s_googleDriveConnectionProperties.Add("RemoteDesktopSizeOptions", ConnectionLoaderPropertyType.Int); 
         }
 	}
 }

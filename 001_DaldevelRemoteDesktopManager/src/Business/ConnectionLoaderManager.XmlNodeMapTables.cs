@@ -23,75 +23,75 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			// Every key must appear once. Add on a key already present fails, so a second call of
 			// this method, or a repeated entry, stops initialization partway.
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.RemoteDesktop.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ColorDepth.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ColorDepthVmWare.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ReconnectAttempts.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.UserPassword.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.RemoteDesktop.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.ColorDepth.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.ColorDepthVmWare.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.ReconnectAttempts.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.UserPassword.ToString(), ConnectionLoaderPropertyType.Bool);
 			// Enum entries are stored as a choice name and converted back to the matching member
 			// when loaded. Renaming or removing a member of that choice changes what older stored
 			// values resolve to.
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.MstscExecutablePath.ToString(), ConnectionLoaderPropertyType.Enum);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.UrlToLoad.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PuttyPrivateKey.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PuttyLoginScript.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.Url.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.Host.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.HostToConnectTo.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.UserName.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.UserPasswordAlt.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PuttySession.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ExpirationToken.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.RequestedPermissionNeeded.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ReconnectionErrorMessage.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.FileToLoad.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ScriptPath.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PreConnectOperation.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.HttpMethodOperationFallBack.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PostConnectOperation.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PreConnectScript.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PostConnectScript.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PreloadingEvent.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PreConnectEvent.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PostConnectEvent.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PostDisconnectEvent.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PostExecuteScriptMsi.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.SoundHook.ToString(), ConnectionLoaderPropertyType.Enum);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.EnablePrinters.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.EnableRedirectDrives.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.MstscExecutablePath.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_iTermConnectionProperties.Add(ConnectionType.UrlToLoad.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PuttyPrivateKey.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PuttyLoginScript.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.Url.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.Host.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.HostToConnectTo.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.UserName.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.UserPasswordAlt.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PuttySession.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.ExpirationToken.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.RequestedPermissionNeeded.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.ReconnectionErrorMessage.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.FileToLoad.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.ScriptPath.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PreConnectOperation.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.HttpMethodOperationFallBack.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PostConnectOperation.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PreConnectScript.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PostConnectScript.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PreloadingEvent.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PreConnectEvent.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PostConnectEvent.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PostDisconnectEvent.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.PostExecuteScriptMsi.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.SoundHook.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_iTermConnectionProperties.Add(ConnectionType.EnablePrinters.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.EnableRedirectDrives.ToString(), ConnectionLoaderPropertyType.Bool);
 			// UInt rather than Int, so a stored negative number does not fit this setting's kind.
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.MediaPlayDurationInSecond.ToString(), ConnectionLoaderPropertyType.UInt);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ConnectToAdminConsole.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.FileServerConnectionStatus.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.Secure.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ConsoleSessionId.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.MstscConnectCommand.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ConnectWithWizard.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.StartMinimized.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PreExecuteScriptMsi.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.Port.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.AuthenticationLevel.ToString(), ConnectionLoaderPropertyType.Enum);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ConnectTo.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_iTermConnectionProperties.Add(ConnectionType.MediaPlayDurationInSecond.ToString(), ConnectionLoaderPropertyType.UInt);
+			s_iTermConnectionProperties.Add(ConnectionType.ConnectToAdminConsole.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.FileServerConnectionStatus.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.Secure.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.ConsoleSessionId.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.MstscConnectCommand.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.ConnectWithWizard.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.StartMinimized.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.PreExecuteScriptMsi.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.Port.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.AuthenticationLevel.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_iTermConnectionProperties.Add(ConnectionType.ConnectTo.ToString(), ConnectionLoaderPropertyType.Enum);
 			// StringArray is the only list kind in this map. The loader reads several values for
 			// this one setting instead of a single text.
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.LocalResourcesDrivesToRedirect.ToString(), ConnectionLoaderPropertyType.StringArray);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.Domain.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.DiskDrives.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.UserTypePwdManager.ToString(), ConnectionLoaderPropertyType.Enum);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.KeyboardHook.ToString(), ConnectionLoaderPropertyType.Enum);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.LogonToken.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ScriptFullPath.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.DesktopWidth.ToString(), ConnectionLoaderPropertyType.Int);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.DisplayConnectionBar.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.PinConnectionToTile.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.AutoReconnection.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.EnableClipboard.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.EnableSmartCards.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.EnablePorts.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.EnableSounds.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.LogonToRestoredFolder.ToString(), ConnectionLoaderPropertyType.String);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.ShowInTrayIcon.ToString(), ConnectionLoaderPropertyType.Bool);
-			cdf2a37f0e12e7e47e46d5f3a9176b6c2.Add(ConnectionType.BackgroundColor.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.LocalResourcesDrivesToRedirect.ToString(), ConnectionLoaderPropertyType.StringArray);
+			s_iTermConnectionProperties.Add(ConnectionType.Domain.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.DiskDrives.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.UserTypePwdManager.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_iTermConnectionProperties.Add(ConnectionType.KeyboardHook.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_iTermConnectionProperties.Add(ConnectionType.LogonToken.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.ScriptFullPath.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.DesktopWidth.ToString(), ConnectionLoaderPropertyType.Int);
+			s_iTermConnectionProperties.Add(ConnectionType.DisplayConnectionBar.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.PinConnectionToTile.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.AutoReconnection.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.EnableClipboard.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.EnableSmartCards.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.EnablePorts.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.EnableSounds.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.LogonToRestoredFolder.ToString(), ConnectionLoaderPropertyType.String);
+			s_iTermConnectionProperties.Add(ConnectionType.ShowInTrayIcon.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_iTermConnectionProperties.Add(ConnectionType.BackgroundColor.ToString(), ConnectionLoaderPropertyType.String);
 		}
 		#endregion
 		#region tunnelType
@@ -103,9 +103,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			// ID is read as a Guid, so the stored text has to be in a form a Guid can be parsed
 			// from.
-			c53b07eeed9251eed3caf7778550b8838.Add(TunnelType.ID.ToString(), ConnectionLoaderPropertyType.Guid);
-			c53b07eeed9251eed3caf7778550b8838.Add(TunnelType.Enable.ToString(), ConnectionLoaderPropertyType.Bool);
-			c53b07eeed9251eed3caf7778550b8838.Add(TunnelType.ServerType.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_jumpConnectionProperties.Add(TunnelType.ID.ToString(), ConnectionLoaderPropertyType.Guid);
+			s_jumpConnectionProperties.Add(TunnelType.Enable.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_jumpConnectionProperties.Add(TunnelType.ServerType.ToString(), ConnectionLoaderPropertyType.Enum);
 		}
 		#endregion
 		#region sessionType
@@ -115,16 +115,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void InitializeSessionTypeNodeMap()
 		{
-			c33f47c8adc95d7143f9d313085a4b5af.Add(SessionType.GroupID.ToString(), ConnectionLoaderPropertyType.String);
-			c33f47c8adc95d7143f9d313085a4b5af.Add(SessionType.ID.ToString(), ConnectionLoaderPropertyType.Guid);
+			s_jumpCommandProperties.Add(SessionType.GroupID.ToString(), ConnectionLoaderPropertyType.String);
+			s_jumpCommandProperties.Add(SessionType.ID.ToString(), ConnectionLoaderPropertyType.Guid);
 			// NullableDateTime allows a missing or empty value to load as no date instead of
 			// failing. LastModified below follows the same rule.
-			c33f47c8adc95d7143f9d313085a4b5af.Add(SessionType.LastSuccessfulSync.ToString(), ConnectionLoaderPropertyType.NullableDateTime);
+			s_jumpCommandProperties.Add(SessionType.LastSuccessfulSync.ToString(), ConnectionLoaderPropertyType.NullableDateTime);
 			// Complex marks a nested item. The Connection value is not converted as a single value
 			// here; it stands for a whole nested group, whose own settings are typed by the
 			// connection map above.
-			c33f47c8adc95d7143f9d313085a4b5af.Add(SessionType.Connection.ToString(), ConnectionLoaderPropertyType.Complex);
-			c33f47c8adc95d7143f9d313085a4b5af.Add(SessionType.LastModified.ToString(), ConnectionLoaderPropertyType.NullableDateTime);
+			s_jumpCommandProperties.Add(SessionType.Connection.ToString(), ConnectionLoaderPropertyType.Complex);
+			s_jumpCommandProperties.Add(SessionType.LastModified.ToString(), ConnectionLoaderPropertyType.NullableDateTime);
 		}
 		#endregion
 
@@ -135,20 +135,20 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void InitializeAccountsSecurityTypeNodeMap()
 		{
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.Key.ToString(), ConnectionLoaderPropertyType.String);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.SecurityLevel.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.Key.ToString(), ConnectionLoaderPropertyType.String);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.SecurityLevel.ToString(), ConnectionLoaderPropertyType.Enum);
 			// KeyIteration is an Int. A stored value outside the Int range, such as 3000000000,
 			// does not fit this kind.
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.KeyIteration.ToString(), ConnectionLoaderPropertyType.Int);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.LogonToken.ToString(), ConnectionLoaderPropertyType.String);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.LockoutOut.ToString(), ConnectionLoaderPropertyType.Enum);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.IconExpirationToken.ToString(), ConnectionLoaderPropertyType.String);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.KeyAlgorithm.ToString(), ConnectionLoaderPropertyType.String);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.KeyIteration.ToString(), ConnectionLoaderPropertyType.Int);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.LogonToken.ToString(), ConnectionLoaderPropertyType.String);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.LockoutOut.ToString(), ConnectionLoaderPropertyType.Enum);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.IconExpirationToken.ToString(), ConnectionLoaderPropertyType.String);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.KeyAlgorithm.ToString(), ConnectionLoaderPropertyType.String);
 			// LockoutAttempts and LockoutDelay are plain Int, so the kind alone does not require
 			// either of them to be positive.
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.LockoutAttempts.ToString(), ConnectionLoaderPropertyType.Int);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.LockoutDelay.ToString(), ConnectionLoaderPropertyType.Int);
-			c19973cd888730ef422a5105b203a8ded.Add(AccountsSecurityType.UseStrongKey.ToString(), ConnectionLoaderPropertyType.Bool);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.LockoutAttempts.ToString(), ConnectionLoaderPropertyType.Int);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.LockoutDelay.ToString(), ConnectionLoaderPropertyType.Int);
+			s_jumpDesktopConnectionProperties.Add(AccountsSecurityType.UseStrongKey.ToString(), ConnectionLoaderPropertyType.Bool);
 		}
 		#endregion
 
