@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781450))
 			{
 				connection.AlwaysLaunchOnProtocolRequest =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781509))
 			{
-				connection.AutoFillLogin = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.AutoFillLogin = TextToBool
 					(value);
 
 				return;
@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781536))
 			{
 				connection.AutomaticRefresh =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781569))
 			{
-				connection.AutoSubmit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.AutoSubmit = TextToBool(value);
 
 				return;
 			}
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781590))
 			{
 				connection.DisableAutomation =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -71,7 +71,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781625))
 			{
 				connection.DisableAutoSubmit =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781660))
 			{
 				connection.EnableKeyboardShortcuts =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781707))
 			{
 				connection.EnableWebBrowserExtension =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781758))
 			{
-				connection.Force32Bit = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.Force32Bit = TextToBool
 					(value);
 
 				return;
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781779))
 			{
-				connection.ForceHttps = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.ForceHttps = TextToBool(value);
 
 				return;
 			}
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781800))
 			{
 				connection.IgnoreCertificateAuthentication =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781863))
 			{
 				connection.IgnoreCertificateErrors =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781910))
 			{
-				connection.NoMerge = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.NoMerge = TextToBool(value);
 
 				return;
 			}
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781925))
 			{
 				connection.PrivateSession =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -150,7 +150,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781954))
 			{
 				connection.PromptForCredentials =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(781995))
 			{
 				connection.ProxyPromptForCredentials =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -168,7 +168,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782046))
 			{
 				connection.ScriptErrorsSuppressed =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -176,7 +176,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782091))
 			{
-				connection.ShowFavicon = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.ShowFavicon = TextToBool
 					(value);
 
 				return;
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782114))
 			{
-				connection.ShowToolbar = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.ShowToolbar = TextToBool(value);
 
 				return;
 			}
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782137))
 			{
-				connection.ShowUrl = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.ShowUrl = TextToBool(value);
 
 				return;
 			}
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782152))
 			{
 				connection.SubmitWithoutUserName =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -211,7 +211,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782195))
 			{
 				connection.UrlEncodeBasicAuthentication =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782252))
 			{
 				connection.UseBasicAuthentication =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -228,7 +228,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(782297))
 			{
 				connection.UseRegularExpression =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0
+					TextToBool
 					(value);
 
 				return;
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.
 			{
 				// Each branch passes its own enum type to the conversion, so a value written for
 				// one property cannot be parsed into another property's type.
-				connection.Version = c208bb4e16cfecc314272b5d352254866<ILOVersion>
+				connection.Version = TextToEnum<ILOVersion>
 					(value);
 
 				return;
@@ -265,7 +265,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(775532))
 			{
 				connection.WebBrowserApplication =
-					c208bb4e16cfecc314272b5d352254866<WebBrowserApplication>
+					TextToEnum<WebBrowserApplication>
 					(value);
 
 				return;
@@ -275,7 +275,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782390))
 			{
 				connection.AuthenticationMode =
-					c208bb4e16cfecc314272b5d352254866<WebBrowserAuthenticationMode>
+					TextToEnum<WebBrowserAuthenticationMode>
 					(value);
 
 				return;
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782427))
 			{
 				connection.
-					BrowserExtensionLinkerCompareType = c208bb4e16cfecc314272b5d352254866<BrowserExtensionLinkerCompareType>
+					BrowserExtensionLinkerCompareType = TextToEnum<BrowserExtensionLinkerCompareType>
 					(value);
 
 				return;
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782494))
 			{
 				connection.ChromeProxyType =
-					c208bb4e16cfecc314272b5d352254866<ChromeProxyType>
+					TextToEnum<ChromeProxyType>
 					(value);
 
 				return;
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782525))
 			{
 				connection.
-					MozillaManualProxyConfigurationProxyType = c208bb4e16cfecc314272b5d352254866<MozillaManualProxyConfigurationProxyType>
+					MozillaManualProxyConfigurationProxyType = TextToEnum<MozillaManualProxyConfigurationProxyType>
 					(value);
 
 				return;
@@ -315,7 +315,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782606))
 			{
 				connection.MozillaProxyType =
-					c208bb4e16cfecc314272b5d352254866<MozillaNetworkProxyType>
+					TextToEnum<MozillaNetworkProxyType>
 					(value);
 
 				return;
@@ -324,7 +324,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782639))
 			{
-				connection.OTPCodeSize = c208bb4e16cfecc314272b5d352254866<OTPCodeSize>
+				connection.OTPCodeSize = TextToEnum<OTPCodeSize>
 					(value);
 
 				return;
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782662))
 			{
 				connection.
-					OTPHashAlgorithm = c208bb4e16cfecc314272b5d352254866<OTPHashAlgorithm>
+					OTPHashAlgorithm = TextToEnum<OTPHashAlgorithm>
 					(value);
 
 				return;
@@ -344,7 +344,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782695))
 			{
 				connection.
-					ProxyCredentialSource = c208bb4e16cfecc314272b5d352254866<CredentialSourceMode>
+					ProxyCredentialSource = TextToEnum<CredentialSourceMode>
 					(value);
 
 				return;
@@ -353,7 +353,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782738))
 			{
-				connection.TabPageMode = c208bb4e16cfecc314272b5d352254866<WebTabPageMode>
+				connection.TabPageMode = TextToEnum<WebTabPageMode>
 					(value);
 
 				return;
@@ -363,7 +363,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782790))
 			{
 				connection.
-					WebBrowserSubApplication = c208bb4e16cfecc314272b5d352254866<WebBrowserSubApplication>
+					WebBrowserSubApplication = TextToEnum<WebBrowserSubApplication>
 					(value);
 
 				return;
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782839))
 			{
 				connection.AutomaticRefreshTime =
-					cd35cd09c077e9ac23d229ce3d30da865(value);
+					TextToInt(value);
 
 				return;
 			}
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782880))
 			{
 				connection.DelayedRefreshTime =
-					cd35cd09c077e9ac23d229ce3d30da865(value);
+					TextToInt(value);
 
 				return;
 			}
@@ -406,7 +406,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782917))
 			{
-				connection.OTPTimeStep = cd35cd09c077e9ac23d229ce3d30da865
+				connection.OTPTimeStep = TextToInt
 					(value);
 
 				return;
@@ -415,7 +415,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782940))
 			{
-				connection.ProxyPort = cd35cd09c077e9ac23d229ce3d30da865(value);
+				connection.ProxyPort = TextToInt(value);
 
 				return;
 			}
@@ -424,14 +424,14 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(782959))
 			{
 				connection.ResubmitTimeout =
-					cd35cd09c077e9ac23d229ce3d30da865(value);
+					TextToInt(value);
 
 				return;
 			}
 
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(782990))
 			{
-				connection.ZoomFactor = cd35cd09c077e9ac23d229ce3d30da865
+				connection.ZoomFactor = TextToInt
 					(value);
 
 				return;
@@ -742,7 +742,7 @@ namespace Daldevel.RemoteDesktopManager.
 					// The lookup decides the value kind from the element name alone, so a name
 					// must be listed under exactly one kind; a name classed as Bool here but
 					// missing from the Bool reader is consumed and silently dropped, not reported.
-					switch (c71c5853227761e60b9c0d475d198ce2c(s_iloConnectionProperties,
+					switch (LookUpPropertyType(s_iloConnectionProperties,
 						reader.Name))
 					{
 					case ConnectionLoaderPropertyType.Bool:
@@ -789,7 +789,7 @@ namespace Daldevel.RemoteDesktopManager.
 						// Unknown elements are reported by name and then skipped whole, subtree
 						// included, so later siblings are still read and a newer file with extra
 						// settings still loads.
-						c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+						LogUnknownSetting(reader.Name);
 						// Skip leaves the reader on the node after the element, so the next pass
 						// starts from that node without reading again.
 						reader.Skip();
@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810425))
 			{
 				connection.DisableClipboard =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810458))
 			{
 				connection.EmulateThreeButton =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -854,7 +854,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810495))
 			{
-				connection.FullScreen = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.FullScreen = TextToBool
 					(value);
 
 				return;
@@ -864,7 +864,7 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810516))
 			{
 				connection.RequestSharedSession =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
@@ -872,7 +872,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810557))
 			{
-				connection.Scaled = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.Scaled = TextToBool(value);
 
 				return;
 			}
@@ -880,7 +880,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810570))
 			{
-				connection.ShowStatus = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.ShowStatus = TextToBool
 					(value);
 
 				return;
@@ -889,7 +889,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810591))
 			{
-				connection.StretchMode = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.StretchMode = TextToBool
 					(value);
 
 				return;
@@ -898,7 +898,7 @@ namespace Daldevel.RemoteDesktopManager.
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810614))
 			{
-				connection.SwapMouseButtons = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.SwapMouseButtons = TextToBool(value);
 
 				return;
 			}
@@ -907,14 +907,14 @@ namespace Daldevel.RemoteDesktopManager.
 				c3e7cfa6049f1b1d3239ae603bc5f055c(810647))
 			{
 				connection.TrackMouseMovement =
-					ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+					TextToBool(value);
 
 				return;
 			}
 
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(810684))
 			{
-				connection.ViewOnly = ca358ab8a307022b8a3dfcdcd7c1e6db0
+				connection.ViewOnly = TextToBool
 					(value);
 
 				return;

@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static bool ConvertToBool(string dataString) => ToBool(dataString);
         static bool GetBoolValue(string dataString) => ToBool(dataString);
         static bool _ParseBool(string dataString) => ToBool(dataString);
-        static bool ca358ab8a307022b8a3dfcdcd7c1e6db0(string dataString) => ToBool(dataString);
+        static bool TextToBool(string dataString) => ToBool(dataString);
         static bool ConvertStringToBool(string dataString) => ToBool(dataString);
         static bool GetBool(string dataString) => ToBool(dataString);
         static bool ReadInBool(string dataString) => ToBool(dataString);
@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static T GetEnumForPropName<T>(string dataString) => ReadEnum<T>(dataString);
         static T ConvertEnum<T>(string dataString) => ReadEnum<T>(dataString);
         static T ReadIN<T>(string dataString) => ReadEnum<T>(dataString);
-        static T c208bb4e16cfecc314272b5d352254866<T>(string dataString) => ReadEnum<T>(dataString);
+        static T TextToEnum<T>(string dataString) => ReadEnum<T>(dataString);
         static T GetEnum<T>(string dataString) => ReadEnum<T>(dataString);
         static T ConvertStringToEnum<T>(string dataString) => ReadEnum<T>(dataString);
 
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static int IntegerFromString(string dataString) => ReadInt(dataString);
         static int ReadInInt(string dataString) => ReadInt(dataString);
         static int ConvertInt(string dataString) => ReadInt(dataString);
-        static int cd35cd09c077e9ac23d229ce3d30da865(string dataString) => ReadInt(dataString);
+        static int TextToInt(string dataString) => ReadInt(dataString);
         static int GetTimeFromString(string dataString) => ReadInt(dataString);
         static int StringToTimeSpan(string dataString) => ReadInt(dataString);
         static int ParseBoxVerboseLevel(string dataString) => ReadInt(dataString);
@@ -95,7 +95,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static byte[] GetByteArrayValue(string dataString) => ReadBase64(dataString);
         static byte[] BytesFromString(string dataString) => ReadBase64(dataString);
         static byte[] ReadByteArray(string dataString) => ReadBase64(dataString);
-        static byte[] c00ad99e62fab69c15d63b3be2d22d898(string dataString) => ReadBase64(dataString);
+        static byte[] Base64ToBytes(string dataString) => ReadBase64(dataString);
 
         #endregion
 
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static ConnectionLoaderPropertyType GetValueOrDefault(Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
         static ConnectionLoaderPropertyType GetPropertyMappingType(Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
         static ConnectionLoaderPropertyType GetLoaderPropertyType(Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
-        static ConnectionLoaderPropertyType c71c5853227761e60b9c0d475d198ce2c(Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
+        static ConnectionLoaderPropertyType LookUpPropertyType(Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
         static ConnectionLoaderPropertyType GetValue(this Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
         static ConnectionLoaderPropertyType _GetXmlElementType(Dictionary<string, ConnectionLoaderPropertyType> dictionary, string propName) => ConvertPropType(dictionary, propName);
 
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void DebugFallbackMethod(string message) => WriteMessage(message);
         static void UnknownNode(string message) => WriteMessage(message);
         static void LogProp(string message) => WriteMessage(message);
-        static void c3d8f8359a75ddfc274a7bcfa8080a15d(string message) => WriteMessage(message);
+        static void LogUnknownSetting(string message) => WriteMessage(message);
         static void OnLoadUnkown(string message) => WriteMessage(message);
         static void _WriteUnmatchedXmlElementName(string message) => WriteMessage(message);
         static void LogUnhandledElement(string message) => WriteMessage(message);
@@ -396,7 +396,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static DataEntryConnectionTypeInfo[] LoadConnectionTypeInfos(XmlReader reader) => buildArrayOfConnectionInfo(reader);
         static string[] StringArrayXml(XmlReader reader) => ReadStringArray(reader);
         static string[] ReadContentAsStringArray(XmlReader reader) => ReadStringArray(reader);
-        static string[] c7b3be74ddd2cb4627a411f5035361c2c(XmlReader reader) => ReadStringArray(reader);
+        static string[] ReadStringList(XmlReader reader) => ReadStringArray(reader);
 
         #endregion
 

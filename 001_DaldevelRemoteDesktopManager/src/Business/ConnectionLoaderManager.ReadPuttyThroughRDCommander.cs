@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var name = reader.Name;
 			// This is read before the name is compared, so the element is consumed on every path.
 			// The name was captured above because this read moves the reader on.
-			var value = c7b3be74ddd2cb4627a411f5035361c2c(reader);
+			var value = ReadStringList(reader);
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(820082)) {
 				connection.PortFowardingArray = value;
 				return;
@@ -258,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					case System.Xml.XmlNodeType.Element:
 					// The property type is looked up from the child's name alone. Every handler
 					// below must consume the whole child element, so the reader then sits on the node after it.
-					switch (c71c5853227761e60b9c0d475d198ce2c(s_puttyConnectionProperties, reader.Name)) {
+					switch (LookUpPropertyType(s_puttyConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						c55e2756a8e11c5301b1904fcb3293376(connection, reader);
 						break;
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// Names with no known type, and types this connection has no reader for,
 						// are reported and then skipped.
 						default:
-						c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+						LogUnknownSetting(reader.Name);
 						// Skip consumes the element together with any nested content. Without it,
 						// the children of an unknown element would be read as properties of this
 						// connection.
@@ -315,11 +315,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(820165)) {
-				connection.Fullscreen = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.Fullscreen = TextToBool(value);
 				return;
 			}
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(820186)) {
-				connection.UsePhoneBookFile = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+				connection.UsePhoneBookFile = TextToBool(value);
 				return;
 			}
 		}
@@ -333,15 +333,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(775917)) {
-				connection.Color = c208bb4e16cfecc314272b5d352254866<RadminColor>(value);
+				connection.Color = TextToEnum<RadminColor>(value);
 				return;
 			}
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(813883)) {
-				connection.Mode = c208bb4e16cfecc314272b5d352254866<RadminMode>(value);
+				connection.Mode = TextToEnum<RadminMode>(value);
 				return;
 			}
 			if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(820219)) {
-				connection.ScreenMode = c208bb4e16cfecc314272b5d352254866<RadminScreenMode>(value);
+				connection.ScreenMode = TextToEnum<RadminScreenMode>(value);
 				return;
 			}
 		}
@@ -398,7 +398,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					advanced = true;
 					// The lookup uses this connection kind's own table, so a name can map to a
 					// different type here than for other kinds.
-					switch (c71c5853227761e60b9c0d475d198ce2c(s_radminConnectionProperties, reader.Name)) {
+					switch (LookUpPropertyType(s_radminConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						ReadRadminBoolProperty(connection, reader);
 						break;
@@ -411,7 +411,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						// The element is skipped whole after reporting, keeping the reader aligned
 						// for the next sibling.
 						default:
-						c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+						LogUnknownSetting(reader.Name);
 						reader.Skip();
 						break;
 					}
@@ -433,7 +433,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var nodeName = reader.Name;
 			var nodeValue = reader.ReadElementContentAsString();
 			if (nodeName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(785856)) {
-				connection.CloseOtherInstances = ca358ab8a307022b8a3dfcdcd7c1e6db0(nodeValue);
+				connection.CloseOtherInstances = TextToBool(nodeValue);
 				return;
 			}
 		}
@@ -446,7 +446,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			var nodeName = reader.Name;
 			var nodeValue = reader.ReadElementContentAsString();
 			if (nodeName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(820290)) {
-				connection.Edition = c208bb4e16cfecc314272b5d352254866<RDCommanderEdition>(nodeValue);
+				connection.Edition = TextToEnum<RDCommanderEdition>(nodeValue);
 				return;
 			}
 		}
@@ -482,7 +482,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				switch (reader.NodeType) {
 					case System.Xml.XmlNodeType.Element:
 					advanced = true;
-					switch (c71c5853227761e60b9c0d475d198ce2c(s_rdCommanderConnectionProperties, reader.Name)) {
+					switch (LookUpPropertyType(s_rdCommanderConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
 						ReadRDCommanderBoolProperty(connection, reader);
 						break;
@@ -493,7 +493,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 						ReadRDCommanderStringProperty(connection, reader);
 						break;
 						default:
-						c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+						LogUnknownSetting(reader.Name);
 						reader.Skip();
 						break;
 					}

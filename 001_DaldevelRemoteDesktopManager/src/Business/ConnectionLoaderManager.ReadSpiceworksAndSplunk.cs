@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // reports under the wrong type reaches a setter chain with no matching
                         // branch. That element's content is still consumed but nothing is
                         // assigned.
-                        ConnectionLoaderPropertyType propType = c71c5853227761e60b9c0d475d198ce2c(s_spiceworksConnectionProperties, reader.Name);
+                        ConnectionLoaderPropertyType propType = LookUpPropertyType(s_spiceworksConnectionProperties, reader.Name);
                         advanced = true;
 
                         switch (propType)
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             // leaves the reader on the node after the element, so its children are
                             // never read as settings.
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -294,99 +294,99 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (propertyName == "AlwaysLaunchOnProtocolRequest")
             {
-                connection.AlwaysLaunchOnProtocolRequest = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.AlwaysLaunchOnProtocolRequest = TextToBool(value);
             }
             else if (propertyName == "AutoFillLogin")
             {
-                connection.AutoFillLogin = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.AutoFillLogin = TextToBool(value);
             }
             else if (propertyName == "AutomaticRefresh")
             {
-                connection.AutomaticRefresh = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.AutomaticRefresh = TextToBool(value);
             }
             else if (propertyName == "AutoSubmit")
             {
-                connection.AutoSubmit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.AutoSubmit = TextToBool(value);
             }
             else if (propertyName == "DisableAutomation")
             {
-                connection.DisableAutomation = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.DisableAutomation = TextToBool(value);
             }
             else if (propertyName == "DisableAutoSubmit")
             {
-                connection.DisableAutoSubmit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.DisableAutoSubmit = TextToBool(value);
             }
             else if (propertyName == "EnableKeyboardShortcuts")
             {
-                connection.EnableKeyboardShortcuts = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.EnableKeyboardShortcuts = TextToBool(value);
             }
             else if (propertyName == "EnableWebBrowserExtension")
             {
-                connection.EnableWebBrowserExtension = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.EnableWebBrowserExtension = TextToBool(value);
             }
             else if (propertyName == "Force32Bit")
             {
-                connection.Force32Bit = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.Force32Bit = TextToBool(value);
             }
             else if (propertyName == "ForceHttps")
             {
-                connection.ForceHttps = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.ForceHttps = TextToBool(value);
             }
             else if (propertyName == "IgnoreCertificateAuthentication")
             {
-                connection.IgnoreCertificateAuthentication = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.IgnoreCertificateAuthentication = TextToBool(value);
             }
             else if (propertyName == "IgnoreCertificateErrors")
             {
-                connection.IgnoreCertificateErrors = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.IgnoreCertificateErrors = TextToBool(value);
             }
             else if (propertyName == "NoMerge")
             {
-                connection.NoMerge = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.NoMerge = TextToBool(value);
             }
             else if (propertyName == "PrivateSession")
             {
-                connection.PrivateSession = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.PrivateSession = TextToBool(value);
             }
             else if (propertyName == "PromptForCredentials")
             {
-                connection.PromptForCredentials = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.PromptForCredentials = TextToBool(value);
             }
             else if (propertyName == "ProxyPromptForCredentials")
             {
-                connection.ProxyPromptForCredentials = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.ProxyPromptForCredentials = TextToBool(value);
             }
             else if (propertyName == "ScriptErrorsSuppressed")
             {
-                connection.ScriptErrorsSuppressed = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.ScriptErrorsSuppressed = TextToBool(value);
             }
             else if (propertyName == "ShowFavicon")
             {
-                connection.ShowFavicon = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.ShowFavicon = TextToBool(value);
             }
             else if (propertyName == "ShowToolbar")
             {
-                connection.ShowToolbar = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.ShowToolbar = TextToBool(value);
             }
             else if (propertyName == "ShowUrl")
             {
-                connection.ShowUrl = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.ShowUrl = TextToBool(value);
             }
             else if (propertyName == "SubmitWithoutUserName")
             {
-                connection.SubmitWithoutUserName = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.SubmitWithoutUserName = TextToBool(value);
             }
             else if (propertyName == "UrlEncodeBasicAuthentication")
             {
-                connection.UrlEncodeBasicAuthentication = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.UrlEncodeBasicAuthentication = TextToBool(value);
             }
             else if (propertyName == "UseBasicAuthentication")
             {
-                connection.UseBasicAuthentication = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.UseBasicAuthentication = TextToBool(value);
             }
             else if (propertyName == "UseRegularExpression")
             {
-                connection.UseRegularExpression = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                connection.UseRegularExpression = TextToBool(value);
             }
         }
 
@@ -401,47 +401,47 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (propertyName == "AuthenticationMode")
             {
-                connection.AuthenticationMode = c208bb4e16cfecc314272b5d352254866<WebBrowserAuthenticationMode>(value);
+                connection.AuthenticationMode = TextToEnum<WebBrowserAuthenticationMode>(value);
             }
             else if (propertyName == "BrowserExtensionLinkerCompareType")
             {
-                connection.BrowserExtensionLinkerCompareType = c208bb4e16cfecc314272b5d352254866<BrowserExtensionLinkerCompareType>(value);
+                connection.BrowserExtensionLinkerCompareType = TextToEnum<BrowserExtensionLinkerCompareType>(value);
             }
             else if (propertyName == "ChromeProxyType")
             {
-                connection.ChromeProxyType = c208bb4e16cfecc314272b5d352254866<ChromeProxyType>(value);
+                connection.ChromeProxyType = TextToEnum<ChromeProxyType>(value);
             }
             else if (propertyName == "MozillaManualProxyConfigurationProxyType")
             {
-                connection.MozillaManualProxyConfigurationProxyType = c208bb4e16cfecc314272b5d352254866<MozillaManualProxyConfigurationProxyType>(value);
+                connection.MozillaManualProxyConfigurationProxyType = TextToEnum<MozillaManualProxyConfigurationProxyType>(value);
             }
             else if (propertyName == "MozillaProxyType")
             {
-                connection.MozillaProxyType = c208bb4e16cfecc314272b5d352254866<MozillaNetworkProxyType>(value);
+                connection.MozillaProxyType = TextToEnum<MozillaNetworkProxyType>(value);
             }
             else if (propertyName == "OTPCodeSize")
             {
-                connection.OTPCodeSize = c208bb4e16cfecc314272b5d352254866<OTPCodeSize>(value);
+                connection.OTPCodeSize = TextToEnum<OTPCodeSize>(value);
             }
             else if (propertyName == "OTPHashAlgorithm")
             {
-                connection.OTPHashAlgorithm = c208bb4e16cfecc314272b5d352254866<OTPHashAlgorithm>(value);
+                connection.OTPHashAlgorithm = TextToEnum<OTPHashAlgorithm>(value);
             }
             else if (propertyName == "ProxyCredentialSource")
             {
-                connection.ProxyCredentialSource = c208bb4e16cfecc314272b5d352254866<CredentialSourceMode>(value);
+                connection.ProxyCredentialSource = TextToEnum<CredentialSourceMode>(value);
             }
             else if (propertyName == "TabPageMode")
             {
-                connection.TabPageMode = c208bb4e16cfecc314272b5d352254866<WebTabPageMode>(value);
+                connection.TabPageMode = TextToEnum<WebTabPageMode>(value);
             }
             else if (propertyName == "UseLegacyClick")
             {
-                connection.UseLegacyClick = c208bb4e16cfecc314272b5d352254866<DefaultBoolean>(value);
+                connection.UseLegacyClick = TextToEnum<DefaultBoolean>(value);
             }
             else if (propertyName == "WebBrowserSubApplication")
             {
-                connection.WebBrowserSubApplication = c208bb4e16cfecc314272b5d352254866<WebBrowserSubApplication>(value);
+                connection.WebBrowserSubApplication = TextToEnum<WebBrowserSubApplication>(value);
             }
         }
 
@@ -456,27 +456,27 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (propertyName == "AutomaticRefreshTime")
             {
-                connection.AutomaticRefreshTime = cd35cd09c077e9ac23d229ce3d30da865(value);
+                connection.AutomaticRefreshTime = TextToInt(value);
             }
             else if (propertyName == "DelayedRefreshTime")
             {
-                connection.DelayedRefreshTime = cd35cd09c077e9ac23d229ce3d30da865(value);
+                connection.DelayedRefreshTime = TextToInt(value);
             }
             else if (propertyName == "OTPTimeStep")
             {
-                connection.OTPTimeStep = cd35cd09c077e9ac23d229ce3d30da865(value);
+                connection.OTPTimeStep = TextToInt(value);
             }
             else if (propertyName == "ProxyPort")
             {
-                connection.ProxyPort = cd35cd09c077e9ac23d229ce3d30da865(value);
+                connection.ProxyPort = TextToInt(value);
             }
             else if (propertyName == "ResubmitTimeout")
             {
-                connection.ResubmitTimeout = cd35cd09c077e9ac23d229ce3d30da865(value);
+                connection.ResubmitTimeout = TextToInt(value);
             }
             else if (propertyName == "ZoomFactor")
             {
-                connection.ZoomFactor = cd35cd09c077e9ac23d229ce3d30da865(value);
+                connection.ZoomFactor = TextToInt(value);
             }
         }
     }

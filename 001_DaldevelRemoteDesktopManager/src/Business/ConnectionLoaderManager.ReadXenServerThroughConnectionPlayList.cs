@@ -41,7 +41,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         advanced = true;
                         // The element name is looked up in the table for this type. Names it does
                         // not list fall through to the default branch below.
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_xenServerConnectionProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_xenServerConnectionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             default:
                                 // The unmatched name is passed on before skipping, so every
                                 // unknown element is reported once.
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 // Skip moves past the whole unknown subtree, including nested
                                 // children. This keeps their end tags from being compared with
                                 // endElementName.
@@ -108,14 +108,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_xWindowConnectionProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_xWindowConnectionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
                                 SetXWindowConnectionString(target, reader);
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -174,14 +174,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_azureSubscriptionProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_azureSubscriptionProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
                                 SetAzureSubscriptionString(target, reader);
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -206,7 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839179))
             {
-                target.Prompt = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                target.Prompt = TextToBool(value);
                 return;
             }
         }
@@ -260,7 +260,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_webCustomAutoFillHtmlItemProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_webCustomAutoFillHtmlItemProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 SetWebCustomAutoFillHtmlItemBool(target, reader);
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839251))
             {
-                target.Expire = ca358ab8a307022b8a3dfcdcd7c1e6db0(value);
+                target.Expire = TextToBool(value);
                 return;
             }
         }
@@ -309,7 +309,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(775697))
             {
-                target.SortPriority = cd35cd09c077e9ac23d229ce3d30da865(value);
+                target.SortPriority = TextToInt(value);
                 return;
             }
         }
@@ -362,7 +362,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void SetPasswordListItemStringArray(PasswordListItem target, XmlReader reader)
         {
             String elementName = reader.Name;
-            String[] values = c7b3be74ddd2cb4627a411f5035361c2c(reader);
+            String[] values = ReadStringList(reader);
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839315))
             {
                 // The array is assigned as returned and replaces any earlier Roles, so a repeated
@@ -390,7 +390,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_passwordListItemProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_passwordListItemProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.Bool:
@@ -407,7 +407,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 advanced = false;
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839326))
             {
-                target.DataEntryConnectionType = c208bb4e16cfecc314272b5d352254866<DataEntryConnectionType>(value);
+                target.DataEntryConnectionType = TextToEnum<DataEntryConnectionType>(value);
                 return;
             }
         }
@@ -469,7 +469,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_dataEntryConnectionTypeInfoProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_dataEntryConnectionTypeInfoProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 SetDataEntryConnectionTypeInfoEnum(target, reader);
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -503,7 +503,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839425))
             {
-                target.ParameterDataType = c208bb4e16cfecc314272b5d352254866<DataReportParamDataType>(value);
+                target.ParameterDataType = TextToEnum<DataReportParamDataType>(value);
                 return;
             }
         }
@@ -513,7 +513,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839460))
             {
-                target.ParameterNumber = cd35cd09c077e9ac23d229ce3d30da865(value);
+                target.ParameterNumber = TextToInt(value);
                 return;
             }
         }
@@ -555,7 +555,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_dataReportParameterProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_dataReportParameterProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
@@ -568,7 +568,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 SetDataReportParameterEnum(target, reader);
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -634,14 +634,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        ConnectionLoaderPropertyType propertyType = c71c5853227761e60b9c0d475d198ce2c(s_passwordHistoryProperties, reader.Name);
+                        ConnectionLoaderPropertyType propertyType = LookUpPropertyType(s_passwordHistoryProperties, reader.Name);
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
                                 SetPasswordHistoryString(target, reader);
                                 break;
                             default:
-                                c3d8f8359a75ddfc274a7bcfa8080a15d(reader.Name);
+                                LogUnknownSetting(reader.Name);
                                 reader.Skip();
                                 break;
                         }
@@ -700,7 +700,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(774746))
             {
-                target.Image = c00ad99e62fab69c15d63b3be2d22d898(value);
+                target.Image = Base64ToBytes(value);
                 return;
             }
         }
@@ -714,7 +714,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839725))
             {
-                target.MacroExecutionMode = c208bb4e16cfecc314272b5d352254866<MacroExecutionMode>(value);
+                target.MacroExecutionMode = TextToEnum<MacroExecutionMode>(value);
                 return;
             }
         }
@@ -728,7 +728,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             String value = reader.ReadElementContentAsString();
             if (elementName == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(829220))
             {
-                target.WaitTime = cd35cd09c077e9ac23d229ce3d30da865(value);
+                target.WaitTime = TextToInt(value);
                 return;
             }
         }
