@@ -705,7 +705,7 @@ namespace Daldevel.RemoteDesktopManager.
 				// skipped; the outer loop then reads its children as if they were settings of the
 				// entry.
 				connection.CustomAutoFillHtmlItems =
-					cf03f49d6a1450fa1647f273c4f9887fd(reader);
+					ReadIloAutoFillItems(reader);
 
 				return;
 			}

@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void ReadXml(XmlReader reader, ShortcutConnection connection, string endElementName) => FromXml(reader, connection, endElementName);
         static void ReadXml(XmlReader reader, SkyDriveConnection connection, string endElementName) => ReadSkydriveConnection(reader, connection, endElementName);
         static void ReadXml(XmlReader reader, SNMPReportConnection connection, string endElementName) => ReadSNMPReportConnection(reader, connection, endElementName);
-        static void ReadXml(XmlReader reader, SpiceworksConnection connection, string endElementName) => cc9f4597e278b1c76c53f03e4c3d3861a(reader, connection, endElementName);
+        static void ReadXml(XmlReader reader, SpiceworksConnection connection, string endElementName) => ReadSpiceworksConnection(reader, connection, endElementName);
         static void ReadXml(XmlReader reader, SplunkConnection connection, string endElementName) => _LoadSplunkConnectionFromXml(reader, connection, endElementName);
         static void ReadXml(XmlReader reader, StatsConnection connection, string endElementName) => _LoadStatsConnectionFromXml(reader, connection, endElementName);
         static void ReadXml(XmlReader reader, SyncConnection connection, string endElementName) => LoadSyncConnectionFromReader(reader, connection, endElementName);
@@ -274,11 +274,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void ImportProxyTunnelConnectionForEnumTypes(ProxyTunnelConnection connection, XmlReader reader) => SetEnum(connection, reader);
         static void ImportProxyTunnelConnectionForIntTypes(ProxyTunnelConnection connection, XmlReader reader) => SetInt(connection, reader);
         static void ImportProxyTunnelConnectionForStringTypes(ProxyTunnelConnection connection, XmlReader reader) => SetString(connection, reader);
-        static void c55e2756a8e11c5301b1904fcb3293376(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionPlatformProperty(connection, reader);
-        static void cf6f5c55c7f99f386065051902a7acec9(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionPlatformPropertyForByteArrayTypes(connection, reader);
-        static void c8c74448fe2d7fe0fcb86b2f962d4bf9e(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionForDoubleTypes(connection, reader);
-        static void c373827e6c8ed316cb8f5d3f47c2f7d71(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionForEnumTypes(connection, reader);
-        static void cc7561649552b7d422ce1aa9d075beecf(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionForIntTypes(connection, reader);
+        static void ReadPuttyConnectionBool(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionPlatformProperty(connection, reader);
+        static void ReadPuttyConnectionByteArray(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionPlatformPropertyForByteArrayTypes(connection, reader);
+        static void ReadPuttyConnectionFloat(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionForDoubleTypes(connection, reader);
+        static void ReadPuttyConnectionEnum(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionForEnumTypes(connection, reader);
+        static void ReadPuttyConnectionInt(PuttyConnection connection, XmlReader reader) => ImportPuttyConnectionForIntTypes(connection, reader);
         static void SetPropertiesRDPConnection2(RDPConnection connection, XmlReader reader) => ReadRdpBooleanProperty(connection, reader);
         static void SetPropertiesRDPConnection3(RDPConnection connection, XmlReader reader) => ReadRdpEnumProperty(connection, reader);
         static void SetPropertiesRDPConnection4(RDPConnection connection, XmlReader reader) => ReadRdpIntegerProperty(connection, reader);
@@ -290,12 +290,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void OnLoadEnumElement(SkyDriveConnection connection, XmlReader reader) => LoadSkyDriveConnectionPropertyEnum(connection, reader);
         static void OnLoadIntElement(SkyDriveConnection connection, XmlReader reader) => LoadSkyDriveConnectionPropertyUInt32(connection, reader);
         static void OnLoadStringElement(SkyDriveConnection connection, XmlReader reader) => LoadSkyDriveConnectionPropertyStrings(connection, reader);
-        static void ca2fae5082d5f6187fab743c41bf41c6d(SpiceworksConnection connection, XmlReader reader) => OnLoadSpiceworksBoolElement(connection, reader);
-        static void c43fdfdcba4f92f779e568491258f09d0(SpiceworksConnection connection, XmlReader reader) => OnLoadSpiceworksEnumElement(connection, reader);
-        static void ce7293566a79072f6d363ab77b7b02cbf(SpiceworksConnection connection, XmlReader reader) => OnLoadSpiceworksIntElement(connection, reader);
-        static void _LoadBoolXmlElementToObject(SplunkConnection connection, XmlReader reader) => c8d2dc475543be79f0bf76c0241c39a1e(connection, reader);
-        static void _LoadEnumXmlElementToObject(SplunkConnection connection, XmlReader reader) => ce5bfe2949cea5f6960b5beec146409f8(connection, reader);
-        static void _LoadIntXmlElementToObject(SplunkConnection connection, XmlReader reader) => c50378536ff6aac38f3774a91cfd9a19f(connection, reader);
+        static void ReadSpiceworksConnectionBool(SpiceworksConnection connection, XmlReader reader) => OnLoadSpiceworksBoolElement(connection, reader);
+        static void ReadSpiceworksConnectionEnum(SpiceworksConnection connection, XmlReader reader) => OnLoadSpiceworksEnumElement(connection, reader);
+        static void ReadSpiceworksConnectionInt(SpiceworksConnection connection, XmlReader reader) => OnLoadSpiceworksIntElement(connection, reader);
+        static void _LoadBoolXmlElementToObject(SplunkConnection connection, XmlReader reader) => ReadSplunkConnectionBool(connection, reader);
+        static void _LoadEnumXmlElementToObject(SplunkConnection connection, XmlReader reader) => ReadSplunkConnectionEnum(connection, reader);
+        static void _LoadIntXmlElementToObject(SplunkConnection connection, XmlReader reader) => ReadSplunkConnectionInt(connection, reader);
         static void ReadSyncConnectionBool(SyncConnection connection, XmlReader reader) => _LoadSyncBoolFromReader(connection, reader);
         static void ReadSyncConnectionEnum(SyncConnection connection, XmlReader reader) => _LoadSyncEnumFromReader(connection, reader);
         static void ReadSyncConnectionInt(SyncConnection connection, XmlReader reader) => _LoadSyncIntFromReader(connection, reader);
@@ -322,8 +322,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void ReadWebConnectionBoolProperty(WebConnection connection, XmlReader reader) => LoadWebConnectionBool(connection, reader);
         static void ReadWebConnectionEnumProperty(WebConnection connection, XmlReader reader) => LoadWebConnectionEnum(connection, reader);
         static void ReadWebConnectionIntProperty(WebConnection connection, XmlReader reader) => LoadWebConnectionInt(connection, reader);
-        static void c216230c07270b4ea4f2ae80e5c4ce51a(XenServerConnection connection, XmlReader reader) => ReadXenServerConnectionStringProperty(connection, reader);
-        static void c23e7a434fea24cacd3e8427327c11998(XenServerConnection connection, XmlReader reader) => ReadXenServerConnectionIntProperty(connection, reader);
+        static void ReadXenServerConnectionString(XenServerConnection connection, XmlReader reader) => ReadXenServerConnectionStringProperty(connection, reader);
+        static void ReadXenServerConnectionInt(XenServerConnection connection, XmlReader reader) => ReadXenServerConnectionIntProperty(connection, reader);
         static void LoadConnectionPlayListPropertyEnum(ConnectionPlayList playList, XmlReader reader) => SetConnectionPlayListEnum(playList, reader);
         static void LoadConnectionPlayListPropertyInt(ConnectionPlayList playList, XmlReader reader) => SetConnectionPlayListInt(playList, reader);
         static void LoadConnectionPlayListPropertyByteArray(ConnectionPlayList playList, XmlReader reader) => SetConnectionPlayListImage(playList, reader);
@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void Load(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
         static void WebCustomAutoFillHtmlItemDeserializer(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
         static void BindHtmlItem(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
-        static void c630fa69995b4b77876eb734138ee2a78(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
+        static void ReadCustomAutoFillHtmlItem(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
         static void LoadWebCustomAutoFillHtmlItemFromReader(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
         static void LoadXmlProperties(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
         static void ReadObjectXML(XmlReader reader, WebCustomAutoFillHtmlItem item, string endElementName) => ReadWebCustomAutoFillHtmlItem(reader, item, endElementName);
@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         static void ReadProperties(XmlReader reader, CredentialModeInfo item, string endElementName) => LoadCredentialModeInfo(reader, item, endElementName);
         static void ReadVPNConnectionCommand(XmlReader reader, VPNConnectionCommand item, string endElementName) => LoadVPNConnectionCommand(reader, item, endElementName);
         static void ParseAtrributes_VPNConnectionCommand(XmlReader reader, VPNConnectionCommand item, string endElementName) => LoadVPNConnectionCommand(reader, item, endElementName);
-        static void c29a8a449b0f0241e59c040a4b09956af(XmlReader reader, ConnectionPlayListItem item, string endElementName) => LoadConnectionPlayListItem(reader, item, endElementName);
+        static void ReadConnectionPlayListItem(XmlReader reader, ConnectionPlayListItem item, string endElementName) => LoadConnectionPlayListItem(reader, item, endElementName);
         static void LoadEntryConnectionMemberAzureSubscription(XmlReader reader, AzureSubscription item, string endElementName) => ReadAzureSubscription(reader, item, endElementName);
         static void LoadItem(XmlReader reader, PasswordListItem item, string endElementName) => ReadPasswordListItem(reader, item, endElementName);
         static void LoadDataReportParameter(XmlReader reader, DataReportParameter item, string endElementName) => ReadDataReportParameter(reader, item, endElementName);
@@ -383,9 +383,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         static WebCustomAutoFillHtmlItem[] ReadHtmlAutoFillItems(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
         static WebCustomAutoFillHtmlItem[] CustomAutoFillHtmlItemsTryParse(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
-        static WebCustomAutoFillHtmlItem[] cc82be1792b9a7c456a76d2257688e240(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
+        static WebCustomAutoFillHtmlItem[] ReadSpiceworksAutoFillItems(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
         static WebCustomAutoFillHtmlItem[] ReadCustomAutoFillHtmlItems(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
-        static WebCustomAutoFillHtmlItem[] cf03f49d6a1450fa1647f273c4f9887fd(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
+        static WebCustomAutoFillHtmlItem[] ReadIloAutoFillItems(XmlReader reader) => LoadCustomAutoFillHtmlItems(reader);
         static PasswordHistory[] ReadPasswordHistory(XmlReader reader) => PasswordHistoryTryParse(reader);
         static PasswordListItem[] BuildPasswordList(XmlReader reader) => LoadControlUpCustomAutoFillHtmlItems(reader);
         static PortForward[] ReadPortForwards(XmlReader reader) => ReadPortForwardsProperty(reader);

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// so a second call adds every name again. What happens then depends on the table's own
         /// Add.
         /// </summary>
-        private static void c855fd51c514f8cb6ead1c6ec1b48382f()
+        private static void InitializeConnectionMetaInformationProperties()
         {
             // The key is the text that EncodedStrings.Get returns for the id, not the number
             // itself. Lookups must use that same text. Two ids that yield the same text would give
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills the second table, which holds just two entries, both String. A name added only
         /// here is known to this table's lookup and not to the first.
         /// </summary>
-        private static void ce7bd834fc865594eca9fd97ce26eba13()
+        private static void InitializePCAnywhereConnectionProperties()
         {
             // Both names read as plain text. Neither uses any of the other value kinds.
             s_pcAnywhereConnectionProperties.Add(EncodedStrings.Get(784915), ConnectionLoaderPropertyType.String);
@@ -145,7 +145,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills the third table. It holds one nested block and one choice, with no plain text
         /// entries. The Complex and Enum kinds carry the same meaning as in the first table.
         /// </summary>
-        private static void c4e9c45a50c1bc1e9acb62d31e561d870()
+        private static void InitializePlayListConnectionProperties()
         {
             // Like the Complex entry in the first table, this gives only the kind. The block's
             // inner settings are read separately.

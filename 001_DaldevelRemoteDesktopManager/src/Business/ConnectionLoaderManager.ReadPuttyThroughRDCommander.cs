@@ -260,19 +260,19 @@ namespace Daldevel.RemoteDesktopManager.Business
 					// below must consume the whole child element, so the reader then sits on the node after it.
 					switch (LookUpPropertyType(s_puttyConnectionProperties, reader.Name)) {
 						case ConnectionLoaderPropertyType.Bool:
-						c55e2756a8e11c5301b1904fcb3293376(connection, reader);
+						ReadPuttyConnectionBool(connection, reader);
 						break;
 						case ConnectionLoaderPropertyType.ByteArray:
-						cf6f5c55c7f99f386065051902a7acec9(connection, reader);
+						ReadPuttyConnectionByteArray(connection, reader);
 						break;
 						case ConnectionLoaderPropertyType.Float:
-						c8c74448fe2d7fe0fcb86b2f962d4bf9e(connection, reader);
+						ReadPuttyConnectionFloat(connection, reader);
 						break;
 						case ConnectionLoaderPropertyType.Enum:
-						c373827e6c8ed316cb8f5d3f47c2f7d71(connection, reader);
+						ReadPuttyConnectionEnum(connection, reader);
 						break;
 						case ConnectionLoaderPropertyType.Int:
-						cc7561649552b7d422ce1aa9d075beecf(connection, reader);
+						ReadPuttyConnectionInt(connection, reader);
 						break;
 						case ConnectionLoaderPropertyType.StringArray:
 						ReadPuttyStringArrayProperty(connection, reader);

@@ -12,7 +12,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// is always read, even for unmatched names, so the reader moves past the element whatever
         /// its name. Values are stored as read; an empty element gives an empty string.
         /// </summary>
-        private static void c7f6f99d7e6542fd23e1277c94b512b81(SpiceworksConnection connection, XmlReader reader)
+        private static void ReadSpiceworksConnectionString(SpiceworksConnection connection, XmlReader reader)
         {
             string propertyName = reader.Name;
             // ReadElementContentAsString consumes the whole element and leaves the reader on the
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Handles nested list properties. An empty element returns before any read so the reader
         /// does not walk into the parent's remaining content.
         /// </summary>
-        private static void c3fe0a132a6c7ef07a3923e88cf7f199b(SpiceworksConnection connection, XmlReader reader)
+        private static void ReadSpiceworksConnectionComplex(SpiceworksConnection connection, XmlReader reader)
         {
             if (reader.IsEmptyElement)
             {
@@ -164,7 +164,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // continues reading inside it.
             if (reader.Name == "CustomAutoFillHtmlItems")
             {
-                connection.CustomAutoFillHtmlItems = cc82be1792b9a7c456a76d2257688e240(reader);
+                connection.CustomAutoFillHtmlItems = ReadSpiceworksAutoFillItems(reader);
             }
 
         }
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// lookup reports. Nested end tags with other names are passed over, so reading stops only
         /// at the matching close.
         /// </summary>
-        private static void cc9f4597e278b1c76c53f03e4c3d3861a(XmlReader reader, SpiceworksConnection connection, string endElementName = "SpiceworksConnection")
+        private static void ReadSpiceworksConnection(XmlReader reader, SpiceworksConnection connection, string endElementName = "SpiceworksConnection")
         {
             // A self-closing connection element has no children. Calling Read here would move past
             // it into the next sibling's content, so the method returns with the connection left
@@ -204,20 +204,20 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (propType)
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                ca2fae5082d5f6187fab743c41bf41c6d(connection, reader);
+                                ReadSpiceworksConnectionBool(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Enum:
-                                c43fdfdcba4f92f779e568491258f09d0(connection, reader);
+                                ReadSpiceworksConnectionEnum(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Int:
-                                ce7293566a79072f6d363ab77b7b02cbf(connection, reader);
+                                ReadSpiceworksConnectionInt(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
-                                c3fe0a132a6c7ef07a3923e88cf7f199b(connection, reader);
+                                ReadSpiceworksConnectionComplex(connection, reader);
                                 advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                c7f6f99d7e6542fd23e1277c94b512b81(connection, reader);
+                                ReadSpiceworksConnectionString(connection, reader);
                                 break;
                             // Unknown names are reported and then skipped as a whole subtree. Skip
                             // leaves the reader on the node after the element, so its children are
@@ -250,7 +250,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// zero-length array, not null. Each child element is filled by a reader that stops at the
         /// "WebCustomAutoFillHtmlItem" end tag.
         /// </summary>
-        private static WebCustomAutoFillHtmlItem[] c9f52731e373b151af4b62ad96fdcdc75(XmlReader reader)
+        private static WebCustomAutoFillHtmlItem[] CollectCustomAutoFillHtmlItems(XmlReader reader)
         {
             if (reader.IsEmptyElement)
             {
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         WebCustomAutoFillHtmlItem item = new WebCustomAutoFillHtmlItem();
                         // The item reader consumes through the item's own end tag. The next
                         // EndElement seen here is therefore the list's close.
-                        c630fa69995b4b77876eb734138ee2a78(reader, item, "WebCustomAutoFillHtmlItem");
+                        ReadCustomAutoFillHtmlItem(reader, item, "WebCustomAutoFillHtmlItem");
                         ret.Add(item);
                         break;
                     case XmlNodeType.EndElement:
@@ -287,7 +287,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// invalid or empty text is treated depends on that conversion. The element is consumed
         /// even when no name matches.
         /// </summary>
-        private static void c8d2dc475543be79f0bf76c0241c39a1e(SplunkConnection connection, XmlReader reader)
+        private static void ReadSplunkConnectionBool(SplunkConnection connection, XmlReader reader)
         {
             string propertyName = reader.Name;
             string value = reader.ReadElementContentAsString();
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Sets choice properties by converting the text to the named enum type. The generic
         /// argument must match each property's type. Unmatched names are consumed and dropped.
         /// </summary>
-        private static void ce5bfe2949cea5f6960b5beec146409f8(SplunkConnection connection, XmlReader reader)
+        private static void ReadSplunkConnectionEnum(SplunkConnection connection, XmlReader reader)
         {
             string propertyName = reader.Name;
             string value = reader.ReadElementContentAsString();
@@ -449,7 +449,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Sets number properties through the shared text-to-int conversion. Unmatched names are
         /// consumed and dropped.
         /// </summary>
-        private static void c50378536ff6aac38f3774a91cfd9a19f(SplunkConnection connection, XmlReader reader)
+        private static void ReadSplunkConnectionInt(SplunkConnection connection, XmlReader reader)
         {
             string propertyName = reader.Name;
             string value = reader.ReadElementContentAsString();

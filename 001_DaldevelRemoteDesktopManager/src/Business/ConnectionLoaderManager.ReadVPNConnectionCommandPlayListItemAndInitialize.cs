@@ -342,9 +342,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             FillTelnetProperties();
             FillPlayListProperties();
             CreateInstance();
-            c855fd51c514f8cb6ead1c6ec1b48382f();
-            ce7bd834fc865594eca9fd97ce26eba13();
-            c4e9c45a50c1bc1e9acb62d31e561d870();
+            InitializeConnectionMetaInformationProperties();
+            InitializePCAnywhereConnectionProperties();
+            InitializePlayListConnectionProperties();
         }
     }
 }

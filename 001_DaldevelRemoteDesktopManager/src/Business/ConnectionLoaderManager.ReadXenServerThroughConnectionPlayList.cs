@@ -45,10 +45,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (propertyType)
                         {
                             case ConnectionLoaderPropertyType.String:
-                                c216230c07270b4ea4f2ae80e5c4ce51a(target, reader);
+                                ReadXenServerConnectionString(target, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Int:
-                                c23e7a434fea24cacd3e8427327c11998(target, reader);
+                                ReadXenServerConnectionInt(target, reader);
                                 break;
                             default:
                                 // The unmatched name is passed on before skipping, so every
@@ -678,7 +678,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // Every child element becomes an item, whatever its name. Each item is
                         // filled by a separate reader call that is told which end tag closes it.
                         ConnectionPlayListItem item = new ConnectionPlayListItem();
-                        c29a8a449b0f0241e59c040a4b09956af(reader, item, A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839680));
+                        ReadConnectionPlayListItem(reader, item, A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(839680));
                         items.Add(item);
                         break;
                     case XmlNodeType.EndElement:
