@@ -9,7 +9,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Applies one text element to an Azure storage connection. The element has already been
         /// consumed when no name matches, so unknown names are dropped without a log entry.
         /// </summary>
-        private static void ReadAzureStorageConnectionPropertyXML(AzureStorageConnection obj, XmlReader reader)
+        private static void ReadAzureStorageConnectionPropertyXML(AzureStorageConnection connection, XmlReader reader)
         {
             var propertyName = reader.Name;
             // ReadElementContentAsString consumes the start tag, the text and the end tag. It
@@ -17,10 +17,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             // see this element's end tag.
             var propertyValue = reader.ReadElementContentAsString();
 
-            if (propertyName == "AccountName") obj.AccountName = propertyValue;
-            else if (propertyName == "Container") obj.Container = propertyValue;
-            else if (propertyName == "LocalPath") obj.LocalPath = propertyValue;
-            else if (propertyName == "SafeAccountSharedKey") obj.SafeAccountSharedKey = propertyValue;
+            if (propertyName == "AccountName") connection.AccountName = propertyValue;
+            else if (propertyName == "Container") connection.Container = propertyValue;
+            else if (propertyName == "LocalPath") connection.LocalPath = propertyValue;
+            else if (propertyName == "SafeAccountSharedKey") connection.SafeAccountSharedKey = propertyValue;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// container's start tag and stops after its closing tag named elementName. elementName is
         /// a parameter so the same reader can handle a container saved under another tag.
         /// </summary>
-        private static void ReadAzureStorageConnectionXML(XmlReader reader, AzureStorageConnection obj, string elementName = "AzureStorageConnection")
+        private static void ReadAzureStorageConnectionXML(XmlReader reader, AzureStorageConnection connection, string elementName = "AzureStorageConnection")
         {
             // A self-closing container has no end tag, so reading on would run into the elements
             // that follow it. Return with the object left as it is.
@@ -50,12 +50,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (GetValueOrDefault(s_azureStorageConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
-                                ReadAzureStorageConnectionPropertyXML(obj, reader);
+                                ReadAzureStorageConnectionPropertyXML(connection, reader);
                                 advanced = true;
                                 break;
 
                             case ConnectionLoaderPropertyType.Bool:
-                                ReadAzureStorageConnectionBoolPropertyXML(obj, reader);
+                                ReadAzureStorageConnectionBoolPropertyXML(connection, reader);
                                 advanced = true;
                                 break;
 
@@ -87,36 +87,36 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// PropertyValueIsTrue, so text that it does not accept sets the flag to false rather than
         /// leaving it untouched.
         /// </summary>
-        private static void ReadBeyondTrustPasswordSafeConsoleConnectionBoolPropertyXML(BeyondTrustPasswordSafeConsoleConnection obj, XmlReader reader)
+        private static void ReadBeyondTrustPasswordSafeConsoleConnectionBoolPropertyXML(BeyondTrustPasswordSafeConsoleConnection connection, XmlReader reader)
         {
             var propertyName = reader.Name;
             var propertyValue = reader.ReadElementContentAsString();
             
-            if (propertyName == "CheckInRequestOnClose") obj.CheckInRequestOnClose = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "AlwaysLaunchOnProtocolRequest") obj.AlwaysLaunchOnProtocolRequest = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "AutoFillLogin") obj.AutoFillLogin = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "AutomaticRefresh") obj.AutomaticRefresh = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "AutoSubmit") obj.AutoSubmit = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "DisableAutomation") obj.DisableAutomation = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "DisableAutoSubmit") obj.DisableAutoSubmit = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "EnableKeyboardShortcuts") obj.EnableKeyboardShortcuts = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "EnableWebBrowserExtension") obj.EnableWebBrowserExtension = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "Force32Bit") obj.Force32Bit = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "ForceHttps") obj.ForceHttps = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "IgnoreCertificateAuthentication") obj.IgnoreCertificateAuthentication = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "IgnoreCertificateErrors") obj.IgnoreCertificateErrors = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "NoMerge") obj.NoMerge = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "PrivateSession") obj.PrivateSession = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "PromptForCredentials") obj.PromptForCredentials = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "ProxyPromptForCredentials") obj.ProxyPromptForCredentials = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "ScriptErrorsSuppressed") obj.ScriptErrorsSuppressed = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "ShowFavicon") obj.ShowFavicon = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "ShowToolbar") obj.ShowToolbar = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "ShowUrl") obj.ShowUrl = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "SubmitWithoutUserName") obj.SubmitWithoutUserName = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "UrlEncodeBasicAuthentication") obj.UrlEncodeBasicAuthentication = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "UseBasicAuthentication") obj.UseBasicAuthentication = PropertyValueIsTrue(propertyValue);
-            else if (propertyName == "UseRegularExpression") obj.UseRegularExpression = PropertyValueIsTrue(propertyValue);
+            if (propertyName == "CheckInRequestOnClose") connection.CheckInRequestOnClose = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "AlwaysLaunchOnProtocolRequest") connection.AlwaysLaunchOnProtocolRequest = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "AutoFillLogin") connection.AutoFillLogin = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "AutomaticRefresh") connection.AutomaticRefresh = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "AutoSubmit") connection.AutoSubmit = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "DisableAutomation") connection.DisableAutomation = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "DisableAutoSubmit") connection.DisableAutoSubmit = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "EnableKeyboardShortcuts") connection.EnableKeyboardShortcuts = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "EnableWebBrowserExtension") connection.EnableWebBrowserExtension = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "Force32Bit") connection.Force32Bit = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "ForceHttps") connection.ForceHttps = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "IgnoreCertificateAuthentication") connection.IgnoreCertificateAuthentication = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "IgnoreCertificateErrors") connection.IgnoreCertificateErrors = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "NoMerge") connection.NoMerge = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "PrivateSession") connection.PrivateSession = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "PromptForCredentials") connection.PromptForCredentials = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "ProxyPromptForCredentials") connection.ProxyPromptForCredentials = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "ScriptErrorsSuppressed") connection.ScriptErrorsSuppressed = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "ShowFavicon") connection.ShowFavicon = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "ShowToolbar") connection.ShowToolbar = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "ShowUrl") connection.ShowUrl = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "SubmitWithoutUserName") connection.SubmitWithoutUserName = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "UrlEncodeBasicAuthentication") connection.UrlEncodeBasicAuthentication = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "UseBasicAuthentication") connection.UseBasicAuthentication = PropertyValueIsTrue(propertyValue);
+            else if (propertyName == "UseRegularExpression") connection.UseRegularExpression = PropertyValueIsTrue(propertyValue);
         }
 
         /// <summary>
@@ -124,101 +124,101 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// matching enum type. The element is consumed even when the name matches none of the
         /// cases.
         /// </summary>
-        private static void ReadBeyondTrustPasswordSafeConsoleConnectionEnumPropertyXML(BeyondTrustPasswordSafeConsoleConnection obj, XmlReader reader)
+        private static void ReadBeyondTrustPasswordSafeConsoleConnectionEnumPropertyXML(BeyondTrustPasswordSafeConsoleConnection connection, XmlReader reader)
         {
             var propertyName = reader.Name;
             var propertyValue = reader.ReadElementContentAsString();
             
-            if (propertyName == "ConnectionMode") obj.ConnectionMode = GetEnumForPropName<BeyondTrustPasswordSafeConsoleConnectionMode>(propertyValue);
-            else if (propertyName == "SessionType") obj.SessionType = GetEnumForPropName<BeyondTrustPasswordSafeConsoleSessionType>(propertyValue);
-            else if (propertyName == "AuthenticationMode") obj.AuthenticationMode = GetEnumForPropName<WebBrowserAuthenticationMode>(propertyValue);
-            else if (propertyName == "BrowserExtensionLinkerCompareType") obj.BrowserExtensionLinkerCompareType = GetEnumForPropName<BrowserExtensionLinkerCompareType>(propertyValue);
-            else if (propertyName == "ChromeProxyType") obj.ChromeProxyType = GetEnumForPropName<ChromeProxyType>(propertyValue);
-            else if (propertyName == "MozillaManualProxyConfigurationProxyType") obj.MozillaManualProxyConfigurationProxyType = GetEnumForPropName<MozillaManualProxyConfigurationProxyType>(propertyValue);
-            else if (propertyName == "MozillaProxyType") obj.MozillaProxyType = GetEnumForPropName<MozillaNetworkProxyType>(propertyValue);
-            else if (propertyName == "OTPCodeSize") obj.OTPCodeSize = GetEnumForPropName<OTPCodeSize>(propertyValue);
-            else if (propertyName == "OTPHashAlgorithm") obj.OTPHashAlgorithm = GetEnumForPropName<OTPHashAlgorithm>(propertyValue);
-            else if (propertyName == "ProxyCredentialSource") obj.ProxyCredentialSource = GetEnumForPropName<CredentialSourceMode>(propertyValue);
-            else if (propertyName == "TabPageMode") obj.TabPageMode = GetEnumForPropName<WebTabPageMode>(propertyValue);
-            else if (propertyName == "UseLegacyClick") obj.UseLegacyClick = GetEnumForPropName<DefaultBoolean>(propertyValue);
-            else if (propertyName == "WebBrowserSubApplication") obj.WebBrowserSubApplication = GetEnumForPropName<WebBrowserSubApplication>(propertyValue);
+            if (propertyName == "ConnectionMode") connection.ConnectionMode = GetEnumForPropName<BeyondTrustPasswordSafeConsoleConnectionMode>(propertyValue);
+            else if (propertyName == "SessionType") connection.SessionType = GetEnumForPropName<BeyondTrustPasswordSafeConsoleSessionType>(propertyValue);
+            else if (propertyName == "AuthenticationMode") connection.AuthenticationMode = GetEnumForPropName<WebBrowserAuthenticationMode>(propertyValue);
+            else if (propertyName == "BrowserExtensionLinkerCompareType") connection.BrowserExtensionLinkerCompareType = GetEnumForPropName<BrowserExtensionLinkerCompareType>(propertyValue);
+            else if (propertyName == "ChromeProxyType") connection.ChromeProxyType = GetEnumForPropName<ChromeProxyType>(propertyValue);
+            else if (propertyName == "MozillaManualProxyConfigurationProxyType") connection.MozillaManualProxyConfigurationProxyType = GetEnumForPropName<MozillaManualProxyConfigurationProxyType>(propertyValue);
+            else if (propertyName == "MozillaProxyType") connection.MozillaProxyType = GetEnumForPropName<MozillaNetworkProxyType>(propertyValue);
+            else if (propertyName == "OTPCodeSize") connection.OTPCodeSize = GetEnumForPropName<OTPCodeSize>(propertyValue);
+            else if (propertyName == "OTPHashAlgorithm") connection.OTPHashAlgorithm = GetEnumForPropName<OTPHashAlgorithm>(propertyValue);
+            else if (propertyName == "ProxyCredentialSource") connection.ProxyCredentialSource = GetEnumForPropName<CredentialSourceMode>(propertyValue);
+            else if (propertyName == "TabPageMode") connection.TabPageMode = GetEnumForPropName<WebTabPageMode>(propertyValue);
+            else if (propertyName == "UseLegacyClick") connection.UseLegacyClick = GetEnumForPropName<DefaultBoolean>(propertyValue);
+            else if (propertyName == "WebBrowserSubApplication") connection.WebBrowserSubApplication = GetEnumForPropName<WebBrowserSubApplication>(propertyValue);
         }
 
         /// <summary>
         /// Maps number elements onto the console connection. Every value here is parsed with
         /// GetTimeFromString.
         /// </summary>
-        private static void ReadBeyondTrustPasswordSafeConsoleConnectionNumberPropertyXML(BeyondTrustPasswordSafeConsoleConnection obj, XmlReader reader)
+        private static void ReadBeyondTrustPasswordSafeConsoleConnectionNumberPropertyXML(BeyondTrustPasswordSafeConsoleConnection connection, XmlReader reader)
         {
             var propertyName = reader.Name;
             var propertyValue = reader.ReadElementContentAsString();
             
-            if (propertyName == "AutomaticRefreshTime") obj.AutomaticRefreshTime = GetTimeFromString(propertyValue);
-            else if (propertyName == "DelayedRefreshTime") obj.DelayedRefreshTime = GetTimeFromString(propertyValue);
-            else if (propertyName == "OTPTimeStep") obj.OTPTimeStep = GetTimeFromString(propertyValue);
-            else if (propertyName == "ProxyPort") obj.ProxyPort = GetTimeFromString(propertyValue);
-            else if (propertyName == "ResubmitTimeout") obj.ResubmitTimeout = GetTimeFromString(propertyValue);
-            else if (propertyName == "ZoomFactor") obj.ZoomFactor = GetTimeFromString(propertyValue);
+            if (propertyName == "AutomaticRefreshTime") connection.AutomaticRefreshTime = GetTimeFromString(propertyValue);
+            else if (propertyName == "DelayedRefreshTime") connection.DelayedRefreshTime = GetTimeFromString(propertyValue);
+            else if (propertyName == "OTPTimeStep") connection.OTPTimeStep = GetTimeFromString(propertyValue);
+            else if (propertyName == "ProxyPort") connection.ProxyPort = GetTimeFromString(propertyValue);
+            else if (propertyName == "ResubmitTimeout") connection.ResubmitTimeout = GetTimeFromString(propertyValue);
+            else if (propertyName == "ZoomFactor") connection.ZoomFactor = GetTimeFromString(propertyValue);
         }
 
         /// <summary>
         /// Maps text elements onto the console connection. Values are stored exactly as read, with
         /// no trimming, so an element with no content gives an empty string.
         /// </summary>
-        private static void ReadBeyondTrustPasswordSafeConsoleConnectionStringPropertyXML(BeyondTrustPasswordSafeConsoleConnection obj, XmlReader reader)
+        private static void ReadBeyondTrustPasswordSafeConsoleConnectionStringPropertyXML(BeyondTrustPasswordSafeConsoleConnection connection, XmlReader reader)
         {
             var propertyName = reader.Name;
             var propertyValue = reader.ReadElementContentAsString();
             
-            if (propertyName == "AccountID") obj.AccountID = propertyValue;
-            else if (propertyName == "AccountName") obj.AccountName = propertyValue;
-            else if (propertyName == "Host") obj.Host = propertyValue;
-            else if (propertyName == "SafeApplicationAPIKey") obj.SafeApplicationAPIKey = propertyValue;
-            else if (propertyName == "SystemID") obj.SystemID = propertyValue;
-            else if (propertyName == "SystemName") obj.SystemName = propertyValue;
-            else if (propertyName == "CustomJavaScript") obj.CustomJavaScript = propertyValue;
-            else if (propertyName == "Domain") obj.Domain = propertyValue;
-            else if (propertyName == "DomainControlId") obj.DomainControlId = propertyValue;
-            else if (propertyName == "FormId") obj.FormId = propertyValue;
-            else if (propertyName == "LanguageCode") obj.LanguageCode = propertyValue;
-            else if (propertyName == "MobileDomainControlId") obj.MobileDomainControlId = propertyValue;
-            else if (propertyName == "MobileFormId") obj.MobileFormId = propertyValue;
-            else if (propertyName == "MobileOTPControlId") obj.MobileOTPControlId = propertyValue;
-            else if (propertyName == "MobilePasswordControlId") obj.MobilePasswordControlId = propertyValue;
-            else if (propertyName == "MobileSubmitControlId") obj.MobileSubmitControlId = propertyValue;
-            else if (propertyName == "MobileUserNameControlId") obj.MobileUserNameControlId = propertyValue;
-            else if (propertyName == "OTPControlId") obj.OTPControlId = propertyValue;
-            else if (propertyName == "OTPCredentialId") obj.OTPCredentialId = propertyValue;
-            else if (propertyName == "PasswordControlId") obj.PasswordControlId = propertyValue;
-            else if (propertyName == "ProxyCredentialConnectionGroup") obj.ProxyCredentialConnectionGroup = propertyValue;
-            else if (propertyName == "ProxyCredentialConnectionID") obj.ProxyCredentialConnectionID = propertyValue;
-            else if (propertyName == "ProxyCredentialDynamicDescription") obj.ProxyCredentialDynamicDescription = propertyValue;
-            else if (propertyName == "ProxyCredentialDynamicValue") obj.ProxyCredentialDynamicValue = propertyValue;
-            else if (propertyName == "ProxyDomain") obj.ProxyDomain = propertyValue;
-            else if (propertyName == "ProxyExcludedList") obj.ProxyExcludedList = propertyValue;
-            else if (propertyName == "ProxyUrl") obj.ProxyUrl = propertyValue;
-            else if (propertyName == "ProxyUsername") obj.ProxyUsername = propertyValue;
-            else if (propertyName == "RegularExpression") obj.RegularExpression = propertyValue;
-            else if (propertyName == "SafeOTPKey") obj.SafeOTPKey = propertyValue;
-            else if (propertyName == "SafePassword") obj.SafePassword = propertyValue;
-            else if (propertyName == "SafeProxyPassword") obj.SafeProxyPassword = propertyValue;
-            else if (propertyName == "SubmitControlId") obj.SubmitControlId = propertyValue;
-            else if (propertyName == "UserName") obj.UserName = propertyValue;
-            else if (propertyName == "UserNameControlId") obj.UserNameControlId = propertyValue;
+            if (propertyName == "AccountID") connection.AccountID = propertyValue;
+            else if (propertyName == "AccountName") connection.AccountName = propertyValue;
+            else if (propertyName == "Host") connection.Host = propertyValue;
+            else if (propertyName == "SafeApplicationAPIKey") connection.SafeApplicationAPIKey = propertyValue;
+            else if (propertyName == "SystemID") connection.SystemID = propertyValue;
+            else if (propertyName == "SystemName") connection.SystemName = propertyValue;
+            else if (propertyName == "CustomJavaScript") connection.CustomJavaScript = propertyValue;
+            else if (propertyName == "Domain") connection.Domain = propertyValue;
+            else if (propertyName == "DomainControlId") connection.DomainControlId = propertyValue;
+            else if (propertyName == "FormId") connection.FormId = propertyValue;
+            else if (propertyName == "LanguageCode") connection.LanguageCode = propertyValue;
+            else if (propertyName == "MobileDomainControlId") connection.MobileDomainControlId = propertyValue;
+            else if (propertyName == "MobileFormId") connection.MobileFormId = propertyValue;
+            else if (propertyName == "MobileOTPControlId") connection.MobileOTPControlId = propertyValue;
+            else if (propertyName == "MobilePasswordControlId") connection.MobilePasswordControlId = propertyValue;
+            else if (propertyName == "MobileSubmitControlId") connection.MobileSubmitControlId = propertyValue;
+            else if (propertyName == "MobileUserNameControlId") connection.MobileUserNameControlId = propertyValue;
+            else if (propertyName == "OTPControlId") connection.OTPControlId = propertyValue;
+            else if (propertyName == "OTPCredentialId") connection.OTPCredentialId = propertyValue;
+            else if (propertyName == "PasswordControlId") connection.PasswordControlId = propertyValue;
+            else if (propertyName == "ProxyCredentialConnectionGroup") connection.ProxyCredentialConnectionGroup = propertyValue;
+            else if (propertyName == "ProxyCredentialConnectionID") connection.ProxyCredentialConnectionID = propertyValue;
+            else if (propertyName == "ProxyCredentialDynamicDescription") connection.ProxyCredentialDynamicDescription = propertyValue;
+            else if (propertyName == "ProxyCredentialDynamicValue") connection.ProxyCredentialDynamicValue = propertyValue;
+            else if (propertyName == "ProxyDomain") connection.ProxyDomain = propertyValue;
+            else if (propertyName == "ProxyExcludedList") connection.ProxyExcludedList = propertyValue;
+            else if (propertyName == "ProxyUrl") connection.ProxyUrl = propertyValue;
+            else if (propertyName == "ProxyUsername") connection.ProxyUsername = propertyValue;
+            else if (propertyName == "RegularExpression") connection.RegularExpression = propertyValue;
+            else if (propertyName == "SafeOTPKey") connection.SafeOTPKey = propertyValue;
+            else if (propertyName == "SafePassword") connection.SafePassword = propertyValue;
+            else if (propertyName == "SafeProxyPassword") connection.SafeProxyPassword = propertyValue;
+            else if (propertyName == "SubmitControlId") connection.SubmitControlId = propertyValue;
+            else if (propertyName == "UserName") connection.UserName = propertyValue;
+            else if (propertyName == "UserNameControlId") connection.UserNameControlId = propertyValue;
         }
 
         /// <summary>
         /// Reads list-valued properties of the console connection. CustomAutoFillHtmlItems is the
         /// only list name handled.
         /// </summary>
-        private static void ReadBeyondTrustPasswordSafeConsoleConnectionListPropertyXML(BeyondTrustPasswordSafeConsoleConnection obj, XmlReader reader)
+        private static void ReadBeyondTrustPasswordSafeConsoleConnectionListPropertyXML(BeyondTrustPasswordSafeConsoleConnection connection, XmlReader reader)
         {
             // A self-closing list element leaves the current CustomAutoFillHtmlItems value
             // unchanged rather than clearing it.
             if (reader.IsEmptyElement)
                 return;
 
-            if (reader.Name == "CustomAutoFillHtmlItems") obj.CustomAutoFillHtmlItems = ReadWebCustomAutoFillHtmlItemList(reader);
+            if (reader.Name == "CustomAutoFillHtmlItems") connection.CustomAutoFillHtmlItems = ReadWebCustomAutoFillHtmlItemList(reader);
         }
 
         /// <summary>

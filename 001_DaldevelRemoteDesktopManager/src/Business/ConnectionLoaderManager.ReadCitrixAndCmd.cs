@@ -15,135 +15,135 @@ namespace Daldevel.RemoteDesktopManager.Business
 
     public static partial class ConnectionLoaderManager
     {
-        private static void LoadCitrixConnectionIntNode(CitrixConnection cn, XmlReader xr)
+        private static void LoadCitrixConnectionIntNode(CitrixConnection connection, XmlReader reader)
         {
             // The name must be captured before reading the content. ReadElementContentAsString
-            // moves the reader past the end tag, so xr.Name would then belong to the next node.
-            string name = xr.Name;
+            // moves the reader past the end tag, so reader.Name would then belong to the next node.
+            string name = reader.Name;
             // This consumes the whole element. A self-closing element gives an empty string, and
             // an element that has child elements throws.
-            string val = xr.ReadElementContentAsString();
+            string value = reader.ReadElementContentAsString();
 
             // A name with no match here has already had its value consumed, so it is dropped
             // without a trace.
             if (name == CitrixConnectionStreamingHelper.Constants.Port)
-                cn.Port = ToInt(val);
+                connection.Port = ToInt(value);
             else if (name == CitrixConnectionStreamingHelper.Constants.AutomaticRefreshTime)
-                cn.AutomaticRefreshTime = ToInt(val);
+                connection.AutomaticRefreshTime = ToInt(value);
             else if (name == CitrixConnectionStreamingHelper.Constants.DelayedRefreshTime)
-                cn.DelayedRefreshTime = ToInt(val);
+                connection.DelayedRefreshTime = ToInt(value);
             else if (name == CitrixConnectionStreamingHelper.Constants.OTPTimeStep)
-                cn.OTPTimeStep = ToInt(val);
+                connection.OTPTimeStep = ToInt(value);
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyPort)
-                cn.ProxyPort = ToInt(val);
+                connection.ProxyPort = ToInt(value);
             else if (name == CitrixConnectionStreamingHelper.Constants.ResubmitTimeout)
-                cn.ResubmitTimeout = ToInt(val);
+                connection.ResubmitTimeout = ToInt(value);
             else if (name == CitrixConnectionStreamingHelper.Constants.ZoomFactor)
-                cn.ZoomFactor = ToInt(val);
+                connection.ZoomFactor = ToInt(value);
         }
 
         /// <summary>
         /// This follows the same pattern as the int loader. The element name is taken first, then
         /// the content is consumed, then the matching property gets the raw text unchanged.
         /// </summary>
-        private static void LoadCitrixConnectionStringNode(CitrixConnection cn, XmlReader xr)
+        private static void LoadCitrixConnectionStringNode(CitrixConnection connection, XmlReader reader)
         {
             // This is read before the content call for the same reason as in the int loader: the
             // reader moves past the end tag.
-            string name = xr.Name;
-            string val = xr.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == CitrixConnectionStreamingHelper.Constants.ApplicationName)
-                cn.ApplicationName = val;
+                connection.ApplicationName = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ApplicationPath)
-                cn.ApplicationPath = val;
+                connection.ApplicationPath = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ApplicationWorkingFolder)
-                cn.ApplicationWorkingFolder = val;
+                connection.ApplicationWorkingFolder = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ClientIni)
-                cn.ClientIni = val;
+                connection.ClientIni = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ConfigFileName)
-                cn.ConfigFileName = val;
+                connection.ConfigFileName = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.CustomUserNameControlId)
-                cn.CustomUserNameControlId = val;
+                connection.CustomUserNameControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.EmbeddedConfiguration)
-                cn.EmbeddedConfiguration = val;
+                connection.EmbeddedConfiguration = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.FileName)
-                cn.FileName = val;
+                connection.FileName = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.Host)
-                cn.Host = val;
+                connection.Host = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ServerIni)
-                cn.ServerIni = val;
+                connection.ServerIni = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.Url)
-                cn.Url = val;
+                connection.Url = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.CustomJavaScript)
-                cn.CustomJavaScript = val;
+                connection.CustomJavaScript = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.Domain)
-                cn.Domain = val;
+                connection.Domain = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.DomainControlId)
-                cn.DomainControlId = val;
+                connection.DomainControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.FormId)
-                cn.FormId = val;
+                connection.FormId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.LanguageCode)
-                cn.LanguageCode = val;
+                connection.LanguageCode = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.MobileDomainControlId)
-                cn.MobileDomainControlId = val;
+                connection.MobileDomainControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.MobileFormId)
-                cn.MobileFormId = val;
+                connection.MobileFormId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.MobileOTPControlId)
-                cn.MobileOTPControlId = val;
+                connection.MobileOTPControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.MobilePasswordControlId)
-                cn.MobilePasswordControlId = val;
+                connection.MobilePasswordControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.MobileSubmitControlId)
-                cn.MobileSubmitControlId = val;
+                connection.MobileSubmitControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.MobileUserNameControlId)
-                cn.MobileUserNameControlId = val;
+                connection.MobileUserNameControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.OTPControlId)
-                cn.OTPControlId = val;
+                connection.OTPControlId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.OTPCredentialId)
-                cn.OTPCredentialId = val;
+                connection.OTPCredentialId = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyCredentialConnectionGroup)
-                cn.ProxyCredentialConnectionGroup = val;
+                connection.ProxyCredentialConnectionGroup = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyCredentialConnectionID)
-                cn.ProxyCredentialConnectionID = val;
+                connection.ProxyCredentialConnectionID = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyCredentialDynamicDescription)
-                cn.ProxyCredentialDynamicDescription = val;
+                connection.ProxyCredentialDynamicDescription = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyCredentialDynamicValue)
-                cn.ProxyCredentialDynamicValue = val;
+                connection.ProxyCredentialDynamicValue = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyDomain)
-                cn.ProxyDomain = val;
+                connection.ProxyDomain = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyExcludedList)
-                cn.ProxyExcludedList = val;
+                connection.ProxyExcludedList = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyUrl)
-                cn.ProxyUrl = val;
+                connection.ProxyUrl = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.ProxyUsername)
-                cn.ProxyUsername = val;
+                connection.ProxyUsername = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.RegularExpression)
-                cn.RegularExpression = val;
+                connection.RegularExpression = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.SafeOTPKey)
-                cn.SafeOTPKey = val;
+                connection.SafeOTPKey = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.SafePassword)
-                cn.SafePassword = val;
+                connection.SafePassword = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.SafeProxyPassword)
-                cn.SafeProxyPassword = val;
+                connection.SafeProxyPassword = value;
             else if (name == CitrixConnectionStreamingHelper.Constants.UserName)
-                cn.UserName = val;
+                connection.UserName = value;
         }
 
         /// <summary>
         /// This handles properties whose value is a nested element tree rather than plain text.
         /// </summary>
-        private static void LoadCitrixConnectionComplexNode(CitrixConnection cn, XmlReader xr)
+        private static void LoadCitrixConnectionComplexNode(CitrixConnection connection, XmlReader reader)
         {
             // A self-closing element has no children and no end tag. Returning here leaves the
             // property at its current value, and the caller's next Read moves on to the following
             // sibling.
-            if (xr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return;
 
             // The list reader consumes everything up to this element's own end tag, so the caller
             // resumes after it.
-            if (xr.Name == CitrixConnectionStreamingHelper.Constants.CustomAutoFillHtmlItems)
-                cn.CustomAutoFillHtmlItems = ReadCustomAutoFillHtmlItems(xr);
+            if (reader.Name == CitrixConnectionStreamingHelper.Constants.CustomAutoFillHtmlItems)
+                connection.CustomAutoFillHtmlItems = ReadCustomAutoFillHtmlItems(reader);
         }
 
         /// <summary>
@@ -151,11 +151,11 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// It stops at the first end tag whose name equals connectionType, leaving the reader on
         /// that closing tag.
         /// </summary>
-        private static void Load(XmlReader xr, CitrixConnection cn, string connectionType = "CitrixConnection")
+        private static void Load(XmlReader reader, CitrixConnection connection, string connectionType = "CitrixConnection")
         {
             // A self-closing entry has no matching end element. Looping here would read past the
             // entry into whatever follows it.
-            if (xr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return;
 
             bool endLoad = false;
@@ -163,50 +163,50 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // When the input runs out, the loop ends without finding the closing tag, and the
             // connection keeps whatever was read so far.
-            while (endLoad == false && (readNext == false || xr.Read()))
+            while (endLoad == false && (readNext == false || reader.Read()))
             {
                 readNext = true;
-                switch (xr.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         readNext = false;
                         // The property-type lookup decides which typed loader handles the element.
                         // Each loader consumes the element fully and leaves the reader on the
                         // following node, which is then handled without another Read.
-                        switch (GetPropertyType(s_citrixConnectionProperties, xr.Name))
+                        switch (GetPropertyType(s_citrixConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                LoadCitrixConnectionBoolNode(cn, xr);
+                                LoadCitrixConnectionBoolNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.ByteArray:
-                                LoadCitrixConnectionByteArrayNode(cn, xr);
+                                LoadCitrixConnectionByteArrayNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Enum:
-                                LoadCitrixConnectionEnumNode(cn, xr);
+                                LoadCitrixConnectionEnumNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Int:
-                                LoadCitrixConnectionIntNode(cn, xr);
+                                LoadCitrixConnectionIntNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
-                                LoadCitrixConnectionComplexNode(cn, xr);
+                                LoadCitrixConnectionComplexNode(connection, reader);
                                 readNext = true;
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                LoadCitrixConnectionStringNode(cn, xr);
+                                LoadCitrixConnectionStringNode(connection, reader);
                                 break;
                             // Skip moves past the whole element, including any children, so an
                             // unknown element with nested content cannot be misread as properties
                             // of this connection.
                             default:
-                                TraceInvalidPropertyType(xr.Name);
-                                xr.Skip();
+                                TraceInvalidPropertyType(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     // End tags of nested elements are passed over. Only the entry's own closing
                     // tag ends the load.
                     case XmlNodeType.EndElement:
-                        if (xr.Name == connectionType)
+                        if (reader.Name == connectionType)
                         {
                             endLoad = true;
                         }
@@ -219,105 +219,105 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// ToBool converts the text. A name that does not match any branch has its value consumed
         /// and ignored.
         /// </summary>
-        private static void LoadCmdConnectionBoolNode(CmdConnection cc, XmlReader xr)
+        private static void LoadCmdConnectionBoolNode(CmdConnection connection, XmlReader reader)
         {
-            string name = xr.Name;
-            string val = xr.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == CmdConnectionStreamingHelper.Constants.Run64BitsMode)
-                cc.Run64BitsMode = ToBool(val);
+                connection.Run64BitsMode = ToBool(value);
             else if (name == CmdConnectionStreamingHelper.Constants.RunAsAdministrator)
-                cc.RunAsAdministrator = ToBool(val);
+                connection.RunAsAdministrator = ToBool(value);
             else if (name == CmdConnectionStreamingHelper.Constants.RunAsDifferentUser)
-                cc.RunAsDifferentUser = ToBool(val);
+                connection.RunAsDifferentUser = ToBool(value);
             else if (name == CmdConnectionStreamingHelper.Constants.RunAsNetOnly)
-                cc.RunAsNetOnly = ToBool(val);
+                connection.RunAsNetOnly = ToBool(value);
             else if (name == CmdConnectionStreamingHelper.Constants.UseDefaultWorkingDirectory)
-                cc.UseDefaultWorkingDirectory = ToBool(val);
+                connection.UseDefaultWorkingDirectory = ToBool(value);
             else if (name == CmdConnectionStreamingHelper.Constants.UseShellExecute)
-                cc.UseShellExecute = ToBool(val);
+                connection.UseShellExecute = ToBool(value);
         }
 
         /// <summary>
         /// Each recognised name is parsed into its own enumeration type. The five parameter data
         /// types all share CmdParamDataType.
         /// </summary>
-        private static void LoadCmdConnectionEnumNode(CmdConnection cc, XmlReader xr)
+        private static void LoadCmdConnectionEnumNode(CmdConnection connection, XmlReader reader)
         {
-            string name = xr.Name;
-            string val = xr.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == CmdConnectionStreamingHelper.Constants.CaptureOutputMode)
-                cc.CaptureOutputMode = ToEnum<CommandLineCaptureOutputMode>(val);
+                connection.CaptureOutputMode = ToEnum<CommandLineCaptureOutputMode>(value);
             else if (name == CmdConnectionStreamingHelper.Constants.ExecutionMode)
-                cc.ExecutionMode = ToEnum<CommandLineExecutionMode>(val);
+                connection.ExecutionMode = ToEnum<CommandLineExecutionMode>(value);
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter1DataType)
-                cc.Parameter1DataType = ToEnum<CmdParamDataType>(val);
+                connection.Parameter1DataType = ToEnum<CmdParamDataType>(value);
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter2DataType)
-                cc.Parameter2DataType = ToEnum<CmdParamDataType>(val);
+                connection.Parameter2DataType = ToEnum<CmdParamDataType>(value);
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter3DataType)
-                cc.Parameter3DataType = ToEnum<CmdParamDataType>(val);
+                connection.Parameter3DataType = ToEnum<CmdParamDataType>(value);
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter4DataType)
-                cc.Parameter4DataType = ToEnum<CmdParamDataType>(val);
+                connection.Parameter4DataType = ToEnum<CmdParamDataType>(value);
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter5DataType)
-                cc.Parameter5DataType = ToEnum<CmdParamDataType>(val);
+                connection.Parameter5DataType = ToEnum<CmdParamDataType>(value);
         }
 
         /// <summary>
         /// EmbeddedWaitTime is the only integer property. Any other name reaching this method is
         /// consumed and ignored.
         /// </summary>
-        private static void LoadCmdConnectionIntNode(CmdConnection cc, XmlReader xr)
+        private static void LoadCmdConnectionIntNode(CmdConnection connection, XmlReader reader)
         {
-            string name = xr.Name;
-            string val = xr.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == CmdConnectionStreamingHelper.Constants.EmbeddedWaitTime)
-                cc.EmbeddedWaitTime = ToInt(val);
+                connection.EmbeddedWaitTime = ToInt(value);
         }
 
         /// <summary>
         /// Values are assigned as raw text, with no conversion.
         /// </summary>
-        private static void LoadCmdConnectionStringNode(CmdConnection cc, XmlReader xr)
+        private static void LoadCmdConnectionStringNode(CmdConnection connection, XmlReader reader)
         {
-            string name = xr.Name;
-            string val = xr.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == CmdConnectionStreamingHelper.Constants.Arguments)
-                cc.Arguments = val;
+                connection.Arguments = value;
             else if (name == CmdConnectionStreamingHelper.Constants.CaptureOutputFilePath)
-                cc.CaptureOutputFilePath = val;
+                connection.CaptureOutputFilePath = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Domain)
-                cc.Domain = val;
+                connection.Domain = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Host)
-                cc.Host = val;
+                connection.Host = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter1Label)
-                cc.Parameter1Label = val;
+                connection.Parameter1Label = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter2Label)
-                cc.Parameter2Label = val;
+                connection.Parameter2Label = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter3Label)
-                cc.Parameter3Label = val;
+                connection.Parameter3Label = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter4Label)
-                cc.Parameter4Label = val;
+                connection.Parameter4Label = value;
             else if (name == CmdConnectionStreamingHelper.Constants.Parameter5Label)
-                cc.Parameter5Label = val;
+                connection.Parameter5Label = value;
             else if (name == CmdConnectionStreamingHelper.Constants.ProcessName)
-                cc.ProcessName = val;
+                connection.ProcessName = value;
             else if (name == CmdConnectionStreamingHelper.Constants.SafeParam1Default)
-                cc.SafeParam1Default = val;
+                connection.SafeParam1Default = value;
             else if (name == CmdConnectionStreamingHelper.Constants.SafeParam2Default)
-                cc.SafeParam2Default = val;
+                connection.SafeParam2Default = value;
             else if (name == CmdConnectionStreamingHelper.Constants.SafeParam3Default)
-                cc.SafeParam3Default = val;
+                connection.SafeParam3Default = value;
             else if (name == CmdConnectionStreamingHelper.Constants.SafeParam4Default)
-                cc.SafeParam4Default = val;
+                connection.SafeParam4Default = value;
             else if (name == CmdConnectionStreamingHelper.Constants.SafeParam5Default)
-                cc.SafeParam5Default = val;
+                connection.SafeParam5Default = value;
             else if (name == CmdConnectionStreamingHelper.Constants.SafePassword)
-                cc.SafePassword = val;
+                connection.SafePassword = value;
             else if (name == CmdConnectionStreamingHelper.Constants.UserName)
-                cc.UserName = val;
+                connection.UserName = value;
         }
 
         /// <summary>
@@ -325,49 +325,49 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// rule: the first end tag named connectionType ends the load, and the reader is left on
         /// it.
         /// </summary>
-        private static void Load(XmlReader xr, CmdConnection cc, string connectionType = "CmdConnection")
+        private static void Load(XmlReader reader, CmdConnection connection, string connectionType = "CmdConnection")
         {
             // A self-closing entry has no end tag to stop at, so the method returns before
             // reading.
-            if (xr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return;
 
             bool endLoad = false;
             bool advanced = false;
 
-            while (endLoad == false && (advanced || xr.Read()))
+            while (endLoad == false && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (xr.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
                         // There are no ByteArray or Complex branches here. Properties of those
                         // types take the default branch and are logged and skipped.
-                        switch (GetPropertyType(s_cmdConnectionProperties, xr.Name))
+                        switch (GetPropertyType(s_cmdConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                LoadCmdConnectionBoolNode(cc, xr);
+                                LoadCmdConnectionBoolNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Enum:
-                                LoadCmdConnectionEnumNode(cc, xr);
+                                LoadCmdConnectionEnumNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Int:
-                                LoadCmdConnectionIntNode(cc, xr);
+                                LoadCmdConnectionIntNode(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                LoadCmdConnectionStringNode(cc, xr);
+                                LoadCmdConnectionStringNode(connection, reader);
                                 break;
                             default:
-                                TraceInvalidPropertyType(xr.Name);
-                                xr.Skip();
+                                TraceInvalidPropertyType(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     // This is the only exit apart from the end of input. Nested end tags with
                     // other names do not stop the loop.
                     case XmlNodeType.EndElement:
-                        if (xr.Name == connectionType)
+                        if (reader.Name == connectionType)
                         {
                             endLoad = true;
                         }
@@ -380,18 +380,18 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// This builds the auto-fill item list from the children of the element the reader is on.
         /// It always returns an array and never null.
         /// </summary>
-        private static WebCustomAutoFillHtmlItem[] LoadCustomAutoFillHtmlItems(XmlReader xr)
+        private static WebCustomAutoFillHtmlItem[] LoadCustomAutoFillHtmlItems(XmlReader reader)
         {
             // A self-closing list has no end tag for the loop below to detect. Returning an empty
             // array keeps callers from handling null.
-            if (xr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return new WebCustomAutoFillHtmlItem[0];
 
             List<WebCustomAutoFillHtmlItem> webItems = new List<WebCustomAutoFillHtmlItem>();
 
-            while (xr.Read())
+            while (reader.Read())
             {
-                switch (xr.NodeType)
+                switch (reader.NodeType)
                 {
                     // Every child element is treated as an item, whatever its name.
                     case XmlNodeType.Element:
@@ -399,7 +399,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The item loader consumes up to the item's closing tag, named by
                         // APPLICATION_ID. That means the next end tag this loop sees is the list's
                         // own closing tag.
-                        Load(xr, dataSourceItem, WebCustomAutoFillHtmlItem.APPLICATION_ID);
+                        Load(reader, dataSourceItem, WebCustomAutoFillHtmlItem.APPLICATION_ID);
                         webItems.Add(dataSourceItem);
                         break;
                     // The first end tag reached here closes the list itself, because each item's

@@ -11,12 +11,12 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// tag. It returns with the reader on the closing tag named endElement, or at end of input.
         /// Callers whose wrapping element has another name pass that name as endElement.
         /// </summary>
-        private static void LoadConnectionMetaInformation(System.Xml.XmlReader r, ConnectionMetaInformation instance, string endElement = "ConnectionMetaInformation")
+        private static void LoadConnectionMetaInformation(System.Xml.XmlReader reader, ConnectionMetaInformation instance, string endElement = "ConnectionMetaInformation")
         {
             // An empty element has no end tag, so the loop below would never see endElement and
             // would go on to consume the parent's content. Returning here leaves the reader on the
             // empty tag.
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return;
             }
@@ -26,58 +26,58 @@ namespace Daldevel.RemoteDesktopManager.Business
             // stop it early.
             bool readEnd = false;
             bool advanced = false;
-            while (!readEnd && (advanced || r.Read()))
+            while (!readEnd && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (r.NodeType)
+                switch (reader.NodeType)
                 {
                     case System.Xml.XmlNodeType.Element:
                         advanced = true;
                         // The property table decides which typed setter handles each child element
                         // name. A name not in the table falls to default, where it is logged and
                         // its whole subtree is skipped.
-                        switch (GetType(s_connectionMetaInformationProperties, r.Name))
+                        switch (GetType(s_connectionMetaInformationProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                SetBool(instance, r);
+                                SetBool(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Enum:
-                                SetEnum(instance, r);
+                                SetEnum(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Int:
-                                SetInt(instance, r);
+                                SetInt(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.NullableDateTime:
-                                SetNullableDateTime(instance, r);
+                                SetNullableDateTime(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Complex:
-                                SetComplex(instance, r);
+                                SetComplex(instance, reader);
                                 advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.StringArray:
-                                SetStringArray(instance, r);
+                                SetStringArray(instance, reader);
                                 advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                SetString(instance, r);
+                                SetString(instance, reader);
                                 break;
 
                             // Skip moves past the element and all of its descendants, so an
                             // unknown complex child cannot leak its inner tags into this loop.
                             default:
-                                LogProp(r.Name);
-                                r.Skip();
+                                LogProp(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     // Nodes other than Element and EndElement, such as whitespace, text and
                     // comments, fall through unhandled.
                     case System.Xml.XmlNodeType.EndElement:
-                        if (r.Name == endElement)
+                        if (reader.Name == endElement)
                         {
                             readEnd = true;
                         }
@@ -93,10 +93,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// consumed silently, with no log. Name comparison is exact and case-sensitive, and the
         /// first matching branch assigns and returns.
         /// </summary>
-        private static void SetProperty(PCAnywhereConnection instance, System.Xml.XmlReader r)
+        private static void SetProperty(PCAnywhereConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(784915))
             {  // FileName
@@ -115,36 +115,36 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills a PCAnywhereConnection. Only elements the table lists as String are applied, and
         /// anything else is logged and skipped.
         /// </summary>
-        private static void LoadPCAnywhereConnection(System.Xml.XmlReader r, PCAnywhereConnection instance, string endElement = "PCAnywhereConnection")
+        private static void LoadPCAnywhereConnection(System.Xml.XmlReader reader, PCAnywhereConnection instance, string endElement = "PCAnywhereConnection")
         {
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return;
             }
 
             bool readEnd = false;
             bool advanced = false;
-            while (!readEnd && (advanced || r.Read()))
+            while (!readEnd && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (r.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(s_pcAnywhereConnectionProperties, r.Name))
+                        switch (GetType(s_pcAnywhereConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
-                                SetProperty(instance, r);
+                                SetProperty(instance, reader);
                                 break;
 
                             default:
-                                LogProp(r.Name);
-                                r.Skip();
+                                LogProp(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     case XmlNodeType.EndElement:
-                        if (r.Name == endElement)
+                        if (reader.Name == endElement)
                         {
                             readEnd = true;
                         }
@@ -158,9 +158,9 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// one reuses the given instance, or creates one when it is null, so the loaded entries are
         /// added to whatever the instance already holds.
         /// </summary>
-        private static ConnectionPlayList LoadConnectionPlayList(System.Xml.XmlReader r, ConnectionPlayList instance)
+        private static ConnectionPlayList LoadConnectionPlayList(System.Xml.XmlReader reader, ConnectionPlayList instance)
         {
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return null;
             }
@@ -172,7 +172,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The dictionary loader reads until the playlist's own closing tag, so the reader ends
             // on that tag, as the Load methods do.
-            LoadDictionnaryStringObject(r, instance, A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816570));  // ConnectionPlaylist
+            LoadDictionnaryStringObject(reader, instance, A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816570));  // ConnectionPlaylist
 
             return instance;
         }
@@ -181,10 +181,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// The text is converted with ToEnum to DataSourceConnectionSource. The conversion runs
         /// only for the matching name, after the content has already been read.
         /// </summary>
-        private static void SetProperty(PlayListConnection instance, System.Xml.XmlReader r)
+        private static void SetProperty(PlayListConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816607))
             {  // DataSourceConnectionSource
@@ -198,20 +198,20 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// unmatched. It returns with the reader still on that start tag, and the calling loop then
         /// reads into its children.
         /// </summary>
-        private static void SetComplex(PlayListConnection instance, System.Xml.XmlReader r)
+        private static void SetComplex(PlayListConnection instance, System.Xml.XmlReader reader)
         {
             // An empty complex element carries nothing to load, so the current playlist is left as
             // it is.
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return;
             }
 
             // The playlist is loaded into the existing ConnectionPlayList when there is one, and
             // the result is assigned back because a new instance may have been created.
-            if (r.Name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816570))
+            if (reader.Name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816570))
             {  // ConnectionPlaylist
-                instance.ConnectionPlayList = LoadConnectionPlayList(r, instance.ConnectionPlayList);
+                instance.ConnectionPlayList = LoadConnectionPlayList(reader, instance.ConnectionPlayList);
                 return;
             }
         }
@@ -220,41 +220,41 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills a PlayListConnection. Enum-typed elements go to SetProperty and complex ones go to
         /// SetComplex, and all other types are logged and skipped.
         /// </summary>
-        private static void LoadPlayListConnection(System.Xml.XmlReader r, PlayListConnection instance, string endElement = "PlayListConnection")
+        private static void LoadPlayListConnection(System.Xml.XmlReader reader, PlayListConnection instance, string endElement = "PlayListConnection")
         {
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return;
             }
 
             bool readEnd = false;
             bool advanced = false;
-            while (!readEnd && (advanced || r.Read()))
+            while (!readEnd && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (r.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(s_playListConnectionProperties, r.Name))
+                        switch (GetType(s_playListConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Enum:
-                                SetProperty(instance, r);
+                                SetProperty(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Complex:
-                                SetComplex(instance, r);
+                                SetComplex(instance, reader);
                                 advanced = false;
                                 break;
 
                             default:
-                                LogProp(r.Name);
-                                r.Skip();
+                                LogProp(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     case XmlNodeType.EndElement:
-                        if (r.Name == endElement)
+                        if (reader.Name == endElement)
                         {
                             readEnd = true;
                         }
@@ -267,10 +267,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// All of these flags go through StringToBool. Each element's content is read as a string
         /// whether or not its name is one of the flags below.
         /// </summary>
-        private static void SetBool(PowerShellConnection instance, XmlReader r)
+        private static void SetBool(PowerShellConnection instance, XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816660))
             {  // Debug
@@ -361,10 +361,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// The stored text for the embedded script is passed to DecompressBytes, and its result is
         /// stored unchanged in EmbeddedScriptCompressed.
         /// </summary>
-        private static void SetByteArray(PowerShellConnection instance, XmlReader r)
+        private static void SetByteArray(PowerShellConnection instance, XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(816880))
             {  // EmbeddedScriptCompressed
@@ -376,10 +376,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Each enum is parsed with ToEnum into the type named in its branch.
         /// </summary>
-        private static void SetEnum(PowerShellConnection instance, XmlReader r)
+        private static void SetEnum(PowerShellConnection instance, XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(785196))
             {  // ExecutionMode
@@ -422,10 +422,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Port text is converted with StringToInt2, and the same converter is used for every
         /// integer field in this file.
         /// </summary>
-        private static void SetInt(PowerShellConnection instance, XmlReader r)
+        private static void SetInt(PowerShellConnection instance, XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(784657))
             {  // Port
@@ -438,10 +438,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// String values are stored exactly as read, so an empty element gives an empty string,
         /// never null. SafePassword is copied as stored, without any change here.
         /// </summary>
-        private static void SetString(PowerShellConnection instance, System.Xml.XmlReader r)
+        private static void SetString(PowerShellConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(785441))
             {  // Arguments
@@ -514,52 +514,52 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills a PowerShellConnection by dispatching each child on the type the property table
         /// gives for its name. The five handled types each have a dedicated overload above.
         /// </summary>
-        private static void LoadPowerShellConnection(System.Xml.XmlReader r, PowerShellConnection instance, string endElement = "PowerShellConnection")
+        private static void LoadPowerShellConnection(System.Xml.XmlReader reader, PowerShellConnection instance, string endElement = "PowerShellConnection")
         {
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return;
             }
 
             bool readEnd = false;
             bool advanced = false;
-            while (!readEnd && (advanced || r.Read()))
+            while (!readEnd && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (r.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(s_powerShellConnectionProperties, r.Name))
+                        switch (GetType(s_powerShellConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                SetBool(instance, r);
+                                SetBool(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.ByteArray:
-                                SetByteArray(instance, r);
+                                SetByteArray(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Enum:
-                                SetEnum(instance, r);
+                                SetEnum(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Int:
-                                SetInt(instance, r);
+                                SetInt(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.String:
-                                SetString(instance, r);
+                                SetString(instance, reader);
                                 break;
 
                             default:
-                                LogProp(r.Name);
-                                r.Skip();
+                                LogProp(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     case XmlNodeType.EndElement:
-                        if (r.Name == endElement)
+                        if (reader.Name == endElement)
                         {
                             readEnd = true;
                         }
@@ -572,10 +572,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// ProxyServerConnection has only one integer field, so any other name the table calls Int
         /// is read and dropped.
         /// </summary>
-        private static void SetInt(ProxyServerConnection instance, System.Xml.XmlReader r)
+        private static void SetInt(ProxyServerConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(784657))
             {  // Port
@@ -584,10 +584,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
-        private static void SetString(ProxyServerConnection instance, System.Xml.XmlReader r)
+        private static void SetString(ProxyServerConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(770401))
             {  // Host
@@ -600,40 +600,40 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Fills a ProxyServerConnection from its String and Int children. Other children are
         /// logged and skipped, and the method stops at the closing tag named endElement.
         /// </summary>
-        private static void LoadProxyServerConnection(System.Xml.XmlReader r, ProxyServerConnection instance, string endElement = "ProxyServerConnection")
+        private static void LoadProxyServerConnection(System.Xml.XmlReader reader, ProxyServerConnection instance, string endElement = "ProxyServerConnection")
         {
-            if (r.IsEmptyElement)
+            if (reader.IsEmptyElement)
             {
                 return;
             }
 
             bool readEnd = false;
             bool advanced = false;
-            while (!readEnd && (advanced || r.Read()))
+            while (!readEnd && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (r.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetType(s_proxyServerConnectionProperties, r.Name))
+                        switch (GetType(s_proxyServerConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.String:
-                                SetString(instance, r);
+                                SetString(instance, reader);
                                 break;
 
                             case ConnectionLoaderPropertyType.Int:
-                                SetInt(instance, r);
+                                SetInt(instance, reader);
                                 break;
 
                             default:
-                                LogProp(r.Name);
-                                r.Skip();
+                                LogProp(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     case XmlNodeType.EndElement:
-                        if (r.Name == endElement)
+                        if (reader.Name == endElement)
                         {
                             readEnd = true;
                         }
@@ -645,10 +645,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// ProxyType is parsed with ToEnum into ProxyTunnelType.
         /// </summary>
-        private static void SetEnum(ProxyTunnelConnection instance, System.Xml.XmlReader r)
+        private static void SetEnum(ProxyTunnelConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(808527))
             {  // ProxyType
@@ -661,10 +661,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// There are three separate ports: the tunnel's local port, the target port and the proxy's
         /// port. Each is converted independently with StringToInt2.
         /// </summary>
-        private static void SetInt(ProxyTunnelConnection instance, System.Xml.XmlReader r)
+        private static void SetInt(ProxyTunnelConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(817153))
             {  // LocalPort
@@ -689,10 +689,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Host, LocalHost and ProxyHost are distinct fields, matched by exact element name. The
         /// user name here is matched under the element name that the Username property carries.
         /// </summary>
-        private static void SetString(ProxyTunnelConnection instance, System.Xml.XmlReader r)
+        private static void SetString(ProxyTunnelConnection instance, System.Xml.XmlReader reader)
         {
-            string name = r.Name;
-            string value = r.ReadElementContentAsString();
+            string name = reader.Name;
+            string value = reader.ReadElementContentAsString();
 
             if (name == A.c77fc2b23e7c2c0d4830319f4ea4069ff.c3e7cfa6049f1b1d3239ae603bc5f055c(770401))
             {  // Host

@@ -12,16 +12,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Only the PortForwardings element is stored; the array is read and consumed for any other
         /// name, so that element is dropped with nothing logged.
         /// </summary>
-        private static void StringArrayDeserializer(ITermConnection ret, XmlReader reader)
+        private static void StringArrayDeserializer(ITermConnection connection, XmlReader reader)
         {
             // The name must be taken before reading, because reading the content moves the reader
             // past the element.
             var name = reader.Name;
-            var val = ReadStringArray(reader);
+            var value = ReadStringArray(reader);
 
             if (name == "PortForwardings")
             {
-                ret.PortForwardings = val;
+                connection.PortForwardings = value;
                 return;
             }
         }
@@ -31,216 +31,216 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// element is always consumed, even when its name matches none of the checks, so an
         /// unmatched string element is dropped without reaching DebugFallbackMethod.
         /// </summary>
-        private static void StringDeserializer(ITermConnection ret, XmlReader reader)
+        private static void StringDeserializer(ITermConnection connection, XmlReader reader)
         {
             // Capture the name first: ReadElementContentAsString leaves the reader on the node
             // after the end tag, so reader.Name would then give a different node.
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
 
             if (name == "CustomColorBackground")
             {
-                ret.CustomColorBackground = val;
+                connection.CustomColorBackground = value;
                 return;
             }
 
             if (name == "CustomColorBold")
             {
-                ret.CustomColorBold = val;
+                connection.CustomColorBold = value;
                 return;
             }
 
             if (name == "CustomColorBrightBlack")
             {
-                ret.CustomColorBrightBlack = val;
+                connection.CustomColorBrightBlack = value;
                 return;
             }
 
             if (name == "CustomColorBrightBlue")
             {
-                ret.CustomColorBrightBlue = val;
+                connection.CustomColorBrightBlue = value;
                 return;
             }
 
             if (name == "CustomColorBrightCyan")
             {
-                ret.CustomColorBrightCyan = val;
+                connection.CustomColorBrightCyan = value;
                 return;
             }
 
             if (name == "CustomColorBrightGreen")
             {
-                ret.CustomColorBrightGreen = val;
+                connection.CustomColorBrightGreen = value;
 
                 return;
             }
 
             if (name == "CustomColorBrightMagenta")
             {
-                ret.CustomColorBrightMagenta = val;
+                connection.CustomColorBrightMagenta = value;
                 return;
             }
 
             if (name == "CustomColorBrightRed")
             {
-                ret.CustomColorBrightRed = val;
+                connection.CustomColorBrightRed = value;
                 return;
             }
 
             if (name == "CustomColorBrightWhite")
             {
-                ret.CustomColorBrightWhite = val;
+                connection.CustomColorBrightWhite = value;
                 return;
             }
 
             if (name == "CustomColorBrightYellow")
             {
-                ret.CustomColorBrightYellow = val;
+                connection.CustomColorBrightYellow = value;
                 return;
             }
 
             if (name == "CustomColorCursor")
             {
-                ret.CustomColorCursor = val;
+                connection.CustomColorCursor = value;
                 return;
             }
 
             if (name == "CustomColorCursorText")
             {
-                ret.CustomColorCursorText = val;
+                connection.CustomColorCursorText = value;
                 return;
             }
 
             if (name == "CustomColorForeground")
             {
-                ret.CustomColorForeground = val;
+                connection.CustomColorForeground = value;
                 return;
             }
 
             if (name == "CustomColorNormalBlack")
             {
-                ret.CustomColorNormalBlack = val;
+                connection.CustomColorNormalBlack = value;
                 return;
             }
 
             if (name == "CustomColorNormalBlue")
             {
-                ret.CustomColorNormalBlue = val;
+                connection.CustomColorNormalBlue = value;
                 return;
             }
 
             if (name == "CustomColorNormalCyan")
             {
-                ret.CustomColorNormalCyan = val;
+                connection.CustomColorNormalCyan = value;
                 return;
             }
 
             if (name == "CustomColorNormalGreen")
             {
-                ret.CustomColorNormalGreen = val;
+                connection.CustomColorNormalGreen = value;
 
                 return;
             }
 
             if (name == "CustomColorNormalMagenta")
             {
-                ret.CustomColorNormalMagenta = val;
+                connection.CustomColorNormalMagenta = value;
                 return;
             }
 
             if (name == "CustomColorNormalRed")
             {
-                ret.CustomColorNormalRed = val;
+                connection.CustomColorNormalRed = value;
                 return;
             }
 
             if (name == "CustomColorNormalWhite")
             {
-                ret.CustomColorNormalWhite = val;
+                connection.CustomColorNormalWhite = value;
                 return;
             }
 
             if (name == "CustomColorNormalYellow")
             {
-                ret.CustomColorNormalYellow = val;
+                connection.CustomColorNormalYellow = value;
                 return;
             }
 
             if (name == "CustomColorSelectedText")
             {
-                ret.CustomColorSelectedText = val;
+                connection.CustomColorSelectedText = value;
                 return;
             }
 
             if (name == "CustomColorSelection")
             {
-                ret.CustomColorSelection = val;
+                connection.CustomColorSelection = value;
                 return;
             }
 
             if (name == "CustomCommand")
             {
-                ret.CustomCommand = val;
+                connection.CustomCommand = value;
                 return;
             }
 
             if (name == "FontName")
             {
-                ret.FontName = val;
+                connection.FontName = value;
                 return;
             }
 
             if (name == "LogDirectory")
             {
-                ret.LogDirectory = val;
+                connection.LogDirectory = value;
 
                 return;
             }
 
             if (name == "NonAsciiFontName")
             {
-                ret.NonAsciiFontName = val;
+                connection.NonAsciiFontName = value;
                 return;
             }
 
             if (name == "PortName")
             {
-                ret.PortName = val;
+                connection.PortName = value;
 
                 return;
             }
 
             if (name == "PrivateKeyFileName")
             {
-                ret.PrivateKeyFileName = val;
+                connection.PrivateKeyFileName = value;
                 return;
             }
 
             // The Safe values are copied as read; nothing here decodes them.
             if (name == "SafePassword")
             {
-                ret.SafePassword = val;
+                connection.SafePassword = value;
                 return;
             }
 
             if (name == "SafePrivateKeyPassPhrase")
             {
-                ret.SafePrivateKeyPassPhrase = val;
+                connection.SafePrivateKeyPassPhrase = value;
 
                 return;
             }
 
             if (name == "TerminalName")
             {
-                ret.TerminalName = val;
+                connection.TerminalName = value;
 
                 return;
             }
 
             if (name == "UserName")
             {
-                ret.UserName = val;
+                connection.UserName = value;
 
                 return;
             }
@@ -251,7 +251,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// endName. Each child is routed by the property type that GetKey reports for its name, and
         /// the typed readers consume the element themselves.
         /// </summary>
-        private static void ITermConnectionDeserializer(XmlReader reader, ITermConnection ret, string endName = "ITermConnection")
+        private static void ITermConnectionDeserializer(XmlReader reader, ITermConnection connection, string endName = "ITermConnection")
         {
             // A self-closing element has no matching EndElement. Without this return the loop
             // would read on into sibling and parent nodes until some later end tag happened to
@@ -276,23 +276,23 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (GetKey(ConnectionLoaderManager.s_iTermConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                ConnectionLoaderManager.BoolDeserializerShared(ret, reader);
+                                ConnectionLoaderManager.BoolDeserializerShared(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Enum:
-                                ConnectionLoaderManager.EnumDeserializerShared(ret, reader);
+                                ConnectionLoaderManager.EnumDeserializerShared(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Int:
-                                ConnectionLoaderManager.IntDeserializerShared(ret, reader);
+                                ConnectionLoaderManager.IntDeserializerShared(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.UInt:
-                                ConnectionLoaderManager.UInt32DeserializerShared(ret, reader);
+                                ConnectionLoaderManager.UInt32DeserializerShared(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.StringArray:
-                                ConnectionLoaderManager.StringArrayDeserializer(ret, reader);
+                                ConnectionLoaderManager.StringArrayDeserializer(connection, reader);
                                 advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                ConnectionLoaderManager.StringDeserializer(ret, reader);
+                                ConnectionLoaderManager.StringDeserializer(connection, reader);
                                 break;
                             // A name with no known type is logged, and Skip consumes its whole
                             // subtree, so unknown nested content is never read as properties of
@@ -318,90 +318,90 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// check the element name. A name that is mapped to a type but not checked here is consumed
         /// and ignored.
         /// </summary>
-        private static void JumpDesktopConnectionDeserializerGroup1(JumpDesktopConnection ret, XmlReader reader)
+        private static void JumpDesktopConnectionDeserializerGroup1(JumpDesktopConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "Console")
             {
-                ret.Console = ParseBoolFromString(val);
+                connection.Console = ParseBoolFromString(value);
                 return;
             }
         }
 
-        private static void JumpDesktopConnectionDeserializerGroup2(JumpDesktopConnection ret, XmlReader reader)
+        private static void JumpDesktopConnectionDeserializerGroup2(JumpDesktopConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "Protocol")
             {
                 // The enum is parsed by ParseEnumFromString, and the text must name a
                 // JumpDesktopProtocol value as that helper accepts it.
-                ret.Protocol = ParseEnumFromString<JumpDesktopProtocol>(val);
+                connection.Protocol = ParseEnumFromString<JumpDesktopProtocol>(value);
                 return;
             }
 
             if (name == "Depth")
             {
-                ret.Depth = ParseEnumFromString<JumpDesktopDepth>(val);
+                connection.Depth = ParseEnumFromString<JumpDesktopDepth>(value);
                 return;
             }
         }
 
-        private static void JumpDesktopConnectionDeserializerGroup3(JumpDesktopConnection ret, XmlReader reader)
+        private static void JumpDesktopConnectionDeserializerGroup3(JumpDesktopConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "Port")
             {
-                ret.Port = ParseInt32FromString(val);
+                connection.Port = ParseInt32FromString(value);
                 return;
             }
 
             if (name == "Width")
             {
-                ret.Width = ParseInt32FromString(val);
+                connection.Width = ParseInt32FromString(value);
                 return;
             }
 
             if (name == "Height")
             {
-                ret.Height = ParseInt32FromString(val);
+                connection.Height = ParseInt32FromString(value);
                 return;
             }
         }
 
-        private static void JumpDesktopConnectionDeserializerGroup4(JumpDesktopConnection ret, XmlReader reader)
+        private static void JumpDesktopConnectionDeserializerGroup4(JumpDesktopConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "Host")
             {
-                ret.Host = val;
+                connection.Host = value;
 
                 return;
             }
 
             if (name == "SafePassword")
             {
-                ret.SafePassword = val;
+                connection.SafePassword = value;
                 return;
             }
 
             if (name == "Username")
             {
-                ret.Username = val;
+                connection.Username = value;
 
                 return;
             }
 
             if (name == "Domain")
             {
-                ret.Domain = val;
+                connection.Domain = value;
 
                 return;
             }
@@ -412,7 +412,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Int and String are handled, so a name mapped to any other type falls through to the
         /// skip.
         /// </summary>
-        private static void JumpDesktopConnectionDeserializer(XmlReader reader, JumpDesktopConnection ret, string endName = "JumpDesktopConnection")
+        private static void JumpDesktopConnectionDeserializer(XmlReader reader, JumpDesktopConnection connection, string endName = "JumpDesktopConnection")
         {
             if (reader.IsEmptyElement)
             {
@@ -432,16 +432,16 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (GetKey(ConnectionLoaderManager.s_jumpDesktopConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup1(ret, reader);
+                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup1(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Enum:
-                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup2(ret, reader);
+                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup2(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Int:
-                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup3(ret, reader);
+                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup3(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup4(ret, reader);
+                                ConnectionLoaderManager.JumpDesktopConnectionDeserializerGroup4(connection, reader);
                                 break;
                             default:
                                 DebugFallbackMethod(reader.Name);
@@ -456,38 +456,38 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
         }
 
-        private static void JumpConnectionDeserializerGroup1(JumpConnection ret, XmlReader reader)
+        private static void JumpConnectionDeserializerGroup1(JumpConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "FilterIsJumpHost")
             {
-                ret.FilterIsJumpHost = ParseBoolFromString(val);
+                connection.FilterIsJumpHost = ParseBoolFromString(value);
                 return;
             }
         }
 
-        private static void JumpConnectionDeserializerGroup2(JumpConnection ret, XmlReader reader)
+        private static void JumpConnectionDeserializerGroup2(JumpConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "JumpType")
             {
-                ret.JumpType = ParseEnumFromString<JumpType>(val);
+                connection.JumpType = ParseEnumFromString<JumpType>(value);
                 return;
             }
         }
 
-        private static void JumpConnectionDeserializerGroup3(JumpConnection ret, XmlReader reader)
+        private static void JumpConnectionDeserializerGroup3(JumpConnection connection, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "ConnectionID")
             {
-                ret.ConnectionID = ParseGuidFromString(val);
+                connection.ConnectionID = ParseGuidFromString(value);
                 return;
             }
         }
@@ -496,7 +496,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Jump connections support Bool, Enum and Guid properties. Any other mapped type is logged
         /// and skipped.
         /// </summary>
-        private static void JumpConnectionDeserializer(XmlReader reader, JumpConnection ret, string endName = "JumpConnection")
+        private static void JumpConnectionDeserializer(XmlReader reader, JumpConnection connection, string endName = "JumpConnection")
         {
             if (reader.IsEmptyElement)
             {
@@ -516,13 +516,13 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (GetKey(ConnectionLoaderManager.s_jumpConnectionProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Bool:
-                                ConnectionLoaderManager.JumpConnectionDeserializerGroup1(ret, reader);
+                                ConnectionLoaderManager.JumpConnectionDeserializerGroup1(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Enum:
-                                ConnectionLoaderManager.JumpConnectionDeserializerGroup2(ret, reader);
+                                ConnectionLoaderManager.JumpConnectionDeserializerGroup2(connection, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Guid:
-                                ConnectionLoaderManager.JumpConnectionDeserializerGroup3(ret, reader);
+                                ConnectionLoaderManager.JumpConnectionDeserializerGroup3(connection, reader);
                                 break;
                             default:
                                 DebugFallbackMethod(reader.Name);
@@ -543,78 +543,78 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// reused and filled in place, so values not present in the XML keep their earlier
         /// contents.
         /// </summary>
-        private static Connection ConnectionDeserializer(XmlReader reader, Connection ret)
+        private static Connection ConnectionDeserializer(XmlReader reader, Connection connection)
         {
             if (reader.IsEmptyElement)
             {
                 return null;
             }
 
-            if (ret == null)
+            if (connection == null)
             {
-                ret = new Connection();
+                connection = new Connection();
             }
 
             // The nested reader stops at the ParentConnection end tag, not at a Connection tag,
             // because this element is read under its property name.
-            ConnectionDeserializer(reader, ret, "ParentConnection");
+            ConnectionDeserializer(reader, connection, "ParentConnection");
 
-            return ret;
+            return connection;
         }
 
-        private static void JumpCommandDeserializerGroup1(JumpCommand ret, XmlReader reader)
+        private static void JumpCommandDeserializerGroup1(JumpCommand command, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "ID")
             {
-                ret.ID = ParseGuidFromString(val);
+                command.ID = ParseGuidFromString(value);
                 return;
             }
         }
 
-        private static void JumpCommandDeserializerGroup2(JumpCommand ret, XmlReader reader)
+        private static void JumpCommandDeserializerGroup2(JumpCommand command, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             if (name == "DataSourceID")
             {
-                ret.DataSourceID = val;
+                command.DataSourceID = value;
                 return;
             }
         }
 
-        private static void JumpCommandDeserializerGroup3(JumpCommand ret, XmlReader reader)
+        private static void JumpCommandDeserializerGroup3(JumpCommand command, XmlReader reader)
         {
             var name = reader.Name;
-            var val = reader.ReadElementContentAsString();
+            var value = reader.ReadElementContentAsString();
 
             // An empty element means no timestamp. The value is set to null instead of being
             // parsed, since an empty string would not parse as a date.
             if (name == "LocalDateTimeUtc")
             {
-                if (string.IsNullOrEmpty(val))
+                if (string.IsNullOrEmpty(value))
                 {
-                    ret.LocalDateTimeUtc = null;
+                    command.LocalDateTimeUtc = null;
                 }
                 else
                 {
-                    ret.LocalDateTimeUtc = ParseInternalDateTimeFromString(val);
+                    command.LocalDateTimeUtc = ParseInternalDateTimeFromString(value);
                 }
                 return;
             }
 
             if (name == "ServerDateTimeUtc")
             {
-                if (string.IsNullOrEmpty(val))
+                if (string.IsNullOrEmpty(value))
                 {
-                    ret.ServerDateTimeUtc = null;
+                    command.ServerDateTimeUtc = null;
                 }
                 else
                 {
-                    ret.ServerDateTimeUtc = ParseInternalDateTimeFromString(val);
+                    command.ServerDateTimeUtc = ParseInternalDateTimeFromString(value);
                 }
                 return;
             }
@@ -625,7 +625,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// that an empty element never starts a nested read, which would wait for an end tag that
         /// does not exist.
         /// </summary>
-        private static void JumpCommandDeserializerGroup4(JumpCommand ret, XmlReader reader)
+        private static void JumpCommandDeserializerGroup4(JumpCommand command, XmlReader reader)
         {
             if (reader.IsEmptyElement)
             {
@@ -636,7 +636,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // unread here, and the reader stays on that element.
             if (reader.Name == "ParentConnection")
             {
-                ret.ParentConnection = ConnectionDeserializer(reader, ret.ParentConnection);
+                command.ParentConnection = ConnectionDeserializer(reader, command.ParentConnection);
                 return;
             }
         }
@@ -645,7 +645,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// The Guid, NullableDateTime, Complex and String types are each sent to their own group.
         /// The group numbers do not follow the order of the cases.
         /// </summary>
-        private static void JumpCommandDeserializer(XmlReader reader, JumpCommand ret, string endName = "JumpCommand")
+        private static void JumpCommandDeserializer(XmlReader reader, JumpCommand command, string endName = "JumpCommand")
         {
             if (reader.IsEmptyElement)
             {
@@ -665,17 +665,17 @@ namespace Daldevel.RemoteDesktopManager.Business
                         switch (GetKey(ConnectionLoaderManager.s_jumpCommandProperties, reader.Name))
                         {
                             case ConnectionLoaderPropertyType.Guid:
-                                ConnectionLoaderManager.JumpCommandDeserializerGroup1(ret, reader);
+                                ConnectionLoaderManager.JumpCommandDeserializerGroup1(command, reader);
                                 break;
                             case ConnectionLoaderPropertyType.NullableDateTime:
-                                ConnectionLoaderManager.JumpCommandDeserializerGroup3(ret, reader);
+                                ConnectionLoaderManager.JumpCommandDeserializerGroup3(command, reader);
                                 break;
                             case ConnectionLoaderPropertyType.Complex:
-                                ConnectionLoaderManager.JumpCommandDeserializerGroup4(ret, reader);
+                                ConnectionLoaderManager.JumpCommandDeserializerGroup4(command, reader);
                                 advanced = false;
                                 break;
                             case ConnectionLoaderPropertyType.String:
-                                ConnectionLoaderManager.JumpCommandDeserializerGroup2(ret, reader);
+                                ConnectionLoaderManager.JumpCommandDeserializerGroup2(command, reader);
                                 break;
                             default:
                                 DebugFallbackMethod(reader.Name);
@@ -713,9 +713,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                     case XmlNodeType.Element:
 
                         {
-                            var o = new WebCustomAutoFillHtmlItem();
-                            WebCustomAutoFillHtmlItemDeserializer(reader, o, "WebCustomAutoFillHtmlItem");
-                            list.Add(o);
+                            var item = new WebCustomAutoFillHtmlItem();
+                            WebCustomAutoFillHtmlItemDeserializer(reader, item, "WebCustomAutoFillHtmlItem");
+                            list.Add(item);
                         }
 
 

@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 	public static partial class ConnectionLoaderManager
 	{
 
-		private static void SetPropertiesRDPConnection(RDPConnection obj, XmlReader reader)
+		private static void SetPropertiesRDPConnection(RDPConnection connection, XmlReader reader)
 		{
 			// Capture the name before reading the content. Reading the content advances the
 			// reader, so Name would then describe a different node.
@@ -16,19 +16,19 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "RedirectedDrives":
-					obj.RedirectedDrives = list;
+					connection.RedirectedDrives = list;
 					break;
 				
 				case "RedirectedDrivesAndroid":
-					obj.RedirectedDrivesAndroid = list;
+					connection.RedirectedDrivesAndroid = list;
 					break;
 				
 				case "RedirectedDrivesIOS":
-					obj.RedirectedDrivesIOS = list;
+					connection.RedirectedDrivesIOS = list;
 					break;
 				
 				case "RedirectedDrivesMac":
-					obj.RedirectedDrivesMac = list;
+					connection.RedirectedDrivesMac = list;
 					break;				
 			}
 		}
@@ -39,7 +39,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// different tag. Only the name is compared, so a nested element with the same name would
 		/// end the loop early.
 		/// </summary>
-		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RDPConnection obj, string endElementName = "RDPConnection")
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RDPConnection connection, string endElementName = "RDPConnection")
 		{
 			// A self-closing element has no EndElement node. Without this return, the loop would
 			// keep reading into the siblings that follow.
@@ -60,24 +60,24 @@ namespace Daldevel.RemoteDesktopManager.Business
 						switch (GetPropertyType(s_rdpConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
-								SetPropertiesRDPConnection2(obj, reader);
+								SetPropertiesRDPConnection2(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Enum:
-								SetPropertiesRDPConnection3(obj, reader);
+								SetPropertiesRDPConnection3(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Int:
-								SetPropertiesRDPConnection4(obj, reader);
+								SetPropertiesRDPConnection4(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.StringArray:
-								SetPropertiesRDPConnection(obj, reader);
+								SetPropertiesRDPConnection(connection, reader);
 								advanced = false;
 								break;
 
 							case ConnectionLoaderPropertyType.String:
-								SetPropertiesRDPConnection5(obj, reader);
+								SetPropertiesRDPConnection5(connection, reader);
 								break;
 
 							// Skip consumes the whole unknown subtree, children included, so the
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		private static void SetPropertiesRemoteAssistanceConnection(RemoteAssistanceConnection obj, XmlReader reader)
+		private static void SetPropertiesRemoteAssistanceConnection(RemoteAssistanceConnection connection, XmlReader reader)
 		{
 			// The name must be taken before ReadElementContentAsString. That call consumes the
 			// element through its end tag and leaves the reader on the following node.
@@ -111,12 +111,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "Mode":
-					obj.Mode = StringToEnum<RemoteAssistanceType>(value);
+					connection.Mode = StringToEnum<RemoteAssistanceType>(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesRemoteAssistanceConnection2(RemoteAssistanceConnection obj, XmlReader reader)
+		private static void SetPropertiesRemoteAssistanceConnection2(RemoteAssistanceConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -124,12 +124,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "Host":
-					obj.Host = value;
+					connection.Host = value;
 					break;				
 			}
 		}
 
-		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RemoteAssistanceConnection obj, string endElementName = "RemoteAssistanceConnection")
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RemoteAssistanceConnection connection, string endElementName = "RemoteAssistanceConnection")
 		{
 			if (reader.IsEmptyElement) return;
 
@@ -145,11 +145,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 						switch (GetPropertyType(s_remoteAssistanceConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
-								SetPropertiesRemoteAssistanceConnection(obj, reader);
+								SetPropertiesRemoteAssistanceConnection(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.String:
-								SetPropertiesRemoteAssistanceConnection2(obj, reader);
+								SetPropertiesRemoteAssistanceConnection2(connection, reader);
 								break;
 
 							default:
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		private static void SetPropertiesRemoteCommandConnection(RemoteCommandConnection obj, XmlReader reader)
+		private static void SetPropertiesRemoteCommandConnection(RemoteCommandConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -174,12 +174,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "Mode":
-					obj.Mode = StringToEnum<RemoteCommandMode>(value);
+					connection.Mode = StringToEnum<RemoteCommandMode>(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesRemoteCommandConnection2(RemoteCommandConnection obj, XmlReader reader)
+		private static void SetPropertiesRemoteCommandConnection2(RemoteCommandConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -187,12 +187,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "CustomProxyServerPort":
-					obj.CustomProxyServerPort = StringToInt(value);
+					connection.CustomProxyServerPort = StringToInt(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesRemoteCommandConnection3(RemoteCommandConnection obj, XmlReader reader)
+		private static void SetPropertiesRemoteCommandConnection3(RemoteCommandConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -200,12 +200,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "ExistingProxyServerConnectionId":
-					obj.ExistingProxyServerConnectionId = StringToGuid(value);
+					connection.ExistingProxyServerConnectionId = StringToGuid(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesRemoteCommandConnection4(RemoteCommandConnection obj, XmlReader reader)
+		private static void SetPropertiesRemoteCommandConnection4(RemoteCommandConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -213,7 +213,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "CustomProxyServerHost":
-					obj.CustomProxyServerHost = value;
+					connection.CustomProxyServerHost = value;
 					break;				
 			}
 		}
@@ -222,7 +222,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// The same loop shape is used for each connection type. Only the table and setter groups
 		/// differ, and an unknown tag is logged and skipped instead of stopping the read.
 		/// </summary>
-		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RemoteCommandConnection obj, string endElementName = "RemoteCommandConnection")
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RemoteCommandConnection connection, string endElementName = "RemoteCommandConnection")
 		{
 			if (reader.IsEmptyElement) return;
 
@@ -238,19 +238,19 @@ namespace Daldevel.RemoteDesktopManager.Business
 						switch (GetPropertyType(s_remoteCommandConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
-								SetPropertiesRemoteCommandConnection(obj, reader);
+								SetPropertiesRemoteCommandConnection(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Int:
-								SetPropertiesRemoteCommandConnection2(obj, reader);
+								SetPropertiesRemoteCommandConnection2(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Guid:
-								SetPropertiesRemoteCommandConnection3(obj, reader);
+								SetPropertiesRemoteCommandConnection3(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.String:
-								SetPropertiesRemoteCommandConnection4(obj, reader);
+								SetPropertiesRemoteCommandConnection4(connection, reader);
 								break;
 
 							default:
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		private static void SetPropertiesReportToolConnection(ReportToolConnection obj, XmlReader reader)
+		private static void SetPropertiesReportToolConnection(ReportToolConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -275,12 +275,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "ScriptMode":
-					obj.ScriptMode = StringToEnum<CustomCredentialMode>(value);
+					connection.ScriptMode = StringToEnum<CustomCredentialMode>(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesReportToolConnection2(ReportToolConnection obj, XmlReader reader)
+		private static void SetPropertiesReportToolConnection2(ReportToolConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -288,7 +288,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "Timeout":
-					obj.Timeout = StringToInt(value);
+					connection.Timeout = StringToInt(value);
 					break;				
 			}
 		}
@@ -297,7 +297,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Script text and its five parameters are stored as the raw element text, with no
 		/// conversion applied.
 		/// </summary>
-		private static void SetPropertiesReportToolConnection3(ReportToolConnection obj, XmlReader reader)
+		private static void SetPropertiesReportToolConnection3(ReportToolConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -305,36 +305,36 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "Script":
-					obj.Script = value;
+					connection.Script = value;
 					break;
 				
 				case "ScriptLinkID":
-					obj.ScriptLinkID = value;
+					connection.ScriptLinkID = value;
 					break;
 				
 				case "ScriptParameter1":
-					obj.ScriptParameter1 = value;
+					connection.ScriptParameter1 = value;
 					break;
 				
 				case "ScriptParameter2":
-					obj.ScriptParameter2 = value;
+					connection.ScriptParameter2 = value;
 					break;
 				
 				case "ScriptParameter3":
-					obj.ScriptParameter3 = value;
+					connection.ScriptParameter3 = value;
 					break;
 				
 				case "ScriptParameter4":
-					obj.ScriptParameter4 = value;
+					connection.ScriptParameter4 = value;
 					break;
 				
 				case "ScriptParameter5":
-					obj.ScriptParameter5 = value;
+					connection.ScriptParameter5 = value;
 					break;				
 			}
 		}
 
-		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, ReportToolConnection obj, string endElementName = "ReportToolConnection")
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, ReportToolConnection connection, string endElementName = "ReportToolConnection")
 		{
 			if (reader.IsEmptyElement) return;
 
@@ -350,15 +350,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 						switch (GetPropertyType(s_reportToolConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Enum:
-								SetPropertiesReportToolConnection(obj, reader);
+								SetPropertiesReportToolConnection(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Int:
-								SetPropertiesReportToolConnection2(obj, reader);
+								SetPropertiesReportToolConnection2(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.String:
-								SetPropertiesReportToolConnection3(obj, reader);
+								SetPropertiesReportToolConnection3(connection, reader);
 								break;
 
 							default:
@@ -455,7 +455,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Boolean flags are parsed from text. How an empty or malformed value converts depends on
 		/// StringToBool.
 		/// </summary>
-		private static void SetPropertiesRootConnection(RootConnection obj, XmlReader reader)
+		private static void SetPropertiesRootConnection(RootConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -463,24 +463,24 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "AllowClearPasswordHistory":
-					obj.AllowClearPasswordHistory = StringToBool(value);
+					connection.AllowClearPasswordHistory = StringToBool(value);
 					break;
 				
 				case "AllowDataEntryMultiSelect":
-					obj.AllowDataEntryMultiSelect = StringToBool(value);
+					connection.AllowDataEntryMultiSelect = StringToBool(value);
 					break;
 				
 				case "AllowInformationNote":
-					obj.AllowInformationNote = StringToBool(value);
+					connection.AllowInformationNote = StringToBool(value);
 					break;
 				
 				case "AllowRTF":
-					obj.AllowRTF = StringToBool(value);
+					connection.AllowRTF = StringToBool(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesRootConnection2(RootConnection obj, XmlReader reader)
+		private static void SetPropertiesRootConnection2(RootConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -488,7 +488,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "HandbookTemplateType":
-					obj.HandbookTemplateType = StringToEnum<HandbookTemplateType>(value);
+					connection.HandbookTemplateType = StringToEnum<HandbookTemplateType>(value);
 					break;				
 			}
 		}
@@ -497,7 +497,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// DataVersion and the proxy port share the integer group. Both go through StringToInt, so
 		/// they are parsed by the same rules.
 		/// </summary>
-		private static void SetPropertiesRootConnection3(RootConnection obj, XmlReader reader)
+		private static void SetPropertiesRootConnection3(RootConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -505,16 +505,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "CustomProxyServerPort":
-					obj.CustomProxyServerPort = StringToInt(value);
+					connection.CustomProxyServerPort = StringToInt(value);
 					break;
 				
 				case "DataVersion":
-					obj.DataVersion = StringToInt(value);
+					connection.DataVersion = StringToInt(value);
 					break;				
 			}
 		}
 
-		private static void SetPropertiesRootConnection4(RootConnection obj, XmlReader reader)
+		private static void SetPropertiesRootConnection4(RootConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -522,35 +522,35 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "CustomProxyServerHost":
-					obj.CustomProxyServerHost = value;
+					connection.CustomProxyServerHost = value;
 					break;
 				
 				case "Domain":
-					obj.Domain = value;
+					connection.Domain = value;
 					break;
 				
 				case "HandbookDefaultCustomTemplateID":
-					obj.HandbookDefaultCustomTemplateID = value;
+					connection.HandbookDefaultCustomTemplateID = value;
 					break;
 				
 				case "SafePassword":
-					obj.SafePassword = value;
+					connection.SafePassword = value;
 					break;
 				
 				case "TreeViewCustomField1ColumnLabel":
-					obj.TreeViewCustomField1ColumnLabel = value;
+					connection.TreeViewCustomField1ColumnLabel = value;
 					break;
 				
 				case "TreeViewCustomField2ColumnLabel":
-					obj.TreeViewCustomField2ColumnLabel = value;
+					connection.TreeViewCustomField2ColumnLabel = value;
 					break;
 				
 				case "TreeViewCustomField3ColumnLabel":
-					obj.TreeViewCustomField3ColumnLabel = value;
+					connection.TreeViewCustomField3ColumnLabel = value;
 					break;
 				
 				case "UserName":
-					obj.UserName = value;
+					connection.UserName = value;
 					break;				
 			}
 		}
@@ -560,7 +560,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// leaves the existing property value untouched; it is not replaced with an empty array.
 		/// The switch then falls through, and the caller's next Read moves past the element.
 		/// </summary>
-		private static void SetPropertiesRootConnection5(RootConnection obj, XmlReader reader)
+		private static void SetPropertiesRootConnection5(RootConnection connection, XmlReader reader)
 		{
 			if (reader.IsEmptyElement) return;
 
@@ -569,20 +569,20 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "HandbookStyleSheets":
-					obj.HandbookStyleSheets = HandbookStyleSheetsListXml(reader);
+					connection.HandbookStyleSheets = HandbookStyleSheetsListXml(reader);
 					break;
 				
 				case "HandbookTemplates":
-					obj.HandbookTemplates = HandbookTemplatesListXml(reader);
+					connection.HandbookTemplates = HandbookTemplatesListXml(reader);
 					break;
 				
 				case "Permissions":
-					obj.Permissions = DataSourcePermissionListXml(reader);
+					connection.Permissions = DataSourcePermissionListXml(reader);
 					break;				
 			}
 		}
 
-		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RootConnection obj, string endElementName = "RootConnection")
+		private static void ConvertXmlToConnectionLoaderObject(XmlReader reader, RootConnection connection, string endElementName = "RootConnection")
 		{
 			if (reader.IsEmptyElement) return;
 
@@ -598,26 +598,26 @@ namespace Daldevel.RemoteDesktopManager.Business
 						switch (GetPropertyType(s_rootConnectionProperties, reader.Name))
 						{
 							case ConnectionLoaderPropertyType.Bool:
-								SetPropertiesRootConnection(obj, reader);
+								SetPropertiesRootConnection(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Enum:
-								SetPropertiesRootConnection2(obj, reader);
+								SetPropertiesRootConnection2(connection, reader);
 								break;
 
 							case ConnectionLoaderPropertyType.Int:
-								SetPropertiesRootConnection3(obj, reader);
+								SetPropertiesRootConnection3(connection, reader);
 								break;
 
 							// Complex values are the handbook lists and permissions. They are read
 							// through their own list readers, which consume the child elements.
 							case ConnectionLoaderPropertyType.Complex:
-								SetPropertiesRootConnection5(obj, reader);
+								SetPropertiesRootConnection5(connection, reader);
 								advanced = false;
 								break;
 
 							case ConnectionLoaderPropertyType.String:
-								SetPropertiesRootConnection4(obj, reader);
+								SetPropertiesRootConnection4(connection, reader);
 								break;
 
 							default:
@@ -638,7 +638,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Run-as flags are read as text and converted with StringToBool. Any other tag routed to
 		/// this group is consumed and dropped.
 		/// </summary>
-		private static void SetPropertiesRunAsConnection(RunAsConnection obj, XmlReader reader)
+		private static void SetPropertiesRunAsConnection(RunAsConnection connection, XmlReader reader)
 		{
 			var name = reader.Name;
 			var value = reader.ReadElementContentAsString();
@@ -646,11 +646,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			switch (name)
 			{
 				case "NetOnly":
-					obj.NetOnly = StringToBool(value);
+					connection.NetOnly = StringToBool(value);
 					break;
 				
 				case "PromptForCredentials":
-					obj.PromptForCredentials = StringToBool(value);
+					connection.PromptForCredentials = StringToBool(value);
 					break;				
 			}
 		}

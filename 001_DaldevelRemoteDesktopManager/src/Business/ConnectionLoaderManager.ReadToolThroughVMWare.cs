@@ -9,14 +9,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 	{
 		#region ReadInElement
 
-	    static void ReadInToolConnectionString(ToolConnection connection, XmlReader r)
+	    static void ReadInToolConnectionString(ToolConnection connection, XmlReader reader)
 	    {
 	        // Capture the name first, because ReadElementContentAsString moves the reader past the
-	        // end tag and r.Name then describes a different node.
-	        var name = r.Name;
+	        // end tag and reader.Name then describes a different node.
+	        var name = reader.Name;
 	        // This consumes the whole element, text and end tag. A name that matches none of the
 	        // branches below is still consumed, and its value is dropped without being logged.
-	        var value = r.ReadElementContentAsString();
+	        var value = reader.ReadElementContentAsString();
 
 	        if (name == ConnectionLoaderManagerStringsKey.ConnectionSubType)
 	        {
@@ -132,24 +132,24 @@ namespace Daldevel.RemoteDesktopManager.Business
 	        }
 	    }
 
-		static void ReadInToolConnectionComplex(ToolConnection c, XmlReader r)
+		static void ReadInToolConnectionComplex(ToolConnection connection, XmlReader reader)
 		{
 			// A self-closing credentials element has no content to read, so the reader is left
 			// where it is and the caller's loop moves on.
-			if (r.IsEmptyElement)
+			if (reader.IsEmptyElement)
 				return;
 
-			string typename = r.Name;
+			string typename = reader.Name;
 
 			if (typename == ConnectionLoaderManagerStringsKey.ILOCredentials)
 			{
 				// The current credentials are passed in along with the reader, and the result
 				// replaces the property.
-				c.ILOCredentials = ReadInILOCredentials(r, c.ILOCredentials);
+				connection.ILOCredentials = ReadInILOCredentials(reader, connection.ILOCredentials);
 			}
 			else if (typename == ConnectionLoaderManagerStringsKey.SpiceworksCredentials)
 			{
-				c.SpiceworksCredentials = ReadInSpiceworksCredentials(r, c.SpiceworksCredentials);
+				connection.SpiceworksCredentials = ReadInSpiceworksCredentials(reader, connection.SpiceworksCredentials);
 			}
 		}
 
@@ -157,70 +157,70 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Reads child elements into an existing connection until the end tag named endKey appears.
 		/// The reader must be positioned on the opening element.
 		/// </summary>
-		static void ReadInToolConnection(XmlReader r, ToolConnection connection, string endKey = "ToolConnection")
+		static void ReadInToolConnection(XmlReader reader, ToolConnection connection, string endKey = "ToolConnection")
 		{
 			// A self-closing element produces no EndElement node. Without this return, the loop
 			// would read past it, looking for an endKey that never comes.
-			if (r.IsEmptyElement)
+			if (reader.IsEmptyElement)
 				return;
 			
 			var exit = false;
 			var read = true;
 			// The loop also ends when the reader runs out of input. In that case, no error is
 			// raised here.
-			while (!exit && (!read || r.Read()))
+			while (!exit && (!read || reader.Read()))
 			{
 				read = true;
-				switch (r.NodeType)
+				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
 							// The lookup table decides which typed reader handles each child
 							// element name. Names it does not classify fall through to the default
 							// branch.
-							var depth = r.Depth;
-							var name = r.Name;
+							var depth = reader.Depth;
+							var name = reader.Name;
 							var consumed = false;
-							switch (GetPropertyType(s_toolConnectionProperties, r.Name))
+							switch (GetPropertyType(s_toolConnectionProperties, reader.Name))
 							{
 								case ConnectionLoaderPropertyType.Bool:
 									// This overload takes the connection and the reader itself.
 									// The per-type readers below instead parse a value string they
 									// have already read.
-									ReadInBool(connection, r);
+									ReadInBool(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.Enum:
-									ReadInEnum(connection, r);
+									ReadInEnum(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.Complex:
 									// Complex elements are only matched for the two credential
 									// blocks. Other complex names are neither logged nor skipped
 									// here.
-									ReadInToolConnectionComplex(connection, r);
+									ReadInToolConnectionComplex(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.String:
-									ReadInToolConnectionString(connection, r);
+									ReadInToolConnectionString(connection, reader);
 									consumed = true;
 									break;
 								default:
-									LogUnknownElement(r.Name);
+									LogUnknownElement(reader.Name);
 									// Skip consumes the unknown element with its whole subtree, so
 									// its nested children are never mistaken for properties of
 									// this connection.
-									r.Skip();
+									reader.Skip();
 									consumed = true;
 									break;
 							}
 							// A handler that consumed its element leaves the reader on the node after
 							// it, which must not be read past. Otherwise the reader is still on this
 							// element or its end tag.
-							read = !consumed && r.Depth == depth && r.Name == name;
+							read = !consumed && reader.Depth == depth && reader.Name == name;
 							break;
 						}
 					case XmlNodeType.EndElement:
 						// Only an end tag with this exact name stops the loop. End tags of nested
 						// elements that were only partly read are ignored.
-						if (r.Name == endKey)
+						if (reader.Name == endKey)
 						{
 							exit = true;
 						}
@@ -229,12 +229,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		static void ReadInVirtualBoxString(VirtualBoxConnection vBconnection, XmlReader r)
+		static void ReadInVirtualBoxString(VirtualBoxConnection vBconnection, XmlReader reader)
 		{
-			var name = r.Name;
+			var name = reader.Name;
 			// Value content is read as a string. Any conversion happens afterwards, in the branch
 			// that handles the matching name.
-			var value = r.ReadElementContentAsString();
+			var value = reader.ReadElementContentAsString();
 
 			// MachineName is the only string this type reads. Other string-classified names are
 			// consumed and discarded.
@@ -247,39 +247,39 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Same loop shape as the tool reader. Only string properties are accepted, and anything
 		/// else is logged and skipped.
 		/// </summary>
-		static void ReadInVirtualBoxConnection(XmlReader r, VirtualBoxConnection c, string endKey = "VirtualBoxConnection")
+		static void ReadInVirtualBoxConnection(XmlReader reader, VirtualBoxConnection connection, string endKey = "VirtualBoxConnection")
 		{
-			if (r.IsEmptyElement)
+			if (reader.IsEmptyElement)
 				return;
 
 			var exit = false;
 			var advanced = false;
-			while (!exit && (advanced || r.Read()))
+			while (!exit && (advanced || reader.Read()))
 			{
 				advanced = false;
-				var nodeType = r.NodeType;
+				var nodeType = reader.NodeType;
 
 				switch (nodeType)
 				{
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(s_virtualBoxConnectionProperties, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_virtualBoxConnectionProperties, reader.Name);
 
 							switch (type)
 							{
 								case ConnectionLoaderPropertyType.String:
-									ReadInVirtualBoxString(c, r);
+									ReadInVirtualBoxString(connection, reader);
 									break;
 								default:
-									LogUnknownElement(r.Name);
-									r.Skip();
+									LogUnknownElement(reader.Name);
+									reader.Skip();
 									break;
 							}
 							break;
 						}
 					case XmlNodeType.EndElement:
-						if (r.Name == endKey)
+						if (reader.Name == endKey)
 						{
 							exit = true;
 						}
@@ -288,10 +288,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 
-		static void ReadInVirtualPCBool(VirtualPCConnection vPconnection, XmlReader r)
+		static void ReadInVirtualPCBool(VirtualPCConnection vPconnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.Fullscreen)
 			{
@@ -304,10 +304,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				vPconnection.SinglePC = ReadInBool(value);
 			}
 		}
-		static void ReadInVirtualPCString(VirtualPCConnection vPconnection, XmlReader r)
+		static void ReadInVirtualPCString(VirtualPCConnection vPconnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.MachineName)
 			{
@@ -318,40 +318,40 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Accepts string and bool children. Enum and int names fall into the logged default
 		/// branch.
 		/// </summary>
-		static void ReadInVirtualPCConnection(XmlReader r, VirtualPCConnection c, string endKey = "VirtualPCConnection")
+		static void ReadInVirtualPCConnection(XmlReader reader, VirtualPCConnection connection, string endKey = "VirtualPCConnection")
 		{
-			if (r.IsEmptyElement)
+			if (reader.IsEmptyElement)
 				return;
 
 			var exit = false;
 			var advanced = false;
-			while (!exit && (advanced || r.Read()))
+			while (!exit && (advanced || reader.Read()))
 			{
 				advanced = false;
-				switch (r.NodeType)
+				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(s_virtualPCConnectionProperties, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_virtualPCConnectionProperties, reader.Name);
 
 							switch (type)
 							{
 								case ConnectionLoaderPropertyType.String:
-									ReadInVirtualPCString(c, r);
+									ReadInVirtualPCString(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.Bool:
-									ReadInVirtualPCBool(c, r);
+									ReadInVirtualPCBool(connection, reader);
 									break;
 								default:
-									LogUnknownElement(r.Name);
-									r.Skip();
+									LogUnknownElement(reader.Name);
+									reader.Skip();
 									break;
 							}
 							break;
 						}
 					case XmlNodeType.EndElement:
-						if (r.Name == endKey)
+						if (reader.Name == endKey)
 						{
 							exit = true;
 						}
@@ -360,10 +360,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 		
-		static void ReadInVMRCBool(VMRCConnection vmrcConnection, XmlReader r)
+		static void ReadInVMRCBool(VMRCConnection vmrcConnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.AdministratorMode)
 			{
@@ -380,10 +380,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				vmrcConnection.ViewOnlyMode = ReadInBool(value);
 			}
 		}
-		static void ReadInVMRCInt(VMRCConnection vmrcConnection, XmlReader r)
+		static void ReadInVMRCInt(VMRCConnection vmrcConnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.Port)
 			{
@@ -391,10 +391,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				vmrcConnection.Port = ReadInInt(value);
 			}
 		}
-		static void ReadInVMRCString(VMRCConnection vmrcConnection, XmlReader r)
+		static void ReadInVMRCString(VMRCConnection vmrcConnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.Domain)
 			{
@@ -420,43 +420,43 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Accepts bool, int and string children, each routed by the lookup for this connection
 		/// type.
 		/// </summary>
-		static void ReadInVMRCConnection(XmlReader r, VMRCConnection c, string endKey = "VMRCConnection")
+		static void ReadInVMRCConnection(XmlReader reader, VMRCConnection connection, string endKey = "VMRCConnection")
 		{
-			if (r.IsEmptyElement)
+			if (reader.IsEmptyElement)
 				return;
 
 			var exit = false;
 			var advanced = false;
-			while (!exit && (advanced || r.Read()))
+			while (!exit && (advanced || reader.Read()))
 			{
 				advanced = false;
-				switch (r.NodeType)
+				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(s_vmrcConnectionProperties, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_vmrcConnectionProperties, reader.Name);
 
 							switch (type)
 							{
 								case ConnectionLoaderPropertyType.Bool:
-									ReadInVMRCBool(c, r);
+									ReadInVMRCBool(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.Int:
-									ReadInVMRCInt(c, r);
+									ReadInVMRCInt(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.String:
-									ReadInVMRCString(c, r);
+									ReadInVMRCString(connection, reader);
 									break;
 								default:
-									LogUnknownElement(r.Name);
-									r.Skip();
+									LogUnknownElement(reader.Name);
+									reader.Skip();
 									break;
 							}
 							break;
 						}
 					case XmlNodeType.EndElement:
-						if (r.Name == endKey)
+						if (reader.Name == endKey)
 						{
 							exit = true;
 						}
@@ -465,10 +465,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 		}
 		
-		static void ReadInVMWareBool(VMWareConnection vconnection, XmlReader r)
+		static void ReadInVMWareBool(VMWareConnection vconnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.AlwaysAskForPassword)
 			{
@@ -485,10 +485,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				vconnection.UseWindowsCredential = ReadInBool(value);
 			}
 		}
-		static void ReadInVMWareEnum(VMWareConnection vconnection, XmlReader r)
+		static void ReadInVMWareEnum(VMWareConnection vconnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.Application)
 			{
@@ -501,10 +501,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 				vconnection.VMWareRemoteConsoleMode = ReadIN<VMWareConsoleType>(value);
 			}
 		}
-		static void ReadInVMWareString(VMWareConnection vconnection, XmlReader r)
+		static void ReadInVMWareString(VMWareConnection vconnection, XmlReader reader)
 		{
-			var name = r.Name;
-			var value = r.ReadElementContentAsString();
+			var name = reader.Name;
+			var value = reader.ReadElementContentAsString();
 
 			if (name == ConnectionLoaderManagerStringsKey.Domain)
 			{
@@ -540,44 +540,44 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Accepts bool, enum and string children. There is no int branch, so an int-classified
 		/// name is logged and skipped.
 		/// </summary>
-		static void ReadInVMWareConnection(XmlReader r, VMWareConnection c, string endKey = "VMWareConnection")
+		static void ReadInVMWareConnection(XmlReader reader, VMWareConnection connection, string endKey = "VMWareConnection")
 		{
-			if (r.IsEmptyElement)
+			if (reader.IsEmptyElement)
 				return;
 
 			bool exit = false;
 			bool advanced = false;
-			while (!exit && (advanced || r.Read()))
+			while (!exit && (advanced || reader.Read()))
 			{
 				advanced = false;
-				switch (r.NodeType)
+				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
 						{
 							advanced = true;
-							ConnectionLoaderPropertyType type = GetPropertyType(s_vmWareConnectionProperties, r.Name);
+							ConnectionLoaderPropertyType type = GetPropertyType(s_vmWareConnectionProperties, reader.Name);
 
 							switch (type)
 							{
 								case ConnectionLoaderPropertyType.Bool:
-									ReadInVMWareBool(c, r);
+									ReadInVMWareBool(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.Enum:
-									ReadInVMWareEnum(c, r);
+									ReadInVMWareEnum(connection, reader);
 									break;
 								case ConnectionLoaderPropertyType.String:
-									ReadInVMWareString(c, r);
+									ReadInVMWareString(connection, reader);
 									break;
 								default:
-									LogUnknownElement(r.Name);
-									r.Skip();
+									LogUnknownElement(reader.Name);
+									reader.Skip();
 									break;
 							}
 
 							break;
 						}
 					case XmlNodeType.EndElement:
-						if (r.Name == endKey)
+						if (reader.Name == endKey)
 						{
 							exit = true;
 						}

@@ -12,16 +12,16 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Reads the children of an autofill list element and loads each one as an item. A
         /// self-closing list gives an empty array, never null.
         /// </summary>
-        private static WebCustomAutoFillHtmlItem[] LoadWebBrowserCustomAutofillHtmlItem(XmlReader rdr)
+        private static WebCustomAutoFillHtmlItem[] LoadWebBrowserCustomAutofillHtmlItem(XmlReader reader)
         {
             // A self-closing element has no matching end tag, so reading on would run past the
             // list into the parent's nodes.
-            if (rdr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return new WebCustomAutoFillHtmlItem[0];
             List<WebCustomAutoFillHtmlItem> CustomAutoFillHtmlitems = new List<WebCustomAutoFillHtmlItem>();
-            while (rdr.Read())
+            while (reader.Read())
             {
-                switch (rdr.NodeType)
+                switch (reader.NodeType)
                 {
                     // Any end tag seen here is taken as the end of the list. Each child must
                     // therefore be read through its own end tag by the loader below before control
@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // A new item is made for every child element whatever its name. Text,
                         // whitespace and comment nodes between children are passed over.
                         WebCustomAutoFillHtmlItem _item = new WebCustomAutoFillHtmlItem();
-                        LoadXmlProperties(rdr, _item, "WebCustomAutoFillHtmlItem");
+                        LoadXmlProperties(reader, _item, "WebCustomAutoFillHtmlItem");
                         CustomAutoFillHtmlitems.Add(_item);
                         break;
                 }
@@ -45,20 +45,20 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Handles elements that hold nested content rather than a single value. A self-closing
         /// element leaves the current value untouched.
         /// </summary>
-        private static void LoadVPNConnectionMacComplex(VPNConnectionMac connection, XmlReader rdr)
+        private static void LoadVPNConnectionMacComplex(VPNConnectionMac connection, XmlReader reader)
         {
-            if (rdr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return;
-            string property = rdr.Name;
+            string property = reader.Name;
             switch (property)
             {
                 case "AddOn":
                     // The existing AddOn is passed in so the legacy loader can build on it rather
                     // than start over.
-                    connection.AddOn = LoadLegacyVPNConnectionCommandMac(rdr, connection.AddOn);
+                    connection.AddOn = LoadLegacyVPNConnectionCommandMac(reader, connection.AddOn);
                     break;
                 case "VPNConnectionCommands":
-                    connection.VPNConnectionCommands = LoadVPNConnectionCommandList(rdr);
+                    connection.VPNConnectionCommands = LoadVPNConnectionCommandList(reader);
                     break;
             }
         }
@@ -68,44 +68,44 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// reuse it under another wrapper name. End tags with other names, such as those of nested
         /// elements, do not stop it.
         /// </summary>
-        private static void LoadVPNConnectionMacProperties(XmlReader rdr, VPNConnectionMac connection, string elementEnd = "VPNConnectionMac")
+        private static void LoadVPNConnectionMacProperties(XmlReader reader, VPNConnectionMac connection, string elementEnd = "VPNConnectionMac")
         {
             // A self-closing element has no end tag to wait for, so the connection keeps its
             // defaults.
-            if (rdr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return;
 
             bool finished = false;
             bool advanced = false;
-            while (!finished && (advanced || rdr.Read()))
+            while (!finished && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (rdr.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
                         // The mapping table decides how each element is parsed. A name missing
                         // from it falls to the default branch.
-                        switch (GetPropertyMappingType(s_vpnConnectionMacProperties, rdr.Name))
+                        switch (GetPropertyMappingType(s_vpnConnectionMacProperties, reader.Name))
                         {
-                            case ConnectionLoaderPropertyType.Bool: LoadVPNConnectionMacBool(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.ByteArray: LoadVPNConnectionMacBytearray(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.Enum: LoadVPNConnectionMacEnum(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.Int: LoadVPNConnectionMacInt(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.Complex: LoadVPNConnectionMacComplex(connection, rdr); advanced = false; break;
-                            case ConnectionLoaderPropertyType.String: LoadVPNConnectionMacString(connection, rdr); break;
+                            case ConnectionLoaderPropertyType.Bool: LoadVPNConnectionMacBool(connection, reader); break;
+                            case ConnectionLoaderPropertyType.ByteArray: LoadVPNConnectionMacBytearray(connection, reader); break;
+                            case ConnectionLoaderPropertyType.Enum: LoadVPNConnectionMacEnum(connection, reader); break;
+                            case ConnectionLoaderPropertyType.Int: LoadVPNConnectionMacInt(connection, reader); break;
+                            case ConnectionLoaderPropertyType.Complex: LoadVPNConnectionMacComplex(connection, reader); advanced = false; break;
+                            case ConnectionLoaderPropertyType.String: LoadVPNConnectionMacString(connection, reader); break;
                             case ConnectionLoaderPropertyType.NullOrEmpty:
                             default:
                                 // Unknown or unmapped elements are reported and then skipped
                                 // whole. This keeps their children from being read as connection
                                 // properties.
-                                OnFallBackPropertiesExecution(rdr.Name);
-                                rdr.Skip();
+                                OnFallBackPropertiesExecution(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     case XmlNodeType.EndElement:
-                        if (rdr.Name == elementEnd)
+                        if (reader.Name == elementEnd)
                             finished = true;
                         break;
                 }
@@ -116,10 +116,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// moves the reader past the element and changes Name. The same order holds in every typed
         /// loader below.
         /// </summary>
-        private static void LoadWaykConnectionBool(WaykConnection connection, XmlReader rdr)
+        private static void LoadWaykConnectionBool(WaykConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            var value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            var value = reader.ReadElementContentAsString();
             // Names not listed here are still consumed but ignored, so the reader keeps its place.
             switch (property)
             {
@@ -131,10 +131,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Each enum is parsed from its stored text by ReadEnumFromString. MacUseOpenGL is a
         /// DefaultBoolean, not a plain bool.
         /// </summary>
-        private static void LoadWaykConnectionEnum(WaykConnection connection, XmlReader rdr)
+        private static void LoadWaykConnectionEnum(WaykConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            var value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            var value = reader.ReadElementContentAsString();
             switch (property)
             {
                 case "QualityMode": connection.QualityMode = ReadEnumFromString<WaykQualityMode>(value); break;
@@ -143,10 +143,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 case "MacUseOpenGL": connection.MacUseOpenGL = ReadEnumFromString<DefaultBoolean>(value); break;
             }
         }
-        private static void LoadWaykConnectionString(WaykConnection connection, XmlReader rdr)
+        private static void LoadWaykConnectionString(WaykConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            string value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            string value = reader.ReadElementContentAsString();
             switch (property)
             {
                 case "Host": connection.Host = value; break;
@@ -157,10 +157,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Port is the only integer property. Other names mapped to Int are read and dropped.
         /// </summary>
-        private static void LoadWaykConnectionInt(WaykConnection connection, XmlReader rdr)
+        private static void LoadWaykConnectionInt(WaykConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            var value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            var value = reader.ReadElementContentAsString();
             switch (property)
             {
                 case "Port": connection.Port = StringToInt(value); break;
@@ -171,35 +171,35 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// walker. There is no ByteArray or Complex branch here, so names mapped to those types are
         /// reported and skipped.
         /// </summary>
-        private static void LoadWaykConnectionProperties(XmlReader rdr, WaykConnection connection, string elementEnd = "WaykConnection")
+        private static void LoadWaykConnectionProperties(XmlReader reader, WaykConnection connection, string elementEnd = "WaykConnection")
         {
-            if (rdr.IsEmptyElement)
+            if (reader.IsEmptyElement)
                 return;
 
             bool finished = false;
             bool advanced = false;
-            while (!finished && (advanced || rdr.Read()))
+            while (!finished && (advanced || reader.Read()))
             {
                 advanced = false;
-                switch (rdr.NodeType)
+                switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         advanced = true;
-                        switch (GetPropertyMappingType(s_waykConnectionProperties, rdr.Name))
+                        switch (GetPropertyMappingType(s_waykConnectionProperties, reader.Name))
                         {
-                            case ConnectionLoaderPropertyType.Bool: LoadWaykConnectionBool(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.Enum: LoadWaykConnectionEnum(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.Int: LoadWaykConnectionInt(connection, rdr); break;
-                            case ConnectionLoaderPropertyType.String: LoadWaykConnectionString(connection, rdr); break;
+                            case ConnectionLoaderPropertyType.Bool: LoadWaykConnectionBool(connection, reader); break;
+                            case ConnectionLoaderPropertyType.Enum: LoadWaykConnectionEnum(connection, reader); break;
+                            case ConnectionLoaderPropertyType.Int: LoadWaykConnectionInt(connection, reader); break;
+                            case ConnectionLoaderPropertyType.String: LoadWaykConnectionString(connection, reader); break;
                             case ConnectionLoaderPropertyType.NullOrEmpty:
                             default:
-                                OnFallBackPropertiesExecution(rdr.Name);
-                                rdr.Skip();
+                                OnFallBackPropertiesExecution(reader.Name);
+                                reader.Skip();
                                 break;
                         }
                         break;
                     case XmlNodeType.EndElement:
-                        if (rdr.Name == elementEnd)
+                        if (reader.Name == elementEnd)
                             finished = true;
                         break;
                 }
@@ -208,10 +208,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// <summary>
         /// Each flag is converted with StringToBool. Names not listed are read and discarded.
         /// </summary>
-        private static void LoadWebConnectionBool(WebConnection connection, XmlReader rdr)
+        private static void LoadWebConnectionBool(WebConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            string value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            string value = reader.ReadElementContentAsString();
             switch (property)
             {
                 case "AlwaysLaunchOnProtocolRequest": connection.AlwaysLaunchOnProtocolRequest = StringToBool(value); break;
@@ -244,10 +244,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Proxy, one-time-password and tab settings are held as enums and parsed by name from the
         /// stored text.
         /// </summary>
-        private static void LoadWebConnectionEnum(WebConnection connection, XmlReader rdr)
+        private static void LoadWebConnectionEnum(WebConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            var value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            var value = reader.ReadElementContentAsString();
             switch (property)
             {
                 case "AuthenticationMode": connection.AuthenticationMode = ReadEnumFromString<WebBrowserAuthenticationMode>(value); break;
@@ -268,10 +268,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Refresh timers, the OTP time step, proxy port, resubmit timeout and zoom are parsed with
         /// StringToInt. Any range check is left to the properties themselves.
         /// </summary>
-        private static void LoadWebConnectionInt(WebConnection connection, XmlReader rdr)
+        private static void LoadWebConnectionInt(WebConnection connection, XmlReader reader)
         {
-            string property = rdr.Name;
-            var value = rdr.ReadElementContentAsString();
+            string property = reader.Name;
+            var value = reader.ReadElementContentAsString();
             switch (property)
             {
                 case "AutomaticRefreshTime": connection.AutomaticRefreshTime = StringToInt(value); break;
