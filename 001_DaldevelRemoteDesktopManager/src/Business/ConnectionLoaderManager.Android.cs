@@ -547,7 +547,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return new PasswordListItem[0];
             }
 
-            var res = new List<PasswordListItem>();
+            var items = new List<PasswordListItem>();
 
             while (
                 reader.Read())
@@ -559,19 +559,19 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // The end name passed is always "PasswordListItem", whatever the child
                         // element is actually called.
                         LoadItem(reader, field, "PasswordListItem");
-                        res.Add(field);
+                        items.Add(field);
                         break;
                     // Any end element that reaches this switch closes the list, and the fields
                     // gathered so far are returned.
                     case XmlNodeType.EndElement:
-                        return res.ToArray();
+                        return items.ToArray();
 
                 }
             }
 
             // This line is reached only if the input runs out before the list's end element. The
             // fields read up to that point are returned.
-            return res.ToArray();
+            return items.ToArray();
         }
 
 

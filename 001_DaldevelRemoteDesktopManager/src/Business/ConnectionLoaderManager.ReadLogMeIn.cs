@@ -567,12 +567,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
-                        PasswordHistory p = new PasswordHistory();
+                        PasswordHistory history = new PasswordHistory();
                         // The nested parser is given "PasswordHistory" as the end tag name that
                         // stops it.
-                        ParsePasswordHistory(reader, p, "PasswordHistory");
+                        ParsePasswordHistory(reader, history, "PasswordHistory");
 
-                        passwordHistory.Add(p);
+                        passwordHistory.Add(history);
                         break;
 
                     case XmlNodeType.EndElement:

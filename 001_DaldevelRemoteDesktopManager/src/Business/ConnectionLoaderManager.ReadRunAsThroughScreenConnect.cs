@@ -145,19 +145,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             string name = item.Name;
             string content = item.ReadElementContentAsString();
-            bool b = ConvertToBool(content);
+            bool value = ConvertToBool(content);
 
             if (name == "LargeIconsForRoot")
             {
-                connection.LargeIconsForRoot = b;
+                connection.LargeIconsForRoot = value;
             }
             else if (name == "ShowFilesInTreeView")
             {
-                connection.ShowFilesInTreeView = b;
+                connection.ShowFilesInTreeView = value;
             }
             else if (name == "ShowLocalFiles")
             {
-                connection.ShowLocalFiles = b;
+                connection.ShowLocalFiles = value;
             }
         }
 
@@ -282,67 +282,67 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             string name = item.Name;
             string content = item.ReadElementContentAsString();
-            bool b = ConvertToBool(content);
+            bool value = ConvertToBool(content);
 
             if (name == "AllowCopy")
             {
-                connection.AllowCopy = b;
+                connection.AllowCopy = value;
             }
             else if (name == "AlwaysAskForPassword")
             {
-                connection.AlwaysAskForPassword = b;
+                connection.AlwaysAskForPassword = value;
             }
             else if (name == "Anonymous")
             {
-                connection.Anonymous = b;
+                connection.Anonymous = value;
             }
             else if (name == "ClearCommandChannel")
             {
-                connection.ClearCommandChannel = b;
+                connection.ClearCommandChannel = value;
             }
             else if (name == "LogToFile")
             {
-                connection.LogToFile = b;
+                connection.LogToFile = value;
             }
             else if (name == "PassiveMode")
             {
-                connection.PassiveMode = b;
+                connection.PassiveMode = value;
             }
             else if (name == "PrivateKeyPromptForPassPhrase")
             {
-                connection.PrivateKeyPromptForPassPhrase = b;
+                connection.PrivateKeyPromptForPassPhrase = value;
             }
             else if (name == "ProxyBypassOnLocal")
             {
-                connection.ProxyBypassOnLocal = b;
+                connection.ProxyBypassOnLocal = value;
             }
             else if (name == "SecureTransfers")
             {
-                connection.SecureTransfers = b;
+                connection.SecureTransfers = value;
             }
             else if (name == "ShowFilesInTreeView")
             {
-                connection.ShowFilesInTreeView = b;
+                connection.ShowFilesInTreeView = value;
             }
             else if (name == "ShowHiddenFiles")
             {
-                connection.ShowHiddenFiles = b;
+                connection.ShowHiddenFiles = value;
             }
             else if (name == "ShowLocalFiles")
             {
-                connection.ShowLocalFiles = b;
+                connection.ShowLocalFiles = value;
             }
             else if (name == "ShowLogs")
             {
-                connection.ShowLogs = b;
+                connection.ShowLogs = value;
             }
             else if (name == "UseProxy")
             {
-                connection.UseProxy = b;
+                connection.UseProxy = value;
             }
             else if (name == "UseSshAuthenticationAgent")
             {
-                connection.UseSshAuthenticationAgent = b;
+                connection.UseSshAuthenticationAgent = value;
             }
         }
 
@@ -374,19 +374,19 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             string name = item.Name;
             string content = item.ReadElementContentAsString();
-            int num = ConvertToInt(content);
+            int value = ConvertToInt(content);
 
             if (name == "Port")
             {
-                connection.Port = num;
+                connection.Port = value;
             }
             else if (name == "ProxyPort")
             {
-                connection.ProxyPort = num;
+                connection.ProxyPort = value;
             }
             else if (name == "VerboseLevel")
             {
-                connection.VerboseLevel = num;
+                connection.VerboseLevel = value;
             }
         }
 
@@ -552,31 +552,31 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             string name = item.Name;
             string content = item.ReadElementContentAsString();
-            bool b = ConvertToBool(content);
+            bool value = ConvertToBool(content);
 
             if (name == "AlwaysAskForPassword")
             {
-                connection.AlwaysAskForPassword = b;
+                connection.AlwaysAskForPassword = value;
             }
             else if (name == "AlwaysAskForSession")
             {
-                connection.AlwaysAskForSession = b;
+                connection.AlwaysAskForSession = value;
             }
             else if (name == "AutoCreateSession")
             {
-                connection.AutoCreateSession = b;
+                connection.AutoCreateSession = value;
             }
             else if (name == "SessionNameAsFilter")
             {
-                connection.SessionNameAsFilter = b;
+                connection.SessionNameAsFilter = value;
             }
             else if (name == "TrustThisDevice")
             {
-                connection.TrustThisDevice = b;
+                connection.TrustThisDevice = value;
             }
             else if (name == "UseOneTimePassword")
             {
-                connection.UseOneTimePassword = b;
+                connection.UseOneTimePassword = value;
             }
         }
 

@@ -423,13 +423,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 				switch (type)
 				{
 					case XmlNodeType.Element:
-						var v = new VPNConnectionCommand();
+						var command = new VPNConnectionCommand();
 						// ReadVPNConnectionCommand is expected to leave the reader on the
 						// command's own end tag. Otherwise the EndElement case below would end the
 						// collection after the first item.
-						ReadVPNConnectionCommand(reader, v, "VPNConnectionCommand");
+						ReadVPNConnectionCommand(reader, command, "VPNConnectionCommand");
 
-						value.Add(v);
+						value.Add(command);
 						break;
 
 					case XmlNodeType.EndElement:

@@ -26,14 +26,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// character before the XML declaration.
 			data = StringUtils.RemoveBOM(data);
 
-            using (var sr = new StringReader(data))
+            using (var stringReader = new StringReader(data))
             {
             	var settings = new XmlReaderSettings();
             	// With Ignore, a DOCTYPE in the text is skipped instead of throwing, and its
             	// entities are not expanded. LoadConnections does not set this, so the two entry
             	// points can accept different input.
             	settings.DtdProcessing = DtdProcessing.Ignore;
-            	var reader = XmlReader.Create(sr, settings);
+            	var reader = XmlReader.Create(stringReader, settings);
             	
                 // If there is no <Connection> element, the reader ends up at EOF with an empty
                 // name, and LoadConnectionFromReader then returns null.
@@ -68,11 +68,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return null;
 			}
 
-			var l = new List<Connection>();
+			var connections = new List<Connection>();
 
-            using (var sr = new StringReader(data))
+            using (var stringReader = new StringReader(data))
             {
-                var reader = XmlReader.Create(sr);
+                var reader = XmlReader.Create(stringReader);
 
                 while (!reader.EOF)
                 {
@@ -80,19 +80,19 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // the usual exit from the loop.
                     if (!reader.ReadToFollowing(@"Connection"))
                     {
-                        return l.ToArray();
+                        return connections.ToArray();
                     }
 
-                    var c = LoadConnectionFromReader(reader, @"Connection");
+                    var connection = LoadConnectionFromReader(reader, @"Connection");
 
-                    if (c != null)
+                    if (connection != null)
 					{
-						l.Add(c);
+						connections.Add(connection);
 					}
                 }
             }
 
-            return l.ToArray();
+            return connections.ToArray();
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
             var finished = false;
-            var l = new List<string>();
+            var values = new List<string>();
             reader.Read();
 
             while (!finished && !reader.EOF)
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // ReadElementContentAsString moves past the child's end tag, so the reader
                         // is already on the next sibling or on the wrapper's end tag.
                         var item = reader.ReadElementContentAsString();
-                        l.Add(item);
+                        values.Add(item);
                         break;
                     case XmlNodeType.EndElement:
                         finished = true;
@@ -205,7 +205,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
             }
 
-            return l.ToArray();
+            return values.ToArray();
 		}
 
 		/// <summary>
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
             var finished = false;
-            var l = new List<Guid>();
+            var ids = new List<Guid>();
             reader.Read();
 
             while (!finished && !reader.EOF)
@@ -229,7 +229,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     case XmlNodeType.Element:
                         var item = reader.ReadElementContentAsString();
-                        l.Add(ReadGuid(item));
+                        ids.Add(ReadGuid(item));
                         break;
                     case XmlNodeType.EndElement:
                         finished = true;
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
             }
 
-            return l.ToArray();
+            return ids.ToArray();
 		}
 
         internal static uint ReadUInt(string dataString)
