@@ -9,8 +9,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 {
 	public partial class Connection
 	{
-		private static bool cb0ddcb00ab6fdf946cf8dd1b8a5ebbe7;
-		private static bool c10a5b3fefb8d31fde6ea6bf1f6a4cd58;
+		private static bool isLoading;
+		private static bool keepStamp;
 
 		/// <summary>
 		/// The writable properties that carry a [DefaultValue], read once for every entry.

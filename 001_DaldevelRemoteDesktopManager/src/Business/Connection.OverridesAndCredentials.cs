@@ -387,15 +387,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 					return Parent.ToString().EnsureTraillingSlash() + NameExpanded;
 				}
 
-				string gp = GroupMain.NullToEmpty();
-				string nm = NameExpanded.NullToEmpty();
+				string mainGroup = GroupMain.NullToEmpty();
+				string expandedName = NameExpanded.NullToEmpty();
 				if (string.IsNullOrEmpty(GroupMain))
-					return nm;
+					return expandedName;
 
-				if (string.IsNullOrEmpty(nm))
+				if (string.IsNullOrEmpty(expandedName))
 					return GroupMain;
                 
-                return gp.EnsureTraillingSlash() + nm;
+                return mainGroup.EnsureTraillingSlash() + expandedName;
 			}
 
 		}
@@ -1005,13 +1005,13 @@ namespace Daldevel.RemoteDesktopManager.Business
 				// Scans every loaded connection for a Contact whose ID, written as text, equals
 				// the link. The first match wins. When none matches, the cached value is returned
 				// unchanged.
-				foreach (var tmp in items)
+				foreach (var candidate in items)
 				{
-					if (tmp.connectionType == ConnectionType.Contact)
+					if (candidate.connectionType == ConnectionType.Contact)
 					{
-						if (tmp.ID.ToString() == contactID)
+						if (candidate.ID.ToString() == contactID)
 						{
-							contactReference = tmp.Name;
+							contactReference = candidate.Name;
 							break;
 						}
 					}

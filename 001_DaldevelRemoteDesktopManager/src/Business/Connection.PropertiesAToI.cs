@@ -923,11 +923,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return cb0ddcb00ab6fdf946cf8dd1b8a5ebbe7;
+				return isLoading;
 			}
 			set
 			{
-				cb0ddcb00ab6fdf946cf8dd1b8a5ebbe7 = value;
+				isLoading = value;
 			}
 		}
 
@@ -935,11 +935,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			get
 			{
-				return c10a5b3fefb8d31fde6ea6bf1f6a4cd58;
+				return keepStamp;
 			}
 			set
 			{
-				c10a5b3fefb8d31fde6ea6bf1f6a4cd58 = value;
+				keepStamp = value;
 			}
 		}
 

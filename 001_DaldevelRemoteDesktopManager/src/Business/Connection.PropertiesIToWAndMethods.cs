@@ -1183,7 +1183,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public Connection Clone(bool isCopy, bool cloneSubConnections)
 		{
 			string repository = RepositoryID;
-			bool tmp = this.AllowPasswordVariable;
+			bool allowPasswordVariable = this.AllowPasswordVariable;
 
 			try
 			{
@@ -1231,14 +1231,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 						}
 					}
 
-					connection.AllowPasswordVariable = tmp;
+					connection.AllowPasswordVariable = allowPasswordVariable;
 				}
 
 				return connection;
 			}
 			finally
 			{
-				this.AllowPasswordVariable = tmp;
+				this.AllowPasswordVariable = allowPasswordVariable;
 
 				// Reading RepositoryID above may have filled it lazily from the data source
 				// service. Writing it back keeps the source holding that same value after the
