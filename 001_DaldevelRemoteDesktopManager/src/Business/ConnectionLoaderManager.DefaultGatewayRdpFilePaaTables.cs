@@ -12,34 +12,34 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void InitializeMappingDefault()
 		{
-			_mappingDefault.Add(cs_text.IconName, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.PreventWallpaperChange, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.PreRendering, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.OverrideProtocolDefaultPort, ConnectionLoaderPropertyType.Int);
-			_mappingDefault.Add(cs_text.ScreenResolution, ConnectionLoaderPropertyType.Int);
-			_mappingDefault.Add(cs_text.ScreenColorDepth, ConnectionLoaderPropertyType.Int);
-			_mappingDefault.Add(cs_text.Environment, ConnectionLoaderPropertyType.Int);
+			_mappingDefault.Add(DisplaySettingNames.IconName, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.PreventWallpaperChange, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.PreRendering, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.OverrideProtocolDefaultPort, ConnectionLoaderPropertyType.Int);
+			_mappingDefault.Add(DisplaySettingNames.ScreenResolution, ConnectionLoaderPropertyType.Int);
+			_mappingDefault.Add(DisplaySettingNames.ScreenColorDepth, ConnectionLoaderPropertyType.Int);
+			_mappingDefault.Add(DisplaySettingNames.Environment, ConnectionLoaderPropertyType.Int);
 			// CustomOptions and CustomOptions3 are read as numbers, while CustomOptions2 is read
 			// as a choice list. Keep each entry's type as it is rather than copying it from a
 			// neighbouring key.
-			_mappingDefault.Add(cs_text.CustomOptions, ConnectionLoaderPropertyType.Int);
-			_mappingDefault.Add(cs_text.Contraintes, ConnectionLoaderPropertyType.String);
-			_mappingDefault.Add(cs_text.Credentials, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.CreateBy, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.ConnectionGatewayType, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.CustomOptions, ConnectionLoaderPropertyType.Int);
+			_mappingDefault.Add(DisplaySettingNames.Contraintes, ConnectionLoaderPropertyType.String);
+			_mappingDefault.Add(DisplaySettingNames.Credentials, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.CreateBy, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.ConnectionGatewayType, ConnectionLoaderPropertyType.Enum);
 			// MetaInformation is the only entry here read as a nested object rather than as a
 			// single value.
-			_mappingDefault.Add(cs_text.MetaInformation, ConnectionLoaderPropertyType.Complex);
-			_mappingDefault.Add(cs_text.CustomOptions2, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.EncryptionSettings, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.CustomOptions3, ConnectionLoaderPropertyType.Int);
-			_mappingDefault.Add(cs_text.ForceLowerSpeedNetwork, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.TemporaryValidationMessage, ConnectionLoaderPropertyType.String);
-			_mappingDefault.Add(cs_text.Printers, ConnectionLoaderPropertyType.Enum);
-			_mappingDefault.Add(cs_text.GatewayParameters, ConnectionLoaderPropertyType.String);
-			_mappingDefault.Add(cs_text.DataEntry, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.MetaInformation, ConnectionLoaderPropertyType.Complex);
+			_mappingDefault.Add(DisplaySettingNames.CustomOptions2, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.EncryptionSettings, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.CustomOptions3, ConnectionLoaderPropertyType.Int);
+			_mappingDefault.Add(DisplaySettingNames.ForceLowerSpeedNetwork, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.TemporaryValidationMessage, ConnectionLoaderPropertyType.String);
+			_mappingDefault.Add(DisplaySettingNames.Printers, ConnectionLoaderPropertyType.Enum);
+			_mappingDefault.Add(DisplaySettingNames.GatewayParameters, ConnectionLoaderPropertyType.String);
+			_mappingDefault.Add(DisplaySettingNames.DataEntry, ConnectionLoaderPropertyType.Enum);
 			// FilesEditors is read as a list of text values, not as one text.
-			_mappingDefault.Add(cs_text.FilesEditors, ConnectionLoaderPropertyType.StringArray);
+			_mappingDefault.Add(DisplaySettingNames.FilesEditors, ConnectionLoaderPropertyType.StringArray);
 		}
 		#endregion
 
@@ -51,11 +51,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void InitializeMappingGateway()
 		{
-			_mappingGateway.Add(cs_text.HostName, ConnectionLoaderPropertyType.String);
-			_mappingGateway.Add(cs_text.Description, ConnectionLoaderPropertyType.String);
-			_mappingGateway.Add(cs_text.Port, ConnectionLoaderPropertyType.String);
-			_mappingGateway.Add(cs_text.UserName, ConnectionLoaderPropertyType.String);
-			_mappingGateway.Add(cs_text.Name, ConnectionLoaderPropertyType.String);
+			_mappingGateway.Add(DisplaySettingNames.HostName, ConnectionLoaderPropertyType.String);
+			_mappingGateway.Add(DisplaySettingNames.Description, ConnectionLoaderPropertyType.String);
+			_mappingGateway.Add(DisplaySettingNames.Port, ConnectionLoaderPropertyType.String);
+			_mappingGateway.Add(DisplaySettingNames.UserName, ConnectionLoaderPropertyType.String);
+			_mappingGateway.Add(DisplaySettingNames.Name, ConnectionLoaderPropertyType.String);
 		}
 		#endregion
 
@@ -66,23 +66,23 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void InitializeMappingRDPFile()
 		{
-			_mappingRDPFile.Add(cs_text.UseEmbeddedBitmapCache, ConnectionLoaderPropertyType.Bool);
-			_mappingRDPFile.Add(cs_text.RDPFile_bitmapcachepersistenable, ConnectionLoaderPropertyType.Bool);
-			_mappingRDPFile.Add(cs_text.RDPFile_usemultimon, ConnectionLoaderPropertyType.Bool);
-			_mappingRDPFile.Add(cs_text.RDPFile_additionalredirectionsettings, ConnectionLoaderPropertyType.String);
-			_mappingRDPFile.Add(cs_text.RDPFile_RemoteApplicationName, ConnectionLoaderPropertyType.String);
-			_mappingRDPFile.Add(cs_text.RDPFile_RemoteApplicationIcon, ConnectionLoaderPropertyType.String);
-			_mappingRDPFile.Add(cs_text.RDPFile_RedirectionAudioMode, ConnectionLoaderPropertyType.String);
-			_mappingRDPFile.Add(cs_text.RDPFile_prompt_for_credentials, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.UseEmbeddedBitmapCache, ConnectionLoaderPropertyType.Bool);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_bitmapcachepersistenable, ConnectionLoaderPropertyType.Bool);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_usemultimon, ConnectionLoaderPropertyType.Bool);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_additionalredirectionsettings, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_RemoteApplicationName, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_RemoteApplicationIcon, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_RedirectionAudioMode, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_prompt_for_credentials, ConnectionLoaderPropertyType.String);
 			// The security-layer option is read as a number, while the credentials prompt just
 			// above it is read as text.
-			_mappingRDPFile.Add(cs_text.RDPFile_negotiate_security_layer, ConnectionLoaderPropertyType.Int);
-			_mappingRDPFile.Add(cs_text.RDPFile_NetworkConnectionType, ConnectionLoaderPropertyType.Enum);
-			_mappingRDPFile.Add(cs_text.RDPFile_audiocapturemode, ConnectionLoaderPropertyType.String);
-			_mappingRDPFile.Add(cs_text.Port, ConnectionLoaderPropertyType.String);
-			_mappingRDPFile.Add(cs_text.Sync, ConnectionLoaderPropertyType.Bool);
-			_mappingRDPFile.Add(cs_text.AuthenticationLevel, ConnectionLoaderPropertyType.Bool);
-			_mappingRDPFile.Add(cs_text.AudioMode, ConnectionLoaderPropertyType.Bool);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_negotiate_security_layer, ConnectionLoaderPropertyType.Int);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_NetworkConnectionType, ConnectionLoaderPropertyType.Enum);
+			_mappingRDPFile.Add(DisplaySettingNames.RDPFile_audiocapturemode, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.Port, ConnectionLoaderPropertyType.String);
+			_mappingRDPFile.Add(DisplaySettingNames.Sync, ConnectionLoaderPropertyType.Bool);
+			_mappingRDPFile.Add(DisplaySettingNames.AuthenticationLevel, ConnectionLoaderPropertyType.Bool);
+			_mappingRDPFile.Add(DisplaySettingNames.AudioMode, ConnectionLoaderPropertyType.Bool);
 		}
 		#endregion
 
@@ -93,27 +93,27 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void InitializeMappingPAA()
 		{
-			_mappingPAA.Add(cs_text.Session, ConnectionLoaderPropertyType.Enum);
-			_mappingPAA.Add(cs_text.Tags, ConnectionLoaderPropertyType.Enum);
-			_mappingPAA.Add(cs_text.Application, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.ID, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.Credential, ConnectionLoaderPropertyType.Enum);
-			_mappingPAA.Add(cs_text.Description, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.ProtocolType, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.Profil, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.SplashScreenType, ConnectionLoaderPropertyType.Enum);
-			_mappingPAA.Add(cs_text.UseProfil, ConnectionLoaderPropertyType.Bool);
-			_mappingPAA.Add(cs_text.UseSplashScreen, ConnectionLoaderPropertyType.Bool);
+			_mappingPAA.Add(DisplaySettingNames.Session, ConnectionLoaderPropertyType.Enum);
+			_mappingPAA.Add(DisplaySettingNames.Tags, ConnectionLoaderPropertyType.Enum);
+			_mappingPAA.Add(DisplaySettingNames.Application, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.ID, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.Credential, ConnectionLoaderPropertyType.Enum);
+			_mappingPAA.Add(DisplaySettingNames.Description, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.ProtocolType, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.Profil, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.SplashScreenType, ConnectionLoaderPropertyType.Enum);
+			_mappingPAA.Add(DisplaySettingNames.UseProfil, ConnectionLoaderPropertyType.Bool);
+			_mappingPAA.Add(DisplaySettingNames.UseSplashScreen, ConnectionLoaderPropertyType.Bool);
 			// The splash-screen duration and the two date fields are read as text, not as numbers
 			// or dates.
-			_mappingPAA.Add(cs_text.SplashScreenDuration, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.CreationDate, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.Port, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.LastModification, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.Client, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.UseMessageBox, ConnectionLoaderPropertyType.Enum);
-			_mappingPAA.Add(cs_text.XSLTFile, ConnectionLoaderPropertyType.String);
-			_mappingPAA.Add(cs_text.ConnectionType, ConnectionLoaderPropertyType.Enum);
+			_mappingPAA.Add(DisplaySettingNames.SplashScreenDuration, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.CreationDate, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.Port, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.LastModification, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.Client, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.UseMessageBox, ConnectionLoaderPropertyType.Enum);
+			_mappingPAA.Add(DisplaySettingNames.XSLTFile, ConnectionLoaderPropertyType.String);
+			_mappingPAA.Add(DisplaySettingNames.ConnectionType, ConnectionLoaderPropertyType.Enum);
 		}
 		#endregion
 	}

@@ -278,7 +278,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// <summary>
     /// The setting names of the display pieces of the loader; each name is the text of its element.
     /// </summary>
-    internal static class cs_text
+    internal static class DisplaySettingNames
     {
         public const string Application = "Application";
         public const string AudioMode = "AudioMode";
@@ -343,7 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     /// <summary>
     /// The setting names of the command pieces of the loader; each name is the text of its element.
     /// </summary>
-    internal static class L
+    internal static class CommandSettingNames
     {
         public const string Conn_AutoExecute = "Conn_AutoExecute";
         public const string Conn_AutoExecuteCommand = "Conn_AutoExecuteCommand";
@@ -768,7 +768,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             /// <summary>
             /// The element names of the event settings.
             /// </summary>
-            internal static class Tr
+            internal static class EventSettingNames
             {
                 internal const string AfterConnectionCommandLine = "AfterConnectionCommandLine";
                 internal const string AfterConnectionCopyToClipboard = "AfterConnectionCopyToClipboard";

@@ -28,153 +28,153 @@ namespace Daldevel.RemoteDesktopManager.Business
             var readElementContentCC = reader.ReadElementContentAsString();
 
             // Names are compared with string ==, which is ordinal and case-sensitive. Each stored
-            // element name must therefore match its Language.Tr member exactly. If no branch
+            // element name must therefore match its Language.EventSettingNames member exactly. If no branch
             // matches, the content has already been consumed and is discarded.
-            if (elementName == Language.Tr.AfterConnectionPowerShellNoExit)
+            if (elementName == Language.EventSettingNames.AfterConnectionPowerShellNoExit)
             {
                 connectionEvents.AfterConnectionPowerShellNoExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionPowerShellResizeWindow)
+            else if (elementName == Language.EventSettingNames.AfterConnectionPowerShellResizeWindow)
             {
                 connectionEvents.AfterConnectionPowerShellResizeWindow = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionPowerShellRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.AfterConnectionPowerShellRunIn64Bits)
             {
                 connectionEvents.AfterConnectionPowerShellRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionRunAsAdmin)
+            else if (elementName == Language.EventSettingNames.AfterConnectionRunAsAdmin)
             {
                 connectionEvents.AfterConnectionRunAsAdmin = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.AfterConnectionRunIn64Bits)
             {
                 connectionEvents.AfterConnectionRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacroEnabled)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacroEnabled)
             {
                 connectionEvents.AfterConnectionTypingMacroEnabled = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionUseDefaultWorkingDirectory)
+            else if (elementName == Language.EventSettingNames.AfterConnectionUseDefaultWorkingDirectory)
             {
                 connectionEvents.AfterConnectionUseDefaultWorkingDirectory = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionWaitForExit)
+            else if (elementName == Language.EventSettingNames.AfterConnectionWaitForExit)
             {
                 connectionEvents.AfterConnectionWaitForExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterDisconnectionPowerShellNoExit)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionPowerShellNoExit)
             {
                 connectionEvents.AfterDisconnectionPowerShellNoExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterDisconnectionPowerShellResizeWindow)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionPowerShellResizeWindow)
             {
                 connectionEvents.AfterDisconnectionPowerShellResizeWindow = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterDisconnectionPowerShellRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionPowerShellRunIn64Bits)
             {
                 connectionEvents.AfterDisconnectionPowerShellRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterDisconnectionWaitForExit)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionWaitForExit)
             {
                 connectionEvents.AfterDisconnectionWaitForExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionPowerShellNoExit)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionPowerShellNoExit)
             {
                 connectionEvents.BeforeConnectionPowerShellNoExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionPowerShellResizeWindow)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionPowerShellResizeWindow)
             {
                 connectionEvents.BeforeConnectionPowerShellResizeWindow = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionPowerShellRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionPowerShellRunIn64Bits)
             {
                 connectionEvents.BeforeConnectionPowerShellRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionPromptMessageLate)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionPromptMessageLate)
             {
                 connectionEvents.BeforeConnectionPromptMessageLate = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionWaitForExit)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionWaitForExit)
             {
                 connectionEvents.BeforeConnectionWaitForExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionPowerShellNoExit)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionPowerShellNoExit)
             {
                 connectionEvents.BeforeDisconnectionPowerShellNoExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionPowerShellResizeWindow)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionPowerShellResizeWindow)
             {
                 connectionEvents.BeforeDisconnectionPowerShellResizeWindow = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionPowerShellRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionPowerShellRunIn64Bits)
             {
                 connectionEvents.BeforeDisconnectionPowerShellRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionRunAsAdmin)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionRunAsAdmin)
             {
                 connectionEvents.BeforeDisconnectionRunAsAdmin = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionRunIn64Bits)
             {
                 connectionEvents.BeforeDisconnectionRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionUseDefaultWorkingDirectory)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionUseDefaultWorkingDirectory)
             {
                 connectionEvents.BeforeDisconnectionUseDefaultWorkingDirectory = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionWaitForExit)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionWaitForExit)
             {
                 connectionEvents.BeforeDisconnectionWaitForExit = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.CloseCommentIsRequired)
+            else if (elementName == Language.EventSettingNames.CloseCommentIsRequired)
             {
                 connectionEvents.CloseCommentIsRequired = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.CloseCommentPrompt)
+            else if (elementName == Language.EventSettingNames.CloseCommentPrompt)
             {
                 connectionEvents.CloseCommentPrompt = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.ConnectionRunAsAdmin)
+            else if (elementName == Language.EventSettingNames.ConnectionRunAsAdmin)
             {
                 connectionEvents.ConnectionRunAsAdmin = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.ConnectionRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.ConnectionRunIn64Bits)
             {
                 connectionEvents.ConnectionRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.ConnectionUseDefaultWorkingDirectory)
+            else if (elementName == Language.EventSettingNames.ConnectionUseDefaultWorkingDirectory)
             {
                 connectionEvents.ConnectionUseDefaultWorkingDirectory = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.DisconnectionRunAsAdmin)
+            else if (elementName == Language.EventSettingNames.DisconnectionRunAsAdmin)
             {
                 connectionEvents.DisconnectionRunAsAdmin = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.DisconnectionRunIn64Bits)
+            else if (elementName == Language.EventSettingNames.DisconnectionRunIn64Bits)
             {
                 connectionEvents.DisconnectionRunIn64Bits = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.DisconnectionUseDefaultWorkingDirectory)
+            else if (elementName == Language.EventSettingNames.DisconnectionUseDefaultWorkingDirectory)
             {
                 connectionEvents.DisconnectionUseDefaultWorkingDirectory = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.DisconnectWarning)
+            else if (elementName == Language.EventSettingNames.DisconnectWarning)
             {
                 connectionEvents.DisconnectWarning = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.OpenCommentIsRequired)
+            else if (elementName == Language.EventSettingNames.OpenCommentIsRequired)
             {
                 connectionEvents.OpenCommentIsRequired = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.OpenCommentPrompt)
+            else if (elementName == Language.EventSettingNames.OpenCommentPrompt)
             {
                 connectionEvents.OpenCommentPrompt = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.OpenCommentPromptOnBrowserExtensionLink)
+            else if (elementName == Language.EventSettingNames.OpenCommentPromptOnBrowserExtensionLink)
             {
                 connectionEvents.OpenCommentPromptOnBrowserExtensionLink = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.WarnIfAlreadyOpened)
+            else if (elementName == Language.EventSettingNames.WarnIfAlreadyOpened)
             {
                 connectionEvents.WarnIfAlreadyOpened = ParseStringToBool(readElementContentCC);
             }
@@ -194,27 +194,27 @@ namespace Daldevel.RemoteDesktopManager.Business
             // The same first-read-then-match rule applies as in the bool handler. The element is
             // consumed before the name is compared, so an unmatched name loses its value without
             // any error.
-            if (elementName == Language.Tr.AfterConnectionEvent)
+            if (elementName == Language.EventSettingNames.AfterConnectionEvent)
             {
                 connectionEvents.AfterConnectionEvent = ParseStringToEnum<ConnectionEventType>(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionMode)
+            else if (elementName == Language.EventSettingNames.AfterConnectionMode)
             {
                 connectionEvents.AfterConnectionMode = ParseStringToEnum<AfterConnectionMacroMode>(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterDisconnectionEvent)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionEvent)
             {
                 connectionEvents.AfterDisconnectionEvent = ParseStringToEnum<ConnectionEventType>(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionEvent)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionEvent)
             {
                 connectionEvents.BeforeConnectionEvent = ParseStringToEnum<ConnectionEventType>(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionPowerOnMode)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionPowerOnMode)
             {
                 connectionEvents.BeforeConnectionPowerOnMode = ParseStringToEnum<BeforeConnectionPowerOnMode>(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionEvent)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionEvent)
             {
                 connectionEvents.BeforeDisconnectionEvent = ParseStringToEnum<ConnectionEventType>(readElementContentCC);
             }
@@ -233,55 +233,55 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Each branch assigns exactly one property. If a name appears twice in one block, the
             // later element overwrites the earlier value.
-            if (elementName == Language.Tr.AfterConnectionPause)
+            if (elementName == Language.EventSettingNames.AfterConnectionPause)
             {
                 connectionEvents.AfterConnectionPause = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionTimeout)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTimeout)
             {
                 connectionEvents.AfterConnectionTimeout = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacroCommandDelayValue)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacroCommandDelayValue)
             {
                 connectionEvents.AfterConnectionTypingMacroCommandDelayValue = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacroDelayValue)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacroDelayValue)
             {
                 connectionEvents.AfterConnectionTypingMacroDelayValue = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacroInitialDelay)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacroInitialDelay)
             {
                 connectionEvents.AfterConnectionTypingMacroInitialDelay = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionWOLPortScanTimeout)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionWOLPortScanTimeout)
             {
                 connectionEvents.BeforeConnectionWOLPortScanTimeout = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeConnectionWOLRetryCount)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionWOLRetryCount)
             {
                 connectionEvents.BeforeConnectionWOLRetryCount = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionPause)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionPause)
             {
                 connectionEvents.BeforeDisconnectionPause = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionTimeout)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionTimeout)
             {
                 connectionEvents.BeforeDisconnectionTimeout = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.ConnectionPause)
+            else if (elementName == Language.EventSettingNames.ConnectionPause)
             {
                 connectionEvents.ConnectionPause = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.ConnectionTimeout)
+            else if (elementName == Language.EventSettingNames.ConnectionTimeout)
             {
                 connectionEvents.ConnectionTimeout = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.DisconnectionPause)
+            else if (elementName == Language.EventSettingNames.DisconnectionPause)
             {
                 connectionEvents.DisconnectionPause = ParseStringToInt(readElementContentCC);
             }
-            else if (elementName == Language.Tr.DisconnectionTimeout)
+            else if (elementName == Language.EventSettingNames.DisconnectionTimeout)
             {
                 connectionEvents.DisconnectionTimeout = ParseStringToInt(readElementContentCC);
             }
@@ -298,115 +298,115 @@ namespace Daldevel.RemoteDesktopManager.Business
             var elementName = reader.Name;
             var readElementContentCC = reader.ReadElementContentAsString();
 
-            if (elementName == Language.Tr.AfterConnectionCommandLine)
+            if (elementName == Language.EventSettingNames.AfterConnectionCommandLine)
             {
                 connectionEvents.AfterConnectionCommandLine = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionCopyToClipboard)
+            else if (elementName == Language.EventSettingNames.AfterConnectionCopyToClipboard)
             {
                 connectionEvents.AfterConnectionCopyToClipboard = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionEmbeddedPowerShellScript)
+            else if (elementName == Language.EventSettingNames.AfterConnectionEmbeddedPowerShellScript)
             {
                 connectionEvents.AfterConnectionEmbeddedPowerShellScript = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionMacroScriptID)
+            else if (elementName == Language.EventSettingNames.AfterConnectionMacroScriptID)
             {
                 connectionEvents.AfterConnectionMacroScriptID = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionPromptMessage)
+            else if (elementName == Language.EventSettingNames.AfterConnectionPromptMessage)
             {
                 connectionEvents.AfterConnectionPromptMessage = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionScriptFileName)
+            else if (elementName == Language.EventSettingNames.AfterConnectionScriptFileName)
             {
                 connectionEvents.AfterConnectionScriptFileName = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacro)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacro)
             {
                 connectionEvents.AfterConnectionTypingMacro = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacroID)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacroID)
             {
                 connectionEvents.AfterConnectionTypingMacroID = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterConnectionTypingMacroSafePassword)
+            else if (elementName == Language.EventSettingNames.AfterConnectionTypingMacroSafePassword)
             {
                 connectionEvents.AfterConnectionTypingMacroSafePassword = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterDisconnectionCommandLine)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionCommandLine)
             {
                 connectionEvents.AfterDisconnectionCommandLine = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterDisconnectionCopyToClipboard)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionCopyToClipboard)
             {
                 connectionEvents.AfterDisconnectionCopyToClipboard = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterDisconnectionEmbeddedPowerShellScript)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionEmbeddedPowerShellScript)
             {
                 connectionEvents.AfterDisconnectionEmbeddedPowerShellScript = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterDisconnectionMacroScriptID)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionMacroScriptID)
             {
                 connectionEvents.AfterDisconnectionMacroScriptID = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterDisconnectionPromptMessage)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionPromptMessage)
             {
                 connectionEvents.AfterDisconnectionPromptMessage = readElementContentCC;
             }
-            else if (elementName == Language.Tr.AfterDisconnectionScriptFileName)
+            else if (elementName == Language.EventSettingNames.AfterDisconnectionScriptFileName)
             {
                 connectionEvents.AfterDisconnectionScriptFileName = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionCommandLine)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionCommandLine)
             {
                 connectionEvents.BeforeConnectionCommandLine = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionCopyToClipboard)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionCopyToClipboard)
             {
                 connectionEvents.BeforeConnectionCopyToClipboard = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionEmbeddedPowerShellScript)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionEmbeddedPowerShellScript)
             {
                 connectionEvents.BeforeConnectionEmbeddedPowerShellScript = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionMacroScriptID)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionMacroScriptID)
             {
                 connectionEvents.BeforeConnectionMacroScriptID = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionPromptMessage)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionPromptMessage)
             {
                 connectionEvents.BeforeConnectionPromptMessage = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionSafePassCode)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionSafePassCode)
             {
                 connectionEvents.BeforeConnectionSafePassCode = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeConnectionScriptFileName)
+            else if (elementName == Language.EventSettingNames.BeforeConnectionScriptFileName)
             {
                 connectionEvents.BeforeConnectionScriptFileName = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionCommandLine)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionCommandLine)
             {
                 connectionEvents.BeforeDisconnectionCommandLine = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionCopyToClipboard)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionCopyToClipboard)
             {
                 connectionEvents.BeforeDisconnectionCopyToClipboard = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionEmbeddedPowerShellScript)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionEmbeddedPowerShellScript)
             {
                 connectionEvents.BeforeDisconnectionEmbeddedPowerShellScript = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionMacroScriptID)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionMacroScriptID)
             {
                 connectionEvents.BeforeDisconnectionMacroScriptID = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionPromptMessage)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionPromptMessage)
             {
                 connectionEvents.BeforeDisconnectionPromptMessage = readElementContentCC;
             }
-            else if (elementName == Language.Tr.BeforeDisconnectionScriptFileName)
+            else if (elementName == Language.EventSettingNames.BeforeDisconnectionScriptFileName)
             {
                 connectionEvents.BeforeDisconnectionScriptFileName = readElementContentCC;
             }
@@ -483,19 +483,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             var elementName = reader.Name;
             var readElementContentCC = reader.ReadElementContentAsString();
 
-            if (elementName == Language.Tr.CloseSessionIfCannotNavigate)
+            if (elementName == Language.EventSettingNames.CloseSessionIfCannotNavigate)
             {
                 connection.CloseSessionIfCannotNavigate = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.HideNavigationPane)
+            else if (elementName == Language.EventSettingNames.HideNavigationPane)
             {
                 connection.HideNavigationPane = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.ShowHiddenFiles)
+            else if (elementName == Language.EventSettingNames.ShowHiddenFiles)
             {
                 connection.ShowHiddenFiles = ParseStringToBool(readElementContentCC);
             }
-            else if (elementName == Language.Tr.UseRemote)
+            else if (elementName == Language.EventSettingNames.UseRemote)
             {
                 connection.UseRemote = ParseStringToBool(readElementContentCC);
             }

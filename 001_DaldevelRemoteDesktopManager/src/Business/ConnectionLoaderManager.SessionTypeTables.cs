@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		/// <summary>
 		/// Each Fill method registers the setting keys one connection kind may carry, each with the
-		/// type its stored value is read as. Keys are L members, and one kind may reuse keys named
+		/// type its stored value is read as. Keys are CommandSettingNames members, and one kind may reuse keys named
 		/// after another protocol.
 		/// </summary>
 		private static void FillSessionProperties()
@@ -19,12 +19,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// If the dictionaries are standard Dictionary instances, Add throws on a duplicate
 			// key, so each key may appear only once per table and each Fill method may run only
 			// once.
-			s_webCustomAutoFillHtmlItemProperties.Add(L.Conn_AutoExecute, ConnectionLoaderPropertyType.String);
-			s_webCustomAutoFillHtmlItemProperties.Add(L.Conn_AutoExecuteCommand, ConnectionLoaderPropertyType.String);
-			s_webCustomAutoFillHtmlItemProperties.Add(L.Conn_AutoLogoff, ConnectionLoaderPropertyType.String);
-			s_webCustomAutoFillHtmlItemProperties.Add(L.Conn_Color, ConnectionLoaderPropertyType.String);
-			s_webCustomAutoFillHtmlItemProperties.Add(L.Conn_LocalCache, ConnectionLoaderPropertyType.Bool);
-			s_webCustomAutoFillHtmlItemProperties.Add(L.Conn_Group, ConnectionLoaderPropertyType.String);
+			s_webCustomAutoFillHtmlItemProperties.Add(CommandSettingNames.Conn_AutoExecute, ConnectionLoaderPropertyType.String);
+			s_webCustomAutoFillHtmlItemProperties.Add(CommandSettingNames.Conn_AutoExecuteCommand, ConnectionLoaderPropertyType.String);
+			s_webCustomAutoFillHtmlItemProperties.Add(CommandSettingNames.Conn_AutoLogoff, ConnectionLoaderPropertyType.String);
+			s_webCustomAutoFillHtmlItemProperties.Add(CommandSettingNames.Conn_Color, ConnectionLoaderPropertyType.String);
+			s_webCustomAutoFillHtmlItemProperties.Add(CommandSettingNames.Conn_LocalCache, ConnectionLoaderPropertyType.Bool);
+			s_webCustomAutoFillHtmlItemProperties.Add(CommandSettingNames.Conn_Group, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -37,18 +37,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillSshShellProperties()
 		{
-			s_passwordListItemProperties.Add(L.SSHShell_Host, ConnectionLoaderPropertyType.String);
-			s_passwordListItemProperties.Add(L.SSHShell_Username, ConnectionLoaderPropertyType.String);
-			s_passwordListItemProperties.Add(L.SSHShell_Password, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_Host, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_Username, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_Password, ConnectionLoaderPropertyType.String);
 			// This key is typed Bool, whereas the key file's location is held separately as a
 			// string below.
-			s_passwordListItemProperties.Add(L.SSHShell_PrivateKeyFile, ConnectionLoaderPropertyType.Bool);
-			s_passwordListItemProperties.Add(L.SSHShell_SelectedCredentialID, ConnectionLoaderPropertyType.String);
-			s_passwordListItemProperties.Add(L.SSHShell_PrivateKeyFilePath, ConnectionLoaderPropertyType.String);
-			s_passwordListItemProperties.Add(L.SSHShell_AuthentificationMethods, ConnectionLoaderPropertyType.StringArray);
-			s_passwordListItemProperties.Add(L.SSHShell_Command, ConnectionLoaderPropertyType.String);
-			s_passwordListItemProperties.Add(L.SSHShell_Port, ConnectionLoaderPropertyType.Int);
-			s_passwordListItemProperties.Add(L.SSHShell_PuttySession, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_PrivateKeyFile, ConnectionLoaderPropertyType.Bool);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_SelectedCredentialID, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_PrivateKeyFilePath, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_AuthentificationMethods, ConnectionLoaderPropertyType.StringArray);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_Command, ConnectionLoaderPropertyType.String);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_Port, ConnectionLoaderPropertyType.Int);
+			s_passwordListItemProperties.Add(CommandSettingNames.SSHShell_PuttySession, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -60,9 +60,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillWebBrowserProperties()
 		{
-			s_dataEntryConnectionTypeInfoProperties.Add(L.WebBrowser_IECEIP, ConnectionLoaderPropertyType.Enum);
-			s_dataEntryConnectionTypeInfoProperties.Add(L.WebBrowser_Command, ConnectionLoaderPropertyType.String);
-			s_dataEntryConnectionTypeInfoProperties.Add(L.WebBrowser_Timeout, ConnectionLoaderPropertyType.String);
+			s_dataEntryConnectionTypeInfoProperties.Add(CommandSettingNames.WebBrowser_IECEIP, ConnectionLoaderPropertyType.Enum);
+			s_dataEntryConnectionTypeInfoProperties.Add(CommandSettingNames.WebBrowser_Command, ConnectionLoaderPropertyType.String);
+			s_dataEntryConnectionTypeInfoProperties.Add(CommandSettingNames.WebBrowser_Timeout, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -71,15 +71,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		/// <summary>
 		/// TN5250 settings. The port and working folder reuse keys named for VNC and external
-		/// tools, so renaming those L members changes this table too.
+		/// tools, so renaming those CommandSettingNames members changes this table too.
 		/// </summary>
 		private static void FillTn5250Properties()
 		{
-			s_dataReportParameterProperties.Add(L.TN5250_Screen_Size, ConnectionLoaderPropertyType.Enum);
-			s_dataReportParameterProperties.Add(L.TN5250_Code_Page, ConnectionLoaderPropertyType.String);
-			s_dataReportParameterProperties.Add(L.TN5250_Autologin_SEV, ConnectionLoaderPropertyType.String);
-			s_dataReportParameterProperties.Add(L.VNC_Port, ConnectionLoaderPropertyType.Int);
-			s_dataReportParameterProperties.Add(L.ExternalTool_WorkingFolder, ConnectionLoaderPropertyType.String);
+			s_dataReportParameterProperties.Add(CommandSettingNames.TN5250_Screen_Size, ConnectionLoaderPropertyType.Enum);
+			s_dataReportParameterProperties.Add(CommandSettingNames.TN5250_Code_Page, ConnectionLoaderPropertyType.String);
+			s_dataReportParameterProperties.Add(CommandSettingNames.TN5250_Autologin_SEV, ConnectionLoaderPropertyType.String);
+			s_dataReportParameterProperties.Add(CommandSettingNames.VNC_Port, ConnectionLoaderPropertyType.Int);
+			s_dataReportParameterProperties.Add(CommandSettingNames.ExternalTool_WorkingFolder, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -88,11 +88,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		private static void FillVirtualWindowProperties()
 		{
-			s_passwordHistoryProperties.Add(L.VirtualWinMonitorCommand, ConnectionLoaderPropertyType.String);
-			s_passwordHistoryProperties.Add(L.VirtualWinCloseCommand, ConnectionLoaderPropertyType.String);
-			s_passwordHistoryProperties.Add(L.VirtualWinHasShowedUpCheckCommand, ConnectionLoaderPropertyType.String);
-			s_passwordHistoryProperties.Add(L.VirtualWindowHandleName, ConnectionLoaderPropertyType.String);
-			s_passwordHistoryProperties.Add(L.SSHShell_Command, ConnectionLoaderPropertyType.String);
+			s_passwordHistoryProperties.Add(CommandSettingNames.VirtualWinMonitorCommand, ConnectionLoaderPropertyType.String);
+			s_passwordHistoryProperties.Add(CommandSettingNames.VirtualWinCloseCommand, ConnectionLoaderPropertyType.String);
+			s_passwordHistoryProperties.Add(CommandSettingNames.VirtualWinHasShowedUpCheckCommand, ConnectionLoaderPropertyType.String);
+			s_passwordHistoryProperties.Add(CommandSettingNames.VirtualWindowHandleName, ConnectionLoaderPropertyType.String);
+			s_passwordHistoryProperties.Add(CommandSettingNames.SSHShell_Command, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -105,15 +105,15 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillRdpProperties()
 		{
-			s_connectionPlayListProperties.Add(L.SSHShell_Host, ConnectionLoaderPropertyType.String);
-			s_connectionPlayListProperties.Add(L.RDP_Password, ConnectionLoaderPropertyType.ByteArray);
-			s_connectionPlayListProperties.Add(L.RDP_Username, ConnectionLoaderPropertyType.String);
-			s_connectionPlayListProperties.Add(L.RDP_Domain, ConnectionLoaderPropertyType.String);
-			s_connectionPlayListProperties.Add(L.RDP_WindowPosition, ConnectionLoaderPropertyType.Complex);
-			s_connectionPlayListProperties.Add(L.RDP_WindowType, ConnectionLoaderPropertyType.Enum);
-			s_connectionPlayListProperties.Add(L.Conn_Color, ConnectionLoaderPropertyType.String);
+			s_connectionPlayListProperties.Add(CommandSettingNames.SSHShell_Host, ConnectionLoaderPropertyType.String);
+			s_connectionPlayListProperties.Add(CommandSettingNames.RDP_Password, ConnectionLoaderPropertyType.ByteArray);
+			s_connectionPlayListProperties.Add(CommandSettingNames.RDP_Username, ConnectionLoaderPropertyType.String);
+			s_connectionPlayListProperties.Add(CommandSettingNames.RDP_Domain, ConnectionLoaderPropertyType.String);
+			s_connectionPlayListProperties.Add(CommandSettingNames.RDP_WindowPosition, ConnectionLoaderPropertyType.Complex);
+			s_connectionPlayListProperties.Add(CommandSettingNames.RDP_WindowType, ConnectionLoaderPropertyType.Enum);
+			s_connectionPlayListProperties.Add(CommandSettingNames.Conn_Color, ConnectionLoaderPropertyType.String);
 			// The screen width here reuses a key named for ICA.
-			s_connectionPlayListProperties.Add(L.ICA_LogonScreenWidth, ConnectionLoaderPropertyType.Int);
+			s_connectionPlayListProperties.Add(CommandSettingNames.ICA_LogonScreenWidth, ConnectionLoaderPropertyType.Int);
 		}
 
 		#endregion
@@ -126,17 +126,17 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillHostProperties()
 		{
-			s_handbookStyleSheetProperties.Add(L.VNC_PasswordCleanText, ConnectionLoaderPropertyType.String);
-			s_handbookStyleSheetProperties.Add(L.VNC_Host, ConnectionLoaderPropertyType.String);
-			s_handbookStyleSheetProperties.Add(L.Conn_Color, ConnectionLoaderPropertyType.String);
+			s_handbookStyleSheetProperties.Add(CommandSettingNames.VNC_PasswordCleanText, ConnectionLoaderPropertyType.String);
+			s_handbookStyleSheetProperties.Add(CommandSettingNames.VNC_Host, ConnectionLoaderPropertyType.String);
+			s_handbookStyleSheetProperties.Add(CommandSettingNames.Conn_Color, ConnectionLoaderPropertyType.String);
 		}
 
 		private static void FillHostPortProperties()
 		{
-			s_handbookTemplateProperties.Add(L.VNC_PasswordCleanText, ConnectionLoaderPropertyType.String);
-			s_handbookTemplateProperties.Add(L.VNC_Host, ConnectionLoaderPropertyType.String);
-			s_handbookTemplateProperties.Add(L.Conn_Color, ConnectionLoaderPropertyType.String);
-			s_handbookTemplateProperties.Add(L.SSHShell_Port, ConnectionLoaderPropertyType.Int);
+			s_handbookTemplateProperties.Add(CommandSettingNames.VNC_PasswordCleanText, ConnectionLoaderPropertyType.String);
+			s_handbookTemplateProperties.Add(CommandSettingNames.VNC_Host, ConnectionLoaderPropertyType.String);
+			s_handbookTemplateProperties.Add(CommandSettingNames.Conn_Color, ConnectionLoaderPropertyType.String);
+			s_handbookTemplateProperties.Add(CommandSettingNames.SSHShell_Port, ConnectionLoaderPropertyType.Int);
 		}
 
 		#endregion
@@ -149,16 +149,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillIcaProperties()
 		{
-			s_dataSourcePermissionProperties.Add(L.ICA_WindowsType, ConnectionLoaderPropertyType.Enum);
-			s_dataSourcePermissionProperties.Add(L.ICA_LogonScreenSize, ConnectionLoaderPropertyType.Enum);
-			s_dataSourcePermissionProperties.Add(L.ICA_TCPBROWSEADRESS, ConnectionLoaderPropertyType.String);
+			s_dataSourcePermissionProperties.Add(CommandSettingNames.ICA_WindowsType, ConnectionLoaderPropertyType.Enum);
+			s_dataSourcePermissionProperties.Add(CommandSettingNames.ICA_LogonScreenSize, ConnectionLoaderPropertyType.Enum);
+			s_dataSourcePermissionProperties.Add(CommandSettingNames.ICA_TCPBROWSEADRESS, ConnectionLoaderPropertyType.String);
 		}
 
 		private static void FillIcaSshProperties()
 		{
-			s_connectionPermissionProperties.Add(L.ICA_WindowsType, ConnectionLoaderPropertyType.Enum);
-			s_connectionPermissionProperties.Add(L.ICA_LogonScreenSize, ConnectionLoaderPropertyType.Enum);
-			s_connectionPermissionProperties.Add(L.ICA_TCPBROWSEADRESS, ConnectionLoaderPropertyType.String);
+			s_connectionPermissionProperties.Add(CommandSettingNames.ICA_WindowsType, ConnectionLoaderPropertyType.Enum);
+			s_connectionPermissionProperties.Add(CommandSettingNames.ICA_LogonScreenSize, ConnectionLoaderPropertyType.Enum);
+			s_connectionPermissionProperties.Add(CommandSettingNames.ICA_TCPBROWSEADRESS, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -170,12 +170,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillGatewayProperties()
 		{
-			s_portForwardProperties.Add(L.RDP_GatewayHost, ConnectionLoaderPropertyType.String);
-			s_portForwardProperties.Add(L.RDP_GatewayPort, ConnectionLoaderPropertyType.Int);
-			s_portForwardProperties.Add(L.VNC_Host, ConnectionLoaderPropertyType.String);
-			s_portForwardProperties.Add(L.RDP_ScreenSize, ConnectionLoaderPropertyType.Enum);
-			s_portForwardProperties.Add(L.RDP_WindowSize, ConnectionLoaderPropertyType.String);
-			s_portForwardProperties.Add(L.RDP_Port, ConnectionLoaderPropertyType.Int);
+			s_portForwardProperties.Add(CommandSettingNames.RDP_GatewayHost, ConnectionLoaderPropertyType.String);
+			s_portForwardProperties.Add(CommandSettingNames.RDP_GatewayPort, ConnectionLoaderPropertyType.Int);
+			s_portForwardProperties.Add(CommandSettingNames.VNC_Host, ConnectionLoaderPropertyType.String);
+			s_portForwardProperties.Add(CommandSettingNames.RDP_ScreenSize, ConnectionLoaderPropertyType.Enum);
+			s_portForwardProperties.Add(CommandSettingNames.RDP_WindowSize, ConnectionLoaderPropertyType.String);
+			s_portForwardProperties.Add(CommandSettingNames.RDP_Port, ConnectionLoaderPropertyType.Int);
 		}
 
 		#endregion
@@ -188,16 +188,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillPuttyProperties()
 		{
-			s_credentialModeInfoProperties.Add(L.Putty_AutoLogin, ConnectionLoaderPropertyType.Bool);
-			s_credentialModeInfoProperties.Add(L.Putty_Session, ConnectionLoaderPropertyType.String);
-			s_credentialModeInfoProperties.Add(L.VNC_ColorSpace, ConnectionLoaderPropertyType.String);
-			s_credentialModeInfoProperties.Add(L.VNC_VNCPasswordCleanText, ConnectionLoaderPropertyType.String);
-			s_credentialModeInfoProperties.Add(L.VNC_DisplayScaling, ConnectionLoaderPropertyType.String);
-			s_credentialModeInfoProperties.Add(L.VNC_TightOption, ConnectionLoaderPropertyType.Enum);
-			s_credentialModeInfoProperties.Add(L.SSHShell_Username, ConnectionLoaderPropertyType.String);
-			s_credentialModeInfoProperties.Add(L.Putty_PortableMode, ConnectionLoaderPropertyType.Bool);
-			s_credentialModeInfoProperties.Add(L.SSHShell_Command, ConnectionLoaderPropertyType.String);
-			s_credentialModeInfoProperties.Add(L.Putty_Command, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.Putty_AutoLogin, ConnectionLoaderPropertyType.Bool);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.Putty_Session, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.VNC_ColorSpace, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.VNC_VNCPasswordCleanText, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.VNC_DisplayScaling, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.VNC_TightOption, ConnectionLoaderPropertyType.Enum);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.SSHShell_Username, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.Putty_PortableMode, ConnectionLoaderPropertyType.Bool);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.SSHShell_Command, ConnectionLoaderPropertyType.String);
+			s_credentialModeInfoProperties.Add(CommandSettingNames.Putty_Command, ConnectionLoaderPropertyType.String);
 		}
 
 		#endregion
@@ -210,21 +210,21 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillTelnetProperties()
 		{
-			s_vpnConnectionCommandProperties.Add(L.Telnet_Command, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_Script, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_Port, ConnectionLoaderPropertyType.Int);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_BackspaceSendsControlH, ConnectionLoaderPropertyType.Bool);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_UseCRLF, ConnectionLoaderPropertyType.Bool);
-			s_vpnConnectionCommandProperties.Add(L.Conn_Color, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_Responses, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_LoginPrompt, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_PromptResponses, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_UseCustomPrompt, ConnectionLoaderPropertyType.Bool);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_Data, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_PasswordPrompt, ConnectionLoaderPropertyType.String);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_AskUsernameAndPassword, ConnectionLoaderPropertyType.Bool);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_SendUsernameWithLogin, ConnectionLoaderPropertyType.Bool);
-			s_vpnConnectionCommandProperties.Add(L.Telnet_BackSpaceKey, ConnectionLoaderPropertyType.Enum);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_Command, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_Script, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_Port, ConnectionLoaderPropertyType.Int);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_BackspaceSendsControlH, ConnectionLoaderPropertyType.Bool);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_UseCRLF, ConnectionLoaderPropertyType.Bool);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Conn_Color, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_Responses, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_LoginPrompt, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_PromptResponses, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_UseCustomPrompt, ConnectionLoaderPropertyType.Bool);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_Data, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_PasswordPrompt, ConnectionLoaderPropertyType.String);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_AskUsernameAndPassword, ConnectionLoaderPropertyType.Bool);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_SendUsernameWithLogin, ConnectionLoaderPropertyType.Bool);
+			s_vpnConnectionCommandProperties.Add(CommandSettingNames.Telnet_BackSpaceKey, ConnectionLoaderPropertyType.Enum);
 		}
 
 		#endregion
@@ -236,10 +236,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void FillPlayListProperties()
 		{
-			s_connectionPlayListItemProperties.Add(L.RDP_GatewayUsername, ConnectionLoaderPropertyType.Guid);
-			s_connectionPlayListItemProperties.Add(L.RDP_GatewayPassword, ConnectionLoaderPropertyType.Guid);
-			s_connectionPlayListItemProperties.Add(L.RDP_BalancerLoadToken, ConnectionLoaderPropertyType.String);
-			s_connectionPlayListItemProperties.Add(L.ExternalTool_ScriptType, ConnectionLoaderPropertyType.Enum);
+			s_connectionPlayListItemProperties.Add(CommandSettingNames.RDP_GatewayUsername, ConnectionLoaderPropertyType.Guid);
+			s_connectionPlayListItemProperties.Add(CommandSettingNames.RDP_GatewayPassword, ConnectionLoaderPropertyType.Guid);
+			s_connectionPlayListItemProperties.Add(CommandSettingNames.RDP_BalancerLoadToken, ConnectionLoaderPropertyType.String);
+			s_connectionPlayListItemProperties.Add(CommandSettingNames.ExternalTool_ScriptType, ConnectionLoaderPropertyType.Enum);
 		}
 
 		#endregion
