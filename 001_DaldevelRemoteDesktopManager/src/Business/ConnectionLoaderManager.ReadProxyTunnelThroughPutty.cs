@@ -115,22 +115,22 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void ImportProxyTunnelConnectionMacForIntTypes(ProxyTunnelConnectionMac connection, XmlReader child)
         {
             string name = child.Name;
-            string str = child.ReadElementContentAsString();
+            string value = child.ReadElementContentAsString();
             if (name == "LocalPort")
             {
-                connection.LocalPort = Int32.Parse(str);
+                connection.LocalPort = Int32.Parse(value);
                 return;
             }
 
             if (name == "Port")
             {
-                connection.Port = Int32.Parse(str);
+                connection.Port = Int32.Parse(value);
                 return;
             }
 
             if (name == "ProxyPort")
             {
-                connection.ProxyPort = Int32.Parse(str);
+                connection.ProxyPort = Int32.Parse(value);
                 return;
             }
         }
@@ -138,34 +138,34 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void ImportProxyTunnelConnectionMacForStringTypes(ProxyTunnelConnectionMac connection, XmlReader child)
         {
             string name = child.Name;
-            string str = child.ReadElementContentAsString();
+            string value = child.ReadElementContentAsString();
             if (name == "Host")
             {
-                connection.Host = str;
+                connection.Host = value;
                 return;
             }
 
             if (name == "LocalHost")
             {
-                connection.LocalHost = str;
+                connection.LocalHost = value;
                 return;
             }
 
             if (name == "ProxyHost")
             {
-                connection.ProxyHost = str;
+                connection.ProxyHost = value;
                 return;
             }
 
             if (name == "SafePassword")
             {
-                connection.SafePassword = str;
+                connection.SafePassword = value;
                 return;
             }
 
             if (name == "Username")
             {
-                connection.Username = str;
+                connection.Username = value;
                 return;
             }
         }
@@ -323,10 +323,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void ImportPuttyConnectionPlatformPropertyForByteArrayTypes(PuttyConnection connection, XmlReader child)
         {
             string name = child.Name;
-            string str = child.ReadElementContentAsString();
+            string value = child.ReadElementContentAsString();
             if (name == "SessionData")
             {
-                connection.SessionData = Convert.FromBase64String(str);
+                connection.SessionData = Convert.FromBase64String(value);
                 return;
             }
         }
@@ -334,10 +334,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void ImportPuttyConnectionForDoubleTypes(PuttyConnection connection, XmlReader child)
         {
             string name = child.Name;
-            string str = child.ReadElementContentAsString();
+            string value = child.ReadElementContentAsString();
             if (name == "FontSize")
             {
-                connection.FontSize = ReadSingle(str);
+                connection.FontSize = ReadSingle(value);
                 return;
             }
         }
@@ -483,82 +483,82 @@ namespace Daldevel.RemoteDesktopManager.Business
         private static void ImportPuttyConnectionForIntTypes(PuttyConnection connection, XmlReader child)
         {
             string name = child.Name;
-            string str = child.ReadElementContentAsString();
+            string value = child.ReadElementContentAsString();
             if (name == "HistoryMaxLength")
             {
-                connection.HistoryMaxLength = Int32.Parse(str);
+                connection.HistoryMaxLength = Int32.Parse(value);
                 return;
             }
 
             if (name == "KeepAliveInterval")
             {
-                connection.KeepAliveInterval = Int32.Parse(str);
+                connection.KeepAliveInterval = Int32.Parse(value);
                 return;
             }
 
             if (name == "MinimumDiffieHellmanKeySize")
             {
-                connection.MinimumDiffieHellmanKeySize = Int32.Parse(str);
+                connection.MinimumDiffieHellmanKeySize = Int32.Parse(value);
                 return;
             }
 
             if (name == "Port")
             {
-                connection.Port = Int32.Parse(str);
+                connection.Port = Int32.Parse(value);
                 return;
             }
 
             if (name == "ProxyPort")
             {
-                connection.ProxyPort = Int32.Parse(str);
+                connection.ProxyPort = Int32.Parse(value);
                 return;
             }
 
             if (name == "ScriptingDelay")
             {
-                connection.ScriptingDelay = Int32.Parse(str);
+                connection.ScriptingDelay = Int32.Parse(value);
                 return;
             }
 
             if (name == "SessionPort")
             {
-                connection.SessionPort = Int32.Parse(str);
+                connection.SessionPort = Int32.Parse(value);
                 return;
             }
 
             if (name == "SockPort")
             {
-                connection.SockPort = Int32.Parse(str);
+                connection.SockPort = Int32.Parse(value);
                 return;
             }
 
             if (name == "Speed")
             {
-                connection.Speed = Int32.Parse(str);
+                connection.Speed = Int32.Parse(value);
                 return;
             }
 
             if (name == "SSHGatewayPort")
             {
-                connection.SSHGatewayPort = Int32.Parse(str);
+                connection.SSHGatewayPort = Int32.Parse(value);
                 return;
             }
 
             if (name == "SshLocalPort")
             {
-                connection.SshLocalPort = Int32.Parse(str);
+                connection.SshLocalPort = Int32.Parse(value);
                 return;
             }
 
             if (name == "SshRemotePort")
             {
-                connection.SshRemotePort = Int32.Parse(str);
+                connection.SshRemotePort = Int32.Parse(value);
                 return;
             }
 
             if (name == "Timeout")
             {
-                connection.Timeout = Int32.Parse(str);
+                connection.Timeout = Int32.Parse(value);
                 return;
             }
         }
