@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager
 		OfflineMode = 0x080, //196
 		LoadConnectionsDetailed = 0x100, //197
 		OfflineSecurity = 0x200, //205
-		JumpAgent = 0x400, // 250554 new jump agent project
+		JumpAgent = 0x400, // new jump agent project
 		Embedded32 = 0x0800,
 		DaldevelOnlineDrive = 0x1000,
 		ActiveDirectory = 0x2000,

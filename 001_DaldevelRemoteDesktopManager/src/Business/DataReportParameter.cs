@@ -24,7 +24,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         [XmlIgnore]
         public string ParameterDefaultValue
         {
-            // PDT-1920 protect the parameter default value
+            // protect the parameter default value
             get
             {
                 // Null or empty stored text reads back as an empty string without calling decrypt.

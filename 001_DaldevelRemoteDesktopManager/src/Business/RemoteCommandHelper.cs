@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            // DWM-1620: Ignore Remote Commands with an empty command name
+            // Ignore Remote Commands with an empty command name
             if (string.IsNullOrEmpty(commandName))
             {
                 return null;

@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
             }
 
-            //Task 38206 if connection does not have any information about the device then we skip it
+            //if connection does not have any information about the device then we skip it
             if (ConnectionTypeManager.Find(connection.ConnectionType, connection.ConnectionSubType) == null)
             {
                 return null;

@@ -276,8 +276,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         case SerializationFormat.Json:
                             // do not use Formatting.Indented, 
-                            // RDM-115553 - PasteConnection with CarbonCopy Credential and disabled credential form fail
-                            // user save his Credential Template with a Session for the Copy connection
+                            // otherwise PasteConnection with CarbonCopy Credential and disabled credential form fails when the
+                            // user saves his Credential Template with a Session for the Copy connection
                             result = JsonManager.SaveObjectToString(exportData);
                             break;
                         default:
@@ -306,8 +306,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 case SerializationFormat.Json:
                     // do not use Formatting.Indented
-                    // RDM-115553 - PasteConnection with CarbonCopy Credential and disabled credential form fail
-                    // user save his Credential Template with a Session for the Copy connection
+                    // otherwise PasteConnection with CarbonCopy Credential and disabled credential form fails when the
+                    // user saves his Credential Template with a Session for the Copy connection
                     result = JsonManager.SaveObjectToString(rdmVaultExports, Newtonsoft.Json.Formatting.None);
                     break;
                 default:
