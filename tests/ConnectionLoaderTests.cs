@@ -13,7 +13,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// (the entry's name, ID, kind and other text settings) come back empty here.
     /// </summary>
     [Collection("Program")]
-    public class ClmConnectionLoaderTests
+    public class ConnectionLoaderTests
     {
         private static Connection SaveAndLoad(Connection entry)
         {

@@ -13,11 +13,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// source.
     /// </summary>
     [Collection("Program")]
-    public class Part5EntryKindsTests
+    public class EntryKindsTests
     {
         private readonly ProgramFixture program;
 
-        public Part5EntryKindsTests(ProgramFixture program)
+        public EntryKindsTests(ProgramFixture program)
         {
             this.program = program;
         }

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// Settings read back as saved, and a duplicate holds its own copy of each kind's settings.
     /// </summary>
     [Collection("Program")]
-    public class Part5EntryTests
+    public class EntryTests
     {
         [Fact]
         public void EntryPasswordIsSavedEncryptedAndReadBackInClear()

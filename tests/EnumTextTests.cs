@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
-    public class Part9LocalizationTests
+    public class EnumTextTests
     {
         [Fact]
         public void EnumTextComesFromTheTypeAndValueEntryElseTheName()

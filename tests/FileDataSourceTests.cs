@@ -14,11 +14,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// the started program and the connection service it registers.
     /// </summary>
     [Collection("Program")]
-    public class ClmDataSourceTests
+    public class FileDataSourceTests
     {
         private readonly ProgramFixture program;
 
-        public ClmDataSourceTests(ProgramFixture program)
+        public FileDataSourceTests(ProgramFixture program)
         {
             this.program = program;
         }

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// saved into a SQLite data source, where they are seen again after reopening.
     /// </summary>
     [Collection("Program")]
-    public class Part7ImporterTests
+    public class ImporterTests
     {
         private const string RoyalTsDocument =
             "<RTSDocument><DocVersion>1.0</DocVersion><Categories>" +
@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
         private readonly ProgramFixture program;
 
-        public Part7ImporterTests(ProgramFixture program)
+        public ImporterTests(ProgramFixture program)
         {
             this.program = program;
         }

@@ -12,11 +12,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
 {
     /// <summary>The business jobs of the running program: passwords, codes, CSV, data entries.</summary>
     [Collection("Program")]
-    public class Part6JobsTests
+    public class JobsTests
     {
         private readonly ProgramFixture program;
 
-        public Part6JobsTests(ProgramFixture program)
+        public JobsTests(ProgramFixture program)
         {
             this.program = program;
         }

@@ -6,7 +6,7 @@ using Xunit;
 namespace Daldevel.RemoteDesktopManager.Tests
 {
     [Collection("Program")]
-    public class Part4LocalizationTests
+    public class LocalizationTests
     {
         [Fact]
         public void LanguageSwitchAppliesToTheResourceClassesAndTheTranslationSource()

@@ -18,11 +18,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// its vault (the stand-in's local vault folder).
     /// </summary>
     [Collection("Program")]
-    public class Part8ManagersTests
+    public class ManagersTests
     {
         private readonly ProgramFixture program;
 
-        public Part8ManagersTests(ProgramFixture program)
+        public ManagersTests(ProgramFixture program)
         {
             this.program = program;
         }

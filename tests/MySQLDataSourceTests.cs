@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// and the entries it saves are read again after reopening.
     /// </summary>
     [Collection("Program")]
-    public class Part7MySQLDataSourceTests
+    public class MySQLDataSourceTests
     {
         private const string Database = "rdmtest";
 

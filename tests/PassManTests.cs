@@ -13,12 +13,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// their URL and port settings and resolved for a session through the credential type service.
     /// </summary>
     [Collection("Program")]
-    public class Part10PassManTests : IDisposable
+    public class PassManTests : IDisposable
     {
         private readonly PassManServer server = new PassManServer(StandInHttpServer.FreePort());
         private readonly SQLiteConnectionDataSource dataSource;
 
-        public Part10PassManTests(ProgramFixture program)
+        public PassManTests(ProgramFixture program)
         {
             server.Start();
             server.AddUser("alice", "s3cret");

@@ -15,11 +15,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// folder of the password manager stand-in.
     /// </summary>
     [Collection("Program")]
-    public class Part9PasswordManagersTests : IDisposable
+    public class PasswordManagersTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "rdm-part9-vaults-" + Guid.NewGuid().ToString("N"));
 
-        public Part9PasswordManagersTests()
+        public PasswordManagersTests()
         {
             Directory.CreateDirectory(folder);
             LocalVaultStore.Folder = folder;

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// machine (S3's endpoint is a setting); Dropbox on its folder stand-in.
     /// </summary>
     [Collection("Program")]
-    public class Part7RemoteFileDataSourceTests
+    public class RemoteFileDataSourceTests
     {
         private static string Setting(string name, string fallback)
         {

@@ -5,7 +5,7 @@ using Xunit;
 namespace Daldevel.RemoteDesktopManager.Tests
 {
     [Collection("Program")]
-    public class Part4ResourcesTests
+    public class ResourcesTests
     {
         [Fact]
         public void JobLabelsAndMessagesResolveFromTheShippedResources()

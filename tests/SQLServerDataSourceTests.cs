@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// retry cures ends with the client's own error.
     /// </summary>
     [Collection("Program")]
-    public class Part7SQLServerDataSourceTests
+    public class SQLServerDataSourceTests
     {
         [Fact]
         public void FailedOpenReportsTheClientsError()

@@ -13,11 +13,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// The refusal and any save failure are shown through the UI service the start registers.
     /// </summary>
     [Collection("Program")]
-    public class Part7SQLiteDataSourceTests
+    public class SQLiteDataSourceTests
     {
         private readonly ProgramFixture program;
 
-        public Part7SQLiteDataSourceTests(ProgramFixture program)
+        public SQLiteDataSourceTests(ProgramFixture program)
         {
             this.program = program;
         }

@@ -16,12 +16,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// data source manager, against the stand-in server on this machine.
     /// </summary>
     [Collection("Program")]
-    public class Part10ServerTests : IDisposable
+    public class ServerTests : IDisposable
     {
         private readonly RdmsServer server = new RdmsServer(StandInHttpServer.FreePort());
         private readonly RDMSConnectionDataSource dataSource;
 
-        public Part10ServerTests(ProgramFixture program)
+        public ServerTests(ProgramFixture program)
         {
             server.Start();
             server.AddUser("alice", "s3cret");

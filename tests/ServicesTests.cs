@@ -21,11 +21,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// The services and managers of 010 that the start registers, reached from the running program.
     /// </summary>
     [Collection("Program")]
-    public class Part9ServicesTests
+    public class ServicesTests
     {
         private readonly ProgramFixture program;
 
-        public Part9ServicesTests(ProgramFixture program)
+        public ServicesTests(ProgramFixture program)
         {
             this.program = program;
         }

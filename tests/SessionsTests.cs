@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
 {
     // The engine's instances and accepted credentials are shared with the RDP sessions the program opens.
     [Collection("Program")]
-    public class Part4SessionsTests
+    public class SessionsTests
     {
         /// <summary>The screen the session draws to: the host's view, with its updates recorded.</summary>
         private sealed class ScreenBuffer : HostSessionView, IRenderer

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
-    public class Part4SpiceworksTests
+    public class SpiceworksTests
     {
         [Fact]
         public void LogsInAndListsDevicesWithTheirGroups()

@@ -9,11 +9,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// The TeamPass service (the one Kernel hands to the TeamPass credential) against the stand-in
     /// TeamPass web API on this machine.
     /// </summary>
-    public class Part10TeamPassTests : IDisposable
+    public class TeamPassTests : IDisposable
     {
         private readonly TeamPassServer server = new TeamPassServer(StandInHttpServer.FreePort(), "key-1");
 
-        public Part10TeamPassTests()
+        public TeamPassTests()
         {
             server.Start();
         }

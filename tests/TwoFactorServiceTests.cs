@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// itself is asked for on a screen; the host's stand-in cancels every prompt.
     /// </summary>
     [Collection("Program")]
-    public class Part6TwoFactorServiceTests
+    public class TwoFactorServiceTests
     {
         [Fact]
         public void TwoFactorChecksRunThroughTheRegisteredService()

@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// with the shared key, and the answer is accepted only when its signature, nonce and code
     /// match.
     /// </summary>
-    public class Part6TwoFactorTests
+    public class TwoFactorTests
     {
         private const string ApiKey = "bXlzZWNyZXRrZXkxMjM0NQ==";
         private const string Otp = "cccccckdvvulfkhfbdcbbenrjuhlnljtgvhcdrhfgbdn";

@@ -6,7 +6,7 @@ using Xunit;
 namespace Daldevel.RemoteDesktopManager.Tests
 {
     [Collection("Program")]
-    public class Part4UtilsTests
+    public class UtilsTests
     {
         [Fact]
         public void InstallIdIsCreatedOnceAndKeptInThePreferences()

@@ -12,11 +12,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// edition, so the entry's resolution is cancelled before the vault is asked for anything.
     /// </summary>
     [Collection("Program")]
-    public class Part10VaultCredentialTests : IDisposable
+    public class VaultCredentialTests : IDisposable
     {
         private readonly VaultServer server = new VaultServer(StandInHttpServer.FreePort());
 
-        public Part10VaultCredentialTests()
+        public VaultCredentialTests()
         {
             server.Start();
             server.AddUser("alice", "s3cret");

@@ -13,11 +13,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
     /// The password vault's SOAP service proxy (version 10.1, the one the vault readers use)
     /// against the stand-in vault server on this machine.
     /// </summary>
-    public class Part10VaultTests : IDisposable
+    public class VaultTests : IDisposable
     {
         private readonly VaultServer server = new VaultServer(StandInHttpServer.FreePort());
 
-        public Part10VaultTests()
+        public VaultTests()
         {
             server.Start();
             server.AddUser("alice", "s3cret");
