@@ -67,7 +67,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntryCredentialsResolveFromTheLinkedCredentialEntry()
         {
-            var dataSource = OpenXmlDataSource("part5-credentials");
+            var dataSource = OpenXmlDataSource("entrykinds-credentials");
 
             var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
             credential.Name = "Admin";
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void NewEntryTakesTheCurrentFolderAndAFolderKindIsMadeByItsName()
         {
-            OpenXmlDataSource("part5-new");
+            OpenXmlDataSource("entrykinds-new");
 
             var contact = ConnectionManager.CreateNewConnection(@"Servers\Paris", string.Empty, ConnectionType.Contact);
             Assert.Equal(ConnectionType.Contact, contact.ConnectionType);
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void DataEntryTakesItsCredentialsThroughItsOwnLink()
         {
-            var dataSource = OpenXmlDataSource("part5-data-entry");
+            var dataSource = OpenXmlDataSource("entrykinds-data-entry");
             var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
             credential.Credentials.UserName = "ops";
             credential.Credentials.Password = "0ps-pass";
@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void LinkToNoStoredEntryGivesEmptyCredentialsAndTheUserNameDoesNotLoop()
         {
-            OpenXmlDataSource("part5-empty");
+            OpenXmlDataSource("entrykinds-empty");
             var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
             session.CredentialConnectionID = System.Guid.NewGuid().ToString();
 

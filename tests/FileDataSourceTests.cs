@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void XmlDataSourceKeepsItsEntriesAfterReopening()
         {
-            var dataSource = AddXmlDataSource("clm-sessions.xml");
+            var dataSource = AddXmlDataSource("file-sessions.xml");
             Assert.True(dataSource.Initialize());
 
             var web = NewEntry("Web01", "10.0.0.5");
@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void FtpDataSourceKeepsItsEntriesOnTheServer()
         {
-            var dataSource = new FtpConnectionDataSource { Name = "clm-ftp", Filename = "clm-" + Guid.NewGuid().ToString("N") + ".xml" };
+            var dataSource = new FtpConnectionDataSource { Name = "file-ftp", Filename = "file-" + Guid.NewGuid().ToString("N") + ".xml" };
             dataSource.FtpConnection.Host = Setting("CLM_FTP_HOST", "127.0.0.1");
             dataSource.FtpConnection.Port = int.Parse(Setting("CLM_FTP_PORT", "2121"));
             dataSource.FtpConnection.UserName = Setting("CLM_FTP_USER", "rdmtest");
@@ -112,8 +112,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void RoyalTs3FileOpensReadOnlyWithItsEntriesInTheirFolders()
         {
-            File.WriteAllText(Path.Combine(program.DataRoot, "clm-royal.rtsj"), RoyalTs3Document);
-            var dataSource = AddXmlDataSource("clm-royal.rtsj");
+            File.WriteAllText(Path.Combine(program.DataRoot, "file-royal.rtsj"), RoyalTs3Document);
+            var dataSource = AddXmlDataSource("file-royal.rtsj");
 
             var entries = dataSource.GetConnections();
 

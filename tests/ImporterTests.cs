@@ -45,7 +45,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
         private SQLiteConnectionDataSource OpenSQLite()
         {
-            var dataSource = new SQLiteConnectionDataSource { Name = "part7-import", Database = Path.Combine(program.DataRoot, "part7-import.db") };
+            var dataSource = new SQLiteConnectionDataSource { Name = "importer-import", Database = Path.Combine(program.DataRoot, "importer-import.db") };
             Assert.True(dataSource.Initialize());
             return dataSource;
         }
@@ -53,11 +53,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void RoyalTsEntriesAreImportedIntoADataSource()
         {
-            var fileName = Path.Combine(program.DataRoot, "part7-royal.rtsz");
+            var fileName = Path.Combine(program.DataRoot, "importer-royal.rtsz");
             File.WriteAllText(fileName, RoyalTsDocument);
             var royal = new XmlConnectionDataSource();
             royal.SetDefaultSettings();
-            royal.Name = "part7-royal";
+            royal.Name = "importer-royal";
             royal.FileName = fileName;
             OptionManager.OptionSensitive.AddDataSource(royal);
 
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             foreach (var (version, document) in new[] { ("27", RdcMan27Document), ("22", RdcMan22Document) })
             {
-                var fileName = Path.Combine(program.DataRoot, "part7-rdcman" + version + ".rdg");
+                var fileName = Path.Combine(program.DataRoot, "importer-rdcman" + version + ".rdg");
                 File.WriteAllText(fileName, document);
 
                 var moon = Assert.Single(RDCMImporter.Import(fileName));
@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 ("22", "<RDCMan schemaVersion=\"1\"><version>2.2</version><file><properties><name>Lab</name></properties><server><name>moon.example</name></server></file></RDCMan>"),
             })
             {
-                var fileName = Path.Combine(program.DataRoot, "part7-rdcman-noport" + version + ".rdg");
+                var fileName = Path.Combine(program.DataRoot, "importer-rdcman-noport" + version + ".rdg");
                 File.WriteAllText(fileName, document);
 
                 Assert.Equal("moon.example", Assert.Single(RDCMImporter.Import(fileName)).Url);
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void CsvEntriesAreImportedIntoADataSource()
         {
-            var fileName = Path.Combine(program.DataRoot, "part7-entries.csv");
+            var fileName = Path.Combine(program.DataRoot, "importer-entries.csv");
             File.WriteAllText(fileName, "Name,Host,Port,Username,Group\r\nFile01,10.0.0.8,3390,ops,Lyon\r\n");
             string error = null;
             var imported = new System.Collections.Generic.List<Connection>();

@@ -201,7 +201,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntriesReportListsTheEntriesOfTheOpenDataSource()
         {
-            var dataSource = OpenSQLiteDataSource("part6-report");
+            var dataSource = OpenSQLiteDataSource("jobs-report");
             try
             {
                 ConnectionManager.AddConnection(dataSource, new Connection { ID = Guid.NewGuid(), Name = "mail01", ConnectionType = ConnectionType.RDPConfigured, Group = "Servers", Description = "mail relay" }, false);
@@ -223,7 +223,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void UsageReportsListEachCredentialAndVpnEntryWithTheEntriesThatUseIt()
         {
-            var dataSource = OpenSQLiteDataSource("part6-usage");
+            var dataSource = OpenSQLiteDataSource("jobs-usage");
             try
             {
                 var credential = new Connection { ID = Guid.NewGuid(), Name = "cred01", ConnectionType = ConnectionType.Credential };
@@ -304,7 +304,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void Ec2SyncWithNothingAnsweringDeletesNoEntry()
         {
-            var dataSource = OpenSQLiteDataSource("part6-ec2sync");
+            var dataSource = OpenSQLiteDataSource("jobs-ec2sync");
             var (listener, accepted) = SilentPort();
             Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL_EC2", "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
             try

@@ -37,8 +37,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void DataSourcesAreOpenedSwitchedAndClosedThroughTheDataSourceManager()
         {
-            var first = AddSQLiteDataSource("part8-first");
-            var second = AddSQLiteDataSource("part8-second");
+            var first = AddSQLiteDataSource("managers-first");
+            var second = AddSQLiteDataSource("managers-second");
 
             Assert.True(DataSourceManager.SelectDataSource(first.ID));
             Assert.True(ConnectionManager.RefreshConnections());
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntriesAreAddedEditedMovedDuplicatedAndDeletedThroughTheConnectionManager()
         {
-            var dataSource = AddSQLiteDataSource("part8-entries");
+            var dataSource = AddSQLiteDataSource("managers-entries");
             Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
             Assert.True(ConnectionManager.RefreshConnections());
             try
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void AnOlderEntryIsMigratedAndSavedEntriesAreInTheEngineWhenTheDataSourceIsOpened()
         {
-            var dataSource = AddSQLiteDataSource("part8-migrate");
+            var dataSource = AddSQLiteDataSource("managers-migrate");
             Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
             Assert.True(ConnectionManager.RefreshConnections());
             try
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void VariablesOfTheOptionsAndOfTheEntryAreReplacedInAnEntrysFields()
         {
-            var dataSource = OpenSQLiteDataSource("part8-variables");
+            var dataSource = OpenSQLiteDataSource("managers-variables");
             var variables = OptionManager.Options.VariablesArray;
             OptionManager.Options.VariablesArray = new[] { new OptionVariable { Name = "${SITE}", Value = "paris" } };
             try
@@ -156,15 +156,15 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void ConnectionLogsAreWrittenToTheConnectionLogFile()
         {
-            var dataSource = OpenSQLiteDataSource("part8-logs");
+            var dataSource = OpenSQLiteDataSource("managers-logs");
             var logging = OptionManager.Options.LogConnection;
             OptionManager.Options.LogConnection = LogConnectionType.File;
             try
             {
                 var entry = new Connection { ID = Guid.NewGuid(), Name = "logged", ConnectionType = ConnectionType.RDPConfigured };
-                Kernel.LogService.LogConnectionInformation(entry, "checked by part 8");
+                Kernel.LogService.LogConnectionInformation(entry, "checked by the managers test");
 
-                Assert.Contains("logged: checked by part 8", File.ReadAllText(Kernel.FileService.ConnectionLogFileName));
+                Assert.Contains("logged: checked by the managers test", File.ReadAllText(Kernel.FileService.ConnectionLogFileName));
             }
             finally
             {
@@ -179,12 +179,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var suffix = OptionManager.Options.DuplicateEntrySuffix;
             try
             {
-                OptionManager.Options.DuplicateEntrySuffix = "(part 8)";
+                OptionManager.Options.DuplicateEntrySuffix = "(managers test)";
                 OptionManager.SaveOptions(true);
                 OptionManager.Options.DuplicateEntrySuffix = "changed";
 
                 OptionManager.LoadOptions();
-                Assert.Equal("(part 8)", OptionManager.Options.DuplicateEntrySuffix);
+                Assert.Equal("(managers test)", OptionManager.Options.DuplicateEntrySuffix);
             }
             finally
             {
@@ -215,12 +215,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void ABackupOfTheEntriesIsWrittenEncryptedToTheBackupFile()
         {
-            var dataSource = AddSQLiteDataSource("part8-backup");
+            var dataSource = AddSQLiteDataSource("managers-backup");
             dataSource.BackupConnectionType = BackupConnectionType.File;
             dataSource.BackupDirectory = program.DataRoot;
-            dataSource.BackupFileName = "part8-backup.rdm";
+            dataSource.BackupFileName = "managers-backup.rdm";
             dataSource.BackupMasterkey = "backup-key";
-            var file = Path.Combine(program.DataRoot, "part8-backup.rdm");
+            var file = Path.Combine(program.DataRoot, "managers-backup.rdm");
             File.WriteAllText(file, string.Empty);
             Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
             try
@@ -241,10 +241,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntriesExportedToAnRdmFileAreImportedAgain()
         {
-            var dataSource = OpenSQLiteDataSource("part8-export");
+            var dataSource = OpenSQLiteDataSource("managers-export");
             try
             {
-                var file = Path.Combine(program.DataRoot, "part8-export.rdm");
+                var file = Path.Combine(program.DataRoot, "managers-export.rdm");
                 File.WriteAllText(file, string.Empty);
                 var entry = new Connection { ID = Guid.NewGuid(), Name = "exported", Host = "srv9", ConnectionType = ConnectionType.RDPConfigured };
                 ImportExportManager.ExportToRDMFile(file, new[] { entry }, false, false, false, false);
@@ -263,7 +263,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void SecurityChecksAllowTheOwnerOfAFileDataSourceAndDenyListedGroups()
         {
-            var dataSource = OpenSQLiteDataSource("part8-security");
+            var dataSource = OpenSQLiteDataSource("managers-security");
             try
             {
                 var entry = new Connection { ID = Guid.NewGuid(), Name = "guarded", ConnectionType = ConnectionType.RDPConfigured, Group = "Servers" };
@@ -283,7 +283,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void ANewEntryTakesTheSettingsOfItsTemplate()
         {
-            var dataSource = OpenSQLiteDataSource("part8-templates");
+            var dataSource = OpenSQLiteDataSource("managers-templates");
             try
             {
                 var template = new Connection { ID = Guid.NewGuid(), Name = "rdp template", Host = "gateway", ConnectionType = ConnectionType.RDPConfigured, LocalTemplate = true };
@@ -373,7 +373,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
         private static string BitwardenVault()
         {
-            var folder = Path.Combine(Path.GetTempPath(), "rdm-part8-vaults-" + Guid.NewGuid().ToString("N"));
+            var folder = Path.Combine(Path.GetTempPath(), "rdm-managers-vaults-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "bitwarden"));
             File.WriteAllText(Path.Combine(folder, "bitwarden", "client-1.json"),
                 "{ \"password\": \"master\", \"accounts\": [ { \"id\": \"1\", \"name\": \"router\", \"username\": \"admin\", \"password\": \"r0uter!\" } ] }");
@@ -423,8 +423,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             var dataSource = new XmlConnectionDataSource();
             dataSource.SetDefaultSettings();
-            dataSource.Name = "part8-offline";
-            dataSource.FileName = Path.Combine(program.DataRoot, "part8-offline.xml");
+            dataSource.Name = "managers-offline";
+            dataSource.FileName = Path.Combine(program.DataRoot, "managers-offline.xml");
             OptionManager.OptionSensitive.AddDataSource(dataSource);
             try
             {
@@ -478,7 +478,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void DeletingLogsOfTwoTypesBeforeADateKeepsTheNewerLogsOfBothTypes()
         {
-            var message = "part8-log-" + Guid.NewGuid();
+            var message = "managers-log-" + Guid.NewGuid();
             LocalLogManager.InsertLog(LocalLogType.Error, message);
             LocalLogManager.InsertLog(LocalLogType.Info, message);
             var filter = new Business.DataSources.Filters.LocalLogFilter { StartDate = DateTime.Today.AddDays(-1) };
@@ -495,12 +495,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             var log = new Daldevel.RemoteDesktopManager.Business.Entities.ConnectionLogEntity
             {
-                Message = "opened by part 8",
+                Message = "opened by the managers test",
                 StartDateTime = new DateTime(2024, 5, 1, 8, 0, 0),
                 EndDateTime = new DateTime(2024, 5, 1, 9, 30, 0),
             };
 
-            Assert.Equal("opened by part 8", LogManager.GetLogPropertyToString(log, "Message", ConnectionLogGridDateKind.OriginalTime));
+            Assert.Equal("opened by the managers test", LogManager.GetLogPropertyToString(log, "Message", ConnectionLogGridDateKind.OriginalTime));
         }
 
         [Fact]
@@ -519,7 +519,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var entry = new Connection { ID = Guid.NewGuid(), Name = "Caf\u00e9 Montr\u00e9al", ConnectionType = ConnectionType.RDPConfigured };
             var xml = SerializationManager.SaveObjectToString(entry);
             xml = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?>" + xml.Substring(xml.IndexOf("<Connection", StringComparison.Ordinal));
-            var fileName = Path.Combine(program.DataRoot, "part8-latin1.xml");
+            var fileName = Path.Combine(program.DataRoot, "managers-latin1.xml");
             File.WriteAllBytes(fileName, System.Text.Encoding.Latin1.GetBytes(xml));
 
             var loaded = SerializationManager.LoadObjectFromFile<Connection>(fileName, false, "iso-8859-1");

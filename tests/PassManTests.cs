@@ -23,7 +23,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
             server.Start();
             server.AddUser("alice", "s3cret");
             server.AddUser("bob", "b0b");
-            dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "part10-passman", Database = Path.Combine(program.DataRoot, "part10-passman.db") };
+            dataSource = new SQLiteConnectionDataSource { ID = Guid.NewGuid(), Name = "passman", Database = Path.Combine(program.DataRoot, "passman.db") };
             OptionManager.OptionSensitive.AddDataSource(dataSource);
             Kernel.ActionService.SelectDataSource(dataSource.ID);
             Kernel.ActionService.RefreshConnections();

@@ -17,7 +17,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
     [Collection("Program")]
     public class PasswordManagersTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "rdm-part9-vaults-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "rdm-passwordmanagers-vaults-" + Guid.NewGuid().ToString("N"));
 
         public PasswordManagersTests()
         {
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
             {
                 server.Start();
                 var (resourceId, accountId) = server.AddAccount("admin", "r0uter!");
-                var dataSource = new XmlConnectionDataSource { ID = Guid.NewGuid(), Name = "part9-pmpro", FileName = Path.Combine(folder, "part9-pmpro.xml") };
+                var dataSource = new XmlConnectionDataSource { ID = Guid.NewGuid(), Name = "passwordmanagers-pmpro", FileName = Path.Combine(folder, "passwordmanagers-pmpro.xml") };
                 dataSource.UserSettings = new DataSourceUserSettings { PMProTokenArray = new[] { new PMProToken { UserName = "alice", Token = "tok-1", Workstation = Environment.MachineName } } };
                 OptionManager.OptionSensitive.AddDataSource(dataSource);
                 Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));

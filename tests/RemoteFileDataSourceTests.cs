@@ -62,8 +62,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 UserName = Setting("PART7_WEBDAV_USER", "rdmtest"),
                 Password = Setting("PART7_WEBDAV_PASSWORD", "rdmtest"),
             };
-            var fileName = "part7-" + Guid.NewGuid().ToString("N") + ".xml";
-            var dataSource = new WebDavConnectionDataSource { Name = "part7-webdav", Filename = fileName, WebDavConnection = Server() };
+            var fileName = "remotefile-" + Guid.NewGuid().ToString("N") + ".xml";
+            var dataSource = new WebDavConnectionDataSource { Name = "remotefile-webdav", Filename = fileName, WebDavConnection = Server() };
 
             AddEditDeleteAndReopen(dataSource, () => new WebDavConnectionDataSource { Filename = fileName, WebDavConnection = Server() });
         }
@@ -78,11 +78,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 UserName = Setting("PART7_WEBDAV_USER", "rdmtest"),
                 Password = Setting("PART7_WEBDAV_PASSWORD", "rdmtest"),
             };
-            var folder = "part7-" + Guid.NewGuid().ToString("N") + "/";
+            var folder = "remotefile-" + Guid.NewGuid().ToString("N") + "/";
             using var http = new HttpClient { BaseAddress = new Uri("http://" + server.Host + ":" + server.Port + "/") };
             http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(server.UserName + ":" + server.Password)));
             Assert.True(http.Send(new HttpRequestMessage(new HttpMethod("MKCOL"), folder)).IsSuccessStatusCode);
-            var dataSource = new WebDavConnectionDataSource { Filename = folder + "part7.xml", WebDavConnection = server };
+            var dataSource = new WebDavConnectionDataSource { Filename = folder + "remotefile.xml", WebDavConnection = server };
             Assert.True(dataSource.Initialize());
 
             Assert.True(http.Send(new HttpRequestMessage(HttpMethod.Delete, folder)).IsSuccessStatusCode);
@@ -108,17 +108,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             S3Provider = S3ProviderType.Custom,
             ServiceURL = Setting("PART7_S3_URL", "http://127.0.0.1:5000"),
-            AccessKeyId = "part7",
-            SecretAccessKey = "part7-secret",
+            AccessKeyId = "remotefile",
+            SecretAccessKey = "remotefile-secret",
             BucketName = bucketName,
-            KeyName = "part7.xml",
+            KeyName = "remotefile.xml",
         };
 
         [Fact]
         public void S3DataSourceKeepsItsEntriesInItsBucket()
         {
-            var bucketName = "part7-" + Guid.NewGuid().ToString("N");
-            new Amazon.S3.AmazonS3Client("part7", "part7-secret", new Amazon.S3.AmazonS3Config { ServiceURL = S3(null).ServiceURL }).PutBucketAsync(bucketName).Wait();
+            var bucketName = "remotefile-" + Guid.NewGuid().ToString("N");
+            new Amazon.S3.AmazonS3Client("remotefile", "remotefile-secret", new Amazon.S3.AmazonS3Config { ServiceURL = S3(null).ServiceURL }).PutBucketAsync(bucketName).Wait();
 
             AddEditDeleteAndReopen(S3(bucketName), () => S3(bucketName));
         }
@@ -126,7 +126,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void S3DataSourceRefusesToSaveIntoAMissingBucket()
         {
-            var dataSource = S3("part7-missing-" + Guid.NewGuid().ToString("N"));
+            var dataSource = S3("remotefile-missing-" + Guid.NewGuid().ToString("N"));
 
             Assert.Empty(dataSource.GetConnections());
             Assert.False(dataSource.SaveConnection(NewEntry("srv01")) ?? true);

@@ -33,7 +33,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void LogServiceWritesToTheLogFileInItsNewFolder()
         {
-            var path = Path.Combine(program.DataRoot, "logs", "part9.log");
+            var path = Path.Combine(program.DataRoot, "logs", "services.log");
 
             Kernel.LogService.LogToFile(path, "first ");
             Kernel.LogService.LogToFile(path, "second");
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void TheCredentialsOfAnEntryKeptByTheDataSourceResolveForTheSession()
         {
-            var dataSource = OpenSQLiteDataSource("part9-resolve");
+            var dataSource = OpenSQLiteDataSource("services-resolve");
             try
             {
                 var entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void AnRdpEntryOpensASessionOnTheEngineAndAPasswordTheHostRefusesIsReported()
         {
-            var dataSource = OpenSQLiteDataSource("part9-rdp");
+            var dataSource = OpenSQLiteDataSource("services-rdp");
             NativeRdp.AcceptedUsername = "ops";
             NativeRdp.AcceptedPassword = "s3cret";
             try
@@ -199,10 +199,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntriesOfACsvFileAreImportedIntoTheCurrentDataSource()
         {
-            var dataSource = OpenSQLiteDataSource("part9-csv");
+            var dataSource = OpenSQLiteDataSource("services-csv");
             try
             {
-                var fileName = Path.Combine(program.DataRoot, "part9-entries.csv");
+                var fileName = Path.Combine(program.DataRoot, "services-entries.csv");
                 File.WriteAllText(fileName, "Name,Host,Port\r\nweb01,10.0.0.8,3390\r\ndb01,10.0.0.9,3391\r\n");
 
                 ImportExportManager.ImportFromCsv(new Uri(fileName).AbsoluteUri, "Imported");
@@ -234,8 +234,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             var dataSource = new XmlConnectionDataSource();
             dataSource.SetDefaultSettings();
-            dataSource.Name = "part9-export";
-            dataSource.FileName = Path.Combine(program.DataRoot, "part9-export.xml");
+            dataSource.Name = "services-export";
+            dataSource.FileName = Path.Combine(program.DataRoot, "services-export.xml");
             OptionManager.OptionSensitive.AddDataSource(dataSource);
             Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
             var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void AnEntryAddedAfterTheStartGetsThePictureOfItsKindAndACustomOneFromItsBytes()
         {
-            var dataSource = OpenSQLiteDataSource("part9-images");
+            var dataSource = OpenSQLiteDataSource("services-images");
             try
             {
                 var plain = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured);
@@ -312,7 +312,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EveryCookieTheWebViewKeepsForASiteGoesIntoTheCookieContainer()
         {
-            const string url = "https://cookies.part9.example/";
+            const string url = "https://cookies.services.example/";
             Android.Webkit.CookieManager.Instance.SetCookie(url, "session=abc");
             Android.Webkit.CookieManager.Instance.SetCookie(url, "lang=fr");
 
@@ -336,16 +336,16 @@ namespace Daldevel.RemoteDesktopManager.Tests
         public void AnExportWithoutCredentialsLeavesThePasswordOutAndTheEntryUntouched()
         {
             var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
-            session.Name = "part9-vault-export";
+            session.Name = "services-vault-export";
             session.Url = "web01";
             session.HostUserName = "admin";
             session.HostPassword = "Pa55word";
-            var vault = new Business.Entities.RepositoryEntity { ID = Guid.NewGuid(), Name = "part9-vault" };
+            var vault = new Business.Entities.RepositoryEntity { ID = Guid.NewGuid(), Name = "services-vault" };
 
             var export = ImportExportManager.ConvertToRDMVaultExport(vault, new[] { session }, new ConnectionExportSettings { IncludeCredentials = false }, false);
 
             var exported = Assert.Single(export.RDMExport.Connections);
-            Assert.Equal("part9-vault-export", exported.Name);
+            Assert.Equal("services-vault-export", exported.Name);
             Assert.True(string.IsNullOrEmpty(exported.HostPassword));
             Assert.Equal("Pa55word", session.HostPassword);
         }
@@ -354,11 +354,11 @@ namespace Daldevel.RemoteDesktopManager.Tests
         public void ADocumentIsExportedIntoANewFolderUnderItsOwnFileName()
         {
             var document = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Document, false);
-            document.Name = "part9-document";
+            document.Name = "services-document";
             document.Document.DocumentDataMode = DocumentDataMode.Link;
             document.Document.Filename = Path.Combine(program.DataRoot, "originals", "report.txt");
             document.Document.Data = System.Text.Encoding.UTF8.GetBytes("quarterly report");
-            var destination = Path.Combine(program.DataRoot, "part9-documents");
+            var destination = Path.Combine(program.DataRoot, "services-documents");
 
             Assert.True(DocumentTypeManager.ExportDocumentToDestination(document, destination, "2024"));
             Assert.Equal("quarterly report", File.ReadAllText(Path.Combine(destination, "2024", "report.txt")));
