@@ -131,8 +131,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.True(string.IsNullOrEmpty(info.UserName));
             Assert.True(string.IsNullOrEmpty(info.Password));
 
-            // The data source's security asks the security manager for the user's name, which
-            // asked the data source's security again until the stack overflowed.
+            // The data source's security asks the security manager for the user's name, which must
+            // not ask the data source's security again (that would loop until the stack overflows).
             Assert.False(string.IsNullOrEmpty(SecurityManager.CurrentWindowsUserName));
         }
     }

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void LanguageSwitchAppliesToTheResourceClassesAndTheTranslationSource()
         {
-            // The start initializes the manager; until the start builds, the test does it.
+            // The start initializes the manager; the test does it if that has not happened.
             if (LocalizationManager.Source == null) LocalizationManager.Initialize();
             try
             {
