@@ -38,6 +38,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void EntryOfEachKindIsCreatedAndFoundByItsDescriptor()
         {
+            // Creating an entry by its kind's name looks for templates in the current data source.
+            OpenXmlDataSource("entrykinds-kinds");
             var session = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
             Assert.NotNull(ConnectionTypeManager.Find(session));
 
