@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             IDbDataParameter[] parameters = new IDbDataParameter[1];
             parameters[0] = DataSource.CreateParameter("@p0", DataSource.GetGuidValue(attachmentItem.ID));
             var byteArray =
-                DataSource.ExecuteScalar<byte[]>(string.Format(query, DataSource.SQLTablePrefix, DataSource.ap(1), DataSource.ao(1)),
+                DataSource.ExecuteScalar<byte[]>(string.Format(query, DataSource.SQLTablePrefix, DataSource.GetParameterMarker(1), DataSource.GetNextParameterMarker(1)),
                     parameters);
 
             // A missing row or a NULL data column returns null without attempting decryption.
@@ -185,7 +185,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             IDbDataParameter[] parameters = new IDbDataParameter[1];
             parameters[0] = DataSource.CreateParameter("@p0", DataSource.GetGuidValue(attachmentItem.ID));
             var document = DataSource.ExecuteScalar<byte[]>(
-                string.Format(query, DataSource.SQLTablePrefix, DataSource.ap(1), DataSource.ao(1)), parameters);
+                string.Format(query, DataSource.SQLTablePrefix, DataSource.GetParameterMarker(1), DataSource.GetNextParameterMarker(1)), parameters);
 
             // Returns null when the attachment has no row or no data. Otherwise the stored bytes
             // are decrypted using the caller's item.
@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             parameters[0] = DataSource.CreateParameter("@p0", DataSource.GetGuidValue(connectionID));
             parameters[1] = DataSource.CreateParameter("@p1", AttachmentManager.ToPrivateAttachmentTypeString(privateSubType));
             var embeddedAttachment = DataSource.ExecuteScalar<string>(
-                string.Format(query, DataSource.SQLTablePrefix, DataSource.ap(1), DataSource.ao(1)), parameters);
+                string.Format(query, DataSource.SQLTablePrefix, DataSource.GetParameterMarker(1), DataSource.GetNextParameterMarker(1)), parameters);
             // A missing row, NULL or empty text all give null instead of an attempt to
             // deserialize.
             if (string.IsNullOrEmpty(embeddedAttachment))
@@ -235,7 +235,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             parameters[0] = DataSource.CreateParameter("@p0", DataSource.GetGuidValue(connection.ID));
             parameters[1] = DataSource.CreateParameter("@p1", privateSubType);
             var attachmentList = this.BuildAttachmentsFromRows(
-                string.Format(query, DataSource.SQLTablePrefix, DataSource.ap(1), DataSource.ao(1)), parameters);
+                string.Format(query, DataSource.SQLTablePrefix, DataSource.GetParameterMarker(1), DataSource.GetNextParameterMarker(1)), parameters);
             // With several matching rows, the first one returned is used. No ORDER BY is given, so
             // which row counts as "last" depends on the database.
             if (attachmentList.Count == 0)

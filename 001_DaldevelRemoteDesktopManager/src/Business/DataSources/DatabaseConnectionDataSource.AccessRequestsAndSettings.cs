@@ -285,9 +285,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 var component = $"{SQLTablePrefix}DataSourceVersion";
 
-                // Joins each module row to its version row on the shared key column named by e;
+                // Joins each module row to its version row on the column named by RepositoryTableName;
                 // the repository filters below are appended after the ON clause.
-                var sql = $"SELECT * FROM {SQLTablePrefix}Module b INNER JOIN {component} a on a.{e}=b.{e}";
+                var sql = $"SELECT * FROM {SQLTablePrefix}Module b INNER JOIN {component} a on a.{RepositoryTableName}=b.{RepositoryTableName}";
                 IDbDataParameter[] parameters;
 
                 // With repositories, the extra ON condition keeps only modules of the current
@@ -318,7 +318,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // run again with no repository filter and no parameters.
                 if (!CheckResultContainsColumns(data, "Name", "SchemaInfo", "AppVersion", "DataVersion"))
                 {
-                    sql = $"SELECT * FROM {SQLTablePrefix}Module b INNER JOIN {component} a on a.{e}=b.{e}";
+                    sql = $"SELECT * FROM {SQLTablePrefix}Module b INNER JOIN {component} a on a.{RepositoryTableName}=b.{RepositoryTableName}";
                     sql += $" WHERE 1 = 1";
                     data = GetData(sql, new IDbDataParameter[0]);
                 }

@@ -28,16 +28,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public virtual string SQLSFN_FirstDateTimeArgument_GetDate => "CURRENT_TIMESTAMP";
 
         /// <summary>The table of the repositories (vaults).</summary>
-        internal string e => SQLTablePrefix + "Repository";
+        internal string RepositoryTableName => SQLTablePrefix + "Repository";
 
         /// <summary>The table that keeps the session logons next to the data source settings.</summary>
-        internal string f => SQLTablePrefix + "DataSourceSession";
+        internal string DataSourceSessionTableName => SQLTablePrefix + "DataSourceSession";
 
         /// <summary>Turns on the verbose log of each entry read (with the verbose debug level).</summary>
         private static bool IsConnectionInformationLogEnabled { get; set; }
 
         /// <summary>The host address ResolveIp found first.</summary>
-        private string jmo;
+        private string resolvedHostAddress;
 
         private const string COMMAND_PARAMETER_CACHE_VERSION = "@CacheVersion";
 
@@ -58,10 +58,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public virtual string SQLSelectTopEnd(int count) => GetLimitClause(count);
 
         /// <summary>The marker of the number-th positional parameter (@p0 for 1).</summary>
-        internal string ap(int number) => ParameterNameDef + "p" + (number - 1);
+        internal string GetParameterMarker(int number) => ParameterNameDef + "p" + (number - 1);
 
         /// <summary>The marker of the parameter that follows the number-th one (@p1 for 1).</summary>
-        internal string ao(int number) => ParameterNameDef + "p" + number;
+        internal string GetNextParameterMarker(int number) => ParameterNameDef + "p" + number;
 
         public static string GetErrorMessage(Exception e)
         {

@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The read placeholder is replaced with the caller's security command plus the
             // repository-id filter, so the filter is applied only here and securityCommand is
             // reset afterwards to keep it from being inserted twice.
-            command.CommandText = command.CommandText.Replace(SecurityManager.COMMAND_OBTAIN_RESOURCES_FOR_READ, $"{securityCommand}{string.Format(SecurityManager.COMMAND_OBTAIN_REPOSITORY_IDS, e)}");
+            command.CommandText = command.CommandText.Replace(SecurityManager.COMMAND_OBTAIN_RESOURCES_FOR_READ, $"{securityCommand}{string.Format(SecurityManager.COMMAND_OBTAIN_REPOSITORY_IDS, RepositoryTableName)}");
 
             AddParameter(command, SecurityManager.PARAMETER_USER_REPOSITORY, GetGuidValue(ConnectionDefinitionManager.DefaultRepositoryID, null));
             AddParameter(command, SecurityManager.PARAMETER_DEFAULT_REPOSITORY, GetGuidValue(masterCommandRepositoryId, ConnectionDefinitionManager.DefaultRepositoryID));

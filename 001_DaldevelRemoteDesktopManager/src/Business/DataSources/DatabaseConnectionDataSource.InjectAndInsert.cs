@@ -208,13 +208,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             string movedJoinFilter = String.Empty;
             if (includeMovedToOtherRepo)
-                movedJoinFilter = string.Format(" LEFT JOIN {1} AS rtdm ON rtdm.ID={0}.RepositoryID", tableAlias, this.e);
+                movedJoinFilter = string.Format(" LEFT JOIN {1} AS rtdm ON rtdm.ID={0}.RepositoryID", tableAlias, this.RepositoryTableName);
 
             // The placeholder becomes a join on the repository table that skips deleted
             // repositories, prefixed by the caller's current filter keyword.
             dbCommand.CommandText = dbCommand.CommandText
                 .Replace(Constants.SQLInjectRepositoryExpression, 
-                    string.Format(@"{0} JOIN {1} AS Repo ON Repo.ID={2}.RepositoryID AND Repo.Deleted=0 {3}", filterPrefix, this.e, 
+                    string.Format(@"{0} JOIN {1} AS Repo ON Repo.ID={2}.RepositoryID AND Repo.Deleted=0 {3}", filterPrefix, this.RepositoryTableName, 
                     tableAlias, movedJoinFilter));
 
             // A RepositoryID that is not a valid Guid falls back to the default repository.

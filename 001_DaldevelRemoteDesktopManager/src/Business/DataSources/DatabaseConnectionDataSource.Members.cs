@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // The repository the entries are read from comes last; the read takes it as the data
             // source's repository.
             if (this.Security.IsRepositorySupported && !allEntries)
-                command.CommandText += $"; SELECT * FROM {this.e} WHERE ID = {Constants.SQLInjectRepositoryCurrentRepoParameter}";
+                command.CommandText += $"; SELECT * FROM {this.RepositoryTableName} WHERE ID = {Constants.SQLInjectRepositoryCurrentRepoParameter}";
             // The repository placeholder becomes a join, so the keyword before it is the join's.
             string filterPrefix = " INNER";
             this.InjectRepositorySql(command, ref filterPrefix, allEntries);

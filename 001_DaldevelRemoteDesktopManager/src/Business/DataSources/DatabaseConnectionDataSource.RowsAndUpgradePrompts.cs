@@ -404,15 +404,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return null;
             }
 
-            // The resolved address is cached in jmo on the first call and returned for every later
+            // The resolved address is cached on the first call and returned for every later
             // call, even with a different hostname. If resolution yields null, the host name
             // itself is cached.
-            if (this.jmo == null)
+            if (this.resolvedHostAddress == null)
             {
-                this.jmo = Kernel.PingService.ResolveHostIP(hostname) ?? hostname;
+                this.resolvedHostAddress = Kernel.PingService.ResolveHostIP(hostname) ?? hostname;
             }
 
-            return this.jmo;
+            return this.resolvedHostAddress;
         }
 
         public void ShowUpgradeError(Exception ex, DatabaseUpgradeAction action)

@@ -355,7 +355,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             parameters.Add(this.CreateParameter("CurrentDSLogon", this.TruncateForDB(SecurityManager.CurrentLoggedUserName, 0)));
             parameters.Add(this.CreateParameter("CurrentWindowsLogon", this.TruncateForDB(SecurityManager.CurrentWindowsUserName, 0)));
 
-            this.ExecuteNonQuery(string.Format(SQL_UPDATE_METADATA_INSERT_SESSION, this.SQLTablePrefix, this.f), dbTransaction, parameters.ToArray());
+            this.ExecuteNonQuery(string.Format(SQL_UPDATE_METADATA_INSERT_SESSION, this.SQLTablePrefix, this.DataSourceSessionTableName), dbTransaction, parameters.ToArray());
         }
 
         public void SaveDataSourceSettings(DataSourceSettings dataSourceSettings, string connectionString)
