@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 LogManager.LogSilentErrorWithoutErrorHandling(Exception);
                 // The error is shown, but the vault from the call is still returned, and it may be
                 // null.
-                av.ShowErrorMessage(Exception.Message);                
+                UIMessages.ShowErrorMessage(Exception.Message);                
             }
             return Vault;            
         }
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (Exception != null)
             {
                 LogManager.LogSilentErrorWithoutErrorHandling(Exception);
-                av.ShowErrorMessage(string.Format(Daldevel.RemoteDesktopManager.Properties.MsgResources.AnErrorOccuredX, Exception.Message));
+                UIMessages.ShowErrorMessage(string.Format(Daldevel.RemoteDesktopManager.Properties.MsgResources.AnErrorOccuredX, Exception.Message));
                 // On failure the caller gets null, the same value as for an unknown client.
                 return null;
             }
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var minReqVersion = 3031002;
                 if (version < minReqVersion)
                 {
-                    av.m(Daldevel.RemoteDesktopManager.Properties.MsgResources.YourDaldevelPasswordHubVersionIsOutdatedPleaseUseMigratorToUpgrade);                                   
+                    UIMessages.ShowMessage(Daldevel.RemoteDesktopManager.Properties.MsgResources.YourDaldevelPasswordHubVersionIsOutdatedPleaseUseMigratorToUpgrade);                                   
                     return (false, null);
                 }
             }
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch (Daldevel.Hub.Clients.ApiException httpRequestException)
             {
-                av.ShowErrorMessage($"Unauthorized access {httpRequestException.Message}");
+                UIMessages.ShowErrorMessage($"Unauthorized access {httpRequestException.Message}");
 
                 return (false, null);
             }
@@ -152,7 +152,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Sign-in stops when there is no user, no encrypted hub key, or the user is disabled.
             if (authenticationResult?.AuthenticatedUser is null || authenticationResult.EncryptedHubKey is null || authenticationResult.AuthenticatedUser.IsEnabled is false)
             {
-                av.m(Daldevel.RemoteDesktopManager.Properties.MsgResources.AccessDenied);              
+                UIMessages.ShowMessage(Daldevel.RemoteDesktopManager.Properties.MsgResources.AccessDenied);              
                 return (false, null);
             }
 
@@ -168,13 +168,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
             catch (Exception)
             {
-                av.m(Daldevel.RemoteDesktopManager.Properties.MsgResources.InvitationStateInvalidPleaseContactYourAdministratorToRequestAnInvitation);
+                UIMessages.ShowMessage(Daldevel.RemoteDesktopManager.Properties.MsgResources.InvitationStateInvalidPleaseContactYourAdministratorToRequestAnInvitation);
                 return (false, null);
             }
 
             if (decryptedHubKey is null)
             {
-                av.m(MsgResources.UnknownError);
+                UIMessages.ShowMessage(MsgResources.UnknownError);
                 
                 return (false, null);
             }

@@ -1,10 +1,10 @@
 /// <summary>
-/// The message boxes under the short name some pieces call them by: m shows a message and
+/// The message boxes some pieces show: ShowMessage shows a message and
 /// ShowErrorMessage an error, both through the UI service.
 /// </summary>
-internal static class av
+internal static class UIMessages
 {
-    internal static void m(string message)
+    internal static void ShowMessage(string message)
     {
         Daldevel.RemoteDesktopManager.Kernel.UIService.ShowMessage(message);
     }

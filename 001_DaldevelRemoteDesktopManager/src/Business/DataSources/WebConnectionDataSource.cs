@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 LogManager.LogSilentError(ex);
 
-                av.ShowErrorMessage(MsgResources.UnableToConnectToTheDatabaseCrLfCrLf + ex.Message);
+                UIMessages.ShowErrorMessage(MsgResources.UnableToConnectToTheDatabaseCrLfCrLf + ex.Message);
                 throw new UserCancelConnectionException(ex.Message);
             }
 

@@ -18,19 +18,19 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
         /// <summary>
         /// Used for every checkout call; the current user is read through its data source engine.
         /// </summary>
-        private readonly RDMSWebApiClient itz;
+        private readonly RDMSWebApiClient webApiClient;
 
         public PamCheckoutManager(RDMSWebApiClient client)
         {
-            itz = client;
+            webApiClient = client;
         }
 
         /// <summary>
         /// Does nothing unless the current user has a pending checkout request on this account.
         /// </summary>
-        public void CancelRequest(PamAccountViewModel pa)
+        public void CancelRequest(PamAccountViewModel pamAccount)
         {
-            (bool HasCheckout, Guid? checkoutID) = CurrentUserHasPendingCheckout(pa.Checkouts);
+            (bool HasCheckout, Guid? checkoutID) = CurrentUserHasPendingCheckout(pamAccount.Checkouts);
 
             if (!HasCheckout)
                 return;
@@ -38,21 +38,21 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
             PamCheckout result;
             // The wait indicator is disposed as soon as the server call returns or throws.
             using (var wait = new WaitProgressHandler(MsgResources.Cancelling))
-                result = itz.CancelCheckoutRequest(checkoutID.Value);
+                result = webApiClient.CancelCheckoutRequest(checkoutID.Value);
 
             if (result != null)
             {
                 // Doesn't mean it was successful. Could be "CancelPending" if needs to be approved first.
                 if (result.Status == CheckoutStatus.Cancelled)
-                    av.m(MsgResources.YourCheckoutRequestHasBeenCanceled);
+                    UIMessages.ShowMessage(MsgResources.YourCheckoutRequestHasBeenCanceled);
                 else
-                    av.ShowErrorMessage(MsgResources.ThereWasAProblemCancelingYourCheckoutRequest);
+                    UIMessages.ShowErrorMessage(MsgResources.ThereWasAProblemCancelingYourCheckoutRequest);
             }
             else
             {
                 // A null result counts as a failed cancellation, the same as any status other than
                 // Cancelled.
-                av.ShowErrorMessage(MsgResources.ThereWasAProblemCancelingYourCheckoutRequest);
+                UIMessages.ShowErrorMessage(MsgResources.ThereWasAProblemCancelingYourCheckoutRequest);
             }
         }
 
@@ -60,43 +60,43 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
         /// Own active checkout wins first; otherwise another user's active checkout needs the
         /// force-checkin permission.
         /// </summary>
-        public bool CanCheckIn(PamAccountViewModel pa)
+        public bool CanCheckIn(PamAccountViewModel pamAccount)
         {
             // The current user can check in his own checkout.
-            if (IsCheckedOutByMe(pa.Checkouts))
+            if (IsCheckedOutByMe(pamAccount.Checkouts))
                 return true;
 
             // Well, there is no active checkout
-            if (!HasActiveCheckout(pa.Checkouts).HasCheckout)
+            if (!HasActiveCheckout(pamAccount.Checkouts).HasCheckout)
             {
                 return false;
             }
             // Otherwise only an admin can force the check-in.
             else
             {
-                return pa.Permissions.CanForceCheckin;
+                return pamAccount.Permissions.CanForceCheckin;
             }
         }
 
-        public void CheckIn(PamAccountViewModel pa)
+        public void CheckIn(PamAccountViewModel pamAccount)
         {
             // Only the first active checkout is considered; the server copy is fetched before
             // checking in.
-            var (_, checkout) = HasActiveCheckout(pa.Checkouts);
+            var (_, checkout) = HasActiveCheckout(pamAccount.Checkouts);
 
             // Well, there is no active checkout, you're wrong.
             if (checkout == null || checkout.ID == null)
                 return;
 
-            var pamCheckout = itz.GetPamCheckoutById(checkout.ID.Value);
-            PAMManager.CheckInPAM(pamCheckout, itz?.DataSource);
+            var pamCheckout = webApiClient.GetPamCheckoutById(checkout.ID.Value);
+            PAMManager.CheckInPAM(pamCheckout, webApiClient?.DataSource);
         }
 
         public (bool HasCheckout, Guid? checkoutID) CurrentUserHasPendingCheckout(PamCheckout[] checkouts)
         {
             // Matches only CheckoutPending requests owned by the current user; with no user ID
             // resolved, only checkouts without a user match.
-            var checkout = checkouts.FirstOrDefault(c => c.Status == CheckoutStatus.CheckoutPending && c.UserID == itz?.DataSource?.Engine?.User?.ID);
+            var checkout = checkouts.FirstOrDefault(c => c.Status == CheckoutStatus.CheckoutPending && c.UserID == webApiClient?.DataSource?.Engine?.User?.ID);
             bool found = checkout != null;
 
             return (found, checkout?.ID);
@@ -106,11 +106,11 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
         /// The first pending checkout of the account that the current user may approve: another
         /// user's with the approval right, the user's own with the right to approve one's own.
         /// </summary>
-        public (bool found, PamCheckout checkout) HasCheckoutPendingUserCanApprove(PamAccountViewModel pa)
+        public (bool found, PamCheckout checkout) HasCheckoutPendingUserCanApprove(PamAccountViewModel pamAccount)
         {
-            Guid? currentUserId = itz?.DataSource?.Engine?.User?.ID;
-            var checkout = pa.Checkouts?.FirstOrDefault(c => c.Status == CheckoutStatus.CheckoutPending
-                && (c.UserID == currentUserId ? pa.Permissions.CanApproveOwnCheckout : pa.Permissions.CanApproveCheckoutRequest));
+            Guid? currentUserId = webApiClient?.DataSource?.Engine?.User?.ID;
+            var checkout = pamAccount.Checkouts?.FirstOrDefault(c => c.Status == CheckoutStatus.CheckoutPending
+                && (c.UserID == currentUserId ? pamAccount.Permissions.CanApproveOwnCheckout : pamAccount.Permissions.CanApproveCheckoutRequest));
 
             return (checkout != null, checkout);
         }
@@ -136,14 +136,14 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
 
             // If the client or user is unavailable this is null, so only a checkout without a user
             // would match.
-            Guid? currentUserId = itz?.DataSource?.Engine?.User?.ID;
+            Guid? currentUserId = webApiClient?.DataSource?.Engine?.User?.ID;
 
             return (userId == currentUserId);
         }
 
-        public void StartApprovalProcess(PamAccountViewModel pa)
+        public void StartApprovalProcess(PamAccountViewModel pamAccount)
         {
-            var (found, checkout) = HasCheckoutPendingUserCanApprove(pa);
+            var (found, checkout) = HasCheckoutPendingUserCanApprove(pamAccount);
 
             if (!found)
                 return;
@@ -153,24 +153,24 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
             if (checkout == null || checkout.ID == null)
                 return;
 
-            var pamCheckout = itz.GetPamCheckoutById(checkout.ID.Value);
-            PAMManager.ApprovePAM(pamCheckout, itz?.DataSource);
+            var pamCheckout = webApiClient.GetPamCheckoutById(checkout.ID.Value);
+            PAMManager.ApprovePAM(pamCheckout, webApiClient?.DataSource);
         }
 
         /// <summary>
         /// Any exception, or an account without an ID, yields null instead of a next action.
         /// </summary>
-        public EntryNextAction StartCheckoutProcess(PamAccountViewModel pa, Guid? userID = null)
+        public EntryNextAction StartCheckoutProcess(PamAccountViewModel pamAccount, Guid? userID = null)
         {
             try
             {
-                if (pa.Id == null)
+                if (pamAccount.Id == null)
                     return null;
 
                 // The delegates let the PAM manager fetch the next action and perform the checkout
                 // through this client.
-                return PAMManager.HandleCheckoutProcess(pa.Id.Value, entryId => CheckoutProcessNextAction(entryId),
-                    pamCheckout => CheckoutPamCredential(pamCheckout), itz?.DataSource?.Engine?.User?.ID);
+                return PAMManager.HandleCheckoutProcess(pamAccount.Id.Value, entryId => CheckoutProcessNextAction(entryId),
+                    pamCheckout => CheckoutPamCredential(pamCheckout), webApiClient?.DataSource?.Engine?.User?.ID);
             }
             catch
             {
@@ -180,12 +180,12 @@ namespace Daldevel.RemoteDesktopManager.Managers.PamDashboard
 
         private PamCheckout CheckoutPamCredential(PamCheckout pamCheckout)
         {
-            return itz.CheckoutPamCredential(pamCheckout);
+            return webApiClient.CheckoutPamCredential(pamCheckout);
         }
 
         private EntryNextAction CheckoutProcessNextAction(Guid entryId)
         {
-            return itz.GetPamCredentialNextAction(entryId);
+            return webApiClient.GetPamCredentialNextAction(entryId);
         }
     }
 }
