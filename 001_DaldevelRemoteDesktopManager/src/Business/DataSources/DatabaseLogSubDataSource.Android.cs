@@ -26,10 +26,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public override bool IsGetOpenedConnectionsFromAllVaultsSupported
         {
-            get { return Lda.Security.IsRepositorySupported; }
+            get { return DataSource.Security.IsRepositorySupported; }
         }
 
-        private DatabaseConnectionDataSource Lda { get { return Parent as DatabaseConnectionDataSource; } }
+        private DatabaseConnectionDataSource DataSource { get { return Parent as DatabaseConnectionDataSource; } }
 
         // SQL template for inserting log records
         const string InsertSql = "INSERT INTO {0}ConnectionLog (\r\n            ID\r\n           ,Username\r\n           ,MachineName\r\n           ,Message\r\n           ,MessageType\r\n           ,ConnectionName\r\n           ,ConnectionTypeName\r\n           ,ConnectionID\r\n           ,StartDateTime\r\n           ,EndDateTime\r\n           ,StartDateTimeUTC\r\n           ,EndDateTimeUTC\r\n           ,GroupName\r\n           ,Comment\r\n           ,LoggedUserName\r\n           ,ConnectionUserName\r\n           ,Prompt\r\n           ,SecurityGroup\r\n           ,Cost\r\n           ,Data\r\n           ,UserInfoID\r\n           ,SupportClose\r\n           ,CloseMode\r\n           ,OpenMode\r\n           ,HostName\r\n           ,Application\r\n           ,Version\r\n           ,IsEmbedded\r\n           ,RepositoryID\r\n           ,TicketNumber\r\n           ,CreationDate\r\n           ,IsPrivate\r\n)\r\n VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // Only add the parameter when a "?" was emitted. The positional "?" placeholders bind
             // in list order.
             if (repositoryId != (object)DBNull.Value)
-                parameters.Add(Lda.CreateParameter("@RepositoryID", repositoryId));
+                parameters.Add(DataSource.CreateParameter("@RepositoryID", repositoryId));
 
             return sql;
         }
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // limit comes from two places: GetTopClause adds a prefix and GetLimitClause adds a
             // suffix. With maxItems = -1 neither one is added. Otherwise both are called, so each
             // provider can return text for the one form it uses.
-            var sql = string.Format("SELECT DISTINCT {2}{1} FROM {0}ConnectionLog", Lda.SQLTablePrefix, fieldName, maxItems == -1 ? string.Empty : Lda.GetTopClause(maxItems));
+            var sql = string.Format("SELECT DISTINCT {2}{1} FROM {0}ConnectionLog", DataSource.SQLTablePrefix, fieldName, maxItems == -1 ? string.Empty : DataSource.GetTopClause(maxItems));
 
             var parameters = new List<IDbDataParameter>();
 
@@ -98,9 +98,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             sql = AppendRepositoryCondition(sql, parameters);
 
             if (maxItems != -1)
-                sql += Lda.GetLimitClause(maxItems);
+                sql += DataSource.GetLimitClause(maxItems);
 
-            return Lda.GetDataStrings(sql, parameters.ToArray());
+            return DataSource.GetDataStrings(sql, parameters.ToArray());
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     if (dataSource.Security.IsRepositorySupported)
                     {
                         sql = sql + " AND (" + column + "RepositoryID = ? OR " + column + "RepositoryID IS NULL)";
-                        parameters.Add(Lda.CreateParameter("@RepositoryID", Lda.RepositoryID));
+                        parameters.Add(DataSource.CreateParameter("@RepositoryID", DataSource.RepositoryID));
                         break;
                     }
                     sql = sql + " AND (" + column + "RepositoryID IS NULL)";
@@ -189,13 +189,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     // In private-vault mode the current RepositoryID is bound. Otherwise the
                     // user's info ID is used as the repository value.
-                    if (Lda.PrivateVaultMode)
+                    if (DataSource.PrivateVaultMode)
                     {
-                        parameters.Add(Lda.CreateParameter("@RepositoryID", Lda.RepositoryID));
+                        parameters.Add(DataSource.CreateParameter("@RepositoryID", DataSource.RepositoryID));
                     }
                     else
                     {
-                        parameters.Add(Lda.CreateParameter("@RepositoryID", SecurityManager.UserInfoIDValue));
+                        parameters.Add(DataSource.CreateParameter("@RepositoryID", SecurityManager.UserInfoIDValue));
                     }
                     break;
 
@@ -226,16 +226,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (OfflineManager.IsOffline)
                 return false;
 
-            if (Lda == null)
+            if (DataSource == null)
                 return false;
 
-            using (var connection = Lda.CreateDbConnection())
+            using (var connection = DataSource.CreateDbConnection())
             {
                 // The query is built after the connection is opened and is read through
-                // Lda.GetData.
-                Lda.OpenConnection(connection);
-                string sql = this.BuildQueryWithOptions(Lda, filter, true, out var parameters);
-                var dt = Lda.GetData(sql, parameters.ToArray());
+                // DataSource.GetData.
+                DataSource.OpenConnection(connection);
+                string sql = this.BuildQueryWithOptions(DataSource, filter, true, out var parameters);
+                var dt = DataSource.GetData(sql, parameters.ToArray());
 
                 // Only an access-denied error on the file is caught and shown to the user. Any
                 // other exception from WriteXml propagates to the caller.
@@ -270,7 +270,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // The join supplies the "c." columns used by the Repository and MyHistories scopes.
             // Without repository support there is no "c" alias.
-            string join = Lda.Security.IsRepositorySupported ? $" INNER JOIN {Lda.SQLTablePrefix}Connection c ON (h.ConnectionID = c.ID)" : string.Empty;
+            string join = DataSource.Security.IsRepositorySupported ? $" INNER JOIN {DataSource.SQLTablePrefix}Connection c ON (h.ConnectionID = c.ID)" : string.Empty;
 
             string where = " WHERE ";
 
@@ -290,7 +290,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 query += " WHERE h.ModifiedDate <= ?";
                 filter.ConnectionID = null;
                 filter.HistoryID = null;
-                parameters.Add(Lda.CreateParameter("@ModifiedDate", filter.ModifiedDate.Value));
+                parameters.Add(DataSource.CreateParameter("@ModifiedDate", filter.ModifiedDate.Value));
                 where = " AND ";
                 filter.ModifiedDate = null;
                 filter.HistoryUuid = null;
@@ -299,11 +299,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             switch (filter.Scope)
             {
                 case DeleteHistoryScope.Repository:
-                    if (!Lda.Security.IsRepositorySupported)
+                    if (!DataSource.Security.IsRepositorySupported)
                         break;
                     query += where;
                     query += "c.RepositoryID = ?";
-                    parameters.Add(Lda.CreateParameter("@RepositoryID", Lda.RepositoryID));
+                    parameters.Add(DataSource.CreateParameter("@RepositoryID", DataSource.RepositoryID));
                     where = " AND ";
                     break;
 
@@ -315,25 +315,25 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     break;
 
                 case DeleteHistoryScope.MyHistories:
-                    if (Lda.Security.IsPrivateVaultAsRepositorySupported)
+                    if (DataSource.Security.IsPrivateVaultAsRepositorySupported)
                     {
                         query += where;
                         query += "c.RepositoryID = ?";
                         where = " AND ";
 
-                        if (Lda.PrivateVaultMode)
+                        if (DataSource.PrivateVaultMode)
                         {
-                            parameters.Add(Lda.CreateParameter("@RepositoryID", Lda.RepositoryID));
+                            parameters.Add(DataSource.CreateParameter("@RepositoryID", DataSource.RepositoryID));
                         }
                         else
                         {
-                            parameters.Add(Lda.CreateParameter("@RepositoryID", SecurityManager.UserInfoIDValue));
+                            parameters.Add(DataSource.CreateParameter("@RepositoryID", SecurityManager.UserInfoIDValue));
                         }
                     }
                     break;
 
                 case DeleteHistoryScope.FolderHistories:
-                    if (Lda.Security.IsPrivateVaultAsRepositorySupported)
+                    if (DataSource.Security.IsPrivateVaultAsRepositorySupported)
                     {
                         query += where;
                         // keep only folder
@@ -360,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 query += "h.ConnectionID = ?";
                 where = " AND ";
-                parameters.Add(Lda.CreateParameter("@ConnectionID", filter.ConnectionID.Value));
+                parameters.Add(DataSource.CreateParameter("@ConnectionID", filter.ConnectionID.Value));
             }
 
             // delete only a history node
@@ -372,19 +372,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // only be reached in default mode, where it would still follow a preceding
                 // condition.
                 query += "h.ID = ?";
-                parameters.Add(Lda.CreateParameter("@ID", filter.HistoryID.Value));
+                parameters.Add(DataSource.CreateParameter("@ID", filter.HistoryID.Value));
             }
 
             if (filter.ModifiedDate != null)
             {
                 query += where;
                 query += "h.ModifiedDate < ?";
-                parameters.Add(Lda.CreateParameter("@ModifiedDate", filter.ModifiedDate.Value));
+                parameters.Add(DataSource.CreateParameter("@ModifiedDate", filter.ModifiedDate.Value));
             }
 
-            using (var connection = Lda.CreateDbConnection())
+            using (var connection = DataSource.CreateDbConnection())
             {
-                Lda.OpenConnection(connection);
+                DataSource.OpenConnection(connection);
 
                 using (var transaction = connection.BeginTransaction())
                     try
@@ -392,19 +392,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // Formatting happens here so that {0} (prefix) and {1} (join) resolve in
                         // the main query and in any subqueries. Literal braces in the query would
                         // break this call.
-                        Lda.ExecuteNonQuery(string.Format(query, Lda.SQLTablePrefix, join), transaction, parameters.ToArray());
+                        DataSource.ExecuteNonQuery(string.Format(query, DataSource.SQLTablePrefix, join), transaction, parameters.ToArray());
 
                         // The whole offline ConnectionHistory cache table is emptied, whatever
                         // filter was used. It shares the transaction, so a failure rolls back both
                         // deletes.
-                        Lda.ExecuteNonQuery($"DELETE FROM {Lda.SQLTablePrefix}Offline{Lda.offlineIndicator}ConnectionHistory", transaction);
+                        DataSource.ExecuteNonQuery($"DELETE FROM {DataSource.SQLTablePrefix}Offline{DataSource.offlineIndicator}ConnectionHistory", transaction);
 
                         transaction.Commit();
                         return true;
                     }
                     catch (Exception ex)
                     {
-                        Lda.Rollback(transaction);
+                        DataSource.Rollback(transaction);
                         LogManager.LogDebug(ex, false, true);
                         return false;
                     }
@@ -429,7 +429,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             using (var connection = dataSource.CreateDbConnection())
             {
-                Lda.OpenConnection(connection);
+                DataSource.OpenConnection(connection);
                 dataSource.ExecuteNonQuery(this.BuildQueryWithOptions(dataSource, filter, false, out List<IDbDataParameter> parameters), parameters.ToArray());
                 return true;
             }
@@ -454,52 +454,52 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (filter.StartDate != null)
             {
                 whereConditions.Add("(l.StartDateTime >= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@StartDate", filter.StartDate.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@StartDate", filter.StartDate.Value));
             }
             if (filter.EndDate != null)
             {
                 whereConditions.Add("(l.StartDateTime <= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@EndDate", filter.EndDate.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@EndDate", filter.EndDate.Value));
             }
             if (filter.StartDateUTC != null)
             {
                 whereConditions.Add("(l.StartDateTimeUTC >= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@StartDateUTC", filter.StartDateUTC.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@StartDateUTC", filter.StartDateUTC.Value));
             }
 
             if (filter.EndDateUTC != null)
             {
                 whereConditions.Add("(l.StartDateTimeUTC <= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@EndDateUTC", filter.EndDateUTC.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@EndDateUTC", filter.EndDateUTC.Value));
             }
 
             if (!string.IsNullOrEmpty(filter.UserName))
             {
                 // Two placeholders need two parameters holding the same value, in this order.
                 whereConditions.Add(@"(l.UserName LIKE ? ESCAPE '\' OR l.LoggedUserName LIKE ? ESCAPE '\')");
-                sqlWhere.Add(Lda.CreateParameter("@UserName", filter.UserName));
-                sqlWhere.Add(Lda.CreateParameter("@LoggedUserName", filter.UserName));
+                sqlWhere.Add(DataSource.CreateParameter("@UserName", filter.UserName));
+                sqlWhere.Add(DataSource.CreateParameter("@LoggedUserName", filter.UserName));
             }
             if (!string.IsNullOrEmpty(filter.MachineName))
             {
                 whereConditions.Add(@"l.MachineName LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@MachineName", filter.MachineName));
+                sqlWhere.Add(DataSource.CreateParameter("@MachineName", filter.MachineName));
             }
             if (!string.IsNullOrEmpty(filter.TicketNumber))
             {
                 whereConditions.Add(@"l.TicketNumber LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@TicketNumber", filter.TicketNumber));
+                sqlWhere.Add(DataSource.CreateParameter("@TicketNumber", filter.TicketNumber));
             }
             if (!string.IsNullOrEmpty(filter.LoggedUserName))
             {
                 whereConditions.Add(@"l.LoggedUserName LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@LoggedUserName", filter.LoggedUserName));
+                sqlWhere.Add(DataSource.CreateParameter("@LoggedUserName", filter.LoggedUserName));
             }
 
             if (!string.IsNullOrEmpty(filter.Message))
             {
                 whereConditions.Add(@"l.Message LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@Message", LikeEscapeString(filter.Message)));
+                sqlWhere.Add(DataSource.CreateParameter("@Message", LikeEscapeString(filter.Message)));
             }
 
             // This restricts results to administration messages. Because this condition is always
@@ -509,7 +509,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (whereConditions.Count == 0)
                 return null;
 
-            var dt = Lda.GetData(string.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message, l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {0}ConnectionLog l WHERE {1}", Lda.SQLTablePrefix, DatabaseConnectionDataSource.BuildPredicates(whereConditions)), sqlWhere.ToArray());
+            var dt = DataSource.GetData(string.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message, l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {0}ConnectionLog l WHERE {1}", DataSource.SQLTablePrefix, DatabaseConnectionDataSource.BuildPredicates(whereConditions)), sqlWhere.ToArray());
 
             return LogConverterHelper.ToConnectionLogEntities(dt);
         }
@@ -536,11 +536,11 @@ FROM (
 INNER JOIN [{0}ConnectionLog] AS [l]
 ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDateTime])";
 
-            query = string.Format(query, Lda.SQLTablePrefix);
+            query = string.Format(query, DataSource.SQLTablePrefix);
 
             // There are no parameters. The only variable part is the table prefix formatted into
             // the query.
-            var dt = Lda.GetData(query, null);
+            var dt = DataSource.GetData(query, null);
 
             return LogConverterHelper.ToConnectionLastUsageEntities(dt);
         }
@@ -565,10 +565,10 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 return new ConnectionHistoryEntity[0];
 
             var sqlWhere = new IDbDataParameter[1];
-            sqlWhere[0] = Lda.CreateParameter("@ConnectionID", connectionID);
+            sqlWhere[0] = DataSource.CreateParameter("@ConnectionID", connectionID);
             // Results are not filtered by repository; every history row for the connection is
             // returned.
-            var dt = Lda.GetData(string.Format(@"SELECT h.ID, h.ModifiedByUserName, h.ModifiedByMachineName, h.CreationDate, h.ModifiedDate, h.ConnectionID, h.ConnectionName, h.ConnectionGroupName, h.ConnectionPath, h.CloudSystem, h.Host, h.Port, h.ConnectionType, h.Username, h.VaultName, h.Status, h.Domain, h.DataOrModified FROM {0}ConnectionHistory h WHERE h.ConnectionID = ?", Lda.SQLTablePrefix), sqlWhere);
+            var dt = DataSource.GetData(string.Format(@"SELECT h.ID, h.ModifiedByUserName, h.ModifiedByMachineName, h.CreationDate, h.ModifiedDate, h.ConnectionID, h.ConnectionName, h.ConnectionGroupName, h.ConnectionPath, h.CloudSystem, h.Host, h.Port, h.ConnectionType, h.Username, h.VaultName, h.Status, h.Domain, h.DataOrModified FROM {0}ConnectionHistory h WHERE h.ConnectionID = ?", DataSource.SQLTablePrefix), sqlWhere);
             return LogConverterHelper.ToConnectionHistoryEntities(dt);
         }
 
@@ -584,20 +584,20 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             // This query uses named parameters via ParameterNameDef rather than "?". The three
             // parameters are still created in the order they appear in the SQL.
             var parameters = new IDbDataParameter[3];
-            parameters[0] = Lda.CreateParameter("@Status", ConnectionHistoryEntity.HistoryDeletedOperation);
-            parameters[1] = Lda.CreateParameter("@DefaultRepositoryID",
+            parameters[0] = DataSource.CreateParameter("@Status", ConnectionHistoryEntity.HistoryDeletedOperation);
+            parameters[1] = DataSource.CreateParameter("@DefaultRepositoryID",
                 ConnectionDefinitionManager.DefaultRepositoryID.ToString());
             // A blank current RepositoryID falls back to the default repository, so both
             // repository conditions then match the same value.
-            parameters[2] = Lda.CreateParameter("@RepositoryID",
-                string.IsNullOrWhiteSpace(Lda.RepositoryID)
+            parameters[2] = DataSource.CreateParameter("@RepositoryID",
+                string.IsNullOrWhiteSpace(DataSource.RepositoryID)
                     ? ConnectionDefinitionManager.DefaultRepositoryID.ToString()
-                    : Lda.RepositoryID);
+                    : DataSource.RepositoryID);
             try
             {
-                var dt = Lda.GetData(string.Format(
+                var dt = DataSource.GetData(string.Format(
                     @"SELECT {0}ConnectionHistory.ID, {0}ConnectionHistory.ModifiedByUserName, {0}ConnectionHistory.ModifiedByMachineName, {0}ConnectionHistory.CreationDate, {0}ConnectionHistory.ModifiedDate, {0}ConnectionHistory.ConnectionID, {0}ConnectionHistory.ConnectionName, {0}ConnectionHistory.ConnectionGroupName, {0}ConnectionHistory.ConnectionPath, {0}ConnectionHistory.CloudSystem, {0}ConnectionHistory.Host, {0}ConnectionHistory.Port, {0}ConnectionHistory.ConnectionType, {0}ConnectionHistory.Username, {0}ConnectionHistory.VaultName, {0}ConnectionHistory.Status, {0}ConnectionHistory.Domain, {0}ConnectionHistory.DataOrModified FROM {0}ConnectionHistory INNER JOIN {0}Connection ON {0}ConnectionHistory.ConnectionID = {0}Connection.ID WHERE {0}ConnectionHistory.Status = {1}Status AND ({0}Connection.RepositoryID = {1}DefaultRepositoryID OR {0}Connection.RepositoryID = {1}RepositoryID)"
-                    , Lda.SQLTablePrefix, Lda.ParameterNameDef), parameters);
+                    , DataSource.SQLTablePrefix, DataSource.ParameterNameDef), parameters);
                 return LogConverterHelper.ToConnectionHistoryEntities(dt);
             }
             catch (Exception e)
@@ -626,44 +626,44 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             if (filter.ConnectionID != null)
             {
                 whereConditions.Add("(l.ConnectionID = ?)");
-                sqlWhere.Add(Lda.CreateParameter("@ConnectionID", filter.ConnectionID.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@ConnectionID", filter.ConnectionID.Value));
             }
             if (filter.StartDate != null)
             {
                 whereConditions.Add("(l.StartDateTime >= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@StartDate", filter.StartDate.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@StartDate", filter.StartDate.Value));
             }
             if (filter.EndDate != null)
             {
                 whereConditions.Add("(l.StartDateTime <= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@EndDate", filter.EndDate.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@EndDate", filter.EndDate.Value));
             }
             if (filter.StartDateUTC != null)
             {
                 whereConditions.Add("(l.StartDateTimeUTC >= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@StartDateUTC", filter.StartDateUTC.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@StartDateUTC", filter.StartDateUTC.Value));
             }
             if (filter.EndDateUTC != null)
             {
                 whereConditions.Add("(l.StartDateTimeUTC <= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@EndDateUTC", filter.EndDateUTC.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@EndDateUTC", filter.EndDateUTC.Value));
             }
 
             if (!string.IsNullOrEmpty(filter.UserName))
             {
                 whereConditions.Add(@"(l.UserName LIKE ? ESCAPE '\' OR l.LoggedUserName LIKE ? ESCAPE '\')");
-                sqlWhere.Add(Lda.CreateParameter("@UserName", filter.UserName));
-                sqlWhere.Add(Lda.CreateParameter("@LoggedUserName", filter.UserName));
+                sqlWhere.Add(DataSource.CreateParameter("@UserName", filter.UserName));
+                sqlWhere.Add(DataSource.CreateParameter("@LoggedUserName", filter.UserName));
             }
             if (!string.IsNullOrEmpty(filter.MachineName))
             {
                 whereConditions.Add(@"l.MachineName LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@MachineName", filter.MachineName));
+                sqlWhere.Add(DataSource.CreateParameter("@MachineName", filter.MachineName));
             }
             if (!string.IsNullOrEmpty(filter.TicketNumber))
             {
                 whereConditions.Add(@"l.TicketNumber LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@TicketNumber", filter.TicketNumber));
+                sqlWhere.Add(DataSource.CreateParameter("@TicketNumber", filter.TicketNumber));
             }
             // ConnectionName, UserName, MachineName, TicketNumber and LoggedUserName are bound
             // without wildcards. GroupName, Message, Comment, Prompt and ClosePrompt are wrapped
@@ -671,41 +671,41 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             if (!string.IsNullOrEmpty(filter.ConnectionName))
             {
                 whereConditions.Add(@"l.ConnectionName LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@ConnectionName", filter.ConnectionName));
+                sqlWhere.Add(DataSource.CreateParameter("@ConnectionName", filter.ConnectionName));
             }
             if (!string.IsNullOrEmpty(filter.LoggedUserName))
             {
                 whereConditions.Add(@"l.LoggedUserName LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@LoggedUserName", filter.LoggedUserName));
+                sqlWhere.Add(DataSource.CreateParameter("@LoggedUserName", filter.LoggedUserName));
             }
             if (!string.IsNullOrEmpty(filter.GroupName))
             {
                 whereConditions.Add(@"l.GroupName LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@GroupName", LikeEscapeString(filter.GroupName)));
+                sqlWhere.Add(DataSource.CreateParameter("@GroupName", LikeEscapeString(filter.GroupName)));
             }
 
             if (!string.IsNullOrEmpty(filter.Message))
             {
                 whereConditions.Add(@"l.Message LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@Message", LikeEscapeString(filter.Message)));
+                sqlWhere.Add(DataSource.CreateParameter("@Message", LikeEscapeString(filter.Message)));
             }
 
             if (!string.IsNullOrEmpty(filter.Comment))
             {
                 whereConditions.Add(@"l.Comment LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@Comment", LikeEscapeString(filter.Comment)));
+                sqlWhere.Add(DataSource.CreateParameter("@Comment", LikeEscapeString(filter.Comment)));
             }
 
             if (!string.IsNullOrEmpty(filter.Prompt))
             {
                 whereConditions.Add(@"l.Prompt LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@Prompt", LikeEscapeString(filter.Prompt)));
+                sqlWhere.Add(DataSource.CreateParameter("@Prompt", LikeEscapeString(filter.Prompt)));
             }
 
             if (!string.IsNullOrEmpty(filter.ClosePrompt))
             {
                 whereConditions.Add(@"l.ClosePrompt LIKE ? ESCAPE '\'");
-                sqlWhere.Add(Lda.CreateParameter("@ClosePrompt", LikeEscapeString(filter.ClosePrompt)));
+                sqlWhere.Add(DataSource.CreateParameter("@ClosePrompt", LikeEscapeString(filter.ClosePrompt)));
             }
 
 
@@ -714,9 +714,9 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 // Rows in the default repository and rows in the requested one are both returned.
                 // The ternary inside cannot reach its fallback, because the enclosing check
                 // already rejects a null or empty RepositoryID; it only differs for whitespace.
-                whereConditions.Add(string.Format(@"(l.RepositoryID = {0}DefaultRepositoryID OR l.RepositoryID = {0}RepositoryID)", Lda.ParameterNameDef));
-                sqlWhere.Add(Lda.CreateParameter("@DefaultRepositoryID", ConnectionDefinitionManager.DefaultRepositoryID));
-                sqlWhere.Add(Lda.CreateParameter("@RepositoryID", SubDataSource.ToDBGuid(!string.IsNullOrWhiteSpace(filter.RepositoryID) ? filter.RepositoryID : ConnectionDefinitionManager.DefaultRepositoryID.ToString())));
+                whereConditions.Add(string.Format(@"(l.RepositoryID = {0}DefaultRepositoryID OR l.RepositoryID = {0}RepositoryID)", DataSource.ParameterNameDef));
+                sqlWhere.Add(DataSource.CreateParameter("@DefaultRepositoryID", ConnectionDefinitionManager.DefaultRepositoryID));
+                sqlWhere.Add(DataSource.CreateParameter("@RepositoryID", SubDataSource.ToDBGuid(!string.IsNullOrWhiteSpace(filter.RepositoryID) ? filter.RepositoryID : ConnectionDefinitionManager.DefaultRepositoryID.ToString())));
             }
 
 
@@ -728,7 +728,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
 
             // The table name is split across two interpolated pieces. Together they read
             // "<prefix>ConnectionLog".
-            var dt = Lda.GetData($"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message, l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {Lda.SQLTablePrefix}Connect" +
+            var dt = DataSource.GetData($"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message, l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {DataSource.SQLTablePrefix}Connect" +
                 $"ionLog l WHERE {DatabaseConnectionDataSource.BuildPredicates(whereConditions)}", sqlWhere.ToArray());
 
             return LogConverterHelper.ToConnectionLogEntities(dt);
@@ -758,20 +758,20 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             // inside the window. Rows are limited to the start of the day 90 days ago, so sessions
             // opened before then are not reported. A blank RepositoryID means the default
             // repository.
-            object repositoryId = SubDataSource.ToDBGuid(string.IsNullOrWhiteSpace(Lda.RepositoryID) ? ConnectionDefinitionManager.DefaultRepositoryID.ToString() : Lda.RepositoryID);
+            object repositoryId = SubDataSource.ToDBGuid(string.IsNullOrWhiteSpace(DataSource.RepositoryID) ? ConnectionDefinitionManager.DefaultRepositoryID.ToString() : DataSource.RepositoryID);
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ConnectionLogMessage", (int)ConnectionLogMessage.Opened ),
-                Lda.CreateParameter("@ConnectionID", connectionID ),
-                Lda.CreateParameter("@StartDateTime", DateUtils.GetStartOfDay( DateTime.Now.AddDays( -90 ) ) ), //Performance concern (use 90 instead of -1),
-                Lda.CreateParameter("@DefaultRepositoryID",ConnectionDefinitionManager.DefaultRepositoryID.ToString()),
-                Lda.CreateParameter("@RepositoryID", repositoryId),
+                DataSource.CreateParameter("@ConnectionLogMessage", (int)ConnectionLogMessage.Opened ),
+                DataSource.CreateParameter("@ConnectionID", connectionID ),
+                DataSource.CreateParameter("@StartDateTime", DateUtils.GetStartOfDay( DateTime.Now.AddDays( -90 ) ) ), //Performance concern (use 90 instead of -1),
+                DataSource.CreateParameter("@DefaultRepositoryID",ConnectionDefinitionManager.DefaultRepositoryID.ToString()),
+                DataSource.CreateParameter("@RepositoryID", repositoryId),
             };
 
             // The DefaultRepositoryID parameter is created but does not appear in the SQL text.
             // All parameters here are referenced by name through ParameterNameDef, not by
             // position.
-            return LogConverterHelper.ToConnectionLogEntities(this.Lda.GetData(String.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message , l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {0}ConnectionLog l JOIN {0}Connection c on l.ConnectionID = c.ID WHERE l.MessageType = {1}ConnectionLogMessage AND l.ConnectionID = {1}ConnectionID AND l.StartDateTime > {1}StartDateTime AND c.RepositoryID = {1}RepositoryID " +
-                @" AND l.ID NOT IN (SELECT p.ID FROM {0}ConnectionLog p WHERE p.MessageType = {1}ConnectionLogMessage AND p.ConnectionID = {1}ConnectionID AND p.StartDateTime > {1}StartDateTime AND p.StartDateTime < l.StartDateTime )", this.Lda.SQLTablePrefix, Lda.ParameterNameDef), parameters));
+            return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(String.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message , l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {0}ConnectionLog l JOIN {0}Connection c on l.ConnectionID = c.ID WHERE l.MessageType = {1}ConnectionLogMessage AND l.ConnectionID = {1}ConnectionID AND l.StartDateTime > {1}StartDateTime AND c.RepositoryID = {1}RepositoryID " +
+                @" AND l.ID NOT IN (SELECT p.ID FROM {0}ConnectionLog p WHERE p.MessageType = {1}ConnectionLogMessage AND p.ConnectionID = {1}ConnectionID AND p.StartDateTime > {1}StartDateTime AND p.StartDateTime < l.StartDateTime )", this.DataSource.SQLTablePrefix, DataSource.ParameterNameDef), parameters));
         }
 
         /// <summary>
@@ -786,16 +786,16 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             // Uses the same earliest-Opened-per-window rule as GetOpenedConnectionInfo, but over
             // every connection in the resolved repository. The subquery has no connection
             // condition, so it compares against Opened rows from any connection.
-            object repositoryId = SubDataSource.ToDBGuid(string.IsNullOrWhiteSpace(Lda.RepositoryID) ? ConnectionDefinitionManager.DefaultRepositoryID.ToString() : Lda.RepositoryID);
+            object repositoryId = SubDataSource.ToDBGuid(string.IsNullOrWhiteSpace(DataSource.RepositoryID) ? ConnectionDefinitionManager.DefaultRepositoryID.ToString() : DataSource.RepositoryID);
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ConnectionLogMessage", (int)ConnectionLogMessage.Opened ),
-                Lda.CreateParameter("@StartDateTime", DateUtils.GetStartOfDay( DateTime.Now.AddDays( -90 ) ) ), //Performance concern (use 90 instead of -1)
-                Lda.CreateParameter("@DefaultRepositoryID", SubDataSource.ToDBGuid(ConnectionDefinitionManager.DefaultRepositoryID.ToString())),
-                Lda.CreateParameter("@RepositoryID", repositoryId),
+                DataSource.CreateParameter("@ConnectionLogMessage", (int)ConnectionLogMessage.Opened ),
+                DataSource.CreateParameter("@StartDateTime", DateUtils.GetStartOfDay( DateTime.Now.AddDays( -90 ) ) ), //Performance concern (use 90 instead of -1)
+                DataSource.CreateParameter("@DefaultRepositoryID", SubDataSource.ToDBGuid(ConnectionDefinitionManager.DefaultRepositoryID.ToString())),
+                DataSource.CreateParameter("@RepositoryID", repositoryId),
             };
 
-            return LogConverterHelper.ToConnectionLogEntities(this.Lda.GetData(String.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message , l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {0}ConnectionLog l JOIN {0}Connection c on l.ConnectionID = c.ID WHERE l.MessageType = {1}ConnectionLogMessage AND l.StartDateTime > {1}StartDateTime AND c.RepositoryID = {1}RepositoryID " +
-                @"AND l.ID NOT IN (SELECT p.ID FROM {0}ConnectionLog p WHERE p.MessageType = {1}ConnectionLogMessage AND p.StartDateTime > {1}StartDateTime AND p.StartDateTime < l.StartDateTime )", this.Lda.SQLTablePrefix, Lda.ParameterNameDef), parameters));
+            return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(String.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message , l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber FROM {0}ConnectionLog l JOIN {0}Connection c on l.ConnectionID = c.ID WHERE l.MessageType = {1}ConnectionLogMessage AND l.StartDateTime > {1}StartDateTime AND c.RepositoryID = {1}RepositoryID " +
+                @"AND l.ID NOT IN (SELECT p.ID FROM {0}ConnectionLog p WHERE p.MessageType = {1}ConnectionLogMessage AND p.StartDateTime > {1}StartDateTime AND p.StartDateTime < l.StartDateTime )", this.DataSource.SQLTablePrefix, DataSource.ParameterNameDef), parameters));
         }
 
         /// <summary>
@@ -808,15 +808,15 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 return new ConnectionLogEntity[0];
 
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ConnectionLogMessage", (int)ConnectionLogMessage.Opened ),
-                Lda.CreateParameter("@StartDateTime", DateUtils.GetStartOfDay( DateTime.Now.AddDays( -90 ) ) ), //Performance concern (use 90 instead of -1)
+                DataSource.CreateParameter("@ConnectionLogMessage", (int)ConnectionLogMessage.Opened ),
+                DataSource.CreateParameter("@StartDateTime", DateUtils.GetStartOfDay( DateTime.Now.AddDays( -90 ) ) ), //Performance concern (use 90 instead of -1)
             };
 
             // Names are written as "@..." directly instead of going through ParameterNameDef.
             // There is no join to Connection, so logs from every repository are returned, with
             // RepositoryID included as a column.
-            return LogConverterHelper.ToConnectionLogEntities(this.Lda.GetData(String.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message , l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber, l.RepositoryID FROM {0}ConnectionLog l WHERE l.MessageType = @ConnectionLogMessage AND l.StartDateTime > @StartDateTime " +
-                @" AND l.ID NOT IN (SELECT p.ID FROM {0}ConnectionLog p WHERE p.MessageType = @ConnectionLogMessage AND p.StartDateTime > @StartDateTime AND p.StartDateTime < l.StartDateTime )", this.Lda.SQLTablePrefix), parameters));
+            return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(String.Format(@"SELECT l.ID, l.StartDateTime, l.EndDateTime, l.StartDateTimeUTC, l.EndDateTimeUTC, l.Message , l.UserName, l.LoggedUserName, l.MessageType, l.ConnectionName, l.GroupName, l.ConnectionTypeName, l.ConnectionID, l.Comment, l.Prompt, l.SecurityGroup, l.Cost, l.Data, l.UserInfoID, l.SupportClose, l.CloseMode, l.MachineName, l.TicketNumber, l.RepositoryID FROM {0}ConnectionLog l WHERE l.MessageType = @ConnectionLogMessage AND l.StartDateTime > @StartDateTime " +
+                @" AND l.ID NOT IN (SELECT p.ID FROM {0}ConnectionLog p WHERE p.MessageType = @ConnectionLogMessage AND p.StartDateTime > @StartDateTime AND p.StartDateTime < l.StartDateTime )", this.DataSource.SQLTablePrefix), parameters));
         }
 
         /// <summary>
@@ -834,24 +834,24 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             if (filter.ConnectionID != null)
             {
                 whereConditions.Add("(r.ConnectionID = ?)");
-                sqlWhere.Add(Lda.CreateParameter("@ConnectionID", filter.ConnectionID.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@ConnectionID", filter.ConnectionID.Value));
             }
             if (filter.StartDate != null)
             {
                 whereConditions.Add("(r.RecordingDate >= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@StartDate", filter.StartDate.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@StartDate", filter.StartDate.Value));
             }
             if (filter.EndDate != null)
             {
                 whereConditions.Add("(r.RecordingDate <= ?)");
-                sqlWhere.Add(Lda.CreateParameter("@EndDate", filter.EndDate.Value));
+                sqlWhere.Add(DataSource.CreateParameter("@EndDate", filter.EndDate.Value));
             }
 
             // A filter with no connection and no date gives an empty result without querying.
             if (whereConditions.Count == 0)
                 return new SessionRecordingEpisodeEntity[0];
 
-            var dt = Lda.GetData($"SELECT r.ID, r.ConnectionLogID, r.Name, r.FileName, r.[FileExtension], r.FileSize, r.Duration, r.RecordingDate FROM {Lda.SQLTablePrefix}SessionRecording r WHERE {DatabaseConnectionDataSource.BuildPredicates(whereConditions)}", sqlWhere.ToArray());
+            var dt = DataSource.GetData($"SELECT r.ID, r.ConnectionLogID, r.Name, r.FileName, r.[FileExtension], r.FileSize, r.Duration, r.RecordingDate FROM {DataSource.SQLTablePrefix}SessionRecording r WHERE {DatabaseConnectionDataSource.BuildPredicates(whereConditions)}", sqlWhere.ToArray());
 
             return ToSessionRecordingEpisodeEntity(dt);
         }
@@ -872,14 +872,14 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             if (filter.Category != null)
             {
                 conditions.Add(@"l.[Category] = ?");
-                IDbDataParameter p = Lda.CreateParameter("@Category", DbType.Int32, filter.Category.Value);
+                IDbDataParameter p = DataSource.CreateParameter("@Category", DbType.Int32, filter.Category.Value);
                 dbDataParameters.Add(p);
             }
 
             if (filter.MessageType != null)
             {
                 conditions.Add(@"l.[MessageType] = ?");
-                IDbDataParameter p = Lda.CreateParameter("@MessageType", DbType.Int32, filter.MessageType.Value);
+                IDbDataParameter p = DataSource.CreateParameter("@MessageType", DbType.Int32, filter.MessageType.Value);
                 dbDataParameters.Add(p);
             }
 
@@ -888,7 +888,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 conditions.Add(@"l.[UserName] LIKE ? ESCAPE '\'");
                 // The user name gets "%" wildcards on both sides and is sent as a string parameter
                 // of size 132.
-                IDbDataParameter p = Lda.CreateParameter("@UserName", DbType.String, LikeEscapeString(filter.UserName), 132);
+                IDbDataParameter p = DataSource.CreateParameter("@UserName", DbType.String, LikeEscapeString(filter.UserName), 132);
                 dbDataParameters.Add(p);
             }
 
@@ -897,7 +897,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 // One named parameter is used for all three LIKE tests, which is why only one
                 // parameter is added for three references.
                 conditions.Add(@"([l].[Message] LIKE @Text ESCAPE '\' OR [l].Data LIKE @Text ESCAPE '\' OR [l].[Title] LIKE @Text ESCAPE '\')");
-                IDbDataParameter p = Lda.CreateParameter("@Text", DbType.String, LikeEscapeString(filter.Text), 272);
+                IDbDataParameter p = DataSource.CreateParameter("@Text", DbType.String, LikeEscapeString(filter.Text), 272);
                 dbDataParameters.Add(p);
             }
 
@@ -908,23 +908,23 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             {
                 conditions.Add(@"([l].[CreationDate] >= ? AND [l].[CreationDate] <= ?)");
 
-                IDbDataParameter p = Lda.CreateParameter("@FromDate", DbType.DateTime, filter.FromDate.Value );
+                IDbDataParameter p = DataSource.CreateParameter("@FromDate", DbType.DateTime, filter.FromDate.Value );
                 dbDataParameters.Add(p);
-                IDbDataParameter p1 = Lda.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddMilliseconds(3.3D));
+                IDbDataParameter p1 = DataSource.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddMilliseconds(3.3D));
                 dbDataParameters.Add(p1);
             }
             else if(filter.FromDate != null)
             {
                 conditions.Add(@"([l].[CreationDate] >= ?)");
 
-                IDbDataParameter p = Lda.CreateParameter("@FromDate", DbType.DateTime, filter.FromDate.Value);
+                IDbDataParameter p = DataSource.CreateParameter("@FromDate", DbType.DateTime, filter.FromDate.Value);
                 dbDataParameters.Add(p);
             }
             else if (filter.ToDate != null)
             {
                 conditions.Add(@"([l].[CreationDate] <= ?)");
 
-                IDbDataParameter p = Lda.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddMilliseconds(3.3D));
+                IDbDataParameter p = DataSource.CreateParameter("@ToDate", DbType.DateTime, filter.ToDate.Value.AddMilliseconds(3.3D));
                 dbDataParameters.Add(p);
             }
 
@@ -937,7 +937,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             if (conditions.Count > 0)
                 sql = string.Format(@"{0} WHERE {1}", sql, conditions.Aggregate((left, right) => left + " AND " + right));
 
-            var dt = Lda.GetData(string.Format(sql, Lda.SQLTablePrefix), dbDataParameters.ToArray());
+            var dt = DataSource.GetData(string.Format(sql, DataSource.SQLTablePrefix), dbDataParameters.ToArray());
 
             return ToLogMessageEntities(dt);
         }
@@ -971,22 +971,22 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
 
 
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@EndDateTime", info.EndDateTime ),
-                Lda.CreateParameter("@EndDateTimeUTC", info.EndDateTimeUtc ),
-                Lda.CreateParameter("@StartDateTime", startDateTime),
-                Lda.CreateParameter("@UserName",ToDBString(userName, 84)),
-                Lda.CreateParameter("@CloseMode", info.CloseMode ),
-                Lda.CreateParameter("@ClosePrompt", info.ClosePrompt ),
-                Lda.CreateParameter("@Cost", info.ActiveTime ),
-                Lda.CreateParameter("@TicketNumber",info.TicketNumber),
-                Lda.CreateParameter("@Embedded", info.HasSessionRecording),
-                Lda.CreateParameter("@ID",info.ResultID),
+                DataSource.CreateParameter("@EndDateTime", info.EndDateTime ),
+                DataSource.CreateParameter("@EndDateTimeUTC", info.EndDateTimeUtc ),
+                DataSource.CreateParameter("@StartDateTime", startDateTime),
+                DataSource.CreateParameter("@UserName",ToDBString(userName, 84)),
+                DataSource.CreateParameter("@CloseMode", info.CloseMode ),
+                DataSource.CreateParameter("@ClosePrompt", info.ClosePrompt ),
+                DataSource.CreateParameter("@Cost", info.ActiveTime ),
+                DataSource.CreateParameter("@TicketNumber",info.TicketNumber),
+                DataSource.CreateParameter("@Embedded", info.HasSessionRecording),
+                DataSource.CreateParameter("@ID",info.ResultID),
                 };
 
             try
             {
-                var sql = $@"UPDATE {Lda.SQLTablePrefix}ConnectionLog SET EndDateTime = ?,EndDateTimeUTC = ?, StartDateTime = ?, UserName = ?, CloseMode = ?, ClosePrompt = ?, Cost = ?, TicketNumber = ?, Data = ?  WHERE ID = ?";
-                Lda.ExecuteNonQuery(sql, parameters);
+                var sql = $@"UPDATE {DataSource.SQLTablePrefix}ConnectionLog SET EndDateTime = ?,EndDateTimeUTC = ?, StartDateTime = ?, UserName = ?, CloseMode = ?, ClosePrompt = ?, Cost = ?, TicketNumber = ?, Data = ?  WHERE ID = ?";
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1034,7 +1034,7 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                     dataSource.CreateParameter("@RecordingDate", DateTime.UtcNow),
                 };
 
-                dataSource.ExecuteNonQuery($"INSERT INTO {Lda.SQLTablePrefix}SessionRecording (ID, ConnectionLogId, Name, FileName, FileExtension, FileSize, FileData, Writer, IndexTrigger, StreamId, Duration, RecordingDate) VALUES (?,?,?,?,?,?,?,?,?,?,?,?)", parameters);
+                dataSource.ExecuteNonQuery($"INSERT INTO {DataSource.SQLTablePrefix}SessionRecording (ID, ConnectionLogId, Name, FileName, FileExtension, FileSize, FileData, Writer, IndexTrigger, StreamId, Duration, RecordingDate) VALUES (?,?,?,?,?,?,?,?,?,?,?,?)", parameters);
 
                 return true;
             }
@@ -1061,17 +1061,17 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             // Status goes into the Data column by position, truncated to 31 characters. The order
             // of the array must match the SET list.
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@Status",ToDBString(connectionLog.Status, 31)),
-                Lda.CreateParameter("@Comment",connectionLog.Comment ),
-                Lda.CreateParameter("@Prompt",connectionLog.Prompt),
-                Lda.CreateParameter("@ClosePrompt",connectionLog.ClosePrompt ),
-                Lda.CreateParameter("@TicketNumber",connectionLog.TicketNumber),
-                Lda.CreateParameter("@ID",connectionLog.ID),
+                DataSource.CreateParameter("@Status",ToDBString(connectionLog.Status, 31)),
+                DataSource.CreateParameter("@Comment",connectionLog.Comment ),
+                DataSource.CreateParameter("@Prompt",connectionLog.Prompt),
+                DataSource.CreateParameter("@ClosePrompt",connectionLog.ClosePrompt ),
+                DataSource.CreateParameter("@TicketNumber",connectionLog.TicketNumber),
+                DataSource.CreateParameter("@ID",connectionLog.ID),
                 };
             try
             {
-                var sql = $@"UPDATE {Lda.SQLTablePrefix}ConnectionLog SET Data = ?,Comment = ?, Prompt = ?, ClosePrompt = ?, TicketNumber = ? WHERE ID = ?";
-                Lda.ExecuteNonQuery(sql, parameters);
+                var sql = $@"UPDATE {DataSource.SQLTablePrefix}ConnectionLog SET Data = ?,Comment = ?, Prompt = ?, ClosePrompt = ?, TicketNumber = ? WHERE ID = ?";
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1099,19 +1099,19 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
                 var username = SecurityManager.CurrentWindowsUserName;
 
                 IDbDataParameter[] parameters = new[] {
-                    Lda.CreateParameter("@Message", info.Message),
-                    Lda.CreateParameter("@UserName", ToDBString(username, 84)),
-                    Lda.CreateParameter("@Title",ToDBString(info.Title, 46) ),
-                    Lda.CreateParameter("@Category",info.MessageCategory ),
-                    Lda.CreateParameter("@MessageType",info.MessageType ),
-                    Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                    Lda.CreateParameter("@UserInfoID",string.IsNullOrEmpty(SecurityManager.UserInfoID.ToString()) ? (object)null : ToDBString(SecurityManager.UserInfoID) ),
-                    Lda.CreateParameter("@ContextID",info.ContextID ),
-                    Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                    DataSource.CreateParameter("@Message", info.Message),
+                    DataSource.CreateParameter("@UserName", ToDBString(username, 84)),
+                    DataSource.CreateParameter("@Title",ToDBString(info.Title, 46) ),
+                    DataSource.CreateParameter("@Category",info.MessageCategory ),
+                    DataSource.CreateParameter("@MessageType",info.MessageType ),
+                    DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                    DataSource.CreateParameter("@UserInfoID",string.IsNullOrEmpty(SecurityManager.UserInfoID.ToString()) ? (object)null : ToDBString(SecurityManager.UserInfoID) ),
+                    DataSource.CreateParameter("@ContextID",info.ContextID ),
+                    DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
                     };
 
-                var sql = $@"INSERT INTO {Lda.SQLTablePrefix}ServerLog (Message,UserName,Title,Category,MessageType,MachineName,UserInfoID,ContextID,CreationDate) VALUES (?,?,?,?,?,?,?,?,?)";
-                Lda.ExecuteNonQuery(sql, parameters);
+                var sql = $@"INSERT INTO {DataSource.SQLTablePrefix}ServerLog (Message,UserName,Title,Category,MessageType,MachineName,UserInfoID,ContextID,CreationDate) VALUES (?,?,?,?,?,?,?,?,?)";
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1138,46 +1138,46 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             object securityGroup = LogSubDataSource.GetSecurityGroup(c);
 
             IDbDataParameter[] parameters = new[] {
-                    Lda.CreateParameter("@ID",Guid.NewGuid()),
-                    Lda.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
-                    Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                    Lda.CreateParameter("@Message",ToDBString(info.Message, 0) ),
-                    Lda.CreateParameter("@MessageType",ConnectionLogMessage.MacroScriptToolExecution),
-                    Lda.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
-                    Lda.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
-                    Lda.CreateParameter("@ConnectionID",c.ID ),
-                    Lda.CreateParameter("@StartDateTime",info.StartDateTime ),
-                    Lda.CreateParameter("@EndDateTime",DBNull.Value ),
-                    Lda.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
-                    Lda.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
-                    Lda.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
-                    Lda.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
-                    Lda.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
-                    Lda.CreateParameter("@ConnectionUserName", ToDBString(info.Connection.GetLogin(false), 84) ),
-                    Lda.CreateParameter("@Prompt",DBNull.Value ),
-                    Lda.CreateParameter("@SecurityGroup",securityGroup),
+                    DataSource.CreateParameter("@ID",Guid.NewGuid()),
+                    DataSource.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
+                    DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                    DataSource.CreateParameter("@Message",ToDBString(info.Message, 0) ),
+                    DataSource.CreateParameter("@MessageType",ConnectionLogMessage.MacroScriptToolExecution),
+                    DataSource.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
+                    DataSource.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
+                    DataSource.CreateParameter("@ConnectionID",c.ID ),
+                    DataSource.CreateParameter("@StartDateTime",info.StartDateTime ),
+                    DataSource.CreateParameter("@EndDateTime",DBNull.Value ),
+                    DataSource.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
+                    DataSource.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
+                    DataSource.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
+                    DataSource.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
+                    DataSource.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
+                    DataSource.CreateParameter("@ConnectionUserName", ToDBString(info.Connection.GetLogin(false), 84) ),
+                    DataSource.CreateParameter("@Prompt",DBNull.Value ),
+                    DataSource.CreateParameter("@SecurityGroup",securityGroup),
 
-                    Lda.CreateParameter("@TransferedByte",DBNull.Value),
-                    Lda.CreateParameter("@HostName",DBNull.Value),
-                    Lda.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
-                    Lda.CreateParameter("@SupportClose",false),
-                    Lda.CreateParameter("@CloseMode",DBNull.Value),
-                    Lda.CreateParameter("@OpenMode",DBNull.Value),
-                    Lda.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
-                    Lda.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
-                    Lda.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
-                    Lda.CreateParameter("@IsEmbedded",DBNull.Value ),
-                    Lda.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
-                    Lda.CreateParameter("@TicketNumber",DBNull.Value ),
-                    Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
-                    Lda.CreateParameter("@IsPrivate",c.IsPrivate ),
+                    DataSource.CreateParameter("@TransferedByte",DBNull.Value),
+                    DataSource.CreateParameter("@HostName",DBNull.Value),
+                    DataSource.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
+                    DataSource.CreateParameter("@SupportClose",false),
+                    DataSource.CreateParameter("@CloseMode",DBNull.Value),
+                    DataSource.CreateParameter("@OpenMode",DBNull.Value),
+                    DataSource.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
+                    DataSource.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
+                    DataSource.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
+                    DataSource.CreateParameter("@IsEmbedded",DBNull.Value ),
+                    DataSource.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
+                    DataSource.CreateParameter("@TicketNumber",DBNull.Value ),
+                    DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                    DataSource.CreateParameter("@IsPrivate",c.IsPrivate ),
                     };
 
             try
             {
-                var sql = string.Format(InsertSql, Lda.SQLTablePrefix);
+                var sql = string.Format(InsertSql, DataSource.SQLTablePrefix);
 
-                Lda.ExecuteNonQuery(sql, parameters);
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1207,47 +1207,47 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             // Administration entries have no connection, so the connection-related slots are
             // DBNull. The IsPrivate value is always false.
             IDbDataParameter[] parameters = new[] {
-                    Lda.CreateParameter("@ID",Guid.NewGuid()),
-                    Lda.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
-                    Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                    Lda.CreateParameter("@Message",ToDBString($"{info.Message}{name}", 0) ),
-                    Lda.CreateParameter("@MessageType",info.LogMessage),
-                    Lda.CreateParameter("@ConnectionName",DBNull.Value ),
-                    Lda.CreateParameter("@ConnectionTypeName",DBNull.Value ),
-                    Lda.CreateParameter("@ConnectionID",DBNull.Value ),
-                    Lda.CreateParameter("@StartDateTime",info.StartDateTime ),
-                    Lda.CreateParameter("@EndDateTime",DBNull.Value ),
-                    Lda.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
-                    Lda.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
-                    Lda.CreateParameter("@GroupName",DBNull.Value ),
-                    Lda.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
-                    Lda.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
+                    DataSource.CreateParameter("@ID",Guid.NewGuid()),
+                    DataSource.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
+                    DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                    DataSource.CreateParameter("@Message",ToDBString($"{info.Message}{name}", 0) ),
+                    DataSource.CreateParameter("@MessageType",info.LogMessage),
+                    DataSource.CreateParameter("@ConnectionName",DBNull.Value ),
+                    DataSource.CreateParameter("@ConnectionTypeName",DBNull.Value ),
+                    DataSource.CreateParameter("@ConnectionID",DBNull.Value ),
+                    DataSource.CreateParameter("@StartDateTime",info.StartDateTime ),
+                    DataSource.CreateParameter("@EndDateTime",DBNull.Value ),
+                    DataSource.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
+                    DataSource.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
+                    DataSource.CreateParameter("@GroupName",DBNull.Value ),
+                    DataSource.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
+                    DataSource.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
 
-                    Lda.CreateParameter("@ConnectionUserName",DBNull.Value ),
-                    Lda.CreateParameter("@Prompt",DBNull.Value ),
-                    Lda.CreateParameter("@SecurityGroup",DBNull.Value),
-                    Lda.CreateParameter("@TransferedByte",DBNull.Value),
-                    Lda.CreateParameter("@HostName",DBNull.Value),
+                    DataSource.CreateParameter("@ConnectionUserName",DBNull.Value ),
+                    DataSource.CreateParameter("@Prompt",DBNull.Value ),
+                    DataSource.CreateParameter("@SecurityGroup",DBNull.Value),
+                    DataSource.CreateParameter("@TransferedByte",DBNull.Value),
+                    DataSource.CreateParameter("@HostName",DBNull.Value),
 
-                    Lda.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
-                    Lda.CreateParameter("@SupportClose",false),
-                    Lda.CreateParameter("@CloseMode",DBNull.Value),
-                    Lda.CreateParameter("@OpenMode",DBNull.Value),
-                    Lda.CreateParameter("@TunnelHost",DBNull.Value),
+                    DataSource.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
+                    DataSource.CreateParameter("@SupportClose",false),
+                    DataSource.CreateParameter("@CloseMode",DBNull.Value),
+                    DataSource.CreateParameter("@OpenMode",DBNull.Value),
+                    DataSource.CreateParameter("@TunnelHost",DBNull.Value),
 
-                    Lda.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
-                    Lda.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
-                    Lda.CreateParameter("@IsEmbedded",DBNull.Value ),
-                    Lda.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
-                    Lda.CreateParameter("@TicketNumber",DBNull.Value ),
-                    Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
-                    Lda.CreateParameter("@IsPrivate",false ),
+                    DataSource.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
+                    DataSource.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
+                    DataSource.CreateParameter("@IsEmbedded",DBNull.Value ),
+                    DataSource.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
+                    DataSource.CreateParameter("@TicketNumber",DBNull.Value ),
+                    DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                    DataSource.CreateParameter("@IsPrivate",false ),
                     };
 
             try
             {
-                var sql = string.Format(InsertSql, Lda.SQLTablePrefix);
-                Lda.ExecuteNonQuery(sql, parameters);
+                var sql = string.Format(InsertSql, DataSource.SQLTablePrefix);
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1277,45 +1277,45 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             var securityGroup = LogSubDataSource.GetSecurityGroup(c);
 
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ID",Guid.NewGuid()),
-                Lda.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
-                Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                Lda.CreateParameter("@Message",ToDBString(info.Message, 0) ),
-                Lda.CreateParameter("@MessageType",connectionLogMessage),
-                Lda.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
-                Lda.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
-                Lda.CreateParameter("@ConnectionID",c.ID ),
-                Lda.CreateParameter("@StartDateTime",info.StartDateTime),
-                Lda.CreateParameter("@EndDateTime",info.EndDateTime ),
-                Lda.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
-                Lda.CreateParameter("@EndDateTimeUTC",info.EndDateTimeUtc ),
-                Lda.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
-                Lda.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
-                Lda.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
-                Lda.CreateParameter("@ConnectionUserName",ToDBString(info.Connection.GetLogin(false), 84) ),
-                Lda.CreateParameter("@Prompt",info.Prompt ),
-                Lda.CreateParameter("@SecurityGroup",securityGroup),
-                Lda.CreateParameter("@TransferedByte",DBNull.Value),
-                Lda.CreateParameter("@HostName",DBNull.Value),
-                Lda.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),  
-                Lda.CreateParameter("@SupportClose",false),
-                Lda.CreateParameter("@CloseMode",DBNull.Value),
-                Lda.CreateParameter("@OpenMode",DBNull.Value),
-                Lda.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
-                Lda.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
-                Lda.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
-                Lda.CreateParameter("@IsEmbedded",DBNull.Value ),
-                Lda.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
-                Lda.CreateParameter("@TicketNumber",info.TicketNumber),
-                Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
-                Lda.CreateParameter("@IsPrivate",c.IsPrivate ),
+                DataSource.CreateParameter("@ID",Guid.NewGuid()),
+                DataSource.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
+                DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                DataSource.CreateParameter("@Message",ToDBString(info.Message, 0) ),
+                DataSource.CreateParameter("@MessageType",connectionLogMessage),
+                DataSource.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
+                DataSource.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
+                DataSource.CreateParameter("@ConnectionID",c.ID ),
+                DataSource.CreateParameter("@StartDateTime",info.StartDateTime),
+                DataSource.CreateParameter("@EndDateTime",info.EndDateTime ),
+                DataSource.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
+                DataSource.CreateParameter("@EndDateTimeUTC",info.EndDateTimeUtc ),
+                DataSource.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
+                DataSource.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
+                DataSource.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
+                DataSource.CreateParameter("@ConnectionUserName",ToDBString(info.Connection.GetLogin(false), 84) ),
+                DataSource.CreateParameter("@Prompt",info.Prompt ),
+                DataSource.CreateParameter("@SecurityGroup",securityGroup),
+                DataSource.CreateParameter("@TransferedByte",DBNull.Value),
+                DataSource.CreateParameter("@HostName",DBNull.Value),
+                DataSource.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),  
+                DataSource.CreateParameter("@SupportClose",false),
+                DataSource.CreateParameter("@CloseMode",DBNull.Value),
+                DataSource.CreateParameter("@OpenMode",DBNull.Value),
+                DataSource.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
+                DataSource.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
+                DataSource.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
+                DataSource.CreateParameter("@IsEmbedded",DBNull.Value ),
+                DataSource.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
+                DataSource.CreateParameter("@TicketNumber",info.TicketNumber),
+                DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                DataSource.CreateParameter("@IsPrivate",c.IsPrivate ),
                 };
 
             try
             {
-                var sql = string.Format(InsertSql, Lda.SQLTablePrefix);
+                var sql = string.Format(InsertSql, DataSource.SQLTablePrefix);
 
-                Lda.ExecuteNonQuery(sql, parameters);
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1342,45 +1342,45 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             object securityGroup = LogSubDataSource.GetSecurityGroup(c);
 
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ID",Guid.NewGuid()),
-                Lda.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
-                Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                Lda.CreateParameter("@Message",ToDBString(info.Message, 0) ),
-                Lda.CreateParameter("@MessageType",ConnectionLogMessage.VPNClosed ),
-                Lda.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
-                Lda.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
-                Lda.CreateParameter("@ConnectionID",c.ID ),
-                Lda.CreateParameter("@StartDateTime",info.StartDateTime ),
-                Lda.CreateParameter("@EndDateTime",info.EndDateTime ),
-                Lda.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
-                Lda.CreateParameter("@EndDateTimeUTC",info.EndDateTimeUtc ),
-                Lda.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
-                Lda.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
-                Lda.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
-                Lda.CreateParameter("@ConnectionUserName",ToDBString(info.Connection.GetLogin(false), 84) ),
-                Lda.CreateParameter("@Prompt",DBNull.Value ),
-                Lda.CreateParameter("@SecurityGroup", securityGroup),
-                Lda.CreateParameter("@TransferedByte",DBNull.Value),
-                Lda.CreateParameter("@HostName",DBNull.Value),
-                Lda.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
-                Lda.CreateParameter("@SupportClose",false),
-                Lda.CreateParameter("@CloseMode",DBNull.Value),
-                Lda.CreateParameter("@OpenMode",DBNull.Value),
-                Lda.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
-                Lda.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
-                Lda.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
-                Lda.CreateParameter("@IsEmbedded",DBNull.Value ),
-                Lda.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
-                Lda.CreateParameter("@TicketNumber",DBNull.Value ),
-                Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
-                Lda.CreateParameter("@IsPrivate",c.IsPrivate ),
+                DataSource.CreateParameter("@ID",Guid.NewGuid()),
+                DataSource.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
+                DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                DataSource.CreateParameter("@Message",ToDBString(info.Message, 0) ),
+                DataSource.CreateParameter("@MessageType",ConnectionLogMessage.VPNClosed ),
+                DataSource.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
+                DataSource.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
+                DataSource.CreateParameter("@ConnectionID",c.ID ),
+                DataSource.CreateParameter("@StartDateTime",info.StartDateTime ),
+                DataSource.CreateParameter("@EndDateTime",info.EndDateTime ),
+                DataSource.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
+                DataSource.CreateParameter("@EndDateTimeUTC",info.EndDateTimeUtc ),
+                DataSource.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
+                DataSource.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
+                DataSource.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
+                DataSource.CreateParameter("@ConnectionUserName",ToDBString(info.Connection.GetLogin(false), 84) ),
+                DataSource.CreateParameter("@Prompt",DBNull.Value ),
+                DataSource.CreateParameter("@SecurityGroup", securityGroup),
+                DataSource.CreateParameter("@TransferedByte",DBNull.Value),
+                DataSource.CreateParameter("@HostName",DBNull.Value),
+                DataSource.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
+                DataSource.CreateParameter("@SupportClose",false),
+                DataSource.CreateParameter("@CloseMode",DBNull.Value),
+                DataSource.CreateParameter("@OpenMode",DBNull.Value),
+                DataSource.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
+                DataSource.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
+                DataSource.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
+                DataSource.CreateParameter("@IsEmbedded",DBNull.Value ),
+                DataSource.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
+                DataSource.CreateParameter("@TicketNumber",DBNull.Value ),
+                DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                DataSource.CreateParameter("@IsPrivate",c.IsPrivate ),
                 };
 
             try
             {
-                var sql = string.Format(InsertSql, Lda.SQLTablePrefix);
+                var sql = string.Format(InsertSql, DataSource.SQLTablePrefix);
 
-                Lda.ExecuteNonQuery(sql, parameters);
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1407,45 +1407,45 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             object securityGroup = LogSubDataSource.GetSecurityGroup(c);
 
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ID",Guid.NewGuid()),
-                Lda.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
-                Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                Lda.CreateParameter("@Message",ToDBString(info.Message, 0) ),
-                Lda.CreateParameter("@MessageType",ConnectionLogMessage.VPNOpened ),
-                Lda.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
-                Lda.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
-                Lda.CreateParameter("@ConnectionID",c.ID ),
-                Lda.CreateParameter("@StartDateTime",info.StartDateTime ),
-                Lda.CreateParameter("@EndDateTime",DBNull.Value ),
-                Lda.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
-                Lda.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
-                Lda.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
-                Lda.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
-                Lda.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
-                Lda.CreateParameter("@ConnectionUserName",ToDBString(info.Connection.GetLogin(false), 84) ),
-                Lda.CreateParameter("@Prompt",DBNull.Value ),
-                Lda.CreateParameter("@SecurityGroup",securityGroup),
-                Lda.CreateParameter("@TransferedByte",DBNull.Value),
-                Lda.CreateParameter("@HostName",DBNull.Value),
-                Lda.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
-                Lda.CreateParameter("@SupportClose",false),
-                Lda.CreateParameter("@CloseMode",DBNull.Value),
-                Lda.CreateParameter("@OpenMode",DBNull.Value),
-                Lda.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
-                Lda.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
-                Lda.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
-                Lda.CreateParameter("@IsEmbedded",DBNull.Value ),
-                Lda.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
-                Lda.CreateParameter("@TicketNumber",DBNull.Value ),
-                Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
-                Lda.CreateParameter("@IsPrivate",c.IsPrivate ),
+                DataSource.CreateParameter("@ID",Guid.NewGuid()),
+                DataSource.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
+                DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                DataSource.CreateParameter("@Message",ToDBString(info.Message, 0) ),
+                DataSource.CreateParameter("@MessageType",ConnectionLogMessage.VPNOpened ),
+                DataSource.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
+                DataSource.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
+                DataSource.CreateParameter("@ConnectionID",c.ID ),
+                DataSource.CreateParameter("@StartDateTime",info.StartDateTime ),
+                DataSource.CreateParameter("@EndDateTime",DBNull.Value ),
+                DataSource.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
+                DataSource.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
+                DataSource.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
+                DataSource.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
+                DataSource.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
+                DataSource.CreateParameter("@ConnectionUserName",ToDBString(info.Connection.GetLogin(false), 84) ),
+                DataSource.CreateParameter("@Prompt",DBNull.Value ),
+                DataSource.CreateParameter("@SecurityGroup",securityGroup),
+                DataSource.CreateParameter("@TransferedByte",DBNull.Value),
+                DataSource.CreateParameter("@HostName",DBNull.Value),
+                DataSource.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
+                DataSource.CreateParameter("@SupportClose",false),
+                DataSource.CreateParameter("@CloseMode",DBNull.Value),
+                DataSource.CreateParameter("@OpenMode",DBNull.Value),
+                DataSource.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
+                DataSource.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
+                DataSource.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
+                DataSource.CreateParameter("@IsEmbedded",DBNull.Value ),
+                DataSource.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
+                DataSource.CreateParameter("@TicketNumber",DBNull.Value ),
+                DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                DataSource.CreateParameter("@IsPrivate",c.IsPrivate ),
                 };
 
             try
             {
-                var sql = string.Format(InsertSql, Lda.SQLTablePrefix);
+                var sql = string.Format(InsertSql, DataSource.SQLTablePrefix);
 
-                Lda.ExecuteNonQuery(sql, parameters);
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1475,45 +1475,45 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             object securityGroup = LogSubDataSource.GetSecurityGroup(c);
 
             IDbDataParameter[] parameters = new[] {
-                Lda.CreateParameter("@ID",info.ResultID),
-                Lda.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
-                Lda.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
-                Lda.CreateParameter("@Message",ToDBString(info.Message, 0) ),
-                Lda.CreateParameter("@MessageType",info.ConnectionLogMessage),
-                Lda.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
-                Lda.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
-                Lda.CreateParameter("@ConnectionID",c.ID ),
-                Lda.CreateParameter("@StartDateTime",info.StartDateTime),
-                Lda.CreateParameter("@EndDateTime",DBNull.Value ),
-                Lda.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
-                Lda.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
-                Lda.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
-                Lda.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
-                Lda.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
-                Lda.CreateParameter("@ConnectionUserName",ToDBString(info.ConnectionUserName, 84) ),
-                Lda.CreateParameter("@Prompt",ToDBString(info.Prompt, 0) ),
-                Lda.CreateParameter("@SecurityGroup", securityGroup),
-                Lda.CreateParameter("@TransferedByte",DBNull.Value),
-                Lda.CreateParameter("@HostName",DBNull.Value),
-                Lda.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
-                Lda.CreateParameter("@SupportClose",info.SupportClose),
-                Lda.CreateParameter("@CloseMode",DBNull.Value),
-                Lda.CreateParameter("@OpenMode",(int)info.OpenConnectionMode),
-                Lda.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
-                Lda.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
-                Lda.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
-                Lda.CreateParameter("@IsEmbedded",info.IsEmbedded ),
-                Lda.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
-                Lda.CreateParameter("@TicketNumber",info.TicketNumber),
-                Lda.CreateParameter("@CreationDate",DateTime.UtcNow ),
-                Lda.CreateParameter("@IsPrivate",c.IsPrivate ),
+                DataSource.CreateParameter("@ID",info.ResultID),
+                DataSource.CreateParameter("@Username",ToDBString(SecurityManager.CurrentWindowsUserName, 84) ),
+                DataSource.CreateParameter("@MachineName",ToDBString(Environment.MachineName, 84) ),
+                DataSource.CreateParameter("@Message",ToDBString(info.Message, 0) ),
+                DataSource.CreateParameter("@MessageType",info.ConnectionLogMessage),
+                DataSource.CreateParameter("@ConnectionName",ToDBString(LogSubDataSource.GetConnectionName(c), 82) ),
+                DataSource.CreateParameter("@ConnectionTypeName",ToDBString(c.ConnectionTypeName, 82) ),
+                DataSource.CreateParameter("@ConnectionID",c.ID ),
+                DataSource.CreateParameter("@StartDateTime",info.StartDateTime),
+                DataSource.CreateParameter("@EndDateTime",DBNull.Value ),
+                DataSource.CreateParameter("@StartDateTimeUTC",info.StartDateTimeUtc ),
+                DataSource.CreateParameter("@EndDateTimeUTC",DBNull.Value ),
+                DataSource.CreateParameter("@GroupName",ToDBString(LogSubDataSource.GetConnectionGroup(c), 0) ),
+                DataSource.CreateParameter("@Comment",ToDBString(info.Comment, 0) ),
+                DataSource.CreateParameter("@LoggedUserName",ToDBString(SecurityManager.CurrentLoggedUserName, 84) ),
+                DataSource.CreateParameter("@ConnectionUserName",ToDBString(info.ConnectionUserName, 84) ),
+                DataSource.CreateParameter("@Prompt",ToDBString(info.Prompt, 0) ),
+                DataSource.CreateParameter("@SecurityGroup", securityGroup),
+                DataSource.CreateParameter("@TransferedByte",DBNull.Value),
+                DataSource.CreateParameter("@HostName",DBNull.Value),
+                DataSource.CreateParameter("@UserInfoID",ToDBString(SecurityManager.UserInfoID) ),
+                DataSource.CreateParameter("@SupportClose",info.SupportClose),
+                DataSource.CreateParameter("@CloseMode",DBNull.Value),
+                DataSource.CreateParameter("@OpenMode",(int)info.OpenConnectionMode),
+                DataSource.CreateParameter("@TunnelHost",ToDBString(c.HostExpanded, 84) ),
+                DataSource.CreateParameter("@Application",ToDBString(ApplicationManager.Current.ClientApplication.ToString(), 46) ),
+                DataSource.CreateParameter("@Version",ToDBString(ApplicationManager.Version, 46) ),
+                DataSource.CreateParameter("@IsEmbedded",info.IsEmbedded ),
+                DataSource.CreateParameter("@RepositoryID",ToDBGuid(info.RepositoryID)),
+                DataSource.CreateParameter("@TicketNumber",info.TicketNumber),
+                DataSource.CreateParameter("@CreationDate",DateTime.UtcNow ),
+                DataSource.CreateParameter("@IsPrivate",c.IsPrivate ),
                 };
 
             try
             {
-                var sql = string.Format(InsertSql, Lda.SQLTablePrefix);
+                var sql = string.Format(InsertSql, DataSource.SQLTablePrefix);
 
-                Lda.ExecuteNonQuery(sql, parameters);
+                DataSource.ExecuteNonQuery(sql, parameters);
             }
             catch (Exception ex)
             {
@@ -1569,11 +1569,11 @@ ON ([t].[ConnectionID] = [l].[ConnectionID]) AND ([t].[MaxDate] = [l].[StartDate
             if (string.IsNullOrEmpty(filter.RepositoryID))
                 return;
 
-            conditions.Add(string.Format(@"(l.ContextID is NULL OR l.ContextID = {0}DefaultRepositoryID OR l.ContextID = {0}RepositoryID)", Lda.ParameterNameDef));
-            dbDataParameters.Add(Lda.CreateParameter("@DefaultRepositoryID", ConnectionDefinitionManager.DefaultRepositoryID));
+            conditions.Add(string.Format(@"(l.ContextID is NULL OR l.ContextID = {0}DefaultRepositoryID OR l.ContextID = {0}RepositoryID)", DataSource.ParameterNameDef));
+            dbDataParameters.Add(DataSource.CreateParameter("@DefaultRepositoryID", ConnectionDefinitionManager.DefaultRepositoryID));
 
             object repositoryId = SubDataSource.ToDBGuid( !string.IsNullOrWhiteSpace(filter.RepositoryID) ? filter.RepositoryID : ConnectionDefinitionManager.DefaultRepositoryID.ToString() );
-            dbDataParameters.Add(Lda.CreateParameter("@RepositoryID", repositoryId));
+            dbDataParameters.Add(DataSource.CreateParameter("@RepositoryID", repositoryId));
         }
     }
 }

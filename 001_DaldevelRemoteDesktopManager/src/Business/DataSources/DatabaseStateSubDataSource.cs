@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// <summary>
         /// Null when Parent is not a DatabaseConnectionDataSource.
         /// </summary>
-        private DatabaseConnectionDataSource cv_ => Parent as DatabaseConnectionDataSource;
+        private DatabaseConnectionDataSource DataSource => Parent as DatabaseConnectionDataSource;
 
         public override bool CheckIn(Guid connectionID)
         {
@@ -34,7 +34,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (!IsSupported)
                 return false;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return false;
 
             if (OfflineManager.IsOffline)
@@ -56,23 +56,23 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // passed.
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("Guid", Guid.NewGuid()),
-                cv_.CreateParameter("ConnectionID", connection.ID),
-                cv_.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
-                cv_.CreateParameter("UserInfoID", SecurityManager.UserInfoID),
-                cv_.CreateParameter("State", ConnectionStateType.CheckOut),
-                cv_.CreateParameter("Comment", comment),
-                cv_.CreateParameter("ExpirationDate", expirationDate),
-                cv_.CreateParameter("MachineName", EnvironmentUtils.MachineName),
-                cv_.CreateParameter("CreationDate", DateTime.UtcNow),
-                cv_.CreateParameter("CreationUsername", SecurityManager.CurrentWindowsUserName),
-                cv_.CreateParameter("CreationLoggedUserName", SecurityManager.CurrentLoggedUserName),
+                DataSource.CreateParameter("Guid", Guid.NewGuid()),
+                DataSource.CreateParameter("ConnectionID", connection.ID),
+                DataSource.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
+                DataSource.CreateParameter("UserInfoID", SecurityManager.UserInfoID),
+                DataSource.CreateParameter("State", ConnectionStateType.CheckOut),
+                DataSource.CreateParameter("Comment", comment),
+                DataSource.CreateParameter("ExpirationDate", expirationDate),
+                DataSource.CreateParameter("MachineName", EnvironmentUtils.MachineName),
+                DataSource.CreateParameter("CreationDate", DateTime.UtcNow),
+                DataSource.CreateParameter("CreationUsername", SecurityManager.CurrentWindowsUserName),
+                DataSource.CreateParameter("CreationLoggedUserName", SecurityManager.CurrentLoggedUserName),
 
             };
 
-            string sql = String.Format("INSERT INTO {0}ConnectionState(Guid, ConnectionID, RepositoryID, UserInfoID, State, Comment, ExpirationDate, MachineName, CreationDate, CreationUsername, CreationLoggedUserName) SELECT @Guid, @ConnectionID, @RepositoryID, @UserInfoID, @State, @Comment, @ExpirationDate, @MachineName, @CreationDate, @CreationUsername, @CreationLoggedUserName", cv_.SQLTablePrefix);
+            string sql = String.Format("INSERT INTO {0}ConnectionState(Guid, ConnectionID, RepositoryID, UserInfoID, State, Comment, ExpirationDate, MachineName, CreationDate, CreationUsername, CreationLoggedUserName) SELECT @Guid, @ConnectionID, @RepositoryID, @UserInfoID, @State, @Comment, @ExpirationDate, @MachineName, @CreationDate, @CreationUsername, @CreationLoggedUserName", DataSource.SQLTablePrefix);
             // Errors from the insert propagate; true means the insert ran.
-            cv_.ExecuteNonQuery(sql, dps);
+            DataSource.ExecuteNonQuery(sql, dps);
             return true;
         }
 
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (!IsSupported)
                 return false;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return false;
 
             if (OfflineManager.IsOffline)
@@ -90,16 +90,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (connectionID == Guid.Empty)
                 return false;
 
-            if (this.cv_ == null)
+            if (this.DataSource == null)
                 return false;
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("ConnectionID", connectionID),
+                DataSource.CreateParameter("ConnectionID", connectionID),
             };
             // True only when at least one row was deleted. Rows of every state and repository for
             // this entry are removed.
-            return cv_.ExecuteNonQuery(String.Format("DELETE {0}ConnectionState WHERE ConnectionID = @ConnectionID", cv_.SQLTablePrefix), dps) > 0;
+            return DataSource.ExecuteNonQuery(String.Format("DELETE {0}ConnectionState WHERE ConnectionID = @ConnectionID", DataSource.SQLTablePrefix), dps) > 0;
         }
 
         public override ConnectionStateInformation[] GetAllConnectionStates()
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (!IsSupported)
                 return null;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return null;
 
             if (OfflineManager.IsOffline)
@@ -115,24 +115,24 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             List<ConnectionStateInformation> result = new List<ConnectionStateInformation>();
 
-            IDbDataParameter[] dps = new IDbDataParameter[] { cv_.CreateParameter("RepositoryID", RepositoryManager.RepositoryID) };
+            IDbDataParameter[] dps = new IDbDataParameter[] { DataSource.CreateParameter("RepositoryID", RepositoryManager.RepositoryID) };
 
             // Any failure is only logged, so the caller gets an empty or partial array instead of
             // an exception. Null is reserved for the disabled and offline cases above.
             try
             {
-                using (var conn = cv_.CreateDbConnection())
+                using (var conn = DataSource.CreateDbConnection())
                 {
-                    cv_.OpenConnection(conn);
+                    DataSource.OpenConnection(conn);
 
                     // The purge runs on the same open connection before the select, so purged rows
                     // are not returned.
-                    string sql = String.Format("DELETE {0}ConnectionState WHERE CreationDate < {2}", cv_.SQLTablePrefix, cv_.SQLSFN_FirstDateTimeArgument_GetDate, cv_.SQLGetDateAdd("d", -(30*10+3), cv_.SQLSFN_FirstDateTimeArgument_GetDate));
-                    cv_.ExecuteNonQuery(sql, conn);
+                    string sql = String.Format("DELETE {0}ConnectionState WHERE CreationDate < {2}", DataSource.SQLTablePrefix, DataSource.SQLSFN_FirstDateTimeArgument_GetDate, DataSource.SQLGetDateAdd("d", -(30*10+3), DataSource.SQLSFN_FirstDateTimeArgument_GetDate));
+                    DataSource.ExecuteNonQuery(sql, conn);
                     
                     // Reads only rows of the current repository, with NOLOCK, so uncommitted rows
                     // can appear.
-                    using (var reader = cv_.ExecuteReader(String.Format("SELECT CS.ConnectionID, CS.UserInfoID, CS.State, CS.ExpirationDate, CS.MachineName FROM {0}ConnectionState CS WITH(NOLOCK) WHERE RepositoryID = @RepositoryID", cv_.SQLTablePrefix), conn, dps))
+                    using (var reader = DataSource.ExecuteReader(String.Format("SELECT CS.ConnectionID, CS.UserInfoID, CS.State, CS.ExpirationDate, CS.MachineName FROM {0}ConnectionState CS WITH(NOLOCK) WHERE RepositoryID = @RepositoryID", DataSource.SQLTablePrefix), conn, dps))
                     {
                         while (reader.Read())
                         {
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (!IsSupported)
                 return null;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return null;
 
             if (OfflineManager.IsOffline)
@@ -195,22 +195,22 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             // it.
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("ConnectionID", connectionID),
-                cv_.CreateParameter("State", ConnectionStateType.CheckOut),
-                cv_.CreateParameter("CreationDate", DateTime.UtcNow),
+                DataSource.CreateParameter("ConnectionID", connectionID),
+                DataSource.CreateParameter("State", ConnectionStateType.CheckOut),
+                DataSource.CreateParameter("CreationDate", DateTime.UtcNow),
             };
 
             // The placeholders become the data source's own top-1 syntax, so the query limits to
             // one row on each supported SQL dialect.
-            sql = sql.Replace("--- START COLUMNS ConnectionState", cv_.SQLSelectTopStart(1)).Replace("--- END COLUMNS", cv_.SQLSelectTopEnd(1));
+            sql = sql.Replace("--- START COLUMNS ConnectionState", DataSource.SQLSelectTopStart(1)).Replace("--- END COLUMNS", DataSource.SQLSelectTopEnd(1));
 
             try
             {
-                using (var conn = cv_.CreateDbConnection())
+                using (var conn = DataSource.CreateDbConnection())
                 {
-                    cv_.OpenConnection(conn);
+                    DataSource.OpenConnection(conn);
 
-                    using (var reader = cv_.ExecuteReader(String.Format(sql, cv_.SQLTablePrefix), conn, dps))
+                    using (var reader = DataSource.ExecuteReader(String.Format(sql, DataSource.SQLTablePrefix), conn, dps))
                     {
                         // Only the first row is used. A mapping failure on it is logged and yields
                         // null without a retry.
@@ -260,7 +260,7 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             if (!IsSupported)
                 return null;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return null;
 
             if (OfflineManager.IsOffline)
@@ -275,21 +275,21 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("ConnectionID", connectionID),
-                cv_.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
-                cv_.CreateParameter("State", ConnectionStateType.LockEdit),
-                cv_.CreateParameter("CreationDate", DateTime.UtcNow),
+                DataSource.CreateParameter("ConnectionID", connectionID),
+                DataSource.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
+                DataSource.CreateParameter("State", ConnectionStateType.LockEdit),
+                DataSource.CreateParameter("CreationDate", DateTime.UtcNow),
             };
 
-            sql = sql.Replace("--- START COLUMNS ConnectionState", cv_.SQLSelectTopStart(1)).Replace("--- END COLUMNS", cv_.SQLSelectTopEnd(1));
+            sql = sql.Replace("--- START COLUMNS ConnectionState", DataSource.SQLSelectTopStart(1)).Replace("--- END COLUMNS", DataSource.SQLSelectTopEnd(1));
 
             // Unlike GetCheckOut, connection and reader errors here are not caught and reach the
             // caller.
-            using (var conn = cv_.CreateDbConnection())
+            using (var conn = DataSource.CreateDbConnection())
             {
 
-                cv_.OpenConnection(conn);
-                using (var reader = cv_.ExecuteReader(String.Format(sql, cv_.SQLTablePrefix), conn, dps))
+                DataSource.OpenConnection(conn);
+                using (var reader = DataSource.ExecuteReader(String.Format(sql, DataSource.SQLTablePrefix), conn, dps))
                 {
                     if (reader.Read())
                     {
@@ -323,7 +323,7 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             if (!IsSupported)
                 return false;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return false;
 
             if (OfflineManager.IsOffline)
@@ -347,23 +347,23 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("Guid", Guid.NewGuid()),
-                cv_.CreateParameter("ConnectionID", connection.ID),
-                cv_.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
-                cv_.CreateParameter("UserInfoID", SecurityManager.UserInfoID),
-                cv_.CreateParameter("State", ConnectionStateType.LockEdit),
-                cv_.CreateParameter("ExpirationDate", date.AddMinutes(30)), //Lock Expire after 30 minutes
-                cv_.CreateParameter("MachineName", EnvironmentUtils.MachineName),
-                cv_.CreateParameter("CreationDate", DateTime.UtcNow),
-                cv_.CreateParameter("CreationUsername", SecurityManager.CurrentWindowsUserName),
-                cv_.CreateParameter("CreationLoggedUserName", SecurityManager.CurrentLoggedUserName),
+                DataSource.CreateParameter("Guid", Guid.NewGuid()),
+                DataSource.CreateParameter("ConnectionID", connection.ID),
+                DataSource.CreateParameter("RepositoryID", RepositoryManager.RepositoryID),
+                DataSource.CreateParameter("UserInfoID", SecurityManager.UserInfoID),
+                DataSource.CreateParameter("State", ConnectionStateType.LockEdit),
+                DataSource.CreateParameter("ExpirationDate", date.AddMinutes(30)), //Lock Expire after 30 minutes
+                DataSource.CreateParameter("MachineName", EnvironmentUtils.MachineName),
+                DataSource.CreateParameter("CreationDate", DateTime.UtcNow),
+                DataSource.CreateParameter("CreationUsername", SecurityManager.CurrentWindowsUserName),
+                DataSource.CreateParameter("CreationLoggedUserName", SecurityManager.CurrentLoggedUserName),
 
             };
 
             try
             {
-                string sql = String.Format("INSERT INTO {0}ConnectionState(Guid, ConnectionID, RepositoryID, UserInfoID, State, ExpirationDate, MachineName, CreationDate, CreationUsername, CreationLoggedUserName) SELECT @Guid, @ConnectionID, @RepositoryID, @UserInfoID, @State, @ExpirationDate, @MachineName, @CreationDate, @CreationUsername, @CreationLoggedUserName", cv_.SQLTablePrefix);
-                cv_.ExecuteNonQuery(sql, dps);
+                string sql = String.Format("INSERT INTO {0}ConnectionState(Guid, ConnectionID, RepositoryID, UserInfoID, State, ExpirationDate, MachineName, CreationDate, CreationUsername, CreationLoggedUserName) SELECT @Guid, @ConnectionID, @RepositoryID, @UserInfoID, @State, @ExpirationDate, @MachineName, @CreationDate, @CreationUsername, @CreationLoggedUserName", DataSource.SQLTablePrefix);
+                DataSource.ExecuteNonQuery(sql, dps);
             }
             catch (SqlException ex)
             {
@@ -381,7 +381,7 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             if (!IsSupported)
                 return false;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return false;
 
             if (OfflineManager.IsOffline)
@@ -392,15 +392,15 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("ConnectionID", connectionID),
-                cv_.CreateParameter("State", ConnectionStateType.Closed),
-                cv_.CreateParameter("UserInfoID", SecurityManager.UserInfoID),
-                cv_.CreateParameter("MachineName", EnvironmentUtils.MachineName),
+                DataSource.CreateParameter("ConnectionID", connectionID),
+                DataSource.CreateParameter("State", ConnectionStateType.Closed),
+                DataSource.CreateParameter("UserInfoID", SecurityManager.UserInfoID),
+                DataSource.CreateParameter("MachineName", EnvironmentUtils.MachineName),
             };
 
             // Rewrites every state row of the entry, whatever its current state, to Closed with
             // the current user and machine. Returns true even when no row matched.
-            cv_.ExecuteNonQuery(String.Format("UPDATE {0}ConnectionState SET State=@State, UserInfoID=@UserInfoID, MachineName=@MachineName WHERE ConnectionID = @ConnectionID", cv_.SQLTablePrefix), dps);
+            DataSource.ExecuteNonQuery(String.Format("UPDATE {0}ConnectionState SET State=@State, UserInfoID=@UserInfoID, MachineName=@MachineName WHERE ConnectionID = @ConnectionID", DataSource.SQLTablePrefix), dps);
 
             return true;
         }
@@ -433,7 +433,7 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             if (connectionID == Guid.Empty)
                 return false;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return false;
 
             if (OfflineManager.IsOffline)
@@ -441,12 +441,12 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("ConnectionID", connectionID),
-                cv_.CreateParameter("State", ConnectionStateType.CheckOut),
+                DataSource.CreateParameter("ConnectionID", connectionID),
+                DataSource.CreateParameter("State", ConnectionStateType.CheckOut),
             };
             // Any non-null scalar counts as an existing checkout, regardless of expiration date or
             // repository.
-            var obj = cv_.ExecuteScalar<object>(String.Format("SELECT TOP 1 Guid FROM {0}ConnectionState WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND State = @State", cv_.SQLTablePrefix), dps);
+            var obj = DataSource.ExecuteScalar<object>(String.Format("SELECT TOP 1 Guid FROM {0}ConnectionState WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND State = @State", DataSource.SQLTablePrefix), dps);
 
             return obj != null;
         }
@@ -460,7 +460,7 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             if (!IsSupported)
                 return false;
 
-            if (!cv_.Engine.DataSourceSettings.AllowConnectionStates)
+            if (!DataSource.Engine.DataSourceSettings.AllowConnectionStates)
                 return false;
 
             if (OfflineManager.IsOffline)
@@ -469,15 +469,15 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             if (connectionID == Guid.Empty)
                 return false;
 
-            if (this.cv_ == null)
+            if (this.DataSource == null)
                 return false;
 
             IDbDataParameter[] dps = new IDbDataParameter[]
             {
-                cv_.CreateParameter("ConnectionID", connectionID),
-                cv_.CreateParameter("State", state),
+                DataSource.CreateParameter("ConnectionID", connectionID),
+                DataSource.CreateParameter("State", state),
             };
-            return cv_.ExecuteNonQuery(String.Format("DELETE {0}ConnectionState WHERE ConnectionID = @ConnectionID AND State = @State", cv_.SQLTablePrefix), dps) > 0;
+            return DataSource.ExecuteNonQuery(String.Format("DELETE {0}ConnectionState WHERE ConnectionID = @ConnectionID AND State = @State", DataSource.SQLTablePrefix), dps) > 0;
         }
     }
 }

@@ -75,13 +75,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             base.Assign(dataSource);
 
-            FtpConnectionDataSource ets = dataSource as FtpConnectionDataSource;
+            FtpConnectionDataSource ftpDataSource = dataSource as FtpConnectionDataSource;
 
-            if (ets != null)
+            if (ftpDataSource != null)
             {
-                ets.Filename = this.Filename;
-                ets.Path = this.Path;
-                ets.FtpConnection = this.FtpConnection.Clone();
+                ftpDataSource.Filename = this.Filename;
+                ftpDataSource.Path = this.Path;
+                ftpDataSource.FtpConnection = this.FtpConnection.Clone();
             }
         }
 

@@ -548,20 +548,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return;
 			}
-			LogEntryEntity fot = RDMOBusinessHelper.ToLogEntryEntity(connectionLog);
-			DataSource.HandleWebException(() => DataSource.Client.UpdateLogEntry3(fot));
+			LogEntryEntity logEntry = RDMOBusinessHelper.ToLogEntryEntity(connectionLog);
+			DataSource.HandleWebException(() => DataSource.Client.UpdateLogEntry3(logEntry));
 		}
 
 		/// <summary>
 		/// This is the final gate for all inserts. Nothing is sent while IsSupported is false.
 		/// </summary>
-		private void InsertLogEntry(LogEntryEntity fot)
+		private void InsertLogEntry(LogEntryEntity logEntry)
 		{
 			if (!this.IsSupported)
 			{
 				return;
 			}
-			DataSource.HandleWebException(() => DataSource.Client.AddLogEntry(fot));
+			DataSource.HandleWebException(() => DataSource.Client.AddLogEntry(logEntry));
 		}
 
 		/// <summary>

@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 var jwtSecurityToken = handler.ReadJwtToken(DataSource.Client.DaldevelLoginCredentials.BearerToken);
                 // First throws if the token has no given_name claim, so a token without it makes
                 // this getter throw instead of returning empty.
-                var userName = jwtSecurityToken.Claims.First(fov => fov.Type == "given_name").Value;
+                var userName = jwtSecurityToken.Claims.First(claim => claim.Type == "given_name").Value;
                 return userName;
             }
         }
