@@ -19,8 +19,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 	/// </summary>
 	public static class CryptocurrencyManager
 	{
-		private static readonly BigInteger ida = BigInteger.ValueOf(58);
-		private const string icz = "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz";
+		private static readonly BigInteger Base58Radix = BigInteger.ValueOf(58);
+		private const string Base58Alphabet = "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz";
 
 		/// <returns>Hash of public key from provided private </returns>
 		public static string BitcoinAddressFromPrivateKey(string privateKey)
@@ -110,13 +110,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Repeated division by 58 yields digits least significant first, so each one is
 			// inserted at the front. For example, 59 gives remainder 1 and then quotient 1, which
 			// encodes as "22".
-			while (intData.CompareTo(ida) >= 0)
+			while (intData.CompareTo(Base58Radix) >= 0)
 			{
-				BigInteger remainder = intData.Mod(ida);
+				BigInteger remainder = intData.Mod(Base58Radix);
 
 				str.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[remainder.IntValue]);
 
-				intData = intData.Subtract(remainder).Divide(ida);
+				intData = intData.Subtract(remainder).Divide(Base58Radix);
 			}
 			// The last quotient is below 58 and is always written, so an input whose value is zero
 			// still produces one '1'.
@@ -143,12 +143,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// character.
 			for (int i = data.Length - 1; i >= 0; i--)
 			{
-				int index = icz.IndexOf(data[i]);
+				int index = Base58Alphabet.IndexOf(data[i]);
 
 				if (index == -1)
 					throw new FormatException("Invalid character '" + data[i] + "' at position " + i);
 
-				value = value.Add(BigInteger.ValueOf(index).Multiply(ida.Pow(data.Length - 1 - i)));
+				value = value.Add(BigInteger.ValueOf(index).Multiply(Base58Radix.Pow(data.Length - 1 - i)));
 			}
 
 			// ToByteArray is big-endian two's complement, so it prepends a 0x00 byte when the top

@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 groups = null;
                 // Clearing the parent cache too ensures both lookups are rebuilt from the changed
                 // list on next access.
-                c_ = null;
+                parentsCache = null;
 
                 if (Dirty != null)
                 {
@@ -101,9 +101,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                if (this.c_ != null)
+                if (this.parentsCache != null)
                 {
-                    return c_;
+                    return parentsCache;
                 }
 
                 lock (parentsLock)
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         // Maps each child's ID to its parent; if a child appears under several
                         // parents, only the first parent in list order is kept.
-                        this.c_ = List
+                        this.parentsCache = List
                             .Where(x => x?.HasChildren == true).ToArray()
                             .SelectMany(x => x.Children.Select(y => new KeyValuePair<Guid, Connection>(y.ID, x)))
                             .GroupBy(x => x.Key)
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     catch
                     {
-                        this.c_ = List.ToArray()
+                        this.parentsCache = List.ToArray()
                             .Where(x => x.HasChildren)
                             .SelectMany(x => x.Children.Select(y => new KeyValuePair<Guid, Connection>(y.ID, x)))
                             .GroupBy(x => x.Key)
@@ -129,12 +129,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             .ToDictionary(x => x.Key, x => x.Value);
                     }
 
-                    return c_;
+                    return parentsCache;
                 }
             }
         }
 
-        Dictionary<Guid, Connection> c_ { get; set; }
+        Dictionary<Guid, Connection> parentsCache { get; set; }
 
         public List<Connection> List { get; } = new List<Connection>();
 

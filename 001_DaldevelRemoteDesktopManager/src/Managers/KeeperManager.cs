@@ -338,11 +338,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// The protector is registered under the name in cst, and the cache selects it through
+        /// The protector is registered under ProtectionName, and the cache selects it through
         /// SecurityAlgorithm. Both must use the same name, or the stored settings cannot be read.
         /// </summary>
-        private const string cstr = "CONFIGURATION-PROTECTION-KEY-32C";
-        private const string cst = "protection";
+        private const string ProtectionKey = "CONFIGURATION-PROTECTION-KEY-32C";
+        private const string ProtectionName = "protection";
 
         public static bool DataKeyReceived { get; set; }
         public static System.Threading.Tasks.Task<bool> DataKeyTask { get; set; }
@@ -499,13 +499,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     var loader = new KeeperJsonConfigurationLoader();
                     var protectionFactory = new KeeperSecurity.Configuration.ConfigurationProtectionFactory();
-                    protectionFactory.RegisterProtection(cst, new KeeperSecurity.Configuration.KeeperEncryptionAesV2Protector(System.Text.Encoding.ASCII.GetBytes(cstr)));
+                    protectionFactory.RegisterProtection(ProtectionName, new KeeperSecurity.Configuration.KeeperEncryptionAesV2Protector(System.Text.Encoding.ASCII.GetBytes(ProtectionKey)));
 
                     var storage = new KeeperSecurity.Configuration.JsonConfigurationStorage(new KeeperSecurity.Configuration.JsonConfigurationCache(loader)
                     {
                         SkipSecurity = false,
                         ConfigurationProtection = protectionFactory,
-                        SecurityAlgorithm = cst
+                        SecurityAlgorithm = ProtectionName
                     });
 
                     var auth = new KeeperSecurity.Authentication.Async.Auth(new KeeperAuthUI(), storage)

@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 	/// </summary>
 	public static class OSManager
 	{
-        private static readonly List<string> _oS = new List<string>
+        private static readonly List<string> _osNames = new List<string>
         {
             "Android",
             "BlackBerry",
@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <summary>
         /// Returns a fresh array on each call, so callers can change it without touching the list.
         /// </summary>
-        public static string[] OSList => _oS.ToArray();
+        public static string[] OSList => _osNames.ToArray();
 
 	    /// <summary>
 	    /// The checks run in order and the first match wins, so a text holding both "WINDOWS" and
