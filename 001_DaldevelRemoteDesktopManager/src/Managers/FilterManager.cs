@@ -492,9 +492,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			return filter.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).All(term => IncludeFilter(connection, term));
 		}
 
-		private static bool CheckGroupContentInFilter(Connection cp)
+		private static bool CheckGroupContentInFilter(Connection connection)
 		{
-			if (cp == null || !OptionManager.Options.IncludeGroupContentInFilter || cp.ConnectionType == ConnectionType.Group)
+			if (connection == null || !OptionManager.Options.IncludeGroupContentInFilter || connection.ConnectionType == ConnectionType.Group)
 			{
 				return false;
 			}
@@ -502,7 +502,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Recurses through Include on the parent folder with the child scan skipped, so the
 			// check does not walk back down; the climb stops at a folder because group entries
 			// return false at the top of this method.
-			if (Include(EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(cp.GroupMain, true), true))
+			if (Include(EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(connection.GroupMain, true), true))
 				return true;
 			
 			return false;
@@ -512,15 +512,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// Returns true when any direct child passes Include. Include checks that child's children
 		/// in turn, so the whole subtree is searched depth first.
 		/// </summary>
-		private static bool CheckSubConnections(Connection cp)
+		private static bool CheckSubConnections(Connection connection)
 		{
 			// Needs to be false and not equal to true:
 			// Since we end up calling this function just to display folder filtered it shouldn't return true
-			if (cp == null || !OptionManager.Options.IncludeSubConnectionsInFilter)
+			if (connection == null || !OptionManager.Options.IncludeSubConnectionsInFilter)
 				return false;
 
-			var children = cp.Children;
-			for (int i = 0; cp != null && i < children.Length; i++)
+			var children = connection.Children;
+			for (int i = 0; connection != null && i < children.Length; i++)
 			{
 				if (Include(children[i], false))
 					return true;

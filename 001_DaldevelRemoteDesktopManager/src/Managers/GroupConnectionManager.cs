@@ -17,8 +17,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             }
 
             // CanAdd(...).Result blocks the calling thread until each permission check finishes.
-            Connection[] groups = allConnections.Where(dd => dd.ConnectionType == ConnectionType.Group &&          //groups only
-                                                              SecurityManager.CanAdd(dd).Result)                      //with valid permission
+            Connection[] groups = allConnections.Where(connection => connection.ConnectionType == ConnectionType.Group &&          //groups only
+                                                              SecurityManager.CanAdd(connection).Result)                      //with valid permission
                                                    .ToArray();
 
             // includeConnection is appended only when no permitted group shares its GroupMain. The
@@ -38,8 +38,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return new Connection[] { };
             }
 
-            return allConnections.Where(dd => dd.ConnectionType == ConnectionType.Group &&     //groups only
-                                              SecurityManager.CanAdd(dd).Result)                 //with valid permission
+            return allConnections.Where(connection => connection.ConnectionType == ConnectionType.Group &&     //groups only
+                                              SecurityManager.CanAdd(connection).Result)                 //with valid permission
                                  .ToArray();
         }
 
@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
 
                 //ignore children group
-                if (conn.GroupMain.Count(dd => dd == '\\') - strCurrentGroup.Count(dd => dd == '\\') != 0)
+                if (conn.GroupMain.Count(ch => ch == '\\') - strCurrentGroup.Count(ch => ch == '\\') != 0)
                 {
                     continue;
                 }
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 var currentGroupName = splittedGroup[i];
                 // The first entry whose Groups contains the name is used, so list order decides
                 // which one is picked when several match.
-                var conn = connections.FirstOrDefault(dd => dd.Groups.Contains(currentGroupName));
+                var conn = connections.FirstOrDefault(connection => connection.Groups.Contains(currentGroupName));
 
                 if (conn == default)
                 {

@@ -150,14 +150,14 @@ public static class HostTypeManager
     /// Walks inherited groups from the last to the first, skipping groups that inherit themselves;
     /// a host link wins over a plain host name within the same group.
     /// </summary>
-    private static Connection GetIndented(Connection cps)
+    private static Connection GetIndented(Connection entry)
     {
-	    if (cps is null)
+	    if (entry is null)
 	    {
 		    return null;
 	    }
 
-		var groups = GroupConnectionTypeManager.GetInheritedGroups(cps, true);
+		var groups = GroupConnectionTypeManager.GetInheritedGroups(entry, true);
 		for (int num = groups.Length - 1; num > -1; num--)
 		{
 			Connection connection = groups[num];

@@ -32,7 +32,7 @@ public static class InMemoryPasswordManager
             return;
         }
 
-        _ = credentials.RemoveAll(cpt => cpt.CredentialConnectionID == connectionID);
+        _ = credentials.RemoveAll(credential => credential.CredentialConnectionID == connectionID);
     }
 
     public static InMemoryCredential GetInMemoryCredential(string connectionID)

@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// lookup.
 			if (string.IsNullOrEmpty(ConnectionManager.DataSourceSettings.DefaultPasswordTemplate)) return null;
 
-			var defaultPasswordTemplate = ConnectionManager.DataSourceSettings.PasswordConfigurationTemplates.FirstOrDefault(cxp => cxp.ID == ConnectionManager.DataSourceSettings.DefaultPasswordTemplate);
+			var defaultPasswordTemplate = ConnectionManager.DataSourceSettings.PasswordConfigurationTemplates.FirstOrDefault(template => template.ID == ConnectionManager.DataSourceSettings.DefaultPasswordTemplate);
 			if (defaultPasswordTemplate == null) return null;
 
 			return defaultPasswordTemplate.ToComplexity();
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// them.
 			if (!IsPasswordComplexityList(id)) return null;
 
-			var passwordTemplate = ConnectionManager.DataSourceSettings.PasswordConfigurationTemplates.FirstOrDefault(cxq => cxq.ID == id);
+			var passwordTemplate = ConnectionManager.DataSourceSettings.PasswordConfigurationTemplates.FirstOrDefault(template => template.ID == id);
 			if (passwordTemplate == null) return null;
 			
 			var passwordComplexity = passwordTemplate.ToComplexity();

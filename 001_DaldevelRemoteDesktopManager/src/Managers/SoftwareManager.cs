@@ -18,9 +18,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			var list = new List<string>();
 			// Only VNC connections with a type name count; languages already in
 			// usedSoftwareLanguages are left out, so that array must not be null.
-			foreach (var czm in connections.Where(czm => czm.ConnectionType == ConnectionType.VNC && czm.ConnectionTypeName != string.Empty).Where(czm => czm.DataEntry.SoftwareLanguage != string.Empty && !usedSoftwareLanguages.Contains(czm.DataEntry.SoftwareLanguage)))
+			foreach (var connection in connections.Where(connection => connection.ConnectionType == ConnectionType.VNC && connection.ConnectionTypeName != string.Empty).Where(connection => connection.DataEntry.SoftwareLanguage != string.Empty && !usedSoftwareLanguages.Contains(connection.DataEntry.SoftwareLanguage)))
 			{
-				list.Add(czm.DataEntry.SoftwareLanguage);
+				list.Add(connection.DataEntry.SoftwareLanguage);
 			}
 			// Duplicates are removed while keeping the order of first appearance.
 			return list.Distinct().ToArray();
@@ -34,11 +34,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 
 			var list = new List<string>();
-			foreach (var czn in connections.Where(czn => czn.ConnectionType == ConnectionType.VNC && czn.ConnectionTypeName != string.Empty))
+			foreach (var connection in connections.Where(connection => connection.ConnectionType == ConnectionType.VNC && connection.ConnectionTypeName != string.Empty))
 			{
 				// Only the empty string is skipped; a null Software value is still added.
-				if (czn.DataEntry.Software == string.Empty) continue;
-				list.Add(czn.DataEntry.Software);
+				if (connection.DataEntry.Software == string.Empty) continue;
+				list.Add(connection.DataEntry.Software);
 			}
 			return list.Distinct().ToArray();
 		}

@@ -761,31 +761,31 @@ public static partial class VariableManager
         return variableMode == VariableMode.ProfileGlobal || variableMode == VariableMode.ProfileConnection || variableMode == VariableMode.ProfileBrowsing;
     }
 
-    private static Connection PrepareUserCredentials(Connection cn)
+    private static Connection PrepareUserCredentials(Connection connection)
     {
         // An entry whose prepared user name is already set is returned unchanged.
-        if (!String.IsNullOrEmpty(cn.Tools.PreparedUserName))
+        if (!String.IsNullOrEmpty(connection.Tools.PreparedUserName))
         {
-            return cn;
+            return connection;
         }
 
         // For sources other than the current session the credentials are prepared on the passed instance itself.
-        if (cn.Tools.CredentialSource != ToolCredentialSource.CurrentSession)
+        if (connection.Tools.CredentialSource != ToolCredentialSource.CurrentSession)
         {
-            SessionToolManager.PrepareCredentials(cn);
-            return cn;
+            SessionToolManager.PrepareCredentials(connection);
+            return connection;
         }
 
         // For the current session source a copy with a fresh ToolConnection is resolved, so the caller's
         // entry is left untouched. The prepared fields come from the resolved host credentials.
-        cn = cn.Copy();
-        cn.Tools = new ToolConnection();
-        cn = ConnectionService.Prepare(cn, true, false, false, false, true, false, CredentialResolveMode.IsUsedMandatoryPromptlingIfItemSecured);
-        cn.Tools.PreparedDomain = cn.HostDomain;
-        cn.Tools.PreparedPassword = cn.HostPassword;
-        cn.Tools.PreparedUserName = cn.HostUserName;
+        connection = connection.Copy();
+        connection.Tools = new ToolConnection();
+        connection = ConnectionService.Prepare(connection, true, false, false, false, true, false, CredentialResolveMode.IsUsedMandatoryPromptlingIfItemSecured);
+        connection.Tools.PreparedDomain = connection.HostDomain;
+        connection.Tools.PreparedPassword = connection.HostPassword;
+        connection.Tools.PreparedUserName = connection.HostUserName;
 
-        return cn;
+        return connection;
     }
 
     internal static String ReplaceParentVariables(String value, Connection connection, Connection parentConnection, Boolean isAddhoc, int nesting)
