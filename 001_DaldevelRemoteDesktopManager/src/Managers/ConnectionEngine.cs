@@ -36,12 +36,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		private Connection rootConnection;
 		private readonly Dictionary<string, WeakReference> virtualGroupsDictionary = new Dictionary<string, WeakReference>();
 
-		internal ConnectionEngine(BaseConnectionDataSource cdm)
+		internal ConnectionEngine(BaseConnectionDataSource dataSource)
 		{
-			this.weakDataSource = new WeakReference<BaseConnectionDataSource>(cdm);
+			this.weakDataSource = new WeakReference<BaseConnectionDataSource>(dataSource);
 			this.stats = new ConnectionEngineStats(this);
-			this.DataSourceID = cdm.ID;
-			this.RepositoryID = cdm.RepositoryID;
+			this.DataSourceID = dataSource.ID;
+			this.RepositoryID = dataSource.RepositoryID;
 		}
 
 		public Connection[] ApplicationTools
@@ -1042,9 +1042,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			return Guid.Empty;
 		}
 
-		internal void SetDataSource(BaseConnectionDataSource cdm)
+		internal void SetDataSource(BaseConnectionDataSource dataSource)
 		{
-			this.weakDataSource = new WeakReference<BaseConnectionDataSource>(cdm);
+			this.weakDataSource = new WeakReference<BaseConnectionDataSource>(dataSource);
 		}
 
 		public Connection FindConnection(Guid connectionId, string groupMain = null)

@@ -375,31 +375,31 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return new LogMessageEntity[0];
             }
-            var list = new List<string>();
-            var list2 = new List<IDbDataParameter>();
+            var predicates = new List<string>();
+            var parameters = new List<IDbDataParameter>();
             var category = filter.Category;
             // The category and message type are bound as typed Int parameters, and only when they
             // are set.
             if (category != null)
             {
-                list.Add(CategoryPredicate);
-                IDbDataParameter y = this.DataSource.CreateParameter(CategoryParameter, SqlDbType.Int);
-                y.Value = category.Value;
-                list2.Add(y);
+                predicates.Add(CategoryPredicate);
+                IDbDataParameter categoryParameter = this.DataSource.CreateParameter(CategoryParameter, SqlDbType.Int);
+                categoryParameter.Value = category.Value;
+                parameters.Add(categoryParameter);
             }
 
             var messageType = filter.MessageType;
             if (messageType != null)
             {
-                list.Add(MessageTypePredicate);
-                IDbDataParameter y2 = this.DataSource.CreateParameter(ServerMessageTypeParameter, SqlDbType.Int);
-                y2.Value = messageType.Value;
-                list2.Add(y2);
+                predicates.Add(MessageTypePredicate);
+                IDbDataParameter messageTypeParameter = this.DataSource.CreateParameter(ServerMessageTypeParameter, SqlDbType.Int);
+                messageTypeParameter.Value = messageType.Value;
+                parameters.Add(messageTypeParameter);
             }
 
             if (!string.IsNullOrEmpty(filter.UserName))
             {
-                list.Add(ServerUserNamePredicate);
+                predicates.Add(ServerUserNamePredicate);
                 var param = this.DataSource.CreateParameter(UserNameParameter, SqlDbType.NVarChar);
                 var text = filter.UserName;
                 // When the user typed no wildcard, the text is wrapped in wildcards to make a
@@ -418,12 +418,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                 }
                 param.Value = text;
-                list2.Add(param);
+                parameters.Add(param);
             }
 
             if (!string.IsNullOrEmpty(filter.Text))
             {
-                list.Add(TextPredicate);
+                predicates.Add(TextPredicate);
                 var parameter2 = this.DataSource.CreateParameter(TextParameter, SqlDbType.NVarChar);
                 var text2 = filter.Text;
                 // Same wrapping rule as the user name. A wildcard the user typed turns off the
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                 }
                 parameter2.Value = text2;
-                list2.Add(parameter2);
+                parameters.Add(parameter2);
             }
 
             var nullable = filter.FromDate;
@@ -451,30 +451,30 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 nullable = filter.ToDate;
                 if (nullable != null)
                 {
-                    list.Add(DateRangePredicate);
+                    predicates.Add(DateRangePredicate);
                     IDbDataParameter item = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
                     nullable = filter.FromDate;
                     item.Value = nullable.Value;
-                    list2.Add(item);
-                    IDbDataParameter y3 = this.DataSource.CreateParameter(ToDateParameter, SqlDbType.DateTime);
+                    parameters.Add(item);
+                    IDbDataParameter toDateParameter = this.DataSource.CreateParameter(ToDateParameter, SqlDbType.DateTime);
                     nullable = filter.ToDate;
                     var arg = nullable.Value;
                     // Adding one day and then subtracting 1 ms moves a midnight ToDate to
                     // 23:59:59.999 of the same day. This keeps entries logged later that day,
                     // which a bare midnight bound would drop.
                     arg = arg.AddDays(1.0);
-                    y3.Value = arg.AddMilliseconds(-1.0);
-                    list2.Add(y3);
+                    toDateParameter.Value = arg.AddMilliseconds(-1.0);
+                    parameters.Add(toDateParameter);
                 }
                 else
                 {
-                    list.Add(FromDatePredicate);
-                    IDbDataParameter y4 = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
+                    predicates.Add(FromDatePredicate);
+                    IDbDataParameter fromDateParameter = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
                     nullable = filter.FromDate;
                     var arg2 = nullable.Value;
                     arg2 = arg2.AddDays(1.0);
-                    y4.Value = arg2.AddMilliseconds(-1.0);
-                    list2.Add(y4);
+                    fromDateParameter.Value = arg2.AddMilliseconds(-1.0);
+                    parameters.Add(fromDateParameter);
                 }
             }
             else
@@ -484,25 +484,25 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 nullable = filter.ToDate;
                 if (nullable != null)
                 {
-                    list.Add(ToDatePredicate);
-                    IDbDataParameter y5 = this.DataSource.CreateParameter(ToDateParameter, SqlDbType.DateTime);
+                    predicates.Add(ToDatePredicate);
+                    IDbDataParameter toDateParameter = this.DataSource.CreateParameter(ToDateParameter, SqlDbType.DateTime);
                     nullable = filter.ToDate;
-                    y5.Value = nullable.Value;
-                    list2.Add(y5);
+                    toDateParameter.Value = nullable.Value;
+                    parameters.Add(toDateParameter);
                 }
             }
 
-            var text3 = SelectServerLogsSql;
+            var sql = SelectServerLogsSql;
             // With no predicates, the base query runs unfiltered.
-            if (list.Count > 0)
+            if (predicates.Count > 0)
             {
                 // The predicates are joined with AndSeparator. For example, two predicates give
                 // "p1" + AndSeparator + "p2". Aggregate is safe here because the list is not
                 // empty.
-                text3 = string.Format(ServerLogsWhereFormat, text3, list.Aggregate((s1, s2) => s1 + AndSeparator + s2));
+                sql = string.Format(ServerLogsWhereFormat, sql, predicates.Aggregate((s1, s2) => s1 + AndSeparator + s2));
             }
 
-            return DatabaseLogSubDataSource.ToLogMessageEntities(this.DataSource.GetData(text3, list2.ToArray()));
+            return DatabaseLogSubDataSource.ToLogMessageEntities(this.DataSource.GetData(sql, parameters.ToArray()));
         }
 
         /// <summary>
