@@ -300,7 +300,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Checkouts are read only from an RDMS data source. For any other source this returns
             // an empty array and leaves PamCheckouts unchanged.
-            if ((RDMCore.ConnectionDataSource as RDMSConnectionDataSource) is RDMSConnectionDataSource rdmsDataSource)
+            if (RDMCore.ConnectionDataSource is RDMSConnectionDataSource rdmsDataSource)
             {
                 var pamCheckouts = rdmsDataSource.GetActivePendingPamCheckouts();
                 // The raw server result is kept in the public field, even when it is null. Items
@@ -432,7 +432,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The HTTP and SQLite warnings are added even when license warnings are turned off.
             if (DataSourceManager.CurrentDataSourceType == ConnectionDataSource.Enums.DataSourceType.SQLServer)
             {
-                if ((ConnectionManager.DataSource as RDMSConnectionDataSource) is RDMSConnectionDataSource c)
+                if (ConnectionManager.DataSource is RDMSConnectionDataSource c)
                 {
                     if (c.Server != null && c.Server.StartsWith("http://"))
                         result.Add(new DashboardWarning
@@ -447,7 +447,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (DataSourceManager.CurrentDataSourceType == ConnectionDataSource.Enums.DataSourceType.SQLite)
             {
-                if ((ConnectionManager.DataSource as SQLiteConnectionDataSource) is SQLiteConnectionDataSource c)
+                if (ConnectionManager.DataSource is SQLiteConnectionDataSource c)
                 {
                     // The path is expanded and made full first, so a relative path is checked
                     // against the drive it really resolves to.

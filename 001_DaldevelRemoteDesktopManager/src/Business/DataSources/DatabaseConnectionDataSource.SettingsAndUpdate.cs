@@ -272,7 +272,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 parameters.Add(this.CreateParameter("f_security_group", securityGroup));
 
-                parameters.Add(this.CreateParameter("name", this.TruncateForDB(connection.Name, 255)));
+                parameters.Add(this.CreateParameter("name", this.TruncateForDB(connection.Name, Constants.SQLMaxColumnName)));
 
                 parameters.Add(this.CreateParameter("type", connection.ConnectionType));
 

@@ -176,11 +176,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     string sqlQuery = "";
 
                     parameters = new IDbDataParameter[1] { DbSource.CreateParameter(_probe_3_xR1P3PLhZK3ExWzNx, DbSource.GetGuidValue(groupInfoId)) };
-                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, (object)DbSource.SQLTablePrefix), transaction, parameters);
+                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, DbSource.SQLTablePrefix), transaction, parameters);
 
                     sqlQuery = "";
                     parameters = new IDbDataParameter[1] { DbSource.CreateParameter(_probe_3_xR1P3PLhZK3ExWzNx, DbSource.GetGuidValue(groupInfoId)) };
-                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, (object)DbSource.SQLTablePrefix), transaction, parameters);
+                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, DbSource.SQLTablePrefix), transaction, parameters);
 
                     sqlQuery = _probe_1_ntmiA7xslXV9p18be;
                     // The group ID is bound under several names because the query text may refer
@@ -202,7 +202,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     DbSource.Rollback(transaction);
                     Parent.LogError(ex, true);
-                    MessageBoxHelper.Error(string.Format(MsgResources.UnableToDeleteTheUserX, (object)ex.Message));
+                    MessageBoxHelper.Error(string.Format(MsgResources.UnableToDeleteTheUserX, ex.Message));
                     returnValue = false;
                 }
             }
@@ -230,7 +230,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         string primarysql = _probe_1_4QRAliaO3;
                         // ExecuteScalar returns null when the query yields no rows, so a missing
                         // target repository makes this false.
-                        isPrimaryRepository = DbSource.ExecuteScalar<Object>(string.Format(primarysql, (object)DbSource.SQLTablePrefix), parameters) != null;
+                        isPrimaryRepository = DbSource.ExecuteScalar<Object>(string.Format(primarysql, DbSource.SQLTablePrefix), parameters) != null;
                     }
 
                     string sqlQuery;
@@ -254,7 +254,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         , DbSource.CreateParameter(_probe_49_UGMBkp, SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0))
                         , DbSource.CreateParameter(_probe_70_Z0vtaRnaof3oC, SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)) };
 
-                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, (object)DbSource.SQLTablePrefix), transaction, parameters);
+                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, DbSource.SQLTablePrefix), transaction, parameters);
 
                     transaction.Commit();
                     returnValue = true;
@@ -285,7 +285,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 IDbTransaction transaction = conn.BeginTransaction();
                 try
                 {
-                    string sqlQuery = string.Format(_probe_0_q5wHQpV6Ij, (object)DbSource.SQLTablePrefix);
+                    string sqlQuery = string.Format(_probe_0_q5wHQpV6Ij, DbSource.SQLTablePrefix);
 
                     parameters = new IDbDataParameter[1] { DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(role.UserAccount.ID)) };
                     DbSource.ExecuteNonQuery(sqlQuery, transaction, parameters);
@@ -295,7 +295,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         , DbSource.CreateParameter(_probe_37_3GKeH43hL7NWgn, DateTime.UtcNow)
                         , DbSource.CreateParameter(_probe_49_UGMBkp, SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0))
                         , DbSource.CreateParameter(_probe_70_Z0vtaRnaof3oC, SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)) };
-                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, (object)DbSource.SQLTablePrefix, (object)DbSource.SQLTableSuffix), transaction, parameters);
+                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, DbSource.SQLTablePrefix, DbSource.SQLTableSuffix), transaction, parameters);
 
                     transaction.Commit();
                     returnValue = true;
@@ -328,7 +328,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // there is no row.
             IDbDataParameter[] parameters = new IDbDataParameter[1] { DbSource.CreateParameter(_probe_1_YcNEyRNAqbJb, DbSource.GetGuidValue(UserID)) };
 
-            string returnValue = DbSource.ExecuteScalar<string>(string.Format(_probe_5_uUwlHhawiov9, (object)DbSource.SQLTablePrefix), parameters);
+            string returnValue = DbSource.ExecuteScalar<string>(string.Format(_probe_5_uUwlHhawiov9, DbSource.SQLTablePrefix), parameters);
             return returnValue;
         }
 

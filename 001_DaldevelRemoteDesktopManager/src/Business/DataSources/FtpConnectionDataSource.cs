@@ -95,9 +95,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             string xml = this.WriteXml(conlist.ToArray());
             byte[] item = Encoding.UTF8.GetBytes(xml);
-            bool ret = ftpDataSourceSession.SaveConnection(item);
-
-            return ret;
+            return ftpDataSourceSession.SaveConnection(item);
         }
 
         public override Connection[] GetConnections()

@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
         }
 
-        [DefaultValue(3306)]
+        [DefaultValue(MySQLDefaultPort)]
         public int Port { get; set; }
 
         public override PrivateVaultConnectionType PrivateVaultConnectionTypeDefaultValue

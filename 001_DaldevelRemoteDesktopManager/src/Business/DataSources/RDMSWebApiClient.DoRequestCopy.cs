@@ -57,8 +57,7 @@ public sealed partial class RDMSWebApiClient
 
     public BaseResultEntity UpdateUserName(UserEntity entity)
     {
-        var res = DoRequest(() => cy_.UpdateUserName(entity));
-        return res;
+        return DoRequest(() => cy_.UpdateUserName(entity));
     }
 
     public SaveInfoEntity UploadAttachmentDocument(Guid id, byte[] data, CancellationToken? cancellationToken = null)

@@ -22,8 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             get
             {
-                var ew = this.SqlAzure ? Managers.ImageResources.DashboardAzureLarge : Managers.ImageResources.DashboardSQLServerLarge;
-                return ew;
+                return this.SqlAzure ? Managers.ImageResources.DashboardAzureLarge : Managers.ImageResources.DashboardSQLServerLarge;
             }
         } 
 
