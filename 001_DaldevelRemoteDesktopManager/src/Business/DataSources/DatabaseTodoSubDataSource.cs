@@ -59,21 +59,18 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // the other feeds the clause text.
                 List<IDbDataParameter> parameters = new List<IDbDataParameter>();
                 List<string> list = new List<string>();
-                bool flag = todoFilter.TodoID != null;
-                if (flag)
+                if (todoFilter.TodoID != null)
                 {
                     parameters.Add(this.DataSource.CreateParameter("@ID", this.DataSource.GetGuidValue(todoFilter.TodoID)));
                     list.Add("ID = @ID ");
                 }
-                bool flag2 = todoFilter.ConnectionID != null;
-                if (flag2)
+                if (todoFilter.ConnectionID != null)
                 {
                     parameters.Add(this.DataSource.CreateParameter("@ConnectionID", this.DataSource.GetGuidValue(todoFilter.ConnectionID)));
                     list.Add("ConnectionID= @ConnectionID ");
                 }
                 // A null or empty array adds no condition, so items of every user are returned.
-                bool flag3 = !ArrayUtils.IsNullOrEmpty(todoFilter.UserInfoID);
-                if (flag3)
+                if (!ArrayUtils.IsNullOrEmpty(todoFilter.UserInfoID))
                 {
                     int OutterIndex2 = 0;
                     string inParameter2 = null;
@@ -85,8 +82,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // always named with suffix 0.
                         inParameter2 += ((inParameter2 == null) ? string.Empty : ",") + "@AssignedToUserID" + (OutterIndex2 - 1).ToString(CultureInfo.InvariantCulture);
                     });
-                    bool flag4 = todoFilter.UserInfoID.Length == 1;
-                    if (flag4)
+                    if (todoFilter.UserInfoID.Length == 1)
                     {
                         list.Add("UserInfoID = @AssignedToUserID0 ");
                     }
@@ -97,8 +93,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 // A null or empty Status array leaves status unfiltered. Parameter suffixes count
                 // from 0 in array order.
-                bool flag5 = !ArrayUtils.IsNullOrEmpty(todoFilter.Status);
-                if (flag5)
+                if (!ArrayUtils.IsNullOrEmpty(todoFilter.Status))
                 {
                     int OutterIndex3 = 0;
                     string inParameter1 = null;
@@ -108,8 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         ++OutterIndex3;
                         inParameter1 += ((inParameter1 == null) ? string.Empty : ",") + "@Status" + (OutterIndex3 - 1).ToString(CultureInfo.InvariantCulture);
                     });
-                    bool flag6 = todoFilter.Status.Length == 1;
-                    if (flag6)
+                    if (todoFilter.Status.Length == 1)
                     {
                         list.Add("Status = @Status0 ");
                     }
@@ -121,8 +115,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // The due-date range applies only when both bounds are set, and a single bound is
                 // ignored. Both ends are inclusive, so a start and end of the same instant match
                 // only that exact DueDate.
-                bool flag7 = todoFilter.DueStartDateTime != null && todoFilter.DueEndDateTime != null;
-                if (flag7)
+                if (todoFilter.DueStartDateTime != null && todoFilter.DueEndDateTime != null)
                 {
                     parameters.Add(this.DataSource.CreateParameter("@DueDateStart", todoFilter.DueStartDateTime));
                     parameters.Add(this.DataSource.CreateParameter("@DueDateEnd", todoFilter.DueEndDateTime));
@@ -130,8 +123,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 // Same rule as the due-date range: both creation bounds are required, and both
                 // ends are inclusive.
-                bool flag8 = todoFilter.CreationStartDateTime != null && todoFilter.CreationEndDateTime != null;
-                if (flag8)
+                if (todoFilter.CreationStartDateTime != null && todoFilter.CreationEndDateTime != null)
                 {
                     parameters.Add(this.DataSource.CreateParameter("@CreationDateStart", todoFilter.CreationStartDateTime));
                     parameters.Add(this.DataSource.CreateParameter("@CreationDateEnd", todoFilter.CreationEndDateTime));
@@ -147,8 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 for (int j = 0; j < list.Count; j++)
                 {
                     builder.Append(list[j]);
-                    bool flag9 = j < list.Count - 1 && list.Count > 1;
-                    if (flag9)
+                    if (j < list.Count - 1 && list.Count > 1)
                     {
                         builder.AppendLine(" AND ");
                     }
@@ -158,8 +149,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                 }
                 DataTable dataTable = this.DataSource.GetData(builder.ToString(), parameters.ToArray());
-                bool flag10 = dataTable == null;
-                if (flag10)
+                if (dataTable == null)
                 {
                     break;
                 }
@@ -181,8 +171,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // ends it.
             while (todo != null)
             {
-                bool flag = this.TodoExists(todo.ID);
-                if (flag)
+                if (this.TodoExists(todo.ID))
                 {
                     IDbDataParameter[] parameters = new IDbDataParameter[]
                     {
