@@ -58,16 +58,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // list, and the placeholder names must match. One list feeds the WHERE test and
                 // the other feeds the clause text.
                 List<IDbDataParameter> parameters = new List<IDbDataParameter>();
-                List<string> list = new List<string>();
+                List<string> conditions = new List<string>();
                 if (todoFilter.TodoID != null)
                 {
                     parameters.Add(this.DataSource.CreateParameter("@ID", this.DataSource.GetGuidValue(todoFilter.TodoID)));
-                    list.Add("ID = @ID ");
+                    conditions.Add("ID = @ID ");
                 }
                 if (todoFilter.ConnectionID != null)
                 {
                     parameters.Add(this.DataSource.CreateParameter("@ConnectionID", this.DataSource.GetGuidValue(todoFilter.ConnectionID)));
-                    list.Add("ConnectionID= @ConnectionID ");
+                    conditions.Add("ConnectionID= @ConnectionID ");
                 }
                 // A null or empty array adds no condition, so items of every user are returned.
                 if (!ArrayUtils.IsNullOrEmpty(todoFilter.UserInfoID))
@@ -84,11 +84,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     });
                     if (todoFilter.UserInfoID.Length == 1)
                     {
-                        list.Add("UserInfoID = @AssignedToUserID0 ");
+                        conditions.Add("UserInfoID = @AssignedToUserID0 ");
                     }
                     else
                     {
-                        list.Add("UserInfoID IN (" + inParameter2 + ") ");
+                        conditions.Add("UserInfoID IN (" + inParameter2 + ") ");
                     }
                 }
                 // A null or empty Status array leaves status unfiltered. Parameter suffixes count
@@ -105,11 +105,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     });
                     if (todoFilter.Status.Length == 1)
                     {
-                        list.Add("Status = @Status0 ");
+                        conditions.Add("Status = @Status0 ");
                     }
                     else
                     {
-                        list.Add("Status IN ( " + inParameter1 + ") ");
+                        conditions.Add("Status IN ( " + inParameter1 + ") ");
                     }
                 }
                 // The due-date range applies only when both bounds are set, and a single bound is
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     parameters.Add(this.DataSource.CreateParameter("@DueDateStart", todoFilter.DueStartDateTime));
                     parameters.Add(this.DataSource.CreateParameter("@DueDateEnd", todoFilter.DueEndDateTime));
-                    list.Add("DueDate >= @DueDateStart AND DueDate <= @DueDateEnd ");
+                    conditions.Add("DueDate >= @DueDateStart AND DueDate <= @DueDateEnd ");
                 }
                 // Same rule as the due-date range: both creation bounds are required, and both
                 // ends are inclusive.
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     parameters.Add(this.DataSource.CreateParameter("@CreationDateStart", todoFilter.CreationStartDateTime));
                     parameters.Add(this.DataSource.CreateParameter("@CreationDateEnd", todoFilter.CreationEndDateTime));
-                    list.Add("CreationDate >= @CreationDateStart AND CreationDate <= @CreationDateEnd ");
+                    conditions.Add("CreationDate >= @CreationDateStart AND CreationDate <= @CreationDateEnd ");
                 }
                 StringBuilder builder = new StringBuilder(sql);
                 if (parameters.Count > 0)
@@ -136,10 +136,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 // The fragments are ANDed in the order they were added. With ID and Status set,
                 // the clause reads "ID = @ID  AND Status = @Status0", one fragment per line.
-                for (int j = 0; j < list.Count; j++)
+                for (int j = 0; j < conditions.Count; j++)
                 {
-                    builder.Append(list[j]);
-                    if (j < list.Count - 1 && list.Count > 1)
+                    builder.Append(conditions[j]);
+                    if (j < conditions.Count - 1 && conditions.Count > 1)
                     {
                         builder.AppendLine(" AND ");
                     }
@@ -153,14 +153,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     break;
                 }
-                List<TodoEntity> list2 = new List<TodoEntity>();
+                List<TodoEntity> todos = new List<TodoEntity>();
                 foreach (DataRow dataRow in dataTable.Rows)
                 {
                     TodoEntity todoEntity = new TodoEntity();
                     todoEntity.FromDataRow(dataRow);
-                    list2.Add(todoEntity);
+                    todos.Add(todoEntity);
                 }
-                return list2;
+                return todos;
             }
             return null;
         }
