@@ -9,19 +9,19 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
   /// UserCode at VerificationURI, while DeviceCode identifies this login in later token requests.
   /// </summary>
   public class DeviceAuthenticationResult {
-    private string a;
-    private DateTimeOffset b;
-    private int c;
-    private string d;
-    private string e;
+    private string deviceCode;
+    private DateTimeOffset expiresIn;
+    private int interval;
+    private string userCode;
+    private string verificationUri;
 
     [JsonProperty("device_code")]
     public string DeviceCode {
       get {
-        return this.a;
+        return this.deviceCode;
       }
       set {
-        this.a = value;
+        this.deviceCode = value;
       }
     }
 
@@ -29,40 +29,40 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
     [JsonProperty("expires_in")]
     public DateTimeOffset ExpiresIn {
       get {
-        return this.b;
+        return this.expiresIn;
       }
       set {
-        this.b = value;
+        this.expiresIn = value;
       }
     }
 
     [JsonProperty("interval")]
     public int Interval {
       get {
-        return this.c;
+        return this.interval;
       }
       set {
-        this.c = value;
+        this.interval = value;
       }
     }
 
     [JsonProperty("user_code")]
     public string UserCode {
       get {
-        return this.d;
+        return this.userCode;
       }
       set {
-        this.d = value;
+        this.userCode = value;
       }
     }
 
     [JsonProperty("verification_uri")]
     public string VerificationURI {
       get {
-        return this.e;
+        return this.verificationUri;
       }
       set {
-        this.e = value;
+        this.verificationUri = value;
       }
     }
 

@@ -5,92 +5,92 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
   /// Token endpoint reply for the device login. It carries either tokens or an "error" value.
   /// </summary>
   public class DeviceTokenAuthenticationResult {
-    private string a;
-    private string b;
-    private int c;
-    private string d;
-    private string e;
-    private string f;
-    private string g;
+    private string accessToken;
+    private string error;
+    private int expiresIn;
+    private string idToken;
+    private string refreshToken;
+    private string scope;
+    private string tokenType;
 
     /// <summary>
     /// A reply without an "error" value counts as success, even when no access token came back.
     /// </summary>
     public bool Success {
       get {
-        return string.IsNullOrEmpty(this.b);
+        return string.IsNullOrEmpty(this.error);
       }
     }
 
     [JsonProperty("access_token")]
     public string AccessToken {
       get {
-        return this.a;
+        return this.accessToken;
       }
       // The setters are internal. Json.NET can still fill them because each property carries
       // JsonProperty.
       internal set {
-        this.a = value;
+        this.accessToken = value;
       }
     }
 
     [JsonProperty("error")]
     public string Error {
       get {
-        return this.b;
+        return this.error;
       }
       internal set {
-        this.b = value;
+        this.error = value;
       }
     }
 
     [JsonProperty("expires_in")]
     public int ExpiresIn {
       get {
-        return this.c;
+        return this.expiresIn;
       }
       internal set {
-        this.c = value;
+        this.expiresIn = value;
       }
     }
 
     [JsonProperty("id_token")]
     public string IDToken {
       get {
-        return this.d;
+        return this.idToken;
       }
       internal set {
-        this.d = value;
+        this.idToken = value;
       }
     }
 
     [JsonProperty("refresh_token")]
     public string RefreshToken {
       get {
-        return this.e;
+        return this.refreshToken;
       }
       internal set {
-        this.e = value;
+        this.refreshToken = value;
       }
     }
 
     [JsonProperty("scope")]
     public string Scope {
       get {
-        return this.f;
+        return this.scope;
       }
       internal set {
-        this.f = value;
+        this.scope = value;
       }
     }
 
     [JsonProperty("token_type")]
     public string TokenType {
       get {
-        return this.g;
+        return this.tokenType;
       }
       internal set {
-        this.g = value;
+        this.tokenType = value;
       }
     }
   }

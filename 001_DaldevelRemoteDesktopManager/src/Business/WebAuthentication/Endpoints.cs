@@ -6,59 +6,59 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication {
   /// Snapshot of the provider's discovery document, taken once at construction.
   /// </summary>
   public class Endpoints {
-    private readonly string a;
-    private readonly string b;
-    private readonly JsonWebKeySet c;
-    private readonly string d;
-    private readonly string e;
-    private readonly string f;
+    private readonly string authorizeEndpoint;
+    private readonly string issuer;
+    private readonly JsonWebKeySet keySet;
+    private readonly string tokenEndpoint;
+    private readonly string userInfoEndpoint;
+    private readonly string deviceAuthorizationEndpoint;
 
     /// <summary>
     /// Values are copied as they are, so any endpoint the document lacks stays null. A null
     /// discovery throws here.
     /// </summary>
     public Endpoints(DiscoveryDocumentResponse discovery) {
-      this.c = discovery.KeySet;
-      this.a = discovery.AuthorizeEndpoint;
-      this.b = discovery.Issuer;
-      this.d = discovery.TokenEndpoint;
-      this.e = discovery.UserInfoEndpoint;
-      this.f = discovery.DeviceAuthorizationEndpoint;
+      this.keySet = discovery.KeySet;
+      this.authorizeEndpoint = discovery.AuthorizeEndpoint;
+      this.issuer = discovery.Issuer;
+      this.tokenEndpoint = discovery.TokenEndpoint;
+      this.userInfoEndpoint = discovery.UserInfoEndpoint;
+      this.deviceAuthorizationEndpoint = discovery.DeviceAuthorizationEndpoint;
     }
 
     public string AuthorizeEndpoint {
       get {
-        return this.a;
+        return this.authorizeEndpoint;
       }
     }
 
     public string Issuer {
       get {
-        return this.b;
+        return this.issuer;
       }
     }
 
     public JsonWebKeySet KeySet {
       get {
-        return this.c;
+        return this.keySet;
       }
     }
 
     public string TokenEndpoint {
       get {
-        return this.d;
+        return this.tokenEndpoint;
       }
     }
 
     public string UserInfoEndpoint {
       get {
-        return this.e;
+        return this.userInfoEndpoint;
       }
     }
 
     public string DeviceAuthorizationEndpoint {
       get {
-        return this.f;
+        return this.deviceAuthorizationEndpoint;
       }
     }
   }
