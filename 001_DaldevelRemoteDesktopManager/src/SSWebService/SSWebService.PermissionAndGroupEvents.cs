@@ -191,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, with the list kept in dh. Each event has its own field,
+        /// Same compare-and-swap pattern, with the list kept in GetSSHLoginCredentialsCompletedEvent. Each event has its own field,
         /// so subscribers to one completion are never invoked for another.
         /// </summary>
         private GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompletedEvent;

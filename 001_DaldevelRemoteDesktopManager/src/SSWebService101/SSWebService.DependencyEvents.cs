@@ -9,20 +9,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted {
             add {
-                SetCheckOutEnabledCompletedEventHandler scoecEvent = this.SetCheckOutEnabledCompletedEvent;
-                SetCheckOutEnabledCompletedEventHandler scoecEvent2;
+                SetCheckOutEnabledCompletedEventHandler current = this.SetCheckOutEnabledCompletedEvent;
+                SetCheckOutEnabledCompletedEventHandler previous;
                 do {
-                    scoecEvent2 = scoecEvent;
-                    scoecEvent = System.Threading.Interlocked.CompareExchange(ref this.SetCheckOutEnabledCompletedEvent, ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Combine(scoecEvent2, value))), scoecEvent2);
-                } while ((object)scoecEvent2 != (object)scoecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetCheckOutEnabledCompletedEvent, ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                SetCheckOutEnabledCompletedEventHandler scoecEvent = this.SetCheckOutEnabledCompletedEvent;
-                SetCheckOutEnabledCompletedEventHandler scoecEvent2;
+                SetCheckOutEnabledCompletedEventHandler current = this.SetCheckOutEnabledCompletedEvent;
+                SetCheckOutEnabledCompletedEventHandler previous;
                 do {
-                    scoecEvent2 = scoecEvent;
-                    scoecEvent = System.Threading.Interlocked.CompareExchange(ref this.SetCheckOutEnabledCompletedEvent, ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Remove(scoecEvent2, value))), scoecEvent2);
-                } while ((object)scoecEvent2 != (object)scoecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetCheckOutEnabledCompletedEvent, ((SetCheckOutEnabledCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
         
@@ -30,20 +30,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event ImportXMLCompletedEventHandler ImportXMLCompleted {
             add {
-                ImportXMLCompletedEventHandler icecEvent = this.ImportXMLCompletedEvent;
-                ImportXMLCompletedEventHandler icecEvent2;
+                ImportXMLCompletedEventHandler current = this.ImportXMLCompletedEvent;
+                ImportXMLCompletedEventHandler previous;
                 do {
-                    icecEvent2 = icecEvent;
-                    icecEvent = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, ((ImportXMLCompletedEventHandler)(System.Delegate.Combine(icecEvent2, value))), icecEvent2);
-                } while ((object)icecEvent2 != (object)icecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, ((ImportXMLCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                ImportXMLCompletedEventHandler icecEvent = this.ImportXMLCompletedEvent;
-                ImportXMLCompletedEventHandler icecEvent2;
+                ImportXMLCompletedEventHandler current = this.ImportXMLCompletedEvent;
+                ImportXMLCompletedEventHandler previous;
                 do {
-                    icecEvent2 = icecEvent;
-                    icecEvent = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, ((ImportXMLCompletedEventHandler)(System.Delegate.Remove(icecEvent2, value))), icecEvent2);
-                } while ((object)icecEvent2 != (object)icecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, ((ImportXMLCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
         
@@ -51,20 +51,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted {
             add {
-                GetSecretAuditCompletedEventHandler gsaecEvent = this.GetSecretAuditCompletedEvent;
-                GetSecretAuditCompletedEventHandler gsaecEvent2;
+                GetSecretAuditCompletedEventHandler current = this.GetSecretAuditCompletedEvent;
+                GetSecretAuditCompletedEventHandler previous;
                 do {
-                    gsaecEvent2 = gsaecEvent;
-                    gsaecEvent = System.Threading.Interlocked.CompareExchange(ref this.GetSecretAuditCompletedEvent, ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(gsaecEvent2, value))), gsaecEvent2);
-                } while ((object)gsaecEvent2 != (object)gsaecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretAuditCompletedEvent, ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                GetSecretAuditCompletedEventHandler gsaecEvent = this.GetSecretAuditCompletedEvent;
-                GetSecretAuditCompletedEventHandler gsaecEvent2;
+                GetSecretAuditCompletedEventHandler current = this.GetSecretAuditCompletedEvent;
+                GetSecretAuditCompletedEventHandler previous;
                 do {
-                    gsaecEvent2 = gsaecEvent;
-                    gsaecEvent = System.Threading.Interlocked.CompareExchange(ref this.GetSecretAuditCompletedEvent, ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(gsaecEvent2, value))), gsaecEvent2);
-                } while ((object)gsaecEvent2 != (object)gsaecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretAuditCompletedEvent, ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
         
@@ -72,20 +72,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event AddDependencyCompletedEventHandler AddDependencyCompleted {
             add {
-                AddDependencyCompletedEventHandler adecEvent = this.AddDependencyCompletedEvent;
-                AddDependencyCompletedEventHandler adecEvent2;
+                AddDependencyCompletedEventHandler current = this.AddDependencyCompletedEvent;
+                AddDependencyCompletedEventHandler previous;
                 do {
-                    adecEvent2 = adecEvent;
-                    adecEvent = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, ((AddDependencyCompletedEventHandler)(System.Delegate.Combine(adecEvent2, value))), adecEvent2);
-                } while ((object)adecEvent2 != (object)adecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, ((AddDependencyCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                AddDependencyCompletedEventHandler adecEvent = this.AddDependencyCompletedEvent;
-                AddDependencyCompletedEventHandler adecEvent2;
+                AddDependencyCompletedEventHandler current = this.AddDependencyCompletedEvent;
+                AddDependencyCompletedEventHandler previous;
                 do {
-                    adecEvent2 = adecEvent;
-                    adecEvent = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, ((AddDependencyCompletedEventHandler)(System.Delegate.Remove(adecEvent2, value))), adecEvent2);
-                } while ((object)adecEvent2 != (object)adecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, ((AddDependencyCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
         
@@ -93,20 +93,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted {
             add {
-                RemoveDependencyCompletedEventHandler rdecEvent = this.RemoveDependencyCompletedEvent;
-                RemoveDependencyCompletedEventHandler rdecEvent2;
+                RemoveDependencyCompletedEventHandler current = this.RemoveDependencyCompletedEvent;
+                RemoveDependencyCompletedEventHandler previous;
                 do {
-                    rdecEvent2 = rdecEvent;
-                    rdecEvent = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyCompletedEvent, ((RemoveDependencyCompletedEventHandler)(System.Delegate.Combine(rdecEvent2, value))), rdecEvent2);
-                } while ((object)rdecEvent2 != (object)rdecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyCompletedEvent, ((RemoveDependencyCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                RemoveDependencyCompletedEventHandler rdecEvent = this.RemoveDependencyCompletedEvent;
-                RemoveDependencyCompletedEventHandler rdecEvent2;
+                RemoveDependencyCompletedEventHandler current = this.RemoveDependencyCompletedEvent;
+                RemoveDependencyCompletedEventHandler previous;
                 do {
-                    rdecEvent2 = rdecEvent;
-                    rdecEvent = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyCompletedEvent, ((RemoveDependencyCompletedEventHandler)(System.Delegate.Remove(rdecEvent2, value))), rdecEvent2);
-                } while ((object)rdecEvent2 != (object)rdecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyCompletedEvent, ((RemoveDependencyCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
         
@@ -114,20 +114,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event GetDependenciesCompletedEventHandler GetDependenciesCompleted {
             add {
-                GetDependenciesCompletedEventHandler gdecEvent = this.GetDependenciesCompletedEvent;
-                GetDependenciesCompletedEventHandler gdecEvent2;
+                GetDependenciesCompletedEventHandler current = this.GetDependenciesCompletedEvent;
+                GetDependenciesCompletedEventHandler previous;
                 do {
-                    gdecEvent2 = gdecEvent;
-                    gdecEvent = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, ((GetDependenciesCompletedEventHandler)(System.Delegate.Combine(gdecEvent2, value))), gdecEvent2);
-                } while ((object)gdecEvent2 != (object)gdecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, ((GetDependenciesCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                GetDependenciesCompletedEventHandler gdecEvent = this.GetDependenciesCompletedEvent;
-                GetDependenciesCompletedEventHandler gdecEvent2;
+                GetDependenciesCompletedEventHandler current = this.GetDependenciesCompletedEvent;
+                GetDependenciesCompletedEventHandler previous;
                 do {
-                    gdecEvent2 = gdecEvent;
-                    gdecEvent = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, ((GetDependenciesCompletedEventHandler)(System.Delegate.Remove(gdecEvent2, value))), gdecEvent2);
-                } while ((object)gdecEvent2 != (object)gdecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, ((GetDependenciesCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
         
@@ -135,20 +135,20 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101 {
         
         public event CreateDependencyGroupForSecretCompletedEventHandler CreateDependencyGroupForSecretCompleted {
             add {
-                CreateDependencyGroupForSecretCompletedEventHandler cdgfscecEvent = this.CreateDependencyGroupForSecretCompletedEvent;
-                CreateDependencyGroupForSecretCompletedEventHandler cdgfscecEvent2;
+                CreateDependencyGroupForSecretCompletedEventHandler current = this.CreateDependencyGroupForSecretCompletedEvent;
+                CreateDependencyGroupForSecretCompletedEventHandler previous;
                 do {
-                    cdgfscecEvent2 = cdgfscecEvent;
-                    cdgfscecEvent = System.Threading.Interlocked.CompareExchange(ref this.CreateDependencyGroupForSecretCompletedEvent, ((CreateDependencyGroupForSecretCompletedEventHandler)(System.Delegate.Combine(cdgfscecEvent2, value))), cdgfscecEvent2);
-                } while ((object)cdgfscecEvent2 != (object)cdgfscecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateDependencyGroupForSecretCompletedEvent, ((CreateDependencyGroupForSecretCompletedEventHandler)(System.Delegate.Combine(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
             remove {
-                CreateDependencyGroupForSecretCompletedEventHandler cdgfscecEvent = this.CreateDependencyGroupForSecretCompletedEvent;
-                CreateDependencyGroupForSecretCompletedEventHandler cdgfscecEvent2;
+                CreateDependencyGroupForSecretCompletedEventHandler current = this.CreateDependencyGroupForSecretCompletedEvent;
+                CreateDependencyGroupForSecretCompletedEventHandler previous;
                 do {
-                    cdgfscecEvent2 = cdgfscecEvent;
-                    cdgfscecEvent = System.Threading.Interlocked.CompareExchange(ref this.CreateDependencyGroupForSecretCompletedEvent, ((CreateDependencyGroupForSecretCompletedEventHandler)(System.Delegate.Remove(cdgfscecEvent2, value))), cdgfscecEvent2);
-                } while ((object)cdgfscecEvent2 != (object)cdgfscecEvent);
+                    previous = current;
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateDependencyGroupForSecretCompletedEvent, ((CreateDependencyGroupForSecretCompletedEventHandler)(System.Delegate.Remove(previous, value))), previous);
+                } while ((object)previous != (object)current);
             }
         }
     }

@@ -198,7 +198,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 do {
                     obj = completedEventHandler;
                     GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
-                    // As above for dh: combine on the latest list, retry if the exchange saw a
+                    // As above: combine on the latest list, retry if the exchange saw a
                     // different one.
                     completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);
                 }

@@ -33,31 +33,31 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event GetDependenciesCompletedEventHandler GetDependenciesCompleted {
             add {
-                GetDependenciesCompletedEventHandler dh;
+                GetDependenciesCompletedEventHandler previous;
                 GetDependenciesCompletedEventHandler? oldHandler = this.GetDependenciesCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    // Delegate.Combine returns a new invocation list and leaves dh unchanged, so a
+                    previous = oldHandler;
+                    // Delegate.Combine returns a new invocation list and leaves previous unchanged, so a
                     // reader that already took the old list keeps a consistent snapshot. Combining
-                    // with a null dh yields just value. A null value leaves the list as it was.
-                    GetDependenciesCompletedEventHandler? newHandler = (GetDependenciesCompletedEventHandler)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, newHandler, dh);
+                    // with a null previous yields just value. A null value leaves the list as it was.
+                    GetDependenciesCompletedEventHandler? newHandler = (GetDependenciesCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                GetDependenciesCompletedEventHandler dh;
+                GetDependenciesCompletedEventHandler previous;
                 GetDependenciesCompletedEventHandler? oldHandler = this.GetDependenciesCompletedEvent;
                 do {
-                    dh = oldHandler;
+                    previous = oldHandler;
                     // Delegate.Remove takes out only the last occurrence of value, so a handler
                     // added twice must be removed twice. If value is not subscribed, the list
                     // comes back unchanged. Removing the last handler yields null, which is why
                     // the result type is nullable.
-                    GetDependenciesCompletedEventHandler? newHandler = (GetDependenciesCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, newHandler, dh);
+                    GetDependenciesCompletedEventHandler? newHandler = (GetDependenciesCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.GetDependenciesCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
         
@@ -67,24 +67,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event AddDependencyCompletedEventHandler AddDependencyCompleted {
             add {
-                AddDependencyCompletedEventHandler dh;
+                AddDependencyCompletedEventHandler previous;
                 AddDependencyCompletedEventHandler? oldHandler = this.AddDependencyCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    AddDependencyCompletedEventHandler? newHandler = (AddDependencyCompletedEventHandler?)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    AddDependencyCompletedEventHandler? newHandler = (AddDependencyCompletedEventHandler?)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                AddDependencyCompletedEventHandler dh;
+                AddDependencyCompletedEventHandler previous;
                 AddDependencyCompletedEventHandler? oldHandler = this.AddDependencyCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    AddDependencyCompletedEventHandler? newHandler = (AddDependencyCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    AddDependencyCompletedEventHandler? newHandler = (AddDependencyCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.AddDependencyCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
         
@@ -94,24 +94,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted {
             add {
-                DownloadFileAttachmentCompletedEventHandler dh;
+                DownloadFileAttachmentCompletedEventHandler previous;
                 DownloadFileAttachmentCompletedEventHandler? oldHandler = this.DownloadFileAttachmentCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    DownloadFileAttachmentCompletedEventHandler? newHandler = (DownloadFileAttachmentCompletedEventHandler)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    DownloadFileAttachmentCompletedEventHandler? newHandler = (DownloadFileAttachmentCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                DownloadFileAttachmentCompletedEventHandler dh;
+                DownloadFileAttachmentCompletedEventHandler previous;
                 DownloadFileAttachmentCompletedEventHandler? oldHandler = this.DownloadFileAttachmentCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    DownloadFileAttachmentCompletedEventHandler? newHandler = (DownloadFileAttachmentCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    DownloadFileAttachmentCompletedEventHandler? newHandler = (DownloadFileAttachmentCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
         
@@ -122,24 +122,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted {
             add {
-                DownloadFileAttachmentByItemIdCompletedEventHandler dh;
+                DownloadFileAttachmentByItemIdCompletedEventHandler previous;
                 DownloadFileAttachmentByItemIdCompletedEventHandler? oldHandler = this.DownloadFileAttachmentByItemIdCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    DownloadFileAttachmentByItemIdCompletedEventHandler? newHandler = (DownloadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentByItemIdCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    DownloadFileAttachmentByItemIdCompletedEventHandler? newHandler = (DownloadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentByItemIdCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                DownloadFileAttachmentByItemIdCompletedEventHandler dh;
+                DownloadFileAttachmentByItemIdCompletedEventHandler previous;
                 DownloadFileAttachmentByItemIdCompletedEventHandler? oldHandler = this.DownloadFileAttachmentByItemIdCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    DownloadFileAttachmentByItemIdCompletedEventHandler? newHandler = (DownloadFileAttachmentByItemIdCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentByItemIdCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    DownloadFileAttachmentByItemIdCompletedEventHandler? newHandler = (DownloadFileAttachmentByItemIdCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.DownloadFileAttachmentByItemIdCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
         
@@ -149,24 +149,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted {
             add {
-                UploadFileAttachmentCompletedEventHandler dh;
+                UploadFileAttachmentCompletedEventHandler previous;
                 UploadFileAttachmentCompletedEventHandler? oldHandler = this.UploadFileAttachmentCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    UploadFileAttachmentCompletedEventHandler? newHandler = (UploadFileAttachmentCompletedEventHandler)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    UploadFileAttachmentCompletedEventHandler? newHandler = (UploadFileAttachmentCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                UploadFileAttachmentCompletedEventHandler dh;
+                UploadFileAttachmentCompletedEventHandler previous;
                 UploadFileAttachmentCompletedEventHandler? oldHandler = this.UploadFileAttachmentCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    UploadFileAttachmentCompletedEventHandler? newHandler = (UploadFileAttachmentCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    UploadFileAttachmentCompletedEventHandler? newHandler = (UploadFileAttachmentCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
         
@@ -176,24 +176,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted {
             add {
-                UploadFileAttachmentByItemIdCompletedEventHandler dh;
+                UploadFileAttachmentByItemIdCompletedEventHandler previous;
                 UploadFileAttachmentByItemIdCompletedEventHandler? oldHandler = this.UploadFileAttachmentByItemIdCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    UploadFileAttachmentByItemIdCompletedEventHandler? newHandler = (UploadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentByItemIdCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    UploadFileAttachmentByItemIdCompletedEventHandler? newHandler = (UploadFileAttachmentByItemIdCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentByItemIdCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                UploadFileAttachmentByItemIdCompletedEventHandler dh;
+                UploadFileAttachmentByItemIdCompletedEventHandler previous;
                 UploadFileAttachmentByItemIdCompletedEventHandler? oldHandler = this.UploadFileAttachmentByItemIdCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    UploadFileAttachmentByItemIdCompletedEventHandler? newHandler = (UploadFileAttachmentByItemIdCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentByItemIdCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    UploadFileAttachmentByItemIdCompletedEventHandler? newHandler = (UploadFileAttachmentByItemIdCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.UploadFileAttachmentByItemIdCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
         
@@ -203,24 +203,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// </summary>
         public event ImportXMLCompletedEventHandler ImportXMLCompleted {
             add {
-                ImportXMLCompletedEventHandler dh;
+                ImportXMLCompletedEventHandler previous;
                 ImportXMLCompletedEventHandler? oldHandler = this.ImportXMLCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    ImportXMLCompletedEventHandler? newHandler = (ImportXMLCompletedEventHandler)System.Delegate.Combine(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    ImportXMLCompletedEventHandler? newHandler = (ImportXMLCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
             remove {
-                ImportXMLCompletedEventHandler dh;
+                ImportXMLCompletedEventHandler previous;
                 ImportXMLCompletedEventHandler? oldHandler = this.ImportXMLCompletedEvent;
                 do {
-                    dh = oldHandler;
-                    ImportXMLCompletedEventHandler? newHandler = (ImportXMLCompletedEventHandler?)System.Delegate.Remove(dh, value);
-                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, newHandler, dh);
+                    previous = oldHandler;
+                    ImportXMLCompletedEventHandler? newHandler = (ImportXMLCompletedEventHandler?)System.Delegate.Remove(previous, value);
+                    oldHandler = System.Threading.Interlocked.CompareExchange(ref this.ImportXMLCompletedEvent, newHandler, previous);
                 }
-                while (oldHandler != dh);
+                while (oldHandler != previous);
             }
         }
     }

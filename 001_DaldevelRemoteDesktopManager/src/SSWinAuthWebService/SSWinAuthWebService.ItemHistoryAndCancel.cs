@@ -8,13 +8,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
     
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private void OnupdateUserCompleted(object arg) {
-            UpdateUserCompletedEventHandler eArgs = this.UpdateUserCompletedEvent; 
-            if ((eArgs != null)) {
+        private void OnUpdateUserOperationCompleted(object arg) {
+            UpdateUserCompletedEventHandler handler = this.UpdateUserCompletedEvent; 
+            if ((handler != null)) {
                 // The callback receives a plain object, so it is cast back to the completed-call
                 // arguments to read the results, error, cancel flag and user state.
-                System.Web.Services.Protocols.InvokeCompletedEventArgs appHandler = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateUserCompletedEvent(this, new UpdateUserCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.UpdateUserCompletedEvent(this, new UpdateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
             // The completion callback is created on the first asynchronous call and then reused by
             // later calls.
             if ((this.GetSecretItemHistoryByFieldNameOperationCompleted == null)) {
-                this.GetSecretItemHistoryByFieldNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSecretItemHistoryByFieldNameOperationCompleted);
+                this.GetSecretItemHistoryByFieldNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSecretItemHistoryByFieldNameOperationCompleted);
             }
             this.InvokeAsync("GetSecretItemHistoryByFieldName", new object[] {
                         secretId,
@@ -45,11 +45,11 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// Raises the history-completed event only when a handler is attached.
         /// </summary>
-        private void OngetSecretItemHistoryByFieldNameOperationCompleted(object arg) {
-            GetSecretItemHistoryByFieldNameCompletedEventHandler eArgs = this.GetSecretItemHistoryByFieldNameCompletedEvent; 
-            if ((eArgs != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs appHandler = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSecretItemHistoryByFieldNameCompletedEvent(this, new GetSecretItemHistoryByFieldNameCompletedEventArgs(appHandler.Results, appHandler.Error, appHandler.Cancelled, appHandler.UserState));
+        private void OnGetSecretItemHistoryByFieldNameOperationCompleted(object arg) {
+            GetSecretItemHistoryByFieldNameCompletedEventHandler handler = this.GetSecretItemHistoryByFieldNameCompletedEvent; 
+            if ((handler != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetSecretItemHistoryByFieldNameCompletedEvent(this, new GetSecretItemHistoryByFieldNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -450,12 +450,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         /// <summary>
         /// The UpdateUser callback is created on first use and cached in
         /// UpdateUserOperationCompleted, so every later UpdateUserAsync call reuses the same
-        /// delegate. The delegate wraps OnupdateUserCompleted, so any change to how UpdateUser
+        /// delegate. The delegate wraps OnUpdateUserOperationCompleted, so any change to how UpdateUser
         /// completions are raised must be made there.
         /// </summary>
         public void UpdateUserAsync(User user, object userState) {
             if ((this.UpdateUserOperationCompleted == null)) {
-                this.UpdateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnupdateUserCompleted);
+                this.UpdateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateUserOperationCompleted);
             }
             this.InvokeAsync("UpdateUser", new object[] {
                         user}, this.UpdateUserOperationCompleted, userState);

@@ -15,10 +15,10 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             add {
                 // The field is read once before the loop; every retry reuses the value
                 // CompareExchange returned instead of reading the field again.
-                GetSecretsByFieldValueCompletedEventHandler temp = this.GetSecretsByFieldValueCompletedEvent;
+                GetSecretsByFieldValueCompletedEventHandler current = this.GetSecretsByFieldValueCompletedEvent;
                 GetSecretsByFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     // Delegate.Combine builds a new invocation list and leaves the previous one
                     // unchanged, so a caller raising the event with an older snapshot still sees a
                     // complete list. Combining with a null previous value returns the added
@@ -28,25 +28,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // snapshot it was built from, and it always returns the value that was there.
                     // A different return value means another thread changed the field first, so
                     // the combine is redone against that newer list.
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByFieldValueCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByFieldValueCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             // Removing a handler that was never added, or removing from an empty list, leaves the
             // list unchanged and raises no error. Removing the last handler sets the field back to
             // null.
             remove {
-                GetSecretsByFieldValueCompletedEventHandler temp = this.GetSecretsByFieldValueCompletedEvent;
+                GetSecretsByFieldValueCompletedEventHandler current = this.GetSecretsByFieldValueCompletedEvent;
                 GetSecretsByFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     // Delegate.Remove takes out only the last matching occurrence, so a handler
                     // added twice has to be removed twice before it stops firing.
                     GetSecretsByFieldValueCompletedEventHandler removed = System.Delegate.Remove(previous, value) as GetSecretsByFieldValueCompletedEventHandler;
                     // Same compare-and-swap rule as in add: the removal is published only when the
                     // field still equals the snapshot, otherwise it is retried against the current
                     // list.
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByFieldValueCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByFieldValueCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
         
@@ -59,22 +59,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event SearchSecretsByFieldValueCompletedEventHandler SearchSecretsByFieldValueCompleted
         {
             add {
-                SearchSecretsByFieldValueCompletedEventHandler temp = this.SearchSecretsByFieldValueCompletedEvent;
+                SearchSecretsByFieldValueCompletedEventHandler current = this.SearchSecretsByFieldValueCompletedEvent;
                 SearchSecretsByFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsByFieldValueCompletedEventHandler combined = System.Delegate.Combine(previous, value) as SearchSecretsByFieldValueCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByFieldValueCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByFieldValueCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             remove {
-                SearchSecretsByFieldValueCompletedEventHandler temp = this.SearchSecretsByFieldValueCompletedEvent;
+                SearchSecretsByFieldValueCompletedEventHandler current = this.SearchSecretsByFieldValueCompletedEvent;
                 SearchSecretsByFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsByFieldValueCompletedEventHandler removed = System.Delegate.Remove(previous, value) as SearchSecretsByFieldValueCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByFieldValueCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByFieldValueCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
         
@@ -86,22 +86,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event GetSecretsByExposedFieldValueCompletedEventHandler GetSecretsByExposedFieldValueCompleted
         {
             add {
-                GetSecretsByExposedFieldValueCompletedEventHandler temp = this.GetSecretsByExposedFieldValueCompletedEvent;
+                GetSecretsByExposedFieldValueCompletedEventHandler current = this.GetSecretsByExposedFieldValueCompletedEvent;
                 GetSecretsByExposedFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     GetSecretsByExposedFieldValueCompletedEventHandler combined = System.Delegate.Combine(previous, value) as GetSecretsByExposedFieldValueCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByExposedFieldValueCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByExposedFieldValueCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             remove {
-                GetSecretsByExposedFieldValueCompletedEventHandler temp = this.GetSecretsByExposedFieldValueCompletedEvent;
+                GetSecretsByExposedFieldValueCompletedEventHandler current = this.GetSecretsByExposedFieldValueCompletedEvent;
                 GetSecretsByExposedFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     GetSecretsByExposedFieldValueCompletedEventHandler removed = System.Delegate.Remove(previous, value) as GetSecretsByExposedFieldValueCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByExposedFieldValueCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSecretsByExposedFieldValueCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
         
@@ -113,22 +113,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event SearchSecretsByExposedFieldValueCompletedEventHandler SearchSecretsByExposedFieldValueCompleted
         {
             add {
-                SearchSecretsByExposedFieldValueCompletedEventHandler temp = this.SearchSecretsByExposedFieldValueCompletedEvent;
+                SearchSecretsByExposedFieldValueCompletedEventHandler current = this.SearchSecretsByExposedFieldValueCompletedEvent;
                 SearchSecretsByExposedFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsByExposedFieldValueCompletedEventHandler combined = System.Delegate.Combine(previous, value) as SearchSecretsByExposedFieldValueCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedFieldValueCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedFieldValueCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             remove {
-                SearchSecretsByExposedFieldValueCompletedEventHandler temp = this.SearchSecretsByExposedFieldValueCompletedEvent;
+                SearchSecretsByExposedFieldValueCompletedEventHandler current = this.SearchSecretsByExposedFieldValueCompletedEvent;
                 SearchSecretsByExposedFieldValueCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsByExposedFieldValueCompletedEventHandler removed = System.Delegate.Remove(previous, value) as SearchSecretsByExposedFieldValueCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedFieldValueCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedFieldValueCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
         
@@ -140,22 +140,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event SearchSecretsByExposedValuesCompletedEventHandler SearchSecretsByExposedValuesCompleted
         {
             add {
-                SearchSecretsByExposedValuesCompletedEventHandler temp = this.SearchSecretsByExposedValuesCompletedEvent;
+                SearchSecretsByExposedValuesCompletedEventHandler current = this.SearchSecretsByExposedValuesCompletedEvent;
                 SearchSecretsByExposedValuesCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsByExposedValuesCompletedEventHandler combined = System.Delegate.Combine(previous, value) as SearchSecretsByExposedValuesCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedValuesCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedValuesCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             remove {
-                SearchSecretsByExposedValuesCompletedEventHandler temp = this.SearchSecretsByExposedValuesCompletedEvent;
+                SearchSecretsByExposedValuesCompletedEventHandler current = this.SearchSecretsByExposedValuesCompletedEvent;
                 SearchSecretsByExposedValuesCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsByExposedValuesCompletedEventHandler removed = System.Delegate.Remove(previous, value) as SearchSecretsByExposedValuesCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedValuesCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsByExposedValuesCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
         
@@ -167,22 +167,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event SearchSecretsCompletedEventHandler SearchSecretsCompleted
         {
             add {
-                SearchSecretsCompletedEventHandler temp = this.SearchSecretsCompletedEvent;
+                SearchSecretsCompletedEventHandler current = this.SearchSecretsCompletedEvent;
                 SearchSecretsCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsCompletedEventHandler combined = System.Delegate.Combine(previous, value) as SearchSecretsCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             remove {
-                SearchSecretsCompletedEventHandler temp = this.SearchSecretsCompletedEvent;
+                SearchSecretsCompletedEventHandler current = this.SearchSecretsCompletedEvent;
                 SearchSecretsCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsCompletedEventHandler removed = System.Delegate.Remove(previous, value) as SearchSecretsCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
         
@@ -196,22 +196,22 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event SearchSecretsLegacyCompletedEventHandler SearchSecretsLegacyCompleted
         {
             add {
-                SearchSecretsLegacyCompletedEventHandler temp = this.SearchSecretsLegacyCompletedEvent;
+                SearchSecretsLegacyCompletedEventHandler current = this.SearchSecretsLegacyCompletedEvent;
                 SearchSecretsLegacyCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsLegacyCompletedEventHandler combined = System.Delegate.Combine(previous, value) as SearchSecretsLegacyCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsLegacyCompletedEvent, combined, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsLegacyCompletedEvent, combined, previous);
+                } while ((object)current != (object)previous);
             }
             remove {
-                SearchSecretsLegacyCompletedEventHandler temp = this.SearchSecretsLegacyCompletedEvent;
+                SearchSecretsLegacyCompletedEventHandler current = this.SearchSecretsLegacyCompletedEvent;
                 SearchSecretsLegacyCompletedEventHandler previous;
                 do {
-                    previous = temp;
+                    previous = current;
                     SearchSecretsLegacyCompletedEventHandler removed = System.Delegate.Remove(previous, value) as SearchSecretsLegacyCompletedEventHandler;
-                    temp = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsLegacyCompletedEvent, removed, previous);
-                } while ((object)temp != (object)previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SearchSecretsLegacyCompletedEvent, removed, previous);
+                } while ((object)current != (object)previous);
             }
         }
     }

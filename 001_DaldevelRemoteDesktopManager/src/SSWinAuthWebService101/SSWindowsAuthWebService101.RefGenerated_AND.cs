@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
     public partial class SSWinAuthWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// Lock-free add and remove for the version completion event, stored in the field dl.
+        /// Lock-free add and remove for the version completion event, stored in VersionGetCompletedEvent.
         /// Subscribers on different threads can attach or detach at once without losing an update,
         /// because each change is a compare-and-swap loop on the field instead of a plain
         /// read-modify-write.
@@ -19,40 +19,40 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             add {
                 // The field is read once before the loop; each retry starts from the value
                 // CompareExchange handed back rather than rereading the field.
-                VersionGetCompletedEventHandler VersionGetCompletedEventHandler1 = this.VersionGetCompletedEvent;
-                VersionGetCompletedEventHandler VersionGetCompletedEventHandler2 = default;
+                VersionGetCompletedEventHandler current = this.VersionGetCompletedEvent;
+                VersionGetCompletedEventHandler previous = default;
                 do {
-                    VersionGetCompletedEventHandler2 = VersionGetCompletedEventHandler1;
+                    previous = current;
                     // Delegate.Combine returns a new invocation list and never mutates the one in
                     // the field, so a raise already in progress keeps invoking the list it
                     // captured. Combining with null yields the other operand, so the first
                     // subscriber needs no special case, and adding the same handler twice puts it
                     // on the list twice.
-                    VersionGetCompletedEventHandler VersionGetCompletedEventHandler3 = ((VersionGetCompletedEventHandler)(System.Delegate.Combine(VersionGetCompletedEventHandler2, value)));
+                    VersionGetCompletedEventHandler updated = ((VersionGetCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Publish only if the backing field still holds the delegate this pass was
                     // built from; CompareExchange returns what the field held before the call, so
                     // a concurrent add or remove shows up as a different reference and the loop
                     // retries with that newer value.
-                    VersionGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.VersionGetCompletedEvent, VersionGetCompletedEventHandler3, VersionGetCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.VersionGetCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(VersionGetCompletedEventHandler1, VersionGetCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                VersionGetCompletedEventHandler VersionGetCompletedEventHandler1 = this.VersionGetCompletedEvent;
-                VersionGetCompletedEventHandler VersionGetCompletedEventHandler2 = default;
+                VersionGetCompletedEventHandler current = this.VersionGetCompletedEvent;
+                VersionGetCompletedEventHandler previous = default;
                 do {
-                    VersionGetCompletedEventHandler2 = VersionGetCompletedEventHandler1;
+                    previous = current;
                     // Delegate.Remove drops the last occurrence of value. When value is not in the
                     // list, or is null, the same instance comes back, so the swap succeeds at once
                     // and unsubscribing something never added has no effect. Removing the only
                     // handler returns null, which leaves the field empty again.
-                    VersionGetCompletedEventHandler VersionGetCompletedEventHandler3 = ((VersionGetCompletedEventHandler)(System.Delegate.Remove(VersionGetCompletedEventHandler2, value)));
+                    VersionGetCompletedEventHandler updated = ((VersionGetCompletedEventHandler)(System.Delegate.Remove(previous, value)));
                     // Same retry rule as in add: the loop ends only when no other thread changed
                     // the field between the read and the swap, so two removals racing against each
                     // other both take effect.
-                    VersionGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.VersionGetCompletedEvent, VersionGetCompletedEventHandler3, VersionGetCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<VersionGetCompletedEventHandler>(ref this.VersionGetCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(VersionGetCompletedEventHandler1, VersionGetCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
 
@@ -64,28 +64,28 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompleted {
             add {
-                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler1 = this.GetCheckOutStatusCompletedEvent;
-                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler2 = default;
+                GetCheckOutStatusCompletedEventHandler current = this.GetCheckOutStatusCompletedEvent;
+                GetCheckOutStatusCompletedEventHandler previous = default;
                 do {
-                    GetCheckOutStatusCompletedEventHandler2 = GetCheckOutStatusCompletedEventHandler1;
+                    previous = current;
                     // Builds a new combined list every pass; the old list stays valid for any
                     // thread reading it concurrently.
-                    GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler3 = ((GetCheckOutStatusCompletedEventHandler)(System.Delegate.Combine(GetCheckOutStatusCompletedEventHandler2, value)));
-                    GetCheckOutStatusCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.GetCheckOutStatusCompletedEvent, GetCheckOutStatusCompletedEventHandler3, GetCheckOutStatusCompletedEventHandler2);
+                    GetCheckOutStatusCompletedEventHandler updated = ((GetCheckOutStatusCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.GetCheckOutStatusCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(GetCheckOutStatusCompletedEventHandler1, GetCheckOutStatusCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler1 = this.GetCheckOutStatusCompletedEvent;
-                GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler2 = default;
+                GetCheckOutStatusCompletedEventHandler current = this.GetCheckOutStatusCompletedEvent;
+                GetCheckOutStatusCompletedEventHandler previous = default;
                 do {
-                    GetCheckOutStatusCompletedEventHandler2 = GetCheckOutStatusCompletedEventHandler1;
+                    previous = current;
                     // No effect when value is absent; the field becomes null once the last handler
                     // is removed.
-                    GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEventHandler3 = ((GetCheckOutStatusCompletedEventHandler)(System.Delegate.Remove(GetCheckOutStatusCompletedEventHandler2, value)));
-                    GetCheckOutStatusCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.GetCheckOutStatusCompletedEvent, GetCheckOutStatusCompletedEventHandler3, GetCheckOutStatusCompletedEventHandler2);
+                    GetCheckOutStatusCompletedEventHandler updated = ((GetCheckOutStatusCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange<GetCheckOutStatusCompletedEventHandler>(ref this.GetCheckOutStatusCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(GetCheckOutStatusCompletedEventHandler1, GetCheckOutStatusCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
 
@@ -96,26 +96,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event GetSecretAuditCompletedEventHandler GetSecretAuditCompleted {
             add {
-                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler1 = this.GetSecretAuditCompletedEvent;
-                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler2 = default;
+                GetSecretAuditCompletedEventHandler current = this.GetSecretAuditCompletedEvent;
+                GetSecretAuditCompletedEventHandler previous = default;
                 do {
-                    GetSecretAuditCompletedEventHandler2 = GetSecretAuditCompletedEventHandler1;
-                    GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler3 = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(GetSecretAuditCompletedEventHandler2, value)));
+                    previous = current;
+                    GetSecretAuditCompletedEventHandler updated = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // The swap fails and retries whenever another thread changed dn after it was
                     // read.
-                    GetSecretAuditCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, GetSecretAuditCompletedEventHandler3, GetSecretAuditCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(GetSecretAuditCompletedEventHandler1, GetSecretAuditCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler1 = this.GetSecretAuditCompletedEvent;
-                GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler2 = default;
+                GetSecretAuditCompletedEventHandler current = this.GetSecretAuditCompletedEvent;
+                GetSecretAuditCompletedEventHandler previous = default;
                 do {
-                    GetSecretAuditCompletedEventHandler2 = GetSecretAuditCompletedEventHandler1;
-                    GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEventHandler3 = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(GetSecretAuditCompletedEventHandler2, value)));
-                    GetSecretAuditCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, GetSecretAuditCompletedEventHandler3, GetSecretAuditCompletedEventHandler2);
+                    previous = current;
+                    GetSecretAuditCompletedEventHandler updated = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(GetSecretAuditCompletedEventHandler1, GetSecretAuditCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
 
@@ -126,25 +126,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event FolderGetCompletedEventHandler FolderGetCompleted {
             add {
-                FolderGetCompletedEventHandler FolderGetCompletedEventHandler1 = this.FolderGetCompletedEvent;
-                FolderGetCompletedEventHandler FolderGetCompletedEventHandler2 = default;
+                FolderGetCompletedEventHandler current = this.FolderGetCompletedEvent;
+                FolderGetCompletedEventHandler previous = default;
                 do {
-                    FolderGetCompletedEventHandler2 = FolderGetCompletedEventHandler1;
-                    FolderGetCompletedEventHandler FolderGetCompletedEventHandler3 = ((FolderGetCompletedEventHandler)(System.Delegate.Combine(FolderGetCompletedEventHandler2, value)));
+                    previous = current;
+                    FolderGetCompletedEventHandler updated = ((FolderGetCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Retries until dp still holds the list this pass combined from.
-                    FolderGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, FolderGetCompletedEventHandler3, FolderGetCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(FolderGetCompletedEventHandler1, FolderGetCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                FolderGetCompletedEventHandler FolderGetCompletedEventHandler1 = this.FolderGetCompletedEvent;
-                FolderGetCompletedEventHandler FolderGetCompletedEventHandler2 = default;
+                FolderGetCompletedEventHandler current = this.FolderGetCompletedEvent;
+                FolderGetCompletedEventHandler previous = default;
                 do {
-                    FolderGetCompletedEventHandler2 = FolderGetCompletedEventHandler1;
-                    FolderGetCompletedEventHandler FolderGetCompletedEventHandler3 = ((FolderGetCompletedEventHandler)(System.Delegate.Remove(FolderGetCompletedEventHandler2, value)));
-                    FolderGetCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, FolderGetCompletedEventHandler3, FolderGetCompletedEventHandler2);
+                    previous = current;
+                    FolderGetCompletedEventHandler updated = ((FolderGetCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(FolderGetCompletedEventHandler1, FolderGetCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
 
@@ -155,25 +155,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event FolderUpdateCompletedEventHandler FolderUpdateCompleted {
             add {
-                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler1 = this.FolderUpdateCompletedEvent;
-                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler2 = default;
+                FolderUpdateCompletedEventHandler current = this.FolderUpdateCompletedEvent;
+                FolderUpdateCompletedEventHandler previous = default;
                 do {
-                    FolderUpdateCompletedEventHandler2 = FolderUpdateCompletedEventHandler1;
-                    FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler3 = ((FolderUpdateCompletedEventHandler)(System.Delegate.Combine(FolderUpdateCompletedEventHandler2, value)));
+                    previous = current;
+                    FolderUpdateCompletedEventHandler updated = ((FolderUpdateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Retries until dq still holds the list this pass combined from.
-                    FolderUpdateCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, FolderUpdateCompletedEventHandler3, FolderUpdateCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(FolderUpdateCompletedEventHandler1, FolderUpdateCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler1 = this.FolderUpdateCompletedEvent;
-                FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler2 = default;
+                FolderUpdateCompletedEventHandler current = this.FolderUpdateCompletedEvent;
+                FolderUpdateCompletedEventHandler previous = default;
                 do {
-                    FolderUpdateCompletedEventHandler2 = FolderUpdateCompletedEventHandler1;
-                    FolderUpdateCompletedEventHandler FolderUpdateCompletedEventHandler3 = ((FolderUpdateCompletedEventHandler)(System.Delegate.Remove(FolderUpdateCompletedEventHandler2, value)));
-                    FolderUpdateCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, FolderUpdateCompletedEventHandler3, FolderUpdateCompletedEventHandler2);
+                    previous = current;
+                    FolderUpdateCompletedEventHandler updated = ((FolderUpdateCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(FolderUpdateCompletedEventHandler1, FolderUpdateCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
 
@@ -185,25 +185,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompleted {
             add {
-                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler1 = this.FolderGetAllChildrenCompletedEvent;
-                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler2 = default;
+                FolderGetAllChildrenCompletedEventHandler current = this.FolderGetAllChildrenCompletedEvent;
+                FolderGetAllChildrenCompletedEventHandler previous = default;
                 do {
-                    FolderGetAllChildrenCompletedEventHandler2 = FolderGetAllChildrenCompletedEventHandler1;
-                    FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler3 = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Combine(FolderGetAllChildrenCompletedEventHandler2, value)));
+                    previous = current;
+                    FolderGetAllChildrenCompletedEventHandler updated = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Retries until dr still holds the list this pass combined from.
-                    FolderGetAllChildrenCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, FolderGetAllChildrenCompletedEventHandler3, FolderGetAllChildrenCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(FolderGetAllChildrenCompletedEventHandler1, FolderGetAllChildrenCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler1 = this.FolderGetAllChildrenCompletedEvent;
-                FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler2 = default;
+                FolderGetAllChildrenCompletedEventHandler current = this.FolderGetAllChildrenCompletedEvent;
+                FolderGetAllChildrenCompletedEventHandler previous = default;
                 do {
-                    FolderGetAllChildrenCompletedEventHandler2 = FolderGetAllChildrenCompletedEventHandler1;
-                    FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEventHandler3 = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Remove(FolderGetAllChildrenCompletedEventHandler2, value)));
-                    FolderGetAllChildrenCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, FolderGetAllChildrenCompletedEventHandler3, FolderGetAllChildrenCompletedEventHandler2);
+                    previous = current;
+                    FolderGetAllChildrenCompletedEventHandler updated = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(FolderGetAllChildrenCompletedEventHandler1, FolderGetAllChildrenCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
 
@@ -215,26 +215,26 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event SearchFoldersCompletedEventHandler SearchFoldersCompleted {
             add {
-                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler1 = this.SearchFoldersCompletedEvent;
-                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler2 = default;
+                SearchFoldersCompletedEventHandler current = this.SearchFoldersCompletedEvent;
+                SearchFoldersCompletedEventHandler previous = default;
                 do {
-                    SearchFoldersCompletedEventHandler2 = SearchFoldersCompletedEventHandler1;
-                    SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler3 = ((SearchFoldersCompletedEventHandler)(System.Delegate.Combine(SearchFoldersCompletedEventHandler2, value)));
+                    previous = current;
+                    SearchFoldersCompletedEventHandler updated = ((SearchFoldersCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Retries until ds still holds the list this pass combined from.
-                    SearchFoldersCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, SearchFoldersCompletedEventHandler3, SearchFoldersCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(SearchFoldersCompletedEventHandler1, SearchFoldersCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
             remove {
-                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler1 = this.SearchFoldersCompletedEvent;
-                SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler2 = default;
+                SearchFoldersCompletedEventHandler current = this.SearchFoldersCompletedEvent;
+                SearchFoldersCompletedEventHandler previous = default;
                 do {
-                    SearchFoldersCompletedEventHandler2 = SearchFoldersCompletedEventHandler1;
-                    SearchFoldersCompletedEventHandler SearchFoldersCompletedEventHandler3 = ((SearchFoldersCompletedEventHandler)(System.Delegate.Remove(SearchFoldersCompletedEventHandler2, value)));
+                    previous = current;
+                    SearchFoldersCompletedEventHandler updated = ((SearchFoldersCompletedEventHandler)(System.Delegate.Remove(previous, value)));
                     // Removal retries the same way; an unknown handler leaves ds unchanged.
-                    SearchFoldersCompletedEventHandler1 = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, SearchFoldersCompletedEventHandler3, SearchFoldersCompletedEventHandler2);
+                    current = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, updated, previous);
                 }
-                while ((object.ReferenceEquals(SearchFoldersCompletedEventHandler1, SearchFoldersCompletedEventHandler2) == false));
+                while ((object.ReferenceEquals(current, previous) == false));
             }
         }
     }
