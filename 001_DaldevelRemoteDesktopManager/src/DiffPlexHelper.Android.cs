@@ -24,28 +24,28 @@ namespace Daldevel.RemoteDesktopManager
             return string.Format(templateHtml, title1, htmlLeftDiff, title2, htmlRightDiff);
         }
 
-        private static void AppendDiffPieceText(StringBuilder sb, DiffPiece df)
+        private static void AppendDiffPieceText(StringBuilder sb, DiffPiece line)
         {
             // Empty lines write nothing inside their row, leaving only the line number cell.
-            if (sb == null || string.IsNullOrEmpty(df.Text))
+            if (sb == null || string.IsNullOrEmpty(line.Text))
             {
                 return;
             }
 
-            if (df.Type == ChangeType.Deleted || df.Type == ChangeType.Inserted || df.Type == ChangeType.Unchanged)
+            if (line.Type == ChangeType.Deleted || line.Type == ChangeType.Inserted || line.Type == ChangeType.Unchanged)
             {
                 // Encoding first keeps the entities added for tabs and spaces from being
                 // re-encoded.
-                sb.AppendLine(HttpUtility.HtmlEncode(df.Text).Replace("\t", "&emsp;").Replace(" ", "&nbsp;"));
+                sb.AppendLine(HttpUtility.HtmlEncode(line.Text).Replace("\t", "&emsp;").Replace(" ", "&nbsp;"));
                 return;
             }
 
-            if (df.Type != ChangeType.Modified)
+            if (line.Type != ChangeType.Modified)
             {
                 return;
             }
 
-            foreach (var diffPiece in df.SubPieces)
+            foreach (var diffPiece in line.SubPieces)
             {
                 // Imaginary sub-pieces are padding for alignment and carry no text.
                 if (diffPiece.Type == ChangeType.Imaginary)
@@ -73,17 +73,17 @@ namespace Daldevel.RemoteDesktopManager
 
             return sb.ToString();
 
-            void WriteDiffPieceHtml(DiffPiece acp)
+            void WriteDiffPieceHtml(DiffPiece line)
             {
                 sb.AppendLine("<div style=\"display: flex; align-items: flex-start;\">");
                 // Padding lines have no position, so a non-breaking space keeps the number column
                 // width.
-                sb.AppendFormat("<small style=\"width:30px; display:inline-block; text-align:right; margin-right:10px; color: gray;\">{0}</small>", acp.Position == null ? "&nbsp;" : acp.Position.ToString());
+                sb.AppendFormat("<small style=\"width:30px; display:inline-block; text-align:right; margin-right:10px; color: gray;\">{0}</small>", line.Position == null ? "&nbsp;" : line.Position.ToString());
                 sb.AppendLine();
-                sb.AppendFormat("<span class=\"diff-{0}-line\">", acp.Type);
+                sb.AppendFormat("<span class=\"diff-{0}-line\">", line.Type);
                 sb.AppendLine();
                 sb.AppendLine("<div style=\"display: flex; flex: 1 0 0; max-width: 100%;\">");
-                AppendDiffPieceText(sb, acp);
+                AppendDiffPieceText(sb, line);
                 sb.AppendLine("</div>");
                 sb.AppendLine("</span>");
                 sb.AppendLine("</div>");

@@ -1210,28 +1210,28 @@ namespace Daldevel.RemoteDesktopManager.Business
             throw new PlatformNotSupportedException();
         }
 
-        private static string ReplaceFileNameInPath(string epk)
+        private static string ReplaceFileNameInPath(string path)
 		{
 			// Return null or empty string directly.
-			if (string.IsNullOrEmpty(epk))
-				return epk;
+			if (string.IsNullOrEmpty(path))
+				return path;
 
 			// Only paths that end with "\", or that end with "EXE" and contain a backslash, are
 			// cut down to their directory. Any other path is returned unchanged.
-			if (epk.EndsWith(@"\") ||
-				(epk.ToUpper().EndsWith("EXE") && epk.Contains(@"\")))
+			if (path.EndsWith(@"\") ||
+				(path.ToUpper().EndsWith("EXE") && path.Contains(@"\")))
 			{
 				try
 				{
-					return Path.GetDirectoryName(epk);
+					return Path.GetDirectoryName(path);
 				}
 				catch (Exception)
 				{
-					LogManager.LogDebug("Unable to use 'Path.GetDirectoryName' with string : " + epk, DebugLevel.Debug);
+					LogManager.LogDebug("Unable to use 'Path.GetDirectoryName' with string : " + path, DebugLevel.Debug);
 				}
 			}
 
-			return epk;
+			return path;
 		}
 		
 		/// <summary>

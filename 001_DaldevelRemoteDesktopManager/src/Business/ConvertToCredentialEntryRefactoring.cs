@@ -78,8 +78,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // Every selected entry must be a data entry the user can edit and can convert.
             // An empty selection is handled above, because All() returns true on an empty set.
-            return states.CurrentConnections.All(eii => eii != null && eii.ConnectionType == ConnectionType.DataEntry &&
-                                                       SecurityManager.CanEdit(eii).Result && CanConvert(eii)
+            return states.CurrentConnections.All(connection => connection != null && connection.ConnectionType == ConnectionType.DataEntry &&
+                                                       SecurityManager.CanEdit(connection).Result && CanConvert(connection)
             );
         }
 
@@ -105,18 +105,18 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// Same rule as IsEnabled. A web login linked to a credential cannot be converted, and an
         /// entry with both web and database kinds is refused.
         /// </summary>
-        private static bool CanConvert(Connection eii)
+        private static bool CanConvert(Connection connection)
         {
             bool hasWebEntry = false;
             bool hasDatabaseEntry = false;
 
-            foreach (var connectionType in eii.DataEntry.ConnectionTypes)
+            foreach (var connectionType in connection.DataEntry.ConnectionTypes)
             {
                 var type = connectionType.DataEntryConnectionType;
 
                 if (type == DataEntryConnectionType.Web)
                 {
-                    if (string.IsNullOrEmpty(eii.DataEntry.CredentialConnectionID))
+                    if (string.IsNullOrEmpty(connection.DataEntry.CredentialConnectionID))
                         hasWebEntry = true;
                 }
 

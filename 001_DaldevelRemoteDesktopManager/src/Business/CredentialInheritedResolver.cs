@@ -185,27 +185,27 @@ namespace Daldevel.RemoteDesktopManager.Business
             return true;
         }
 
-        private CredentialInfo GetCredentialInfo(Connection emd)
+        private CredentialInfo GetCredentialInfo(Connection connection)
         {
             CredentialInfo ci = new CredentialInfo();
 
-            ci.AssociatedEmail = emd.MetaInformation.AssociatedEmail;
-            ci.UPN = emd.MetaInformation.UPN;
-            ci.CanUseInsecure = emd.Credentials.CanUseInsecure;
+            ci.AssociatedEmail = connection.MetaInformation.AssociatedEmail;
+            ci.UPN = connection.MetaInformation.UPN;
+            ci.CanUseInsecure = connection.Credentials.CanUseInsecure;
 
             // Non-server groups keep credentials in GroupDetails; server groups and every other
             // connection type use the host fields.
-            if (emd.ConnectionType == ConnectionType.Group && emd.GroupDetails.GroupType != GroupConnectionType.Server)
+            if (connection.ConnectionType == ConnectionType.Group && connection.GroupDetails.GroupType != GroupConnectionType.Server)
             {
-                ci.UserName = emd.GroupDetails.UserName;
-                ci.Domain = emd.GroupDetails.Domain;
-                ci.Password = emd.GroupDetails.Password;
+                ci.UserName = connection.GroupDetails.UserName;
+                ci.Domain = connection.GroupDetails.Domain;
+                ci.Password = connection.GroupDetails.Password;
             }
             else
             {
-                ci.UserName = emd.HostUserName;
-                ci.Password = emd.HostPassword;
-                ci.Domain = emd.HostDomain;
+                ci.UserName = connection.HostUserName;
+                ci.Password = connection.HostPassword;
+                ci.Domain = connection.HostDomain;
             }
             return ci;
         }

@@ -175,10 +175,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /* ==================================== PRIVATE ==================================== */
-        private bool ExecutePasswordWebApi(Connection enb)
+        private bool ExecutePasswordWebApi(Connection connection)
         {
 
-            var credentialsConnection = enb?.Credentials;
+            var credentialsConnection = connection?.Credentials;
 
             if (credentialsConnection == null)
             {
@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // If the in-memory field setup returns false, the whole connection is
                     // cancelled, not just this resolve.
-                    var inMemoryField = InMemoryFieldManager.SetupInMemoryFields(enb, null);
+                    var inMemoryField = InMemoryFieldManager.SetupInMemoryFields(connection, null);
                     if (!inMemoryField)
                     {
                         throw new UserCancelConnectionException();

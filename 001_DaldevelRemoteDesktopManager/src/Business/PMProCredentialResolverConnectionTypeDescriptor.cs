@@ -25,14 +25,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			// Works on a clone so the token written by CheckToken does not change the saved
 			// credentials.
-			CredentialsConnection ecn = credentials.Credentials.Clone();
+			CredentialsConnection credentialsCopy = credentials.Credentials.Clone();
 
-			if (!CheckToken(ecn))
+			if (!CheckToken(credentialsCopy))
 			{
 				return new CredentialDynamicParameterBrowseResult(false);
 			}
 
-			var res = Kernel.UIService.ShowSelectPMProEntry(ecn);
+			var res = Kernel.UIService.ShowSelectPMProEntry(credentialsCopy);
 			if (!res.Canceled)
 			{
 				// Both value and description join resource and account with a backslash, e.g.
@@ -71,14 +71,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		}
 
 		/// <summary>
-		/// Puts the token to use into ecn and returns false when none can be obtained or the user
+		/// Puts the token to use into credentials and returns false when none can be obtained or the user
 		/// cancels.
 		/// </summary>
-		private bool CheckToken(CredentialsConnection ecn)
+		private bool CheckToken(CredentialsConnection credentials)
 		{
 			string token = null;
 
-			CredentialHostResolvingSource tokenUsageMode = ecn.HostCredentialSource;
+			CredentialHostResolvingSource tokenUsageMode = credentials.HostCredentialSource;
 
 			// With global tokens, one token is used directly, several ask the user to choose, and
 			// none fails without a message.
@@ -108,7 +108,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			else
 			{
-				token = PMProService.ResolveLocalToken(ecn.PMProAuthToken);
+				token = PMProService.ResolveLocalToken(credentials.PMProAuthToken);
 			}
 
 			// A null token from either path shows the missing-token error before failing.
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 			}
 
-			ecn.PMProAuthToken = token;
+			credentials.PMProAuthToken = token;
 
 			return true;
 

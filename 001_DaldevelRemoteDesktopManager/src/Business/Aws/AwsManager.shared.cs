@@ -1243,16 +1243,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
         /// true, so callers that catch Route 53 or other exceptions always get a null awsErrorInfo
         /// and have only the log to go on.
         /// </summary>
-        private static bool OnCallError(Exception exf, out AwsErrorInfo exg)
+        private static bool OnCallError(Exception exception, out AwsErrorInfo errorInfo)
         {
-            exg = null;
-            var exec = exf as AmazonEC2Exception;
+            errorInfo = null;
+            var exec = exception as AmazonEC2Exception;
 
-            LogManager.LogSilentError(exf);
+            LogManager.LogSilentError(exception);
 
             if (exec != null)
             {
-                exg = AwsErrorInfo.CreateFromAmazonEC2Exception(exec);
+                errorInfo = AwsErrorInfo.CreateFromAmazonEC2Exception(exec);
                 return true;
             }
 

@@ -353,20 +353,20 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     /// list runs from the file down to the server's own group. It returns the first parent whose
     /// section exists and is not itself marked inherit, and null if none qualifies.
     /// </summary>
-    private static object GetPropertyFromParent(List<object> l, PropertiesSection section)
+    private static object GetPropertyFromParent(List<object> parents, PropertiesSection section)
     {
-      if (l == null || l.Count == 0)
+      if (parents == null || parents.Count == 0)
       {
         return null;
       }
 
-      for (int i=l.Count - 1; i >= 0; i--)
+      for (int i=parents.Count - 1; i >= 0; i--)
       {
-        var e = l[i];
+        var parent = parents[i];
 
-        if (CanInherit(e, section))
+        if (CanInherit(parent, section))
         {
-          return UnWrapRDCManFile(e);
+          return UnWrapRDCManFile(parent);
         }
       }
 
@@ -379,14 +379,14 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     /// A parent qualifies only when it has the section and its first entry is not itself marked
     /// inherit. Those that inherit are skipped, so the search moves further up.
     /// </summary>
-    private static bool CanInherit(object ex, PropertiesSection ey)
+    private static bool CanInherit(object item, PropertiesSection section)
     {
-      var file = UnWrapRDCManFile(ex);
+      var file = UnWrapRDCManFile(item);
       var rdcmFile = file as RDCManFile;
 
       if (rdcmFile != null)
       {
-        switch (ey)
+        switch (section)
         {
           case PropertiesSection.LogonCredentials:
             return !ArrayUtils.IsNullOrEmpty(rdcmFile.logonCredentials) && !StringToBool(rdcmFile.logonCredentials[0].inherit);
@@ -408,7 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
       var rdcmGroup = file as group;
       if (rdcmGroup != null)
       {
-        switch (ey)
+        switch (section)
         {
           case PropertiesSection.LogonCredentials:
             return !ArrayUtils.IsNullOrEmpty(rdcmGroup.logonCredentials) && !StringToBool(rdcmGroup.logonCredentials[0].inherit);
@@ -504,9 +504,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     /// Returns the name from the first properties entry, or null when the object is neither a file
     /// nor a group.
     /// </summary>
-    static string GetName(object e)
+    static string GetName(object item)
     {
-      var file = UnWrapRDCManFile(e);
+      var file = UnWrapRDCManFile(item);
 
       var rdcmFile = file as RDCManFile;
       var rdcmGroup = file as group;
@@ -528,15 +528,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
     /// Returns null for anything that is not a file or group with at least one properties entry.
     /// CanInherit and GetName rely on this to index properties[0] without checking.
     /// </summary>
-    static object UnWrapRDCManFile(object o)
+    static object UnWrapRDCManFile(object item)
     {
-      var fileWrapper = o as RDCManFile;
+      var fileWrapper = item as RDCManFile;
       if (fileWrapper != null && !ArrayUtils.IsNullOrEmpty(fileWrapper.properties))
       {
         return fileWrapper;
       }
 
-      var groupWrapper = o as group;
+      var groupWrapper = item as group;
       if (groupWrapper != null && !ArrayUtils.IsNullOrEmpty(groupWrapper.properties))
       {
         return groupWrapper;

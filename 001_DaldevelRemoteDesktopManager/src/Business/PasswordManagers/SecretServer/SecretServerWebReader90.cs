@@ -672,7 +672,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 this._ws.Dispose();
         }
 
-        private SecretServerResult AuthenticateToSecretServer(SecretServerCredential ecb)
+        private SecretServerResult AuthenticateToSecretServer(SecretServerCredential credential)
         {
             if (_ws == null)
                 return SecretServerResult.LoginFailed;
@@ -682,15 +682,15 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                 // A cached token from an earlier sign-in is reused only if it carried no errors
                 // and the server still reports it valid; otherwise a fresh sign-in runs, choosing
                 // the RADIUS call whenever a RADIUS password is present.
-                if (ecb.AuthenticateResult == null || ecb.AuthenticateResult.Errors.Length != 0 || _ws.GetTokenIsValid(ecb.AuthenticateResult.Token).Errors.Length > 0)
+                if (credential.AuthenticateResult == null || credential.AuthenticateResult.Errors.Length != 0 || _ws.GetTokenIsValid(credential.AuthenticateResult.Token).Errors.Length > 0)
                 {
-                    this._authenticationResult = string.IsNullOrEmpty(ecb.RadiusPassword)
-                        ? new SecretServerAuthenticateResult(this._ws.Authenticate(ecb.UserName, ecb.Password, ecb.Organization, ecb.Domain))
-                        : new SecretServerAuthenticateResult(this._ws.AuthenticateRADIUS(ecb.UserName, ecb.Password, ecb.Organization, ecb.Domain, ecb.RadiusPassword));
+                    this._authenticationResult = string.IsNullOrEmpty(credential.RadiusPassword)
+                        ? new SecretServerAuthenticateResult(this._ws.Authenticate(credential.UserName, credential.Password, credential.Organization, credential.Domain))
+                        : new SecretServerAuthenticateResult(this._ws.AuthenticateRADIUS(credential.UserName, credential.Password, credential.Organization, credential.Domain, credential.RadiusPassword));
                 }
                 else
                 {
-                    this._authenticationResult = ecb.AuthenticateResult;
+                    this._authenticationResult = credential.AuthenticateResult;
                     return SecretServerResult.Success;
                 }
             }
@@ -720,7 +720,7 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
             {
                 // Storing the result on the credential lets a later reader skip the sign-in call
                 // while the token stays valid.
-                ecb.AuthenticateResult = this._authenticationResult;
+                credential.AuthenticateResult = this._authenticationResult;
                 return SecretServerResult.Success;
             }
 
