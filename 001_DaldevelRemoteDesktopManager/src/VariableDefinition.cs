@@ -155,9 +155,9 @@ namespace Daldevel.RemoteDesktopManager
         /// Session and Macro share the FOLDER prefix with Folder; any mode not listed, Global
         /// included, gets an empty prefix and thus the plain "${NAME}" form.
         /// </summary>
-        private static string GetPrefix(VariableMode cr)
+        private static string GetPrefix(VariableMode mode)
         {
-            switch (cr)
+            switch (mode)
             {
                 case VariableMode.Database:
                     return VariableDatabaseModePrefix;

@@ -96,22 +96,20 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static string ExtractNetworkInterface(string address)
         {
-            string ni = string.Empty;
-
             // The primary interface is looked up before the empty check, so it is queried even for
             // empty input.
-            string ipni = Kernel.NetworkService.GetPrimaryNetworkInterface();
+            string primaryInterface = Kernel.NetworkService.GetPrimaryNetworkInterface();
 
             if (string.IsNullOrEmpty(address))
             {
-                return ni;
+                return string.Empty;
             }
 
             int index = address.LastIndexOf("%");
 
             if (index == -1 || address.Length <= index + 1)
             {
-                return ni;
+                return string.Empty;
             }
 
             string ipOnly = address.Substring(0, index);
@@ -120,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // address. Brackets around it make it fail too.
             if (IPAddress.Parse(ipOnly).AddressFamily != AddressFamily.InterNetworkV6)
             {
-                return ni;
+                return string.Empty;
             }
 
             string intface = address.Substring(index + 1);
@@ -138,9 +136,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 result = intface;
             }
 
-            if (result == ipni)
+            if (result == primaryInterface)
             {
-                return ni;
+                return string.Empty;
             }
 
             return result;

@@ -116,7 +116,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
 
                     // A record that no longer exists in the vault gives false, not an exception.
-                    var record = records.FirstOrDefault(ecp => ecp.Uid == credentialConnection.KeeperAccountId);
+                    var record = records.FirstOrDefault(candidate => candidate.Uid == credentialConnection.KeeperAccountId);
                     if (record == null)
                     {
                         return false;

@@ -224,8 +224,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 // The key is pushed into the owner's settings only for connection types that
                 // accept one; it is also kept on this resolver for every type.
-                var ctc = ConnectionTypeManager.Find(owner);
-                if (ctc != null && ctc.SupportPrivateKey)
+                var typeDescriptor = ConnectionTypeManager.Find(owner);
+                if (typeDescriptor != null && typeDescriptor.SupportPrivateKey)
                 {
                     switch (owner.ConnectionType)
                     {

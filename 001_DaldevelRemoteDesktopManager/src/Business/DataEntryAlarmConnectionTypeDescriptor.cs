@@ -40,11 +40,11 @@ namespace Daldevel.RemoteDesktopManager.Business
 			{
 				Headers = new[] { UIResources.lblEmployee, UIResources.lblAlarmCode, UIResources.lblEmployeeCode },
 				Rows = connection.DataEntry.GetDataEntryAlarmValues()
-				.Select(eoa => new[]
+				.Select(alarm => new[]
 				{
-					new OverviewTable.Entry(eoa.Employee),
-					new OverviewTable.Entry(eoa.AlarmCode, parameters.Password, !String.IsNullOrWhiteSpace(eoa.AlarmCode)),
-					new OverviewTable.Entry(eoa.EmployeeCode)
+					new OverviewTable.Entry(alarm.Employee),
+					new OverviewTable.Entry(alarm.AlarmCode, parameters.Password, !String.IsNullOrWhiteSpace(alarm.AlarmCode)),
+					new OverviewTable.Entry(alarm.EmployeeCode)
 				})
 				.ToArray()
 			} };
@@ -67,12 +67,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 				if (values == null)
 					values = new DataEntryAlarmValue[0];
 
-				values.ToList().ForEach(eob =>
+				values.ToList().ForEach(alarm =>
 				{
 					builder.AppendLine("<DataEntryAlarmValue>");
-					builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("Employee", eob.Employee));
-					builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("AlarmCode", eob.AlarmCode));
-					builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("EmployeeCode", eob.EmployeeCode));
+					builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("Employee", alarm.Employee));
+					builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("AlarmCode", alarm.AlarmCode));
+					builder.AppendLine(DataEntryConnectionTypeDescriptor.GetXmlNode("EmployeeCode", alarm.EmployeeCode));
 					builder.AppendLine("</DataEntryAlarmValue>");
 				});
 				builder.AppendLine("</DataEntryAlarmValues>");
@@ -99,7 +99,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				List<string> columns = new List<string>(alarmValues.Length * 10);
 
 				int index = 0;
-				alarmValues.ToList().ForEach(eoc => {
+				alarmValues.ToList().ForEach(alarm => {
 					// Numbering starts at 1 so that the column suffixes match the value order used
 					// by GetCsvValues.
 					string value = (++index).ToString();
@@ -125,10 +125,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 				// The order here must stay Employee, AlarmCode, EmployeeCode so each value lines
 				// up with the column names.
-				Array.ForEach(alarmValues, eod => {
-					values.Add(eod.Employee);
-					values.Add(eod.AlarmCode);
-					values.Add(eod.EmployeeCode);
+				Array.ForEach(alarmValues, alarm => {
+					values.Add(alarm.Employee);
+					values.Add(alarm.AlarmCode);
+					values.Add(alarm.EmployeeCode);
 				});
 
 				return values.ToArray();

@@ -2499,14 +2499,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 		private List<DataEntryConnectionTypeInfo> CloneConnectionTypes()
 		{
-			var infose = new List<DataEntryConnectionTypeInfo>();
+			var clones = new List<DataEntryConnectionTypeInfo>();
 
-			foreach (var infos in this.ConnectionTypes)
+			foreach (var info in this.ConnectionTypes)
 			{
-				infose.Add(infos.Clone());
+				clones.Add(info.Clone());
 			}
 
-			return infose;
+			return clones;
 		}
 
 		private List<WebCustomAutoFillHtmlItem> CloneCustomAutoFillHtmlItemsList()

@@ -22,8 +22,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 				return false;
 			}
 
-			var ctdescriptor = connection.ConnectionType;
-			if (ctdescriptor != ConnectionType.DataEntry)
+			var connectionType = connection.ConnectionType;
+			if (connectionType != ConnectionType.DataEntry)
 			{
 				return false;
 			}

@@ -55,11 +55,11 @@ namespace Daldevel.RemoteDesktopManager.Business
             // enumerate it directly.
             if (others != null)
             {
-                others.ToList().ForEach(eoo => 
+                others.ToList().ForEach(other => 
                 {
                     builder.AppendLine("    <Other>");
-                    builder.AppendLine("      " + GetXmlNode("Name", eoo.Name));
-                    builder.AppendLine("      " + GetXmlNode("Value", eoo.Value));
+                    builder.AppendLine("      " + GetXmlNode("Name", other.Name));
+                    builder.AppendLine("      " + GetXmlNode("Value", other.Value));
                     builder.AppendLine("    </Other>");
 
                 });
@@ -113,10 +113,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Must append Name then Value in the same order as GetCsvColumns so each value lands
             // under its numbered header.
             var fields = new List<string>(others.Length * 2);
-            others.ForEach(eop => 
+            others.ForEach(other => 
             {
-                fields.Add(eop.Name);
-                fields.Add(eop.Value);
+                fields.Add(other.Name);
+                fields.Add(other.Value);
             });
 
             return fields.ToArray();
@@ -135,39 +135,39 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // The password comes from the favorite's connection info, then is overridden by the
             // latest login when the favorite UI is enabled, so the later step wins.
-            var oc = Managers.Favorites.GetConnectionInfo(conn);
-            if (oc != null)
+            var connectionInfo = Managers.Favorites.GetConnectionInfo(conn);
+            if (connectionInfo != null)
             {
-                parameters.Password = oc.Password;
+                parameters.Password = connectionInfo.Password;
             }
 
 
             if (Managers.Favorites.IsFavoriteUIEnabled(conn, true))
             {
-                var prop = OpenConnectionHistory.GetLatestLoginInfo(conn);
+                var loginInfo = OpenConnectionHistory.GetLatestLoginInfo(conn);
 
-                // prop is dereferenced without a null check, unlike oc above.
-                parameters.Password = prop.Password;
+                // loginInfo is dereferenced without a null check, unlike connectionInfo above.
+                parameters.Password = loginInfo.Password;
             }
 
 
             var others = data.GetDataEntryOtherValues(null).
-                Select(eoo =>
+                Select(other =>
                     {
-                        var e = new List<OverviewTable.Entry>(2);
-                        e.Add(new OverviewTable.Entry(eoo.Name));
+                        var cells = new List<OverviewTable.Entry>(2);
+                        cells.Add(new OverviewTable.Entry(other.Name));
                         // Protected values get the resolved password and false, while plain values
                         // are passed as bare text.
-                        if (eoo.IsProtected)
+                        if (other.IsProtected)
                         {
-                            e.Add(new OverviewTable.Entry(eoo.Value, parameters.Password, false));
+                            cells.Add(new OverviewTable.Entry(other.Value, parameters.Password, false));
                         }
                         else
                         {
-                            e.Add(new OverviewTable.Entry(eoo.Value));
+                            cells.Add(new OverviewTable.Entry(other.Value));
                         }
 
-                        return e.ToArray();
+                        return cells.ToArray();
                     }
                 );
 

@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 
 			// Extensions are compared without regard to case, so "REPORT.PDF" matches ".pdf".
-			return Array.Exists(Filter, epi => epi.ToLower().Equals(ext.ToLower()));
+			return Array.Exists(Filter, extension => extension.ToLower().Equals(ext.ToLower()));
 		}
 
         public override bool IsOfType(object connectionType, string connectionSubType)

@@ -249,17 +249,17 @@ namespace Daldevel.RemoteDesktopManager.Business
                             group = group + "/" + g;
                         }
 
-                        Connection cg = EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(group, true);
-                        if (cg == null)
+                        Connection groupConnection = EngineCurrencyManager.DataSourceEngine.FindConnectionGroup(group, true);
+                        if (groupConnection == null)
                         {
-                            cg = TemplateService.CreateDefaultTypeTemplate(GroupConnectionType.Folder, null, false, group);
-                            cg.Name = g;
+                            groupConnection = TemplateService.CreateDefaultTypeTemplate(GroupConnectionType.Folder, null, false, group);
+                            groupConnection.Name = g;
                             // Two instances in the same path would otherwise add the same missing
                             // folder twice; folders are kept unique by group and name.
-                            if (!virtualGroups.Any(currentc => currentc.Group == cg.Group
-&& currentc.Name == cg.Name))
+                            if (!virtualGroups.Any(virtualGroup => virtualGroup.Group == groupConnection.Group
+&& virtualGroup.Name == groupConnection.Name))
                             {
-                                virtualGroups.Add(cg);
+                                virtualGroups.Add(groupConnection);
                             }
                         }
                     }

@@ -276,7 +276,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         private void Fill(RemoteQuickFixEngineering[] fixes)
         {
             if (fixes == null) { return; }
-            IEnumerable<RemoteQuickFixEngineering> hotFixes = fixes.Select(qf => qf.Clone());
+            IEnumerable<RemoteQuickFixEngineering> hotFixes = fixes.Select(fix => fix.Clone());
             QuickFixEngineerings = Sort(hotFixes);
         }
 

@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 // Name match here is exact and case-sensitive, unlike the case-insensitive OTP
                 // lookup.
-                var @field = record.Fields.FirstOrDefault(dze => dze.FieldName == "login");
+                var @field = record.Fields.FirstOrDefault(candidate => candidate.FieldName == "login");
                 if (@field == null)
                 {
                     return null;
@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                var @field = record.Fields.FirstOrDefault(dzf => dzf.FieldName == "password");
+                var @field = record.Fields.FirstOrDefault(candidate => candidate.FieldName == "password");
                 if (@field == null)
                 {
                     return null;

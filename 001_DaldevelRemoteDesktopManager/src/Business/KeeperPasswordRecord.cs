@@ -26,7 +26,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		public bool ContainsOTP
 		{
 			// True only when an extra field has type "oneTimeCode", compared ignoring case.
-			get { return _record?.ExtraFields != null && _record.ExtraFields.Count > 0 && _record.ExtraFields.Any(dyw => string.Equals(dyw.FieldType, "oneTimeCode", StringComparison.OrdinalIgnoreCase)); }
+			get { return _record?.ExtraFields != null && _record.ExtraFields.Count > 0 && _record.ExtraFields.Any(extraField => string.Equals(extraField.FieldType, "oneTimeCode", StringComparison.OrdinalIgnoreCase)); }
 		}
 
 		public OTPInfo OTPInfo
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					if(!ContainsOTP || _record == null)
 						return OtpHelper.GetDefaultOTPInfo();
 
-                    var oneTimeCodeField = _record.ExtraFields.FirstOrDefault(dyx => string.Equals(dyx.FieldType, "oneTimeCode", StringComparison.OrdinalIgnoreCase));
+                    var oneTimeCodeField = _record.ExtraFields.FirstOrDefault(extraField => string.Equals(extraField.FieldType, "oneTimeCode", StringComparison.OrdinalIgnoreCase));
 
 					// The code string is read from the "code" entry of the field's Custom
 					// dictionary; a missing dictionary or key gives defaults.
@@ -85,10 +85,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			try
 			{
-				if (_record?.Custom == null || _record.Custom.Count <= 0 || !_record.Custom.Any(dyy => string.Equals(dyy.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.OrdinalIgnoreCase)))
+				if (_record?.Custom == null || _record.Custom.Count <= 0 || !_record.Custom.Any(customField => string.Equals(customField.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.OrdinalIgnoreCase)))
 					return null;
 
-				var keeperPrivateKeyField = _record.Custom.FirstOrDefault(dyz => string.Equals(dyz.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.OrdinalIgnoreCase));
+				var keeperPrivateKeyField = _record.Custom.FirstOrDefault(customField => string.Equals(customField.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.OrdinalIgnoreCase));
 
 				return keeperPrivateKeyField?.Value == null ? null : new DataPrivateKey() { PrivateKeyData = keeperPrivateKeyField.Value, PrivateKeyType = PrivateKeyType.Data };
 			}

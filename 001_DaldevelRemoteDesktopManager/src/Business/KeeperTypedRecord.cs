@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-	            return record?.Fields != null && record.Fields.Count > 0 && record.Fields.Any(dza => string.Equals(dza.FieldName, "oneTimeCode", StringComparison.CurrentCultureIgnoreCase));
+	            return record?.Fields != null && record.Fields.Count > 0 && record.Fields.Any(candidate => string.Equals(candidate.FieldName, "oneTimeCode", StringComparison.CurrentCultureIgnoreCase));
             }
         }
 
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         return OtpHelper.GetDefaultOTPInfo();
                     }
 
-                    var @field = record.Fields.FirstOrDefault(dzb => string.Equals(dzb.FieldName, "oneTimeCode", StringComparison.CurrentCultureIgnoreCase));
+                    var @field = record.Fields.FirstOrDefault(candidate => string.Equals(candidate.FieldName, "oneTimeCode", StringComparison.CurrentCultureIgnoreCase));
 
                     if (@field == null || @field.Value == null)
                     {
@@ -102,12 +102,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             try
             {
                 // The presence check and the lookup below both match custom fields by Name.
-                if (record?.Custom == null || record.Custom.Count <= 0 || record.Custom.All(dzc => !String.Equals(dzc.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase)))
+                if (record?.Custom == null || record.Custom.Count <= 0 || record.Custom.All(customField => !String.Equals(customField.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase)))
                 {
                     return null;
                 }
 
-                var field = record.Custom.FirstOrDefault(dzd => string.Equals(dzd.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase));
+                var field = record.Custom.FirstOrDefault(customField => string.Equals(customField.Name, credentialsConnection.KeeperPrivateKeyCustomFieldName, StringComparison.CurrentCultureIgnoreCase));
 
                 if (@field == null || @field.Value == null)
                 {

@@ -41,13 +41,13 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // setting, only items due today are included.
                 dueDate = dueDate.AddDays(todoDueDays > 0 ? todoDueDays + 1 : 1);
 
-                ConnectionEngine ce = EngineCurrencyManager.DataSourceEngine;
+                ConnectionEngine engine = EngineCurrencyManager.DataSourceEngine;
 
-                this.BuildNotification(ce, ConnectionDataSourceDestination.DataSource, dueDate, notifications);
+                this.BuildNotification(engine, ConnectionDataSourceDestination.DataSource, dueDate, notifications);
 
                 // The private vault is included only when the data source supports it and its
                 // engine exists.
-                if (ce.DataSource.Security.IsPrivateVaultSupported && EngineCurrencyManager.PrivateVaultEngine != null)
+                if (engine.DataSource.Security.IsPrivateVaultSupported && EngineCurrencyManager.PrivateVaultEngine != null)
                 {
                     this.BuildNotification(EngineCurrencyManager.PrivateVaultEngine, ConnectionDataSourceDestination.PrivateVault, dueDate, notifications);
                 }

@@ -73,9 +73,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                 }
 
-                var ppp = reader.GetPassPortalPassword();
-                description = string.Format(BusinessResources.PassPortal_DynamicValueBrowse_FormatDescription, ppp.Id, ppp.Username, ppp.Description, ppp.ClientId, ppp.ClientName, ppp.CredentialName);
-                pcsEntryId = string.Format(BusinessResources.Value_PassPortal_Client_FormatId, ppp.ClientName, ppp.Username);
+                var passPortalPassword = reader.GetPassPortalPassword();
+                description = string.Format(BusinessResources.PassPortal_DynamicValueBrowse_FormatDescription, passPortalPassword.Id, passPortalPassword.Username, passPortalPassword.Description, passPortalPassword.ClientId, passPortalPassword.ClientName, passPortalPassword.CredentialName);
+                pcsEntryId = string.Format(BusinessResources.Value_PassPortal_Client_FormatId, passPortalPassword.ClientName, passPortalPassword.Username);
             }
 
 			// The description is passed second and the client/username identifier third.

@@ -304,15 +304,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             catch (Exception ex)
             {
-                var exceptionErrrave = ex.GetType();
+                var exceptionClass = ex.GetType();
                 status = RemoteCommandStatus.Error;
                 errorMessage = ex.Message;
-                exceptionType = exceptionErrrave.FullName;
+                exceptionType = exceptionClass.FullName;
                 // HResult is read by reflection, and taken only when it comes back as an int.
-                var eh = ReflectionUtils.GetPropertyValue(ex, "HResult");
-                if (eh is int)
+                var hResult = ReflectionUtils.GetPropertyValue(ex, "HResult");
+                if (hResult is int)
                 {
-                    exceptionHResult = (int)eh;
+                    exceptionHResult = (int)hResult;
                 }
 
                 BusinessManager.LogService.LogSilentError(ex);

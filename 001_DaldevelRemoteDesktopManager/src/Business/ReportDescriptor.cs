@@ -189,9 +189,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             Handlebars.RegisterHelper("eq",  (output, options, ctx, arg) =>
             {
                 string param0    = arg.At<string>(0);
-                string datanext  = arg[1] as string;
+                string param1  = arg[1] as string;
 
-                if (param0 == datanext)
+                if (param0 == param1)
                 {
                     options.Template(output, ctx);
                 }

@@ -843,7 +843,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             var itemList = new List<(string location, bool isInGac, string runtimeVersion, string fileVersion)>();
 
-            foreach (var a in AppDomain.CurrentDomain.GetAssemblies().Where(ass => ass.FullName.Contains("RemoteDesktopManager")))
+            foreach (var a in AppDomain.CurrentDomain.GetAssemblies().Where(assembly => assembly.FullName.Contains("RemoteDesktopManager")))
             {
                 itemList.Add((string.IsNullOrEmpty(a.Location) ? a.CodeBase.Replace("file:///", "/").Replace("file:", string.Empty) : a.Location, a.GlobalAssemblyCache, a.ImageRuntimeVersion, FileVersionInfo.GetVersionInfo(string.IsNullOrEmpty(a.Location) ? a.CodeBase.Replace("file:///", "/").Replace("file:", string.Empty) : a.Location).FileVersion.Split(',').FirstOrDefault()));
             }

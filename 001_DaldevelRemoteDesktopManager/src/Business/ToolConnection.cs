@@ -537,7 +537,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// Builds a new object on each call. Password is the decrypted text, so changes to the
 		/// result are not stored until SaveAMTKVMCredentialModeInfo is called.
 		/// </summary>
-		public CredentialModeInfo GetAMTKVMredentialModeInfo()
+		public CredentialModeInfo GetAMTKVMCredentialModeInfo()
 		{
 			return new CredentialModeInfo
 			{

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         private readonly Image _vmwareWorkstationLargeImage = ImageResources.SessionVMWareWorkstationLarge;
         private readonly Image _vmwareInfrastructureLargeImage = ImageResources.SessionVMWareInfraLarge;
-        private readonly Image _vmwarLargeeImage = ImageResources.SessionVMWareLarge;
+        private readonly Image _vmwareLargeImage = ImageResources.SessionVMWareLarge;
 
         private readonly Image _vmwareWorkstationSmallImage = ImageResources.SessionVMWareWorkstationSmall;
         private readonly Image _vmwareInfrastructureSmallImage = ImageResources.SessionVMWareInfraSmall;
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             if (connectionSubType == VMWareApplication.VMInfra.ToString())
                 return _vmwareInfrastructureLargeImage;
             if (connectionSubType == VMWareApplication.VMPlayer.ToString())
-                return _vmwarLargeeImage;
+                return _vmwareLargeImage;
             return DefaultLargeImage;
         }
 

@@ -322,16 +322,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 			}
 
 			// Fuzzy Matching!
-			var nameToSchFor = LookForName(strName);
+			var fuzzyName = LookForName(strName);
 
-			if (string.IsNullOrEmpty(nameToSchFor))
+			if (string.IsNullOrEmpty(fuzzyName))
 			{
 				return string.Empty;
 			}
 
 			// isFuzzyMatch is true only when the substring search found a field.
 			isFuzzyMatch = true;
-			return nameToSchFor;
+			return fuzzyName;
 		}
 
 		protected override CsvPasswordImporter.CsvImportMapping GetMapping(string[] csvHeader)

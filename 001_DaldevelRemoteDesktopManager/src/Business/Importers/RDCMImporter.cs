@@ -238,10 +238,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
             if (!string.IsNullOrEmpty(versionProgram))
             {
-                var v2700 = new Version("2.7");
-                var pVersionprogram = new Version(versionProgram);
+                var version27 = new Version("2.7");
+                var fileVersion = new Version(versionProgram);
 
-                if (pVersionprogram >= v2700)
+                if (fileVersion >= version27)
                 {
                     CreateConnectionRDCMan27(server, parents, connections);
                     return;

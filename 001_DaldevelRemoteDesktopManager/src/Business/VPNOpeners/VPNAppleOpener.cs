@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             arguments.Append(".clone().fileSystem+\"");
             arguments.AppendFormat(@"/Contents/Helpers/scnchelper\"" disconnect \""{0}\""'", EscapeInsideSingleQuotes(vpnName));
 
-            StringBuilder sb = arguments.Append(@"");
+            arguments.Append(@"");
             arguments.Append(@"");
 
             ProcessStartInfo startInfo = new ProcessStartInfo();
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             arguments.Append(".clone().fileSystem+\"");
             arguments.AppendFormat(@"/Contents/Helpers/scnchelper\"" connect \""{0}\""'", EscapeInsideSingleQuotes(vpnName));
             
-            StringBuilder sb = arguments.Append(@"");
+            arguments.Append(@"");
             arguments.Append(@"");
 
             if (vpnConnection.SendCredentialsThroughKeystrokes)
@@ -88,15 +88,15 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
                 if (hasUsername || hasPassword)
                 {
                     arguments.AppendFormat(" sleep {0}", autofillDelay);
-                    StringBuilder sb2 = arguments.Append(@" && '");
+                    arguments.Append(@" && '");
                     if (hasUsername)
                     {
-                        StringBuilder sb1 = arguments.AppendFormat(@"osascript -e '{0}'", QuoteShellWord(username));
+                        arguments.AppendFormat(@"osascript -e '{0}'", QuoteShellWord(username));
                         arguments.Append(" && ");
                     }
-                    StringBuilder sb3 = arguments.AppendFormat(@"osascript -e '{0}'", QuoteShellWord(password));
-                    StringBuilder sb4 = arguments.Append(@"' ");
-                    StringBuilder sb6 = arguments.Append(@"");
+                    arguments.AppendFormat(@"osascript -e '{0}'", QuoteShellWord(password));
+                    arguments.Append(@"' ");
+                    arguments.Append(@"");
                 }
             }
 

@@ -133,10 +133,10 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
 
                 if (Kernel.OptionService.IsDebugLevel(DebugLevel.Debug))
                 {
-                    string tempElt = String.Format("{0} {1}", startInfo.FileName, String.IsNullOrEmpty(VPN.SonicPassword) ? startInfo.Arguments : new Uri("vpn://sonicwall " + arguments.Replace(" pass " + VPN.SonicPassword, " pass ********")).AbsoluteUri);
+                    string commandLine = String.Format("{0} {1}", startInfo.FileName, String.IsNullOrEmpty(VPN.SonicPassword) ? startInfo.Arguments : new Uri("vpn://sonicwall " + arguments.Replace(" pass " + VPN.SonicPassword, " pass ********")).AbsoluteUri);
                     // The password is masked in the debug log. With no password, the line is
                     // logged unchanged.
-                    Kernel.LogService.LogInfo(tempElt);
+                    Kernel.LogService.LogInfo(commandLine);
                 }
 
                 Process p = Process.Start(startInfo);

@@ -199,12 +199,11 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNTypeDescriptors
         /// </summary>
         private string GetProperty(VPNConnection vpn, BaseVPNAddOn addOn, string methodName)
         {
-            System.Reflection.MethodInfo minfo = addOn.GetType().GetMethod(methodName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod);
-            if (minfo == null)
+            System.Reflection.MethodInfo method = addOn.GetType().GetMethod(methodName, System.Reflection.BindingFlags.IgnoreCase | System.Reflection.BindingFlags.DeclaredOnly | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod);
+            if (method == null)
             {
                 return null;
             }
-            System.Reflection.MethodInfo method = minfo;
             // A non-string return value is turned into null by the "as" cast.
             return method.Invoke(addOn, new object[] { vpn.AddOn.Properties }) as string;
         }

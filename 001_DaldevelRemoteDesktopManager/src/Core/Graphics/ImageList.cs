@@ -85,7 +85,7 @@ namespace Core.Graphics
             {
                 // Returns the raw stored image without applying its pending transformation; with
                 // duplicate names the first match wins.
-                return list.Where(bw => bw.ImageName == key).FirstOrDefault();
+                return list.Where(image => image.ImageName == key).FirstOrDefault();
             }
         }
 
@@ -118,9 +118,9 @@ namespace Core.Graphics
 
         public bool ContainsKey(string key)
         {
-            foreach (Daldevel.Drawing.Image bw in list)
+            foreach (Daldevel.Drawing.Image image in list)
             {
-                if (bw.ImageName == key)
+                if (image.ImageName == key)
                     return true;
             }
 

@@ -43,24 +43,24 @@ namespace Core.Remoting
         /// </summary>
         private static string OnGetItemsInternal()
         {
-            GetItemsDelegate de = OnGetItems;
-            if (de == null)
+            GetItemsDelegate handler = OnGetItems;
+            if (handler == null)
             {
                 return null;
             }
 
-            return de();
+            return handler();
         }
 
         private static string OnGetItemDataInternal(string data)
         {
-            GetItemDataDelegate de = OnGetItemData;
-            if (de == null)
+            GetItemDataDelegate handler = OnGetItemData;
+            if (handler == null)
             {
                 return null;
             }
 
-            return de(data);
+            return handler(data);
         }
 
     }

@@ -76,50 +76,50 @@ namespace Core.Android.Managers
             }
 
 
-            Connection sc = connection.Clone(true, true);
-            sc.ConnectionType = type;
+            Connection clone = connection.Clone(true, true);
+            clone.ConnectionType = type;
             // The clone is no longer a Putty session, so its SubMode is reset and its Putty
             // settings are replaced with an empty object once copied into Terminal.
-            sc.SubMode = 0;
+            clone.SubMode = 0;
 
-            sc.Terminal = ConvertToTerminalConnection(sc.Putty);
-            sc.Putty = new PuttyConnection();
+            clone.Terminal = ConvertToTerminalConnection(clone.Putty);
+            clone.Putty = new PuttyConnection();
 
-            return sc;
+            return clone;
         }
 
         /// <summary>
         /// Maps Putty session settings onto a TerminalConnection. Direct fields win over the
         /// Session* fallbacks when they are non-empty.
         /// </summary>
-        private static TerminalConnection ConvertToTerminalConnection(PuttyConnection pc)
+        private static TerminalConnection ConvertToTerminalConnection(PuttyConnection putty)
         {
-            TerminalConnection tc = new TerminalConnection();
+            TerminalConnection terminal = new TerminalConnection();
 
 
-            if (String.IsNullOrEmpty(pc.Host))
+            if (String.IsNullOrEmpty(putty.Host))
             {
-                tc.Host = pc.SessionHost;
+                terminal.Host = putty.SessionHost;
             }
             else { 
-                tc.Host = pc.Host;
+                terminal.Host = putty.Host;
             }
             
 
-            tc.HostPort = pc.Port;
+            terminal.HostPort = putty.Port;
 
-            tc.InternetProtocol = pc.InternetProtocol;
-            tc.Password = !String.IsNullOrEmpty(pc.Password) ? pc.Password : pc.SessionPassword;
-            tc.AlwaysAskForPassword = pc.AlwaysAskForPassword;
+            terminal.InternetProtocol = putty.InternetProtocol;
+            terminal.Password = !String.IsNullOrEmpty(putty.Password) ? putty.Password : putty.SessionPassword;
+            terminal.AlwaysAskForPassword = putty.AlwaysAskForPassword;
 
-            if (!ArrayUtils.IsNullOrEmpty(pc.PortFowardingArray))
+            if (!ArrayUtils.IsNullOrEmpty(putty.PortFowardingArray))
             {
                 List<PortForward> portForwards = new List<PortForward>();
                 // Accepted forms are "destHost:destPort", "srcPort:destHost:destPort" and
                 // "srcHost:srcPort:destHost:destPort". For example, "8080:db:5432" gives
                 // SourcePort 8080, Destination "db" and DestinationPort 5432. A non-numeric port
                 // makes Convert.ToInt32 throw.
-                foreach(string item in pc.PortFowardingArray)
+                foreach(string item in putty.PortFowardingArray)
                 {
                     PortForward port = new PortForward();
                     string[] stringArray = item.Split(':');
@@ -159,106 +159,106 @@ namespace Core.Android.Managers
                 }
 
 
-                tc.PortForwards = portForwards.ToArray();
+                terminal.PortForwards = portForwards.ToArray();
 
             }
 
 
-            tc.SetPrivateKey(pc.ToPrivateKey());
+            terminal.SetPrivateKey(putty.ToPrivateKey());
             // With no stored passphrase, the user is asked for one at connect time.
-            tc.PrivateKeyPromptForPassPhrase = String.IsNullOrEmpty(pc.PrivateKeyPassPhrase);
+            terminal.PrivateKeyPromptForPassPhrase = String.IsNullOrEmpty(putty.PrivateKeyPassPhrase);
 
-            tc.ProxyHost = pc.ProxyUrl;
+            terminal.ProxyHost = putty.ProxyUrl;
             // A proxy port of 3128 is stored as 0; any other value is copied as is.
-            tc.ProxyHostPort = pc.ProxyPort != 3128 ? pc.ProxyPort : 0;
+            terminal.ProxyHostPort = putty.ProxyPort != 3128 ? putty.ProxyPort : 0;
 
-            tc.ProxyPassword = pc.ProxyPassword;
+            terminal.ProxyPassword = putty.ProxyPassword;
 
             // ProxyType is only set when UseProxy is on, so a configured but disabled proxy keeps
             // the default type.
-            if (pc.UseProxy)
+            if (putty.UseProxy)
             {
-                switch (pc.ProxyType)
+                switch (putty.ProxyType)
                 {
                     case TelnetProxyType.None:
-                        tc.ProxyType = TelnetTerminalProxyType.None;
+                        terminal.ProxyType = TelnetTerminalProxyType.None;
                         break;
                     case TelnetProxyType.Socks4:
-                        tc.ProxyType = TelnetTerminalProxyType.Socks4;
+                        terminal.ProxyType = TelnetTerminalProxyType.Socks4;
                         break;
                     case TelnetProxyType.Socks5:
-                        tc.ProxyType = TelnetTerminalProxyType.Socks5;
+                        terminal.ProxyType = TelnetTerminalProxyType.Socks5;
                         break;
 
                     case TelnetProxyType.HttpConnect:
-                        tc.ProxyType = TelnetTerminalProxyType.Http;
+                        terminal.ProxyType = TelnetTerminalProxyType.Http;
                         break;
                 }
             }
 
-            tc.ProxyUsername = pc.ProxyUserName;
-            tc.Username = !String.IsNullOrEmpty(pc.LoginName) ? pc.LoginName : pc.SessionLoginName;
-            tc.Verbose = pc.Verbose;
+            terminal.ProxyUsername = putty.ProxyUserName;
+            terminal.Username = !String.IsNullOrEmpty(putty.LoginName) ? putty.LoginName : putty.SessionLoginName;
+            terminal.Verbose = putty.Verbose;
        
-            tc.Font = pc.FontName;
+            terminal.Font = putty.FontName;
 
-            tc.FontSize = Convert.ToInt32(pc.FontSize);
+            terminal.FontSize = Convert.ToInt32(putty.FontSize);
 
-            tc.AfterConnectMacros = pc.Scripting;
-            tc.AfterConnectMacroDelay = pc.ScriptingDelay;
-            tc.AfterConnectMacroEnterAfterCommand = pc.ScriptingEnterAfterCommand;
-            tc.OverrideTerminalName = pc.TerminalName;
+            terminal.AfterConnectMacros = putty.Scripting;
+            terminal.AfterConnectMacroDelay = putty.ScriptingDelay;
+            terminal.AfterConnectMacroEnterAfterCommand = putty.ScriptingEnterAfterCommand;
+            terminal.OverrideTerminalName = putty.TerminalName;
 
             // The encoding is changed only when the lowercased name contains this marker;
             // otherwise the default is kept.
-            if (pc.TelnetEncoding.ToLowerInvariant().Contains(StringsIds.Get(22081)))
+            if (putty.TelnetEncoding.ToLowerInvariant().Contains(StringsIds.Get(22081)))
             {
-                tc.Encoding = TerminalEncoding.UTF_8;
+                terminal.Encoding = TerminalEncoding.UTF_8;
             }
 
-            tc.AutoWrap = pc.AutoWrap == TelnetAutoWrapMode.On ? TerminalAutoWrap.On : TerminalAutoWrap.Off;
-            tc.LocalEcho = pc.LocalEcho ? TerminalLocalEcho.On : TerminalLocalEcho.Auto;
+            terminal.AutoWrap = putty.AutoWrap == TelnetAutoWrapMode.On ? TerminalAutoWrap.On : TerminalAutoWrap.Off;
+            terminal.LocalEcho = putty.LocalEcho ? TerminalLocalEcho.On : TerminalLocalEcho.Auto;
 
-            tc.ForceNonDestructiveBackspace = pc.ForceNonDestructiveBackspace;
-            tc.ImplicitCRinLF = pc.ImplicitCarriageReturnInLineFeed;
-            tc.MaxScrollbackLines = pc.HistoryMaxLength;
-            tc.CursorKeyMode = pc.CursorKeyMode == TelnetCursorKeyMode.Application ? TerminalCursorKeyMode.Application : TerminalCursorKeyMode.Normal;
-            tc.BackspaceKeyMode = pc.BackspaceSequence == TelnetBackspaceSequence.Del ? TerminalBackspaceKeyMode.ControlQuestionMark : TerminalBackspaceKeyMode.ControlH;
-            tc.HomeEndKeyMode = pc.HomeEndKeysMode == TelnetHomeEndKeysMode.Standard ? TerminalHomeEndKeyMode.Standard : TerminalHomeEndKeyMode.Rxvt;
+            terminal.ForceNonDestructiveBackspace = putty.ForceNonDestructiveBackspace;
+            terminal.ImplicitCRinLF = putty.ImplicitCarriageReturnInLineFeed;
+            terminal.MaxScrollbackLines = putty.HistoryMaxLength;
+            terminal.CursorKeyMode = putty.CursorKeyMode == TelnetCursorKeyMode.Application ? TerminalCursorKeyMode.Application : TerminalCursorKeyMode.Normal;
+            terminal.BackspaceKeyMode = putty.BackspaceSequence == TelnetBackspaceSequence.Del ? TerminalBackspaceKeyMode.ControlQuestionMark : TerminalBackspaceKeyMode.ControlH;
+            terminal.HomeEndKeyMode = putty.HomeEndKeysMode == TelnetHomeEndKeysMode.Standard ? TerminalHomeEndKeyMode.Standard : TerminalHomeEndKeyMode.Rxvt;
 
-            switch (pc.FunctionKeysMode)
+            switch (putty.FunctionKeysMode)
             {
                 case TelnetFunctionKeysMode.Linux:
-                    tc.FunctionKeysMode = TerminalFunctionKeysMode.Linux;
+                    terminal.FunctionKeysMode = TerminalFunctionKeysMode.Linux;
                     break;
                 case TelnetFunctionKeysMode.XtermR6:
-                    tc.FunctionKeysMode = TerminalFunctionKeysMode.XtermR6;
+                    terminal.FunctionKeysMode = TerminalFunctionKeysMode.XtermR6;
                     break;
                 case TelnetFunctionKeysMode.VT400:
-                    tc.FunctionKeysMode = TerminalFunctionKeysMode.VT400;
+                    terminal.FunctionKeysMode = TerminalFunctionKeysMode.VT400;
                     break;
                 case TelnetFunctionKeysMode.VT100Plus:
-                    tc.FunctionKeysMode = TerminalFunctionKeysMode.VT100Plus;
+                    terminal.FunctionKeysMode = TerminalFunctionKeysMode.VT100Plus;
                     break;
                 case TelnetFunctionKeysMode.Sco:
-                    tc.FunctionKeysMode = TerminalFunctionKeysMode.SCO;
+                    terminal.FunctionKeysMode = TerminalFunctionKeysMode.SCO;
                     break;
             }
 
             // Any font other than this one switches FontMode to Override, so the copied font and
             // size are actually used.
-            if (pc.FontName != StringsIds.Get(22092)) 
+            if (putty.FontName != StringsIds.Get(22092)) 
             {
-                tc.FontMode = TerminalFontMode.Override;
-                tc.Font = pc.FontName; 
-                tc.FontSize = Convert.ToInt32(pc.FontSize);
+                terminal.FontMode = TerminalFontMode.Override;
+                terminal.Font = putty.FontName; 
+                terminal.FontSize = Convert.ToInt32(putty.FontSize);
             }
 
             // Converted sessions always stay open after the remote side disconnects.
-            tc.CloseOnDisconnect = false;
+            terminal.CloseOnDisconnect = false;
 
 
-            return tc;
+            return terminal;
         }
     }
 }
