@@ -46,43 +46,43 @@ namespace Daldevel.RemoteDesktopManager
 
 
 
-		private void FillNotificationInfo(Connection[] connections, ConnectionDataSourceDestination dest, List<NotificationInfo> notiInfoList)
+		private void FillNotificationInfo(Connection[] connections, ConnectionDataSourceDestination destination, List<NotificationInfo> notifications)
 		{
 			for (int i = 0; i < connections.Length; i++)
 			{
-				Connection con = connections[i];
-				NotificationInfo noti = null;
+				Connection connection = connections[i];
+				NotificationInfo notification = null;
 
-				if (con == null)
+				if (connection == null)
 				{
 					continue;
 				}
 
 				// Expired is checked first, so an entry that is both expired and expiring yields
 				// only the critical alert.
-				if (ConnectionStatusManager.IsExpired(con) || con.IsExpired)
+				if (ConnectionStatusManager.IsExpired(connection) || connection.IsExpired)
 				{
-					noti = this.CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredEntry, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, Kernel.ImageService.GetSmallImage(con));
+					notification = this.CreateNotificationInfo(Properties.MsgResources.NotiticationExpiredEntry, NotificationInfoType.Expiration, NotificationInfoLevel.Critical, Kernel.ImageService.GetSmallImage(connection));
 				}
-				else if (ConnectionStatusManager.IsExpiring(con))
+				else if (ConnectionStatusManager.IsExpiring(connection))
 				{
-					noti = this.CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringEntry, NotificationInfoType.Expiration, NotificationInfoLevel.Info, Kernel.ImageService.GetSmallImage(con));
+					notification = this.CreateNotificationInfo(Properties.MsgResources.NotiticationExpiringEntry, NotificationInfoType.Expiration, NotificationInfoLevel.Info, Kernel.ImageService.GetSmallImage(connection));
 					// Only the expiring alert carries a day count; expired alerts leave Days
 					// unset.
-					noti.Days = ConnectionStatusManager.GetExpirationDays(con);
+					notification.Days = ConnectionStatusManager.GetExpirationDays(connection);
 				}
 
 				// Entries neither expired nor expiring get no alert.
-				if (noti == null)
+				if (notification == null)
 				{
 					continue;
 				}
 
-				noti.Date = con.MetaInformation.Expiration;
-				noti.SourceName = con.NameFormatted;
-				noti.Connection = con;
-				noti.SourceDestination = dest;
-				notiInfoList.Add(noti);
+				notification.Date = connection.MetaInformation.Expiration;
+				notification.SourceName = connection.NameFormatted;
+				notification.Connection = connection;
+				notification.SourceDestination = destination;
+				notifications.Add(notification);
 			}
 
 		}

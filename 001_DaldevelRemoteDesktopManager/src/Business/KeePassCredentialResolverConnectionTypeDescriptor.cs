@@ -50,14 +50,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		{
 			string keepassDatabase;
 			string password;
-			KeePassMode kPMode;
+			KeePassMode keePassMode;
 			string keyfile;
 			KeePassAccount keePassAccount = null;
-			string str1;
+			string enteredPassword;
 			bool openFromUrl;
 			string empty1;
 			string empty2;
-			kPMode = default(KeePassMode);
+			keePassMode = default(KeePassMode);
 			// The account-wide settings apply only when the credential asks for them and policy
 			// allows it; otherwise the credential's own database, keyfile and password are used.
 			if (credentials.Credentials.KeePassUseMyAccountSettings && !PolicyManager.Policy.DisableMyAccountSettings)
@@ -92,7 +92,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 					{
 						KeePassSettings keePassSetting = new KeePassSettings()
 						{
-							Mode = kPMode,
+							Mode = keePassMode,
 							Database = keepassDatabase,
 							Password = Encoding.UTF8.GetString(Managed.DecryptWithKey(KeePassManager.PasswordCache[credentials.ID], Encoding.UTF8.GetBytes("KeePasswordPasswordCache"), null)),
 							Keyfile = keyfile,
@@ -119,18 +119,18 @@ namespace Daldevel.RemoteDesktopManager.Business
 							return new CredentialDynamicParameterBrowseResult(true, keePassAccount.ID, KeePassManager.Normalize(keePassAccount.Name));
 						}
 					}
-					str1 = UIService.ShowLoginPassword(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_KeePass, ImageResources.DashboardKeepassLarge, null);
+					enteredPassword = UIService.ShowLoginPassword(Daldevel.RemoteDesktopManager.Properties.BusinessResources.CredentialResolverConnectionType_KeePass, ImageResources.DashboardKeepassLarge, null);
 					// An empty or dismissed prompt counts as a cancel.
-					if (string.IsNullOrEmpty(str1))
+					if (string.IsNullOrEmpty(enteredPassword))
 					{
 						return new CredentialDynamicParameterBrowseResult(false);
 					}
-					password = str1;
+					password = enteredPassword;
 				}
 			}
 			KeePassSettings keePassSetting1 = new KeePassSettings()
 			{
-				Mode = kPMode,
+				Mode = keePassMode,
 				Database = keepassDatabase,
 				Password = password,
 				Keyfile = keyfile,

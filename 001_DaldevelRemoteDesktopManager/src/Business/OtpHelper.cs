@@ -537,10 +537,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             string username = string.Empty;
             // The account name is the text after the first colon in the path. With "/Site:alice"
             // this gives "alice"; a path without a colon leaves the name empty.
-            int num = uri.AbsolutePath.IndexOf(':');
-            if (num > -1)
+            int colonIndex = uri.AbsolutePath.IndexOf(':');
+            if (colonIndex > -1)
             {
-                username = uri.AbsolutePath.Substring(num + 1);
+                username = uri.AbsolutePath.Substring(colonIndex + 1);
             }
 
             string issuer = string.Empty;
@@ -549,46 +549,46 @@ namespace Daldevel.RemoteDesktopManager.Business
                 issuer = nameValueCollection[QueryParameters.Issuer];
             }
 
-            int num2 = 6;
-            int num3;
+            int digits = 6;
+            int parsedDigits;
             // Any digits value other than 8 later collapses to six digits through ToOTPCodeSize;
             // for example digits=7 gives 6.
-            if (int.TryParse(nameValueCollection[QueryParameters.Digits], out num3))
+            if (int.TryParse(nameValueCollection[QueryParameters.Digits], out parsedDigits))
             {
-                num2 = num3;
+                digits = parsedDigits;
             }
 
-            int num4 = 30;
-            int num5;
+            int period = 30;
+            int parsedPeriod;
             // The period is not checked for range, so 0 or a negative value from the URI is stored
             // as given.
-            if (int.TryParse(nameValueCollection[QueryParameters.Period], out num5))
+            if (int.TryParse(nameValueCollection[QueryParameters.Period], out parsedPeriod))
             {
-                num4 = num5;
+                period = parsedPeriod;
             }
 
-            string text = "SHA1";
+            string algorithm = "SHA1";
             if (nameValueCollection[QueryParameters.Algorithm] != null)
             {
-                text = nameValueCollection[QueryParameters.Algorithm];
+                algorithm = nameValueCollection[QueryParameters.Algorithm];
             }
 
-            string text2 = null;
+            string secret = null;
             if (nameValueCollection[QueryParameters.Secret] != null)
             {
-                text2 = nameValueCollection[QueryParameters.Secret];
+                secret = nameValueCollection[QueryParameters.Secret];
                 // The secret is decoded only when it still contains percent escapes; otherwise it
                 // is kept as it was parsed from the query.
-                if (text2.Contains("%"))
-                    text2 = HtmlUtils.UrlDecode(text2);
+                if (secret.Contains("%"))
+                    secret = HtmlUtils.UrlDecode(secret);
             }
 
             return new OTPInfo
             {
-                Key = text2,
-                CodeSize = ToOTPCodeSize(num2),
-                TimeStep = num4,
-                HashAlgorithm = ToOTPHashAlgorithm(text),
+                Key = secret,
+                CodeSize = ToOTPCodeSize(digits),
+                TimeStep = period,
+                HashAlgorithm = ToOTPHashAlgorithm(algorithm),
                 QRCodeAccountName = username,
                 QRCodeApplicationName = issuer
             };

@@ -237,15 +237,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             var list = new List<OpenedConnection>();
             // plink processes are listed first, then putty. Null or empty results are skipped, so
             // the returned array is never null, only empty.
-            var cons = GetOpenedConnectionsFromProcess(PLINK_PROCESS_NAME);
+            var openedConnections = GetOpenedConnectionsFromProcess(PLINK_PROCESS_NAME);
 
-            if (!ArrayUtils.IsNullOrEmpty(cons))
-                list.AddRange(cons);
+            if (!ArrayUtils.IsNullOrEmpty(openedConnections))
+                list.AddRange(openedConnections);
 
-            cons = GetOpenedConnectionsFromProcess(PUTTY_PROCESS_NAME);
+            openedConnections = GetOpenedConnectionsFromProcess(PUTTY_PROCESS_NAME);
 
-            if (!ArrayUtils.IsNullOrEmpty(cons))
-                list.AddRange(cons);
+            if (!ArrayUtils.IsNullOrEmpty(openedConnections))
+                list.AddRange(openedConnections);
 
             return list.ToArray();
         }

@@ -1077,15 +1077,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
 
             // Each public string property of the instance may appear in value as %Name%, matched
             // without regard to case. A null property is replaced with an empty string.
-            foreach (var inst in from inst in instance.GetType().GetProperties() where typeof(string).IsAssignableFrom(inst.PropertyType) select inst)
+            foreach (var property in from property in instance.GetType().GetProperties() where typeof(string).IsAssignableFrom(property.PropertyType) select property)
             {
-                var text = (string) inst.GetValue(instance);
+                var text = (string) property.GetValue(instance);
                 if (text == null)
                     text = string.Empty;
 
                 // The property value is used as a Regex replacement string, so a "$" inside it is
                 // read as a substitution token and not copied literally.
-                replaced = Regex.Replace(replaced, "%" + inst.Name + "%", text, RegexOptions.IgnoreCase);
+                replaced = Regex.Replace(replaced, "%" + property.Name + "%", text, RegexOptions.IgnoreCase);
             }
 
             return replaced;

@@ -87,32 +87,32 @@ namespace Daldevel.RemoteDesktopManager.Business.Helpers.ScreenConnect
 
             this.HostName = session["Name"].ToString();
 
-            this.SessionID = (string)session["sss"]["s"];
+            this.SessionID = (string)session[ScreenConnectConsts.SessionSummary][ScreenConnectConsts.SessionID];
 
             if (server.ServerVersion >= 4)
             {
-                this.SessionName = (string)session["sss"]["i"];
+                this.SessionName = (string)session[ScreenConnectConsts.SessionSummary][ScreenConnectConsts.SessionNameV4];
             }
             else
             {
-                this.SessionName = (string)session["sss"]["t"];
+                this.SessionName = (string)session[ScreenConnectConsts.SessionSummary][ScreenConnectConsts.SessionName];
             }
 
             var version = this.Server.ServerName.Split(new[] { "://" }, StringSplitOptions.None)[1].Split(new[] { ":" }, StringSplitOptions.None)[0];
 
             if (System.Version.Parse(version) >= new System.Version(6, 6))
             {
-                this.SessionToken = Convert.ToBase64String(session["sss"]["n"].ToObject<byte[]>());
+                this.SessionToken = Convert.ToBase64String(session[ScreenConnectConsts.SessionSummary][ScreenConnectConsts.SessionToken].ToObject<byte[]>());
             }
             else
             {
-                this.SessionToken = (string)session["sss"]["n"];
+                this.SessionToken = (string)session[ScreenConnectConsts.SessionSummary][ScreenConnectConsts.SessionToken];
             }
 
-            if (session["hcc"] != null && session["gcc"] != null)
+            if (session[ScreenConnectConsts.HostConnected] != null && session[ScreenConnectConsts.GuestConnected] != null)
             {
-                HostConnected = session["hcc"].ToString() == "true";
-                GuestConnected = session["gcc"].ToString() == "true";
+                HostConnected = session[ScreenConnectConsts.HostConnected].ToString() == "true";
+                GuestConnected = session[ScreenConnectConsts.GuestConnected].ToString() == "true";
             }
             else
             {
