@@ -156,16 +156,15 @@ public class ConvertToDataEntryRefactoring : RefactoringAction
 
         // Never returns null, so this check never fails. An empty array still gives true even when
         // nothing was converted.
-        Connection[] array = ConvertMultipleConnections(connections);
-        if (array == null)
+        Connection[] convertedConnections = ConvertMultipleConnections(connections);
+        if (convertedConnections == null)
         {
             return false;
         }
 
-        Connection[] array2 = array;
-        for (int i = 0; i < array2.Length; i++)
+        for (int i = 0; i < convertedConnections.Length; i++)
         {
-            Connection converted = array2[i];
+            Connection converted = convertedConnections[i];
             MarkAsEdited(converted);
         }
 
@@ -210,8 +209,7 @@ public class ConvertToDataEntryRefactoring : RefactoringAction
     private static Connection[] ConvertMultipleConnections(Connection[] arrConnections)
     {
         List<Connection> list = new List<Connection>();
-        Connection[] array = arrConnections;
-        foreach (Connection connection in array)
+        foreach (Connection connection in arrConnections)
         {
             global::RemoteDesktopManager.AddOn.CredentialInfo credentials = RefactoringAction.GetCredentials(connection);
             if (credentials.IsEmpty)

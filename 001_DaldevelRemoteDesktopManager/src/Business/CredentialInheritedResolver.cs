@@ -291,9 +291,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 if (PrivateKeyManager.IsExternalCredential(internalConnection) == false)
                 {
-                    Connection connection2 = connection.Clone(true, true);
+                    Connection connectionCopy = connection.Clone(true, true);
 
-                    credentialResolved = CredentialTypeManager.GetCredentialResolved(connection2, internalConnection.ID.ToString(), CredentialRepositoryDestination.None, CredentialResolveMode, null, null);
+                    credentialResolved = CredentialTypeManager.GetCredentialResolved(connectionCopy, internalConnection.ID.ToString(), CredentialRepositoryDestination.None, CredentialResolveMode, null, null);
 
                     dataPrivateKey = new DataPrivateKey();
 

@@ -42,13 +42,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                string text = Env(ConnectionService.DataSource.BackupFileName);
-                string text2 = Env(ConnectionService.DataSource.BackupDirectory);
-                if (string.IsNullOrEmpty(text))
+                string fileName = Env(ConnectionService.DataSource.BackupFileName);
+                string directory = Env(ConnectionService.DataSource.BackupDirectory);
+                if (string.IsNullOrEmpty(fileName))
                 {
                     return false;
                 }
-                if (string.IsNullOrEmpty(text2))
+                if (string.IsNullOrEmpty(directory))
                 {
                     return false;
                 }

@@ -297,24 +297,24 @@ namespace Daldevel.RemoteDesktopManager.Business
             // the entry itself last when it is a group; that is why the search starts at the end
             // of the array.
             Connection[] inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
-            int num = inheritedGroups.Length;
+            int groupCount = inheritedGroups.Length;
             // A saved group appears in its own inherited list, so its last element is skipped to
             // avoid reading the group's own Inherit value. A new group is not in the list yet, so
             // nothing is skipped.
             if (connection.ConnectionType == ConnectionType.Group && !isNewEntry)
             {
-                num--;
+                groupCount--;
             }
 
-            // If num is 0, for example for a group that has no parent groups, the loop does not
+            // If groupCount is 0, for example for a group that has no parent groups, the loop does not
             // run and the default is returned.
-            for (int index = num - 1; index > -1; index--)
+            for (int index = groupCount - 1; index > -1; index--)
             {
-                Connection connection2 = inheritedGroups[index];
-                if (connection2 != null &&
-                    connection2.OTP.CombineMode != OTPCombineMode.Inherit)
+                Connection group = inheritedGroups[index];
+                if (group != null &&
+                    group.OTP.CombineMode != OTPCombineMode.Inherit)
                 {
-                    return connection2.OTP.CombineMode;
+                    return group.OTP.CombineMode;
                 }
             }
 
@@ -343,19 +343,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             Connection[] inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
-            int num = inheritedGroups.Length;
+            int groupCount = inheritedGroups.Length;
             if (connection.ConnectionType == ConnectionType.Group && !isNewEntry)
             {
-                num--;
+                groupCount--;
             }
 
-            for (int index = num - 1; index > -1; index--)
+            for (int index = groupCount - 1; index > -1; index--)
             {
-                Connection connection2 = inheritedGroups[index];
-                if (connection2 != null &&
-                    connection2.OTP.SourceMode != CredentialSourceMode.Inherited)
+                Connection group = inheritedGroups[index];
+                if (group != null &&
+                    group.OTP.SourceMode != CredentialSourceMode.Inherited)
                 {
-                    return connection2;
+                    return group;
                 }
             }
 
@@ -376,19 +376,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             Connection[] inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
-            int num = inheritedGroups.Length;
+            int groupCount = inheritedGroups.Length;
             if (connection.ConnectionType == ConnectionType.Group && !isNewEntry)
             {
-                num--;
+                groupCount--;
             }
 
-            for (int index = num - 1; index > -1; index--)
+            for (int index = groupCount - 1; index > -1; index--)
             {
-                Connection connection2 = inheritedGroups[index];
-                if (connection2 != null &&
-                    connection2.OTP.SourceMode != CredentialSourceMode.Inherited)
+                Connection group = inheritedGroups[index];
+                if (group != null &&
+                    group.OTP.SourceMode != CredentialSourceMode.Inherited)
                 {
-                    return connection2.OTP.SourceMode;
+                    return group.OTP.SourceMode;
                 }
             }
 
@@ -463,37 +463,37 @@ namespace Daldevel.RemoteDesktopManager.Business
                     return inheritedOTPConnection;
                 case CredentialSourceMode.PrivateVaultSearch:
                 {
-                    Connection connection2 = null;
-                    string text = inheritedOTPConnection.OTP.PrivateVaultSearchString;
-                    if (!string.IsNullOrEmpty(text))
+                    Connection otpCredential = null;
+                    string searchString = inheritedOTPConnection.OTP.PrivateVaultSearchString;
+                    if (!string.IsNullOrEmpty(searchString))
                     {
-                        text = VariableManager.ReplaceVariables(text, inheritedOTPConnection, 0, true);
+                        searchString = VariableManager.ReplaceVariables(searchString, inheritedOTPConnection, 0, true);
                         PrivateSearchStringResult privateSearchStringResult =
-                            PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential,
+                            PrivateConnectionManager.FindConnectionIDByName(searchString, ConnectionType.Credential,
                                 CredentialResolverConnectionType.OTP);
                         // When the search finds nothing, FindConnection is called with null, and
                         // the shown code expects it to return null rather than throw.
-                        connection2 = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateSearchStringResult != null
+                        otpCredential = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateSearchStringResult != null
                                 ? privateSearchStringResult.GetConnectionID(false)
                                 : null);
                     }
 
                     // A hit is returned without prompting; with ignorePrompts, a miss returns null
                     // silently.
-                    if (connection2 != null || ignorePrompts)
-                        return connection2;
+                    if (otpCredential != null || ignorePrompts)
+                        return otpCredential;
 
                     if (!UIService.ShowConfirmationMessage(
                             string.Format(
                                 MsgResources
                                     .UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry,
-                                text)))
+                                searchString)))
                         return null;
                     // A null selection, meaning the picker was cancelled, is returned as null.
-                    connection2 = SelectPrivateVaultOTPCredential(EngineCurrencyManager.PrivateVaultEngine.OTPCredentials);
-                    if (connection2 == null)
+                    otpCredential = SelectPrivateVaultOTPCredential(EngineCurrencyManager.PrivateVaultEngine.OTPCredentials);
+                    if (otpCredential == null)
                         return null;
-                    return connection2;
+                    return otpCredential;
                 }
                 default:
                     return null;
@@ -678,14 +678,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                     if (string.IsNullOrEmpty(inheritedOTPConnection.OTP.ConnectionID))
                         return true;
 
-                    Connection connection2;
+                    Connection otpCredential;
                     if (inheritedOTPConnection.OTP.ConnectionID.ToGuid() == Guid.Empty)
                     {
                         // The empty GUID means the user picks a credential now, and closing the
                         // picker is reported as Cancelled.
-                        connection2 =
+                        otpCredential =
                             SelectDataSourceOTPCredential(EngineCurrencyManager.DataSourceEngine.OTPCredentials);
-                        if (connection2 == null)
+                        if (otpCredential == null)
                         {
                             status = OTPResultStatus.Cancelled;
                             return false;
@@ -693,17 +693,17 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                     else
                     {
-                        connection2 = EngineCurrencyManager.DataSourceEngine.FindConnection(inheritedOTPConnection.OTP.ConnectionID);
+                        otpCredential = EngineCurrencyManager.DataSourceEngine.FindConnection(inheritedOTPConnection.OTP.ConnectionID);
                     }
 
                     // A link pointing to an entry that no longer exists is not an error here and
                     // succeeds with a null info.
-                    if (connection2 == null)
+                    if (otpCredential == null)
                         return true;
 
                     // The user must have execute rights on the linked credential before its key is
                     // read; otherwise the status is Denied, which GetErrorMessage explains.
-                    if (!SecurityRoleManager.CanExecute(connection2))
+                    if (!SecurityRoleManager.CanExecute(otpCredential))
                     {
                         status = OTPResultStatus.Denied;
                         return false;
@@ -711,7 +711,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                     // Resolving the linked entry can recurse into that entry's own OTP settings,
                     // so a chain of links is followed.
-                    otpInfo = GetOTPInfo(connection2, out OTPResultStatus? otpResultStatus, false);
+                    otpInfo = GetOTPInfo(otpCredential, out OTPResultStatus? otpResultStatus, false);
                     if (otpResultStatus.HasValue && otpResultStatus.Value != OTPResultStatus.Success)
                     {
                         status = otpResultStatus.Value;
@@ -725,12 +725,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                     if (string.IsNullOrEmpty(inheritedOTPConnection.OTP.ConnectionID))
                         return true;
 
-                    Connection connection2;
+                    Connection otpCredential;
                     if (inheritedOTPConnection.OTP.ConnectionID.ToGuid() == Guid.Empty)
                     {
-                        connection2 =
+                        otpCredential =
                             SelectPrivateVaultOTPCredential(EngineCurrencyManager.PrivateVaultEngine.OTPCredentials);
-                        if (connection2 == null)
+                        if (otpCredential == null)
                         {
                             status = OTPResultStatus.Cancelled;
                             return false;
@@ -738,20 +738,20 @@ namespace Daldevel.RemoteDesktopManager.Business
                     }
                     else
                     {
-                        connection2 = EngineCurrencyManager.PrivateVaultEngine.FindConnection(inheritedOTPConnection
+                        otpCredential = EngineCurrencyManager.PrivateVaultEngine.FindConnection(inheritedOTPConnection
                             .OTP.ConnectionID);
                     }
 
-                    if (connection2 == null)
+                    if (otpCredential == null)
                         return true;
 
-                    if (!SecurityRoleManager.CanExecute(connection2))
+                    if (!SecurityRoleManager.CanExecute(otpCredential))
                     {
                         status = OTPResultStatus.Denied;
                         return false;
                     }
 
-                    otpInfo = GetOTPInfo(connection2, out OTPResultStatus? otpResultStatus, false);
+                    otpInfo = GetOTPInfo(otpCredential, out OTPResultStatus? otpResultStatus, false);
                     if (otpResultStatus.HasValue && otpResultStatus.Value != OTPResultStatus.Success)
                     {
                         status = otpResultStatus.Value;
@@ -772,12 +772,12 @@ namespace Daldevel.RemoteDesktopManager.Business
                                 VariableManager.ReplaceVariables(inheritedOTPConnection.CredentialPrivateVaultSearchString,
                                     inheritedOTPConnection, 0, true), ConnectionType.Credential,
                                 CredentialResolverConnectionType.Default);
-                        string text = privateSearchStringResult != null
+                        string connectionId = privateSearchStringResult != null
                             ? privateSearchStringResult.GetConnectionID(true)
                             : null;
                         // A search that finds nothing fails with status left as Success; the debug
                         // log is written only when the search itself returned no result object.
-                        if (text == null)
+                        if (connectionId == null)
                         {
                             if (privateSearchStringResult == null)
                             {
@@ -788,7 +788,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                             return false;
                         }
 
-                        inheritedOTPConnection.PersonalConnectionID = text;
+                        inheritedOTPConnection.PersonalConnectionID = connectionId;
                     }
 
                     CredentialInfo credentialResolved = CredentialTypeManager.GetCredentialResolved(
@@ -813,42 +813,42 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
                 case CredentialSourceMode.PrivateVaultSearch:
                 {
-                    Connection connection2 = null;
-                    string text = inheritedOTPConnection.OTP.PrivateVaultSearchString;
-                    if (!string.IsNullOrEmpty(text))
+                    Connection otpCredential = null;
+                    string searchString = inheritedOTPConnection.OTP.PrivateVaultSearchString;
+                    if (!string.IsNullOrEmpty(searchString))
                     {
-                        text = VariableManager.ReplaceVariables(text, inheritedOTPConnection, 0, true);
+                        searchString = VariableManager.ReplaceVariables(searchString, inheritedOTPConnection, 0, true);
                         PrivateSearchStringResult privateSearchStringResult =
-                            PrivateConnectionManager.FindConnectionIDByName(text, ConnectionType.Credential,
+                            PrivateConnectionManager.FindConnectionIDByName(searchString, ConnectionType.Credential,
                                 CredentialResolverConnectionType.OTP);
-                        connection2 = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateSearchStringResult != null
+                        otpCredential = EngineCurrencyManager.PrivateVaultEngine.FindConnection(privateSearchStringResult != null
                             ? privateSearchStringResult.GetConnectionID(false)
                             : null);
                     }
 
                     // Unlike GetLinkedOTPEntry, this always asks the user when the search misses,
                     // and both a declined question and an empty selection give Cancelled.
-                    if (connection2 == null)
+                    if (otpCredential == null)
                     {
                         if (!UIService.ShowConfirmationMessage(
                                 string.Format(
                                     MsgResources
                                         .UnableToFindThePrivateVaultOTPCredentialEntryXDoYouWantToSelectAnotherOTPCredentialEntry,
-                                    text)))
+                                    searchString)))
                         {
                             status = OTPResultStatus.Cancelled;
                             return false;
                         }
 
-                        connection2 = SelectPrivateVaultOTPCredential(EngineCurrencyManager.PrivateVaultEngine.OTPCredentials);
-                        if (connection2 == null)
+                        otpCredential = SelectPrivateVaultOTPCredential(EngineCurrencyManager.PrivateVaultEngine.OTPCredentials);
+                        if (otpCredential == null)
                         {
                             status = OTPResultStatus.Cancelled;
                             return false;
                         }
                     }
 
-                    otpInfo = GetOTPInfo(connection2, out OTPResultStatus? otpResultStatus, false);
+                    otpInfo = GetOTPInfo(otpCredential, out OTPResultStatus? otpResultStatus, false);
                     if (otpResultStatus.HasValue && otpResultStatus.Value != OTPResultStatus.Success)
                     {
                         status = otpResultStatus.Value;

@@ -37,7 +37,7 @@ namespace Daldevel.RemoteDesktopManager.Business.CsvFormat
 
                 string[] header = GenericLoginCsvImporter.GetNewHeader(csv.Header, false);
 
-                if (!Containss(header, "Host"))
+                if (!ContainsIgnoreCase(header, "Host"))
                 {
                     errorMessage = MsgResources.InvalidCsvFormatNoHostFieldFound;
                     return false;
@@ -116,24 +116,22 @@ namespace Daldevel.RemoteDesktopManager.Business.CsvFormat
                                 ConnectionTypeService.SetHostPassword(connection, password);
                             }
 
-                            string[] array = header;
-
-                            for (int j = 0; j < array.Length; j++)
+                            for (int j = 0; j < header.Length; j++)
                             {
-                                string sys = array[j];
+                                string column = header[j];
                                 string prefix;
                                 string propertyName;
 
-                                if (sys.IndexOf('.') != -1)
+                                if (column.IndexOf('.') != -1)
                                 {
-                                    string[] array2 = sys.Split('.');
-                                    prefix = array2[0];
-                                    propertyName = array2[1];
+                                    string[] parts = column.Split('.');
+                                    prefix = parts[0];
+                                    propertyName = parts[1];
                                 }
                                 else
                                 {
                                     prefix = string.Empty;
-                                    propertyName = sys;
+                                    propertyName = column;
                                 }
 
                                 if (string.IsNullOrEmpty(prefix) && ignore_header.Contains<string>(propertyName))
@@ -141,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.Business.CsvFormat
                                     continue;
                                 }
 
-                                string data = CsvPasswordImporter.GetData(csv_row, header, sys);
+                                string data = CsvPasswordImporter.GetData(csv_row, header, column);
 
                                 if (!string.IsNullOrEmpty(data))
                                 {
@@ -211,11 +209,11 @@ namespace Daldevel.RemoteDesktopManager.Business.CsvFormat
 
             return connection.Clone(false, true);
         }
-        private static bool Containss(IEnumerable<string> sources, string search)
+        private static bool ContainsIgnoreCase(IEnumerable<string> sources, string search)
         {
-            foreach (string sys in sources)
+            foreach (string source in sources)
             {
-                if (sys.ToLower() == search.ToLower())
+                if (source.ToLower() == search.ToLower())
                 {
                     return true;
                 }

@@ -131,22 +131,22 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                 JObject jObject = SecretServerManager.TryParseContent(restResponse, SecretServerAPIContext.Token);
                 if (jObject != null)
                 {
-                    JToken jToken = jObject["access_token"];
-                    string text = (jToken != null) ? jToken.ToString() : null;
-                    if (text == null)
+                    JToken accessTokenToken = jObject["access_token"];
+                    string accessToken = (accessTokenToken != null) ? accessTokenToken.ToString() : null;
+                    if (accessToken == null)
                     {
-                        text = string.Empty;
+                        accessToken = string.Empty;
                     }
-                    JToken jToken2 = jObject["token_type"];
-                    string text2 = (jToken2 != null) ? jToken2.ToString() : null;
-                    if (text2 == null)
+                    JToken tokenTypeToken = jObject["token_type"];
+                    string tokenType = (tokenTypeToken != null) ? tokenTypeToken.ToString() : null;
+                    if (tokenType == null)
                     {
-                        text2 = string.Empty;
+                        tokenType = string.Empty;
                     }
                     // A response without access_token or token_type still produces an
                     // authenticator, with empty strings in their place, and it is cached like a
                     // valid one.
-                    Authenticator = new OAuth2AuthorizationRequestHeaderAuthenticator(text, text2);
+                    Authenticator = new OAuth2AuthorizationRequestHeaderAuthenticator(accessToken, tokenType);
                     // The authenticator is registered only after a successful parse, so later
                     // calls without a forced refresh pick it up instead of signing in again.
                     SecretServerManager.AddAuthenticator(this);
