@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.Business
     public class ModifiedSinceResponse
     {
         private string body;
-        private bool flag;
+        private bool bodyDecoded;
         private byte[] byteArray;
         private DateTime lastModified;
         private HttpStatusCode statusCode;
@@ -17,13 +17,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get
             {
-                // Decoding runs at most once; flag is set before decoding, so after a failure Body
+                // Decoding runs at most once; bodyDecoded is set before decoding, so after a failure Body
                 // stays null and is not retried.
-                if (!this.flag)
+                if (!this.bodyDecoded)
                 {
                     try
                     {
-                        this.flag = true;
+                        this.bodyDecoded = true;
                         // Decodes whatever ByteArray holds at first access; setting ByteArray
                         // later does not refresh Body.
                         this.body = System.Text.Encoding.UTF8.GetString(ByteArray);

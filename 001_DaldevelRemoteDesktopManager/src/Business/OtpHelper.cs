@@ -189,11 +189,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 }
 
                 // Only Eight maps to 8 digits; every other code size gives 6.
-                int num = 6;
+                int digits = 6;
                 switch (codeSize)
                 {
                     case OTPCodeSize.Eight:
-                        num = 8;
+                        digits = 8;
                         break;
                 }
 
@@ -203,11 +203,11 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Totp totp = null;
                 if (ValidateBase32(key))
                 {
-                    totp = new Totp(Base32Encoder.Decode(key), step, otpHashMode, num, null);
+                    totp = new Totp(Base32Encoder.Decode(key), step, otpHashMode, digits, null);
                 }
                 else if (ValidateBase64(key))
                 {
-                    totp = new Totp(System.Convert.FromBase64String(key), step, otpHashMode, num, null);
+                    totp = new Totp(System.Convert.FromBase64String(key), step, otpHashMode, digits, null);
                 }
 
                 // A key that is neither Base32 nor Base64 gives KeyInvalid rather than
@@ -1056,12 +1056,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         private static string GetLastPathSegment(string path)
         {
-            int num = path.LastIndexOf("/", StringComparison.InvariantCulture);
+            int slashIndex = path.LastIndexOf("/", StringComparison.InvariantCulture);
             // For "a/b/c" this returns "c". A path with no slash is returned unchanged, and a
             // trailing slash gives an empty string.
-            if (num < path.Length && num >= 0)
+            if (slashIndex < path.Length && slashIndex >= 0)
             {
-                path = path.Substring(num + 1);
+                path = path.Substring(slashIndex + 1);
             }
 
             return path;

@@ -163,21 +163,21 @@ namespace Daldevel.RemoteDesktopManager.Business
                     {
                         extension = "#" + extension;
                     }
-                    int num = commandLine.IndexOf(extension, StringComparison.Ordinal);
-                    if (num == -1)
+                    int markerIndex = commandLine.IndexOf(extension, StringComparison.Ordinal);
+                    if (markerIndex == -1)
                     {
                         return false;
                     }
                     int length = extension.Length;
                     // Everything after the first marker becomes the arguments; only one leading
                     // quote is then removed.
-                    args = commandLine.Substring(num + length, (commandLine.Length - num) - length).Trim();
+                    args = commandLine.Substring(markerIndex + length, (commandLine.Length - markerIndex) - length).Trim();
                     if (args.StartsWith("\""))
                     {
                         args = args.Substring(1, args.Length - 1).Trim();
                     }
                     // Keeps the text up to and including the marker, minus a leading quote.
-                    commandLine = commandLine.Substring(commandLine.StartsWith("\"") ? 1 : 0, (num + length) - (commandLine.StartsWith("\"") ? 1 : 0));
+                    commandLine = commandLine.Substring(commandLine.StartsWith("\"") ? 1 : 0, (markerIndex + length) - (commandLine.StartsWith("\"") ? 1 : 0));
                     return true;
                 }
             }

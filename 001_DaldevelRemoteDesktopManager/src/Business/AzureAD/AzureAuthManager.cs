@@ -208,13 +208,13 @@ namespace Daldevel.RemoteDesktopManager.Business.AzureAD
         /// </summary>
         static void CheckValidity(WebServerInfo serverInfo)
         {
-            bool flag = true;
+            bool isValid = true;
             
             if (string.IsNullOrEmpty(serverInfo.AzureADTenantID) || string.IsNullOrEmpty(serverInfo.AzureADClientID) || string.IsNullOrEmpty(serverInfo.AzureADResourceId) || string.IsNullOrEmpty(serverInfo.AzureADRedirectUri))
             {
-                flag = false;
+                isValid = false;
             }
-            Valid = flag;
+            Valid = isValid;
 
         }
     }

@@ -163,16 +163,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 		{
 			// A clone is marked against the current source so the incoming source's own dirty flag
 			// is not changed by the check.
-			bool flag = newDataSource.IsOfflineCacheDirty;
+			bool isDirty = newDataSource.IsOfflineCacheDirty;
 
-			if (!flag)
+			if (!isDirty)
 			{
 				BaseConnectionDataSource baseConnectionDataSource = newDataSource.Clone();
 				baseConnectionDataSource.OfflineCacheDirty(currentDataSource);
-				flag = baseConnectionDataSource.IsOfflineCacheDirty;
+				isDirty = baseConnectionDataSource.IsOfflineCacheDirty;
 			}
 
-			if (flag)
+			if (isDirty)
 			{
 				currentDataSource.Logoff(true, true);
 			}

@@ -296,9 +296,8 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                         {
                             result = Newtonsoft.Json.Linq.Extensions.Value<string>(jtokenError);
                         }
-                        string text = result;
 
-                        if (string.IsNullOrEmpty(text))
+                        if (string.IsNullOrEmpty(result))
                         {
                             JToken jtokenErrorDescription = jobject["error_description"];
                             if (jtokenErrorDescription == null)
@@ -314,7 +313,7 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                         }
                         else
                         {
-                            return text;
+                            return result;
                         }
                     }
                 }
@@ -537,17 +536,17 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
 
                 if (doubleLockCode == null)
                 {
-                    JToken jToken = currentJObject["useCode"];
-                    string text;
-                    if (jToken != null)
+                    JToken useCodeToken = currentJObject["useCode"];
+                    string useCode;
+                    if (useCodeToken != null)
                     {
-                        text = Newtonsoft.Json.Linq.Extensions.Value<string>(jToken);
+                        useCode = Newtonsoft.Json.Linq.Extensions.Value<string>(useCodeToken);
                     }
                     else
                     {
-                        text = null;
+                        useCode = null;
                     }
-                    doubleLockCode = text;
+                    doubleLockCode = useCode;
                 }
 
                 string code = doubleLockCode;
@@ -630,17 +629,17 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                 // Verify if filesecret is restrict, so we can prompt for the reason (or double lockcode)
                 if (doubleLockCode == null)
                 {
-                    JToken jToken = currentJObject["useCode"];
-                    string text;
-                    if (jToken != null)
+                    JToken useCodeToken = currentJObject["useCode"];
+                    string useCode;
+                    if (useCodeToken != null)
                     {
-                        text = Newtonsoft.Json.Linq.Extensions.Value<string>(jToken);
+                        useCode = Newtonsoft.Json.Linq.Extensions.Value<string>(useCodeToken);
                     }
                     else
                     {
-                        text = null;
+                        useCode = null;
                     }
-                    doubleLockCode = text;
+                    doubleLockCode = useCode;
                 }
 
                 string code = doubleLockCode;
@@ -922,33 +921,33 @@ namespace Daldevel.RemoteDesktopManager.Business.SecretServer
                 return false;
             }
 
-            string text;
-            JToken jToken = jObject["error"];
-            if (jToken == null)
+            string error;
+            JToken errorToken = jObject["error"];
+            if (errorToken == null)
             {
-                text = null;
+                error = null;
             }
             else
             {
-                text = Newtonsoft.Json.Linq.Extensions.Value<string>(jToken);
+                error = Newtonsoft.Json.Linq.Extensions.Value<string>(errorToken);
             }
 
-            if (string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(error))
             {
-                JToken jToken2 = jObject["error_description"];
-                if (jToken2 == null)
+                JToken errorDescriptionToken = jObject["error_description"];
+                if (errorDescriptionToken == null)
                 {
-                    text = null;
+                    error = null;
                 }
                 else
                 {
-                    text = Newtonsoft.Json.Linq.Extensions.Value<string>(jToken2);
+                    error = Newtonsoft.Json.Linq.Extensions.Value<string>(errorDescriptionToken);
                 }
             }
 
-            if (!string.IsNullOrEmpty(text))
+            if (!string.IsNullOrEmpty(error))
             {
-                return text.Contains("restricted");
+                return error.Contains("restricted");
             }
             return false;
         }
