@@ -1253,7 +1253,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				// When this is reached through SetProperty, the flag is the debug-level setting,
 				// so a missing property throws at debug level and returns false otherwise.
 				if (ignoreCase)
-					throw new ArgumentException($"Property [{propertyName}] is not available in the source [{((MemberInfo)source.GetType()).Name}] you are trying to set.");
+					throw new ArgumentException($"Property [{propertyName}] is not available in the source [{source.GetType().Name}] you are trying to set.");
 				return false;
 			}
 

@@ -26,13 +26,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public override bool SetHostPassword(Connection connection, string password)
         {
-            ((WebConnection)connection.DeskRoll).Password = password;
+            connection.DeskRoll.Password = password;
             return true;
         }
 
         public override void SetHostUserName(Connection connection, string userName)
         {
-            ((WebConnection)connection.DeskRoll).UserName = userName;
+            connection.DeskRoll.UserName = userName;
         }
     }
 }

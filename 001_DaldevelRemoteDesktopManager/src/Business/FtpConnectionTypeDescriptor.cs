@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     // The override is applied to a copy so the stored entry that holds the key or
                     // credential is not changed.
-                    credentialConnection = (Connection)credentialConnection.Copy(null);
+                    credentialConnection = credentialConnection.Copy(null);
                     Kernel.ConnectionOverrideService.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
 
                     var credentials = CredentialTypeManager.ResolveCredentials(credentialConnection, connection,
@@ -259,7 +259,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
 
 
-                credentialConnection = (Connection)credentialConnection.Copy(null);
+                credentialConnection = credentialConnection.Copy(null);
                 Kernel.ConnectionOverrideService.ApplyOverride(credentialConnection, OverrideMode.SearchMode, true);
                 // The referenced entry's key settings replace the entry's own, so PrivateKeyType
                 // no longer holds Session or User after this runs.

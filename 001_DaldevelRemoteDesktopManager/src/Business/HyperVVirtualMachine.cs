@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (!String.Equals(this.AssignedMemory, value, StringComparison.Ordinal))
                 {
                     this.assignedMemory = value;
-                    this.OnPropertyChanged((string)"AssignedMemory");
+                    this.OnPropertyChanged("AssignedMemory");
                 }
             }
         }
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (!String.Equals(this.CPUUsage, value, StringComparison.Ordinal))
                 {
                     this.cpuUsage = value;
-                    this.OnPropertyChanged((string)"CPUUsage");
+                    this.OnPropertyChanged("CPUUsage");
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (!String.Equals(this.MemoryDemand, value, StringComparison.Ordinal))
                 {
                     this.memoryDemand = value;
-                    this.OnPropertyChanged((string)"MemoryDemand");
+                    this.OnPropertyChanged("MemoryDemand");
                 }
             }
         }
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 if (!String.Equals(this.VCPUUsage, value, StringComparison.Ordinal))
                 {
                     this.vcpuUsage = value;
-                    this.OnPropertyChanged((string)"VCPUUsage");
+                    this.OnPropertyChanged("VCPUUsage");
                 }
             }
         }
@@ -229,10 +229,10 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.AssignedNumaNodeList = null;
             this.Caption = String.Empty;
             this.CreationClassName = String.Empty;
-            this.Dedicated = (ushort)0;
+            this.Dedicated = 0;
             this.Description = String.Empty;
             this.ElementName = String.Empty;
-            this.EnabledDefault = (ushort)0;
+            this.EnabledDefault = 0;
             this.EnabledState = HyperVEnabledState.Unknown;
             this.HealthState = HyperVHealthState.OK;
             this.IdentifyingDescriptions = String.Empty;
@@ -244,12 +244,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             this.OtherDedicatedDescriptions = String.Empty;
             this.OtherEnabledState = String.Empty;
             this.OtherIdentifyingInfo = String.Empty;
-            this.PowerManagementCapabilities = (ushort)0;
+            this.PowerManagementCapabilities = 0;
             this.PrimaryOwnerContact = String.Empty;
             this.PrimaryOwnerName = String.Empty;
             this.ProcessID = 0;
             this.RequestedState = HyperVJobState.New;
-            this.ResetCapability = (ushort)0;
+            this.ResetCapability = 0;
             this.ResolvedIp = String.Empty;
             this.Roles = String.Empty;
             this.Status = String.Empty;

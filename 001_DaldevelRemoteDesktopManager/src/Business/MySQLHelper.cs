@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return;
             }
 
-            using (var connection = (MySqlConnection)NewConnectionSafe(connectionString))
+            using (var connection = NewConnectionSafe(connectionString))
             {
                 try
                 {
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
 
             int executeNonQueryResult = 0;
-            using (var connection = (MySqlConnection)NewConnectionSafe(connectionString))
+            using (var connection = NewConnectionSafe(connectionString))
             {
 
                 // This open happens outside the try, so a failure here is not covered by the
@@ -266,7 +266,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static bool SchemaExists(string schemaName, string connectionString)
         {
-            using (var connection = (MySqlConnection)NewConnectionSafe(connectionString))
+            using (var connection = NewConnectionSafe(connectionString))
             {
                 try
                 {
@@ -380,7 +380,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         public static string GetDatabaseSchema(string connectionString)
         {
-            var connection = (MySqlConnection)NewConnectionSafe(connectionString);
+            var connection = NewConnectionSafe(connectionString);
             var ds = new DataSet();
 
             try

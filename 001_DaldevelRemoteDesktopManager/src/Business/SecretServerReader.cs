@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // Addresses containing ".saas" always use the web reader. Other addresses use the
             // Windows-authentication reader only when the configured version is below
             // SecretServer101_Deprecated.
-            if (credentialConnection.SecretServerWebUrl.ToLower().Contains(".saas") == false && (SecretServerVersion)Daldevel.RemoteDesktopManager.Kernel.OptionService.Options.SecretServerVersion < SecretServerVersion.SecretServer10)
+            if (credentialConnection.SecretServerWebUrl.ToLower().Contains(".saas") == false && Daldevel.RemoteDesktopManager.Kernel.OptionService.Options.SecretServerVersion < SecretServerVersion.SecretServer10)
             {
                 Proxy = new SecretServerWinAuthReader101(credentialConnection);
             }

@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             if (OnRunCompleted != null)
             {
-                OnRunCompleted((object)this, new EventArgs());
+                OnRunCompleted(this, new EventArgs());
             }
         }
 

@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             // blocking method's signature. Reordering them would send a value under the wrong
             // element name.
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             this.InvokeAsync(methodName, parameters, this.GetDependenciesOperationCompleted, userState);
         }
 
@@ -84,8 +84,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17487);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
-            parameters[global::bj.c(4)] = ((object)(agentId));
+            parameters[global::bj.c(1)] = secretId;
+            parameters[global::bj.c(4)] = agentId;
             object[] results = this.Invoke(methodName, parameters);
             return ((WebServiceResult)(results[global::bj.c(0)]));
         }
@@ -105,8 +105,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17487);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
-            parameters[global::bj.c(4)] = ((object)(agentId));
+            parameters[global::bj.c(1)] = secretId;
+            parameters[global::bj.c(4)] = agentId;
             this.InvokeAsync(methodName, parameters, this.AssignAgentOperationCompleted, userState);
         }
 
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17957);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             object[] results = this.Invoke(methodName, parameters);
             return ((WebServiceResult)(results[global::bj.c(0)]));
         }
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17957);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             this.InvokeAsync(methodName, parameters, this.CheckInOperationCompleted, userState);
         }
 
@@ -156,14 +156,14 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17499);
             object[] parameters = new object[global::bj.c(24)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             parameters[global::bj.c(4)] = notes;
             parameters[global::bj.c(10)] = ipAddress;
             // The nullable int is boxed as is. A null referenceId becomes a null entry, and the
             // serializer writes it as nil because of the attribute on the blocking method.
-            parameters[global::bj.c(9)] = ((object)(referenceId));
+            parameters[global::bj.c(9)] = referenceId;
             parameters[global::bj.c(16)] = ticketNumber;
-            parameters[global::bj.c(15)] = ((object)(userId));
+            parameters[global::bj.c(15)] = userId;
             object[] results = this.Invoke(methodName, parameters);
             return ((WebServiceResult)(results[global::bj.c(0)]));
         }
@@ -188,12 +188,12 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17499);
             object[] parameters = new object[global::bj.c(24)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             parameters[global::bj.c(4)] = notes;
             parameters[global::bj.c(10)] = ipAddress;
-            parameters[global::bj.c(9)] = ((object)(referenceId));
+            parameters[global::bj.c(9)] = referenceId;
             parameters[global::bj.c(16)] = ticketNumber;
-            parameters[global::bj.c(15)] = ((object)(userId));
+            parameters[global::bj.c(15)] = userId;
             this.InvokeAsync(methodName, parameters, this.AddSecretCustomAuditOperationCompleted, userState);
         }
 
@@ -210,13 +210,13 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17518);
             object[] parameters = new object[global::bj.c(15)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             // groupOrUserRecord is serialized as a nested element. A null reference is passed
             // through to the serializer unchanged.
             parameters[global::bj.c(4)] = groupOrUserRecord;
-            parameters[global::bj.c(10)] = ((object)(view));
-            parameters[global::bj.c(9)] = ((object)(edit));
-            parameters[global::bj.c(16)] = ((object)(owner));
+            parameters[global::bj.c(10)] = view;
+            parameters[global::bj.c(9)] = edit;
+            parameters[global::bj.c(16)] = owner;
             object[] results = this.Invoke(methodName, parameters);
             return ((WebServiceResult)(results[global::bj.c(0)]));
         }
@@ -232,11 +232,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17518);
             object[] parameters = new object[global::bj.c(15)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             parameters[global::bj.c(4)] = groupOrUserRecord;
-            parameters[global::bj.c(10)] = ((object)(view));
-            parameters[global::bj.c(9)] = ((object)(edit));
-            parameters[global::bj.c(16)] = ((object)(owner));
+            parameters[global::bj.c(10)] = view;
+            parameters[global::bj.c(9)] = edit;
+            parameters[global::bj.c(16)] = owner;
             this.InvokeAsync(methodName, parameters, this.UpdateSecretPermissionOperationCompleted, userState);
         }
 
@@ -354,8 +354,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17446);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(userId));
-            parameters[global::bj.c(4)] = ((object)(groupId));
+            parameters[global::bj.c(1)] = userId;
+            parameters[global::bj.c(4)] = groupId;
             object[] results = this.Invoke(methodName, parameters);
             return ((WebServiceResult)(results[global::bj.c(0)]));
         }
@@ -371,8 +371,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17446);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(userId));
-            parameters[global::bj.c(4)] = ((object)(groupId));
+            parameters[global::bj.c(1)] = userId;
+            parameters[global::bj.c(4)] = groupId;
             this.InvokeAsync(methodName, parameters, this.AssignUserToGroupOperationCompleted, userState);
         }
 
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17464);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             object[] results = this.Invoke(methodName, parameters);
             return ((SSHCredentialsResult)(results[global::bj.c(0)]));
         }
@@ -405,7 +405,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17464);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             this.InvokeAsync(methodName, parameters, this.GetSSHLoginCredentialsOperationCompleted, userState);
         }
 
@@ -422,7 +422,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17873);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             parameters[global::bj.c(4)] = machine;
             object[] results = this.Invoke(methodName, parameters);
             return ((SSHCredentialsResult)(results[global::bj.c(0)]));
@@ -439,7 +439,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17873);
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(secretId));
+            parameters[global::bj.c(1)] = secretId;
             parameters[global::bj.c(4)] = machine;
             this.InvokeAsync(methodName, parameters, this.GetSSHLoginCredentialsWithMachineOperationCompleted, userState);
         }
@@ -458,7 +458,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = searchTerm;
-            parameters[global::bj.c(4)] = ((object)(includeInactiveUsers));
+            parameters[global::bj.c(4)] = includeInactiveUsers;
             object[] results = this.Invoke(methodName, parameters);
             return ((GetUsersResult)(results[global::bj.c(0)]));
         }
@@ -479,7 +479,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             object[] parameters = new object[global::bj.c(10)];
             parameters[global::bj.c(0)] = token;
             parameters[global::bj.c(1)] = searchTerm;
-            parameters[global::bj.c(4)] = ((object)(includeInactiveUsers));
+            parameters[global::bj.c(4)] = includeInactiveUsers;
             this.InvokeAsync(methodName, parameters, this.SearchUsersOperationCompleted, userState);
         }
 
@@ -496,7 +496,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17919);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(userId));
+            parameters[global::bj.c(1)] = userId;
             object[] results = this.Invoke(methodName, parameters);
             return ((GetUserResult)(results[global::bj.c(0)]));
         }
@@ -516,7 +516,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
             string methodName = global::bi.a(17919);
             object[] parameters = new object[global::bj.c(4)];
             parameters[global::bj.c(0)] = token;
-            parameters[global::bj.c(1)] = ((object)(userId));
+            parameters[global::bj.c(1)] = userId;
             this.InvokeAsync(methodName, parameters, this.GetUserOperationCompleted, userState);
         }
 

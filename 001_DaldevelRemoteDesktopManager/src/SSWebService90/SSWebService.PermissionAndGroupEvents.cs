@@ -22,7 +22,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // Delegate.Combine never alters obj but builds a new invocation list with
                     // value appended. A null db yields just value, and a null value leaves the
                     // list as it was.
-                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Combine(obj, value);
                     // Publishes value2 only if db still holds the snapshot obj. CompareExchange
                     // returns what db held, so a mismatch means another add or remove got in
                     // first, and the loop retries on that newer list rather than overwriting it
@@ -40,7 +40,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     // twice stays subscribed once. Removing the only handler gives null, and
                     // removing one never added returns the list unchanged, which the exchange then
                     // writes back as is.
-                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Remove(obj, value);
                     // Same retry rule as in add: a lost race re-runs the removal on the list the
                     // other thread wrote.
                     completedEventHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, value2, obj);
@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 UpdateSecretPermissionCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine(obj, value);
                     // Same compare-and-retry as for AddSecretCustomAuditCompleted, rebuilding the
                     // combined list from the newest dc whenever another thread changed it first.
                     completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, value2, obj);
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 UpdateSecretPermissionCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Remove(obj, value);
                     completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 CheckInByKeyCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Combine(obj, value);
                     // As above for dd: only a write that finds the snapshot unchanged ends the
                     // loop.
                     completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, value2, obj);
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 CheckInByKeyCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Remove(obj, value);
                     completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
@@ -114,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 WhoAmICompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Combine(obj, value);
                     // As above for de; a handler added twice here is invoked twice per completion.
                     completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, value2, obj);
                 }
@@ -125,7 +125,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 WhoAmICompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Remove(obj, value);
                     completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 GetAllGroupsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Combine(obj, value);
                     // As above for df: combine on the latest list, retry if the exchange saw a
                     // different one.
                     completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, value2, obj);
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 GetAllGroupsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Remove(obj, value);
                     completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 AssignUserToGroupCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Combine(obj, value);
                     // As above for dg: a concurrent change forces another pass instead of losing a
                     // subscriber.
                     completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, value2, obj);
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 AssignUserToGroupCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Remove(obj, value);
                     completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, value2, obj);
                 }
                 while (completedEventHandler != obj);
@@ -197,7 +197,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 GetSSHLoginCredentialsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine((Delegate) obj, (Delegate) value);
+                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine(obj, value);
                     // As above: combine on the latest list, retry if the exchange saw a
                     // different one.
                     completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);
@@ -209,7 +209,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 GetSSHLoginCredentialsCompletedEventHandler obj;
                 do {
                     obj = completedEventHandler;
-                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Remove((Delegate) obj, (Delegate) value);
+                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Remove(obj, value);
                     // Removal follows the same rule as for AddSecretCustomAuditCompleted: last
                     // occurrence only, and null once no handler remains.
                     completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);

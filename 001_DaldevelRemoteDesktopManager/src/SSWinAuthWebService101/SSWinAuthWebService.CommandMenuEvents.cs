@@ -19,7 +19,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // Delegate.Combine with a null previous returns value itself, so the first
                     // subscriber needs no special case; combining with a null value leaves the
                     // list unchanged.
-                    updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // CompareExchange returns what fb held before the call, so that value is fed
                     // straight back as the next attempt's starting point without rereading the
                     // field.
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // twice stays subscribed once. Removing a handler that is not present, or
                     // removing from null, returns previous unchanged and the swap still succeeds,
                     // so no exception is thrown.
-                    updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Remove(previous, value);
                     // Removing the only subscriber yields null, which returns the field to its
                     // initial no-subscriber state.
                     current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretPolicyCompletedEvent, updated, previous);
@@ -65,7 +65,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 GetSSHCommandMenuCompletedEventHandler current = GetSSHCommandMenuCompletedEvent;
                 while (true) {
                     GetSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref GetSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 GetSSHCommandMenuCompletedEventHandler current = GetSSHCommandMenuCompletedEvent;
                 while (true) {
                     GetSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    updated = (GetSSHCommandMenuCompletedEventHandler)System.Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref GetSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -97,7 +97,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 SaveSSHCommandMenuCompletedEventHandler current = SaveSSHCommandMenuCompletedEvent;
                 while (true) {
                     SaveSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref SaveSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 SaveSSHCommandMenuCompletedEventHandler current = SaveSSHCommandMenuCompletedEvent;
                 while (true) {
                     SaveSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    updated = (SaveSSHCommandMenuCompletedEventHandler)System.Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref SaveSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 GetAllSSHCommandMenusCompletedEventHandler current = GetAllSSHCommandMenusCompletedEvent;
                 while (true) {
                     GetAllSSHCommandMenusCompletedEventHandler previous = current;
-                    updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref GetAllSSHCommandMenusCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 GetAllSSHCommandMenusCompletedEventHandler current = GetAllSSHCommandMenusCompletedEvent;
                 while (true) {
                     GetAllSSHCommandMenusCompletedEventHandler previous = current;
-                    updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    updated = (GetAllSSHCommandMenusCompletedEventHandler)System.Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref GetAllSSHCommandMenusCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -161,7 +161,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 DeleteSSHCommandMenuCompletedEventHandler current = DeleteSSHCommandMenuCompletedEvent;
                 while (true) {
                     DeleteSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref DeleteSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 DeleteSSHCommandMenuCompletedEventHandler current = DeleteSSHCommandMenuCompletedEvent;
                 while (true) {
                     DeleteSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    updated = (DeleteSSHCommandMenuCompletedEventHandler)System.Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref DeleteSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -195,7 +195,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 RestoreSSHCommandMenuCompletedEventHandler current = RestoreSSHCommandMenuCompletedEvent;
                 while (true) {
                     RestoreSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
+                    updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Combine(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref RestoreSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 RestoreSSHCommandMenuCompletedEventHandler current = RestoreSSHCommandMenuCompletedEvent;
                 while (true) {
                     RestoreSSHCommandMenuCompletedEventHandler previous = current;
-                    updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
+                    updated = (RestoreSSHCommandMenuCompletedEventHandler)System.Delegate.Remove(previous, value);
                     current = System.Threading.Interlocked.CompareExchange(ref RestoreSSHCommandMenuCompletedEvent, updated, previous);
                     if ((object)current == (object)previous) {
                         break;

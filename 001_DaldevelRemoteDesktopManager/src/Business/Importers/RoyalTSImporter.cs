@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
 
             // Encrypted exports can still be imported if the user agrees; returning null tells the
             // caller the user cancelled, unlike the empty array for an unreadable document.
-            if (doc.Level == (string)"Encrypted")
+            if (doc.Level == "Encrypted")
             {
                 if (UIService.ShowYesNoQuestionMessage(MsgResources.RoyalTSUnableToImportEncryptedPasswordContinue) !=
                     DialogResult.Yes)
@@ -217,7 +217,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Importers
             }
 
             // Restricted exports are refused outright and also return null.
-            if (doc.Level == (string)"Restricted")
+            if (doc.Level == "Restricted")
             {
                 UIService.ShowWarningMessage(MsgResources.TheRoyalTSFileIsEncryptedUseTheApplicationTo);
                 return null;

@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
         /// </summary>
         public override Business.VpnResult Open(Business.Connection vpn, OpenConnectionParameter parameter = null)
         {
-            var VPN = (VPNConnection)vpn.VPN;
+            var VPN = vpn.VPN;
             #region Check if the SonicWall client is installed
             string Directory = Kernel.InstallationPathService.GetPath("nxgw.exe", true, true, false);
             //extra safe..

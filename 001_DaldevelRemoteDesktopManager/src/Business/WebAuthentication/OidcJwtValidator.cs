@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                 // An unsigned token is refused outright. The comparison is case-sensitive, but
                 // "None" also fails the supported-algorithm check below.
                 if (string.Equals(alg, "none"))
-                    return (OidcJwtValidator)null;
+                    return null;
                 if (OidcJwtValidator.SupportedAlgorithms.Contains(alg))
                 {
                     ClaimsPrincipal user;
@@ -98,30 +98,30 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                     }
                     catch (Exception)
                     {
-                        return (OidcJwtValidator)null;
+                        return null;
                     }
                     // All five identity claims must be present. A token with a valid signature but
                     // without "upn", for example, is still rejected.
                     if (string.IsNullOrWhiteSpace(OidcJwtValidator.GetMissingClaim(user)))
                         return new OidcJwtValidator(user, alg);
-                    return (OidcJwtValidator)null;
+                    return null;
                 }
             }
-            return (OidcJwtValidator)null;
+            return null;
         }
 
         public string GetClaimValue(string claimType)
         {
             ClaimsPrincipal user = this.Principal;
             if (user == null)
-                return (string)null;
+                return null;
             IEnumerable<Claim> claims = user.Claims;
             if (claims == null)
-                return (string)null;
+                return null;
             // Uses the first claim whose type matches exactly. Null if there is none.
-            Claim claim = claims.FirstOrDefault<Claim>((Func<Claim, bool>)(x => x.Type == claimType));
+            Claim claim = claims.FirstOrDefault<Claim>(x => x.Type == claimType);
             if (claim == null)
-                return (string)null;
+                return null;
             return claim.Value;
         }
 
@@ -144,7 +144,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                 if (user.FindFirst(str2) == null)
                     return str2 + " (provided by IdP)";
             }
-            return (string)null;
+            return null;
         }
 
         private static ClaimsPrincipal ValidateToken(
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                         // Only RSA keys that have both exponent and modulus, marked for signing or
                         // left unmarked, are used. Other keys are skipped, and an empty result
                         // makes validation throw.
-                        if (!string.IsNullOrWhiteSpace(current.E) && !string.IsNullOrWhiteSpace(current.N) && (current.Use == "sig" || current.Use == (string)null))
+                        if (!string.IsNullOrWhiteSpace(current.E) && !string.IsNullOrWhiteSpace(current.N) && (current.Use == "sig" || current.Use == null))
                         {
                             byte[] bytes1 = Base64Url.Decode(current.E);
                             byte[] bytes2 = Base64Url.Decode(current.N);
@@ -174,15 +174,15 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                             rsaParameters.Modulus = bytes2;
                             rsaParameters.Exponent = bytes1;
                             RsaSecurityKey rsaSecurityKey = new RsaSecurityKey(rsaParameters);
-                            ((SecurityKey)rsaSecurityKey).KeyId = current.Kid;
-                            securityKeyList.Add((SecurityKey)rsaSecurityKey);
+                            rsaSecurityKey.KeyId = current.Kid;
+                            securityKeyList.Add(rsaSecurityKey);
                         }
                     }
                 }
-                parameters.IssuerSigningKeys = (IEnumerable<SecurityKey>)securityKeyList;
+                parameters.IssuerSigningKeys = securityKeyList;
             }
             SecurityToken validatedToken;
-            return ((SecurityTokenHandler)handler).ValidateToken(token, parameters, out validatedToken);
+            return handler.ValidateToken(token, parameters, out validatedToken);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             stringSet.Add("RS256");
             stringSet.Add("RS384");
             stringSet.Add("RS512");
-            OidcJwtValidator.supportedAlgorithms = (ICollection<string>)stringSet;
+            OidcJwtValidator.supportedAlgorithms = stringSet;
         }
     }
 }
