@@ -81,10 +81,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
         public void FtpDataSourceKeepsItsEntriesOnTheServer()
         {
             var dataSource = new FtpConnectionDataSource { Name = "file-ftp", Filename = "file-" + Guid.NewGuid().ToString("N") + ".xml" };
-            dataSource.FtpConnection.Host = Setting("CLM_FTP_HOST", "127.0.0.1");
-            dataSource.FtpConnection.Port = int.Parse(Setting("CLM_FTP_PORT", "2121"));
-            dataSource.FtpConnection.UserName = Setting("CLM_FTP_USER", "rdmtest");
-            dataSource.FtpConnection.Password = Setting("CLM_FTP_PASSWORD", "rdmtest");
+            dataSource.FtpConnection.Host = Setting("TEST_FTP_HOST", "127.0.0.1");
+            dataSource.FtpConnection.Port = int.Parse(Setting("TEST_FTP_PORT", "2121"));
+            dataSource.FtpConnection.UserName = Setting("TEST_FTP_USER", "rdmtest");
+            dataSource.FtpConnection.Password = Setting("TEST_FTP_PASSWORD", "rdmtest");
             OptionManager.OptionSensitive.AddDataSource(dataSource);
             Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
             Assert.True(ConnectionManager.RefreshConnections());

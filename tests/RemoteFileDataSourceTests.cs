@@ -57,10 +57,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             WebDavConnection Server() => new WebDavConnection
             {
-                Host = Setting("PART7_WEBDAV_HOST", "127.0.0.1"),
-                Port = int.Parse(Setting("PART7_WEBDAV_PORT", "8080")),
-                UserName = Setting("PART7_WEBDAV_USER", "rdmtest"),
-                Password = Setting("PART7_WEBDAV_PASSWORD", "rdmtest"),
+                Host = Setting("TEST_WEBDAV_HOST", "127.0.0.1"),
+                Port = int.Parse(Setting("TEST_WEBDAV_PORT", "8080")),
+                UserName = Setting("TEST_WEBDAV_USER", "rdmtest"),
+                Password = Setting("TEST_WEBDAV_PASSWORD", "rdmtest"),
             };
             var fileName = "remotefile-" + Guid.NewGuid().ToString("N") + ".xml";
             var dataSource = new WebDavConnectionDataSource { Name = "remotefile-webdav", Filename = fileName, WebDavConnection = Server() };
@@ -73,10 +73,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             var server = new WebDavConnection
             {
-                Host = Setting("PART7_WEBDAV_HOST", "127.0.0.1"),
-                Port = int.Parse(Setting("PART7_WEBDAV_PORT", "8080")),
-                UserName = Setting("PART7_WEBDAV_USER", "rdmtest"),
-                Password = Setting("PART7_WEBDAV_PASSWORD", "rdmtest"),
+                Host = Setting("TEST_WEBDAV_HOST", "127.0.0.1"),
+                Port = int.Parse(Setting("TEST_WEBDAV_PORT", "8080")),
+                UserName = Setting("TEST_WEBDAV_USER", "rdmtest"),
+                Password = Setting("TEST_WEBDAV_PASSWORD", "rdmtest"),
             };
             var folder = "remotefile-" + Guid.NewGuid().ToString("N") + "/";
             using var http = new HttpClient { BaseAddress = new Uri("http://" + server.Host + ":" + server.Port + "/") };
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         private static S3ConnectionDataSource S3(string bucketName) => new S3ConnectionDataSource
         {
             S3Provider = S3ProviderType.Custom,
-            ServiceURL = Setting("PART7_S3_URL", "http://127.0.0.1:5000"),
+            ServiceURL = Setting("TEST_S3_URL", "http://127.0.0.1:5000"),
             AccessKeyId = "remotefile",
             SecretAccessKey = "remotefile-secret",
             BucketName = bucketName,
