@@ -34,28 +34,28 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         protected internal bool DoSetCredentials(Connection owner, ConnectionType connectionTypeValue, string subConnectionType, string userName, string password, string domain)
         {
-            bool retVal = false;
+            bool userNameSet = false;
 
             if (userName != null)
             {
-                retVal = DoSetUserName(owner, connectionTypeValue, subConnectionType, userName);
+                userNameSet = DoSetUserName(owner, connectionTypeValue, subConnectionType, userName);
             }
 
-            bool retVal2 = false;
+            bool domainSet = false;
 
             if (domain != null)
             {
-                retVal2 = DoSetDomain(owner, connectionTypeValue, subConnectionType, domain);
+                domainSet = DoSetDomain(owner, connectionTypeValue, subConnectionType, domain);
             }
 
-            bool retVal3 = false;
+            bool passwordSet = false;
 
             if (password != null)
             {
-                retVal3 = DoSetPassword(owner, connectionTypeValue, subConnectionType, password);
+                passwordSet = DoSetPassword(owner, connectionTypeValue, subConnectionType, password);
             }
 
-            return retVal || retVal2 || retVal3;
+            return userNameSet || domainSet || passwordSet;
         }
 
         protected internal virtual bool DoSetDomain(Connection owner, ConnectionType connectionTypeValue, string subConnectionTypeValue, string domain)

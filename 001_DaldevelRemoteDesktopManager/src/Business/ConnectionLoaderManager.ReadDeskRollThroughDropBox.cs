@@ -203,10 +203,10 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		private static void ReadDocumentByteArray(DocumentConnection connection, XmlReader reader)
 		{
-			var elementName1 = reader.Name;
+			var elementName = reader.Name;
 			var value = reader.ReadElementContentAsString();
 
-			if (elementName1 == "EmbeddedData")
+			if (elementName == "EmbeddedData")
 				connection.EmbeddedData = Convert.FromBase64String(value);
 		}
 

@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
          // The open URI replaces the display name when NameExpanded is null. The folder is
          // prefixed with the enterprise scheme so the template can render it as a link.
-         var array = (from expire in result
+         var rows = (from expire in result
             let image = GetImageFromConnection(expire)
             let Data = new[] { Kernel.NavigationInternalService.GenerateOpenConnectionUri(expire), expire.NameExpanded ?? Kernel.NavigationInternalService.GenerateOpenConnectionUri(expire) }
             let Folder = "enterprise://" + expire.GroupMain
@@ -55,17 +55,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             let Description = expire.Description
             select new { Image = image, Data = Data, Folder = Folder, Type = Type, Description = Description }).ToArray();
 
-         var temp2 = new
+         var model = new
          {
             AppTag = ApplicationManager.ApplicationTag,
             TextMenuReport = Properties.UIResources.mnuReport,
             Title = Title,
             Header = new[] { string.Empty, Properties.UIResources.lblName, Properties.UIResources.lblFolder, Properties.UIResources.lblConnectionType, Properties.UIResources.lblDescription },
-            Rows = array,
+            Rows = rows,
             NoDataMessage = Properties.UIResources.lblNoDataToDisplay
          };
 
-         var resultat = template.Invoke(temp2);
+         var resultat = template.Invoke(model);
          strBuilder.Append(resultat);
 
          return new ReportResult(this, strBuilder.ToString(), parameter);

@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             // dataColumns must keep one header per row field in the same order.
             if (_isDefaultSelection)
             {
-                var data1 = connections.Select(c =>
+                var rows = connections.Select(c =>
                 {
                     var imgString = GetImageFromConnection(c);
 
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     header = UIResources.mnuReport,
                     subtitle = ApplicationManager.Current.ApplicationTag,
                     dataColumns = new[] { "", UIResources.lblName, UIResources.lblFolder, UIResources.lblType, UIResources.lblStatus, UIResources.lblMessage },
-                    data = data1,
+                    data = rows,
                     noDataToDisplayLabel = UIResources.lblNoDataToDisplay
                 };
 
@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else
             {
-                var data2 = connections.Select(c =>
+                var rows = connections.Select(c =>
                 {
                     var imgString = GetImageFromConnection(c);
 
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     header = UIResources.mnuReport,
                     subtitle = ApplicationManager.Current.ApplicationTag,
                     dataColumns = new[] { "", UIResources.lblName, UIResources.lblFolder, UIResources.lblType, UIResources.lblStatus },
-                    data = data2,
+                    data = rows,
                     noDataToDisplayLabel = UIResources.lblNoDataToDisplay
                 };
 

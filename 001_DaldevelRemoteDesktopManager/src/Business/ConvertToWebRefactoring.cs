@@ -140,12 +140,12 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else
             {
-                Connection[] connections2 = convertAllToWebEntry(connections);
-                if (connections2 == null)
+                Connection[] convertedConnections = convertAllToWebEntry(connections);
+                if (convertedConnections == null)
                 {
                     return false;
                 }
-                MarkAsEdited(connections2);
+                MarkAsEdited(convertedConnections);
             }
             return true;
         }

@@ -510,8 +510,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (target == PasswordTarget)
             {
-                var account = vault.Accounts.FirstOrDefault(account1 =>
-                    string.Equals(account1.Id, accountInfo, StringComparison.CurrentCultureIgnoreCase));
+                var account = vault.Accounts.FirstOrDefault(vaultAccount =>
+                    string.Equals(vaultAccount.Id, accountInfo, StringComparison.CurrentCultureIgnoreCase));
 
                 string password;
                 if (account == null)
@@ -527,8 +527,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else if (target == 2)
             {
-                var account = vault.Accounts.FirstOrDefault(account1 =>
-                    string.Equals(account1.Id, accountInfo, StringComparison.CurrentCultureIgnoreCase));
+                var account = vault.Accounts.FirstOrDefault(vaultAccount =>
+                    string.Equals(vaultAccount.Id, accountInfo, StringComparison.CurrentCultureIgnoreCase));
 
                 IReadOnlyDictionary<string, string> fields;
                 if (account == null)
@@ -547,8 +547,8 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else
             {
-                var account = vault.Accounts.FirstOrDefault(account1 =>
-                    string.Equals(account1.Id, accountInfo, StringComparison.CurrentCultureIgnoreCase));
+                var account = vault.Accounts.FirstOrDefault(vaultAccount =>
+                    string.Equals(vaultAccount.Id, accountInfo, StringComparison.CurrentCultureIgnoreCase));
 
                 string username;
                 if (account == null)

@@ -77,63 +77,63 @@ namespace Daldevel.RemoteDesktopManager.Business
 		[DefaultValue("")]
 		public string SafePrivateKeyPassPhrase { get; set; }
 
-        public static bool IsEqual(DataPrivateKey parameter1, DataPrivateKey parameter2)
+        public static bool IsEqual(DataPrivateKey first, DataPrivateKey second)
         {
-            if (parameter1 == null)
+            if (first == null)
             {
-                if (parameter2 == null)
+                if (second == null)
                 {
                     return true;
                 }
             }
 
-            if (parameter1 == null)
+            if (first == null)
             {
                 return false;
             }
 
-            if (parameter2 == null)
+            if (second == null)
             {
                 return false;
             }
 
 
-            if (parameter1.PrivateKeyPromptForPassPhrase != parameter2.PrivateKeyPromptForPassPhrase)
+            if (first.PrivateKeyPromptForPassPhrase != second.PrivateKeyPromptForPassPhrase)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyData != parameter2.PrivateKeyData)
+            if (first.PrivateKeyData != second.PrivateKeyData)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyFileName != parameter2.PrivateKeyFileName)
+            if (first.PrivateKeyFileName != second.PrivateKeyFileName)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyConnectionID != parameter2.PrivateKeyConnectionID)
+            if (first.PrivateKeyConnectionID != second.PrivateKeyConnectionID)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyOverridePassword != parameter2.PrivateKeyOverridePassword)
+            if (first.PrivateKeyOverridePassword != second.PrivateKeyOverridePassword)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyOverrideUsername != parameter2.PrivateKeyOverrideUsername)
+            if (first.PrivateKeyOverrideUsername != second.PrivateKeyOverrideUsername)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyPassPhrase != parameter2.PrivateKeyPassPhrase)
+            if (first.PrivateKeyPassPhrase != second.PrivateKeyPassPhrase)
             {
                 return false;
             }
 
-            if (parameter1.PrivateKeyType != parameter2.PrivateKeyType)
+            if (first.PrivateKeyType != second.PrivateKeyType)
             {
                 return false;
             }

@@ -189,13 +189,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool CompareConnection(SyncConnection setting, Connection c1, Connection[] connections)
         {
-            var setting1 = setting.DuplicateCheck;
+            var duplicateCheck = setting.DuplicateCheck;
 
             foreach (var c2 in connections)
             {
                 // The group is compared only in GroupAndName mode, ignoring case; the name is
                 // always compared exactly, with case.
-                if ((setting1 == ActiveDirectoryDuplicateCheck.DestinationGroup && string.Compare(c2.Group, c1.Group, StringComparison.OrdinalIgnoreCase) != 0) || c1.Name != c2.Name) continue;
+                if ((duplicateCheck == ActiveDirectoryDuplicateCheck.DestinationGroup && string.Compare(c2.Group, c1.Group, StringComparison.OrdinalIgnoreCase) != 0) || c1.Name != c2.Name) continue;
 
                 if (c1.ConnectionType != c2.ConnectionType) continue;
 

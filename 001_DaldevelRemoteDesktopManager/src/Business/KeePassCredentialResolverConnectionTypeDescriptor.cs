@@ -55,8 +55,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 			KeePassAccount keePassAccount = null;
 			string enteredPassword;
 			bool openFromUrl;
-			string empty1;
-			string empty2;
+			string serverUsername;
+			string serverPassword;
 			keePassMode = default(KeePassMode);
 			// The account-wide settings apply only when the credential asks for them and policy
 			// allows it; otherwise the credential's own database, keyfile and password are used.
@@ -70,8 +70,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 				}
 				keepassDatabase = VariableManager.ExpandVariables(DataSourceService.UserSettings.KeePassFilename);
 				keyfile = VariableManager.ExpandVariables(DataSourceService.UserSettings.KeePassKeyfile);
-				empty1 = DataSourceService.UserSettings.KeePassServerUsername;
-				empty2 = DataSourceService.UserSettings.KeePassServerPassword;
+				serverUsername = DataSourceService.UserSettings.KeePassServerUsername;
+				serverPassword = DataSourceService.UserSettings.KeePassServerPassword;
 				openFromUrl = DataSourceService.UserSettings.KeePassOpenFromUrl;
 				password = DataSourceService.UserSettings.KeePassPassword;
 			}
@@ -83,8 +83,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 				// The server login and open-from-URL flag always come from the user settings, even
 				// when the credential has its own database.
 				openFromUrl = DataSourceService.UserSettings.KeePassOpenFromUrl;
-				empty1 = DataSourceService.UserSettings.KeePassServerUsername;
-				empty2 = DataSourceService.UserSettings.KeePassServerPassword;
+				serverUsername = DataSourceService.UserSettings.KeePassServerUsername;
+				serverPassword = DataSourceService.UserSettings.KeePassServerPassword;
 				if (credentials.Credentials.KeePassAlwaysAskPassword)
 				{
 					// A cached master password is tried first so the user is not prompted again.
@@ -96,8 +96,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 							Database = keepassDatabase,
 							Password = Encoding.UTF8.GetString(Managed.DecryptWithKey(KeePassManager.PasswordCache[credentials.ID], Encoding.UTF8.GetBytes("KeePasswordPasswordCache"), null)),
 							Keyfile = keyfile,
-							ServerUsername = empty1,
-							ServerPassword = empty2,
+							ServerUsername = serverUsername,
+							ServerPassword = serverPassword,
 							OpenFromUrl = openFromUrl,
 							AllowCustomCredentials = false
 						};
@@ -128,14 +128,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 					password = enteredPassword;
 				}
 			}
-			KeePassSettings keePassSetting1 = new KeePassSettings()
+			KeePassSettings browseSettings = new KeePassSettings()
 			{
 				Mode = keePassMode,
 				Database = keepassDatabase,
 				Password = password,
 				Keyfile = keyfile,
-				ServerUsername = empty1,
-				ServerPassword = empty2,
+				ServerUsername = serverUsername,
+				ServerPassword = serverPassword,
 				OpenFromUrl = openFromUrl,
 				AllowCustomCredentials = false
 			};
@@ -143,14 +143,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// then returns a false result.
 			try
 			{
-				keePassAccount = KeePassManager.SelectKeePassAccount(keePassSetting1);
+				keePassAccount = KeePassManager.SelectKeePassAccount(browseSettings);
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				if (!(exception1 is UserCancelConnectionException))
+				if (!(exception is UserCancelConnectionException))
 				{
 					UIService.ShowErrorMessage(MsgResources.ThereWasAnErrorConnectingToTheDatabase);
-					LogManager.LogSilentErrorWithoutErrorHandling(exception1);
+					LogManager.LogSilentErrorWithoutErrorHandling(exception);
 				}
 				else
 				{

@@ -188,10 +188,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             Handlebars.RegisterHelper("eq",  (output, options, ctx, arg) =>
             {
-                string param0    = arg.At<string>(0);
-                string param1  = arg[1] as string;
+                string left    = arg.At<string>(0);
+                string right  = arg[1] as string;
 
-                if (param0 == param1)
+                if (left == right)
                 {
                     options.Template(output, ctx);
                 }

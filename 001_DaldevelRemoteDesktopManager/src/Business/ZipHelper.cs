@@ -62,13 +62,13 @@ namespace Daldevel.RemoteDesktopManager.Business
                     // Copy the bytes out after Finish has written the central directory but before
                     // Close, because the writer owns outputMS and closing it closes that stream
                     // too.
-                    byte[] data2 = new byte[outputMS.Length];
+                    byte[] zipBytes = new byte[outputMS.Length];
                     outputMS.Position = 0;
-                    outputMS.Read(data2, 0, (int)outputMS.Length);
+                    outputMS.Read(zipBytes, 0, (int)outputMS.Length);
 
                     zipWriter.Close();
 
-                    return data2;
+                    return zipBytes;
                 }
             }
         }
