@@ -837,7 +837,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         {
                             LogManager.LogDebug($"{LOG_TAG}Get requests: Extracting response");
 
-                            JArray array = JArray.Parse(reader.ReadToEnd());
+                            JArray requestArray = JArray.Parse(reader.ReadToEnd());
 
                             // Items are built in a separate list and moved into the cache only
                             // after the whole array has been converted. A bad response therefore
@@ -846,7 +846,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                             LogManager.LogDebug($"{LOG_TAG}Get requests: Extracting items");
 
-                            foreach (var accountObj in array)
+                            foreach (var accountObj in requestArray)
                             {
                                 BeyondTrustPasswordSafeConsoleRequest item = new BeyondTrustPasswordSafeConsoleRequest();
                                 // A field missing from an item keeps its default, and the item is

@@ -687,7 +687,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			set
 			{
-				bool flag = BusinessManager.ConnectionService.SetHostPassword(this, value);
+				BusinessManager.ConnectionService.SetHostPassword(this, value);
 			}
 		}
 
@@ -914,8 +914,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 				}
 				// The trailing separator stops a sibling such as "A\BC" from matching the main
 				// group "A\B".
-				string text = this.GroupMain + "\\";
-				return this.Group.StartsWith(text);
+				string mainGroupPrefix = this.GroupMain + "\\";
+				return this.Group.StartsWith(mainGroupPrefix);
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
 			// The name must be captured first. ReadElementContentAsString moves the reader past
 			// the end tag, after which reader.Name describes the next node instead.
-			string text = reader.Name;
+			string elementName = reader.Name;
 			// The content is read before any name is compared. This way every element, known or
 			// unknown, is consumed exactly once, and the caller's position stays in step with the
 			// stream.
@@ -31,586 +31,586 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// returns as soon as it assigns, so exactly one property is set per element. If the
 			// same element appears twice in the stream, the later value overwrites the earlier
 			// one.
-			if (text == StringTable.Get (789632)) {
+			if (elementName == StringTable.Get (789632)) {
 				connection.AuthAnvilPasswordServerCertificatePath = value;
 				return;
 			}
-			if (text == StringTable.Get (789709)) {
+			if (elementName == StringTable.Get (789709)) {
 				connection.AuthAnvilPasswordServerCertificatePathMac = value;
 				return;
 			}
-			if (text == StringTable.Get (789792)) {
+			if (elementName == StringTable.Get (789792)) {
 				connection.AuthAnvilPasswordServerCredentialName = value;
 				return;
 			}
-			if (text == StringTable.Get (789867)) {
+			if (elementName == StringTable.Get (789867)) {
 				connection.AuthAnvilPasswordServerPasswordGuid = value;
 				return;
 			}
-			if (text == StringTable.Get (789938)) {
+			if (elementName == StringTable.Get (789938)) {
 				connection.AuthAnvilPasswordServerUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (790001)) {
+			if (elementName == StringTable.Get (790001)) {
 				connection.AuthAnvilPasswordServerWebUrl = value;
 				return;
 			}
 			// The value is stored exactly as read. This branch and SafeConnectionString further
 			// down are separate properties fed by different element names, and nothing here keeps
 			// them consistent with each other.
-			if (text == StringTable.Get (790060)) {
+			if (elementName == StringTable.Get (790060)) {
 				connection.ClearTextConnectionString = value;
 				return;
 			}
 			// This id, and the ids used for Domain, SafeOTPKey, SafePassword and UserName, sit
 			// outside the ascending run the other branches use. Changing one of them changes which
 			// element name maps to that property.
-			if (text == StringTable.Get (776063)) {
+			if (elementName == StringTable.Get (776063)) {
 				connection.ConnectionSubType = value;
 				return;
 			}
-			if (text == StringTable.Get (790111)) {
+			if (elementName == StringTable.Get (790111)) {
 				connection.CredentialManagerEntry = value;
 				return;
 			}
-			if (text == StringTable.Get (790156)) {
+			if (elementName == StringTable.Get (790156)) {
 				connection.CustomCredentialLinkID = value;
 				return;
 			}
-			if (text == StringTable.Get (790201)) {
+			if (elementName == StringTable.Get (790201)) {
 				connection.CustomScript = value;
 				return;
 			}
-			if (text == StringTable.Get (790226)) {
+			if (elementName == StringTable.Get (790226)) {
 				connection.CustomScriptParameter1 = value;
 				return;
 			}
-			if (text == StringTable.Get (790271)) {
+			if (elementName == StringTable.Get (790271)) {
 				connection.CustomScriptParameter2 = value;
 				return;
 			}
-			if (text == StringTable.Get (790316)) {
+			if (elementName == StringTable.Get (790316)) {
 				connection.CustomScriptParameter3 = value;
 				return;
 			}
-			if (text == StringTable.Get (790361)) {
+			if (elementName == StringTable.Get (790361)) {
 				connection.CustomScriptParameter4 = value;
 				return;
 			}
-			if (text == StringTable.Get (790406)) {
+			if (elementName == StringTable.Get (790406)) {
 				connection.CustomScriptParameter5 = value;
 				return;
 			}
-			if (text == StringTable.Get (790451)) {
+			if (elementName == StringTable.Get (790451)) {
 				connection.CyberArkAimFolder = value;
 				return;
 			}
-			if (text == StringTable.Get (790486)) {
+			if (elementName == StringTable.Get (790486)) {
 				connection.CyberArkAimObject = value;
 				return;
 			}
-			if (text == StringTable.Get (790521)) {
+			if (elementName == StringTable.Get (790521)) {
 				connection.CyberArkAimSafeApplicationId = value;
 				return;
 			}
-			if (text == StringTable.Get (790578)) {
+			if (elementName == StringTable.Get (790578)) {
 				connection.CyberArkAimSafeName = value;
 				return;
 			}
-			if (text == StringTable.Get (790617)) {
+			if (elementName == StringTable.Get (790617)) {
 				connection.CyberArkAimUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (790646)) {
+			if (elementName == StringTable.Get (790646)) {
 				connection.CyberArkAimUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (790685)) {
+			if (elementName == StringTable.Get (790685)) {
 				connection.CyberArkAimWebServiceUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (790734)) {
+			if (elementName == StringTable.Get (790734)) {
 				connection.CyberArkDomainCustomField = value;
 				return;
 			}
-			if (text == StringTable.Get (790785)) {
+			if (elementName == StringTable.Get (790785)) {
 				connection.CyberArkKeywords = value;
 				return;
 			}
-			if (text == StringTable.Get (790818)) {
+			if (elementName == StringTable.Get (790818)) {
 				connection.CyberArkSafeName = value;
 				return;
 			}
-			if (text == StringTable.Get (790851)) {
+			if (elementName == StringTable.Get (790851)) {
 				connection.CyberArkSafePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (790892)) {
+			if (elementName == StringTable.Get (790892)) {
 				connection.CyberArkUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (790915)) {
+			if (elementName == StringTable.Get (790915)) {
 				connection.CyberArkUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (790948)) {
+			if (elementName == StringTable.Get (790948)) {
 				connection.CyberArkVirtualDirectoryName = value;
 				return;
 			}
-			if (text == StringTable.Get (791005)) {
+			if (elementName == StringTable.Get (791005)) {
 				connection.DashlaneAccountID = value;
 				return;
 			}
-			if (text == StringTable.Get (791040)) {
+			if (elementName == StringTable.Get (791040)) {
 				connection.DashlaneAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (791079)) {
+			if (elementName == StringTable.Get (791079)) {
 				connection.DashlaneUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (777477)) {
+			if (elementName == StringTable.Get (777477)) {
 				connection.Domain = value;
 				return;
 			}
-			if (text == StringTable.Get (791112)) {
+			if (elementName == StringTable.Get (791112)) {
 				connection.HubCredentialID = value;
 				return;
 			}
-			if (text == StringTable.Get (791143)) {
+			if (elementName == StringTable.Get (791143)) {
 				connection.HubCredentialName = value;
 				return;
 			}
-			if (text == StringTable.Get (791178)) {
+			if (elementName == StringTable.Get (791178)) {
 				connection.HubSafePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (791209)) {
+			if (elementName == StringTable.Get (791209)) {
 				connection.HubUserName = value;
 				return;
 			}
-			if (text == StringTable.Get (791232)) {
+			if (elementName == StringTable.Get (791232)) {
 				connection.HubWebUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (791251)) {
+			if (elementName == StringTable.Get (791251)) {
 				connection.KeepassDatabase = value;
 				return;
 			}
-			if (text == StringTable.Get (791282)) {
+			if (elementName == StringTable.Get (791282)) {
 				connection.KeepassFilter = value;
 				return;
 			}
-			if (text == StringTable.Get (791309)) {
+			if (elementName == StringTable.Get (791309)) {
 				connection.KeepassName = value;
 				return;
 			}
-			if (text == StringTable.Get (791332)) {
+			if (elementName == StringTable.Get (791332)) {
 				connection.KeepassUuid = value;
 				return;
 			}
-			if (text == StringTable.Get (791355)) {
+			if (elementName == StringTable.Get (791355)) {
 				connection.LastPassAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (791394)) {
+			if (elementName == StringTable.Get (791394)) {
 				connection.LastPassName = value;
 				return;
 			}
-			if (text == StringTable.Get (791419)) {
+			if (elementName == StringTable.Get (791419)) {
 				connection.LastPassSafePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (791460)) {
+			if (elementName == StringTable.Get (791460)) {
 				connection.LastPassUuid = value;
 				return;
 			}
-			if (text == StringTable.Get (791485)) {
+			if (elementName == StringTable.Get (791485)) {
 				connection.MnemonicPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (791518)) {
+			if (elementName == StringTable.Get (791518)) {
 				connection.OnePasswordAccountId = value;
 				return;
 			}
-			if (text == StringTable.Get (791559)) {
+			if (elementName == StringTable.Get (791559)) {
 				connection.OnePasswordAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (791604)) {
+			if (elementName == StringTable.Get (791604)) {
 				connection.OnePasswordDatabase = value;
 				return;
 			}
-			if (text == StringTable.Get (791643)) {
+			if (elementName == StringTable.Get (791643)) {
 				connection.OnePasswordDatabaseSafePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (791706)) {
+			if (elementName == StringTable.Get (791706)) {
 				connection.OnePasswordName = value;
 				return;
 			}
-			if (text == StringTable.Get (791737)) {
+			if (elementName == StringTable.Get (791737)) {
 				connection.OnePasswordSafeSecretKey = value;
 				return;
 			}
-			if (text == StringTable.Get (791786)) {
+			if (elementName == StringTable.Get (791786)) {
 				connection.OnePasswordUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (791825)) {
+			if (elementName == StringTable.Get (791825)) {
 				connection.OnePasswordUuid = value;
 				return;
 			}
-			if (text == StringTable.Get (791856)) {
+			if (elementName == StringTable.Get (791856)) {
 				connection.OnePasswordWebUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (791891)) {
+			if (elementName == StringTable.Get (791891)) {
 				connection.PassPortalEndPoint = value;
 				return;
 			}
-			if (text == StringTable.Get (791928)) {
+			if (elementName == StringTable.Get (791928)) {
 				connection.PassPortalPasswordClientName = value;
 				return;
 			}
-			if (text == StringTable.Get (791985)) {
+			if (elementName == StringTable.Get (791985)) {
 				connection.PassPortalPasswordCredentialName = value;
 				return;
 			}
-			if (text == StringTable.Get (792050)) {
+			if (elementName == StringTable.Get (792050)) {
 				connection.PassPortalPasswordDescription = value;
 				return;
 			}
-			if (text == StringTable.Get (792109)) {
+			if (elementName == StringTable.Get (792109)) {
 				connection.PassPortalPasswordUserName = value;
 				return;
 			}
-			if (text == StringTable.Get (792162)) {
+			if (elementName == StringTable.Get (792162)) {
 				connection.PassPortalUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (792189)) {
+			if (elementName == StringTable.Get (792189)) {
 				connection.PassPortalUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (792226)) {
+			if (elementName == StringTable.Get (792226)) {
 				connection.PasswordBoxAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (792271)) {
+			if (elementName == StringTable.Get (792271)) {
 				connection.PasswordBoxName = value;
 				return;
 			}
-			if (text == StringTable.Get (792302)) {
+			if (elementName == StringTable.Get (792302)) {
 				connection.PasswordBoxSafePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (792349)) {
+			if (elementName == StringTable.Get (792349)) {
 				connection.PasswordBoxUuid = value;
 				return;
 			}
-			if (text == StringTable.Get (792380)) {
+			if (elementName == StringTable.Get (792380)) {
 				connection.PasswordListItemId = value;
 				return;
 			}
-			if (text == StringTable.Get (792417)) {
+			if (elementName == StringTable.Get (792417)) {
 				connection.PasswordSafeDatabase = value;
 				return;
 			}
-			if (text == StringTable.Get (792458)) {
+			if (elementName == StringTable.Get (792458)) {
 				connection.PasswordSafeGroup = value;
 				return;
 			}
-			if (text == StringTable.Get (792493)) {
+			if (elementName == StringTable.Get (792493)) {
 				connection.PasswordSafeTitle = value;
 				return;
 			}
-			if (text == StringTable.Get (792528)) {
+			if (elementName == StringTable.Get (792528)) {
 				connection.PasswordSafeUuid = value;
 				return;
 			}
-			if (text == StringTable.Get (792561)) {
+			if (elementName == StringTable.Get (792561)) {
 				connection.PasswordstateDomain = value;
 				return;
 			}
-			if (text == StringTable.Get (792600)) {
+			if (elementName == StringTable.Get (792600)) {
 				connection.PasswordstatePasswordListCustomImage = value;
 				return;
 			}
-			if (text == StringTable.Get (792673)) {
+			if (elementName == StringTable.Get (792673)) {
 				connection.PasswordstatePasswordListName = value;
 				return;
 			}
-			if (text == StringTable.Get (792732)) {
+			if (elementName == StringTable.Get (792732)) {
 				connection.PasswordstatePasswordName = value;
 				return;
 			}
-			if (text == StringTable.Get (792783)) {
+			if (elementName == StringTable.Get (792783)) {
 				connection.PasswordstateUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (792826)) {
+			if (elementName == StringTable.Get (792826)) {
 				connection.PasswordstateWebUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (792865)) {
+			if (elementName == StringTable.Get (792865)) {
 				connection.PasswordVaultManagerName = value;
 				return;
 			}
-			if (text == StringTable.Get (792914)) {
+			if (elementName == StringTable.Get (792914)) {
 				connection.PasswordVaultManagerUuid = value;
 				return;
 			}
-			if (text == StringTable.Get (792963)) {
+			if (elementName == StringTable.Get (792963)) {
 				connection.PleasantPasswordServerCredentialID = value;
 				return;
 			}
-			if (text == StringTable.Get (793032)) {
+			if (elementName == StringTable.Get (793032)) {
 				connection.PleasantPasswordServerCredentialName = value;
 				return;
 			}
-			if (text == StringTable.Get (793105)) {
+			if (elementName == StringTable.Get (793105)) {
 				connection.PleasantPasswordServerUserName = value;
 				return;
 			}
-			if (text == StringTable.Get (793166)) {
+			if (elementName == StringTable.Get (793166)) {
 				connection.PleasantPasswordServerWebUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (793223)) {
+			if (elementName == StringTable.Get (793223)) {
 				connection.PMProAccountID = value;
 				return;
 			}
-			if (text == StringTable.Get (793252)) {
+			if (elementName == StringTable.Get (793252)) {
 				connection.PMProAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (793285)) {
+			if (elementName == StringTable.Get (793285)) {
 				connection.PMProAuthToken = value;
 				return;
 			}
-			if (text == StringTable.Get (793314)) {
+			if (elementName == StringTable.Get (793314)) {
 				connection.PMProResourceID = value;
 				return;
 			}
-			if (text == StringTable.Get (793345)) {
+			if (elementName == StringTable.Get (793345)) {
 				connection.PMProResourceName = value;
 				return;
 			}
-			if (text == StringTable.Get (793380)) {
+			if (elementName == StringTable.Get (793380)) {
 				connection.PMProWebUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (793403)) {
+			if (elementName == StringTable.Get (793403)) {
 				connection.PrivateKeyFileName = value;
 				return;
 			}
-			if (text == StringTable.Get (793440)) {
+			if (elementName == StringTable.Get (793440)) {
 				connection.PrivateKeyOverrideUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (793493)) {
+			if (elementName == StringTable.Get (793493)) {
 				connection.RoboFormAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (793532)) {
+			if (elementName == StringTable.Get (793532)) {
 				connection.RoboFormDomainKey = value;
 				return;
 			}
-			if (text == StringTable.Get (793567)) {
+			if (elementName == StringTable.Get (793567)) {
 				connection.RoboFormEmail = value;
 				return;
 			}
-			if (text == StringTable.Get (793594)) {
+			if (elementName == StringTable.Get (793594)) {
 				connection.RoboFormPasswordKey = value;
 				return;
 			}
-			if (text == StringTable.Get (793633)) {
+			if (elementName == StringTable.Get (793633)) {
 				connection.RoboFormUsernameKey = value;
 				return;
 			}
 			// The Safe-prefixed properties receive the raw element text, with no transformation in
 			// this method. Any encoding the stored text carries is passed through unchanged to the
 			// property setter.
-			if (text == StringTable.Get (793672)) {
+			if (elementName == StringTable.Get (793672)) {
 				connection.SafeAuthAnvilPasswordServerPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (793743)) {
+			if (elementName == StringTable.Get (793743)) {
 				connection.SafeAuthAnvilPasswordServerPrivateVaultKey = value;
 				return;
 			}
-			if (text == StringTable.Get (793828)) {
+			if (elementName == StringTable.Get (793828)) {
 				connection.SafeConnectionString = value;
 				return;
 			}
-			if (text == StringTable.Get (793869)) {
+			if (elementName == StringTable.Get (793869)) {
 				connection.SafeDashlanePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (793910)) {
+			if (elementName == StringTable.Get (793910)) {
 				connection.SafeDashlaneUKI = value;
 				return;
 			}
-			if (text == StringTable.Get (783902)) {
+			if (elementName == StringTable.Get (783902)) {
 				connection.SafeOTPKey = value;
 				return;
 			}
-			if (text == StringTable.Get (793941)) {
+			if (elementName == StringTable.Get (793941)) {
 				connection.SafePassPortalOrganizationPassphrase = value;
 				return;
 			}
-			if (text == StringTable.Get (794014)) {
+			if (elementName == StringTable.Get (794014)) {
 				connection.SafePassPortalPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (779851)) {
+			if (elementName == StringTable.Get (779851)) {
 				connection.SafePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794059)) {
+			if (elementName == StringTable.Get (794059)) {
 				connection.SafePasswordstateAPIKey = value;
 				return;
 			}
-			if (text == StringTable.Get (794106)) {
+			if (elementName == StringTable.Get (794106)) {
 				connection.SafePasswordstatePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794157)) {
+			if (elementName == StringTable.Get (794157)) {
 				connection.SafePleasantPasswordServerPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794226)) {
+			if (elementName == StringTable.Get (794226)) {
 				connection.SafePrivateKeyData = value;
 				return;
 			}
-			if (text == StringTable.Get (794263)) {
+			if (elementName == StringTable.Get (794263)) {
 				connection.SafePrivateKeyOverridePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794324)) {
+			if (elementName == StringTable.Get (794324)) {
 				connection.SafePrivateKeyPassPhrase = value;
 				return;
 			}
-			if (text == StringTable.Get (794373)) {
+			if (elementName == StringTable.Get (794373)) {
 				connection.SafeRoboFormPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794414)) {
+			if (elementName == StringTable.Get (794414)) {
 				connection.SafeSecretServerPrivateKeyModePassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794491)) {
+			if (elementName == StringTable.Get (794491)) {
 				connection.SafeStickyPasswordPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794544)) {
+			if (elementName == StringTable.Get (794544)) {
 				connection.SafeTrueKeyPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794583)) {
+			if (elementName == StringTable.Get (794583)) {
 				connection.SafeZohoVaultPassphrase = value;
 				return;
 			}
-			if (text == StringTable.Get (794630)) {
+			if (elementName == StringTable.Get (794630)) {
 				connection.SafeZohoVaultPassword = value;
 				return;
 			}
-			if (text == StringTable.Get (794673)) {
+			if (elementName == StringTable.Get (794673)) {
 				connection.SecretServerDomain = value;
 				return;
 			}
-			if (text == StringTable.Get (794710)) {
+			if (elementName == StringTable.Get (794710)) {
 				connection.SecretServerFilter = value;
 				return;
 			}
-			if (text == StringTable.Get (794747)) {
+			if (elementName == StringTable.Get (794747)) {
 				connection.SecretServerName = value;
 				return;
 			}
-			if (text == StringTable.Get (794780)) {
+			if (elementName == StringTable.Get (794780)) {
 				connection.SecretServerOrganization = value;
 				return;
 			}
-			if (text == StringTable.Get (794829)) {
+			if (elementName == StringTable.Get (794829)) {
 				connection.SecretServerPrivateKeyModeDomain = value;
 				return;
 			}
-			if (text == StringTable.Get (794894)) {
+			if (elementName == StringTable.Get (794894)) {
 				connection.SecretServerPrivateKeyModeUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (794963)) {
+			if (elementName == StringTable.Get (794963)) {
 				connection.SecretServerSecretId = value;
 				return;
 			}
-			if (text == StringTable.Get (795004)) {
+			if (elementName == StringTable.Get (795004)) {
 				connection.SecretServerTemplate = value;
 				return;
 			}
-			if (text == StringTable.Get (795045)) {
+			if (elementName == StringTable.Get (795045)) {
 				connection.SecretServerUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (795086)) {
+			if (elementName == StringTable.Get (795086)) {
 				connection.SecretServerWebUrl = value;
 				return;
 			}
-			if (text == StringTable.Get (795123)) {
+			if (elementName == StringTable.Get (795123)) {
 				connection.StickyPasswordAccountName = value;
 				return;
 			}
-			if (text == StringTable.Get (795174)) {
+			if (elementName == StringTable.Get (795174)) {
 				connection.StickyPasswordCredentialUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (795239)) {
+			if (elementName == StringTable.Get (795239)) {
 				connection.StickyPasswordUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (795284)) {
+			if (elementName == StringTable.Get (795284)) {
 				connection.TeamPassAccount = value;
 				return;
 			}
-			if (text == StringTable.Get (795315)) {
+			if (elementName == StringTable.Get (795315)) {
 				connection.TeamPassAccountID = value;
 				return;
 			}
-			if (text == StringTable.Get (795350)) {
+			if (elementName == StringTable.Get (795350)) {
 				connection.TeamPassApiKey = value;
 				return;
 			}
-			if (text == StringTable.Get (795379)) {
+			if (elementName == StringTable.Get (795379)) {
 				connection.TeamPassHost = value;
 				return;
 			}
-			if (text == StringTable.Get (795404)) {
+			if (elementName == StringTable.Get (795404)) {
 				connection.TeamPassUsername = value;
 				return;
 			}
-			if (text == StringTable.Get (795437)) {
+			if (elementName == StringTable.Get (795437)) {
 				connection.TrueKeyAccountID = value;
 				return;
 			}
-			if (text == StringTable.Get (795470)) {
+			if (elementName == StringTable.Get (795470)) {
 				connection.TrueKeyAccountTitle = value;
 				return;
 			}
-			if (text == StringTable.Get (795509)) {
+			if (elementName == StringTable.Get (795509)) {
 				connection.TrueKeyEmail = value;
 				return;
 			}
 			// The lookup id here is far below the others. Element-name matching still depends only
 			// on the string that id returns, not on where the branch sits.
-			if (text == StringTable.Get (24124)) {
+			if (elementName == StringTable.Get (24124)) {
 				connection.UserName = value;
 				return;
 			}
-			if (text == StringTable.Get (795534)) {
+			if (elementName == StringTable.Get (795534)) {
 				connection.ZohoVaultAccountID = value;
 				return;
 			}
-			if (text == StringTable.Get (795571)) {
+			if (elementName == StringTable.Get (795571)) {
 				connection.ZohoVaultAccountName = value;
 				return;
 			}
@@ -619,7 +619,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// the load. Adding a new setting means adding a branch with its own table id; the
 			// order of branches matters only if two ids return the same string, in which case the
 			// earlier branch wins.
-			if (text == StringTable.Get (795612)) {
+			if (elementName == StringTable.Get (795612)) {
 				connection.ZohoVaultUsername = value;
 				return;
 			}

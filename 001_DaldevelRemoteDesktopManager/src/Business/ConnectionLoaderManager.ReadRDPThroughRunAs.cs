@@ -11,24 +11,24 @@ namespace Daldevel.RemoteDesktopManager.Business
 			// Capture the name before reading the content. Reading the content advances the
 			// reader, so Name would then describe a different node.
 			var name = reader.Name;
-			var list = StringArrayXml(reader);
+			var drives = StringArrayXml(reader);
 
 			switch (name)
 			{
 				case "RedirectedDrives":
-					connection.RedirectedDrives = list;
+					connection.RedirectedDrives = drives;
 					break;
 				
 				case "RedirectedDrivesAndroid":
-					connection.RedirectedDrivesAndroid = list;
+					connection.RedirectedDrivesAndroid = drives;
 					break;
 				
 				case "RedirectedDrivesIOS":
-					connection.RedirectedDrivesIOS = list;
+					connection.RedirectedDrivesIOS = drives;
 					break;
 				
 				case "RedirectedDrivesMac":
-					connection.RedirectedDrivesMac = list;
+					connection.RedirectedDrivesMac = drives;
 					break;				
 			}
 		}

@@ -834,19 +834,19 @@ namespace Daldevel.RemoteDesktopManager.Business
       // Five entries are kept when no data source settings are available; otherwise the data
       // source's PasswordHistory value is the cap, and zero or less leaves no entries after
       // trimming.
-      int num = 5;
+      int historyLimit = 5;
       if (ConnectionMetaInformation.DataSourceSettings != null)
-        num = ConnectionMetaInformation.DataSourceSettings.PasswordHistory;
+        historyLimit = ConnectionMetaInformation.DataSourceSettings.PasswordHistory;
       foreach (PasswordListItem passwordListItem in passwordListItems)
       {
         string password = passwordListItem.Password;
         string passwordListItemId = passwordListItem.Id;
-        // Filters by item id, so the cap of num applies to each password item separately, not to
-        // the whole shared list.
-        List<PasswordHistory> list = this.passwordHistoryList.Where<PasswordHistory>((Func<PasswordHistory, bool>) (h => h.ItemID == passwordListItem.Id)).ToList<PasswordHistory>();
+        // Filters by item id, so the cap of historyLimit applies to each password item separately,
+        // not to the whole shared list.
+        List<PasswordHistory> itemHistory = this.passwordHistoryList.Where<PasswordHistory>((Func<PasswordHistory, bool>) (h => h.ItemID == passwordListItem.Id)).ToList<PasswordHistory>();
         // A new entry is added only when the item has no history yet or its newest stored password
         // differs, so saving the same password twice adds nothing.
-        if (list.Count <= 0 || !(list[0].Password == passwordListItem.Password))
+        if (itemHistory.Count <= 0 || !(itemHistory[0].Password == passwordListItem.Password))
         {
           PasswordHistory passwordHistory = new PasswordHistory()
           {
@@ -856,15 +856,15 @@ namespace Daldevel.RemoteDesktopManager.Business
             LoggedModifiedBy = userLoginName,
             ModifiedDateTime = DateTime.UtcNow
           };
-          list.Insert(0, passwordHistory);
+          itemHistory.Insert(0, passwordHistory);
           this.passwordHistoryList.Insert(0, passwordHistory);
-          while (list.Count > num)
+          while (itemHistory.Count > historyLimit)
           {
-            // list holds this item's entries newest first, so list[num] is the oldest entry past
-            // the cap; it is removed from both lists so they stay in step. With num = 5 and six
-            // entries, the sixth is dropped.
-            this.passwordHistoryList.Remove(list[num]);
-            list.RemoveAt(num);
+            // itemHistory holds this item's entries newest first, so itemHistory[historyLimit] is
+            // the oldest entry past the cap; it is removed from both lists so they stay in step.
+            // With historyLimit = 5 and six entries, the sixth is dropped.
+            this.passwordHistoryList.Remove(itemHistory[historyLimit]);
+            itemHistory.RemoveAt(historyLimit);
           }
         }
       }
@@ -900,13 +900,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         this.passwordHistoryList.Insert(0, passwordHistory);
       else if (this.passwordHistoryList[0].Password != passwordHistory.Password)
         this.passwordHistoryList.Insert(0, passwordHistory);
-      int num = 5;
+      int historyLimit = 5;
       if (ConnectionMetaInformation.DataSourceSettings != null)
-        num = ConnectionMetaInformation.DataSourceSettings.PasswordHistory;
+        historyLimit = ConnectionMetaInformation.DataSourceSettings.PasswordHistory;
       // Trims from the end, dropping the oldest entries; with a cap of 5 and 7 entries, indexes 5
       // and 6 are removed.
-      while (this.passwordHistoryList.Count > num)
-        this.passwordHistoryList.RemoveAt(num);
+      while (this.passwordHistoryList.Count > historyLimit)
+        this.passwordHistoryList.RemoveAt(historyLimit);
     }
 
     public bool ShouldSerializeCustomerNumberLabel()

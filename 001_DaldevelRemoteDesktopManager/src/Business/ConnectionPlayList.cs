@@ -99,14 +99,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         {
             get {
 
-                var list = new List<Guid>();                
+                var connectionIds = new List<Guid>();                
 
                 foreach (var item in this.list)
                 {
-                    list.Add(item.ConnectionID);
+                    connectionIds.Add(item.ConnectionID);
                 }
 
-                return list.ToArray();
+                return connectionIds.ToArray();
             }            
         }
 

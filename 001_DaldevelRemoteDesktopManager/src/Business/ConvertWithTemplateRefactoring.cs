@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            var list = new List<Connection>();
+            var newConnections = new List<Connection>();
 
             for (int i = 0; i < sourceConnections.Length; i++)
             {
@@ -141,10 +141,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 newConnection.LocalTemplate = false;
                 newConnection.CreationDateTime = cx.CreationDateTime;
                 newConnection.SharedTemplate = false;
-                list.Add(newConnection);
+                newConnections.Add(newConnection);
             }
 
-            return list.ToArray();
+            return newConnections.ToArray();
         }
     }
 }

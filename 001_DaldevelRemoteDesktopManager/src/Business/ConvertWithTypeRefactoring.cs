@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 return null;
             }
 
-            var list = new List<Connection>();
+            var newConnections = new List<Connection>();
 
             ConnectionTypeDescriptor connectionTypeDescriptor = convertWithTypeResult.SelectedTypeDescriptor;
 
@@ -126,10 +126,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                 newConnection.HostPassword = cx.HostPassword;
                 newConnection.HostDomain = cx.HostDomain;
 
-                list.Add(newConnection);
+                newConnections.Add(newConnection);
             }
 
-            return list.ToArray();
+            return newConnections.ToArray();
         }
     }
 }

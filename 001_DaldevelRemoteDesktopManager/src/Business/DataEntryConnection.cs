@@ -2324,14 +2324,14 @@ namespace Daldevel.RemoteDesktopManager.Business
 		/// </summary>
 		public DataEntryOtherValue[] GetDataEntryOtherValues(DataEntryConnectionTypeInfo dataEntryConnectionTypeInfo)
 		{
-			var obj = SerializationManager.LoadObjectFromString(dataEntryConnectionTypeInfo.Data, typeof(DataEntryOtherValue[]), false, null) as DataEntryOtherValue[];
+			var otherValues = SerializationManager.LoadObjectFromString(dataEntryConnectionTypeInfo.Data, typeof(DataEntryOtherValue[]), false, null) as DataEntryOtherValue[];
 
-			if (obj == null)
+			if (otherValues == null)
 			{
 				return new DataEntryOtherValue[] { };
 			}
 
-			return obj;
+			return otherValues;
 		}
 
 		/// <summary>

@@ -56,14 +56,14 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool CopyMembership(object o, Connection c)
         {
-            OpenSessionComment text = Kernel.ConnectionService.GetMessagePasswordViewed(c);
+            OpenSessionComment comment = Kernel.ConnectionService.GetMessagePasswordViewed(c);
             // A failed access validation stops the copy, and false is returned to the caller.
             if (!Managers.SecurityManager.AllowRevealPassword(c, true))
             {
                 return false;
             }
 
-            return DataEntryConnectionTypeDescriptor.CopyToClipboardCustomData(o, c, c.DataEntry.WalletMembership, text);
+            return DataEntryConnectionTypeDescriptor.CopyToClipboardCustomData(o, c, c.DataEntry.WalletMembership, comment);
         }
 
         /// <summary>

@@ -52,13 +52,13 @@ namespace Daldevel.RemoteDesktopManager.Business
         /// </summary>
         private bool CopyWalletSocialSecurityNumber(object o, Connection c)
         {
-            OpenSessionComment text = Kernel.ConnectionService.GetMessagePasswordViewed(c);
+            OpenSessionComment comment = Kernel.ConnectionService.GetMessagePasswordViewed(c);
             if (!Managers.SecurityManager.AllowRevealPassword(c, true))
             {
                 return false;
             }
 
-            return DataEntryConnectionTypeDescriptor.CopyToClipboardCustomData(o, c, c.DataEntry.WalletSocialSecurityNumber, text);
+            return DataEntryConnectionTypeDescriptor.CopyToClipboardCustomData(o, c, c.DataEntry.WalletSocialSecurityNumber, comment);
         }
 
         /// <summary>

@@ -53,17 +53,17 @@ namespace Daldevel.RemoteDesktopManager.Business
             get { return this.idList.ToArray().Concat(";"); }
             set
             {
-                string[] array = null;
+                string[] ids = null;
 
                 if (!string.IsNullOrEmpty(value))
                 {
                     // Lower-cased before splitting so loaded IDs match the lower-cased IDs that
                     // Add stores.
-                    array = value.ToLower().Split(';');
+                    ids = value.ToLower().Split(';');
                 }
 
                 // A null or empty string passes null, which clears the list.
-                this.IDs = array;
+                this.IDs = ids;
             }
         }
 

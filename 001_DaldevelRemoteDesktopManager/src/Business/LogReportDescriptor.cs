@@ -46,13 +46,13 @@ public abstract class LogReportDescriptor : ReportDescriptor
         Guid? connectionID = dataRow.ConnectionID;
         // A null Guid? gives an empty string here, so rows with no connection are hidden from
         // non-administrators.
-        string text = connectionID.ToString();
-        if (string.IsNullOrEmpty(text))
+        string connectionIdText = connectionID.ToString();
+        if (string.IsNullOrEmpty(connectionIdText))
         {
             return false;
         }
         // Access is granted only when the current data source engine can find the connection for
         // this user.
-        return EngineCurrencyManager.DataSourceEngine.FindConnection(text) != null;
+        return EngineCurrencyManager.DataSourceEngine.FindConnection(connectionIdText) != null;
     }
 }

@@ -277,14 +277,14 @@ namespace Daldevel.RemoteDesktopManager.Business
                     command.CommandText = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.SCHEMATA WHERE SCHEMA_NAME = @schemaName";
                     command.Parameters.Add(new MySqlParameter("@schemaName", schemaName));
 
-                    var obj = command.ExecuteScalar();
+                    var schemaCount = command.ExecuteScalar();
 
                     bool dbExiste = false;
 
 
-                    if (!DataSetUtils.IsNullOrDBNull(obj) && obj != null)
+                    if (!DataSetUtils.IsNullOrDBNull(schemaCount) && schemaCount != null)
                     {
-                        dbExiste = obj.ToString() == "1";
+                        dbExiste = schemaCount.ToString() == "1";
                     }
 
 

@@ -930,10 +930,10 @@ namespace Daldevel.RemoteDesktopManager.Business
         public static bool ValidateBase32(string base32String)
         {
             // Throws when base32String is null; Generate rules that out before calling this.
-            string text = base32String.ToUpperInvariant().TrimEnd(Base32Padding);
-            for (int i = 0; i < text.Length; i++)
+            string unpaddedBase32 = base32String.ToUpperInvariant().TrimEnd(Base32Padding);
+            for (int i = 0; i < unpaddedBase32.Length; i++)
             {
-                char value = text[i];
+                char value = unpaddedBase32[i];
 
                 if (Base32Alphabet.IndexOf(value) < 0)
                 {

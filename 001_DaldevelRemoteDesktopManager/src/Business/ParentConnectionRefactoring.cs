@@ -75,12 +75,12 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			// The parent's child IDs are captured before the move so the new children can be told
 			// apart from existing ones afterward.
-			List<Guid> list = new List<Guid>();
+			List<Guid> existingChildIds = new List<Guid>();
 			Connection[] childrenSorted = parent.Children;
 			for (int i = 0; i < childrenSorted.Length; i++)
 			{
 				Connection child = childrenSorted[i];
-				list.Add(child.ID);
+				existingChildIds.Add(child.ID);
 			}
 			Connection newParent = ActionService.ParentConnections(parent, connections, useParentCredentials, useInheritedVpn);
 			if (newParent == null)
@@ -89,16 +89,16 @@ namespace Daldevel.RemoteDesktopManager.Business
 			}
 			// Children the parent already had are left out, so only the newly attached entries
 			// lose their group and get selected.
-			Connection[] array = RefactoringAction.ExcludeConnections(list, newParent.Children);
-			for (int i = 0; i < array.Length; i++)
+			Connection[] newChildren = RefactoringAction.ExcludeConnections(existingChildIds, newParent.Children);
+			for (int i = 0; i < newChildren.Length; i++)
 			{
-				array[i].Group = string.Empty;
+				newChildren[i].Group = string.Empty;
 			}
 			MarkAsEdited(newParent);
 			// The moved entries are marked deleted, and the parent returned by the move is marked
 			// edited.
 			MarkAsDeleted(connections);
-			MarkAsToSelect(array);
+			MarkAsToSelect(newChildren);
 			return true;
 		}
 		private Connection GetConnection(Connection[] connections, out bool useParentCredentials, out bool useIherritedVPNConfiguration)

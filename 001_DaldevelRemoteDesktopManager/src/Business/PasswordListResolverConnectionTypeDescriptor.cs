@@ -68,9 +68,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 				BusinessResources.CsvColumn_Description
 			};
 
-			var list = new List<string>(columns);
-
-			return list.ToArray();
+			return columns;
 		}
 
 		public override int GetCsvRowCount(Connection connection)

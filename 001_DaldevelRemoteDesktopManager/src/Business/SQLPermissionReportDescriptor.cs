@@ -66,7 +66,7 @@ public class SQLPermissionReportDescriptor : LogReportDescriptor
 
     protected override ReportResult Generate(object data, ReportParameterInfo parameter)
     {
-        string text = null;
+        string html = null;
         // Missing data or data of another type both give an empty result rather than an exception.
         if (data == null)
         {
@@ -127,8 +127,8 @@ public class SQLPermissionReportDescriptor : LogReportDescriptor
             Translate_NoData = UIResources.lblNoDataToDisplay
         };
         // The rendered HTML makes up the whole report; the builder adds nothing around it.
-        text = handlebarsTemplate(context);
-        stringBuilder.Append(text);
+        html = handlebarsTemplate(context);
+        stringBuilder.Append(html);
         return new ReportResult(this, stringBuilder.ToString(), parameter);
     }
 

@@ -892,17 +892,17 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static bool SetPassword(string connectionString)
         {
-            string text;
+            string password;
             SqliteConnectionStringBuilder sqlitDB =
                 new SqliteConnectionStringBuilder(connectionString);
 
-            text = sqlitDB.Password;
+            password = sqlitDB.Password;
             // Password is removed so the connection string carries no key; the connection is
             // opened unencrypted and then rekeyed with the password.
             sqlitDB.Password = null;
 
             // Nothing to set counts as success.
-            if (String.IsNullOrEmpty(text))
+            if (String.IsNullOrEmpty(password))
                 return true;
 
             using (var connection = new SqliteConnection(sqlitDB.ConnectionString))
@@ -910,7 +910,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 try
                 {
                     connection.Open();
-                    connection.ChangePassword(text);
+                    connection.ChangePassword(password);
                     return true;
                 }
                 catch

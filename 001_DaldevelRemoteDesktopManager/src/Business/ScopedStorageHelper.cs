@@ -644,19 +644,19 @@ namespace Daldevel.RemoteDesktopManager.Business
             }
             else if (extensions != null)
             {
-                var list = new List<string>();
+                var mimeTypes = new List<string>();
 
                 foreach (var type in extensions)
                 {
                     // Unknown extensions add null entries to the MIME list, which is passed to the
                     // picker unchanged.
-                    list.Add(GetMimeType(type));
+                    mimeTypes.Add(GetMimeType(type));
                 }
 
                 // Multiple selection is enabled only in this branch, so callers passing two or
                 // more extensions must handle ClipData results.
                 intent.PutExtra(Intent.ExtraAllowMultiple, true);
-                intent.PutExtra(Intent.ExtraMimeTypes, list.ToArray());
+                intent.PutExtra(Intent.ExtraMimeTypes, mimeTypes.ToArray());
                 intent.SetType("*/*");
             }
             else

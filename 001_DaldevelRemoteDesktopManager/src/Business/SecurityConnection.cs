@@ -484,16 +484,16 @@ namespace Daldevel.RemoteDesktopManager.Business
             /// </summary>
             static ConnectionPermission[] Sort(ConnectionPermission[] permissions)
             {
-                var array = new ConnectionPermission[permissions.Length];
+                var sortedPermissions = new ConnectionPermission[permissions.Length];
                 for (int i = 0; i < permissions.Length; i++)
                 {
-                    array[i] = permissions[i].Clone();
+                    sortedPermissions[i] = permissions[i].Clone();
                     // Roles sorted before comparing, so that RoleValues compares the same for the
                     // same set of roles.
-                    System.Array.Sort(array[i].Roles);
+                    System.Array.Sort(sortedPermissions[i].Roles);
                 }
-                System.Array.Sort(array, new ConnectionPermissionComparer());
-                return array;
+                System.Array.Sort(sortedPermissions, new ConnectionPermissionComparer());
+                return sortedPermissions;
             }
         }
 

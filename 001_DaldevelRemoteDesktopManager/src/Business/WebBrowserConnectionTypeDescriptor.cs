@@ -268,7 +268,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             // This order must match GetCsvColumns column for column, or values land under the
             // wrong header.
-            List<string> array = new List<string>(new[]
+            List<string> values = new List<string>(new[]
             {
                 host,
                 url,
@@ -278,7 +278,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 password
             });
 
-            return array.ToArray();
+            return values.ToArray();
         }
 
         public override int GetDefaultPort(Connection connection)

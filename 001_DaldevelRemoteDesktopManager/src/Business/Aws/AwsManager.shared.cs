@@ -1079,13 +1079,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Aws
             // without regard to case. A null property is replaced with an empty string.
             foreach (var property in from property in instance.GetType().GetProperties() where typeof(string).IsAssignableFrom(property.PropertyType) select property)
             {
-                var text = (string) property.GetValue(instance);
-                if (text == null)
-                    text = string.Empty;
+                var propertyValue = (string) property.GetValue(instance);
+                if (propertyValue == null)
+                    propertyValue = string.Empty;
 
                 // The property value is used as a Regex replacement string, so a "$" inside it is
                 // read as a substitution token and not copied literally.
-                replaced = Regex.Replace(replaced, "%" + property.Name + "%", text, RegexOptions.IgnoreCase);
+                replaced = Regex.Replace(replaced, "%" + property.Name + "%", propertyValue, RegexOptions.IgnoreCase);
             }
 
             return replaced;

@@ -405,8 +405,8 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
 				temp.Remove(defaultRepository);
 			}
 
-			var array = temp.ToArray();
-			var xml = SerializationManager.SaveObjectToString(array);
+			var repositoriesToSave = temp.ToArray();
+			var xml = SerializationManager.SaveObjectToString(repositoriesToSave);
 			this.Repositories = xml;
 		}
 
