@@ -12,22 +12,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Reports
         /// The array must have at least 28 entries; a shorter one throws IndexOutOfRangeException.
         /// Slots not read here are ignored, and a null slot is stored as null.
         /// </summary>
-        public ConnectionInformation(List<string[]>[] list)
+        public ConnectionInformation(List<string[]>[] sections)
         {
-            TitleSectionValue = list[0];
-            ComputerList1Value = list[1];
+            TitleSectionValue = sections[0];
+            ComputerList1Value = sections[1];
             // Slot order is not property order: links sit at 4, the second computer list at 10,
             // contacts at 9, 15 and 16, statistics at 23.
-            ComputerLinksValue = list[4];
-            ComputerList2Value = list[10];
-            ContactListValue = list[9];
-            ContactPhonesValue = list[16];
-            ContactLinksValue = list[15];
-            PurchaseListValue = list[24];
-            NotesListValue = list[25];
-            CustomListValue = list[26];
-            DriveListValue = list[27];
-            StatisticsListValue = list[23];
+            ComputerLinksValue = sections[4];
+            ComputerList2Value = sections[10];
+            ContactListValue = sections[9];
+            ContactPhonesValue = sections[16];
+            ContactLinksValue = sections[15];
+            PurchaseListValue = sections[24];
+            NotesListValue = sections[25];
+            CustomListValue = sections[26];
+            DriveListValue = sections[27];
+            StatisticsListValue = sections[23];
         }
 
         private readonly List<string[]> ComputerLinksValue;
@@ -122,22 +122,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Reports
         {
             // Only twelve slots are filled; every other entry stays null, and callers must skip
             // nulls when walking the array.
-            List<string[]>[] list = new List<string[]>[70];
+            List<string[]>[] sections = new List<string[]>[70];
             // The lists are the same instances held by this object, not copies, so changes to
             // their rows show up in both.
-            list[0] = TitleSection;
-            list[1] = ComputerList1;
-            list[4] = ComputerLinks;
-            list[10] = ComputerList2;
-            list[9] = ContactList;
-            list[16] = ContactPhones;
-            list[15] = ContactLinks;
-            list[24] = PurchaseList;
-            list[25] = NotesList;
-            list[26] = CustomList;
-            list[27] = DriveList;
-            list[23] = StatisticsList;
-            return list;
+            sections[0] = TitleSection;
+            sections[1] = ComputerList1;
+            sections[4] = ComputerLinks;
+            sections[10] = ComputerList2;
+            sections[9] = ContactList;
+            sections[16] = ContactPhones;
+            sections[15] = ContactLinks;
+            sections[24] = PurchaseList;
+            sections[25] = NotesList;
+            sections[26] = CustomList;
+            sections[27] = DriveList;
+            sections[23] = StatisticsList;
+            return sections;
         }
     }
 }
