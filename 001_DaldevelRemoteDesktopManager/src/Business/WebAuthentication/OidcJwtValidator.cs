@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
         /// </summary>
         private static string GetMissingClaim(ClaimsPrincipal user)
         {
-            foreach (string str1 in new List<string>()
+            foreach (string claimType in new List<string>()
                   {
                     "name",
                     "preferred_username",
@@ -140,9 +140,8 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                     "upn"
                   })
             {
-                string str2 = str1;
-                if (user.FindFirst(str2) == null)
-                    return str2 + " (provided by IdP)";
+                if (user.FindFirst(claimType) == null)
+                    return claimType + " (provided by IdP)";
             }
             return null;
         }
@@ -168,11 +167,11 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                         // makes validation throw.
                         if (!string.IsNullOrWhiteSpace(current.E) && !string.IsNullOrWhiteSpace(current.N) && (current.Use == "sig" || current.Use == null))
                         {
-                            byte[] bytes1 = Base64Url.Decode(current.E);
-                            byte[] bytes2 = Base64Url.Decode(current.N);
+                            byte[] exponent = Base64Url.Decode(current.E);
+                            byte[] modulus = Base64Url.Decode(current.N);
                             RSAParameters rsaParameters = new RSAParameters();
-                            rsaParameters.Modulus = bytes2;
-                            rsaParameters.Exponent = bytes1;
+                            rsaParameters.Modulus = modulus;
+                            rsaParameters.Exponent = exponent;
                             RsaSecurityKey rsaSecurityKey = new RsaSecurityKey(rsaParameters);
                             rsaSecurityKey.KeyId = current.Kid;
                             securityKeyList.Add(rsaSecurityKey);
