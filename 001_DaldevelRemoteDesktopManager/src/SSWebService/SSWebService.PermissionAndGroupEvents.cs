@@ -16,36 +16,36 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
             add {
-                AddSecretCustomAuditCompletedEventHandler handler2;
-                AddSecretCustomAuditCompletedEventHandler handler = this.AddSecretCustomAuditCompletedEvent;
+                AddSecretCustomAuditCompletedEventHandler previous;
+                AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 do {
-                    handler2 = handler;
-                    // Delegate.Combine builds a new invocation list and leaves handler2 unchanged,
+                    previous = current;
+                    // Delegate.Combine builds a new invocation list and leaves previous unchanged,
                     // which is why a failed exchange can simply be retried from the returned
                     // value. Combining with null returns the other operand, so the first
                     // subscriber works when the field is empty.
-                    AddSecretCustomAuditCompletedEventHandler handler3 = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
+                    AddSecretCustomAuditCompletedEventHandler combined = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // CompareExchange stores the combined list only if the field still holds the
-                    // snapshot taken in handler2, and it returns the value it found; if another
+                    // snapshot taken in previous, and it returns the value it found; if another
                     // thread changed the field in between, the loop retries with that newer list.
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, handler3, handler2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             // Removal uses the same retry loop as add, so a concurrent add and remove on this
             // event both take effect.
             remove {
-                AddSecretCustomAuditCompletedEventHandler handler2;
-                AddSecretCustomAuditCompletedEventHandler handler = this.AddSecretCustomAuditCompletedEvent;
+                AddSecretCustomAuditCompletedEventHandler previous;
+                AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 do {
-                    handler2 = handler;
+                    previous = current;
                     // Delegate.Remove drops the last matching occurrence of value; if value is not
                     // in the list the same list comes back and the exchange succeeds without
                     // change. Removing the only handler leaves the field null.
-                    AddSecretCustomAuditCompletedEventHandler handler3 = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, handler3, handler2);
+                    AddSecretCustomAuditCompletedEventHandler removed = ((AddSecretCustomAuditCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -57,24 +57,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
             add {
-                UpdateSecretPermissionCompletedEventHandler handler2;
-                UpdateSecretPermissionCompletedEventHandler handler = this.UpdateSecretPermissionCompletedEvent;
+                UpdateSecretPermissionCompletedEventHandler previous;
+                UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
                 do {
-                    handler2 = handler;
-                    UpdateSecretPermissionCompletedEventHandler handler3 = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, handler3, handler2);
+                    previous = current;
+                    UpdateSecretPermissionCompletedEventHandler combined = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove {
-                UpdateSecretPermissionCompletedEventHandler handler2;
-                UpdateSecretPermissionCompletedEventHandler handler = this.UpdateSecretPermissionCompletedEvent;
+                UpdateSecretPermissionCompletedEventHandler previous;
+                UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
                 do {
-                    handler2 = handler;
-                    UpdateSecretPermissionCompletedEventHandler handler3 = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, handler3, handler2);
+                    previous = current;
+                    UpdateSecretPermissionCompletedEventHandler removed = ((UpdateSecretPermissionCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -85,24 +85,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
             add {
-                CheckInByKeyCompletedEventHandler handler2;
-                CheckInByKeyCompletedEventHandler handler = this.CheckInByKeyCompletedEvent;
+                CheckInByKeyCompletedEventHandler previous;
+                CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
                 do {
-                    handler2 = handler;
-                    CheckInByKeyCompletedEventHandler handler3 = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, handler3, handler2);
+                    previous = current;
+                    CheckInByKeyCompletedEventHandler combined = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove {
-                CheckInByKeyCompletedEventHandler handler2;
-                CheckInByKeyCompletedEventHandler handler = this.CheckInByKeyCompletedEvent;
+                CheckInByKeyCompletedEventHandler previous;
+                CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
                 do {
-                    handler2 = handler;
-                    CheckInByKeyCompletedEventHandler handler3 = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, handler3, handler2);
+                    previous = current;
+                    CheckInByKeyCompletedEventHandler removed = ((CheckInByKeyCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -113,24 +113,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event WhoAmICompletedEventHandler WhoAmICompleted {
             add {
-                WhoAmICompletedEventHandler handler2;
-                WhoAmICompletedEventHandler handler = this.WhoAmICompletedEvent;
+                WhoAmICompletedEventHandler previous;
+                WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
                 do {
-                    handler2 = handler;
-                    WhoAmICompletedEventHandler handler3 = ((WhoAmICompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, handler3, handler2);
+                    previous = current;
+                    WhoAmICompletedEventHandler combined = ((WhoAmICompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove {
-                WhoAmICompletedEventHandler handler2;
-                WhoAmICompletedEventHandler handler = this.WhoAmICompletedEvent;
+                WhoAmICompletedEventHandler previous;
+                WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
                 do {
-                    handler2 = handler;
-                    WhoAmICompletedEventHandler handler3 = ((WhoAmICompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, handler3, handler2);
+                    previous = current;
+                    WhoAmICompletedEventHandler removed = ((WhoAmICompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -141,24 +141,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
             add {
-                GetAllGroupsCompletedEventHandler handler2;
-                GetAllGroupsCompletedEventHandler handler = this.GetAllGroupsCompletedEvent;
+                GetAllGroupsCompletedEventHandler previous;
+                GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
                 do {
-                    handler2 = handler;
-                    GetAllGroupsCompletedEventHandler handler3 = ((GetAllGroupsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetAllGroupsCompletedEventHandler combined = ((GetAllGroupsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetAllGroupsCompletedEventHandler handler2;
-                GetAllGroupsCompletedEventHandler handler = this.GetAllGroupsCompletedEvent;
+                GetAllGroupsCompletedEventHandler previous;
+                GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
                 do {
-                    handler2 = handler;
-                    GetAllGroupsCompletedEventHandler handler3 = ((GetAllGroupsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetAllGroupsCompletedEventHandler removed = ((GetAllGroupsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -169,24 +169,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
             add {
-                AssignUserToGroupCompletedEventHandler handler2;
-                AssignUserToGroupCompletedEventHandler handler = this.AssignUserToGroupCompletedEvent;
+                AssignUserToGroupCompletedEventHandler previous;
+                AssignUserToGroupCompletedEventHandler current = this.AssignUserToGroupCompletedEvent;
                 do {
-                    handler2 = handler;
-                    AssignUserToGroupCompletedEventHandler handler3 = ((AssignUserToGroupCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.AssignUserToGroupCompletedEvent, handler3, handler2);
+                    previous = current;
+                    AssignUserToGroupCompletedEventHandler combined = ((AssignUserToGroupCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AssignUserToGroupCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove {
-                AssignUserToGroupCompletedEventHandler handler2;
-                AssignUserToGroupCompletedEventHandler handler = this.AssignUserToGroupCompletedEvent;
+                AssignUserToGroupCompletedEventHandler previous;
+                AssignUserToGroupCompletedEventHandler current = this.AssignUserToGroupCompletedEvent;
                 do {
-                    handler2 = handler;
-                    AssignUserToGroupCompletedEventHandler handler3 = ((AssignUserToGroupCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.AssignUserToGroupCompletedEvent, handler3, handler2);
+                    previous = current;
+                    AssignUserToGroupCompletedEventHandler removed = ((AssignUserToGroupCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AssignUserToGroupCompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -198,24 +198,24 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             add {
-                GetSSHLoginCredentialsCompletedEventHandler handler2;
-                GetSSHLoginCredentialsCompletedEventHandler handler = this.GetSSHLoginCredentialsCompletedEvent;
+                GetSSHLoginCredentialsCompletedEventHandler previous;
+                GetSSHLoginCredentialsCompletedEventHandler current = this.GetSSHLoginCredentialsCompletedEvent;
                 do {
-                    handler2 = handler;
-                    GetSSHLoginCredentialsCompletedEventHandler handler3 = ((GetSSHLoginCredentialsCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetSSHLoginCredentialsCompletedEventHandler combined = ((GetSSHLoginCredentialsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsCompletedEvent, combined, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetSSHLoginCredentialsCompletedEventHandler handler2;
-                GetSSHLoginCredentialsCompletedEventHandler handler = this.GetSSHLoginCredentialsCompletedEvent;
+                GetSSHLoginCredentialsCompletedEventHandler previous;
+                GetSSHLoginCredentialsCompletedEventHandler current = this.GetSSHLoginCredentialsCompletedEvent;
                 do {
-                    handler2 = handler;
-                    GetSSHLoginCredentialsCompletedEventHandler handler3 = ((GetSSHLoginCredentialsCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetSSHLoginCredentialsCompletedEventHandler removed = ((GetSSHLoginCredentialsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSSHLoginCredentialsCompletedEvent, removed, previous);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)current != (object)previous);
             }
         }
     }

@@ -15,37 +15,37 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
             add {
                 // Snapshot of the current list; the loop repeats until no other subscriber changed
                 // db between this read and the write.
-                AddSecretCustomAuditCompletedEventHandler addSecretCustomAuditCompletedHandler = this.AddSecretCustomAuditCompletedEvent;
-                AddSecretCustomAuditCompletedEventHandler obj;
+                AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
+                AddSecretCustomAuditCompletedEventHandler previous;
                 do {
-                    obj = addSecretCustomAuditCompletedHandler;
-                    // Delegate.Combine never alters obj but builds a new invocation list with
+                    previous = current;
+                    // Delegate.Combine never alters previous but builds a new invocation list with
                     // value appended. A null db yields just value, and a null value leaves the
                     // list as it was.
-                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Combine(obj, value);
-                    // Publishes value2 only if db still holds the snapshot obj. CompareExchange
+                    AddSecretCustomAuditCompletedEventHandler combined = (AddSecretCustomAuditCompletedEventHandler) Delegate.Combine(previous, value);
+                    // Publishes combined only if db still holds the snapshot previous. CompareExchange
                     // returns what db held, so a mismatch means another add or remove got in
                     // first, and the loop retries on that newer list rather than overwriting it
                     // and dropping its handler.
-                    addSecretCustomAuditCompletedHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, combined, previous);
                 }
-                while (addSecretCustomAuditCompletedHandler != obj);
+                while (current != previous);
             }
             remove {
-                AddSecretCustomAuditCompletedEventHandler completedEventHandler = this.AddSecretCustomAuditCompletedEvent;
-                AddSecretCustomAuditCompletedEventHandler obj;
+                AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
+                AddSecretCustomAuditCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
+                    previous = current;
                     // Delegate.Remove drops only the last occurrence of value, so a handler added
                     // twice stays subscribed once. Removing the only handler gives null, and
                     // removing one never added returns the list unchanged, which the exchange then
                     // writes back as is.
-                    AddSecretCustomAuditCompletedEventHandler value2 = (AddSecretCustomAuditCompletedEventHandler) Delegate.Remove(obj, value);
+                    AddSecretCustomAuditCompletedEventHandler removed = (AddSecretCustomAuditCompletedEventHandler) Delegate.Remove(previous, value);
                     // Same retry rule as in add: a lost race re-runs the removal on the list the
                     // other thread wrote.
-                    completedEventHandler = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
 
@@ -54,26 +54,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
             add {
-                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.UpdateSecretPermissionCompletedEvent;
-                UpdateSecretPermissionCompletedEventHandler obj;
+                UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
+                UpdateSecretPermissionCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine(obj, value);
+                    previous = current;
+                    UpdateSecretPermissionCompletedEventHandler combined = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine(previous, value);
                     // Same compare-and-retry as for AddSecretCustomAuditCompleted, rebuilding the
                     // combined list from the newest dc whenever another thread changed it first.
-                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, combined, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
             remove {
-                UpdateSecretPermissionCompletedEventHandler completedEventHandler = this.UpdateSecretPermissionCompletedEvent;
-                UpdateSecretPermissionCompletedEventHandler obj;
+                UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
+                UpdateSecretPermissionCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    UpdateSecretPermissionCompletedEventHandler value2 = (UpdateSecretPermissionCompletedEventHandler) Delegate.Remove(obj, value);
-                    completedEventHandler = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, value2, obj);
+                    previous = current;
+                    UpdateSecretPermissionCompletedEventHandler removed = (UpdateSecretPermissionCompletedEventHandler) Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
 
@@ -82,26 +82,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
             add {
-                CheckInByKeyCompletedEventHandler completedEventHandler = this.CheckInByKeyCompletedEvent;
-                CheckInByKeyCompletedEventHandler obj;
+                CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
+                CheckInByKeyCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Combine(obj, value);
+                    previous = current;
+                    CheckInByKeyCompletedEventHandler combined = (CheckInByKeyCompletedEventHandler) Delegate.Combine(previous, value);
                     // As above for dd: only a write that finds the snapshot unchanged ends the
                     // loop.
-                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, combined, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
             remove {
-                CheckInByKeyCompletedEventHandler completedEventHandler = this.CheckInByKeyCompletedEvent;
-                CheckInByKeyCompletedEventHandler obj;
+                CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
+                CheckInByKeyCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    CheckInByKeyCompletedEventHandler value2 = (CheckInByKeyCompletedEventHandler) Delegate.Remove(obj, value);
-                    completedEventHandler = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, value2, obj);
+                    previous = current;
+                    CheckInByKeyCompletedEventHandler removed = (CheckInByKeyCompletedEventHandler) Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
 
@@ -110,25 +110,25 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         public event WhoAmICompletedEventHandler WhoAmICompleted {
             add {
-                WhoAmICompletedEventHandler completedEventHandler = this.WhoAmICompletedEvent;
-                WhoAmICompletedEventHandler obj;
+                WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
+                WhoAmICompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Combine(obj, value);
+                    previous = current;
+                    WhoAmICompletedEventHandler combined = (WhoAmICompletedEventHandler) Delegate.Combine(previous, value);
                     // As above for de; a handler added twice here is invoked twice per completion.
-                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, combined, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
             remove {
-                WhoAmICompletedEventHandler completedEventHandler = this.WhoAmICompletedEvent;
-                WhoAmICompletedEventHandler obj;
+                WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
+                WhoAmICompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    WhoAmICompletedEventHandler value2 = (WhoAmICompletedEventHandler) Delegate.Remove(obj, value);
-                    completedEventHandler = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, value2, obj);
+                    previous = current;
+                    WhoAmICompletedEventHandler removed = (WhoAmICompletedEventHandler) Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
 
@@ -137,26 +137,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
             add {
-                GetAllGroupsCompletedEventHandler completedEventHandler = this.GetAllGroupsCompletedEvent;
-                GetAllGroupsCompletedEventHandler obj;
+                GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
+                GetAllGroupsCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Combine(obj, value);
+                    previous = current;
+                    GetAllGroupsCompletedEventHandler combined = (GetAllGroupsCompletedEventHandler) Delegate.Combine(previous, value);
                     // As above for df: combine on the latest list, retry if the exchange saw a
                     // different one.
-                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, combined, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
             remove {
-                GetAllGroupsCompletedEventHandler completedEventHandler = this.GetAllGroupsCompletedEvent;
-                GetAllGroupsCompletedEventHandler obj;
+                GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
+                GetAllGroupsCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    GetAllGroupsCompletedEventHandler value2 = (GetAllGroupsCompletedEventHandler) Delegate.Remove(obj, value);
-                    completedEventHandler = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, value2, obj);
+                    previous = current;
+                    GetAllGroupsCompletedEventHandler removed = (GetAllGroupsCompletedEventHandler) Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
 
@@ -165,26 +165,26 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         public event AssignUserToGroupCompletedEventHandler AssignUserToGroupCompleted {
             add {
-                AssignUserToGroupCompletedEventHandler completedEventHandler = this.AssignUserToGroupCompletedEvent;
-                AssignUserToGroupCompletedEventHandler obj;
+                AssignUserToGroupCompletedEventHandler current = this.AssignUserToGroupCompletedEvent;
+                AssignUserToGroupCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Combine(obj, value);
+                    previous = current;
+                    AssignUserToGroupCompletedEventHandler combined = (AssignUserToGroupCompletedEventHandler) Delegate.Combine(previous, value);
                     // As above for dg: a concurrent change forces another pass instead of losing a
                     // subscriber.
-                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, combined, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
             remove {
-                AssignUserToGroupCompletedEventHandler completedEventHandler = this.AssignUserToGroupCompletedEvent;
-                AssignUserToGroupCompletedEventHandler obj;
+                AssignUserToGroupCompletedEventHandler current = this.AssignUserToGroupCompletedEvent;
+                AssignUserToGroupCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    AssignUserToGroupCompletedEventHandler value2 = (AssignUserToGroupCompletedEventHandler) Delegate.Remove(obj, value);
-                    completedEventHandler = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, value2, obj);
+                    previous = current;
+                    AssignUserToGroupCompletedEventHandler removed = (AssignUserToGroupCompletedEventHandler) Delegate.Remove(previous, value);
+                    current = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
         
@@ -193,28 +193,28 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             add {
-                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.GetSSHLoginCredentialsCompletedEvent;
-                GetSSHLoginCredentialsCompletedEventHandler obj;
+                GetSSHLoginCredentialsCompletedEventHandler current = this.GetSSHLoginCredentialsCompletedEvent;
+                GetSSHLoginCredentialsCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine(obj, value);
+                    previous = current;
+                    GetSSHLoginCredentialsCompletedEventHandler combined = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Combine(previous, value);
                     // As above: combine on the latest list, retry if the exchange saw a
                     // different one.
-                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, combined, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
             remove {
-                GetSSHLoginCredentialsCompletedEventHandler completedEventHandler = this.GetSSHLoginCredentialsCompletedEvent;
-                GetSSHLoginCredentialsCompletedEventHandler obj;
+                GetSSHLoginCredentialsCompletedEventHandler current = this.GetSSHLoginCredentialsCompletedEvent;
+                GetSSHLoginCredentialsCompletedEventHandler previous;
                 do {
-                    obj = completedEventHandler;
-                    GetSSHLoginCredentialsCompletedEventHandler value2 = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Remove(obj, value);
+                    previous = current;
+                    GetSSHLoginCredentialsCompletedEventHandler removed = (GetSSHLoginCredentialsCompletedEventHandler) Delegate.Remove(previous, value);
                     // Removal follows the same rule as for AddSecretCustomAuditCompleted: last
                     // occurrence only, and null once no handler remains.
-                    completedEventHandler = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, value2, obj);
+                    current = Interlocked.CompareExchange<GetSSHLoginCredentialsCompletedEventHandler>(ref this.GetSSHLoginCredentialsCompletedEvent, removed, previous);
                 }
-                while (completedEventHandler != obj);
+                while (current != previous);
             }
         }
     }

@@ -54,40 +54,40 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event RemoveDependencyCompletedEventHandler RemoveDependencyCompleted {
             add {
-                RemoveDependencyCompletedEventHandler handler2;
+                RemoveDependencyCompletedEventHandler previous;
                 // Take one snapshot of the field; the loop works from this local copy, not from
                 // repeated reads of the field.
-                RemoveDependencyCompletedEventHandler removeDependencyCompleted = this.RemoveDependencyCompletedEvent;
+                RemoveDependencyCompletedEventHandler current = this.RemoveDependencyCompletedEvent;
                 do {
-                    handler2 = removeDependencyCompleted;
-                    // Delegate.Combine returns a new delegate and leaves handler2 untouched. If
-                    // handler2 is null the result is just value; if value is null the result is
-                    // handler2, so adding null changes nothing. Adding the same handler twice puts
+                    previous = current;
+                    // Delegate.Combine returns a new delegate and leaves previous untouched. If
+                    // previous is null the result is just value; if value is null the result is
+                    // previous, so adding null changes nothing. Adding the same handler twice puts
                     // it in the list twice, and it will then be called twice.
-                    RemoveDependencyCompletedEventHandler handler3 = (RemoveDependencyCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    // Writes handler3 only if the field still holds handler2, and always returns
+                    RemoveDependencyCompletedEventHandler combined = (RemoveDependencyCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    // Writes combined only if the field still holds previous, and always returns
                     // what the field held. If another thread subscribed or unsubscribed in
-                    // between, the return differs from handler2, nothing is written, and the loop
+                    // between, the return differs from previous, nothing is written, and the loop
                     // retries with that newer value, so no concurrent change is lost.
-                    removeDependencyCompleted = System.Threading.Interlocked.CompareExchange<RemoveDependencyCompletedEventHandler>(ref this.RemoveDependencyCompletedEvent, handler3, handler2);
+                    current = System.Threading.Interlocked.CompareExchange<RemoveDependencyCompletedEventHandler>(ref this.RemoveDependencyCompletedEvent, combined, previous);
                 }
-                while ((object) removeDependencyCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                RemoveDependencyCompletedEventHandler handler2;
-                RemoveDependencyCompletedEventHandler removeDependencyCompleted = this.RemoveDependencyCompletedEvent;
+                RemoveDependencyCompletedEventHandler previous;
+                RemoveDependencyCompletedEventHandler current = this.RemoveDependencyCompletedEvent;
                 do {
-                    handler2 = removeDependencyCompleted;
+                    previous = current;
                     // Delegate.Remove takes out only the last occurrence of value. If value was
-                    // never subscribed, or is null, handler2 comes back unchanged and the exchange
+                    // never subscribed, or is null, previous comes back unchanged and the exchange
                     // is a no-op. Removing the only handler yields null, putting the event back to
                     // having no subscribers.
-                    RemoveDependencyCompletedEventHandler handler3 = (RemoveDependencyCompletedEventHandler) System.Delegate.Remove(handler2, value);
+                    RemoveDependencyCompletedEventHandler removed = (RemoveDependencyCompletedEventHandler) System.Delegate.Remove(previous, value);
                     // Same retry rule as in add: a concurrent change makes the exchange fail, and
                     // the removal is recomputed against the list that is now current.
-                    removeDependencyCompleted = System.Threading.Interlocked.CompareExchange<RemoveDependencyCompletedEventHandler>(ref this.RemoveDependencyCompletedEvent, handler3, handler2);
+                    current = System.Threading.Interlocked.CompareExchange<RemoveDependencyCompletedEventHandler>(ref this.RemoveDependencyCompletedEvent, removed, previous);
                 }
-                while ((object) removeDependencyCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
         
@@ -97,24 +97,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event GetDependenciesCompletedEventHandler GetDependenciesCompleted {
             add {
-                GetDependenciesCompletedEventHandler handler2;
-                GetDependenciesCompletedEventHandler getDependenciesCompleted = this.GetDependenciesCompletedEvent;
+                GetDependenciesCompletedEventHandler previous;
+                GetDependenciesCompletedEventHandler current = this.GetDependenciesCompletedEvent;
                 do {
-                    handler2 = getDependenciesCompleted;
-                    GetDependenciesCompletedEventHandler handler3 = (GetDependenciesCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    getDependenciesCompleted = System.Threading.Interlocked.CompareExchange<GetDependenciesCompletedEventHandler>(ref this.GetDependenciesCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetDependenciesCompletedEventHandler combined = (GetDependenciesCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetDependenciesCompletedEventHandler>(ref this.GetDependenciesCompletedEvent, combined, previous);
                 }
-                while ((object) getDependenciesCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                GetDependenciesCompletedEventHandler handler2;
-                GetDependenciesCompletedEventHandler getDependenciesCompleted = this.GetDependenciesCompletedEvent;
+                GetDependenciesCompletedEventHandler previous;
+                GetDependenciesCompletedEventHandler current = this.GetDependenciesCompletedEvent;
                 do {
-                    handler2 = getDependenciesCompleted;
-                    GetDependenciesCompletedEventHandler handler3 = (GetDependenciesCompletedEventHandler) System.Delegate.Remove(handler2, value);
-                    getDependenciesCompleted = System.Threading.Interlocked.CompareExchange<GetDependenciesCompletedEventHandler>(ref this.GetDependenciesCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetDependenciesCompletedEventHandler removed = (GetDependenciesCompletedEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetDependenciesCompletedEventHandler>(ref this.GetDependenciesCompletedEvent, removed, previous);
                 }
-                while ((object) getDependenciesCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
         
@@ -124,24 +124,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event AddDependencyCompletedEventHandler AddDependencyCompleted {
             add {
-                AddDependencyCompletedEventHandler handler2;
-                AddDependencyCompletedEventHandler addDependencyCompleted = this.AddDependencyCompletedEvent;
+                AddDependencyCompletedEventHandler previous;
+                AddDependencyCompletedEventHandler current = this.AddDependencyCompletedEvent;
                 do {
-                    handler2 = addDependencyCompleted;
-                    AddDependencyCompletedEventHandler handler3 = (AddDependencyCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    addDependencyCompleted = System.Threading.Interlocked.CompareExchange<AddDependencyCompletedEventHandler>(ref this.AddDependencyCompletedEvent, handler3, handler2);
+                    previous = current;
+                    AddDependencyCompletedEventHandler combined = (AddDependencyCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<AddDependencyCompletedEventHandler>(ref this.AddDependencyCompletedEvent, combined, previous);
                 }
-                while ((object) addDependencyCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                AddDependencyCompletedEventHandler handler2;
-                AddDependencyCompletedEventHandler addDependencyCompleted = this.AddDependencyCompletedEvent;
+                AddDependencyCompletedEventHandler previous;
+                AddDependencyCompletedEventHandler current = this.AddDependencyCompletedEvent;
                 do {
-                    handler2 = addDependencyCompleted;
-                    AddDependencyCompletedEventHandler handler3 = (AddDependencyCompletedEventHandler) System.Delegate.Remove(handler2, value);
-                    addDependencyCompleted = System.Threading.Interlocked.CompareExchange<AddDependencyCompletedEventHandler>(ref this.AddDependencyCompletedEvent, handler3, handler2);
+                    previous = current;
+                    AddDependencyCompletedEventHandler removed = (AddDependencyCompletedEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<AddDependencyCompletedEventHandler>(ref this.AddDependencyCompletedEvent, removed, previous);
                 }
-                while ((object) addDependencyCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
         
@@ -151,24 +151,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event CreateDependencyGroupForSecretCompletedEventHandler CreateDependencyGroupForSecretCompleted {
             add {
-                CreateDependencyGroupForSecretCompletedEventHandler handler2;
-                CreateDependencyGroupForSecretCompletedEventHandler createDependencyGroupForSecretCompleted = this.CreateDependencyGroupForSecretCompletedEvent;
+                CreateDependencyGroupForSecretCompletedEventHandler previous;
+                CreateDependencyGroupForSecretCompletedEventHandler current = this.CreateDependencyGroupForSecretCompletedEvent;
                 do {
-                    handler2 = createDependencyGroupForSecretCompleted;
-                    CreateDependencyGroupForSecretCompletedEventHandler handler3 = (CreateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    createDependencyGroupForSecretCompleted = System.Threading.Interlocked.CompareExchange<CreateDependencyGroupForSecretCompletedEventHandler>(ref this.CreateDependencyGroupForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    CreateDependencyGroupForSecretCompletedEventHandler combined = (CreateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<CreateDependencyGroupForSecretCompletedEventHandler>(ref this.CreateDependencyGroupForSecretCompletedEvent, combined, previous);
                 }
-                while ((object) createDependencyGroupForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                CreateDependencyGroupForSecretCompletedEventHandler handler2;
-                CreateDependencyGroupForSecretCompletedEventHandler createDependencyGroupForSecretCompleted = this.CreateDependencyGroupForSecretCompletedEvent;
+                CreateDependencyGroupForSecretCompletedEventHandler previous;
+                CreateDependencyGroupForSecretCompletedEventHandler current = this.CreateDependencyGroupForSecretCompletedEvent;
                 do {
-                    handler2 = createDependencyGroupForSecretCompleted;
-                    CreateDependencyGroupForSecretCompletedEventHandler handler3 = (CreateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Remove(handler2, value);
-                    createDependencyGroupForSecretCompleted = System.Threading.Interlocked.CompareExchange<CreateDependencyGroupForSecretCompletedEventHandler>(ref this.CreateDependencyGroupForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    CreateDependencyGroupForSecretCompletedEventHandler removed = (CreateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<CreateDependencyGroupForSecretCompletedEventHandler>(ref this.CreateDependencyGroupForSecretCompletedEvent, removed, previous);
                 }
-                while ((object) createDependencyGroupForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
         
@@ -178,24 +178,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event GetDependencyGroupsForSecretCompletedEventHandler GetDependencyGroupsForSecretCompleted {
             add {
-                GetDependencyGroupsForSecretCompletedEventHandler handler2;
-                GetDependencyGroupsForSecretCompletedEventHandler getDependencyGroupsForSecretCompleted = this.GetDependencyGroupsForSecretCompletedEvent;
+                GetDependencyGroupsForSecretCompletedEventHandler previous;
+                GetDependencyGroupsForSecretCompletedEventHandler current = this.GetDependencyGroupsForSecretCompletedEvent;
                 do {
-                    handler2 = getDependencyGroupsForSecretCompleted;
-                    GetDependencyGroupsForSecretCompletedEventHandler handler3 = (GetDependencyGroupsForSecretCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    getDependencyGroupsForSecretCompleted = System.Threading.Interlocked.CompareExchange<GetDependencyGroupsForSecretCompletedEventHandler>(ref this.GetDependencyGroupsForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetDependencyGroupsForSecretCompletedEventHandler combined = (GetDependencyGroupsForSecretCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetDependencyGroupsForSecretCompletedEventHandler>(ref this.GetDependencyGroupsForSecretCompletedEvent, combined, previous);
                 }
-                while ((object) getDependencyGroupsForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                GetDependencyGroupsForSecretCompletedEventHandler handler2;
-                GetDependencyGroupsForSecretCompletedEventHandler getDependencyGroupsForSecretCompleted = this.GetDependencyGroupsForSecretCompletedEvent;
+                GetDependencyGroupsForSecretCompletedEventHandler previous;
+                GetDependencyGroupsForSecretCompletedEventHandler current = this.GetDependencyGroupsForSecretCompletedEvent;
                 do {
-                    handler2 = getDependencyGroupsForSecretCompleted;
-                    GetDependencyGroupsForSecretCompletedEventHandler handler3 = (GetDependencyGroupsForSecretCompletedEventHandler) System.Delegate.Remove(handler2, value);
-                    getDependencyGroupsForSecretCompleted = System.Threading.Interlocked.CompareExchange<GetDependencyGroupsForSecretCompletedEventHandler>(ref this.GetDependencyGroupsForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    GetDependencyGroupsForSecretCompletedEventHandler removed = (GetDependencyGroupsForSecretCompletedEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<GetDependencyGroupsForSecretCompletedEventHandler>(ref this.GetDependencyGroupsForSecretCompletedEvent, removed, previous);
                 }
-                while ((object) getDependencyGroupsForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
         
@@ -205,24 +205,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event UpdateDependencyGroupForSecretCompletedEventHandler UpdateDependencyGroupForSecretCompleted {
             add {
-                UpdateDependencyGroupForSecretCompletedEventHandler handler2;
-                UpdateDependencyGroupForSecretCompletedEventHandler updateDependencyGroupForSecretCompleted = this.UpdateDependencyGroupForSecretCompletedEvent;
+                UpdateDependencyGroupForSecretCompletedEventHandler previous;
+                UpdateDependencyGroupForSecretCompletedEventHandler current = this.UpdateDependencyGroupForSecretCompletedEvent;
                 do {
-                    handler2 = updateDependencyGroupForSecretCompleted;
-                    UpdateDependencyGroupForSecretCompletedEventHandler handler3 = (UpdateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    updateDependencyGroupForSecretCompleted = System.Threading.Interlocked.CompareExchange<UpdateDependencyGroupForSecretCompletedEventHandler>(ref this.UpdateDependencyGroupForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    UpdateDependencyGroupForSecretCompletedEventHandler combined = (UpdateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<UpdateDependencyGroupForSecretCompletedEventHandler>(ref this.UpdateDependencyGroupForSecretCompletedEvent, combined, previous);
                 }
-                while ((object) updateDependencyGroupForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                UpdateDependencyGroupForSecretCompletedEventHandler handler2;
-                UpdateDependencyGroupForSecretCompletedEventHandler updateDependencyGroupForSecretCompleted = this.UpdateDependencyGroupForSecretCompletedEvent;
+                UpdateDependencyGroupForSecretCompletedEventHandler previous;
+                UpdateDependencyGroupForSecretCompletedEventHandler current = this.UpdateDependencyGroupForSecretCompletedEvent;
                 do {
-                    handler2 = updateDependencyGroupForSecretCompleted;
-                    UpdateDependencyGroupForSecretCompletedEventHandler handler3 = (UpdateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Remove(handler2, value);
-                    updateDependencyGroupForSecretCompleted = System.Threading.Interlocked.CompareExchange<UpdateDependencyGroupForSecretCompletedEventHandler>(ref this.UpdateDependencyGroupForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    UpdateDependencyGroupForSecretCompletedEventHandler removed = (UpdateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<UpdateDependencyGroupForSecretCompletedEventHandler>(ref this.UpdateDependencyGroupForSecretCompletedEvent, removed, previous);
                 }
-                while ((object) updateDependencyGroupForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
         
@@ -232,24 +232,24 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// </summary>
         public event RemoveDependencyGroupForSecretCompletedEventHandler RemoveDependencyGroupForSecretCompleted {
             add {
-                RemoveDependencyGroupForSecretCompletedEventHandler handler2;
-                RemoveDependencyGroupForSecretCompletedEventHandler removeDependencyGroupForSecretCompleted = this.RemoveDependencyGroupForSecretCompletedEvent;
+                RemoveDependencyGroupForSecretCompletedEventHandler previous;
+                RemoveDependencyGroupForSecretCompletedEventHandler current = this.RemoveDependencyGroupForSecretCompletedEvent;
                 do {
-                    handler2 = removeDependencyGroupForSecretCompleted;
-                    RemoveDependencyGroupForSecretCompletedEventHandler handler3 = (RemoveDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(handler2, value);
-                    removeDependencyGroupForSecretCompleted = System.Threading.Interlocked.CompareExchange<RemoveDependencyGroupForSecretCompletedEventHandler>(ref this.RemoveDependencyGroupForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    RemoveDependencyGroupForSecretCompletedEventHandler combined = (RemoveDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<RemoveDependencyGroupForSecretCompletedEventHandler>(ref this.RemoveDependencyGroupForSecretCompletedEvent, combined, previous);
                 }
-                while ((object) removeDependencyGroupForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
             remove {
-                RemoveDependencyGroupForSecretCompletedEventHandler handler2;
-                RemoveDependencyGroupForSecretCompletedEventHandler removeDependencyGroupForSecretCompleted = this.RemoveDependencyGroupForSecretCompletedEvent;
+                RemoveDependencyGroupForSecretCompletedEventHandler previous;
+                RemoveDependencyGroupForSecretCompletedEventHandler current = this.RemoveDependencyGroupForSecretCompletedEvent;
                 do {
-                    handler2 = removeDependencyGroupForSecretCompleted;
-                    RemoveDependencyGroupForSecretCompletedEventHandler handler3 = (RemoveDependencyGroupForSecretCompletedEventHandler) System.Delegate.Remove(handler2, value);
-                    removeDependencyGroupForSecretCompleted = System.Threading.Interlocked.CompareExchange<RemoveDependencyGroupForSecretCompletedEventHandler>(ref this.RemoveDependencyGroupForSecretCompletedEvent, handler3, handler2);
+                    previous = current;
+                    RemoveDependencyGroupForSecretCompletedEventHandler removed = (RemoveDependencyGroupForSecretCompletedEventHandler) System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange<RemoveDependencyGroupForSecretCompletedEventHandler>(ref this.RemoveDependencyGroupForSecretCompletedEvent, removed, previous);
                 }
-                while ((object) removeDependencyGroupForSecretCompleted != (object) handler2);
+                while ((object) current != (object) previous);
             }
         }
     }

@@ -12,38 +12,38 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             // immutable, so Combine never changes the list other threads may be invoking; it
             // always returns a new one.
             add {
-                FolderCreateCompletedEventHandler folderCreateCompleted = this.FolderCreateCompletedEvent;
-                FolderCreateCompletedEventHandler folderCreateCompletedEventHandler;
+                FolderCreateCompletedEventHandler current = this.FolderCreateCompletedEvent;
+                FolderCreateCompletedEventHandler previous;
                 do {
-                    folderCreateCompletedEventHandler = folderCreateCompleted;
+                    previous = current;
                     // Combine with a null current list yields value itself, so the first
                     // subscriber needs no special case; adding a null value leaves the list as it
                     // was.
-                    FolderCreateCompletedEventHandler value2 = (FolderCreateCompletedEventHandler)global::System.Delegate.Combine(folderCreateCompletedEventHandler, value);
+                    FolderCreateCompletedEventHandler combined = (FolderCreateCompletedEventHandler)global::System.Delegate.Combine(previous, value);
                     // CompareExchange returns what cj held just before the attempt. If another
                     // thread swapped in a different list after the read, that returned list fails
                     // the check below and the loop retries, combining onto the newer list so
                     // neither subscription is lost.
-                    folderCreateCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderCreateCompletedEvent, value2, folderCreateCompletedEventHandler);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderCreateCompletedEvent, combined, previous);
                 }
-                while (((object)folderCreateCompleted != folderCreateCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Lock-free unsubscribe, mirroring add: removal is computed against a snapshot and
             // published only if cj has not changed since, otherwise retried against the fresher
             // list.
             remove {
-                FolderCreateCompletedEventHandler folderCreateCompleted = this.FolderCreateCompletedEvent;
-                FolderCreateCompletedEventHandler folderCreateCompletedEventHandler;
+                FolderCreateCompletedEventHandler current = this.FolderCreateCompletedEvent;
+                FolderCreateCompletedEventHandler previous;
                 do {
-                    folderCreateCompletedEventHandler = folderCreateCompleted;
+                    previous = current;
                     // Delegate.Remove drops only the last matching occurrence, so a handler added
                     // twice must be removed twice. Removing a handler that is not subscribed
                     // returns the list unchanged, and the loop still ends after one successful
                     // exchange. Removing the only handler yields null.
-                    FolderCreateCompletedEventHandler value2 = (FolderCreateCompletedEventHandler)global::System.Delegate.Remove(folderCreateCompletedEventHandler, value);
-                    folderCreateCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderCreateCompletedEvent, value2, folderCreateCompletedEventHandler);
+                    FolderCreateCompletedEventHandler removed = (FolderCreateCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderCreateCompletedEvent, removed, previous);
                 }
-                while (((object)folderCreateCompleted != folderCreateCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
         
@@ -53,25 +53,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event FolderExtendedCreateCompletedEventHandler FolderExtendedCreateCompleted {
             // Same compare-and-swap subscription pattern as FolderCreateCompleted, over field ck.
             add {
-                FolderExtendedCreateCompletedEventHandler folderExtendedCreateCompleted = this.FolderExtendedCreateCompletedEvent;
-                FolderExtendedCreateCompletedEventHandler folderExtendedCreateCompletedEventHandler;
+                FolderExtendedCreateCompletedEventHandler current = this.FolderExtendedCreateCompletedEvent;
+                FolderExtendedCreateCompletedEventHandler previous;
                 do {
-                    folderExtendedCreateCompletedEventHandler = folderExtendedCreateCompleted;
-                    FolderExtendedCreateCompletedEventHandler value2 = (FolderExtendedCreateCompletedEventHandler)global::System.Delegate.Combine(folderExtendedCreateCompletedEventHandler, value);
-                    folderExtendedCreateCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedCreateCompletedEvent, value2, folderExtendedCreateCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedCreateCompletedEventHandler combined = (FolderExtendedCreateCompletedEventHandler)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedCreateCompletedEvent, combined, previous);
                 }
-                while (((object)folderExtendedCreateCompleted != folderExtendedCreateCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Same compare-and-swap removal pattern, over field ck.
             remove {
-                FolderExtendedCreateCompletedEventHandler folderExtendedCreateCompleted = this.FolderExtendedCreateCompletedEvent;
-                FolderExtendedCreateCompletedEventHandler folderExtendedCreateCompletedEventHandler;
+                FolderExtendedCreateCompletedEventHandler current = this.FolderExtendedCreateCompletedEvent;
+                FolderExtendedCreateCompletedEventHandler previous;
                 do {
-                    folderExtendedCreateCompletedEventHandler = folderExtendedCreateCompleted;
-                    FolderExtendedCreateCompletedEventHandler value2 = (FolderExtendedCreateCompletedEventHandler)global::System.Delegate.Remove(folderExtendedCreateCompletedEventHandler, value);
-                    folderExtendedCreateCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedCreateCompletedEvent, value2, folderExtendedCreateCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedCreateCompletedEventHandler removed = (FolderExtendedCreateCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedCreateCompletedEvent, removed, previous);
                 }
-                while (((object)folderExtendedCreateCompleted != folderExtendedCreateCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
         
@@ -81,25 +81,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event FolderExtendedGetCompletedEventHandler FolderExtendedGetCompleted {
             // Same compare-and-swap subscription pattern, over field cl.
             add {
-                FolderExtendedGetCompletedEventHandler folderExtendedGetCompleted = this.FolderExtendedGetCompletedEvent;
-                FolderExtendedGetCompletedEventHandler folderExtendedGetCompletedEventHandler;
+                FolderExtendedGetCompletedEventHandler current = this.FolderExtendedGetCompletedEvent;
+                FolderExtendedGetCompletedEventHandler previous;
                 do {
-                    folderExtendedGetCompletedEventHandler = folderExtendedGetCompleted;
-                    FolderExtendedGetCompletedEventHandler value2 = (FolderExtendedGetCompletedEventHandler)global::System.Delegate.Combine(folderExtendedGetCompletedEventHandler, value);
-                    folderExtendedGetCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetCompletedEvent, value2, folderExtendedGetCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedGetCompletedEventHandler combined = (FolderExtendedGetCompletedEventHandler)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetCompletedEvent, combined, previous);
                 }
-                while (((object)folderExtendedGetCompleted != folderExtendedGetCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Same compare-and-swap removal pattern, over field cl.
             remove {
-                FolderExtendedGetCompletedEventHandler folderExtendedGetCompleted = this.FolderExtendedGetCompletedEvent;
-                FolderExtendedGetCompletedEventHandler folderExtendedGetCompletedEventHandler;
+                FolderExtendedGetCompletedEventHandler current = this.FolderExtendedGetCompletedEvent;
+                FolderExtendedGetCompletedEventHandler previous;
                 do {
-                    folderExtendedGetCompletedEventHandler = folderExtendedGetCompleted;
-                    FolderExtendedGetCompletedEventHandler value2 = (FolderExtendedGetCompletedEventHandler)global::System.Delegate.Remove(folderExtendedGetCompletedEventHandler, value);
-                    folderExtendedGetCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetCompletedEvent, value2, folderExtendedGetCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedGetCompletedEventHandler removed = (FolderExtendedGetCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetCompletedEvent, removed, previous);
                 }
-                while (((object)folderExtendedGetCompleted != folderExtendedGetCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
         
@@ -109,25 +109,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event FolderExtendedUpdateCompletedEventHandler FolderExtendedUpdateCompleted {
             // Same compare-and-swap subscription pattern, over field cm.
             add {
-                FolderExtendedUpdateCompletedEventHandler folderExtendedUpdateCompleted = this.FolderExtendedUpdateCompletedEvent;
-                FolderExtendedUpdateCompletedEventHandler folderExtendedUpdateCompletedEventHandler;
+                FolderExtendedUpdateCompletedEventHandler current = this.FolderExtendedUpdateCompletedEvent;
+                FolderExtendedUpdateCompletedEventHandler previous;
                 do {
-                    folderExtendedUpdateCompletedEventHandler = folderExtendedUpdateCompleted;
-                    FolderExtendedUpdateCompletedEventHandler value2 = (FolderExtendedUpdateCompletedEventHandler)global::System.Delegate.Combine(folderExtendedUpdateCompletedEventHandler, value);
-                    folderExtendedUpdateCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedUpdateCompletedEvent, value2, folderExtendedUpdateCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedUpdateCompletedEventHandler combined = (FolderExtendedUpdateCompletedEventHandler)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedUpdateCompletedEvent, combined, previous);
                 }
-                while (((object)folderExtendedUpdateCompleted != folderExtendedUpdateCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Same compare-and-swap removal pattern, over field cm.
             remove {
-                FolderExtendedUpdateCompletedEventHandler folderExtendedUpdateCompleted = this.FolderExtendedUpdateCompletedEvent;
-                FolderExtendedUpdateCompletedEventHandler folderExtendedUpdateCompletedEventHandler;
+                FolderExtendedUpdateCompletedEventHandler current = this.FolderExtendedUpdateCompletedEvent;
+                FolderExtendedUpdateCompletedEventHandler previous;
                 do {
-                    folderExtendedUpdateCompletedEventHandler = folderExtendedUpdateCompleted;
-                    FolderExtendedUpdateCompletedEventHandler value2 = (FolderExtendedUpdateCompletedEventHandler)global::System.Delegate.Remove(folderExtendedUpdateCompletedEventHandler, value);
-                    folderExtendedUpdateCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedUpdateCompletedEvent, value2, folderExtendedUpdateCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedUpdateCompletedEventHandler removed = (FolderExtendedUpdateCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedUpdateCompletedEvent, removed, previous);
                 }
-                while (((object)folderExtendedUpdateCompleted != folderExtendedUpdateCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
         
@@ -137,25 +137,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event FolderExtendedGetNewCompletedEventHandler FolderExtendedGetNewCompleted {
             // Same compare-and-swap subscription pattern, over field cn.
             add {
-                FolderExtendedGetNewCompletedEventHandler folderExtendedGetNewCompleted = this.FolderExtendedGetNewCompletedEvent;
-                FolderExtendedGetNewCompletedEventHandler folderExtendedGetNewCompletedEventHandler;
+                FolderExtendedGetNewCompletedEventHandler current = this.FolderExtendedGetNewCompletedEvent;
+                FolderExtendedGetNewCompletedEventHandler previous;
                 do {
-                    folderExtendedGetNewCompletedEventHandler = folderExtendedGetNewCompleted;
-                    FolderExtendedGetNewCompletedEventHandler value2 = (FolderExtendedGetNewCompletedEventHandler)global::System.Delegate.Combine(folderExtendedGetNewCompletedEventHandler, value);
-                    folderExtendedGetNewCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetNewCompletedEvent, value2, folderExtendedGetNewCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedGetNewCompletedEventHandler combined = (FolderExtendedGetNewCompletedEventHandler)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetNewCompletedEvent, combined, previous);
                 }
-                while (((object)folderExtendedGetNewCompleted != folderExtendedGetNewCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Same compare-and-swap removal pattern, over field cn.
             remove {
-                FolderExtendedGetNewCompletedEventHandler folderExtendedGetNewCompleted = this.FolderExtendedGetNewCompletedEvent;
-                FolderExtendedGetNewCompletedEventHandler folderExtendedGetNewCompletedEventHandler;
+                FolderExtendedGetNewCompletedEventHandler current = this.FolderExtendedGetNewCompletedEvent;
+                FolderExtendedGetNewCompletedEventHandler previous;
                 do {
-                    folderExtendedGetNewCompletedEventHandler = folderExtendedGetNewCompleted;
-                    FolderExtendedGetNewCompletedEventHandler value2 = (FolderExtendedGetNewCompletedEventHandler)global::System.Delegate.Remove(folderExtendedGetNewCompletedEventHandler, value);
-                    folderExtendedGetNewCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetNewCompletedEvent, value2, folderExtendedGetNewCompletedEventHandler);
+                    previous = current;
+                    FolderExtendedGetNewCompletedEventHandler removed = (FolderExtendedGetNewCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.FolderExtendedGetNewCompletedEvent, removed, previous);
                 }
-                while (((object)folderExtendedGetNewCompleted != folderExtendedGetNewCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
         
@@ -165,25 +165,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         public event GetSecretLegacyCompletedEventHandler GetSecretLegacyCompleted {
             // Same compare-and-swap subscription pattern, over field co.
             add {
-                GetSecretLegacyCompletedEventHandler getSecretLegacyCompleted = this.GetSecretLegacyCompletedEvent;
-                GetSecretLegacyCompletedEventHandler getSecretLegacyCompletedEventHandler;
+                GetSecretLegacyCompletedEventHandler current = this.GetSecretLegacyCompletedEvent;
+                GetSecretLegacyCompletedEventHandler previous;
                 do {
-                    getSecretLegacyCompletedEventHandler = getSecretLegacyCompleted;
-                    GetSecretLegacyCompletedEventHandler value2 = (GetSecretLegacyCompletedEventHandler)global::System.Delegate.Combine(getSecretLegacyCompletedEventHandler, value);
-                    getSecretLegacyCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretLegacyCompletedEvent, value2, getSecretLegacyCompletedEventHandler);
+                    previous = current;
+                    GetSecretLegacyCompletedEventHandler combined = (GetSecretLegacyCompletedEventHandler)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretLegacyCompletedEvent, combined, previous);
                 }
-                while (((object)getSecretLegacyCompleted != getSecretLegacyCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Same compare-and-swap removal pattern, over field co.
             remove {
-                GetSecretLegacyCompletedEventHandler getSecretLegacyCompleted = this.GetSecretLegacyCompletedEvent;
-                GetSecretLegacyCompletedEventHandler getSecretLegacyCompletedEventHandler;
+                GetSecretLegacyCompletedEventHandler current = this.GetSecretLegacyCompletedEvent;
+                GetSecretLegacyCompletedEventHandler previous;
                 do {
-                    getSecretLegacyCompletedEventHandler = getSecretLegacyCompleted;
-                    GetSecretLegacyCompletedEventHandler value2 = (GetSecretLegacyCompletedEventHandler)global::System.Delegate.Remove(getSecretLegacyCompletedEventHandler, value);
-                    getSecretLegacyCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretLegacyCompletedEvent, value2, getSecretLegacyCompletedEventHandler);
+                    previous = current;
+                    GetSecretLegacyCompletedEventHandler removed = (GetSecretLegacyCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretLegacyCompletedEvent, removed, previous);
                 }
-                while (((object)getSecretLegacyCompleted != getSecretLegacyCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
         
@@ -194,25 +194,25 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             // Same compare-and-swap subscription pattern, over field cp. Each event owns its own
             // field, so retries on one event never contend with another.
             add {
-                GetSecretCompletedEventHandler getSecretCompleted = this.GetSecretCompletedEvent;
-                GetSecretCompletedEventHandler getSecretCompletedEventHandler;
+                GetSecretCompletedEventHandler current = this.GetSecretCompletedEvent;
+                GetSecretCompletedEventHandler previous;
                 do {
-                    getSecretCompletedEventHandler = getSecretCompleted;
-                    GetSecretCompletedEventHandler value2 = (GetSecretCompletedEventHandler)global::System.Delegate.Combine(getSecretCompletedEventHandler, value);
-                    getSecretCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretCompletedEvent, value2, getSecretCompletedEventHandler);
+                    previous = current;
+                    GetSecretCompletedEventHandler combined = (GetSecretCompletedEventHandler)global::System.Delegate.Combine(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretCompletedEvent, combined, previous);
                 }
-                while (((object)getSecretCompleted != getSecretCompletedEventHandler));
+                while (((object)current != previous));
             }
             // Same compare-and-swap removal pattern, over field cp.
             remove {
-                GetSecretCompletedEventHandler getSecretCompleted = this.GetSecretCompletedEvent;
-                GetSecretCompletedEventHandler getSecretCompletedEventHandler;
+                GetSecretCompletedEventHandler current = this.GetSecretCompletedEvent;
+                GetSecretCompletedEventHandler previous;
                 do {
-                    getSecretCompletedEventHandler = getSecretCompleted;
-                    GetSecretCompletedEventHandler value2 = (GetSecretCompletedEventHandler)global::System.Delegate.Remove(getSecretCompletedEventHandler, value);
-                    getSecretCompleted = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretCompletedEvent, value2, getSecretCompletedEventHandler);
+                    previous = current;
+                    GetSecretCompletedEventHandler removed = (GetSecretCompletedEventHandler)global::System.Delegate.Remove(previous, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref this.GetSecretCompletedEvent, removed, previous);
                 }
-                while (((object)getSecretCompleted != getSecretCompletedEventHandler));
+                while (((object)current != previous));
             }
         }
     }

@@ -17,28 +17,28 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             // a lost race only causes a retry, never an overwrite. A thread can retry many times
             // under contention, but each failed swap means another thread's change landed.
             add {
-                GetAllGroupsCompletedEventHandler getAllGroupsCompleted;
+                GetAllGroupsCompletedEventHandler previous;
                 // The snapshot is taken once, before the loop. Later passes reuse the value
                 // returned by the failed exchange.
-                GetAllGroupsCompletedEventHandler getAllGroupsCompleted4 = GetAllGroupsCompletedEvent;
+                GetAllGroupsCompletedEventHandler current = GetAllGroupsCompletedEvent;
                 while (true) {
-                    getAllGroupsCompleted = getAllGroupsCompleted4;
+                    previous = current;
                     // Delegate.Combine builds a new list rather than changing the old one. A
                     // thread that is raising the event with an older snapshot keeps a stable list.
                     // Combining with a null value returns the old list unchanged, so adding null
                     // is a no-op that still completes the swap.
-                    GetAllGroupsCompletedEventHandler getAllGroupsCompleted3 = (GetAllGroupsCompletedEventHandler)System.Delegate.Combine(getAllGroupsCompleted, value);
+                    GetAllGroupsCompletedEventHandler combined = (GetAllGroupsCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // CompareExchange writes the new list only if the stored list is still the one
                     // this pass started from, and it always returns what it found. That return
                     // value is the loop's snapshot for the next pass, so the field is not read
                     // again.
-                    getAllGroupsCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetAllGroupsCompletedEvent, getAllGroupsCompleted3, getAllGroupsCompleted);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetAllGroupsCompletedEvent, combined, previous);
                     // The reference comparison is what ends the loop. If it matches, the swap
                     // happened and the new list is stored. If not, another thread changed the list
                     // in between, so the loop retries with the value CompareExchange just
                     // returned. Equality by value would not be enough here, because two different
                     // lists can hold the same handlers.
-                    if ((object)getAllGroupsCompleted4 == (object)getAllGroupsCompleted) {
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -46,18 +46,18 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             // The removal follows the same compare-and-swap loop as add, so a remove racing an add
             // cannot undo the add.
             remove {
-                GetAllGroupsCompletedEventHandler getAllGroupsCompleted;
-                GetAllGroupsCompletedEventHandler getAllGroupsCompleted4 = GetAllGroupsCompletedEvent;
+                GetAllGroupsCompletedEventHandler previous;
+                GetAllGroupsCompletedEventHandler current = GetAllGroupsCompletedEvent;
                 while (true) {
-                    getAllGroupsCompleted = getAllGroupsCompleted4;
+                    previous = current;
                     // Delegate.Remove drops only the last occurrence of the value. A handler added
                     // twice has to be removed twice. Removing a handler that is not present
                     // returns the same list, and removing the only handler yields null.
-                    GetAllGroupsCompletedEventHandler getAllGroupsCompleted3 = (GetAllGroupsCompletedEventHandler)System.Delegate.Remove(getAllGroupsCompleted, value);
-                    getAllGroupsCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetAllGroupsCompletedEvent, getAllGroupsCompleted3, getAllGroupsCompleted);
+                    GetAllGroupsCompletedEventHandler removed = (GetAllGroupsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetAllGroupsCompletedEvent, removed, previous);
                     // The loop exits only once the stored list is the one this pass was built
                     // from, so the removal is based on current contents.
-                    if ((object)getAllGroupsCompleted4 == (object)getAllGroupsCompleted) {
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -71,30 +71,30 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             // This uses the same lock-free add as GetAllGroupsCompleted, swapping its own stored
             // list.
             add {
-                AssignUserToGroupCompletedEventHandler assignUserToGroupCompleted;
-                AssignUserToGroupCompletedEventHandler assignUserToGroupCompleted4 = AssignUserToGroupCompletedEvent;
+                AssignUserToGroupCompletedEventHandler previous;
+                AssignUserToGroupCompletedEventHandler current = AssignUserToGroupCompletedEvent;
                 while (true) {
-                    assignUserToGroupCompleted = assignUserToGroupCompleted4;
-                    AssignUserToGroupCompletedEventHandler assignUserToGroupCompleted3 = (AssignUserToGroupCompletedEventHandler)System.Delegate.Combine(assignUserToGroupCompleted, value);
+                    previous = current;
+                    AssignUserToGroupCompletedEventHandler combined = (AssignUserToGroupCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // A retry happens only when another thread changed this list between the
                     // snapshot and the swap.
-                    assignUserToGroupCompleted4 = System.Threading.Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, assignUserToGroupCompleted3, assignUserToGroupCompleted);
-                    if ((object)assignUserToGroupCompleted4 == (object)assignUserToGroupCompleted) {
+                    current = System.Threading.Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, combined, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
             }
             // The lock-free remove retries until its snapshot is still current.
             remove {
-                AssignUserToGroupCompletedEventHandler assignUserToGroupCompleted;
-                AssignUserToGroupCompletedEventHandler assignUserToGroupCompleted4 = AssignUserToGroupCompletedEvent;
+                AssignUserToGroupCompletedEventHandler previous;
+                AssignUserToGroupCompletedEventHandler current = AssignUserToGroupCompletedEvent;
                 while (true) {
-                    assignUserToGroupCompleted = assignUserToGroupCompleted4;
+                    previous = current;
                     // Only the last matching occurrence is removed, and an absent handler leaves
                     // the list unchanged.
-                    AssignUserToGroupCompletedEventHandler assignUserToGroupCompleted3 = (AssignUserToGroupCompletedEventHandler)System.Delegate.Remove(assignUserToGroupCompleted, value);
-                    assignUserToGroupCompleted4 = System.Threading.Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, assignUserToGroupCompleted3, assignUserToGroupCompleted);
-                    if ((object)assignUserToGroupCompleted4 == (object)assignUserToGroupCompleted) {
+                    AssignUserToGroupCompletedEventHandler removed = (AssignUserToGroupCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssignUserToGroupCompletedEvent, removed, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -107,28 +107,28 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             // This uses the same compare-and-swap add, on the list for SSH credential completions.
             add {
-                GetSSHLoginCredentialsCompletedEventHandler getSSHLoginCredentialsCompleted;
-                GetSSHLoginCredentialsCompletedEventHandler getSSHLoginCredentialsCompleted4 = GetSSHLoginCredentialsCompletedEvent;
+                GetSSHLoginCredentialsCompletedEventHandler previous;
+                GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 while (true) {
-                    getSSHLoginCredentialsCompleted = getSSHLoginCredentialsCompleted4;
-                    GetSSHLoginCredentialsCompletedEventHandler getSSHLoginCredentialsCompleted3 = (GetSSHLoginCredentialsCompletedEventHandler)System.Delegate.Combine(getSSHLoginCredentialsCompleted, value);
+                    previous = current;
+                    GetSSHLoginCredentialsCompletedEventHandler combined = (GetSSHLoginCredentialsCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // The exchange returns the list it found, which becomes the snapshot on a
                     // failed pass.
-                    getSSHLoginCredentialsCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, getSSHLoginCredentialsCompleted3, getSSHLoginCredentialsCompleted);
-                    if ((object)getSSHLoginCredentialsCompleted4 == (object)getSSHLoginCredentialsCompleted) {
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, combined, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
             }
             // This remove mirrors the add loop, so concurrent subscribers are not lost.
             remove {
-                GetSSHLoginCredentialsCompletedEventHandler getSSHLoginCredentialsCompleted;
-                GetSSHLoginCredentialsCompletedEventHandler getSSHLoginCredentialsCompleted4 = GetSSHLoginCredentialsCompletedEvent;
+                GetSSHLoginCredentialsCompletedEventHandler previous;
+                GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 while (true) {
-                    getSSHLoginCredentialsCompleted = getSSHLoginCredentialsCompleted4;
-                    GetSSHLoginCredentialsCompletedEventHandler getSSHLoginCredentialsCompleted3 = (GetSSHLoginCredentialsCompletedEventHandler)System.Delegate.Remove(getSSHLoginCredentialsCompleted, value);
-                    getSSHLoginCredentialsCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, getSSHLoginCredentialsCompleted3, getSSHLoginCredentialsCompleted);
-                    if ((object)getSSHLoginCredentialsCompleted4 == (object)getSSHLoginCredentialsCompleted) {
+                    previous = current;
+                    GetSSHLoginCredentialsCompletedEventHandler removed = (GetSSHLoginCredentialsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, removed, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -141,27 +141,27 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted {
             // This uses the same add pattern for the variant that takes a machine.
             add {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler getSSHLoginCredentialsWithMachineCompleted;
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler getSSHLoginCredentialsWithMachineCompleted4 = GetSSHLoginCredentialsWithMachineCompletedEvent;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 while (true) {
-                    getSSHLoginCredentialsWithMachineCompleted = getSSHLoginCredentialsWithMachineCompleted4;
-                    GetSSHLoginCredentialsWithMachineCompletedEventHandler getSSHLoginCredentialsWithMachineCompleted3 = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)System.Delegate.Combine(getSSHLoginCredentialsWithMachineCompleted, value);
+                    previous = current;
+                    GetSSHLoginCredentialsWithMachineCompletedEventHandler combined = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // The new list is published only if no other thread changed it first.
-                    getSSHLoginCredentialsWithMachineCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, getSSHLoginCredentialsWithMachineCompleted3, getSSHLoginCredentialsWithMachineCompleted);
-                    if ((object)getSSHLoginCredentialsWithMachineCompleted4 == (object)getSSHLoginCredentialsWithMachineCompleted) {
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, combined, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
             }
             // The remove retries on contention, the same as the other events.
             remove {
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler getSSHLoginCredentialsWithMachineCompleted;
-                GetSSHLoginCredentialsWithMachineCompletedEventHandler getSSHLoginCredentialsWithMachineCompleted4 = GetSSHLoginCredentialsWithMachineCompletedEvent;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
+                GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 while (true) {
-                    getSSHLoginCredentialsWithMachineCompleted = getSSHLoginCredentialsWithMachineCompleted4;
-                    GetSSHLoginCredentialsWithMachineCompletedEventHandler getSSHLoginCredentialsWithMachineCompleted3 = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)System.Delegate.Remove(getSSHLoginCredentialsWithMachineCompleted, value);
-                    getSSHLoginCredentialsWithMachineCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, getSSHLoginCredentialsWithMachineCompleted3, getSSHLoginCredentialsWithMachineCompleted);
-                    if ((object)getSSHLoginCredentialsWithMachineCompleted4 == (object)getSSHLoginCredentialsWithMachineCompleted) {
+                    previous = current;
+                    GetSSHLoginCredentialsWithMachineCompletedEventHandler removed = (GetSSHLoginCredentialsWithMachineCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, removed, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -174,28 +174,28 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public event SearchUsersCompletedEventHandler SearchUsersCompleted {
             // This is the lock-free add for search completions.
             add {
-                SearchUsersCompletedEventHandler searchUsersCompleted;
-                SearchUsersCompletedEventHandler searchUsersCompleted4 = SearchUsersCompletedEvent;
+                SearchUsersCompletedEventHandler previous;
+                SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 while (true) {
-                    searchUsersCompleted = searchUsersCompleted4;
-                    SearchUsersCompletedEventHandler searchUsersCompleted3 = (SearchUsersCompletedEventHandler)System.Delegate.Combine(searchUsersCompleted, value);
+                    previous = current;
+                    SearchUsersCompletedEventHandler combined = (SearchUsersCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // A mismatch means a concurrent change, and the loop rebuilds from the
                     // returned list.
-                    searchUsersCompleted4 = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, searchUsersCompleted3, searchUsersCompleted);
-                    if ((object)searchUsersCompleted4 == (object)searchUsersCompleted) {
+                    current = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, combined, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
             }
             // This is the lock-free remove for search completions.
             remove {
-                SearchUsersCompletedEventHandler searchUsersCompleted;
-                SearchUsersCompletedEventHandler searchUsersCompleted4 = SearchUsersCompletedEvent;
+                SearchUsersCompletedEventHandler previous;
+                SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 while (true) {
-                    searchUsersCompleted = searchUsersCompleted4;
-                    SearchUsersCompletedEventHandler searchUsersCompleted3 = (SearchUsersCompletedEventHandler)System.Delegate.Remove(searchUsersCompleted, value);
-                    searchUsersCompleted4 = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, searchUsersCompleted3, searchUsersCompleted);
-                    if ((object)searchUsersCompleted4 == (object)searchUsersCompleted) {
+                    previous = current;
+                    SearchUsersCompletedEventHandler removed = (SearchUsersCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, removed, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -208,27 +208,27 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public event GetUserCompletedEventHandler GetUserCompleted {
             // This is the lock-free add for single-user fetch completions.
             add {
-                GetUserCompletedEventHandler getUserCompleted;
-                GetUserCompletedEventHandler getUserCompleted4 = GetUserCompletedEvent;
+                GetUserCompletedEventHandler previous;
+                GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 while (true) {
-                    getUserCompleted = getUserCompleted4;
-                    GetUserCompletedEventHandler getUserCompleted3 = (GetUserCompletedEventHandler)System.Delegate.Combine(getUserCompleted, value);
+                    previous = current;
+                    GetUserCompletedEventHandler combined = (GetUserCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // The publish succeeds only against an unchanged snapshot.
-                    getUserCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, getUserCompleted3, getUserCompleted);
-                    if ((object)getUserCompleted4 == (object)getUserCompleted) {
+                    current = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, combined, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
             }
             // Removing a handler that was never added leaves the list as it was.
             remove {
-                GetUserCompletedEventHandler getUserCompleted;
-                GetUserCompletedEventHandler getUserCompleted4 = GetUserCompletedEvent;
+                GetUserCompletedEventHandler previous;
+                GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 while (true) {
-                    getUserCompleted = getUserCompleted4;
-                    GetUserCompletedEventHandler getUserCompleted3 = (GetUserCompletedEventHandler)System.Delegate.Remove(getUserCompleted, value);
-                    getUserCompleted4 = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, getUserCompleted3, getUserCompleted);
-                    if ((object)getUserCompleted4 == (object)getUserCompleted) {
+                    previous = current;
+                    GetUserCompletedEventHandler removed = (GetUserCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, removed, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -241,14 +241,14 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
             // This is the lock-free add for update completions.
             add {
-                UpdateUserCompletedEventHandler updateUserCompleted;
-                UpdateUserCompletedEventHandler updateUserCompleted4 = UpdateUserCompletedEvent;
+                UpdateUserCompletedEventHandler previous;
+                UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 while (true) {
-                    updateUserCompleted = updateUserCompleted4;
-                    UpdateUserCompletedEventHandler updateUserCompleted3 = (UpdateUserCompletedEventHandler)System.Delegate.Combine(updateUserCompleted, value);
+                    previous = current;
+                    UpdateUserCompletedEventHandler combined = (UpdateUserCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // On a failed swap, the returned list becomes the base for the next Combine.
-                    updateUserCompleted4 = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, updateUserCompleted3, updateUserCompleted);
-                    if ((object)updateUserCompleted4 == (object)updateUserCompleted) {
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, combined, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
@@ -256,13 +256,13 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             // This is the lock-free remove for update completions. Removing the last handler
             // leaves the stored list null.
             remove {
-                UpdateUserCompletedEventHandler updateUserCompleted;
-                UpdateUserCompletedEventHandler updateUserCompleted4 = UpdateUserCompletedEvent;
+                UpdateUserCompletedEventHandler previous;
+                UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 while (true) {
-                    updateUserCompleted = updateUserCompleted4;
-                    UpdateUserCompletedEventHandler updateUserCompleted3 = (UpdateUserCompletedEventHandler)System.Delegate.Remove(updateUserCompleted, value);
-                    updateUserCompleted4 = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, updateUserCompleted3, updateUserCompleted);
-                    if ((object)updateUserCompleted4 == (object)updateUserCompleted) {
+                    previous = current;
+                    UpdateUserCompletedEventHandler removed = (UpdateUserCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, removed, previous);
+                    if ((object)current == (object)previous) {
                         break;
                     }
                 }
