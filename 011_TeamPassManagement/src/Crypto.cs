@@ -42,9 +42,9 @@ internal class IntList
 
     public int[] ToArray()
     {
-        int[] list = new int[this.loaded];
-        Array.Copy(this.buffer, 0, list, 0, this.loaded);
-        return list;
+        int[] copy = new int[this.loaded];
+        Array.Copy(this.buffer, 0, copy, 0, this.loaded);
+        return copy;
     }
 }
 

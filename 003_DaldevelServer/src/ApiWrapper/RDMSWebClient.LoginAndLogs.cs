@@ -333,13 +333,13 @@ namespace Daldevel.Server.ApiWrapper
                 // Only requests without a session key continue below.
             }
 
-            JObject request2 = new JObject
+            JObject plainRequest = new JObject
             {
                 { "ChangePasswordID", changePasswordID.ToString() },
                 { "NewPassword", newPassword }
             };
 
-            return await this.ChangePasswordAsync(request2).ConfigureAwait(false);
+            return await this.ChangePasswordAsync(plainRequest).ConfigureAwait(false);
         }
 
        
@@ -371,13 +371,13 @@ namespace Daldevel.Server.ApiWrapper
                 // Only requests without a session key continue below.
             }
 
-            JObject request2 = new JObject
+            JObject plainRequest = new JObject
             {
                 { "OldPassword", oldPassword },
                 { "NewPassword", newPassword }
             };
 
-            return await this.ChangePasswordAsync(request2).ConfigureAwait(false);
+            return await this.ChangePasswordAsync(plainRequest).ConfigureAwait(false);
         }
 
         public InfoDataEntity<bool> GenerateSendAlternateEmailValidationCode()
@@ -520,13 +520,13 @@ namespace Daldevel.Server.ApiWrapper
                 // Only requests without a session key continue below.
             }
 
-            JObject request2 = new JObject
+            JObject plainRequest = new JObject
             {
                 { "userName", user.UserSecurity.Name },
                 { "NewPassword", newPassword }
             };
 
-            return await this.ResetPasswordAsync(request2).ConfigureAwait(false);
+            return await this.ResetPasswordAsync(plainRequest).ConfigureAwait(false);
         }
         
         public SaveInfoEntity SaveAccount(SaveAccountInfoEntity accountInfo)

@@ -108,8 +108,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                             }
                             break;
                         case RtfElementKind.Text:
-                            IRtfText text = (IRtfText)element;
-                            builder.Append(System.Net.WebUtility.HtmlEncode(text.Text));
+                            IRtfText rtfText = (IRtfText)element;
+                            builder.Append(System.Net.WebUtility.HtmlEncode(rtfText.Text));
 
                             break;
                     }
@@ -156,9 +156,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 							break;
 
 						case RtfElementKind.Text:
-							IRtfText text = (IRtfText)element;
+							IRtfText rtfText = (IRtfText)element;
 
-							builder.Append(text.Text);
+							builder.Append(rtfText.Text);
 							break;
 					}
 				}

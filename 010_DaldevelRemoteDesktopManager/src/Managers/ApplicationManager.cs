@@ -65,12 +65,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                List<IConnectionTypeDescriptor> list = new List<IConnectionTypeDescriptor>();
-                list.AddRange(Daldevel.RemoteDesktopManager.Managers.ConnectionTypeManager.Descriptors);
-                list.AddRange(Daldevel.RemoteDesktopManager.Managers.SessionToolTypeManager.Descriptors);
-                list.AddRange(Daldevel.RemoteDesktopManager.Managers.CredentialTypeManager.Descriptors);
+                List<IConnectionTypeDescriptor> descriptors = new List<IConnectionTypeDescriptor>();
+                descriptors.AddRange(Daldevel.RemoteDesktopManager.Managers.ConnectionTypeManager.Descriptors);
+                descriptors.AddRange(Daldevel.RemoteDesktopManager.Managers.SessionToolTypeManager.Descriptors);
+                descriptors.AddRange(Daldevel.RemoteDesktopManager.Managers.CredentialTypeManager.Descriptors);
 
-                return list.ToArray();
+                return descriptors.ToArray();
             }
         }
 

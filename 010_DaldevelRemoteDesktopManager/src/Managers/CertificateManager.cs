@@ -91,10 +91,10 @@ public static class CertificateManager
             try
             {
                 string clearPassword = UnsafeEncryptionManager.Deobfuscate(certificate.EncryptedPassword, GetCertificateSalt());
-                var certificates2 = new X509Certificate2Collection();
-                certificates2.Import(certificate.CertificateData, clearPassword, X509KeyStorageFlags.DefaultKeySet);
+                var importedCertificates = new X509Certificate2Collection();
+                importedCertificates.Import(certificate.CertificateData, clearPassword, X509KeyStorageFlags.DefaultKeySet);
 
-                foreach (var cert in certificates2)
+                foreach (var cert in importedCertificates)
                 {
                     certificates.Add(cert);
                 }

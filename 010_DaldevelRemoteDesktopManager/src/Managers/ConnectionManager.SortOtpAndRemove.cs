@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static string SelectSerial(string connectionName, string serials)
         {
             string[] ports = StringUtils.SplitLines(serials);
-            List<string> list = new List<string>();
+            List<string> candidates = new List<string>();
             for (int i = 0; i < ports.Length; i++)
             {
                 string port = ports[i];
@@ -29,16 +29,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // surrounding spaces stay in the returned value.
                 if (!string.IsNullOrEmpty(port.Trim()))
                 {
-                    list.Add(port);
+                    candidates.Add(port);
                 }
             }
-            if (list.Count == 0)
+            if (candidates.Count == 0)
             {
                 return null;
             }
-            if (list.Count == 1)
+            if (candidates.Count == 1)
             {
-                return list[0];
+                return candidates[0];
             }
             return null;
         }

@@ -359,7 +359,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (string.IsNullOrEmpty(dbid))
                 return null;
 
-            List<BaseConnectionDataSource> list = new List<BaseConnectionDataSource>();
+            List<BaseConnectionDataSource> matches = new List<BaseConnectionDataSource>();
 
             BaseConnectionDataSource[] datasources = DataSources;
             for (int i = 0; i < datasources.Length; i++)
@@ -367,18 +367,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 BaseConnectionDataSource dataSource = datasources[i];
                 if (String.Equals(dataSource.DBID, dbid, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    list.Add(dataSource);
+                    matches.Add(dataSource);
                     continue;
                 }
 
                 Guid id = dataSource.ID;
                 if (String.Equals(id.ToString(), dbid, StringComparison.CurrentCultureIgnoreCase))
                 {
-                    list.Add(dataSource);
+                    matches.Add(dataSource);
                 }
             }
 
-            return list.ToArray();
+            return matches.ToArray();
         }
 
         public static DataSourcePowerShellCredentials FindPowerShellCredentials(string dataSourceId)

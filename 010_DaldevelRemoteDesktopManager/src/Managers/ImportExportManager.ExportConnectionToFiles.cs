@@ -35,7 +35,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static string ExistList(string computer, string ip)
         {
-            var list = new List<string>();
+            var names = new List<string>();
             foreach (var c in ConnectionManager.Connections)
             {
                 var host = c.Host;
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     if (host.AreCaseInsensitiveEquals(ip))
                     {
-                        list.Add(c.Name);
+                        names.Add(c.Name);
                         // Skips the computer-name test so a host equal to both the IP and the
                         // computer is listed once. Different connections with the same name are
                         // all listed.
@@ -53,10 +53,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                 if (string.IsNullOrEmpty(computer)) continue;
                 if (!host.AreCaseInsensitiveEquals(computer)) continue;
-                list.Add(c.Name);
+                names.Add(c.Name);
             }
 
-            return list.Count != 0 ? String.Join(StringUtils.SEMICOLON, list.ToArray()) : String.Empty;
+            return names.Count != 0 ? String.Join(StringUtils.SEMICOLON, names.ToArray()) : String.Empty;
         }
 
         public static void ExportConnectionToCsvFile(IEnumerable<Connection> connections, string fileName, string password)

@@ -90,16 +90,16 @@ namespace System.IO
                 return path1;
             }
 
-            string pt2 = path2;
-            if (pt2.StartsWith(pathSeparator)) { pt2 = pt2.Remove(0, 1); }
+            string second = path2;
+            if (second.StartsWith(pathSeparator)) { second = second.Remove(0, 1); }
 
             if (path1.EndsWith(pathSeparator))
             {
-                return path1 + pt2;
+                return path1 + second;
             }
             else
             {
-                return path1 + pathSeparator + pt2;
+                return path1 + pathSeparator + second;
             }
         }
 

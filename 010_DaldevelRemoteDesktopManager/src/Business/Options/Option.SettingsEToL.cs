@@ -96,15 +96,15 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             // surrounding spaces. For example, {"a", " ", " b"} comes back as {"a", " b"}.
             get
             {
-                var list = new List<string>();
-                foreach (string str in Filters)
+                var kept = new List<string>();
+                foreach (string filter in Filters)
                 {
-                    if (string.IsNullOrEmpty(StringUtils.NullToEmpty(str).Trim()))
+                    if (string.IsNullOrEmpty(StringUtils.NullToEmpty(filter).Trim()))
                         continue;
-                    list.Add(str);
+                    kept.Add(filter);
                 }
 
-                return list.ToArray();
+                return kept.ToArray();
             }
             set
             {

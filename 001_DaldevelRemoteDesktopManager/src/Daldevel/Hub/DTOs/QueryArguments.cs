@@ -26,7 +26,7 @@ namespace Daldevel.Hub.DTOs
 			{
 				return string.Empty;
 			}
-			var list = new List<KeyValuePair<string, string>>();
+			var pairs = new List<KeyValuePair<string, string>>();
 			foreach (PropertyInfo propertyInfo in args.GetType().GetProperties())
 			{
 				object value = propertyInfo.GetValue(args, null);
@@ -37,8 +37,8 @@ namespace Daldevel.Hub.DTOs
 				}
 				// Strings are checked first because a string is also IEnumerable and would
 				// otherwise be split into characters.
-				string text = value as string;
-				if (text == null)
+				string valueText = value as string;
+				if (valueText == null)
 				{
 					IEnumerable collection = value as IEnumerable;
 					if (collection != null)
@@ -54,20 +54,20 @@ namespace Daldevel.Hub.DTOs
 							string itemText = current.ToString();
 							if (!string.IsNullOrEmpty(itemText))
 							{
-								list.Add(new KeyValuePair<string, string>(name, itemText));
+								pairs.Add(new KeyValuePair<string, string>(name, itemText));
 							}
 						}
 						continue;
 					}
-					text = value.ToString();
+					valueText = value.ToString();
 				}
-				if (!string.IsNullOrEmpty(text))
+				if (!string.IsNullOrEmpty(valueText))
 				{
-					list.Add(new KeyValuePair<string, string>(name, text));
+					pairs.Add(new KeyValuePair<string, string>(name, valueText));
 				}
 			}
 			// Only values are escaped. Names come from property names and are used as they are.
-			return "?" + string.Join("&", list.Select((KeyValuePair<string, string> a) => a.Key + "=" + Uri.EscapeDataString(a.Value)));
+			return "?" + string.Join("&", pairs.Select((KeyValuePair<string, string> pair) => pair.Key + "=" + Uri.EscapeDataString(pair.Value)));
 		}
 		public virtual string ToQueryString()
 		{

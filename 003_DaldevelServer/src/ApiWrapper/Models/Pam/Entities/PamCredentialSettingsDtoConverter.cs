@@ -27,26 +27,26 @@ namespace Daldevel.Server.ApiWrapper.Models.Pam.Entities
 				return null;
 			}
 
-			if (!(item is JObject obj))
+			if (!(item is JObject jsonObject))
 			{
 				return null;
 			}
 
 			// Order matters: the first matching key set wins, so an object holding both SQL and
 			// OTP keys becomes SQL settings. The keys are matched case-sensitively in camelCase.
-			if (obj.ContainsKey("databaseName") || obj.ContainsKey("connectionStringProperties"))
+			if (jsonObject.ContainsKey("databaseName") || jsonObject.ContainsKey("connectionStringProperties"))
 			{
-				return JsonConvert.DeserializeObject<SqlPamCredentialSettingsDto>(JsonConvert.SerializeObject(obj));
+				return JsonConvert.DeserializeObject<SqlPamCredentialSettingsDto>(JsonConvert.SerializeObject(jsonObject));
 			}
 
-			if (obj.ContainsKey("keyItem") || obj.ContainsKey("vaultConnectionId") || obj.ContainsKey("recoveryItems"))
+			if (jsonObject.ContainsKey("keyItem") || jsonObject.ContainsKey("vaultConnectionId") || jsonObject.ContainsKey("recoveryItems"))
 			{
-				return JsonConvert.DeserializeObject<PamCredentialOtpSettings>(JsonConvert.SerializeObject(obj));
+				return JsonConvert.DeserializeObject<PamCredentialOtpSettings>(JsonConvert.SerializeObject(jsonObject));
 			}
 
-			if (obj.ContainsKey("clientId") || obj.ContainsKey("redirectUri") || obj.ContainsKey("encryptedSecretClientKey") || obj.ContainsKey("tenantId"))
+			if (jsonObject.ContainsKey("clientId") || jsonObject.ContainsKey("redirectUri") || jsonObject.ContainsKey("encryptedSecretClientKey") || jsonObject.ContainsKey("tenantId"))
 			{
-				return JsonConvert.DeserializeObject<AzurePamCredentialSettingDto>(JsonConvert.SerializeObject(obj));
+				return JsonConvert.DeserializeObject<AzurePamCredentialSettingDto>(JsonConvert.SerializeObject(jsonObject));
 			}
 
 			// An object with none of the known keys yields null, not a base settings instance.
