@@ -1121,9 +1121,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static bool IsSupported(ConnectionType type, string subType)
         {
-            ConnectionTypeDescriptor c = Find(type, subType);
+            ConnectionTypeDescriptor descriptor = Find(type, subType);
 
-            return c != null && SupportService.IsSupported(c);
+            return descriptor != null && SupportService.IsSupported(descriptor);
         }
 
         /// <summary>

@@ -41,13 +41,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return true;
                 }
 
-                string v = dataSource.ServerVersion;
+                string serverVersion = dataSource.ServerVersion;
 
-                if (VersionUtils.IsValid(v))
+                if (VersionUtils.IsValid(serverVersion))
                 {
-                    Version version = new Version(v);
+                    Version version = new Version(serverVersion);
 
-                    if (string.IsNullOrEmpty(v) == false && version >= MinimumServerVersion && version <= MaximumServerVersion)
+                    if (string.IsNullOrEmpty(serverVersion) == false && version >= MinimumServerVersion && version <= MaximumServerVersion)
                     {
                         return true;
                     }

@@ -94,24 +94,24 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         public static SortableBindingList<PolicyItem> GetPolicyItems()
         {
-            var arr = typeof(PolicyInformation).GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+            var properties = typeof(PolicyInformation).GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
 
             SortableBindingList<PolicyItem> result = new SortableBindingList<PolicyItem>();
-            for (int i = 0; i < arr.Length; i++)
+            for (int i = 0; i < properties.Length; i++)
             {
-                var item = arr[i];
+                var item = properties[i];
 
                 var myPolicyDefAttribute = (PolicyDefinitionAttribute)item.GetCustomAttribute(typeof(PolicyDefinitionAttribute));
-                PolicyItem p;
+                PolicyItem policyItem;
                 if (item.PropertyType == typeof(bool))
                 {
-                    p = new PolicyItem(item.Name, (bool)item.GetValue(PolicyManager.Policy));
+                    policyItem = new PolicyItem(item.Name, (bool)item.GetValue(PolicyManager.Policy));
                 }
                 else if (item.PropertyType == typeof(Int32))
                 {
                     // Integer policies are reduced to on when greater than zero, so zero and
                     // negative values both read as off.
-                    p = new PolicyItem(item.Name, ((Int32)item.GetValue(PolicyManager.Policy) > 0) ? true : false);
+                    policyItem = new PolicyItem(item.Name, ((Int32)item.GetValue(PolicyManager.Policy) > 0) ? true : false);
                 }
                 else
                 {
@@ -124,9 +124,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // When the attribute is present its description replaces the display name;
                     // otherwise the property name is kept.
-                    p.NameFormatted = myPolicyDefAttribute.Description;
+                    policyItem.NameFormatted = myPolicyDefAttribute.Description;
                 }
-                result.Add(p);
+                result.Add(policyItem);
             }
 
             return result;
@@ -135,11 +135,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static String DiagnosticPolicyItems()
         {
             String result = String.Empty;
-            PolicyItem[] arr;
-            arr = DiagnosticManager.GetPolicyItems().ToArray();
-            for (int i = 0; i < arr.Length; i++)
+            PolicyItem[] policyItems;
+            policyItems = DiagnosticManager.GetPolicyItems().ToArray();
+            for (int i = 0; i < policyItems.Length; i++)
             {
-                var item = arr[i];
+                var item = policyItems[i];
                 // Every entry, including the last, is followed by a comma and space, so a
                 // non-empty result always ends with ", ".
                 result += item.Name + "=" + item.Value?.ToString() + ", ";

@@ -57,13 +57,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     if (!String.IsNullOrEmpty(con.GroupMain))
                     {
-                        string n = RemoveLastSlash(con.GroupMain);
+                        string groupName = RemoveLastSlash(con.GroupMain);
                         if (con.IsGroup)
                         {
-                            if (!nameMatch.ContainsKey(n))
+                            if (!nameMatch.ContainsKey(groupName))
                             {
                                 connectionList.Add(con);
-                                nameMatch.Add(n, con.GroupMain);
+                                nameMatch.Add(groupName, con.GroupMain);
                             }
                         }
                     }

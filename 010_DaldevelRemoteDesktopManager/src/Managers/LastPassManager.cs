@@ -188,10 +188,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (string.IsNullOrEmpty(token))
             {
                 // Token generation:
-                Guid g = Guid.NewGuid();
-                token = g.ToString();
-                g = Guid.NewGuid();
-                token = token + g.ToString();
+                Guid guid = Guid.NewGuid();
+                token = guid.ToString();
+                guid = Guid.NewGuid();
+                token = token + guid.ToString();
 
                 // We simplify:
                 token = token.ToLowerInvariant();

@@ -191,10 +191,10 @@ namespace Daldevel.RemoteDesktopManager.Managers {
 			result.Columns.Add(UIResources.lblLayout, typeof(string));
 			var cultures = System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.AllCultures);
 			for (int i = 0; i < cultures.Length; i++) {
-				var c = cultures[i];
+				var culture = cultures[i];
 				// Flag is KeyboardLayoutId as 8 lowercase hex digits, so 1033 gives "00000409".
 				// The lookups below expect this exact string.
-				result.Rows.Add(new object[] { c.KeyboardLayoutId.ToString("x8").PadLeft(8, '0'), c.DisplayName, c.Name });
+				result.Rows.Add(new object[] { culture.KeyboardLayoutId.ToString("x8").PadLeft(8, '0'), culture.DisplayName, culture.Name });
 			}
 
 			return result;

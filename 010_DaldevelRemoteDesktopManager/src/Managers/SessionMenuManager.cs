@@ -57,18 +57,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             lastgroup = $"{lastgroup}/{sgroup}";
                         }
 
-                        var g = ds.Engine.FindConnectionGroup(lastgroup, true);
+                        var groupEntry = ds.Engine.FindConnectionGroup(lastgroup, true);
 
-                        if (g == null)
+                        if (groupEntry == null)
                         {
-                            g = TemplateManager.CreateDefaultTypeTemplate(GroupConnectionType.Folder, null, false, lastgroup);
-                            g.Name = sgroup;
+                            groupEntry = TemplateManager.CreateDefaultTypeTemplate(GroupConnectionType.Folder, null, false, lastgroup);
+                            groupEntry.Name = sgroup;
                             // Entries already in the import set, including groups created for an
                             // earlier entry, are not added twice when several entries share a
                             // folder.
-                            if (!newConnections.Any(x => x.Group == g.Group && x.Name == g.Name && x.ConnectionType == ConnectionType.Group))
+                            if (!newConnections.Any(x => x.Group == groupEntry.Group && x.Name == groupEntry.Name && x.ConnectionType == ConnectionType.Group))
                             {
-                                newConnections.Add(g);
+                                newConnections.Add(groupEntry);
                             }
                         }
                     }

@@ -158,10 +158,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Variables are replaced in the serialized text, so every serialized field of the tool
             // gets substitution.
-            string s = SerializationManager.SaveObjectToString(sessionTool);
-            s = Daldevel.RemoteDesktopManager.Managers.VariableManager.ReplaceVariables(s, connection);
+            string serialized = SerializationManager.SaveObjectToString(sessionTool);
+            serialized = Daldevel.RemoteDesktopManager.Managers.VariableManager.ReplaceVariables(serialized, connection);
 
-            var newConnection = SerializationManager.LoadObjectFromString<Connection>(s);
+            var newConnection = SerializationManager.LoadObjectFromString<Connection>(serialized);
             // If the text no longer deserializes after substitution, there is no prepared tool and
             // null is returned.
             if (newConnection == null)

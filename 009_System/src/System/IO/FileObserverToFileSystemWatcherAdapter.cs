@@ -141,10 +141,10 @@ namespace System.IO
             string directory = string.IsNullOrEmpty(path) ? string.Empty : IO.Path.GetDirectoryName(path) + string.Empty;
             string file = string.IsNullOrEmpty(path) ? string.Empty : IO.Path.GetFileName(path) + string.Empty;
 
-            FileSystemEventArgs e2 = new FileSystemEventArgs(ToWatcherChangeTypes(e), directory, file);
+            FileSystemEventArgs watcherArgs = new FileSystemEventArgs(ToWatcherChangeTypes(e), directory, file);
             if (Changed != null)
             {
-                Changed(this, e2);
+                Changed(this, watcherArgs);
             }
         }
 

@@ -22,19 +22,19 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                     connection.ConnectionType = ConnectionType.FileExplorer;
                     // The XML is parsed before Properties is cleared, and the clearing must stay
                     // after the parse, otherwise the settings would be lost.
-                    var p = WindowsExplorerConfiguration.FromXml(connection.AddOn.Properties);
+                    var configuration = WindowsExplorerConfiguration.FromXml(connection.AddOn.Properties);
                     connection.AddOn.Properties = String.Empty;
-                    connection.FileExplorer.ShowHiddenFiles = p.ShowHiddenFiles;
-                    connection.FileExplorer.HideNavigationPane = p.HideNavigationPane;
-                    connection.FileExplorer.ViewStyle = p.ViewStyle;
-                    connection.FileExplorer.CloseSessionIfCannotNavigate = p.CloseSessionIfCannotNavigate;
-                    connection.FileExplorer.Domain = p.Domain;
-                    connection.FileExplorer.UserName = p.UserName;
-                    connection.FileExplorer.RunAsAdmin = p.RunAsAdmin;
-                    connection.FileExplorer.Folder = p.Folder;
-                    connection.FileExplorer.Host = p.Host;
-                    connection.FileExplorer.Password = p.Password;
-                    connection.FileExplorer.UseRemote = p.UseRemote;
+                    connection.FileExplorer.ShowHiddenFiles = configuration.ShowHiddenFiles;
+                    connection.FileExplorer.HideNavigationPane = configuration.HideNavigationPane;
+                    connection.FileExplorer.ViewStyle = configuration.ViewStyle;
+                    connection.FileExplorer.CloseSessionIfCannotNavigate = configuration.CloseSessionIfCannotNavigate;
+                    connection.FileExplorer.Domain = configuration.Domain;
+                    connection.FileExplorer.UserName = configuration.UserName;
+                    connection.FileExplorer.RunAsAdmin = configuration.RunAsAdmin;
+                    connection.FileExplorer.Folder = configuration.Folder;
+                    connection.FileExplorer.Host = configuration.Host;
+                    connection.FileExplorer.Password = configuration.Password;
+                    connection.FileExplorer.UseRemote = configuration.UseRemote;
                     // Clearing the subtype marks the entry as moved. Together with the changed
                     // type, this keeps a second run from matching it again.
                     connection.ConnectionSubType = String.Empty;
@@ -43,37 +43,37 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
                 else if (connection.ConnectionSubType.ToUpper() == "AzureStorage".ToUpper())
                 {
                     connection.ConnectionType = ConnectionType.IntegratedAzureStorage;
-                    var p = AzureStorageExplorerConfiguration.FromXml(connection.AddOn.Properties);
+                    var configuration = AzureStorageExplorerConfiguration.FromXml(connection.AddOn.Properties);
                     connection.AddOn.Properties = String.Empty;
-                    connection.AzureStorage.ShowLocalFiles = p.ShowLocalFiles;
-                    connection.AzureStorage.ForceNodeRefresh = p.ForceNodeRefresh;
-                    connection.AzureStorage.UseDevelopmentStorage = p.UseDevelopmentStorage;
-                    connection.AzureStorage.UseSSL = p.UseSSL;
-                    connection.AzureStorage.AccountName = p.AccountName;
-                    connection.AzureStorage.AccountSharedKey = p.AccountSharedKey;
-                    connection.AzureStorage.ShowFilesInTreeView = p.ShowFilesInTreeView;
-                    connection.AzureStorage.LocalPath = p.LocalPath;
-                    connection.AzureStorage.Container = p.Container;
+                    connection.AzureStorage.ShowLocalFiles = configuration.ShowLocalFiles;
+                    connection.AzureStorage.ForceNodeRefresh = configuration.ForceNodeRefresh;
+                    connection.AzureStorage.UseDevelopmentStorage = configuration.UseDevelopmentStorage;
+                    connection.AzureStorage.UseSSL = configuration.UseSSL;
+                    connection.AzureStorage.AccountName = configuration.AccountName;
+                    connection.AzureStorage.AccountSharedKey = configuration.AccountSharedKey;
+                    connection.AzureStorage.ShowFilesInTreeView = configuration.ShowFilesInTreeView;
+                    connection.AzureStorage.LocalPath = configuration.LocalPath;
+                    connection.AzureStorage.Container = configuration.Container;
                     connection.ConnectionSubType = String.Empty;
                     return true;
                 }
                 else if (connection.ConnectionSubType.ToUpper() == "VMRC".ToUpper())
                 {
                     connection.ConnectionType = ConnectionType.VMRC;
-                    var p = VmrcConfiguration.FromXml(connection.AddOn.Properties);
+                    var configuration = VmrcConfiguration.FromXml(connection.AddOn.Properties);
                     connection.AddOn.Properties = String.Empty;
-                    connection.VMRC.VMPathAndFile = p.VMPathAndFile;
-                    connection.VMRC.UseVMPlayer = p.UseVMPlayer;
-                    connection.VMRC.VMWareConsole = p.VMWareConsole;
-                    connection.VMRC.VMName = p.VMName;
-                    connection.VMRC.VMid = p.VMid;
-                    connection.VMRC.Host = p.Hostname;
-                    connection.VMRC.UserName = p.UserName;
-                    connection.VMRC.Password = p.Password;
-                    connection.VMRC.Domain = p.Domain;
-                    connection.VMRC.AuthPassthrough = p.AuthPassthrough;
-                    connection.VMRC.PromptForVMName = p.PromptForVMName;
-                    connection.VMRC.Fullsreen = p.Fullsreen;
+                    connection.VMRC.VMPathAndFile = configuration.VMPathAndFile;
+                    connection.VMRC.UseVMPlayer = configuration.UseVMPlayer;
+                    connection.VMRC.VMWareConsole = configuration.VMWareConsole;
+                    connection.VMRC.VMName = configuration.VMName;
+                    connection.VMRC.VMid = configuration.VMid;
+                    connection.VMRC.Host = configuration.Hostname;
+                    connection.VMRC.UserName = configuration.UserName;
+                    connection.VMRC.Password = configuration.Password;
+                    connection.VMRC.Domain = configuration.Domain;
+                    connection.VMRC.AuthPassthrough = configuration.AuthPassthrough;
+                    connection.VMRC.PromptForVMName = configuration.PromptForVMName;
+                    connection.VMRC.Fullsreen = configuration.Fullsreen;
                     connection.ConnectionSubType = String.Empty;
 
                     return true;
