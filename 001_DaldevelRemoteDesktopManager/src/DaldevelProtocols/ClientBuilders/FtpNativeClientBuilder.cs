@@ -104,8 +104,7 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
             ftpClient.User = Username;
             if (!string.IsNullOrEmpty(Password))
             {
-                var pwd = SecretStringUtils.FromString(Password);
-                ftpClient.Password = pwd;
+                ftpClient.Password = SecretStringUtils.FromString(Password);
             }
             ftpClient.Port = Port;
             if (Port == 0)
@@ -130,14 +129,12 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
                 ftpClient.ProxyUser = SshUsername;
                 if (!string.IsNullOrEmpty(SshPassword))
                 {
-                    var pwd = SecretStringUtils.FromString(SshPassword);
-                    ftpClient.ProxyPassword = pwd;
+                    ftpClient.ProxyPassword = SecretStringUtils.FromString(SshPassword);
                 }
                 ftpClient.SshKeyData = SshKeyData;
                 if (!string.IsNullOrEmpty(SshKeyPassPhrase))
                 {
-                    var pwd = SecretStringUtils.FromString(SshKeyPassPhrase);
-                    ftpClient.SshKeyPassword = pwd;
+                    ftpClient.SshKeyPassword = SecretStringUtils.FromString(SshKeyPassPhrase);
                 }
             }
             else if (UseProxy)
@@ -147,8 +144,7 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
                 ftpClient.ProxyUser = ProxyUser;
                 if (!string.IsNullOrEmpty(ProxyPassword))
                 {
-                    var pwd = SecretStringUtils.FromString(ProxyPassword);
-                    ftpClient.ProxyPassword = pwd;
+                    ftpClient.ProxyPassword = SecretStringUtils.FromString(ProxyPassword);
                 }
 
                 if (FtpProxyType == FtpProxyType.Socks4)

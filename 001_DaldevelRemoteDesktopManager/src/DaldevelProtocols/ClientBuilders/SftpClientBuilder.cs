@@ -118,8 +118,7 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
             // receiving an empty value.
             if (!string.IsNullOrEmpty(Password))
             {
-                var p = Password.FromString();
-                sftpClient.Password = p;
+                sftpClient.Password = Password.FromString();
             }
 
             if (!string.IsNullOrEmpty(SshKeyData))
@@ -151,8 +150,7 @@ namespace Daldevel.RemoteDesktopManager.DaldevelProtocols.ClientBuilders
                 sftpClient.ProxyPort = ProxyPort;
                 if (!string.IsNullOrEmpty(ProxyPassword))
                 {
-                    var p = ProxyPassword.FromString();
-                    sftpClient.ProxyPassword = p;
+                    sftpClient.ProxyPassword = ProxyPassword.FromString();
                 }
 
                 // Any other proxy type leaves the client's ProxyType unchanged, while the host,
