@@ -20,10 +20,10 @@ namespace Core {
 			}
 		}
 		
-		private void DrainUntilCompleted(Task t) {
+		private void DrainUntilCompleted(Task task) {
 			// Polls about every 31 ms and drains all queued callbacks between sleeps, so a
 			// callback waits at most one interval before it runs.
-			while (!t.IsCompleted) {
+			while (!task.IsCompleted) {
 				while (TryDequeue(out Action workItem)) {
 					if (workItem == null)
 						continue;
@@ -39,11 +39,11 @@ namespace Core {
 		}
 		
 		public T RunAndWait<T>(Func<T> function) {
-			Task<T> t = Task.Run(function);
-			DrainUntilCompleted(t);
+			Task<T> task = Task.Run(function);
+			DrainUntilCompleted(task);
 			
 			// Result rethrows any exception from the function, wrapped in an AggregateException.
-			return t.Result;
+			return task.Result;
 		}
 		
 		/// <summary>

@@ -196,31 +196,31 @@ namespace Daldevel.RemoteDesktopManager.Managers.Migrate
         /// Resets the old web OTP fields to their empty or default values: 6 digits, HMAC-SHA1 and
         /// a 30-second step. This stops the move from happening a second time from stale data.
         /// </summary>
-        private void ActionWebOTPKey(WebConnection c)
+        private void ActionWebOTPKey(WebConnection webConnection)
         {
-            c.OTPPrivateVaultSearchString = string.Empty;
-            c.OTPCredentialId = string.Empty;
-            c.OTPKey = string.Empty;
-            c.OTPApplication = string.Empty;
-            c.OTPAccount = string.Empty;
-            c.OTPCodeSize = OTPCodeSize.Six;
-            c.OTPHashAlgorithm = OTPHashAlgorithm.SHA1;
-            c.OTPTimeStep = 30;
+            webConnection.OTPPrivateVaultSearchString = string.Empty;
+            webConnection.OTPCredentialId = string.Empty;
+            webConnection.OTPKey = string.Empty;
+            webConnection.OTPApplication = string.Empty;
+            webConnection.OTPAccount = string.Empty;
+            webConnection.OTPCodeSize = OTPCodeSize.Six;
+            webConnection.OTPHashAlgorithm = OTPHashAlgorithm.SHA1;
+            webConnection.OTPTimeStep = 30;
         }
 
         /// <summary>
         /// Same reset as above for the web OTP fields of a data entry.
         /// </summary>
-        private void ActionWebOTPKey(DataEntryConnection c)
+        private void ActionWebOTPKey(DataEntryConnection dataEntry)
         {
-            c.WebOTPPrivateVaultSearchString = string.Empty;
-            c.WebOTPCredentialId = string.Empty;
-            c.WebOTPKey = string.Empty;
-            c.WebOTPApplication = string.Empty;
-            c.WebOTPAccount = string.Empty;
-            c.WebOTPCodeSize = OTPCodeSize.Six;
-            c.WebOTPHashAlgorithm = OTPHashAlgorithm.SHA1;
-            c.WebOTPTimeStep = 30;
+            dataEntry.WebOTPPrivateVaultSearchString = string.Empty;
+            dataEntry.WebOTPCredentialId = string.Empty;
+            dataEntry.WebOTPKey = string.Empty;
+            dataEntry.WebOTPApplication = string.Empty;
+            dataEntry.WebOTPAccount = string.Empty;
+            dataEntry.WebOTPCodeSize = OTPCodeSize.Six;
+            dataEntry.WebOTPHashAlgorithm = OTPHashAlgorithm.SHA1;
+            dataEntry.WebOTPTimeStep = 30;
         }
 
         /// <summary>
