@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Same compare-and-swap pattern as AddSecretCustomAuditCompleted, with the list kept in
-        /// dc.
+        /// UpdateSecretPermissionCompletedEvent.
         /// </summary>
         private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
         
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, with the list kept in dd.
+        /// Same compare-and-swap pattern, with the list kept in CheckInByKeyCompletedEvent.
         /// </summary>
         private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
         
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, with the list kept in de.
+        /// Same compare-and-swap pattern, with the list kept in WhoAmICompletedEvent.
         /// </summary>
         private WhoAmICompletedEventHandler WhoAmICompletedEvent;
         
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, with the list kept in df.
+        /// Same compare-and-swap pattern, with the list kept in GetAllGroupsCompletedEvent.
         /// </summary>
         private GetAllGroupsCompletedEventHandler GetAllGroupsCompletedEvent;
         
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, with the list kept in dg.
+        /// Same compare-and-swap pattern, with the list kept in AssignUserToGroupCompletedEvent.
         /// </summary>
         private AssignUserToGroupCompletedEventHandler AssignUserToGroupCompletedEvent;
         

@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         /// <summary>
         /// Runs when an async SearchSecretsByFolderLegacy call finishes. InvokeAsync posts it
         /// through the SendOrPostCallback, so it runs on the context captured at the call, not on
-        /// the worker thread. If no handler is attached to bw, the result is dropped and nothing is
+        /// the worker thread. If no handler is attached to SearchSecretsByFolderLegacyCompleted, the result is dropped and nothing is
         /// raised.
         /// </summary>
         private void OnSearchSecretsByFolderLegacyOperationCompleted(object arg) {
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Shorthand for the overload below with a null userState. Completion is reported only
-        /// through the bx event.
+        /// through the GetFavoritesCompleted event.
         /// </summary>
         public void GetFavoritesAsync(string token, bool includeRestricted) {
             this.GetFavoritesAsync(token, includeRestricted, null);
@@ -64,7 +64,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Same completion pattern as above. The server's answer reaches callers only through bx,
+        /// Same completion pattern as above. The server's answer reaches callers only through GetFavoritesCompleted,
         /// so with no subscriber the result of the call is lost.
         /// </summary>
         private void OnGetFavoritesOperationCompleted(object arg) {
@@ -93,7 +93,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// hjn is cached lazily like the other callbacks. Without it, every call would allocate a
+        /// UpdateIsFavoriteOperationCompleted is cached lazily like the other callbacks. Without it, every call would allocate a
         /// new delegate.
         /// </summary>
         public void UpdateIsFavoriteAsync(string token, int secretId, bool isFavorite, object userState) {
@@ -397,7 +397,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// The version result is raised through ch. A new object array is built on each call, so
+        /// The version result is raised through VersionGetCompletedEvent. A new object array is built on each call, so
         /// pending calls never share their argument arrays.
         /// </summary>
         public void VersionGetAsync(object userState) {

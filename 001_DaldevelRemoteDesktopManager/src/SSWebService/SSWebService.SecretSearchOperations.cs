@@ -38,7 +38,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Runs when a background GetTokenIsValid call finishes. If nothing is held in bl, the
+        /// Runs when a background GetTokenIsValid call finishes. If nothing is held in GetTokenIsValidCompleted, the
         /// result, error or cancellation is dropped without notice.
         /// </summary>
         private void OnGetTokenIsValidOperationCompleted(object arg) {
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background GetSecretLegacy call finishes. The completion is raised only when
-        /// bm holds a handler.
+        /// GetSecretLegacyCompleted holds a handler.
         /// </summary>
         private void OnGetSecretLegacyOperationCompleted(object arg) {
             if ((this.GetSecretLegacyCompleted != null)) {
@@ -121,7 +121,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Runs when a background GetSecret call finishes. The completion is raised only when bn
+        /// Runs when a background GetSecret call finishes. The completion is raised only when GetSecretCompleted
         /// holds a handler.
         /// </summary>
         private void OnGetSecretOperationCompleted(object arg) {
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background GetCheckOutStatus call finishes. The completion is raised only
-        /// when bo holds a handler.
+        /// when GetCheckOutStatusCompleted holds a handler.
         /// </summary>
         private void OnGetCheckOutStatusOperationCompleted(object arg) {
             if ((this.GetCheckOutStatusCompleted != null)) {
@@ -196,7 +196,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background ChangePassword call finishes. The completion is raised only when
-        /// bp holds a handler.
+        /// ChangePasswordCompleted holds a handler.
         /// </summary>
         private void OnChangePasswordOperationCompleted(object arg) {
             if ((this.ChangePasswordCompleted != null)) {
@@ -237,7 +237,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background GetSecretsByFieldValue call finishes. The completion is raised
-        /// only when bq holds a handler.
+        /// only when GetSecretsByFieldValueCompleted holds a handler.
         /// </summary>
         private void OnGetSecretsByFieldValueOperationCompleted(object arg) {
             if ((this.GetSecretsByFieldValueCompleted != null)) {
@@ -280,7 +280,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background SearchSecretsByFieldValue call finishes. The completion is raised
-        /// only when br holds a handler.
+        /// only when SearchSecretsByFieldValueCompleted holds a handler.
         /// </summary>
         private void OnSearchSecretsByFieldValueOperationCompleted(object arg) {
             if ((this.SearchSecretsByFieldValueCompleted != null)) {
@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
         
         /// <summary>
-        /// Runs when a background AddUser call finishes. The completion is raised only when bs
+        /// Runs when a background AddUser call finishes. The completion is raised only when AddUserCompleted
         /// holds a handler.
         /// </summary>
         private void OnAddUserOperationCompleted(object arg) {
@@ -358,7 +358,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background SearchSecrets call finishes. The completion is raised only when
-        /// bt holds a handler.
+        /// SearchSecretsCompleted holds a handler.
         /// </summary>
         private void OnSearchSecretsOperationCompleted(object arg) {
             if ((this.SearchSecretsCompleted != null)) {
@@ -394,7 +394,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background SearchSecretsLegacy call finishes. The completion is raised only
-        /// when bu holds a handler.
+        /// when SearchSecretsLegacyCompleted holds a handler.
         /// </summary>
         private void OnSearchSecretsLegacyOperationCompleted(object arg) {
             if ((this.SearchSecretsLegacyCompleted != null)) {
@@ -441,7 +441,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         
         /// <summary>
         /// Runs when a background SearchSecretsByFolder call finishes. The completion is raised
-        /// only when bv holds a handler.
+        /// only when SearchSecretsByFolderCompleted holds a handler.
         /// </summary>
         private void OnSearchSecretsByFolderOperationCompleted(object arg) {
             if ((this.SearchSecretsByFolderCompleted != null)) {
@@ -482,11 +482,11 @@ namespace Daldevel.RemoteDesktopManager.SSWebService {
         }
 
         /// <summary>
-        /// Turns a finished AuthenticateRADIUS call into the bk event, in the same pattern as the
+        /// Turns a finished AuthenticateRADIUS call into the AuthenticateRADIUSCompleted event, in the same pattern as the
         /// other completion handlers.
         /// </summary>
         private void OnAuthenticateRADIUSOperationCompleted(object arg) {
-            // With no handler in bk, the completion is dropped.
+            // With no handler in AuthenticateRADIUSCompleted, the completion is dropped.
             if ((this.AuthenticateRADIUSCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.AuthenticateRADIUSCompleted(this, new AuthenticateRADIUSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     private UpdateDependencyGroupForSecretCompletedEventHandler UpdateDependencyGroupForSecretCompletedEvent;
     
     public event UpdateDependencyGroupForSecretCompletedEventHandler UpdateDependencyGroupForSecretCompleted {
-      // Same lock-free subscribe loop as GetDependencyGroupsForSecretCompleted, against field em.
+      // Same lock-free subscribe loop as GetDependencyGroupsForSecretCompleted, against field UpdateDependencyGroupForSecretCompletedEvent.
       add {
         UpdateDependencyGroupForSecretCompletedEventHandler current = this.UpdateDependencyGroupForSecretCompletedEvent;
         UpdateDependencyGroupForSecretCompletedEventHandler previous;
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
           current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDependencyGroupForSecretCompletedEvent, (UpdateDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(previous, value), current);
         } while ((object) current != (object) previous);
       }
-      // Same lock-free unsubscribe loop, against field em.
+      // Same lock-free unsubscribe loop, against field UpdateDependencyGroupForSecretCompletedEvent.
       remove {
         UpdateDependencyGroupForSecretCompletedEventHandler current = this.UpdateDependencyGroupForSecretCompletedEvent;
         UpdateDependencyGroupForSecretCompletedEventHandler previous;
@@ -74,7 +74,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     private RemoveDependencyGroupForSecretCompletedEventHandler RemoveDependencyGroupForSecretCompletedEvent;
     
     public event RemoveDependencyGroupForSecretCompletedEventHandler RemoveDependencyGroupForSecretCompleted {
-      // Same lock-free subscribe loop, against field en.
+      // Same lock-free subscribe loop, against field RemoveDependencyGroupForSecretCompletedEvent.
       add {
         RemoveDependencyGroupForSecretCompletedEventHandler current = this.RemoveDependencyGroupForSecretCompletedEvent;
         RemoveDependencyGroupForSecretCompletedEventHandler previous;
@@ -83,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
           current = System.Threading.Interlocked.CompareExchange(ref this.RemoveDependencyGroupForSecretCompletedEvent, (RemoveDependencyGroupForSecretCompletedEventHandler) System.Delegate.Combine(previous, value), current);
         } while ((object) current != (object) previous);
       }
-      // Same lock-free unsubscribe loop, against field en.
+      // Same lock-free unsubscribe loop, against field RemoveDependencyGroupForSecretCompletedEvent.
       remove {
         RemoveDependencyGroupForSecretCompletedEventHandler current = this.RemoveDependencyGroupForSecretCompletedEvent;
         RemoveDependencyGroupForSecretCompletedEventHandler previous;
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     private GetDistributedEnginesCompletedEventHandler GetDistributedEnginesCompletedEvent;
     
     public event GetDistributedEnginesCompletedEventHandler GetDistributedEnginesCompleted {
-      // Same lock-free subscribe loop, against field eo.
+      // Same lock-free subscribe loop, against field GetDistributedEnginesCompletedEvent.
       add {
         GetDistributedEnginesCompletedEventHandler current = this.GetDistributedEnginesCompletedEvent;
         GetDistributedEnginesCompletedEventHandler previous;
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
           current = System.Threading.Interlocked.CompareExchange(ref this.GetDistributedEnginesCompletedEvent, (GetDistributedEnginesCompletedEventHandler) System.Delegate.Combine(previous, value), current);
         } while ((object) current != (object) previous);
       }
-      // Same lock-free unsubscribe loop, against field eo.
+      // Same lock-free unsubscribe loop, against field GetDistributedEnginesCompletedEvent.
       remove {
         GetDistributedEnginesCompletedEventHandler current = this.GetDistributedEnginesCompletedEvent;
         GetDistributedEnginesCompletedEventHandler previous;
@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     private GetTicketSystemsCompletedEventHandler GetTicketSystemsCompletedEvent;
     
     public event GetTicketSystemsCompletedEventHandler GetTicketSystemsCompleted {
-      // Same lock-free subscribe loop, against field ep.
+      // Same lock-free subscribe loop, against field GetTicketSystemsCompletedEvent.
       add {
         GetTicketSystemsCompletedEventHandler current = this.GetTicketSystemsCompletedEvent;
         GetTicketSystemsCompletedEventHandler previous;
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
           current = System.Threading.Interlocked.CompareExchange(ref this.GetTicketSystemsCompletedEvent, (GetTicketSystemsCompletedEventHandler) System.Delegate.Combine(previous, value), current);
         } while ((object) current != (object) previous);
       }
-      // Same lock-free unsubscribe loop, against field ep.
+      // Same lock-free unsubscribe loop, against field GetTicketSystemsCompletedEvent.
       remove {
         GetTicketSystemsCompletedEventHandler current = this.GetTicketSystemsCompletedEvent;
         GetTicketSystemsCompletedEventHandler previous;
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     private AssignSiteCompletedEventHandler AssignSiteCompletedEvent;
     
     public event AssignSiteCompletedEventHandler AssignSiteCompleted {
-      // Same lock-free subscribe loop, against field eq.
+      // Same lock-free subscribe loop, against field AssignSiteCompletedEvent.
       add {
         AssignSiteCompletedEventHandler current = this.AssignSiteCompletedEvent;
         AssignSiteCompletedEventHandler previous;
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
           current = System.Threading.Interlocked.CompareExchange(ref this.AssignSiteCompletedEvent, (AssignSiteCompletedEventHandler) System.Delegate.Combine(previous, value), current);
         } while ((object) current != (object) previous);
       }
-      // Same lock-free unsubscribe loop, against field eq.
+      // Same lock-free unsubscribe loop, against field AssignSiteCompletedEvent.
       remove {
         AssignSiteCompletedEventHandler current = this.AssignSiteCompletedEvent;
         AssignSiteCompletedEventHandler previous;
@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
     private CheckInCompletedEventHandler CheckInCompletedEvent;
     
     public event CheckInCompletedEventHandler CheckInCompleted {
-      // Same lock-free subscribe loop, against field er. Each event keeps its own field, so any
+      // Same lock-free subscribe loop, against field CheckInCompletedEvent. Each event keeps its own field, so any
       // change to these accessors has to use the matching field in all three places inside the
       // loop.
       add {
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService101
           current = System.Threading.Interlocked.CompareExchange(ref this.CheckInCompletedEvent, (CheckInCompletedEventHandler) System.Delegate.Combine(previous, value), current);
         } while ((object) current != (object) previous);
       }
-      // Same lock-free unsubscribe loop, against field er.
+      // Same lock-free unsubscribe loop, against field CheckInCompletedEvent.
       remove {
         CheckInCompletedEventHandler current = this.CheckInCompletedEvent;
         CheckInCompletedEventHandler previous;

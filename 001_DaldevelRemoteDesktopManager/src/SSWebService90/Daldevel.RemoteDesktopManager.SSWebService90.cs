@@ -6,7 +6,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         /// <summary>
         /// Each event here keeps its handler list in a private field and updates it lock-free, so
         /// subscribers on different threads can add or remove at the same time without losing each
-        /// other's handlers. This event uses the field cu.
+        /// other's handlers. This event uses the field GetSecretAuditCompletedEvent.
         /// </summary>
         private GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEvent;
         
@@ -48,7 +48,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         
         /// <summary>
         /// The same lock-free add and remove pattern as GetSecretAuditCompleted, backed by the
-        /// field cv.
+        /// field AddDependencyCompletedEvent.
         /// </summary>
         private AddDependencyCompletedEventHandler AddDependencyCompletedEvent;
         
@@ -76,7 +76,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// The same lock-free add and remove pattern, backed by the field cw.
+        /// The same lock-free add and remove pattern, backed by the field RemoveDependencyCompletedEvent.
         /// </summary>
         private RemoveDependencyCompletedEventHandler RemoveDependencyCompletedEvent;
         
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// The same lock-free add and remove pattern, backed by the field cx.
+        /// The same lock-free add and remove pattern, backed by the field GetDependenciesCompletedEvent.
         /// </summary>
         private GetDependenciesCompletedEventHandler GetDependenciesCompletedEvent;
         
@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// The same lock-free add and remove pattern, backed by the field cy.
+        /// The same lock-free add and remove pattern, backed by the field GetAgentsCompletedEvent.
         /// </summary>
         private GetAgentsCompletedEventHandler GetAgentsCompletedEvent;
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// The same lock-free add and remove pattern, backed by the field cz.
+        /// The same lock-free add and remove pattern, backed by the field AssignAgentCompletedEvent.
         /// </summary>
         private AssignAgentCompletedEventHandler AssignAgentCompletedEvent;
         
@@ -188,7 +188,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// The same lock-free add and remove pattern, backed by the field da. Each event owns its
+        /// The same lock-free add and remove pattern, backed by the field CheckInCompletedEvent. Each event owns its
         /// own field, so changing one event's subscribers never contends with another's.
         /// </summary>
         private CheckInCompletedEventHandler CheckInCompletedEvent;

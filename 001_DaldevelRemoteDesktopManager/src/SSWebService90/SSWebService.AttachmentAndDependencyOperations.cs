@@ -8,7 +8,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         }
 
         /// <summary>
-        /// The SendOrPostCallback is built once and cached in fka. Every later call on this
+        /// The SendOrPostCallback is built once and cached in FolderCreateOperationCompleted. Every later call on this
         /// instance reuses it. Completions then arrive on the context captured by InvokeAsync,
         /// which is the UI thread when the call starts there.
         /// </summary>
@@ -30,7 +30,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         }
 
         /// <summary>
-        /// If no handler is attached to cl, the result is dropped. A server fault or transport
+        /// If no handler is attached to FolderCreateCompletedEvent, the result is dropped. A server fault or transport
         /// error in invokeArgs.Error is dropped too and is never thrown.
         /// </summary>
         private void OnFolderCreateOperationCompleted(object arg)
@@ -78,8 +78,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         /// </summary>
         public void SearchFoldersAsync(string token, string folderName, object userState)
         {
-            // The delegate is created lazily on first use and reused after that. The fka through
-            // fkn fields each belong to exactly one operation.
+            // The delegate is created lazily on first use and reused after that. Each
+            // ...OperationCompleted callback field belongs to exactly one operation.
             if ((this.SearchFoldersOperationCompleted == null))
             {
                 this.SearchFoldersOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSearchFoldersOperationCompleted);
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         }
 
         /// <summary>
-        /// The callback always runs, and notification happens only when cm has a subscriber.
+        /// The callback always runs, and notification happens only when SearchFoldersCompletedEvent has a subscriber.
         /// </summary>
         private void OnSearchFoldersOperationCompleted(object arg)
         {
@@ -575,7 +575,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
         }
 
         /// <summary>
-        /// Unlike the other async methods, this one registers fkn but gives it no notification step
+        /// Unlike the other async methods, this one registers GetAgentsOperationCompleted but gives it no notification step
         /// of its own here.
         /// </summary>
         public void GetAgentsAsync(string token, object userState)

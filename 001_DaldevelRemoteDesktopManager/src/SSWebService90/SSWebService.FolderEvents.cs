@@ -28,8 +28,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 					// writes.
 					original = current;
 					DeactivateSecretCompletedEventHandler combined = (DeactivateSecretCompletedEventHandler)Delegate.Combine(original, value);
-					// CompareExchange stores combined only if cg still holds original, and returns
-					// whatever cg held; if another thread changed cg in between, the returned
+					// CompareExchange stores combined only if DeactivateSecretCompletedEvent still holds original, and returns
+					// whatever DeactivateSecretCompletedEvent held; if another thread changed DeactivateSecretCompletedEvent in between, the returned
 					// value differs and the loop retries with it.
 					current = System.Threading.Interlocked.CompareExchange<DeactivateSecretCompletedEventHandler>(ref DeactivateSecretCompletedEvent, combined, original);
 				}

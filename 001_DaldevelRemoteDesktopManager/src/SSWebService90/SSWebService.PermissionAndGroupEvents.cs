@@ -14,17 +14,17 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
             add {
                 // Snapshot of the current list; the loop repeats until no other subscriber changed
-                // db between this read and the write.
+                // AddSecretCustomAuditCompletedEvent between this read and the write.
                 AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler previous;
                 do {
                     previous = current;
                     // Delegate.Combine never alters previous but builds a new invocation list with
-                    // value appended. A null db yields just value, and a null value leaves the
+                    // value appended. A null AddSecretCustomAuditCompletedEvent yields just value, and a null value leaves the
                     // list as it was.
                     AddSecretCustomAuditCompletedEventHandler combined = (AddSecretCustomAuditCompletedEventHandler) Delegate.Combine(previous, value);
-                    // Publishes combined only if db still holds the snapshot previous. CompareExchange
-                    // returns what db held, so a mismatch means another add or remove got in
+                    // Publishes combined only if AddSecretCustomAuditCompletedEvent still holds the snapshot previous. CompareExchange
+                    // returns what AddSecretCustomAuditCompletedEvent held, so a mismatch means another add or remove got in
                     // first, and the loop retries on that newer list rather than overwriting it
                     // and dropping its handler.
                     current = Interlocked.CompareExchange<AddSecretCustomAuditCompletedEventHandler>(ref this.AddSecretCustomAuditCompletedEvent, combined, previous);
@@ -60,7 +60,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                     previous = current;
                     UpdateSecretPermissionCompletedEventHandler combined = (UpdateSecretPermissionCompletedEventHandler) Delegate.Combine(previous, value);
                     // Same compare-and-retry as for AddSecretCustomAuditCompleted, rebuilding the
-                    // combined list from the newest dc whenever another thread changed it first.
+                    // combined list from the newest UpdateSecretPermissionCompletedEvent whenever another thread changed it first.
                     current = Interlocked.CompareExchange<UpdateSecretPermissionCompletedEventHandler>(ref this.UpdateSecretPermissionCompletedEvent, combined, previous);
                 }
                 while (current != previous);
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 do {
                     previous = current;
                     CheckInByKeyCompletedEventHandler combined = (CheckInByKeyCompletedEventHandler) Delegate.Combine(previous, value);
-                    // As above for dd: only a write that finds the snapshot unchanged ends the
+                    // As above for CheckInByKeyCompletedEvent: only a write that finds the snapshot unchanged ends the
                     // loop.
                     current = Interlocked.CompareExchange<CheckInByKeyCompletedEventHandler>(ref this.CheckInByKeyCompletedEvent, combined, previous);
                 }
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 do {
                     previous = current;
                     WhoAmICompletedEventHandler combined = (WhoAmICompletedEventHandler) Delegate.Combine(previous, value);
-                    // As above for de; a handler added twice here is invoked twice per completion.
+                    // As above for WhoAmICompletedEvent; a handler added twice here is invoked twice per completion.
                     current = Interlocked.CompareExchange<WhoAmICompletedEventHandler>(ref this.WhoAmICompletedEvent, combined, previous);
                 }
                 while (current != previous);
@@ -142,7 +142,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 do {
                     previous = current;
                     GetAllGroupsCompletedEventHandler combined = (GetAllGroupsCompletedEventHandler) Delegate.Combine(previous, value);
-                    // As above for df: combine on the latest list, retry if the exchange saw a
+                    // As above for GetAllGroupsCompletedEvent: combine on the latest list, retry if the exchange saw a
                     // different one.
                     current = Interlocked.CompareExchange<GetAllGroupsCompletedEventHandler>(ref this.GetAllGroupsCompletedEvent, combined, previous);
                 }
@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
                 do {
                     previous = current;
                     AssignUserToGroupCompletedEventHandler combined = (AssignUserToGroupCompletedEventHandler) Delegate.Combine(previous, value);
-                    // As above for dg: a concurrent change forces another pass instead of losing a
+                    // As above for AssignUserToGroupCompletedEvent: a concurrent change forces another pass instead of losing a
                     // subscriber.
                     current = Interlocked.CompareExchange<AssignUserToGroupCompletedEventHandler>(ref this.AssignUserToGroupCompletedEvent, combined, previous);
                 }

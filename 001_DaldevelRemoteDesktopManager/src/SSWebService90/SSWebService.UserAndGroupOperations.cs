@@ -58,7 +58,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                 this.AssignAgentOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssignAgentOperationCompleted);
             }
             // InvokeAsync returns at once, and the result arrives through
-            // OnAssignAgentOperationCompleted via fko. The argument order must match the blocking
+            // OnAssignAgentOperationCompleted via AssignAgentOperationCompleted. The argument order must match the blocking
             // AssignAgent call exactly.
             this.InvokeAsync("AssignAgent", new object[] {
                         token,
@@ -525,7 +525,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         public void UpdateUserAsync(string token, User user, object userState)
         {
-            // fla completes the series of per-operation callback fields. Each one is bound to
+            // UpdateUserOperationCompleted completes the series of per-operation callback fields. Each one is bound to
             // exactly one completion handler and must not be shared between operations.
             if ((this.UpdateUserOperationCompleted == null))
             {
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
 
         private void OnUpdateUserOperationCompleted(object arg)
         {
-            // dl is the event for UpdateUser completions. Subscribers must check Error and
+            // UpdateUserCompletedEvent is the event for UpdateUser completions. Subscribers must check Error and
             // Cancelled before reading the result.
             if ((this.UpdateUserCompletedEvent != null))
             {

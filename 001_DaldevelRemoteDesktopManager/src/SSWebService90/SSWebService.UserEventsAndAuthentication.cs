@@ -2,7 +2,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
     public partial class SSWebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// Custom add/remove accessors keep the delegate field di updated without a lock; delegates
+        /// Custom add/remove accessors keep the delegate field GetSSHLoginCredentialsWithMachineCompletedEvent updated without a lock; delegates
         /// are immutable, so each change builds a new invocation list and swaps it in atomically.
         /// </summary>
         private GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompletedEvent;
@@ -36,7 +36,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Same lock-free add/remove pattern as above, over the field dj; a handler added twice is
+        /// Same lock-free add/remove pattern as above, over the field SearchUsersCompletedEvent; a handler added twice is
         /// invoked twice and must be removed twice.
         /// </summary>
         private SearchUsersCompletedEventHandler SearchUsersCompletedEvent;
@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Same lock-free add/remove pattern, over the field dk.
+        /// Same lock-free add/remove pattern, over the field GetUserCompletedEvent.
         /// </summary>
         private GetUserCompletedEventHandler GetUserCompletedEvent;
         
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Same lock-free add/remove pattern, over the field dl.
+        /// Same lock-free add/remove pattern, over the field UpdateUserCompletedEvent.
         /// </summary>
         private UpdateUserCompletedEventHandler UpdateUserCompletedEvent;
         
@@ -115,7 +115,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Same lock-free add/remove pattern, over the field dm.
+        /// Same lock-free add/remove pattern, over the field GetSecretItemHistoryByFieldNameCompletedEvent.
         /// </summary>
         private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
         
@@ -162,7 +162,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// The completion callback is created once on first use and cached in fiw, so repeated
+        /// The completion callback is created once on first use and cached in ApproveSecretAccessRequestOperationCompleted, so repeated
         /// async calls reuse the same delegate.
         /// </summary>
         public void ApproveSecretAccessRequestAsync(string approvalId, string hours, bool userOverride, object userState) {
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Callback is cached in fix on first use, like the approve path.
+        /// Callback is cached in DenySecretAccessRequestOperationCompleted on first use, like the approve path.
         /// </summary>
         public void DenySecretAccessRequestAsync(string approvalId, bool userOverride, object userState) {
             if ((this.DenySecretAccessRequestOperationCompleted == null)) {
@@ -219,7 +219,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Raises the deny completion through bi only when a handler is attached.
+        /// Raises the deny completion through DenySecretAccessRequestCompleted only when a handler is attached.
         /// </summary>
         private void OnDenySecretAccessRequestOperationCompleted(object arg) {
             if ((this.DenySecretAccessRequestCompleted != null)) {
@@ -247,7 +247,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Callback is cached in fiy on first use.
+        /// Callback is cached in AuthenticateOperationCompleted on first use.
         /// </summary>
         public void AuthenticateAsync(string username, string password, string organization, string domain, object userState) {
             if ((this.AuthenticateOperationCompleted == null)) {
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Raises the authenticate completion through bj only when a handler is attached.
+        /// Raises the authenticate completion through AuthenticateCompleted only when a handler is attached.
         /// </summary>
         private void OnAuthenticateOperationCompleted(object arg) {
             if ((this.AuthenticateCompleted != null)) {
@@ -290,7 +290,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Callback is cached in fiz on first use.
+        /// Callback is cached in AuthenticateRADIUSOperationCompleted on first use.
         /// </summary>
         public void AuthenticateRADIUSAsync(string username, string password, string organization, string domain, string radiusPassword, object userState) {
             if ((this.AuthenticateRADIUSOperationCompleted == null)) {
@@ -305,7 +305,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90 {
         }
         
         /// <summary>
-        /// Raises the RADIUS completion through bk only when a handler is attached, reusing the
+        /// Raises the RADIUS completion through AuthenticateRADIUSCompleted only when a handler is attached, reusing the
         /// AuthenticateResult shape of the plain sign-in.
         /// </summary>
         private void OnAuthenticateRADIUSOperationCompleted(object arg) {

@@ -4,7 +4,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
     {
 
         /// <summary>
-        /// Add and remove follow a lock-free copy-and-swap pattern over cn. The other events below
+        /// Add and remove follow a lock-free copy-and-swap pattern over DownloadFileAttachmentCompletedEvent. The other events below
         /// repeat it, each over its own field.
         /// </summary>
         private DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompletedEvent;
@@ -16,7 +16,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                 // This local only holds the candidate list for each pass. It shares the event's
                 // name but is not the event.
                 DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompleted;
-                // Take one snapshot of cn. Every pass after this reuses the value handed back by
+                // Take one snapshot of DownloadFileAttachmentCompletedEvent. Every pass after this reuses the value handed back by
                 // CompareExchange instead of reading the field again.
                 DownloadFileAttachmentCompletedEventHandler current = DownloadFileAttachmentCompletedEvent;
                 // The loop retries until a swap succeeds. Each pass rebuilds from the latest
@@ -29,8 +29,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                     // holding the old list keep a consistent snapshot. A null value returns
                     // previous unchanged, and a null previous returns value.
                     DownloadFileAttachmentCompleted = (DownloadFileAttachmentCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    // Publish the combined list only if cn still holds the exact delegate it was
-                    // built from. If another thread changed cn in between, the swap is skipped and
+                    // Publish the combined list only if DownloadFileAttachmentCompletedEvent still holds the exact delegate it was
+                    // built from. If another thread changed DownloadFileAttachmentCompletedEvent in between, the swap is skipped and
                     // the value it found comes back in current.
                     current = System.Threading.Interlocked.CompareExchange(ref DownloadFileAttachmentCompletedEvent, DownloadFileAttachmentCompleted, previous);
                     // This is a reference comparison on purpose. Delegate equality compares
@@ -51,9 +51,9 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
                     // Delegate.Remove drops only the last occurrence of value. If a handler was
                     // added twice, it stays subscribed once. Removing a handler that is absent, or
                     // from an empty list, returns previous and the swap still succeeds. Removing
-                    // the only handler leaves cn null.
+                    // the only handler leaves DownloadFileAttachmentCompletedEvent null.
                     DownloadFileAttachmentCompleted = (DownloadFileAttachmentCompletedEventHandler)System.Delegate.Remove(previous, value);
-                    // This uses the same compare-and-swap as add, so a remove racing an add on cn
+                    // This uses the same compare-and-swap as add, so a remove racing an add on DownloadFileAttachmentCompletedEvent
                     // cannot drop the other change.
                     current = System.Threading.Interlocked.CompareExchange(ref DownloadFileAttachmentCompletedEvent, DownloadFileAttachmentCompleted, previous);
                     if ((object)current == (object)previous)
@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             {
                 DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
                 // This follows the same retry-until-swap rule as DownloadFileAttachmentCompleted,
-                // applied to co.
+                // applied to DownloadFileAttachmentByItemIdCompletedEvent.
                 DownloadFileAttachmentByItemIdCompletedEventHandler current = DownloadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
@@ -84,8 +84,8 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             remove
             {
                 DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompleted;
-                // This removes the last matching occurrence from co, retrying if another thread
-                // changed co first.
+                // This removes the last matching occurrence from DownloadFileAttachmentByItemIdCompletedEvent, retrying if another thread
+                // changed DownloadFileAttachmentByItemIdCompletedEvent first.
                 DownloadFileAttachmentByItemIdCompletedEventHandler current = DownloadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             add
             {
                 UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
-                // This uses the same lock-free add as above, over cp.
+                // This uses the same lock-free add as above, over UploadFileAttachmentCompletedEvent.
                 UploadFileAttachmentCompletedEventHandler current = UploadFileAttachmentCompletedEvent;
                 while (true)
                 {
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             remove
             {
                 UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompleted;
-                // This uses the same lock-free remove as above, over cp.
+                // This uses the same lock-free remove as above, over UploadFileAttachmentCompletedEvent.
                 UploadFileAttachmentCompletedEventHandler current = UploadFileAttachmentCompletedEvent;
                 while (true)
                 {
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             add
             {
                 UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
-                // This uses the same lock-free add as above, over cq.
+                // This uses the same lock-free add as above, over UploadFileAttachmentByItemIdCompletedEvent.
                 UploadFileAttachmentByItemIdCompletedEventHandler current = UploadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             remove
             {
                 UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompleted;
-                // This uses the same lock-free remove as above, over cq.
+                // This uses the same lock-free remove as above, over UploadFileAttachmentByItemIdCompletedEvent.
                 UploadFileAttachmentByItemIdCompletedEventHandler current = UploadFileAttachmentByItemIdCompletedEvent;
                 while (true)
                 {
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             add
             {
                 ExpireSecretCompletedEventHandler ExpireSecretCompleted;
-                // This uses the same lock-free add as above, over cr.
+                // This uses the same lock-free add as above, over ExpireSecretCompletedEvent.
                 ExpireSecretCompletedEventHandler current = ExpireSecretCompletedEvent;
                 while (true)
                 {
@@ -187,7 +187,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             remove
             {
                 ExpireSecretCompletedEventHandler ExpireSecretCompleted;
-                // This uses the same lock-free remove as above, over cr.
+                // This uses the same lock-free remove as above, over ExpireSecretCompletedEvent.
                 ExpireSecretCompletedEventHandler current = ExpireSecretCompletedEvent;
                 while (true)
                 {
@@ -207,7 +207,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             add
             {
                 SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
-                // This uses the same lock-free add as above, over cs.
+                // This uses the same lock-free add as above, over SetCheckOutEnabledCompletedEvent.
                 SetCheckOutEnabledCompletedEventHandler current = SetCheckOutEnabledCompletedEvent;
                 while (true)
                 {
@@ -221,7 +221,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             remove
             {
                 SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompleted;
-                // This uses the same lock-free remove as above, over cs.
+                // This uses the same lock-free remove as above, over SetCheckOutEnabledCompletedEvent.
                 SetCheckOutEnabledCompletedEventHandler current = SetCheckOutEnabledCompletedEvent;
                 while (true)
                 {
@@ -241,7 +241,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             add
             {
                 ImportXMLCompletedEventHandler ImportXMLCompleted;
-                // This uses the same lock-free add as above, over ct.
+                // This uses the same lock-free add as above, over ImportXMLCompletedEvent.
                 ImportXMLCompletedEventHandler current = ImportXMLCompletedEvent;
                 while (true)
                 {
@@ -255,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.SSWebService90
             remove
             {
                 ImportXMLCompletedEventHandler ImportXMLCompleted;
-                // This uses the same lock-free remove as above, over ct.
+                // This uses the same lock-free remove as above, over ImportXMLCompletedEvent.
                 ImportXMLCompletedEventHandler current = ImportXMLCompletedEvent;
                 while (true)
                 {

@@ -53,7 +53,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap subscription pattern as SetCheckOutEnabledCompleted, backed by cr.
+        /// Same compare-and-swap subscription pattern as SetCheckOutEnabledCompleted, backed by GetAgentsCompletedEvent.
         /// </summary>
         private GetAgentsCompletedEventHandler GetAgentsCompletedEvent;
         
@@ -83,7 +83,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backed by cs.
+        /// Same compare-and-swap subscription pattern, backed by AssignAgentCompletedEvent.
         /// </summary>
         private AssignAgentCompletedEventHandler AssignAgentCompletedEvent;
         
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backed by ct.
+        /// Same compare-and-swap subscription pattern, backed by AddSecretCustomAuditCompletedEvent.
         /// </summary>
         private AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompletedEvent;
         
@@ -143,7 +143,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backed by cu.
+        /// Same compare-and-swap subscription pattern, backed by UpdateSecretPermissionCompletedEvent.
         /// </summary>
         private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
         
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backed by cv.
+        /// Same compare-and-swap subscription pattern, backed by CheckInByKeyCompletedEvent.
         /// </summary>
         private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
         
@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// Same compare-and-swap subscription pattern, backed by cw. Each event must keep its own
+        /// Same compare-and-swap subscription pattern, backed by WhoAmICompletedEvent. Each event must keep its own
         /// field: sharing one would mix handlers of different delegate types and make the casts
         /// fail.
         /// </summary>

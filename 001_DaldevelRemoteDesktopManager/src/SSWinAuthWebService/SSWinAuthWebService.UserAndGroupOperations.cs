@@ -27,7 +27,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         public void SetCheckOutEnabledAsync(int secretId, bool setCheckOut, bool setPasswordChangeOnCheckIn, System.Nullable<int> checkOutInterval, object userState) {
-            // The completion delegate is created lazily on the first async call and cached in hig.
+            // The completion delegate is created lazily on the first async call and cached in SetCheckOutEnabledOperationCompleted.
             // Later calls reuse it, so every pending SetCheckOutEnabled call reports through the
             // same handler.
             if ((this.SetCheckOutEnabledOperationCompleted == null)) {
@@ -45,12 +45,12 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         
         /// <summary>
         /// This runs when the async call finishes, with the InvokeCompletedEventArgs that
-        /// InvokeAsync supplies. If nothing has subscribed through cq, the result is dropped
+        /// InvokeAsync supplies. If nothing has subscribed through SetCheckOutEnabledCompletedEvent, the result is dropped
         /// without error. An exception from the server is not thrown here; it is carried in Error
         /// for the subscriber to check.
         /// </summary>
         private void OnSetCheckOutEnabledOperationCompleted(object arg) {
-            // cq is tested for null because there may be no subscriber. It is read twice, so a
+            // SetCheckOutEnabledCompletedEvent is tested for null because there may be no subscriber. It is read twice, so a
             // subscriber removed between the check and the call would make the second read null.
             if ((this.SetCheckOutEnabledCompletedEvent != null)) {
                 // This cast holds only because the delegate is invoked solely by InvokeAsync,
@@ -72,8 +72,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hih the same way as the other async methods, and completion is
-        /// raised through cr.
+        /// The callback is cached in GetAgentsOperationCompleted the same way as the other async methods, and completion is
+        /// raised through GetAgentsCompletedEvent.
         /// </summary>
         public void GetAgentsAsync(object userState) {
             if ((this.GetAgentsOperationCompleted == null)) {
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hii, and completion is raised through cs.
+        /// The callback is cached in AssignAgentOperationCompleted, and completion is raised through AssignAgentCompletedEvent.
         /// </summary>
         public void AssignAgentAsync(int secretId, int agentId, object userState) {
             if ((this.AssignAgentOperationCompleted == null)) {
@@ -139,7 +139,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hij, and completion is raised through ct.
+        /// The callback is cached in AddSecretCustomAuditOperationCompleted, and completion is raised through AddSecretCustomAuditCompletedEvent.
         /// </summary>
         public void AddSecretCustomAuditAsync(int secretId, string notes, string ipAddress, System.Nullable<int> referenceId, string ticketNumber, int userId, object userState) {
             if ((this.AddSecretCustomAuditOperationCompleted == null)) {
@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hik, and completion is raised through cu.
+        /// The callback is cached in UpdateSecretPermissionOperationCompleted, and completion is raised through UpdateSecretPermissionCompletedEvent.
         /// </summary>
         public void UpdateSecretPermissionAsync(int secretId, GroupOrUserRecord groupOrUserRecord, bool view, bool edit, bool owner, object userState) {
             if ((this.UpdateSecretPermissionOperationCompleted == null)) {
@@ -212,7 +212,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hil, and completion is raised through cv.
+        /// The callback is cached in CheckInByKeyOperationCompleted, and completion is raised through CheckInByKeyCompletedEvent.
         /// </summary>
         public void CheckInByKeyAsync(string sessionKey, object userState) {
             if ((this.CheckInByKeyOperationCompleted == null)) {
@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in him, and completion is raised through cw.
+        /// The callback is cached in WhoAmIOperationCompleted, and completion is raised through WhoAmICompletedEvent.
         /// </summary>
         public void WhoAmIAsync(object userState) {
             if ((this.WhoAmIOperationCompleted == null)) {
@@ -267,7 +267,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hin, and completion is raised through cx.
+        /// The callback is cached in GetAllGroupsOperationCompleted, and completion is raised through GetAllGroupsCompletedEvent.
         /// </summary>
         public void GetAllGroupsAsync(object userState) {
             if ((this.GetAllGroupsOperationCompleted == null)) {
@@ -296,7 +296,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hio, and completion is raised through cy.
+        /// The callback is cached in AssignUserToGroupOperationCompleted, and completion is raised through AssignUserToGroupCompletedEvent.
         /// </summary>
         public void AssignUserToGroupAsync(int userId, int groupId, object userState) {
             if ((this.AssignUserToGroupOperationCompleted == null)) {
@@ -326,7 +326,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hip, and completion is raised through cz.
+        /// The callback is cached in GetSSHLoginCredentialsOperationCompleted, and completion is raised through GetSSHLoginCredentialsCompletedEvent.
         /// </summary>
         public void GetSSHLoginCredentialsAsync(int secretId, object userState) {
             if ((this.GetSSHLoginCredentialsOperationCompleted == null)) {
@@ -356,7 +356,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hiq, and completion is raised through da. This delegate is
+        /// The callback is cached in GetSSHLoginCredentialsWithMachineOperationCompleted, and completion is raised through GetSSHLoginCredentialsWithMachineCompletedEvent. This delegate is
         /// separate from the one used by GetSSHLoginCredentialsAsync, so their completions do not
         /// mix.
         /// </summary>
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in hir, and completion is raised through db.
+        /// The callback is cached in SearchUsersOperationCompleted, and completion is raised through SearchUsersCompletedEvent.
         /// </summary>
         public void SearchUsersAsync(string searchTerm, bool includeInactiveUsers, object userState) {
             if ((this.SearchUsersOperationCompleted == null)) {
@@ -419,7 +419,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService {
         }
         
         /// <summary>
-        /// The callback is cached in his, and completion is raised through dc.
+        /// The callback is cached in GetUserOperationCompleted, and completion is raised through GetUserCompletedEvent.
         /// </summary>
         public void GetUserAsync(int userId, object userState) {
             if ((this.GetUserOperationCompleted == null)) {

@@ -10,8 +10,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         /// <summary>
         /// Each accessor below swaps the backing delegate with a lock-free compare-and-swap loop,
         /// so concurrent add and remove calls on different threads never lose a handler. The
-        /// backing field is named ea here, and eb through eg for the events that follow, in the
-        /// order they appear.
+        /// backing field is DownloadFileAttachmentCompletedEvent here, and each event that follows
+        /// has its own field, named after it the same way.
         /// </summary>
         private DownloadFileAttachmentCompletedEventHandler DownloadFileAttachmentCompletedEvent;
         
@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <summary>
         /// This uses the same lock-free add and remove pattern as DownloadFileAttachmentCompleted,
-        /// on field eb.
+        /// on field DownloadFileAttachmentByItemIdCompletedEvent.
         /// </summary>
         private DownloadFileAttachmentByItemIdCompletedEventHandler DownloadFileAttachmentByItemIdCompletedEvent;
         
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// This uses the same lock-free add and remove pattern, on field ec.
+        /// This uses the same lock-free add and remove pattern, on field UploadFileAttachmentCompletedEvent.
         /// </summary>
         private UploadFileAttachmentCompletedEventHandler UploadFileAttachmentCompletedEvent;
         
@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// This uses the same lock-free add and remove pattern, on field ed.
+        /// This uses the same lock-free add and remove pattern, on field UploadFileAttachmentByItemIdCompletedEvent.
         /// </summary>
         private UploadFileAttachmentByItemIdCompletedEventHandler UploadFileAttachmentByItemIdCompletedEvent;
         
@@ -141,7 +141,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// This uses the same lock-free add and remove pattern, on field ee.
+        /// This uses the same lock-free add and remove pattern, on field ImportXMLCompletedEvent.
         /// </summary>
         private ImportXMLCompletedEventHandler ImportXMLCompletedEvent;
         
@@ -169,7 +169,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// This uses the same lock-free add and remove pattern, on field ef.
+        /// This uses the same lock-free add and remove pattern, on field SetCheckOutEnabledCompletedEvent.
         /// </summary>
         private SetCheckOutEnabledCompletedEventHandler SetCheckOutEnabledCompletedEvent;
         
@@ -197,7 +197,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// This uses the same lock-free add and remove pattern, on field eg.
+        /// This uses the same lock-free add and remove pattern, on field GetDistributedEnginesCompletedEvent.
         /// </summary>
         private GetDistributedEnginesCompletedEventHandler GetDistributedEnginesCompletedEvent;
         

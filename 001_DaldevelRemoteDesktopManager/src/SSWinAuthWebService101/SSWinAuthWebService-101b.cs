@@ -10,7 +10,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void RemoveDependencyGroupForSecretAsync(string token, int dependencyGroupId, object userState) {
-            // The callback is created on first use and cached in hmv, so later calls reuse one
+            // The callback is created on first use and cached in RemoveDependencyGroupForSecretOperationCompleted, so later calls reuse one
             // delegate. Two threads racing here may each build one, which is harmless because both
             // wrap the same method.
             if ((this.RemoveDependencyGroupForSecretOperationCompleted == null)) {
@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         private void OnRemoveDependencyGroupForSecretOperationCompleted(object arg) {
-            // When dz is null, nothing is raised and the outcome of the call is dropped, including
+            // When RemoveDependencyGroupForSecretCompletedEvent is null, nothing is raised and the outcome of the call is dropped, including
             // any error.
             if ((this.RemoveDependencyGroupForSecretCompletedEvent != null)) {
                 // The cast holds because InvokeAsync hands this method the
@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         private void OnDownloadFileAttachmentOperationCompleted(object arg) {
-            // When ea is null, the download result is discarded on completion.
+            // When DownloadFileAttachmentCompletedEvent is null, the download result is discarded on completion.
             if ((this.DownloadFileAttachmentCompletedEvent != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DownloadFileAttachmentCompletedEvent(this, new DownloadFileAttachmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         /// <remarks/>
         public void UploadFileAttachmentByItemIdAsync(string token, int secretId, int secretItemId, byte[] fileData, string fileName, object userState) {
-            // This uses the same lazy caching, kept in hmz, separate from the upload without an
+            // This uses the same lazy caching, kept in UploadFileAttachmentByItemIdOperationCompleted, separate from the upload without an
             // item id.
             if ((this.UploadFileAttachmentByItemIdOperationCompleted == null)) {
                 this.UploadFileAttachmentByItemIdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUploadFileAttachmentByItemIdOperationCompleted);
@@ -316,7 +316,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             if ((this.GetTicketSystemsOperationCompleted == null)) {
                 this.GetTicketSystemsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetTicketSystemsOperationCompleted);
             }
-            // An empty argument array with a per-operation callback cached in hnd.
+            // An empty argument array with a per-operation callback cached in GetTicketSystemsOperationCompleted.
             this.InvokeAsync("GetTicketSystems", new object[0], this.GetTicketSystemsOperationCompleted, userState);
         }
         
@@ -461,7 +461,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
             if ((this.CheckInByKeyOperationCompleted == null)) {
                 this.CheckInByKeyOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckInByKeyOperationCompleted);
             }
-            // A single argument with its callback cached in hnh, like the other async methods.
+            // A single argument with its callback cached in CheckInByKeyOperationCompleted, like the other async methods.
             this.InvokeAsync("CheckInByKey", new object[] {
                         sessionKey}, this.CheckInByKeyOperationCompleted, userState);
         }

@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // subscriber needs no special case; combining with a null value leaves the
                     // list unchanged.
                     updated = (GetNewSecretPolicyCompletedEventHandler)System.Delegate.Combine(previous, value);
-                    // CompareExchange returns what fb held before the call, so that value is fed
+                    // CompareExchange returns what GetNewSecretPolicyCompletedEvent held before the call, so that value is fed
                     // straight back as the next attempt's starting point without rereading the
                     // field.
                     current = System.Threading.Interlocked.CompareExchange(ref GetNewSecretPolicyCompletedEvent, updated, previous);
@@ -55,7 +55,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern as GetNewSecretPolicyCompleted, over fc.
+        /// Same compare-and-swap pattern as GetNewSecretPolicyCompleted, over GetSSHCommandMenuCompletedEvent.
         /// </summary>
         private GetSSHCommandMenuCompletedEventHandler GetSSHCommandMenuCompletedEvent;
         
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, over fd.
+        /// Same compare-and-swap pattern, over SaveSSHCommandMenuCompletedEvent.
         /// </summary>
         private SaveSSHCommandMenuCompletedEventHandler SaveSSHCommandMenuCompletedEvent;
         
@@ -119,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, over fe.
+        /// Same compare-and-swap pattern, over GetAllSSHCommandMenusCompletedEvent.
         /// </summary>
         private GetAllSSHCommandMenusCompletedEventHandler GetAllSSHCommandMenusCompletedEvent;
         
@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, over ff.
+        /// Same compare-and-swap pattern, over DeleteSSHCommandMenuCompletedEvent.
         /// </summary>
         private DeleteSSHCommandMenuCompletedEventHandler DeleteSSHCommandMenuCompletedEvent;
         
@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
         
         /// <summary>
-        /// Same compare-and-swap pattern, over fg. Each event must keep its own backing field;
+        /// Same compare-and-swap pattern, over RestoreSSHCommandMenuCompletedEvent. Each event must keep its own backing field;
         /// pointing two accessors at one field would mix subscribers of different completion
         /// notices.
         /// </summary>

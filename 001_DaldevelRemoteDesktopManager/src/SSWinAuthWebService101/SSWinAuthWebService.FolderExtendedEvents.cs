@@ -7,8 +7,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private FolderCreateCompletedEventHandler FolderCreateCompletedEvent;
         
         public event FolderCreateCompletedEventHandler FolderCreateCompleted {
-            // Lock-free subscribe: read the current list from cj, build a new combined delegate,
-            // and publish it only if cj still holds the list that was read. Delegates are
+            // Lock-free subscribe: read the current list from FolderCreateCompletedEvent, build a new combined delegate,
+            // and publish it only if FolderCreateCompletedEvent still holds the list that was read. Delegates are
             // immutable, so Combine never changes the list other threads may be invoking; it
             // always returns a new one.
             add {
@@ -20,7 +20,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // subscriber needs no special case; adding a null value leaves the list as it
                     // was.
                     FolderCreateCompletedEventHandler combined = (FolderCreateCompletedEventHandler)global::System.Delegate.Combine(previous, value);
-                    // CompareExchange returns what cj held just before the attempt. If another
+                    // CompareExchange returns what FolderCreateCompletedEvent held just before the attempt. If another
                     // thread swapped in a different list after the read, that returned list fails
                     // the check below and the loop retries, combining onto the newer list so
                     // neither subscription is lost.
@@ -29,7 +29,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (((object)current != previous));
             }
             // Lock-free unsubscribe, mirroring add: removal is computed against a snapshot and
-            // published only if cj has not changed since, otherwise retried against the fresher
+            // published only if FolderCreateCompletedEvent has not changed since, otherwise retried against the fresher
             // list.
             remove {
                 FolderCreateCompletedEventHandler current = this.FolderCreateCompletedEvent;
@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private FolderExtendedCreateCompletedEventHandler FolderExtendedCreateCompletedEvent;
         
         public event FolderExtendedCreateCompletedEventHandler FolderExtendedCreateCompleted {
-            // Same compare-and-swap subscription pattern as FolderCreateCompleted, over field ck.
+            // Same compare-and-swap subscription pattern as FolderCreateCompleted, over field FolderExtendedCreateCompletedEvent.
             add {
                 FolderExtendedCreateCompletedEventHandler current = this.FolderExtendedCreateCompletedEvent;
                 FolderExtendedCreateCompletedEventHandler previous;
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 }
                 while (((object)current != previous));
             }
-            // Same compare-and-swap removal pattern, over field ck.
+            // Same compare-and-swap removal pattern, over field FolderExtendedCreateCompletedEvent.
             remove {
                 FolderExtendedCreateCompletedEventHandler current = this.FolderExtendedCreateCompletedEvent;
                 FolderExtendedCreateCompletedEventHandler previous;
@@ -79,7 +79,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private FolderExtendedGetCompletedEventHandler FolderExtendedGetCompletedEvent;
         
         public event FolderExtendedGetCompletedEventHandler FolderExtendedGetCompleted {
-            // Same compare-and-swap subscription pattern, over field cl.
+            // Same compare-and-swap subscription pattern, over field FolderExtendedGetCompletedEvent.
             add {
                 FolderExtendedGetCompletedEventHandler current = this.FolderExtendedGetCompletedEvent;
                 FolderExtendedGetCompletedEventHandler previous;
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 }
                 while (((object)current != previous));
             }
-            // Same compare-and-swap removal pattern, over field cl.
+            // Same compare-and-swap removal pattern, over field FolderExtendedGetCompletedEvent.
             remove {
                 FolderExtendedGetCompletedEventHandler current = this.FolderExtendedGetCompletedEvent;
                 FolderExtendedGetCompletedEventHandler previous;
@@ -107,7 +107,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private FolderExtendedUpdateCompletedEventHandler FolderExtendedUpdateCompletedEvent;
         
         public event FolderExtendedUpdateCompletedEventHandler FolderExtendedUpdateCompleted {
-            // Same compare-and-swap subscription pattern, over field cm.
+            // Same compare-and-swap subscription pattern, over field FolderExtendedUpdateCompletedEvent.
             add {
                 FolderExtendedUpdateCompletedEventHandler current = this.FolderExtendedUpdateCompletedEvent;
                 FolderExtendedUpdateCompletedEventHandler previous;
@@ -118,7 +118,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 }
                 while (((object)current != previous));
             }
-            // Same compare-and-swap removal pattern, over field cm.
+            // Same compare-and-swap removal pattern, over field FolderExtendedUpdateCompletedEvent.
             remove {
                 FolderExtendedUpdateCompletedEventHandler current = this.FolderExtendedUpdateCompletedEvent;
                 FolderExtendedUpdateCompletedEventHandler previous;
@@ -135,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private FolderExtendedGetNewCompletedEventHandler FolderExtendedGetNewCompletedEvent;
         
         public event FolderExtendedGetNewCompletedEventHandler FolderExtendedGetNewCompleted {
-            // Same compare-and-swap subscription pattern, over field cn.
+            // Same compare-and-swap subscription pattern, over field FolderExtendedGetNewCompletedEvent.
             add {
                 FolderExtendedGetNewCompletedEventHandler current = this.FolderExtendedGetNewCompletedEvent;
                 FolderExtendedGetNewCompletedEventHandler previous;
@@ -146,7 +146,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 }
                 while (((object)current != previous));
             }
-            // Same compare-and-swap removal pattern, over field cn.
+            // Same compare-and-swap removal pattern, over field FolderExtendedGetNewCompletedEvent.
             remove {
                 FolderExtendedGetNewCompletedEventHandler current = this.FolderExtendedGetNewCompletedEvent;
                 FolderExtendedGetNewCompletedEventHandler previous;
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetSecretLegacyCompletedEventHandler GetSecretLegacyCompletedEvent;
         
         public event GetSecretLegacyCompletedEventHandler GetSecretLegacyCompleted {
-            // Same compare-and-swap subscription pattern, over field co.
+            // Same compare-and-swap subscription pattern, over field GetSecretLegacyCompletedEvent.
             add {
                 GetSecretLegacyCompletedEventHandler current = this.GetSecretLegacyCompletedEvent;
                 GetSecretLegacyCompletedEventHandler previous;
@@ -174,7 +174,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 }
                 while (((object)current != previous));
             }
-            // Same compare-and-swap removal pattern, over field co.
+            // Same compare-and-swap removal pattern, over field GetSecretLegacyCompletedEvent.
             remove {
                 GetSecretLegacyCompletedEventHandler current = this.GetSecretLegacyCompletedEvent;
                 GetSecretLegacyCompletedEventHandler previous;
@@ -191,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetSecretCompletedEventHandler GetSecretCompletedEvent;
         
         public event GetSecretCompletedEventHandler GetSecretCompleted {
-            // Same compare-and-swap subscription pattern, over field cp. Each event owns its own
+            // Same compare-and-swap subscription pattern, over field GetSecretCompletedEvent. Each event owns its own
             // field, so retries on one event never contend with another.
             add {
                 GetSecretCompletedEventHandler current = this.GetSecretCompletedEvent;
@@ -203,7 +203,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 }
                 while (((object)current != previous));
             }
-            // Same compare-and-swap removal pattern, over field cp.
+            // Same compare-and-swap removal pattern, over field GetSecretCompletedEvent.
             remove {
                 GetSecretCompletedEventHandler current = this.GetSecretCompletedEvent;
                 GetSecretCompletedEventHandler previous;

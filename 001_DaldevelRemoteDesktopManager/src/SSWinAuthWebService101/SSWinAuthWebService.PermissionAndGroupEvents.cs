@@ -49,7 +49,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private AssignSiteCompletedEventHandler AssignSiteCompletedEvent;
         
         public event AssignSiteCompletedEventHandler AssignSiteCompleted {
-            // Same compare-and-swap pattern as GetTicketSystemsCompleted, on field ei.
+            // Same compare-and-swap pattern as GetTicketSystemsCompleted, on field AssignSiteCompletedEvent.
             add {
                 AssignSiteCompletedEventHandler current = this.AssignSiteCompletedEvent;
                 AssignSiteCompletedEventHandler previous;
@@ -59,7 +59,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref this.AssignSiteCompletedEvent, combined, previous);
                 } while (current != previous);
             }
-            // Same retrying removal, on field ei.
+            // Same retrying removal, on field AssignSiteCompletedEvent.
             remove {
                 AssignSiteCompletedEventHandler current = this.AssignSiteCompletedEvent;
                 AssignSiteCompletedEventHandler previous;
@@ -75,7 +75,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompletedEvent;
         
         public event AddSecretCustomAuditCompletedEventHandler AddSecretCustomAuditCompleted {
-            // Same compare-and-swap pattern, on field ej.
+            // Same compare-and-swap pattern, on field AddSecretCustomAuditCompletedEvent.
             add {
                 AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler previous;
@@ -85,7 +85,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref this.AddSecretCustomAuditCompletedEvent, combined, previous);
                 } while (current != previous);
             }
-            // Same retrying removal, on field ej.
+            // Same retrying removal, on field AddSecretCustomAuditCompletedEvent.
             remove {
                 AddSecretCustomAuditCompletedEventHandler current = this.AddSecretCustomAuditCompletedEvent;
                 AddSecretCustomAuditCompletedEventHandler previous;
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompletedEvent;
         
         public event UpdateSecretPermissionCompletedEventHandler UpdateSecretPermissionCompleted {
-            // Same compare-and-swap pattern, on field ek.
+            // Same compare-and-swap pattern, on field UpdateSecretPermissionCompletedEvent.
             add {
                 UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler previous;
@@ -111,7 +111,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref this.UpdateSecretPermissionCompletedEvent, combined, previous);
                 } while (current != previous);
             }
-            // Same retrying removal, on field ek.
+            // Same retrying removal, on field UpdateSecretPermissionCompletedEvent.
             remove {
                 UpdateSecretPermissionCompletedEventHandler current = this.UpdateSecretPermissionCompletedEvent;
                 UpdateSecretPermissionCompletedEventHandler previous;
@@ -127,7 +127,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private CheckInByKeyCompletedEventHandler CheckInByKeyCompletedEvent;
         
         public event CheckInByKeyCompletedEventHandler CheckInByKeyCompleted {
-            // Same compare-and-swap pattern, on field el.
+            // Same compare-and-swap pattern, on field CheckInByKeyCompletedEvent.
             add {
                 CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler previous;
@@ -137,7 +137,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref this.CheckInByKeyCompletedEvent, combined, previous);
                 } while (current != previous);
             }
-            // Same retrying removal, on field el.
+            // Same retrying removal, on field CheckInByKeyCompletedEvent.
             remove {
                 CheckInByKeyCompletedEventHandler current = this.CheckInByKeyCompletedEvent;
                 CheckInByKeyCompletedEventHandler previous;
@@ -153,7 +153,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private WhoAmICompletedEventHandler WhoAmICompletedEvent;
         
         public event WhoAmICompletedEventHandler WhoAmICompleted {
-            // Same compare-and-swap pattern, on field em.
+            // Same compare-and-swap pattern, on field WhoAmICompletedEvent.
             add {
                 WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler previous;
@@ -163,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref this.WhoAmICompletedEvent, combined, previous);
                 } while (current != previous);
             }
-            // Same retrying removal, on field em.
+            // Same retrying removal, on field WhoAmICompletedEvent.
             remove {
                 WhoAmICompletedEventHandler current = this.WhoAmICompletedEvent;
                 WhoAmICompletedEventHandler previous;
@@ -179,7 +179,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetAllGroupsCompletedEventHandler GetAllGroupsCompletedEvent;
         
         public event GetAllGroupsCompletedEventHandler GetAllGroupsCompleted {
-            // Same compare-and-swap pattern, on field en; each event keeps its own field, so
+            // Same compare-and-swap pattern, on field GetAllGroupsCompletedEvent; each event keeps its own field, so
             // changing one never contends with another.
             add {
                 GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref this.GetAllGroupsCompletedEvent, combined, previous);
                 } while (current != previous);
             }
-            // Same retrying removal, on field en.
+            // Same retrying removal, on field GetAllGroupsCompletedEvent.
             remove {
                 GetAllGroupsCompletedEventHandler current = this.GetAllGroupsCompletedEvent;
                 GetAllGroupsCompletedEventHandler previous;

@@ -10,10 +10,10 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetSecretPolicyForSecretCompletedEventHandler GetSecretPolicyForSecretCompletedEvent;
         
         public event GetSecretPolicyForSecretCompletedEventHandler GetSecretPolicyForSecretCompleted {
-            // Explicit accessors route subscriptions to the backing delegate ev, so whatever
-            // raises this event must invoke ev; subscribing the same handler twice adds it twice.
+            // Explicit accessors route subscriptions to the backing delegate GetSecretPolicyForSecretCompletedEvent, so whatever
+            // raises this event must invoke GetSecretPolicyForSecretCompletedEvent; subscribing the same handler twice adds it twice.
             add { GetSecretPolicyForSecretCompletedEvent += value; }
-            // Removing a handler that was never added leaves ev unchanged and throws nothing.
+            // Removing a handler that was never added leaves GetSecretPolicyForSecretCompletedEvent unchanged and throws nothing.
             remove { GetSecretPolicyForSecretCompletedEvent -= value; }
         }
         
@@ -21,7 +21,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private AssignSecretPolicyForSecretCompletedEventHandler AssignSecretPolicyForSecretCompletedEvent;
         
         public event AssignSecretPolicyForSecretCompletedEventHandler AssignSecretPolicyForSecretCompleted {
-            // Each event has its own backing field (ew here), so handlers on one operation never
+            // Each event has its own backing field (AssignSecretPolicyForSecretCompletedEvent here), so handlers on one operation never
             // fire for another.
             add { AssignSecretPolicyForSecretCompletedEvent += value; }
             remove { AssignSecretPolicyForSecretCompletedEvent -= value; }

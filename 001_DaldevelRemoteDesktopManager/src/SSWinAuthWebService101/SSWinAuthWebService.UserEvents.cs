@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         
         public event GetSSHLoginCredentialsCompletedEventHandler GetSSHLoginCredentialsCompleted {
             // Same lock-free subscribe pattern as AssignUserToGroupCompleted, on its own backing
-            // field ep.
+            // field GetSSHLoginCredentialsCompletedEvent.
             add {
                 GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
                 GetSSHLoginCredentialsCompletedEventHandler previous;
@@ -61,7 +61,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // Lock-free unsubscribe on ep; retries until no other thread changed the field between
+            // Lock-free unsubscribe on GetSSHLoginCredentialsCompletedEvent; retries until no other thread changed the field between
             // read and swap.
             remove {
                 GetSSHLoginCredentialsCompletedEventHandler current = GetSSHLoginCredentialsCompletedEvent;
@@ -78,7 +78,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompletedEvent;
         
         public event GetSSHLoginCredentialsWithMachineCompletedEventHandler GetSSHLoginCredentialsWithMachineCompleted {
-            // Same lock-free subscribe pattern, on backing field eq.
+            // Same lock-free subscribe pattern, on backing field GetSSHLoginCredentialsWithMachineCompletedEvent.
             add {
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
@@ -88,7 +88,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref GetSSHLoginCredentialsWithMachineCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // Lock-free unsubscribe on eq.
+            // Lock-free unsubscribe on GetSSHLoginCredentialsWithMachineCompletedEvent.
             remove {
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler current = GetSSHLoginCredentialsWithMachineCompletedEvent;
                 GetSSHLoginCredentialsWithMachineCompletedEventHandler previous;
@@ -104,7 +104,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private SearchUsersCompletedEventHandler SearchUsersCompletedEvent;
         
         public event SearchUsersCompletedEventHandler SearchUsersCompleted {
-            // Same lock-free subscribe pattern, on backing field er.
+            // Same lock-free subscribe pattern, on backing field SearchUsersCompletedEvent.
             add {
                 SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
@@ -114,7 +114,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref SearchUsersCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // Lock-free unsubscribe on er.
+            // Lock-free unsubscribe on SearchUsersCompletedEvent.
             remove {
                 SearchUsersCompletedEventHandler current = SearchUsersCompletedEvent;
                 SearchUsersCompletedEventHandler previous;
@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetUserCompletedEventHandler GetUserCompletedEvent;
         
         public event GetUserCompletedEventHandler GetUserCompleted {
-            // Same lock-free subscribe pattern, on backing field es.
+            // Same lock-free subscribe pattern, on backing field GetUserCompletedEvent.
             add {
                 GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
@@ -140,7 +140,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref GetUserCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // Lock-free unsubscribe on es.
+            // Lock-free unsubscribe on GetUserCompletedEvent.
             remove {
                 GetUserCompletedEventHandler current = GetUserCompletedEvent;
                 GetUserCompletedEventHandler previous;
@@ -156,7 +156,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private UpdateUserCompletedEventHandler UpdateUserCompletedEvent;
         
         public event UpdateUserCompletedEventHandler UpdateUserCompleted {
-            // Same lock-free subscribe pattern, on backing field et.
+            // Same lock-free subscribe pattern, on backing field UpdateUserCompletedEvent.
             add {
                 UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
@@ -166,7 +166,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref UpdateUserCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // Lock-free unsubscribe on et.
+            // Lock-free unsubscribe on UpdateUserCompletedEvent.
             remove {
                 UpdateUserCompletedEventHandler current = UpdateUserCompletedEvent;
                 UpdateUserCompletedEventHandler previous;
@@ -182,7 +182,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         private GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompletedEvent;
         
         public event GetSecretItemHistoryByFieldNameCompletedEventHandler GetSecretItemHistoryByFieldNameCompleted {
-            // Same lock-free subscribe pattern, on backing field eu.
+            // Same lock-free subscribe pattern, on backing field GetSecretItemHistoryByFieldNameCompletedEvent.
             add {
                 GetSecretItemHistoryByFieldNameCompletedEventHandler current = GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;
@@ -192,7 +192,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     current = System.Threading.Interlocked.CompareExchange(ref GetSecretItemHistoryByFieldNameCompletedEvent, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // Lock-free unsubscribe on eu.
+            // Lock-free unsubscribe on GetSecretItemHistoryByFieldNameCompletedEvent.
             remove {
                 GetSecretItemHistoryByFieldNameCompletedEventHandler current = GetSecretItemHistoryByFieldNameCompletedEvent;
                 GetSecretItemHistoryByFieldNameCompletedEventHandler previous;

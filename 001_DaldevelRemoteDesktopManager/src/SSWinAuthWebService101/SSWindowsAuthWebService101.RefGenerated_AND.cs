@@ -57,7 +57,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
 
         /// <summary>
-        /// Check-out status completion event on field dm, with the same compare-and-swap add and
+        /// Check-out status completion event on field GetCheckOutStatusCompletedEvent, with the same compare-and-swap add and
         /// remove as VersionGetCompleted.
         /// </summary>
         private GetCheckOutStatusCompletedEventHandler GetCheckOutStatusCompletedEvent;
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
 
         /// <summary>
-        /// Secret audit completion event on field dn, using the same lock-free pattern.
+        /// Secret audit completion event on field GetSecretAuditCompletedEvent, using the same lock-free pattern.
         /// </summary>
         private GetSecretAuditCompletedEventHandler GetSecretAuditCompletedEvent;
         
@@ -101,7 +101,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 do {
                     previous = current;
                     GetSecretAuditCompletedEventHandler updated = ((GetSecretAuditCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // The swap fails and retries whenever another thread changed dn after it was
+                    // The swap fails and retries whenever another thread changed GetSecretAuditCompletedEvent after it was
                     // read.
                     current = System.Threading.Interlocked.CompareExchange<GetSecretAuditCompletedEventHandler>(ref this.GetSecretAuditCompletedEvent, updated, previous);
                 }
@@ -120,7 +120,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
 
         /// <summary>
-        /// Folder get completion event on field dp, using the same lock-free pattern.
+        /// Folder get completion event on field FolderGetCompletedEvent, using the same lock-free pattern.
         /// </summary>
         private FolderGetCompletedEventHandler FolderGetCompletedEvent;
         
@@ -131,7 +131,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 do {
                     previous = current;
                     FolderGetCompletedEventHandler updated = ((FolderGetCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Retries until dp still holds the list this pass combined from.
+                    // Retries until FolderGetCompletedEvent still holds the list this pass combined from.
                     current = System.Threading.Interlocked.CompareExchange<FolderGetCompletedEventHandler>(ref this.FolderGetCompletedEvent, updated, previous);
                 }
                 while ((object.ReferenceEquals(current, previous) == false));
@@ -149,7 +149,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
 
         /// <summary>
-        /// Folder update completion event on field dq, using the same lock-free pattern.
+        /// Folder update completion event on field FolderUpdateCompletedEvent, using the same lock-free pattern.
         /// </summary>
         private FolderUpdateCompletedEventHandler FolderUpdateCompletedEvent;
         
@@ -160,7 +160,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 do {
                     previous = current;
                     FolderUpdateCompletedEventHandler updated = ((FolderUpdateCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Retries until dq still holds the list this pass combined from.
+                    // Retries until FolderUpdateCompletedEvent still holds the list this pass combined from.
                     current = System.Threading.Interlocked.CompareExchange<FolderUpdateCompletedEventHandler>(ref this.FolderUpdateCompletedEvent, updated, previous);
                 }
                 while ((object.ReferenceEquals(current, previous) == false));
@@ -178,7 +178,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
 
         /// <summary>
-        /// Completion event for listing a folder's children, on field dr, using the same lock-free
+        /// Completion event for listing a folder's children, on field FolderGetAllChildrenCompletedEvent, using the same lock-free
         /// pattern.
         /// </summary>
         private FolderGetAllChildrenCompletedEventHandler FolderGetAllChildrenCompletedEvent;
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 do {
                     previous = current;
                     FolderGetAllChildrenCompletedEventHandler updated = ((FolderGetAllChildrenCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Retries until dr still holds the list this pass combined from.
+                    // Retries until FolderGetAllChildrenCompletedEvent still holds the list this pass combined from.
                     current = System.Threading.Interlocked.CompareExchange<FolderGetAllChildrenCompletedEventHandler>(ref this.FolderGetAllChildrenCompletedEvent, updated, previous);
                 }
                 while ((object.ReferenceEquals(current, previous) == false));
@@ -208,7 +208,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
         }
 
         /// <summary>
-        /// Folder search completion event on field ds, using the same lock-free pattern. Each event
+        /// Folder search completion event on field SearchFoldersCompletedEvent, using the same lock-free pattern. Each event
         /// has its own backing field, so subscribing to one never contends with the others.
         /// </summary>
         private SearchFoldersCompletedEventHandler SearchFoldersCompletedEvent;
@@ -220,7 +220,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 do {
                     previous = current;
                     SearchFoldersCompletedEventHandler updated = ((SearchFoldersCompletedEventHandler)(System.Delegate.Combine(previous, value)));
-                    // Retries until ds still holds the list this pass combined from.
+                    // Retries until SearchFoldersCompletedEvent still holds the list this pass combined from.
                     current = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, updated, previous);
                 }
                 while ((object.ReferenceEquals(current, previous) == false));
@@ -231,7 +231,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 do {
                     previous = current;
                     SearchFoldersCompletedEventHandler updated = ((SearchFoldersCompletedEventHandler)(System.Delegate.Remove(previous, value)));
-                    // Removal retries the same way; an unknown handler leaves ds unchanged.
+                    // Removal retries the same way; an unknown handler leaves SearchFoldersCompletedEvent unchanged.
                     current = System.Threading.Interlocked.CompareExchange<SearchFoldersCompletedEventHandler>(ref this.SearchFoldersCompletedEvent, updated, previous);
                 }
                 while ((object.ReferenceEquals(current, previous) == false));

@@ -25,8 +25,8 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
                     // alters the one other threads may be reading or invoking. Combining with a
                     // null original yields value itself, which covers the first subscriber.
                     GetNewSecretCompletedEventHandler combined = (GetNewSecretCompletedEventHandler)Delegate.Combine(original, value);
-                    // CompareExchange writes combined into bv only if bv still holds original, and
-                    // always returns what bv held. A different result means another thread changed
+                    // CompareExchange writes combined into GetNewSecretCompletedEvent only if GetNewSecretCompletedEvent still holds original, and
+                    // always returns what GetNewSecretCompletedEvent held. A different result means another thread changed
                     // the list first, so the loop retries with that newer value instead of
                     // overwriting its change.
                     current = Interlocked.CompareExchange(ref GetNewSecretCompletedEvent, combined, original);
@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Backed by bw; add and remove follow the same compare-and-swap retry loop as
+        /// Backed by GetSecretTemplateFieldsCompletedEvent; add and remove follow the same compare-and-swap retry loop as
         /// GetNewSecretCompleted.
         /// </summary>
         private GetSecretTemplateFieldsCompletedEventHandler GetSecretTemplateFieldsCompletedEvent;
@@ -77,7 +77,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Backed by bx with the same compare-and-swap retry loop.
+        /// Backed by UpdateSecretCompletedEvent with the same compare-and-swap retry loop.
         /// </summary>
         private UpdateSecretCompletedEventHandler UpdateSecretCompletedEvent;
         
@@ -103,7 +103,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Backed by by with the same compare-and-swap retry loop.
+        /// Backed by GetSecretTemplatesCompletedEvent with the same compare-and-swap retry loop.
         /// </summary>
         private GetSecretTemplatesCompletedEventHandler GetSecretTemplatesCompletedEvent;
         
@@ -129,7 +129,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Backed by bz with the same compare-and-swap retry loop.
+        /// Backed by GeneratePasswordCompletedEvent with the same compare-and-swap retry loop.
         /// </summary>
         private GeneratePasswordCompletedEventHandler GeneratePasswordCompletedEvent;
         
@@ -155,7 +155,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Backed by ca with the same compare-and-swap retry loop.
+        /// Backed by DeactivateSecretCompletedEvent with the same compare-and-swap retry loop.
         /// </summary>
         private DeactivateSecretCompletedEventHandler DeactivateSecretCompletedEvent;
         
@@ -181,7 +181,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Backed by cb with the same compare-and-swap retry loop.
+        /// Backed by VersionGetCompletedEvent with the same compare-and-swap retry loop.
         /// </summary>
         private VersionGetCompletedEventHandler VersionGetCompletedEvent;
         

@@ -63,7 +63,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         /// Cancelled are copied over so the handler can tell which.
         /// </summary>
         private void OnSetCheckOutEnabledOperationCompleted(object arg) {
-            // With cq null, the outcome is dropped, and so is any error. Nothing is thrown.
+            // With SetCheckOutEnabledCompleted null, the outcome is dropped, and so is any error. Nothing is thrown.
             if ((this.SetCheckOutEnabledCompleted != null)) {
                 // InvokeAsync always hands this callback an InvokeCompletedEventArgs, so the cast
                 // holds.
@@ -90,7 +90,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
             if ((this.GetAgentsOperationCompleted == null)) {
                 this.GetAgentsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAgentsOperationCompleted);
             }
-            // This uses its own cached callback, fea. Sharing a callback across operations would
+            // This uses its own cached callback, GetAgentsOperationCompleted. Sharing a callback across operations would
             // raise the wrong completion event.
             this.InvokeAsync("GetAgents", new object[0], this.GetAgentsOperationCompleted, userState);
         }
@@ -171,7 +171,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Raises the audit completion only when ct is set.
+        /// Raises the audit completion only when AddSecretCustomAuditCompleted is set.
         /// </summary>
         private void OnAddSecretCustomAuditOperationCompleted(object arg) {
             if ((this.AddSecretCustomAuditCompleted != null)) {
@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Raised only when cu is non-null. Otherwise the outcome is discarded.
+        /// Raised only when UpdateSecretPermissionCompleted is non-null. Otherwise the outcome is discarded.
         /// </summary>
         private void OnUpdateSecretPermissionOperationCompleted(object arg) {
             if ((this.UpdateSecretPermissionCompleted != null)) {
@@ -278,7 +278,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Raised only when cw is non-null.
+        /// Raised only when WhoAmICompleted is non-null.
         /// </summary>
         private void OnWhoAmIOperationCompleted(object arg) {
             if ((this.WhoAmICompleted != null)) {
@@ -370,7 +370,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// The event args carry the credential result to every subscriber of cz.
+        /// The event args carry the credential result to every subscriber of GetSSHLoginCredentialsCompletedEvent.
         /// </summary>
         private void OnGetSSHLoginCredentialsOperationCompleted(object arg) {
             if ((this.GetSSHLoginCredentialsCompletedEvent != null)) {
@@ -503,7 +503,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService90 {
         }
         
         /// <summary>
-        /// Raised only when dd is non-null. The result, or its error, is otherwise lost.
+        /// Raised only when UpdateUserCompletedEvent is non-null. The result, or its error, is otherwise lost.
         /// </summary>
         private void OnUpdateUserOperationCompleted(object arg) {
             if ((this.UpdateUserCompletedEvent != null)) {
