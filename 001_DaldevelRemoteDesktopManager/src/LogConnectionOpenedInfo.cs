@@ -112,7 +112,7 @@ namespace Daldevel.RemoteDesktopManager
 
             var result = new LogConnectionOpenedInfo(connection, logInformation.DataSourceID,
                 logInformation.RepositoryID, logInformation.Message, userName,
-                !String.IsNullOrEmpty(logInformation.ResultID) ? new Guid(logInformation.ResultID) : (Guid?)null)
+                !String.IsNullOrEmpty(logInformation.ResultID) ? new Guid(logInformation.ResultID) : null)
             {
                 Comment = logInformation.Comment,
                 EndDateTime = logInformation.EndDateTime,

@@ -46,7 +46,7 @@ namespace Daldevel.Utils
 
         public static DateTime? ConvertUtcToLocalTime(DateTime? date)
         {
-            return date.HasValue ? ConvertUtcToLocalTime(date.Value) : (DateTime?)null;
+            return date.HasValue ? ConvertUtcToLocalTime(date.Value) : null;
         }
 
         /// <summary>

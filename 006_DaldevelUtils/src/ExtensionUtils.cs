@@ -85,7 +85,7 @@ namespace Daldevel.Utils
 
         public static Guid? ToGuidNullable(this string value)
         {
-            return Guid.TryParse(value, out var guid) ? guid : (Guid?)null;
+            return Guid.TryParse(value, out var guid) ? guid : null;
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace Daldevel.RemoteDesktopManager.SSWebService {
     public partial class SSWebService {
         public void GetDependenciesAsync(string token, int secretId) {
-            GetDependenciesAsync(token, secretId, (object)null);
+            GetDependenciesAsync(token, secretId, null);
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // the exchange returns a different value and the loop retries with a fresh
                     // read. Without this, concurrent subscriptions could overwrite each other and
                     // silently lose a handler.
-                    if (((SearchSecretsByFolderCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderCompletedEvent, ((SearchSecretsByFolderCompletedEventHandler)(System.Delegate.Combine(SearchSecretsByFolderCompletedEventSafe, value))), SearchSecretsByFolderCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderCompletedEvent, ((SearchSecretsByFolderCompletedEventHandler)(System.Delegate.Combine(SearchSecretsByFolderCompletedEventSafe, value))), SearchSecretsByFolderCompletedEventSafe) 
                                 == SearchSecretsByFolderCompletedEventSafe))
                     {
                         return;
@@ -68,7 +68,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     // succeeds and the loop exits. If the list contained one handler equal to the
                     // removed value, the result is null and the field goes back to having no
                     // subscribers.
-                    if (((SearchSecretsByFolderCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderCompletedEvent, ((SearchSecretsByFolderCompletedEventHandler)(System.Delegate.Remove(SearchSecretsByFolderCompletedEventSafe, value))), SearchSecretsByFolderCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderCompletedEvent, ((SearchSecretsByFolderCompletedEventHandler)(System.Delegate.Remove(SearchSecretsByFolderCompletedEventSafe, value))), SearchSecretsByFolderCompletedEventSafe) 
                                 == SearchSecretsByFolderCompletedEventSafe))
                     {
                         return;
@@ -89,7 +89,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     SearchSecretsByFolderLegacyCompletedEventSafe = SearchSecretsByFolderLegacyCompletedEvent;
-                    if (((SearchSecretsByFolderLegacyCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderLegacyCompletedEvent, ((SearchSecretsByFolderLegacyCompletedEventHandler)(System.Delegate.Combine(SearchSecretsByFolderLegacyCompletedEventSafe, value))), SearchSecretsByFolderLegacyCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderLegacyCompletedEvent, ((SearchSecretsByFolderLegacyCompletedEventHandler)(System.Delegate.Combine(SearchSecretsByFolderLegacyCompletedEventSafe, value))), SearchSecretsByFolderLegacyCompletedEventSafe) 
                                 == SearchSecretsByFolderLegacyCompletedEventSafe))
                     {
                         return;
@@ -102,7 +102,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     SearchSecretsByFolderLegacyCompletedEventSafe = SearchSecretsByFolderLegacyCompletedEvent;
-                    if (((SearchSecretsByFolderLegacyCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderLegacyCompletedEvent, ((SearchSecretsByFolderLegacyCompletedEventHandler)(System.Delegate.Remove(SearchSecretsByFolderLegacyCompletedEventSafe, value))), SearchSecretsByFolderLegacyCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref SearchSecretsByFolderLegacyCompletedEvent, ((SearchSecretsByFolderLegacyCompletedEventHandler)(System.Delegate.Remove(SearchSecretsByFolderLegacyCompletedEventSafe, value))), SearchSecretsByFolderLegacyCompletedEventSafe) 
                                 == SearchSecretsByFolderLegacyCompletedEventSafe))
                     {
                         return;
@@ -123,7 +123,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     ExpireSecretCompletedEventSafe = ExpireSecretCompletedEvent;
-                    if (((ExpireSecretCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref ExpireSecretCompletedEvent, ((ExpireSecretCompletedEventHandler)(System.Delegate.Combine(ExpireSecretCompletedEventSafe, value))), ExpireSecretCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref ExpireSecretCompletedEvent, ((ExpireSecretCompletedEventHandler)(System.Delegate.Combine(ExpireSecretCompletedEventSafe, value))), ExpireSecretCompletedEventSafe) 
                                 == ExpireSecretCompletedEventSafe))
                     {
                         return;
@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     ExpireSecretCompletedEventSafe = ExpireSecretCompletedEvent;
-                    if (((ExpireSecretCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref ExpireSecretCompletedEvent, ((ExpireSecretCompletedEventHandler)(System.Delegate.Remove(ExpireSecretCompletedEventSafe, value))), ExpireSecretCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref ExpireSecretCompletedEvent, ((ExpireSecretCompletedEventHandler)(System.Delegate.Remove(ExpireSecretCompletedEventSafe, value))), ExpireSecretCompletedEventSafe) 
                                 == ExpireSecretCompletedEventSafe))
                     {
                         return;
@@ -157,7 +157,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     GetFavoritesCompletedEventSafe = GetFavoritesCompletedEvent;
-                    if (((GetFavoritesCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref GetFavoritesCompletedEvent, ((GetFavoritesCompletedEventHandler)(System.Delegate.Combine(GetFavoritesCompletedEventSafe, value))), GetFavoritesCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref GetFavoritesCompletedEvent, ((GetFavoritesCompletedEventHandler)(System.Delegate.Combine(GetFavoritesCompletedEventSafe, value))), GetFavoritesCompletedEventSafe) 
                                 == GetFavoritesCompletedEventSafe))
                     {
                         return;
@@ -170,7 +170,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     GetFavoritesCompletedEventSafe = GetFavoritesCompletedEvent;
-                    if (((GetFavoritesCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref GetFavoritesCompletedEvent, ((GetFavoritesCompletedEventHandler)(System.Delegate.Remove(GetFavoritesCompletedEventSafe, value))), GetFavoritesCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref GetFavoritesCompletedEvent, ((GetFavoritesCompletedEventHandler)(System.Delegate.Remove(GetFavoritesCompletedEventSafe, value))), GetFavoritesCompletedEventSafe) 
                                 == GetFavoritesCompletedEventSafe))
                     {
                         return;
@@ -191,7 +191,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     UpdateIsFavoriteCompletedEventSafe = UpdateIsFavoriteCompletedEvent;
-                    if (((UpdateIsFavoriteCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref UpdateIsFavoriteCompletedEvent, ((UpdateIsFavoriteCompletedEventHandler)(System.Delegate.Combine(UpdateIsFavoriteCompletedEventSafe, value))), UpdateIsFavoriteCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref UpdateIsFavoriteCompletedEvent, ((UpdateIsFavoriteCompletedEventHandler)(System.Delegate.Combine(UpdateIsFavoriteCompletedEventSafe, value))), UpdateIsFavoriteCompletedEventSafe) 
                                 == UpdateIsFavoriteCompletedEventSafe))
                     {
                         return;
@@ -204,7 +204,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     UpdateIsFavoriteCompletedEventSafe = UpdateIsFavoriteCompletedEvent;
-                    if (((UpdateIsFavoriteCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref UpdateIsFavoriteCompletedEvent, ((UpdateIsFavoriteCompletedEventHandler)(System.Delegate.Remove(UpdateIsFavoriteCompletedEventSafe, value))), UpdateIsFavoriteCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref UpdateIsFavoriteCompletedEvent, ((UpdateIsFavoriteCompletedEventHandler)(System.Delegate.Remove(UpdateIsFavoriteCompletedEventSafe, value))), UpdateIsFavoriteCompletedEventSafe) 
                                 == UpdateIsFavoriteCompletedEventSafe))
                     {
                         return;
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     CheckInCompletedEventSafe = CheckInCompletedEvent;
-                    if (((CheckInCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref CheckInCompletedEvent, ((CheckInCompletedEventHandler)(System.Delegate.Combine(CheckInCompletedEventSafe, value))), CheckInCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref CheckInCompletedEvent, ((CheckInCompletedEventHandler)(System.Delegate.Combine(CheckInCompletedEventSafe, value))), CheckInCompletedEventSafe) 
                                 == CheckInCompletedEventSafe))
                     {
                         return;
@@ -238,7 +238,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     CheckInCompletedEventSafe = CheckInCompletedEvent;
-                    if (((CheckInCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref CheckInCompletedEvent, ((CheckInCompletedEventHandler)(System.Delegate.Remove(CheckInCompletedEventSafe, value))), CheckInCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref CheckInCompletedEvent, ((CheckInCompletedEventHandler)(System.Delegate.Remove(CheckInCompletedEventSafe, value))), CheckInCompletedEventSafe) 
                                 == CheckInCompletedEventSafe))
                     {
                         return;
@@ -261,7 +261,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                     AddSecretCompletedEventSafe = AddSecretCompletedEvent;
                     // Adding the same handler twice puts it in the list twice, so it will be
                     // invoked twice. One remove then takes out only the last occurrence.
-                    if (((AddSecretCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref AddSecretCompletedEvent, ((AddSecretCompletedEventHandler)(System.Delegate.Combine(AddSecretCompletedEventSafe, value))), AddSecretCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref AddSecretCompletedEvent, ((AddSecretCompletedEventHandler)(System.Delegate.Combine(AddSecretCompletedEventSafe, value))), AddSecretCompletedEventSafe) 
                                 == AddSecretCompletedEventSafe))
                     {
                         return;
@@ -274,7 +274,7 @@ namespace Daldevel.RemoteDesktopManager.SSWinAuthWebService101 {
                 while (true)
                 {
                     AddSecretCompletedEventSafe = AddSecretCompletedEvent;
-                    if (((AddSecretCompletedEventHandler)(System.Threading.Interlocked.CompareExchange(ref AddSecretCompletedEvent, ((AddSecretCompletedEventHandler)(System.Delegate.Remove(AddSecretCompletedEventSafe, value))), AddSecretCompletedEventSafe)) 
+                    if ((System.Threading.Interlocked.CompareExchange(ref AddSecretCompletedEvent, ((AddSecretCompletedEventHandler)(System.Delegate.Remove(AddSecretCompletedEventSafe, value))), AddSecretCompletedEventSafe) 
                                 == AddSecretCompletedEventSafe))
                     {
                         return;

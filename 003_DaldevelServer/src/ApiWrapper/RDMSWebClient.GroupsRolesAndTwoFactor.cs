@@ -527,7 +527,7 @@ namespace Daldevel.Server.ApiWrapper
             var repositories = await GetInfoMultipleDataRequest<RepositoryEntity>("/security/repositories");
             // Drops private repositories from the result; when the server returned no data, Data
             // stays null rather than becoming an empty array.
-            repositories.Data = repositories.Data?.Where(d => !(d as RepositoryEntity).IsPrivate).ToArray();
+            repositories.Data = repositories.Data?.Where(d => !d.IsPrivate).ToArray();
             return repositories;
         }
 

@@ -139,7 +139,7 @@ public class RestClient
         var request = this.CreateRequest(apiUrl, "POST");
         var body = PrepareBodyObject(postObject);
         if (!string.IsNullOrEmpty(body))
-            request.Content = (HttpContent)new StringContent(body, Encoding.UTF8, "application/json");
+            request.Content = new StringContent(body, Encoding.UTF8, "application/json");
         return await this.GetJsonResponse<InfoDataEntity<K>>(request, cancellationToken).ConfigureAwait(false);
     }
 
@@ -188,7 +188,7 @@ public class RestClient
         var request = this.CreateRequest(apiUrl, "POST");
         var body = PrepareBodyObject(postObject);
         if (!string.IsNullOrEmpty(body))
-            request.Content = (HttpContent)new StringContent(body, Encoding.UTF8, "application/json");
+            request.Content = new StringContent(body, Encoding.UTF8, "application/json");
         return await this.GetJsonResponse<InfoMultipleDataEntity<K>>(request).ConfigureAwait(false);
     }
 

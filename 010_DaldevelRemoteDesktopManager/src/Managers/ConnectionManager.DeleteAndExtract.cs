@@ -132,7 +132,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             // Only group items count, and each contributes its GroupMain. Duplicates are removed,
             // but order is kept from the first occurrence.
-            return items.Where(i => i.IsGroup).Select(i => (i as Connection).GroupMain).Distinct().ToArray();
+            return items.Where(i => i.IsGroup).Select(i => i.GroupMain).Distinct().ToArray();
         }
 
         public static string ExtractConnectionString(Connection connection, bool applyCredentials)

@@ -122,7 +122,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (hideConnectionNotificationMessage == false)
             {
                 Kernel.UIService.ShowOkMessageAsync(string.Format(UIResources.lblAuthorizedByX, authorizedLoggedUserName) + System.Environment.NewLine + System.Environment.NewLine +
-                                                              displayMessageBuilder + System.Environment.NewLine + System.Environment.NewLine + authorizationMessage, UIResources.lblRemoteDesktopManager, (FragmentActivity)null, false);
+                                                              displayMessageBuilder + System.Environment.NewLine + System.Environment.NewLine + authorizationMessage, UIResources.lblRemoteDesktopManager, null, false);
 
             }
         }

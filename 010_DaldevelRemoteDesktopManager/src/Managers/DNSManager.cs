@@ -132,12 +132,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
                                                             // uint keeps addresses with a high octet of 128 or
                                                             // more from becoming negative longs, which
                                                             // IPEndPoint rejects.
-                                                            endPoints.Add(new IPEndPoint((long)(uint)wifiManager.DhcpInfo.Dns1, 53));
+                                                            endPoints.Add(new IPEndPoint((uint)wifiManager.DhcpInfo.Dns1, 53));
                                                         }
 
                                                         if (wifiManager.DhcpInfo.Dns2 != 0)
                                                         {
-                                                            endPoints.Add(new IPEndPoint((long)(uint)wifiManager.DhcpInfo.Dns2, 53));
+                                                            endPoints.Add(new IPEndPoint((uint)wifiManager.DhcpInfo.Dns2, 53));
                                                         }
 
                                                         return endPoints.ToArray();

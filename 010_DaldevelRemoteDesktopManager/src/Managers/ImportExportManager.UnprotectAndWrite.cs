@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // below are written into.
             csv.AddRow(newRow);
             newRow.SetValue((int)CsvColumn.CT_GroupType, ConnectionTypeManager.GetTypeName(connection));
-            newRow.SetValue((int)CsvColumn.CT_SessionType, ((int)connection.SubMode).ToString(CultureInfo.InvariantCulture));
+            newRow.SetValue((int)CsvColumn.CT_SessionType, connection.SubMode.ToString(CultureInfo.InvariantCulture));
             newRow.SetValue((int)CsvColumn.CT_Group, connection.Group);
             newRow.SetValue((int)CsvColumn.CT_SessionName, connection.Name);
 

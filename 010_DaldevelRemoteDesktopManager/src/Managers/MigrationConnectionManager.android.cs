@@ -240,7 +240,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            migrateAction.Migrate((IConnectionEngine)null, connectionObjects);
+            migrateAction.Migrate(null, connectionObjects);
         }
     }
 }

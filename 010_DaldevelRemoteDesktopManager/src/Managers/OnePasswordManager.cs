@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     return null;
                 }
 
-                return new DuoChoice(duoDeviceResult.DuoDevice as DuoDevice, duoDeviceResult.DuoFactor, false);
+                return new DuoChoice(duoDeviceResult.DuoDevice, duoDeviceResult.DuoFactor, false);
             }
 
             public string ProvideDuoPasscode(DuoDevice device)

@@ -1061,7 +1061,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     var parameters = Argon2Parameters.FromByteArray(Convert.FromBase64String(encryptionResult.DerivationParams));
                     var key = Managed.DeriveKey(Encoding.UTF8.GetBytes(password), parameters);
 
-                    return CompressionUtils.Decompress(Managed.Decrypt(Convert.FromBase64String(encryptionResult.Data), key, (ILegacyDecryptor)null), CompressionUtilsMode.GZip);
+                    return CompressionUtils.Decompress(Managed.Decrypt(Convert.FromBase64String(encryptionResult.Data), key, null), CompressionUtilsMode.GZip);
                 }
                 catch
                 {

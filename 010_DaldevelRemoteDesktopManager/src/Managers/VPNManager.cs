@@ -752,7 +752,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             // The wait is given in milliseconds and shown in whole seconds, rounded down. For
             // example, 7500 shows as 7.
-            UIService.ShowWaitingForVPN((System.Int32)(waitTime / 1000), customMessage);
+            UIService.ShowWaitingForVPN(waitTime / 1000, customMessage);
         }
         
         public static Boolean SupportCredentials(VPNApplication vpnApplication, String applicationSubType)
@@ -1032,7 +1032,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // Waits GoOnlineOnDisconnectDelay seconds, then switches back online through
                     // ThreadManager.Invoke. The delay continuation runs off the calling thread.
-                    Task.Delay(vpn.GoOnlineOnDisconnectDelay * 1000).ContinueWith((t) => ThreadManager.Invoke((System.Action)(() => OfflineManager.GoOnline(null)), false));
+                    Task.Delay(vpn.GoOnlineOnDisconnectDelay * 1000).ContinueWith((t) => ThreadManager.Invoke(() => OfflineManager.GoOnline(null), false));
                 }
             }
 
