@@ -53,8 +53,7 @@ namespace Daldevel.SpiceworksManagement
 				webClient.Password = password;
 				// If this sign-in throws, the catch below tries Login a second time on the same
 				// client.
-				var result = new SpiceworksLoginResult(webClient);
-				return result;
+				return new SpiceworksLoginResult(webClient);
 			}
 			catch (Exception)
 			{

@@ -90,8 +90,7 @@ namespace Daldevel.RemoteDesktopManager
         {
             // A name that does not resolve falls back to the small black placeholder image, so the
             // result is never null from this step.
-            var image = Image.GetImageNamed(imageName)??ImageResources.NoImageBlackSmall;
-            return image;
+            return Image.GetImageNamed(imageName)??ImageResources.NoImageBlackSmall;
         }
 
         /// <summary>

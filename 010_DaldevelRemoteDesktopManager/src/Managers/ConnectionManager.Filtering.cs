@@ -179,8 +179,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // Jump settings, so the JumpType switch below never applies to them.
             if (jumpHostConnection.VPN.Application == VPNApplication.Gateway)
             {
-                var find = EngineCurrencyManager.DataSourceEngine.FindConnection(jumpHostConnection.VPN.ExistingSessionID);
-                return find;
+                return EngineCurrencyManager.DataSourceEngine.FindConnection(jumpHostConnection.VPN.ExistingSessionID);
             }
             else
             {

@@ -275,8 +275,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var xmlMasterKeyResult = UIService.ShowXmlMasteyKeyLogin();
             if (xmlMasterKeyResult.Canceled) return null;
 
-            var passwordString = xmlMasterKeyResult.MasterKey;
-            return passwordString;
+            return xmlMasterKeyResult.MasterKey;
         }
 
         #endregion //Methods

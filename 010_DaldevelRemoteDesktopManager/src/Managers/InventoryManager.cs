@@ -789,8 +789,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     value = integerValue;
                 }
 
-                var displayValue = Enum.GetName(attributes.EnumType, value.Value);
-                return displayValue;
+                return Enum.GetName(attributes.EnumType, value.Value);
             }
 
             switch (attributes.Format)
