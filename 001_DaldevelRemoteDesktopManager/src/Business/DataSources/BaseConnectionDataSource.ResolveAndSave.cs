@@ -72,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             // When goOfflineDisabler is true, going offline is suppressed while the error is
             // logged.
-            using (GoOfflineDisabler goOfflineDisabler2 = new GoOfflineDisabler())
+            using (GoOfflineDisabler offlineDisabler = new GoOfflineDisabler())
             {
                 return LogManager.LogError(e);
             }
@@ -431,16 +431,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public override string ToString()
         {
-            string text = StringUtils.NullToEmpty(this.Name);
+            string displayName = StringUtils.NullToEmpty(this.Name);
             if (this.PrivateVaultMode)
             {
-                text = text + $" {"(Private Vault)"}";
+                displayName = displayName + $" {"(Private Vault)"}";
             }
             if (this.IsOffline)
             {
-                return (text + $" ({UIResources.lblOffline})");
+                return (displayName + $" ({UIResources.lblOffline})");
             }
-            return text;
+            return displayName;
         }
 
         public virtual void UnlockAccessRequest(Guid id)
@@ -493,8 +493,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Building the path means standard-edition files migrate only from under the local
                 // application data folder. A destination that already exists blocks the migration.
-                string text = VariableManager.ExpandEnvironmentVariables(Path.Combine(EnvironmentUtils.GetFolderPath(EnvironmentUtils.SpecialFolder.LocalApplicationData), FileManager.LocalApplicationSubDirectory.Replace("UNREADABLE_STRING", string.Empty)));
-                if (source.StartsWith(text) && !File.Exists(destination))
+                string localApplicationFolder = VariableManager.ExpandEnvironmentVariables(Path.Combine(EnvironmentUtils.GetFolderPath(EnvironmentUtils.SpecialFolder.LocalApplicationData), FileManager.LocalApplicationSubDirectory.Replace("UNREADABLE_STRING", string.Empty)));
+                if (source.StartsWith(localApplicationFolder) && !File.Exists(destination))
                 {
                     return true;
                 }
@@ -533,17 +533,17 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         protected static bool OriginalCompare(string original, string saved)
         {
-            string str = original;
+            string originalText = original;
             if (original == null)
             {
-                str = string.Empty;
+                originalText = string.Empty;
             }
-            string str2 = saved;
+            string savedText = saved;
             if (saved == null)
             {
-                str2 = string.Empty;
+                savedText = string.Empty;
             }
-            return (str != str2);
+            return (originalText != savedText);
         }
 
         protected static bool OriginalCompare(SecureString original, SecureString saved)

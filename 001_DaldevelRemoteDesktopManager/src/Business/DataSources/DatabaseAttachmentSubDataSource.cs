@@ -48,8 +48,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return;
             }
             // Deleting an ID that has no row affects nothing and raises no error.
-            string query2 = "DELETE FROM {0}Attachment WHERE ID=@p0";
-            DataSource.ExecuteNonQuery(string.Format(query2, DataSource.SQLTablePrefix), new[] { DataSource.CreateParameter("@p0", DataSource.GetGuidValue(attachmentItem.ID)) });
+            string deleteQuery = "DELETE FROM {0}Attachment WHERE ID=@p0";
+            DataSource.ExecuteNonQuery(string.Format(deleteQuery, DataSource.SQLTablePrefix), new[] { DataSource.CreateParameter("@p0", DataSource.GetGuidValue(attachmentItem.ID)) });
         }
 
         /// <summary>
@@ -101,10 +101,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 DataSource.ExecuteNonQuery(string.Format(query, DataSource.SQLTablePrefix), transaction as IDbTransaction, parameters.ToArray());
                 return;
             }
-            string query2 = "DELETE FROM {0}Attachment WHERE ConnectionId=@p0";
-            IDbDataParameter[] parameters2 = new IDbDataParameter[1];
-            parameters2[0] = DataSource.CreateParameter("@p0", DataSource.GetGuidValue(connection.ID));
-            DataSource.ExecuteNonQuery(string.Format(query2, DataSource.SQLTablePrefix), transaction as IDbTransaction, parameters2);
+            string deleteQuery = "DELETE FROM {0}Attachment WHERE ConnectionId=@p0";
+            IDbDataParameter[] deleteParameters = new IDbDataParameter[1];
+            deleteParameters[0] = DataSource.CreateParameter("@p0", DataSource.GetGuidValue(connection.ID));
+            DataSource.ExecuteNonQuery(string.Format(deleteQuery, DataSource.SQLTablePrefix), transaction as IDbTransaction, deleteParameters);
         }
 
         public override SortableBindingList<AttachmentHistoryEntity> GetAttachmentHistory(Guid connectionID, Guid attachmentID)
@@ -420,20 +420,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Reads the encrypted bytes first; the row is then read again in full to rebuild the
             // item that decryption needs.
-            IDbDataParameter[] parameters1 = new IDbDataParameter[1];
-            parameters1[0] = DataSource.CreateParameter("@p0", attachmentHistoryID);
+            IDbDataParameter[] dataParameters = new IDbDataParameter[1];
+            dataParameters[0] = DataSource.CreateParameter("@p0", attachmentHistoryID);
             var byteArray =
-                DataSource.ExecuteScalar<byte[]>(string.Format(queryDeleted, DataSource.SQLTablePrefix), parameters1);
+                DataSource.ExecuteScalar<byte[]>(string.Format(queryDeleted, DataSource.SQLTablePrefix), dataParameters);
 
-            var query2 =
+            var rowQuery =
                 "SELECT *" +
                 "FROM " +
                 "   {0}AttachmentDeleted " +
                 "WHERE " +
                 "   ID=@p0";
-            IDbDataParameter[] parameters2 = new IDbDataParameter[1];
-            parameters2[0] = DataSource.CreateParameter("@p0", attachmentHistoryID);
-            var attachments = this.BuildAttachmentsFromRows(string.Format(query2, DataSource.SQLTablePrefix), parameters2);
+            IDbDataParameter[] rowParameters = new IDbDataParameter[1];
+            rowParameters[0] = DataSource.CreateParameter("@p0", attachmentHistoryID);
+            var attachments = this.BuildAttachmentsFromRows(string.Format(rowQuery, DataSource.SQLTablePrefix), rowParameters);
 
             // Decryption is keyed on the item rebuilt from the same history row, so the row's own
             // serialized settings drive decryption rather than the caller's. If no row matches the

@@ -328,12 +328,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (CheckResultContainsColumns(data, "SchemaInfo", "AppVersion", "DataVersion") && data.Rows.Count > 0)
                 {
                     var row = data.Rows[0];
-                    var list = new List<byte[]>();
+                    var versions = new List<byte[]>();
                     // The array always holds two entries in this order: schema info at index 0 and
                     // app version at index 1.
-                    list.Add(ConvertVersionToBytes(row["SchemaInfo"]));
-                    list.Add(ConvertVersionToBytes(row["AppVersion"]));
-                    return list.ToArray();
+                    versions.Add(ConvertVersionToBytes(row["SchemaInfo"]));
+                    versions.Add(ConvertVersionToBytes(row["AppVersion"]));
+                    return versions.ToArray();
                 }
                 else
                     return null;

@@ -164,13 +164,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // A DBNull result leaves default(T), for example 0 for int or null for string.
                     T value = default;
 
-                    var obj = dbCommand.ExecuteScalar();
+                    var scalar = dbCommand.ExecuteScalar();
 
-                    if (obj != null && obj != DBNull.Value)
+                    if (scalar != null && scalar != DBNull.Value)
                     {
                         // The cast is a direct unboxing, so T must match the provider's returned
                         // type exactly, for example long for a 64-bit count rather than int.
-                        value = (T)obj;
+                        value = (T)scalar;
                     }
 
                     return value;
@@ -196,11 +196,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         T value = default;
 
-                        var obj = dbCommand.ExecuteScalar();
+                        var scalar = dbCommand.ExecuteScalar();
 
-                        if (obj != null && obj != DBNull.Value)
+                        if (scalar != null && scalar != DBNull.Value)
                         {
-                            value = (T)obj;
+                            value = (T)scalar;
                         }
 
                         return value;
@@ -217,11 +217,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 {
                     T value = default;
 
-                    var obj = dbCommand.ExecuteScalar();
+                    var scalar = dbCommand.ExecuteScalar();
 
-                    if (obj != null && obj != DBNull.Value)
+                    if (scalar != null && scalar != DBNull.Value)
                     {
-                        value = (T)obj;
+                        value = (T)scalar;
                     }
 
                     return value;
@@ -238,13 +238,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // A DBNull result yields 0.
                     var value = 0;
 
-                    var obj = dbCommand.ExecuteScalar();
+                    var scalar = dbCommand.ExecuteScalar();
 
-                    if (obj != DBNull.Value)
+                    if (scalar != DBNull.Value)
                     {
                         // Convert.ToInt32 accepts any numeric type the provider returns, so a
                         // count returned as long 5 or decimal 5 both become 5.
-                        value = Convert.ToInt32(obj);
+                        value = Convert.ToInt32(scalar);
                     }
 
                     return value;
@@ -267,11 +267,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     {
                         var value = 0;
 
-                        var obj = dbCommand.ExecuteScalar();
+                        var scalar = dbCommand.ExecuteScalar();
 
-                        if (obj != DBNull.Value)
+                        if (scalar != DBNull.Value)
                         {
-                            value = Convert.ToInt32(obj);
+                            value = Convert.ToInt32(scalar);
                         }
 
                         return value;

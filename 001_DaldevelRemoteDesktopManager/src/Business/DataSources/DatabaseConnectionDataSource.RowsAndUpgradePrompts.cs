@@ -367,9 +367,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         public void ShowWaitProgress(bool silent)
         {
             // Silent mode shows the initializing text; otherwise the upgrading text is shown.
-            var text = silent ? MsgResources.InitializingDataSource : MsgResources.UpgradingDatabase;
+            var message = silent ? MsgResources.InitializingDataSource : MsgResources.UpgradingDatabase;
             
-            Kernel.UIService.ShowWaitProgress(text, 1000);
+            Kernel.UIService.ShowWaitProgress(message, 1000);
         }
 
         /// <summary>

@@ -44,11 +44,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 transaction,
                 new IDbDataParameter[] { DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)) });
 
-            var sql2 = @"SELECT MaxSecret_ID FROM {0}MaxSecret WHERE MaxSecret_ID = @ID";
+            var sqlCheck = @"SELECT MaxSecret_ID FROM {0}MaxSecret WHERE MaxSecret_ID = @ID";
 
             // The three commands are built and prepared once, before the loop. The loop only swaps
             // parameter values, so each role reuses the same prepared statement.
-            commandCheck = DbSource.CreateDbCommand(String.Format(sql2, DbSource.SQLTablePrefix), transaction.Connection);
+            commandCheck = DbSource.CreateDbCommand(String.Format(sqlCheck, DbSource.SQLTablePrefix), transaction.Connection);
             commandCheck.Transaction = transaction;
             commandCheck.Parameters.Add(DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)));
             // The new GUID here is a placeholder. The loop overwrites this value with each role id
@@ -86,7 +86,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             DbSource.PrepareDbCommand(commandHelper);
 
-            var sql1 = @"
+            var sqlInsert = @"
                 INSERT INTO {0}MaxSecret
                 (
                     MaxSecret_ID,
@@ -98,7 +98,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     0
                 )";
 
-            command = DbSource.CreateDbCommand(string.Format(sql1, DbSource.SQLTablePrefix, DbSource.SSWINAUTHGUID), transaction.Connection);
+            command = DbSource.CreateDbCommand(string.Format(sqlInsert, DbSource.SQLTablePrefix, DbSource.SSWINAUTHGUID), transaction.Connection);
             command.Transaction = transaction;
             command.Parameters.Add(DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID)));
             parameter = DbSource.CreateParameter(@"@ID", DbSource.GetGuidValue(Guid.NewGuid()));

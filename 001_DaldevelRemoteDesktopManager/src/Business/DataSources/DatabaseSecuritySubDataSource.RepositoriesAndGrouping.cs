@@ -58,11 +58,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // This list belongs to the dictionary, so adding the user's groups changes the
                 // stored entry too; harmless while each ID occurs once in userList, but a repeated
                 // ID would see groups left by its earlier copy.
-                var list = rolesGroupsUsers[id];
+                var userGroups = rolesGroupsUsers[id];
                 if (user.Groups != null)
-                    list.AddRange(user.Groups);
+                    userGroups.AddRange(user.Groups);
 
-                user.Groups = list.Distinct().ToArray();
+                user.Groups = userGroups.Distinct().ToArray();
             }
         }
 

@@ -446,9 +446,9 @@ FROM {0}ConnectionState CS WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND S
             };
             // Any non-null scalar counts as an existing checkout, regardless of expiration date or
             // repository.
-            var obj = DataSource.ExecuteScalar<object>(String.Format("SELECT TOP 1 Guid FROM {0}ConnectionState WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND State = @State", DataSource.SQLTablePrefix), dps);
+            var checkoutGuid = DataSource.ExecuteScalar<object>(String.Format("SELECT TOP 1 Guid FROM {0}ConnectionState WITH(NOLOCK) WHERE ConnectionID = @ConnectionID AND State = @State", DataSource.SQLTablePrefix), dps);
 
-            return obj != null;
+            return checkoutGuid != null;
         }
 
         /// <summary>

@@ -72,15 +72,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // A null or empty array adds no condition, so items of every user are returned.
                 if (!ArrayUtils.IsNullOrEmpty(todoFilter.UserInfoID))
                 {
-                    int OutterIndex2 = 0;
-                    string inParameter2 = null;
+                    int userIndex = 0;
+                    string userParameterNames = null;
                     todoFilter.UserInfoID.ForEach(delegate (Guid guid)
                     {
-                        parameters.Add(this.DataSource.CreateParameter("@AssignedToUserID" + OutterIndex2.ToString(CultureInfo.InvariantCulture), this.DataSource.GetGuidValue(guid)));
-                        ++OutterIndex2;
+                        parameters.Add(this.DataSource.CreateParameter("@AssignedToUserID" + userIndex.ToString(CultureInfo.InvariantCulture), this.DataSource.GetGuidValue(guid)));
+                        ++userIndex;
                         // Parameters are numbered from 0 in array order, so a single element is
                         // always named with suffix 0.
-                        inParameter2 += ((inParameter2 == null) ? string.Empty : ",") + "@AssignedToUserID" + (OutterIndex2 - 1).ToString(CultureInfo.InvariantCulture);
+                        userParameterNames += ((userParameterNames == null) ? string.Empty : ",") + "@AssignedToUserID" + (userIndex - 1).ToString(CultureInfo.InvariantCulture);
                     });
                     if (todoFilter.UserInfoID.Length == 1)
                     {
@@ -88,20 +88,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                     else
                     {
-                        conditions.Add("UserInfoID IN (" + inParameter2 + ") ");
+                        conditions.Add("UserInfoID IN (" + userParameterNames + ") ");
                     }
                 }
                 // A null or empty Status array leaves status unfiltered. Parameter suffixes count
                 // from 0 in array order.
                 if (!ArrayUtils.IsNullOrEmpty(todoFilter.Status))
                 {
-                    int OutterIndex3 = 0;
-                    string inParameter1 = null;
+                    int statusIndex = 0;
+                    string statusParameterNames = null;
                     todoFilter.Status.ForEach(delegate (TodoStatus status)
                     {
-                        parameters.Add(this.DataSource.CreateParameter("@Status" + OutterIndex3.ToString(CultureInfo.InvariantCulture), status));
-                        ++OutterIndex3;
-                        inParameter1 += ((inParameter1 == null) ? string.Empty : ",") + "@Status" + (OutterIndex3 - 1).ToString(CultureInfo.InvariantCulture);
+                        parameters.Add(this.DataSource.CreateParameter("@Status" + statusIndex.ToString(CultureInfo.InvariantCulture), status));
+                        ++statusIndex;
+                        statusParameterNames += ((statusParameterNames == null) ? string.Empty : ",") + "@Status" + (statusIndex - 1).ToString(CultureInfo.InvariantCulture);
                     });
                     if (todoFilter.Status.Length == 1)
                     {
@@ -109,7 +109,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     }
                     else
                     {
-                        conditions.Add("Status IN ( " + inParameter1 + ") ");
+                        conditions.Add("Status IN ( " + statusParameterNames + ") ");
                     }
                 }
                 // The due-date range applies only when both bounds are set, and a single bound is
@@ -200,7 +200,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // On insert, CreationDate comes from the entity while ModifiedDate is the current
                 // UTC time. The created and modified user names both come from the current
                 // session.
-                IDbDataParameter[] parameters2 = new IDbDataParameter[]
+                IDbDataParameter[] insertParameters = new IDbDataParameter[]
                 {
                     this.DataSource.CreateParameter("@ID", this.DataSource.GetGuidValue(todo.ID)),
                     this.DataSource.CreateParameter("@ConnectionID", this.DataSource.GetGuidValue(todo.ConnectionID)),
@@ -225,7 +225,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     this.DataSource.CreateParameter("@ModifiedUsername", SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 0)),
                     this.DataSource.CreateParameter("@ModifiedLoggedUserName", SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0))
                 };
-                this.DataSource.ExecuteNonQuery(string.Format("INSERT INTO {0}Todo (ID, ConnectionID, DueDate, Name, Priority, Data, UserInfoID, SecurityGroup, ClosedDate, IsPrivate, CustomField1, CustomField2, CustomField3, Comment, Status, AssignedToUserID, CreationDate, CreatedByUserName, CreatedByLoggedUserName, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName) VALUES (@ID, @ConnectionID, @DueDate, @Name, @Priority, @Data, @UserInfoID, @SecurityGroup, @ClosedDate, @IsPrivate, @CustomField1, @CustomField2, @CustomField3, @Comment, @Status, @AssignedToUserID, @CreationDate, @CreatedByUserName, @CreatedByLoggedUserName, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName);", this.DataSource.SQLTablePrefix), parameters2);
+                this.DataSource.ExecuteNonQuery(string.Format("INSERT INTO {0}Todo (ID, ConnectionID, DueDate, Name, Priority, Data, UserInfoID, SecurityGroup, ClosedDate, IsPrivate, CustomField1, CustomField2, CustomField3, Comment, Status, AssignedToUserID, CreationDate, CreatedByUserName, CreatedByLoggedUserName, ModifiedDate, ModifiedUsername, ModifiedLoggedUserName) VALUES (@ID, @ConnectionID, @DueDate, @Name, @Priority, @Data, @UserInfoID, @SecurityGroup, @ClosedDate, @IsPrivate, @CustomField1, @CustomField2, @CustomField3, @Comment, @Status, @AssignedToUserID, @CreationDate, @CreatedByUserName, @CreatedByLoggedUserName, @ModifiedDate, @ModifiedUsername, @ModifiedLoggedUserName);", this.DataSource.SQLTablePrefix), insertParameters);
                 break;
             }
         }

@@ -342,11 +342,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 return new ConnectionLogEntity[0];
             }
 
-            Guid repositoryId1 = Guid.Parse(connection.RepositoryID);
+            Guid connectionRepositoryId = Guid.Parse(connection.RepositoryID);
 
             try
             {
-                return DaldevelHubDataSourceManager.GetConnectionLogs(dataSourceId, repositoryId1, connectionId).ToList().Where((ConnectionLogEntity x) => this.SatisfyFilter(x, filter)).ToArray();
+                return DaldevelHubDataSourceManager.GetConnectionLogs(dataSourceId, connectionRepositoryId, connectionId).ToList().Where((ConnectionLogEntity x) => this.SatisfyFilter(x, filter)).ToArray();
             }
             catch (ApiException apiException)
             {

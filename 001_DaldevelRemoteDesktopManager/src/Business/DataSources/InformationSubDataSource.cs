@@ -363,19 +363,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                             var customSecurity = ((UserEntity)role).UserSecurity.GetCustomSecurityObject();
                             if (customSecurity != null)
                             {
-                                var isAdministrator1 = ((UserEntity)role).UserSecurity.IsAdministrator;
+                                var roleIsAdministrator = ((UserEntity)role).UserSecurity.IsAdministrator;
                                 rights = UIResources.gbView;
-                                if (!SecurityManager.IsDenied(group.ID, isAdministrator1, ((BaseCustomSecurity)customSecurity).DenyAdd))
+                                if (!SecurityManager.IsDenied(group.ID, roleIsAdministrator, ((BaseCustomSecurity)customSecurity).DenyAdd))
                                 {
                                     rights += ", " + UIResources.gbAdd;
                                 }
 
-                                if (!SecurityManager.IsDenied(group.ID, isAdministrator1, ((BaseCustomSecurity)customSecurity).DenyEdit))
+                                if (!SecurityManager.IsDenied(group.ID, roleIsAdministrator, ((BaseCustomSecurity)customSecurity).DenyEdit))
                                 {
                                     rights += ", " + UIResources.gbEdit;
                                 }
 
-                                if (!SecurityManager.IsDenied(group.ID, isAdministrator1, ((BaseCustomSecurity)customSecurity).DenyDelete))
+                                if (!SecurityManager.IsDenied(group.ID, roleIsAdministrator, ((BaseCustomSecurity)customSecurity).DenyDelete))
                                 {
                                     rights += ", " + UIResources.gbDelete;
                                 }

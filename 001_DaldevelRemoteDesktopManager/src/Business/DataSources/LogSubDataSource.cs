@@ -356,12 +356,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return DBNull.Value;
             }
-            object obj = DBNull.Value;
+            object securityGroup = DBNull.Value;
             if(connection.SecurityGroup != Guid.Empty)
             {
-                obj = connection.SecurityGroup.ToString();
+                securityGroup = connection.SecurityGroup.ToString();
             }
-            return obj;
+            return securityGroup;
         }
 
         /// <summary>

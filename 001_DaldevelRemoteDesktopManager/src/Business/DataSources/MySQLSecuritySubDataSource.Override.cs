@@ -563,24 +563,24 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     this.MySQLServerConnection.OpenConnection(dbConnection);
 
                     Exception firstException = null;
-                    using (var dbTransaction2 = dbConnection.BeginTransaction())
+                    using (var dbTransaction = dbConnection.BeginTransaction())
                     {
                         try
                         {
                             var command = string.Format("", MySQLHelper.ProtectBacktick(userEntity.UserSecurity.Name), MySQLHelper.ProtectSingleQuote(newPassword.FromSecureString()));
-                            MySQLServerConnection.ExecuteNonQuery(command, dbTransaction2);
-                            this.ExecuteNonQuery(dbTransaction2, "");
-                            dbTransaction2.Commit();
+                            MySQLServerConnection.ExecuteNonQuery(command, dbTransaction);
+                            this.ExecuteNonQuery(dbTransaction, "");
+                            dbTransaction.Commit();
                             return true;
                         }
                         catch (Exception ex)
                         {
-                            this.MySQLServerConnection.Rollback(dbTransaction2);
+                            this.MySQLServerConnection.Rollback(dbTransaction);
                             firstException = ex;
                         }
                     }
 
-                    using (var dbTransaction2 = dbConnection.BeginTransaction())
+                    using (var dbTransaction = dbConnection.BeginTransaction())
                     {
                         try
                         {
@@ -589,15 +589,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                             // in front of the update. Otherwise an empty string takes its place.
                             var command = string.Format(ManageUserResource.MariaDB_UpdateUser, skipValidation ? drop : string.Empty, MySQLHelper.ProtectSingleQuote(newPassword.FromSecureString()));
 
-                            this.MySQLServerConnection.ExecuteNonQuery(command, dbTransaction2);
-                            this.ExecuteNonQuery(dbTransaction2, "");
+                            this.MySQLServerConnection.ExecuteNonQuery(command, dbTransaction);
+                            this.ExecuteNonQuery(dbTransaction, "");
 
-                            dbTransaction2.Commit();
+                            dbTransaction.Commit();
                             return true;
                         }
                         catch (Exception ex)
                         {
-                            this.MySQLServerConnection.Rollback(dbTransaction2);
+                            this.MySQLServerConnection.Rollback(dbTransaction);
                             LogManager.LogSilentError(ex);
                             LogManager.LogSilentError(firstException);
                         }

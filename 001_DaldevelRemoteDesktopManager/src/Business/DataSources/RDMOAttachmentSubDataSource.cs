@@ -44,7 +44,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (connection == null)
                 return null;
 
-            var list = this.DataSource.HandleWebException<AttachmentItem[]>(
+            var attachments = this.DataSource.HandleWebException<AttachmentItem[]>(
                 () =>
                 {
                     var result = this.DataSource.Client.GetAttachments(connection.ID.ToString());
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // A failed or empty response gives null rather than an empty list, so callers can tell
             // a failure apart from a connection with no attachments.
-            if (list == null)
+            if (attachments == null)
             {
                 LogManager.LogDebug("Unable to get the Attachments", DebugLevel.Error);
                 return null;
@@ -62,7 +62,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             var sortableBindingList = new SortableBindingList<AttachmentItem>();
 
-            foreach (var item in list)
+            foreach (var item in attachments)
                 sortableBindingList.Add(item);
 
             return sortableBindingList;
@@ -134,7 +134,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (connection == null)
                 return null;
 
-            var list = this.DataSource.HandleWebException(
+            var attachments = this.DataSource.HandleWebException(
                 () =>
                 {
                     var result = this.DataSource.Client.GetPrivateAttachments(connection.ID.ToString(), privateSubType);
@@ -143,8 +143,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
             // Unlike GetAttachments, a failed request here gives an empty list, not null.
             var sortableBindingList = new SortableBindingList<AttachmentItem>();
-            if (list != null)
-                foreach (var item in list)
+            if (attachments != null)
+                foreach (var item in attachments)
                     sortableBindingList.Add(item);
 
             return sortableBindingList;

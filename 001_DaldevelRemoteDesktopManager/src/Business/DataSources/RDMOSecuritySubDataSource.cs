@@ -44,8 +44,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         IRDMOLoginResult rdmoLoginResult = null;
                         // Counts failed attempts. Ten wrong passwords in a row give false, and
                         // cancelling gives false at once.
-                        int num = 0;
-                        while (num < 10)
+                        int failedAttempts = 0;
+                        while (failedAttempts < 10)
                         {
                             rdmoLoginResult = UIService.ShowRDMOLogin(securityInfo.OfflineUser, string.Empty, RDMOLoginMode.ValidateOfflinePassword, false);
 
@@ -62,10 +62,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                 break;
                             }
 
-                            num += 1;
+                            failedAttempts += 1;
                         }
-                        // Reached with num below 10 only through the break on a matching hash.
-                        if (num >= 10)
+                        // Reached with failedAttempts below 10 only through the break on a matching hash.
+                        if (failedAttempts >= 10)
                         {
                             return false;
                         }

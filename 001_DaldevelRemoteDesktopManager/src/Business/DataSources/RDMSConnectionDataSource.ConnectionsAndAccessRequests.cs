@@ -251,9 +251,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // root connection stands in for it without contacting the server.
                 if (RepositoryID == RepositoryManager.NoneRepositoryID.ToString())
                 {
-                    Connection[] array = new Connection[1];
-                    array[0] = RootConnectionManager.CreateNoneRootConnection();
-                    return array;
+                    Connection[] noneRootConnections = new Connection[1];
+                    noneRootConnections[0] = RootConnectionManager.CreateNoneRootConnection();
+                    return noneRootConnections;
                 }
 
                 // Outside private vault mode the connections already loaded with the data source

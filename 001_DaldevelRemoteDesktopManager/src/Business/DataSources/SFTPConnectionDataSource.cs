@@ -269,38 +269,38 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			return "?G$8goi788Hg)`wvg876*Z()V8{+VBQVfyt675NK4&%?";
 		}
 
-		private void Edit(List<Connection> connection, Connection selectedConnection)
+		private void Edit(List<Connection> connectionList, Connection selectedConnection)
 		{
 			int settingsIndex = -1;
-			int num = -1;
-			connection.Remove(selectedConnection);
+			int matchIndex = -1;
+			connectionList.Remove(selectedConnection);
 			if (selectedConnection.ConnectionType == ConnectionType.DataSourceSettings)
 			{
-				foreach (Connection connection1 in connection)
+				foreach (Connection existing in connectionList)
 				{
-					if (connection1.ConnectionType == ConnectionType.DataSourceSettings)
+					if (existing.ConnectionType == ConnectionType.DataSourceSettings)
 					{
-						settingsIndex = connection.IndexOf(connection1);
+						settingsIndex = connectionList.IndexOf(existing);
 					}
 				}
 				if (settingsIndex != -1)
 				{
-					connection.RemoveAt(settingsIndex);
+					connectionList.RemoveAt(settingsIndex);
 				}
 			}
-			foreach (Connection connection2 in connection)
+			foreach (Connection existing in connectionList)
 			{
-				if (selectedConnection.ID == connection2.ID)
+				if (selectedConnection.ID == existing.ID)
 				{
-					num = connection.IndexOf(connection2);
+					matchIndex = connectionList.IndexOf(existing);
 				}
 			}
-			if (num != -1)
+			if (matchIndex != -1)
 			{
-				connection.RemoveAt(num);
+				connectionList.RemoveAt(matchIndex);
 			}
 			
-			connection.Add(selectedConnection);
+			connectionList.Add(selectedConnection);
 		}
 	}
 }

@@ -172,15 +172,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     return null;
                 }
 
-                List<BackupLogEntity> list = new List<BackupLogEntity>();
+                List<BackupLogEntity> backupLogs = new List<BackupLogEntity>();
 
                 foreach (DataRow dataRow in dt.Rows)
                 {
                     // Rows with an empty ID become null entries in the returned array.
-                    list.Add(this.ToBackupLogEntity(dataRow));
+                    backupLogs.Add(this.ToBackupLogEntity(dataRow));
                 }
 
-                return list.ToArray();
+                return backupLogs.ToArray();
             }
             catch (Exception ex)
             {

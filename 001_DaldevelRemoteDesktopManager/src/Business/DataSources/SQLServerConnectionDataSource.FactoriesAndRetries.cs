@@ -186,8 +186,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				// The result is cached after the first query. Later calls never query the database
 				// again for the life of this instance.
-				bool flag = Convert.ToBoolean(base.ExecuteScalar<string>(string.Format("SELECT {0}{1}VERSION", this.SQLTablePrefix, "ISENCRYPTED")));
-				this.isBRAROVANEncryptedDatabase = new bool?(flag);
+				bool isEncrypted = Convert.ToBoolean(base.ExecuteScalar<string>(string.Format("SELECT {0}{1}VERSION", this.SQLTablePrefix, "ISENCRYPTED")));
+				this.isBRAROVANEncryptedDatabase = new bool?(isEncrypted);
 			}
 			return this.isBRAROVANEncryptedDatabase.Value;
 		}
@@ -348,7 +348,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		private bool SQLServerMayRetryOnExceptions(List<int> sqlExceptionRetry, Exception exception)
 		{
-			bool flag = false;
+			bool mayRetry = false;
 			// An AggregateException is retryable if any of its inner exceptions is. Nested
 			// aggregates are handled by recursion.
 			AggregateException aggregateException = exception as AggregateException;
@@ -359,9 +359,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 					// This uses |= rather than ||, so every inner exception is checked. Every
 					// matching code is therefore consumed, even after an earlier one has already
 					// allowed a retry.
-					flag |= this.SQLServerMayRetryOnExceptions(sqlExceptionRetry, current);
+					mayRetry |= this.SQLServerMayRetryOnExceptions(sqlExceptionRetry, current);
 				}
-				return flag;
+				return mayRetry;
 			}
 			SqlException sqlException = exception as SqlException;
 			if (sqlException == null)

@@ -23,19 +23,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private bool FillEntities(IDataRecord reader, int fieldsCount, StringBuilder names, List<IDbDataParameter> parameters, FillEntitiesParameters fillEntitiesParameters)
         {
-            int index1 = reader.GetOrdinal("F3");
-            int index2 = reader.GetOrdinal("F4");
-            int index3 = reader.GetOrdinal("F5");
+            int idIndex = reader.GetOrdinal("F3");
+            int loginIndex = reader.GetOrdinal("F4");
+            int passwordIndex = reader.GetOrdinal("F5");
 
-            var id = reader.GetGuid(index1);
+            var id = reader.GetGuid(idIndex);
             string login = null;
             string password = null;
 
             // When a read throws, for example on a DBNull column, the value stays null and the
             // record is still added.
-            try { login = reader.GetString(index2); }
+            try { login = reader.GetString(loginIndex); }
             catch (Exception) { }
-            try { password = reader.GetString(index3); }
+            try { password = reader.GetString(passwordIndex); }
             catch (Exception) { }
 
             // A null or empty string is not passed to FromCode; it becomes a null parameter value.
@@ -60,14 +60,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         private bool FillLoginEntities(IDataRecord reader, int fieldsCount, StringBuilder names, List<IDbDataParameter> parameters, FillEntitiesParameters fillEntitiesParameters)
         {
-            int index1 = reader.GetOrdinal("F3");
-            int index2 = reader.GetOrdinal("F4");
+            int idIndex = reader.GetOrdinal("F3");
+            int loginIndex = reader.GetOrdinal("F4");
 
-            var id = reader.GetGuid(index1);
+            var id = reader.GetGuid(idIndex);
             string login = null;
 
             // A failed read leaves login null, so the record is kept with a null login.
-            try { login = reader.GetString(index2); }
+            try { login = reader.GetString(loginIndex); }
             catch (Exception) { }
 
             var dataLogin = (string.IsNullOrEmpty(login)) ? null : FromCode(login, fillEntitiesParameters.Key, fillEntitiesParameters.IV);

@@ -113,32 +113,32 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				{
 					if (dataReader.Read())
 					{
-						var num = 0;
+						var batchCount = 0;
 						var stringBuilder = new StringBuilder();
-						var list = new List<IDbDataParameter>();
+						var batchParameters = new List<IDbDataParameter>();
 						do
 						{
 							// Rows for which appendRecord returns false are skipped and do not
 							// count toward the batch size.
-							if (appendRecord(dataReader, num, stringBuilder, list))
+							if (appendRecord(dataReader, batchCount, stringBuilder, batchParameters))
 							{
-								num++;
-								if (num >= batchSize)
+								batchCount++;
+								if (batchCount >= batchSize)
 								{
-									ExecuteNonQuery(stringBuilder.ToString(), list.ToArray<IDbDataParameter>());
+									ExecuteNonQuery(stringBuilder.ToString(), batchParameters.ToArray<IDbDataParameter>());
 									// The builder and parameter list are reused, so they must be
 									// cleared after each batch or the next batch would repeat
 									// earlier statements and parameters.
 									stringBuilder.Clear();
-									list.Clear();
-									num = 0;
+									batchParameters.Clear();
+									batchCount = 0;
 								}
 							}
 						}
 						while (dataReader.Read());
-						if (num > 0)
+						if (batchCount > 0)
 						{
-							ExecuteNonQuery(stringBuilder.ToString(), list.ToArray<IDbDataParameter>());
+							ExecuteNonQuery(stringBuilder.ToString(), batchParameters.ToArray<IDbDataParameter>());
 						}
 					}
 				}
@@ -268,20 +268,20 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 				sqlConnectionStringBuilder.IncludeFailoverPartner(connectionString);
 				expectedUserName = sqlConnectionStringBuilder.UserID;
 			}
-			string text = this.ExecuteScalar<string>("SELECT SYSTEM_USER;", connection, null);
+			string serverUserName = this.ExecuteScalar<string>("SELECT SYSTEM_USER;", connection, null);
 			// An empty expected name skips the comparison but still records the server-reported
 			// user.
 			if (!string.IsNullOrEmpty(expectedUserName))
 			{
-				if (!string.Equals(expectedUserName, text, StringComparison.OrdinalIgnoreCase))
+				if (!string.Equals(expectedUserName, serverUserName, StringComparison.OrdinalIgnoreCase))
 				{
 					// The pool is cleared before throwing so a pooled connection logged in as the
 					// wrong user is not handed out again.
 					SqlConnection.ClearPool(connection);
-					throw new ActiveDirectoryMismatchConnectionException(expectedUserName, text);
+					throw new ActiveDirectoryMismatchConnectionException(expectedUserName, serverUserName);
 				}
 			}
-			this.ConnectionUserName = text;
+			this.ConnectionUserName = serverUserName;
 			validatedSQLAzureAuthentication = true;
 		}
 

@@ -1016,9 +1016,9 @@ SELECT DISTINCT IFNULL(up.`IDUserProfile`, u.`IDUser`) ID
                                     return false;
                                 }
 
-                                var sql1 = string.Format("ALTER {2} [{0}] WITH PASSWORD = '{1}'", EscapeName(user.UserSecurity.Name), newPassword.Replace("'", "''"), serverLogin ? "LOGIN" : "USER");
+                                var alterPasswordSql = string.Format("ALTER {2} [{0}] WITH PASSWORD = '{1}'", EscapeName(user.UserSecurity.Name), newPassword.Replace("'", "''"), serverLogin ? "LOGIN" : "USER");
 
-                                sqlSource.ExecuteNonQuery(sql1, dbTransaction);
+                                sqlSource.ExecuteNonQuery(alterPasswordSql, dbTransaction);
 
                                 if (this.IsUserMustChangePasswordAtNextLogonSupported)
                                 {
@@ -1813,9 +1813,9 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                 return;
             }
 
-            string sql2 = string.Format("{0} CONTROL {3} TO [{1}]{2}", "GRANT", EscapeName(userName), (withGrantOption || user.UserSecurity.IsAdministrator) ? " WITH GRANT OPTION" : string.Empty, IsSqlAzure ? "ON SCHEMA::[dbo]" : "SERVER");
+            string grantSql = string.Format("{0} CONTROL {3} TO [{1}]{2}", "GRANT", EscapeName(userName), (withGrantOption || user.UserSecurity.IsAdministrator) ? " WITH GRANT OPTION" : string.Empty, IsSqlAzure ? "ON SCHEMA::[dbo]" : "SERVER");
 
-            this.SafeExecuteNonQuery(sql2, dbConnection, null, failedCommand);
+            this.SafeExecuteNonQuery(grantSql, dbConnection, null, failedCommand);
         }
 
         private void KillUserSessions(string userName, bool containedDatabaseUser, IDbConnection dbConnection)

@@ -97,11 +97,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return new ConnectionHistoryEntity[0];
             }
-            var list = new List<IDbDataParameter>();
-            list.Add(this.DataSource.CreateParameter(ConnectionIdParameter, connectionID));
+            var parameters = new List<IDbDataParameter>();
+            parameters.Add(this.DataSource.CreateParameter(ConnectionIdParameter, connectionID));
             try
             {
-                return LogConverterHelper.ToConnectionHistoryEntities(this.DataSource.GetData(SelectHistorySql, list.ToArray()));
+                return LogConverterHelper.ToConnectionHistoryEntities(this.DataSource.GetData(SelectHistorySql, parameters.ToArray()));
             }
             catch (Exception e)
             {
@@ -120,22 +120,22 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return null;
             }
-            var list = new List<IDbDataParameter>();
+            var parameters = new List<IDbDataParameter>();
             // Both the history ID and the owning connection ID must match, so one connection
             // cannot read another's snapshot by ID alone.
-            list.Add(this.DataSource.CreateParameter(IdParameter, historyID));
-            list.Add(this.DataSource.CreateParameter(ConnectionIdParameter, connectionID));
+            parameters.Add(this.DataSource.CreateParameter(IdParameter, historyID));
+            parameters.Add(this.DataSource.CreateParameter(ConnectionIdParameter, connectionID));
             try
             {
-                var text = this.DataSource.ExecuteScalar<string>(SelectHistoryDataSql, list.ToArray());
+                var snapshot = this.DataSource.ExecuteScalar<string>(SelectHistoryDataSql, parameters.ToArray());
                 // A null or empty snapshot means no stored data and gives null, without calling
                 // the decryptor.
-                if (!string.IsNullOrEmpty(text))
+                if (!string.IsNullOrEmpty(snapshot))
                 {
                     // The snapshot is stored encrypted and is keyed by the connection ID, so it
                     // must be decrypted with that same ID before it can be deserialized.
-                    text = this.DataSource.Engine.SecurityProvider.Decrypt((IConnectionDataSource)this.Parent, connectionID, text);
-                    return (Connection)SerializationManager.LoadObjectFromString(text, typeof(Connection), false, null);
+                    snapshot = this.DataSource.Engine.SecurityProvider.Decrypt((IConnectionDataSource)this.Parent, connectionID, snapshot);
+                    return (Connection)SerializationManager.LoadObjectFromString(snapshot, typeof(Connection), false, null);
                 }
 
                 return null;
@@ -159,11 +159,11 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return new ConnectionHistoryEntity[0];
             }
-            var list = new List<IDbDataParameter>();
-            list.Add(this.DataSource.CreateParameter(DeletedParameter, DeletedParameterValue));
+            var parameters = new List<IDbDataParameter>();
+            parameters.Add(this.DataSource.CreateParameter(DeletedParameter, DeletedParameterValue));
             try
             {
-                return LogConverterHelper.ToConnectionHistoryEntities(this.DataSource.GetData(SelectDeletedHistorySql, list.ToArray()));
+                return LogConverterHelper.ToConnectionHistoryEntities(this.DataSource.GetData(SelectDeletedHistorySql, parameters.ToArray()));
             }
             catch (Exception e)
             {
@@ -178,118 +178,118 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         /// </summary>
         public override ConnectionLogEntity[] GetLog(LogFilter filter)
         {
-            var list = default(List<IDbDataParameter>);
-            var guid = default(Guid?);
+            var parameters = default(List<IDbDataParameter>);
+            var connectionId = default(Guid?);
             if (OfflineManager.IsOffline)
             {
                 return new ConnectionLogEntity[0];
             }
-            // list2 holds the SQL predicates and list holds the matching parameters. Their order
+            // predicates holds the SQL predicates, parameters the matching values. Their order
             // must stay paired.
-            var list2 = new List<string>();
-            list = new List<IDbDataParameter>();
-            guid = filter.ConnectionID;
-            if (guid != null)
+            var predicates = new List<string>();
+            parameters = new List<IDbDataParameter>();
+            connectionId = filter.ConnectionID;
+            if (connectionId != null)
             {
-                list2.Add(ConnectionIdPredicate);
-                list.Add(this.DataSource.CreateParameter(ConnectionIdParameter, filter.ConnectionID.Value));
+                predicates.Add(ConnectionIdPredicate);
+                parameters.Add(this.DataSource.CreateParameter(ConnectionIdParameter, filter.ConnectionID.Value));
             }
 
-            var nullable = filter.StartDate;
-            if (nullable != null)
+            var date = filter.StartDate;
+            if (date != null)
             {
-                list2.Add(StartDatePredicate);
-                list.Add(this.DataSource.CreateParameter(StartDateTimeParameter, filter.StartDate.Value));
+                predicates.Add(StartDatePredicate);
+                parameters.Add(this.DataSource.CreateParameter(StartDateTimeParameter, filter.StartDate.Value));
             }
 
-            nullable = filter.EndDate;
-            if (nullable != null)
+            date = filter.EndDate;
+            if (date != null)
             {
-                list2.Add(EndDatePredicate);
-                list.Add(this.DataSource.CreateParameter(EndDateTimeParameter, filter.EndDate.Value));
+                predicates.Add(EndDatePredicate);
+                parameters.Add(this.DataSource.CreateParameter(EndDateTimeParameter, filter.EndDate.Value));
             }
 
-            nullable = filter.StartDateUTC;
-            if (nullable != null)
+            date = filter.StartDateUTC;
+            if (date != null)
             {
-                list2.Add(StartDateUtcPredicate);
-                list.Add(this.DataSource.CreateParameter(StartDateTimeUtcParameter, filter.StartDateUTC.Value));
+                predicates.Add(StartDateUtcPredicate);
+                parameters.Add(this.DataSource.CreateParameter(StartDateTimeUtcParameter, filter.StartDateUTC.Value));
             }
 
-            nullable = filter.EndDateUTC;
-            if (nullable != null)
+            date = filter.EndDateUTC;
+            if (date != null)
             {
-                list2.Add(EndDateUtcPredicate);
-                list.Add(this.DataSource.CreateParameter(EndDateTimeUtcParameter, filter.EndDateUTC.Value));
+                predicates.Add(EndDateUtcPredicate);
+                parameters.Add(this.DataSource.CreateParameter(EndDateTimeUtcParameter, filter.EndDateUTC.Value));
             }
 
             // User, machine, connection and logged user names are compared as whole values. Only
             // the text fields below get LIKE escaping.
             if (!string.IsNullOrEmpty(filter.UserName))
             {
-                list2.Add(UserNamePredicate);
-                list.Add(this.DataSource.CreateParameter(UserNameParameter, filter.UserName));
+                predicates.Add(UserNamePredicate);
+                parameters.Add(this.DataSource.CreateParameter(UserNameParameter, filter.UserName));
             }
 
             if (!string.IsNullOrEmpty(filter.MachineName))
             {
-                list2.Add(MachineNamePredicate);
-                list.Add(this.DataSource.CreateParameter(MachineNameParameter, filter.MachineName));
+                predicates.Add(MachineNamePredicate);
+                parameters.Add(this.DataSource.CreateParameter(MachineNameParameter, filter.MachineName));
             }
 
             if (!string.IsNullOrEmpty(filter.ConnectionName))
             {
-                list2.Add(ConnectionNamePredicate);
-                list.Add(this.DataSource.CreateParameter(ConnectionNameParameter, filter.ConnectionName));
+                predicates.Add(ConnectionNamePredicate);
+                parameters.Add(this.DataSource.CreateParameter(ConnectionNameParameter, filter.ConnectionName));
             }
 
             if (!string.IsNullOrEmpty(filter.LoggedUserName))
             {
-                list2.Add(LoggedUserNamePredicate);
-                list.Add(this.DataSource.CreateParameter(LoggedUserNameParameter, filter.LoggedUserName));
+                predicates.Add(LoggedUserNamePredicate);
+                parameters.Add(this.DataSource.CreateParameter(LoggedUserNameParameter, filter.LoggedUserName));
             }
 
             if (!string.IsNullOrEmpty(filter.GroupName))
             {
-                list2.Add(GroupNamePredicate);
+                predicates.Add(GroupNamePredicate);
                 // LikeEscapeString escapes LIKE metacharacters in the user's text, so a '%' or '_'
                 // typed into the filter is matched literally instead of acting as a wildcard.
-                list.Add(this.DataSource.CreateParameter(GroupNameParameter, LikeEscapeString(filter.GroupName, true, true)));
+                parameters.Add(this.DataSource.CreateParameter(GroupNameParameter, LikeEscapeString(filter.GroupName, true, true)));
             }
 
             if (!string.IsNullOrEmpty(filter.Message))
             {
-                list2.Add(MessagePredicate);
-                list.Add(this.DataSource.CreateParameter(MessageParameter, LikeEscapeString(filter.Message, true, true)));
+                predicates.Add(MessagePredicate);
+                parameters.Add(this.DataSource.CreateParameter(MessageParameter, LikeEscapeString(filter.Message, true, true)));
             }
 
             if (!string.IsNullOrEmpty(filter.Comment))
             {
-                list2.Add(CommentPredicate);
-                list.Add(this.DataSource.CreateParameter(CommentParameter, LikeEscapeString(filter.Comment, true, true)));
+                predicates.Add(CommentPredicate);
+                parameters.Add(this.DataSource.CreateParameter(CommentParameter, LikeEscapeString(filter.Comment, true, true)));
             }
 
             if (!string.IsNullOrEmpty(filter.Prompt))
             {
-                list2.Add(PromptPredicate);
-                list.Add(this.DataSource.CreateParameter(PromptParameter, LikeEscapeString(filter.Prompt, true, true)));
+                predicates.Add(PromptPredicate);
+                parameters.Add(this.DataSource.CreateParameter(PromptParameter, LikeEscapeString(filter.Prompt, true, true)));
             }
 
             if (!string.IsNullOrEmpty(filter.ClosePrompt))
             {
-                list2.Add(ClosePromptPredicate);
-                list.Add(this.DataSource.CreateParameter(ClosePromptParameter, LikeEscapeString(filter.ClosePrompt, true, true)));
+                predicates.Add(ClosePromptPredicate);
+                parameters.Add(this.DataSource.CreateParameter(ClosePromptParameter, LikeEscapeString(filter.ClosePrompt, true, true)));
             }
 
             try
             {
                 // A filter with no fields set returns nothing rather than the whole table. This
                 // keeps an empty filter from loading every log row.
-                if (list2.Count != 0)
+                if (predicates.Count != 0)
                 {
                     // Predicates come from fixed constants and every user value travels as a
                     // parameter, so the filter text never becomes part of the SQL.
-                    return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(string.Format(SelectLogSqlFormat, DatabaseConnectionDataSource.BuildPredicates(list2)), list.ToArray()));
+                    return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(string.Format(SelectLogSqlFormat, DatabaseConnectionDataSource.BuildPredicates(predicates)), parameters.ToArray()));
                 }
 
                 return new ConnectionLogEntity[0];
@@ -321,7 +321,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             // The window starts at midnight 31 days back. For example, on day D at 15:00 it begins
             // at 00:00 of D−31, so rows of that whole day are included.
-            var array = new IDbDataParameter[]
+            var parameters = new IDbDataParameter[]
             {
                 this.DataSource.CreateParameter(MessageTypeParameter, (int)ConnectionLogMessage.RDMConnectionOpened),
                 this.DataSource.CreateParameter(ConnectionIdParameter, connectionID),
@@ -329,7 +329,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             };
             try
             {
-                return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(SelectOpenedConnectionInfoSql, array));
+                return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(SelectOpenedConnectionInfoSql, parameters));
             }
             catch (Exception e)
             {
@@ -347,14 +347,14 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return new ConnectionLogEntity[0];
             }
-            var array = new IDbDataParameter[]
+            var parameters = new IDbDataParameter[]
             {
                 this.DataSource.CreateParameter(MessageTypeParameter, (int)ConnectionLogMessage.RDMConnectionOpened),
                 this.DataSource.CreateParameter(StartDateTimeParameter, DateUtils.GetStartOfDay(DateTime.Now.AddDays(-31.0)))
             };
             try
             {
-                return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(SelectOpenedConnectionsSql, array));
+                return LogConverterHelper.ToConnectionLogEntities(this.DataSource.GetData(SelectOpenedConnectionsSql, parameters));
             }
             catch (Exception e)
             {
@@ -401,79 +401,79 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 predicates.Add(ServerUserNamePredicate);
                 var param = this.DataSource.CreateParameter(UserNameParameter, SqlDbType.NVarChar);
-                var text = filter.UserName;
+                var userNamePattern = filter.UserName;
                 // When the user typed no wildcard, the text is wrapped in wildcards to make a
                 // contains-search. For example, "adm" becomes Wildcard + "adm" + Wildcard. Text
                 // that already holds a wildcard anywhere is used exactly as typed.
-                if (!text.Contains(Wildcard))
+                if (!userNamePattern.Contains(Wildcard))
                 {
-                    if (!text.StartsWith(Wildcard))
+                    if (!userNamePattern.StartsWith(Wildcard))
                     {
-                        text = Wildcard + text;
+                        userNamePattern = Wildcard + userNamePattern;
                     }
 
-                    if (!text.EndsWith(Wildcard))
+                    if (!userNamePattern.EndsWith(Wildcard))
                     {
-                        text += Wildcard;
+                        userNamePattern += Wildcard;
                     }
                 }
-                param.Value = text;
+                param.Value = userNamePattern;
                 parameters.Add(param);
             }
 
             if (!string.IsNullOrEmpty(filter.Text))
             {
                 predicates.Add(TextPredicate);
-                var parameter2 = this.DataSource.CreateParameter(TextParameter, SqlDbType.NVarChar);
-                var text2 = filter.Text;
+                var textParameter = this.DataSource.CreateParameter(TextParameter, SqlDbType.NVarChar);
+                var textPattern = filter.Text;
                 // Same wrapping rule as the user name. A wildcard the user typed turns off the
                 // automatic wrapping.
-                if (!text2.Contains(Wildcard))
+                if (!textPattern.Contains(Wildcard))
                 {
-                    if (!text2.StartsWith(Wildcard))
+                    if (!textPattern.StartsWith(Wildcard))
                     {
-                        text2 = Wildcard + text2;
+                        textPattern = Wildcard + textPattern;
                     }
 
-                    if (!text2.EndsWith(Wildcard))
+                    if (!textPattern.EndsWith(Wildcard))
                     {
-                        text2 += Wildcard;
+                        textPattern += Wildcard;
                     }
                 }
-                parameter2.Value = text2;
-                parameters.Add(parameter2);
+                textParameter.Value = textPattern;
+                parameters.Add(textParameter);
             }
 
-            var nullable = filter.FromDate;
-            if (nullable != null)
+            var date = filter.FromDate;
+            if (date != null)
             {
                 // With both ends set, the range covers the whole ToDate day.
-                nullable = filter.ToDate;
-                if (nullable != null)
+                date = filter.ToDate;
+                if (date != null)
                 {
                     predicates.Add(DateRangePredicate);
-                    IDbDataParameter item = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
-                    nullable = filter.FromDate;
-                    item.Value = nullable.Value;
-                    parameters.Add(item);
+                    IDbDataParameter fromDateParameter = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
+                    date = filter.FromDate;
+                    fromDateParameter.Value = date.Value;
+                    parameters.Add(fromDateParameter);
                     IDbDataParameter toDateParameter = this.DataSource.CreateParameter(ToDateParameter, SqlDbType.DateTime);
-                    nullable = filter.ToDate;
-                    var arg = nullable.Value;
+                    date = filter.ToDate;
+                    var toDate = date.Value;
                     // Adding one day and then subtracting 1 ms moves a midnight ToDate to
                     // 23:59:59.999 of the same day. This keeps entries logged later that day,
                     // which a bare midnight bound would drop.
-                    arg = arg.AddDays(1.0);
-                    toDateParameter.Value = arg.AddMilliseconds(-1.0);
+                    toDate = toDate.AddDays(1.0);
+                    toDateParameter.Value = toDate.AddMilliseconds(-1.0);
                     parameters.Add(toDateParameter);
                 }
                 else
                 {
                     predicates.Add(FromDatePredicate);
                     IDbDataParameter fromDateParameter = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
-                    nullable = filter.FromDate;
-                    var arg2 = nullable.Value;
-                    arg2 = arg2.AddDays(1.0);
-                    fromDateParameter.Value = arg2.AddMilliseconds(-1.0);
+                    date = filter.FromDate;
+                    var fromDate = date.Value;
+                    fromDate = fromDate.AddDays(1.0);
+                    fromDateParameter.Value = fromDate.AddMilliseconds(-1.0);
                     parameters.Add(fromDateParameter);
                 }
             }
@@ -481,13 +481,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // With only ToDate set, the value is bound as given, without the end-of-day
                 // extension.
-                nullable = filter.ToDate;
-                if (nullable != null)
+                date = filter.ToDate;
+                if (date != null)
                 {
                     predicates.Add(ToDatePredicate);
                     IDbDataParameter toDateParameter = this.DataSource.CreateParameter(ToDateParameter, SqlDbType.DateTime);
-                    nullable = filter.ToDate;
-                    toDateParameter.Value = nullable.Value;
+                    date = filter.ToDate;
+                    toDateParameter.Value = date.Value;
                     parameters.Add(toDateParameter);
                 }
             }
@@ -499,7 +499,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 // The predicates are joined with AndSeparator. For example, two predicates give
                 // "p1" + AndSeparator + "p2". Aggregate is safe here because the list is not
                 // empty.
-                sql = string.Format(ServerLogsWhereFormat, sql, predicates.Aggregate((s1, s2) => s1 + AndSeparator + s2));
+                sql = string.Format(ServerLogsWhereFormat, sql, predicates.Aggregate((joined, predicate) => joined + AndSeparator + predicate));
             }
 
             return DatabaseLogSubDataSource.ToLogMessageEntities(this.DataSource.GetData(sql, parameters.ToArray()));
@@ -534,7 +534,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             // new Guid(info.ResultID) throws when ResultID is not a valid GUID string. This
             // happens before the try block, so that error is neither logged nor handled here.
-            var array = new IDbDataParameter[]
+            var parameters = new IDbDataParameter[]
             {
                 this.DataSource.CreateParameter(EndDateTimeParameter, info.EndDateTime),
                 this.DataSource.CreateParameter(EndDateTimeUtcParameter, info.EndDateTimeUtc),
@@ -547,7 +547,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             };
             try
             {
-                this.DataSource.ExecuteNonQuery(UpdateLogClosedSql, array);
+                this.DataSource.ExecuteNonQuery(UpdateLogClosedSql, parameters);
             }
             catch (Exception e)
             {
@@ -570,7 +570,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return;
             }
-            var array = new IDbDataParameter[]
+            var parameters = new IDbDataParameter[]
             {
                 this.DataSource.CreateParameter(StatusParameter, connectionLog.Status),
                 this.DataSource.CreateParameter(CommentParameter, connectionLog.Comment),
@@ -579,7 +579,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             };
             try
             {
-                this.DataSource.ExecuteNonQuery(UpdateLogSql, array);
+                this.DataSource.ExecuteNonQuery(UpdateLogSql, parameters);
             }
             catch (Exception e)
             {
@@ -837,13 +837,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             }
             // A non-empty Name is appended to the message between the opening and closing texts. A
             // null or empty name adds nothing.
-            string text = (!string.IsNullOrEmpty(info.Name)) ? (NameOpeningText + info.Name + NameClosingText) : string.Empty;
+            string nameSuffix = (!string.IsNullOrEmpty(info.Name)) ? (NameOpeningText + info.Name + NameClosingText) : string.Empty;
             var parameterValues = new IDbDataParameter[]
             {
                 this.DataSource.CreateParameter(IdParameter, Guid.NewGuid()),
                 this.DataSource.CreateParameter(WindowsUserNameParameter, SubDataSource.ToDBString(SecurityManager.CurrentWindowsUserName, 4000)),
                 this.DataSource.CreateParameter(MachineNameParameter, SubDataSource.ToDBString(EnvironmentUtils.MachineName, 4000)),
-                this.DataSource.CreateParameter(MessageParameter, SubDataSource.ToDBString(info.Message + text, 0)),
+                this.DataSource.CreateParameter(MessageParameter, SubDataSource.ToDBString(info.Message + nameSuffix, 0)),
                 this.DataSource.CreateParameter(MessageTypeParameter, info.LogMessage),
                 this.DataSource.CreateParameter(ConnectionNameParameter, DBNull.Value),
                 this.DataSource.CreateParameter(ConnectionTypeNameParameter, DBNull.Value),
@@ -990,15 +990,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 var dbtransaction = dbconnection.BeginTransaction();
                 try
                 {
-                    var list = new List<IDbDataParameter>();
-                    var text = DeleteHistorySql;
+                    var parameters = new List<IDbDataParameter>();
+                    var sql = DeleteHistorySql;
                     var separator = WhereClause;
                     // With no filter at all, everything is purged through DeleteAllHistorySql. The
                     // built statement is still limited by HistoryFilterPredicate.
                     if (connectionID == null && historyID == null && modifiedDate == null)
                     {
-                        text += separator;
-                        text += HistoryFilterPredicate;
+                        sql += separator;
+                        sql += HistoryFilterPredicate;
                         separator = AndSeparator;
                         // A failure of the purge-all step is logged and skipped, and the method
                         // goes on to the cleanup and the built delete.
@@ -1014,19 +1014,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     if (connectionID != null)
                     {
-                        text += separator;
-                        text += ConnectionIdPredicate;
+                        sql += separator;
+                        sql += ConnectionIdPredicate;
                         separator = AndSeparator;
                         // The parameters are added in the same order as their predicates are
                         // appended to the text.
-                        list.Add(this.DataSource.CreateParameter(ConnectionIdParameter, connectionID.Value));
+                        parameters.Add(this.DataSource.CreateParameter(ConnectionIdParameter, connectionID.Value));
                     }
 
                     if (historyID != null)
                     {
-                        text += separator;
-                        text += HistoryIdPredicate;
-                        list.Add(this.DataSource.CreateParameter(IdParameter, historyID.Value));
+                        sql += separator;
+                        sql += HistoryIdPredicate;
+                        parameters.Add(this.DataSource.CreateParameter(IdParameter, historyID.Value));
                     }
 
                     if (modifiedDate != null)
@@ -1036,8 +1036,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // step.
                         if (connectionID == null)
                         {
-                            text += separator;
-                            text += HistoryFilterPredicate;
+                            sql += separator;
+                            sql += HistoryFilterPredicate;
                             separator = AndSeparator;
                             try
                             {
@@ -1049,9 +1049,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                             }
                         }
 
-                        text += separator;
-                        text += ModifiedDatePredicate;
-                        list.Add(this.DataSource.CreateParameter(DateParameter, modifiedDate.Value));
+                        sql += separator;
+                        sql += ModifiedDatePredicate;
+                        parameters.Add(this.DataSource.CreateParameter(DateParameter, modifiedDate.Value));
                     }
 
                     try
@@ -1059,7 +1059,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         // The cleanup runs before the filtered delete, and both share the
                         // transaction, which is committed only after both succeed.
                         this.DataSource.ExecuteNonQuery(HistoryCleanupSql, dbtransaction, null, -1);
-                        this.DataSource.ExecuteNonQuery(text, dbtransaction, list.ToArray(), -1);
+                        this.DataSource.ExecuteNonQuery(sql, dbtransaction, parameters.ToArray(), -1);
                         dbtransaction.Commit();
                         return true;
                     }

@@ -1095,10 +1095,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 // Every entry that matches the serial is removed, not just the first one, so
                 // duplicates left from earlier saves are cleared together.
-                var list = serialList.Where(s => s.Serial == item.Serial).ToList();
-                if (list.Exists(s => s.Serial == item.Serial))
+                var matches = serialList.Where(s => s.Serial == item.Serial).ToList();
+                if (matches.Exists(s => s.Serial == item.Serial))
                 {
-                    list.ForEach(s => { needsUpdate = true; serialList.Remove(s); });
+                    matches.ForEach(s => { needsUpdate = true; serialList.Remove(s); });
                 }
             }
 

@@ -171,28 +171,28 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool DeleteConnection(Connection connection)
         {
-            List<Connection> list;
+            List<Connection> connections;
 
             if (IsInBatch)
             {
-                list = BatchConnections;
+                connections = BatchConnections;
             }
             else
             {
-                list = new List<Connection>();
-                var connections = GetConnections();
+                connections = new List<Connection>();
+                var existingConnections = GetConnections();
 
-                if (!ArrayUtils.IsNullOrEmpty(connections))
+                if (!ArrayUtils.IsNullOrEmpty(existingConnections))
                 {
-                    list.AddRange(connections);
+                    connections.AddRange(existingConnections);
                 }
             }
 
-            BaseConnectionDataSource.DoRemove(list, connection);
+            BaseConnectionDataSource.DoRemove(connections, connection);
 
             // Inside a batch SaveData returns true without writing, so the removal only reaches
             // the file at EndBatch.
-            return SaveData(list);
+            return SaveData(connections);
         }
 
         public override void EndBatch()
@@ -334,7 +334,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         public override bool MigrateStandardEdition()
         {
-            var flag = false;
+            var migrated = false;
 
             string fileName = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileName));
             string fileToWrite = Path.GetFullPath(VariableManager.ExpandEnvironmentVariables(FileUtils.Combine(ScopedStorageHelper.ApplicationDataUserFolder, Path.GetFileName(fileName))));
@@ -353,15 +353,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                 FileName = fileToWrite;
 
-                flag = true;
+                migrated = true;
             }
             catch (Exception exception)
             {
                 LogManager.LogSilentError(exception, true);
-                flag = false;
+                migrated = false;
             }
 
-            return flag;
+            return migrated;
         }
 
         public override Nullable<bool> RestoreConnections(Connection[] connections)
@@ -524,16 +524,16 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 connections.Add(connection);
             }
 
-            var flag = SaveData(connections);
+            var saved = SaveData(connections);
 
             // Returns false for a new entry, true for a replaced one, and null when the save
             // failed.
-            if (!removed && flag)
+            if (!removed && saved)
             {
                 return (new Nullable<bool>(false));
             }
 
-            if (removed && flag)
+            if (removed && saved)
             {
                 return (new Nullable<bool>(true));
             }
@@ -564,9 +564,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         {
             IsReadOnly = true;
 
-            string text = Path.GetExtension(FullFileName);
+            string extension = Path.GetExtension(FullFileName);
             
-            switch (text)
+            switch (extension)
             {
                 case ".rtsz":
                     {
