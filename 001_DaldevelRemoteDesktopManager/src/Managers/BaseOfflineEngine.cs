@@ -938,9 +938,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 try
                 {
-                    using (var stopwatch2 = DebugStopwatchManager.Create($"{nameof(this.LoadConnectionsFromFileWithoutHooks)}.${nameof(this.DoLoadConnectionsFromFileWithoutHooks)}", stopwatch))
+                    using (var innerStopwatch = DebugStopwatchManager.Create($"{nameof(this.LoadConnectionsFromFileWithoutHooks)}.${nameof(this.DoLoadConnectionsFromFileWithoutHooks)}", stopwatch))
                     {
-                        return this.DoLoadConnectionsFromFileWithoutHooks(stopwatch2);
+                        return this.DoLoadConnectionsFromFileWithoutHooks(innerStopwatch);
                     }
                 }
                 catch (Exception ex)

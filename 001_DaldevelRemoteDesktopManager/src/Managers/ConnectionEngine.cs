@@ -336,7 +336,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			get
 			{
-				List<Connection> list = new List<Connection>();
+				List<Connection> vpnSessions = new List<Connection>();
 				foreach (Connection connection in this.InternalConnectionList.List)
 				{
 					if (connection.SharedTemplate || connection.ConnectionType == ConnectionType.SSH)
@@ -350,12 +350,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						continue;
 					}
 					Connection vpnSession = this.FindConnection(connection.VPN.ExistingSessionID);
-					if (vpnSession != null && list.IndexOf(vpnSession) < 0)
+					if (vpnSession != null && vpnSessions.IndexOf(vpnSession) < 0)
 					{
-						list.Add(vpnSession);
+						vpnSessions.Add(vpnSession);
 					}
 				}
-				return list.ToArray();
+				return vpnSessions.ToArray();
 			}
 		}
 
@@ -1014,10 +1014,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				while (enumerator.MoveNext())
 				{
-					Connection t2 = enumerator.Current;
-					t2.RepositoryID = this.DataSource.RepositoryID;
-					t2.IsPrivate = true;
-					Connection[] children = t2.Children;
+					Connection connection = enumerator.Current;
+					connection.RepositoryID = this.DataSource.RepositoryID;
+					connection.IsPrivate = true;
+					Connection[] children = connection.Children;
 					if (children != null)
 					{
 						(from t in children
@@ -1072,10 +1072,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						Connection[] children = connection.Children;
 						for (int i = 0; i < children.Length; i++)
 						{
-							Connection connection2 = children[i];
-							if (connection2 != null && connection2.ID == connectionId)
+							Connection child = children[i];
+							if (child != null && child.ID == connectionId)
 							{
-								return connection2;
+								return child;
 							}
 						}
 					}
@@ -1085,10 +1085,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				if (PrivateConnectionManager.IsSupported(this.DataSource) && !this.DataSource.PrivateVaultMode)
 				{
 					ConnectionEngine privateVaultEngineFromDataSource = EngineCurrencyManager.GetPrivateVaultEngineFromDataSource(this.DataSource);
-					Connection result2 = (privateVaultEngineFromDataSource != null) ? privateVaultEngineFromDataSource.FindConnection(connectionId, groupMain) : null;
-					if (result2 != null)
+					Connection privateVaultConnection = (privateVaultEngineFromDataSource != null) ? privateVaultEngineFromDataSource.FindConnection(connectionId, groupMain) : null;
+					if (privateVaultConnection != null)
 					{
-						return result2;
+						return privateVaultConnection;
 					}
 				}
 				// Entries opened through auto-open links are the last place searched.
@@ -1112,10 +1112,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						Connection[] children = linkedConnection.Children;
 						for (int j = 0; j < children.Length; j++)
 						{
-							Connection connection3 = children[j];
-							if (connection3 != null && connection3.ID == connectionId)
+							Connection child = children[j];
+							if (child != null && child.ID == connectionId)
 							{
-								return connection3;
+								return child;
 							}
 						}
 					}
@@ -1201,9 +1201,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				ConnectionEngine.SafeUpdateReference(this.GroupsDictionary, groupName, connection);
 				return connection;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				LogManager.LogDebug(ex2, false, true);
+				LogManager.LogDebug(ex, false, true);
 				return null;
 			}
 		}
@@ -1220,16 +1220,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				}
 				else
 				{
-					List<Connection> list = new List<Connection>();
+					List<Connection> groups = new List<Connection>();
 					for (int i = 0; i < connectionsCache.Length; i++)
 					{
 						Connection connection = connectionsCache[i];
 						if (connection != null && connection.ConnectionType == ConnectionType.Group && connection.GroupMain == groupName)
 						{
-							list.Add(connection);
+							groups.Add(connection);
 						}
 					}
-					result = list.ToArray();
+					result = groups.ToArray();
 				}
 			}
 			catch (Exception ex)
@@ -1360,46 +1360,46 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				return new LinkedConnectionInfo[0];
 			}
-			List<LinkedConnectionInfo> list = new List<LinkedConnectionInfo>();
+			List<LinkedConnectionInfo> linkedConnections = new List<LinkedConnectionInfo>();
 			// Private vault entries are checked before this engine's entries, so their links come
 			// first in the result.
 			Connection[] privateConnections = PrivateConnectionManager.Connections;
 			if (privateConnections != null)
 			{
-				foreach (Connection connection2 in privateConnections)
+				foreach (Connection privateConnection in privateConnections)
 				{
-					if (connection2 == null)
+					if (privateConnection == null)
 					{
 						continue;
 					}
-					ConnectionEngine.RetrieveLinkedConnection(connection, connection2, list);
-					if (connection2.Children != null)
+					ConnectionEngine.RetrieveLinkedConnection(connection, privateConnection, linkedConnections);
+					if (privateConnection.Children != null)
 					{
-						foreach (Connection child in connection2.Children)
+						foreach (Connection child in privateConnection.Children)
 						{
-							ConnectionEngine.RetrieveLinkedConnection(connection, child, list);
+							ConnectionEngine.RetrieveLinkedConnection(connection, child, linkedConnections);
 						}
 					}
 				}
 			}
-			foreach (Connection connection3 in this.Connections)
+			foreach (Connection engineConnection in this.Connections)
 			{
-				if (connection3 == null)
+				if (engineConnection == null)
 				{
 					continue;
 				}
-				ConnectionEngine.RetrieveLinkedConnection(connection, connection3, list);
-				if (connection3.Children != null)
+				ConnectionEngine.RetrieveLinkedConnection(connection, engineConnection, linkedConnections);
+				if (engineConnection.Children != null)
 				{
-					Connection[] children = connection3.Children;
+					Connection[] children = engineConnection.Children;
 					for (int i = 0; i < children.Length; i++)
 					{
-						Connection connection4 = children[i];
-						ConnectionEngine.RetrieveLinkedConnection(connection, connection4, list);
+						Connection child = children[i];
+						ConnectionEngine.RetrieveLinkedConnection(connection, child, linkedConnections);
 					}
 				}
 			}
-			return list.ToArray();
+			return linkedConnections.ToArray();
 		}
 
 		public Connection FindParent(Connection connection, bool followGroup = false)
@@ -1448,20 +1448,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				return currentGroup;
 			}
-			string[] array = currentGroup.Split(new string[]
+			string[] segments = currentGroup.Split(new string[]
 			{
 				"\\"
 			}, StringSplitOptions.RemoveEmptyEntries);
 			// A path with a single segment counts as top level and yields an empty parent, so
 			// deeper paths lose their last segment; for example "A\B\C\D" gives "A\B\C" and
 			// "A" gives "".
-			if (array.Length <= 1)
+			if (segments.Length <= 1)
 			{
 				return string.Empty;
 			}
-			List<string> list = new List<string>(array);
-			list.RemoveAt(list.Count - 1);
-			return StringUtils.Concat(list.ToArray(), "\\");
+			List<string> parentSegments = new List<string>(segments);
+			parentSegments.RemoveAt(parentSegments.Count - 1);
+			return StringUtils.Concat(parentSegments.ToArray(), "\\");
 		}
 
 		public Connection[] FindVPNLinkedConnections(Connection connection)
@@ -1481,41 +1481,41 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				return new Connection[0];
 			}
-			List<Connection> list = new List<Connection>();
+			List<Connection> groups = new List<Connection>();
 			// The root comes first, followed by the groups along the path and, when includeParent
 			// is set, the parent entry last.
 			if (this.HasRootConnection)
 			{
-				list.Add(this.RootConnection);
+				groups.Add(this.RootConnection);
 			}
-			Connection connection3 = null;
+			Connection parent = null;
 			string groupMain = string.Empty;
 			// With includeParent set, the parent's group is used when one exists; otherwise the
 			// entry's own group is used.
 			if (includeParent)
 			{
-				connection3 = this.FindConnectionParent(connection);
-				if (connection3 != null)
+				parent = this.FindConnectionParent(connection);
+				if (parent != null)
 				{
-					connection = connection3;
+					connection = parent;
 				}
 				groupMain = connection.GroupMain;
 			}
 			else if (connection.IsChild)
 			{
-				connection3 = this.FindConnectionParent(connection);
-				if (connection3 != null)
+				parent = this.FindConnectionParent(connection);
+				if (parent != null)
 				{
-					groupMain = connection3.GroupMain;
+					groupMain = parent.GroupMain;
 				}
 			}
-			Connection[] array = GroupConnectionManager.SplitInGroupConnections(this, groupMain, false, false);
-			list.AddRange(array);
-			if (connection3 != null & includeParent)
+			Connection[] pathGroups = GroupConnectionManager.SplitInGroupConnections(this, groupMain, false, false);
+			groups.AddRange(pathGroups);
+			if (parent != null & includeParent)
 			{
-				list.Add(connection3);
+				groups.Add(parent);
 			}
-			return list.ToArray();
+			return groups.ToArray();
 		}
 
 		public Connection[] GetSecureConnectionGroups()

@@ -254,19 +254,19 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // break falls through to the final return true.
                     case AllowOffline.Default:
 
-                        var list = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
+                        var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
 
-                        // The walk visits list[Length-1] down to list[0]. An empty list skips the
-                        // loop entirely.
-                        for (int i = list.Length - 1; i >= 0; i--)
+                        // The walk visits inheritedGroups from the last index down to 0. An empty
+                        // array skips the loop entirely.
+                        for (int i = inheritedGroups.Length - 1; i >= 0; i--)
                         {
-                            Connection cur = list[i];
+                            Connection cur = inheritedGroups[i];
 
                             if (cur != null)
                             {
-                                AllowOffline a = cur.Security.AllowOffline;
+                                AllowOffline allowOffline = cur.Security.AllowOffline;
 
-                                switch (a)
+                                switch (allowOffline)
                                 {
                                     case AllowOffline.Allow:
                                         return true;
@@ -312,11 +312,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     case CheckOutMode.Default:
 
-                        var list = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
+                        var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
 
-                        for (int i = list.Length - 1; i >= 0; i--)
+                        for (int i = inheritedGroups.Length - 1; i >= 0; i--)
                         {
-                            Connection cur = list[i];
+                            Connection cur = inheritedGroups[i];
 
                             if (cur != null)
                             {
@@ -412,11 +412,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     case CheckOutCommentMode.Default:
 
-                        var list = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
+                        var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
 
-                        for (int i = list.Length - 1; i >= 0; i--)
+                        for (int i = inheritedGroups.Length - 1; i >= 0; i--)
                         {
-                            Connection cur = list[i];
+                            Connection cur = inheritedGroups[i];
 
                             if (cur != null)
                             {
@@ -585,11 +585,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     case CheckOutMode.Default:
 
-                        var list = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
+                        var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
 
-                        for (int i = list.Length - 1; i >= 0; i--)
+                        for (int i = inheritedGroups.Length - 1; i >= 0; i--)
                         {
-                            Connection cur = list[i];
+                            Connection cur = inheritedGroups[i];
 
                             if (cur != null)
                             {
@@ -639,11 +639,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     case CheckOutMode.Default:
 
-                        var list = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
+                        var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
 
-                        for (int i = list.Length - 1; i >= 0; i--)
+                        for (int i = inheritedGroups.Length - 1; i >= 0; i--)
                         {
-                            Connection cur = list[i];
+                            Connection cur = inheritedGroups[i];
 
                             if (cur != null)
                             {
@@ -1064,11 +1064,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     case CheckOutMode.Default:
 
-                        var list = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
+                        var inheritedGroups = GroupConnectionTypeManager.GetInheritedGroups(connection, true);
 
-                        for (int i = list.Length - 1; i >= 0; i--)
+                        for (int i = inheritedGroups.Length - 1; i >= 0; i--)
                         {
-                            Connection cur = list[i];
+                            Connection cur = inheritedGroups[i];
 
                             if (cur != null)
                             {

@@ -89,16 +89,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// Serializes the whole connection list to text so connection types can be read
 				// from the DataType attribute, including nested ones the flat list might not
 				// expose.
-				string s = SerializationManager.SaveObjectToString(ConnectionEngine.Connections);
+				string serializedConnections = SerializationManager.SaveObjectToString(ConnectionEngine.Connections);
 				// The lookbehind makes each match the type name alone, not the prefix; \w stops at
 				// the first non-word character, so a name like "RDPConfigured" is captured whole
 				// but nothing after it.
-				List<string> list = (from Match match in new Regex("(?<=<Connection DataType=\"Daldevel.RemoteDesktopManager.Business.Connections.)\\w{1,}").Matches(s)
+				List<string> typeNames = (from Match match in new Regex("(?<=<Connection DataType=\"Daldevel.RemoteDesktopManager.Business.Connections.)\\w{1,}").Matches(serializedConnections)
 					select match.Value).ToList();
 
 				// Sorted by count, highest first, with ties ordered by name so the result is
 				// stable between calls.
-				Variables = (from item in (from m in list
+				Variables = (from item in (from m in typeNames
 					group m by m).Select(m => new ConnectionEngineStats.Items
 					{
 						Name = m.Key,
@@ -142,10 +142,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				// Works on a snapshot so changes to the list during the loop do not affect the
 				// iteration.
-				Connection[] array = ConnectionEngine.InternalConnectionList.ToArray();
-				for (int i = 0; i < array.Length; i++)
+				Connection[] snapshot = ConnectionEngine.InternalConnectionList.ToArray();
+				for (int i = 0; i < snapshot.Length; i++)
 				{
-					Connection connection = array[i];
+					Connection connection = snapshot[i];
 					if (connection != null)
 					{
 						// Children are counted for every entry, whatever its type.

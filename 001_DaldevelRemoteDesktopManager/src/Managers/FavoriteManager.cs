@@ -84,10 +84,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             var connections = new List<Connection>();
             
-            var list = UIService.ListConnection;
-            for (var i = 0; i < list.Length; i += 1)
+            var candidates = UIService.ListConnection;
+            for (var i = 0; i < candidates.Length; i += 1)
             {
-                var con = list[i];
+                var con = candidates[i];
                 if (!IsFavorite(con, favoriteUI))
                 {
                     continue;
@@ -102,10 +102,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 connections.Add(con);
             }
 
-            list = PrivateConnectionManager.Connections;
-            for (var i = 0; i < list.Length; i += 1)
+            candidates = PrivateConnectionManager.Connections;
+            for (var i = 0; i < candidates.Length; i += 1)
             {
-                var con = list[i];
+                var con = candidates[i];
                 // From the private vault, shortcuts are kept only at their root, so each one is
                 // listed once.
                 if (con.IsShortcut && !con.IsShortcutRoot)

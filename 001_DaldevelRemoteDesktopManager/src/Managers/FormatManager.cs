@@ -67,8 +67,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 unit++;
             }
 
-            var text = (rounded ? Math.Round(value).ToString(CultureInfo.CurrentCulture) : value.ToString("0.##", CultureInfo.CurrentCulture)) + " " + SizeUnits[unit];
-            return showBytes && unit > 0 ? $"{text} ({bytes} {SizeUnits[0]})" : text;
+            var formatted = (rounded ? Math.Round(value).ToString(CultureInfo.CurrentCulture) : value.ToString("0.##", CultureInfo.CurrentCulture)) + " " + SizeUnits[unit];
+            return showBytes && unit > 0 ? $"{formatted} ({bytes} {SizeUnits[0]})" : formatted;
         }
     }
 }

@@ -978,7 +978,7 @@ using Daldevel.Utils;
             var strip = groupParts[groupParts.Length - 1];
             // Segment zero is the root of the selected path and is used to match connections that
             // belong under it.
-            var strip2 = groupParts[0];
+            var rootSegment = groupParts[0];
 
             if (!hasLeadingGroupComma)
             {
@@ -998,7 +998,7 @@ using Daldevel.Utils;
 
                 // Only connections whose main group starts with the same top-level segment as the
                 // trimmed group are rewritten; others keep their group as is.
-                if (con.GroupMain.Split(GroupConnection.GroupSeparator[0])[0] != strip2)
+                if (con.GroupMain.Split(GroupConnection.GroupSeparator[0])[0] != rootSegment)
                 {
                     continue;
                 }
@@ -1036,7 +1036,7 @@ using Daldevel.Utils;
                 return new Connection[] { };
             }
 
-            var list = connections.ToList();
+            var remaining = connections.ToList();
 
             // The outer loop stops one short of the end and the inner loop starts at 1, so pairs
             // are compared in both orders; whenever one folder path is a prefix of another, the
@@ -1047,7 +1047,7 @@ using Daldevel.Utils;
 
                 if (con.ConnectionType != ConnectionType.Group)
                 {
-                    list.Remove(con);
+                    remaining.Remove(con);
                     continue;
                 }
 
@@ -1057,7 +1057,7 @@ using Daldevel.Utils;
 
                     if (connection.ConnectionType != ConnectionType.Group)
                     {
-                        list.Remove(connection);
+                        remaining.Remove(connection);
                         continue;
                     }
 
@@ -1070,16 +1070,16 @@ using Daldevel.Utils;
                     // Equal lengths remove nothing, so the same folder listed twice stays twice.
                     if (con.GroupMain.Length > connection.GroupMain.Length)
                     {
-                        list.Remove(con);
+                        remaining.Remove(con);
                     }
                     else if (connection.GroupMain.Length > con.GroupMain.Length)
                     {
-                        list.Remove(connection);
+                        remaining.Remove(connection);
                     }
                 }
             }
 
-            return list.ToArray();
+            return remaining.ToArray();
         }
 
         private static void AddGroup(string groupFull, Hashtable tempGroupsMap, Hashtable uniqueGroups, List<Connection> result)

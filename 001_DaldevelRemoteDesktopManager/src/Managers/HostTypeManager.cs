@@ -114,13 +114,13 @@ public static class HostTypeManager
         
         if (connection.HostDetails.PromptForHost)
         {
-	        var text = UIService.ShowTextFieldDialog(Properties.UIResources.FrmEnterHostName_WizardTitle, string.Empty, Properties.UIResources.lblHost, null, false, null);
-	        if (string.IsNullOrEmpty(text))
+	        var host = UIService.ShowTextFieldDialog(Properties.UIResources.FrmEnterHostName_WizardTitle, string.Empty, Properties.UIResources.lblHost, null, false, null);
+	        if (string.IsNullOrEmpty(host))
 	        {
 		        return null;
 	        }
 
-	        connection.Host = text;
+	        connection.Host = host;
         }
 
         if (connection.HostDetails.TemplateIDList.Length == 0)
@@ -130,10 +130,10 @@ public static class HostTypeManager
 
         // A single template ID goes through macro resolution; several IDs go through the default
         // filter.
-        var connection2 = (connection.HostDetails.TemplateIDList.Length == 1) ? 
+        var template = (connection.HostDetails.TemplateIDList.Length == 1) ? 
                           ConnectionGuidMacroManager.ResolveMacroGuid(connection.HostDetails.TemplateIDList[0].ToString()) : 
                           ConnectionGuidMacroManager.FindConnection(connection.HostDetails.TemplateIDList, ConnectionGuidMacroManager.DefaultFilter);
-        if (connection2 == null)
+        if (template == null)
         {
 	        UIService.ShowErrorMessage(Properties.MsgResources.UnableToFindTheTemplatePleaseCheckYourSettings, null, null);
 	        return null;
@@ -141,9 +141,9 @@ public static class HostTypeManager
 
         // The merge writes into a shallow clone of the template, leaving the template entry itself
         // unchanged.
-        var connection3 = connection2.Clone(false, false);
-        ConnectionGuidMacroManager.MergeTemplate(connection3, connection, !connection.HostDetails.UseTemplateHost, !connection.HostDetails.UseTemplateCredentials, !connection.HostDetails.UseTemplateCredentials, !connection.HostDetails.UseTemplateCredentials, false, true, false, !connection.HostDetails.UseTemplateInformation, false);
-        return connection3;
+        var merged = template.Clone(false, false);
+        ConnectionGuidMacroManager.MergeTemplate(merged, connection, !connection.HostDetails.UseTemplateHost, !connection.HostDetails.UseTemplateCredentials, !connection.HostDetails.UseTemplateCredentials, !connection.HostDetails.UseTemplateCredentials, false, true, false, !connection.HostDetails.UseTemplateInformation, false);
+        return merged;
     }
 
     /// <summary>
@@ -158,9 +158,9 @@ public static class HostTypeManager
 	    }
 
 		var groups = GroupConnectionTypeManager.GetInheritedGroups(entry, true);
-		for (int num = groups.Length - 1; num > -1; num--)
+		for (int i = groups.Length - 1; i > -1; i--)
 		{
-			Connection connection = groups[num];
+			Connection connection = groups[i];
 			if (connection == null || connection.HostSourceMode == HostSourceMode.InheritParent)
 			{
 				continue;

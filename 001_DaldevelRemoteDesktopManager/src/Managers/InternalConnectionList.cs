@@ -11,7 +11,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private readonly object groupsLock = new object();
         private readonly object parentsLock = new object();
 
-        private Connection[] array;
+        private Connection[] cachedArray;
         private Dictionary<string, Connection> groups;
 
         private bool isSorted;
@@ -80,7 +80,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
 
                 isSorted = false;
-                array = null;
+                cachedArray = null;
                 if (groups != null)
                 {
                     groups.Clear();
@@ -227,7 +227,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // Sorting only reorders entries, so caches keyed by path or child ID stay valid;
                 // only the snapshot array is dropped so ToArray reflects the new order.
                 isSorted = true;
-                array = null;
+                cachedArray = null;
             }
             catch (Exception ex)
             {
@@ -242,7 +242,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public Connection[] ToArray()
         {
             // The snapshot is reused until the next change or sort, so callers share one array.
-            return array ?? (array = List.ToArray());
+            return cachedArray ?? (cachedArray = List.ToArray());
         }
 
         private void Sort()

@@ -470,13 +470,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             switch (jumpMessage.Type)
             {
                 case JumpMessageType.LogInfo:
-                    var item2 = jumpMessage.LogInfo;
-                    switch (item2.JumpLogType)
+                    var logInfo = jumpMessage.LogInfo;
+                    switch (logInfo.JumpLogType)
                     {
                         case JumpLogType.ConnectionOpened:
                             LogManager.LogDebug(string.Format(RDM.Resources.Legacy.AgentJumpConnectionOpenedLogReceived, channelName), DebugLevel.Debug);
 
-                            LogManager.LogConnectionOpened(LogConnectionOpenedInfo.FromJumpMessageLogInformation(item2), true);
+                            LogManager.LogConnectionOpened(LogConnectionOpenedInfo.FromJumpMessageLogInformation(logInfo), true);
                             break;
 
                         case JumpLogType.ConnectionClosed:
@@ -484,9 +484,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                             // The watcher is looked up before the closed log is written. It is
                             // then marked closed only if it is a jumped connection.
-                            var closedConnectionWatcher = OpenedConnectionService.Find(item2.ConnectionID);
+                            var closedConnectionWatcher = OpenedConnectionService.Find(logInfo.ConnectionID);
 
-                            LogManager.LogConnectionClosed(LogConnectionClosedInfo.FromJumpMessageLogInformation(item2), true);
+                            LogManager.LogConnectionClosed(LogConnectionClosedInfo.FromJumpMessageLogInformation(logInfo), true);
 
                             if (closedConnectionWatcher == null)
                             {

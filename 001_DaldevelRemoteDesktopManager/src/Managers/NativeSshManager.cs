@@ -959,30 +959,30 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     break;
 
                 case CredentialSourceMode.MyPersonalCredential:
-                    var clone2 = connection.Clone(false, false);
-                    clone2.ConnectionType = ConnectionType.Credential;
-                    clone2.ConnectionSubType = null;
-                    clone2.CredentialDynamicDescription = modeSshGateway.CredentialDynamicDescription;
-                    clone2.CredentialDynamicValue = modeSshGateway.CredentialDynamicValue;
+                    var personalCredentialClone = connection.Clone(false, false);
+                    personalCredentialClone.ConnectionType = ConnectionType.Credential;
+                    personalCredentialClone.ConnectionSubType = null;
+                    personalCredentialClone.CredentialDynamicDescription = modeSshGateway.CredentialDynamicDescription;
+                    personalCredentialClone.CredentialDynamicValue = modeSshGateway.CredentialDynamicValue;
                     // A personal credential is referenced through PersonalConnectionID, with the
                     // regular credential ID set to the empty GUID.
-                    clone2.CredentialConnectionID = GenericConsts.EmptyGuid;
-                    clone2.PersonalConnectionID = modeSshGateway.CredentialConnectionID;
-                    clone2.CredentialConnectionGroup = modeSshGateway.CredentialConnectionGroup;
-                    CredentialTypeManager.PrepareCredentials(clone2, GenericConsts.EmptyGuid, CredentialRepositoryDestination.Ignore);
-                    resultSSHGateway.UserName = clone2.HostUserName;
-                    resultSSHGateway.Password = clone2.HostPassword;
+                    personalCredentialClone.CredentialConnectionID = GenericConsts.EmptyGuid;
+                    personalCredentialClone.PersonalConnectionID = modeSshGateway.CredentialConnectionID;
+                    personalCredentialClone.CredentialConnectionGroup = modeSshGateway.CredentialConnectionGroup;
+                    CredentialTypeManager.PrepareCredentials(personalCredentialClone, GenericConsts.EmptyGuid, CredentialRepositoryDestination.Ignore);
+                    resultSSHGateway.UserName = personalCredentialClone.HostUserName;
+                    resultSSHGateway.Password = personalCredentialClone.HostPassword;
                     break;
 
                 case CredentialSourceMode.MyPrivateVaultCredentialAccount:
                     
-                    var clone3 = connection.Clone(false, false);
-                    clone3.ConnectionType = ConnectionType.Credential;
-                    clone3.ConnectionSubType = null;
-                    clone3.CredentialPrivateVaultSearchString = modeSshGateway.PrivateVaultSearchString;
-                    CredentialTypeManager.PrepareCredentials(clone3, GenericConsts.EmptyGuid, CredentialRepositoryDestination.Ignore, modeSshGateway.PrivateVaultSearchString);
-                    resultSSHGateway.UserName = clone3.HostUserName;
-                    resultSSHGateway.Password = clone3.HostPassword;
+                    var privateVaultClone = connection.Clone(false, false);
+                    privateVaultClone.ConnectionType = ConnectionType.Credential;
+                    privateVaultClone.ConnectionSubType = null;
+                    privateVaultClone.CredentialPrivateVaultSearchString = modeSshGateway.PrivateVaultSearchString;
+                    CredentialTypeManager.PrepareCredentials(privateVaultClone, GenericConsts.EmptyGuid, CredentialRepositoryDestination.Ignore, modeSshGateway.PrivateVaultSearchString);
+                    resultSSHGateway.UserName = privateVaultClone.HostUserName;
+                    resultSSHGateway.Password = privateVaultClone.HostPassword;
 
                     break;
             }

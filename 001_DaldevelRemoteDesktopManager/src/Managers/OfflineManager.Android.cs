@@ -140,18 +140,18 @@ public static partial class OfflineManager
         {
             // A failure in one data source is logged and its offline data discarded, then the loop
             // moves on to the next ID.
-            foreach (string text in offlineDataSourceIDs)
+            foreach (string dataSourceId in offlineDataSourceIDs)
             {
                 try
                 {
-                    ProcessOfflineDataSource(text);
+                    ProcessOfflineDataSource(dataSourceId);
                 }
                 catch (Exception exception)
                 {
                     LogManager.LogDebug(exception, false, true);
-                    LogManager.LogDebug(string.Format("Offline data could not be processed for data source {0}", text),
+                    LogManager.LogDebug(string.Format("Offline data could not be processed for data source {0}", dataSourceId),
                         DebugLevel.Warning, false);
-                    DiscardOfflineData(text);
+                    DiscardOfflineData(dataSourceId);
                 }
             }
         }

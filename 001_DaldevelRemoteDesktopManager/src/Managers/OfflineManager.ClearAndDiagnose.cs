@@ -355,12 +355,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             using var _ =DebugStopwatchManager.Create("OfflineManager.GetOfflineEdits");
 
-            ConnectionEngine engine2 = null;
+            ConnectionEngine privateEngine = null;
             // In private-vault mode, edits are gathered from the parent, and the vault given here
             // becomes the private engine.
             if (engine.DataSource.PrivateVaultMode)
             {
-                engine2 = engine;
+                privateEngine = engine;
                 engine = engine.DataSource.PrivateVaultParentDataSource.Engine;
             }
 
@@ -374,13 +374,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
     	        o.DataSource = engine.DataSourceName;
             });
 
-            if (engine2 == null)
-                engine2 = PrivateConnectionManager.GetPrivateDataSource(engine.DataSource)?.Engine;
+            if (privateEngine == null)
+                privateEngine = PrivateConnectionManager.GetPrivateDataSource(engine.DataSource)?.Engine;
 
-            if (engine2 == null)
+            if (privateEngine == null)
                 return changes;
 
-            List<OfflineChange> privateChanges = engine2.DataSource.OfflineEngine.GetOfflineEdits();
+            List<OfflineChange> privateChanges = privateEngine.DataSource.OfflineEngine.GetOfflineEdits();
 
             // A private vault without edits returns the parent list as is.
             if (ArrayUtils.IsNullOrEmpty(privateChanges))
@@ -389,7 +389,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             privateChanges.ForEach(o =>
             {
                 o.PrivateVaultMode = true;
-                o.DataSource = engine2.DataSourceName;
+                o.DataSource = privateEngine.DataSourceName;
             });
 
             changes.AddRange(privateChanges);

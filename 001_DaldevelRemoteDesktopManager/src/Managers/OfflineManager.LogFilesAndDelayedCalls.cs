@@ -70,7 +70,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             return false;
         }
 
-        private static void OfflineThreadRoutine(object obj)
+        private static void OfflineThreadRoutine(object state)
         {
             bool running = true;
             // The loop restarts the routine after any exception, so one failing batch does not end
@@ -81,7 +81,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     // Lowest priority keeps background syncing from competing with the UI thread.
                     Thread.CurrentThread.Priority = ThreadPriority.Lowest;
-                    CallWithDelayRoutine(obj as BlockingQueue<CallWithDelayItem>);
+                    CallWithDelayRoutine(state as BlockingQueue<CallWithDelayItem>);
                     running = false;
                 }
                 catch (System.Exception e)

@@ -26,13 +26,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 OfflineStats stats = engine.OfflineEngine.Stats;
                 // Group-database entries are left out, so DocumentCount counts plain documents
                 // only.
-                Connection[] array = engine.Documents.Where((Connection x) => !IsGroupDatabase(x)).ToArray();
+                Connection[] documents = engine.Documents.Where((Connection x) => !IsGroupDatabase(x)).ToArray();
                 // Stats are reset before AddOfflineDocument accumulates into them, so counts do
                 // not carry over between runs.
                 stats.ResetDocuments();
-                stats.DocumentCount = array.Length;
+                stats.DocumentCount = documents.Length;
                 List<Connection> documentsToMerge = new List<Connection>();
-                array.ForEach(delegate (Connection x)
+                documents.ForEach(delegate (Connection x)
                 {
                     AddOfflineDocument(engine, stats, documentsToMerge, x);
                 });
@@ -157,13 +157,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     UserEntity user = rollback.Engine.DataSource.Security.GetUser();
                     // The user is fetched again by ID so the comparison uses the online overrides
                     // rather than the cached user.
-                    UserEntity user2 = rollback.Engine.DataSource.Security.GetUser(user.UserSecurity.ID);
-                    System.String str = (user2 == null) ? null : user2.UserAccount.ConnectionOverrides;
+                    UserEntity onlineUser = rollback.Engine.DataSource.Security.GetUser(user.UserSecurity.ID);
+                    System.String onlineOverrides = (onlineUser == null) ? null : onlineUser.UserAccount.ConnectionOverrides;
                     // An empty online overrides string leaves the hash null, and it is compared to
                     // the original as it stands.
-                    if (!String.IsNullOrEmpty(str))
+                    if (!String.IsNullOrEmpty(onlineOverrides))
                     {
-                        currentOverridesHashString = StringUtils.GetHashCode32(str).ToString();
+                        currentOverridesHashString = StringUtils.GetHashCode32(onlineOverrides).ToString();
                     }
                     Boolean overrideUserOverride = true;
                     if (!CompareCacheID(currentOverridesHashString, rollback.UserOverridesHashOriginal))
@@ -173,7 +173,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                     // Whichever side wins is kept in TemporaryConnectionOverride before the store
                     // and data source are updated.
-                    OfflineSyncState.TemporaryConnectionOverride = overrideUserOverride ? rollback.UserOverrides : str;
+                    OfflineSyncState.TemporaryConnectionOverride = overrideUserOverride ? rollback.UserOverrides : onlineOverrides;
 
                     if (overrideUserOverride)
                     {
@@ -186,7 +186,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     }
                     else
                     {
-                        offlineEngine.SetOfflineSecurityInfo(str, currentOverridesHashString, currentOverridesHashString);
+                        offlineEngine.SetOfflineSecurityInfo(onlineOverrides, currentOverridesHashString, currentOverridesHashString);
                     }
                 }
             }

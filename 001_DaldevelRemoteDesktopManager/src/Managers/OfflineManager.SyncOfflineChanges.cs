@@ -137,21 +137,21 @@ namespace Daldevel.RemoteDesktopManager.Managers
 								// only.
 								if (blame.Offline.ConnectionType == ConnectionType.TemplateGroup)
 								{
-									Connection template2 = (from blame1 in cachedConnections
-															where blame1.IsTemplate
-															where blame1.IsPrivate == false
-															select blame1).FirstOrDefault((Connection x) => x.Name == blame.Offline.Name);
-									if (template2 == null)
+									Connection template = (from candidate in cachedConnections
+															where candidate.IsTemplate
+															where candidate.IsPrivate == false
+															select candidate).FirstOrDefault((Connection x) => x.Name == blame.Offline.Name);
+									if (template == null)
 									{
 										return;
 									}
-									template2.Name = blame.Offline.Name;
-									template2.MetaInformation.MAC = blame.Offline.MetaInformation.MAC;
-									template2.IsPrivate = true;
+									template.Name = blame.Offline.Name;
+									template.MetaInformation.MAC = blame.Offline.MetaInformation.MAC;
+									template.IsPrivate = true;
 									if (blame.Offline.OfflineAction != OfflineAction.Delete)
 									{
-										template2.CredentialInheritedMode = CredentialInheritedMode.NoInherited;
-										template2.IsPrivate = false;
+										template.CredentialInheritedMode = CredentialInheritedMode.NoInherited;
+										template.IsPrivate = false;
 									}
 									offlineRollback.AddChange(blame.Offline.Clone(true, true));
 									return;
@@ -323,10 +323,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				});
 				return true;
 			}
-			catch (Exception exception2)
+			catch (Exception exception)
 			{
 				// Only a user cancel clears the offline state; all exceptions are rethrown.
-				if (!ExceptionUtils.IsException<UserCancelConnectionException>(exception2, new string[0]))
+				if (!ExceptionUtils.IsException<UserCancelConnectionException>(exception, new string[0]))
 				{
 					throw;
 				}

@@ -215,11 +215,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			lock (_syncRoot)
 			{
 				CompoundFile compoundFile = this.OpenFileInternal(FileOpenMode.Write);
-				CFStorage connectionStorage2 = GetStorage(Connection, compoundFile.RootStorage);
-				CFStorage keyStorage2 = GetStorage(Key, compoundFile.RootStorage);
+				CFStorage connectionStorage = GetStorage(Connection, compoundFile.RootStorage);
+				CFStorage keyStorage = GetStorage(Key, compoundFile.RootStorage);
 
 				compoundFile.Commit();
-				connections.ForEach(connection => this.AddOrUpdateInternal(connection, new OfflineAction?(connection.OfflineAction), null, connectionStorage2, keyStorage2));
+				connections.ForEach(connection => this.AddOrUpdateInternal(connection, new OfflineAction?(connection.OfflineAction), null, connectionStorage, keyStorage));
 			}
 		}
 
@@ -461,16 +461,16 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static CFStorage GetStorage(String name, CFStorage parentStorage)
 		{
-			if (!parentStorage.TryGetStorage(name, out var name2))
+			if (!parentStorage.TryGetStorage(name, out var existing))
 				return parentStorage.AddStorage(name);
-			return name2;
+			return existing;
 		}
 
 		private static CFStream GetDataStream(String name, CFStorage storage)
 		{
-			if (!storage.TryGetStream(name, out var name2))
+			if (!storage.TryGetStream(name, out var existing))
 				return storage.AddStream(name);
-			return name2;
+			return existing;
 		}
 
 		/// <summary>
@@ -528,9 +528,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			lock (_syncRoot)
 			{
-				String text = OfflineFileName;
+				String fileName = OfflineFileName;
 
-				if (_currentFile != null && text == _currentFileName && (_currentFileOpenMode == mode || mode == FileOpenMode.Automatic))
+				if (_currentFile != null && fileName == _currentFileName && (_currentFileOpenMode == mode || mode == FileOpenMode.Automatic))
 				{
 					return _currentFile;
 				}
@@ -538,7 +538,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// A handle for another path or a conflicting explicit mode is closed first, and
 				// the cached password is dropped with it so it is reloaded from the newly opened
 				// file.
-				if (_currentFile != null && (text != _currentFileName || (_currentFileOpenMode != mode && mode != FileOpenMode.Automatic)))
+				if (_currentFile != null && (fileName != _currentFileName || (_currentFileOpenMode != mode && mode != FileOpenMode.Automatic)))
 				{
 					_currentFile.Close();
 					_currentFile = null;
@@ -550,15 +550,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// recreates it empty.
 				while (true)
 				{
-					_currentFileName = text;
+					_currentFileName = fileName;
 					_currentFileOpenMode = ((mode == FileOpenMode.Automatic) ? FileOpenMode.Read : mode);
-					if (!File.Exists(text))
+					if (!File.Exists(fileName))
 					{
-						this.CreateNewFile(text);
+						this.CreateNewFile(fileName);
 					}
 					try
 					{
-						_currentFile = new CompoundFile(text, ((_currentFileOpenMode == FileOpenMode.Read) ? CFSUpdateMode.ReadOnly : CFSUpdateMode.Update), OpenFlags);
+						_currentFile = new CompoundFile(fileName, ((_currentFileOpenMode == FileOpenMode.Read) ? CFSUpdateMode.ReadOnly : CFSUpdateMode.Update), OpenFlags);
 						_currentPassword = null;
 						return _currentFile;
 					}
@@ -566,7 +566,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 					{
 						// The next loop pass sets _currentFileName to this new name and creates
 						// the file if it is absent.
-						text = this.GetNewMultiUserFileName(text);
+						fileName = this.GetNewMultiUserFileName(fileName);
 					}
 					catch
 					{
@@ -574,14 +574,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						// moves on to another name instead.
 						try
 						{
-							File.Delete(text);
+							File.Delete(fileName);
 						}
 						catch (IOException)
 						{
-							text = GetNewMultiUserFileName(text);
+							fileName = GetNewMultiUserFileName(fileName);
 							continue;
 						}
-						CreateNewFile(text);
+						CreateNewFile(fileName);
 						break;
 					}
 				}
@@ -589,7 +589,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// Reached only after an unreadable file was recreated; it is opened for Update
 				// even when Read was requested, while _currentFileOpenMode still records the
 				// requested mode.
-				_currentFile = new CompoundFile(text, CFSUpdateMode.Update, OpenFlags);
+				_currentFile = new CompoundFile(fileName, CFSUpdateMode.Update, OpenFlags);
 				_currentPassword = null;
 
 				return _currentFile;

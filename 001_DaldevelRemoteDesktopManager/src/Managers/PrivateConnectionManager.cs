@@ -444,7 +444,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     dataSource.Engine.IsLoaded |= isLoaded;
                     if (loadImages)
                     {
-                        using (DebugStopwatch stopwatch2 = DebugStopwatchManager.Create("PrivateConnectionManager.Refresh - LoadConnectionImages", true, ProfilerLevel.Remote))
+                        using (DebugStopwatch imageStopwatch = DebugStopwatchManager.Create("PrivateConnectionManager.Refresh - LoadConnectionImages", true, ProfilerLevel.Remote))
                         {
                             ImageService.LoadConnectionImages();
                         }
@@ -670,18 +670,18 @@ namespace Daldevel.RemoteDesktopManager.Managers
         private static bool RemapOverrides(BaseConnectionOverride[] items, MappingList mapping)
         {
             bool isChanged = false;
-            items.ForEach(override1 =>
+            items.ForEach(connectionOverride =>
             {
                 // Only overrides that point at the personal credentials entry carry a personal
                 // credential ID that may need remapping.
-                if (override1.CredentialConnectionID != Connection.PersonalCredentialConnectionID)
+                if (connectionOverride.CredentialConnectionID != Connection.PersonalCredentialConnectionID)
                 {
                     return;
                 }
                 // An empty ID is skipped. An ID with no mapping is left as it is.
-                if (!string.IsNullOrEmpty(override1.PersonalCredentialConnectionID) && mapping.TryGetNewID(override1.PersonalCredentialConnectionID.ToGuid(), out var newID))
+                if (!string.IsNullOrEmpty(connectionOverride.PersonalCredentialConnectionID) && mapping.TryGetNewID(connectionOverride.PersonalCredentialConnectionID.ToGuid(), out var newID))
                 {
-                    override1.PersonalCredentialConnectionID = newID.ToString();
+                    connectionOverride.PersonalCredentialConnectionID = newID.ToString();
                     isChanged = true;
                 }
             });
@@ -702,14 +702,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     // when only changed entries are wanted.
                     return skipMigrationIDSerializer ? new Connection[0] : connections;
                 }
-                List<Connection> list = new List<Connection>();
+                List<Connection> migrated = new List<Connection>();
                 foreach (Connection connection in connections)
                 {
-                    Connection connection2 = connection.Clone(true, true);
+                    Connection clone = connection.Clone(true, true);
                     // The migration ID is cleared before serializing so it is not rewritten with
                     // the other IDs; the original value is put back on the reloaded copy below.
-                    connection2.UserVaultMigrationID = Guid.Empty;
-                    string input = SerializationManager.SaveObjectToString(connection2);
+                    clone.UserVaultMigrationID = Guid.Empty;
+                    string input = SerializationManager.SaveObjectToString(clone);
                     string replacementString = input;
                     // Each old GUID is replaced as text in the whole serialized entry, so every
                     // reference to a migrated entry (parent, credential link) picks up its new ID.
@@ -722,13 +722,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     {
                         continue;
                     }
-                    if (SerializationManager.LoadObjectFromString(replacementString, typeof(Connection), true, null) is Connection connection3)
+                    if (SerializationManager.LoadObjectFromString(replacementString, typeof(Connection), true, null) is Connection reloaded)
                     {
-                        connection3.UserVaultMigrationID = connection.UserVaultMigrationID;
-                        list.Add(connection3);
+                        reloaded.UserVaultMigrationID = connection.UserVaultMigrationID;
+                        migrated.Add(reloaded);
                     }
                 }
-                return list.ToArray();
+                return migrated.ToArray();
             }
         }
 

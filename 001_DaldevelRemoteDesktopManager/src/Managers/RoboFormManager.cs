@@ -25,7 +25,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return null;
             }
 
-            var list = new List<Account>();
+            var accounts = new List<Account>();
 
             var tmpList = vault.Accounts;
 
@@ -43,7 +43,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     continue;
                 }
 
-                list.Add(tmp);
+                accounts.Add(tmp);
             }
 
             if (jetVaultList.Any())
@@ -54,7 +54,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 );
             }
 
-            return list.ToArray();
+            return accounts.ToArray();
         }
 
         public static string FindUsernameValue(Account account, string usernameKey)

@@ -11,32 +11,32 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			if (data == null || connection == null)
 				return false;
 
-			string text = this.GetText(connection);
-			object obj = data.Value;
+			string entryText = this.GetText(connection);
+			object value = data.Value;
 			// A null search value becomes empty, which Contains, StartsWith and EndsWith all
 			// match.
-			string str = ((obj != null) ? obj.ToString() : null) ?? string.Empty;
+			string searchText = ((value != null) ? value.ToString() : null) ?? string.Empty;
 
 			// Entries with no text are always excluded, even for an empty search value.
-			if (string.IsNullOrEmpty(text as string))
+			if (string.IsNullOrEmpty(entryText as string))
 				return false;
 
 			// Both sides are lowered with the current culture before comparing.
 			if (!data.CaseSensitive) {
-				text = text.ToLower();
-				str = str.ToLower();
+				entryText = entryText.ToLower();
+				searchText = searchText.ToLower();
 			}
 			switch (data.ExpressionOption) {
 				case SearchItemText.Contain:
-					return text.Contains(str);
+					return entryText.Contains(searchText);
 				case SearchItemText.StartWith:
-					return text.StartsWith(str);
+					return entryText.StartsWith(searchText);
 				case SearchItemText.EndWith:
-					return text.EndsWith(str);
+					return entryText.EndsWith(searchText);
 				case SearchItemText.Exact:
 				// Unknown options fall back to exact matching.
 				default:
-					return text == str;
+					return entryText == searchText;
 			}
 		}
 

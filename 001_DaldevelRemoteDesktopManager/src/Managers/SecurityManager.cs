@@ -1083,7 +1083,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             var roleOverrides = GroupConnectionManager.SplitInGroupConnections(EngineCurrencyManager.DataSourceEngine, groupName, true, false);
 
-            var list = new List<Guid>();
+            var securityGroups = new List<Guid>();
             foreach (var roleOverride in roleOverrides)
             {
                 if (roleOverride == null)
@@ -1096,13 +1096,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 if (roleOverride.SecurityGroupInherited == false)
                     continue;
 
-                if (list.Contains(roleOverride.SecurityGroup))
+                if (securityGroups.Contains(roleOverride.SecurityGroup))
                     continue;
 
-                list.Add(roleOverride.SecurityGroup);
+                securityGroups.Add(roleOverride.SecurityGroup);
             }
 
-            return list;
+            return securityGroups;
         }
 
 
@@ -1294,12 +1294,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (connection == null)
                 return new List<Guid>();
 
-            var list = GetInheritedSecurityGroups(connection);
+            var securityGroups = GetInheritedSecurityGroups(connection);
 
             // The entry's own group is added after the inherited ones, then the parent chain's
             // groups, skipping duplicates.
-            if (connection.SecurityGroup != Guid.Empty && list.Contains(connection.SecurityGroup) == false)
-                list.Add(connection.SecurityGroup);
+            if (connection.SecurityGroup != Guid.Empty && securityGroups.Contains(connection.SecurityGroup) == false)
+                securityGroups.Add(connection.SecurityGroup);
 
             if (connection.IsChild)
             {
@@ -1308,13 +1308,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 {
                     foreach (var p in inherited)
                     {
-                        if (list.Contains(p) == false)
-                            list.Add(p);
+                        if (securityGroups.Contains(p) == false)
+                            securityGroups.Add(p);
                     }
                 }
             }
 
-            return list;
+            return securityGroups;
         }
 
         public static SQLPermissionEntity GetSQLPermissionsForUser(string username)

@@ -385,12 +385,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
                                 Parallel.ForEach(batchList, (batch) =>
                                 {
-                                    bool sucess2;
+                                    bool loaded;
                                     // A batch is always loaded with createAnInstanceIfNotExists
                                     // set to true, whatever the caller passed.
-                                    T[] result = LoadObjectFromString<T>(batch.item, out sucess2, true);
+                                    T[] result = LoadObjectFromString<T>(batch.item, out loaded, true);
 
-                                    if (sucess2)
+                                    if (loaded)
                                     {
                                         lock (results)
                                         {

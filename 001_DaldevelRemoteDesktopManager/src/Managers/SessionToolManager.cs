@@ -891,8 +891,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
             // The first attempt launches the path through BrowseProgram. Only an
             // InvalidOperationException triggers the direct launch of path; other exceptions from
             // the first attempt propagate.
-            string argument2 = string.Format(BuiltinResources.BrowseProgramStartArguments, path, argument);
-            ProcessStartInfo startInfo = new ProcessStartInfo(BuiltinResources.BrowseProgram, argument2);
+            string browseArguments = string.Format(BuiltinResources.BrowseProgramStartArguments, path, argument);
+            ProcessStartInfo startInfo = new ProcessStartInfo(BuiltinResources.BrowseProgram, browseArguments);
             try
             {
                 startInfo.UseShellExecute = showDialogOnError;

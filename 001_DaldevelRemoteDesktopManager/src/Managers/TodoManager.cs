@@ -154,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 result = new List<TodoEntity>();
             }
 
-            var list = new List<TodoEntity>();
+            var visibleTodos = new List<TodoEntity>();
             foreach (var todo in result)
             {
                 // Archived items are hidden unless the filter asks for deleted ones.
@@ -170,10 +170,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     continue;
                 }
 
-                list.Add(todo);
+                visibleTodos.Add(todo);
             }
 
-            return new SortableBindingList<TodoEntity>(list);
+            return new SortableBindingList<TodoEntity>(visibleTodos);
         }
 
         public static bool IsExpiring(TodoEntity todo)
