@@ -583,16 +583,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						return DefaultSecurityProvider.ProviderName;
 					}
 					DataSourceUserSettings userSettings;
-					string result;
+					string securityProviderName;
 					if ((userSettings = DataSourceService.UserSettings) == null)
 					{
-						result = null;
+						securityProviderName = null;
 					}
 					else
 					{
-						result = userSettings.SecurityProviderName;
+						securityProviderName = userSettings.SecurityProviderName;
 					}
-					string securityProviderName = result;
 					if (string.IsNullOrEmpty(securityProviderName))
 					{
 						// An empty user setting falls back to the data source's default private

@@ -183,7 +183,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             var client = GetHubClient(dataSourceID);
 
-            var criteria1 = new EntrySearchCriteria();
+            var criteria = new EntrySearchCriteria();
 
             // Only name criteria are applied; when several are given, the last one wins.
             for (var index = 0; index < parameters.Data.Length; index++)
@@ -192,12 +192,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 switch (searchItemData.SearchItemType)
                 {
                     case SearchItemType.Name:
-                        criteria1.Name = searchItemData.Value;
+                        criteria.Name = searchItemData.Value;
                         break;
                 }
             }
-
-            var criteria = criteria1;
 
             var results = client.SearchEntries(criteria);
 

@@ -428,9 +428,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// </summary>
         public static void OnJumpMessageReceived(IJumpClient client, string channelName, string data)
         {
-            var item = GetJumpMessage(client, channelName, data);
-
-            var jumpMessage = item;
+            var jumpMessage = GetJumpMessage(client, channelName, data);
             if (jumpMessage == null)
             {
                 return;
@@ -663,8 +661,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 return;
             }
 
-            var item = jumpMessage;
-            if (item == null)
+            if (jumpMessage == null)
             {
                 return;
             }

@@ -753,14 +753,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             if (IsLogEnabled == false || ConnectionCanNotBeLogged(connection))
                 return;
 
-            var connectionUsed = connection;
-
             var comment = prompt != null ? prompt.Comment : string.Empty;
             var ticketNumber = prompt != null ? prompt.TicketNumber : string.Empty;
 
             // The entry is marked as not supporting close, so no matching closed record is
             // expected for it. Each view gets a fresh GUID.
-            var logInfo = new LogConnectionOpenedInfo(connection, ConnectionManager.DataSourceID, connectionUsed.RepositoryID, message, string.Empty, Guid.NewGuid(), "GetDecryptedBytesFromCryptedString(connection.CryptedBytesConnectionInfo")
+            var logInfo = new LogConnectionOpenedInfo(connection, ConnectionManager.DataSourceID, connection.RepositoryID, message, string.Empty, Guid.NewGuid(), "GetDecryptedBytesFromCryptedString(connection.CryptedBytesConnectionInfo")
             {
                 SupportClose = false,
                 ConnectionLogMessage = connectionLogMessage,
@@ -836,7 +834,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 // comment and ticket as the viewed entry.
                 if (credentialConnection.Events.OpenCommentPrompt == true)
                 {
-                    var connectionLogCredential = new LogConnectionOpenedInfo(credentialConnection, ConnectionManager.DataSourceID, connectionUsed.RepositoryID, logInfo.Message, logInfo.ConnectionUserName, Guid.NewGuid(), string.Empty) { Prompt = comment, TicketNumber = ticketNumber };
+                    var connectionLogCredential = new LogConnectionOpenedInfo(credentialConnection, ConnectionManager.DataSourceID, connection.RepositoryID, logInfo.Message, logInfo.ConnectionUserName, Guid.NewGuid(), string.Empty) { Prompt = comment, TicketNumber = ticketNumber };
                     try
                     {
                         if (OfflineManager.IsOffline)

@@ -206,8 +206,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Works on a clone, so the caller's SerializationMode is left unchanged.
 			entry = entry.Clone(true, true);
 			entry.SerializationMode = SerializationMode.Enhanced;
-			Connection connection = entry;
-			return OfflineChange.SerializeConnection(connection);
+			return OfflineChange.SerializeConnection(entry);
 		}
 
 		private static string SerializeConnection(Connection connection)

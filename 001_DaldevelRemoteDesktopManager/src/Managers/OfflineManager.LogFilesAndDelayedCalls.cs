@@ -264,13 +264,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
         private static SynchronizeDocumentToOfflineMode GetSynchronizeDocumentToOfflineMode(ConnectionEngine connectionEngine)
 		{
-			var connection = connectionEngine;
-
 			// A missing engine, missing root connection or a Default setting all give Default.
-			if (connection == null || !connection.HasRootConnection || connection.RootConnection.Security.SynchronizeDocumentToOfflineMode == SynchronizeDocumentToOfflineMode.Default)
+			if (connectionEngine == null || !connectionEngine.HasRootConnection || connectionEngine.RootConnection.Security.SynchronizeDocumentToOfflineMode == SynchronizeDocumentToOfflineMode.Default)
 				return SynchronizeDocumentToOfflineMode.Default;
 
-			return connection.RootConnection.Security.SynchronizeDocumentToOfflineMode;
+			return connectionEngine.RootConnection.Security.SynchronizeDocumentToOfflineMode;
 		}
 
         private static void SaveLogFile(OfflineData offlineData)

@@ -359,12 +359,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// </summary>
 		private static BaseOfflineEngine CreateOfflineEngine(ConnectionEngine target, OfflineEngineType type)
 		{
-			OfflineEngineType offlineEngineType = type;
-			if (offlineEngineType == OfflineEngineType.OpenMCDF)
+			if (type == OfflineEngineType.OpenMCDF)
 			{
 				return new OpenMCDFOfflineEngine(target);
 			}
-			if (offlineEngineType == OfflineEngineType.OpenMCDFv2)
+			if (type == OfflineEngineType.OpenMCDFv2)
 			{
 				return new OpenMCDFv2OfflineEngine(target);
 			}

@@ -310,15 +310,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 List<Connection> newList = connectionList.ToList();
 
-                Connection[] curList = connectionList;
-
                 bool hasSecurityRootForDataSource = SecurityRoleManager.CanViewRootDefault;
 
                 // Folder pass first: a folder with its own view override that the user cannot view
                 // is taken out of the list, so hidden folders are removed before their contents
                 // are checked. Templates and folders that inherit are left for their parents to
                 // decide.
-                foreach (Connection connection in curList)
+                foreach (Connection connection in connectionList)
                 {
                     if (connection.ConnectionType == ConnectionType.Group)
                     {

@@ -133,11 +133,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // role changes above.
             var sql = @"DELETE FROM {0}DataGroupHasUser WHERE {0}DataGroupHasUser.UserSecurity_ID = @UserSecurity_ID";
 
-            DatabaseConnectionDataSource connection = DbSource;
-            IDbTransaction dbTransaction = transaction;
             IDbDataParameter[] dbDataParameterArray = new IDbDataParameter[1];
             dbDataParameterArray[0] = DbSource.CreateParameter("@UserSecurity_ID", DbSource.GetGuidValue(user.UserSecurity.ID));
-            connection.ExecuteNonQuery(string.Format(sql, DbSource.SQLTablePrefix), dbTransaction, dbDataParameterArray);
+            DbSource.ExecuteNonQuery(string.Format(sql, DbSource.SQLTablePrefix), transaction, dbDataParameterArray);
         }
 
         /// <summary>

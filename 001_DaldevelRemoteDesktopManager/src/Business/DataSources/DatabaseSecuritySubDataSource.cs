@@ -328,8 +328,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             // there is no row.
             IDbDataParameter[] parameters = new IDbDataParameter[1] { DbSource.CreateParameter(_probe_1_YcNEyRNAqbJb, DbSource.GetGuidValue(UserID)) };
 
-            string returnValue = DbSource.ExecuteScalar<string>(string.Format(_probe_5_uUwlHhawiov9, DbSource.SQLTablePrefix), parameters);
-            return returnValue;
+            return DbSource.ExecuteScalar<string>(string.Format(_probe_5_uUwlHhawiov9, DbSource.SQLTablePrefix), parameters);
         }
 
         /// <summary>
@@ -348,8 +347,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 string sql = _probe_1_vZp9yI0dI5iMwSRpMkZ;
                 sql = string.Format(sql, DbSource.SQLTablePrefix);
 
-                string returnValue = DbSource.ExecuteScalar<string>(sql, new[] { DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(user.UserAccount.ID)) });
-                return returnValue;
+                return DbSource.ExecuteScalar<string>(sql, new[] { DbSource.CreateParameter(_probe_11_pz8ttUPyV4, DbSource.GetGuidValue(user.UserAccount.ID)) });
             }
             catch { return base.GetConnectionOverridesHash(); }
         }

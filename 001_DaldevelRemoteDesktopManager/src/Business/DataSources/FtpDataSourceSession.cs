@@ -343,9 +343,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// <returns></returns>
 		private bool CheckTransferResult(IDaldevelProtocolsResult downloadResult, bool throwOnError = false)
 		{
-			var messageResult = downloadResult;
-
-			if (messageResult != null && downloadResult.Result == CompletionCode.eSuccess)
+			if (downloadResult != null && downloadResult.Result == CompletionCode.eSuccess)
 				return true;
 
 			// When the connection has dropped, the disconnection reason is reported in place of
@@ -359,7 +357,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			var errorMessage = string.Empty;
 
 			// A null result comes from a wait that ran out, so it is reported as eTimeout.
-			if (messageResult == null)
+			if (downloadResult == null)
 				errorMessage += CompletionCode.eTimeout.ToString();
 			else
 			{

@@ -927,10 +927,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         internal override string FormatConnectionErrorMessage(Exception ex)
         {
-            var exception = ex;
             // A failure to save the principal is reported with an app-specific message. Other
             // errors use the base wording.
-            if (exception != null && ex.Message.Contains(MySQLHelper.ConnectionErrorMessage) && ex.Message.Contains(MySQLHelper.SavePrincipalError))
+            if (ex != null && ex.Message.Contains(MySQLHelper.ConnectionErrorMessage) && ex.Message.Contains(MySQLHelper.SavePrincipalError))
             {
                 return String.Format(MsgResources.MySQLUnableToSaveTheUserInTheDatabase, Kernel.ApplicationService.ApplicationName);
             }

@@ -74,11 +74,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             if (SecurityManager.UserInfoID.HasValue == false)
                 return null;
 
-            string content = xml;
-
             var userInfoID = SecurityManager.UserInfoID.Value;
 
-            xml = UnsafeEncryptionManager.EncryptWithSalt(content, userInfoID.ToString().ToLowerInvariant(), userInfoID.ToString().ToLowerInvariant());
+            xml = UnsafeEncryptionManager.EncryptWithSalt(xml, userInfoID.ToString().ToLowerInvariant(), userInfoID.ToString().ToLowerInvariant());
 
             return xml;
         }

@@ -413,8 +413,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return;
 			}
-			Daldevel.RemoteDesktopManager.LogConnectionInfo logConnectionInfo = info;
-			Daldevel.RemoteDesktopManager.Business.Connection connection = logConnectionInfo.Connection;
+			Daldevel.RemoteDesktopManager.Business.Connection connection = info.Connection;
 			string securityGroup = LogSubDataSource.GetSecurityGroup(connection) as string;
 			LogEntryEntity logEntryEntity = new LogEntryEntity();
 			logEntryEntity.ID = Guid.NewGuid();
@@ -437,8 +436,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			// SupportClose is explicitly false here, whereas the VPN and audit entries leave it
 			// null.
 			logEntryEntity.SupportClose = new bool?(false);
-			logEntryEntity.StartDateTime = logConnectionInfo.StartDateTime;
-			logEntryEntity.EndDateTime = logConnectionInfo.EndDateTime;
+			logEntryEntity.StartDateTime = info.StartDateTime;
+			logEntryEntity.EndDateTime = info.EndDateTime;
 			this.InsertLogEntry(logEntryEntity);
 		}
 
@@ -492,9 +491,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			}
 			else
 			{
-				LogEntryEntity str = logEntryEntity;
-				Guid? resultID = info.ResultID;
-				str.ID = resultID.Value;
+				logEntryEntity.ID = info.ResultID.Value;
 			}
 			logEntryEntity.UserName = Managers.SecurityManager.CurrentWindowsUserName;
 			logEntryEntity.MachineName = Daldevel.Utils.EnvironmentUtils.MachineName;
@@ -574,8 +571,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return false;
 			}
-			DateTime modifier = date;
-			SaveInfoEntity saveInfoEntity = DataSource.HandleWebException(() => DataSource.Client.TruncateHistory(modifier));
+			SaveInfoEntity saveInfoEntity = DataSource.HandleWebException(() => DataSource.Client.TruncateHistory(date));
 			if (saveInfoEntity != null)
 			{
 				return saveInfoEntity.Result == SaveResult.Success;

@@ -248,9 +248,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
 		public override bool? SaveConnection(Connection connection)
 		{
-			SFTPConnectionDataSource sFTPConnectionDataSource = this;
-			Connection[] connections = this.GetConnections();
-			sFTPConnectionDataSource.connections = connections;
+			this.connections = this.GetConnections();
 			List<Connection> list = this.connections.ToList<Connection>();
 			if (connection != null)
 			{

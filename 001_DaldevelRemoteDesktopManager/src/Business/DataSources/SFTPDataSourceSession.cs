@@ -338,8 +338,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
         private bool AbortTransfertIfNullOrCompleted(IDaldevelProtocolsResult results, bool canBeNull = false)
         {
-            var curResult = results;
-            if (curResult == null || curResult.Result != CompletionCode.XP_SUCCESS)
+            if (results == null || results.Result != CompletionCode.XP_SUCCESS)
             {
                 // Only throws when canBeNull is true; it reports a lost session together with the
                 // client's disconnection reason.
@@ -354,10 +353,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     if (results == null)
                         errorMessage = CompletionCode.XP_NO_ERROR.ToString();
                     else
-                        errorMessage = curResult.Result.ToString();
+                        errorMessage = results.Result.ToString();
 
                     // A missing file adds a hint to check that the path exists.
-                    if (curResult != null && curResult.Result == CompletionCode.LS_STUB_FILE_NOT_FOUND)
+                    if (results != null && results.Result == CompletionCode.LS_STUB_FILE_NOT_FOUND)
                         errorMessage += Environment.NewLine + MsgResources.ErrorTryingToDownloadTheFilePleaseMakeSureThePathExistsAndIsCorrect;
 
                     throw new System.Exception(MsgResources.UnableToLoadTheData + Environment.NewLine + Environment.NewLine + errorMessage);

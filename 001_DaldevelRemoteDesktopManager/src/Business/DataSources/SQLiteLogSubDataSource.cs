@@ -778,8 +778,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             {
                 return;
             }
-            var connection2 = info.Connection;
-            object securityGroup = LogSubDataSource.GetSecurityGroup(connection2);
+            object securityGroup = LogSubDataSource.GetSecurityGroup(connection);
             var parameterValues = new IDbDataParameter[]
             {
                 this.DataSource.CreateParameter(IdParameter, info.ResultID),
@@ -787,15 +786,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(MachineNameParameter, SubDataSource.ToDBString(EnvironmentUtils.MachineName, 0)),
                 this.DataSource.CreateParameter(MessageParameter, SubDataSource.ToDBString(info.Message, 0)),
                 this.DataSource.CreateParameter(MessageTypeParameter, ConnectionLogMessage.RDMConnectionOpened),
-                this.DataSource.CreateParameter(ConnectionNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionName(connection2), 0)),
-                this.DataSource.CreateParameter(ConnectionTypeNameParameter, SubDataSource.ToDBString(connection2.ConnectionTypeName, 0)),
-                this.DataSource.CreateParameter(ConnectionIdParameter, connection2.ID),
+                this.DataSource.CreateParameter(ConnectionNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionName(connection), 0)),
+                this.DataSource.CreateParameter(ConnectionTypeNameParameter, SubDataSource.ToDBString(connection.ConnectionTypeName, 0)),
+                this.DataSource.CreateParameter(ConnectionIdParameter, connection.ID),
                 this.DataSource.CreateParameter(ConnectionUserNameParameter, SubDataSource.ToDBString(info.ConnectionUserName, 4000)),
                 this.DataSource.CreateParameter(StartDateTimeParameter, info.StartDateTime),
                 this.DataSource.CreateParameter(EndDateTimeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(StartDateTimeUtcParameter, info.StartDateTimeUtc),
                 this.DataSource.CreateParameter(EndDateTimeUtcParameter, DBNull.Value),
-                this.DataSource.CreateParameter(GroupNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionGroup(connection2), 0)),
+                this.DataSource.CreateParameter(GroupNameParameter, SubDataSource.ToDBString(LogSubDataSource.GetConnectionGroup(connection), 0)),
                 this.DataSource.CreateParameter(CommentParameter, SubDataSource.ToDBString(info.Comment, 0)),
                 this.DataSource.CreateParameter(LoggedUserNameParameter, SubDataSource.ToDBString(SecurityManager.CurrentLoggedUserName, 0)),
                 this.DataSource.CreateParameter(PromptParameter, SubDataSource.ToDBString(info.Prompt, 0)),
@@ -807,7 +806,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 this.DataSource.CreateParameter(SupportCloseParameter, info.SupportClose),
                 this.DataSource.CreateParameter(CloseModeParameter, DBNull.Value),
                 this.DataSource.CreateParameter(OpenModeParameter, (int)info.OpenConnectionMode),
-                this.DataSource.CreateParameter(HostNameParameter, connection2.HostExpanded),
+                this.DataSource.CreateParameter(HostNameParameter, connection.HostExpanded),
                 this.DataSource.CreateParameter(ApplicationParameter, ApplicationService.ApplicationName),
                 this.DataSource.CreateParameter(VersionParameter, ApplicationService.Version),
                 this.DataSource.CreateParameter(IsEmbeddedParameter, info.IsEmbedded)

@@ -938,7 +938,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 assignmentsEnumerables = assignments.ToArray();
             }
 
-            SecurityGroupAssignment[] myAssignment = assignmentsEnumerables;
             // Every save in this loop runs inside the disabler's scope, and the scope ends once
             // the loop is done, even if a save throws.
             using (new UserSaveFailedCommandsDisabler())
@@ -950,7 +949,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     // do.
                     if (!user.UserSecurity.IsAdministrator)
                     {
-                        SecurityGroupAssignment item = (from a in myAssignment where (a.UserId == user.ID) select a).FirstOrDefault();
+                        SecurityGroupAssignment item = (from a in assignmentsEnumerables where (a.UserId == user.ID) select a).FirstOrDefault();
                         if (item != null)
                         {
                             Guid[] infos = this.GetUserGroupInfos(user.ID);
