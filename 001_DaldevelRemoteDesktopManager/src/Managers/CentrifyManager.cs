@@ -215,7 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Forms
 
                 if (reply[CentrifyOathApplication.Success] && reply["Result"].ContainsKey(CentrifyOathApplication.PodFqdn))
                 {
-                    freshClient.Endpoint = (string)string.Format(CentrifyOathApplication.PodUrlFormat, reply["Result"][CentrifyOathApplication.PodFqdn]);
+                    freshClient.Endpoint = string.Format(CentrifyOathApplication.PodUrlFormat, reply["Result"][CentrifyOathApplication.PodFqdn]);
                     reply = freshClient.CallApi(CentrifyRestClient.OathApplicationID, parameters);
                 }
 

@@ -113,7 +113,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 						int i;
 						for (i = 0; i < groups.Count; i++)
 						{
-							string path = (string)groups[i];
+							string path = groups[i];
 							if (string.IsNullOrEmpty(path))
 							{
 								continue;
@@ -124,7 +124,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 							for (int j = 0; j < groupParts.Length; j++)
 							{
-								string pathPart = (string)groupParts[j];
+								string pathPart = groupParts[j];
 								// Builds each ancestor path in turn, so "A\B\C" checks "A", then
 								// "A\B", then "A\B\C", and creates a folder for each one that is
 								// missing.

@@ -15,7 +15,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
         /// <summary>
         /// Every lookup returns null until a vault has been opened.
         /// </summary>
-        public static bool IsInitialized => (object)Vault != null;
+        public static bool IsInitialized => Vault != null;
 
         public static Vault Vault { get; set; }
 

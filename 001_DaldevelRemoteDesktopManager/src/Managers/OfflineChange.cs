@@ -32,7 +32,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			}
 			set
 			{
-				if ((object)value == null)
+				if (value == null)
 				{
 					this.live = null;
 					return;
@@ -51,7 +51,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				// unless the cache is still empty.
 				if (string.IsNullOrEmpty(this.liveXml))
 				{
-					if ((object)this.Live == null)
+					if (this.Live == null)
 					{
 						this.liveXml = string.Empty;
 					}
@@ -117,7 +117,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				if (string.IsNullOrEmpty(this.offlineXml))
 				{
-					if ((object)this.Offline == null)
+					if (this.Offline == null)
 					{
 						this.offlineXml = string.Empty;
 					}
@@ -199,7 +199,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
 		private static string SerializeEnhanced(Connection entry)
 		{
-			if ((object)entry == null)
+			if (entry == null)
 			{
 				return string.Empty;
 			}

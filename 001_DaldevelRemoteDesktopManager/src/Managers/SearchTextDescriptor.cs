@@ -18,7 +18,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			string searchText = ((value != null) ? value.ToString() : null) ?? string.Empty;
 
 			// Entries with no text are always excluded, even for an empty search value.
-			if (string.IsNullOrEmpty(entryText as string))
+			if (string.IsNullOrEmpty(entryText))
 				return false;
 
 			// Both sides are lowered with the current culture before comparing.

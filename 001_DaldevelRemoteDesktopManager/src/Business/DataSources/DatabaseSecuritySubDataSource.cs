@@ -151,7 +151,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 }
                 finally
                 {
-                    if ((object)mainTransaction != null)
+                    if (mainTransaction != null)
                         mainTransaction.Dispose();
                 }
             }
@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         , DbSource.CreateParameter("", DbSource.GetGuidValue(groupInfoId)) };
                     // The first argument is the table prefix whether or not the suffix is null, so
                     // both placeholders are always filled.
-                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, (object)DbSource.SQLTableSuffix == null ? (object)DbSource.SQLTablePrefix : DbSource.SQLTablePrefix, (object)DbSource.SQLTableSuffix), transaction, parameters);
+                    DbSource.ExecuteNonQuery(string.Format(sqlQuery, DbSource.SQLTableSuffix == null ? DbSource.SQLTablePrefix : DbSource.SQLTablePrefix, DbSource.SQLTableSuffix), transaction, parameters);
 
                     transaction.Commit();
                     returnValue = true;
