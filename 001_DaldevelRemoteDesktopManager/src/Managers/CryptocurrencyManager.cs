@@ -105,7 +105,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			// Signum 1 makes the bytes read as a non-negative big-endian number, so a leading byte
 			// of 0x80 or above is not taken as a sign bit.
 			BigInteger intData = new BigInteger(1, data);
-			StringBuilder str = new StringBuilder();
+			StringBuilder encoded = new StringBuilder();
 
 			// Repeated division by 58 yields digits least significant first, so each one is
 			// inserted at the front. For example, 59 gives remainder 1 and then quotient 1, which
@@ -114,20 +114,20 @@ namespace Daldevel.RemoteDesktopManager.Managers
 			{
 				BigInteger remainder = intData.Mod(Base58Radix);
 
-				str.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[remainder.IntValue]);
+				encoded.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[remainder.IntValue]);
 
 				intData = intData.Subtract(remainder).Divide(Base58Radix);
 			}
 			// The last quotient is below 58 and is always written, so an input whose value is zero
 			// still produces one '1'.
-			str.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[intData.IntValue]);
+			encoded.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[intData.IntValue]);
 
 			// Leading zero bytes vanish in the numeric value, so each one is restored as a '1'.
 			// This keeps the leading zero version byte of an address visible.
 			for (int i = 0; i < data.Length && data[i] == 0; i++)
-				str.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[0]);
+				encoded.Insert(0, "123456789ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz"[0]);
 
-			return str.ToString();
+			return encoded.ToString();
 		}
 
 		/// <summary>

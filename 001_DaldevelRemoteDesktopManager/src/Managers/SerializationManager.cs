@@ -48,9 +48,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             var xmlStr = Encoding.UTF8.GetString(utf8Bytes);
 
             //cleanup the xml file
-            var str = String.Format("<?xml version=\"1.0\" encoding=\"{0}\"?>", srcEncodingName);
-            var utf8Str = String.Format("<?xml version=\"1.0\" encoding=\"{0}\"?>", "utf-8");
-            xmlStr = xmlStr.Replace(str, utf8Str);
+            var sourceDeclaration = String.Format("<?xml version=\"1.0\" encoding=\"{0}\"?>", srcEncodingName);
+            var utf8Declaration = String.Format("<?xml version=\"1.0\" encoding=\"{0}\"?>", "utf-8");
+            xmlStr = xmlStr.Replace(sourceDeclaration, utf8Declaration);
 
             return xmlStr;
         }

@@ -110,13 +110,13 @@ public sealed class SQLiteConnectionDataSource : DatabaseConnectionDataSource
 		{
 			var forbiddenCharacters = forbiddenPasswordCharacters;
 
-			var str = string.Empty;
+			var characters = string.Empty;
 			foreach (var s in forbiddenCharacters)
 			{
-				str += global::bi.a(17190) + s + global::bi.a(133243);
+				characters += global::bi.a(17190) + s + global::bi.a(133243);
 			}
 
-			return str.TrimEnd().Replace(global::bi.a(16529), global::bi.a(29938));
+			return characters.TrimEnd().Replace(global::bi.a(16529), global::bi.a(29938));
 		}
 	}
 
