@@ -51,8 +51,8 @@ public static partial class DaldevelHubDataSourceManager
 		if (!skipEncryption)
 		{
 			// RepositoryID is reset to the target vault above when one is given, so the
-			// existing-entry lookup and the key reads below use the target vault, while au and at
-			// still read from vaultId.
+			// existing-entry lookup and the key reads below use the target vault, while
+			// GetEntrySensitive and GetEntryPassword still read from vaultId.
 			Guid guid = connection.RepositoryID.ToGuid();
 			Dictionary<Guid, Connection> dictionary = AsyncConnections.Contains(dataSourceId, guid) ? AsyncConnections.Get(dataSourceId, guid) : new Dictionary<Guid, Connection>();
 			// New entries and shared templates always get fresh sensitive and password keys, and
