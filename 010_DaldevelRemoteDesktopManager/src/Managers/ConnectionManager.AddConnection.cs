@@ -41,12 +41,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
         {
             get
             {
-                // With no sources registered this returns null; otherwise an unset current source
-                // falls back to the first one.
+                // With no sources registered this returns null; otherwise an unset current source,
+                // or one removed from the list, falls back to the first one.
                 if (DataSourceManager.DataSources.Length == 0)
                     return null;
 
-                if (_dataSource is null)
+                if (_dataSource is null || !Array.Exists(DataSourceManager.DataSources, d => d.ID == _dataSource.ID))
                     _dataSource = DataSourceManager.DataSources[0];
 
                 return _dataSource;
