@@ -55,6 +55,19 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void ADeletedCurrentDataSourceIsNoLongerTheCurrentOne()
+        {
+            var kept = AddSQLiteDataSource("managers-kept");
+            var deleted = AddSQLiteDataSource("managers-deleted");
+            Assert.True(DataSourceManager.SelectDataSource(deleted.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+
+            Assert.True(DataSourceManager.DeleteConnectionDataSource(deleted.ID.ToString()) >= 0);
+            Assert.NotSame(deleted, ConnectionManager.DataSource);
+            DataSourceManager.DeleteConnectionDataSource(kept.ID.ToString());
+        }
+
+        [Fact]
         public void EntriesAreAddedEditedMovedDuplicatedAndDeletedThroughTheConnectionManager()
         {
             var dataSource = AddSQLiteDataSource("managers-entries");
