@@ -4,7 +4,7 @@ using Daldevel.RemoteDesktopManager.Properties;
 namespace Daldevel.RemoteDesktopManager.Business
 {
     /// <summary>
-    /// Descriptor for the DeskRoll kind. It writes credentials through the DeskRoll part cast to
+    /// Descriptor for the DeskRoll kind. It writes credentials through the DeskRoll part, a
     /// WebConnection.
     /// </summary>
     public class DeskRollConnectionTypeDescriptor : ConnectionTypeDescriptor
@@ -21,8 +21,7 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
         
         /// <summary>
-        /// There is no null check, and the method always returns true. The cast throws if the
-        /// DeskRoll part is not a WebConnection.
+        /// There is no null check, and the method always returns true.
         /// </summary>
         public override bool SetHostPassword(Connection connection, string password)
         {
