@@ -43,11 +43,12 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 // With no sources registered this returns null; otherwise an unset current source,
                 // or one removed from the list, falls back to the first one.
-                if (DataSourceManager.DataSources.Length == 0)
+                var dataSources = DataSourceManager.DataSources;
+                if (dataSources.Length == 0)
                     return null;
 
-                if (_dataSource is null || !Array.Exists(DataSourceManager.DataSources, d => d.ID == _dataSource.ID))
-                    _dataSource = DataSourceManager.DataSources[0];
+                if (_dataSource is null || !Array.Exists(dataSources, d => d.ID == _dataSource.ID))
+                    _dataSource = dataSources[0];
 
                 return _dataSource;
             }
