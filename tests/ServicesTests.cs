@@ -363,5 +363,15 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.True(DocumentTypeManager.ExportDocumentToDestination(document, destination, "2024"));
             Assert.Equal("quarterly report", File.ReadAllText(Path.Combine(destination, "2024", "report.txt")));
         }
+
+        [Fact]
+        public void TextAndBytesEncryptedWithASaltAreDecryptedWhole()
+        {
+            var text = new string('x', 40);
+
+            Assert.Equal(text, Kernel.EncryptionService.DecryptWithSalt(Kernel.EncryptionService.EncryptWithSalt(text, "pass phrase", "salt value"), "pass phrase", "salt value"));
+            var bytes = System.Text.Encoding.UTF8.GetBytes(text);
+            Assert.Equal(bytes, Kernel.EncryptionService.DecryptWithSalt(Kernel.EncryptionService.EncryptWithSalt(bytes, "pass phrase", "salt value"), "pass phrase", "salt value"));
+        }
     }
 }

@@ -130,7 +130,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                         plainTextBytes = new byte[cipherTextBytes.Length];
 
                         // Start decrypting.
-                        int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+                        int decryptedByteCount = cryptoStream.ReadAtLeast(plainTextBytes, plainTextBytes.Length, false);
                         byte[] decryptedData = new byte[decryptedByteCount];
                         Array.Copy(plainTextBytes, decryptedData, decryptedByteCount);
                         return decryptedData;
@@ -190,7 +190,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                             byte[] plainTextBytes = new byte[cipherTextBytes.Length];
 
                             // Start decrypting.
-                            int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+                            int decryptedByteCount = cryptoStream.ReadAtLeast(plainTextBytes, plainTextBytes.Length, false);
 
                             // Return decrypted string.
                             string plainText = Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
