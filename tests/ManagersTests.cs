@@ -8,6 +8,7 @@ using Daldevel.RemoteDesktopManager.Business.Results;
 using Daldevel.RemoteDesktopManager.Managers;
 using PasswordManagerAccess.Common;
 using Xunit;
+using Application = Daldevel.RemoteDesktopManager.Services.Application;
 
 namespace Daldevel.RemoteDesktopManager.Tests
 {
@@ -203,6 +204,49 @@ namespace Daldevel.RemoteDesktopManager.Tests
             {
                 OptionManager.Options.DuplicateEntrySuffix = suffix;
                 OptionManager.SaveOptions(true);
+            }
+        }
+
+        [Fact]
+        public void MyAccountSettingsOfAnyVaultAreKeptWhenTheProgramStartsAgain()
+        {
+            var dataSource = AddSQLiteDataSource("managers-account");
+            try
+            {
+                dataSource.UserSettings = new DataSourceUserSettings();
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                DataSourceManager.UserSettings.PasswordstateUsername = "alice";
+                DataSourceManager.SaveUserSettings();
+
+                Application.Shutdown();
+                Assert.True(program.Start());
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                Assert.NotSame(dataSource, DataSourceManager.GetCurrentDataSource());
+                Assert.Equal("alice", DataSourceManager.GetCurrentDataSource().UserSettings?.PasswordstateUsername);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
+        public void MyAccountSettingsMovedToTheGlobalLocationAreKept()
+        {
+            var dataSource = AddSQLiteDataSource("managers-global-account");
+            try
+            {
+                dataSource.UserSettings = new DataSourceUserSettings();
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                DataSourceManager.UserSettings.SecretServerUsername = "alice";
+
+                MyAccountSettingsManager.MigrateData(MyAccountSettingsSaveLocation.Global);
+                Assert.Equal("alice", MyAccountSettingsManager.Settings.SecretServerUsername);
+                Assert.Equal(string.Empty, DataSourceManager.UserSettings.SecretServerUsername);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             }
         }
 

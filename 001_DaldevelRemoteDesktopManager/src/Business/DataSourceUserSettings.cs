@@ -236,9 +236,8 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         
         /// <summary>
-        /// True only when none of the checked fields is filled. Passwords, Google Drive/Cloud, Box
-        /// and Passwordstate fields are not consulted, so settings holding only those still count
-        /// as empty.
+        /// True only when no field is filled: the fields checked first, then every other stored
+        /// field against a new instance's XML form.
         /// </summary>
         public bool IsEmpty
         {
@@ -274,7 +273,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                     !string.IsNullOrEmpty(CyberArkPassword))
                     return false;
 
-                return true;
+                return ToXml() == new DataSourceUserSettings().ToXml();
             }
         }
 
@@ -405,14 +404,15 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Copies every my-account setting from source to destination.
+        /// Copies every my-account setting from source into this instance, as ClearMASCredentials
+        /// clears this instance.
         /// </summary>
         public void FillMASCredentials(DataSourceUserSettings source, DataSourceUserSettings destination)
         {
             if (source == null || destination == null)
                 return;
             foreach (var property in MASProperties())
-                property.SetValue(destination, property.GetValue(source));
+                property.SetValue(this, property.GetValue(source));
         }
 
         /// <summary>
