@@ -153,8 +153,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
             {
                 DeviceApprovalDone = true;
                 string ssoToken = null;
-                // The SSO login dialog runs on its own thread set to STA, because Windows Forms
-                // dialogs and browser controls require a single-threaded apartment. Join blocks
+                // The SSO login dialog runs on its own thread, set to STA where the platform has
+                // apartments, because Windows Forms dialogs and browser controls require a
+                // single-threaded apartment; elsewhere the thread runs as it is. Join blocks
                 // this callback until the user closes the dialog, so ssoToken is final before the
                 // task below reads it.
                 var thread = new System.Threading.Thread(() =>
@@ -162,7 +163,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     ssoToken = UIService.ShowKeeperSSOLogin(actionInfo.SsoLoginUrl);
                 });
 
-                thread.SetApartmentState(System.Threading.ApartmentState.STA);
+                thread.TrySetApartmentState(System.Threading.ApartmentState.STA);
                 thread.Start();
                 thread.Join();
 
