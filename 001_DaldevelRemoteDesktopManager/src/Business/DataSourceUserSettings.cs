@@ -12,9 +12,10 @@ using Newtonsoft.Json;
 namespace Daldevel.RemoteDesktopManager.Business
 {
     /// <summary>
-    /// Settings for external vault and cloud-storage data sources. Each sensitive value has a plain
-    /// accessor that is XML-ignored and a stored "Safe" counterpart that is what gets serialized,
-    /// so only the encrypted form is written.
+    /// Settings for external vault and cloud-storage data sources. Most sensitive values have a
+    /// plain accessor that is XML-ignored and a stored "Safe" counterpart that is what gets
+    /// serialized, so only the encrypted form is written; the CyberArk and Passwordstate passwords
+    /// are stored as they are.
     /// </summary>
     [Serializable()]
     [System.Xml.Serialization.XmlSerializerAssemblyAttribute("Core.XmlSerializers")]
