@@ -193,10 +193,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 var transaction = db.BeginTransaction();
                 try
                 {
-                    // The update runs only when the stored hash differs or the stored XML differs,
-                    // with null on either side counting as a difference. Saving unchanged
-                    // overrides therefore writes nothing.
-                    var commandText = "update {0}LOCALCONNECTIONS set USERCONNECTIONS = @USERCONNECTIONSXML, USERCONNECTIONSHASH = @USERCONNECTIONSHASH where (USERCONNECTIONSHASH is not null and USERCONNECTIONSHASH <> @USERCONNECTIONSHASH) or ((USERCONNECTIONS is null and @USERCONNECTIONSXML is not null) or (USERCONNECTIONS is not null and @USERCONNECTIONSXML is null) or (USERCONNECTIONS <> @USERCONNECTIONSXML));";
+                    // Only the row of @MACHINENAME is updated, and only when the stored hash differs
+                    // or the stored XML differs, with null on either side counting as a difference.
+                    // Saving unchanged overrides therefore writes nothing.
+                    var commandText = "update {0}LOCALCONNECTIONS set USERCONNECTIONS = @USERCONNECTIONSXML, USERCONNECTIONSHASH = @USERCONNECTIONSHASH where MACHINENAME = @MACHINENAME and ((USERCONNECTIONSHASH is not null and USERCONNECTIONSHASH <> @USERCONNECTIONSHASH) or ((USERCONNECTIONS is null and @USERCONNECTIONSXML is not null) or (USERCONNECTIONS is not null and @USERCONNECTIONSXML is null) or (USERCONNECTIONS <> @USERCONNECTIONSXML)));";
 
                     commandText = string.Format(commandText, SQLTablePrefix);
 
@@ -210,8 +210,6 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     parameters.Add(xmlParam);
                     parameters.Add(xmlHashParam);
-                    // @MACHINENAME is bound but never referenced by the command text, so the
-                    // update is not limited to one row by it.
                     parameters.Add(this.CreateParameter("@MACHINENAME", this.GetGuidValue(SecurityManager.UserInfoID, null)));
 
                     this.ExecuteNonQuery(commandText, transaction, parameters.ToArray());
