@@ -130,13 +130,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                     dbSource.SaveDataSourceSettings(dataSourceSetting, mainTransaction);
 
+                    mainTransaction.Commit();
+
+                    // These run only after the commit succeeds, so a failed commit leaves the
+                    // engine on the old provider and never publishes the new one.
                     //set new security provider
                     dbSource.Engine.SecurityProvider = securityProvider;
 
-                    mainTransaction.Commit();
-
-                    // This runs only after the commit succeeds, so a failed commit never publishes
-                    // the new provider.
                     EngineCurrencyManager.SetSecurityProvider(dbSource.Engine, securityProvider);
 
                     returnValue = true;
