@@ -420,11 +420,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     @LastModifierUser_ID
                   );";
 
-                parameters = new IDbDataParameter[13]
+                parameters = new IDbDataParameter[15]
                 {
                     DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID)),
                     DbSource.CreateParameter("@Name", GetFullName(user)),
                     DbSource.CreateParameter("@Default", user.UserAccount.IsTemplate),
+                    DbSource.CreateParameter("@DataGroupType", user.UserSecurity.UserType),
+                    DbSource.CreateParameter("@DataGroup_Enabled", user.UserSecurity.IsEnabled),
                     DbSource.CreateParameter("@Email", user.UserAccount.Email),
                     DbSource.CreateParameter("@Details", user.GetMetaData().ToXml()),
                     DbSource.CreateParameter("@CreationDate", DateTime.UtcNow),
@@ -469,11 +471,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     @LastModifierUser_ID
                   );";
 
-                parameters = new IDbDataParameter[11]
+                parameters = new IDbDataParameter[13]
                 {
                     DbSource.CreateParameter("@ID", DbSource.GetGuidValue(user.UserAccount.ID)),
                     DbSource.CreateParameter("@Name", GetFullName(user)),
                     DbSource.CreateParameter("@Default", user.UserAccount.IsTemplate),
+                    DbSource.CreateParameter("@DataGroupType", user.UserSecurity.UserType),
+                    DbSource.CreateParameter("@DataGroup_Enabled", user.UserSecurity.IsEnabled),
                     DbSource.CreateParameter("@Email", user.UserAccount.Email),
                     DbSource.CreateParameter("@Details", user.GetMetaData().ToXml()),
                     DbSource.CreateParameter("@CreationDate", DateTime.UtcNow),
