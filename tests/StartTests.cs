@@ -120,6 +120,22 @@ namespace Daldevel.RemoteDesktopManager.Tests
             }
         }
 
+        /// <summary>
+        /// The options' password info checks a password against the one it was stored with: the
+        /// right one passes, and a wrong one, or the default, is refused instead of failing.
+        /// </summary>
+        [Fact]
+        public void TheOptionsPasswordInfoRefusesAWrongPassword()
+        {
+            var options = new Business.Options.Option();
+            options.A("s3cret", Business.Options.OptionsPasswordValidationMethod.BiometricValidation);
+
+            Assert.True(options.B("s3cret", Business.Options.OptionsPasswordValidationMethod.BiometricValidation));
+            Assert.False(options.B("wrong", Business.Options.OptionsPasswordValidationMethod.BiometricValidation));
+            Assert.False(options.E());
+            Assert.True(options.D());
+        }
+
         private sealed class RecordingClient : IBaseClient
         {
             public ApplicationDescriptor ApplicationDescriptor { get; } = new RemoteDesktopManagerDescriptor();

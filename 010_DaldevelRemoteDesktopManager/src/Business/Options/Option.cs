@@ -386,7 +386,17 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
 		
         bool ValidatePassword(string password, OptionsPasswordValidationMethod method)
         {
-            bool isValid = UnsafeEncryptionManager.Deobfuscate(SafeApplicationPasswordInfo, password) != null;
+            // The stored info is the obfuscation key under the password: only the right password
+            // gives that key back, and any other one fails to decrypt or gives something else.
+            bool isValid;
+            try
+            {
+                isValid = UnsafeEncryptionManager.Deobfuscate(SafeApplicationPasswordInfo, password) == GetObfuscationKey();
+            }
+            catch (System.Security.Cryptography.CryptographicException)
+            {
+                isValid = false;
+            }
 
             if (method != OptionsPasswordValidationMethod.PasswordEncrypt || !Kernel.LockService.IsEncryptionSupported)
                 return isValid;
