@@ -318,6 +318,31 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void ARadminEntryExportedWithoutCredentialsLeavesThemOut()
+        {
+            var dataSource = OpenSQLiteDataSource("managers-export-radmin");
+            try
+            {
+                var file = Path.Combine(program.DataRoot, "managers-export-radmin.rdm");
+                File.WriteAllText(file, string.Empty);
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "radmin", ConnectionType = ConnectionType.Radmin };
+                entry.Radmin.Host = "srv8";
+                entry.Radmin.Username = "admin";
+                entry.Radmin.Password = "Pa55word";
+                ImportExportManager.ExportToRDMFile(file, new[] { entry }, false, false, false, false);
+
+                Assert.DoesNotContain(entry.Radmin.SafePassword, File.ReadAllText(file));
+                var imported = Assert.Single(ImportExportManager.ImportFromRDMFile("Imported", file).Connections);
+                Assert.Equal(("srv8", string.Empty, string.Empty), (imported.Radmin.Host, imported.Radmin.Username, imported.Radmin.Password));
+                Assert.Equal("Pa55word", entry.Radmin.Password);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
         public void SecurityChecksAllowTheOwnerOfAFileDataSourceAndDenyListedGroups()
         {
             var dataSource = OpenSQLiteDataSource("managers-security");

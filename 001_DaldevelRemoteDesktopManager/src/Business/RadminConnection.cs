@@ -57,6 +57,25 @@ namespace Daldevel.RemoteDesktopManager.Business
         public string Username { get; set; }
 
         /// <summary>
+        /// Clears the user name and domain; the password goes with ClearPassword.
+        /// </summary>
+        public override void ClearCredential()
+        {
+            base.ClearCredential();
+            Username = string.Empty;
+            Domain = string.Empty;
+        }
+
+        /// <summary>
+        /// Clears through the setter, leaving SafePassword empty.
+        /// </summary>
+        public override void ClearPassword()
+        {
+            base.ClearPassword();
+            Password = string.Empty;
+        }
+
+        /// <summary>
         /// Shallow copy. Inherited reference members are shared with the original.
         /// </summary>
         public RadminConnection Clone()
