@@ -148,5 +148,31 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("ops", kept.HostUserName);
             Assert.Equal("Imported\\Lyon", kept.Group);
         }
+
+        private static Connection ImportSingleCsvRow(string fileName, string content)
+        {
+            File.WriteAllText(fileName, content);
+            string error = null;
+            var imported = new System.Collections.Generic.List<Connection>();
+            var template = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.RDPConfigured, false);
+
+            Assert.True(Daldevel.RemoteDesktopManager.Business.CsvFormat.CsvImport.ImportFromCsv(new Uri(fileName).AbsoluteUri, "Imported", template, ref error, imported), error);
+
+            return Assert.Single(imported);
+        }
+
+        /// <summary>
+        /// A quoted field with a doubled quote inside reads back with one quote, whether it is the
+        /// row's last field or not.
+        /// </summary>
+        [Fact]
+        public void CsvQuotedLastFieldHasItsDoubledQuotesUnescaped()
+        {
+            var entry = ImportSingleCsvRow(Path.Combine(program.DataRoot, "importer-quoted.csv"),
+                "Name,Host,Description\r\n\"The \"\"main\"\" one\",10.0.0.9,\"Rack \"\"B\"\" top\"\r\n");
+
+            Assert.Equal("The \"main\" one", entry.Name);
+            Assert.Equal("Rack \"B\" top", entry.Description);
+        }
     }
 }

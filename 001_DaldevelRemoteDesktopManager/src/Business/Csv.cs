@@ -326,9 +326,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                 currentData += charArray[i];
             }
 
-            // The last field is not passed through Unescape, unlike the fields before it, and an
-            // empty last field stays an empty string rather than null.
-            dataTable.Add(currentData.Trim().RemoveQuotes());
+            // The last field is unescaped like the fields before it.
+            dataTable.Add(Unescape(currentData.Trim().RemoveQuotes(), escapeCharacter));
 
             return dataTable.ToArray();
         }
