@@ -174,5 +174,18 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("The \"main\" one", entry.Name);
             Assert.Equal("Rack \"B\" top", entry.Description);
         }
+
+        /// <summary>
+        /// Letters outside ASCII in a CSV file are imported as they are, not as question marks.
+        /// </summary>
+        [Fact]
+        public void CsvFieldsKeepTheirNonAsciiLetters()
+        {
+            var entry = ImportSingleCsvRow(Path.Combine(program.DataRoot, "importer-accents.csv"),
+                "Name,Host,Username\r\nServeur Montréal,10.0.0.10,jürgen\r\n");
+
+            Assert.Equal("Serveur Montréal", entry.Name);
+            Assert.Equal("jürgen", entry.HostUserName);
+        }
     }
 }

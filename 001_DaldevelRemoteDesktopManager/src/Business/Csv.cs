@@ -105,9 +105,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         public static Csv LoadFromString(string data, bool hasHeader, char separator, char escapeCharacter)
         {
-            // The string is converted to ASCII bytes, so any non-ASCII character becomes '?'
-            // before parsing.
-            using (Stream stream = new MemoryStream(Encoding.ASCII.GetBytes(data)))
+            // The string is converted to UTF-8 bytes, which the reader decodes back to the same
+            // characters.
+            using (Stream stream = new MemoryStream(Encoding.UTF8.GetBytes(data)))
             {
                 using (var reader = new StreamReader(stream))
                 {
