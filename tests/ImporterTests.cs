@@ -187,5 +187,25 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("Serveur Montréal", entry.Name);
             Assert.Equal("jürgen", entry.HostUserName);
         }
+
+        /// <summary>
+        /// An entry whose description has two lines is exported to CSV, where the field is quoted
+        /// over two lines, and imported back with both lines apart.
+        /// </summary>
+        [Fact]
+        public void CsvQuotedFieldOverTwoLinesKeepsItsLineBreak()
+        {
+            string file = Path.Combine(program.DataRoot, "importer-lines.csv");
+            var entry = new Connection { Name = "Print server", Host = "print.example.test", Description = "Second floor" + Environment.NewLine + "Room 12" };
+
+            ImportExportManager.ExportToCsvFile(file, new[] { entry }, true);
+            string error = null;
+            var imported = new System.Collections.Generic.List<Connection>();
+            Assert.True(Daldevel.RemoteDesktopManager.Business.CsvFormat.CsvImport.ImportFromCsv(file, "Imported", null, ref error, imported), error);
+
+            var back = Assert.Single(imported);
+            Assert.Equal("print.example.test", back.Host);
+            Assert.Equal("Second floor" + Environment.NewLine + "Room 12", back.Description);
+        }
     }
 }

@@ -241,7 +241,9 @@ namespace Daldevel.RemoteDesktopManager.Business
             {
                 int count;
                 // Appending to null gives the first line as is. Later physical lines are joined
-                // without the line break, so a newline inside a quoted field is lost.
+                // with a line break, so a newline inside a quoted field is kept.
+                if (line != null)
+                    line += Environment.NewLine;
                 line += reader.ReadLine();
                 
                 count = CountQuotes(line, escapeCharacter);
