@@ -145,8 +145,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 				return;
 			}
-			// This copies from this instance into the argument, the reverse of the base Assign
-			// call above.
+			// This copies from this instance into the argument, as the base Assign call above
+			// does (Clone assigns this instance onto its new copy).
 			xmlDataSource.CompressContent = CompressContent;
 			xmlDataSource.PromptForMasterKeyPassword = PromptForMasterKeyPassword;
 			xmlDataSource.MasterKeyPassword = MasterKeyPassword;
