@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net.Http;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
 using Daldevel.RemoteDesktopManager.Managers;
@@ -48,6 +49,13 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             Assert.Equal(RemoteDesktopManager.ServerLoginResult.InvalidUserNamePassword, SignIn("wrong"));
             Assert.Equal(RemoteDesktopManager.ServerLoginResult.Success, SignIn("s3cret"));
+        }
+
+        [Fact]
+        public void SigningInWhileTheServerIsDownFails()
+        {
+            server.Dispose();
+            Assert.Throws<HttpRequestException>(() => SignIn("s3cret"));
         }
 
         [Fact]

@@ -135,10 +135,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
         }
 
         /// <summary>
-        /// Runs a web call and retries it after lost sessions, expired keys, 203 responses and
-        /// transport errors. Each retry is a recursive call with no retry limit, so it ends only on
-        /// success, a thrown exception, or a user cancel. Returns null when the user has canceled
-        /// or the call returned null.
+        /// Runs a web call and retries it after lost sessions, expired keys and 203 responses. A
+        /// transport error (a WebException or HttpRequestException) is not retried: it goes to the
+        /// caller. Returns null when the user has canceled or the call returned null.
         /// </summary>
         private TU Update<TU>(WebMethodDelegate<TU> webMethodAction, ExecuteActionLogMode logMode = default)
             where TU : BaseResultEntity
@@ -213,14 +212,19 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 
                         this.LogException(webExcept, logMode);
 
-                        // A 500 response stops retrying and goes offline. Every other WebException
-                        // is retried.
+                        // A 500 response goes offline. Every other WebException goes to the
+                        // caller, unless the user has canceled.
                         if (response != null && response.StatusCode == HttpStatusCode.InternalServerError)
                         {
                             throw new TryGoOfflineException(webExcept.Message);
                         }
 
-                        return this.Update(webMethodAction, logMode);
+                        if (this.UserCanceled)
+                        {
+                            return null;
+                        }
+
+                        throw;
                     }
                     else
                     {
@@ -228,7 +232,12 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                         if (httpRequestException != null)
                         {
                             this.LogException(httpRequestException, logMode);
-                            return this.Update(webMethodAction, logMode);
+                            if (this.UserCanceled)
+                            {
+                                return null;
+                            }
+
+                            throw;
                         }
                         else if (ex is UserCancelConnectionException)
                         {
