@@ -156,9 +156,13 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             Thread.Sleep(100);
 
             Managers.ApplicationManager.DoEvents();
-            // The current session is logged off before the action runs, so the action starts
-            // without the previous login.
-            DataSource.Logoff(false, true);
+            // Only a session already marked as not logged in is logged off before the action
+            // runs, so its stale client is dropped and the action logs in afresh; a live login is
+            // kept for the action.
+            if (!DataSource.IsLogged)
+            {
+                DataSource.Logoff(false, true);
+            }
 
             // The action may need to prompt the user, so a thread that cannot prompt is rejected
             // up front as a user cancellation.
