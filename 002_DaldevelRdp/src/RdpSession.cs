@@ -65,7 +65,7 @@ namespace Daldevel.Rdp
 		public delegate void ErrorEventHandler(int code);
 		public delegate void RdpSessionEventHandler(RdpSession session);
 		public delegate void RegionUpdatedEventHandler(int x, int y, int width, int height);
-		public delegate bool VerifyCertificateEventHandler(string subject, string issuer, string fingerprint);
+		public delegate bool VerifyCertificateEventHandler(string subject, string issuer, string fingerprint, bool hostMismatch);
 		public delegate bool VerifyX509CertificateEventHandler(string data, string hostname, int port, uint flags);
 		public delegate void ServerClipboardEventHandler(string text);
 
@@ -292,8 +292,8 @@ namespace Daldevel.Rdp
 		}
 
 		/// <summary>
-		/// commonName and hostMismatch are not passed to the handler. With no handler attached the
-		/// certificate is rejected.
+		/// commonName is not passed to the handler; hostMismatch is, so it can warn of a certificate
+		/// issued for another host. With no handler attached the certificate is rejected.
 		/// </summary>
 		static bool VerifyCertificateCallback(IntPtr context, IntPtr commonName, IntPtr subject, IntPtr issuer, IntPtr fingerprint, bool hostMismatch)
 		{
@@ -301,7 +301,7 @@ namespace Daldevel.Rdp
 			{
 				return false;
 			}
-			return session.OnVerifyCertificate?.Invoke(subject.FromCString(), issuer.FromCString(), fingerprint.FromCString()) ?? false;
+			return session.OnVerifyCertificate?.Invoke(subject.FromCString(), issuer.FromCString(), fingerprint.FromCString(), hostMismatch) ?? false;
 		}
 
 		static bool VerifyX509CertificateCallback(IntPtr context, IntPtr data, UIntPtr length, IntPtr hostname, short port, uint flags)
