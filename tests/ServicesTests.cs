@@ -256,6 +256,28 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AWebEntryExportedToCsvCarriesItsPasswordOnlyWhenTheCallerAllowsIt()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "services-web-csv";
+            dataSource.FileName = Path.Combine(program.DataRoot, "services-web-csv.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            var web = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.WebBrowser, false);
+            var descriptor = ConnectionTypeManager.Find(web);
+            descriptor.SetHostFull(web, "https://intranet.example.test");
+            descriptor.SetHostUserName(web, "admin");
+            descriptor.SetHostPassword(web, "W3b-pass");
+            int passwordColumn = Array.IndexOf(descriptor.GetCsvColumns(web), "HostPassword");
+
+            Assert.Equal("W3b-pass", descriptor.GetCsvValues(web, true)[passwordColumn]);
+            string[] withoutPassword = descriptor.GetCsvValues(web, false);
+            Assert.Equal("admin", withoutPassword[Array.IndexOf(descriptor.GetCsvColumns(web), "HostUserName")]);
+            Assert.Equal(string.Empty, withoutPassword[passwordColumn]);
+        }
+
+        [Fact]
         public void CopyingTheClientIdOfACredentialEntryPutsItOnTheDeviceClipboard()
         {
             var entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential);

@@ -260,9 +260,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 
                 domain = ConnectionTypeService.GetHostDomain(connection, false);
 
-                // Same reveal rule as the XML export: when revealing is not allowed the password
-                // cell stays empty, but the column is still written.
-                if (!Managers.SecurityManager.RevealPasswordDisabled && Managers.SecurityManager.AllowRevealPassword(connection, false))
+                // Same reveal rule as the XML export, and only when the caller allows passwords:
+                // otherwise the password cell stays empty, but the column is still written.
+                if (allowPassword && !Managers.SecurityManager.RevealPasswordDisabled && Managers.SecurityManager.AllowRevealPassword(connection, false))
                     password = ConnectionTypeService.GetHostPassword(connection, false);
             }
 
