@@ -278,6 +278,39 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void ACardEntryExportedToXmlOrCsvCarriesItsSecretsOnlyWhileTheDataSourceAllowsRevealingThem()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "services-card-export";
+            dataSource.FileName = Path.Combine(program.DataRoot, "services-card-export.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            var descriptor = DataEntryConnectionTypeManager.Descriptors.OfType<DataEntryCreditCardConnectionTypeDescriptor>().Single();
+            var card = ConnectionManager.CreateConnectionByTypeName(descriptor.Name, null);
+            card.DataEntry.CreditCardOwner = "J Doe";
+            card.DataEntry.CreditCardNumber = "4111222233334444";
+            card.DataEntry.CreditCardSecurity = "737";
+            card.DataEntry.CreditCardPin = "9876";
+            card.DataEntry.CreditCardPassword = "Card-pass";
+            var secrets = new[] { "4111222233334444", "737", "9876", "Card-pass" };
+
+            string xml = descriptor.ExportToXml(card);
+            string[] values = descriptor.GetCsvValues(card);
+            Assert.All(secrets, s => Assert.Contains(s, xml));
+            Assert.All(secrets, s => Assert.Contains(s, values));
+
+            dataSource.DisableRevealPassword = true;
+            xml = descriptor.ExportToXml(card);
+            values = descriptor.GetCsvValues(card);
+            Assert.Contains("J Doe", xml);
+            Assert.All(secrets, s => Assert.DoesNotContain(s, xml));
+            Assert.Equal(descriptor.GetCsvColumns(card).Length, values.Length);
+            Assert.Equal("J Doe", values[0]);
+            Assert.All(secrets, s => Assert.DoesNotContain(s, values));
+        }
+
+        [Fact]
         public void CopyingTheClientIdOfACredentialEntryPutsItOnTheDeviceClipboard()
         {
             var entry = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential);

@@ -17,8 +17,8 @@ namespace Daldevel.RemoteDesktopManager.Business
         }
 
         /// <summary>
-        /// Unlike the credential export, no reveal check is applied here, so number, security code,
-        /// PIN and password are always written.
+        /// Like the credential export, number, security code, PIN and password are written only
+        /// when revealing is not disabled globally and is allowed for this entry.
         /// </summary>
         public override string ExportToXml(Connection connection)
         {
@@ -26,13 +26,18 @@ namespace Daldevel.RemoteDesktopManager.Business
             stringBuilder.AppendLine("");
             stringBuilder.AppendLine(GetXmlNode("Owner", connection.DataEntry.CreditCardOwner));
             stringBuilder.AppendLine(GetXmlNode("CardType", connection.DataEntry.CreditCardType));
-            stringBuilder.AppendLine(GetXmlNode("Number", connection.DataEntry.CreditCardNumber));
+            bool reveal = !SecurityManager.RevealPasswordDisabled && SecurityManager.AllowRevealPassword(connection, false);
+            if (reveal)
+                stringBuilder.AppendLine(GetXmlNode("Number", connection.DataEntry.CreditCardNumber));
             // Month and year are joined with a slash, e.g. month 4 and year 2027 give "4/2027"; no
             // padding is applied.
             stringBuilder.AppendLine(GetXmlNode("ExpirationDate", connection.DataEntry.CreditCardExpirationMonth + "/" + connection.DataEntry.CreditCardExpirationYear));
-            stringBuilder.AppendLine(GetXmlNode("Security", connection.DataEntry.CreditCardSecurity));
-            stringBuilder.AppendLine(GetXmlNode("Pin", connection.DataEntry.CreditCardPin));
-            stringBuilder.AppendLine(GetXmlNode("Password", connection.DataEntry.CreditCardPassword));
+            if (reveal)
+            {
+                stringBuilder.AppendLine(GetXmlNode("Security", connection.DataEntry.CreditCardSecurity));
+                stringBuilder.AppendLine(GetXmlNode("Pin", connection.DataEntry.CreditCardPin));
+                stringBuilder.AppendLine(GetXmlNode("Password", connection.DataEntry.CreditCardPassword));
+            }
             stringBuilder.AppendLine("");
             return stringBuilder.ToString();
         }
@@ -52,19 +57,21 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         /// <summary>
         /// Seven values in the same order as GetCsvColumns; the expiration cell uses the same
-        /// month/year form as the XML export.
+        /// month/year form as the XML export. Number, security code, PIN and password follow the
+        /// XML export's reveal rule, an empty cell standing in for each one withheld.
         /// </summary>
         public override string[] GetCsvValues(Connection connection)
         {
             var dataEntry = connection.DataEntry;
+            bool reveal = !SecurityManager.RevealPasswordDisabled && SecurityManager.AllowRevealPassword(connection, false);
             var values = new string[7];
             values[0] = dataEntry.CreditCardOwner;
             values[1] = dataEntry.CreditCardType;
-            values[2] = dataEntry.CreditCardNumber;
+            values[2] = reveal ? dataEntry.CreditCardNumber : string.Empty;
             values[3] = dataEntry.CreditCardExpirationMonth + "/" + dataEntry.CreditCardExpirationYear;
-            values[4] = dataEntry.CreditCardSecurity;
-            values[5] = dataEntry.CreditCardPin;
-            values[6] = dataEntry.CreditCardPassword;
+            values[4] = reveal ? dataEntry.CreditCardSecurity : string.Empty;
+            values[5] = reveal ? dataEntry.CreditCardPin : string.Empty;
+            values[6] = reveal ? dataEntry.CreditCardPassword : string.Empty;
             return values;
         }
 
