@@ -145,6 +145,36 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AnAppleVpnThatCannotStartShowsItsProgramButNotItsPassword()
+        {
+            var entry = new Connection { Name = "Behind Apple VPN", Host = "inner.example.test" };
+            entry.VPN.Application = VPNApplication.Apple;
+            entry.VPN.AppleVPNMethod = AppleVPNMethod.Terminal;
+            entry.VPN.AppleVPNName = "office";
+            entry.VPN.UserName = "alice";
+            entry.VPN.Password = "Vpn-s3cret";
+            var log = Kernel.FileService.LogFileName;
+            var logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+            int debugLevel = OptionManager.Options.DebugLevel;
+            OptionManager.Options.DebugLevel = debugLevel | (int)DebugLevel.Debug;
+            try
+            {
+                // The helper program is not on this machine, so the start fails and the error
+                // message (with its details at this debug level) goes to the program's log.
+                var result = Kernel.VPNService.OpenVPN(entry, null);
+
+                Assert.False(result != null && result.Opened);
+                string message = File.ReadAllText(log).Substring(logged);
+                Assert.Contains("scnchelper", message);
+                Assert.DoesNotContain("Vpn-s3cret", message);
+            }
+            finally
+            {
+                OptionManager.Options.DebugLevel = debugLevel;
+            }
+        }
+
+        [Fact]
         public void SshTerminalSettingsArePreparedForAnEntry()
         {
             var entry = new Connection { Name = "Shell", ConnectionType = ConnectionType.SSHShell };

@@ -254,27 +254,32 @@ namespace Daldevel.RemoteDesktopManager.Business.VPNOpeners
             var password = vpnConnection.Password;
             var privateKey = vpnConnection.Secret;
 
-            string data = @"connect """ + vpnName + @"""";
+            // Each word goes as its own argument, so the values reach the helper as they are and
+            // Arguments (which the debug error message shows) stays empty of the credentials.
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.ArgumentList.Add("connect");
+            startInfo.ArgumentList.Add(vpnName ?? string.Empty);
 
             if (!string.IsNullOrEmpty(username))
             {
-                data += @" user """ + username + @"""";
+                startInfo.ArgumentList.Add("user");
+                startInfo.ArgumentList.Add(username);
             }
 
             if (!string.IsNullOrEmpty(password))
             {
-                data += @" password """ + password + @"""";
+                startInfo.ArgumentList.Add("password");
+                startInfo.ArgumentList.Add(password);
             }
 
             if (!string.IsNullOrEmpty(privateKey))
             {
-                data += @" key """ + privateKey + @"""";
+                startInfo.ArgumentList.Add("key");
+                startInfo.ArgumentList.Add(privateKey);
             }
 
 
-            ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = @"Terminal.app/Contents/MacOS/scnchelper";
-            startInfo.Arguments = data;
             startInfo.UseShellExecute = true;
 
             return this.RunStartInfoVpn(startInfo, vpnConnection.ShowConsoleError, vpn, vpnConnection, vpnName);
