@@ -121,6 +121,43 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         /// <summary>
+        /// The plug-in server of the password vault manager lists the credential entries of the
+        /// open data source and hands one entry's credentials to the program's own client.
+        /// </summary>
+        [Fact]
+        public void ThePasswordVaultManagerPluginAnswersTheProgramsOwnClient()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "passwordmanagers-pvm";
+            dataSource.FileName = Path.Combine(folder, "passwordmanagers-pvm.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            int channelPort = Core.Remoting.PasswordVaultManagerCredentialListener.ChannelPort;
+            Core.Remoting.PasswordVaultManagerCredentialListener.ChannelPort = StandInHttpServer.FreePort();
+            try
+            {
+                var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
+                credential.Name = "router";
+                credential.Credentials.UserName = "admin";
+                credential.Credentials.Password = "r0uter!";
+                ConnectionManager.AddConnection(dataSource, credential, false);
+                Core.Remoting.PasswordVaultManagerPluginExt.Start();
+
+                Assert.Contains(credential.ID + "|router|admin", Core.Remoting.PasswordVaultManagerCredentialCommunicator.GetItems());
+                var lines = Core.Remoting.PasswordVaultManagerCredentialCommunicator.GetItemData(credential.ID.ToString()).Split(Environment.NewLine);
+                Assert.Equal(("admin", "r0uter!"), (lines[0], lines[1]));
+            }
+            finally
+            {
+                Core.Remoting.PasswordVaultManagerPluginExt.Stop();
+                Core.Remoting.PasswordVaultManagerCredentialListener.ChannelPort = channelPort;
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        /// <summary>
         /// The entry names the server and its port; the token stored on it is among the user's
         /// tokens (kept in the open data source's user settings), and the account name and password
         /// come from the server's REST API.

@@ -70,10 +70,10 @@ namespace Core.Remoting
                     var command = PasswordVaultRemotingHelper.ReadString(stream);
                     switch (command)
                     {
-                        case "Items":
+                        case PasswordVaultManagerCredentialListener.CMD_GETITEMS:
                             PasswordVaultRemotingHelper.SendString(stream, OnGetItems());
                             break;
-                        case "Item":
+                        case PasswordVaultManagerCredentialListener.CMD_GETITEMDATA:
                         {
                             PasswordVaultRemotingHelper.SendString(stream, "EnterEntryId");
                             var id = PasswordVaultRemotingHelper.ReadString(stream);
