@@ -608,5 +608,12 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal("Caf\u00e9 Montr\u00e9al", loaded.Name);
         }
+
+        [Fact]
+        public void TheOdbcAndOracleDataSourcesOfferTheirOwnDataProviders()
+        {
+            Assert.Equal(new[] { ConnectionStringManager.DataProviderOdbcDataProviderDisplayName }, ConnectionStringManager.GetDataProvidersDisplayNamesFromDataSource(ConnectionStringDataSourceType.OdbcDataSource));
+            Assert.Equal(new[] { ConnectionStringManager.DataProviderOracleDataProviderDisplayName }, ConnectionStringManager.GetDataProvidersDisplayNamesFromDataSource(ConnectionStringDataSourceType.OracleDataSource));
+        }
     }
 }

@@ -330,13 +330,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				case ConnectionStringDataSourceType.OracleDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.OdbcDataProvider
+								   ConnectionStringDataProviderType.OracleDataProvider
 							   };
 
 				case ConnectionStringDataSourceType.OdbcDataSource:
 					return new[]
 							   {
-								   ConnectionStringDataProviderType.OracleDataProvider
+								   ConnectionStringDataProviderType.OdbcDataProvider
 							   };
 			}
 
