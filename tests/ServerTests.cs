@@ -59,6 +59,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AServerTimeRequestWithoutASessionComesBackAsAFailedResult()
+        {
+            dataSource.Client.PrepareLogin();
+
+            var result = dataSource.Client.GetWebClient().GetServerTime(Guid.NewGuid());
+
+            Assert.NotEqual(SaveResult.Success, result.Result);
+            Assert.Null(result.Data);
+        }
+
+        [Fact]
         public void EntriesAreAddedEditedListedAndDeleted()
         {
             Assert.Equal(RemoteDesktopManager.ServerLoginResult.Success, SignIn("s3cret"));

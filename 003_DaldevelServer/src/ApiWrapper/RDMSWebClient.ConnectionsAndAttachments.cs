@@ -242,9 +242,10 @@ public partial class RDMSWebClient : RestClient
 		var result = await GetInfoDataRequest<string>(string.Format(apiPath, check)).ConfigureAwait(false);
 		// The server sends this value encrypted with the session key and Base64-encoded. It is
 		// decoded, decrypted and re-encoded, so callers still get a Base64 string, now holding the
-		// decrypted bytes. If Data is null, Convert.FromBase64String throws ArgumentNullException.
-		// A malformed string throws FormatException. Either way the exception escapes instead of
-		// coming back as a result.
+		// decrypted bytes. A failed request comes back as it is, with nothing to decode.
+		if (result?.Result != SaveResult.Success)
+			return result;
+
 		result.Data = Convert.ToBase64String(SessionDecrypt(Convert.FromBase64String(result.Data)));
 	
 		return result;
