@@ -25,10 +25,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.InstalledDriver = string.Empty;
         }
 
-        // Reports the adapter table name, not a table of its own.
         public string TableName
         {
-            get { return "InventoryVideoAdapter"; }
+            get { return "InventoryVideoInstalledDriver"; }
         }
 
         // Reads the adapter link and ScanID from the row; the object initializer in the adapter's
