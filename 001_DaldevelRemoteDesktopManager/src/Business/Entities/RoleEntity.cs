@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
         {
             var metaData = base.GetMetaData();
             metaData.Description = this.UserAccount.FullName;
-            metaData.UserType = "RoleMetaData";
+            metaData.UserType = "Role";
             return metaData;
         }
 
