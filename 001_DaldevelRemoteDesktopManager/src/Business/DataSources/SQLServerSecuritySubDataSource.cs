@@ -1880,7 +1880,7 @@ INNER JOIN sys.database_principals u ON p.grantee_principal_id = u.principal_id
                 return true;
             }
 
-            string[] parameters = new[] { "sys.fn_builtin_permissions('{0}')", "OBJECTPROPERTYEX(OBJECT_ID('{0}'), 'IsUserTable')", "OBJECTPROPERTYEX(OBJECT_ID('{0}'),'IsTable')", "OBJECTPROPERTYEX(OBJECT_ID('{0}'), 'IsScalarFunction')", "sys.fn_myPermissions (NULL, '{0}')" };
+            string[] parameters = new[] { "SELECT HAS_PERMS_BY_NAME(NULL, NULL, 'ALTER ANY LOGIN')", "SELECT HAS_PERMS_BY_NAME(@Username, 'LOGIN', 'ALTER')", "SELECT HAS_PERMS_BY_NAME(@Username, 'LOGIN', 'CONTROL')", "SELECT COUNT(*) FROM sys.fn_my_permissions(@Username, 'LOGIN') WHERE permission_name IN ('ALTER', 'CONTROL')" };
 
             if (this.IsSqlAzure)
             {
