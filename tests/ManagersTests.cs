@@ -422,6 +422,15 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void CellValuesWithDollarSignsAreImportedAsTheyAre()
+        {
+            var result = CsvImportManager.Import(Settings("Name,Host,Password\nweb,srv1,pa$$w$0rd$1\n",
+                (ImportProperty.Name, "{Name}"), (ImportProperty.Host, "{Host}"), (ImportProperty.HostPassword, "{Password}")));
+
+            Assert.Equal("pa$$w$0rd$1", Assert.Single(result.Connections).HostPassword);
+        }
+
+        [Fact]
         public void ARowWithoutANameIsSkipped()
         {
             var result = CsvImportManager.Import(Settings("Name,Host\n,srv1\nweb,srv2\n",

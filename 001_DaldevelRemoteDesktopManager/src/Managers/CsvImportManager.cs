@@ -671,9 +671,10 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 }
 
                 // The token is escaped, so characters such as '.' or '(' inside a column name are
-                // matched literally. Every occurrence of the same token is replaced on its first
-                // match, so later matches of that token find nothing left to replace.
-                updatedValue = Regex.Replace(updatedValue, Regex.Escape(keyAsString), replacementValue, RegexOptions.IgnoreCase);
+                // matched literally, and so is each '$' of the value, which is put in as it is.
+                // Every occurrence of the same token is replaced on its first match, so later
+                // matches of that token find nothing left to replace.
+                updatedValue = Regex.Replace(updatedValue, Regex.Escape(keyAsString), replacementValue.Replace("$", "$$"), RegexOptions.IgnoreCase);
             }
 
             return updatedValue;
