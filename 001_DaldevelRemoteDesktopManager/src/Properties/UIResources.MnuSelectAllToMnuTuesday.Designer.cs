@@ -375,7 +375,7 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         public static string mnuShowSubConnections {
             get {
-                return ResourceManager.GetString("Show_To_A__olbar", resourceCulture);
+                return ResourceManager.GetString("Show_Sub_Connections", resourceCulture);
             }
         }
         
