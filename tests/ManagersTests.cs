@@ -208,6 +208,24 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AllowingEmptyRdpPasswordsIsKeptWhenOptionsAreLoadedAgain()
+        {
+            try
+            {
+                OptionManager.Options.AllowEmptyRDPPassword = true;
+                OptionManager.SaveOptions(true);
+
+                OptionManager.LoadOptions();
+                Assert.True(OptionManager.Options.AllowEmptyRDPPassword);
+            }
+            finally
+            {
+                OptionManager.Options.AllowEmptyRDPPassword = false;
+                OptionManager.SaveOptions(true);
+            }
+        }
+
+        [Fact]
         public void MyAccountSettingsOfAnyVaultAreKeptWhenTheProgramStartsAgain()
         {
             var dataSource = AddSQLiteDataSource("managers-account");

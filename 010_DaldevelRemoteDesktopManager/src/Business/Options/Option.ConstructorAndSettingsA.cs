@@ -409,10 +409,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public int AgentConnectionTimeOut { get; set; }
 
         /// <summary>
-        /// The attribute says true while the constructor assigns false. A saved true is therefore
-        /// omitted, and on load the property returns to false.
+        /// The attribute says false, as the constructor assigns, so a saved true is written and
+        /// comes back on load.
         /// </summary>
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool AllowEmptyRDPPassword { get; set; }
 
         /// <summary>
