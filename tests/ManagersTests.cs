@@ -208,19 +208,26 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
-        public void AllowingEmptyRdpPasswordsIsKeptWhenOptionsAreLoadedAgain()
+        public void SettingsChangedFromTheirStartingValuesAreKeptWhenOptionsAreLoadedAgain()
         {
+            var (lockTimeOut, filterInterval) = (OptionManager.Options.AutoLockTimeOut, OptionManager.Options.FilterInterval);
             try
             {
                 OptionManager.Options.AllowEmptyRDPPassword = true;
+                OptionManager.Options.ConfirmExit = true;
+                OptionManager.Options.AutoLockTimeOut = 5;
+                OptionManager.Options.FilterInterval = 300;
                 OptionManager.SaveOptions(true);
 
                 OptionManager.LoadOptions();
-                Assert.True(OptionManager.Options.AllowEmptyRDPPassword);
+                var options = OptionManager.Options;
+                Assert.Equal((true, true, 5, 300), (options.AllowEmptyRDPPassword, options.ConfirmExit, options.AutoLockTimeOut, options.FilterInterval));
             }
             finally
             {
                 OptionManager.Options.AllowEmptyRDPPassword = false;
+                OptionManager.Options.ConfirmExit = false;
+                (OptionManager.Options.AutoLockTimeOut, OptionManager.Options.FilterInterval) = (lockTimeOut, filterInterval);
                 OptionManager.SaveOptions(true);
             }
         }

@@ -473,10 +473,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public IntelAMTWebSecurityType AMTWebSecurityType { get; set; }
 
         /// <summary>
-        /// The attribute says true while the constructor assigns false. The same mismatch applies
-        /// to AutoCloseTabOnDisconnect and to the AutoFocus settings below.
+        /// The attribute says false, as the constructor assigns. The same holds for
+        /// AutoCloseTabOnDisconnect and for the AutoFocus settings below.
         /// </summary>
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool AppActivateAutoFocus { get; set; }
 
         [DefaultValue("")]
@@ -499,16 +499,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool ApplicationPasswordEncrypt { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool AutoCloseTabOnDisconnect { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool AutoFocusDashboard { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool AutoFocusItemOnTabSelect { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool AutoFocusTabOnItemSelect { get; set; }
 
         [DefaultValue(false)]

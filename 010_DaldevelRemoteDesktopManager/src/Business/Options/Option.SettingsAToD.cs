@@ -48,14 +48,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool AutoLockOnWindowsLock { get; set; }
 
-        [DefaultValue(5)]
+        [DefaultValue(15)]
         public int AutoLockTimeOut
         {
             get
             {
                 // Zero and negative values read back as 5, while the raw value stays in the field.
-                // For example, a stored 0 or -3 reports 5. XmlSerializer then sees the default and
-                // leaves the property out of the saved XML.
+                // For example, a stored 0 or -3 reports 5, and 5 is what XmlSerializer writes.
                 if (this.autoLockTimeOut < 1)
                     return 5;
                 return this.autoLockTimeOut;
@@ -73,7 +72,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool AutoRefreshHyperVVirtualMachines { get; set; }
 
-        [DefaultValue(60)]
+        [DefaultValue(600)]
         public int AutoRefreshStateInterval { get; set; }
 
         [DefaultValue(false)]
@@ -97,22 +96,22 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string AutoUpdateSuffix { get; set; }
 
-        [DefaultValue(1)]
+        [DefaultValue(100)]
         public int BatchOpenWaitInterval { get; set; }
 
         [DefaultValue(EventMessagePromptMode.AskUser)]
         public EventMessagePromptMode BeforeConnectionEventMessagePromptMode { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool BroadcastCopyMessage { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool CapitalizeRibbonTitles { get; set; }
 
         [DefaultValue(false)]
         public bool CaseSensitiveFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool CheckCheckedOutConnectionOnClose { get; set; }
 
         [DefaultValue(false)]
@@ -121,10 +120,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool CheckForServerAvailabilityForceAutomaticRefresh { get; set; }
 
-        [DefaultValue(10)]
+        [DefaultValue(60)]
         public int CheckForServerAvailabilityRefreshTimer { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool CheckForUpdateAtStartup { get; set; }
 
         [DefaultValue(false)]
@@ -136,7 +135,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string CheckForUpdateVersionToSkip { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool CheckOpenedConnectionOnClose { get; set; }
 
         [DefaultValue("")]
@@ -148,28 +147,28 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string CitrixInstallationPath { get; set; }
 
-        [DefaultValue(10)]
+        [DefaultValue(300)]
         public int ClearClipboardDelay { get; set; }
 
         [DefaultValue(false)]
         public bool ClearFilterOnOpenConnection { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ClearFilterWhenOpeningPrivateVault { get; set; }
 
         [DefaultValue(false)]
         public bool ClearQuickConnectOnExit { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ClearRDPPasswordOnDisconnect { get; set; }
 
         [DefaultValue(ClipboardCopyMethod.Default)]
         public ClipboardCopyMethod ClipboardCopy { get; set; }
 
-        [DefaultValue(100)]
+        [DefaultValue(30)]
         public int ClipboardSecureCopyDelay { get; set; }
 
-        [DefaultValue(CloseAllConnectionAction.Default)]
+        [DefaultValue(CloseAllConnectionAction.None)]
         public CloseAllConnectionAction CloseAllConnectionAction { get; set; }
 
         [DefaultValue(false)]
@@ -187,16 +186,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool CollapseSubConnectionsOnFilter { get; set; }
 
-        [DefaultValue(850)]
+        [DefaultValue(65001)]
         public int CommandLineCodePage { get; set; }
 
         [DefaultValue(false)]
         public bool CompatibleConsoleMode { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ConfirmExit { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ConfirmOnDragAndDropMove { get; set; }
 
         [DefaultValue(ConnectionConstructorType.Default)]
@@ -234,19 +233,19 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             }
         }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ContextMenuIncludeFavorite { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ContextMenuIncludeImportExport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ContextMenuIncludePlayList { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ContextMenuIncludeProperties { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ContextMenuIncludeTreeView { get; set; }
 
         public ConnectionCopyParameters CopyOptionParameters { get; set; }
@@ -259,7 +258,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(CredentialCopyOptionMode.Default)]
         public CredentialCopyOptionMode CredentialCopyOption { get; set; }
 
-        [DefaultValue("en-US")]
+        [DefaultValue("")]
         public string CurrentLanguage { get; set; }
 
         public CustomInstallationPath[] CustomInstallationPathArray
@@ -339,13 +338,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(AmazonRegionEndpoint.USEastVirginia)]
         public AmazonRegionEndpoint DefaultAWSConsoleRegion { get; set; }
 
-        [DefaultValue("localhost")]
+        [DefaultValue("")]
         public string DefaultCertificateCommonName { get; set; }
 
         [DefaultValue(CertificateKeySize.K2048)]
         public CertificateKeySize DefaultCertificateKeySize { get; set; }
 
-        [DefaultValue(DefaultBoolean.True)]
+        [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean DefaultConnectionTabVisibility { get; set; }
 
         [DefaultValue(CredentialEntryAction.Default)]
@@ -354,7 +353,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(DataEntryAction.Default)]
         public DataEntryAction DefaultDataEntryAction { get; set; }
 
-        [DefaultValue(ConnectionDisplayMode.Default)]
+        [DefaultValue(ConnectionDisplayMode.Embedded)]
         public ConnectionDisplayMode DefaultDataEntryDisplayMode { get; set; }
 
         [DefaultValue(DisplayMonitor.Primary)]
@@ -381,10 +380,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string DefaultMD5Hash { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool DefaultOpenEmbedded { get; set; }
 
-        [DefaultValue(DefaultBoolean.False)]
+        [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean DefaultPinEmbeddedMode { get; set; }
 
         [DefaultValue("")]
@@ -404,10 +403,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string DefaultScreenShotFolder { get; set; }
 
-        [DefaultValue(RibbonTabType.Home)]
+        [DefaultValue(RibbonTabType.Default)]
         public RibbonTabType DefaultTabSelectedOnConnection { get; set; }
 
-        [DefaultValue(RibbonTabType.Home)]
+        [DefaultValue(RibbonTabType.Default)]
         public RibbonTabType DefaultTabSelectedOnItemSelect { get; set; }
 
         [DefaultValue("")]
@@ -416,7 +415,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(VaultRootLabel.UseVaultName)]
         public VaultRootLabel DefaultVaultRootLabel { get; set; }
 
-        [DefaultValue(VNCType.TightVNC)]
+        [DefaultValue(VNCType.RealVNC)]
         public VNCType DefaultVNCApplication { get; set; }
 
         [DefaultValue(VNCSelectDisplayMode.Default)]
@@ -437,7 +436,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             }
         }
 
-        [DefaultValue(300)]
+        [DefaultValue(120)]
         public int DetailsRefreshDelay { get; set; }
 
         /// <summary>
@@ -525,10 +524,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         }
 
         /// <summary>
-        /// A new instance starts at 15000, not 10. When the value is exactly 10 it is left out of
-        /// the XML and therefore reads back as 15000.
+        /// A new instance starts at 15000, the attribute's value, so only another value is
+        /// written to the XML.
         /// </summary>
-        [DefaultValue(10)]
+        [DefaultValue(15000)]
         public int DaldevelAccountConnectionTimeout { get; set; } = 15000;
 
         [DefaultValue("")]
@@ -633,7 +632,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool DisableTypingMacroOptimization { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool DisableUserGravatar { get; set; }
 
         [DefaultValue(false)]

@@ -42,7 +42,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// This is the numbering pattern used when the suffix method adds a counter to duplicated
         /// entries.
         /// </summary>
-        [DefaultValue(" - 000")]
+        [DefaultValue("")]
         public string DuplicateEntryStartAtFormat { get; set; }
 
         [DefaultValue(" - Copy")]
@@ -75,10 +75,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
             get => dwlKeys.ToArray();
         }
 
-        [DefaultValue(1200)]
+        [DefaultValue(1000)]
         public int EmbeddedDelay { get; set; }
 
-        [DefaultValue(310)]
+        [DefaultValue(20)]
         public int EmbeddedSplitterDistance { get; set; }
 
         [DefaultValue(false)]
@@ -87,7 +87,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool EnableOfflineReadWriteLocks { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool EnablePluginsInEmbeddedChrome { get; set; }
 
         [DefaultValue(false)]
@@ -454,7 +454,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string EncryptionInfo { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool EnsureKeePassPresent { get; set; }
 
         [DefaultValue("")]
@@ -463,7 +463,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string ErrorEmail { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ErrorIncludeDiagnostic { get; set; }
 
         [DefaultValue("")]

@@ -72,11 +72,11 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool FavoriteApplyFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool FavoriteListViewShowGroups { get; set; }
 
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool FavoriteShowSubConnections { get; set; }
 
         /// <summary>
@@ -124,10 +124,9 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         public bool FilterIgnoreDiacriticalMarks { get; set; }
 
         /// <summary>
-        /// Same rule for numbers: an unset int is 0 and is written out because it differs from the
-        /// default of 300.
+        /// Same rule for numbers: a value that differs from the default of 1000 is written out.
         /// </summary>
-        [DefaultValue(300)]
+        [DefaultValue(1000)]
         public int FilterInterval { get; set; }
 
         /// <summary>
@@ -155,7 +154,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool FilterTreeListOnlyOnEnterKeySearchOption { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool FindRDPGatewayInWindowsVault { get; set; }
 
         [DefaultValue("")]
@@ -164,13 +163,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool FocusListByDefault { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ForceFullReconnectWithRDPGateway { get; set; }
 
         [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean ForceLocalhostWithDynamicPort { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ForceRestoreWithDesktopShortcut { get; set; }
 
         [DefaultValue(false)]
@@ -202,13 +201,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string GoogleChromeInstallationPath { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool GrabInput { get; set; }
 
-        [DefaultValue(250)]
+        [DefaultValue(25)]
         public int GroupDashboardDisplayMax { get; set; }
 
-        [DefaultValue(GroupDashboardDisplayMode.Default)]
+        [DefaultValue(GroupDashboardDisplayMode.All)]
         public GroupDashboardDisplayMode GroupDashboardDisplayMode { get; set; }
 
         [DefaultValue(false)]
@@ -256,7 +255,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string HpRGSInstallationPath { get; set; }
 
-        [DefaultValue(19443)]
+        [DefaultValue(8040)]
         public int HttpBrowserLinkerRDMPort { get; set; }
 
         [DefaultValue("")]
@@ -283,13 +282,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeContactReferenceInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeContactsInFilter { get; set; }
 
         [DefaultValue(false)]
         public bool IncludeCountryInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeCredentialsInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -298,13 +297,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeCustomInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeDataEntryInFilter { get; set; }
 
         [DefaultValue(false)]
         public bool IncludeDescriptionInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeDocumentsInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -313,28 +312,28 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeEmailInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiredEntryInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiredPassportInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiredSoftwareRenewalInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiredWarrantyInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiringEntryInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiringPassportInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiringSoftwareRenewalInReport { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeExpiringWarrantyInReport { get; set; }
 
         [DefaultValue(false)]
@@ -343,7 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeGroupContentInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeGroupInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -361,7 +360,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeInformationSiteInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeKeywordInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -376,13 +375,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeServiceTagInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeSessionsInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeSessionToolsInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeShortcutsInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -391,13 +390,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeAlternateHostInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeStatusMessageInReport { get; set; }
 
         [DefaultValue(false)]
         public bool IncludeSubConnectionsInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeSyncInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -409,7 +408,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool IncludeUserNameInFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IncludeVPNInFilter { get; set; }
 
         [DefaultValue(false)]
@@ -425,7 +424,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// </summary>
         public string[] InstalledAddOns { get; set; }
 
-        [DefaultValue(IntelAMTKVMRedirectionType.Default)]
+        [DefaultValue(IntelAMTKVMRedirectionType.TCPRedirection)]
         public IntelAMTKVMRedirectionType IntelAMTKVMRedirectionType { get; set; }
 
         /// <summary>
@@ -433,16 +432,16 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         /// </summary>
         public InventoryOption Inventory { get; set; }
 
-        [DefaultValue(3)]
+        [DefaultValue(2)]
         public int IsOnlineVPNPacketCount { get; set; }
 
-        [DefaultValue(JumpDisplayClue.None)]
+        [DefaultValue(JumpDisplayClue.All)]
         public JumpDisplayClue JumpDisplayClue { get; set; }
 
         [DefaultValue(60)]
         public int KeePassDelay { get; set; }
 
-        [DefaultValue(TriStateBoolean.Yes)]
+        [DefaultValue(TriStateBoolean.Default)]
         public TriStateBoolean KeePassFileChecking { get; set; }
 
         [DefaultValue("")]
@@ -454,7 +453,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(DefaultBoolean.Default)]
         public DefaultBoolean KeePassNameFilteringCaseSensitive { get; set; }
 
-        [DefaultValue(KeePassNameFilteringMode.Default)]
+        [DefaultValue(KeePassNameFilteringMode.ExactMatch)]
         public KeePassNameFilteringMode KeePassNameFilteringMode { get; set; }
 
         [DefaultValue(TriStateBoolean.Default)]
@@ -463,10 +462,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(false)]
         public bool KeePassUseCustomCredentials { get; set; }
 
-        [DefaultValue(2000)]
+        [DefaultValue(15)]
         public int KeepOpenedOnDisconnectPingWait { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool KeepSelectionOnClearFilter { get; set; }
 
         [DefaultValue(false)]
@@ -475,7 +474,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string LastOpenedPlayList { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LastPassIsDesktopMode { get; set; }
 
         [DefaultValue(LastPassTwoFactorAuthenticationTrustMode.None)]
@@ -484,13 +483,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(0)]
         public int LastSizeOfAddOnInfos { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LoadCredentialsInSessions { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LoadSessionToolInSessions { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LoadSubConnectionInTreeView { get; set; }
 
         [XmlIgnore]
@@ -555,10 +554,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [XmlIgnore]
         public bool LocalLicenseTokenValueChanged { get; set; } = true;
 
-        [DefaultValue(DateFilter.All)]
+        [DefaultValue(DateFilter.Today)]
         public DateFilter LocalLogDateFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LocalLogDateUsed { get; set; }
 
         [DefaultValue(false)]
@@ -594,13 +593,13 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue(LogConnectionType.None)]
         public LogConnectionType LogConnection { get; set; }
 
-        [DefaultValue(DateFilter.All)]
+        [DefaultValue(DateFilter.Today)]
         public DateFilter LogGlobalDateFilter { get; set; }
 
         [DefaultValue(ConnectionLogGridDateKind.OriginalTime)]
         public ConnectionLogGridDateKind LogGlobalDateKind { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LogGlobalDateUsed { get; set; }
 
         [DefaultValue("")]
@@ -619,10 +618,10 @@ namespace Daldevel.RemoteDesktopManager.Business.Options
         [DefaultValue("")]
         public string LogGlobalUserName { get; set; }
 
-        [DefaultValue(DateFilter.All)]
+        [DefaultValue(DateFilter.Today)]
         public DateFilter LoginAttemptDateFilter { get; set; }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool LoginAttemptDateUsed { get; set; }
 
         [DefaultValue("")]
