@@ -122,6 +122,23 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void DataEntryLinkedToACredentialOfAKindThisVersionLacksIsProcessedWithoutFailing()
+        {
+            // A credential kind that no resolver here registers, as a data source shared with
+            // another edition holds.
+            var dataSource = OpenXmlDataSource("entrykinds-unknown-kind");
+            var credential = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
+            credential.Credentials.CredentialType = CredentialResolverConnectionType.WindowsVault;
+            ConnectionManager.AddConnection(dataSource, credential, false);
+            Assert.Null(CredentialTypeManager.Find(credential));
+
+            var dataEntry = DataEntryConnectionTypeManager.CreateConnection(DataEntryConnectionTypeManager.Descriptors[0].ConnectionType);
+            dataEntry.DataEntry.CredentialConnectionID = credential.ID.ToString();
+
+            Assert.NotNull(CredentialTypeManager.GetProcessedCredentials(dataEntry));
+        }
+
+        [Fact]
         public void LinkToNoStoredEntryGivesEmptyCredentialsAndTheUserNameDoesNotLoop()
         {
             OpenXmlDataSource("entrykinds-empty");

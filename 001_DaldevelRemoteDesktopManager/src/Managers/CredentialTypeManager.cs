@@ -345,9 +345,9 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				Business.Connection connection = EngineCurrencyManager.DataSourceEngine.FindConnection(@override.CredentialConnectionID);
 				if (connection != null)
 				{
-					// Find can return null for an unregistered type, which would throw here; the
-					// group branches below check for null first.
-					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category == CredentialCategory.Link)
+					// Find gives null for an unregistered type, which counts as no link, as in the
+					// group branches below.
+					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType)?.Category == CredentialCategory.Link)
 					{
 						return credentialInfo;
 					}
@@ -392,7 +392,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				Business.Connection connection = EngineCurrencyManager.DataSourceEngine.FindConnection(inheritedDataEntry);
 				if (connection != null)
 				{
-					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType).Category == CredentialCategory.Link)
+					if (Find(connection.Credentials.CredentialType, connection.Credentials.ConnectionSubType)?.Category == CredentialCategory.Link)
 					{
 						return credentialInfo;
 					}
