@@ -428,5 +428,46 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var bytes = System.Text.Encoding.UTF8.GetBytes(text);
             Assert.Equal(bytes, Kernel.EncryptionService.DecryptWithSalt(Kernel.EncryptionService.EncryptWithSalt(bytes, "pass phrase", "salt value"), "pass phrase", "salt value"));
         }
+
+        /// <summary>
+        /// An identity server that publishes its endpoints and answers a refresh with a new access
+        /// token only, keeping the refresh token it gave before, as OAuth allows.
+        /// </summary>
+        private class IdentityServer : StandInServers.StandInHttpServer
+        {
+            public IdentityServer() : base(FreePort()) { }
+
+            protected override void Handle(HttpListenerContext context, string body)
+            {
+                switch (context.Request.Url.AbsolutePath)
+                {
+                    case "/.well-known/openid-configuration":
+                        Reply(context, 200, "application/json", "{\"issuer\":\"" + BaseAddress + "\",\"jwks_uri\":\"" + BaseAddress + "/jwks\",\"token_endpoint\":\""
+                            + BaseAddress + "/token\",\"userinfo_endpoint\":\"" + BaseAddress + "/userinfo\"}");
+                        break;
+                    case "/jwks":
+                        Reply(context, 200, "application/json", "{\"keys\":[]}");
+                        break;
+                    case "/token":
+                        Reply(context, 200, "application/json", "{\"access_token\":\"access\",\"token_type\":\"Bearer\",\"expires_in\":3600}");
+                        break;
+                    default:
+                        Reply(context, 200, "application/json", "{\"sub\":\"user-7\"}");
+                        break;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheStoredSignInIsKeptWhenARefreshBringsNoNewRefreshToken()
+        {
+            using var server = new IdentityServer();
+            server.Start();
+            var context = new Daldevel.IdentityModel.DaldevelAuthenticationContext(null, server.BaseAddress, null, "client", new[] { "openid" });
+            ApplicationSettings.Instance.AddLucidRefreshToken("kept@example.com", "stored-token");
+
+            Assert.Equal("user-7", new Business.WebAuthentication.WebAuthentication(context).GetUserIDFromUsername("kept@example.com"));
+            Assert.Equal("stored-token", ApplicationSettings.Instance.GetLucidRefreshToken("kept@example.com"));
+        }
     }
 }

@@ -535,8 +535,8 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
             if (refreshToken != null)
             {
                 var endpoints = GetEndpoints();
-                // If the refresh fails, the token is empty, the user info call fails, and null is
-                // cached below.
+                // If the refresh fails, the access token is empty and the user info call throws,
+                // so nothing is cached or stored.
                 var token = RefreshToken(refreshToken);
 
                 //Let's do a call to the identity server to get the sub, or UserID
@@ -550,10 +550,13 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
 
                 //Let's store that value in cache
                 _usernameUserIDMapping[username] = userID;
-                // The rotated refresh token is stored without removing the old one first, unlike
-                // Authenticate; when the refresh failed an empty token is stored.
-                ApplicationSettings.Instance.AddLucidRefreshToken(username, token.Item1);
-                OptionManager.SaveOptions(false);
+                // A rotated refresh token replaces the stored one; when the server sends none the
+                // stored token is kept.
+                if (!string.IsNullOrEmpty(token.Item1))
+                {
+                    ApplicationSettings.Instance.AddLucidRefreshToken(username, token.Item1);
+                    OptionManager.SaveOptions(false);
+                }
                 return userID;
             }
             return null;
