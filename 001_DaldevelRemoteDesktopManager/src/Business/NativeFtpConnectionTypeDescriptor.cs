@@ -127,8 +127,8 @@ namespace Daldevel.RemoteDesktopManager.Business
                         // Work on a copy so resolving and overriding never alter the stored linked
                         // entry.
                         credentialSource = credentialConnection.Copy();
-                        resolvedCredentials = CredentialTypeManager.ResolveCredentials(credentialSource, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
                         Kernel.ConnectionOverrideService.ApplyOverride(credentialSource, OverrideMode.All);
+                        resolvedCredentials = CredentialTypeManager.ResolveCredentials(credentialSource, connection, CredentialRepositoryDestination.Terminal, CredentialResolveMode.Resolve, true);
                         if (resolvedCredentials != null)
                         {
                             // Empty resolved values are skipped so they do not wipe an existing
