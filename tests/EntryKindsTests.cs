@@ -139,6 +139,27 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void NativeFtpEntryTakesTheKeyOfItsLinkedPrivateKeyEntryWhenPrepared()
+        {
+            var dataSource = OpenXmlDataSource("entrykinds-ftp-key");
+            var key = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.Credential, false);
+            key.Credentials.CredentialType = CredentialResolverConnectionType.PrivateKey;
+            key.Credentials.PrivateKeyType = PrivateKeyType.Data;
+            key.Credentials.PrivateKeyData = "-----BEGIN OPENSSH PRIVATE KEY-----";
+            key.Credentials.PrivateKeyOverrideUsername = "deploy";
+            ConnectionManager.AddConnection(dataSource, key, false);
+
+            var ftp = Kernel.ConnectionService.CreateConnectionInstance(ConnectionType.FtpNative, false);
+            ftp.Ftp.PrivateKeyType = PrivateKeyType.Link;
+            ftp.PrivateKeyConnectionID = key.ID.ToString();
+
+            var prepared = ConnectionManager.Prepare(ftp, false, false, false);
+            Assert.Equal(PrivateKeyType.Data, prepared.Ftp.PrivateKeyType);
+            Assert.Equal("-----BEGIN OPENSSH PRIVATE KEY-----", prepared.Ftp.PrivateKeyData);
+            Assert.Equal("deploy", prepared.Ftp.FtpSshUserName);
+        }
+
+        [Fact]
         public void LinkToNoStoredEntryGivesEmptyCredentialsAndTheUserNameDoesNotLoop()
         {
             OpenXmlDataSource("entrykinds-empty");

@@ -120,9 +120,9 @@ namespace Daldevel.RemoteDesktopManager.Business
                 Connection credentialSource = credentialConnection;
                 if (credentialSource != null)
                 {
-                    // Non-external entries supply user name and password through the resolver
+                    // External entries supply user name and password through the resolver
                     // instead of key fields, then return early.
-                    if (!PrivateKeyManager.IsExternalCredential(credentialConnection))
+                    if (PrivateKeyManager.IsExternalCredential(credentialConnection))
                     {
                         // Work on a copy so resolving and overriding never alter the stored linked
                         // entry.
@@ -147,7 +147,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                         return;
                     }
 
-                    // External credentials
+                    // Private key entries
                     credentialSource = credentialSource.Copy();
                     // The key type is copied too, which replaces the linked-entry type on this
                     // connection with the credential's own type.
@@ -175,7 +175,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 {
                     Connection myPersonalPrivateKeyConnection =
                         TemplateService.CreateMyPersonalPrivateKey();
-                    // As with external credentials, the copied key type replaces
+                    // As with linked key entries, the copied key type replaces
                     // MyPersonalPrivateKey on the connection.
                     connection.Ftp.PrivateKeyType = myPersonalPrivateKeyConnection.Credentials.PrivateKeyType;
                     connection.Ftp.PrivateKeyPassPhrase = myPersonalPrivateKeyConnection.Credentials.PrivateKeyPassPhrase;
