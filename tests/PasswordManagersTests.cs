@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer;
 using Daldevel.RemoteDesktopManager.Managers;
 using PasswordManagerAccess.Common;
 using StandInServers;
@@ -190,6 +191,14 @@ namespace Daldevel.RemoteDesktopManager.Tests
                     DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
                 }
             }
+        }
+
+        [Fact]
+        public void ASecretServerErrorGivesTheResultOfItsKind()
+        {
+            Assert.Equal(SecretServerResult.Unauthorized, SecretServerBusinessLogic.ValidateResult(new[] { "Unauthorized" }, "test"));
+            Assert.Equal(SecretServerResult.UnauthorizedMultiFactorLogin, SecretServerBusinessLogic.ValidateResult(new[] { "Multi-factor authentication failed" }, "test"));
+            Assert.Equal(SecretServerResult.RequiredMFA, SecretServerBusinessLogic.ValidateResult(new[] { "Login failed because of required MFA." }, "test"));
         }
     }
 }

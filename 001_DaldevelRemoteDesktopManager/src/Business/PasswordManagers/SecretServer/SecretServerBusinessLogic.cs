@@ -143,11 +143,11 @@ namespace Daldevel.RemoteDesktopManager.Business.PasswordManagers.SecretServer
                     // caller.
                     case "multi-factor authentication failed":
                         ShowError(MsgResources.LoginFailed, error);
-                        return SecretServerResult.Unauthorized;
+                        return SecretServerResult.UnauthorizedMultiFactorLogin;
                     case "login failed because of required mfa.":
                         return SecretServerResult.RequiredMFA;
                     case "unauthorized":
-                        return SecretServerResult.UnauthorizedMultiFactorLogin;
+                        return SecretServerResult.Unauthorized;
                 }
             }
             return SecretServerResult.Error;
