@@ -649,5 +649,28 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal(new[] { ConnectionStringManager.DataProviderOdbcDataProviderDisplayName }, ConnectionStringManager.GetDataProvidersDisplayNamesFromDataSource(ConnectionStringDataSourceType.OdbcDataSource));
             Assert.Equal(new[] { ConnectionStringManager.DataProviderOracleDataProviderDisplayName }, ConnectionStringManager.GetDataProvidersDisplayNamesFromDataSource(ConnectionStringDataSourceType.OracleDataSource));
         }
+
+        [Fact]
+        public void AnExpiredEntryOfADataSourceWithoutPrivateVaultGetsAnExpirationAlert()
+        {
+            var dataSource = AddSQLiteDataSource("managers-expired");
+            Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+            Assert.True(ConnectionManager.RefreshConnections());
+            try
+            {
+                Assert.False(dataSource.Security.IsPrivateVaultSupported);
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "old-server", ConnectionType = ConnectionType.RDPConfigured };
+                entry.MetaInformation.Expiration = DateTime.Today.AddDays(-2);
+                ConnectionManager.AddConnection(dataSource, entry, false);
+
+                var alerts = NotificationManager.FindDescriptor("NotificationExpiredConnectionDescriptor").Refresh();
+
+                Assert.Contains(alerts, n => n.Connection.ID == entry.ID && n.Level == NotificationInfoLevel.Critical);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
     }
 }

@@ -20,12 +20,11 @@ namespace Daldevel.RemoteDesktopManager
 
 			dataSourceEngine = EngineCurrencyManager.DataSourceEngine;
 
-			// Entries are scanned only when private vaults are supported; otherwise the list stays
-			// empty, even for the main repository.
+			this.FillNotificationInfo(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.Repository, notiInfoList);
+
+			// Private vault entries are scanned only when private vaults are supported.
 			if (dataSourceEngine.DataSource.Security.IsPrivateVaultSupported)
 			{
-				this.FillNotificationInfo(dataSourceEngine.ConnectionsCache, ConnectionDataSourceDestination.Repository, notiInfoList);
-
 				// The vault may not be open, so its cache is scanned only when an engine exists.
 				if (EngineCurrencyManager.PrivateVaultEngine != null)
 				{
