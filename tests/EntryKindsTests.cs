@@ -160,6 +160,17 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AWebDataEntryWhoseDefaultActionCopiesThePasswordOrUserNameOpensToCopyIt()
+        {
+            var dataEntry = DataEntryConnectionTypeManager.CreateConnection(DataEntryConnectionType.Web);
+
+            dataEntry.DataEntry.DefaultAction = DataEntryAction.CopyPassword;
+            Assert.Equal(OpenConnectionMode.CopyPassword, DataEntryConnectionTypeManager.GetDefaultAction(dataEntry));
+            dataEntry.DataEntry.DefaultAction = DataEntryAction.CopyUsername;
+            Assert.Equal(OpenConnectionMode.CopyUsername, DataEntryConnectionTypeManager.GetDefaultAction(dataEntry));
+        }
+
+        [Fact]
         public void LinkToNoStoredEntryGivesEmptyCredentialsAndTheUserNameDoesNotLoop()
         {
             OpenXmlDataSource("entrykinds-empty");

@@ -398,6 +398,7 @@ namespace Daldevel.RemoteDesktopManager
 		NoUserSpecificSettingsWithOtherCredentials,
 		OpenReadonly,
 		MultipleScreen,
+		CopyUsername,
 		ExecuteOpen = View,
 		Drag = CopyPassword,
 		ExecuteOpenDisconnected = ViewDashboard,

@@ -118,10 +118,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     if (GetDataEntryDisplayMode(connection.DisplayMode) == ConnectionDisplayMode.Embedded) return OpenConnectionMode.DataEntryBrowserWeb;
                     return OpenConnectionMode.BrowserWeb;
                 }
-                // CopyPassword and CopyUsername map to different open modes; each clipboard action
-                // is tied to the browser mode it returns here.
-                case DataEntryAction.CopyPassword:  return OpenConnectionMode.DataEntryBrowserWeb;
-                case DataEntryAction.CopyUsername:  return OpenConnectionMode.BrowserWeb;
+                case DataEntryAction.CopyPassword:  return OpenConnectionMode.CopyPassword;
+                case DataEntryAction.CopyUsername:  return OpenConnectionMode.CopyUsername;
                 case DataEntryAction.LaunchUrlPortOpen: return OpenConnectionMode.DataEntryLaunchUrlPortOpen;
                 case DataEntryAction.LaunchUrlPortClosed: return OpenConnectionMode.DataEntryLaunchUrlPortClosed;
                 case DataEntryAction.LaunchHost: return OpenConnectionMode.DataEntryLaunchHost;
