@@ -469,5 +469,19 @@ namespace Daldevel.RemoteDesktopManager.Tests
             Assert.Equal("user-7", new Business.WebAuthentication.WebAuthentication(context).GetUserIDFromUsername("kept@example.com"));
             Assert.Equal("stored-token", ApplicationSettings.Instance.GetLucidRefreshToken("kept@example.com"));
         }
+
+        [Fact]
+        public void TheWholeOutputOfAStartedProcessIsInItsMessageWhenItsRunIsCompleted()
+        {
+            var helper = new StartProcessHelper(new System.Diagnostics.ProcessStartInfo("sh", new[] { "-c", "sleep 0.1; printf first; sleep 0.1; printf ' second'" })) { RedirectOutput = true, WaitForExit = 10000 };
+            string message = null;
+            // The console takes its time over the first chunk, while the process writes the rest and exits.
+            helper.OnConsoleOutput += str => { if (str == "first") System.Threading.Thread.Sleep(500); };
+            helper.OnRunCompleted += (sender, e) => message = helper.Message;
+
+            helper.Start();
+
+            Assert.Equal("first second", message);
+        }
     }
 }

@@ -2,6 +2,7 @@ using Daldevel.RemoteDesktopManager.Managers;
 using System;
 using System.Diagnostics;
 using System.Text;
+using System.Threading;
 
 namespace Daldevel.RemoteDesktopManager.Business
 {
@@ -105,6 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
         private readonly byte[] buffer = new byte[byte.MaxValue];
         private readonly global::System.Text.Decoder decoder = Encoding.UTF8.GetDecoder();
+        private readonly ManualResetEvent outputEnded = new ManualResetEvent(false);
 
         private const int bufferSize = 64;
 
@@ -148,8 +150,10 @@ namespace Daldevel.RemoteDesktopManager.Business
                     new AsyncCallback(this.ReadStream), null);
 
                 // WaitForExit is in milliseconds; after that wait, RaiseRunCompleted fires even if
-                // the process is still running or output is still being read.
-                this.Process.WaitForExit(WaitForExit);
+                // the process is still running. Once it has exited, the reads of the output it left
+                // in the pipe are awaited too (as long again at most), so Message holds all of it.
+                if (this.Process.WaitForExit(WaitForExit))
+                    this.outputEnded.WaitOne(WaitForExit);
                 this.RaiseRunCompleted();
 
                 return Process;
@@ -211,6 +215,7 @@ namespace Daldevel.RemoteDesktopManager.Business
                 // A zero-byte read means end of stream; the stream is closed and no further read
                 // is queued.
                 this.process.StandardOutput.BaseStream.Close();
+                this.outputEnded.Set();
             }
         }
     }
