@@ -483,5 +483,15 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal("first second", message);
         }
+
+        [Fact]
+        public void AStartedProcessWhoseOutputHasALetterOfASingleByteCodePageIsReadToItsEnd()
+        {
+            // 254 bytes and an e with acute accent in Latin-1 fill the first read; 256 more follow.
+            var helper = new StartProcessHelper(new System.Diagnostics.ProcessStartInfo("sh", new[] { "-c", "printf '%254s\\351%255s\\n' a b" })) { RedirectOutput = true, WaitForExit = 10000 };
+
+            Assert.NotNull(helper.Start());
+            Assert.EndsWith("b\n", helper.Message);
+        }
     }
 }

@@ -193,7 +193,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 
             if (numBytes > 0)
             {
-                char[] chars = new char[byte.MaxValue];
+                char[] chars = new char[this.decoder.GetCharCount(buffer, 0, buffer.Length)];
 
                 this.decoder.GetChars(buffer, 0, buffer.Length, chars, 0);
 
