@@ -575,6 +575,28 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void AnEntryStoredInTheOfflineFileIsThereWhenTheFileIsReadAgain()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "managers-offline-file";
+            dataSource.FileName = Path.Combine(program.DataRoot, "managers-offline-file.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "web02", ConnectionType = ConnectionType.RDPConfigured };
+                dataSource.OfflineEngine.AddOrUpdate(entry, OfflineAction.Edit, null);
+
+                // Reading the file again opens it anew, read-only.
+                Assert.Contains(dataSource.OfflineEngine.GetConnections(), c => c.ID == entry.ID && c.Name == "web02");
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
         public void TheBitcoinAddressOfAPrivateKeyIsTheStandardOne()
         {
             // Private key 1: its compressed and uncompressed public keys give these well-known addresses.

@@ -123,14 +123,14 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		{
 			lock (_syncRoot)
 			{
-				// Write mode is needed before the storages are added; the commit persists any
-				// newly created storages before the stream data is written.
+				// Write mode is needed before the storages are added; the commit persists the
+				// storages and the stream data written into them.
 				CompoundFile compoundFile = this.OpenFileInternal(FileOpenMode.Write);
 				CFStorage connectionStorage = GetStorage(Connection, compoundFile.RootStorage);
 				CFStorage keyStorage = GetStorage(Key, compoundFile.RootStorage);
 
-				compoundFile.Commit();
 				this.AddOrUpdateInternal(connection, offlineAction, originalData, connectionStorage, keyStorage);
+				compoundFile.Commit();
 			}
 		}
 
@@ -218,8 +218,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				CFStorage connectionStorage = GetStorage(Connection, compoundFile.RootStorage);
 				CFStorage keyStorage = GetStorage(Key, compoundFile.RootStorage);
 
-				compoundFile.Commit();
 				connections.ForEach(connection => this.AddOrUpdateInternal(connection, new OfflineAction?(connection.OfflineAction), null, connectionStorage, keyStorage));
+				compoundFile.Commit();
 			}
 		}
 
