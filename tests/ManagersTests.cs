@@ -575,7 +575,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
-        public void AnEntryStoredInTheOfflineFileIsThereWhenTheFileIsReadAgain()
+        public void AnEntryStoredInOrRemovedFromTheOfflineFileStaysSoWhenTheFileIsReadAgain()
         {
             var dataSource = new XmlConnectionDataSource();
             dataSource.SetDefaultSettings();
@@ -589,6 +589,8 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
                 // Reading the file again opens it anew, read-only.
                 Assert.Contains(dataSource.OfflineEngine.GetConnections(), c => c.ID == entry.ID && c.Name == "web02");
+                dataSource.OfflineEngine.RemoveConnection(entry);
+                Assert.DoesNotContain(dataSource.OfflineEngine.GetConnections(), c => c.ID == entry.ID);
             }
             finally
             {

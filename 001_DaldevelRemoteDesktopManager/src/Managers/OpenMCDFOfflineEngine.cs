@@ -342,6 +342,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 				String name = GetStreamName(connection.ID);
 				DeleteStorageIfNotNull(keyStorage, name);
 				DeleteStorageIfNotNull(connectionStorage, name);
+				compoundFile.Commit();
 			}
 		}
 
