@@ -599,6 +599,29 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void EditingOfflineIsAllowedOnlyForADataSourceWhoseOfflineModeAllowsEditing()
+        {
+            var readOnly = AddSQLiteDataSource("managers-offline-read-only");
+            readOnly.OfflineMode = OfflineMode.ReadOnly;
+            var full = AddSQLiteDataSource("managers-offline-full");
+            full.OfflineMode = OfflineMode.Full;
+            try
+            {
+                Assert.True(DataSourceManager.SelectDataSource(readOnly.ID));
+                Assert.True(ConnectionManager.RefreshConnections());
+                Assert.False(OfflineManager.AllowOfflineEdit);
+                Assert.True(DataSourceManager.SelectDataSource(full.ID));
+                Assert.True(ConnectionManager.RefreshConnections());
+                Assert.True(OfflineManager.AllowOfflineEdit);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(readOnly.ID.ToString());
+                DataSourceManager.DeleteConnectionDataSource(full.ID.ToString());
+            }
+        }
+
+        [Fact]
         public void TheBitcoinAddressOfAPrivateKeyIsTheStandardOne()
         {
             // Private key 1: its compressed and uncompressed public keys give these well-known addresses.

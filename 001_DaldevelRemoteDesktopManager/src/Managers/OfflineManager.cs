@@ -136,7 +136,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 		/// <summary>
 		/// Without a current data source, editing falls back to the store-wide AllowEdit flag.
 		/// </summary>
-		public static bool AllowOfflineEdit => (ConnectionManager.DataSource != null ? AllowOffline(ConnectionManager.DataSource.LastKnownOfflineMode) : SecurityManager.AllowEdit);
+		public static bool AllowOfflineEdit => (ConnectionManager.DataSource != null ? AllowOffline(OfflineMode.Edit) : SecurityManager.AllowEdit);
 
 		public static BaseOfflineEngine CurrentOfflineEngine => ConnectionManager.DataSource?.OfflineEngine;
 
