@@ -94,6 +94,10 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 Assert.StartsWith("web02", copy.Name);
                 Assert.Equal(2, dataSource.GetConnections().Count(c => c.Group == "Servers\\Web"));
 
+                entry.Name = "web03";
+                ConnectionManager.SaveConnection(dataSource, entry, null, ConnectionDataSourceDestination.DataSource);
+                Assert.Equal("web03", dataSource.GetConnections().Single(c => c.ID == entry.ID).Name);
+
                 Assert.True(ConnectionManager.DeleteConnection(dataSource, entry));
                 Assert.DoesNotContain(dataSource.GetConnections(), c => c.ID == entry.ID);
             }

@@ -335,13 +335,13 @@ namespace Daldevel.RemoteDesktopManager.Managers
                 connection.Name = stringTrim;
             }
 
-            // Primary destination and an active private context both redirect the save to the
-            // private data source; other destinations keep the given one.
+            // The private vault destination and an active private context both redirect the save
+            // to the private data source; other destinations keep the given one.
             if (skipDataSourceDestination == false)
             {
                 if (destination != ConnectionDataSourceDestination.Default)
                 {
-                    if (destination == ConnectionDataSourceDestination.DataSource)
+                    if (destination == ConnectionDataSourceDestination.PrivateVault)
                     {
                         dataSource = PrivateConnectionManager.PrivateDataSource;
                     }
