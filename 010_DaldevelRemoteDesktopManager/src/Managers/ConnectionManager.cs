@@ -257,8 +257,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         }
 
         /// <summary>
-        /// Entries that take the online-or-offline-edit path are always skipped by the checks
-        /// below, because of the continue at the end of that branch.
+        /// Entries added offline skip the checks below, because of the continue at the end of
+        /// that branch; without offline edit rights they are not added at all.
         /// </summary>
         public static void AddConnections(BaseConnectionDataSource dataSource, List<Connection> connections)
         {
@@ -275,10 +275,11 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     dataSource = PrivateConnectionManager.PrivateDataSource;
                 }
 
-                // The second operand already implies offline, so this is true when online or when
-                // offline editing is allowed.
-                if (!OfflineManager.IsOffline || (OfflineManager.IsOffline && OfflineManager.AllowOfflineEdit))
+                if (OfflineManager.IsOffline)
                 {
+                    if (!OfflineManager.AllowOfflineEdit)
+                        continue;
+
                     connection.CreatedBy = SecurityManager.CurrentWindowsUserName;
                     connection.CreationDateTime = DateTime.UtcNow;
                     connection.OfflineAction = OfflineAction.Create;
@@ -302,7 +303,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
                     continue;
                 }
 
-                // Reached only when offline without offline edit allowed.
+                // Reached only when online.
                 if (!IsReady)
                     continue;
                 
