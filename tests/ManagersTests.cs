@@ -579,6 +579,33 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void GoingOfflineIsCheckedAgainstTheDataSourceSettingsAlreadyLoaded()
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = "managers-offline-settings";
+            dataSource.FileName = Path.Combine(program.DataRoot, "managers-offline-settings.xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            try
+            {
+                Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
+                Assert.True(ConnectionManager.RefreshConnections());
+                for (var i = 0; i < 50 && (!dataSource.OfflineEngine.Exists || dataSource.OfflineEngine.IsExpired || dataSource.OfflineEngine.IsBatchMode); i++)
+                    System.Threading.Thread.Sleep(100);
+                // The loaded settings ask for a second factor before going offline, which this
+                // data source does not have, so going offline is refused.
+                dataSource.Engine.DataSourceSettings = new DataSourceSettings { PromptForTwoFactorBeforeGoingOffline = true };
+
+                Kernel.OfflineService.GoOffline(dataSource);
+                Assert.False(dataSource.IsOffline);
+            }
+            finally
+            {
+                DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
+            }
+        }
+
+        [Fact]
         public void AnEntryStoredInOrRemovedFromTheOfflineFileStaysSoWhenTheFileIsReadAgain()
         {
             var dataSource = new XmlConnectionDataSource();

@@ -14,7 +14,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
 	public class ConnectionEngine : IConnectionEngine
 	{
 		protected UserEntity user;
-		private static readonly DataSourceSettings emptyDataSourceSettings = new DataSourceSettings
+		internal static readonly DataSourceSettings emptyDataSourceSettings = new DataSourceSettings
 		{
 			UseLegacySecurity = false
 		};

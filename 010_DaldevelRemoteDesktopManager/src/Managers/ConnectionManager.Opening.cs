@@ -190,7 +190,8 @@ namespace Daldevel.RemoteDesktopManager.Managers
         public static void LoadDataSourceSettingsFromOfflineIfNotYetLoaded(BaseConnectionDataSource dataSource)
         {
             var engine = dataSource?.Engine;
-            if (engine == null)
+            // Without loaded settings the engine gives its shared empty ones.
+            if (engine == null || engine.DataSourceSettings != ConnectionEngine.emptyDataSourceSettings)
             {
                 return;
             }
