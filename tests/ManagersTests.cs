@@ -35,6 +35,16 @@ namespace Daldevel.RemoteDesktopManager.Tests
             return dataSource;
         }
 
+        private XmlConnectionDataSource AddXmlDataSource(string name)
+        {
+            var dataSource = new XmlConnectionDataSource();
+            dataSource.SetDefaultSettings();
+            dataSource.Name = name;
+            dataSource.FileName = Path.Combine(program.DataRoot, name + ".xml");
+            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            return dataSource;
+        }
+
         [Fact]
         public void DataSourcesAreOpenedSwitchedAndClosedThroughTheDataSourceManager()
         {
@@ -541,11 +551,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void AnEntryChangedOfflineIsWrittenBackToTheXmlDataSourceWhenItGoesOnline()
         {
-            var dataSource = new XmlConnectionDataSource();
-            dataSource.SetDefaultSettings();
-            dataSource.Name = "managers-offline";
-            dataSource.FileName = Path.Combine(program.DataRoot, "managers-offline.xml");
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            var dataSource = AddXmlDataSource("managers-offline");
             try
             {
                 Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
@@ -581,11 +587,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void GoingOfflineIsCheckedAgainstTheDataSourceSettingsAlreadyLoaded()
         {
-            var dataSource = new XmlConnectionDataSource();
-            dataSource.SetDefaultSettings();
-            dataSource.Name = "managers-offline-settings";
-            dataSource.FileName = Path.Combine(program.DataRoot, "managers-offline-settings.xml");
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            var dataSource = AddXmlDataSource("managers-offline-settings");
             try
             {
                 Assert.True(DataSourceManager.SelectDataSource(dataSource.ID));
@@ -608,11 +610,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         [Fact]
         public void AnEntryStoredInOrRemovedFromTheOfflineFileStaysSoWhenTheFileIsReadAgain()
         {
-            var dataSource = new XmlConnectionDataSource();
-            dataSource.SetDefaultSettings();
-            dataSource.Name = "managers-offline-file";
-            dataSource.FileName = Path.Combine(program.DataRoot, "managers-offline-file.xml");
-            OptionManager.OptionSensitive.AddDataSource(dataSource);
+            var dataSource = AddXmlDataSource("managers-offline-file");
             try
             {
                 var entry = new Connection { ID = Guid.NewGuid(), Name = "web02", ConnectionType = ConnectionType.RDPConfigured };
