@@ -748,5 +748,40 @@ namespace Daldevel.RemoteDesktopManager.Tests
                 DataSourceManager.DeleteConnectionDataSource(dataSource.ID.ToString());
             }
         }
+
+        /// <summary>Stands in for the host's typing: records the macro entry it is asked to type.</summary>
+        private class TypingRecorder : Services.HostActionService, Services.IActionService
+        {
+            public readonly System.Threading.ManualResetEventSlim Typed = new System.Threading.ManualResetEventSlim(false);
+            public Connection Macro;
+
+            public new void ExecuteTypingMacro(Connection macroConnection, ExecuteMacroScriptMode mode, Connection connection)
+            {
+                Macro = macroConnection;
+                Typed.Set();
+            }
+        }
+
+        [Fact]
+        public void AnAfterConnectTypingMacroInNoneModeIsTypedIntoTheSession()
+        {
+            var previous = Kernel.ActionService;
+            var recorder = new TypingRecorder();
+            ServiceContainer.Register(typeof(Services.IActionService), recorder);
+            try
+            {
+                var entry = new Connection { ID = Guid.NewGuid(), Name = "typed-macro", ConnectionType = ConnectionType.RDPConfigured };
+                entry.Events.AfterConnectionTypingMacro = "whoami{ENTER}";
+
+                Assert.True(EventManager.ExecuteOnAfterConnect(entry));
+
+                Assert.True(recorder.Typed.Wait(5000));
+                Assert.Same(entry, recorder.Macro);
+            }
+            finally
+            {
+                ServiceContainer.Register(typeof(Services.IActionService), previous);
+            }
+        }
     }
 }

@@ -441,11 +441,15 @@ namespace Daldevel.RemoteDesktopManager.Managers
 
             if (timer is EventTimer eventTimer)
             {
-                // Only Script mode acts when the timer fires. No other mode types anything from
-                // this handler.
+                // Script mode types the script entry named by ID; None mode types the entry's own
+                // macro text.
                 if (eventTimer.Connection.Events.AfterConnectionMode == AfterConnectionMacroMode.Script)
                 {
                     ActionService.ExecuteTypingMacro(EngineCurrencyManager.DataSourceEngine.FindConnection(eventTimer.Connection.Events.AfterConnectionTypingMacroID), ExecuteMacroScriptMode.Default, eventTimer.Connection);
+                }
+                else if (eventTimer.Connection.Events.AfterConnectionMode == AfterConnectionMacroMode.Default)
+                {
+                    ActionService.ExecuteTypingMacro(eventTimer.Connection, ExecuteMacroScriptMode.Default, eventTimer.Connection);
                 }
             }
         }
