@@ -76,8 +76,7 @@ namespace Daldevel.RemoteDesktopManager
         }
         public override string WebSiteForum
         {
-            // Returns the features URL, the same value as WebSiteFeatures.
-            get { return UrlConsts.RDM_FEATURES; }
+            get { return UrlConsts.RDM_FORUM; }
         }
         public override string WebSiteHelp
         {
