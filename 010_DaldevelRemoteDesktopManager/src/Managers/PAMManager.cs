@@ -46,7 +46,7 @@ namespace Daldevel.RemoteDesktopManager.Managers
             switch (result.Result)
             {
                 case DialogResult.Yes:
-                    pamCheckout.CheckInDateTime = DateTime.UtcNow;
+                    pamCheckout.CheckoutDateTime = DateTime.UtcNow;
                     UpdateCheckoutStatus(pamCheckout, CheckoutStatus.CheckoutApproved);
                     break;
                 case DialogResult.No:
