@@ -47,6 +47,19 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
+        public void EncryptionOfAnEntryHiddenFromTheTrayIsKeptOnReload()
+        {
+            var entry = new Connection { ConnectionType = ConnectionType.RDPConfigured, Name = "server" };
+            entry.ShowInTrayIcon = false;
+            entry.Encrypt = true;
+
+            string xml = SerializationManager.SaveObjectToString(entry);
+
+            var loaded = SerializationManager.LoadObjectFromString<Connection>(xml, false);
+            Assert.True(loaded.Encrypt);
+        }
+
+        [Fact]
         public void EmptyPasswordClearsTheStoredSecret()
         {
             var entry = new Connection { ConnectionType = ConnectionType.RDPConfigured };

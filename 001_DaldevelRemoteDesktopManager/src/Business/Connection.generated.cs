@@ -314,9 +314,9 @@ namespace Daldevel.RemoteDesktopManager.Business
 		
 		public bool ShouldSerializeEncrypt()
 		{
-			// Written only when the entry shows in the tray and is neither a credential nor a data
+			// Written only when the entry is encrypted and is neither a credential nor a data
 			// entry.
-			return this.ConnectionType != ConnectionType.Credential && this.ConnectionType != ConnectionType.DataEntry && this.ShowInTrayIcon;
+			return this.ConnectionType != ConnectionType.Credential && this.ConnectionType != ConnectionType.DataEntry && this.Encrypt;
 		}
 		
 		public bool ShouldSerializeEvents()
