@@ -47,7 +47,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
         }
 
         [Fact]
-        public void EncryptionOfAnEntryHiddenFromTheTrayIsKeptOnReload()
+        public void AnEntryHiddenFromTheTrayStaysHiddenAndEncryptedOnReload()
         {
             var entry = new Connection { ConnectionType = ConnectionType.RDPConfigured, Name = "server" };
             entry.ShowInTrayIcon = false;
@@ -56,6 +56,7 @@ namespace Daldevel.RemoteDesktopManager.Tests
             string xml = SerializationManager.SaveObjectToString(entry);
 
             var loaded = SerializationManager.LoadObjectFromString<Connection>(xml, false);
+            Assert.False(loaded.ShowInTrayIcon);
             Assert.True(loaded.Encrypt);
         }
 

@@ -665,7 +665,7 @@ namespace Daldevel.RemoteDesktopManager.Business
 			if (this.ConnectionType == ConnectionType.SessionTool)
 				return false;
 			
-			return this.ShowInTrayIcon;
+			return !this.ShowInTrayIcon;
 		}
 
 		public bool ShouldSerializeSkyDrive()
