@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Xml.Linq;
 using Daldevel.RemoteDesktopManager.Business;
+using Daldevel.RemoteDesktopManager.Business.Entities;
 using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
 
@@ -155,6 +156,21 @@ namespace Daldevel.RemoteDesktopManager.Tests
             table.AcceptChanges();
             row.Delete();
             Assert.Null(group.ModifiedDate);
+        }
+
+        [Fact]
+        public void LogEntryReadFromARowKeepsItsMessage()
+        {
+            var table = new DataTable("ConnectionLog");
+            table.Columns.Add("Message", typeof(string));
+            table.Columns.Add("ModifiedLog", typeof(DateTime));
+            DataRow row = table.Rows.Add("Opened by alice", new DateTime(2024, 5, 6, 7, 8, 9));
+
+            var entry = new LogEntryEntity();
+            entry.FromDataRow(row);
+
+            Assert.Equal("Opened by alice", entry.Message);
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), entry.CreationDate);
         }
 
         [Fact]

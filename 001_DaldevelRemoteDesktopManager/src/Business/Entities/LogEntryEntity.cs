@@ -106,8 +106,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.ConnectionName = DataRowHelper.GetStringField(row, "ConnectionName");
             this.ConnectionTypeName = DataRowHelper.GetStringField(row, "ConnectionTypeName");
             this.Cost = DataRowHelper.GetNullableDecimalField(row, "Cost");
-            // CreationDate and Message both read the "ModifiedLog" column, once parsed as a date
-            // and once as text.
+            // CreationDate reads the "ModifiedLog" column.
             this.CreationDate = DataRowHelper.GetDateTimeField(row, "ModifiedLog");
             this.CustomerID = DataRowHelper.GetNullableGuidField(row, "CustomerID");
             this.Data = DataRowHelper.GetStringField(row, "Data");
@@ -120,7 +119,7 @@ namespace Daldevel.RemoteDesktopManager.Business.Entities
             this.IsEmbedded = DataRowHelper.GetNullableBoolField(row, "IsEmbedded");
             this.LoggedUserName = DataRowHelper.GetStringField(row, "LoggedUserName");
             this.MachineName = DataRowHelper.GetStringField(row, "MachineName");
-            this.Message = DataRowHelper.GetStringField(row, "ModifiedLog");
+            this.Message = DataRowHelper.GetStringField(row, "Message");
             // A missing or null MessageType falls back to 0 before the cast. The cast does not
             // check whether the value is a defined enum member.
             this.MessageType = (ConnectionLogMessage)DataRowHelper.GetIntField(row, "MessageType", 0);
