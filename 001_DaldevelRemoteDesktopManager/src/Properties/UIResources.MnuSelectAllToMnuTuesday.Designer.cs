@@ -408,13 +408,13 @@ namespace Daldevel.RemoteDesktopManager.Properties {
         
         public static string mnuSortAscending {
             get {
-                return ResourceManager.GetString("mnuEnabledByDefault", resourceCulture);
+                return ResourceManager.GetString("Sort_Ascending", resourceCulture);
             }
         }
         
         public static string mnuSortDescending {
             get {
-                return ResourceManager.GetString("mnuRevertDefaultRemoteConfiguration", resourceCulture);
+                return ResourceManager.GetString("Sort_Descending", resourceCulture);
             }
         }
         
