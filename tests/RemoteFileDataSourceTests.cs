@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -102,6 +103,29 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var userToken = Guid.NewGuid().ToString("N");
 
             AddEditDeleteAndReopen(Open(userToken), () => Open(userToken));
+        }
+
+        [Fact]
+        public void DropboxEditWhoseUploadFailsAgainOnItsRetryReachesTheServerOnTheNextRetry()
+        {
+            var userToken = Guid.NewGuid().ToString("N");
+            var fileName = "retry-" + Guid.NewGuid().ToString("N") + ".rdm";
+            DropBoxConnectionDataSource Open() => new DropBoxConnectionDataSource { UserToken = userToken, FileName = fileName };
+            var dropbox = Open();
+            Assert.True(dropbox.SaveConnection(NewEntry("srv01")) ?? false);
+            dropbox.GetConnections();
+            var serverFile = Directory.GetFiles(Dropbox.Api.DropboxClient.Root, fileName, SearchOption.AllDirectories).Single();
+            var edit = NewEntry("srv02");
+
+            // While the file is held on the server, no upload of it goes through.
+            using (File.Open(serverFile, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Assert.True(dropbox.SaveConnection(edit) ?? false);
+                dropbox.Tick();
+            }
+            dropbox.Tick();
+
+            Assert.Contains(Open().GetConnections(), c => c.ID == edit.ID);
         }
 
         private static S3ConnectionDataSource S3(string bucketName) => new S3ConnectionDataSource

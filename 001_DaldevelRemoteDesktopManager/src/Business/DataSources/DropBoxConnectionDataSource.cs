@@ -548,8 +548,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		}
 
 		/// <summary>
-		/// Retries a buffered save from Tick. The buffer is cleared after any attempt, but Save may
-		/// put the list back into the buffer when the upload fails again.
+		/// Retries a buffered save from Tick. The buffer is cleared before each attempt, and Save
+		/// puts the list back into the buffer when the upload fails again.
 		/// </summary>
 		public void SaveConnectionBuffer()
 		{
@@ -557,8 +557,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 			{
 			    var copyList = this.buffer.ToList();
 
-				this.Save(copyList, true);
 				this.buffer = null;
+				this.Save(copyList, true);
 			}
 		}
 
