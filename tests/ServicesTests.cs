@@ -437,13 +437,19 @@ namespace Daldevel.RemoteDesktopManager.Tests
         {
             public IdentityServer() : base(FreePort()) { }
 
+            public string DeviceRequest { get; private set; }
+
             protected override void Handle(HttpListenerContext context, string body)
             {
                 switch (context.Request.Url.AbsolutePath)
                 {
                     case "/.well-known/openid-configuration":
                         Reply(context, 200, "application/json", "{\"issuer\":\"" + BaseAddress + "\",\"jwks_uri\":\"" + BaseAddress + "/jwks\",\"token_endpoint\":\""
-                            + BaseAddress + "/token\",\"userinfo_endpoint\":\"" + BaseAddress + "/userinfo\"}");
+                            + BaseAddress + "/token\",\"userinfo_endpoint\":\"" + BaseAddress + "/userinfo\",\"device_authorization_endpoint\":\"" + BaseAddress + "/device\"}");
+                        break;
+                    case "/device":
+                        DeviceRequest = body;
+                        Reply(context, 200, "application/json", "{\"device_code\":\"device\",\"interval\":1}");
                         break;
                     case "/jwks":
                         Reply(context, 200, "application/json", "{\"keys\":[]}");
@@ -468,6 +474,18 @@ namespace Daldevel.RemoteDesktopManager.Tests
 
             Assert.Equal("user-7", new Business.WebAuthentication.WebAuthentication(context).GetUserIDFromUsername("kept@example.com"));
             Assert.Equal("stored-token", ApplicationSettings.Instance.GetLucidRefreshToken("kept@example.com"));
+        }
+
+        [Fact]
+        public void ASignInThatMustPromptAsksTheIdentityServerForTheLoginPage()
+        {
+            using var server = new IdentityServer();
+            server.Start();
+            var context = new Daldevel.IdentityModel.DaldevelAuthenticationContext(null, server.BaseAddress, null, "client", new[] { "openid" }) { ForcePrompt = true };
+
+            // The host's sign-in page is cancelled, so no user comes back.
+            Assert.Null(new Business.WebAuthentication.WebAuthentication(context).Authenticate("user@example.com"));
+            Assert.Contains("prompt=login", server.DeviceRequest);
         }
 
         [Fact]

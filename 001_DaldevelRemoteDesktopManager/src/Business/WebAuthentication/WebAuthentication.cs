@@ -399,11 +399,11 @@ namespace Daldevel.RemoteDesktopManager.Business.WebAuthentication
                 parameters.Add("login_hint", defaultUser);
             }
 
-            // When ForcePrompt is set the request sends prompt=none, so the setting name and the
-            // value sent differ.
+            // When ForcePrompt is set the request sends prompt=login, so the sign-in page is shown
+            // even when a session could be reused.
             if (authenticationContext.ForcePrompt)
             {
-                parameters.Add("prompt", "none");
+                parameters.Add("prompt", "login");
             }
 
             // MachineName can throw on some platforms; the name is optional, so failures are
