@@ -105,27 +105,57 @@ namespace Daldevel.RemoteDesktopManager.Tests
             AddEditDeleteAndReopen(Open(userToken), () => Open(userToken));
         }
 
+        private static DropBoxConnectionDataSource OpenDropbox(string userToken, string fileName) => new DropBoxConnectionDataSource { UserToken = userToken, FileName = fileName };
+
+        /// <summary>A Dropbox data source with an entry saved on the server, and its file there.</summary>
+        private static (DropBoxConnectionDataSource dropbox, string serverFile) DropboxSavedOnce(string userToken, string fileName)
+        {
+            var dropbox = OpenDropbox(userToken, fileName);
+            Assert.True(dropbox.SaveConnection(NewEntry("srv01")) ?? false);
+            dropbox.GetConnections();
+            return (dropbox, Directory.GetFiles(Dropbox.Api.DropboxClient.Root, fileName, SearchOption.AllDirectories).Single());
+        }
+
+        // While the file is held on the server, no upload of it goes through.
+        private static FileStream HoldOnTheServer(string serverFile) => File.Open(serverFile, FileMode.Open, FileAccess.Read, FileShare.None);
+
         [Fact]
         public void DropboxEditWhoseUploadFailsAgainOnItsRetryReachesTheServerOnTheNextRetry()
         {
             var userToken = Guid.NewGuid().ToString("N");
             var fileName = "retry-" + Guid.NewGuid().ToString("N") + ".rdm";
-            DropBoxConnectionDataSource Open() => new DropBoxConnectionDataSource { UserToken = userToken, FileName = fileName };
-            var dropbox = Open();
-            Assert.True(dropbox.SaveConnection(NewEntry("srv01")) ?? false);
-            dropbox.GetConnections();
-            var serverFile = Directory.GetFiles(Dropbox.Api.DropboxClient.Root, fileName, SearchOption.AllDirectories).Single();
+            var (dropbox, serverFile) = DropboxSavedOnce(userToken, fileName);
             var edit = NewEntry("srv02");
 
-            // While the file is held on the server, no upload of it goes through.
-            using (File.Open(serverFile, FileMode.Open, FileAccess.Read, FileShare.None))
+            using (HoldOnTheServer(serverFile))
             {
                 Assert.True(dropbox.SaveConnection(edit) ?? false);
                 dropbox.Tick();
             }
             dropbox.Tick();
 
-            Assert.Contains(Open().GetConnections(), c => c.ID == edit.ID);
+            Assert.Contains(OpenDropbox(userToken, fileName).GetConnections(), c => c.ID == edit.ID);
+        }
+
+        [Fact]
+        public void DropboxEditSavedAfterAFailedUploadIsKeptWhenTheRetryComes()
+        {
+            var userToken = Guid.NewGuid().ToString("N");
+            var fileName = "retry-" + Guid.NewGuid().ToString("N") + ".rdm";
+            var (dropbox, serverFile) = DropboxSavedOnce(userToken, fileName);
+            var first = NewEntry("srv02");
+            var second = NewEntry("srv03");
+
+            using (HoldOnTheServer(serverFile))
+            {
+                Assert.True(dropbox.SaveConnection(first) ?? false);
+            }
+            Assert.True(dropbox.SaveConnection(second) ?? false);
+            dropbox.Tick();
+
+            var kept = OpenDropbox(userToken, fileName).GetConnections();
+            Assert.Contains(kept, c => c.ID == first.ID);
+            Assert.Contains(kept, c => c.ID == second.ID);
         }
 
         private static S3ConnectionDataSource S3(string bucketName) => new S3ConnectionDataSource

@@ -775,7 +775,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
 		/// Writes the list and reports success. In the non-local branch, the offline file is
 		/// written first and then uploaded from that same file. If the upload fails, the list is
 		/// kept in the buffer and the method returns true, so the caller treats the edit as kept
-		/// and Tick retries it later.
+		/// and Tick retries it later; an upload that goes through empties the buffer.
 		/// </summary>
 		private bool Save(List<Connection> listCopy, bool keepModificationState)
 		{
@@ -856,6 +856,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                                 .Wait();
                         }
 
+                        this.buffer = null;
                         return true;
                     }
                     catch (Exception exception)
