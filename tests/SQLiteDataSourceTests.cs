@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Daldevel.RemoteDesktopManager.Business;
 using Daldevel.RemoteDesktopManager.Business.DataSources;
+using Daldevel.RemoteDesktopManager.Managers;
 using Xunit;
 
 namespace Daldevel.RemoteDesktopManager.Tests
@@ -74,6 +75,16 @@ namespace Daldevel.RemoteDesktopManager.Tests
             var todos = Open("todos").Todo.GetTodo(new TodoFilter { ConnectionID = entry.ID, Status = new[] { TodoStatus.Open, TodoStatus.InProgress } });
 
             Assert.Equal(new[] { "patch", "reboot" }, todos.Select(t => t.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ServerLogsFilteredFromADateIncludeThatDay()
+        {
+            var dataSource = Open("serverlogs");
+            var today = DateTime.UtcNow.Date;
+            dataSource.Log.LogToServer(new LogServerInfo("backup", "done", LogMessageCategory.Acknowledgment, LogMessageType.Info));
+
+            Assert.Equal("done", Assert.Single(dataSource.Log.GetServerLogs(new LogServerFilter { FromDate = today })).Message);
         }
 
         [Fact]

@@ -472,8 +472,7 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                     IDbDataParameter fromDateParameter = this.DataSource.CreateParameter(FromDateParameter, SqlDbType.DateTime);
                     date = filter.FromDate;
                     var fromDate = date.Value;
-                    fromDate = fromDate.AddDays(1.0);
-                    fromDateParameter.Value = fromDate.AddMilliseconds(-1.0);
+                    fromDateParameter.Value = fromDate;
                     parameters.Add(fromDateParameter);
                 }
             }
