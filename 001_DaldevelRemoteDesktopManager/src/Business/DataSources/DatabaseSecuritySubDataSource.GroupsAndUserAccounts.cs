@@ -84,6 +84,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             var parameterHelperID = DbSource.CreateParameter(@"@ID", DbSource.GetGuidValue(Guid.NewGuid()));
             commandHelper.Parameters.Add(parameterHelperID);
 
+            var parameterHelperSecretPoliciesID = DbSource.CreateParameter(@"@SecretPolicies_ID", DbSource.GetGuidValue(Guid.NewGuid()));
+            commandHelper.Parameters.Add(parameterHelperSecretPoliciesID);
+
             DbSource.PrepareDbCommand(commandHelper);
 
             var sqlInsert = @"
@@ -105,8 +108,9 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
             command.Parameters.Add(parameter);
             DbSource.PrepareDbCommand(command);
 
-            // For each role id, the check, the helper command and the insert command all get the
-            // same GUID, so they all refer to the same role row.
+            // For each role id, the check, the insert command and the helper command's
+            // SecretPolicies_ID all get the same GUID, so they all refer to the same role row; the
+            // helper's own row gets a new GUID.
             string[] roles = security.CustomRoles;
 
             for (int i = 0; i < roles.Length; i++)
@@ -114,7 +118,8 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 string guid = roles[i];
 
                 parameterCustomRoleID.Value = DbSource.GetGuidValue(guid);
-                parameterHelperID.Value = DbSource.GetGuidValue(guid);
+                parameterHelperID.Value = DbSource.GetGuidValue(Guid.NewGuid());
+                parameterHelperSecretPoliciesID.Value = DbSource.GetGuidValue(guid);
                 parameter.Value = DbSource.GetGuidValue(guid);
 
                 // check local maxsecret
