@@ -144,7 +144,10 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 catch (Exception ex)
                 {
                     // Rollback and dispose are needed because the transaction covers every
-                    // repository; a failure in any one repository undoes the whole change.
+                    // repository; a failure in any one repository undoes the whole change, and the
+                    // repository that was current on entry is restored once it has been read.
+                    if (currentRepositoryID != null)
+                        dbSource.RepositoryID = currentRepositoryID;
                     DbSource.Rollback(mainTransaction);
                     MessageBoxHelper.ShowErrorMessage(ex.ToString(), null, null);
                     returnValue = false;
