@@ -319,15 +319,15 @@ namespace Daldevel.RemoteDesktopManager.Business.DataSources
                 if (this.Security.IsRepositorySupported)
                 {
                     // The version query unions the version table, the repository table when
-                    // supported and the server's current version, ordered ascending and cut to one
-                    // row.
-                    return String.Format(@"SELECT max([Version]) FROM {0}Version{1}{2} UNION SELECT {3} [Version] ORDER BY [Version] LIMIT 1", this.SQLTablePrefix, String.Format(@" {0}", this.SQLNoLock), String.Format(@" UNION SELECT max([Version]) [Version] FROM {0}Repository {1}", this.SQLTablePrefix, this.SQLNoLock), this.SQLServerCurrentVersion);
+                    // supported and the server's current version, ordered descending and cut to one
+                    // row, the highest.
+                    return String.Format(@"SELECT max([Version]) FROM {0}Version{1}{2} UNION SELECT {3} [Version] ORDER BY [Version] DESC LIMIT 1", this.SQLTablePrefix, String.Format(@" {0}", this.SQLNoLock), String.Format(@" UNION SELECT max([Version]) [Version] FROM {0}Repository {1}", this.SQLTablePrefix, this.SQLNoLock), this.SQLServerCurrentVersion);
                 }
                 else
                 {
                     // Without repository support the repository union and the no-lock hint are
                     // left out.
-                    return String.Format(@"SELECT max([Version]) FROM {0}Version{1}{2} UNION SELECT {3} [Version] ORDER BY [Version] LIMIT 1", this.SQLTablePrefix, String.Empty, String.Empty, this.SQLServerCurrentVersion);
+                    return String.Format(@"SELECT max([Version]) FROM {0}Version{1}{2} UNION SELECT {3} [Version] ORDER BY [Version] DESC LIMIT 1", this.SQLTablePrefix, String.Empty, String.Empty, this.SQLServerCurrentVersion);
                 }
             }
         }
